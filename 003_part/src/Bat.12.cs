@@ -1,0 +1,869 @@
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityScript.Lang;
+
+public partial class Bat
+{
+	internal sealed partial class akx : GenericGenerator<WaitForSeconds>
+	{
+		internal sealed partial class aky : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 1:
+					return false;
+				case 2:
+					// Each step re-checks the action state, so any other command that replaces
+					// "echoes" cancels the rest of the sequence.
+					if (qlt.mChar.actionState != "attack" || qlt.mChar.myCommand != "echoes")
+					{
+						return false;
+					}
+					if (!qlt.gameObject_5)
+					{
+						qlt.gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/echoes_ring", typeof(GameObject));
+					}
+					if ((bool)qlt.gameObject_5)
+					{
+						qlt.mChar.createEffect(qlt.gameObject_5, qlt.transform_0.position, qlt.transform_0.rotation);
+					}
+					else
+					{
+						Debug.LogError("Cannot find echoesRing Effect");
+					}
+					return Yield(3, new WaitForSeconds(0.5f));
+				case 3:
+					if (qlt.mChar.actionState != "attack" || qlt.mChar.myCommand != "echoes")
+					{
+						return false;
+					}
+					if (qlt.mChar.isMine)
+					{
+						// The layer mask is 130816 minus this character's own layer bit, plus
+						// layers 1 and 2, so the search never picks up the caster's own team; e.g.
+						// on layer 8 the mask is 130816 - 256 + 6 = 130566.
+						qli = 130816 - (1 << qlt.gameObject.layer) + 2 + 4;
+						qlj = Damage.RemoveDeadChar(Damage.FindAreaTarget(qlt.transform_0.position, 20f, 10f, qli));
+						// Three bolts fire 120 degrees apart, each aimed at a random living foe
+						// within range; the same foe can be picked more than once.
+						for (qlk = 0; qlk < 3; qlk++)
+						{
+							// Actor number 0 is sent when no foe is found, so the bolt still fires
+							// in its set direction.
+							qll = 0;
+							if (qlj.length > 0)
+							{
+								akx.aky aky = this;
+								object obj = qlj[UnityEngine.Random.Range(0, qlj.length)];
+								if (!(obj is GameObject))
+								{
+									obj = RuntimeServices.Coerce(obj, typeof(GameObject));
+								}
+								aky.qlm = (GameObject)obj;
+								if ((bool)qlm)
+								{
+									qln = (CharacterControl)qlm.GetComponent(typeof(CharacterControl));
+								}
+								if ((bool)qln)
+								{
+									qll = qln.ActorNr;
+								}
+							}
+							qlo = qlt.transform_0.position + 2f * Vector3.up;
+							qlp = Math.rotateH(qlt.transform_0.forward, 120 * qlk).normalized;
+							// Fires locally first, then sends the same call to others with the
+							// caster's state appended to the event name.
+							qlt.RPC_echoes_fire(qlo, qlp, qll, qls);
+							if (PhotonClient.IsInitialized())
+							{
+								qlt.ActionEvent(RuntimeServices.op_Addition("RPC_echoes_fire", qls), qlo, qlp, qll);
+							}
+						}
+					}
+					return Yield(4, new WaitForSeconds(0.2f));
+				case 4:
+					if (qlt.mChar.actionState == "attack" && qlt.mChar.myCommand == "echoes")
+					{
+						qlt.mChar.actionState = "standby";
+						qlt.mChar.actionTime = Time.time;
+						qlt.mChar.myCommand = "none";
+						// Remote copies snap their network-predicted position and direction to
+						// where the animation ended so they do not drift back.
+						if (!qlt.mChar.isMine)
+						{
+							qlt.mChar.nPosition = qlt.transform_0.position;
+							qlt.mChar.oPosition = qlt.transform_0.position;
+							qlt.mChar.nDirection = qlt.transform_0.forward;
+						}
+					}
+					YieldDefault(1);
+					return false;
+				default:
+					// Setting state and cooldown before the first wait means the hero is busy from
+					// the first frame; the timeout is scaled by agility.
+					qlt.mChar.actionState = "attack";
+					qlt.mChar.actionTime = Time.time;
+					qlt.mChar.myCommand = "echoes";
+					qlt.mChar.addTimeOut("echoes", qlt.mChar.agiAdjust(60f));
+					qlt.transform_0.position = qlq;
+					qlt.transform_0.LookAt(qlq + Math.vFlat(qlr));
+					qlt.PlayAnimation("echoes", 0f);
+					qlt.animation.wrapMode = WrapMode.Once;
+					qlt.mChar.vMovement = qlt.transform_0.forward;
+					qlt.mChar.moveSpeed = 0f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						// Voices play for the owner, or for teammates in game types above 4; other
+						// players hear them at 75% volume.
+						if (qlt.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == qlt.mChar.mOriginalLayer - 7))
+						{
+							if (UnityEngine.Random.Range(0, 2) == 0)
+							{
+								if (!qlt.audioClip_24)
+								{
+									qlt.audioClip_24 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/echoes1", typeof(AudioClip));
+								}
+								if ((bool)qlt.audioClip_24)
+								{
+									qlt.audio.PlayOneShot(qlt.audioClip_24, (!qlt.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find echoes1 voice");
+								}
+							}
+							else
+							{
+								if (!qlt.kMuvrVlwx6)
+								{
+									qlt.kMuvrVlwx6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/echoes2", typeof(AudioClip));
+								}
+								if ((bool)qlt.kMuvrVlwx6)
+								{
+									qlt.audio.PlayOneShot(qlt.kMuvrVlwx6, (!qlt.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find echoes2 voice");
+								}
+							}
+						}
+					}
+					return Yield(2, new WaitForSeconds(0.1f));
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class NightmareChannelGenerator : GenericGenerator<object>
+	{
+		[Serializable]
+		internal sealed class NightmareChannelEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
+		{
+			internal GameObject targetObject;
+
+			internal CharacterControl targetControl;
+
+			internal int debuff;
+
+			internal bool keepChanneling;
+
+			internal Vector3 position;
+
+			internal Vector3 direction;
+
+			internal int targetId;
+
+			internal int skillLevel;
+
+			internal Bat self;
+
+			public NightmareChannelEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 1:
+					return false;
+				case 2:
+				{
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "nightmare")
+					{
+						return false;
+					}
+					self.mChar.moveSpeed = 0f;
+					object obj = PhotonClient.ActorNrList[targetId];
+					if (!(obj is GameObject))
+					{
+						obj = RuntimeServices.Coerce(obj, typeof(GameObject));
+					}
+					targetObject = (GameObject)obj;
+					targetControl = null;
+					if ((bool)targetObject)
+					{
+						targetControl = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
+						// targetControl is read without a null check, so a target object without a
+						// CharacterControl would throw here.
+						debuff = Damage.getDebuff(9f, self.mChar.cha, targetControl.cha);
+						if (self.mChar.isMine)
+						{
+							// Only the owner applies the status; other clients see it through the
+							// status RPC.
+							targetControl.RPC_AddStatus("nightmare", skillLevel, debuff, 0, self.mChar.ActorNr);
+						}
+					}
+					return Yield(3, new WaitForSeconds(0.1f));
+				}
+				case 3:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "nightmare")
+					{
+						return false;
+					}
+					self.PlayAnimation("channel", 0.2f);
+					self.animation.wrapMode = WrapMode.Loop;
+					if ((bool)targetObject)
+					{
+						// The ring is drawn from the hero and from each existing helper object to
+						// the target, and each helper is told to channel as well.
+						self.createNightmareRing(self.gameObject, targetObject);
+					}
+					if ((bool)self.gameObject_18)
+					{
+						self.gameObject_18.SendMessage("channel", targetObject);
+						self.createNightmareRing(self.gameObject_18, targetObject);
+					}
+					if ((bool)self.gameObject_19)
+					{
+						self.gameObject_19.SendMessage("channel", targetObject);
+						self.createNightmareRing(self.gameObject_19, targetObject);
+					}
+					return Channel();
+				case 4:
+					return Channel();
+				default:
+					// The channel only starts if the hero is still in the generic "cast" state set
+					// before this coroutine began.
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
+					{
+						return false;
+					}
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "nightmare";
+					self.PlayAnimation("cast3", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.transform_0.position = position;
+					self.transform_0.LookAt(position + Math.vFlat(direction));
+					self.mChar.vMovement = self.transform_0.forward;
+					// A small negative speed gives a slight backward drift during the cast
+					// animation.
+					self.mChar.moveSpeed = -0.5f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
+						{
+							if (UnityEngine.Random.Range(0, 2) == 0)
+							{
+								if (!self.audioClip_25)
+								{
+									self.audioClip_25 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nightmare1", typeof(AudioClip));
+								}
+								if ((bool)self.audioClip_25)
+								{
+									self.audio.PlayOneShot(self.audioClip_25, (!self.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find nightmare1 voice");
+								}
+							}
+							else
+							{
+								if (!self.audioClip_26)
+								{
+									self.audioClip_26 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nightmare2", typeof(AudioClip));
+								}
+								if ((bool)self.audioClip_26)
+								{
+									self.audio.PlayOneShot(self.audioClip_26, (!self.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find nightmare2_vc voice");
+								}
+							}
+						}
+					}
+					UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+					return Yield(2, new WaitForSeconds(0.4f));
+				}
+			}
+
+			private bool Channel()
+			{
+				if (self.mChar.actionState == "attack" && self.mChar.myCommand == "nightmare")
+				{
+					keepChanneling = true;
+					if (!targetControl)
+					{
+						keepChanneling = false;
+					}
+					else if (targetControl.actionState == "dead")
+					{
+						keepChanneling = false;
+					}
+					else if (!targetControl.hasStatus("nightmare"))
+					{
+						keepChanneling = false;
+					}
+					else if (!(Math.vFlat(targetObject.transform.position - self.transform_0.position).sqrMagnitude <= 1600f))
+					{
+						Camera.main.SendMessage("newGameMessage", "Target is too far");
+						keepChanneling = false;
+					}
+					// Only the owning client ends the channel and broadcasts it; remote copies
+					// keep looping until that broadcast changes their action state.
+					if (self.mChar.isMine && !keepChanneling)
+					{
+						self.RPC_nightmare0(self.transform_0.position, self.transform_0.forward, targetId);
+						if (PhotonClient.IsInitialized())
+						{
+							self.ActionEvent("RPC_nightmare0", self.transform_0.position, self.transform_0.forward, targetId);
+						}
+						return false;
+					}
+					if ((bool)targetObject)
+					{
+						// Turns to face the target while keeping the caster's own height, so the
+						// hero never tilts up or down.
+						self.transform_0.LookAt(Math.vFlat(targetObject.transform.position) + Vector3.up * self.transform.position.y);
+					}
+					// Re-checks every fixed update until one of the stop conditions is met or the
+					// action state changes.
+					return Yield(4, typeof(WaitForFixedUpdate));
+				}
+				// Leaving the loop for any reason other than the owner's stop call clears the
+				// curse and stops both helper objects' channel.
+				if ((bool)targetControl)
+				{
+					targetControl.removeStatus("nightmare");
+				}
+				if ((bool)self.gameObject_18)
+				{
+					self.gameObject_18.SendMessage("channel0");
+				}
+				if ((bool)self.gameObject_19)
+				{
+					self.gameObject_19.SendMessage("channel0");
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+
+		internal Vector3 position;
+
+		internal Vector3 direction;
+
+		internal int targetId;
+
+		internal int skillLevel;
+
+		internal Bat self;
+
+		public NightmareChannelGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<object> GetEnumerator()
+		{
+			return new NightmareChannelEnumerator(position, direction, targetId, skillLevel, self);
+		}
+	}
+
+	[Serializable]
+	internal sealed class DoomCastGenerator : GenericGenerator<WaitForSeconds>
+	{
+		[Serializable]
+		internal sealed class DoomCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal GameObject targetObject;
+
+			internal UnityScript.Lang.Array targets;
+
+			internal int layerMask;
+
+			internal int shadowMasteryLevel;
+
+			internal int massCastLevel;
+
+			internal int hitCount;
+
+			internal GameObject candidate;
+
+			internal CharacterControl candidateControl;
+
+			internal int doomLevel;
+
+			internal int debuff;
+
+			internal int currentDoomLevel;
+
+			internal IEnumerator enumerator;
+
+			internal Vector3 position;
+
+			internal Vector3 direction;
+
+			internal int targetId;
+
+			internal int skillLevel;
+
+			internal Bat self;
+
+			public DoomCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 1:
+					return false;
+				case 2:
+				{
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "doom")
+					{
+						return false;
+					}
+					object obj = PhotonClient.ActorNrList[targetId];
+					if (!(obj is GameObject))
+					{
+						obj = RuntimeServices.Coerce(obj, typeof(GameObject));
+					}
+					targetObject = (GameObject)obj;
+					if ((bool)targetObject && self.mChar.isMine)
+					{
+						targets = null;
+						// Same mask as the echo blast but without the extra +2 and +4 layers, so
+						// only characters on other layers in the 130816 range are candidates.
+						layerMask = 130816 - (1 << self.gameObject.layer);
+						shadowMasteryLevel = self.getShadowMasteryLv();
+						massCastLevel = self.mChar.getStatusLv("massCast");
+						hitCount = 0;
+						// Without massCast only the chosen target is cursed; with it, every
+						// character in the area around that target is a candidate.
+						if (massCastLevel == 0)
+						{
+							targets = new UnityScript.Lang.Array(new object[1] { targetObject });
+						}
+						else
+						{
+							targets = Damage.FindAreaTarget(targetObject.transform.position, 18f, 12f, layerMask);
+						}
+						enumerator = UnityRuntimeServices.GetEnumerator(targets);
+						while (enumerator.MoveNext())
+						{
+							object current = enumerator.Current;
+							if (!(current is GameObject))
+							{
+								current = RuntimeServices.Coerce(current, typeof(GameObject));
+							}
+							candidate = (GameObject)current;
+							candidateControl = (CharacterControl)candidate.GetComponent(typeof(CharacterControl));
+							UnityRuntimeServices.Update(enumerator, candidate);
+							// At most 6 living targets are cursed; dead entries and objects
+							// without a CharacterControl are skipped and do not count toward the
+							// cap.
+							if ((bool)candidateControl && candidateControl.hp > 0 && hitCount < 6)
+							{
+								hitCount++;
+								// A target with "shame" takes doom one level higher than the cast
+								// level.
+								doomLevel = skillLevel + ((!candidateControl.hasStatus("shame")) ? 0 : 1);
+								debuff = Damage.getDebuff(60f, candidateControl.cha, self.mChar.cha);
+								if (shadowMasteryLevel > 0)
+								{
+									currentDoomLevel = candidateControl.getStatusLv("doom");
+									if (doomLevel <= currentDoomLevel)
+									{
+										// When the target already carries an equal or higher doom,
+										// shadow mastery stacks on top of it, but the result is
+										// clamped to [skillLevel, skillLevel +
+										// shadowMasteryLevel]; e.g. skill 2, mastery 1, existing 3
+										// gives min(4, 3) = 3.
+										doomLevel = Mathf.Clamp(currentDoomLevel + shadowMasteryLevel, skillLevel, skillLevel + shadowMasteryLevel);
+									}
+								}
+								candidateControl.RPC_AddStatus("doom", doomLevel, debuff, 0, self.mChar.ActorNr);
+							}
+						}
+					}
+					return Yield(3, new WaitForSeconds(0.4f));
+				}
+				case 3:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "doom")
+					{
+						return false;
+					}
+					self.mChar.moveSpeed = 0f;
+					return Yield(4, new WaitForSeconds(0.4f));
+				case 4:
+					// Only reset to standby if nothing else has taken over the action state
+					// meanwhile.
+					if (self.mChar.actionState == "attack" && self.mChar.myCommand == "doom")
+					{
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
+						self.mChar.nPosition = self.transform_0.position;
+						YieldDefault(1);
+					}
+					return false;
+				default:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
+					{
+						return false;
+					}
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "doom";
+					self.PlayAnimation("cast3", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.transform_0.position = position;
+					self.transform_0.LookAt(position + Math.vFlat(direction));
+					self.mChar.vMovement = self.transform_0.forward;
+					self.mChar.moveSpeed = -0.5f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
+						{
+							if (UnityEngine.Random.Range(0, 2) == 0)
+							{
+								if (!self.audioClip_27)
+								{
+									self.audioClip_27 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/doom1", typeof(AudioClip));
+								}
+								if ((bool)self.audioClip_27)
+								{
+									self.audio.PlayOneShot(self.audioClip_27, (!self.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find doom1 voice");
+								}
+							}
+							else
+							{
+								if (!self.audioClip_28)
+								{
+									self.audioClip_28 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/doom2", typeof(AudioClip));
+								}
+								if ((bool)self.audioClip_28)
+								{
+									self.audio.PlayOneShot(self.audioClip_28, (!self.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find doom2 voice");
+								}
+							}
+						}
+					}
+					UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+					return Yield(2, new WaitForSeconds(0.4f));
+				}
+			}
+		}
+
+		internal Vector3 position;
+
+		internal Vector3 direction;
+
+		internal int targetId;
+
+		internal int skillLevel;
+
+		internal Bat self;
+
+		public DoomCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new DoomCastEnumerator(position, direction, targetId, skillLevel, self);
+		}
+	}
+
+	[Serializable]
+	internal sealed class GuardianChannelGenerator : GenericGenerator<WaitForSeconds>
+	{
+		[Serializable]
+		internal sealed class GuardianChannelEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal float castEndTime;
+
+			internal GameObject targetObject;
+
+			internal CharacterControl targetControl;
+
+			internal Vector3 targetPosition;
+
+			internal Vector3 position;
+
+			internal Vector3 direction;
+
+			internal int targetId;
+
+			internal int skillLevel;
+
+			internal Bat self;
+
+			public GuardianChannelEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 1:
+					return false;
+				case 2:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "guardianOfTheNight1")
+					{
+						return false;
+					}
+					if ((bool)self.gameObject_0)
+					{
+						UnityEngine.Object.Destroy(self.gameObject_0);
+					}
+					self.gameObject_0 = self.mChar.createEffect(self.castRing, self.transform_0.position + self.transform_0.TransformDirection(0f, 0f, -0.1f), Quaternion.Euler(270f, 90f, 0f));
+					return Yield(3, new WaitForSeconds(0.5f));
+				case 3:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "guardianOfTheNight1")
+					{
+						return false;
+					}
+					if ((bool)self.gameObject_0)
+					{
+						self.gameObject_0.animation.Play("root");
+						self.gameObject_0.animation.wrapMode = WrapMode.Loop;
+					}
+					return Yield(4, new WaitForSeconds(0.3f));
+				case 4:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "guardianOfTheNight1")
+					{
+						return false;
+					}
+					self.PlayAnimation("bigCast2", 0f);
+					self.animation.wrapMode = WrapMode.Loop;
+					// gameObject_0 is used here without the null check used in the earlier step.
+					self.gameObject_0.animation.Play("root");
+					self.gameObject_0.animation.wrapMode = WrapMode.Loop;
+					if (!self.gameObject_10)
+					{
+						self.gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
+					}
+					if ((bool)self.gameObject_10)
+					{
+						self.mChar.createEffect(self.gameObject_10, self.transform_0.position, self.transform_0.rotation);
+					}
+					else
+					{
+						Debug.LogError("Cannot find Bigcast_ring effect");
+					}
+					// Channel length is 3 seconds per skill level plus 7 before magic scaling;
+					// e.g. level 2 gives 13 seconds.
+					castEndTime = Time.time + self.mChar.magAdjust((float)(skillLevel * 3 + 7));
+					// Only the local player's own hero shows the cast bar.
+					if ((bool)Game.mPlayer && (UnityEngine.Object)self.gameObject == (UnityEngine.Object)Game.mPlayer)
+					{
+						self.gameGui_0.DisplayCastBar(castEndTime - Time.time);
+					}
+					targetObject = null;
+					targetControl = null;
+					targetPosition = default(Vector3);
+					// A target id of 0 means no target, so the lookup is skipped and targetObject
+					// stays null.
+					if (targetId != 0)
+					{
+						object obj = PhotonClient.ActorNrList[targetId];
+						if (!(obj is GameObject))
+						{
+							obj = RuntimeServices.Coerce(obj, typeof(GameObject));
+						}
+						targetObject = (GameObject)obj;
+					}
+					if ((bool)targetObject)
+					{
+						targetControl = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
+					}
+					return WaitForCastEnd();
+				case 5:
+					return WaitForCastEnd();
+				default:
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "guardianOfTheNight1";
+					self.mChar.addTimeOut("guardianOfTheNight", self.mChar.agiAdjust(600f));
+					self.transform_0.position = position;
+					self.transform_0.LookAt(position + Math.vFlat(direction));
+					self.PlayAnimation("bigCast1", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.mChar.vMovement = self.transform_0.forward;
+					self.mChar.moveSpeed = 0f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
+						{
+							if (!self.audioClip_29)
+							{
+								self.audioClip_29 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bigCast", typeof(AudioClip));
+							}
+							if ((bool)self.audioClip_29)
+							{
+								self.audio.PlayOneShot(self.audioClip_29, (!self.mChar.isMine) ? 0.75f : 1f);
+							}
+							else
+							{
+								Debug.LogError("Cannot find bigCast voice");
+							}
+						}
+					}
+					return Yield(2, new WaitForSeconds(0.2f));
+				}
+			}
+
+			private bool WaitForCastEnd()
+			{
+				if (self.mChar.actionState == "attack" && self.mChar.myCommand == "guardianOfTheNight1")
+				{
+					// Once the time runs out the owner starts the summon and broadcasts it; the
+					// loop keeps yielding every frame until the summon changes the action state.
+					if (self.mChar.isMine && !(Time.time < castEndTime))
+					{
+						self.StartCoroutine_Auto(self.RPC_guardianOfTheNight_cast(self.transform_0.position, self.transform_0.forward, targetId, skillLevel));
+						if (PhotonClient.IsInitialized())
+						{
+							self.ActionEvent(RuntimeServices.op_Addition("RPC_guardianOfTheNight_cast", skillLevel), self.transform_0.position, self.transform_0.forward, targetId);
+						}
+					}
+					return YieldDefault(5);
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+
+		internal Vector3 position;
+
+		internal Vector3 direction;
+
+		internal int targetId;
+
+		internal int skillLevel;
+
+		internal Bat self;
+
+		public GuardianChannelGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new GuardianChannelEnumerator(position, direction, targetId, skillLevel, self);
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class alf : GenericGenerator<WaitForSeconds>
+	{
+		[Serializable]
+		internal sealed partial class alg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal Bat_guardianOfTheNight qnw;
+
+			internal int qnx;
+
+			internal Vector3 qny;
+
+			internal Vector3 qnz;
+
+			internal int qoa;
+
+			internal Bat qob;
+
+			public alg(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+			{
+				qny = mPos;
+				qnz = tDir;
+				qoa = sLv;
+				qob = self_;
+			}
+		}
+
+		internal Vector3 qns;
+
+		internal Vector3 qnt;
+
+		internal int qnu;
+
+		internal Bat qnv;
+
+		public alf(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+		{
+			qns = mPos;
+			qnt = tDir;
+			qnu = sLv;
+			qnv = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new alg(qns, qnt, qnu, qnv);
+		}
+	}
+}

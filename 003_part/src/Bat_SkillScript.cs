@@ -1,0 +1,779 @@
+using UnityEngine;
+using System;
+using UnityScript.Lang;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using PCInit;
+
+public partial class Bat : MonoBehaviour
+{
+
+	internal sealed partial class aly : GenericGenerator<WaitForSeconds>
+	{
+		public aly(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			qso = mPos;
+			qsp = tDir;
+			qsq = tID;
+			qsr = sLv;
+			qss = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new aly.PhantasmBlastEnumerator(qso, qsp, qsq, qsr, qss);
+		}
+
+		[Serializable]
+		internal sealed class PhantasmBlastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal GameObject target;
+			internal UnityScript.Lang.Array targets;
+			internal int mask;
+			internal int hitCount;
+			internal int massCastLv;
+			internal GameObject each;
+			internal CharacterControl eachControl;
+			internal IEnumerator iterator;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal int skillLv;
+			internal Bat self;
+			public PhantasmBlastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLv = sLv;
+				self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						{
+							// Each step checks the hero's action and command again, so any change
+							// of action, such as a stun or a new order, ends the spell at the next
+							// step.
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "phantasmBlast"))
+								return false;
+							// Only the owning client picks targets and sends the hits. Other
+							// clients get the hits through the ActionEvent broadcast, so a skill
+							// cast is not applied twice.
+							if (targetId != 0 && self.mChar.isMine)
+							{
+								object found = PhotonClient.ActorNrList[targetId];
+								if (!(found is GameObject))
+									found = Boo.Lang.Runtime.RuntimeServices.Coerce(found, typeof(GameObject));
+								target = (GameObject)found;
+								if (target)
+								{
+									targets = null;
+									// The area search leaves out the caster's own layer, so mass
+									// cast does not pick the caster.
+									mask = 130816 - (1 << ((Component)self).gameObject.layer);
+									hitCount = 0;
+									massCastLv = self.mChar.getStatusLv("massCast");
+									// Without massCast only the chosen target is hit. With
+									// massCast, everyone found near the target by the area search
+									// is hit, up to six of them.
+									if (massCastLv == 0)
+										targets = new UnityScript.Lang.Array(new object[] {
+							target
+						});
+									else
+										targets = Damage.FindAreaTarget(target.transform.position, 18f, 12f, mask);
+									iterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+									while (iterator.MoveNext())
+									{
+										object current = iterator.Current;
+										if (!(current is GameObject))
+											current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
+										each = (GameObject)current;
+										// The cap counts every entry in the list, so at most six
+										// hit coroutines start, whatever size the list is.
+										if (hitCount < 6)
+										{
+											eachControl = (CharacterControl)each.GetComponent(typeof(CharacterControl));
+											UnityScript.Lang.UnityRuntimeServices.Update(iterator, each);
+											// The hit runs locally at once and is also broadcast.
+											// The RPC name carries the skill level as a suffix, so
+											// a level-2 cast sends "RPC_phantasmBlast_hit2".
+											self.StartCoroutine_Auto(self.RPC_phantasmBlast_hit(self.transform_0.position, self.transform_0.forward, eachControl.ActorNr, skillLv));
+											if (PhotonClient.IsInitialized())
+												self.ActionEvent("RPC_phantasmBlast_hit" + skillLv, self.transform_0.position, self.transform_0.forward, eachControl.ActorNr);
+											hitCount++;
+										}
+									}
+								}
+							}
+							// Timeline: 0.4s cast, then the hit, then 0.4s before movement stops,
+							// then 0.4s before standby. The whole cast takes about 1.2s.
+							return Yield(3, new WaitForSeconds(0.4f));
+						}
+					case 3:
+						{
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "phantasmBlast"))
+								return false;
+							// This stops the slight backward drift set at cast start (moveSpeed
+							// -0.5).
+							self.mChar.moveSpeed = 0f;
+							return Yield(4, new WaitForSeconds(0.4f));
+						}
+					case 4:
+						{
+							if (self.mChar.actionState == "attack" && self.mChar.myCommand == "phantasmBlast")
+							{
+								// The hero returns to standby only if the command is still this
+								// spell. If another action has taken over, its state is left
+								// alone.
+								self.mChar.actionState = "standby";
+								self.mChar.actionTime = Time.time;
+								self.mChar.myCommand = "none";
+								self.mChar.nPosition = self.transform_0.position;
+								YieldDefault(1);
+							}
+							return false;
+						}
+					default:
+						{
+							// The spell starts only from the generic "cast" command. It then sets
+							// its own command name, which the later steps check against.
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "cast"))
+								return false;
+							self.mChar.actionState = "attack";
+							self.mChar.actionTime = Time.time;
+							self.mChar.myCommand = "phantasmBlast";
+							self.PlayAnimation("cast3", 0.2f);
+							((Component)self).animation.wrapMode = WrapMode.Once;
+							// This snaps to the position and direction that came with the cast, so
+							// every client starts the animation from the same pose.
+							self.transform_0.position = position;
+							self.transform_0.LookAt(position + Math.vFlat(direction));
+							self.mChar.vMovement = self.transform_0.forward;
+							self.mChar.moveSpeed = -0.5f;
+							if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+								if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
+									if (UnityEngine.Random.Range(0, 2) == 0)
+									{
+										// Clips are loaded once on first use and then kept on the
+										// Bat instance.
+										if (!self.audioClip_48)
+											self.audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantasmBlast1", typeof(AudioClip));
+										if (self.audioClip_48)
+											((Component)self).audio.PlayOneShot(self.audioClip_48, (!self.mChar.isMine) ? 0.75f : 1f);
+										else
+											Debug.LogError("Cannot find phantasmBlast1 voice");
+									}
+									else
+									{
+										if (!self.audioClip_49)
+											self.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantasmBlast2", typeof(AudioClip));
+										if (self.audioClip_49)
+											((Component)self).audio.PlayOneShot(self.audioClip_49, (!self.mChar.isMine) ? 0.75f : 1f);
+										else
+											Debug.LogError("Cannot find phantasmBlast2 voice");
+									}
+							UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+							return Yield(2, new WaitForSeconds(0.4f));
+						}
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class ama : GenericGenerator<WaitForSeconds>
+	{
+		internal int targetId;
+		internal int skillLv;
+		internal Bat self;
+		public ama(int tID, int sLv, Bat self_)
+		{
+			targetId = tID;
+			skillLv = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new ama.PhantasmBlastHitEnumerator(targetId, skillLv, self);
+		}
+
+		[Serializable]
+		internal sealed class PhantasmBlastHitEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal GameObject target;
+			internal CharacterControl targetControl;
+			internal int tick;
+			internal int targetId;
+			internal int skillLv;
+			internal Bat self;
+			public PhantasmBlastHitEnumerator(int tID, int sLv, Bat self_)
+			{
+				targetId = tID;
+				skillLv = sLv;
+				self = self_;
+			}
+
+			/// <summary>
+			/// The hit runs in three ticks, 0.2s apart. Setup leaves tick at 0, and each state-2
+			/// pass adds one, so ticks land at 0.2s, 0.4s and 0.6s.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						{
+							// Only the owner deals damage. Damage id 342+skillLv, amount
+							// talAdjust(10+20*skillLv). At level 1 that is id 343 and a base of
+							// 30.
+							if (self.mChar.isMine && target)
+								self.mChar.hit(342 + skillLv, target, self.mChar.talAdjust(10 + 20 * skillLv), 1, 0, 0.3f * Vector3.up);
+							// Mana drain runs on every client. Each tick takes (0.02+0.01*skillLv)
+							// of max mana. At level 2 that is 4% per tick, 12% over three ticks.
+							// The result is clamped to 0..mmp and cut down to an int.
+							if (targetControl)
+								targetControl.mp = (int)Mathf.Clamp(targetControl.mp - (0.02f + (0.01f * skillLv)) * targetControl.mmp, 0f, targetControl.mmp);
+							tick++;
+							break;
+						}
+					default:
+						{
+							object found = PhotonClient.ActorNrList[targetId];
+							if (!(found is GameObject))
+								found = Boo.Lang.Runtime.RuntimeServices.Coerce(found, typeof(GameObject));
+							target = (GameObject)found;
+							// If the target is gone or has no CharacterControl, the routine ends
+							// with no effect and no ticks.
+							if (!target)
+							{
+								YieldDefault(1);
+								return false;
+							}
+							targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
+							if (!targetControl)
+							{
+								YieldDefault(1);
+								return false;
+							}
+							if (!self.gameObject_23)
+								self.gameObject_23 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/phantasmBlast_hit", typeof(GameObject));
+							if (self.gameObject_23)
+								targetControl.createEffect(self.gameObject_23, target.transform.position, Quaternion.identity);
+							else
+								Debug.LogError("Cannot find phantasmBlast_hit Effect");
+							// float_3 is shared by every hit, so when mass cast hits several foes
+							// at once, the hit sound plays at most once per 0.1s.
+							if (!(self.float_3 >= Time.time))
+							{
+								self.float_3 = Time.time + 0.1f;
+								if (!self.audioClip_50)
+									self.audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/phantasmBlast_hit", typeof(AudioClip));
+								if (self.audioClip_50)
+									self.mChar.playAudioAtPoint(self.audioClip_50, target.transform.position);
+								else
+									Debug.LogError("Cannot find phantasmBlast_hitFX audio");
+							}
+							// Skill 443 raises the level used for all three ticks, which raises
+							// both the damage id and the mana drain.
+							if (self.mChar.hasSkill(443))
+								skillLv++;
+							tick = 0;
+							break;
+						}
+				}
+				if (tick < 3)
+					return Yield(2, new WaitForSeconds(0.2f));
+				YieldDefault(1);
+				return false;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class amc : GenericGenerator<WaitForSeconds>
+	{
+
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int targetId;
+		internal int skillLv;
+		internal Bat self;
+		public amc(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLv = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new amc.CharmEnumerator(position, direction, targetId, skillLv, self);
+		}
+
+		[Serializable]
+		internal sealed class CharmEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal GameObject target;
+			internal UnityScript.Lang.Array targets;
+			internal int mask;
+			internal int hitCount;
+			internal int massCastLv;
+			internal GameObject each;
+			internal CharacterControl eachControl;
+			internal int duration;
+			internal IEnumerator iterator;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal int skillLv;
+			internal Bat self;
+			public CharmEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLv = sLv;
+				self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						{
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "charm"))
+								return false;
+							// Unlike the blast, the target is looked up on every client. Only the
+							// owner goes on to pick and affect targets.
+							object found = PhotonClient.ActorNrList[targetId];
+							if (!(found is GameObject))
+								found = Boo.Lang.Runtime.RuntimeServices.Coerce(found, typeof(GameObject));
+							target = (GameObject)found;
+							if (target && self.mChar.isMine)
+							{
+								targets = null;
+								mask = 130816 - (1 << ((Component)self).gameObject.layer);
+								hitCount = 0;
+								massCastLv = self.mChar.getStatusLv("massCast");
+								if (massCastLv == 0)
+									targets = new UnityScript.Lang.Array(new object[] {
+							target
+						});
+								else
+									targets = Damage.FindAreaTarget(target.transform.position, 18f, 12f, mask);
+								iterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+								while (iterator.MoveNext())
+								{
+									object current = iterator.Current;
+									if (!(current is GameObject))
+										current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
+									each = (GameObject)current;
+									eachControl = (CharacterControl)each.GetComponent(typeof(CharacterControl));
+									UnityScript.Lang.UnityRuntimeServices.Update(iterator, each);
+									// Only living targets with a CharacterControl count toward the
+									// six-target cap.
+									if (eachControl && eachControl.hp > 0 && hitCount < 6)
+									{
+										hitCount++;
+										self.RPC_charm_hit(self.transform_0.position, self.transform_0.forward, eachControl.ActorNr);
+										if (PhotonClient.IsInitialized())
+											self.ActionEvent("RPC_charm_hit", self.transform_0.position, self.transform_0.forward, eachControl.ActorNr);
+										// A Bat_illusion target always gets the -84 result and is
+										// never charmed.
+										if ((Bat_illusion)each.GetComponent(typeof(Bat_illusion)))
+											eachControl.RPC_AddDamage(-84, 0, 0, 0, Vector3.zero, self.mChar.ActorNr);
+										else if (UnityEngine.Random.Range(0, 100) < self.mChar.lckAdjust(skillLv * 20 + 10))
+										{
+											// The base length of 12 is scaled by the caster's and
+											// the target's cha.
+											duration = Damage.getDebuff(12f, self.mChar.cha, eachControl.cha);
+											eachControl.RPC_AddStatus("charm", skillLv, duration, self.mChar.mOriginalLayer, self.mChar.ActorNr);
+										}
+										else
+											eachControl.RPC_AddDamage(-83, 0, 0, 0, Vector3.zero, self.mChar.ActorNr);
+									}
+								}
+							}
+							return Yield(3, new WaitForSeconds(0.4f));
+						}
+					case 3:
+						{
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "charm"))
+								return false;
+							self.mChar.moveSpeed = 0f;
+							return Yield(4, new WaitForSeconds(0.4f));
+						}
+					case 4:
+						{
+							if (self.mChar.actionState == "attack" && self.mChar.myCommand == "charm")
+							{
+								self.mChar.actionState = "standby";
+								self.mChar.actionTime = Time.time;
+								self.mChar.myCommand = "none";
+								self.mChar.nPosition = self.transform_0.position;
+								YieldDefault(1);
+							}
+							return false;
+						}
+					default:
+						{
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "cast"))
+								return false;
+							self.mChar.actionState = "attack";
+							self.mChar.actionTime = Time.time;
+							self.mChar.myCommand = "charm";
+							self.PlayAnimation("cast3", 0.2f);
+							((Component)self).animation.wrapMode = WrapMode.Once;
+							self.transform_0.position = position;
+							self.transform_0.LookAt(position + Math.vFlat(direction));
+							self.mChar.vMovement = self.transform_0.forward;
+							self.mChar.moveSpeed = -0.5f;
+							if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+								if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
+									if (UnityEngine.Random.Range(0, 2) == 0)
+									{
+										if (!self.audioClip_51)
+											self.audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/charm1", typeof(AudioClip));
+										if (self.audioClip_51)
+											((Component)self).audio.PlayOneShot(self.audioClip_51, (!self.mChar.isMine) ? 0.75f : 1f);
+										else
+											Debug.LogError("Cannot find charm1 voice");
+									}
+									else
+									{
+										if (!self.audioClip_52)
+											self.audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/charm2", typeof(AudioClip));
+										if (self.audioClip_52)
+											((Component)self).audio.PlayOneShot(self.audioClip_52, (!self.mChar.isMine) ? 0.75f : 1f);
+										else
+											Debug.LogError("Cannot find charm2 voice");
+									}
+							UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+							return Yield(2, new WaitForSeconds(0.4f));
+						}
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class ame : GenericGenerator<object>
+	{
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int targetId;
+		internal int skillLv;
+		internal Bat self;
+		public ame(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLv = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<object> GetEnumerator()
+		{
+			return new ame.MindControlEnumerator(position, direction, targetId, skillLv, self);
+		}
+
+		[Serializable]
+		internal sealed class MindControlEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
+		{
+			internal GameObject target;
+			internal CharacterControl targetControl;
+			internal int duration;
+			internal string targetType;
+			internal PlayerCameraControl cameraControl;
+			internal bool keepControl;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal int skillLv;
+			internal Bat self;
+			public MindControlEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLv = sLv;
+				self = self_;
+			}
+
+			/// <summary>
+			/// Mind control: cast for 0.4s, try to apply the status, wait 0.1s, start channelling,
+			/// then hold the target every fixed update until the hold breaks. Cleanup runs when it
+			/// does.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						{
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "mindControl"))
+								return false;
+							self.mChar.moveSpeed = 0f;
+							object found = PhotonClient.ActorNrList[targetId];
+							if (!(found is GameObject))
+								found = Boo.Lang.Runtime.RuntimeServices.Coerce(found, typeof(GameObject));
+							target = (GameObject)found;
+							targetControl = null;
+							if (target)
+							{
+								targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
+								if (targetControl)
+								{
+									// The base duration is skillLv*3+6. At level 2 that gives 12
+									// before getDebuff scales it.
+									duration = Damage.getDebuff(skillLv * 3 + 6, self.mChar.cha, targetControl.cha);
+									// Summons, transformed characters and dead targets cannot be
+									// controlled.
+									if (!targetControl.isSummon && !targetControl.isTransform)
+										if (targetControl.hp <= 0)
+											((Component)Camera.main).SendMessage("newGameMessage", "Cannot control dead target");
+										else
+										{
+											targetType = targetControl.Type;
+											// Targets of these types are always refused.
+											if (targetType != "Bat" && targetType != "SmashBall" && targetType != "LightPanther" && targetType != "LightLeopard" && targetType != "LightGolem" && targetType != "SkyBug")
+											{
+												// Targets of these types need the caster's level to
+												// be at least theirs. All other types are capped at
+												// level 15*skillLv+20, which is 50 at level 2.
+												if (targetType != "Wolf" && targetType != "Bison" && targetType != "Panda" && targetType != "Whale" && targetType != "Cat" && targetType != "Chameleon" && targetType != "Rabbit" && targetType != "Mole" && targetType != "Monkey" && targetType != "Penguin" && targetType != "Sheep")
+												{
+													if (targetControl.Lv > 15 * skillLv + 20)
+														((Component)Camera.main).SendMessage("newGameMessage", "Target's level is too high");
+													else if (self.mChar.isMine)
+														targetControl.RPC_AddStatus("mindControl", skillLv, duration, PlayerData.UID, self.mChar.ActorNr);
+												}
+												else if (self.mChar.Lv < targetControl.Lv)
+													((Component)Camera.main).SendMessage("newGameMessage", "Target's level is too high");
+												else if (self.mChar.isMine)
+													targetControl.RPC_AddStatus("mindControl", skillLv, duration, PlayerData.UID, self.mChar.ActorNr);
+											}
+											else
+												((Component)Camera.main).SendMessage("newGameMessage", "Cannot control that target");
+										}
+									else
+										((Component)Camera.main).SendMessage("newGameMessage", "Cannot control that target");
+								}
+							}
+							return Yield(3, new WaitForSeconds(0.1f));
+						}
+					case 3:
+						{
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "mindControl"))
+								return false;
+							// The channel loops until the hold ends. Each follower in
+							// gameObject_18/19 also channels and gets its own ring.
+							self.PlayAnimation("channel", 0.2f);
+							((Component)self).animation.wrapMode = WrapMode.Loop;
+							if (target)
+								self.createMindControlRing(((Component)self).gameObject, target);
+							if (self.gameObject_18)
+							{
+								self.gameObject_18.SendMessage("channel", target);
+								self.createMindControlRing(self.gameObject_18, target);
+							}
+							if (self.gameObject_19)
+							{
+								self.gameObject_19.SendMessage("channel", target);
+								self.createMindControlRing(self.gameObject_19, target);
+							}
+							cameraControl = (PlayerCameraControl)Camera.main.GetComponent(typeof(PlayerCameraControl));
+							// The camera locks only for the local player's own hero, and only once
+							// the status has really landed on the target.
+							if (cameraControl && ((Component)self).gameObject == Game.mPlayer && targetControl && targetControl.hasStatus("mindControl"))
+							{
+								cameraControl.lockedTarget = target;
+								cameraControl.isLocked = true;
+								self.gameObject_25 = target;
+							}
+							break;
+						}
+					// State 4 goes straight to the hold check on each fixed update.
+					case 4:
+						break;
+					default:
+						{
+							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "cast"))
+								return false;
+							self.mChar.actionState = "attack";
+							self.mChar.actionTime = Time.time;
+							self.mChar.myCommand = "mindControl";
+							self.PlayAnimation("cast3", 0.2f);
+							((Component)self).animation.wrapMode = WrapMode.Once;
+							self.transform_0.position = position;
+							self.transform_0.LookAt(position + Math.vFlat(direction));
+							self.mChar.vMovement = self.transform_0.forward;
+							self.mChar.moveSpeed = -0.5f;
+							if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+								if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
+									if (UnityEngine.Random.Range(0, 2) == 0)
+									{
+										if (!self.audioClip_53)
+											self.audioClip_53 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/mindControl1", typeof(AudioClip));
+										if (self.audioClip_53)
+											((Component)self).audio.PlayOneShot(self.audioClip_53, (!self.mChar.isMine) ? 0.75f : 1f);
+										else
+											Debug.LogError("Cannot find mindControl1 voice");
+									}
+									else
+									{
+										if (!self.audioClip_54)
+											self.audioClip_54 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/mindControl2", typeof(AudioClip));
+										if (self.audioClip_54)
+											((Component)self).audio.PlayOneShot(self.audioClip_54, (!self.mChar.isMine) ? 0.75f : 1f);
+										else
+											Debug.LogError("Cannot find mindControl2 voice");
+									}
+							UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+							return Yield(2, new WaitForSeconds(0.4f));
+						}
+				}
+
+				// The hold lasts while the target lives, still has the status, and stays within 40
+				// units on the flat plane. 40 squared is the 1600 limit.
+				if (self.mChar.actionState == "attack" && self.mChar.myCommand == "mindControl")
+				{
+					keepControl = true;
+					if (!targetControl)
+						keepControl = false;
+					else if (targetControl.actionState != "ko" && targetControl.actionState != "dead")
+					{
+						if (!targetControl.hasStatus("mindControl"))
+							keepControl = false;
+						else if (!(Math.vFlat(target.transform.position - self.transform_0.position).sqrMagnitude <= 1600f))
+						{
+							((Component)Camera.main).SendMessage("newGameMessage", "Target too far to controlled");
+							keepControl = false;
+						}
+					}
+					else
+						keepControl = false;
+					// When the hold breaks, the owner sends the release, both locally and
+					// broadcast, and ends. Non-owners keep looping until the release changes the
+					// command.
+					if (self.mChar.isMine && !keepControl)
+					{
+						self.RPC_mindControl0(self.transform_0.position, self.transform_0.forward, targetId);
+						if (PhotonClient.IsInitialized())
+							self.ActionEvent("RPC_mindControl0", self.transform_0.position, self.transform_0.forward, targetId);
+						return false;
+					}
+					// The caster turns to face the target but keeps its own height, so the flying
+					// hero does not tilt.
+					self.transform_0.LookAt(Math.vFlat(target.transform.position) + Vector3.up * ((Component)self).transform.position.y);
+					return Yield(4, typeof(WaitForFixedUpdate));
+				}
+				// This runs once the command has changed. It removes the status, stops the
+				// followers' channel and unlocks the camera. Without it, the target would stay
+				// controlled.
+				if (targetControl)
+					targetControl.removeStatus("mindControl");
+				if (self.gameObject_18)
+					self.gameObject_18.SendMessage("channel0");
+				if (self.gameObject_19)
+					self.gameObject_19.SendMessage("channel0");
+				if (cameraControl && ((Component)self).gameObject == Game.mPlayer)
+				{
+					cameraControl.lockedTarget = null;
+					cameraControl.isLocked = false;
+					self.gameObject_25 = null;
+				}
+				YieldDefault(1);
+				return false;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class amg : GenericGenerator<WaitForSeconds>
+	{
+
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int targetId;
+		internal int skillLv;
+		internal Bat self;
+		public amg(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLv = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new amg.TargetCastEnumerator(position, direction, targetId, skillLv, self);
+		}
+
+		[Serializable]
+		internal sealed partial class TargetCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal GameObject target;
+			internal CharacterControl targetControl;
+			internal string targetType;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal int skillLv;
+			internal Bat self;
+			public TargetCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLv = sLv;
+				self = self_;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class ami : GenericGenerator<Type>
+	{
+
+		internal Vector3 targetPosition;
+		internal int targetId;
+		internal int netId;
+		internal Bat self;
+		public ami(Vector3 tPos, int tID, int nID, Bat self_)
+		{
+			targetPosition = tPos;
+			targetId = tID;
+			netId = nID;
+			self = self_;
+		}
+
+		public override IEnumerator<Type> GetEnumerator()
+		{
+			return new ami.amj(targetPosition, targetId, netId, self);
+		}
+
+	}
+
+}

@@ -1,0 +1,778 @@
+using System;
+using UnityEngine;
+using System.Collections;
+using Boo.Lang;
+using UnityScript.Lang;
+using Boo.Lang.Runtime;
+
+public partial class Bison : MonoBehaviour
+{
+	internal sealed partial class aqb : GenericGenerator<WaitForSeconds>
+	{
+		internal sealed partial class aqc : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			/// <summary>
+			/// Hand-written state machine for the spinning charge swing: state 0 sets up the swing,
+			/// state 2 plays the swing sound and then waits, state 3 counts a finished swing, state
+			/// 4 ends the action, and state 1 means already finished.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						if (!ryk.audioClip_9)
+						{
+							ryk.audioClip_9 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Sounds/cAttack2", typeof(AudioClip));
+						}
+						if (ryk.audioClip_9)
+						{
+							ryk.audio.PlayOneShot(ryk.audioClip_9);
+						}
+						else
+						{
+							Debug.LogError("Cannot find cAttack2_FX sound");
+						}
+						// The wait between spins gets shorter as the ImprovedSwing level rises.
+						// With level 0 it is 0.2 s; with level 3 it is 0.2 - 0.099 = 0.101 s. A
+						// level above 6 would make the wait zero or negative.
+						return Yield(3, new WaitForSeconds(0.2f - 0.033f * rxu));
+					case 3:
+						rxw++;
+						break;
+					case 4:
+						// Ends the swing only if this swing still owns the action. If another
+						// command took over during the last wait, its state is left alone.
+						if (ryk.mChar.actionState == "attack" && ryk.mChar.myCommand == "cAttack2")
+						{
+							ryk.mChar.moveSpeed = 0;
+							ryk.mChar.actionState = "standby";
+							ryk.mChar.actionTime = Time.time;
+							ryk.mChar.myCommand = "none";
+							// Remote copies snap their network target position and direction to
+							// where the swing ended, so interpolation does not pull them back to a
+							// stale spot.
+							if (!ryk.mChar.isMine)
+							{
+								ryk.mChar.nPosition = ryk.transform.position;
+								ryk.mChar.oPosition = ryk.transform.position;
+								ryk.mChar.nDirection = ryk.transform.forward;
+							}
+						}
+						YieldDefault(1);
+						return false;
+					default:
+						// Skill levels are read once when the swing starts. Later changes do not
+						// affect a swing already in progress.
+						rxr = ryk.getChargeAttackLv();
+						rxs = ryk.getBruteStrengthLv();
+						rxt = ryk.getControlledSwingLv();
+						rxu = ryk.getImprovedSwingLv();
+						ryk.mChar.actionState = "attack";
+						ryk.mChar.myCommand = "cAttack2";
+						ryk.mChar.actionTime = Time.time;
+						ryk.mChar.vMovement = Vector3.zero;
+						if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+						{
+							// The voice plays only for the local hero, or for a teammate when the
+							// game type is above 4. The team is worked out from the original layer
+							// minus 7.
+							if (ryk.mChar.isMine || Game.mGameType > 4 && Game.mTeam == ryk.mChar.mOriginalLayer - 7)
+							{
+								if (ryk.mChar.hasSkill(232))
+								{
+									if (!ryk.audioClip_12)
+									{
+										ryk.audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/improvedSwing", typeof(AudioClip));
+									}
+									if (ryk.audioClip_12)
+									{
+										ryk.audio.PlayOneShot(ryk.audioClip_12, ryk.mChar.isMine ? 1.0f : 0.75f);
+									}
+									else
+									{
+										Debug.LogError("Cannot find improvedSwing voice");
+									}
+								}
+								else if (ryk.mChar.hasSkill(231))
+								{
+									if (!ryk.audioClip_11)
+									{
+										ryk.audioClip_11 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/controlledSwing", typeof(AudioClip));
+									}
+									if (ryk.audioClip_11)
+									{
+										ryk.audio.PlayOneShot(ryk.audioClip_11, ryk.mChar.isMine ? 1.0f : 0.75f);
+									}
+									else
+									{
+										Debug.LogError("Cannot find controlledSwing voice");
+									}
+								}
+								else
+								{
+									if (!ryk.audioClip_10)
+									{
+										ryk.audioClip_10 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/axelSwing", typeof(AudioClip));
+									}
+									if (ryk.audioClip_10)
+									{
+										ryk.audio.PlayOneShot(ryk.audioClip_10, ryk.mChar.isMine ? 1.0f : 0.75f);
+									}
+									else
+									{
+										Debug.LogError("Cannot find axelSwing voice");
+									}
+								}
+							}
+						}
+						if (ryk.mChar.hasStatus("holdCharge"))
+						{
+							ryk.mChar.removeStatus("holdCharge");
+							if (!ryk.gameObject_3)
+							{
+								ryk.gameObject_3 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/holdCharge_fire");
+							}
+							if (ryk.gameObject_3)
+							{
+								ryk.mChar.createEffect(ryk.gameObject_3, ryk.transform.position, ryk.transform.rotation);
+							}
+							else
+							{
+								Debug.LogError("Cannot find holdCharge_fire Effect");
+							}
+						}
+						// The hero snaps to the position and facing the caller passed in, so every
+						// client starts the swing from the same pose.
+						ryk.transform.position = ryh;
+						ryk.transform.LookAt(ryh + Math.vFlat(ryi));
+						// The ImprovedSwing level picks the spin animation, levels 0 to 3. Any
+						// other level keeps whatever animation was already playing, and that
+						// animation still gets the Loop wrap mode.
+						rxv = rxu;
+						if (rxv == 0)
+						{
+							ryk.PlayAnimation("cAttack3", 0f);
+						}
+						else if (rxv == 1)
+						{
+							ryk.PlayAnimation("cAttack4", 0f);
+						}
+						else if (rxv == 2)
+						{
+							ryk.PlayAnimation("cAttack5", 0f);
+						}
+						else if (rxv == 3)
+						{
+							ryk.PlayAnimation("cAttack6", 0f);
+						}
+						ryk.animation.wrapMode = WrapMode.Loop;
+						ryk.mChar.vMovement = ryk.transform.forward;
+						ryk.mChar.moveSpeed = 3.0f;
+						if (!ryk.gameObject_2)
+						{
+							ryk.gameObject_2 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/cAttack2_dust", typeof(GameObject));
+						}
+						if (ryk.gameObject_2)
+						{
+							ryk.mChar.createEffect(ryk.gameObject_2, ryk.transform.position + new Vector3(0.0f, 0.15f, 0.0f), ryk.transform.rotation);
+						}
+						else
+						{
+							Debug.LogError("Cannot find cAttack2_dust");
+						}
+						if (ryk.mChar.hasSkill(432))
+						{
+							if (!ryk.gameObject_4)
+							{
+								ryk.gameObject_4 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/spinHack_ring", typeof(GameObject));
+							}
+							if (ryk.gameObject_4)
+							{
+								ryk.mChar.createEffect(ryk.gameObject_4, ryk.transform.position, ryk.transform.rotation);
+							}
+							else
+							{
+								Debug.LogError("Cannot find spinHack_ring effect");
+							}
+						}
+						// Resets the spin counter. The code after the switch runs one spin at a
+						// time until the count reaches ryj.
+						rxw = 0;
+						break;
+				}
+				// This is reached both at setup and after each counted spin. Once the spin count
+				// reaches ryj, it waits a final 0.2 s and then goes to the end state.
+				if (rxw >= ryj)
+				{
+					return Yield(4, new WaitForSeconds(0.2f));
+				}
+				// If something else changed the action state, for example an interrupt, the
+				// routine stops at once and does not restore standby.
+				if (ryk.mChar.actionState != "attack")
+				{
+					return false;
+				}
+				if (!ryk.audioClip_9)
+				{
+					ryk.audioClip_9 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Sounds/cAttack2", typeof(AudioClip));
+				}
+				if (ryk.audioClip_9)
+				{
+					ryk.audio.PlayOneShot(ryk.audioClip_9);
+				}
+				else
+				{
+					Debug.LogError("Cannot find cAttack2_FX sound");
+				}
+				// With ControlledSwing, the local player steers by adding camera-relative input to
+				// the current heading and then normalizing. Remote copies steer toward their last
+				// networked position. Without the skill, the hero keeps the heading from setup.
+				if (rxt > 0)
+				{
+					if (ryk.mChar.isMine)
+					{
+						rxx = Math.vFlat(Camera.main.transform.forward);
+						rxy = Math.vFlat(Camera.main.transform.right);
+						rxz = Input.GetAxisRaw("Vertical") * rxx + Input.GetAxisRaw("Horizontal") * rxy;
+						ryk.mChar.vMovement = (ryk.mChar.vMovement + rxz).normalized;
+						ryk.mChar.moveSpeed = 3.0f;
+					}
+					else
+					{
+						ryk.mChar.vMovement = Math.vFlat(ryk.mChar.nPosition - ryk.transform.position).normalized;
+						ryk.mChar.moveSpeed = 3.0f;
+					}
+				}
+				else
+				{
+					ryk.mChar.moveSpeed = 3.0f;
+				}
+				// Only the owning client looks for targets and applies damage. Other clients see
+				// the hits through the ActionEvent broadcast.
+				if (ryk.mChar.isMine)
+				{
+					// 130816 is the mask for layers 8 through 16. Subtracting the hero's own layer
+					// bit leaves out allies on that layer. This assumes the hero's layer falls
+					// inside that range; otherwise the subtraction removes a bit that is not set.
+					rya = 130816 - (1 << ryk.gameObject.layer);
+					ryb = 5.0f * ryk.mChar.rangeMod + (!ryk.mChar.hasSkill(432) ? 0 : 2);
+					ryc = Damage.FindAreaTarget(ryk.transform.position, ryb, 3.0f * ryk.mChar.rangeMod, rya);
+					ryd = false;
+					ryg = UnityRuntimeServices.GetEnumerator(ryc);
+					while (ryg.MoveNext())
+					{
+						object current = ryg.Current;
+						if (!(current is GameObject))
+						{
+							current = RuntimeServices.Coerce(current, typeof(GameObject));
+						}
+						rye = (GameObject) current;
+						ryf = default(Vector3);
+						// Damage is (0.5 + 0.025 * BruteStrength + 0.1 if skill 432) * atk,
+						// truncated to an int. For example, with BruteStrength 4, skill 432 and
+						// atk 100, that is 0.7 * 100 = 70. The knockback is half a unit, pointing
+						// away from the hero.
+						if (ryk.mChar.hit(HitType.CHARGE, rye, (int) ((0.5f + rxs * 0.025f + (!ryk.mChar.hasSkill(432) ? 0.0f : 0.1f)) * ryk.mChar.atk), 1, 0, 0.5f * (rye.transform.position - ryk.transform.position).normalized) != HitResult.NONE)
+						{
+							// The hit effect plays locally and is also sent to other clients.
+							ryk.RPC_nAttack_hit(rye.transform.position + 1.5f * Vector3.up, ryk.transform.forward, 0);
+							UnityRuntimeServices.Update(ryg, rye);
+							ryk.ActionEvent("RPC_nAttack_hit", rye.transform.position + 1.5f * Vector3.up, ryk.transform.forward, 0);
+							UnityRuntimeServices.Update(ryg, rye);
+							ryd = true;
+						}
+					}
+					// At most 1 sp is gained per spin, however many targets were hit.
+					if (ryd)
+					{
+						ryk.mChar.sp = ryk.mChar.sp + 1;
+					}
+				}
+				return Yield(2, new WaitForSeconds(0.2f - 0.033f * rxu));
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed class NAttackRoutine : GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 position;
+		internal Bison owner;
+		
+		public NAttackRoutine(Vector3 mPos, Bison self_) : base()
+		{
+			position = mPos;
+			owner = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new NAttackRoutine.Enumerator(position, owner);
+		}
+		
+		[Serializable]
+		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal Vector3 position;
+			internal Bison owner;
+			
+			public Enumerator(Vector3 mPos, Bison self_) : base()
+			{
+				position = mPos;
+				owner = self_;
+			}
+			
+			/// <summary>
+			/// Basic attack: takes the given position, eases into the root animation, and goes back
+			/// to standby after 0.2 s, but only if cAttack0 still owns the action.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						// myCommand is not reset here, unlike the other routines. Code that reads
+						// myCommand after a basic attack will still see "cAttack0".
+						if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "cAttack0")
+						{
+							owner.mChar.actionState = "standby";
+							owner.mChar.actionTime = Time.time;
+							owner.mChar.nPosition = owner.transform.position;
+						}
+						YieldDefault(1);
+						return false;
+					default:
+						owner.mChar.actionState = "attack";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "cAttack0";
+						owner.mChar.vMovement = Vector3.zero;
+						owner.transform.position = position;
+						owner.animation.CrossFade("root", 0.2f);
+						return Yield(2, new WaitForSeconds(0.2f));
+				}
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed class EnrageRoutine : GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int level;
+		internal Bison owner;
+		
+		public EnrageRoutine(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		{
+			position = mPos;
+			direction = tDir;
+			level = sLv;
+			owner = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new EnrageRoutine.Enumerator(position, direction, level, owner);
+		}
+		
+		[Serializable]
+		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal CameraEffect cameraEffect;
+			internal int bonus;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int level;
+			internal Bison owner;
+			
+			public Enumerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+			{
+				position = mPos;
+				direction = tDir;
+				level = sLv;
+				owner = self_;
+			}
+			
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						// Every later stage checks again that enrage still owns the action. If it
+						// was interrupted, the routine quits without applying the buff.
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "enrage")
+						{
+							return false;
+						}
+						if (!owner.gameObject_5)
+						{
+							owner.gameObject_5 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/enrage_ring", typeof(GameObject));
+						}
+						if (owner.gameObject_5)
+						{
+							UnityEngine.Object.Instantiate(owner.gameObject_5, owner.transform.position, owner.transform.rotation);
+						}
+						else
+						{
+							Debug.LogError("Cannot find enrage_ring effect");
+						}
+						return Yield(3, new WaitForSeconds(0.3f));
+					case 3:
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "enrage")
+						{
+							return false;
+						}
+						// Only the owner adds the enrage status, through an RPC, so it is applied
+						// once for everyone. The status level is the skill level plus the
+						// RageControl level. The bonus is chaAdjust of 12 per RageControl level
+						// plus 12, so level 2 gives chaAdjust(36).
+						if (owner.mChar.isMine)
+						{
+							bonus = owner.mChar.chaAdjust(12 + 12 * owner.getRageControlLv());
+							owner.mChar.RPC_AddStatus("enrage", level + owner.getRageControlLv(), bonus, 0, owner.mChar.ActorNr);
+						}
+						return Yield(4, new WaitForSeconds(0.3f));
+					case 4:
+						if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "enrage")
+						{
+							owner.mChar.actionState = "standby";
+							owner.mChar.actionTime = Time.time;
+							owner.mChar.myCommand = "none";
+							if (!owner.mChar.isMine)
+							{
+								owner.mChar.nPosition = owner.transform.position;
+								owner.mChar.oPosition = owner.transform.position;
+								owner.mChar.nDirection = owner.transform.forward;
+							}
+						}
+						YieldDefault(1);
+						return false;
+					default:
+						owner.mChar.actionState = "attack";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "enrage";
+						// Sets a timeout of agiAdjust(30) for the enrage command.
+						owner.mChar.addTimeOut("enrage", owner.mChar.agiAdjust(30));
+						owner.transform.position = position;
+						owner.transform.LookAt(position + Math.vFlat(direction));
+						owner.PlayAnimation("enrage", 0f);
+						owner.animation.wrapMode = WrapMode.Once;
+						owner.mChar.vMovement = owner.transform.forward;
+						owner.mChar.moveSpeed = 0.0f;
+						if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+						{
+							if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
+							{
+								if (UnityEngine.Random.Range(0, 2) == 0)
+								{
+									if (!owner.audioClip_13)
+									{
+										owner.audioClip_13 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/enrage1", typeof(AudioClip));
+									}
+									if (owner.audioClip_13)
+									{
+										owner.audio.PlayOneShot(owner.audioClip_13, owner.mChar.isMine ? 1.0f : 0.75f);
+									}
+									else
+									{
+										Debug.LogError("Cannot find enrage1 voice");
+									}
+								}
+								else
+								{
+									if (!owner.audioClip_14)
+									{
+										owner.audioClip_14 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/enrage2", typeof(AudioClip));
+									}
+									if (owner.audioClip_14)
+									{
+										owner.audio.PlayOneShot(owner.audioClip_14, owner.mChar.isMine ? 1.0f : 0.75f);
+									}
+									else
+									{
+										Debug.LogError("Cannot find enrage2 voice");
+									}
+								}
+							}
+						}
+						// Motion blur is added only on the local player's own camera. The code
+						// assumes the main camera has a CameraEffect component.
+						if (owner.gameObject == Game.mPlayer)
+						{
+							cameraEffect = (CameraEffect) Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+							cameraEffect.AddMotionBlur(6.0f, 3.0f, 0.0f, new Vector4(0.5f, 0.5f, 0, 0), "speedMask", new Vector4(0.1f, 0.3f, 0, 0.1f));
+						}
+						return Yield(2, new WaitForSeconds(0.2f));
+				}
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed class SlamRoutine : GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int level;
+		internal Bison owner;
+		
+		public SlamRoutine(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		{
+			position = mPos;
+			direction = tDir;
+			level = sLv;
+			owner = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new SlamRoutine.Enumerator(position, direction, level, owner);
+		}
+		
+		[Serializable]
+		internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal int hitIndex;
+			internal int targetLayer;
+			internal UnityScript.Lang.Array targets;
+			internal GameObject target;
+			internal System.Collections.IEnumerator targetEnumerator;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int level;
+			internal Bison owner;
+			
+			public Enumerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+			{
+				position = mPos;
+				direction = tDir;
+				level = sLv;
+				owner = self_;
+			}
+			
+			/// <summary>
+			/// Slam: state 0 sets up, state 2 is the impact (dust, and the aspect effect when
+			/// AspectOfTheHorde is learned), and state 3 counts a pulse. After the switch, area
+			/// damage pulses every 0.1 s, 2 + level times in total.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "slam")
+						{
+							return false;
+						}
+						// Keeps moving forward at speed 7 while the damage pulses run.
+						owner.mChar.moveSpeed = 7;
+						if (!owner.gameObject_7)
+						{
+							owner.gameObject_7 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/slam_dust", typeof(GameObject));
+						}
+						if (owner.gameObject_7)
+						{
+							UnityEngine.Object.Instantiate(owner.gameObject_7, owner.transform.position, owner.transform.rotation);
+						}
+						else
+						{
+							Debug.LogError("Cannot find slam_dust effect");
+						}
+						if (owner.getAspectOfTheHordeLv() > 0)
+						{
+							if (!owner.gameObject_8)
+							{
+								owner.gameObject_8 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/aspect_slam", typeof(GameObject));
+							}
+							if (owner.gameObject_8)
+							{
+								owner.mChar.createEffect(owner.gameObject_8, owner.transform.position, owner.transform.rotation);
+							}
+							else
+							{
+								Debug.LogError("Cannot find aspect_slam effect");
+							}
+						}
+						hitIndex = 0;
+						break;
+					case 3:
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "slam")
+						{
+							return false;
+						}
+						hitIndex++;
+						break;
+					default:
+						owner.mChar.actionState = "attack";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "slam";
+						owner.mChar.addTimeOut("slam", owner.mChar.agiAdjust(30));
+						owner.transform.position = position;
+						owner.transform.LookAt(position + Math.vFlat(direction));
+						owner.PlayAnimation("slam", 0f);
+						owner.animation.wrapMode = WrapMode.Once;
+						owner.mChar.vMovement = owner.transform.forward;
+						owner.mChar.moveSpeed = 0.0f;
+						// Removes lock statuses with a strength of level * 2 plus the
+						// AspectOfTheHorde level, before any damage is done.
+						owner.mChar.removeLockStatus(level * 2 + owner.getAspectOfTheHordeLv());
+						if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+						{
+							if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
+							{
+								if (UnityEngine.Random.Range(0, 2) == 0)
+								{
+									if (!owner.audioClip_15)
+									{
+										owner.audioClip_15 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/slam1", typeof(AudioClip));
+									}
+									if (owner.audioClip_15)
+									{
+										owner.audio.PlayOneShot(owner.audioClip_15, owner.mChar.isMine ? 1.0f : 0.75f);
+									}
+									else
+									{
+										Debug.LogError("Cannot find slam1 voice");
+									}
+								}
+								else
+								{
+									if (!owner.audioClip_16)
+									{
+										owner.audioClip_16 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/slam2", typeof(AudioClip));
+									}
+									if (owner.audioClip_16)
+									{
+										owner.audio.PlayOneShot(owner.audioClip_16, owner.mChar.isMine ? 1.0f : 0.75f);
+									}
+									else
+									{
+										Debug.LogError("Cannot find slam2 voice");
+									}
+								}
+							}
+						}
+						if (!owner.gameObject_6)
+						{
+							owner.gameObject_6 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/slam_ring", typeof(GameObject));
+						}
+						if (owner.gameObject_6)
+						{
+							owner.mChar.createEffect(owner.gameObject_6, owner.transform.position, owner.transform.rotation);
+						}
+						else
+						{
+							Debug.LogError("Cannot find slam_ring effect");
+						}
+						return Yield(2, new WaitForSeconds(0.2f));
+				}
+				// hitIndex starts at 0 on impact and rises by one per pulse, so level 1 gives
+				// pulses 0, 1 and 2 before the routine ends.
+				if (hitIndex >= 2 + level)
+				{
+					if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "slam")
+					{
+						owner.mChar.moveSpeed = 0;
+						owner.mChar.actionState = "standby";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "none";
+						if (!owner.mChar.isMine)
+						{
+							owner.mChar.nPosition = owner.transform.position;
+							owner.mChar.oPosition = owner.transform.position;
+							owner.mChar.nDirection = owner.transform.forward;
+						}
+					}
+					YieldDefault(1);
+					return false;
+				}
+				if (owner.mChar.isMine)
+				{
+					targetLayer = 130816 - (1 << owner.gameObject.layer);
+					// The target box grows by 3 in its first two size arguments for each
+					// AspectOfTheHorde level. With no aspect levels both are 1.
+					targets = Damage.FindRecTarget(owner.transform.position, owner.transform.forward, 1 + 3 * owner.getAspectOfTheHordeLv(), 1 + 3 * owner.getAspectOfTheHordeLv(), 3.0f * owner.mChar.rangeMod, 2.0f * owner.mChar.rangeMod, targetLayer);
+					targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+					while (targetEnumerator.MoveNext())
+					{
+						object current = targetEnumerator.Current;
+						if (!(current is GameObject))
+						{
+							current = RuntimeServices.Coerce(current, typeof(GameObject));
+						}
+						target = (GameObject) current;
+						// Damage is 0.3 * atk plus talAdjust(5 + 5 * level + 5 * aspect level),
+						// truncated to an int. The skill level is also passed through as the hit's
+						// level argument.
+						if (owner.mChar.hit(HitType.PASS9, target, (int) (0.3f * owner.mChar.atk + owner.mChar.talAdjust(5 + level * 5 + 5 * owner.getAspectOfTheHordeLv())), level, 0, owner.transform.forward) != HitResult.NONE)
+						{
+							owner.RPC_nAttack_hit(target.transform.position + 1.5f * Vector3.up, owner.transform.forward, 0);
+							UnityRuntimeServices.Update(targetEnumerator, target);
+						}
+						// The hit event is broadcast for every target found, even when the hit
+						// returned NONE. The local effect plays only for targets actually hit.
+						owner.ActionEvent("RPC_nAttack_hit", target.transform.position + 1.5f * Vector3.up, owner.transform.forward, 0);
+						UnityRuntimeServices.Update(targetEnumerator, target);
+					}
+				}
+				return Yield(3, new WaitForSeconds(0.1f));
+			}
+		}
+	}
+	
+	[Serializable]
+	internal sealed partial class aqj : GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 rzm;
+		internal Vector3 rzn;
+		internal int rzo;
+		internal Bison rzp;
+		
+		public aqj(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		{
+			rzm = mPos;
+			rzn = tDir;
+			rzo = sLv;
+			rzp = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new aqj.aqk(rzm, rzn, rzo, rzp);
+		}
+		
+		[Serializable]
+		internal sealed partial class aqk : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal int rzq;
+			internal int rzr;
+			internal int rzs;
+			internal UnityScript.Lang.Array rzt;
+			internal GameObject rzu;
+			internal System.Collections.IEnumerator rzv;
+			internal GameObject rzw;
+			internal System.Collections.IEnumerator rzx;
+			internal Vector3 rzy;
+			internal Vector3 rzz;
+			internal int saa;
+			internal Bison sab;
+			
+			public aqk(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+			{
+				rzy = mPos;
+				rzz = tDir;
+				saa = sLv;
+				sab = self_;
+			}
+		}
+	}
+}

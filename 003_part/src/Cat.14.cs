@@ -1,0 +1,582 @@
+using System;
+using UnityEngine;
+public partial class Cat : MonoBehaviour
+{
+    internal sealed partial class aup : Boo.Lang.GenericGenerator<WaitForSeconds>
+    {
+        internal sealed partial class auq : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        {
+            /// <summary>
+            /// Each step is a timed state: 2 runs 0.2 s after start, 3 runs 0.3 s later, 4 after
+            /// 0.1 s more, 5 after 0.2 s more, and 6 after 0.15 s more. The whole throw spans 0.95
+            /// s unless it is cut short.
+            /// </summary>
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        // The throw aborts if anything has changed the action state or command
+                        // since it began. Every later step repeats this check, so an interrupted
+                        // throw stops before doing more damage or movement.
+                        if (tcs.mChar.actionState != "attack" || tcs.mChar.myCommand != "flyingDagger")
+                            return false;
+                        tcs.mChar.moveSpeed = 6f;
+                        return Yield(3, new WaitForSeconds(0.3f));
+                    case 3:
+                        if (tcs.mChar.actionState != "attack" || tcs.mChar.myCommand != "flyingDagger")
+                            return false;
+                        // The weapon meshes are hidden while the dagger is in flight. They are
+                        // stored in tbz so that step 6 can show the same renderers again.
+                        tbz = tcs.mChar.mWep1.GetComponentsInChildren(typeof(MeshRenderer));
+                        tci = 0;
+                        tcj = tbz;
+                        tck = tcj.Length;
+                        for (; tci < tck; tci++)
+                            ((MeshRenderer)tcj[tci]).enabled = false;
+                        // Daggers start 1.2 units above the given position and aim along tcp
+                        // lowered by the same 1.2 units. An example: a flat tcp of (0,0,5) gives
+                        // an aim of (0,-1.2,5).
+                        tcb = tco + 1.2f * Vector3.up;
+                        tcc = tcp - 1.2f * Vector3.up;
+                        // When a target object exists, the aim is replaced by the vector from the
+                        // raised start point toward the centre of that target's collider bounds.
+                        // This makes the dagger track the target's real height.
+                        if (tbx != null)
+                            tcc = tbx.collider.bounds.center - tco - 1.2f * Vector3.up;
+                        // Effects are rotated so that their forward axis points along the aim
+                        // vector. The hit raycasts in step 4 use the same vector, so visuals and
+                        // hits agree.
+                        tcd = Quaternion.FromToRotation(Vector3.forward, tcc);
+                        // The effect prefab is loaded once and cached on the Cat instance. Later
+                        // throws reuse it.
+                        if (tcs.gameObject_36 == null)
+                            tcs.gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/flyingDagger_fire", typeof(GameObject));
+                        if (tcs.gameObject_36 != null)
+                            if (tcs.mChar.hasSkill(403))
+                            {
+                                // With skill 403, three daggers are spawned: one in the centre and
+                                // two offset 0.6 units to the sides and 0.3 units back, in the
+                                // hero's local space. Step 4 raycasts from the same three offsets.
+                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb, tcd);
+                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb + tcs.transform_0.TransformDirection(-0.6f, 0f, -0.3f), tcd);
+                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb + tcs.transform_0.TransformDirection(0.6f, 0f, -0.3f), tcd);
+                                // The voice plays only if the player's voice setting is on
+                                // (default 1). It also requires that this is the local hero, or,
+                                // in game types above 4, a hero whose original layer minus 7
+                                // equals the local team.
+                                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (tcs.mChar.isMine || Game.mGameType > 4 && Game.mTeam == tcs.mChar.mOriginalLayer - 7))
+                                    if (UnityEngine.Random.Range(0, 2) == 0)
+                                    {
+                                        if (tcs.audioClip_42 == null)
+                                            tcs.audioClip_42 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/threeKnives1", typeof(AudioClip));
+                                        if (tcs.audioClip_42 != null)
+                                            tcs.audio.PlayOneShot(tcs.audioClip_42, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        else
+                                            Debug.LogError("Cannot find threeKnives1 voice");
+                                    }
+                                    else
+                                    {
+                                        if (tcs.audioClip_43 == null)
+                                            tcs.audioClip_43 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/threeKnives2", typeof(AudioClip));
+                                        if (tcs.audioClip_43 != null)
+                                            tcs.audio.PlayOneShot(tcs.audioClip_43, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        else
+                                            Debug.LogError("Cannot find threeKnives2 voice");
+                                    }
+                            }
+                            else
+                            {
+                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb, tcd);
+                                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (tcs.mChar.isMine || Game.mGameType > 4 && Game.mTeam == tcs.mChar.mOriginalLayer - 7))
+                                    if (UnityEngine.Random.Range(0, 2) == 0)
+                                    {
+                                        if (tcs.audioClip_40 == null)
+                                            tcs.audioClip_40 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/flyingDagger1", typeof(AudioClip));
+                                        if (tcs.audioClip_40 != null)
+                                            tcs.audio.PlayOneShot(tcs.audioClip_40, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        else
+                                            Debug.LogError("Cannot find flyingDagger1 voice");
+                                    }
+                                    else
+                                    {
+                                        if (tcs.audioClip_41 == null)
+                                            tcs.audioClip_41 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/flyingDagger2", typeof(AudioClip));
+                                        if (tcs.audioClip_41 != null)
+                                            tcs.audio.PlayOneShot(tcs.audioClip_41, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        else
+                                            Debug.LogError("Cannot find flyingDagger2 voice");
+                                    }
+                            }
+                        else
+                            Debug.LogError("Cannot find flyingDagger_fire Effect");
+                        // This is a short delay between the throw visuals and the hit test.
+                        return Yield(4, new WaitForSeconds(0.1f));
+                    case 4:
+                        if (tcs.mChar.actionState != "attack" || tcs.mChar.myCommand != "flyingDagger")
+                            return false;
+                        // The hero stops moving when the daggers land.
+                        tcs.mChar.moveSpeed = 0f;
+                        // Only the owning client raycasts and applies damage. Other clients learn
+                        // of hits through the ActionEvent RPCs.
+                        if (tcs.mChar.isMine)
+                        {
+                            // The mask excludes the hero's own layer and layers 1 and 2, so a
+                            // dagger cannot hit the thrower. The sum keeps the same bits only
+                            // while the own layer is not 1 or 2.
+                            tce = ~((1 << tcs.gameObject.layer) + 2 + 4);
+                            tcf = default(RaycastHit);
+                            tcg = null;
+                            // Each dagger reaches at most 20 units along the aim vector. A miss
+                            // produces no RPC, no damage and no sp.
+                            if (Physics.Raycast(tcb, tcc, out tcf, 20f, tce))
+                            {
+                                // The hit effect runs locally first, then goes out over the
+                                // network only when the Photon client is set up. Offline play
+                                // still shows the effect.
+                                tcs.RPC_flyingDagger_hit(tcf.point, tcs.transform_0.forward, 0);
+                                if (PhotonClient.IsInitialized())
+                                    tcs.ActionEvent("RPC_flyingDagger_hit", tcf.point, tcs.transform_0.forward, 0);
+                                tcg = tcf.collider.gameObject;
+                                // Damage is half of atk plus the talent adjustment of 6 per level.
+                                // The centre dagger gets a further +6 when skill 403 is learned.
+                                // An example: atk 40 at level 2 gives 20 + talAdjust(18).
+                                if (tcs.mChar.hit(300 + tcr, tcg, (int)(0.5f * tcs.mChar.atk + tcs.mChar.talAdjust(6 * tcr + (!tcs.mChar.hasSkill(403) ? 0 : 6))), 1, 0, tcs.transform_0.forward) != 0)
+                                {
+                                    // Each dagger that lands adds 1 sp, so with skill 403 a single
+                                    // throw can add up to 3.
+                                    tcs.mChar.sp = tcs.mChar.sp + 1;
+                                    tcs.OpenWound(tcg);
+                                }
+                            }
+                            if (tcs.mChar.hasSkill(403))
+                            {
+                                if (Physics.Raycast(tcb + tcs.transform_0.TransformDirection(-0.6f, 0f, -0.3f), tcc, out tcf, 20f, tce))
+                                {
+                                    tcs.RPC_flyingDagger_hit(tcf.point, tcs.transform_0.forward, 0);
+                                    if (PhotonClient.IsInitialized())
+                                        tcs.ActionEvent("RPC_flyingDagger_hit", tcf.point, tcs.transform_0.forward, 0);
+                                    tcg = tcf.collider.gameObject;
+                                    // The side daggers do not get the +6 from skill 403; only the
+                                    // centre dagger does.
+                                    if (tcs.mChar.hit(300 + tcr, tcg, (int)(0.5f * tcs.mChar.atk + tcs.mChar.talAdjust(6 * tcr)), 1, 0, tcs.transform_0.forward) != 0)
+                                    {
+                                        tcs.mChar.sp = tcs.mChar.sp + 1;
+                                        tcs.OpenWound(tcg);
+                                    }
+                                }
+                                if (Physics.Raycast(tcb + tcs.transform_0.TransformDirection(0.6f, 0f, -0.3f), tcc, out tcf, 20f, tce))
+                                {
+                                    tcs.RPC_flyingDagger_hit(tcf.point, tcs.transform_0.forward, 0);
+                                    if (PhotonClient.IsInitialized())
+                                        tcs.ActionEvent("RPC_flyingDagger_hit", tcf.point, tcs.transform_0.forward, 0);
+                                    tcg = tcf.collider.gameObject;
+                                    if (tcs.mChar.hit(300 + tcr, tcg, (int)(0.5f * tcs.mChar.atk + tcs.mChar.talAdjust(6 * tcr)), 1, 0, tcs.transform_0.forward) != 0)
+                                    {
+                                        tcs.mChar.sp = tcs.mChar.sp + 1;
+                                        tcs.OpenWound(tcg);
+                                    }
+                                }
+                            }
+                        }
+                        return Yield(5, new WaitForSeconds(0.2f));
+                    case 5:
+                        // The hero is returned to standby only if it is still in this throw. If
+                        // another action has replaced it, that action's state is left alone.
+                        if (tcs.mChar.actionState == "attack" && tcs.mChar.myCommand == "flyingDagger")
+                        {
+                            tcs.mChar.moveSpeed = 0f;
+                            tcs.mChar.actionState = "standby";
+                            tcs.mChar.actionTime = Time.time;
+                            tcs.mChar.myCommand = "none";
+                            // For heroes that are not local, the network interpolation targets are
+                            // set to the current transform. This stops the hero from snapping back
+                            // to a stale position.
+                            if (!tcs.mChar.isMine)
+                            {
+                                tcs.mChar.nPosition = tcs.transform_0.position;
+                                tcs.mChar.oPosition = tcs.transform_0.position;
+                                tcs.mChar.nDirection = tcs.transform_0.forward;
+                            }
+                        }
+                        // The weapon is restored 0.15 s after the action ends, even if the throw
+                        // was interrupted after step 3. Step 6 does not check the state.
+                        return Yield(6, new WaitForSeconds(0.15f));
+                    case 6:
+                        // An invisible hero keeps its weapon hidden. Otherwise the weapon would
+                        // reveal it.
+                        if (tcs.mChar.getStatus("invisible") == null)
+                        {
+                            tcl = 0;
+                            tcm = tbz;
+                            tcn = tcm.Length;
+                            for (; tcl < tcn; tcl++)
+                                ((MeshRenderer)tcm[tcl]).enabled = true;
+                        }
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        // The target is looked up by actor number. If it cannot be found, the
+                        // throw never starts and no state or cooldown is set.
+                        object actor = PhotonClient.ActorNrList[tcq];
+                        if (!(actor is GameObject))
+                            actor = Boo.Lang.Runtime.RuntimeServices.Coerce(actor, typeof(GameObject));
+                        tbx = (GameObject)actor;
+                        if (tbx == null)
+                            return false;
+                        tby = default(Vector3);
+                        tcs.mChar.actionState = "attack";
+                        tcs.mChar.actionTime = Time.time;
+                        tcs.mChar.myCommand = "flyingDagger";
+                        // The cooldown is 12 s plus 3 s per level, scaled by agility. An example:
+                        // level 2 gives agiAdjust(18).
+                        tcs.mChar.addTimeOut("flyingDagger", tcs.mChar.agiAdjust(12f + tcr * 3));
+                        // The position and facing are snapped to the values sent with the action,
+                        // so every client starts from the same pose. vFlat keeps the facing level.
+                        tcs.transform_0.position = tco;
+                        tcs.transform_0.LookAt(tco + Math.vFlat(tcp));
+                        tcs.animation.Rewind();
+                        tcs.PlayAnimation("throw2", 0f);
+                        tcs.animation.wrapMode = WrapMode.Once;
+                        tcs.mChar.vMovement = tcs.transform_0.forward;
+                        tcs.mChar.moveSpeed = 2f;
+                        return Yield(2, new WaitForSeconds(0.2f));
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// This is the forward lunge sequence. It makes four short strikes 0.1 s apart, then a final
+    /// wider strike, with back-stab doubling when skill 413 is learned.
+    /// </summary>
+    [Serializable]
+    internal sealed class aur : Boo.Lang.GenericGenerator<WaitForSeconds>
+    {
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int skillLevel;
+        internal Cat owner;
+        public aur(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+        {
+            position = mPos;
+            direction = tDir;
+            skillLevel = sLv;
+            owner = self_;
+        }
+        /// <summary>
+        /// Each enumeration gets a fresh enumerator with the captured arguments, so the sequence
+        /// can be restarted.
+        /// </summary>
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new Cat.aur.LungeEnumerator(position, direction, skillLevel, owner);
+        }
+        [Serializable]
+        internal sealed class LungeEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        {
+            internal int targetMask;
+            internal UnityScript.Lang.Array targets;
+            internal int damage;
+            internal Vector3 hitPoint;
+            internal CharacterControl targetControl;
+            internal bool backStab;
+            internal int step;
+            internal GameObject stepTarget;
+            internal System.Collections.IEnumerator stepTargets;
+            internal GameObject finalTarget;
+            internal System.Collections.IEnumerator finalTargets;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int skillLevel;
+            internal Cat owner;
+            public LungeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+            {
+                position = mPos;
+                direction = tDir;
+                skillLevel = sLv;
+                owner = self_;
+            }
+            /// <summary>
+            /// The timeline is 0.3 s of wind-up, then strikes at steps 0 to 3 every 0.1 s, then the
+            /// final strike at step 4, then 0.1 s, 0.2 s and the end.
+            /// </summary>
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    case 1:
+                        return false;
+                    case 2:
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "forwardLunge")
+                            return false;
+                        owner.mChar.moveSpeed = 9f;
+                        // The mask keeps layers 8 to 16 and removes the hero's own layer. The
+                        // subtraction is correct only when the own layer lies inside that range.
+                        targetMask = 130816 - (1 << owner.gameObject.layer);
+                        targets = null;
+                        damage = default(int);
+                        hitPoint = default(Vector3);
+                        targetControl = null;
+                        backStab = default(bool);
+                        step = 0;
+                        return Strike();
+                    case 3:
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "forwardLunge")
+                            return false;
+                        // Case 3 is re-entered after every small strike. Strike switches to the
+                        // final hit once step reaches 4, so there are four small strikes in total.
+                        step++;
+                        return Strike();
+                    case 4:
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "forwardLunge")
+                            return false;
+                        owner.mChar.moveSpeed = 6f;
+                        return Yield(5, new WaitForSeconds(0.2f));
+                    case 5:
+                        if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "forwardLunge")
+                        {
+                            owner.mChar.moveSpeed = 0f;
+                            owner.mChar.actionState = "standby";
+                            owner.mChar.actionTime = Time.time;
+                            owner.mChar.myCommand = "none";
+                            if (!owner.mChar.isMine)
+                            {
+                                owner.mChar.nPosition = owner.transform_0.position;
+                                owner.mChar.oPosition = owner.transform_0.position;
+                                owner.mChar.nDirection = owner.transform_0.forward;
+                            }
+                        }
+                        YieldDefault(1);
+                        return false;
+                    default:
+                        owner.mChar.actionState = "attack";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "forwardLunge";
+                        // The lunge has a flat cooldown of 30 s, scaled by agility. Unlike the
+                        // throw, it does not depend on level.
+                        owner.mChar.addTimeOut("forwardLunge", owner.mChar.agiAdjust(30f));
+                        owner.transform_0.position = position;
+                        owner.transform_0.LookAt(position + Math.vFlat(direction));
+                        owner.PlayAnimation("forwardLunge", 0f);
+                        owner.animation.wrapMode = WrapMode.Once;
+                        owner.mChar.vMovement = owner.transform_0.forward;
+                        // The hero stands still during the wind-up. Speed is raised to 9 when the
+                        // strikes begin.
+                        owner.mChar.moveSpeed = 0f;
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+                            if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
+                                if (UnityEngine.Random.Range(0, 2) == 0)
+                                {
+                                    if (owner.audioClip_44 == null)
+                                        owner.audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/forwardLunge1", typeof(AudioClip));
+                                    if (owner.audioClip_44 != null)
+                                        owner.audio.PlayOneShot(owner.audioClip_44, !owner.mChar.isMine ? 0.75f : 1f);
+                                    else
+                                        Debug.LogError("Cannot find  forwardLunge1 voice");
+                                }
+                                else
+                                {
+                                    if (owner.audioClip_45 == null)
+                                        owner.audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/forwardLunge2", typeof(AudioClip));
+                                    if (owner.audioClip_45 != null)
+                                        owner.audio.PlayOneShot(owner.audioClip_45, !owner.mChar.isMine ? 0.75f : 1f);
+                                    else
+                                        Debug.LogError("Cannot find  forwardLunge2 voice");
+                                }
+                        return Yield(2, new WaitForSeconds(0.3f));
+                }
+            }
+            /// <summary>
+            /// This runs one lunge strike. Steps 0 to 3 hit a 3-unit-long area for 0.3 atk plus
+            /// talAdjust(4 per level). Step 4 hits a 4-unit area for 0.5 atk plus talAdjust(5 per
+            /// level) and ends the strikes.
+            /// </summary>
+            private bool Strike()
+            {
+                if (step >= 4)
+                {
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "forwardLunge")
+                        return false;
+                    owner.mChar.moveSpeed = 12f;
+                    if (owner.mChar.isMine)
+                    {
+                        // The area sizes are multiplied by rangeMod. The final strike reaches 4
+                        // units forward instead of 3.
+                        targets = Damage.FindRecTarget(owner.transform_0.position, owner.transform_0.forward, 1f * owner.mChar.rangeMod, 1f * owner.mChar.rangeMod, 4f * owner.mChar.rangeMod, 2f * owner.mChar.rangeMod, targetMask);
+                        finalTargets = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+                        while (finalTargets.MoveNext())
+                        {
+                            object current = finalTargets.Current;
+                            if (!(current is GameObject))
+                                current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
+                            finalTarget = (GameObject)current;
+                            damage = (int)(0.5f * owner.mChar.atk + owner.mChar.talAdjust(5 * skillLevel));
+                            backStab = false;
+                            // A back-stab counts when the hero faces within 45 degrees of the
+                            // target's own facing, which means it is striking from behind. Only
+                            // skill 413 allows it.
+                            if (owner.mChar.hasSkill(413) && !(Quaternion.Angle(owner.transform_0.rotation, finalTarget.transform.rotation) >= 45f))
+                            {
+                                targetControl = (CharacterControl)finalTarget.GetComponent(typeof(CharacterControl));
+                                UnityScript.Lang.UnityRuntimeServices.Update(finalTargets, finalTarget);
+                                // Structures and the listed unit types never take back-stab
+                                // damage, even from behind.
+                                if (targetControl != null && targetControl.Race != eRace.Structure && targetControl.Type != "Buiten1" && targetControl.Type != "Buiten2" && targetControl.Type != "Buiten3" && targetControl.Type != "Buiten4" && targetControl.Type != "ManaVortex")
+                                {
+                                    // A back-stab doubles damage after the integer cast. An
+                                    // example: atk 50 at level 1 gives (int)(25 + talAdjust(5)),
+                                    // then times 2.
+                                    damage *= 2;
+                                    backStab = true;
+                                }
+                            }
+                            // The final strike passes code 99 and kind 3 to hit. Small strikes
+                            // pass 309 plus 2 per level and kind 1.
+                            if (owner.mChar.hit(99, finalTarget, damage, 3, 0, owner.transform_0.forward) != 0)
+                            {
+                                hitPoint = finalTarget.collider.ClosestPointOnBounds(owner.transform_0.position + Vector3.up);
+                                UnityScript.Lang.UnityRuntimeServices.Update(finalTargets, finalTarget);
+                                if (backStab)
+                                {
+                                    owner.RPC_backStab_hit(hitPoint, owner.transform_0.forward, 0);
+                                    if (PhotonClient.IsInitialized())
+                                        owner.ActionEvent("RPC_backStab_hit", hitPoint, owner.transform_0.forward, 0);
+                                    // The "BackStab!" message is shown only on the owning client,
+                                    // since this code runs only when isMine is true.
+                                    Camera.main.SendMessage("newGameMessage", "BackStab!");
+                                }
+                                else
+                                {
+                                    owner.RPC_forwardLunge_hit(hitPoint, owner.transform_0.forward, 0);
+                                    if (PhotonClient.IsInitialized())
+                                        owner.ActionEvent("RPC_forwardLunge_hit", hitPoint, owner.transform_0.forward, 0);
+                                }
+                                // Every target struck adds 1 sp, so a lunge through several
+                                // enemies can add sp many times over.
+                                owner.mChar.sp = owner.mChar.sp + 1;
+                                owner.OpenWound(finalTarget);
+                                UnityScript.Lang.UnityRuntimeServices.Update(finalTargets, finalTarget);
+                            }
+                        }
+                    }
+                    // Dust is spawned on every client, whether or not anything was hit.
+                    if (owner.gameObject_0 == null)
+                        owner.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
+                    if (owner.gameObject_0 != null)
+                        UnityEngine.Object.Instantiate(owner.gameObject_0, owner.transform_0.position, owner.transform_0.rotation);
+                    else
+                        Debug.LogError("Cannot find nAttack_dust Effect");
+                    return Yield(4, new WaitForSeconds(0.1f));
+                }
+                // Only the owner finds targets and deals damage. The same target can be hit again
+                // on each of the four steps.
+                if (owner.mChar.isMine)
+                {
+                    targets = Damage.FindRecTarget(owner.transform_0.position, owner.transform_0.forward, 1f * owner.mChar.rangeMod, 1f * owner.mChar.rangeMod, 3f * owner.mChar.rangeMod, 2f * owner.mChar.rangeMod, targetMask);
+                    stepTargets = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+                    while (stepTargets.MoveNext())
+                    {
+                        object current = stepTargets.Current;
+                        if (!(current is GameObject))
+                            current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
+                        stepTarget = (GameObject)current;
+                        damage = (int)(0.3f * owner.mChar.atk + owner.mChar.talAdjust(4 * skillLevel));
+                        backStab = false;
+                        if (owner.mChar.hasSkill(413) && !(Quaternion.Angle(owner.transform_0.rotation, stepTarget.transform.rotation) >= 45f))
+                        {
+                            targetControl = (CharacterControl)stepTarget.GetComponent(typeof(CharacterControl));
+                            UnityScript.Lang.UnityRuntimeServices.Update(stepTargets, stepTarget);
+                            if (targetControl != null && targetControl.Race != eRace.Structure && targetControl.Type != "Buiten1" && targetControl.Type != "Buiten2" && targetControl.Type != "Buiten3" && targetControl.Type != "Buiten4" && targetControl.Type != "ManaVortex")
+                            {
+                                damage *= 2;
+                                backStab = true;
+                            }
+                        }
+                        // The knockback direction is half of forward for small strikes. Note that
+                        // this line reads transform rather than transform_0.
+                        if (owner.mChar.hit(309 + skillLevel * 2, stepTarget, damage, 1, 0, 0.5f * owner.transform.forward) != 0)
+                        {
+                            hitPoint = stepTarget.collider.ClosestPointOnBounds(owner.transform_0.position + Vector3.up);
+                            UnityScript.Lang.UnityRuntimeServices.Update(stepTargets, stepTarget);
+                            if (backStab)
+                            {
+                                owner.RPC_backStab_hit(hitPoint, owner.transform_0.forward, 0);
+                                if (PhotonClient.IsInitialized())
+                                    owner.ActionEvent("RPC_backStab_hit", hitPoint, owner.transform_0.forward, 0);
+                                Camera.main.SendMessage("newGameMessage", "BackStab!");
+                            }
+                            else
+                            {
+                                owner.RPC_forwardLunge_hit(hitPoint, owner.transform_0.forward, 0);
+                                if (PhotonClient.IsInitialized())
+                                    owner.ActionEvent("RPC_forwardLunge_hit", hitPoint, owner.transform_0.forward, 0);
+                            }
+                            owner.mChar.sp = owner.mChar.sp + 1;
+                            owner.OpenWound(stepTarget);
+                            UnityScript.Lang.UnityRuntimeServices.Update(stepTargets, stepTarget);
+                        }
+                    }
+                }
+                UnityEngine.Object.Instantiate(owner.forwardLunge_dust, owner.transform_0.position, owner.transform_0.rotation);
+                if (owner.gameObject_0 == null)
+                    owner.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
+                // The dust alternates 0.2 units left and right with each step, which gives a
+                // footstep pattern.
+                if (owner.gameObject_0 != null)
+                    if (Math.isOdd(step))
+                        UnityEngine.Object.Instantiate(owner.gameObject_0, owner.transform_0.position + owner.transform_0.TransformDirection(0.2f, 0f, 0f), owner.transform_0.rotation);
+                    else
+                        UnityEngine.Object.Instantiate(owner.gameObject_0, owner.transform_0.position + owner.transform_0.TransformDirection(-0.2f, 0f, 0f), owner.transform_0.rotation);
+                else
+                    Debug.LogError("Cannot find nAttack_dust Effect");
+                return Yield(3, new WaitForSeconds(0.1f));
+            }
+        }
+    }
+    [Serializable]
+    internal sealed partial class aut : Boo.Lang.GenericGenerator<WaitForSeconds>
+    {
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int skillLevel;
+        internal Cat owner;
+        public aut(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+        {
+            position = mPos;
+            direction = tDir;
+            skillLevel = sLv;
+            owner = self_;
+        }
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new Cat.aut.auu(position, direction, skillLevel, owner);
+        }
+        [Serializable]
+        internal sealed partial class auu : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        {
+            internal int tdq;
+            internal UnityScript.Lang.Array tdr;
+            internal int tds;
+            internal CharacterControl tdt;
+            internal bool tdu;
+            internal GameObject tdv;
+            internal Vector3 tdw;
+            internal System.Collections.IEnumerator tdx;
+            internal GameObject tdy;
+            internal System.Collections.IEnumerator tdz;
+            internal Vector3 tea;
+            internal Vector3 teb;
+            internal int tec;
+            internal Cat ted;
+            public auu(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+            {
+                tea = mPos;
+                teb = tDir;
+                tec = sLv;
+                ted = self_;
+            }
+        }
+    }
+}

@@ -1,0 +1,535 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+public partial class Cat : MonoBehaviour
+{
+    public virtual void RPC_awareness(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    {
+        // Sets actionTime and a 1-second "awareness" timeout before any effects are spawned.
+        mChar.actionTime = Time.time;
+        mChar.addTimeOut("awareness", 1f);
+        int num = sLv;
+        // Only levels 1 and 2 have a visual effect. Any other level spawns nothing, but still runs
+        // the damage and reveal steps.
+        switch (num)
+        {
+            case 1:
+                if (!gameObject_5) gameObject_5 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/awareness1", typeof(GameObject));
+                if (gameObject_5)
+                    Instantiate(gameObject_5, transform_0.position, Quaternion.identity);
+                else Debug.LogError("Cannot find awareness1 Effect");
+                break;
+            case 2:
+                if (!gameObject_6) gameObject_6 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/awareness2", typeof(GameObject));
+                if (gameObject_6)
+                    Instantiate(gameObject_6, transform_0.position, Quaternion.identity);
+                else Debug.LogError("Cannot find awareness2 Effect");
+                break;
+        }
+        // The screen warp is shown only on the client that controls this hero.
+        if (gameObject == (UnityEngine.Object) Game.mPlayer)
+        {
+            CameraEffect cameraEffect = (CameraEffect) Camera.main.
+                gameObject.GetComponent(typeof(CameraEffect));
+            cameraEffect.AddScreenWarp(0.1f, "barrierMask", 1.5f, new Vector4(0f, 0.15f, 0f, 0.15f));
+        }
+        // Awareness radius grows with skill level: level 1 gives 12 and level 2 gives 24. It is
+        // compared squared against flat distances further down, so the reveal range for level 2 is
+        // sqrMagnitude < 576.
+        int num2 = 12 * sLv;
+        // Voice plays only if voice is enabled in preferences, the hero is local or a teammate in
+        // game types above 4, and the 3-second cooldown in float_2 has passed.
+        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && 
+            (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) && !(float_2 >= Time.time))
+        {
+            float_2 = Time.time + 3f;
+            if (Random.Range(0, 2) == 0)
+            {
+                if (!audioClip_11) audioClip_11 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/awareness1", typeof(AudioClip));
+                if (audioClip_11)
+                    audio.PlayOneShot(audioClip_11, !mChar.isMine ? 0.75f : 1f);
+                else Debug.LogError("Cannot find awareness1 voice");
+            }
+            else
+            {
+                if (!audioClip_12) audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/awareness2", typeof(AudioClip));
+                if (audioClip_12)
+                    audio.PlayOneShot(audioClip_12, !mChar.isMine ? 0.75f : 1f);
+                else Debug.LogError("Cannot find awareness2 voice");
+            }
+        }
+        // Statuses and damage are applied only by the owning client, so the effect is not
+        // duplicated on each client that receives this RPC.
+        if (mChar.isMine)
+        {
+            // Layer mask of enemy targets: bits 8 through 16 (130816 is 0x1FF00), minus this
+            // hero's own layer bit. With the hero on layer 9 the mask is 130816 - 512 = 130304.
+            // The hero's layer is assumed to lie in that range, or the subtraction would corrupt
+            // the mask.
+            int num3 = 130816 - (1 << gameObject.layer);
+            // Area damage uses num2 as the amount and 3 times the range modifier as the radius.
+            // This is a separate value from the item reveal radius.
+            Array array = Damage.FindAreaTarget(transform_0.position, num2, 3f * mChar.rangeMod, num3);
+            System.Collections.IEnumerator enumer = UnityRuntimeServices.GetEnumerator(array);
+            while (enumer.MoveNext())
+            {
+                object current = enumer.Current;
+                if (!(current is GameObject))
+                    current = RuntimeServices.Coerce(current, typeof(GameObject));
+                var go = (GameObject) current;
+                var enemyCharacter = (CharacterControl) go.GetComponent(typeof(CharacterControl));
+                // Writes the coerced element back into the array being enumerated.
+                UnityRuntimeServices.Update(enumer, go);
+                if (enemyCharacter)
+                    enemyCharacter.RPC_AddStatus("awareness",
+                        sLv, 1, 0, mChar.ActorNr);
+            }
+            // Skill 0x1a5 additionally grants the caster an "insight" status. Its duration scales
+            // with chaAdjust(3).
+            if (mChar.hasSkill(0x1a5))
+                mChar.RPC_AddStatus("insight",
+                    1, mChar.chaAdjust(3), 0,
+                    mChar.ActorNr);
+        }
+        // Item reveal is local and visual only. It runs on every client whose own player shares
+        // this hero's layer (team), so teammates see the same hidden items. Enemies never do.
+        if (Game.mPlayer.layer == gameObject.layer)
+        {
+            var array2 = GameObject.FindGameObjectsWithTag("Item");
+            var array3 = new Array();
+            var num4 = 0;
+            var array4 = array2;
+            for (var num5 = array4.Length; num4 < num5; num4++)
+            {
+                // Treasure boxes are gathered regardless of distance. The range test applies only
+                // to the reveal and TreasureFound below.
+                if (mChar.isMine &&
+                    array4[num4].name == "treasureBox" &&
+                    mChar.hasSkill(0x7b))
+                    array3.Add(array4[num4]);
+                // This sits inside the loop, so displayTreasure is called again on every pass once
+                // the list holds a box. The list only ever grows, and it stays empty unless this
+                // client owns the hero and has skill 0x7b.
+                if (array3.length > 0)
+                    gameGui_0.displayTreasure(array3, mChar.chaAdjust(5));
+                var vector = Math.vFlat(mPos - array4[num4].transform.position);
+                // Reveal only items strictly closer than num2, measured in the horizontal plane
+                // from the cast position mPos, not from the current transform.
+                if (!(vector.sqrMagnitude >= num2*num2))
+                {
+                    if (array4[num4].name == "treasureBox")
+                    {
+                        // Only the owner sends TreasureFound, so the message fires once rather
+                        // than once per teammate client.
+                        if (mChar.isMine)
+                            array4[num4].SendMessage("TreasureFound",
+                                SendMessageOptions.DontRequireReceiver);
+                    }
+                    else if (array4[num4].name == "mirageOrb")
+                    {
+                        var batMirageOrb = (Bat_mirageOrb) array4[num4].GetComponent(typeof(Bat_mirageOrb));
+                        if (batMirageOrb)
+                            batMirageOrb.isVisible = true;
+                    }
+                    else if (array4[num4].name == "skyOrb")
+                    {
+                        var skyBugSkyOrb = (SkyBug_skyOrb) array4[num4].GetComponent(typeof(SkyBug_skyOrb));
+                        if (skyBugSkyOrb)
+                            skyBugSkyOrb.isVisible = true;
+                    }
+                    else
+                    {
+                        // A generic item may have renderers on the root object, on its children,
+                        // or on both. GetComponentsInChildren also returns the root's own
+                        // renderer, so that one is enabled twice, which does no harm.
+                        if (array4[num4].renderer)
+                            array4[num4].renderer.enabled = true;
+                        Component[] componentsInChildren = array4[num4].GetComponentsInChildren(typeof(Renderer));
+                        var num6 = 0;
+                        var array5 = componentsInChildren;
+                        for (var num7 = array5.Length; num6 < num7; num6++)
+                            ((Renderer) componentsInChildren[num6]).enabled = true;
+                    }
+                }
+            }
+        }
+    }
+
+    public virtual void RPC_treasureHunt(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
+    {
+        if (!gameObject_7) gameObject_7 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/treasureHunt", typeof(GameObject));
+        if (gameObject_7)
+            Instantiate(gameObject_7, firePos, Quaternion.identity);
+        else Debug.LogError("Cannot find treasureHunt Effect");
+    }
+
+    /// <summary>
+    /// Skills implemented as coroutines return the routine object. The caller must start it, for
+    /// example with StartCoroutine, or nothing happens.
+    /// </summary>
+    public virtual System.Collections.IEnumerator RPC_luckyCard(Vector3 mPos, Vector3 tDir, int tID, int sLv) =>
+        new Cat.atm(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual void RPC_luckyCard_hit(Vector3 hitPos, Vector3 hitDir, int tID) => 
+        Instantiate(luckyCard_hit, hitPos, transform_0.rotation);
+
+    public virtual System.Collections.IEnumerator RPC_fateDraw(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.ato(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_powerShuffle(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.atq(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_lifeGamble(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.ats(mPos, tDir, this).GetEnumerator();
+
+    public virtual void RPC_lifeGamble_heal(Vector3 hitPos, Vector3 hitDir, int tID)
+    {
+        if (!gameObject_13) gameObject_13 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_heal", typeof(GameObject));
+        if (gameObject_13)
+            mChar.createEffect(gameObject_13, transform_0.position, transform_0.rotation);
+        else Debug.LogError("Cannot find lifeGamble_heal Effect");
+    }
+
+    public virtual void RPC_lifeGamble_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+    {
+        if (!gameObject_14) gameObject_14 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_hit", typeof(GameObject));
+        if (gameObject_14)
+            mChar.createEffect(gameObject_14, transform_0.position, transform_0.rotation);
+        else Debug.LogError("Cannot find lifeGamble_hit Effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_skillGamble(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.atv(mPos, tDir, this).GetEnumerator();
+
+    public virtual void RPC_skillGamble_heal(Vector3 hitPos, Vector3 hitDir, int tID)
+    {
+        if (!gameObject_16) gameObject_16 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_heal", typeof(GameObject));
+        if (gameObject_16)
+            mChar.createEffect(gameObject_16, transform_0.position, transform_0.rotation);
+        else Debug.LogError("Cannot find skillGamble_heal Effect");
+    }
+
+    public virtual void RPC_skillGamble_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+    {
+        if (!gameObject_17) gameObject_17 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_hit", typeof(GameObject));
+        if (gameObject_17)
+            mChar.createEffect(gameObject_17, transform_0.position, transform_0.rotation);
+        else Debug.LogError("Cannot find skillGamble_hit Effect");
+    }
+
+    public virtual void RPC_evenOdds(Vector3 hitPos, Vector3 hitDir, int tID)
+    {
+        // The evenOdds timeout scales with agility via agiAdjust(90).
+        mChar.addTimeOut("evenOdds",
+            mChar.agiAdjust(90f));
+        if (!gameObject_18) gameObject_18 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/evenOdds_hit", typeof(GameObject));
+        if (gameObject_18)
+            mChar.createEffect(gameObject_18, transform_0.position, transform_0.rotation);
+        else Debug.LogError("Cannot find evenOdds_hit Effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_luckyDice(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.atx(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual void RPC_luckyDice_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+    {
+        // Instantiate runs before the lazy load below, so on the very first call gameObject_20 may
+        // still be null at this point.
+        Instantiate(gameObject_20, hitPos, transform_0.rotation);
+        // This effect is loaded from the Panda hero's pummel_hit asset, but the error message
+        // names luckyDice_hit.
+        if (!gameObject_20) gameObject_20 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
+        if (gameObject_20)
+            Instantiate(gameObject_20, transform_0.position, Quaternion.identity);
+        else Debug.LogError("Cannot find luckyDice_hit effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_doubleDown(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.atz(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator doubleDown_fire(int sLv) => new Cat.aub(sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_doubleDown_hit(Vector3 hitPos, Vector3 hitDir, int tID, int sLv) => 
+        new Cat.aud(hitPos, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_twoPair(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.auf(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual void RPC_twoPair_hit(Vector3 hitPos, Vector3 tDir, int tID)
+    {
+        if (!gameObject_25) gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/twoPair_hit", typeof(GameObject));
+        if (gameObject_25)
+        {
+            // The effect on the caster is raised half a unit off the ground.
+            Instantiate(gameObject_25, transform_0.position + 0.5f * Vector3.up, Quaternion.identity);
+            // tID indexes the Photon actor list. The second effect plays on that actor's object,
+            // if it resolves to a live GameObject.
+            var data = PhotonClient.ActorNrList[tID];
+            if (!(data is GameObject))
+                data = RuntimeServices.Coerce(data, typeof(GameObject));
+            // This local shadows the component's inherited gameObject property for the rest of the
+            // block.
+            var gameObject = (GameObject) data;
+            if (gameObject)
+                Instantiate(gameObject_25,
+                    gameObject.transform.position + 0.5f * Vector3.up,
+                    Quaternion.identity);
+        }
+    }
+
+    public virtual System.Collections.IEnumerator RPC_copycat(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.auh(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual void RPC_copycat_hit(Vector3 hitPos, Vector3 tDir, int tID)
+    {
+        if (!gameObject_27) gameObject_27 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/copycat_hit", typeof(GameObject));
+        if (gameObject_27)
+        {
+            // This one is offset by a full unit up, unlike twoPair's half unit.
+            Instantiate(gameObject_27, transform_0.position + Vector3.up,
+                Quaternion.identity);
+            var data = PhotonClient.ActorNrList[tID];
+            if (!(data is GameObject))
+                data = RuntimeServices.Coerce(data, typeof(GameObject));
+            var gameObject = (GameObject) data;
+            if (gameObject)
+                Instantiate(gameObject_27, gameObject.transform.position + Vector3.up,
+                    Quaternion.identity);
+        }
+    }
+
+    public virtual System.Collections.IEnumerator RPC_damageRoulette(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.auj(sLv, this).GetEnumerator();
+
+    /// <summary>
+    /// Level 0 to 2. A later check overrides an earlier one, so owning 0x108 gives 2 even if 0x107
+    /// is absent.
+    /// </summary>
+    public virtual int getNineLivesLv()
+    {
+        var num = 0;
+        if (mChar.hasSkill(0x107)) num = 1;
+        if (mChar.hasSkill(0x108)) num = 2;
+        return num;
+    }
+
+    public virtual System.Collections.IEnumerator RPC_nineLives(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.aul(mPos, tDir, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_grandCasinoArcade(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.aun(mPos, sLv, this).GetEnumerator();
+
+    public virtual void RPC_grandCasinoArcade_hit(Vector3 hitPos, Vector3 hitDir, int hitLv)
+    {
+        // Only levels 1, 2, 3 and 7 have effects. All of them spawn 4.5 units above the hero.
+        switch (hitLv)
+        {
+            case 1:
+                if (!gameObject_33) gameObject_33 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit1", typeof(GameObject));
+                if (gameObject_33)
+                    Instantiate(gameObject_33, transform_0.position + 4.5f * Vector3.up,
+                        transform_0.rotation);
+                else Debug.LogError("Cannot find grandCasinoArcade_hit1 Effect");
+                break;
+            case 2:
+                if (!gameObject_34) gameObject_34 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit2", typeof(GameObject));
+                if (gameObject_34)
+                    Instantiate(gameObject_34, transform_0.position + 4.5f * Vector3.up,
+                        transform_0.rotation);
+                else Debug.LogError("Cannot find grandCasinoArcade_hit2 Effect");
+                break;
+            case 3:
+                if (!asmrTddtwF) asmrTddtwF = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit3", typeof(GameObject));
+                if (asmrTddtwF)
+                    Instantiate(asmrTddtwF, transform_0.position + 4.5f * Vector3.up,
+                        transform_0.rotation);
+                else Debug.LogError("Cannot find grandCasinoArcade_hit3 Effect");
+                break;
+            case 7:
+                if (!gameObject_35) gameObject_35 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit7", typeof(GameObject));
+                if (gameObject_35)
+                    Instantiate(gameObject_35, transform_0.position + 4.5f * Vector3.up,
+                        transform_0.rotation);
+                else Debug.LogError("Cannot find grandCasinoArcade_hit7 Effect");
+                break;
+        }
+    }
+
+    public virtual System.Collections.IEnumerator RPC_flyingDagger(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.aup(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual void RPC_flyingDagger_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_37) gameObject_37 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/flyingDagger_hit", typeof(GameObject));
+        if (gameObject_37)
+            Instantiate(gameObject_37, hitPos, transform_0.rotation);
+        else Debug.LogError("Cannot find flyingDagger_hit gameObject");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_forwardLunge(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.aur(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual void RPC_forwardLunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_38) gameObject_38 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/forwardLunge_hit", typeof(GameObject));
+        if (gameObject_38)
+            Instantiate(gameObject_38, hitPos, Quaternion.identity);
+        else Debug.LogError("Cannot find forwardLunge_hit Effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_reverseThrust(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.aut(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual void RPC_reverseThrust_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_40) gameObject_40 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/reverseThrust_hit", typeof(GameObject));
+        if (gameObject_40)
+            Instantiate(gameObject_40, hitPos, Quaternion.identity);
+        else Debug.LogError("Cannot find reverseThrust_hit Effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_backflip(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.auv(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_heartRipper1(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.aux(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_heartRipper2(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.auz(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual int getHiddenBladeLv()
+    {
+        // Highest owned skill wins: 0x1b1 gives 5, 0x14e gives 4, 0x14d gives 3, 0x14c gives 2,
+        // 0x14b gives 1, and none gives 0.
+        int num = !mChar.hasSkill(0x1b1) ? (!mChar.hasSkill(0x14e) ? (!mChar.hasSkill(0x14d) ? (!mChar.hasSkill(0x14c) ? (!mChar.hasSkill(0x14b) ? 0 : 1) : 2) : 3) : 4) : 5;
+        return num;
+    }
+
+    public virtual int getHiddenBladeDmg()
+    {
+        int hiddenBladeLv = getHiddenBladeLv();
+        // Base damage is 10 per level before talAdjust, so level 3 is talAdjust(30) and level 0 is
+        // talAdjust(0).
+        return mChar.talAdjust(10 * hiddenBladeLv);
+    }
+
+    public virtual void RPC_hiddenBlade_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_41) gameObject_41 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/hiddenBlade_hit", typeof(GameObject));
+        if (gameObject_41)
+            Instantiate(gameObject_41, hitPos, Quaternion.identity);
+        else Debug.LogError("Cannot find hiddenBlade_hit Effect");
+        // The voice cooldown in float_3 is 3 seconds. It is reset even if voices are disabled, so
+        // that case consumes the window as well.
+        if (!(Time.time <= float_3))
+        {
+            float_3 = Time.time + 3f;
+            if (PlayerPrefs.GetInt("pvoice", 1) != 0 &&
+                (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)))
+            {
+                if (Random.Range(0, 2) == 0)
+                {
+                    if (!audioClip_53) audioClip_53 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/hiddenBlade1", typeof(AudioClip));
+                    if (audioClip_53)
+                        audio.PlayOneShot(audioClip_53, !mChar.isMine ? 0.75f : 1f);
+                    else Debug.LogError("Cannot find  hiddenBlade1 voice");
+                }
+                else
+                {
+                    if (!audioClip_54) audioClip_54 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/hiddenBlade2", typeof(AudioClip));
+                    if (audioClip_54)
+                        audio.PlayOneShot(audioClip_54, !mChar.isMine ? 0.75f : 1f);
+                    else Debug.LogError("Cannot find  hiddenBlade2 voice");
+                }
+            }
+        }
+    }
+
+    public virtual System.Collections.IEnumerator RPC_disarm(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.avb(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual void RPC_disarm_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_44) gameObject_44 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/disarm_hit", typeof(GameObject));
+        if (gameObject_44)
+            Instantiate(gameObject_44, hitPos, Quaternion.identity);
+        else Debug.LogError("Cannot find disarm_hit Effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_bleed(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.avd(mPos, tDir, tID, sLv, this).GetEnumerator();
+
+    public virtual void RPC_bleed_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_47) gameObject_47 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed_hit", typeof(GameObject));
+        if (gameObject_47)
+            Instantiate(gameObject_47, hitPos, Quaternion.identity);
+        else Debug.LogError("Cannot find bleed_hit Effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_moonBlade(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.avf(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_moonStorm(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.avh(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_deltaStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
+        new Cat.avj(mPos, tDir, sLv, this).GetEnumerator();
+
+    public virtual void RPC_deltaStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID) =>
+        Instantiate(deltaStrike_hit, hitPos, Quaternion.identity);
+    
+    public virtual void RPC_backStab_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_53) gameObject_53 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/backStab_hit", typeof(GameObject));
+        if (gameObject_53)
+            Instantiate(gameObject_53, hitPos, Quaternion.identity);
+        else Debug.LogError("Cannot find backStab_hit Effect");
+    }
+
+    public virtual System.Collections.IEnumerator RPC_finishingBlow1(Vector3 mPos, Vector3 tDir, int tID) => 
+        new Cat.avl(mPos, tDir, tID, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_finishingBlow2(Vector3 mPos, Vector3 tDir, int tID) => 
+        new Cat.avn(mPos, tDir, tID, this).GetEnumerator();
+
+    public virtual System.Collections.IEnumerator RPC_swiftPace(Vector3 mPos, Vector3 tDir, int tID) => 
+        new Cat.avp(mPos, tDir, this).GetEnumerator();
+    
+    /// <summary>
+    /// Bonus damage on hit for skill 0x1bb, applied only by the owning client. It is 30 per
+    /// combined disarm and bleed status level on the target. For example, disarm 1 plus bleed 2
+    /// gives 90. It does nothing when both are 0.
+    /// </summary>
+    public virtual void OpenWound(GameObject hitObject)
+    {
+        if (mChar && mChar.isMine && mChar.hasSkill(0x1bb))
+        {
+            var characterControl = (CharacterControl) hitObject.GetComponent(typeof(CharacterControl));
+            if (characterControl)
+            {
+                var num = 30 *
+                          (characterControl.getStatusLv("disarm") +
+                           characterControl.getStatusLv("bleed"));
+                if (num > 0)
+                {
+                    // 443 is the effect-damage id passed to the target's damage RPC.
+                    characterControl.RPC_AddEffectDamage(443, num, 0, 0, Vector3.zero,
+                        mChar.ActorNr);
+                    // The camera flash and message are throttled to once every 0.1 seconds, so
+                    // multi-hits don't stack screen effects.
+                    if (!(Time.time <= float_4))
+                    {
+                        float_4 = Time.time + 0.1f;
+                        var cameraEffect = (CameraEffect) Camera.main.
+                            gameObject.GetComponent(typeof(CameraEffect));
+                        cameraEffect.AddColorRamp("redRamp", "burstMask",
+                            1f, new Vector4(0f, 0.1f, 0f, 0.1f));
+                        Camera.main.SendMessage("newGameMessage", "OpenWound!");
+                    }
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,727 @@
+using UnityEngine;
+using System.Collections;
+using Boo.Lang;
+using UnityScript.Lang;
+
+
+public partial class Monkey : MonoBehaviour
+{
+    /// <summary>
+    /// Charge start for the local owner only; other clients receive the chosen action through
+    /// ActionEvent. Element 0 of targetArray must be a Vector3 world point, element 1 the clicked
+    /// object. The first matching state wins: fire avatar, then earth form, then a live lavu
+    /// summon, then the hp transfer.
+    /// </summary>
+    public virtual void doBeginCharge(Array targetArray)
+    {
+        if (characterControl_0.isMine)
+        {
+            Vector3 vector = (Vector3)targetArray[0];
+            // Aim direction on the ground plane, normalized, so height differences between caster
+            // and click do not tilt the attack.
+            Vector3 vector2 = Math.vFlat(vector - transform_0.position).normalized;
+            GameObject gameObject;
+            CharacterControl characterControl;
+            if (characterControl_0.hasStatus("fireAvatar"))
+            {
+                if (!characterControl_0.hasSkill(442))
+                {
+                    Camera.main.SendMessage("newGameMessage", "Require BlazingFire Skill");
+                }
+                else if (characterControl_0.mp >= 6 && characterControl_0.sp >= 6)
+                {
+                    // isTimeOut returns 0 when the cooldown is over; any other value means the
+                    // ability is still cooling down.
+                    if (!(characterControl_0.isTimeOut("blazingForm") == 0.0f))
+                    {
+                        Camera.main.SendMessage("newGameMessage", "Blazing Form Timeout");
+                    }
+                    else
+                    {
+                        // The coroutine runs locally first and the same call is sent to other
+                        // clients only once Photon is up, so offline play still works.
+                        StartCoroutine_Auto(RPC_phoenixArmor_blazingForm(transform_0.position, vector2, 0));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_phoenixArmor_blazingForm", transform_0.position, vector2, 0);
+                    }
+                }
+                else
+                {
+                    Camera.main.SendMessage("newGameMessage", "Not enough mp/sp");
+                }
+            }
+            else if (characterControl_0.hasStatus("earthForm"))
+            {
+                if (!characterControl_0.hasSkill(443))
+                {
+                    Camera.main.SendMessage("newGameMessage", "Require Stone Sentinal Skill");
+                }
+                else if (characterControl_0.mp >= 10 && characterControl_0.sp >= 10)
+                {
+                    if (!(characterControl_0.isTimeOut("sentinalGuard") == 0.0f))
+                    {
+                        Camera.main.SendMessage("newGameMessage", "Sentinal Guard Timeout");
+                    }
+                    else
+                    {
+                        StartCoroutine_Auto(RPC_gadinaArmor_sentinalGuard(transform_0.position, vector2, 0));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_gadinaArmor_sentinalGuard", transform_0.position, vector2, 0);
+                    }
+                }
+                else
+                {
+                    Camera.main.SendMessage("newGameMessage", "Not enough mp/sp");
+                }
+            }
+            else if ((bool)gameObject_0 && eMonkeySummonType_0 == eMonkeySummonType.lavu)
+            {
+                // Only from standby or run, and at least 1 second after the last action. For
+                // example, actionTime 10.0 blocks until Time.time passes 11.0.
+                if ((characterControl_0.actionState == "standby" || characterControl_0.actionState == "run") && !(characterControl_0.actionTime + 1f > Time.time))
+                {
+                    StartCoroutine_Auto(RPC_upheaval(transform_0.position, vector2, 0));
+                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_upheaval", transform_0.position, vector2, 0);
+                }
+            }
+            else if (characterControl_0.actionState == "standby" || characterControl_0.actionState == "run")
+            {
+                object coerceInner = targetArray[1];
+                // targetArray can hold a loosely typed value, so it is coerced to GameObject
+                // before the cast.
+                if (!(coerceInner is GameObject)) coerceInner = Boo.Lang.Runtime.RuntimeServices.Coerce(coerceInner, typeof(GameObject));
+                gameObject = (GameObject)coerceInner;
+                if ((bool)gameObject)
+                {
+                    if (gameObject == this.gameObject)
+                    {
+                        Camera.main.SendMessage("newGameMessage", "Cannot use hpTransfer on self");
+                    }
+                    else if (gameObject.layer != this.gameObject.layer)
+                    {
+                        Camera.main.SendMessage("newGameMessage", "Cannot use hpTransfer on enemy");
+                    }
+                    else
+                    {
+                        characterControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
+                        // The ally needs a nonzero ActorNr so it can be named in the network call.
+                        // The caster needs hp above 1 so the transfer cannot take them to zero,
+                        // and must have skill 111.
+                        if ((bool)characterControl && characterControl.ActorNr != 0 && characterControl_0.hp > 1 && characterControl_0.hasSkill(111))
+                        {
+                            if (!characterControl.recieveHeal)
+                            {
+                                Camera.main.SendMessage("newGameMessage", "That target cannot be healed");
+                            }
+                            else if (!(characterControl_0.actionTime + 1f > Time.time) && characterControl_0.isTimeOut("cAttack") == 0.0f)
+                            {
+                                // The target's ActorNr goes in the tID slot so every client
+                                // resolves the same ally.
+                                StartCoroutine_Auto(RPC_cAttack1(transform_0.position, vector2, characterControl.ActorNr));
+                                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack1", transform_0.position, vector2, characterControl.ActorNr);
+                            }
+                        }
+                    }
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Release runs for the owner only. Each release matches the command set by the begin step, and
+    /// fires only while actionState is still "attack".
+    /// </summary>
+    public virtual void doReleaseCharge(Array targetArray)
+    {
+        if (characterControl_0.isMine)
+        {
+            Vector3 vector = (Vector3)targetArray[0];
+            // The result is thrown away; release aims along transform_0.forward rather than at the
+            // click.
+            Math.vFlat(vector - transform_0.position);
+            object coerceInner = targetArray[1];
+            if (!(coerceInner is GameObject)) coerceInner = Boo.Lang.Runtime.RuntimeServices.Coerce(coerceInner, typeof(GameObject));
+            GameObject gameObject = (GameObject)coerceInner;
+            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "blazingForm")
+            {
+                StartCoroutine_Auto(RPC_phoenixArmor_blazingForm0(transform_0.position, transform_0.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_phoenixArmor_blazingForm0", transform_0.position, transform_0.forward, 0);
+            }
+            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "sentinalGuard")
+            {
+                StartCoroutine_Auto(RPC_gadinaArmor_sentinalGuard0(transform_0.position, transform_0.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_gadinaArmor_sentinalGuard0", transform_0.position, transform_0.forward, 0);
+            }
+            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "cAttack1")
+            {
+                StartCoroutine_Auto(RPC_cAttack0(transform_0.position, transform_0.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform_0.position, transform_0.forward, 0);
+            }
+            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "upheaval")
+            {
+                StartCoroutine_Auto(RPC_upheaval0(transform_0.position, transform_0.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_upheaval0", transform_0.position, transform_0.forward, 0);
+            }
+        }
+    }
+
+    public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bga(mPos, tDir, this).GetEnumerator();
+    }
+
+    
+    public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgc(this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// Runs on every client per hit. The effect prefab is loaded once and cached in gameObject_1.
+    /// </summary>
+    public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_1)
+            gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/nAttack_hit", typeof(GameObject));
+        
+        if ((bool)gameObject_1)
+            Instantiate(gameObject_1, hitPos, this.transform.rotation);
+        else
+            Debug.Log("Cannot find nAttack_hit effect");
+
+        // Hit sounds are limited to one per 0.1 s, so many hits in one frame do not stack audio.
+        if (Time.time > float_0)
+        {
+            float_0 = Time.time + 0.1f;
+            if (!audioClip_4)
+                audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Sounds/nAttack_hit", typeof(AudioClip));
+            
+            if ((bool)audioClip_4)
+                this.audio.PlayOneShot(audioClip_4, 1f);
+            else
+                Debug.Log("Cannot find nAttack_hit sound");
+        }
+    }
+
+    /// <summary>
+    /// Returns the highest owned tier: 103 gives 2, 102 gives 1, otherwise 0.
+    /// </summary>
+    public virtual int getDamageCastLv()
+    {
+        return characterControl_0.hasSkill(103)
+            ? 2
+            : !characterControl_0.hasSkill(102) ? 0 : 1;
+    }
+
+    /// <summary>
+    /// Checks the highest tier first. 411 gives 5, then 114 gives 4, 113 gives 3, 112 gives 2, 111
+    /// gives 1, otherwise 0.
+    /// </summary>
+    public virtual int getChargeAttackLv()
+    {
+        return characterControl_0.hasSkill(411)
+            ? 5
+            : !characterControl_0.hasSkill(114)
+                ? !characterControl_0.hasSkill(113)
+                    ? !characterControl_0.hasSkill(112)
+                        ? !characterControl_0.hasSkill(111) ? 0 : 1
+                        : 2
+                    : 3
+                : 4;
+    }
+
+    public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bge(mPos, tDir, tID, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgg(mPos, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_summonAttack(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgi(mPos, tDir, tID, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_summonDefense(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgk(mPos, tDir, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_unsummon(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgm(mPos, tDir, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_summonRelease(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgo(mPos, tDir, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_summonSoul(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgq(mPos, tDir, tID, this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// Runs on every client. The cooldown is recorded everywhere, but the status is added only by
+    /// the owner so it is applied once.
+    /// </summary>
+    public virtual void RPC_instantCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    {
+        characterControl_0.addTimeOut("instantCast", characterControl_0.agiAdjust(240f));
+        if (characterControl_0.isMine)
+            characterControl_0.RPC_AddStatus("instantCast", sLv, characterControl_0.chaAdjust(12), 0, characterControl_0.ActorNr);
+
+        if (!gameObject_5)
+            gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/instantCast_ring", typeof(GameObject));
+        
+        if ((bool)gameObject_5)
+            characterControl_0.createEffect(gameObject_5, transform_0.position, transform_0.rotation);
+        else
+            Debug.LogError("Cannot find instantCast_ring Effect");
+        
+        // The voice plays only when pvoice is enabled, the game type is above 4, and the local
+        // team matches this hero's layer minus 7. Remote heroes play at 0.75 volume.
+        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == characterControl_0.mOriginalLayer - 7)
+        {
+            if (!audioClip_9)
+                audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/instantCast", typeof(AudioClip));
+            
+            if ((bool)audioClip_9)
+                this.audio.PlayOneShot(audioClip_9, !characterControl_0.isMine ? 0.75f : 1f);
+            else
+                Debug.LogError("Cannot find instantCast voice");
+        }
+    }
+
+    public virtual IEnumerator RPC_cast(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    {
+        return new bgs(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// Ends a cast by resetting to standby and syncing the network position to the current one.
+    /// </summary>
+    public virtual void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        characterControl_0.actionState = "standby";
+        characterControl_0.actionTime = Time.time;
+        characterControl_0.myCommand = "none";
+        characterControl_0.nPosition = transform_0.position;
+    }
+
+    public virtual IEnumerator RPC_fireBall_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    {
+        return new bgu(mPos, tID, sLv, this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// sLv 1 to 4 picks the projectile prefab. Any other level spawns nothing.
+    /// </summary>
+    public virtual void RPC_fireBall_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
+    {
+        Quaternion rotation = Quaternion.LookRotation(fireDir);
+        GameObject gameObject = null;
+        int num = sLv;
+        if (num == 1)
+        {
+            if (!gameObject_8)
+                gameObject_8 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall1");
+            if ((bool)gameObject_8)
+                gameObject = gameObject_8;
+            else
+                Debug.LogError("Cannot find fireBall1 Effect");
+        }
+        else if (num == 2)
+        {
+            if (!gameObject_9)
+                gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall2");
+            if ((bool)gameObject_9)
+                gameObject = gameObject_9;
+            else
+                Debug.LogError("Cannot find fireBall2 Effect");
+        }
+        else if (num == 3)
+        {
+            if (!gameObject_10)
+                gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall3");
+            if ((bool)gameObject_10)
+                gameObject = gameObject_10;
+            else
+                Debug.LogError("Cannot find fireBall3 Effect");
+        }
+        else if (num == 4)
+        {
+            if (!gameObject_11)
+                gameObject_11 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall4");
+            if ((bool)gameObject_11)
+                gameObject = gameObject_11;
+            else
+                Debug.LogError("Cannot find fireBall4 Effect");
+        }
+        if ((bool)gameObject)
+        {
+            GameObject gameObject2 =
+                (GameObject)Instantiate(gameObject, firePos, rotation);
+            var component = gameObject2.GetComponent(typeof(ProjectileControl)) as ProjectileControl;
+            // Init receives the caster's ActorNr so hits are credited to this hero.
+            component.Init(characterControl_0.ActorNr);
+            // Lifetime scales with rangeMod; for example, rangeMod 1.5 gives 3 seconds.
+            component.life = 2f * characterControl_0.rangeMod;
+        }
+    }
+
+    public virtual void RPC_fireBall_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    {
+        if (!vaUsAbkmjH) vaUsAbkmjH = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall_hit", typeof (GameObject));
+        if ((bool)vaUsAbkmjH)
+            Instantiate(vaUsAbkmjH, hitPos, transform_0.rotation);
+        else
+            Debug.LogError("Cannot find fireBall_hit Effect");
+    }
+
+    public virtual IEnumerator RPC_phoenix_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
+    {
+        return new bgw(sLv, this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// Runs on every client, so the summon is created the same way everywhere. Any existing summon
+    /// is told to unsummon first, so only one companion is kept at a time.
+    /// </summary>
+    public virtual void RPC_phoenix_create(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
+    {
+        if (characterControl_0.hasSkill(422))
+        {
+            if (!gameObject_16)
+                gameObject_16 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireSoul_ring", typeof (GameObject));
+            if ((bool)gameObject_16)
+                UnityEngine.Object.Instantiate(gameObject_16, transform_0.position, transform_0.rotation);
+            else
+                UnityEngine.Debug.LogError("Cannot find fireSoul_ring Effect");
+        }
+
+        if ((bool)gameObject_0)
+            gameObject_0.gameObject.SendMessage("unsummon");
+
+        if (sLv == 1)
+        {
+            if (!gameObject_12)
+                gameObject_12 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix1",
+                    typeof (GameObject));
+            if ((bool)gameObject_12)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_12, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find phoenix1");
+        }
+        else if (sLv == 2)
+        {
+            if (!gameObject_13)
+                gameObject_13 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix2",
+                    typeof (GameObject));
+            if ((bool)gameObject_13)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_13, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find phoenix2");
+        }
+        else if (sLv == 3)
+        {
+            if (!gameObject_14)
+                gameObject_14 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix3",
+                    typeof (GameObject));
+            if ((bool)gameObject_14)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_14, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find phoenix3");
+        }
+        else if (sLv == 4)
+        {
+            if (!gameObject_15)
+                gameObject_15 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix4",
+                    typeof (GameObject));
+            if ((bool)gameObject_15)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_15, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find phoenix4");
+        }
+
+        // If sLv is outside 1 to 4, gameObject_0 still points at the previous summon or is null,
+        // and these lines act on that.
+        gameObject_0.layer = characterControl_0.mOriginalLayer;
+        eMonkeySummonType_0 = eMonkeySummonType.pheonix;
+
+        var characterControl =
+            gameObject_0.GetComponent(typeof (CharacterControl)) as CharacterControl;
+        if (characterControl != null)
+        {
+            // Scans ActorNrList from tID for a free slot. The value chosen here is overwritten a
+            // few lines below.
+            for (int i = tID; i < 9999; i++)
+            {
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PhotonClient.ActorNrList[i], null))
+                {
+                    PhotonClient.ActorNrList.Remove(characterControl.ActorNr);
+                    PhotonClient.ActorNrList.Add(characterControl.ActorNr, this.gameObject);
+                    characterControl.ActorNr = i;
+                    break;
+                }
+                Debug.Log("ActorNr: " + characterControl.ActorNr + " already existed");
+            }
+            // Summon IDs are 100000 plus (ownerID mod 90) times 1000 plus the summon slot. For
+            // example, ownerID 1234 gives 100000 + 64*1000 + slot = 164000 + slot.
+            characterControl.ActorNr = 100000 + characterControl_0.ownerID % 90 * 1000 +
+                                           TTOModelLoader.SummonSlot(characterControl);
+            PhotonClient.ActorNrList[characterControl.ActorNr] = characterControl.gameObject;
+            characterControl.ownerID = characterControl_0.ownerID;
+            characterControl.ownerName = characterControl_0.ownerName;
+            characterControl.ownerGuild = characterControl_0.ownerGuild;
+            characterControl.mGuildIcon = characterControl_0.mGuildIcon;
+            characterControl.isPlayer = false;
+            characterControl.isControlled = false;
+            characterControl.isSummon = true;
+            characterControl.mSummoner = this.gameObject;
+            characterControl.mOriginalLayer = characterControl_0.mOriginalLayer;
+            // Ownership follows the player UID, so only the owner's client drives the summon.
+            if (characterControl.ownerID == PlayerData.UID)
+                characterControl.isMine = true;
+            else
+                characterControl.isMine = false;
+            characterControl.nPosition = mPos;
+            characterControl.nSpeed = 0f;
+            // Skill 412 passes to the summon only at level 4.
+            if (characterControl_0.hasSkill(412) && sLv == 4) characterControl.mSkillList.Add(412);
+            // The summon icon appears only for the local player's own hero.
+            if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui_0)
+                gameGui_0.SetSummonChar(characterControl,
+                    (UnityEngine.Texture)
+                    UnityEngine.Resources.Load("GameGui/Icons/Summons/Phoenix" + sLv, typeof (UnityEngine.Texture)));
+        }
+
+        Phoenix phoenix = (Phoenix)gameObject_0.GetComponent(typeof(Phoenix));
+        if ((bool)phoenix)
+        {
+            int rapidFireLv = getRapidFireLv();
+            int intenseFireLv = getIntenseFireLv();
+            if ((bool) phoenix)
+                phoenix.StartCoroutine_Auto(phoenix.summon(rapidFireLv, intenseFireLv, characterControl_0.ActorNr));
+        }
+    }
+
+    /// <summary>
+    /// 223 gives 3, 222 gives 2, 221 gives 1, otherwise 0.
+    /// </summary>
+    public virtual int getRapidFireLv()
+    {
+        return characterControl_0.hasSkill(223)
+            ? 3
+            : !characterControl_0.hasSkill(222) ? !characterControl_0.hasSkill(221) ? 0 : 1 : 2;
+    }
+
+    public virtual IEnumerator RPC_skyCrimson(Vector3 mPos, Vector3 tDir, int tID)
+    {
+        return new bgy(mPos, tDir, this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// 233 gives 3, 232 gives 2, 231 gives 1, otherwise 0.
+    /// </summary>
+    public virtual int getIntenseFireLv()
+    {
+        return characterControl_0.hasSkill(233)
+            ? 3
+            : !characterControl_0.hasSkill(232) ? !characterControl_0.hasSkill(231) ? 0 : 1 : 2;
+    }
+
+    public virtual IEnumerator RPC_blazingArrow(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
+    {
+        return new bha(mPos, tDir, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator blazingArrow_fire(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir)
+    {
+        return new bhc(mPos, tDir, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_flashFire(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
+    {
+        return new bhe(mPos, tDir, sLv, this).GetEnumerator();
+    }
+
+    public virtual IEnumerator RPC_ja_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
+    {
+        return new bhg(sLv, this).GetEnumerator();
+    }
+
+    /// <summary>
+    /// Follows the same replace-then-register order as RPC_phoenix_create, with one icon for every
+    /// level.
+    /// </summary>
+    public virtual void RPC_ja_create(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
+    {
+        if (gameObject_0)
+            gameObject_0.gameObject.SendMessage("unsummon");
+
+        if (sLv == 1)
+        {
+            if (!gameObject_19)
+                gameObject_19 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja1",
+                    typeof (GameObject));
+            if ((bool)gameObject_19)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_19, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find ja1");
+        }
+        else if (sLv == 2)
+        {
+            if (!gameObject_20)
+                gameObject_20 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja2",
+                    typeof (GameObject));
+            if ((bool)gameObject_20)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_20, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find ja2");
+        }
+        else if (sLv == 3)
+        {
+            if (!gameObject_21)
+                gameObject_21 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja3",
+                    typeof (GameObject));
+            if ((bool)gameObject_21)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_21, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find ja3");
+        }
+        else if (sLv == 4)
+        {
+            if (!gameObject_22)
+                gameObject_22 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja4",
+                    typeof (GameObject));
+            if ((bool)gameObject_22)
+                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_22, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            else
+                UnityEngine.Debug.LogError("Cannot find ja4");
+        }
+
+        gameObject_0.layer = characterControl_0.mOriginalLayer;
+        eMonkeySummonType_0 = eMonkeySummonType.ja;
+        var characterControl =
+            gameObject_0.GetComponent(typeof (CharacterControl)) as CharacterControl;
+        if (characterControl != null)
+        {
+            for (int i = tID; i < 9999; i++)
+            {
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PhotonClient.ActorNrList[i], null))
+                {
+                    PhotonClient.ActorNrList.Remove(characterControl.ActorNr);
+                    PhotonClient.ActorNrList.Add(characterControl.ActorNr, this.gameObject);
+                    characterControl.ActorNr = i;
+                    break;
+                }
+                Debug.Log("ActorNr: " + characterControl.ActorNr + " already existed");
+            }
+            // Uses the same ID layout as the phoenix: 100000 + (ownerID % 90) * 1000 + slot.
+            characterControl.ActorNr = 100000 + characterControl_0.ownerID % 90 * 1000 + TTOModelLoader.SummonSlot(characterControl);
+            PhotonClient.ActorNrList[characterControl.ActorNr] = characterControl.gameObject;
+            characterControl.ownerID = characterControl_0.ownerID;
+            characterControl.ownerName = characterControl_0.ownerName;
+            characterControl.ownerGuild = characterControl_0.ownerGuild;
+            characterControl.mGuildIcon = characterControl_0.mGuildIcon;
+            characterControl.isPlayer = false;
+            characterControl.isControlled = false;
+            characterControl.isSummon = true;
+            characterControl.mSummoner = this.gameObject;
+            characterControl.mOriginalLayer = characterControl_0.mOriginalLayer;
+            if (characterControl.ownerID == PlayerData.UID)
+                characterControl.isMine = true;
+            else
+                characterControl.isMine = false;
+            characterControl.nPosition = mPos;
+            characterControl.nSpeed = 0f;
+            if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui_0)
+                gameGui_0.SetSummonChar(characterControl,
+                    (UnityEngine.Texture)UnityEngine.Resources.Load("GameGui/Icons/Summons/Ja", typeof (UnityEngine.Texture)));
+        }
+
+        Ja ja = (Ja)gameObject_0.GetComponent(typeof(Ja));
+        if ((bool)ja)
+            ja.StartCoroutine_Auto(ja.summon(characterControl_0.ActorNr));
+    }
+
+    /// <summary>
+    /// 263 gives 3, 262 gives 2, 261 gives 1, otherwise 0.
+    /// </summary>
+    public virtual int getFireRuneLv()
+    {
+        return characterControl_0.hasSkill(263)
+            ? 3
+            : !characterControl_0.hasSkill(262) ? !characterControl_0.hasSkill(261) ? 0 : 1 : 2;
+    }
+
+    /// <summary>
+    /// Owner only, with at most one proc per second through float_1.
+    /// </summary>
+    public virtual void FireRune()
+    {
+        if (characterControl_0.isMine && !(float_1 >= Time.time))
+        {
+            int fireRuneLv = getFireRuneLv();
+            // The proc chance in percent is lckAdjust(12); Range(0, 100) returns 0 to 99.
+            if (fireRuneLv > 0 && UnityEngine.Random.Range(0, 100) < characterControl_0.lckAdjust(12))
+            {
+                float_1 = UnityEngine.Time.time + 1f;
+                // The heal amounts scale at 4 per level; level 3 gives 12. The heal ID is 260 plus
+                // the level.
+                characterControl_0.RPC_AddHeal(260 + fireRuneLv, 0, 4 * fireRuneLv, 4 * fireRuneLv, 0, 0,
+                    characterControl_0.ActorNr);
+                Camera.main.SendMessage("newGameMessage", "FireRune!");
+                // Plays locally, then sends to the others. Unlike the charge calls, this does not
+                // check PhotonClient.IsInitialized.
+                RPC_fireRune(transform_0.position, transform_0.forward, 0);
+                ActionEvent("RPC_fireRune", transform_0.position, transform_0.forward, 0);
+            }
+        }
+    }
+
+    public virtual void RPC_fireRune(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
+    {
+        if (!gameObject_23)
+            gameObject_23 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireRune_hit",
+                typeof (GameObject));
+        if ((bool)gameObject_23)
+            characterControl_0.createEffect(gameObject_23, transform_0.position, UnityEngine.Quaternion.identity);
+        else
+            UnityEngine.Debug.LogError("Cannot find fireRune_hit Effect");
+    }
+
+    /// <summary>
+    /// Ticks at most every 0.2 s. The flame fires only after the hero has moved at least sqrt(2.5),
+    /// about 1.58 units, since the last flame, and it points along that movement.
+    /// </summary>
+    public virtual void RunicFlame()
+    {
+        if (!(float_2 > UnityEngine.Time.time))
+        {
+            float_2 = UnityEngine.Time.time + 0.2f;
+            if (characterControl_0.hp > 0 && characterControl_0.hasStatus("runicFlame"))
+            {
+                var vector = transform_0.position - vector3_0;
+                if (!(vector.sqrMagnitude < 2.5f))
+                {
+                    vector3_0 = transform_0.position;
+                    vector = vector.normalized;
+                    int num = characterControl_0.chaAdjust(5);
+                    RPC_runicFlame_fire(transform_0.position, vector, num);
+                    ActionEvent("RPC_runicFlame_fire", transform_0.position, vector, num);
+                }
+            }
+            else
+                bool_0 = false;
+        }
+    }
+
+    public virtual IEnumerator RPC_runicFlame(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
+    {
+        return new bhi(mPos, tDir, this).GetEnumerator();
+    }
+}

@@ -1,0 +1,799 @@
+using UnityEngine;
+using UnityScript.Lang;
+using System.Collections;
+using System.Collections.Generic;
+
+public partial class Monkey : UnityEngine.MonoBehaviour
+{
+	public virtual void WeaponUpdate()
+	{
+		// Equipment and pet timers run only in game types above 4, in the Normal state, and while
+		// the character is alive.
+		if(Game.mGameType <= 4)
+			return;
+
+		if(Game.mGameState != eGameState.Normal)
+			return;
+
+		if(characterControl_0.hp <= 0)
+			return;
+
+		if(characterControl_0.weapon=="none")
+			return;
+
+		string wID = characterControl_0.weapon;
+		int tID = Stringf.getInteger(wID);
+
+		// This accumulates fixedDeltaTime, so it assumes it is called from FixedUpdate. Any other
+		// caller would run the timers at the wrong rate.
+		float_6 += Time.fixedDeltaTime;
+
+		// Weapon ids 81-84 trigger an effect every 4s, with an id offset by 1500: weapon 82 uses
+		// 1582.
+		if(tID >= 81 && tID <85){
+			if(float_6 > 4.0f){
+				float_6 = 0f;
+				characterControl_0.RPC_AddEffectDamage(1500 + tID, 39, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+			}
+		}
+	}
+
+	public virtual void TrinketUpdate()
+	{
+		if(Game.mGameType <= 4)
+			return;
+
+		if(Game.mGameState != eGameState.Normal)
+			return;
+
+		if(characterControl_0.hp <= 0)
+			return;
+
+		if(characterControl_0.trinket=="none")
+			return;
+			
+		// The timer keeps counting even for trinkets that have no timed effect here; only t_all68
+		// and t_all69 reset it.
+		float_7 += Time.fixedDeltaTime;
+		
+		string tID = characterControl_0.trinket;
+		if(tID=="t_all68" && (float_7 > 13f))
+		{
+			characterControl_0.RPC_AddHeal( 1, 270, 0, 0, 0, 0, characterControl_0.ActorNr);
+			float_7 = 0f;
+		}
+		else if(tID=="t_all69" && (float_7 > 13f))
+		{
+			characterControl_0.RPC_AddHeal(1, 0, 70, 0, 0, 0, characterControl_0.ActorNr);
+			float_7 = 0f;
+		}
+	}
+
+	public virtual void BootUpdate()
+	{
+		if(Game.mGameType <= 4)
+			return;
+
+		if(Game.mGameState != eGameState.Normal)
+			return;
+
+		if(characterControl_0.hp <= 0)
+			return;
+
+		if(characterControl_0.boot=="none")
+			return;
+
+		float_8 += Time.fixedDeltaTime;
+		
+		string tID = characterControl_0.boot;
+		if(tID=="b_all66" && (float_8 > 13f))
+		{
+			characterControl_0.RPC_AddHeal(1, 0, 0, 13, 0, 0, characterControl_0.ActorNr);
+			float_8 = 0f;
+		}
+	}
+
+	public virtual void PetUpdate()
+	{
+		if(Game.mGameType <= 4)
+			return;
+		
+		if(Game.mGameState != eGameState.Normal)
+			return;
+		
+		if(characterControl_0.hp <= 0)
+			return;
+		
+		if(characterControl_0.pet=="none")
+			return;
+
+		// When the pet changes, the pet string, the level parsed from its id (int_2) and the timer
+		// are reset, and no ability fires on that tick. Timing starts again on the next tick.
+		if(string_0 != characterControl_0.pet)
+		{
+			string_0 = characterControl_0.pet;
+			int_2 = Stringf.getInteger(string_0);
+			float_9 = 0f;
+		}
+		else
+		{
+			float_9 += Time.fixedDeltaTime;
+
+			int mask = 0;
+			int count = 0;
+			Array targetArray = null;
+			Vector3 targetPos = new Vector3();
+			GameObject targetObj = null;
+			CharacterControl targetChr = null;
+			switch(string_0)
+			{
+				case "p_all1":
+					if(float_9 >= 60f)
+					{
+						float_9 = 0f;
+						Game.mGameMana++;
+						Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
+					}
+					break;
+
+				case "p_all2":
+					break;
+
+				default:
+					if(Stringf.getString(string_0,0,5)=="p_lcr")
+					{
+						if(float_9>=240)
+						{
+							float_9=0;
+							Chat.SubmitChat("none","Little Carron is happy",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lmp")
+					{
+						if(float_9>=210)
+						{
+							float_9=0;
+							Chat.SubmitChat("none","Little Mupo is getting sleepy",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lpp")
+					{
+						if(float_9>=300)
+						{
+							float_9=0;
+							Chat.SubmitChat("none","Little Peppon starts to complain",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lct")
+					{
+						if(float_9>=360)
+						{
+							float_9=0;
+							Chat.SubmitChat("none","Little Cacton is rolling around",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lcc")
+					{
+						if(float_9>=300)
+						{
+							float_9=0;
+							Chat.SubmitChat("none","Little Cocon is smiling",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lpk")
+					{
+						if(float_9>=360)
+						{
+							float_9=0;
+							Chat.SubmitChat("none","Little Pumpkon is hungry",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lcs" || Stringf.getString(string_0,0,5)=="p_lms" || Stringf.getString(string_0,0,5)=="p_lps")
+					{
+						// Higher pet levels shorten the interval and raise the chance. At int_2 =
+						// 3 it is a 26s interval with a 10% chance to apply "float".
+						if(float_9>=32-2*int_2)
+						{
+							float_9=0;
+							if(Random.Range(0, 100)<4+2*int_2)
+								characterControl_0.RPC_AddStatus("float",4,3,0,characterControl_0.ActorNr);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lmc")
+					{
+						if(float_9>=6f && characterControl_0.mPet)
+						{
+							float_9=0;
+							// 130816 sets bits 8 to 16. The self check in the loop below is used
+							// here in place of removing this object's layer from the mask.
+							mask	= 130816;
+							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								// count<1 makes this hit at most one character per trigger: the
+								// first CharacterControl found that is not this object.
+								if(targetGO && targetGO != this.gameObject && count<1) {
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr) {
+										count++;
+										targetChr.RPC_AddDamage(311, 31+4*int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,311));
+										if(PhotonClient.IsInitialized())
+											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,311 );
+									}
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lmn")
+					{
+						if(float_9>=3f && characterControl_0.mPet)
+						{
+							float_9=0;
+							mask	= 130816;
+							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO && targetGO != this.gameObject && count<1) {
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr) {
+										count++;
+										targetChr.RPC_AddDamage(312, 11+4*int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,312));
+										if(PhotonClient.IsInitialized())
+											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,312 );
+									}
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_lmo")
+					{
+						if(float_9>=9f && characterControl_0.mPet)
+						{
+							float_9=0;
+							mask	= 130816;
+							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,3+int_2,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO && targetGO != this.gameObject && count<1) {
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr) {
+										count++;
+										targetChr.RPC_AddEffectDamage(313, 6+3*int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,313));
+										if(PhotonClient.IsInitialized())
+											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,313 );
+									}
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_srp")
+					{
+						if(float_9>=240)
+						{
+							float_9=0;
+							Chat.SubmitChat("none","Small RedPanda wishes you luck",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_skr")
+					{
+						if(float_9>=45-2*int_2)
+						{
+							float_9=0;
+							if(characterControl_0.mPet) {
+								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+								if(kitePiece) {
+									// Subtracting this object's layer bit assumes that layer lies
+									// inside 130816 (layers 8-16). Otherwise the subtraction would
+									// alter other bits.
+									mask	= 130816-(1<<this.gameObject.layer);
+									// The search is centred under the kite, at the owner's height,
+									// so the kite's altitude does not shrink the area.
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									foreach (GameObject targetGO in targetArray) {
+										if(targetGO) {
+											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+											if(targetChr)
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+										}
+									}
+									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_skg")
+					{
+						if(float_9>=45-2*int_2)
+						{
+							float_9=0;
+							if(characterControl_0.mPet) {
+								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+								if(kitePiece) {
+									mask	= 130816-(1<<this.gameObject.layer);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									foreach (GameObject targetGO in targetArray) {
+										if(targetGO) {
+											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+											if(targetChr)
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+										}
+									}
+									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_sky")
+					{
+						if(float_9>=45-2*int_2)
+						{
+							float_9=0;
+							if(characterControl_0.mPet) {
+								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+								if(kitePiece) {
+									mask	= 130816-(1<<this.gameObject.layer);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									foreach (GameObject targetGO in targetArray) {
+										if(targetGO) {
+											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+											if(targetChr)
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+										}
+									}
+									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_skb")
+					{
+						if(float_9>=45-2*int_2)
+						{
+							float_9=0;
+							if(characterControl_0.mPet) {
+								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+								if(kitePiece) {
+									mask	= 130816-(1<<this.gameObject.layer);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									foreach (GameObject targetGO in targetArray) {
+										if(targetGO) {
+											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+											if(targetChr)
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+										}
+									}
+									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_skk")
+					{
+						if(float_9>=45-2*int_2)
+						{
+							float_9=0;
+							if(characterControl_0.mPet) {
+								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+								if(kitePiece) {
+									mask	= 130816-(1<<this.gameObject.layer);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									foreach (GameObject targetGO in targetArray) {
+										if(targetGO) {
+											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+											if(targetChr)
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+										}
+									}
+									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_skm")
+					{
+						if(float_9>=15)
+						{
+							float_9=0;
+							if(Random.Range(0, 100)<30)
+								characterControl_0.RPC_AddStatus("wash",4,3,0,characterControl_0.ActorNr);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_sfb")
+					{
+						if(float_9>=60f)
+						{
+							float_9=0;
+							characterControl_0.RPC_AddStatus("bless", 1, 11 + int_2,0, characterControl_0.ActorNr);
+							Chat.SubmitChat("none","Small FlowerBug wish you happy Mother's Day",eChatType.system,eChatMode.system);
+						}
+
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_sim")
+					{
+						if(float_9>=45f)
+						{
+							float_9=0;
+							mask	= 130816-(1<<this.gameObject.layer);
+							// Unlike the melee pets, p_sim uses characterControl_0.mPet here
+							// without first checking that it exists.
+							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,5f,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO) {
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr)
+										targetChr.RPC_AddStatus("ice", 2, int_2 + 1, 0, characterControl_0.ActorNr);
+								}
+							}
+							StartCoroutine(RPC_petEffect(characterControl_0.mPet.transform.position,transform_0.forward,411));
+							if(PhotonClient.IsInitialized())
+								ActionEvent("RPC_petEffect", characterControl_0.mPet.transform.position,transform_0.forward,411 );
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_sam")
+					{
+						if(float_9>=120f)
+						{
+							float_9=0;
+							characterControl_0.RPC_AddStatus("bubbleShield",2,11 + int_2, 15 * int_2 + 15, characterControl_0.ActorNr);
+							// The shield amount matches the value passed to RPC_AddStatus. At
+							// int_2 = 2 that is 45hp.
+							Chat.SubmitChat("none","Small Ammonite shields you with bubble (" + (15 * int_2 + 15) + "hp)",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_spg")
+					{
+						// The shield fires only when hp is below (0.11 + 0.01*level) of max hp and
+						// at least 60s have passed. At level 4 the threshold is 15% of mhp.
+						float rate = 0.01f * int_2 + 0.11f;
+						if(characterControl_0.hp < rate * characterControl_0.mhp && float_9>=60f)
+						{
+							float_9=0;
+							characterControl_0.RPC_AddStatus("iceShield", 2, 11 + int_2,30 + 10 * int_2, characterControl_0.ActorNr);
+							Chat.SubmitChat("none","IcePenguin shields you with ice (" + (30 + 10 * int_2) + "hp)",eChatType.system,eChatMode.system);
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_msb")
+					{
+						// The interval shrinks by one second per level: 21s at level 0, 16s at
+						// level 5.
+						if(float_9>=21 - int_2)
+						{
+							float_9=0;
+	
+							mask	= 130816-(1<<this.gameObject.layer);
+							targetArray	= Damage.FindAreaTarget(transform_0.position,12f,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO && count<3) {
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr) {
+										targetChr.RPC_AddEffectDamage(641, 12 + 2 * int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+										count++;
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,641));
+										if(PhotonClient.IsInitialized())
+											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,641 );
+									}
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_mcb")
+					{
+						if(float_9>=21 - int_2)
+						{					
+							float_9=0;
+							mask	= 130816-(1<<this.gameObject.layer);
+							targetArray	= Damage.FindAreaTarget(transform_0.position,8f,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO && count<2) {
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr) {
+										targetChr.RPC_AddDamage(642, 20+4*int_2, 2, 0, Vector3.zero, characterControl_0.ActorNr);								
+										count++;
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,642));
+										if(PhotonClient.IsInitialized())
+											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,642 );
+									}
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_mab")
+					{
+						if(float_9>=21 - int_2)
+						{					
+							float_9=0;
+							mask	= 130816-(1<<this.gameObject.layer);
+							targetArray	= Damage.FindAreaTarget(transform_0.position,24f,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO && count<1) {
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr) {
+										targetChr.RPC_AddDamage(642, 24+4*int_2, 5, 0, 0.3f*Vector3.up, characterControl_0.ActorNr);																	
+										count++;
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,643));
+										if(PhotonClient.IsInitialized())
+											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,643 );
+									}
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_mrb")
+					{
+						if(float_9>=60f)
+						{					
+							float_9=0;
+							mask	= 130816-(1<<this.gameObject.layer);
+							// Only the first target's position is used to place the effect; no
+							// damage or status is applied here.
+							targetArray	= Damage.FindAreaTarget(transform_0.position,18f,4f,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO && count<1) {
+									count++;
+									targetPos = targetGO.transform.position;
+									StartCoroutine(RPC_petEffect(targetPos,transform_0.forward,644));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", targetPos,transform_0.forward,644 );
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_mmb")
+					{
+						if(float_9>=21 - int_2)
+						{
+							float_9=0;
+							mask	= 130816-(1<<this.gameObject.layer);
+							targetArray	= Damage.FindAreaTarget(transform_0.position,6f,3.00f*characterControl_0.rangeMod,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO)
+								{
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									if(targetChr)
+										targetChr.RPC_AddDamage(645,int_2+4,int_2+4,0 ,0.3f*Vector3.up, characterControl_0.ActorNr);
+								}
+							}
+							StartCoroutine(RPC_petEffect(characterControl_0.mPet.transform.position,transform_0.forward,645));
+							if(PhotonClient.IsInitialized())
+								ActionEvent("RPC_petEffect", characterControl_0.mPet.transform.position,transform_0.forward,645 );
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_mgb")
+					{
+						if(float_9>=21 - int_2)
+						{					
+							float_9=0;
+							mask	= 130816-(1<<this.gameObject.layer);
+							targetArray	= Damage.FindAreaTarget(transform_0.position,18f,4f,mask);
+							foreach(GameObject targetGO in targetArray)
+							{
+								if(targetGO && count<4) {
+									count++;
+									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
+									// count is raised before damage is applied, so successive
+									// targets take more. At int_2 = 1 the first four targets take
+									// 20, 24, 28 and 32.
+									if(targetChr)
+										targetChr.RPC_AddDamage(646,12+4*int_2+4*count,2,0,Vector3.zero, characterControl_0.ActorNr);
+									targetPos = targetGO.transform.position;
+									StartCoroutine(RPC_petEffect(targetPos,transform_0.forward,646));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", targetPos,transform_0.forward,646 );
+								}
+							}
+						}
+					}
+					else if(Stringf.getString(string_0,0,5)=="p_mnb")
+					{
+						if(float_9>=60-int_2)
+						{					
+							float_9=0;
+							mask	= 130816-(1<<this.gameObject.layer);
+							targetObj	= Damage.FindClosestNonDeadTarget(transform_0.position,9f,mask);
+							if(targetObj) {
+								targetChr = targetObj.GetComponent(typeof(CharacterControl)) as CharacterControl;
+								if(targetChr) {
+									StartCoroutine(RPC_petEffect(targetObj.transform.position,transform_0.forward,647));
+									if(PhotonClient.IsInitialized())
+										ActionEvent("RPC_petEffect", targetObj.transform.position,transform_0.forward,647 );
+								}
+							}
+						}
+					}
+					break;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Spawns the prefab "Effects/prefabs/eff_&lt;tID&gt;" at mPos. It runs locally and is also
+	/// sent by name through ActionEvent, so each client spawns its own copy. The scan of objects
+	/// tagged "Effect" only adds frame delays; whatever it finds, the prefab is always instantiated
+	/// after it.
+	/// </summary>
+	public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		GameObject[] ObjectLists;
+		yield return ObjectLists = GameObject.FindGameObjectsWithTag("Effect");
+		float Distant=0.0f;
+		int j = 0;
+		// The loop stops at the first destroyed entry as well as at the end. An effect within 20
+		// units of mPos costs one more frame before the spawn.
+		while(j < ObjectLists.Length && ObjectLists[j])
+		{
+			if(ObjectLists[j].name == "eff_" + tID.ToString() ){
+				yield return null;
+			}
+			Distant = Vector3.Distance(mPos, ObjectLists[j].transform.position);
+			if(Distant < 20.0f ){
+				yield return null;
+				break;
+			}
+			j = j + 1;
+		}
+		// If the prefab for this tID is missing, Resources.Load returns null and Instantiate
+		// throws. The coroutine then ends without spawning anything.
+		GameObject iEffect = Instantiate(Resources.Load("Effects/prefabs/eff_" + tID), mPos, Quaternion.identity) as GameObject; ;
+	}
+	
+	public virtual void activateIcon(int nID)
+	{
+		// Only the owning client starts the icon sequence. Remote copies receive it through
+		// ActionEvent instead, which avoids duplicates.
+		if(!characterControl_0.isMine) return;
+
+		StartCoroutine(RPC_activateIcon1(transform_0.position, transform_0.forward, nID));
+		if(PhotonClient.IsInitialized()) ActionEvent ("RPC_activateIcon1", transform_0.position, transform_0.forward, nID);
+	}
+
+	public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		// Icon ids use a separate effect range offset by 10000, so icon 5 plays "eff_10005". The
+		// state reset in RPC_activateIcon2 only happens after that effect has been spawned.
+		yield return StartCoroutine(RPC_petEffect(mPos, tDir, 10000+tID));
+
+		// This runs on every client that receives the event, so action state and position are
+		// reset everywhere. Only the owner's camera is told to show the icon.
+		RPC_activateIcon2(mPos, tDir, tID);
+	}
+
+	public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		characterControl_0.actionState = "standby";
+		characterControl_0.actionTime = Time.time;
+		characterControl_0.myCommand = "none";
+		characterControl_0.nPosition = transform_0.position;
+		if(characterControl_0.isMine) Camera.main.SendMessage("ActivateIcon", tID);
+	}
+
+	public virtual IEnumerator RPC_ko(Array nArray)
+	{		
+		AudioSource audio = null;
+		if(characterControl_0.isMongolian)
+		{
+			StartCoroutine(RPC_colorBlink(0.1f,0.1f,0.5f,0.5f));
+			// The knock-out sound plays only at 100 hp or less. The yield returns the AudioSource
+			// as a value and does not wait for the clip.
+			if(characterControl_0.hp <= 100) yield return audio=Audio.PlayClipRPC("c_mongolian_ko", 0.9f, 1.0f, Random.Range(0.9f, 1.1f));
+		}
+		else
+		{
+			StartCoroutine(RPC_colorBlink(1.0f,1.0f,0.0f,0.5f));
+
+			// climaxCount values outside 0-3 play no sound. Each clip's volume is set to 0.5 one
+			// frame after it starts.
+			switch(characterControl_0.climaxCount)
+			{
+				case 0:
+					yield return null;
+					break;
+				case 1:
+					yield return audio=Audio.PlayClipRPC("mo0", 1f,0.6f);
+					yield return audio.volume=0.5f;
+					break;
+				case 2:
+					yield return audio=Audio.PlayClipRPC("mo2", 1f,0.5f);
+					yield return audio.volume=0.5f;
+					break;
+				case 3:
+					yield return audio=Audio.PlayClipRPC("mo4", 1f,0.4f);
+					yield return audio.volume=0.5f;
+					break;
+			}
+		}
+	}
+
+	public virtual IEnumerator RPC_dead(Array nArray)
+	{
+		AudioSource audio = null;
+		if(characterControl_0.isMongolian)
+		{
+			StartCoroutine(RPC_colorBlink(0.5f,0.5f,0.5f,0.5f));
+			if(characterControl_0.invokeDestructor) yield return audio=Audio.PlayClipRPC("c_mongolian_fu", 0.9f, 1.0f, Random.Range(0.95f, 1.05f));
+		}
+		else
+		{
+			StartCoroutine(RPC_colorBlink(0.3f,0.3f,0.3f,0.5f));
+		}
+	}
+
+	public virtual IEnumerator RPC_revive(Array nArray)
+	{
+		StartCoroutine(RPC_colorBlink(1.0f,1.0f,1.0f,1.0f));
+		yield return 0;
+	}
+
+	public virtual int getCritPlus(int nDmg)
+	{
+		int tPlus = 0;
+		string wID = characterControl_0.weapon;
+		if(wID=="w_mnk43" || wID=="w_mnk44")
+			tPlus += 5;
+		else if(wID=="w_mnk58")
+			tPlus += 7;
+
+		string aID = characterControl_0.armor;
+		if(aID=="a_all43" || aID=="a_all44")
+			tPlus += 4;
+		else if(aID=="a_all58")
+			tPlus += 6;
+
+		string cID = characterControl_0.accessory;
+		if(cID=="c_all43" || cID=="c_all44")
+			tPlus += 3;
+		else if(cID=="c_all58")
+			tPlus += 5;
+
+		// The gear bonus is summed before lckAdjust. For example, w_mnk58 + a_all58 + c_all58
+		// gives 7+6+5 = 18. A hit multiplies damage by 1.8 and floors it, so 37 becomes 66.
+		if(Random.Range(0,100) < characterControl_0.lckAdjust(tPlus))
+		{
+			return Mathf.FloorToInt(nDmg*1.8f);
+		}
+		return nDmg;
+	}
+	
+	public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
+	{
+		int mask;
+
+		// The mask is bits 0-15 plus bit 17 (131072), minus this object's own layer.
+		mask = 131072 + 65535-(1 << this.gameObject.layer);
+
+		switch(characterControl_0.cAttackStep)
+		{
+			case eNormalAttackType.Right:				
+			case eNormalAttackType.Left:
+			default:
+				if(PhotonClient.IsInitialized())
+				{
+					// The debuff target is replaced only when there is none yet or when the hit
+					// object carries a different tag. Repeated hits on same-tagged objects keep
+					// the first target.
+					if(!characterControl_0.debuffTarget || !characterControl_0.debuffTarget.CompareTag(hitObject.tag)) characterControl_0.debuffTarget = hitObject;
+				}
+				characterControl_0.effectPoint = hitObject.transform.position;
+				break;
+		}
+		yield break;
+	}
+}

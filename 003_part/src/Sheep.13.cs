@@ -1,0 +1,877 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityScript.Lang;
+using Boo.Lang;
+using Object = UnityEngine.Object;
+using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
+using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
+
+	public partial class Sheep : MonoBehaviour
+	{
+		[Serializable]
+		internal sealed partial class bzr : GenericGenerator<WaitForSeconds>
+		{
+			[Serializable]
+			internal sealed partial class bzs : GenericGeneratorEnumerator<WaitForSeconds>
+			{
+				/// <summary>
+				/// Holds the cast position, facing, target actor number, skill level and owning
+				/// hero for the single-target feather cast.
+				/// </summary>
+				public bzs(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				{
+					ablc = mPos;
+					abld = tDir;
+					able = tID;
+					ablf = sLv;
+					ablg = self_;
+				}
+
+				/// <summary>
+				/// State 0 starts the cast, state 2 runs after the 0.5 s wait, and state 1 means
+				/// finished, so any later call returns false.
+				/// </summary>
+				public override bool MoveNext()
+				{
+					switch (_state)
+					{
+						case 1:
+						{
+							return false;
+						}
+						case 2:
+						{
+							// Returns to standby only if the hero is still in this cast. If
+							// another action has replaced the command meanwhile, that action's
+							// state is left alone.
+							if (ablg.mChar.actionState == "attack" && ablg.mChar.myCommand == "feather")
+							{
+								ablg.mChar.actionState = "standby";
+								ablg.mChar.actionTime = Time.time;
+								ablg.mChar.myCommand = "none";
+								ablg.mChar.nPosition = ablg.transform_0.position;
+								YieldDefault(1);
+							}
+							return false;
+						}
+					}
+					// The cast starts only from the "attack"/"cast" state set by the caller. From
+					// any other state the sequence ends without doing anything.
+					if (ablg.mChar.actionState != "attack" || ablg.mChar.myCommand != "cast")
+					{
+						return false;
+					}
+					ablg.mChar.actionState = "attack";
+					ablg.mChar.actionTime = Time.time;
+					ablg.mChar.myCommand = "feather";
+					// Snapping to the sent position and facing keeps every client's copy of the
+					// hero aligned with the caster's view.
+					ablg.transform_0.position = ablc;
+					ablg.transform_0.LookAt(ablc + Math.vFlat(abld));
+					ablg.PlayAnimation("cast3", 0.2f);
+					ablg.animation.wrapMode = WrapMode.Once;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						// Voice plays for the owner, and also for allies when the game type is
+						// above 4 and the local team matches the hero's original layer minus 7.
+						// Other players hear it at 0.75 volume.
+						if (ablg.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == ablg.mChar.mOriginalLayer - 7))
+						{
+							if (UnityEngine.Random.Range(0, 2) == 0)
+							{
+								// The clip is loaded on first use and cached on the hero, so later
+								// casts skip Resources.Load.
+								if (!ablg.audioClip_43)
+								{
+									ablg.audioClip_43 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/feather1", typeof(AudioClip));
+								}
+								if (ablg.audioClip_43)
+								{
+									ablg.audio.PlayOneShot(ablg.audioClip_43, (!ablg.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find feather1 voice");
+								}
+							}
+							else
+							{
+								if (!ablg.audioClip_44)
+								{
+									ablg.audioClip_44 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/feather2", typeof(AudioClip));
+								}
+								if (ablg.audioClip_44)
+								{
+									ablg.audio.PlayOneShot(ablg.audioClip_44, (!ablg.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find feather2 voice");
+								}
+							}
+						}
+					}
+					// Only the owning client calls getFreeCast, so it runs once per cast and not
+					// once per client.
+					if (ablg.mChar.isMine)
+					{
+						ablg.getFreeCast("feather", ablf);
+					}
+					if (ablg.castEffect2)
+					{
+						ablg.mChar.createEffect(ablg.castEffect2, ablg.transform_0.position + ablg.transform_0.TransformDirection(0f, 1f, 0.7f), ablg.transform_0.rotation);
+					}
+					abla = null;
+					ablb = null;
+					// A target id of 0 skips the lookup, so no ally is buffed.
+					if (able != 0)
+					{
+						abla = (GameObject) RuntimeServices.Coerce(PhotonClient.ActorNrList[able], typeof(GameObject));
+					}
+					if (abla)
+					{
+						ablb = (CharacterControl) abla.GetComponent(typeof(CharacterControl));
+					}
+					// Only the owner sends the status RPC, which stops each client from applying
+					// the buff again. With skill 423 the "wing" status replaces "feather".
+					if (ablb && ablg.mChar.isMine)
+					{
+						if (ablg.mChar.hasSkill(423))
+						{
+							ablb.RPC_AddStatus("wing", ablf, ablg.mChar.chaAdjust(15), 0, ablg.mChar.ActorNr);
+						}
+						else
+						{
+							ablb.RPC_AddStatus("feather", ablf, ablg.mChar.chaAdjust(15), 0, ablg.mChar.ActorNr);
+						}
+					}
+					return Yield(2, new WaitForSeconds(0.5f));
+				}
+			}
+		}
+
+		/// <summary>
+		/// The all-allies feather uses the same state flow as the single-target version, but buffs
+		/// everyone in an area.
+		/// </summary>
+		[Serializable]
+		internal sealed class bzt : GenericGenerator<WaitForSeconds>
+		{
+			internal Vector3 mPos;
+			internal Vector3 tDir;
+			internal int sLv;
+			internal Sheep self_;
+
+			public bzt(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.sLv = sLv;
+				this.self_ = self_;
+			}
+
+			public override IEnumerator<WaitForSeconds> GetEnumerator()
+			{
+				return new bzt.bzu(mPos, tDir, sLv, self_);
+			}
+
+			[Serializable]
+			internal sealed class bzu : GenericGeneratorEnumerator<WaitForSeconds>
+			{
+				internal int enem;
+				internal UnityScript.Lang.Array ai;
+				internal GameObject ins;
+				internal CharacterControl ccc;
+				internal IEnumerator enumerator;
+				internal Vector3 mPos;
+				internal Vector3 tDir;
+				internal int sLv;
+				internal Sheep self_;
+
+				public bzu(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_) : base()
+				{
+					this.mPos = mPos;
+					this.tDir = tDir;
+					this.sLv = sLv;
+					this.self_ = self_;
+				}
+
+				public override bool MoveNext()
+				{
+					switch (_state)
+					{
+						case 1:
+						{
+							return false;
+						}
+						case 2:
+						{
+							if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "allFeather")
+							{
+								self_.mChar.actionState = "standby";
+								self_.mChar.actionTime = Time.time;
+								self_.mChar.myCommand = "none";
+								self_.mChar.nPosition = self_.transform_0.position;
+								YieldDefault(1);
+							}
+							return false;
+						}
+					}
+					if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "cast")
+					{
+						return false;
+					}
+					self_.mChar.actionState = "attack";
+					self_.mChar.actionTime = Time.time;
+					self_.mChar.myCommand = "allFeather";
+					self_.transform_0.position = mPos;
+					self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					self_.PlayAnimation("cast3", 0.2f);
+					self_.animation.wrapMode = WrapMode.Once;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
+						{
+							if (UnityEngine.Random.Range(0, 2) == 0)
+							{
+								if (!self_.audioClip_45)
+								{
+									self_.audioClip_45 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allFeather1", typeof(AudioClip));
+								}
+								if (self_.audioClip_45)
+								{
+									self_.audio.PlayOneShot(self_.audioClip_45, (!self_.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find allFeather1 voice");
+								}
+							}
+							else
+							{
+								if (!self_.audioClip_46)
+								{
+									self_.audioClip_46 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allFeather2", typeof(AudioClip));
+								}
+								if (self_.audioClip_46)
+								{
+									self_.audio.PlayOneShot(self_.audioClip_46, (!self_.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find allFeather2 voice");
+								}
+							}
+						}
+					}
+					if (self_.mChar.isMine)
+					{
+						self_.getFreeCast("allFeather", sLv);
+					}
+					if (self_.castEffect2)
+					{
+						self_.mChar.createEffect(self_.castEffect2, self_.transform_0.position + self_.transform_0.TransformDirection(0f, 1f, 0.7f), self_.transform_0.rotation);
+					}
+					if (self_.mChar.isMine)
+					{
+						// The mask holds only the hero's own layer, so the area search returns
+						// allies, which can include the hero. The size scales with rangeMod; at
+						// rangeMod 1.5 the values passed are 18 and 4.5.
+						enem = 1 << self_.gameObject.layer;
+						ai = Damage.FindAreaTarget(self_.transform_0.position, 12f * self_.mChar.rangeMod, 3f * self_.mChar.rangeMod, enem);
+						enumerator = UnityRuntimeServices.GetEnumerator(ai);
+						while (enumerator.MoveNext())
+						{
+							ins = (GameObject) RuntimeServices.Coerce(enumerator.Current, typeof(GameObject));
+							ccc = (CharacterControl) ins.GetComponent(typeof(CharacterControl));
+							// Writes the coerced item back into the enumerator, as the UnityScript
+							// runtime does for loop variables.
+							UnityRuntimeServices.Update(enumerator, ins);
+							if (self_.mChar.hasSkill(423))
+							{
+								ccc.RPC_AddStatus("wing", sLv, self_.mChar.chaAdjust(15), 0, self_.mChar.ActorNr);
+							}
+							else
+							{
+								ccc.RPC_AddStatus("feather", sLv, self_.mChar.chaAdjust(15), 0, self_.mChar.ActorNr);
+							}
+						}
+					}
+					return Yield(2, new WaitForSeconds(0.5f));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Divinity sword cast: wind-up, then a check after 0.2 s, then a return to standby 0.3 s
+		/// later.
+		/// </summary>
+		[Serializable]
+		internal sealed class bzv : GenericGenerator<WaitForSeconds>
+		{
+			internal Vector3 mPos;
+			internal Vector3 tDir;
+			internal int tID;
+			internal int sLv;
+			internal Sheep self_;
+
+			public bzv(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.tID = tID;
+				this.sLv = sLv;
+				this.self_ = self_;
+			}
+
+			public override IEnumerator<WaitForSeconds> GetEnumerator()
+			{
+				return new bzv.bzw(mPos, tDir, tID, sLv, self_);
+			}
+
+			[Serializable]
+			internal sealed class bzw : GenericGeneratorEnumerator<WaitForSeconds>
+			{
+				internal GameObject ds;
+				internal Vector3 mPos;
+				internal Vector3 tDir;
+				internal int tID;
+				internal int sLv;
+				internal Sheep self_;
+
+				public bzw(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				{
+					this.mPos = mPos;
+					this.tDir = tDir;
+					this.tID = tID;
+					this.sLv = sLv;
+					this.self_ = self_;
+				}
+
+				public override bool MoveNext()
+				{
+					switch (_state)
+					{
+						case 1:
+						{
+							return false;
+						}
+						case 2:
+						{
+							// Cancels the strike if the cast was interrupted during the 0.2 s
+							// wind-up.
+							if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "divinitySword")
+							{
+								return false;
+							}
+							// The target is looked up again at strike time, so the strike lands
+							// where the target stands now and not where it stood at cast start.
+							ds = (GameObject) RuntimeServices.Coerce(PhotonClient.ActorNrList[tID], typeof(GameObject));
+							if (self_.mChar.isMine && ds)
+							{
+								// The owner starts the strike locally and broadcasts it. The event
+								// name carries the skill level as a suffix, for example
+								// "RPC_divinitySword_fire3" for level 3.
+								self_.StartCoroutine_Auto(self_.RPC_divinitySword_fire(ds.transform.position, self_.transform_0.forward, tID, sLv));
+								if (PhotonClient.IsInitialized())
+								{
+									self_.ActionEvent(RuntimeServices.op_Addition("RPC_divinitySword_fire", sLv), ds.transform.position, self_.transform_0.forward, tID);
+								}
+							}
+							// The wait continues even when the target is missing, so the hero
+							// still returns to standby.
+							return Yield(3, new WaitForSeconds(0.3f));
+						}
+						case 3:
+						{
+							if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "divinitySword")
+							{
+								self_.mChar.actionState = "standby";
+								self_.mChar.actionTime = Time.time;
+								self_.mChar.myCommand = "none";
+								self_.mChar.nPosition = self_.transform_0.position;
+								YieldDefault(1);
+							}
+							return false;
+						}
+					}
+					if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "cast")
+					{
+						return false;
+					}
+					self_.mChar.actionState = "attack";
+					self_.mChar.actionTime = Time.time;
+					self_.mChar.myCommand = "divinitySword";
+					self_.transform_0.position = mPos;
+					self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					self_.PlayAnimation("cast3", 0.2f);
+					self_.animation.wrapMode = WrapMode.Once;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
+						{
+							if (UnityEngine.Random.Range(0, 2) == 0)
+							{
+								if (!self_.audioClip_47)
+								{
+									self_.audioClip_47 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySword1", typeof(AudioClip));
+								}
+								if (self_.audioClip_47)
+								{
+									self_.audio.PlayOneShot(self_.audioClip_47, (!self_.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find divinitySword1 voice");
+								}
+							}
+							else
+							{
+								if (!self_.audioClip_48)
+								{
+									self_.audioClip_48 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySword2", typeof(AudioClip));
+								}
+								if (self_.audioClip_48)
+								{
+									self_.audio.PlayOneShot(self_.audioClip_48, (!self_.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find divinitySword2 voice");
+								}
+							}
+						}
+					}
+					if (self_.mChar.isMine)
+					{
+						self_.getFreeCast("divinitySword", sLv);
+					}
+					if (self_.castEffect2)
+					{
+						self_.mChar.createEffect(self_.castEffect2, self_.transform_0.position + self_.transform_0.TransformDirection(0f, 1f, 0.7f), self_.transform_0.rotation);
+					}
+					return Yield(2, new WaitForSeconds(0.2f));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Sword strike: the effect spawns on every client right away, and damage follows 0.8 s
+		/// later.
+		/// </summary>
+		[Serializable]
+		internal sealed class bzx : GenericGenerator<WaitForSeconds>
+		{
+			internal Vector3 mPos;
+			internal Vector3 tDir;
+			internal int sLv;
+			internal Sheep self_;
+
+			public bzx(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.sLv = sLv;
+				this.self_ = self_;
+			}
+
+			public override IEnumerator<WaitForSeconds> GetEnumerator()
+			{
+				return new bzx.bzy(mPos, tDir, sLv, self_);
+			}
+
+			[Serializable]
+			internal sealed class bzy : GenericGeneratorEnumerator<WaitForSeconds>
+			{
+				internal int enem;
+				internal UnityScript.Lang.Array ai;
+				internal int dmg;
+				internal GameObject ins;
+				internal IEnumerator enumerator;
+				internal Vector3 mPos;
+				internal Vector3 tDir;
+				internal int sLv;
+				internal Sheep self_;
+
+				public bzy(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_) : base()
+				{
+					this.mPos = mPos;
+					this.tDir = tDir;
+					this.sLv = sLv;
+					this.self_ = self_;
+				}
+
+				public override bool MoveNext()
+				{
+					switch (_state)
+					{
+						case 1:
+						{
+							return false;
+						}
+						case 2:
+						{
+							// Damage is dealt only on the owning client, so a hit is not counted
+							// once per client.
+							if (self_.mChar.isMine)
+							{
+								// The mask removes the hero's own layer from the set of bits,
+								// which leaves the other side's characters as targets.
+								enem = 130816 - (1 << self_.gameObject.layer);
+								ai = Damage.FindAreaTarget(mPos, 2f, 4f, enem);
+								// Base damage before talAdjust is 10 + 20 per level; level 3 gives
+								// 70.
+								dmg = self_.mChar.talAdjust(10 + 20 * sLv);
+								enumerator = UnityRuntimeServices.GetEnumerator(ai);
+								while (enumerator.MoveNext())
+								{
+									ins = (GameObject) RuntimeServices.Coerce(enumerator.Current, typeof(GameObject));
+									// The hit id is 240 plus the level, so each level gets its own
+									// id.
+									self_.mChar.hit(240 + sLv, ins, dmg, 5, 0, Vector3.zero);
+									UnityRuntimeServices.Update(enumerator, ins);
+								}
+							}
+							YieldDefault(1);
+							return false;
+						}
+					}
+					// The effect prefab is loaded once and cached on the hero. If it fails to
+					// load, an error is logged and the damage step still runs.
+					if (!self_.gameObject_22)
+					{
+						self_.gameObject_22 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySword", typeof(GameObject));
+					}
+					if (self_.gameObject_22)
+					{
+						UnityEngine.Object.Instantiate(self_.gameObject_22, mPos, Quaternion.LookRotation(tDir));
+					}
+					else
+					{
+						Debug.LogError("Cannot find divinitySword Effect");
+					}
+					return Yield(2, new WaitForSeconds(0.8f));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Divinity spear cast: same timing as the sword. After 0.2 s it starts the spear sequence
+		/// and returns to standby 0.3 s later.
+		/// </summary>
+		[Serializable]
+		internal sealed class bzz : GenericGenerator<WaitForSeconds>
+		{
+			internal Vector3 mPos;
+			internal Vector3 tDir;
+			internal int tID;
+			internal int sLv;
+			internal Sheep self_;
+
+			public bzz(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.tID = tID;
+				this.sLv = sLv;
+				this.self_ = self_;
+			}
+
+			public override IEnumerator<WaitForSeconds> GetEnumerator()
+			{
+				return new bzz.caa(mPos, tDir, tID, sLv, self_);
+			}
+
+			[Serializable]
+			internal sealed class caa : GenericGeneratorEnumerator<WaitForSeconds>
+			{
+				internal Vector3 mPos;
+				internal Vector3 tDir;
+				internal int tID;
+				internal int sLv;
+				internal Sheep self_;
+
+				public caa(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				{
+					this.mPos = mPos;
+					this.tDir = tDir;
+					this.tID = tID;
+					this.sLv = sLv;
+					this.self_ = self_;
+				}
+
+				public override bool MoveNext()
+				{
+					switch (_state)
+					{
+						case 1:
+						{
+							return false;
+						}
+						case 2:
+						{
+							// If the cast was interrupted during the wind-up, the spear is never
+							// started.
+							if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "divinitySpear")
+							{
+								return false;
+							}
+							// The spear sequence is started on every client, because the ring
+							// effect must show for everyone. Damage inside it stays owner-only.
+							self_.StartCoroutine_Auto(self_.divinitySpear_fire(tID, sLv));
+							return Yield(3, new WaitForSeconds(0.3f));
+						}
+						case 3:
+						{
+							if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "divinitySpear")
+							{
+								self_.mChar.actionState = "standby";
+								self_.mChar.actionTime = Time.time;
+								self_.mChar.myCommand = "none";
+								self_.mChar.nPosition = self_.transform_0.position;
+								YieldDefault(1);
+							}
+							return false;
+						}
+					}
+					if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "cast")
+					{
+						return false;
+					}
+					self_.mChar.actionState = "attack";
+					self_.mChar.actionTime = Time.time;
+					self_.mChar.myCommand = "divinitySpear";
+					self_.transform_0.position = mPos;
+					self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					self_.PlayAnimation("cast3", 0.2f);
+					self_.animation.wrapMode = WrapMode.Once;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
+					{
+						if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
+						{
+							if (UnityEngine.Random.Range(0, 2) == 0)
+							{
+								if (!self_.audioClip_49)
+								{
+									self_.audioClip_49 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySpear1", typeof(AudioClip));
+								}
+								if (self_.audioClip_49)
+								{
+									self_.audio.PlayOneShot(self_.audioClip_49, (!self_.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find divinitySpear1 voice");
+								}
+							}
+							else
+							{
+								if (!self_.audioClip_50)
+								{
+									self_.audioClip_50 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySpear2", typeof(AudioClip));
+								}
+								if (self_.audioClip_50)
+								{
+									self_.audio.PlayOneShot(self_.audioClip_50, (!self_.mChar.isMine) ? 0.75f : 1f);
+								}
+								else
+								{
+									Debug.LogError("Cannot find divinitySpear2 voice");
+								}
+							}
+						}
+					}
+					if (self_.mChar.isMine)
+					{
+						self_.getFreeCast("divinitySpear", sLv);
+					}
+					if (self_.castEffect2)
+					{
+						self_.mChar.createEffect(self_.castEffect2, self_.transform_0.position + self_.transform_0.TransformDirection(0f, 1f, 0.7f), self_.transform_0.rotation);
+					}
+					return Yield(2, new WaitForSeconds(0.2f));
+				}
+			}
+		}
+
+		/// <summary>
+		/// Spear sequence: marks the target with a ring, then strikes it three times, one second
+		/// apart.
+		/// </summary>
+		[Serializable]
+		internal sealed class cab : GenericGenerator<WaitForSeconds>
+		{
+			internal int tID;
+			internal int sLv;
+			internal Sheep self_;
+
+			public cab(int tID, int sLv, Sheep self_)
+			{
+				this.tID = tID;
+				this.sLv = sLv;
+				this.self_ = self_;
+			}
+
+			public override IEnumerator<WaitForSeconds> GetEnumerator()
+			{
+				return new cab.cac(tID, sLv, self_);
+			}
+
+			[Serializable]
+			internal sealed class cac : GenericGeneratorEnumerator<WaitForSeconds>
+			{
+				internal GameObject gameObject;
+				internal CharacterControl ccc;
+				internal int count;
+				internal int tID;
+				internal int sLv;
+				internal Sheep self_;
+
+				public cac(int tID, int sLv, Sheep self_) : base()
+				{
+					this.tID = tID;
+					this.sLv = sLv;
+					this.self_ = self_;
+				}
+
+				public override bool MoveNext()
+				{
+					switch (_state)
+					{
+						case 1:
+						{
+							return false;
+						}
+						case 2:
+						{
+							// The target reference is checked before each strike. If it has been
+							// destroyed, the strike is skipped but still counts toward the three.
+							if (self_.mChar.isMine && gameObject)
+							{
+								// The target's position is read at each strike, so the spear
+								// follows a moving target. The direction is flattened to the
+								// ground plane.
+								Vector3 p0 = gameObject.transform.position;
+								Vector3 p1 = Math.vFlat(p0 - self_.transform_0.position).normalized;
+								// Called directly and not as a coroutine, unlike the sword fire.
+								self_.RPC_divinitySpear_fire(p0, p1, tID, sLv);
+								if (PhotonClient.IsInitialized())
+								{
+									self_.ActionEvent(RuntimeServices.op_Addition("RPC_divinitySpear_fire", sLv), p0, p1, tID);
+								}
+								int enem = 130816 - (1 << self_.gameObject.layer);
+								UnityScript.Lang.Array ai = Damage.FindAreaTarget(p0, 2f, 4f, enem);
+								// Base damage before talAdjust is 10 + 15 per level; level 2 gives
+								// 40.
+								int dmg = self_.mChar.talAdjust(10 + 15 * sLv);
+								IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(ai);
+								while (enumerator.MoveNext())
+								{
+									GameObject ins = (GameObject) RuntimeServices.Coerce(enumerator.Current, typeof(GameObject));
+									// The hit id is 340 plus the level, so it stays apart from the
+									// sword's 240 range.
+									self_.mChar.hit(340 + sLv, ins, dmg, 5, 0, Vector3.zero);
+									UnityRuntimeServices.Update(enumerator, ins);
+								}
+							}
+							count++;
+							break;
+						}
+						default:
+						{
+							// A missing target ends the sequence before the ring or any strike.
+							gameObject = (GameObject) RuntimeServices.Coerce(PhotonClient.ActorNrList[tID], typeof(GameObject));
+							if (!gameObject)
+							{
+								YieldDefault(1);
+								return false;
+							}
+							ccc = (CharacterControl) gameObject.GetComponent(typeof(CharacterControl));
+							if (ccc)
+							{
+								if (!self_.gameObject_23)
+								{
+									self_.gameObject_23 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySpear_ring", typeof(GameObject));
+								}
+								if (self_.gameObject_23)
+								{
+									ccc.createEffect(self_.gameObject_23, gameObject.transform.position, Quaternion.identity);
+								}
+								else
+								{
+									Debug.LogError("Cannot find divinitySpear_ring Effect");
+								}
+							}
+							// The count starts at 0, so strikes land at about 1 s, 2 s and 3 s
+							// after the ring.
+							count = 0;
+							break;
+						}
+					}
+					// The loop continues while count is 0, 1 or 2, which gives exactly three
+					// strikes.
+					if (count < 3)
+					{
+						return Yield(2, new WaitForSeconds(1f));
+					}
+					YieldDefault(1);
+					return false;
+				}
+			}
+		}
+
+		[Serializable]
+		internal sealed partial class cad : GenericGenerator<WaitForSeconds>
+		{
+			internal Vector3 mPos;
+			internal Vector3 tDir;
+			internal int tID;
+			internal int sLv;
+			internal Sheep self_;
+
+			public cad(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.tID = tID;
+				this.sLv = sLv;
+				this.self_ = self_;
+			}
+
+			public override IEnumerator<WaitForSeconds> GetEnumerator()
+			{
+				return new cad.cae(mPos, tDir, tID, sLv, self_);
+			}
+
+			[Serializable]
+			internal sealed partial class cae : GenericGeneratorEnumerator<WaitForSeconds>
+			{
+				/// <summary>
+				/// Per-run state for the sequence; the values survive between the steps of the
+				/// state machine.
+				/// </summary>
+				internal GameObject gameObject;
+				internal Vector3 p0;
+				internal Vector3 p1;
+				internal RaycastHit hit;
+				internal EffectControl ec;
+				internal Vector3 p2;
+				internal Vector3 mPos;
+				internal Vector3 tDir;
+				internal int tID;
+				internal int sLv;
+				internal Sheep self_;
+
+				public cae(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				{
+					this.mPos = mPos;
+					this.tDir = tDir;
+					this.tID = tID;
+					this.sLv = sLv;
+					this.self_ = self_;
+				}
+			}
+		}
+	}

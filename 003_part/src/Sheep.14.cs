@@ -1,0 +1,636 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityScript.Lang;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+
+public partial class Sheep : MonoBehaviour
+{
+    internal sealed partial class cad : GenericGenerator<WaitForSeconds>
+    {
+        internal sealed partial class cae : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        {
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    default:
+                        aboh.mChar.actionState = "attack";
+                        aboh.mChar.actionTime = Time.time;
+                        aboh.mChar.myCommand = "seal";
+                        aboh.mChar.addTimeOut("seal", aboh.mChar.agiAdjust(12f));
+                        aboh.transform_0.position = abod;
+                        // Stand on the requested spot and face the flattened aim direction, so the
+                        // cast pose ignores any vertical tilt in the aim.
+                        aboh.transform_0.LookAt(abod + Math.vFlat(aboe));
+                        aboh.PlayAnimation("cast3", 0f);
+                        aboh.animation.wrapMode = WrapMode.Once;
+                        aboh.mChar.vMovement = aboh.transform_0.forward;
+                        aboh.mChar.moveSpeed = 0f;
+                        if (aboh.mChar.isMine) aboh.getFreeCast("seal", abog);
+                        if (aboh.castEffect2) aboh.mChar.createEffect(aboh.castEffect2, aboh.transform_0.position + aboh.transform_0.TransformDirection(0f, 1f, 0.7f), aboh.transform_0.rotation);
+                        // The seal appears 0.2 s into the cast; the next step re-checks state
+                        // because the cast may have been interrupted in the meantime.
+                        return Yield(2, new WaitForSeconds(0.2f));
+                    case 2:
+                        // Any other action or command started during the wait cancels the seal, so
+                        // no seal is placed and the character is left in the state the new action
+                        // set.
+                        if (aboh.mChar.actionState != "attack" || aboh.mChar.myCommand != "seal")
+                        {
+                            return false;
+                        }
+                        abnx = null;
+                        // The seal goes one unit in front of the caster, at the recorded cast
+                        // position rather than wherever the caster has moved since.
+                        abny = abod + aboh.transform_0.forward;
+                        abnz = aboh.transform_0.up;
+                        aboa = default(RaycastHit);
+                        // Cast straight down from 2 units above the spot over 4 units, so ground
+                        // between 2 above and 2 below the target is found; only layer 0 is tested.
+                        if (Physics.Raycast(abny + 2f * Vector3.up, -Vector3.up, out aboa, 4f, 1 << 0))
+                        {
+                            abny = aboa.point;
+                            // Clamp the ground normal's x and z to at most 0.2 so the seal tilts
+                            // only a little on slopes. If nothing is hit, the seal uses the
+                            // caster's up vector.
+                            abnz = Vector3.Min(aboa.normal, new Vector3(0.2f, 1f, 0.2f));
+                        }
+                        // A level of 1 places a red seal and any other value places a blue one.
+                        // The prefab is loaded once and cached on the hero.
+                        if (abog == 1)
+                        {
+                            if (!aboh.gameObject_30) aboh.gameObject_30 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/redSeal", typeof(GameObject));
+                            if (aboh.gameObject_30) abnx = (GameObject)UnityEngine.Object.Instantiate(aboh.gameObject_30, abny, Quaternion.FromToRotation(Vector3.up, abnz));
+                            else Debug.LogError("Cannot find sealOfHeaven Effect");
+                        }
+                        else
+                        {
+                            if (!aboh.gameObject_29) aboh.gameObject_29 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/blueSeal", typeof(GameObject));
+                            if (aboh.gameObject_29) abnx = (GameObject)UnityEngine.Object.Instantiate(aboh.gameObject_29, abny, Quaternion.FromToRotation(Vector3.up, abnz));
+                            else Debug.LogError("Cannot find sealOfEarth Effect");
+                        }
+                        if (abnx)
+                        {
+                            // The object name is what the combination check below compares, so it
+                            // must stay exactly "redSeal" or "blueSeal".
+                            if (abog == 1) abnx.name = "redSeal";
+                            else abnx.name = "blueSeal";
+                            abob = (EffectControl)abnx.GetComponent(typeof(EffectControl));
+                            // Seal lifetime is 60 before the chaAdjust scaling.
+                            abob.life = aboh.mChar.chaAdjust(60);
+                            // The hero keeps at most three seals in placement order, oldest first.
+                            // When all three slots are live, the oldest is destroyed and the rest
+                            // shift down, so the new seal always ends up last.
+                            if (aboh.gameObject_26 && aboh.gameObject_27 && aboh.gameObject_28)
+                            {
+                                UnityEngine.Object.Destroy(aboh.gameObject_26);
+                                aboh.gameObject_26 = aboh.gameObject_27;
+                                aboh.gameObject_27 = aboh.gameObject_28;
+                                aboh.gameObject_28 = abnx;
+                            }
+                            else if (!aboh.gameObject_26) aboh.gameObject_26 = abnx;
+                            else if (!aboh.gameObject_27) aboh.gameObject_27 = abnx;
+                            else aboh.gameObject_28 = abnx;
+                        }
+                        // Only the owning client resolves a combination, then replays it to others
+                        // through ActionEvent. Destroyed seals test false, so an expired seal
+                        // empties its slot and blocks a combo until it is refilled.
+                        if (aboh.mChar.isMine && aboh.gameObject_26 && aboh.gameObject_27 && aboh.gameObject_28)
+                        {
+                            // The combined effect is centred on the average of the three seal
+                            // positions.
+                            aboc = (aboh.gameObject_26.transform.position + aboh.gameObject_27.transform.position + aboh.gameObject_28.transform.position) / 3f;
+                            // Three reds give effect 1 and three blues give effect 2. Two blues
+                            // and one red, in any order, give 3. Two reds and one blue, in any
+                            // order, give 4. The cases never overlap, so at most one fires.
+                            if (aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "redSeal")
+                            {
+                                aboh.RPC_seal_create(aboc, aboe, abof, 1);
+                                // The local call runs first so the owner sees the effect at once.
+                                // The network event is sent only while the Photon client is
+                                // initialized, so offline play still works.
+                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create1", aboc, aboe, abof);
+                            }
+                            if (aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "blueSeal")
+                            {
+                                aboh.RPC_seal_create(aboc, aboe, abof, 2);
+                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create2", aboc, aboe, abof);
+                            }
+                            if (aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "redSeal" || (aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "blueSeal" || aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "blueSeal"))
+                            {
+                                aboh.RPC_seal_create(aboc, aboe, abof, 3);
+                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create3", aboc, aboe, abof);
+                            }
+                            if (aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "blueSeal" || (aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "redSeal" || aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "redSeal"))
+                            {
+                                aboh.RPC_seal_create(aboc, aboe, abof, 4);
+                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create4", aboc, aboe, abof);
+                            }
+                        }
+                        // The recovery wait of 0.3 s makes the whole seal action last about 0.5 s.
+                        return Yield(3, new WaitForSeconds(0.3f));
+                    case 3:
+                        // Return to standby only if no other action replaced the seal during the
+                        // wait; otherwise leave the newer action's state untouched.
+                        if (aboh.mChar.actionState == "attack" && aboh.mChar.myCommand == "seal")
+                        {
+                            aboh.mChar.actionState = "standby";
+                            aboh.mChar.actionTime = Time.time;
+                            aboh.mChar.myCommand = "none";
+                            // Resync the network position to where the caster actually stands when
+                            // the action ends.
+                            aboh.mChar.nPosition = aboh.transform_0.position;
+                            YieldDefault(1);
+                        }
+                        return false;
+                    case 1:
+                        return false;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Repel generator. It holds the target's actor number, the skill level and the caster, and
+    /// creates a fresh enumerator for each run.
+    /// </summary>
+    [Serializable]
+    internal sealed class caf : GenericGenerator<WaitForSeconds>
+    {
+        internal int targetID;
+        internal int skillLevel;
+        internal Sheep self;
+
+        public caf(int tID, int sLv, Sheep self_)
+        {
+            targetID = tID;
+            skillLevel = sLv;
+            self = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new caf.cag(targetID, skillLevel, self);
+        }
+
+        [Serializable]
+        internal sealed class cag : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        {
+            internal GameObject target;
+            internal CharacterControl targetControl;
+            internal int targetID;
+            internal int skillLevel;
+            internal Sheep self;
+
+            public cag(int tID, int sLv, Sheep self_)
+            {
+                targetID = tID;
+                skillLevel = sLv;
+                self = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    default:
+                        // The caller must already have set the state to attack/cast. If not, the
+                        // skill does nothing.
+                        if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
+                        {
+                            return false;
+                        }
+                        self.mChar.actionState = "attack";
+                        self.mChar.actionTime = Time.time;
+                        self.mChar.myCommand = "repel";
+                        self.PlayAnimation("cast3", 0.2f);
+                        self.animation.wrapMode = WrapMode.Once;
+                        // Voices play only when the player setting "pvoice" is on, default on.
+                        // They play for the owner, or for a teammate when the game type is above 4
+                        // and the local team equals the caster's original layer minus 7. One of
+                        // the two lines is picked at random, 50/50, and is quieter for remote
+                        // casters: 0.75 against 1.
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
+                                    {
+                                        if (!self.audioClip_59) self.audioClip_59 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/repel1", typeof(AudioClip));
+                                        if (self.audioClip_59) self.audio.PlayOneShot(self.audioClip_59, !self.mChar.isMine ? 0.75f : 1f);
+                                        else Debug.LogError("Cannot find repel1 voice");
+                                    }
+                                    else
+                                    {
+                                        if (!self.audioClip_60) self.audioClip_60 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/repel2", typeof(AudioClip));
+                                        if (self.audioClip_60) self.audio.PlayOneShot(self.audioClip_60, !self.mChar.isMine ? 0.75f : 1f);
+                                        else Debug.LogError("Cannot find repel2 voice");
+                                    }
+                        // Only the owner calls getFreeCast, so it is not repeated on every client.
+                        if (self.mChar.isMine) self.getFreeCast("repel", skillLevel);
+                        if (self.castEffect2) self.mChar.createEffect(self.castEffect2, self.transform_0.position + self.transform_0.TransformDirection(0f, 1f, 0.7f), self.transform_0.rotation);
+                        target = null;
+                        targetControl = null;
+                        // Target 0 means no target. The lookup is then skipped and no status is
+                        // applied, but the animation and recovery still run.
+                        if (targetID != 0)
+                        {
+                            object obj = PhotonClient.ActorNrList[targetID];
+                            // The actor list can hold untyped values, so they are converted to a
+                            // GameObject through the Boo runtime before the cast.
+                            if (!(obj is GameObject)) obj = RuntimeServices.Coerce(obj, typeof(GameObject));
+                            target = (GameObject)obj;
+                        }
+                        if (target) targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
+                        // Only the owner applies the status, so it is applied once. The duration
+                        // is 6 before chaAdjust, and the caster's actor number is passed along.
+                        if (targetControl && self.mChar.isMine) targetControl.RPC_AddStatus("repel", skillLevel, self.mChar.chaAdjust(6), 0, self.mChar.ActorNr);
+                        // After 0.5 s of recovery, standby is restored unless another action took
+                        // over.
+                        return Yield(2, new WaitForSeconds(0.5f));
+                    case 2:
+                        if (self.mChar.actionState == "attack" && self.mChar.myCommand == "repel")
+                        {
+                            self.mChar.actionState = "standby";
+                            self.mChar.actionTime = Time.time;
+                            self.mChar.myCommand = "none";
+                            self.mChar.nPosition = self.transform_0.position;
+                            YieldDefault(1);
+                        }
+                        return false;
+                    case 1:
+                        return false;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Reverse generator. It has the same structure as repel, but sets the "reverse" status with a
+    /// base duration of 3.
+    /// </summary>
+    [Serializable]
+    internal sealed class cah : GenericGenerator<WaitForSeconds>
+    {
+        internal int targetID;
+        internal int skillLevel;
+        internal Sheep self;
+
+        public cah(int tID, int sLv, Sheep self_)
+        {
+            targetID = tID;
+            skillLevel = sLv;
+            self = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new cah.cai(targetID, skillLevel, self);
+        }
+
+        [Serializable]
+        internal sealed class cai : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        {
+            internal GameObject target;
+            internal CharacterControl targetControl;
+            internal int targetID;
+            internal int skillLevel;
+            internal Sheep self;
+
+            public cai(int tID, int sLv, Sheep self_)
+            {
+                targetID = tID;
+                skillLevel = sLv;
+                self = self_;
+            }
+
+            public override bool MoveNext()
+            {
+                switch (_state)
+                {
+                    default:
+                        if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
+                        {
+                            return false;
+                        }
+                        self.mChar.actionState = "attack";
+                        self.mChar.actionTime = Time.time;
+                        self.mChar.myCommand = "reverse";
+                        self.PlayAnimation("cast3", 0.2f);
+                        self.animation.wrapMode = WrapMode.Once;
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
+                                    {
+                                        if (!self.audioClip_61) self.audioClip_61 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/reverse1", typeof(AudioClip));
+                                        if (self.audioClip_61) self.audio.PlayOneShot(self.audioClip_61, !self.mChar.isMine ? 0.75f : 1f);
+                                        else Debug.LogError("Cannot find reverse1 voice");
+                                    }
+                                    else
+                                    {
+                                        if (!self.audioClip_62) self.audioClip_62 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/reverse2", typeof(AudioClip));
+                                        if (self.audioClip_62) self.audio.PlayOneShot(self.audioClip_62, !self.mChar.isMine ? 0.75f : 1f);
+                                        else Debug.LogError("Cannot find reverse2 voice");
+                                    }
+                        if (self.mChar.isMine) self.getFreeCast("reverse", skillLevel);
+                        if (self.castEffect2) self.mChar.createEffect(self.castEffect2, self.transform_0.position + self.transform_0.TransformDirection(0f, 1f, 0.7f), self.transform_0.rotation);
+                        target = null;
+                        targetControl = null;
+                        if (targetID != 0)
+                        {
+                            object obj = PhotonClient.ActorNrList[targetID];
+                            if (!(obj is GameObject)) obj = RuntimeServices.Coerce(obj, typeof(GameObject));
+                            target = (GameObject)obj;
+                        }
+                        if (target) targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
+                        // As with repel, only the owner applies the status, using a base duration
+                        // of 3 before chaAdjust.
+                        if (targetControl && self.mChar.isMine) targetControl.RPC_AddStatus("reverse", skillLevel, self.mChar.chaAdjust(3), 0, self.mChar.ActorNr);
+                        return Yield(2, new WaitForSeconds(0.5f));
+                    case 2:
+                        if (self.mChar.actionState == "attack" && self.mChar.myCommand == "reverse")
+                        {
+                            self.mChar.actionState = "standby";
+                            self.mChar.actionTime = Time.time;
+                            self.mChar.myCommand = "none";
+                            self.mChar.nPosition = self.transform_0.position;
+                            YieldDefault(1);
+                        }
+                        return false;
+                    case 1:
+                        return false;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Soul of Arms generator. It stores the cast position, the aim direction, the target actor
+    /// number, the skill level and the caster.
+    /// </summary>
+    [Serializable]
+    internal sealed class caj : GenericGenerator<object>
+    {
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int targetID;
+        internal int skillLevel;
+        internal Sheep self;
+
+        public caj(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+        {
+            position = mPos;
+            direction = tDir;
+            targetID = tID;
+            skillLevel = sLv;
+            self = self_;
+        }
+
+        public override IEnumerator<object> GetEnumerator()
+        {
+            return new caj.cak(position, direction, targetID, skillLevel, self);
+        }
+
+        [Serializable]
+        internal sealed class cak : GenericGeneratorEnumerator<object>, IEnumerator
+        {
+            internal GameObject trailEffect;
+            internal GameObject target;
+            internal CharacterControl targetControl;
+            internal float startTime;
+            internal int hitCount;
+            internal int currentHit;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int targetID;
+            internal int skillLevel;
+            internal Sheep self;
+
+            public cak(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+            {
+                position = mPos;
+                direction = tDir;
+                targetID = tID;
+                skillLevel = sLv;
+                self = self_;
+            }
+
+            /// <summary>
+            /// State 1 means finished. State 2 means the hit loop, which is resumed once per frame.
+            /// Any other state runs the setup.
+            /// </summary>
+            public override bool MoveNext()
+            {
+                if (_state == 1)
+                {
+                    return false;
+                }
+                if (_state != 2)
+                {
+                    if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
+                    {
+                        return false;
+                    }
+                    self.mChar.actionState = "attack";
+                    self.mChar.actionTime = Time.time;
+                    self.mChar.myCommand = "soulOfArms";
+                    // Snap to the cast position and face the flattened aim, as the seal cast does.
+                    self.transform_0.position = position;
+                    self.transform_0.LookAt(position + Math.vFlat(direction));
+                    self.PlayAnimation("soulOfArms", 0.2f);
+                    self.animation.wrapMode = WrapMode.Once;
+                    if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
+                                {
+                                    if (!self.audioClip_63) self.audioClip_63 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/soulOfArms1", typeof(AudioClip));
+                                    if (self.audioClip_63) self.audio.PlayOneShot(self.audioClip_63, !self.mChar.isMine ? 0.75f : 1f);
+                                    else Debug.LogError("Cannot find soulOfArms1 voice");
+                                }
+                                else
+                                {
+                                    if (!self.audioClip_64) self.audioClip_64 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/soulOfArms2", typeof(AudioClip));
+                                    if (self.audioClip_64) self.audio.PlayOneShot(self.audioClip_64, !self.mChar.isMine ? 0.75f : 1f);
+                                    else Debug.LogError("Cannot find soulOfArms2 voice");
+                                }
+                    if (!self.gameObject_37) self.gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms_ring", typeof(GameObject));
+                    if (self.gameObject_37) self.mChar.createEffect(self.gameObject_37, self.transform_0.position, self.transform_0.rotation);
+                    else Debug.LogError("Cannot find soulOfArms_ring Effect");
+                    if (!self.gameObject_38) self.gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms_trail", typeof(GameObject));
+                    if (self.gameObject_38)
+                    {
+                        trailEffect = self.mChar.createEffect(self.gameObject_38, self.transform_0.position, self.transform_0.rotation);
+                        // The trail is attached to the right-hand mount with zero local offset and
+                        // rotation, so it follows the hand animation.
+                        trailEffect.transform.parent = Math.findChildObject(self.gameObject.transform, "mount_Hand_R");
+                        trailEffect.transform.localPosition = Vector3.zero;
+                        trailEffect.transform.localRotation = Quaternion.identity;
+                    }
+                    else Debug.LogError("Cannot find soulOfArms_trail Effect");
+                    {
+                        // Unlike repel, targetID is not checked for 0 here. A target that does not
+                        // resolve leaves target null, so no target effect is made and the skill
+                        // ends on the first pass.
+                        object obj = PhotonClient.ActorNrList[targetID];
+                        if (!(obj is GameObject)) obj = RuntimeServices.Coerce(obj, typeof(GameObject));
+                        target = (GameObject)obj;
+                    }
+                    if (target)
+                    {
+                        targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
+                        if (targetControl)
+                        {
+                            if (!self.gameObject_36) self.gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms", typeof(GameObject));
+                            // The target's effect is stored in gameObject_35, and the loop below
+                            // runs only while it exists. Its lifetime therefore decides how long
+                            // the skill lasts.
+                            if (self.gameObject_36) self.gameObject_35 = targetControl.createEffect(self.gameObject_36, target.collider.bounds.center, Quaternion.LookRotation(direction));
+                            else Debug.LogError("Cannot find soulOfArms Effect");
+                        }
+                    }
+                    // Hit timing is measured from this moment.
+                    startTime = Time.time;
+                    hitCount = 0;
+                }
+                // Once the target effect is gone, restore standby if this skill still owns the
+                // state, then finish.
+                if (!self.gameObject_35)
+                {
+                    if (self.mChar.actionState == "attack" && self.mChar.myCommand == "soulOfArms")
+                    {
+                        self.mChar.actionState = "standby";
+                        self.mChar.actionTime = Time.time;
+                        self.mChar.myCommand = "none";
+                        self.mChar.nPosition = self.transform_0.position;
+                        YieldDefault(1);
+                    }
+                    return false;
+                }
+                // An interruption drops the effect reference. On the next frame the check above
+                // then ends the loop without touching the new action's state.
+                if (self.mChar.actionState != "attack" || self.mChar.myCommand != "soulOfArms")
+                {
+                    self.gameObject_35 = null;
+                    return YieldDefault(2);
+                }
+                // Each frame fires at most one hit once its time has come, at 4.6, 5.1, 5.3, 5.5,
+                // 5.7, 6.2 and 9.5 s. That makes seven hits in total.
+                currentHit = hitCount;
+                if (currentHit == 0)
+                {
+                    if (!(Time.time - startTime < 4.6f))
+                    {
+                        // hitCount goes up even on clients that are not the owner, so every client
+                        // moves through the same schedule while only the owner deals damage.
+                        hitCount++;
+                        if (self.mChar && target && self.mChar.isMine)
+                            self.mChar.hit(370 + skillLevel, target, self.mChar.talAdjust(20 * skillLevel + 10), 2, 0, Vector3.zero);
+                    }
+                }
+                else if (currentHit == 1)
+                {
+                    if (!(Time.time - startTime < 5.1f))
+                    {
+                        hitCount++;
+                        if (self.mChar && target && self.mChar.isMine)
+                            self.mChar.hit(370 + skillLevel, target, self.mChar.talAdjust(20 * skillLevel + 10), 2, 0, Vector3.zero);
+                    }
+                }
+                else if (currentHit == 2)
+                {
+                    if (!(Time.time - startTime < 5.3f))
+                    {
+                        hitCount++;
+                        if (self.mChar && target && self.mChar.isMine)
+                            self.mChar.hit(370 + skillLevel, target, self.mChar.talAdjust(20 * skillLevel + 10), 2, 0, Vector3.zero);
+                    }
+                }
+                else if (currentHit == 3)
+                {
+                    if (!(Time.time - startTime < 5.5f))
+                    {
+                        hitCount++;
+                        if (self.mChar && target && self.mChar.isMine)
+                            self.mChar.hit(370 + skillLevel, target, self.mChar.talAdjust(20 * skillLevel + 10), 2, 0, Vector3.zero);
+                    }
+                }
+                else if (currentHit == 4)
+                {
+                    if (!(Time.time - startTime < 5.7f))
+                    {
+                        hitCount++;
+                        if (self.mChar && target && self.mChar.isMine)
+                            self.mChar.hit(370 + skillLevel, target, self.mChar.talAdjust(20 * skillLevel + 10), 2, 0, Vector3.zero);
+                    }
+                }
+                else if (currentHit == 5)
+                {
+                    if (!(Time.time - startTime < 6.2f))
+                    {
+                        hitCount++;
+                        if (self.mChar && target && self.mChar.isMine)
+                            self.mChar.hit(370 + skillLevel, target, self.mChar.talAdjust(20 * skillLevel + 10), 2, 0, Vector3.zero);
+                    }
+                }
+                else if (currentHit == 6)
+                {
+                    if (!(Time.time - startTime < 9.5f))
+                    {
+                        hitCount++;
+                        if (self.mChar && target && self.mChar.isMine)
+                            self.mChar.hit(370 + skillLevel, target, self.mChar.talAdjust(50 * skillLevel + 50), 2, 0, Vector3.zero);
+                    }
+                }
+                else if (currentHit == 7)
+                {
+                    // At 9.8 s the skill returns to standby. The loop keeps yielding after that
+                    // and only ends when the target effect is gone.
+                    if (!(Time.time - startTime < 9.8f))
+                    {
+                        if (self.mChar.actionState != "attack" || self.mChar.myCommand != "soulOfArms")
+                        {
+                            return false;
+                        }
+                        self.mChar.actionState = "standby";
+                        self.mChar.actionTime = Time.time;
+                        self.mChar.myCommand = "none";
+                        self.mChar.nPosition = self.transform_0.position;
+                    }
+                }
+                // Yield one frame and keep the hit loop running.
+                return YieldDefault(2);
+            }
+        }
+    }
+    [Serializable]
+    internal sealed partial class cal : GenericGenerator<WaitForSeconds>
+    {
+        internal Vector3 abpo;
+        internal Vector3 abpp;
+        internal Sheep abpq;
+
+        public cal(Vector3 mPos, Vector3 tDir, Sheep self_)
+        {
+            abpo = mPos;
+            abpp = tDir;
+            abpq = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new cal.cam(abpo, abpp, abpq);
+        }
+
+        [Serializable]
+        internal sealed partial class cam : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        {
+            internal int abpr;
+            internal UnityScript.Lang.Array abps;
+            internal GameObject abpt;
+            internal CharacterControl abpu;
+            internal IEnumerator abpv;
+            internal Vector3 abpw;
+            internal Vector3 abpx;
+            internal Sheep abpy;
+
+            public cam(Vector3 mPos, Vector3 tDir, Sheep self_)
+            {
+                abpw = mPos;
+                abpx = tDir;
+                abpy = self_;
+            }
+        }
+    }
+}

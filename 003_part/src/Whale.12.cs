@@ -1,0 +1,723 @@
+using Boo.Lang;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class Whale : MonoBehaviour
+{
+	internal sealed partial class cdj : GenericGenerator<WaitForSeconds>
+	{
+		internal sealed partial class cdk : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				default:
+					aclj.mChar.actionState = "attack";
+					aclj.mChar.actionTime = Time.time;
+					aclj.mChar.myCommand = "swallow";
+					// The timeout is scaled by agility. The routine still checks the command on
+					// every resume in case the timeout or another action ends it early.
+					aclj.mChar.addTimeOut("swallow", aclj.mChar.agiAdjust(90f));
+					aclj.transform.position = aclf;
+					aclj.transform.LookAt(aclf + Math.vFlat(aclg));
+					aclj.PlayAnimation("swallow", 0.2f);
+					aclj.animation.wrapMode = WrapMode.Once;
+					aclj.mChar.vMovement = aclj.transform.forward;
+					aclj.mChar.moveSpeed = 0f;
+					// Voices play for the owner, and also for team-mates in game types above 4,
+					// where team is compared to the original layer minus 7. Team-mates hear them
+					// at 0.75 volume.
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (aclj.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == aclj.mChar.mOriginalLayer - 7)))
+					{
+						if (UnityEngine.Random.Range(0, 2) == 0)
+						{
+							if (!aclj.audioClip_29)
+							{
+								aclj.audioClip_29 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/swallow1", typeof(AudioClip));
+							}
+							if ((bool)aclj.audioClip_29)
+							{
+								aclj.audio.PlayOneShot(aclj.audioClip_29, (!aclj.mChar.isMine) ? 0.75f : 1f);
+							}
+							else
+							{
+								UnityEngine.Debug.LogError("Cannot find swallow1 voice");
+							}
+						}
+						else
+						{
+							if (!aclj.audioClip_30)
+							{
+								aclj.audioClip_30 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/swallow2", typeof(AudioClip));
+							}
+							if ((bool)aclj.audioClip_30)
+							{
+								aclj.audio.PlayOneShot(aclj.audioClip_30, (!aclj.mChar.isMine) ? 0.75f : 1f);
+							}
+							else
+							{
+								UnityEngine.Debug.LogError("Cannot find swallow2 voice");
+							}
+						}
+					}
+					if (!aclj.gameObject_15)
+					{
+						aclj.gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/swallow_ring", typeof(GameObject));
+					}
+					if ((bool)aclj.gameObject_15)
+					{
+						aclj.mChar.createEffect(aclj.gameObject_15, aclj.transform.position, aclj.transform.rotation);
+					}
+					else
+					{
+						UnityEngine.Debug.Log("Cannot find swallow_ring effect");
+					}
+					return Yield(2, new WaitForSeconds(1f));
+				case 1:
+					return false;
+				case 2:
+					// Every resumed state first checks that the action is still this attack. If
+					// something else has changed actionState or myCommand, the coroutine stops
+					// quietly and doesn't reset the state.
+					if (aclj.mChar.actionState != "attack" || aclj.mChar.myCommand != "swallow")
+					{
+						return false;
+					}
+					if (!aclj.audioClip_28)
+					{
+						aclj.audioClip_28 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/swallow", typeof(AudioClip));
+					}
+					if ((bool)aclj.audioClip_28)
+					{
+						aclj.audio.PlayOneShot(aclj.audioClip_28);
+					}
+					else
+					{
+						UnityEngine.Debug.Log("Cannot find swallow_fx sound");
+					}
+					ackw = (GameObject)PhotonClient.ActorNrList[aclh];
+					ackx = null;
+					acky = 0;
+					break;
+				case 3:
+					if (aclj.mChar.actionState != "attack" || aclj.mChar.myCommand != "swallow")
+					{
+						return false;
+					}
+					acky++;
+					break;
+				case 4:
+					// The routine returns to standby only if this command still owns the state, so
+					// it never overwrites a newer action.
+					if (!(aclj.mChar.actionState != "attack") && !(aclj.mChar.myCommand != "swallow"))
+					{
+						aclj.mChar.actionState = "standby";
+						aclj.mChar.actionTime = Time.time;
+						aclj.mChar.myCommand = "none";
+						aclj.mChar.nPosition = aclj.transform.position;
+						YieldDefault(1);
+					}
+					return false;
+				}
+				// The pull loop runs from state 2 through state 3, which adds one to acky every
+				// 0.1 s, so after about nine ticks (roughly 0.9 s) the swallow check fires once
+				// and the routine moves on to the closing state 4.
+				if (acky >= 9)
+				{
+					if (aclj.mChar.isMine && aclj.mChar.hasSkill(233) && (bool)ackw && (bool)ackx)
+					{
+						acla = 1 << ackw.layer;
+						aclb = Damage.FindRecTarget(aclj.transform.position, aclj.transform.forward, 1f, 1f, 2f, 3f, acla);
+						if (ackw.CompareTag("Player"))
+						{
+							aclb.Add(ackw);
+						}
+						acle = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(aclb);
+						while (acle.MoveNext())
+						{
+							aclc = (GameObject)acle.Current;
+							if (aclc != ackw)
+							{
+								continue;
+							}
+							// Only the pulled object (ackw) is considered. Other bodies in the
+							// rectangle are skipped by the check above, so at most one victim is
+							// swallowed.
+							if (ackx.recieveForce && !(Bat_illusion)ackw.GetComponent(typeof(Bat_illusion)))
+							{
+								// A non-player target that is at least as tall as the whale is not
+								// swallowed. It gets an RPC_AddDamage with code -83 instead, and
+								// the loop moves to the next entry.
+								if (!ackw.CompareTag("Player") && aclj.gameObject.collider.bounds.size.y <= ackw.collider.bounds.size.y)
+								{
+									ackx.RPC_AddDamage(-83, 0, 0, 0, Vector3.zero, aclj.mChar.ActorNr);
+									continue;
+								}
+								aclj.RPC_swallow_hit(aclc.transform.position, aclj.transform.forward, ackx.ActorNr);
+								UnityScript.Lang.UnityRuntimeServices.Update(acle, aclc);
+								aclj.ActionEvent("RPC_swallow_hit", aclc.transform.position, aclj.transform.forward, ackx.ActorNr);
+								UnityScript.Lang.UnityRuntimeServices.Update(acle, aclc);
+								acld = Damage.getDebuff(12 + ((!aclj.mChar.hasSkill(432)) ? 0 : 3), aclj.mChar.cha, ackx.cha);
+								ackx.RPC_AddStatus("swallow", acli, acld, 0, aclj.mChar.ActorNr);
+								// Gobble is applied and the victim is remembered only if the
+								// swallow status actually took. This keeps mSwallowObject in step
+								// with the victim's status. The gobble weight is half the victim's
+								// weight, rounded up, so a weight of 5 gives 3.
+								if (ackx.hasStatus("swallow"))
+								{
+									aclj.mChar.RPC_AddStatus("gobble", acli, acld, Mathf.CeilToInt(0.5f * ackx.weight), ackx.ActorNr);
+									aclj.mSwallowObject = ackw;
+									aclj.mSwallowTimer = Time.time + acld;
+								}
+							}
+							else
+							{
+								// A target that can't receive force, or that carries a
+								// Bat_illusion, gets code -84 instead of being swallowed.
+								ackx.RPC_AddDamage(-84, 0, 0, 0, Vector3.zero, aclj.mChar.ActorNr);
+							}
+						}
+					}
+					return Yield(4, new WaitForSeconds(1f));
+				}
+				if ((bool)ackw)
+				{
+					ackx = (CharacterControl)ackw.GetComponent(typeof(CharacterControl));
+					if (aclj.mChar.isMine)
+					{
+						ackz = aclj.transform.position + aclj.transform.forward - ackw.transform.position;
+						// Within 1 unit of the spot in front of the mouth, the raw offset is kept
+						// so the pull doesn't overshoot. Farther out, it is normalised and scaled
+						// by acli, plus 1 with skill 432.
+						if (!(ackz.magnitude <= 1f))
+						{
+							ackz = (acli + ((!aclj.mChar.hasSkill(432)) ? 0 : 1)) * ackz.normalized;
+						}
+						if (ackx.Type == "SmashBall")
+						{
+							// SmashBall objects take a fifth of the pull force.
+							ackz *= 0.2f;
+						}
+						ackx.RPC_AddDamage(230 + acli, -1, 0, 0, ackz, aclj.mChar.ActorNr);
+					}
+				}
+				return Yield(3, new WaitForSeconds(0.1f));
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class cdl : GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 mPos;
+
+		internal Vector3 tDir;
+
+		internal Whale self;
+
+		public cdl(Vector3 mPos, Vector3 tDir, Whale self_)
+		{
+			this.mPos = mPos;
+			this.tDir = tDir;
+			this.self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new Whale.cdl.cdm(this.mPos, this.tDir, this.self);
+		}
+
+		[Serializable]
+		internal sealed class cdm : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal GameObject swallowed;
+
+			internal CharacterControl swallowedChar;
+
+			internal Component[] renderers;
+
+			internal Renderer swallowedRenderer;
+
+			internal int layerMask;
+
+			internal UnityScript.Lang.Array targets;
+
+			internal GameObject target;
+
+			internal IEnumerator targetEnum;
+
+			internal int index;
+
+			internal Component[] rendererArray;
+
+			internal int rendererCount;
+
+			internal Vector3 mPos;
+
+			internal Vector3 tDir;
+
+			internal Whale self;
+
+			public cdm(Vector3 mPos, Vector3 tDir, Whale self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				default:
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "gobbleUp";
+					self.mChar.addTimeOut("gobbleUp", self.mChar.agiAdjust(60f));
+					self.transform.position = mPos;
+					self.transform.LookAt(mPos + Math.vFlat(tDir));
+					self.PlayAnimation("gobble", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.mChar.vMovement = self.transform.forward;
+					self.mChar.moveSpeed = 0f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
+					{
+						if (!self.audioClip_31)
+						{
+							self.audioClip_31 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/gobbleUp", typeof(AudioClip));
+						}
+						if ((bool)self.audioClip_31)
+						{
+							self.audio.PlayOneShot(self.audioClip_31, (!self.mChar.isMine) ? 0.75f : 1f);
+						}
+						else
+						{
+							UnityEngine.Debug.LogError("Cannot find gobbleUp1 voice");
+						}
+					}
+					if (!self.gameObject_17)
+					{
+						self.gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/gobbleUp_ring", typeof(GameObject));
+					}
+					if ((bool)self.gameObject_17)
+					{
+						self.mChar.createEffect(self.gameObject_17, self.transform.position, self.transform.rotation);
+					}
+					else
+					{
+						UnityEngine.Debug.Log("Cannot find gobbleUp_ring effect");
+					}
+					return Yield(2, new WaitForSeconds(0.5f));
+				case 1:
+					return false;
+				case 2:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "gobbleUp")
+					{
+						return false;
+					}
+					swallowed = self.mSwallowObject;
+					if ((bool)swallowed)
+					{
+						swallowedChar = (CharacterControl)swallowed.GetComponent(typeof(CharacterControl));
+						if ((bool)swallowedChar)
+						{
+							renderers = self.mSwallowObject.GetComponentsInChildren(typeof(Renderer));
+							index = 0;
+							rendererArray = renderers;
+							rendererCount = rendererArray.Length;
+							// The swallowed body's renderers are re-enabled on every client before
+							// anything else, since the spit-out must be visible even where the
+							// status removal (owner only) hasn't arrived yet.
+							for (; index < rendererCount; index++)
+							{
+								((Renderer)rendererArray[index]).enabled = true;
+							}
+							// Only the owner removes the statuses, deals the launch damage and
+							// clears the swallow fields. Other clients would duplicate the RPCs.
+							if (self.mChar.isMine)
+							{
+								self.mChar.RPC_RemoveStatus("gobble");
+								swallowedChar.RPC_RemoveStatus("swallow");
+								// The launch force is 10 units along the whale's forward
+								// direction.
+								swallowedChar.RPC_AddDamage(233, -1, 0, 0, 10f * self.transform.forward, self.mChar.ActorNr);
+								self.mSwallowObject = null;
+								self.mSwallowTimer = 0f;
+							}
+						}
+					}
+					return Yield(3, new WaitForSeconds(0.1f));
+				case 3:
+					// swallowed keeps the reference taken in state 2 even though mSwallowObject
+					// has been cleared, so the blast centres on the ejected body.
+					if (self.mChar.isMine && (bool)swallowed)
+					{
+						// 130816 is bits 8 to 16 (0x1FF00). Subtracting the caster's own layer bit
+						// works only while the caster is on one of those layers, because otherwise
+						// the subtraction would clear or borrow unrelated bits.
+						layerMask = 130816 - (1 << self.gameObject.layer);
+						targets = Damage.FindAreaTarget(swallowed.transform.position, 3f, 3f, layerMask);
+						targetEnum = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+						while (targetEnum.MoveNext())
+						{
+							target = (GameObject)targetEnum.Current;
+							// Knockback points away from the ejected body at half a unit of force.
+							self.mChar.hit(233, target, self.mChar.talAdjust(30), 15, 0, 0.5f * (target.transform.position - swallowed.transform.position).normalized);
+							UnityScript.Lang.UnityRuntimeServices.Update(targetEnum, target);
+						}
+						self.RPC_gobbleUp_hit(swallowed.transform.position, self.transform.forward, 0);
+						self.ActionEvent("RPC_gobbleUp_hit", swallowed.transform.position, self.transform.forward, 0);
+					}
+					return Yield(4, new WaitForSeconds(0.3f));
+				case 4:
+					if (!(self.mChar.actionState != "attack") && !(self.mChar.myCommand != "gobbleUp"))
+					{
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
+						self.mChar.nPosition = self.transform.position;
+						YieldDefault(1);
+					}
+					return false;
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class cdn : GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 mPos;
+
+		internal Vector3 tDir;
+
+		internal int tID;
+
+		internal int sLv;
+
+		internal Whale self;
+
+		public cdn(Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_)
+		{
+			this.mPos = mPos;
+			this.tDir = tDir;
+			this.tID = tID;
+			this.sLv = sLv;
+			this.self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new Whale.cdn.cdo(this.mPos, this.tDir, this.tID, this.sLv, this.self);
+		}
+
+		[Serializable]
+		internal sealed class cdo : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal int layerMask;
+
+			internal UnityScript.Lang.Array targets;
+
+			internal Vector3 hitPos;
+
+			internal Vector3 hitDir;
+
+			internal GameObject lockTarget;
+
+			internal int step;
+
+			internal bool punctured;
+
+			internal GameObject punctureTarget;
+
+			internal CharacterControl punctureChar;
+
+			internal IEnumerator punctureEnum;
+
+			internal CameraEffect cameraEffect;
+
+			internal GameObject target;
+
+			internal IEnumerator targetEnum;
+
+			internal Vector3 mPos;
+
+			internal Vector3 tDir;
+
+			internal int tID;
+
+			internal int sLv;
+
+			internal Whale self;
+
+			public cdo(Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.tID = tID;
+				this.sLv = sLv;
+				self = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				default:
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "peninsulaImpale";
+					// Each level of Knight of the Deep takes 30 off the base timeout of 90, so
+					// level 1 gives 60 before the agility scaling.
+					self.mChar.addTimeOut("peninsulaImpale", self.mChar.agiAdjust(90 - 30 * self.getKnightOfTheDeepLv()));
+					self.transform.position = mPos;
+					self.transform.LookAt(mPos + Math.vFlat(tDir));
+					self.PlayAnimation("peninsulaImpale", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.mChar.vMovement = self.transform.forward;
+					self.mChar.moveSpeed = 0f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
+					{
+						if (UnityEngine.Random.Range(0, 2) == 0)
+						{
+							if (!self.audioClip_32)
+							{
+								self.audioClip_32 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaImpale1", typeof(AudioClip));
+							}
+							if ((bool)self.audioClip_32)
+							{
+								self.audio.PlayOneShot(self.audioClip_32, (!self.mChar.isMine) ? 0.75f : 1f);
+							}
+							else
+							{
+								UnityEngine.Debug.LogError("Cannot find peninsulaImpale1 voice");
+							}
+						}
+						else
+						{
+							if (!self.audioClip_33)
+							{
+								self.audioClip_33 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaImpale2", typeof(AudioClip));
+							}
+							if ((bool)self.audioClip_33)
+							{
+								self.audio.PlayOneShot(self.audioClip_33, (!self.mChar.isMine) ? 0.75f : 1f);
+							}
+							else
+							{
+								UnityEngine.Debug.LogError("Cannot find peninsulaImpale2 voice");
+							}
+						}
+					}
+					if (!self.gameObject_21)
+					{
+						self.gameObject_21 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaImpale_ring", typeof(GameObject));
+					}
+					if ((bool)self.gameObject_21)
+					{
+						self.mChar.createEffect(self.gameObject_21, self.transform.position, self.transform.rotation);
+					}
+					else
+					{
+						UnityEngine.Debug.Log("Cannot find peninsulaImpale_ring effect");
+					}
+					return Yield(2, new WaitForSeconds(0.8f));
+				case 1:
+					return false;
+				case 2:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "peninsulaImpale")
+					{
+						return false;
+					}
+					self.mChar.moveSpeed = 3f;
+					// This is the same mask as the spit-out blast: layers 8 to 16 without the
+					// caster's own layer, so the caster never hits itself.
+					layerMask = 130816 - (1 << self.gameObject.layer);
+					targets = null;
+					hitPos = default(Vector3);
+					hitDir = default(Vector3);
+					lockTarget = null;
+					// Target lock applies only with skill 442 and a nonzero actor number. tID 0
+					// means no lock.
+					if (tID != 0 && self.mChar.hasSkill(442))
+					{
+						lockTarget = (GameObject)PhotonClient.ActorNrList[tID];
+					}
+					step = 0;
+					break;
+				case 3:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "peninsulaImpale")
+					{
+						return false;
+					}
+					self.mChar.moveSpeed = 2f;
+					if (self.mChar.isMine)
+					{
+						// With skill 442 the hit rectangle grows from 1 by 6 to 1.5 by 12.
+						targets = ((!self.mChar.hasSkill(442)) ? Damage.FindRecTarget(self.transform.position, self.transform.forward, 1f, 1f, 6f, 3f, layerMask) : Damage.FindRecTarget(self.transform.position, self.transform.forward, 1.5f, 1.5f, 12f, 3f, layerMask));
+						// With wall puncture, every CharacterControl in range takes effect damage
+						// and a puncture status, bypassing hit(). Without it, normal hits are
+						// dealt and each successful hit adds 1 sp.
+						if (self.getWallPuncture())
+						{
+							punctured = false;
+							punctureEnum = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+							while (punctureEnum.MoveNext())
+							{
+								punctureTarget = (GameObject)punctureEnum.Current;
+								punctureChar = (CharacterControl)punctureTarget.GetComponent(typeof(CharacterControl));
+								UnityScript.Lang.UnityRuntimeServices.Update(punctureEnum, punctureTarget);
+								if (!punctureChar)
+								{
+									continue;
+								}
+								// Damage is half the attack plus talAdjust(5 * sLv + 5), with 10
+								// more when skill 442 is present. At sLv 2 without 442, talAdjust
+								// gets 15.
+								punctureChar.RPC_AddEffectDamage(251, (int)(0.5f * self.mChar.atk + self.mChar.talAdjust(sLv * 5 + 5 + ((!self.mChar.hasSkill(442)) ? 0 : 10))), 0, 0, Vector3.zero, self.mChar.ActorNr);
+								punctureChar.RPC_AddStatus("puncture", self.getWallPunctureLv(), 1, 0, self.mChar.ActorNr);
+								hitPos = Math.vFlat(punctureTarget.collider.bounds.center) + new Vector3(0f, self.transform.position.y + 1f, 0f);
+								UnityScript.Lang.UnityRuntimeServices.Update(punctureEnum, punctureTarget);
+								hitDir = Math.vFlat(punctureTarget.transform.position - self.transform.position);
+								UnityScript.Lang.UnityRuntimeServices.Update(punctureEnum, punctureTarget);
+								self.RPC_wallPuncture_hit(hitPos, hitDir, 0);
+								self.ActionEvent("RPC_wallPuncture_hit", hitPos, hitDir, 0);
+								punctured = true;
+							}
+							// The on-screen message and motion blur are shown only on the local
+							// player's own camera.
+							if (punctured && self.gameObject == Game.mPlayer)
+							{
+								UnityEngine.Camera.main.SendMessage("newGameMessage", "WallPuncture");
+								cameraEffect = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+								cameraEffect.AddMotionBlur(5f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0.1f, 0.1f));
+							}
+						}
+						else
+						{
+							targetEnum = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+							while (targetEnum.MoveNext())
+							{
+								target = (GameObject)targetEnum.Current;
+								hitDir = Math.vFlat(target.transform.position - self.transform.position).normalized;
+								UnityScript.Lang.UnityRuntimeServices.Update(targetEnum, target);
+								if (self.mChar.hit(240 + sLv, target, (int)(0.5f * self.mChar.atk + self.mChar.talAdjust(sLv * 5 + 5 + ((!self.mChar.hasSkill(442)) ? 0 : 10))), 1, 0, 0.35f * hitDir) != 0)
+								{
+									hitPos = Math.vFlat(target.collider.bounds.center) + new Vector3(0f, self.transform.position.y + 1f, 0f);
+									UnityScript.Lang.UnityRuntimeServices.Update(targetEnum, target);
+									self.RPC_nAttack_hit(hitPos, self.transform.forward, 0);
+									self.ActionEvent("RPC_nAttack_hit", hitPos, self.transform.forward, 0);
+									self.mChar.sp++;
+								}
+							}
+						}
+					}
+					// The dash length is 2 + sLv * 4 ticks: sLv 1 gives 6 ticks and sLv 3 gives
+					// 14. Each tick waits 0.2 s after its effect and 0.1 s after its hit check, so
+					// sLv 1 dashes for about 1.8 s.
+					if (step < 2 + sLv * 4)
+					{
+						return Yield(4, new WaitForSeconds(0.1f));
+					}
+					// Once step reaches the limit, this skips the 0.1 s wait so the check below
+					// can end the dash at once. Below the limit, state 4 advances step instead.
+					step++;
+					break;
+				case 4:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "peninsulaImpale")
+					{
+						return false;
+					}
+					step++;
+					break;
+				}
+				if (step >= 2 + sLv * 4)
+				{
+					self.mChar.moveSpeed = 0f;
+					if (self.mChar.actionState == "attack" && self.mChar.myCommand == "peninsulaImpale")
+					{
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
+						// Non-owners snap their interpolation targets to the final pose, so the
+						// next network update doesn't pull the whale back along the dash.
+						if (!self.mChar.isMine)
+						{
+							self.mChar.nPosition = self.transform.position;
+							self.mChar.oPosition = self.transform.position;
+							self.mChar.nDirection = self.transform.forward;
+						}
+					}
+					YieldDefault(1);
+					return false;
+				}
+				if (self.mChar.hasSkill(442))
+				{
+					if (!self.gameObject_20)
+					{
+						self.gameObject_20 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/asunderImpale", typeof(GameObject));
+					}
+					if ((bool)self.gameObject_20)
+					{
+						UnityEngine.Object.Instantiate(self.gameObject_20, self.transform.position, self.transform.rotation);
+					}
+					else
+					{
+						UnityEngine.Debug.Log("Cannot find asunderImpale effect");
+					}
+					// The whale re-aims at the locked target each tick but never turns toward
+					// itself.
+					if ((bool)lockTarget && lockTarget != self.gameObject)
+					{
+						self.transform.LookAt(Math.cFlat(lockTarget.transform.position, self.transform.position.y));
+						self.mChar.vMovement = self.transform.forward;
+					}
+				}
+				else
+				{
+					if (!self.gameObject_19)
+					{
+						self.gameObject_19 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaImpale", typeof(GameObject));
+					}
+					if ((bool)self.gameObject_19)
+					{
+						UnityEngine.Object.Instantiate(self.gameObject_19, self.transform.position, self.transform.rotation);
+					}
+					else
+					{
+						UnityEngine.Debug.Log("Cannot find peninsulaImpale effect");
+					}
+				}
+				return Yield(3, new WaitForSeconds(0.2f));
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class cdp : GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 mPos;
+
+		internal Vector3 tDir;
+
+		internal int sLv;
+
+		internal Whale self;
+
+		public cdp(Vector3 mPos, Vector3 tDir, int sLv, Whale self_)
+		{
+			this.mPos = mPos;
+			this.tDir = tDir;
+			this.sLv = sLv;
+			this.self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new Whale.cdp.cdq(this.mPos, this.tDir, this.sLv, this.self);
+		}
+	}
+}

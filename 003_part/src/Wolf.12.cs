@@ -1,0 +1,457 @@
+using UnityEngine;
+public partial class Wolf : MonoBehaviour{
+    internal sealed partial class chg : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal sealed partial class chh : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+            /// <summary>
+            /// Second wind timeline: cast at 0s, effect at 0.6s, heal at 0.8s, back to standby at
+            /// 1.3s.
+            /// </summary>
+            public override bool MoveNext() {
+                switch (_state) {
+                case 0:
+                    adky.mChar.actionState = "attack";
+                    adky.mChar.actionTime = Time.time;
+                    adky.mChar.myCommand = "secondWind";
+                    // With the double-art state active, the skill gets a cooldown entry of 300
+                    // scaled by agiAdjust.
+                    if (adky.getDoubleArt()) adky.mChar.addTimeOut("secondWind", adky.mChar.agiAdjust((float) 300));
+                    adky.transform_0.position = adkw;
+                    // The body faces the flattened cast direction, so a tilted aim does not pitch
+                    // the model.
+                    adky.transform_0.LookAt(adkw + Math.vFlat(adkx));
+                    // Rewind restarts the clip in case the same animation is still playing from a
+                    // previous cast.
+                    adky.animation.Rewind();
+                    adky.PlayAnimation("instantCast", .2f);
+                    adky.animation.wrapMode = WrapMode.Once;
+                    adky.mChar.vMovement = adky.transform_0.forward;
+                    // The caster is rooted during the cast. Cross break later changes this speed
+                    // for its lunge.
+                    adky.mChar.moveSpeed = 0;
+                    // Voice plays only if enabled, and only for the owner or, when Game.mGameType
+                    // is above 4, for a viewer whose Game.mTeam matches the caster's original
+                    // layer minus 7. Other players' voices play at 0.75 volume.
+                    if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (adky.mChar.isMine || Game.mGameType > 4 && Game.mTeam == adky.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
+                        // Clips and effect prefabs are loaded once on first use and cached on the
+                        // Wolf. A missing asset only logs an error and the skill continues.
+                        if (!(bool) (Object) adky.audioClip_28) adky.audioClip_28 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/secondWind1", typeof(AudioClip));
+                        if ((bool) (Object) adky.audioClip_28) adky.audio.PlayOneShot(adky.audioClip_28, !adky.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find secondWind1 voice");
+                    } else {
+                        if (!(bool) (Object) adky.audioClip_29) adky.audioClip_29 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/secondWind2", typeof(AudioClip));
+                        if ((bool) (Object) adky.audioClip_29) adky.audio.PlayOneShot(adky.audioClip_29, !adky.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find secondWind2 voice");
+                    }
+                    if (!(bool) (Object) adky.audioClip_27) adky.audioClip_27 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/secondWind", typeof(AudioClip));
+                    if ((bool) (Object) adky.audioClip_27) adky.audio.PlayOneShot(adky.audioClip_27); else Debug.LogError("Cannot find secondWind_Fx Sound");
+                    return Yield(2, new WaitForSeconds((float) .6));
+                case 2:
+                    // Each stage after a wait aborts if another action has replaced this one. The
+                    // cast is cancelled when actionState or myCommand changed during the delay.
+                    if (adky.mChar.actionState != "attack" || adky.mChar.myCommand != "secondWind") return false;
+                    if (!(bool) (Object) adky.gameObject_24) adky.gameObject_24 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/secondWind", typeof(GameObject));
+                    if ((bool) (Object) adky.gameObject_24) adky.mChar.createEffect(adky.gameObject_24, adky.transform_0.position + .2f * adky.transform.forward, adky.transform_0.rotation); else Debug.LogError("Cannot find secondWind Effect");
+                    return Yield(3, new WaitForSeconds((float) .2));
+                case 3:
+                    if (adky.mChar.actionState != "attack" || adky.mChar.myCommand != "secondWind") return false;
+                    // Heal is half of max HP, capped at ten per level: mhp 900 at Lv 30 gives
+                    // min(450, 300) = 300. The second resource gets half of mko rounded up, so 101
+                    // gives 51. Only the owning client sends it, so the heal is applied once.
+                    if (adky.mChar.isMine) adky.mChar.RPC_AddHeal(254, Mathf.Min(Mathf.CeilToInt(.5f * adky.mChar.mhp), adky.mChar.Lv * 10), 0, 0, Mathf.CeilToInt(.5f * adky.mChar.mko), 0, adky.mChar.ActorNr);
+                    return Yield(4, new WaitForSeconds((float) .5));
+                case 4:
+                    // The state is reset only if this skill still owns it, so a newer action
+                    // started meanwhile is not cut off.
+                    if (adky.mChar.actionState == "attack" && adky.mChar.myCommand == "secondWind") {
+                        adky.mChar.actionState = "standby";
+                        adky.mChar.actionTime = Time.time;
+                        adky.mChar.myCommand = "none";
+                        // On remote copies the network targets are snapped to the final pose, so
+                        // interpolation does not pull the model back to the pre-cast position.
+                        if (!adky.mChar.isMine) {
+                            adky.mChar.nPosition = adky.transform_0.position;
+                            adky.mChar.oPosition = adky.transform_0.position;
+                            adky.mChar.nDirection = adky.transform_0.forward;
+                        }
+                    }
+                    YieldDefault(1);
+                    return false;
+                }
+                return false;
+            }
+        }
+    }
+    [System.Serializable]
+    internal sealed class chi : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int skillLevel;
+        internal Wolf owner;
+        /// <summary>
+        /// The generator holds the cast arguments and builds a fresh enumerator for each run, so
+        /// one instance can be iterated again.
+        /// </summary>
+        public chi(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+            position = mPos;
+            direction = tDir;
+            skillLevel = sLv;
+            owner = self_;
+        }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new CrossBreakEnumerator(position, direction, skillLevel, owner);
+        [System.Serializable]
+        internal sealed class CrossBreakEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+            internal CameraEffect cameraEffect;
+            internal int targetMask;
+            internal UnityScript.Lang.Array targets;
+            internal GameObject target;
+            internal System.Collections.IEnumerator targetEnumerator;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int skillLevel;
+            internal Wolf owner;
+            public CrossBreakEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+                position = mPos;
+                direction = tDir;
+                skillLevel = sLv;
+                owner = self_;
+            }
+            /// <summary>
+            /// Cross break timeline: 0.1s ring, then 0.3s and 0.4s of forward drift at speed 5 then
+            /// 3, a hit at 1.2s, and standby 0.4s later.
+            /// </summary>
+            public override bool MoveNext() {
+                switch (_state) {
+                case 0:
+                    owner.mChar.actionState = "attack";
+                    owner.mChar.actionTime = Time.time;
+                    owner.mChar.myCommand = "crossBreak";
+                    // The double-art cooldown entry is 60, scaled by agiAdjust.
+                    if (owner.getDoubleArt()) owner.mChar.addTimeOut("crossBreak", owner.mChar.agiAdjust((float) 60));
+                    owner.transform_0.position = position;
+                    owner.transform_0.LookAt(position + Math.vFlat(direction));
+                    owner.PlayAnimation("crossBreak", .2f);
+                    owner.animation.wrapMode = WrapMode.Once;
+                    owner.mChar.vMovement = owner.transform_0.forward;
+                    owner.mChar.moveSpeed = 0;
+                    if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
+                        if (!(bool) (Object) owner.audioClip_30) owner.audioClip_30 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crossBreak1", typeof(AudioClip));
+                        if ((bool) (Object) owner.audioClip_30) owner.audio.PlayOneShot(owner.audioClip_30, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find crossBreak1 voice");
+                    } else {
+                        if (!(bool) (Object) owner.audioClip_31) owner.audioClip_31 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crossBreak2", typeof(AudioClip));
+                        if ((bool) (Object) owner.audioClip_31) owner.audio.PlayOneShot(owner.audioClip_31, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find crossBreak2 voice");
+                    }
+                    return Yield(2, new WaitForSeconds((float) .1));
+                case 2:
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
+                    if (!(bool) (Object) owner.gameObject_26) owner.gameObject_26 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak_ring", typeof(GameObject));
+                    if ((bool) (Object) owner.gameObject_26) owner.mChar.createEffect(owner.gameObject_26, owner.transform_0.position, owner.transform_0.rotation); else Debug.LogError("Cannot find crossBreak_ring Effect");
+                    return Yield(3, new WaitForSeconds((float) .3));
+                case 3:
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
+                    // Forward drift during the swing, using the facing direction set at cast time.
+                    owner.mChar.moveSpeed = 5f;
+                    return Yield(4, new WaitForSeconds((float) .4));
+                case 4:
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
+                    owner.mChar.moveSpeed = 3f;
+                    return Yield(5, new WaitForSeconds((float) .4));
+                case 5:
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
+                    owner.mChar.moveSpeed = 0;
+                    // With skill 264 learned, the owner leaves a ground mark 0.6 ahead. The mark
+                    // position and this skill level are kept on the Wolf for the follow-up blast
+                    // to read. The RPC runs locally and ActionEvent replays it on other clients.
+                    if (owner.mChar.isMine && owner.mChar.hasSkill(264)) {
+                        // The mark sits 0.6 ahead of the caster, the same point where the strike
+                        // effect spawns.
+                        owner.vector3_0 = owner.transform_0.position + .6f * owner.transform.forward;
+                        owner.tTekUaridJ = skillLevel;
+                        owner.RPC_grandMark(owner.vector3_0, owner.transform_0.forward, owner.tTekUaridJ);
+                        owner.ActionEvent("RPC_grandMark", owner.vector3_0, owner.transform_0.forward, owner.tTekUaridJ);
+                    }
+                    if (!(bool) (Object) owner.gameObject_25) owner.gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak", typeof(GameObject));
+                    if ((bool) (Object) owner.gameObject_25) Object.Instantiate((Object) owner.gameObject_25, owner.transform_0.position + .6f * owner.transform.forward, owner.transform_0.rotation); else Debug.LogError("Cannot find crossBreak Effect");
+                    // Screen shake and blur apply only when this Wolf is the local player's
+                    // character.
+                    if ((Object) owner.gameObject == (Object) Game.mPlayer) {
+                        Camera.main.SendMessage("AddCamereShake", .4f);
+                        cameraEffect = (CameraEffect) Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                        cameraEffect.AddMotionBlur(4f, 4f, 4f, new Vector4((float) .5, (float) .5, (float) 0, (float) 0), "speedMask", new Vector4((float) 0, (float) .1, (float) .2, (float) .2));
+                    }
+                    if (owner.mChar.isMine) {
+                        // The fixed mask has the caster's own layer bit taken out, so the caster's
+                        // side is not hit.
+                        targetMask = 130816 - (1 << owner.gameObject.layer);
+                        // Radii 5 and 8 scale with rangeMod. The grand cross blast does not scale
+                        // this way.
+                        targets = Damage.FindAreaTarget(owner.transform_0.position, 5 * owner.mChar.rangeMod, 8 * owner.mChar.rangeMod, targetMask);
+                        targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+                        // Damage is dealt only on the owning client, so each hit is sent once. The
+                        // skill id is 260 plus level, e.g. level 3 gives 263. Damage is 0.4 of atk
+                        // plus talAdjust(45 per level): atk 200 at level 3 gives 80 +
+                        // talAdjust(135). The last value passed is 5 per level.
+                        while (targetEnumerator.MoveNext()) {
+                            object m = targetEnumerator.Current;
+                            // Area results are untyped, so each entry is coerced to GameObject
+                            // before it is hit.
+                            if (!(m is GameObject)) m = Boo.Lang.Runtime.RuntimeServices.Coerce(m, typeof(GameObject));
+                            target = (GameObject) m;
+                            owner.mChar.hit((int) (260 + skillLevel), target, (int) (.4f * owner.mChar.atk + owner.mChar.talAdjust(45 * skillLevel)), 5 * skillLevel, 0, Vector3.zero);
+                            UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, (object) target);
+                        }
+                    }
+                    return Yield(6, new WaitForSeconds((float) .4));
+                case 6:
+                    if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "crossBreak") {
+                        owner.mChar.actionState = "standby";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "none";
+                        if (!owner.mChar.isMine) {
+                            owner.mChar.nPosition = owner.transform_0.position;
+                            owner.mChar.oPosition = owner.transform_0.position;
+                            owner.mChar.nDirection = owner.transform_0.forward;
+                        }
+                    }
+                    YieldDefault(1);
+                    return false;
+                }
+                return false;
+            }
+        }
+    }
+    [System.Serializable]
+    internal sealed class chk : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal Wolf owner;
+        public chk(Vector3 mPos, Vector3 tDir, Wolf self_) {
+            position = mPos;
+            direction = tDir;
+            owner = self_;
+        }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new GrandCrossEnumerator(position, direction, owner);
+        [System.Serializable]
+        internal sealed class GrandCrossEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+            internal CameraEffect cameraEffect;
+            internal int targetMask;
+            internal UnityScript.Lang.Array targets;
+            internal GameObject target;
+            internal System.Collections.IEnumerator targetEnumerator;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal Wolf owner;
+            public GrandCrossEnumerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
+                position = mPos;
+                direction = tDir;
+                owner = self_;
+            }
+            /// <summary>
+            /// Grand cross timeline: ring and voice at 0s, blast at 0.6s, standby at 1.0s.
+            /// </summary>
+            public override bool MoveNext() {
+                switch (_state) {
+                case 0:
+                    owner.mChar.actionState = "attack";
+                    owner.mChar.actionTime = Time.time;
+                    owner.mChar.myCommand = "grandCross";
+                    // In the double-art state, the blast first places a level-0 mark at the cast
+                    // position. This overwrites vector3_0 and tTekUaridJ before the blast reads
+                    // them.
+                    if (owner.getDoubleArt()) {
+                        // The double-art cooldown entry is 120, scaled by agiAdjust.
+                        owner.mChar.addTimeOut("grandCross", owner.mChar.agiAdjust((float) 120));
+                        if (owner.mChar.isMine) {
+                            owner.RPC_grandMark(position, direction, 0);
+                            owner.ActionEvent("RPC_grandMark", position, direction, 0);
+                        }
+                    }
+                    owner.transform_0.position = position;
+                    owner.transform_0.LookAt(position + Math.vFlat(direction));
+                    owner.PlayAnimation("grandCross", .2f);
+                    owner.animation.wrapMode = WrapMode.Once;
+                    owner.mChar.vMovement = owner.transform_0.forward;
+                    owner.mChar.moveSpeed = 0;
+                    if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
+                        if (!(bool) (Object) owner.qGxkfPfoSu) owner.qGxkfPfoSu = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross1", typeof(AudioClip));
+                        if ((bool) (Object) owner.qGxkfPfoSu) owner.audio.PlayOneShot(owner.qGxkfPfoSu, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross1 voice");
+                    } else {
+                        if (!(bool) (Object) owner.audioClip_32) owner.audioClip_32 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross2", typeof(AudioClip));
+                        if ((bool) (Object) owner.audioClip_32) owner.audio.PlayOneShot(owner.audioClip_32, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross2 voice");
+                    }
+                    if (!(bool) (Object) owner.gameObject_28) owner.gameObject_28 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross_ring", typeof(GameObject));
+                    if ((bool) (Object) owner.gameObject_28) owner.mChar.createEffect(owner.gameObject_28, owner.transform_0.position, owner.transform_0.rotation); else Debug.LogError("Cannot find grandCross_ring Effect");
+                    return Yield(2, new WaitForSeconds((float) .6));
+                case 2:
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "grandCross") return false;
+                    if ((Object) owner.gameObject == (Object) Game.mPlayer) {
+                        Camera.main.SendMessage("AddCamereShake", .4f);
+                        cameraEffect = (CameraEffect) Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                        cameraEffect.AddMotionBlur(6f, 4f, 4f, new Vector4((float) .5, (float) .5, (float) 0, (float) 0), "speedMask", new Vector4((float) 0, (float) .1, (float) .2, (float) .2));
+                    }
+                    if (!(bool) (Object) owner.gameObject_27) owner.gameObject_27 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross", typeof(GameObject));
+                    // The blast is centred on the stored mark vector3_0, not on the caster or the
+                    // position argument.
+                    if ((bool) (Object) owner.gameObject_27) Object.Instantiate((Object) owner.gameObject_27, owner.vector3_0, owner.transform_0.rotation); else Debug.LogError("Cannot find grandCross Effect");
+                    if (owner.mChar.isMine) {
+                        targetMask = 130816 - (1 << owner.gameObject.layer);
+                        // Fixed radii 6 and 8 around the mark. Damage is talAdjust(60 + 60 per
+                        // mark level): a level 3 mark gives talAdjust(240), and a level 0 mark
+                        // gives talAdjust(60).
+                        targets = Damage.FindAreaTarget(owner.vector3_0, 6, 8, targetMask);
+                        targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+                        while (targetEnumerator.MoveNext()) {
+                            object m = targetEnumerator.Current;
+                            if (!(m is GameObject)) m = Boo.Lang.Runtime.RuntimeServices.Coerce(m, typeof(GameObject));
+                            target = (GameObject) m;
+                            owner.mChar.hit(264, target, owner.mChar.talAdjust(60 + owner.tTekUaridJ * 60), 10, 0, Vector3.zero);
+                            UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, (object) target);
+                        }
+                    }
+                    return Yield(3, new WaitForSeconds((float) .4));
+                case 3:
+                    if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "grandCross") {
+                        owner.mChar.actionState = "standby";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "none";
+                        if (!owner.mChar.isMine) {
+                            owner.mChar.nPosition = owner.transform_0.position;
+                            owner.mChar.oPosition = owner.transform_0.position;
+                            owner.mChar.nDirection = owner.transform_0.forward;
+                        }
+                    }
+                    YieldDefault(1);
+                    return false;
+                }
+                return false;
+            }
+        }
+    }
+    [System.Serializable]
+    internal sealed class chm : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int skillLevel;
+        internal Wolf owner;
+        public chm(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+            position = mPos;
+            direction = tDir;
+            skillLevel = sLv;
+            owner = self_;
+        }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new MassResurrectionEnumerator(position, direction, skillLevel, owner);
+        [System.Serializable]
+        internal sealed class MassResurrectionEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+            internal CameraEffect cameraEffect;
+            internal int targetMask;
+            internal UnityScript.Lang.Array targets;
+            internal GameObject target;
+            internal CharacterControl targetControl;
+            internal System.Collections.IEnumerator targetEnumerator;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int skillLevel;
+            internal Wolf owner;
+            public MassResurrectionEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+                position = mPos;
+                direction = tDir;
+                skillLevel = sLv;
+                owner = self_;
+            }
+            /// <summary>
+            /// Mass resurrection timeline: cast at 0s, blur at 0.8s, revive check at 1.2s, standby
+            /// at 1.8s.
+            /// </summary>
+            public override bool MoveNext() {
+                switch (_state) {
+                case 0:
+                    owner.mChar.actionState = "attack";
+                    owner.mChar.actionTime = Time.time;
+                    owner.mChar.myCommand = "massResurrection";
+                    // The double-art cooldown entry for this skill is 600, scaled by agiAdjust.
+                    if (owner.getDoubleArt()) owner.mChar.addTimeOut("massResurrection", owner.mChar.agiAdjust((float) 600));
+                    owner.transform_0.position = position;
+                    owner.transform_0.LookAt(position + Math.vFlat(direction));
+                    owner.animation.Rewind();
+                    owner.PlayAnimation("resurrection", .2f);
+                    owner.animation.wrapMode = WrapMode.Once;
+                    owner.mChar.vMovement = owner.transform_0.forward;
+                    owner.mChar.moveSpeed = 0;
+                    if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
+                        if (!(bool) (Object) owner.audioClip_33) owner.audioClip_33 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/resurrection1", typeof(AudioClip));
+                        if ((bool) (Object) owner.audioClip_33) owner.audio.PlayOneShot(owner.audioClip_33, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find resurrection1 voice");
+                    } else {
+                        if (!(bool) (Object) owner.audioClip_34) owner.audioClip_34 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/resurrection2", typeof(AudioClip));
+                        if ((bool) (Object) owner.audioClip_34) owner.audio.PlayOneShot(owner.audioClip_34, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find resurrection2 voice");
+                    }
+                    if (!(bool) (Object) owner.gameObject_30) owner.gameObject_30 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/resurrection_ring", typeof(GameObject));
+                    if ((bool) (Object) owner.gameObject_30) owner.mChar.createEffect(owner.gameObject_30, owner.transform_0.position, owner.transform_0.rotation); else Debug.LogError("Cannot find resurrection_ring Effect");
+                    return Yield(2, new WaitForSeconds((float) .8));
+                case 2:
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "massResurrection") return false;
+                    if ((Object) owner.gameObject == (Object) Game.mPlayer) {
+                        cameraEffect = (CameraEffect) Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                        cameraEffect.AddMotionBlur(4f, 2f, 2f, new Vector4((float) .5, (float) .5, (float) 0, (float) 0), "speedMask", new Vector4((float) 0, (float) .2, (float) .2, (float) .1));
+                    }
+                    return Yield(3, new WaitForSeconds((float) .4));
+                case 3:
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "massResurrection") return false;
+                    // Unlike the attack skills, the mask keeps every layer, including the caster's
+                    // own. Allies are filtered by original layer below.
+                    targetMask = 130816;
+                    // The search centre is lowered 4 units, with radii 40 and 12, so the search
+                    // covers a wide area around the caster.
+                    targets = Damage.FindAreaTarget(owner.transform_0.position - 4 * Vector3.up, 40, 12, targetMask);
+                    targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+                    while (targetEnumerator.MoveNext()) {
+                        object m = targetEnumerator.Current;
+                        if (!(m is GameObject)) m = Boo.Lang.Runtime.RuntimeServices.Coerce(m, typeof(GameObject));
+                        target = (GameObject) m;
+                        targetControl = (CharacterControl) target.GetComponent(typeof(CharacterControl));
+                        UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, (object) target);
+                        // A target is revived only if it is a player that has been dead for more
+                        // than 5 seconds and is on the caster's original layer. Transformed,
+                        // summoned and child characters are excluded.
+                        if ((bool) (Object) targetControl && targetControl.isPlayer && targetControl.actionState == "dead" && !(Time.time <= targetControl.actionTime + 5) && targetControl.mOriginalLayer == owner.mChar.mOriginalLayer && !targetControl.isTransform && !targetControl.isSummon && !targetControl.isChild) {
+                            if (!(bool) (Object) owner.gameObject_31) owner.gameObject_31 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/resurrection_hit", typeof(GameObject));
+                            if ((bool) (Object) owner.gameObject_31) {
+                                targetControl.createEffect(owner.gameObject_31, target.transform.position, target.transform.rotation);
+                                UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, (object) target);
+                            } else Debug.LogError("Cannot find resurrection_hit Effect");
+                            // The revive chance is lckAdjust(25 per level) out of 100: level 2
+                            // gives 50 before adjustment. A revived target gets half its max HP
+                            // rounded up, and the revive id is 270 plus level.
+                            if (Random.Range(0, 100) < owner.mChar.lckAdjust(25 * skillLevel)) targetControl.ReviveEvent((int) (270 + skillLevel), Mathf.CeilToInt(.5f * targetControl.mhp), 0, 0, 0, 0, owner.mChar.ActorNr);
+                        }
+                    }
+                    return Yield(4, new WaitForSeconds((float) .6));
+                case 4:
+                    if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "massResurrection") {
+                        owner.mChar.actionState = "standby";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "none";
+                        if (!owner.mChar.isMine) {
+                            owner.mChar.nPosition = owner.transform_0.position;
+                            owner.mChar.oPosition = owner.transform_0.position;
+                            owner.mChar.nDirection = owner.transform_0.forward;
+                        }
+                    }
+                    YieldDefault(1);
+                    return false;
+                }
+                return false;
+            }
+        }
+    }
+    [System.Serializable]
+    internal sealed partial class cho : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int skillLevel;
+        internal Wolf owner;
+        public cho(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+            position = mPos;
+            direction = tDir;
+            skillLevel = sLv;
+            owner = self_;
+        }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new chp(position, direction, skillLevel, owner);
+    }
+}

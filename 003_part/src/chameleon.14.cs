@@ -1,0 +1,801 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using UnityScript.Lang;
+using Boo.Lang.Runtime;
+
+public partial class Chameleon : UnityEngine.MonoBehaviour
+{
+	internal sealed partial class azh : GenericGenerator<UnityEngine.WaitForSeconds>
+	{
+		internal sealed partial class azi : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		{
+			public override System.Boolean MoveNext()
+			{
+				// State machine: the default case starts the ability, state 2 is the mid-action
+				// hit, state 3 restores weapons and returns to standby, and state 1 is finished.
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						// Each resumed step checks that the hero is still in this ability. If
+						// another command took over, the routine stops and leaves the new action
+						// alone.
+						if (this.uqj.mChar.actionState != "attack" || this.uqj.mChar.myCommand != "skinShift")
+						{
+							return false;
+						}
+						this.uqj.mChar.moveSpeed = 0f;
+						return Yield(3, new UnityEngine.WaitForSeconds(0.1f));
+					case 3:
+						// Weapon renderers are shown again only if the hero is not invisible, so
+						// an invisible hero is not revealed. Null entries are skipped because
+						// weapon children may have been destroyed during the wait.
+						if (this.uqj.mChar.getStatus("invisible") == null)
+						{
+							this.uqe = 0;
+							this.uqf = upt;
+							for (this.uqg = this.uqf.Length; this.uqe < this.uqg; this.uqe++)
+							{
+								if (this.uqf[this.uqe])
+								{
+									((UnityEngine.Renderer) this.uqf[this.uqe]).enabled = true;
+								}
+							}
+						}
+						// Returning to standby happens only if this ability is still the active
+						// one, so a newer action is not overwritten.
+						if (this.uqj.mChar.actionState == "attack" && this.uqj.mChar.myCommand == "skinShift")
+						{
+							this.uqj.mChar.moveSpeed = 0f;
+							this.uqj.mChar.actionState = "standby";
+							this.uqj.mChar.actionTime = UnityEngine.Time.time;
+							this.uqj.mChar.myCommand = "none";
+							// Remote copies snap their network target position and direction to
+							// the current transform, so interpolation does not pull them back
+							// toward a stale point.
+							if (!this.uqj.mChar.isMine)
+							{
+								this.uqj.mChar.nPosition = this.uqj.transform.position;
+								this.uqj.mChar.oPosition = this.uqj.transform.position;
+								this.uqj.mChar.nDirection = this.uqj.transform.forward;
+							}
+						}
+						YieldDefault(1);
+						return false;
+					default:
+						this.uqj.mChar.actionState = "attack";
+						this.uqj.mChar.actionTime = UnityEngine.Time.time;
+						this.uqj.mChar.myCommand = "skinShift";
+						// The timeout key and the agiAdjust base time differ per ability: 120 for
+						// this one, 90 for rustyDecay.
+						this.uqj.mChar.addTimeOut("immunity", this.uqj.mChar.agiAdjust(120f));
+						this.uqj.transform.position = this.uqh;
+						this.uqj.transform.LookAt(this.uqh + Math.vFlat(this.uqi));
+						this.uqj.PlayAnimation("skinShift", 0f);
+						this.uqj.animation.wrapMode = UnityEngine.WrapMode.Once;
+						this.uqj.mChar.vMovement = this.uqj.transform.forward;
+						// A negative speed along forward pushes the hero backward during the
+						// shift.
+						this.uqj.mChar.moveSpeed = -3f;
+						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
+						{
+							// Voices play for the owner, or in game types above 4 for teammates,
+							// where team is mOriginalLayer minus 7. Other players' voices play at
+							// 75% volume.
+							if (this.uqj.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == this.uqj.mChar.mOriginalLayer - 7))
+							{
+								// Random.Range with ints excludes the max, so 0 or 1 picks one of
+								// two voice lines with equal odds.
+								if (UnityEngine.Random.Range(0, 2) == 0)
+								{
+									// Clips and effects are loaded lazily and cached on the
+									// Chameleon, so Resources.Load runs only until it first
+									// succeeds.
+									if (!this.uqj.audioClip_61)
+									{
+										this.uqj.audioClip_61 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/skinShift1", typeof(UnityEngine.AudioClip));
+									}
+									if (this.uqj.audioClip_61)
+									{
+										this.uqj.audio.PlayOneShot(this.uqj.audioClip_61, (!this.uqj.mChar.isMine) ? 0.75f : 1f);
+									}
+									else
+									{
+										UnityEngine.Debug.LogError("Cannot find skinShift1 voice");
+									}
+								}
+								else
+								{
+									if (!this.uqj.audioClip_62)
+									{
+										this.uqj.audioClip_62 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/skinShift2", typeof(UnityEngine.AudioClip));
+									}
+									if (this.uqj.audioClip_62)
+									{
+										this.uqj.audio.PlayOneShot(this.uqj.audioClip_62, (!this.uqj.mChar.isMine) ? 0.75f : 1f);
+									}
+									else
+									{
+										UnityEngine.Debug.LogError("Cannot find skinShift2 voice");
+									}
+								}
+							}
+						}
+						if (!this.uqj.gameObject_49)
+						{
+							this.uqj.gameObject_49 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/skinShift_ring");
+						}
+						if (this.uqj.gameObject_49)
+						{
+							UnityEngine.Object.Instantiate(this.uqj.gameObject_49, this.uqj.transform.position, this.uqj.transform.rotation);
+						}
+						else
+						{
+							UnityEngine.Debug.LogError("Cannot find skinShift_ring Effect");
+						}
+						// The second weapon is hidden for the duration and shown again in state 3.
+						// upt is stored outside the step because state 3 reads it after the wait.
+						upt = this.uqj.mChar.mWep2.GetComponentsInChildren(typeof(UnityEngine.Renderer));
+						this.uqb = 0;
+						this.uqc = upt;
+						for (this.uqd = this.uqc.Length; this.uqb < this.uqd; this.uqb++)
+						{
+							((UnityEngine.Renderer) this.uqc[this.uqb]).enabled = false;
+						}
+						// Status types are gathered first and removed in a second pass, so
+						// mStatusList is never changed while it is being enumerated.
+						upv = new UnityScript.Lang.Array();
+						upx = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.uqj.mChar.mStatusList);
+						while (upx.MoveNext())
+						{
+							object status = upx.Current;
+							if (!(status is statusClass))
+							{
+								status = RuntimeServices.Coerce(status, typeof(statusClass));
+							}
+							upw = (statusClass) status;
+							// System statuses are kept; every other status on the hero, helpful or
+							// harmful, is stripped.
+							if (!StatusData.isSystemStatus(upw.sType))
+							{
+								upv.Add(upw.sType);
+								UnityScript.Lang.UnityRuntimeServices.Update(upx, upw);
+							}
+						}
+						upz = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(upv);
+						while (upz.MoveNext())
+						{
+							object statusType = upz.Current;
+							if (!(statusType is string))
+							{
+								statusType = RuntimeServices.Coerce(statusType, typeof(string));
+							}
+							upy = (string) statusType;
+							this.uqj.mChar.removeStatus(upy);
+							UnityScript.Lang.UnityRuntimeServices.Update(upz, upy);
+						}
+						if (this.uqj.mChar.isMine)
+						{
+							// Self-cost of the cleanse, applied only by the owning client so the
+							// damage is sent once: ceil of 10% of current hp, so 95 hp costs 10
+							// and 1 hp still costs 1.
+							this.uqj.mChar.RPC_AddDamage(1, UnityEngine.Mathf.CeilToInt(0.1f * this.uqj.mChar.hp), 0, 0, UnityEngine.Vector3.zero, this.uqj.mChar.ActorNr);
+						}
+						return Yield(2, new UnityEngine.WaitForSeconds(0.6f));
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class RustyDecayGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
+	{
+		internal UnityEngine.Vector3 position;
+		
+		internal UnityEngine.Vector3 direction;
+		
+		internal int targetId;
+		
+		/// <summary>
+		/// Copies of the constructor arguments are kept so that each GetEnumerator call starts a
+		/// fresh, independent run.
+		/// </summary>
+		internal Chameleon owner;
+		
+		public RustyDecayGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
+		{
+			this.position = mPos;
+			this.direction = tDir;
+			this.targetId = tID;
+			this.owner = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new Chameleon.RustyDecayGenerator.RustyDecayEnumerator(position, direction, targetId, owner);
+		}
+		
+		[Serializable]
+		internal sealed class RustyDecayEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal UnityEngine.Component[] weaponRenderers;
+			
+			internal CameraEffect cameraEffect;
+			
+			internal UnityEngine.GameObject target;
+			
+			internal CharacterControl targetControl;
+			
+			internal UnityEngine.Vector3 position;
+			
+			internal UnityEngine.Vector3 direction;
+			
+			internal int targetId;
+			
+			internal Chameleon owner;
+		
+			public RustyDecayEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
+			{
+				this.position = mPos;
+				this.direction = tDir;
+				this.targetId = tID;
+				this.owner = self_;
+			}
+			
+			public override System.Boolean MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "rustyDecay")
+						{
+							return false;
+						}
+						if (this.owner.mChar.isMine)
+						{
+							// Only the owning client applies the debuff. An unknown id or a
+							// missing CharacterControl is skipped quietly.
+							object found = PhotonClient.ActorNrList[this.targetId];
+							if (!(found is UnityEngine.GameObject))
+							{
+								found = RuntimeServices.Coerce(found, typeof(UnityEngine.GameObject));
+							}
+							this.target = (UnityEngine.GameObject) found;
+							if (this.target)
+							{
+								this.targetControl = (CharacterControl) this.target.GetComponent(typeof(CharacterControl));
+								if (this.targetControl)
+								{
+									this.targetControl.RPC_AddStatus("rustyDecay", 2, 12, 0, this.owner.mChar.ActorNr);
+								}
+							}
+						}
+						return Yield(3, new UnityEngine.WaitForSeconds(0.3f));
+					case 3:
+						if (this.owner.mChar.getStatus("invisible") == null)
+						{
+							for (int i = 0; i < this.weaponRenderers.Length; i++)
+							{
+								if (this.weaponRenderers[i])
+								{
+									((UnityEngine.Renderer) this.weaponRenderers[i]).enabled = true;
+								}
+							}
+						}
+						if (this.owner.mChar.actionState == "attack" && this.owner.mChar.myCommand == "rustyDecay")
+						{
+							this.owner.mChar.moveSpeed = 0f;
+							this.owner.mChar.actionState = "standby";
+							this.owner.mChar.actionTime = UnityEngine.Time.time;
+							this.owner.mChar.myCommand = "none";
+							if (!this.owner.mChar.isMine)
+							{
+								this.owner.mChar.nPosition = this.owner.transform.position;
+								this.owner.mChar.oPosition = this.owner.transform.position;
+								this.owner.mChar.nDirection = this.owner.transform.forward;
+							}
+						}
+						YieldDefault(1);
+						return false;
+					default:
+						this.owner.mChar.actionState = "attack";
+						this.owner.mChar.actionTime = UnityEngine.Time.time;
+						this.owner.mChar.myCommand = "rustyDecay";
+						this.owner.mChar.addTimeOut("rustyDecay", this.owner.mChar.agiAdjust(90f));
+						this.owner.transform.position = this.position;
+						this.owner.transform.LookAt(this.position + Math.vFlat(this.direction));
+						this.owner.PlayAnimation("cast3", 0.2f);
+						this.owner.animation.wrapMode = UnityEngine.WrapMode.Once;
+						this.owner.mChar.vMovement = this.owner.transform.forward;
+						this.owner.mChar.moveSpeed = 0f;
+						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
+						{
+							if (this.owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == this.owner.mChar.mOriginalLayer - 7))
+							{
+								if (UnityEngine.Random.Range(0, 2) == 0)
+								{
+									if (!this.owner.audioClip_63)
+									{
+										this.owner.audioClip_63 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rustyDecay1", typeof(UnityEngine.AudioClip));
+									}
+									if (this.owner.audioClip_63)
+									{
+										this.owner.audio.PlayOneShot(this.owner.audioClip_63, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+									}
+									else
+									{
+										UnityEngine.Debug.LogError("Cannot find rustyDecay1 voice");
+									}
+								}
+								else
+								{
+									if (!this.owner.audioClip_64)
+									{
+										this.owner.audioClip_64 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rustyDecay2", typeof(UnityEngine.AudioClip));
+									}
+									if (this.owner.audioClip_64)
+									{
+										this.owner.audio.PlayOneShot(this.owner.audioClip_64, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+									}
+									else
+									{
+										UnityEngine.Debug.LogError("Cannot find rustyDecay2 voice");
+									}
+								}
+							}
+						}
+						if (!this.owner.gameObject_50)
+						{
+							this.owner.gameObject_50 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/rustyDecay_ring");
+						}
+						if (this.owner.gameObject_50)
+						{
+							this.owner.mChar.createEffect(this.owner.gameObject_50, this.owner.transform.position, this.owner.transform.rotation);
+						}
+						else
+						{
+							UnityEngine.Debug.LogError("Cannot find rustyDecay_ring Effect");
+						}
+						weaponRenderers = this.owner.mChar.mWep2.GetComponentsInChildren(typeof(UnityEngine.Renderer));
+						for (int i = 0; i < this.weaponRenderers.Length; i++)
+						{
+							((UnityEngine.Renderer) this.weaponRenderers[i]).enabled = false;
+						}
+						this.cameraEffect = (CameraEffect) UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+						// The colour ramp applies only on the local player's own screen.
+						if (this.cameraEffect && this.owner.gameObject == Game.mPlayer)
+						{
+							this.cameraEffect.AddColorRamp("rustyRamp", "none", 0f, new UnityEngine.Vector4(0.1f, 0.15f, 0.05f, 0f));
+						}
+						return Yield(2, new UnityEngine.WaitForSeconds(0.2f));
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class TentGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
+	{
+		internal Chameleon owner;
+		
+		public TentGenerator(Chameleon self_)
+		{
+			this.owner = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new Chameleon.TentGenerator.TentEnumerator(owner);
+		}
+		
+		[Serializable]
+		internal sealed class TentEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal float castTime;
+			
+			internal Chameleon owner;
+			
+			public TentEnumerator(Chameleon self_)
+			{
+				this.owner = self_;
+			}
+			
+			public override System.Boolean MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "tent")
+						{
+							return false;
+						}
+						// Switches to a looping sleep pose for the rest of the rest period.
+						// WrapMode.Loop keeps it running until the routine ends.
+						this.owner.PlayAnimation("sleep", 0.5f);
+						this.owner.animation.wrapMode = UnityEngine.WrapMode.Loop;
+						if (!this.owner.gameObject_51)
+						{
+							this.owner.gameObject_51 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_ring", typeof(UnityEngine.GameObject));
+						}
+						if (this.owner.gameObject_51)
+						{
+							this.owner.mChar.createEffect(this.owner.gameObject_51, this.owner.transform.position, this.owner.transform.rotation);
+						}
+						else
+						{
+							UnityEngine.Debug.LogError("Cannot find tent_ring Effect");
+						}
+						return Yield(3, new UnityEngine.WaitForSeconds(0.5f));
+					case 3:
+						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "tent")
+						{
+							return false;
+						}
+						// magAdjust scales the base 12 second rest by the hero's stat. The result
+						// also drives the heal deadline below.
+						this.castTime = this.owner.mChar.magAdjust(12f);
+						if (this.owner.mChar.isMine)
+						{
+							// The status duration is castTime truncated to int, so a castTime of
+							// 12.7 gives a 12 second status while the cast bar shows 12.7.
+							this.owner.mChar.RPC_AddStatus("tent", 5, (int) this.castTime, 0, this.owner.mChar.ActorNr);
+						}
+						if (this.owner.gameObject == Game.mPlayer)
+						{
+							this.owner.gameGui_0.DisplayCastBar(this.castTime);
+						}
+						break;
+					// If the command is dropped or replaced during the rest, the tent_destroy
+					// effect plays and the routine ends without healing.
+					case 4:
+						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "tent")
+						{
+							if (!this.owner.gameObject_53)
+							{
+								this.owner.gameObject_53 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_destroy", typeof(UnityEngine.GameObject));
+							}
+							if (this.owner.gameObject_53)
+							{
+								this.owner.mChar.createEffect(this.owner.gameObject_53, this.owner.transform.position, this.owner.transform.rotation);
+							}
+							else
+							{
+								UnityEngine.Debug.LogError("Cannot find tent_destroy Effect");
+							}
+							return false;
+						}
+						break;
+					case 5:
+						if (this.owner.mChar.actionState == "attack" && this.owner.mChar.myCommand == "tent")
+						{
+							this.owner.mChar.moveSpeed = 0f;
+							this.owner.mChar.actionState = "standby";
+							this.owner.mChar.actionTime = UnityEngine.Time.time;
+							this.owner.mChar.myCommand = "none";
+							if (!this.owner.mChar.isMine)
+							{
+								this.owner.mChar.nPosition = this.owner.transform.position;
+								this.owner.mChar.oPosition = this.owner.transform.position;
+								this.owner.mChar.nDirection = this.owner.transform.forward;
+							}
+						}
+						YieldDefault(1);
+						return false;
+					default:
+						// The tent and the mark only start from the generic "cast" command. Any
+						// other state ends the routine before anything changes.
+						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "cast")
+						{
+							return false;
+						}
+						this.owner.mChar.actionState = "attack";
+						this.owner.mChar.actionTime = UnityEngine.Time.time;
+						this.owner.mChar.myCommand = "tent";
+						this.owner.PlayAnimation("cast3", 0.2f);
+						this.owner.animation.wrapMode = UnityEngine.WrapMode.Once;
+						this.owner.mChar.vMovement = this.owner.transform.forward;
+						this.owner.mChar.moveSpeed = 0f;
+						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
+						{
+							if (this.owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == this.owner.mChar.mOriginalLayer - 7))
+							{
+								if (UnityEngine.Random.Range(0, 2) == 0)
+								{
+									if (!this.owner.audioClip_65)
+									{
+										this.owner.audioClip_65 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tent1", typeof(UnityEngine.AudioClip));
+									}
+									if (this.owner.audioClip_65)
+									{
+										this.owner.audio.PlayOneShot(this.owner.audioClip_65, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+									}
+									else
+									{
+										UnityEngine.Debug.LogError("Cannot find tent1 voice");
+									}
+								}
+								else
+								{
+									if (!this.owner.audioClip_66)
+									{
+										this.owner.audioClip_66 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tent2", typeof(UnityEngine.AudioClip));
+									}
+									if (this.owner.audioClip_66)
+									{
+										this.owner.audio.PlayOneShot(this.owner.audioClip_66, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+									}
+									else
+									{
+										UnityEngine.Debug.LogError("Cannot find tent2 voice");
+									}
+								}
+							}
+						}
+						if (this.owner.mChar.isMine && this.owner.gameObject == Game.mPlayer)
+						{
+							// One m_fab14 item is used up per tent. This happens only on the local
+							// player's own instance, so the inventory is not debited once per
+							// client.
+							CharacterData.current.removeInventory("m_fab14", 1);
+							if (this.owner.gameGui_0)
+							{
+								this.owner.gameGui_0.ResetItemMenu();
+							}
+						}
+						return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
+				}
+				// Polled every 0.1s from state 4; the heal fires once actionTime + castTime + 0.5
+				// has passed. With castTime 12 and actionTime 100, that is at time 112.5 or later.
+				// actionTime was last set when the cast began, not when the tent started, so the
+				// cast animation delay counts toward the wait.
+				if (this.owner.mChar.actionTime + (this.castTime + 0.5f) <= UnityEngine.Time.time)
+				{
+					if (!this.owner.gameObject_52)
+					{
+						this.owner.gameObject_52 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_heal", typeof(UnityEngine.GameObject));
+					}
+					if (this.owner.gameObject_52)
+					{
+						this.owner.mChar.createEffect(this.owner.gameObject_52, this.owner.transform.position, this.owner.transform.rotation);
+					}
+					else
+					{
+						UnityEngine.Debug.LogError("Cannot find tent_heal Effect");
+					}
+					if (this.owner.mChar.isMine)
+					{
+						// Restores up to mhp and mmp, which is a full heal. Only the owner sends
+						// it so other clients do not apply it twice.
+						this.owner.mChar.RPC_AddHeal(433, this.owner.mChar.mhp, this.owner.mChar.mmp, 0, 0, 0, this.owner.mChar.ActorNr);
+					}
+					// Timeouts and hate are reset on every client, not only the owner, so each
+					// copy of the character ends in the same state.
+					this.owner.mChar.resetTimeOut();
+					this.owner.mChar.resetHate();
+					return Yield(5, new UnityEngine.WaitForSeconds(0.2f));
+				}
+				return Yield(4, new UnityEngine.WaitForSeconds(0.1f));
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed class MarkOfSlayerGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
+	{
+		internal int targetId;
+		
+		internal Chameleon owner;
+		
+		public MarkOfSlayerGenerator(int tID, Chameleon self_)
+		{
+			this.targetId = tID;
+			this.owner = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new Chameleon.MarkOfSlayerGenerator.MarkOfSlayerEnumerator(targetId, owner);
+		}
+		
+		[Serializable]
+		internal sealed class MarkOfSlayerEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal CameraEffect cameraEffect;
+			
+			internal UnityEngine.GameObject target;
+			
+			internal CharacterControl targetControl;
+			
+			internal int targetId;
+			
+			internal Chameleon owner;
+			
+			public MarkOfSlayerEnumerator(int tID, Chameleon self_)
+			{
+				this.targetId = tID;
+				this.owner = self_;
+			}
+			
+			public override System.Boolean MoveNext()
+			{
+				switch (_state)
+				{
+					case 1:
+						return false;
+					case 2:
+						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "markOfSlayer")
+						{
+							return false;
+						}
+						// Motion blur is a local camera effect for the player's own hero only.
+						if (this.owner.gameObject == Game.mPlayer)
+						{
+							this.cameraEffect = (CameraEffect) UnityEngine.Camera.main.GetComponent(typeof(CameraEffect));
+							if (this.cameraEffect)
+							{
+								this.cameraEffect.AddMotionBlur(6f, 6f, 6f, new UnityEngine.Vector4(0.5f, 0.5f, 0f, 0f), "burstMask", new UnityEngine.Vector4(0f, 0f, 0.1f, 0.2f));
+							}
+							else
+							{
+								UnityEngine.Debug.LogError("Cannot find CameraEffect script");
+							}
+						}
+						object found = PhotonClient.ActorNrList[this.targetId];
+						if (!(found is UnityEngine.GameObject))
+						{
+							found = RuntimeServices.Coerce(found, typeof(UnityEngine.GameObject));
+						}
+						this.target = (UnityEngine.GameObject) found;
+						if (this.target)
+						{
+							this.targetControl = (CharacterControl) this.target.GetComponent(typeof(CharacterControl));
+							if (this.targetControl)
+							{
+								if (!this.owner.gameObject_55)
+								{
+									this.owner.gameObject_55 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/markOfSlayer_hit", typeof(UnityEngine.GameObject));
+								}
+								if (this.owner.gameObject_55)
+								{
+									this.targetControl.createEffect(this.owner.gameObject_55, this.targetControl.collider.bounds.center, this.owner.transform.rotation);
+								}
+								else
+								{
+									UnityEngine.Debug.LogError("Cannot find markOfSlayer_hit effect");
+								}
+								if (this.owner.mChar.isMine)
+								{
+									// Debuff strength comes from Damage.getDebuff with a base of
+									// 30 and the caster's and target's cha. Only the owner sends
+									// it, but the hit effect plays on every client.
+									this.targetControl.RPC_AddStatus("slayerMark", 5, Damage.getDebuff(30f, this.owner.mChar.cha, this.targetControl.cha), 0, this.owner.mChar.ActorNr);
+								}
+							}
+						}
+						return Yield(3, new UnityEngine.WaitForSeconds(0.3f));
+					case 3:
+						// Unlike the other abilities, this one updates nPosition on every client,
+						// owner included, and leaves oPosition and nDirection unchanged.
+						if (!(this.owner.mChar.actionState != "attack") && !(this.owner.mChar.myCommand != "markOfSlayer"))
+						{
+							this.owner.mChar.actionState = "standby";
+							this.owner.mChar.actionTime = UnityEngine.Time.time;
+							this.owner.mChar.myCommand = "none";
+							this.owner.mChar.nPosition = this.owner.transform.position;
+							YieldDefault(1);
+						}
+						return false;
+					default:
+						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "cast")
+						{
+							return false;
+						}
+						this.owner.mChar.actionState = "attack";
+						this.owner.mChar.actionTime = UnityEngine.Time.time;
+						this.owner.mChar.myCommand = "markOfSlayer";
+						this.owner.PlayAnimation("cast3", 0.2f);
+						this.owner.animation.wrapMode = UnityEngine.WrapMode.Once;
+						if (!this.owner.gameObject_54)
+						{
+							this.owner.gameObject_54 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/markOfSlayer_ring", typeof(UnityEngine.GameObject));
+						}
+						if (this.owner.gameObject_54)
+						{
+							this.owner.mChar.createEffect(this.owner.gameObject_54, this.owner.transform.position, this.owner.transform.rotation);
+						}
+						else
+						{
+							UnityEngine.Debug.LogError("Cannot find markOfSlayer_ring effect");
+						}
+						return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
+				}
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class azp : GenericGenerator<UnityEngine.WaitForSeconds>
+	{
+		internal UnityEngine.Vector3 position;
+		
+		internal UnityEngine.Vector3 direction;
+		
+		internal Chameleon owner;
+		
+		public azp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+		{
+			this.position = mPos;
+			this.direction = tDir;
+			this.owner = self_;
+		}
+		
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new Chameleon.azp.azq(position, direction, owner);
+		}
+		
+		[Serializable]
+		internal sealed partial class azq : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal CameraEffect urr;
+			
+			internal int urs;
+			
+			internal UnityScript.Lang.Array urt;
+			
+			internal UnityEngine.GameObject uru;
+			
+			internal CharacterControl urv;
+			
+			internal UnityEngine.Vector3 urw;
+			
+			internal System.Collections.IEnumerator urx;
+			
+			internal UnityEngine.Component[] ury;
+			
+			internal UnityEngine.Renderer urz;
+			
+			internal int usa;
+			
+			internal UnityScript.Lang.Array usb;
+			
+			internal UnityEngine.GameObject usc;
+			
+			internal System.Collections.IEnumerator usd;
+			
+			internal UnityEngine.Renderer use;
+			
+			internal int usf;
+			
+			internal UnityEngine.Component[] usg;
+			
+			internal int ush;
+			
+			internal int usi;
+			
+			internal UnityEngine.Component[] usj;
+			
+			internal int usk;
+			
+			internal UnityEngine.Vector3 usl;
+			
+			internal UnityEngine.Vector3 usm;
+			
+			internal Chameleon usn;
+			
+			public azq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+			{
+				this.usl = mPos;
+				this.usm = tDir;
+				this.usn = self_;
+			}
+		}
+	}
+}
