@@ -3,10 +3,10 @@
 /// </summary>
 public class EventCode
 {
-	public const byte bAddFriendEvent = 218;
-	public const byte bRemoveFriendEvent = 219;
-	public const byte bGuildUpdateEvent = 229;
-	public const byte bOutBidEvent = 243;
-	public const byte bMallSellEvent = 245;
-	public const byte bMallBuyEvent = 246;
+	public const byte AddFriendEvent = 218;
+	public const byte RemoveFriendEvent = 219;
+	public const byte GuildUpdate = 229;
+	public const byte OutBidEvent = 243;
+	public const byte MallSellEvent = 245;
+	public const byte MallBuyEvent = 246;
 }

@@ -11,9 +11,9 @@ public class ParameterCode
 	public const byte bGameType = 6;
 	public const byte bGameState = 7;
 	public const byte bGamePlayer = 8;
-	public const byte bActorNr = 9;
-	public const byte bActors = 11;
-	public const byte bData = 42;
+	public const byte ActorNr = 9;
+	public const byte Actor = 11;
+	public const byte Data = 42;
 	public const byte bCode = 60;
 	public const byte bFlush = 61;
 	/// <summary>
@@ -42,7 +42,7 @@ public class ParameterCode
 	public const byte bReturnVar9 = 39;
 	public const byte bLogName = 41;
 	public const byte bLogPwd = 42;
-	public const byte bUID = 43;
+	public const byte UID = 43;
 	public const byte bPID = 44;
 	public const byte bUser = 45;
 	public const byte bSLv = 46;
@@ -65,11 +65,11 @@ public class ParameterCode
 	public const byte bPrefList = 65;
 	public const byte bSpecialList = 66;
 	public const byte bExtraList = 67;
-	public const byte bCID = 71;
+	public const byte CID = 71;
 	public const byte bName = 72;
-	public const byte bRace = 73;
+	public const byte Type = 73;
 	public const byte bSkin = 74;
-	public const byte bTeam = 75;
+	public const byte Team = 75;
 	public const byte bLv = 76;
 	public const byte bEXP = 77;
 	public const byte bOwnerID = 81;
@@ -77,7 +77,7 @@ public class ParameterCode
 	public const byte bOwnerGuild = 83;
 	public const byte bIsPlayer = 84;
 	public const byte bIsControl = 85;
-	public const byte bState = 86;
+	public const byte State = 86;
 	public const byte bStatus = 87;
 	public const byte bTimeOut = 88;
 	public const byte bNotice = 89;
@@ -100,26 +100,26 @@ public class ParameterCode
 	public const byte bInventory = 117;
 	public const byte bSkill = 118;
 	public const byte bCommand = 119;
-	public const byte bActionCode = 120;
+	public const byte ActionID = 120;
 	public const byte bActionData = 121;
 	/// <summary>
-	/// Axis triples stay consecutive: position 122 to 124, target 126 to 128, force 154 to 156.
+	/// Axis triples stay consecutive: position 122 to 124, direction 126 to 128, force 154 to 156.
 	/// </summary>
-	public const byte bPos_x = 122;
-	public const byte bPos_y = 123;
-	public const byte bPos_z = 124;
+	public const byte Pos_X = 122;
+	public const byte Pos_Y = 123;
+	public const byte Pos_Z = 124;
 	public const byte bSpeed = 125;
-	public const byte bTarget_x = 126;
-	public const byte bTarget_y = 127;
-	public const byte bTarget_z = 128;
+	public const byte Dir_X = 126;
+	public const byte Dir_Y = 127;
+	public const byte Dir_Z = 128;
 	public const byte bTargetExtra = 129;
 	public const byte bRoom = 131;
 	public const byte bRoomID = 132;
 	public const byte bRoomData = 133;
 	public const byte bRoomRandomLoot = 134;
 	public const byte bRoomList = 135;
-	public const byte bMissionCode = 141;
-	public const byte bMissionValue = 145;
+	public const byte CustomEventCode = 141;
+	public const byte Number = 145;
 	public const byte bDamage = 151;
 	public const byte bDamageKo = 152;
 	public const byte bHate = 153;
@@ -132,4 +132,15 @@ public class ParameterCode
 	/// The highest code here is 159. Any new value must stay within a byte, 0 to 255.
 	/// </summary>
 	public const byte bTeamScore = 159;
+	/// <summary>
+	/// Other names callers read: the map of a town request, its channel, a game's result, the actor
+	/// list of a batch removal, and the 2D position, heading and state arrays of a batched move.
+	/// </summary>
+	public const byte MapName = 47;
+	public const byte Channel = 21;
+	public const byte Result = 31;
+	public const byte ActorList = Actor;
+	public const byte PosX = Pos_X;
+	public const byte PosY = Pos_Z;
+	public const byte RotY = 130;
 }

@@ -60,6 +60,13 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
 
     void Update()
     {
+		// Time.time is scaled game time, so this five-second wait stretches or stops with
+		// Time.timeScale. A __discAt of 0 means no disconnect has been recorded. It runs before the
+		// peer check, since the disconnect that starts it also clears nPeer.
+		if (__discAt != 0 && Time.time - __discAt > 5)
+		{
+			Application.Quit();
+		}
         if (nPeer == null)
             return;
 
@@ -75,12 +82,6 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
 			if( pr == null ) break;
 			if( !pr.DispatchIncomingCommands() )
 				break;
-		}
-		// Time.time is scaled game time, so this five-second wait stretches or stops with
-		// Time.timeScale. A __discAt of 0 means no disconnect has been recorded.
-		if (__discAt != 0 && Time.time - __discAt > 5)
-		{
-			Application.Quit();
 		}
     }
 	

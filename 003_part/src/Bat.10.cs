@@ -125,12 +125,12 @@ public partial class Bat : MonoBehaviour
         // Cooldown is registered at the start, before the cast can be cancelled, so an interrupted
         // cast still costs its cooldown.
         mChar.addTimeOut(sName, mChar.agiAdjust((float)coolDown));
-        mTransform.position = mPos;
+        transform_0.position = mPos;
         // Direction is flattened so the hero only turns about the vertical axis.
-        mTransform.LookAt(mPos + Math.vFlat(tDir));
+        transform_0.LookAt(mPos + Math.vFlat(tDir));
         PlayAnimation("cast1", 0.2f);
         animation.wrapMode = WrapMode.Once;
-        mChar.vMovement = mTransform.forward;
+        mChar.vMovement = transform_0.forward;
         mChar.moveSpeed = 0f;
 
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -142,14 +142,14 @@ public partial class Bat : MonoBehaviour
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
                     // Clips are loaded lazily on first use and cached in fields for later casts.
-                    if (!cast1Voice) cast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast1", typeof(AudioClip));
-                    if (cast1Voice) audio.PlayOneShot(cast1Voice, mChar.isMine ? 1f : 0.75f);
+                    if (!castVoice1) castVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast1", typeof(AudioClip));
+                    if (castVoice1) audio.PlayOneShot(castVoice1, mChar.isMine ? 1f : 0.75f);
                     else Debug.LogError("Cannot find cast1 voice");
                 }
                 else
                 {
-                    if (!cast2Voice) cast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast2", typeof(AudioClip));
-                    if (cast2Voice) audio.PlayOneShot(cast2Voice, mChar.isMine ? 1f : 0.75f);
+                    if (!castVoice2) castVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast2", typeof(AudioClip));
+                    if (castVoice2) audio.PlayOneShot(castVoice2, mChar.isMine ? 1f : 0.75f);
                     else Debug.LogError("Cannot find cast2 voice");
                 }
             }
@@ -161,17 +161,17 @@ public partial class Bat : MonoBehaviour
         // other clients mirror them.
         if (mChar.isMine)
         {
-            if (illusionObject1)
+            if (gameObject_18)
             {
-                illusion1 = (Bat_illusion)illusionObject1.GetComponent(typeof(Bat_illusion));
-                illusion1.StartCoroutine_Auto(illusion1.RPC_cast1(illusionObject1.transform.position, illusionObject1.transform.forward, tID));
-                if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast1", illusionObject1.transform.position, illusionObject1.transform.forward, tID);
+                illusion1 = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
+                illusion1.StartCoroutine_Auto(illusion1.RPC_cast1(gameObject_18.transform.position, gameObject_18.transform.forward, tID));
+                if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast1", gameObject_18.transform.position, gameObject_18.transform.forward, tID);
             }
-            if (illusionObject2)
+            if (gameObject_19)
             {
-                illusion2 = (Bat_illusion)illusionObject2.GetComponent(typeof(Bat_illusion));
-                illusion2.StartCoroutine_Auto(illusion2.RPC_cast1(illusionObject2.transform.position, illusionObject2.transform.forward, tID));
-                if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast1", illusionObject2.transform.position, illusionObject2.transform.forward, tID);
+                illusion2 = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
+                illusion2.StartCoroutine_Auto(illusion2.RPC_cast1(gameObject_19.transform.position, gameObject_19.transform.forward, tID));
+                if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast1", gameObject_19.transform.position, gameObject_19.transform.forward, tID);
             }
         }
 
@@ -183,9 +183,9 @@ public partial class Bat : MonoBehaviour
         mChar.moveSpeed = -1f;
         // Only one cast ring exists at a time; a leftover one from an earlier cast is removed
         // first.
-        if (castRingObject) Destroy(castRingObject);
-        castRingObject = (GameObject)Instantiate(castRing, mTransform.position, Quaternion.Euler(270f, 90f, 0f));
-        EffectControl ringEffect = (EffectControl)castRingObject.GetComponent(typeof(EffectControl));
+        if (gameObject_0) Destroy(gameObject_0);
+        gameObject_0 = (GameObject)Instantiate(castRing, transform_0.position, Quaternion.Euler(270f, 90f, 0f));
+        EffectControl ringEffect = (EffectControl)gameObject_0.GetComponent(typeof(EffectControl));
         ringEffect.InitEffectControl(gameObject);
 
         yield return new WaitForSeconds(0.3f);
@@ -198,13 +198,13 @@ public partial class Bat : MonoBehaviour
 
         PlayAnimation("cast2", 0f);
         animation.wrapMode = WrapMode.Loop;
-        castRingObject.animation.Play("root");
-        castRingObject.animation.wrapMode = WrapMode.Loop;
+        gameObject_0.animation.Play("root");
+        gameObject_0.animation.wrapMode = WrapMode.Loop;
         // The 0.7 seconds of wind-up above are not counted toward the cast time; the channel
         // starts here.
         float castEndTime = Time.time + castTime;
         // The cast bar is shown only on the client whose local player is this hero.
-        if (Game.mPlayer && gameObject == Game.mPlayer) gameGui.DisplayCastBar(castTime);
+        if (Game.mPlayer && gameObject == Game.mPlayer) gameGui_0.DisplayCastBar(castTime);
 
         GameObject target = null;
         CharacterControl targetChar = null;
@@ -225,7 +225,7 @@ public partial class Bat : MonoBehaviour
                 // Target position is taken at the hero's own height so the aim direction stays
                 // horizontal.
                 targetPos = Math.vFlat(target.transform.position) + Vector3.up * transform.position.y;
-                mTransform.LookAt(targetPos);
+                transform_0.LookAt(targetPos);
             }
 
             // Only the owning client decides the release and broadcasts it; other clients just
@@ -241,7 +241,7 @@ public partial class Bat : MonoBehaviour
                 {
                     if (System.Array.IndexOf(massCastSkills, sName) >= 0)
                     {
-                        if (massCastEffect) mChar.createEffect(massCastEffect, mTransform.position, mTransform.rotation);
+                        if (gameObject_1) mChar.createEffect(gameObject_1, transform_0.position, transform_0.rotation);
                         mChar.RPC_AddStatus("massCast", 1, 3, 0, mChar.ActorNr);
                     }
                 }
@@ -253,24 +253,24 @@ public partial class Bat : MonoBehaviour
                         {
                             // Each release runs locally and sends an event named after the spell
                             // plus level, so receivers pick the level from the name.
-                            StartCoroutine_Auto(RPC_phantomBane_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantomBane_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_phantomBane_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantomBane_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "dissolute":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_dissolute_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dissolute_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_dissolute_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dissolute_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "corruption":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_corruption_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_corruption_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_corruption_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_corruption_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
@@ -279,140 +279,140 @@ public partial class Bat : MonoBehaviour
                         {
                             // Curse is sent along the hero's facing rather than the vector toward
                             // the target.
-                            StartCoroutine_Auto(RPC_curse_cast(mTransform.position, mTransform.forward, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_curse_cast" + sLv, mTransform.position, mTransform.forward, tID);
+                            StartCoroutine_Auto(RPC_curse_cast(transform_0.position, transform_0.forward, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_curse_cast" + sLv, transform_0.position, transform_0.forward, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "nightmare":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_nightmare_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_nightmare_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_nightmare_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_nightmare_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "doom":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_doom_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_doom_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_doom_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_doom_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "mirageOrb":
                         // Mirage orb and shadow illusion do not need a target and are always
                         // released along the facing.
-                        StartCoroutine_Auto(RPC_mirageOrb_cast(mTransform.position, mTransform.forward, tID, sLv));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_mirageOrb_cast" + sLv, mTransform.position, mTransform.forward, tID);
+                        StartCoroutine_Auto(RPC_mirageOrb_cast(transform_0.position, transform_0.forward, tID, sLv));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_mirageOrb_cast" + sLv, transform_0.position, transform_0.forward, tID);
                         break;
                     case "shadowIllusion":
-                        StartCoroutine_Auto(RPC_shadowIllusion_cast(mTransform.position, mTransform.forward, tID, sLv));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_shadowIllusion_cast" + sLv, mTransform.position, mTransform.forward, tID);
+                        StartCoroutine_Auto(RPC_shadowIllusion_cast(transform_0.position, transform_0.forward, tID, sLv));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_shadowIllusion_cast" + sLv, transform_0.position, transform_0.forward, tID);
                         break;
                     case "blind":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_blind_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_blind_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_blind_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_blind_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "confusion":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_confusion_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_confusion_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_confusion_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_confusion_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "hateTransfer":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_hateTransfer_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_hateTransfer_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_hateTransfer_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_hateTransfer_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "swap":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_swap_cast(mTransform.position, targetPos - mTransform.position, tID));
+                            StartCoroutine_Auto(RPC_swap_cast(transform_0.position, targetPos - transform_0.position, tID));
                             // Swap and the later fixed-cost spells have no level; swap still sends
                             // the suffix 1 in its name.
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_swap_cast1", mTransform.position, targetPos - mTransform.position, tID);
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_swap_cast1", transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "dreamDazzle":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_dreamDazzle_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dreamDazzle_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_dreamDazzle_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dreamDazzle_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "phantasmBlast":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_phantasmBlast_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantasmBlast_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_phantasmBlast_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantasmBlast_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "charm":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_charm_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_charm_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_charm_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_charm_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "mindControl":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_mindControl_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mindControl_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_mindControl_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mindControl_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "mimic":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_mimic_cast(mTransform.position, targetPos - mTransform.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mimic_cast" + sLv, mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_mimic_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mimic_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "shame":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_shame_cast(mTransform.position, targetPos - mTransform.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shame_cast", mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_shame_cast(transform_0.position, targetPos - transform_0.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shame_cast", transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "darkStalker":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_darkStalker_cast(mTransform.position, targetPos - mTransform.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_darkStalker_cast", mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_darkStalker_cast(transform_0.position, targetPos - transform_0.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_darkStalker_cast", transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "paranoia":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_paranoia_cast(mTransform.position, targetPos - mTransform.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_paranoia_cast", mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_paranoia_cast(transform_0.position, targetPos - transform_0.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_paranoia_cast", transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "shatteringDream":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_shatteringDream_cast(mTransform.position, targetPos - mTransform.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shatteringDream_cast", mTransform.position, targetPos - mTransform.position, tID);
+                            StartCoroutine_Auto(RPC_shatteringDream_cast(transform_0.position, targetPos - transform_0.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shatteringDream_cast", transform_0.position, targetPos - transform_0.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
@@ -422,13 +422,13 @@ public partial class Bat : MonoBehaviour
                 // hero.
                 if (illusion1)
                 {
-                    illusion1.StartCoroutine_Auto(illusion1.RPC_cast2(illusionObject1.transform.position, illusionObject1.transform.forward, tID));
-                    if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast2", illusionObject1.transform.position, illusionObject1.transform.forward, tID);
+                    illusion1.StartCoroutine_Auto(illusion1.RPC_cast2(gameObject_18.transform.position, gameObject_18.transform.forward, tID));
+                    if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast2", gameObject_18.transform.position, gameObject_18.transform.forward, tID);
                 }
                 if (illusion2)
                 {
-                    illusion2.StartCoroutine_Auto(illusion2.RPC_cast2(illusionObject2.transform.position, illusionObject2.transform.forward, tID));
-                    if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast2", illusionObject2.transform.position, illusionObject2.transform.forward, tID);
+                    illusion2.StartCoroutine_Auto(illusion2.RPC_cast2(gameObject_19.transform.position, gameObject_19.transform.forward, tID));
+                    if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast2", gameObject_19.transform.position, gameObject_19.transform.forward, tID);
                 }
             }
             yield return null;
@@ -440,7 +440,7 @@ public partial class Bat : MonoBehaviour
     {
         // Plays the basic cast locally and mirrors it to other players with the same position,
         // facing and target ID.
-        RPC_cast0(mTransform.position, mTransform.forward, tID);
-        if (PhotonClient.IsInitialized()) ActionEvent("RPC_cast0", mTransform.position, mTransform.forward, tID);
+        RPC_cast0(transform_0.position, transform_0.forward, tID);
+        if (PhotonClient.IsInitialized()) ActionEvent("RPC_cast0", transform_0.position, transform_0.forward, tID);
     }
 }

@@ -158,6 +158,59 @@ public partial class Bat
 					return Yield(2, new WaitForSeconds(0.1f));
 				}
 			}
+
+			internal int qli;
+
+			internal UnityScript.Lang.Array qlj;
+
+			internal int qlk;
+
+			internal int qll;
+
+			internal GameObject qlm;
+
+			internal CharacterControl qln;
+
+			internal Vector3 qlo;
+
+			internal Vector3 qlp;
+
+			internal Vector3 qlq;
+
+			internal Vector3 qlr;
+
+			internal int qls;
+
+			internal Bat qlt;
+
+			public aky(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+			{
+				qlq = mPos;
+				qlr = tDir;
+				qls = sLv;
+				qlt = self_;
+			}
+		}
+
+		internal Vector3 position;
+
+		internal Vector3 direction;
+
+		internal int skillLevel;
+
+		internal Bat self;
+
+		public akx(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			skillLevel = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new aky(position, direction, skillLevel, self);
 		}
 	}
 
@@ -842,6 +895,28 @@ public partial class Bat
 				qnz = tDir;
 				qoa = sLv;
 				qob = self_;
+			}
+
+			internal IEnumerator body;
+
+			// The steps of this cast are written as t3_guardianOfTheNight (Bat.13); each of its
+			// waits is yielded from here.
+			public override bool MoveNext()
+			{
+				if (_state == 1)
+				{
+					return false;
+				}
+				if (body == null)
+				{
+					body = qob.t3_guardianOfTheNight(qny, qnz, qoa);
+				}
+				if (body.MoveNext())
+				{
+					return Yield(2, body.Current as WaitForSeconds);
+				}
+				YieldDefault(1);
+				return false;
 			}
 		}
 

@@ -166,6 +166,67 @@ public partial class Bat : MonoBehaviour
 				UnityEngine.Object.Instantiate(qqk.castEffect, qqk.transform_0.position + qqk.transform_0.TransformDirection(0f, 1.3f, 1f), qqk.transform_0.rotation);
 				return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
 			}
+
+			internal UnityEngine.GameObject qpx;
+
+			internal UnityScript.Lang.Array qpy;
+
+			internal int qpz;
+
+			internal int qqa;
+
+			internal int qqb;
+
+			internal UnityEngine.GameObject qqc;
+
+			internal CharacterControl qqd;
+
+			internal int qqe;
+
+			internal System.Collections.IEnumerator qqf;
+
+			internal UnityEngine.Vector3 qqg;
+
+			internal UnityEngine.Vector3 qqh;
+
+			internal int qqi;
+
+			internal int qqj;
+
+			internal Bat qqk;
+
+			public alp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+			{
+				qqg = mPos;
+				qqh = tDir;
+				qqi = tID;
+				qqj = sLv;
+				qqk = self_;
+			}
+		}
+
+		internal UnityEngine.Vector3 position;
+
+		internal UnityEngine.Vector3 direction;
+
+		internal int targetId;
+
+		internal int skillLevel;
+
+		internal Bat self;
+
+		public alo(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			self = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new alp(position, direction, targetId, skillLevel, self);
 		}
 	}
 	

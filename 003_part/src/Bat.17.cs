@@ -115,6 +115,49 @@ public partial class Bat : UnityEngine.MonoBehaviour
 					return false;
 				}
 			}
+
+			internal GameObject ral;
+
+			internal CharacterControl ram;
+
+			internal int ran;
+
+			internal int rao;
+
+			internal UnityScript.Lang.Array rap;
+
+			internal GameObject raq;
+
+			internal CharacterControl rar;
+
+			internal System.Collections.IEnumerator ras;
+
+			internal Vector3 rat;
+
+			internal int rau;
+
+			internal Bat rav;
+
+			public anb(int tID, Bat self_)
+			{
+				rau = tID;
+				rav = self_;
+			}
+		}
+
+		internal int targetId;
+
+		internal Bat self;
+
+		public ana(int tID, Bat self_)
+		{
+			targetId = tID;
+			self = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new anb(targetId, self);
 		}
 	}
 

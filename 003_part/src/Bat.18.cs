@@ -11,9 +11,10 @@ public partial class Bat : MonoBehaviour {
 	/// lands once per use. A missing prefab is logged and the gameplay part still runs, except for
 	/// cases 111 to 151, which do nothing without a prefab.
 	/// </summary>
-	public IEnumerator Fire () {
+	public IEnumerator Fire (int mode, Vector3 dir) {
+		Bat owner = this;
 		int layermask;
-		System.Collections.Generic.List<GameObject> list;
+		UnityScript.Lang.Array list;
 		switch(mode){
 		case 81: //firework_red
 			Object effectRef = Resources.Load("GameAssets/Effects/Special/firework1", typeof(GameObject));
@@ -377,10 +378,10 @@ public partial class Bat : MonoBehaviour {
 			Object boostEraserObject = Resources.Load("GameAssets/Effects/Special/boostEraser", typeof(GameObject));
 			if(boostEraserObject){
 				// Spawned at a chest-height offset and aimed slightly upward along dir.
-				GameObject tObject = (GameObject) Object.Instantiate(boostEraserObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
+				GameObject tObject = (GameObject) Object.Instantiate(boostEraserObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(dir + 0.2f * Vector3.up));
 				if(tObject){
 					BoostEraser scr = (BoostEraser)tObject.GetComponent(typeof(BoostEraser));
-					if(scr) scr.Init(mode, this.owner.mChar.ActorNr); 
+					if(scr) scr.Init(mode, owner.mChar.ActorNr); 
 				}
 			}
 			break;
@@ -396,7 +397,7 @@ public partial class Bat : MonoBehaviour {
 		case 131: //waterBall
 			Object waterBallObject = Resources.Load("GameAssets/Effects/Special/waterBall", typeof(GameObject));
 			if(waterBallObject){
-				GameObject tObject = (GameObject) Object.Instantiate(waterBallObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
+				GameObject tObject = (GameObject) Object.Instantiate(waterBallObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(dir + 0.2f * Vector3.up));
 				if(tObject){
 					WaterBall scr = (WaterBall)tObject.GetComponent(typeof(WaterBall));
 					if(scr) scr.Init(owner.gameObject, owner.mChar.ActorNr); 

@@ -4,10 +4,9 @@ using System.Collections;
 /// Requires a CharacterController and a CharacterControl on the same GameObject, so Unity adds them
 /// when this component is attached and mChar can be assigned from the object itself.
 /// </summary>
-[System.Serializable, UnityEngine.RequireComponent(typeof(UnityEngine.CharacterController)), UnityEngine.RequireComponent(typeof(CharacterControl))]
-public class Bat : UnityEngine.MonoBehaviour
+[UnityEngine.RequireComponent(typeof(UnityEngine.CharacterController)), UnityEngine.RequireComponent(typeof(CharacterControl))]
+public partial class Bat : UnityEngine.MonoBehaviour
 {
-    public CharacterControl mChar;
     /// <summary>
     /// Turns a named action into a numeric code and broadcasts it with the actor's position, a
     /// direction and a target id. nPos is scaled by 50 and tPos by 200 before sending, so a

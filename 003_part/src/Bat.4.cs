@@ -18,7 +18,7 @@ public partial class Bat : MonoBehaviour
 	/// the skill name, element 1 the aimed point and element 2 the target object, which may be
 	/// null.
 	/// </summary>
-	public override void doSkill (UnityScript.Lang.Array skillArray)
+	public virtual void doSkill (UnityScript.Lang.Array skillArray)
 	{
 		if (mChar.isMine)
 		{
@@ -562,7 +562,7 @@ public partial class Bat : MonoBehaviour
 	/// halves stamina and rounds up, for example -7 becomes -3. Skill 414 takes 80% of mana and
 	/// rounds up, for example 15 becomes 12.
 	/// </summary>
-	public override void returnMPSP (string skillName)
+	public virtual void returnMPSP (string skillName)
 	{
 		int num;
 		num = SkillData.getSkillSP (skillName);
@@ -584,7 +584,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void doNormalAttack (UnityScript.Lang.Array targetArray)
+	public virtual void doNormalAttack (UnityScript.Lang.Array targetArray)
 	{
 		if (!mChar.isMine) {
 			return;

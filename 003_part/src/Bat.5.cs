@@ -7,7 +7,7 @@ using UnityScript.Lang;
 
 public partial class Bat : MonoBehaviour
 {
-	public override void doBeginCharge(Array targetArray)
+	public virtual void doBeginCharge(Array targetArray)
 	{
 		if (((bool)mChar.isMine))
 		{
@@ -91,7 +91,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void doReleaseCharge(Array targetArray)
+	public virtual void doReleaseCharge(Array targetArray)
 	{
 		if (((bool)mChar.isMine))
 		{
@@ -116,7 +116,7 @@ public partial class Bat : MonoBehaviour
 				if (((bool)gameObject_18))
 				{
 					Bat_illusion bat_illusion = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
-					bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_cAttack0(((Component)gameObject_18).transform.position, ((Component)gameObject_18).transform.forward, (int)0));
+					bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, (int)0));
 					if (((bool)PhotonClient.IsInitialized()))
 					{
 						bat_illusion.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, (int)0);
@@ -135,7 +135,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_nAttack_fire1(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_fire1(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		GameObject gameObject = (GameObject)Object.Instantiate(nAttack_fire, firePos, Quaternion.FromToRotation(Vector3.forward, fireDir));
 		ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
@@ -165,7 +165,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_nAttack_fire2(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_fire2(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		Quaternion quaternion = Quaternion.FromToRotation(Vector3.forward, fireDir);
 		Vector3 eulerAngles = quaternion.eulerAngles;
@@ -204,17 +204,17 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		Object.Instantiate(nAttack_hit, hitPos, transform_0.rotation);
 	}
 
-	public override void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		Object.Instantiate(cAttack_hit, hitPos, transform_0.rotation);
 	}
 
-	public override void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.actionState = (string)"standby";
 		mChar.actionTime = Time.time;
@@ -273,7 +273,7 @@ public partial class Bat : MonoBehaviour
 		return result;
 	}
 
-	public override void RPC_massCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual void RPC_massCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// The 180 second cooldown starts on every client that runs this RPC, so remote copies
 		// track it too.
@@ -329,7 +329,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_shadowGaze(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual void RPC_shadowGaze(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// tID 0 or an actor not in ActorNrList makes the gaze a no-op: no cooldown, voice or
 		// effect.
@@ -519,7 +519,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_echoes_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
+	public virtual void RPC_echoes_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
 	{
 		if (!((bool)gameObject_6))
 		{
@@ -556,7 +556,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_echoes_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_echoes_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (!((bool)gameObject_7))
 		{
@@ -572,7 +572,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void createNightmareRing(GameObject ownerObject, GameObject hitObject)
+	public virtual void createNightmareRing(GameObject ownerObject, GameObject hitObject)
 	{
 		CharacterControl characterControl = (CharacterControl)ownerObject.GetComponent(typeof(CharacterControl));
 		// The ring is drawn only while the owner is still channelling. A late call after the
@@ -606,7 +606,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_nightmare0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_nightmare0(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		object obj = PhotonClient.ActorNrList[(object)tID];
 		if (!(obj is GameObject))
@@ -643,7 +643,7 @@ public partial class Bat : MonoBehaviour
 	/// Checks run from lowest to highest, so the highest owned rank wins even if lower ranks are
 	/// also owned.
 	/// </summary>
-	public override int getAmplifyDamageLv()
+	public virtual int getAmplifyDamageLv()
 	{
 		int result = 0;
 		if (((bool)mChar.hasSkill(251)))
@@ -665,7 +665,7 @@ public partial class Bat : MonoBehaviour
 		return result;
 	}
 
-	public override int getShadowMasteryLv()
+	public virtual int getShadowMasteryLv()
 	{
 		int result = 0;
 		if (((bool)mChar.hasSkill(263)))
@@ -683,7 +683,7 @@ public partial class Bat : MonoBehaviour
 	/// This is polled repeatedly. The guardian stays while float_0 is in the future and the caster
 	/// is alive; after that it is unsummoned on all clients.
 	/// </summary>
-	public override void GuardianOfTheNight()
+	public virtual void GuardianOfTheNight()
 	{
 		if (((bool)gameObject_9))
 		{
@@ -746,7 +746,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_guardian_attack(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_guardian_attack(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		if (((bool)gameObject_9))
 		{
@@ -758,7 +758,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_guardian_cast(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_guardian_cast(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		if (((bool)gameObject_9))
 		{
@@ -782,7 +782,7 @@ public partial class Bat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_guardian_unsummon(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_guardian_unsummon(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		if (((bool)gameObject_9))
 		{

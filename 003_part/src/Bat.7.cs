@@ -31,7 +31,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+    public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
         if (!gameObject_36)
         {
@@ -47,7 +47,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
     {
         // Registers the skill's timeout of 600 before any effect or voice, on every client that
         // receives the RPC.
@@ -153,7 +153,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("psalmOfEnergy", 600f);
         onSupport();
@@ -218,7 +218,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("seaAegis", 600f);
         if (!RiVlypHygn)
@@ -284,7 +284,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("zephyrLore", 600f);
         onSupport();
@@ -318,7 +318,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("replenishment", 600f);
         onSupport();
@@ -367,7 +367,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("elementalBound", 600f);
         onSupport();
@@ -423,7 +423,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
         if (!gameObject_46)
@@ -493,7 +493,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("bloodCarnage", 600f);
         if (!gameObject_47)
@@ -570,7 +570,7 @@ public partial class Bat
         }
     }
     
-    public override void doEmotion(Array emotionArray)
+    public virtual void doEmotion(Array emotionArray)
     {
         if (mChar.isMine)
         {
@@ -623,7 +623,7 @@ public partial class Bat
         }
     }
     
-    public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
     {
         // Ends an emotion only if one is running, so a later action state is not reset.
         if (mChar.actionState == "emotion")
@@ -646,7 +646,7 @@ public partial class Bat
     /// Maps item names to action codes. An unknown name logs an error and leaves the code at 0,
     /// which the check below rejects.
     /// </summary>
-    public override void useItem(string nItem)
+    public virtual void useItem(string nItem)
     {
         int num = 0;
         string text = nItem;
@@ -778,7 +778,7 @@ public partial class Bat
         }
     }
     
-    public override void useMount(string nMount)
+    public virtual void useMount(string nMount)
     {
         // An id of 0 means the mount name was not found, and nothing happens.
         int mount_id = MountData.getID(nMount);
@@ -794,7 +794,7 @@ public partial class Bat
         }
     }
     
-    public override void useCoin(string nCoin)
+    public virtual void useCoin(string nCoin)
     {
         // A code of 0 means the coin name is unknown, and nothing happens.
         int num = CoinData.getCode(nCoin);
@@ -812,7 +812,7 @@ public partial class Bat
     /// Runs per fixed step, because the timer adds fixedDeltaTime. It is active only in mode above
     /// 4, during normal play, while alive.
     /// </summary>
-    public override void WeaponUpdate()
+    public virtual void WeaponUpdate()
     {
         if (Game.mGameType > 4 && Game.mGameState == eGameState.Normal)
         {
@@ -836,7 +836,7 @@ public partial class Bat
         }
     }
     
-    public override void TrinketUpdate()
+    public virtual void TrinketUpdate()
     {
         if (Game.mGameType > 4 && Game.mGameState == eGameState.Normal)
         {
@@ -868,7 +868,7 @@ public partial class Bat
         }
     }
     
-    public override void BootUpdate()
+    public virtual void BootUpdate()
     {
         if (Game.mGameType > 4 && Game.mGameState == eGameState.Normal)
         {

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-[System.Serializable]
 [UnityEngine.RequireComponent(typeof(CharacterController))]
 [UnityEngine.RequireComponent(typeof(CharacterControl))]
 public partial class Bat : MonoBehaviour {
@@ -472,7 +471,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) {
-        return new Bat.anx(mPos, tID, this).GetEnumerator();
+        return dealActionHit(mPos, tID);
     }
     
     public void activateIcon(int nID) {
@@ -485,7 +484,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID) {
-        return new Bat.anz(mPos, tDir, tID, this).GetEnumerator();
+        return activateIconEffect(mPos, tDir, tID);
     }
     
     public void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID) {
@@ -509,15 +508,15 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_ko(UnityScript.Lang.Array nArray) {
-        return new Bat.aob(nArray, this).GetEnumerator();
+        return dealKO(nArray);
     }
     
     public IEnumerator RPC_dead(UnityScript.Lang.Array nArray) {
-        return new Bat.aod(nArray, this).GetEnumerator();
+        return execute(nArray);
     }
     
     public IEnumerator RPC_revive(UnityScript.Lang.Array nArray) {
-        return new Bat.aof(nArray, this).GetEnumerator();
+        return revive(nArray);
     }
     
     public int getCritPlus(int nDmg) {
@@ -536,7 +535,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator onNormalAttackHit(GameObject hitObject) {
-        return new Bat.aoh(hitObject, this).GetEnumerator();
+        return weaponDamage(hitObject);
     }
     
     [System.Serializable]

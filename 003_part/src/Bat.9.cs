@@ -176,8 +176,8 @@ public partial class Bat : MonoBehaviour {
 		int cAttack_range = (int)Mathf.Pow(16+12*getDarkIntentionLv(), 2);
 		Bat_illusion _illus1 = null;
 		Bat_illusion _illus2 = null;
-		if (illusion1) _illus1 = (Bat_illusion) illusion1.GetComponent(typeof(Bat_illusion));
-		if (illusion2) _illus2 = (Bat_illusion) illusion2.GetComponent(typeof(Bat_illusion));
+		if (gameObject_18) _illus1 = (Bat_illusion) gameObject_18.GetComponent(typeof(Bat_illusion));
+		if (gameObject_19) _illus2 = (Bat_illusion) gameObject_19.GetComponent(typeof(Bat_illusion));
 		if (mChar.isMine){
 			if (tObject){
 				tPos = tObject.transform.position;
@@ -191,12 +191,12 @@ public partial class Bat : MonoBehaviour {
 				StartCoroutine(RPC_cAttack0(transform.position, tDir, 0));
             	if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform.position, tDir, 0);
 				if (_illus1){
-					_illus1.StartCoroutine(_illus1.RPC_cAttack0(illusion1.transform.position, illusion1.transform.forward, 0));
-            		if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", illusion1.transform.position, illusion1.transform.forward, 0);
+					_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
+            		if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
 				}
 				if (_illus2){
-					_illus2.StartCoroutine(_illus2.RPC_cAttack0(illusion2.transform.position, illusion2.transform.forward, 0));
-					if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", illusion2.transform.position, illusion2.transform.forward, 0);
+					_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
+					if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
 				}
 			}
 		}
@@ -232,12 +232,12 @@ public partial class Bat : MonoBehaviour {
 					StartCoroutine(RPC_cAttack0(transform.position, tDir, 0));
             		if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform.position, tDir, 0);
 					if (_illus1){
-						_illus1.StartCoroutine(_illus1.RPC_cAttack0(illusion1.transform.position, illusion1.transform.forward, 0));
-            			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", illusion1.transform.position, illusion1.transform.forward, 0);
+						_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
+            			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
 					}
 					if (_illus2){
-						_illus2.StartCoroutine(_illus2.RPC_cAttack0(illusion2.transform.position, illusion2.transform.forward, 0));
-						if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", illusion2.transform.position, illusion2.transform.forward, 0);
+						_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
+						if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
 					}
 				}
 			} else {
@@ -253,12 +253,12 @@ public partial class Bat : MonoBehaviour {
 						StartCoroutine(RPC_cAttack0(transform.position, tDir, 0));
 						if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform.position, tDir, 0);
 						if (_illus1){
-							_illus1.StartCoroutine(_illus1.RPC_cAttack0(illusion1.transform.position, illusion1.transform.forward, 0));
-            				if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", illusion1.transform.position, illusion1.transform.forward, 0);
+							_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
+            				if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
 						}
 						if (_illus2){
-							_illus2.StartCoroutine(_illus2.RPC_cAttack0(illusion2.transform.position, illusion2.transform.forward, 0));
-							if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", illusion2.transform.position, illusion2.transform.forward, 0);
+							_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
+							if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
 						}
 					}
 				}
@@ -314,12 +314,12 @@ public partial class Bat : MonoBehaviour {
 		if (_effect) Destroy(_effect);
 		if (_Effect) Destroy(_Effect);
 		if (_illus1){
-			_illus1.StartCoroutine(_illus1.RPC_cAttack0(illusion1.transform.position, illusion1.transform.forward, 0));
-			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", illusion1.transform.position, illusion1.transform.forward, 0);
+			_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
+			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
 		}
 		if (_illus2){
-			_illus2.StartCoroutine(_illus2.RPC_cAttack0(illusion2.transform.position, illusion2.transform.forward, 0));
-			if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", illusion2.transform.position, illusion2.transform.forward, 0);
+			_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
+			if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
 		}
 	}
 

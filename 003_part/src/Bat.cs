@@ -188,11 +188,80 @@ public partial class Bat : MonoBehaviour
     private AudioClip audioClip_93;
     private AudioClip audioClip_94;
     private AudioClip audioClip_95;
+    private AudioClip castVoice1;
+    private AudioClip castVoice2;
+    private AudioClip blindVoice1;
+    private AudioClip blindVoice2;
+    private AudioClip mirageOrbVoice1;
+    private AudioClip mirageOrbVoice2;
+    private AudioClip shadowIllusionVoice1;
+    private AudioClip shadowIllusionVoice2;
+    private AudioClip guardianOfTheNightVoice1;
+    private AudioClip guardianOfTheNightVoice2;
+    private GameObject guardianPrefab;
+    private AudioClip shameVoice1;
+    private AudioClip shameVoice2;
+    private AudioClip darkStalkerVoice1;
+    private AudioClip darkStalkerVoice2;
+    private AudioClip soulEaterVoice1;
+    private AudioClip soulEaterVoice2;
+    private GameObject soulEaterRingEffect;
+    private AudioClip mountVoice1;
+    private AudioClip mountVoice2;
+    private AudioClip activateVoice;
+    private AudioClip koVoice1;
+    private AudioClip koVoice2;
 
     public Bat()
     {
         string_0 = "none";
     }
+    // Coroutine entry points called by onActionEvent, doSkill and the casts; each starts the body
+    // written for it in the other pieces.
+    public virtual System.Collections.IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID) { return new NormalAttack1Generator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID) { return nAttack2(mPos, tDir, tID); }
+    public virtual System.Collections.IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID) { return nAttack3(mPos, tDir, tID); }
+    public virtual System.Collections.IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID) { return cAttack1(mPos, tDir, tID); }
+    public virtual System.Collections.IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID) { return cAttack0(mPos); }
+    public virtual System.Collections.IEnumerator RPC_cast1(string sName, Vector3 mPos, Vector3 tDir, int tID, int sLv) { return r_cast1(mPos, tDir, tID, sLv, sName); }
+    public virtual System.Collections.IEnumerator RPC_phantomBane_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return phantomBane(mPos, tDir, tID, sLv); }
+    public virtual System.Collections.IEnumerator RPC_dissolute_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return dissolute(mPos, tDir, tID, sLv); }
+    public virtual System.Collections.IEnumerator RPC_corruption_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return corruption(mPos, tDir, tID, sLv); }
+    public virtual System.Collections.IEnumerator RPC_curse_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return curse(mPos, tDir, tID, sLv); }
+    public virtual System.Collections.IEnumerator RPC_nightmare_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new NightmareChannelGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_doom_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DoomCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_echoes(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new akx(mPos, tDir, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_guardianOfTheNight(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new GuardianChannelGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_guardianOfTheNight_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alf(mPos, tDir, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mirageOrb_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return t3_mirageOrb(mPos, tDir, sLv); }
+    public virtual System.Collections.IEnumerator RPC_shadowIllusion_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return t3_shadowIllusion(mPos, tDir, sLv); }
+    public virtual System.Collections.IEnumerator RPC_blind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return t3_blind(mPos, tDir, tID, sLv); }
+    public virtual System.Collections.IEnumerator RPC_confusion_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alo(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_hateTransfer_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alq(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_swap_cast(Vector3 mPos, Vector3 tDir, int tID) { return new als(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_dreamDazzle_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alu(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_dreamDazzle_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alw(tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_phantasmBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new aly(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_phantasmBlast_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ama(tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_charm_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new amc(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mindControl_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ame(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mimic_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new amg(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mimic_create(Vector3 mPos, Vector3 tDir, int tID, int nID) { return new ami(mPos, tID, nID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_shame_cast(Vector3 mPos, Vector3 tDir, int tID) { return shame(mPos, tDir, tID); }
+    public virtual System.Collections.IEnumerator RPC_darkStalker_cast(Vector3 mPos, Vector3 tDir, int tID) { return darkStalker(mPos, tDir, tID); }
+    public virtual System.Collections.IEnumerator RPC_soulEater(Vector3 mPos, Vector3 tDir, int tID) { return soulEater(mPos, tDir, tID); }
+    public virtual System.Collections.IEnumerator RPC_blackServant(Vector3 mPos, Vector3 tDir, int tID) { return new anc(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_blackServant_cast(Vector3 mPos, Vector3 tDir, int tID) { return new anf(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_nefariousWhip_hit(Vector3 mPos, Vector3 tDir, int tID) { return new ana(tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { return new anh(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { return new anj(tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { return new anl(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) { return new ann(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new anp(eType, mPos, tDir, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new anr(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) { return mountEffect(mPos, tDir, tID); }
+    public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) { return coinEffect(mPos, tDir, tID); }
+
     public virtual void Awake()
     {
         mChar = (CharacterControl)GetComponent(typeof(CharacterControl));

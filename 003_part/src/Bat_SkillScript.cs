@@ -4,7 +4,6 @@ using UnityScript.Lang;
 using System.Collections;
 using System.Collections.Generic;
 using Boo.Lang;
-using PCInit;
 
 public partial class Bat : MonoBehaviour
 {
@@ -750,6 +749,59 @@ public partial class Bat : MonoBehaviour
 				skillLv = sLv;
 				self = self_;
 			}
+
+			// Mimic cast: after the wind-up the owner copies the target; every client builds the
+			// copy through RPC_mimic_create, with this character's actor number as onActionEvent does.
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+				case 1:
+					return false;
+				case 2:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "mimic")
+						return false;
+					if (self.mChar.isMine)
+					{
+						target = null;
+						if (targetId != 0)
+							target = PhotonClient.ActorNrList[targetId] as GameObject;
+						if (target)
+							targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
+						if (targetControl && targetControl.hp > 0)
+						{
+							self.StartCoroutine_Auto(self.RPC_mimic_create(self.transform_0.position, self.transform_0.forward, targetId, self.mChar.ActorNr));
+							if (PhotonClient.IsInitialized())
+								self.ActionEvent("RPC_mimic_create", self.transform_0.position, self.transform_0.forward, targetId);
+						}
+					}
+					return Yield(3, new WaitForSeconds(0.6f));
+				case 3:
+					if (self.mChar.actionState == "attack" && self.mChar.myCommand == "mimic")
+					{
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
+						self.mChar.nPosition = self.transform_0.position;
+					}
+					YieldDefault(1);
+					return false;
+				default:
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
+						return false;
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "mimic";
+					self.PlayAnimation("cast3", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.transform_0.position = position;
+					self.transform_0.LookAt(position + Math.vFlat(direction));
+					self.mChar.vMovement = self.transform_0.forward;
+					self.mChar.moveSpeed = 0f;
+					UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+					return Yield(2, new WaitForSeconds(0.4f));
+				}
+			}
 		}
 	}
 
@@ -772,6 +824,28 @@ public partial class Bat : MonoBehaviour
 		public override IEnumerator<Type> GetEnumerator()
 		{
 			return new ami.amj(targetPosition, targetId, netId, self);
+		}
+
+		// The copy itself is made by mimicCopy (Bat.15); each of its frames is yielded from here.
+		[Serializable]
+		internal sealed class amj : GenericGeneratorEnumerator<Type>, IEnumerator
+		{
+			internal IEnumerator body;
+
+			public amj(Vector3 tPos, int tID, int nID, Bat self_)
+			{
+				body = self_.mimicCopy(tPos, tID, nID);
+			}
+
+			public override bool MoveNext()
+			{
+				if (_state == 1)
+					return false;
+				if (body.MoveNext())
+					return YieldDefault(2);
+				YieldDefault(1);
+				return false;
+			}
 		}
 
 	}

@@ -527,6 +527,18 @@ public partial class Bat : UnityEngine.MonoBehaviour
                 rhd = tID;
                 rhe = self_;
             }
+
+            internal System.Collections.IEnumerator body;
+
+            // The effect of each item is written as Fire (Bat.18); its waits are yielded from here.
+            public override bool MoveNext()
+            {
+                if (_state == 1) return false;
+                if (body == null) body = rhe.Fire(rhd, rhc);
+                if (body.MoveNext()) return Yield(2, body.Current as UnityEngine.WaitForSeconds);
+                YieldDefault(1);
+                return false;
+            }
         }
     }
 }

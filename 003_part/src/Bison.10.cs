@@ -9,8 +9,55 @@ public partial class Bison : MonoBehaviour
 {
 	internal sealed partial class aqb : GenericGenerator<WaitForSeconds>
 	{
+		internal Vector3 rxn;
+		internal Vector3 rxo;
+		internal int rxp;
+		internal Bison rxq;
+
+		public aqb(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
+		{
+			rxn = mPos;
+			rxo = tDir;
+			rxp = mChargeCount;
+			rxq = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new aqb.aqc(rxn, rxo, rxp, rxq);
+		}
+
 		internal sealed partial class aqc : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
+			internal int rxr;
+			internal int rxs;
+			internal int rxt;
+			internal int rxu;
+			internal int rxv;
+			internal int rxw;
+			internal Vector3 rxx;
+			internal Vector3 rxy;
+			internal Vector3 rxz;
+			internal int rya;
+			internal float ryb;
+			internal UnityScript.Lang.Array ryc;
+			internal bool ryd;
+			internal GameObject rye;
+			internal Vector3 ryf;
+			internal System.Collections.IEnumerator ryg;
+			internal Vector3 ryh;
+			internal Vector3 ryi;
+			internal int ryj;
+			internal Bison ryk;
+
+			public aqc(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
+			{
+				ryh = mPos;
+				ryi = tDir;
+				ryj = mChargeCount;
+				ryk = self_;
+			}
+
 			/// <summary>
 			/// Hand-written state machine for the spinning charge swing: state 0 sets up the swing,
 			/// state 2 plays the swing sound and then waits, state 3 counts a finished swing, state
@@ -772,6 +819,16 @@ public partial class Bison : MonoBehaviour
 				rzz = tDir;
 				saa = sLv;
 				sab = self_;
+			}
+
+			// The body of this coroutine is Bison.trample (Bison.11.cs); this runs it step by step.
+			public override bool MoveNext()
+			{
+				if (rzx == null)
+				{
+					rzx = sab.trample(rzy, rzz, saa);
+				}
+				return rzx.MoveNext() && Yield(2, rzx.Current as WaitForSeconds);
 			}
 		}
 	}

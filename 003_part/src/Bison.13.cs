@@ -3,7 +3,6 @@ using UnityEngine;
 
 [UnityEngine.RequireComponent(typeof(CharacterController))]
 [UnityEngine.RequireComponent(typeof(CharacterControl))]
-[Serializable]
 public partial class Bison : MonoBehaviour
 {
     public virtual System.Collections.IEnumerator powerCleave(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv)
@@ -549,6 +548,10 @@ public partial class Bison : MonoBehaviour
         yield break;
     }
     
+#if BISON_RELENTLESS
+    // Left out of the build: nothing starts relentless (no RPC_relentless, no action code), and it
+    // reads members that no piece holds (spirit, AddStatus, expEffect, getTalentLv,
+    // CameraEffect.AddMonotone).
     /// <summary>
     /// Rage: grants spirit once at start and again every second for relTime seconds, stopping early
     /// only on death. It does not set actionState, so it runs alongside other actions.
@@ -604,4 +607,5 @@ public partial class Bison : MonoBehaviour
         }
         yield break;
     }
+#endif
 }

@@ -353,6 +353,17 @@ public partial class Bison : MonoBehaviour
                 this.id = tID;
                 this.owner = self_;
             }
+
+            // The body of this coroutine is Bison.SpecialEffect (Bison.17.cs); this runs it step by
+            // step.
+            public override bool MoveNext()
+            {
+                if (this.iterator20 == null)
+                {
+                    this.iterator20 = this.owner.SpecialEffect(this.id, this.position, this.direction);
+                }
+                return this.iterator20.MoveNext() && this.Yield(2, this.iterator20.Current as WaitForSeconds);
+            }
         }
     }
 }

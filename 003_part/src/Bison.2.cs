@@ -3,7 +3,6 @@ using System.Collections;
 using Boo.Lang.Runtime;
 using UnityEngine;
 
-[Serializable]
 [RequireComponent(typeof(CharacterController))]
 [RequireComponent(typeof(CharacterControl))]
 public partial class Bison : MonoBehaviour

@@ -366,10 +366,10 @@ public partial class Bison : MonoBehaviour
 	}
 
 	public virtual IEnumerator RPC_nAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new app(mPos, tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apr(tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack3(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apt(tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new OnAttack2Generator(tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack3(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new OnAttack3Generator(tDir, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_nAttack4(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apv(this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack5(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apx(this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack5(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return nAttack5(); }
 
 	public virtual void RPC_nAttack_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -390,9 +390,9 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_cAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apz(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_cAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return cAttack1(mPos, tDir); }
 	public virtual IEnumerator RPC_cAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int mChargeCount) { return new aqb(mPos, tDir, mChargeCount, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_cAttack0(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new aqd(mPos, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_cAttack0(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new NAttackRoutine(mPos, this).GetEnumerator(); }
 
 	public virtual void RPC_cAttack_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) { UnityEngine.Object.Instantiate(cAttack_hit, hitPos, this.transform.rotation); }
 
@@ -468,10 +468,10 @@ public partial class Bison : MonoBehaviour
 		return q;
 	}
 
-	public virtual IEnumerator RPC_enrage(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqf(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_slam(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqh(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_enrage(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new EnrageRoutine(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_slam(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new SlamRoutine(mPos, tDir, sLv, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_trample(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqj(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_knockDown(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aql(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_knockDown(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return knockDown(mPos, tDir, sLv); }
 
 	public virtual void RPC_knockDown_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -509,7 +509,7 @@ public partial class Bison : MonoBehaviour
 		return q;
 	}
 
-	public virtual IEnumerator RPC_farStun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqn(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_farStun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return farStun(mPos, tDir, tID, sLv); }
 
 	public virtual void RPC_farStun_fire(UnityEngine.Vector3 tPos, UnityEngine.Vector3 tDir, int tID, int sLv)
 	{
@@ -544,7 +544,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_instantRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqp(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_instantRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return instantRush(mPos, tDir); }
 
 	public virtual void getBerserkerRush()
 	{
@@ -649,9 +649,9 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_overPower(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqr(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_overSwing(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new aqt(mPos, tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_powerCleave(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqv(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_overPower(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return overPower(mPos, tDir, sLv); }
+	public virtual IEnumerator RPC_overSwing(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return overSwing(mPos, tDir); }
+	public virtual IEnumerator RPC_powerCleave(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return powerCleave(mPos, tDir, sLv); }
 
 	public virtual void RPC_powerCleave_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{

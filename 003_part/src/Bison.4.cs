@@ -5,7 +5,7 @@ public partial class Bison : MonoBehaviour
 {
 		#region build
 
-	public override bool isHammer()
+	public virtual bool isHammer()
 	{
 		bool result = false;
 		string text = mChar.weapon;
@@ -22,12 +22,12 @@ public partial class Bison : MonoBehaviour
 		return result;
 	}
 
-	public override IEnumerator RPC_warcry(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_warcry(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new GInstruction_430(mPos, tDir, sLv, this).GetEnumerator();
+		return warcry(mPos, tDir, sLv);
 	}
 
-	public override void createOverLord()
+	public virtual void createOverLord()
 	{
 		GameObject gameObject = (GameObject)GameObject.Instantiate(overLord, transform.position, transform.rotation);
 		gameObject.transform.parent = transform;
@@ -45,7 +45,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override int getOverPride()
+	public virtual int getOverPride()
 	{
 		int num = 0;
 		if (mChar.hasSkill(321))
@@ -70,7 +70,7 @@ public partial class Bison : MonoBehaviour
 		return (num > 0 && Random.Range(0, 100) <= mChar.lckAdjust(20)) ? num : 0;
 	}
 
-	public override void onOverPride()
+	public virtual void onOverPride()
 	{
 		Camera.main.SendMessage("newGameMessage", "OverPride");
 		// This throttles the voice to at most once per second. The game message above is sent on
@@ -118,22 +118,22 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_ironShield(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_ironShield(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new GInstruction_431(mPos, tDir, sLv, this).GetEnumerator();
+		return ironShield(mPos, tDir, sLv);
 	}
 
-	public override IEnumerator RPC_diamondShield(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_diamondShield(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new GInstruction_432(mPos, tDir, sLv, this).GetEnumerator();
+		return diamondShield(mPos, tDir, sLv);
 	}
 
-	public override IEnumerator RPC_earthRupture(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_earthRupture(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new GInstruction_433(mPos, tDir, sLv, this).GetEnumerator();
+		return earthRupture(mPos, tDir, sLv);
 	}
 
-	public override void RPC_earthRupture_fire1(Vector3 firePos, Vector3 fireDir, int targetID)
+	public virtual void RPC_earthRupture_fire1(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
 		if (!gameObject_32)
 		{
@@ -156,7 +156,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override void RPC_earthRupture_fire2(Vector3 firePos, Vector3 fireDir, int targetID)
+	public virtual void RPC_earthRupture_fire2(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
 		if (!gameObject_32)
 		{
@@ -186,59 +186,59 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_earthSmasher(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_earthSmasher(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new GInstruction_434(mPos, tDir, sLv, this).GetEnumerator();
+		return earthSmasher(mPos, tDir, sLv);
 	}
 
-	public override int getColossalWeaponLv()
+	public virtual int getColossalWeaponLv()
 	{
 		// Skill 362 counts only when 361 is owned, so the level runs 0 to 2. The armor level below
 		// follows the same rule.
 		return (!mChar.hasSkill(361)) ? 0 : ((!mChar.hasSkill(362)) ? 1 : 2);
 	}
 
-	public override int getColossalArmorLv()
+	public virtual int getColossalArmorLv()
 	{
 		return (!mChar.hasSkill(363)) ? 0 : ((!mChar.hasSkill(364)) ? 1 : 2);
 	}
 
-	public override IEnumerator RPC_titanForm(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_titanForm(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new GInstruction_436(mPos, tDir, sLv, this).GetEnumerator();
+		return titanForm(mPos, tDir, sLv);
 	}
 
-	public override int getSolidChangeLv()
+	public virtual int getSolidChangeLv()
 	{
 		return (!mChar.hasSkill(411)) ? 0 : 1;
 	}
 
-	public override int getRageControlLv()
+	public virtual int getRageControlLv()
 	{
 		return (!mChar.hasSkill(402)) ? 0 : 1;
 	}
 
-	public override int getPowerReelLv()
+	public virtual int getPowerReelLv()
 	{
 		return (!mChar.hasSkill(403)) ? 0 : 1;
 	}
 
-	public override int getAspectOfTheHordeLv()
+	public virtual int getAspectOfTheHordeLv()
 	{
 		return (!mChar.hasSkill(412)) ? 0 : 1;
 	}
 
-	public override IEnumerator RPC_onslaught(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_onslaught(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_438(mPos, tDir, this).GetEnumerator();
+		return onslaught(mPos, tDir);
 	}
 
-	public override IEnumerator RPC_prideCrusher(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_prideCrusher(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_439(mPos, tDir, this).GetEnumerator();
+		return prideCrusher(mPos, tDir);
 	}
 
-	public override void RPC_massStun_fire(Vector3 tPos, Vector3 tDir, int tID, int sLv)
+	public virtual void RPC_massStun_fire(Vector3 tPos, Vector3 tDir, int tID, int sLv)
 	{
 		if (!gameObject_38)
 		{
@@ -284,12 +284,12 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_magmaClutter(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_magmaClutter(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_440(mPos, tDir, this).GetEnumerator();
+		return magmaClutter(mPos, tDir);
 	}
 
-	public override void RPC_magmaClutter_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_magmaClutter_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (!gameObject_40)
 		{
@@ -305,19 +305,19 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_calamityHammer(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_calamityHammer(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_442(mPos, tDir, tID, this).GetEnumerator();
+		return calamityHammer(mPos, tDir, tID);
 	}
 
-	public override IEnumerator OnCalamityHammer(int tID)
+	public virtual IEnumerator OnCalamityHammer(int tID)
 	{
-		return new GInstruction_443(tID, this).GetEnumerator();
+		return new CalamityHammerBarrage(tID, this).GetEnumerator();
 	}
 
-	public override IEnumerator RPC_calamityHammer_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual IEnumerator RPC_calamityHammer_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		return new GInstruction_444(hitPos, this).GetEnumerator();
+		return new CalamityHammerImpact(hitPos, this).GetEnumerator();
 	}
 
 	private void onSupport()
@@ -341,12 +341,12 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_445(this).GetEnumerator();
+		return new ObsidianFangSkill(this).GetEnumerator();
 	}
 
-	public override void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
 	{
 		if (!gameObject_43)
 		{
@@ -362,7 +362,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Every support skill sets a 600-second timeout under its own name before any checks. This
 		// happens on every client and even when the skill later logs an error.
@@ -458,7 +458,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("psalmOfEnergy", 600f);
 		onSupport();
@@ -522,7 +522,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("seaAegis", 600f);
 		if (!gameObject_46)
@@ -589,12 +589,12 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_446(tID, this).GetEnumerator();
+		return new AssassinateSkill(tID, this).GetEnumerator();
 	}
 
-	public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("zephyrLore", 600f);
 		onSupport();
@@ -629,12 +629,12 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_447(this).GetEnumerator();
+		return new MineWalkerSkill(this).GetEnumerator();
 	}
 
-	public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("replenishment", 600f);
 		onSupport();
@@ -689,7 +689,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("elementalBound", 600f);
 		onSupport();
@@ -743,12 +743,12 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new GInstruction_448(this).GetEnumerator();
+		return new DivineChannelSkill(this).GetEnumerator();
 	}
 
-	public override void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("astralShift", 600f);
 		if (!gameObject_53)

@@ -1,8 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using net.oooo.combatcore;
-using net.oooo.combatprotocol;
-using TTO;
 
 public partial class Bison
 {
@@ -10,7 +7,7 @@ public partial class Bison
     private GameObject m_mFireRingParticleInst;
     private GameObject m_mFireRingParticle;
 
-    public override void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         // Both clips and the ring prefab are loaded on first use and cached in their fields, so
         // later casts skip the resource lookup.
@@ -73,7 +70,7 @@ public partial class Bison
     }
 
     //--------------------------------------------------------------
-    public override void doEmotion(UnityScript.Lang.Array emotionArray)
+    public virtual void doEmotion(UnityScript.Lang.Array emotionArray)
     {
         if (mChar.isMine)
         {
@@ -106,7 +103,7 @@ public partial class Bison
         }
     }
 
-    public override IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
     {
         animation.Stop();
         if (!m_mFireRingParticle) m_mFireRingParticle = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring") as GameObject;
@@ -116,7 +113,7 @@ public partial class Bison
         yield return null;
     }
 
-    public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
     {
         // Only an emote in progress is ended; any other state is left as it is.
         if (mChar.actionState == "emotion")
@@ -137,7 +134,7 @@ public partial class Bison
     }
 
 
-    public override void useItem(string nItem)
+    public virtual void useItem(string nItem)
     {
         int wItem = 0;
 
@@ -193,12 +190,12 @@ public partial class Bison
                 ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, wItem);
         }
     }
-    public override System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (anim) anim.Stop();
-        yield return StartCoroutine(mItemControl.useItem(tID, tDir, mPos));
+        yield return StartCoroutine(SpecialEffect(tID, mPos, tDir));
     }
-    public override void useMount(string nMount)
+    public virtual void useMount(string nMount)
     {
         int mTypeID = MountData.getID(nMount);
         // A zero mount ID or coin code counts as not found, so nothing is started or sent.
@@ -212,12 +209,12 @@ public partial class Bison
                 ActionEvent("RPC_useMount", nPos, transform.forward, mTypeID);
         }
     }
-    public override System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (anim) anim.Stop();
-        yield return StartCoroutine(mItemControl.useMount(tID, tDir, mPos));
+        yield return StartCoroutine(abilityA(mPos, tDir, tID));
     }
-    public override void useCoin(string nCoin)
+    public virtual void useCoin(string nCoin)
     {
         int code = CoinData.getCode(nCoin);
         if (mChar.isMine && code != 0)
@@ -227,13 +224,13 @@ public partial class Bison
                 ActionEvent("RPC_useCoin", transform.position, transform.forward, code);
         }
     }
-    public override System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (anim) anim.Stop();
-        yield return StartCoroutine(mItemControl.getCoin(tID, tDir, mPos));
+        yield return StartCoroutine(abilityB(mPos, tDir, tID));
     }
 
-    public override void WeaponUpdate()
+    public virtual void WeaponUpdate()
     {
         if (Game.mGameType > 4)
         {
@@ -265,7 +262,7 @@ public partial class Bison
         }
     }
 
-    public override void TrinketUpdate()
+    public virtual void TrinketUpdate()
     {
         if (Game.mGameType > 4)
         {
@@ -298,7 +295,7 @@ public partial class Bison
         }
     }
 
-    public override void BootUpdate()
+    public virtual void BootUpdate()
     {
         if (Game.mGameType > 4)
         {

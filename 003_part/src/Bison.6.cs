@@ -688,7 +688,7 @@ public partial class Bison : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new asn(mPos, tID, this).GetEnumerator();
+        return doEffect(mPos, tID);
     }
 
     /// <summary>
@@ -709,7 +709,7 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new asp(mPos, tDir, tID, this).GetEnumerator();
+        return abilityC(mPos, tDir, tID);
     }
 
     /// <summary>
@@ -751,17 +751,17 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        return new asr(nArray, this).GetEnumerator();
+        return executeSPattack(nArray);
     }
 
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        return new ast(nArray, this).GetEnumerator();
+        return dead(nArray);
     }
 
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        return new asv(nArray, this).GetEnumerator();
+        return revive(nArray);
     }
 
     /// <summary>
@@ -809,7 +809,7 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        return new asx(hitObject, this).GetEnumerator();
+        return normalAttack(hitObject);
     }
 
     public virtual void Main()
@@ -871,6 +871,14 @@ public partial class Bison : MonoBehaviour
                 this.mPos = mPos;
                 this.tDir = tDir;
                 this.self_ = self_;
+            }
+
+            // No piece holds this coroutine's body and nothing in the game starts it, so it ends
+            // at once.
+            public override bool MoveNext()
+            {
+                YieldDefault(1);
+                return false;
             }
         }
     }

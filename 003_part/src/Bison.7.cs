@@ -9,8 +9,59 @@ public partial class Bison : MonoBehaviour
 {
 	internal sealed partial class app : GenericGenerator<WaitForSeconds>
 	{
+		internal Vector3 rrj;
+		internal Vector3 rrk;
+		internal Bison rrl;
+
+		public app(Vector3 mPos, Vector3 tDir, Bison self_)
+		{
+			rrj = mPos;
+			rrk = tDir;
+			rrl = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new apq(rrj, rrk, rrl);
+		}
+
 		internal sealed partial class apq : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
+			internal UnityScript.Lang.Array rrm;
+			internal GameObject rrn;
+			internal CharacterControl rro;
+			internal IEnumerator rrp;
+			internal int rrq;
+			internal int rrr;
+			internal int rrs;
+			internal int rrt;
+			internal int rru;
+			internal int rrv;
+			internal UnityScript.Lang.Array rrw;
+			internal Vector3 rrx;
+			internal int rry;
+			internal GameObject rrz;
+			internal int rsa;
+			internal IEnumerator rsb;
+			internal int rsc;
+			internal UnityScript.Lang.Array rsd;
+			internal GameObject rse;
+			internal bool rsf;
+			internal GameObject rsg;
+			internal IEnumerator rsh;
+			internal CharacterControl rsi;
+			internal IEnumerator rsj;
+			internal Vector3 rsk;
+			internal Vector3 rsl;
+			internal Bison rsm;
+
+			public apq(Vector3 mPos, Vector3 tDir, Bison self_)
+			{
+				rsk = mPos;
+				rsl = tDir;
+				rsm = self_;
+			}
+
 			public override bool MoveNext()
 			{
 				switch (_state)
@@ -797,5 +848,37 @@ public partial class Bison : MonoBehaviour
 	internal sealed partial class apv : GenericGenerator<WaitForSeconds>
 	{
 		internal Bison rur;
+
+		public apv(Bison self_)
+		{
+			rur = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new apw(rur);
+		}
+
+		// The body of this coroutine is Bison.onSp2 (Bison.8.cs); this runs it step by step.
+		[System.Serializable]
+		internal sealed class apw : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal IEnumerator rus;
+			internal Bison rut;
+
+			public apw(Bison self_)
+			{
+				rut = self_;
+			}
+
+			public override bool MoveNext()
+			{
+				if (rus == null)
+				{
+					rus = rut.onSp2();
+				}
+				return rus.MoveNext() && Yield(2, rus.Current as WaitForSeconds);
+			}
+		}
 	}
 }

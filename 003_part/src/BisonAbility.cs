@@ -39,7 +39,7 @@ public partial class Bison : UnityEngine.MonoBehaviour
         duration = mChar.magAdjust(duration);
         var length = Time.time + duration;
         if(gameObject == Game.mPlayer)
-            gameGui.DisplayCastBar(duration);
+            gameGui_0.DisplayCastBar(duration);
         
         // The loop exits when anything else changes actionState or myCommand, which cancels the
         // cast. Only the owner finishes the cast when the timer runs out, so other clients keep
@@ -111,7 +111,7 @@ public partial class Bison : UnityEngine.MonoBehaviour
         var duration = 3f;
         var length = Time.time + duration;
         if(gameObject == Game.mPlayer)
-            gameGui.DisplayCastBar(duration);
+            gameGui_0.DisplayCastBar(duration);
         
         while(mChar.actionState == "attack" && mChar.myCommand == "coin") 
         {
@@ -174,7 +174,7 @@ public partial class Bison : UnityEngine.MonoBehaviour
         duration = mChar.magAdjust(duration);
         var length = Time.time + duration;
         if(gameObject == Game.mPlayer)
-            gameGui.DisplayCastBar(duration);
+            gameGui_0.DisplayCastBar(duration);
         
         while(mChar.actionState == "attack" && mChar.myCommand == "activateIcon") 
         {
@@ -346,7 +346,7 @@ public partial class Bison : UnityEngine.MonoBehaviour
                     {
                         cScript = mComponent.GetComponent(typeof(CharacterControl)) as CharacterControl;
                         if(cScript)
-                            cScript.RPC_AddDamage(644, 40 + ( 20 * petLevel ), 0, 0, Vector3.zero, mChar.ActorNr);
+                            cScript.RPC_AddDamage(644, 40 + ( 20 * int_0 ), 0, 0, Vector3.zero, mChar.ActorNr);
                     }
                 }
                 break;
@@ -396,7 +396,7 @@ public partial class Bison : UnityEngine.MonoBehaviour
                             {
                                 cScript = cTarget.GetComponent(typeof(CharacterControl)) as CharacterControl;
                                 if(cScript)
-                                    cScript.RPC_AddDamage(647, 15 + ( 5 * petLevel ), 0, 0, Vector3.zero, mChar.ActorNr);
+                                    cScript.RPC_AddDamage(647, 15 + ( 5 * int_0 ), 0, 0, Vector3.zero, mChar.ActorNr);
                             }
                         }
                         yield return new WaitForFixedUpdate();

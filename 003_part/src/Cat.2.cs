@@ -1,12 +1,8 @@
 using UnityEngine;
 using System.Collections;
 
-[@System.Serializable]
-[RequireComponent(typeof(CharacterControl))]
-[RequireComponent(typeof(CharacterController))]
-public class Cat : MonoBehaviour
+public partial class Cat : MonoBehaviour
 {
-	public CharacterControl mChar;
 	
 	/// <summary>
 	/// Loads one of this hero's animation clips on demand and attaches it to this object's

@@ -11,7 +11,7 @@ public partial class Cat
 	/// the request. It runs the skill locally and then sends the matching RPC name to the other
 	/// players.
 	/// </summary>
-	public override void doSkill(UnityScript.Lang.Array skillArray)
+	public virtual void doSkill(UnityScript.Lang.Array skillArray)
 	{
 		object obj;
 		object obj2;
@@ -571,7 +571,7 @@ public partial class Cat
 	/// charged for it. The same passive reductions are applied here as at charge time, so the
 	/// refund matches what was paid.
 	/// </summary>
-	public override void returnMPSP(string skillName)
+	public virtual void returnMPSP(string skillName)
 	{
 		int skillSP = SkillData.getSkillSP(skillName);
 		int skillMP = SkillData.getSkillMP(skillName);
@@ -603,7 +603,7 @@ public partial class Cat
 	/// Basic-attack input. While idle it starts hit 1, and each later press advances the chain. In
 	/// game mode 967 the press uses an item instead, at most once per second.
 	/// </summary>
-	public override void doNormalAttack(UnityScript.Lang.Array targetArray)
+	public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
 	{
 		object obj;
 		Vector3 tDir;
@@ -680,27 +680,27 @@ public partial class Cat
 		}
 	}
 	
-	public override IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new NAttack1Coroutine(mPos, tDir, this).GetEnumerator();
+		return new asz(mPos, tDir, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new NAttack2Coroutine(tDir, this).GetEnumerator();
+		return new NAttack2Generator(tDir, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new NAttack3Coroutine(tDir, this).GetEnumerator();
+		return new atd(tDir, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new NAttack4Coroutine(tDir, this).GetEnumerator();
+		return new atf(tDir, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (!gameObject_1)
 		{
@@ -735,7 +735,7 @@ public partial class Cat
 		}
 	}
 	
-	public override void doBeginCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
 	{
 		object obj;
 		Vector3 position;
@@ -766,7 +766,7 @@ public partial class Cat
 		}
 	}
 	
-	public override void doReleaseCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray)
 	{
 		object obj;
 		Vector3 position;
@@ -799,18 +799,18 @@ public partial class Cat
 	/// The charge level is the highest owned skill: 113 gives 3, 112 gives 2, 111 gives 1, and none
 	/// gives 0.
 	/// </summary>
-	public override int getChargeLv()
+	public virtual int getChargeLv()
 	{
 		return (!mChar.hasSkill(113)) ? ((!mChar.hasSkill(112)) ? ((!mChar.hasSkill(111)) ? 0 : 1) : 2) : 3;
 	}
 	
-	public override IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new CAttack1Coroutine(mPos, tDir, this).GetEnumerator();
+		return new CAttack1Routine(mPos, tDir, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new CAttack0Coroutine(mPos, tDir, this).GetEnumerator();
+		return new CAttack0Routine(mPos, tDir, this).GetEnumerator();
 	}
 }

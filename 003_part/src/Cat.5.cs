@@ -169,13 +169,13 @@ public partial class Cat : MonoBehaviour
     /// example with StartCoroutine, or nothing happens.
     /// </summary>
     public virtual System.Collections.IEnumerator RPC_luckyCard(Vector3 mPos, Vector3 tDir, int tID, int sLv) =>
-        new Cat.atm(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.LuckyCardRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_luckyCard_hit(Vector3 hitPos, Vector3 hitDir, int tID) => 
         Instantiate(luckyCard_hit, hitPos, transform_0.rotation);
 
     public virtual System.Collections.IEnumerator RPC_fateDraw(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.ato(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.FateDrawRoutine(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_powerShuffle(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
         new Cat.atq(mPos, tDir, sLv, this).GetEnumerator();
@@ -248,13 +248,9 @@ public partial class Cat : MonoBehaviour
     public virtual System.Collections.IEnumerator RPC_doubleDown(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
         new Cat.atz(mPos, tDir, sLv, this).GetEnumerator();
 
-    public virtual System.Collections.IEnumerator doubleDown_fire(int sLv) => new Cat.aub(sLv, this).GetEnumerator();
-
-    public virtual System.Collections.IEnumerator RPC_doubleDown_hit(Vector3 hitPos, Vector3 hitDir, int tID, int sLv) => 
-        new Cat.aud(hitPos, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_twoPair(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auf(mPos, tDir, tID, sLv, this).GetEnumerator();
+        twoPair(mPos, tDir, tID, sLv);
 
     public virtual void RPC_twoPair_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
@@ -279,7 +275,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_copycat(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auh(mPos, tDir, tID, sLv, this).GetEnumerator();
+        copycat(mPos, tDir, tID, sLv);
 
     public virtual void RPC_copycat_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
@@ -300,7 +296,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_damageRoulette(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auj(sLv, this).GetEnumerator();
+        damageRoulette_ability(sLv);
 
     /// <summary>
     /// Level 0 to 2. A later check overrides an earlier one, so owning 0x108 gives 2 even if 0x107
@@ -315,10 +311,10 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_nineLives(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aul(mPos, tDir, this).GetEnumerator();
+        nineLives_ability(mPos, tDir);
 
     public virtual System.Collections.IEnumerator RPC_grandCasinoArcade(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aun(mPos, sLv, this).GetEnumerator();
+        grandCasinoArcade_ability(mPos, sLv);
 
     public virtual void RPC_grandCasinoArcade_hit(Vector3 hitPos, Vector3 hitDir, int hitLv)
     {
@@ -390,10 +386,10 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_backflip(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auv(mPos, tDir, sLv, this).GetEnumerator();
+        backflip(mPos, tDir, sLv);
 
     public virtual System.Collections.IEnumerator RPC_heartRipper1(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aux(mPos, tDir, tID, sLv, this).GetEnumerator();
+        heartRipper2(mPos, tDir, tID, sLv);
 
     public virtual System.Collections.IEnumerator RPC_heartRipper2(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
         new Cat.auz(mPos, tDir, tID, sLv, this).GetEnumerator();
@@ -472,10 +468,10 @@ public partial class Cat : MonoBehaviour
         new Cat.avf(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_moonStorm(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.avh(mPos, tDir, sLv, this).GetEnumerator();
+        castMoonStorm(mPos, tDir, sLv);
 
     public virtual System.Collections.IEnumerator RPC_deltaStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.avj(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.DeltaStrikeGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual void RPC_deltaStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID) =>
         Instantiate(deltaStrike_hit, hitPos, Quaternion.identity);
@@ -489,13 +485,13 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_finishingBlow1(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.avl(mPos, tDir, tID, this).GetEnumerator();
+        new Cat.FinishingBlow1Generator(mPos, tDir, tID, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_finishingBlow2(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.avn(mPos, tDir, tID, this).GetEnumerator();
+        new Cat.FinishingBlow2Generator(mPos, tDir, tID, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_swiftPace(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.avp(mPos, tDir, this).GetEnumerator();
+        swiftPace(mPos, tDir);
     
     /// <summary>
     /// Bonus damage on hit for skill 0x1bb, applied only by the owning client. It is 30 per

@@ -5,12 +5,12 @@ using UnityScript.Lang;
 
 public partial class Cat : MonoBehaviour
 {
-    public override  IEnumerator RPC_pillagePlunge(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_pillagePlunge(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new avr(mPos, tDir, this).GetEnumerator();
+        return pillagePlunge(mPos, tDir);
     }
 
-    public override  void RPC_pillagePlunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_pillagePlunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if ((Object) gameObject_61 == (Object) null)
             gameObject_61 =
@@ -23,12 +23,12 @@ public partial class Cat : MonoBehaviour
             Debug.LogError("Cannot find pillagePlunge_hit Effect");
     }
 
-    public override IEnumerator RPC_supportFire(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_supportFire(Vector3 mPos, Vector3 tDir, int tID)
     {
         return new avt(mPos, tDir, this).GetEnumerator();
     }
 
-    public override  void RPC_supportFire0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_supportFire0(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The action only ends while this skill is still the active attack, so a late call after
         // another command does nothing.
@@ -54,7 +54,7 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override  void RPC_supportFire_fire(Vector3 firePos, Vector3 fireDir, int tID)
+    public virtual void RPC_supportFire_fire(Vector3 firePos, Vector3 fireDir, int tID)
     {
         // The index is bounds-checked against the cannon list before indexing. A null list, or a
         // tID past its end, skips the cannon animation but still spawns the smoke and fire.
@@ -90,7 +90,7 @@ public partial class Cat : MonoBehaviour
             Debug.LogError("Cannot find supportFire_fire gameObject");
     }
 
-    public override  void RPC_supportFire_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_supportFire_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if ((Object) gameObject_65 == (Object) null)
             gameObject_65 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_hit", typeof(GameObject));
@@ -133,12 +133,12 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
     {
         return new avv(this).GetEnumerator();
     }
 
-    public override  void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+    public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
         if ((Object) gameObject_67 == (Object) null)
             gameObject_67 =
@@ -150,7 +150,7 @@ public partial class Cat : MonoBehaviour
             Debug.LogError("Cannot find obsidianFang_hit Effect");
     }
 
-    public override  void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The skill's own timeout is recorded before any effect or voice runs. It is set even if
         // the ring prefab is missing.
@@ -230,7 +230,7 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override  void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("psalmOfEnergy", 600f);
         onSupport();
@@ -277,7 +277,7 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override  void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("seaAegis", 600f);
         if ((Object) gameObject_70 == (Object) null)
@@ -328,12 +328,12 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
     {
         return new avx(tID, this).GetEnumerator();
     }
 
-    public override  void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("zephyrLore", 600f);
         onSupport();
@@ -355,12 +355,12 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
     {
         return new avz(this).GetEnumerator();
     }
 
-    public override  void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("replenishment", 600f);
         onSupport();
@@ -399,7 +399,7 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override  void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("elementalBound", 600f);
         onSupport();
@@ -434,12 +434,12 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
     {
         return new awb(this).GetEnumerator();
     }
 
-    public override  void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
         if ((Object) gameObject_76 == (Object) null)
@@ -498,7 +498,7 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override  void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("bloodCarnage", 600f);
         if ((Object) gameObject_77 == (Object) null)
@@ -554,7 +554,7 @@ public partial class Cat : MonoBehaviour
             }
         }
     }
-    public override void doEmotion(UnityScript.Lang.Array emotionArray)
+    public virtual void doEmotion(UnityScript.Lang.Array emotionArray)
     {
         if (mChar.isMine)
         {
@@ -588,12 +588,12 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
     {
         return new awd(eType, mPos, tDir, this).GetEnumerator();
     }
 
-    public override  void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (mChar.actionState == "emotion")
         {
@@ -611,7 +611,7 @@ public partial class Cat : MonoBehaviour
         }
     }
 
-    public override void useItem(string nItem)
+    public virtual void useItem(string nItem)
     {
         int num1 = 0;
         switch (nItem)

@@ -5,7 +5,7 @@ using UnityScript.Lang;
 using Object = UnityEngine.Object;
 public partial class Cat : MonoBehaviour
 {
-	public override void useMount(string nMount)
+	public virtual void useMount(string nMount)
 	{
 		int iD = MountData.getID(nMount);
 		// Only the owning client acts. An id of 0 means the name was not found, and in that case
@@ -25,7 +25,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override void useCoin(string nCoin)
+	public virtual void useCoin(string nCoin)
 	{
 		int code = CoinData.getCode(nCoin);
 		// A code of 0 means the coin name was not found, so nothing is used or sent.
@@ -39,7 +39,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override void WeaponUpdate()
+	public virtual void WeaponUpdate()
 	{
 		if(Game.mGameType > 4 && Game.mGameState == eGameState.Normal && mChar.hp > 0 && !(mChar.weapon == "none"))
 		{
@@ -59,7 +59,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override void TrinketUpdate()
+	public virtual void TrinketUpdate()
 	{
 		if(Game.mGameType > 4 && Game.mGameState == eGameState.Normal && mChar.hp > 0 && !(mChar.trinket == "none"))
 		{
@@ -91,7 +91,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override void BootUpdate()
+	public virtual void BootUpdate()
 	{
 		if(Game.mGameType > 4 && Game.mGameState == eGameState.Normal && mChar.hp > 0 && !(mChar.boot == "none"))
 		{
@@ -110,7 +110,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override void PetUpdate()
+	public virtual void PetUpdate()
 	{
 		// This runs before the game type and hp checks, so the valor1 status is reapplied whenever
 		// it is missing, even outside the modes handled below.
@@ -659,7 +659,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override void activateIcon(int nID)
+	public virtual void activateIcon(int nID)
 	{
 		if(mChar.isMine)
 		{
@@ -671,7 +671,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.actionState = "standby";
 		mChar.actionTime = Time.time;
@@ -705,7 +705,7 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 
-	public override int getCritPlus(int nDmg)
+	public virtual int getCritPlus(int nDmg)
 	{
 		// Gear bonuses add up: weapon 5 or 7, armor 4 or 6, accessory 3 or 5. A full 58 set gives
 		// 18, and a full 43 or 44 set gives 12, before luck adjustment.
@@ -751,7 +751,7 @@ public partial class Cat : MonoBehaviour
 		return (Random.Range(0, 100) >= mChar.lckAdjust(num)) ? nDmg : Mathf.FloorToInt(1.8f * (float)nDmg);
 	}
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 

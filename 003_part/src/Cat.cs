@@ -12,215 +12,215 @@ using Random = UnityEngine.Random;
 public partial class Cat : MonoBehaviour
 {
     public CharacterControl mChar;
-    private Transform _transform;
-    private GameGui _gameGui;
-    private GameObject _effect0;
-    private AudioClip _sound0;
-    private AudioClip _sound1;
-    private AudioClip _sound2;
-    private AudioClip _sound3;
-    private AudioClip _sound4;
-    private AudioClip _sound5;
-    private AudioClip _sound6;
-    private AudioClip _sound7;
-    private GameObject _effect1;
-    private AudioClip _sound8;
-    private float _value0;
-    private GameObject _effect2;
-    private GameObject _effect3;
-    private GameObject _effect4;
-    private AudioClip _sound9;
-    private AudioClip _sound10;
-    private float _value1;
-    private GameObject _effect5;
-    private GameObject _effect6;
-    private AudioClip _sound11;
-    private AudioClip _sound12;
-    private float _value2;
-    private GameObject _effect7;
-    private GameObject _effect8;
-    private AudioClip _sound13;
-    private AudioClip _sound14;
+    private Transform transform_0;
+    private GameGui gameGui_0;
+    private GameObject gameObject_0;
+    private AudioClip audioClip_0;
+    private AudioClip audioClip_1;
+    private AudioClip audioClip_2;
+    private AudioClip audioClip_3;
+    private AudioClip audioClip_4;
+    private AudioClip audioClip_5;
+    private AudioClip audioClip_6;
+    private AudioClip audioClip_7;
+    private GameObject gameObject_1;
+    private AudioClip audioClip_8;
+    private float float_0;
+    private GameObject gameObject_2;
+    private GameObject gameObject_3;
+    private GameObject gameObject_4;
+    private AudioClip audioClip_9;
+    private AudioClip audioClip_10;
+    private float float_1;
+    private GameObject gameObject_5;
+    private GameObject gameObject_6;
+    private AudioClip audioClip_11;
+    private AudioClip audioClip_12;
+    private float float_2;
+    private GameObject gameObject_7;
+    private GameObject gameObject_8;
+    private AudioClip audioClip_13;
+    private AudioClip audioClip_14;
     public GameObject luckyCard_hit;
-    private GameObject _effect9;
-    private AudioClip _sound15;
-    private AudioClip _sound16;
-    private GameObject _effect10;
-    private AudioClip _sound17;
-    private AudioClip _sound18;
-    private GameObject _effect11;
-    private AudioClip _sound19;
-    private AudioClip _sound20;
-    private GameObject _effect12;
-    private AudioClip _sound21;
-    private AudioClip _sound22;
-    private GameObject _effect13;
-    private GameObject _effect14;
-    private GameObject _effect15;
-    private AudioClip _sound23;
-    private AudioClip _sound24;
-    private GameObject _effect16;
-    private GameObject _effect17;
-    private GameObject _effect18;
-    private GameObject _effect19;
-    private AudioClip _sound25;
-    private AudioClip _sound26;
-    private AudioClip _sound27;
-    private GameObject _effect20;
-    private GameObject _effect21;
-    private AudioClip _sound28;
-    private AudioClip _sound29;
-    private GameObject _effect22;
-    private GameObject _effect23;
-    private GameObject _effect24;
-    private AudioClip _sound30;
-    private AudioClip _sound31;
-    private GameObject _effect25;
-    private GameObject _effect26;
-    private AudioClip _sound32;
-    private AudioClip _sound33;
-    private GameObject _effect27;
-    private GameObject _effect28;
-    private AudioClip _sound34;
-    private AudioClip _sound35;
-    private AudioClip _sound36;
-    private AudioClip _sound37;
-    private GameObject _effect29;
-    private GameObject _effect30;
-    private GameObject _effect31;
-    private AudioClip _sound38;
-    private AudioClip _sound39;
+    private GameObject gameObject_9;
+    private AudioClip audioClip_15;
+    private AudioClip audioClip_16;
+    private GameObject gameObject_10;
+    private AudioClip audioClip_17;
+    private AudioClip audioClip_18;
+    private GameObject gameObject_11;
+    private AudioClip audioClip_19;
+    private AudioClip audioClip_20;
+    private GameObject gameObject_12;
+    private AudioClip audioClip_21;
+    private AudioClip audioClip_22;
+    private GameObject gameObject_13;
+    private GameObject gameObject_14;
+    private GameObject gameObject_15;
+    private AudioClip audioClip_23;
+    private AudioClip audioClip_24;
+    private GameObject gameObject_16;
+    private GameObject gameObject_17;
+    private GameObject gameObject_18;
+    private GameObject gameObject_19;
+    private AudioClip audioClip_25;
+    private AudioClip audioClip_26;
+    private AudioClip audioClip_27;
+    private GameObject gameObject_20;
+    private GameObject gameObject_21;
+    private AudioClip audioClip_28;
+    private AudioClip audioClip_29;
+    private GameObject gameObject_22;
+    private GameObject gameObject_23;
+    private GameObject gameObject_24;
+    private AudioClip audioClip_30;
+    private AudioClip audioClip_31;
+    private GameObject gameObject_25;
+    private GameObject gameObject_26;
+    private AudioClip audioClip_32;
+    private AudioClip audioClip_33;
+    private GameObject gameObject_27;
+    private GameObject gameObject_28;
+    private AudioClip audioClip_34;
+    private AudioClip audioClip_35;
+    private AudioClip audioClip_36;
+    private AudioClip audioClip_37;
+    private GameObject gameObject_29;
+    private GameObject gameObject_30;
+    private GameObject gameObject_31;
+    private AudioClip audioClip_38;
+    private AudioClip audioClip_39;
     private AudioClip _soundA;
-    private GameObject _effect32;
-    private GameObject _effect33;
-    private GameObject _effect34;
+    private GameObject gameObject_32;
+    private GameObject gameObject_33;
+    private GameObject gameObject_34;
     private GameObject _effectA;
-    private GameObject _effect35;
-    private GameObject _effect36;
-    private AudioClip _sound40;
-    private AudioClip _sound41;
-    private AudioClip _sound42;
-    private AudioClip _sound43;
-    private GameObject _effect37;
+    private GameObject gameObject_35;
+    private GameObject gameObject_36;
+    private AudioClip audioClip_40;
+    private AudioClip audioClip_41;
+    private AudioClip audioClip_42;
+    private AudioClip audioClip_43;
+    private GameObject gameObject_37;
     public GameObject forwardLunge_dust;
-    private AudioClip _sound44;
-    private AudioClip _sound45;
-    private GameObject _effect38;
-    private GameObject _effect39;
-    private AudioClip _sound46;
-    private AudioClip _sound47;
-    private GameObject _effect40;
-    private AudioClip _sound48;
-    private AudioClip _sound49;
-    private AudioClip _sound50;
-    private AudioClip _sound51;
-    private AudioClip _sound52;
-    private GameObject _effect41;
-    private AudioClip _sound53;
-    private AudioClip _sound54;
-    private float _value3;
-    private GameObject _effect42;
-    private GameObject _effect43;
-    private AudioClip _sound55;
-    private AudioClip _sound56;
-    private GameObject _effect44;
-    private GameObject _effect45;
-    private GameObject _effect46;
-    private AudioClip _sound57;
-    private AudioClip _sound58;
-    private GameObject _effect47;
-    private GameObject _effect48;
-    private AudioClip _sound59;
-    private AudioClip _sound60;
-    private GameObject _effect49;
+    private AudioClip audioClip_44;
+    private AudioClip audioClip_45;
+    private GameObject gameObject_38;
+    private GameObject gameObject_39;
+    private AudioClip audioClip_46;
+    private AudioClip audioClip_47;
+    private GameObject gameObject_40;
+    private AudioClip audioClip_48;
+    private AudioClip audioClip_49;
+    private AudioClip audioClip_50;
+    private AudioClip audioClip_51;
+    private AudioClip audioClip_52;
+    private GameObject gameObject_41;
+    private AudioClip audioClip_53;
+    private AudioClip audioClip_54;
+    private float float_3;
+    private GameObject gameObject_42;
+    private GameObject gameObject_43;
+    private AudioClip audioClip_55;
+    private AudioClip audioClip_56;
+    private GameObject gameObject_44;
+    private GameObject gameObject_45;
+    private GameObject gameObject_46;
+    private AudioClip audioClip_57;
+    private AudioClip audioClip_58;
+    private GameObject gameObject_47;
+    private GameObject gameObject_48;
+    private AudioClip audioClip_59;
+    private AudioClip audioClip_60;
+    private GameObject gameObject_49;
     private AudioClip _soundB;
-    private AudioClip _sound61;
-    private GameObject _effect50;
-    private GameObject _effect51;
-    private GameObject _effect52;
-    private AudioClip _sound62;
-    private AudioClip _sound63;
+    private AudioClip audioClip_61;
+    private GameObject gameObject_50;
+    private GameObject gameObject_51;
+    private GameObject gameObject_52;
+    private AudioClip audioClip_62;
+    private AudioClip audioClip_63;
     public GameObject deltaStrike_hit;
-    private GameObject _effect53;
-    private GameObject _effect54;
-    private GameObject _effect55;
-    private GameObject _effect56;
-    private AudioClip _sound64;
-    private AudioClip _sound65;
-    private GameObject _effect57;
-    private GameObject _effect58;
-    private AudioClip _sound66;
-    private AudioClip _sound67;
-    private float _value4;
-    private GameObject _effect59;
+    private GameObject gameObject_53;
+    private GameObject gameObject_54;
+    private GameObject gameObject_55;
+    private GameObject gameObject_56;
+    private AudioClip audioClip_64;
+    private AudioClip audioClip_65;
+    private GameObject gameObject_57;
+    private GameObject gameObject_58;
+    private AudioClip audioClip_66;
+    private AudioClip audioClip_67;
+    private float float_4;
+    private GameObject gameObject_59;
     private GameObject _effectB;
-    private GameObject _effect60;
+    private GameObject gameObject_60;
     private AudioClip _soundC;
-    private AudioClip _sound68;
-    private GameObject _effect61;
-    private GameObject _effect62;
-    private GameObject _effect63;
-    private AudioClip _sound69;
-    private AudioClip _sound70;
-    private Array _list;
+    private AudioClip audioClip_68;
+    private GameObject gameObject_61;
+    private GameObject gameObject_62;
+    private GameObject gameObject_63;
+    private AudioClip audioClip_69;
+    private AudioClip audioClip_70;
+    private Array array_0;
     private GameObject _effectC;
-    private GameObject _effect64;
-    private GameObject _effect65;
-    private AudioClip _sound71;
-    private GameObject _effect66;
-    private AudioClip _sound72;
-    private AudioClip _sound73;
-    private GameObject _effect67;
-    private GameObject _effect68;
-    private AudioClip _sound74;
-    private AudioClip _sound75;
-    private GameObject _effect69;
-    private GameObject _effect70;
-    private AudioClip _sound76;
-    private AudioClip _sound77;
-    private GameObject _effect71;
+    private GameObject gameObject_64;
+    private GameObject gameObject_65;
+    private AudioClip audioClip_71;
+    private GameObject gameObject_66;
+    private AudioClip audioClip_72;
+    private AudioClip audioClip_73;
+    private GameObject gameObject_67;
+    private GameObject gameObject_68;
+    private AudioClip audioClip_74;
+    private AudioClip audioClip_75;
+    private GameObject gameObject_69;
+    private GameObject gameObject_70;
+    private AudioClip audioClip_76;
+    private AudioClip audioClip_77;
+    private GameObject gameObject_71;
     private GameObject _effectD;
-    private AudioClip _sound78;
-    private AudioClip _sound79;
-    private GameObject _effect72;
-    private GameObject _effect73;
-    private GameObject _effect74;
-    private GameObject _effect75;
+    private AudioClip audioClip_78;
+    private AudioClip audioClip_79;
+    private GameObject gameObject_72;
+    private GameObject gameObject_73;
+    private GameObject gameObject_74;
+    private GameObject gameObject_75;
     private GameObject _effectE;
-    private AudioClip _sound80;
-    private AudioClip _sound81;
-    private GameObject _effect76;
-    private AudioClip _sound82;
-    private AudioClip _sound83;
-    private GameObject _effect77;
-    private AudioClip _sound84;
-    private AudioClip _sound85;
-    private AudioClip _sound86;
-    private AudioClip _sound87;
-    private float _value5;
-    private float _value6;
-    private float _value7;
-    private String _state = "none";
-    private Int32 _count;
-    private float _petReviveTimer;
-    private AudioClip _sound88;
-    private AudioClip _sound89;
-    private AudioClip _sound90;
-    private AudioClip _sound91;
+    private AudioClip audioClip_80;
+    private AudioClip audioClip_81;
+    private GameObject gameObject_76;
+    private AudioClip audioClip_82;
+    private AudioClip audioClip_83;
+    private GameObject gameObject_77;
+    private AudioClip audioClip_84;
+    private AudioClip audioClip_85;
+    private AudioClip audioClip_86;
+    private AudioClip audioClip_87;
+    private float float_5;
+    private float float_6;
+    private float float_7;
+    private String string_0 = "none";
+    private Int32 int_0;
+    private float float_8;
+    private AudioClip audioClip_88;
+    private AudioClip audioClip_89;
+    private AudioClip audioClip_90;
+    private AudioClip audioClip_91;
     public GameObject deadEffect;
-    private AudioClip _sound92;
-    private AudioClip _sound93;
-    private AudioClip _sound94;
+    private AudioClip audioClip_92;
+    private AudioClip audioClip_93;
+    private AudioClip audioClip_94;
 
     public virtual void Awake()
     {
         mChar = GetComponent<CharacterControl>();
         mChar.actionState = "standby";
-        _transform = transform;
-        _gameGui = Camera.main.GetComponent<GameGui>();
+        transform_0 = transform;
+        gameGui_0 = Camera.main.GetComponent<GameGui>();
         // Integer Random.Range excludes its max, so this starts at 0 to 11, always below the 12
         // that the pet revive in Update requires.
-        _petReviveTimer = Random.Range(0, 12);
+        float_8 = Random.Range(0, 12);
     }
 
     public virtual void Start()
@@ -280,7 +280,7 @@ public partial class Cat : MonoBehaviour
                     mChar.RPC_createEffect("autoLife");
                     mChar.RPC_AddHeal(254, autoLife.sLv * 100, 0, 0, 0, 0, autoLife.sID);
                 }
-                else if (_petReviveTimer >= 12f
+                else if (float_8 >= 12f
                     && Stringf.getString(mChar.pet, 0, 5) == "p_sab"
                     && Random.Range(0, 100) <= mChar.lckAdjust(3 + Stringf.getLastDigit(mChar.pet))
                     && mChar.getStatus("death") == null)
@@ -288,22 +288,22 @@ public partial class Cat : MonoBehaviour
                     mChar.hp = 1;
                     mChar.RPC_AddHeal(1, 100, 0, 0, 0, 0, mChar.ActorNr);
                     // Resetting the timer stops a second pet revive until it reaches 12 again.
-                    _petReviveTimer = 0f;
+                    float_8 = 0f;
                     Chat.SubmitChat("none", "Small Anubi doesn't want you to die!", eChatType.system, eChatMode.system);
                 }
                 else if (Random.Range(0, 100) < mChar.lckAdjust(nineLivesLevel * 6) && mChar.getStatus("death") == null)
                 {
-                    StartCoroutine(RPC_nineLives(_transform.position, _transform.forward, 0, nineLivesLevel));
+                    StartCoroutine(RPC_nineLives(transform_0.position, transform_0.forward, 0, nineLivesLevel));
                     // Effects start locally first. The network event is sent only when Photon is
                     // set up, so offline play still works.
                     if (PhotonClient.IsInitialized())
                     {
-                        ActionEvent("RPC_nineLives" + nineLivesLevel, _transform.position, _transform.forward, 0);
+                        ActionEvent("RPC_nineLives" + nineLivesLevel, transform_0.position, transform_0.forward, 0);
                     }
                 }
                 else
                 {
-                    StartCoroutine(RPC_dead(new Array(new object[] { _transform.position, _transform.forward })));
+                    StartCoroutine(RPC_dead(new Array(new object[] { transform_0.position, transform_0.forward })));
                     if (PhotonClient.IsInitialized())
                     {
                         mChar.DeadEvent();
@@ -319,7 +319,7 @@ public partial class Cat : MonoBehaviour
         {
             if (mChar.isMine)
             {
-                StartCoroutine(RPC_ko(new Array(new object[] { _transform.position, _transform.forward })));
+                StartCoroutine(RPC_ko(new Array(new object[] { transform_0.position, transform_0.forward })));
                 if (PhotonClient.IsInitialized())
                 {
                     mChar.KoEvent();
@@ -400,13 +400,13 @@ public partial class Cat : MonoBehaviour
                         speed = Mathf.Lerp(speed, Mathf.Clamp(runSpeed, 0f, 12f), 4f * Time.deltaTime);
                         // Within about 60 degrees of the current facing the turn is smoothed.
                         // Sharper changes snap straight to the new direction.
-                        if (Vector3.Dot(_transform.forward, movement) > 0.5f)
+                        if (Vector3.Dot(transform_0.forward, movement) > 0.5f)
                         {
-                            _transform.rotation = Quaternion.LookRotation(Vector3.Slerp(_transform.forward, movement, 10f * Time.deltaTime));
+                            transform_0.rotation = Quaternion.LookRotation(Vector3.Slerp(transform_0.forward, movement, 10f * Time.deltaTime));
                         }
                         else
                         {
-                            _transform.rotation = Quaternion.LookRotation(movement);
+                            transform_0.rotation = Quaternion.LookRotation(movement);
                         }
 
                         if (runSpeed > 5f)
@@ -447,7 +447,7 @@ public partial class Cat : MonoBehaviour
         {
             // Remote characters chase the position received from the network, flattened to the
             // ground plane.
-            movement = Math.vFlat(mChar.nPosition - _transform.position);
+            movement = Math.vFlat(mChar.nPosition - transform_0.position);
             // This is squared distance, so comparing it with runSpeed means runSpeed 9 snaps at 3
             // units away.
             distance = movement.sqrMagnitude;
@@ -458,7 +458,7 @@ public partial class Cat : MonoBehaviour
                 {
                     // A large gap is closed by a jump to just behind the target, offset 0.1 times
                     // speed along its facing.
-                    _transform.position = mChar.nPosition - 0.1f * speed * mChar.transform.forward;
+                    transform_0.position = mChar.nPosition - 0.1f * speed * mChar.transform.forward;
                 }
                 else if (distance > 0.01f)
                 {
@@ -473,13 +473,13 @@ public partial class Cat : MonoBehaviour
                         speed = Mathf.Lerp(speed, mChar.nSpeed, 10f * Time.deltaTime);
                     }
 
-                    if (Vector3.Dot(_transform.forward, movement) > 0.5f)
+                    if (Vector3.Dot(transform_0.forward, movement) > 0.5f)
                     {
-                        _transform.rotation = Quaternion.LookRotation(Vector3.Slerp(_transform.forward, movement, 10f * Time.deltaTime));
+                        transform_0.rotation = Quaternion.LookRotation(Vector3.Slerp(transform_0.forward, movement, 10f * Time.deltaTime));
                     }
                     else
                     {
-                        _transform.rotation = Quaternion.LookRotation(movement);
+                        transform_0.rotation = Quaternion.LookRotation(movement);
                     }
 
                     if (runSpeed > 5f)
@@ -499,7 +499,7 @@ public partial class Cat : MonoBehaviour
                     {
                         speed = 0f;
                     }
-                    _transform.rotation = Quaternion.LookRotation(mChar.nDirection);
+                    transform_0.rotation = Quaternion.LookRotation(mChar.nDirection);
                     animation.CrossFade("root", 0.2f);
                     animation.wrapMode = WrapMode.Loop;
                 }
@@ -512,12 +512,12 @@ public partial class Cat : MonoBehaviour
                     // is not overwritten.
                     if (!mChar.isControlled)
                     {
-                        _transform.position = mChar.nPosition;
+                        transform_0.position = mChar.nPosition;
                     }
                 }
                 else if (distance > 0.01f)
                 {
-                    _transform.rotation = Quaternion.LookRotation(Vector3.Slerp(_transform.forward, movement, 10f * Time.deltaTime));
+                    transform_0.rotation = Quaternion.LookRotation(Vector3.Slerp(transform_0.forward, movement, 10f * Time.deltaTime));
                     // Squared distance 0.1 is about 0.32 units. Closer than that, the copy slows
                     // toward speed 1 for the final approach.
                     if (distance > 0.1f)
@@ -541,7 +541,7 @@ public partial class Cat : MonoBehaviour
                 }
                 else
                 {
-                    _transform.rotation = Quaternion.LookRotation(mChar.nDirection);
+                    transform_0.rotation = Quaternion.LookRotation(mChar.nDirection);
                     speed = 0f;
                     animation.CrossFade("root", 0.2f);
                     animation.wrapMode = WrapMode.Loop;

@@ -7,22 +7,22 @@ public partial class CharacterControl : MonoBehaviour
 	//--------- get mupo from pve
 	private IEnumerator mupoMount(Hashtable evData)
 	{
-		string mountName = (string)evData[(byte)120];
+		string mountName = (string)evData[120];
 		// Network positions arrive scaled; 0.02 turns a raw value of 500 into 10 world units.
 		Vector3 pos = 0.02f * new Vector3(
-			RuntimeServices.UnboxSingle(evData[(byte)122]),
-			RuntimeServices.UnboxSingle(evData[(byte)123]),
-			RuntimeServices.UnboxSingle(evData[(byte)124])
+			RuntimeServices.UnboxSingle(evData[122]),
+			RuntimeServices.UnboxSingle(evData[123]),
+			RuntimeServices.UnboxSingle(evData[124])
 		);
 		// Only the direction of this vector is used by LookRotation, so the 0.005 scale does not
 		// change the facing.
 		Vector3 dir = 0.005f * new Vector3(
-			RuntimeServices.UnboxSingle(evData[(byte)126]),
-			RuntimeServices.UnboxSingle(evData[(byte)127]),
-			RuntimeServices.UnboxSingle(evData[(byte)128])
+			RuntimeServices.UnboxSingle(evData[126]),
+			RuntimeServices.UnboxSingle(evData[127]),
+			RuntimeServices.UnboxSingle(evData[128])
 		);
 
-		int actorNr = RuntimeServices.UnboxInt32(evData[(byte)129]);
+		int actorNr = RuntimeServices.UnboxInt32(evData[129]);
 
 		actionState = "mount";
 		actionTime = Time.time;

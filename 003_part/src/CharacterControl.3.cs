@@ -5,12 +5,12 @@ public partial class CharacterControl : MonoBehaviour
 {
 	public virtual void onDamageEvent(Hashtable data)
 	{
-		int num = System.Convert.ToInt32(data[System.Convert.ToByte((byte)120)]);
-		int num2 = System.Convert.ToInt32(data[System.Convert.ToByte((byte)151)]);
-		int num3 = System.Convert.ToInt32(data[System.Convert.ToByte((byte)152)]);
-		int num4 = System.Convert.ToInt32(data[System.Convert.ToByte((byte)153)]);
-		Vector3 vector = 0.001f * new Vector3(System.Convert.ToSingle(data[System.Convert.ToByte((byte)154)]), System.Convert.ToSingle(data[System.Convert.ToByte((byte)155)]), System.Convert.ToSingle(data[System.Convert.ToByte((byte)156)]));
-		int num5 = System.Convert.ToInt32(data[System.Convert.ToByte((byte)157)]);
+		int num = System.Convert.ToInt32(data[120]);
+		int num2 = System.Convert.ToInt32(data[151]);
+		int num3 = System.Convert.ToInt32(data[152]);
+		int num4 = System.Convert.ToInt32(data[153]);
+		Vector3 vector = 0.001f * new Vector3(System.Convert.ToSingle(data[154]), System.Convert.ToSingle(data[155]), System.Convert.ToSingle(data[156]));
+		int num5 = System.Convert.ToInt32(data[157]);
 		StartCoroutine(AddDamage(num, num2, num3, num4, vector, num5));
 	}
 	public virtual IEnumerator AddDamage(int nActionCode, int nDamage, int nKo, int nHate, Vector3 nForce, int attackerID)

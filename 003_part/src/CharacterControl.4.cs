@@ -5,13 +5,13 @@ public partial class CharacterControl : MonoBehaviour{
 	
 	/// <summary>
 	/// Runs at most once per 0.5 s; every interval test below counts half-second ticks, so
-	/// 2*float_6 is a tick count (e.g. Math.mod(2*float_6,8)==0 fires every 4 s).
+	/// 2*reservedTimeA is a tick count (e.g. Math.mod(2*reservedTimeA,8)==0 fires every 4 s).
 	/// </summary>
 	public virtual void StatusUpdate(){
-		// float_6 becomes the tick time shared by every status in this pass; the expiry test
+		// reservedTimeA becomes the tick time shared by every status in this pass; the expiry test
 		// compares sTime against it, not Time.time.
-		if(float_6 > Time.time-0.5F){return;}
-		float_6 = Time.time;
+		if(reservedTimeA > Time.time-0.5F){return;}
+		reservedTimeA = Time.time;
 		// A dead character keeps no statuses, and none of their end effects run.
 		if(actionState == "dead"){removeAllStatus();return;}
 		// A transformed character with no transformer drops the transform-related statuses and
@@ -31,18 +31,18 @@ public partial class CharacterControl : MonoBehaviour{
 			int tID = mB.sID;
 			// Statuses whose sTime is still ahead of this tick run their periodic part; the rest
 			// take the end branch below.
-			if(mB.sTime > float_6){
+			if(mB.sTime > reservedTimeA){
 			//Periodic Status Effects
 			string tSType = mB.sType;
 			if(tSType == "holyWolf"){
 				//Heal Player 10% every 8 seconds
-				if(hp > 0 && Math.mod(2*(mB.sTime-float_6),16) == 0 &&  isMine){
+				if(hp > 0 && Math.mod(2*(mB.sTime-reservedTimeA),16) == 0 &&  isMine){
 					// Heals 10% of the current hp, mp and sp, e.g. hp 850 gives 85.
 					RPC_AddHeal( 1, Mathf.FloorToInt(0.1F*hp), Mathf.FloorToInt(0.1F*mp), Mathf.FloorToInt(0.1F*sp),0,0,tID);
 				}
 			}else if(tSType == "afterShock"){
 				//Damage player every 3 seconds
-				if(hp > 0 && Math.mod(2*float_6,6) == 3 && isMine == true ){
+				if(hp > 0 && Math.mod(2*reservedTimeA,6) == 3 && isMine == true ){
 					RPC_AddDamage(220, 0, mDummyA, 0, Vector3.zero, ActorNr);
 				}
 			}else if(tSType == "ashura"){
@@ -51,18 +51,18 @@ public partial class CharacterControl : MonoBehaviour{
 				if(hp > 0 && isMine && !hasStatus("provoke")){sp = Mathf.Clamp(sp + (5*mDummyA), 0, 100);}
 			}else if(tSType == "rejuvenate"){
 				//Heal Player every 4 seconds
-				if(hp > 0 && Math.mod(2*float_6, 8) == 1){
+				if(hp > 0 && Math.mod(2*reservedTimeA, 8) == 1){
 					// Level 3 with mhp 1000 heals 18+6+12 = 36. The hit effect below plays on
 					// every client, but only the owner sends the heal.
 					if(isMine)RPC_AddHeal(1,(6*mDummyA)+6+Mathf.FloorToInt(0.004F*mDummyA*mhp),0,0,0,0,tID);
-					if(!gameObject_0){gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/rejuvenate_hit", typeof(GameObject));}
-					if(gameObject_0){
-						createEffect(gameObject_0, mChar.bounds.center, Quaternion.identity);
+					if(!reservedObjectA){reservedObjectA = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/rejuvenate_hit", typeof(GameObject));}
+					if(reservedObjectA){
+						createEffect(reservedObjectA, mChar.bounds.center, Quaternion.identity);
 					}else{Debug.Log("Cannot find rejuvenate_hit effect");
 					}
 				}
 			}else if(tSType == "gobble"){
-				if(isMine && hasSkill(432) && Math.mod(2*float_6,10) == 1){
+				if(isMine && hasSkill(432) && Math.mod(2*reservedTimeA,10) == 1){
 					// tID is the actor number of the status source; that character is healed if on
 					// this character's original layer and damaged otherwise, for 5% of this
 					// character's max hp.
@@ -100,13 +100,13 @@ public partial class CharacterControl : MonoBehaviour{
 					}
 				}
 			}else if(tSType == "disarm"){
-				if(Math.mod(2*float_6,6) == 3){doEmoticon("emo_disarm");}
+				if(Math.mod(2*reservedTimeA,6) == 3){doEmoticon("emo_disarm");}
 			}else if(tSType == "bleed"){
 				//Damage the player every second while running.
-				if(hp > 0 && actionState == "run" && Math.mod(2*float_6,2) == 0){
-					if(!gameObject_2){gameObject_2 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed", typeof(GameObject));}
-					if(gameObject_2){
-						createEffect(gameObject_2, mChar.bounds.center, Quaternion.identity);
+				if(hp > 0 && actionState == "run" && Math.mod(2*reservedTimeA,2) == 0){
+					if(!reservedObjectC){reservedObjectC = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed", typeof(GameObject));}
+					if(reservedObjectC){
+						createEffect(reservedObjectC, mChar.bounds.center, Quaternion.identity);
 					}else{Debug.Log("Cannot find bleed effect");
 					}
 					// Only the owner sends the damage, but the mp and sp drain below runs locally
@@ -117,45 +117,45 @@ public partial class CharacterControl : MonoBehaviour{
 				}
 			}else if(tSType == "poison"){
 				//Damage the player every 4 seconds
-				if(hp > 0 && Math.mod(2*float_6,8) == 0 && isMine == true ){
+				if(hp > 0 && Math.mod(2*reservedTimeA,8) == 0 && isMine == true ){
 					RPC_AddEffectDamage(  1, (10*mDummyA)-1, 0,  0, Vector3.zero, tID);
 				}
 			}else if(tSType == "rust"){
 				//Damage the player every 4 seconds
-				if(hp > 0 && Math.mod(2*float_6,8) == 0 && isMine == true ){
+				if(hp > 0 && Math.mod(2*reservedTimeA,8) == 0 && isMine == true ){
 					RPC_AddEffectDamage(  1, 15*mDummyA, 0,  0, Vector3.zero, tID);
 				}
 			}else if(tSType == "tent"){
-				if(Math.mod(2*float_6,6) == 3){doEmoticon("emo_zzz");}
+				if(Math.mod(2*reservedTimeA,6) == 3){doEmoticon("emo_zzz");}
 			}else if(tSType == "burn"){
 				//Damage the player every 1 seconds
-				if(hp > 0 && Math.mod(2*float_6,2) == 0 && isMine == true ){
+				if(hp > 0 && Math.mod(2*reservedTimeA,2) == 0 && isMine == true ){
 					RPC_AddEffectDamage(220+mDummyA, 4*mDummyA, 0,  0, Vector3.zero, tID);
 				}
 			}else if(tSType == "sleep"){
-				if(Math.mod(2*float_6,6) == 3){doEmoticon("emo_zzz");}
+				if(Math.mod(2*reservedTimeA,6) == 3){doEmoticon("emo_zzz");}
 			}else if(tSType == "lightBind"){
 				//Damage the player every second
-				if(hp > 0 && Math.mod(2*(mB.sTime-float_6),2) == 0 && isMine == true ){
+				if(hp > 0 && Math.mod(2*(mB.sTime-reservedTimeA),2) == 0 && isMine == true ){
 					RPC_AddEffectDamage(300+mDummyA, 6*mDummyA, 0, 0, Vector3.zero, tID);
 				}
 			}else if(tSType == "illuminate"){
 				//Heal player every 3 seconds.
-				if(hp > 0 && Math.mod(2*(mB.sTime-float_6), 6) == 0){
+				if(hp > 0 && Math.mod(2*(mB.sTime-reservedTimeA), 6) == 0){
 					if(isMine){RPC_AddHeal(1,4*mDummyA,mDummyA,mDummyA,0,0,tID);}
-					if(!gameObject_1){gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/illuminate_hit", typeof(GameObject));}
-					if(gameObject_1){
-						createEffect(gameObject_1, mChar.bounds.center, Quaternion.identity);
+					if(!reservedObjectB){reservedObjectB = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/illuminate_hit", typeof(GameObject));}
+					if(reservedObjectB){
+						createEffect(reservedObjectB, mChar.bounds.center, Quaternion.identity);
 					}else{Debug.Log("Cannot find illuminate effect");
 					}
 				}
 			}else if(tSType == "phantomBane"){
 				//Damage player every 2 seconds
-				if(hp > 0 && Math.mod(2*float_6,4) == 1){
+				if(hp > 0 && Math.mod(2*reservedTimeA,4) == 1){
 					if(isMine)RPC_AddEffectDamage(200+mDummyA, 6*mDummyA+3, 0,  0, Vector3.zero, tID);
-					if(!gameObject_3){gameObject_3 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/phantomBane_hit", typeof(GameObject));}
-					if(gameObject_3){
-						createEffect(gameObject_3, mChar.bounds.center, Quaternion.identity);
+					if(!reservedObjectD){reservedObjectD = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/phantomBane_hit", typeof(GameObject));}
+					if(reservedObjectD){
+						createEffect(reservedObjectD, mChar.bounds.center, Quaternion.identity);
 					}else{Debug.Log("Cannot find phantomBane effect");
 					}
 				}
@@ -164,9 +164,9 @@ public partial class CharacterControl : MonoBehaviour{
 				if(hp > 0 && actionState == "attack" && mB.sValue == 0){
 					if(isMine){RPC_AddEffectDamage(1, 15+(mDummyA*15), 0,  0, Vector3.zero, tID);}
 					sp = Mathf.Clamp(sp - (5*mDummyA), 0, 100);
-					if(!gameObject_4){gameObject_4 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/corruption_hit", typeof(GameObject));}
-					if(gameObject_4){
-						createEffect(gameObject_4, mChar.bounds.center, Quaternion.identity);
+					if(!reservedObjectE){reservedObjectE = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/corruption_hit", typeof(GameObject));}
+					if(reservedObjectE){
+						createEffect(reservedObjectE, mChar.bounds.center, Quaternion.identity);
 					}else{Debug.Log("Cannot find corruption effect");
 					}
 					mB.sValue = 1;
@@ -176,15 +176,15 @@ public partial class CharacterControl : MonoBehaviour{
 			}else if(tSType == "charm"){
 				// Unlike the other timers, this uses whole seconds rather than ticks, so it fires
 				// at 3 s modulo 6 s before expiry.
-				if(Math.mod(mB.sTime-float_6,6) == 3){doEmoticon("emo_heart");}
+				if(Math.mod(mB.sTime-reservedTimeA,6) == 3){doEmoticon("emo_heart");}
 			}else if(tSType == "nightmare"){
-				if(Math.mod(2*(mB.sTime-float_6),4) == 3){
+				if(Math.mod(2*(mB.sTime-reservedTimeA),4) == 3){
 					doEmoticon("emo_panic");
 					if(isMine)RPC_AddDamage(242+mDummyA, 22*mDummyA+22, 0, 0, Vector3.zero, tID);
 				}
 			}else if(tSType == "chiroptophobia"){
 				//Damage player every 1.5 seconds
-				if(hp > 0 && Math.mod(2*float_6, 3) == 1 && isMine){
+				if(hp > 0 && Math.mod(2*reservedTimeA, 3) == 1 && isMine){
 					RPC_AddEffectDamage(422, (7*mDummyA)+7, 0,  0, Vector3.zero, tID);
 					// Fear lasts only while blind or confused and within 13 units (169 = 13²) of
 					// the source on the flat plane; otherwise it is removed after this hit.
@@ -204,20 +204,20 @@ public partial class CharacterControl : MonoBehaviour{
 				}
 			}else if(tSType == "darkStalker"){
 				//Damage player every 4.5 seconds
-				if(hp > 0 && Math.mod(2*float_6,9) == 3 && isMine){
+				if(hp > 0 && Math.mod(2*reservedTimeA,9) == 3 && isMine){
 					RPC_AddEffectDamage(432, Mathf.FloorToInt(0.3F*cha), 0,  0, Vector3.zero, tID);
 				}
 			}else if(tSType == "nemesisLarva"){
 				//Damage player every 5 seconds
-				if(hp > 0 && Math.mod(2*float_6,10) == 3 && isMine){
+				if(hp > 0 && Math.mod(2*reservedTimeA,10) == 3 && isMine){
 					RPC_AddEffectDamage(31, 93, 0,  0, Vector3.zero, tID);
 				}
 			}else if(tSType == "netherBane"){
-				if(hp > 0 && Math.mod(2*float_6,4) == 1 && isMine){
+				if(hp > 0 && Math.mod(2*reservedTimeA,4) == 1 && isMine){
 					RPC_AddEffectDamage(21, 130, 0,  0, Vector3.zero, tID);
 				}
 			}else if(tSType == "bloodCarnage"){
-				if(hp > 0 && Math.mod(2*float_6,4) == 2 && isMine){
+				if(hp > 0 && Math.mod(2*reservedTimeA,4) == 2 && isMine){
 					// sValue holds the per-hit drain; the source heals for half, e.g. sValue 80
 					// deals 80 and heals 40.
 					RPC_AddEffectDamage(182, Mathf.FloorToInt(mB.sValue), 0,  0, Vector3.zero, tID);
@@ -230,7 +230,7 @@ public partial class CharacterControl : MonoBehaviour{
 					}
 				}
 			}else if(tSType == "plague"){
-				if(hp > 0 && Math.mod(2*float_6,18) == 3){
+				if(hp > 0 && Math.mod(2*reservedTimeA,18) == 3){
 					GameObject mPlagueHit = (GameObject)Resources.Load("GameAssets/Characters/Tails/Deadbeagle/Effects/plague_hit", typeof(GameObject));
 					if(mPlagueHit){
 						createEffect(mPlagueHit, mChar.bounds.center, Quaternion.identity);
@@ -252,19 +252,19 @@ public partial class CharacterControl : MonoBehaviour{
 					}
 				}
 			}else if(tSType == "spiritOfWind"){
-				if(hp > 0 && Math.mod(2*float_6,4) == 1 && isMine){
+				if(hp > 0 && Math.mod(2*reservedTimeA,4) == 1 && isMine){
 					RPC_AddHeal(  1, mDummyA*100, mDummyA*30, mDummyA*10,  0,  0, tID);
 				}
 			}else if(tSType == "hpRegen"){
-				if(isMine && hp > 0 && Math.mod(2*float_6,4) == 1){
+				if(isMine && hp > 0 && Math.mod(2*reservedTimeA,4) == 1){
 					RPC_AddHeal(  1, (int)mB.sValue, 0, 0, 0, 0, tID);
 				}
 			}else if(tSType == "mpRegen"){
-				if(isMine && hp > 0 && Math.mod(2*float_6,4) == 1){
+				if(isMine && hp > 0 && Math.mod(2*reservedTimeA,4) == 1){
 					RPC_AddHeal(  1, 0, (int)mB.sValue, 0, 0, 0, tID);
 				}
 			}else if(tSType == "spRegen"){
-				if(isMine && hp > 0 && Math.mod(2*float_6,4) == 1){
+				if(isMine && hp > 0 && Math.mod(2*reservedTimeA,4) == 1){
 					RPC_AddHeal(  1, 0, 0, (int)mB.sValue, 0, 0, tID);
 				}
 			}

@@ -537,14 +537,14 @@ public partial class CharacterControl {
 		}
 	}
 	
-	public override  void onAddStatusEvent(Hashtable data) {
+	public virtual void onAddStatusEvent(Hashtable data) {
 		// The status code is turned back into a name, and "none" is skipped so unknown codes apply
 		// nothing.
-		string sType = StatusData.getStatusName(System.Convert.ToInt32(data[(byte)21]));
-		int sLv = System.Convert.ToInt32(data[(byte)22]);
-		int sTime = System.Convert.ToInt32(data[(byte)23]);
-		int sValue = System.Convert.ToInt32(data[(byte)24]);
-		int sID = System.Convert.ToInt32(data[(byte)25]);
+		string sType = StatusData.getStatusName(System.Convert.ToInt32(data[21]));
+		int sLv = System.Convert.ToInt32(data[22]);
+		int sTime = System.Convert.ToInt32(data[23]);
+		int sValue = System.Convert.ToInt32(data[24]);
+		int sID = System.Convert.ToInt32(data[25]);
 		if (sType != "none") StartCoroutine(addStatus(sType, sLv, sTime, sValue, sID));
 	}
 	

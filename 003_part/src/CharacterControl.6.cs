@@ -331,7 +331,7 @@ public partial class CharacterControl : MonoBehaviour {
 					deltaVit(-s_Lv * 30 - 20);//--- 거인화 상태원복 --
 					rangeMod  -=  0.3f * s_Lv;//--- 거인화 상태원복 --
 					weight  -=  15 * s_Lv;
-					float_8  -=  15 * s_Lv;
+					bonusWeight  -=  15 * s_Lv;
 					//-- 거인화 개봉 --
 					Transform titan = mTransform.Find("titanFormFx");//-- 땅울림 --
 					if(titan) Destroy(titan.gameObject);
@@ -404,14 +404,14 @@ public partial class CharacterControl : MonoBehaviour {
 				//-- 꿀꺽 --
 				if(sType == "gobble") {
 					weight  -=  s_Value;
-					float_8  -=  s_Value;
+					bonusWeight  -=  s_Value;
 				}
 				//-- 반격 --
 				if(sType == "puncture") {}
 				//-- 무거움 --
 				if(sType == "heavy") {
 					weight  -=  15 * s_Lv;
-					float_8  -=  15 * s_Lv;
+					bonusWeight  -=  15 * s_Lv;
 				}
 				//-- 존재감 --
 				if(sType == "overPresence") moveMod  +=  0.1f * s_Lv;
@@ -819,7 +819,7 @@ public partial class CharacterControl : MonoBehaviour {
 				//-- 깃털 --
 				if(sType == "feather") {
 					weight  +=  5 * s_Lv;//--- 깃털 상태원복 --
-					float_8  +=  5 * s_Lv;//--- 깃털 상태원복 --
+					bonusWeight  +=  5 * s_Lv;//--- 깃털 상태원복 --
 					deltaRunSpeed(-0.25f * s_Lv);//-- 깃털 상태원복 --
 					Transform feather = mTransform.Find("featherFx");
 					if(!feather) return;
@@ -828,7 +828,7 @@ public partial class CharacterControl : MonoBehaviour {
 				//-- 날개 --
 				if(sType == "wing") {
 					weight  +=  5 * s_Lv;//--- 날개 상태원복 --
-					float_8  +=  5 * s_Lv;//--- 날개 상태원복 --
+					bonusWeight  +=  5 * s_Lv;//--- 날개 상태원복 --
 					// wing gives back one level's worth more run speed than feather. Level 2 takes
 					// 0.75 off wing and 0.5 off feather.
 					deltaRunSpeed(-0.25f * s_Lv - 0.25f);//--- 날개 상태원복 --

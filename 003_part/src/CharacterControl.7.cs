@@ -348,16 +348,16 @@ public partial class CharacterControl : MonoBehaviour
 	public virtual int getNoDeltaStat(int i){//get original stats
 		int val=0;
 		switch(i){
-		// int_7..int_14 hold the bonus added by the delta methods, so subtracting them gives the
+		// bonusAtk..bonusLck hold the bonus added by the delta methods, so subtracting them gives the
 		// stat without bonuses.
-		case 0:val=atk-int_7;break;
-		case 1:val=def-int_8;break;
-		case 2:val=agi-int_9;break;
-		case 3:val=vit-int_10;break;
-		case 4:val=mag-int_11;break;
-		case 5:val=cha-int_12;break;
-		case 6:val=tal-int_13;break;
-		case 7:val=lck-int_14;break;
+		case 0:val=atk-bonusAtk;break;
+		case 1:val=def-bonusDef;break;
+		case 2:val=agi-bonusAgi;break;
+		case 3:val=vit-bonusVit;break;
+		case 4:val=mag-bonusMag;break;
+		case 5:val=cha-bonusCha;break;
+		case 6:val=tal-bonusTal;break;
+		case 7:val=lck-bonusLck;break;
 		}
 		return val;
 	}
@@ -366,13 +366,13 @@ public partial class CharacterControl : MonoBehaviour
 		// The current/max ratio is kept. At hp 50/100, a delta of +20 gives 60/120. mhp must not
 		// be 0 here.
 		float hpChange=1.0F*hp/mhp;
-		int_3+=nDelta;
+		bonusHp+=nDelta;
 		mhp+=nDelta;
 		hp=Mathf.CeilToInt(hpChange*mhp);
 	}
 	public virtual void deltaMP(int nDelta){
 		float mpChange=1.0F*mp/mmp;
-		int_4+=nDelta;
+		bonusMp+=nDelta;
 		mmp+=nDelta;
 		mp=Mathf.CeilToInt(mpChange*mmp);
 	}
@@ -382,16 +382,16 @@ public partial class CharacterControl : MonoBehaviour
 	}
 	public virtual void deltaRunSpeed(float nDelta){
 		runSpeed+=nDelta;
-		float_9+=nDelta;
+		bonusRunSpeed+=nDelta;
 	}
 	
 	public virtual void deltaAtk(int nDelta){
 		atk+=nDelta;
-		int_7+=nDelta;
+		bonusAtk+=nDelta;
 	}
 	public virtual void deltaDef(int nDelta){
 		def+=nDelta;
-		int_8+=nDelta;
+		bonusDef+=nDelta;
 		if(isPlayer){
 			float koChange=1.0F*ko/mko;
 			// Integer division means a def delta below 3 leaves mko unchanged.
@@ -401,20 +401,20 @@ public partial class CharacterControl : MonoBehaviour
 	}//def-ko
 	public virtual void deltaAgi(int nDelta){
 		agi+=nDelta;
-		int_9+=nDelta;
+		bonusAgi+=nDelta;
 		runSpeed+=0.02F*nDelta;
-		float_9+=0.02F*nDelta;
+		bonusRunSpeed+=0.02F*nDelta;
 	}//agi-run speed
 	public virtual void deltaVit(int nDelta){
 		vit+=nDelta;
-		int_10+=nDelta;
+		bonusVit+=nDelta;
 		float hpChange=1.0F*hp/mhp;
 		mhp+=10*nDelta;
 		hp=Mathf.CeilToInt(hpChange*mhp);
 	}//vit-hp
 	public virtual void deltaMag(int nDelta){
 		mag+=nDelta;
-		int_11+=nDelta;
+		bonusMag+=nDelta;
 		// When mag drops to 0 or below, mana is zeroed instead of rescaled.
 		if(mag > 0){
 		float mpChange=1.0F*mp/mmp;
@@ -428,16 +428,16 @@ public partial class CharacterControl : MonoBehaviour
 	}//mag-mp
 	public virtual void deltaCha(int nDelta){
 		cha+=nDelta;
-		int_12+=nDelta;
+		bonusCha+=nDelta;
 	}//cha-cast time
 	public virtual void deltaTal(int nDelta){
 		tal+=nDelta;
-		int_13+=nDelta;
+		bonusTal+=nDelta;
 		msp+=Mathf.FloorToInt(nDelta/5);//tal-sp
 	}//tal-sp
 	public virtual void deltaLck(int nDelta){
 		lck+=nDelta;
-		int_14+=nDelta;
+		bonusLck+=nDelta;
 	}//lck-crit chance, probability, rate		
 	//------------
 	public virtual void addSkill(int nSkill){
@@ -580,13 +580,13 @@ public partial class CharacterControl : MonoBehaviour
 	}
 	
 	public virtual void resetDelta(){		
-		int_3=0;int_4=0;
+		bonusHp=0;bonusMp=0;
 		// The tracked bonuses are undone first, then the maxima are rebuilt from the base stats.
-		atk-=int_7;def-=int_8;agi-=int_9;vit-=int_10;mag-=int_11;cha-=int_12;tal-=int_13;lck-=int_14;
-		weight=(int)(weight-float_8);runSpeed-=float_9;
+		atk-=bonusAtk;def-=bonusDef;agi-=bonusAgi;vit-=bonusVit;mag-=bonusMag;cha-=bonusCha;tal-=bonusTal;lck-=bonusLck;
+		weight=(int)(weight-bonusWeight);runSpeed-=bonusRunSpeed;
 		mhp=0;mmp=0;msp=0;
-		int_7=0;int_8=0;int_9=0;int_10=0;int_11=0;int_12=0;int_13=0;int_14=0;
-		float_8=0;float_9=0;
+		bonusAtk=0;bonusDef=0;bonusAgi=0;bonusVit=0;bonusMag=0;bonusCha=0;bonusTal=0;bonusLck=0;
+		bonusWeight=0;bonusRunSpeed=0;
 		mhp=vit*10;mmp=mag*3;
 		mko=Math.div(def,3F)+10;msp=Math.div(tal,5F)+10;
 	}
@@ -597,19 +597,19 @@ public partial class CharacterControl : MonoBehaviour
 			// The ratio is taken before the maximum changes. A zero maximum counts as full. Each
 			// maximum is at least 1, so the next ratio never divides by zero.
 			if(mhp >0)hpChange=1.0F*hp/mhp;
-			mhp=Mathf.Max(10*vit+int_3,1);
+			mhp=Mathf.Max(10*vit+bonusHp,1);
 			hp=Mathf.CeilToInt(hpChange*mhp);
 			
 			float mpChange=1;
 			if(mmp>0)mpChange=1.0F*mp/mmp;
-			mmp=Mathf.Max(3*mag+int_4,1);
+			mmp=Mathf.Max(3*mag+bonusMp,1);
 			mp=Mathf.CeilToInt(mpChange*mmp);
 			
-			msp=Mathf.Max(Mathf.FloorToInt(tal/5)+10+int_5,1);		
+			msp=Mathf.Max(Mathf.FloorToInt(tal/5)+10+bonusSp,1);		
 			
 			float koChange=1;
 			if(mko>0)koChange=1.0F*ko/mko;
-			mko=Mathf.Max(Mathf.FloorToInt(def*0.3333F)+10+int_6,1);
+			mko=Mathf.Max(Mathf.FloorToInt(def*0.3333F)+10+bonusKo,1);
 			ko=Mathf.CeilToInt(koChange*mko);
 
 		}
@@ -666,8 +666,8 @@ public partial class CharacterControl : MonoBehaviour
 			
 		// The maxima are rebuilt from the updated stats, then the current values are rescaled by
 		// the earlier ratios, so direct hp/mp/ko deltas from this message are overwritten.
-		mhp=10*vit+int_3;
-		mmp=3*mag+int_4;
+		mhp=10*vit+bonusHp;
+		mmp=3*mag+bonusMp;
 		msp=Mathf.FloorToInt(tal/5)+10;
 		mko=Mathf.FloorToInt(def/3)+10;		
 		

@@ -724,23 +724,23 @@ public partial class CharacterControl: MonoBehaviour
 		{
 			// Any bubble already shown is destroyed first, since one slot holds both auto-life and
 			// chat bubbles.
-			if ((bool)gameObject_6)
+			if ((bool)reservedObjectG)
 			{
-				UnityEngine.Object.Destroy(gameObject_6);
+				UnityEngine.Object.Destroy(reservedObjectG);
 			}
 			nPrefab = UnityEngine.Resources.Load("GameAssets/Effects/ChatBubble/chatBubble_autoLife");
 			if (!(nPrefab is GameObject))
 				nPrefab = (UnityEngine.Object)RuntimeServices.Coerce(nPrefab, typeof(GameObject));
-			gameObject_6 = (GameObject)UnityEngine.Object.Instantiate(nPrefab, Vector3.zero, Quaternion.identity);
-			if ((bool)gameObject_6)
+			reservedObjectG = (GameObject)UnityEngine.Object.Instantiate(nPrefab, Vector3.zero, Quaternion.identity);
+			if ((bool)reservedObjectG)
 			{
-				var nComponent = (chatBubble)gameObject_6.GetComponent(typeof(chatBubble));
+				var nComponent = (chatBubble)reservedObjectG.GetComponent(typeof(chatBubble));
 				if ((bool)nComponent)
 				{
 					nComponent.mTarget = gameObject;
 					nComponent.mOffset = chatBubbleOffset;
-					yield return StartCoroutine(addTimeOut("autoLifeVisable", 3f));
-					Destroy(gameObject_6);
+					addTimeOut("autoLifeVisable", 3f); yield return new WaitForSeconds(3f);
+					Destroy(reservedObjectG);
 				}
 			}
 			else
@@ -907,7 +907,7 @@ public partial class CharacterControl: MonoBehaviour
 				ModifyStat(14, 5);
 				if ((bool)nPrefab)
 				{
-					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
+					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
 					Destroy(nEffect);
 					RemoveStatModify();
 				}
@@ -916,7 +916,7 @@ public partial class CharacterControl: MonoBehaviour
 				countMageAttacks = 30;
 				if ((bool)nPrefab)
 				{
-					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
+					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
 					Destroy(nEffect);
 					RemoveMageHit();
 				}
@@ -925,7 +925,7 @@ public partial class CharacterControl: MonoBehaviour
 				ModifyStat(15, 5);
 				if ((bool)nPrefab)
 				{
-					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
+					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
 					Destroy(nEffect);
 					RemoveStatModify();
 				}
@@ -934,7 +934,7 @@ public partial class CharacterControl: MonoBehaviour
 				ModifyStat(16, 5);
 				if ((bool)nPrefab)
 				{
-					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
+					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
 					Destroy(nEffect);
 					RemoveStatModify();
 				}
@@ -982,15 +982,15 @@ public partial class CharacterControl: MonoBehaviour
 
 	public virtual void doEmoticon(string eType)
 	{
-		if ((bool)gameObject_5)
+		if ((bool)reservedObjectF)
 		{
-			UnityEngine.Object.Destroy(gameObject_5);
+			UnityEngine.Object.Destroy(reservedObjectF);
 		}
 		// Only one emoticon shows at a time; the old one is removed first.
-		gameObject_5 = (GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("GameAssets/Effects/Emotion/emotionDisplay"), Vector3.zero, Quaternion.identity);
-		if ((bool)gameObject_5)
+		reservedObjectF = (GameObject)UnityEngine.Object.Instantiate(UnityEngine.Resources.Load("GameAssets/Effects/Emotion/emotionDisplay"), Vector3.zero, Quaternion.identity);
+		if ((bool)reservedObjectF)
 		{
-			var component = (emotionDisplay)gameObject_5.GetComponent(typeof(emotionDisplay));
+			var component = (emotionDisplay)reservedObjectF.GetComponent(typeof(emotionDisplay));
 			if ((bool)component)
 			{
 				component.mTarget = gameObject;
@@ -1021,23 +1021,23 @@ public partial class CharacterControl: MonoBehaviour
 	{
 		if (!System.String.IsNullOrEmpty(nChat) && nChat.Length != 0)
 		{
-			if ((bool)gameObject_6)
+			if ((bool)reservedObjectG)
 			{
-				UnityEngine.Object.Destroy(gameObject_6);
+				UnityEngine.Object.Destroy(reservedObjectG);
 			}
 			// Chats of 20 characters or fewer use the short bubble; 21 and longer use the long
 			// one.
 			if (nChat.Length <= 20)
 			{
-				gameObject_6 = (GameObject)UnityEngine.Object.Instantiate((GameObject)UnityEngine.Resources.Load("GameAssets/Effects/ChatBubble/chatBubble_short", typeof(GameObject)), Vector3.zero, Quaternion.identity);
+				reservedObjectG = (GameObject)UnityEngine.Object.Instantiate((GameObject)UnityEngine.Resources.Load("GameAssets/Effects/ChatBubble/chatBubble_short", typeof(GameObject)), Vector3.zero, Quaternion.identity);
 			}
 			else
 			{
-				gameObject_6 = (GameObject)UnityEngine.Object.Instantiate((GameObject)UnityEngine.Resources.Load("GameAssets/Effects/ChatBubble/chatBubble_long", typeof(GameObject)), Vector3.zero, Quaternion.identity);
+				reservedObjectG = (GameObject)UnityEngine.Object.Instantiate((GameObject)UnityEngine.Resources.Load("GameAssets/Effects/ChatBubble/chatBubble_long", typeof(GameObject)), Vector3.zero, Quaternion.identity);
 			}
-			if ((bool)gameObject_6)
+			if ((bool)reservedObjectG)
 			{
-				var nComponent = (chatBubble)gameObject_6.GetComponent(typeof(chatBubble));
+				var nComponent = (chatBubble)reservedObjectG.GetComponent(typeof(chatBubble));
 				if ((bool)nComponent)
 				{
 					nComponent.mTarget = gameObject;

@@ -393,27 +393,21 @@ public partial class CharacterControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Wraps the mount handling in a dzx coroutine object that holds this control and the event
-    /// table.
+    /// Runs the mount handling for the owning client: mountRPC makes the mount the local player.
     /// </summary>
     public System.Collections.IEnumerator Zr_onMountEvent(System.Collections.Hashtable data)
     {
-        dzx dzx = new dzx(0)
-        {
-            amma = this,
-            data = data
-        };
-        return dzx;
+        return mountRPC(data);
     }
 
     public virtual System.Collections.IEnumerator onMountEvent(System.Collections.Hashtable evData)
     {
-        return new dzr(evData, this).GetEnumerator();
+        return mupoMount(evData);
     }
 
     public virtual System.Collections.IEnumerator onTransformEvent(System.Collections.Hashtable evData)
     {
-        return new dzt(evData, this).GetEnumerator();
+        return Transform(evData);
     }
 
     /// <summary>
@@ -516,10 +510,10 @@ public partial class CharacterControl : MonoBehaviour
             }
             // The summon effect is loaded once and cached. It plays whenever the prefab exists,
             // even if instantiating it fails.
-            if (!gameObject_7)
-                gameObject_7 = (GameObject)Resources.Load("GameAssets/Effects/Special/summon", typeof(GameObject));
-            if ((bool)gameObject_7)
-                Instantiate(gameObject_7, vector, Quaternion.identity);
+            if (!reservedObjectH)
+                reservedObjectH = (GameObject)Resources.Load("GameAssets/Effects/Special/summon", typeof(GameObject));
+            if ((bool)reservedObjectH)
+                Instantiate(reservedObjectH, vector, Quaternion.identity);
             else
                 Debug.LogError("Missing summon effect gameObject.");
         }

@@ -559,6 +559,28 @@ public partial class CompleteGui : MonoBehaviour {
 		}
 	}
 
+	// The mission log over the chat bar, newest line at the bottom; a typed line goes to the
+	// whole mission.
+	public virtual void RenderChatWindow()
+	{
+		GUI.DrawTexture(new Rect(20f, 620f, 500f, 380f), texChatBar);
+		if (Chat.Initialized)
+		{
+			int first = Mathf.Max(0, Chat.ChatDisplay.length - 8);
+			for (int i = first; i < Chat.ChatDisplay.length; i++)
+			{
+				ChatEntry entry = (ChatEntry)Chat.ChatDisplay[i];
+				GUI.Label(new Rect(35f, 635f + 36f * (i - first), 470f, 36f), (entry.name == "none") ? entry.text : (entry.name + ": " + entry.text), styleChat);
+			}
+		}
+		mChatInput = GUI.TextField(new Rect(35f, 935f, 390f, 40f), mChatInput);
+		if (GUI.Button(new Rect(435f, 935f, 75f, 40f), string.Empty, styleChatButton) && mChatInput != string.Empty)
+		{
+			Chat.SubmitMisisonChat(CharacterData.current.Name, mChatInput, PlayerData.UID, PlayerData.UID);
+			mChatInput = string.Empty;
+		}
+	}
+
 	public virtual void RenderItemDisplay()
 	{
 		GUI.BeginGroup(new UnityEngine.Rect(0.5f * mScreenWidth - 512f, 120f, 1024f, 761f));

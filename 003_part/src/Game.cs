@@ -133,6 +133,21 @@ public partial class Game : MonoBehaviour
 
 	public static int __pvpReadyGid;
 
+	// Rush points and the treasure drops of the team modes.
+	public static int mRand;
+
+	public static int mRand2;
+
+	public static int mRand3;
+
+	public static int mGameMode;
+
+	public static int mTreasureCount;
+
+	public static Transform mGameManager;
+
+	public static GameObject mLctControl;
+
 	static Game()
 	{
 		version = 400;
@@ -2999,6 +3014,24 @@ public partial class Game : MonoBehaviour
 		return result;
 	}
 
+	// A mount prefab by name, such as MupoMount1_Wolf: from MountBundle, another race's variant
+	// when that one is missing, else from the mounts' Resources folder.
+	public static GameObject LoadMount(string nName)
+	{
+		GameObject result = TTOMountFallback.Resolve(MountBundle, nName);
+		if (!result)
+		{
+			result = (GameObject)Resources.Load("GameAssets/Characters/Mounts/" + nName, typeof(GameObject));
+		}
+		return result;
+	}
+
+	// Name of the opposing team's layer: the two teams play on layers 8 and 9.
+	public static string getEnemyLayer(int nLayer)
+	{
+		return LayerMask.LayerToName((nLayer == 8) ? 9 : 8);
+	}
+
 	public static void setGameState(eGameState nState)
 	{
 		Hashtable hashtable = new Hashtable();
@@ -3171,9 +3204,9 @@ public partial class Game : MonoBehaviour
 	public static IEnumerator onGameComplete(Hashtable data)
 	{
 		Debug.Log("On Mission Complete:" + data[31]);
-		if (mGameState > eGameState.Battle)
+		if (mGameState > eGameState.AllHold)
 		{
-			yield return false;
+			yield break;
 		}
 		mGameState = eGameState.Complete;
 		int result = Convert.ToInt32(data[31]);

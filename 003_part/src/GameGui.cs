@@ -1364,7 +1364,7 @@ using UnityScript.Lang;
 								}
 								return false;
 							}
-							FoodData fData = FoodData.getData(amsb);
+							ItemClass fData = FoodData.getData(amsb);
 							if (fData.name != "none")
 							{
 								if (amug.mChar.isTimeOut(fData.cType) != 0f || !amug.characterDataClass_0.useInventory(amuf - 20))
@@ -1979,7 +1979,7 @@ using UnityScript.Lang;
 							amug.newGameMessage("Cannot summon during action");
 							return Finish();
 						}
-						CoinData cData = CoinData.getData(amsb);
+						ItemClass cData = CoinData.getData(amsb);
 						amtx = CoinData.getType(amsb);
 						if (amtx == "none")
 						{
@@ -2192,7 +2192,7 @@ using UnityScript.Lang;
 						amug.newGameMessage("Cannot use skill here!");
 						return false;
 					}
-					SkillData sData = SkillData.getSkill(amsb);
+					SkillClass sData = SkillData.getSkill(amsb);
 					// Rabbit "mall" skills run before every mode, cooldown and cost check.
 					if (amug.mChar.Type == "Rabbit" && sData.cType == "mall")
 					{

@@ -256,7 +256,7 @@ public partial class Mole : MonoBehaviour
 		}				
 	}
 	
-	public IEnumerator RPC_stunGrenade_fire (Vector3 mPos, Vector3 tDir, int pLevel, int sLv)
+	public IEnumerator RPC_stunGrenade (Vector3 mPos, Vector3 tDir, int pLevel, int sLv)
 	{					
 		Vector3 tPos = Vector3.zero;
 		// A non-zero pLevel is an actor number used to aim at that actor. With 0 the grenade goes

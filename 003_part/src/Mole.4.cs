@@ -8,7 +8,7 @@ public partial class Mole : MonoBehaviour
     /// Turns a selected skill into its local effect and a matching network event. skillArray holds
     /// the skill name, the aim point and the target GameObject, in that order.
     /// </summary>
-    public override void doSkill(UnityScript.Lang.Array skillArray)
+    public virtual void doSkill(UnityScript.Lang.Array skillArray)
     {
         // Only the owning client resolves skills. Other clients receive the result through
         // ActionEvent.
@@ -809,7 +809,7 @@ public partial class Mole : MonoBehaviour
     /// Returns a failed skill's cost. Skill 404 halves the SP refund and skill 414 cuts the MP
     /// refund to 80 percent, both rounded up.
     /// </summary>
-    public override void returnMPSP(string skillName)
+    public virtual void returnMPSP(string skillName)
     {
         int skillsp = SkillData.getSkillSP(skillName);
         int skillmp = SkillData.getSkillMP(skillName);

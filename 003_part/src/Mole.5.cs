@@ -5,7 +5,7 @@ using UnityEngine;
 
 public partial class Mole : MonoBehaviour
 {
-    public override void PlayerControl()
+    public virtual void PlayerControl()
     {
         if (Talnerex.__spear931 && mChar.isPlayer)
             mChar.recieveGravity = false;
@@ -145,7 +145,7 @@ public partial class Mole : MonoBehaviour
         mChar.moveSpeed = speed;
     }
 
-    public override void doNormalAttack(UnityScript.Lang.Array targetArray)
+    public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
     {
         if (mChar.isMine)
         {
@@ -220,7 +220,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override void doBeginCharge(UnityScript.Lang.Array targetArray)
+    public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
     {
         Vector3 tPos;
         if (mChar.isMine)
@@ -241,7 +241,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override void doReleaseCharge(UnityScript.Lang.Array targetArray)
+    public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray)
     {
         if (mChar.isMine)
         {
@@ -270,7 +270,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
         Quaternion rot;
         // The shot is angled as a lob with parameter 15 toward one direction step ahead of the
@@ -284,7 +284,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int repeat)
+    public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int repeat)
     {
         int i = 1;
         // Shots are fired repeat times, 0.2 seconds apart. All of them start from the same offset
@@ -301,7 +301,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID)
+    public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID)
     {
         var trajectoryVec = Math.getTrajectoryVector(firePos, firePos + fireDir, 15f);
         var cAttack = (GameObject)Instantiate(nAttack_fire, firePos, Quaternion.LookRotation(trajectoryVec));
@@ -310,15 +310,15 @@ public partial class Mole : MonoBehaviour
         projCtrl.life = 10f * mChar.rangeMod;
     }
 
-    public override void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) => Instantiate(nAttack_hit, hitPos, Quaternion.identity);
+    public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) => Instantiate(nAttack_hit, hitPos, Quaternion.identity);
 
     /// <summary>
     /// The highest owned skill wins: 113 gives 3, 112 gives 2, 111 gives 1, and none gives 0.
     /// </summary>
-    public override int getChargeAttackLv()
+    public virtual int getChargeAttackLv()
         => mChar.hasSkill(113) ? 3 : (mChar.hasSkill(112) ? 2 : (mChar.hasSkill(111) ? 1 : 0));
 
-    public override IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (mChar.isMine)
         {
@@ -339,7 +339,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (mChar.isMine)
         {
@@ -355,7 +355,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override void RPC_reload(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_reload(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // Reload clears the base ability cooldowns. Level 2 and higher also clear the ultimate
         // group, and skill 431 clears the advanced group.
@@ -424,7 +424,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_assemble1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_assemble1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
         {
@@ -441,7 +441,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override void RPC_assemble0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_assemble0(Vector3 mPos, Vector3 tDir, int tID)
     {
         // This is reset only while still assembling, so a late call cannot cancel another action.
         if (mChar.actionState == "attack" && mChar.myCommand == "assemble")
@@ -452,7 +452,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_mine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_mine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
         {
@@ -473,7 +473,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override IEnumerator RPC_mine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_mine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         GameObject tmp;
         if (!gameObject_9) gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine", typeof(GameObject));
@@ -487,7 +487,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override void RPC_mine_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
+    public virtual void RPC_mine_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
     {
         if (!gameObject_9) gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine_hit", typeof(GameObject));
         if (gameObject_9) Instantiate(gameObject_9, hitPos, Quaternion.identity);
@@ -529,7 +529,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_mortarShot(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_mortarShot(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
         {
@@ -544,7 +544,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override void RPC_mortarShot_fire(Vector3 firePos, Vector3 fireDir, int tID)
+    public virtual void RPC_mortarShot_fire(Vector3 firePos, Vector3 fireDir, int tID)
     {
         if (!gameObject_10) gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mortarShot_fire", typeof(GameObject));
         if (gameObject_10)
@@ -558,7 +558,7 @@ public partial class Mole : MonoBehaviour
         else Debug.LogError("Cannot find mortarShot_hit gameObject");
     }
 
-    public override void RPC_mortarShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_mortarShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (!IkegJdfRfu) IkegJdfRfu = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mortarShot_hit", typeof(GameObject));
         if (IkegJdfRfu) Instantiate(IkegJdfRfu, hitPos, Quaternion.identity);
@@ -584,7 +584,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_bunker(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_bunker(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
         {
@@ -603,7 +603,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override void RPC_bunker0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_bunker0(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (mChar.actionState == "attack")
         {
@@ -619,7 +619,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_tnt(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_tnt(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
         {
@@ -639,7 +639,7 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
         {
@@ -650,7 +650,8 @@ public partial class Mole : MonoBehaviour
         yield return 0;
     }
 
-    public override IEnumerator RPC_stunMine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+#if MOLE_REPEAT // repeat of RPC_stunMine_create; built from Mole.12.cs
+    public virtual IEnumerator RPC_stunMine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         GameObject tmp;
         if (!gameObject_17) gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunMine", typeof(GameObject));
@@ -664,8 +665,9 @@ public partial class Mole : MonoBehaviour
         else Debug.LogError("Cannot find Mole.stunMine_create");
         yield return 0;
     }
+#endif
 
-    public override void RPC_stunMine_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
+    public virtual void RPC_stunMine_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
     {
         if (!gameObject_17) gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunMine_hit", typeof(GameObject));
         if (gameObject_17) Instantiate(gameObject_17, hitPos, Quaternion.identity);
@@ -709,7 +711,8 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_stunGrenade(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+#if MOLE_REPEAT // repeat of RPC_stunGrenade; built from Mole.13.cs
+    public virtual IEnumerator RPC_stunGrenade(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
         {
@@ -727,8 +730,9 @@ public partial class Mole : MonoBehaviour
                 ActionEvent("RPC_stunGrenade_fire", mPos + 0.2f * Vector3.up, mChar.transform.forward, tID, sLv);
         }
     }
+#endif
 
-    public override void RPC_stunGrenade_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
+    public virtual void RPC_stunGrenade_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
     {
         if (!gameObject_18) gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunGrenade", typeof(GameObject));
         if (gameObject_18)
@@ -745,7 +749,7 @@ public partial class Mole : MonoBehaviour
         else Debug.LogError("Cannot find stunGrenade effect");
     }
 
-    public override void RPC_stunGrenade_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
+    public virtual void RPC_stunGrenade_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
     {
         if (!gameObject_19) gameObject_19 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
         if (gameObject_19) Instantiate(gameObject_19, hitPos, Quaternion.identity);

@@ -29,14 +29,14 @@ public partial class Mole : MonoBehaviour
 	//********** mole general functions
 
 	//----------flameTurret
-	public override IEnumerator RPC_flameTurret(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_flameTurret(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// Only the action timestamp is recorded here; nothing else happens in this method.
 		mChar.actionTime = Time.time;
 		yield break;
 	}
 
-	public override void RPC_flameTurret_rotate(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_flameTurret_rotate(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// vector3_0 is also read as the landing position by bombardment and skyDrill, so whatever
 		// was stored here last decides where they go.
@@ -44,7 +44,8 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------fireBarrage
-	public override IEnumerator RPC_fireBarrage(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+#if MOLE_REPEAT // repeat of RPC_fireBarrage; built from Mole.13.cs
+	public virtual IEnumerator RPC_fireBarrage(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
 		mChar.removeStatus("blind");
@@ -77,8 +78,10 @@ public partial class Mole : MonoBehaviour
 		// fire
 		mChar.actionTime = Time.time;
 	}
+#endif
 
-	public override IEnumerator RPC_fireBarrage_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+#if MOLE_REPEAT // repeat of RPC_fireBarrage_fire; built from Mole.13.cs
+	public virtual IEnumerator RPC_fireBarrage_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("fireBarrage");
 		// The end timeout is the base 500 passed through cha adjustment.
@@ -113,9 +116,10 @@ public partial class Mole : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	// bombardment
-	public override IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
 		mChar.removeStatus("blind");
@@ -156,7 +160,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_bombardment_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_bombardment_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// Voices play only if the "pvoice" pref is on (default on), and only for the caster or
 		// teammates in modes above 4. Other players hear them at 75% volume.
@@ -207,7 +211,7 @@ public partial class Mole : MonoBehaviour
 		yield break;
 	}
 	
-	public override IEnumerator RPC_bombardment_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_bombardment_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		if (!this.bombHitEffect) this.bombHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombHit", typeof(GameObject));
 		if (this.bombHitEffect) Instantiate(this.bombHitEffect, mPos, Quaternion.identity);
@@ -217,7 +221,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------extraPowder
-	public override int getExtraPowderLv()
+	public virtual int getExtraPowderLv()
 	{
 		if (mChar.hasSkill(263)) return 3;
 		else if (mChar.hasSkill(262)) return 2;
@@ -225,13 +229,13 @@ public partial class Mole : MonoBehaviour
 		else return 0;
 	}
 
-	public override int getSmartShellLv()
+	public virtual int getSmartShellLv()
 	{
 		if (mChar.hasSkill(264)) return 1;
 		else return 0;
 	}
 
-	public override void RPC_smartShell_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_smartShell_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (!this.gameObject_32)
 			this.gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/smartShell_hit", typeof(GameObject));
@@ -266,7 +270,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------timeNuke
-	public override IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
 		mChar.removeStatus("blind");
@@ -306,7 +310,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 	
-	public override void RPC_timeNuke_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual void RPC_timeNuke_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		GameObject timeNuke = null;
 		switch (sLv)
@@ -334,7 +338,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------detonate
-	public override IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.actionTime = Time.time;
 		yield break;
@@ -454,21 +458,21 @@ public partial class Mole : MonoBehaviour
     }
 
 	//----------skyDrill
-	public override int getSpeedDrillLv()
+	public virtual int getSpeedDrillLv()
 	{
 		if (mChar.hasSkill(312)) return 2;
 		else if (mChar.hasSkill(311)) return 1;
 		return 0;
 	}
 
-	public override int getSkyDrillLv()
+	public virtual int getSkyDrillLv()
 	{
 		if (mChar.hasSkill(314)) return 2;
 		else if (mChar.hasSkill(313)) return 1;
 		return 0;
 	}
 
-	public override IEnumerator RPC_skyDrill(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_skyDrill(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
 		// The "2" variant of the status is used when skill 314 is owned.
@@ -486,7 +490,7 @@ public partial class Mole : MonoBehaviour
 		mChar.actionTime = Time.time + 0.25f;
 	}
 	
-	public override void RPC_skyDrill_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
+	public virtual void RPC_skyDrill_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
 	{
 		Instantiate(this.skyDrill_hit, hitPos, Quaternion.identity);
 	}
@@ -654,7 +658,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_megaPunch(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_megaPunch(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
 		mChar.addStatus("megaPunch" + (mChar.hasSkill(424) ? "2" : ""), sLv, 5, mChar.ActorNr);
@@ -677,7 +681,7 @@ public partial class Mole : MonoBehaviour
 		mChar.actionTime = Time.time;
 	}
 
-	public override void RPC_megaPunch_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_megaPunch_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (!this.gameObject_51)
 			this.gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaPunch_hit", typeof(GameObject));
@@ -686,7 +690,7 @@ public partial class Mole : MonoBehaviour
 		else Debug.LogError("Cannot find megaPunch_hit effect");
 	}
 
-	public override IEnumerator RPC_megaHammer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_megaHammer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
 		mChar.addStatus("megaHammer" + (mChar.hasSkill(425) ? "2" : ""), sLv, 5, mChar.ActorNr);
@@ -709,7 +713,7 @@ public partial class Mole : MonoBehaviour
 		mChar.actionTime = Time.time;
 	}
 
-	public override IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
 		mChar.removeStatus("blind");
@@ -742,12 +746,12 @@ public partial class Mole : MonoBehaviour
 		mChar.actionTime = Time.time;
 	}
 
-	public override void RPC_chopper_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
+	public virtual void RPC_chopper_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
 	{
 		Instantiate(this.chopper_hit, hitPos, Quaternion.identity);
 	}
 
-	public override IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
 		mChar.addStatus("missile" + (mChar.hasSkill(354) ? "2" : ""), sLv, 10, mChar.ActorNr);
@@ -784,7 +788,7 @@ public partial class Mole : MonoBehaviour
 		mChar.actionTime = Time.time;
 	}
 
-	public override void RPC_missile_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_missile_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{ // animation and effect
 		GameObject missile = (GameObject)Instantiate(this.missile_fire, firePos + fireDir, Quaternion.LookRotation(fireDir));
 		
@@ -809,13 +813,13 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-	public override void RPC_missile_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_missile_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		Instantiate(this.missile_hit, hitPos, this.transform.rotation);
 	}
 	
 	//----------heavyBuilt
-	public override int getHeavyBuiltLv()
+	public virtual int getHeavyBuiltLv()
 	{
 		// Skill 362 only counts when 361 is also owned; otherwise the level is 0.
 		if (mChar.hasSkill(361)) return mChar.hasSkill(362) ? 2 : 1;
@@ -823,7 +827,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------synchroMole
-	public override void RPC_synchroMole(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual void RPC_synchroMole(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// The timeout is the base 300 passed through agi adjustment; the status itself is applied
 		// by the owner only.
@@ -873,7 +877,7 @@ public partial class Mole : MonoBehaviour
 					}
 	}
 	
-	public override void RPC_synchroMole0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_synchroMole0(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// to summon
 		GameObject[] oldTargetList = GameObject.FindGameObjectsWithTag("Enemy");
@@ -898,7 +902,8 @@ public partial class Mole : MonoBehaviour
     
 
 	//----------kingKaiser
-	public override IEnumerator RPC_kingKaiser(Vector3 mPos, Vector3 tDir, int tID)
+#if MOLE_REPEAT // repeat of RPC_kingKaiser; built from Mole.17.cs
+	public virtual IEnumerator RPC_kingKaiser(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.removeStatus("blind");
 
@@ -924,8 +929,9 @@ public partial class Mole : MonoBehaviour
 		
 		yield break;
 	}
+#endif
 	
-	public override IEnumerator RPC_kingKaiser_create(Vector3 tPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_kingKaiser_create(Vector3 tPos, Vector3 tDir, int tID)
 	{
 		mChar.actionTime = Time.time;
 		
@@ -1062,7 +1068,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-    public override int getKaiserLv() {
+    public virtual int getKaiserLv() {
         if (mChar.hasSkill(373)) return 3;
         else if (mChar.hasSkill(372)) return 2;
         else if (mChar.hasSkill(371)) return 1;
@@ -1070,20 +1076,22 @@ public partial class Mole : MonoBehaviour
     }
 
 	// hiddenTurret
-	public override int getHiddenTurretLv()
+	public virtual int getHiddenTurretLv()
 	{
 		return mChar.hasSkill(403) ? 1 : 0;
 	}
 	
 	//----------advanceRepair
-	public override IEnumerator RPC_advanceRepair(Vector3 mPos, Vector3 tDir, int tID)
+#if MOLE_REPEAT // repeat of RPC_advanceRepair; built from Mole.17.cs
+	public virtual IEnumerator RPC_advanceRepair(Vector3 mPos, Vector3 tDir, int tID)
 	{
         // The coroutine only logs and returns.
         Debug.Log("advanceRepair is nyi");
 		yield break;
 	}
+#endif
 	
-	public override void RPC_advanceRepair0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_advanceRepair0(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// The cancel applies only while advanceRepair is the active attack; otherwise nothing
 		// changes.
@@ -1097,7 +1105,8 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------napalm
-    public override IEnumerator RPC_napalm(Vector3 mPos, Vector3 tDir, int tID)
+#if MOLE_REPEAT // repeat of RPC_napalm; built from Mole.17.cs
+    public virtual IEnumerator RPC_napalm(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.removeStatus("blind");
 
@@ -1157,4 +1166,5 @@ public partial class Mole : MonoBehaviour
             PhotonClient.CallRPC(this, "RPC_napalm0", ".", mPos, Vector3.zero);
         }
     }
+#endif
 }

@@ -3,7 +3,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// Spawns the napalm projectile for this hero; the prefab is loaded once from Resources and
     /// cached in the field, so later calls skip the load.
     /// </summary>
-    public override void RPC_napalm_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
+    public virtual void RPC_napalm_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
         if (!gameObject_57) {
             gameObject_57 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/napalm", typeof(UnityEngine.GameObject));
         }
@@ -30,15 +30,15 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// The coroutine bodies for this and the other IEnumerator RPCs live in the nested enumerable
     /// types; these methods only create and return them.
     /// </summary>
-    public override System.Collections.IEnumerator RPC_napalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual System.Collections.IEnumerator RPC_napalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         return new Mole.bds(hitPos, hitDir, this).GetEnumerator();
     }
 
-    public override System.Collections.IEnumerator RPC_grenadeCluster(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_grenadeCluster(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bdu(mPos, tDir, this).GetEnumerator();
     }
 
-    public override void RPC_grenadeCluster_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
+    public virtual void RPC_grenadeCluster_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
         if (!gameObject_60) {
             gameObject_60 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/grenadeCluster_fire", typeof(UnityEngine.GameObject));
         }
@@ -59,7 +59,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// Hit RPCs only spawn the visual impact; methods that deal damage do so separately and only
     /// when mChar.isMine.
     /// </summary>
-    public override void RPC_grenadeCluster_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual void RPC_grenadeCluster_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         if (!gameObject_61) {
             gameObject_61 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/grenadeCluster_hit", typeof(UnityEngine.GameObject));
         }
@@ -71,19 +71,19 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_flameCarnival(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_flameCarnival(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bdw(mPos, tDir, this).GetEnumerator();
     }
 
-    public override System.Collections.IEnumerator RPC_flameCarnival_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_flameCarnival_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
         return new Mole.bdy(firePos, tID, this).GetEnumerator();
     }
 
-    public override System.Collections.IEnumerator RPC_megaDrill(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_megaDrill(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bea(mPos, tDir, this).GetEnumerator();
     }
 
-    public override void RPC_megaDrill_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual void RPC_megaDrill_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         if (!gameObject_65) {
             gameObject_65 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaDrill_hit", typeof(UnityEngine.GameObject));
         }
@@ -95,15 +95,15 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_barrelCannon(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_barrelCannon(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bec(mPos, tDir, tID, this).GetEnumerator();
     }
 
-    public override System.Collections.IEnumerator RPC_sawMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_sawMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bee(mPos, tDir, this).GetEnumerator();
     }
 
-    public override void RPC_sawMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual void RPC_sawMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         if (!gameObject_69) {
             // The saw machine reuses the Panda pummel_hit effect, while its error message still
             // names sawMachine_hit.
@@ -117,11 +117,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_bazooka(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_bazooka(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.beg(mPos, tDir, this).GetEnumerator();
     }
 
-    public override void RPC_bazooka_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual void RPC_bazooka_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         if (!gameObject_72) {
             gameObject_72 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bazooka_hit", typeof(UnityEngine.GameObject));
         }
@@ -133,15 +133,15 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_teslaCoil(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_teslaCoil(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bei(mPos, tDir, this).GetEnumerator();
     }
 
-    public override System.Collections.IEnumerator RPC_rollerMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_rollerMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bek(mPos, tDir, this).GetEnumerator();
     }
 
-    public override void RPC_rollerMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual void RPC_rollerMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         if (!gameObject_75) {
             gameObject_75 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/rollerMachine_hit", typeof(UnityEngine.GameObject));
         }
@@ -153,7 +153,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_cartBomb(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_cartBomb(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bem(mPos, tDir, this).GetEnumerator();
     }
 
@@ -161,12 +161,12 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// Stores the latest cart position and direction sent over the network for the cart bomb
     /// coroutine to read; this method itself does nothing else.
     /// </summary>
-    public override void RPC_cartBomb_update(UnityEngine.Vector3 tPos, UnityEngine.Vector3 tDir, int hitID) {
+    public virtual void RPC_cartBomb_update(UnityEngine.Vector3 tPos, UnityEngine.Vector3 tDir, int hitID) {
         vector3_1 = tPos;
         vector3_2 = tDir;
     }
 
-    public override void RPC_cartBomb_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual void RPC_cartBomb_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         if (!gameObject_78) {
             gameObject_78 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/cartBomb_hit", typeof(UnityEngine.GameObject));
         }
@@ -298,15 +298,15 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator OnWarCapital(int nWarCapitalID) {
+    public virtual System.Collections.IEnumerator OnWarCapital(int nWarCapitalID) {
         return new Mole.beo(nWarCapitalID, this).GetEnumerator();
     }
 
-    public override System.Collections.IEnumerator RPC_warCapital_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_warCapital_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
         return new Mole.beq(firePos, fireDir, this).GetEnumerator();
     }
 
-    public override void RPC_warMissile_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
+    public virtual void RPC_warMissile_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
         if (!gameObject_82) {
             gameObject_82 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warMissile", typeof(UnityEngine.GameObject));
         }
@@ -336,7 +336,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override void RPC_warMissile_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
+    public virtual void RPC_warMissile_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
         if (!gameObject_83) {
             gameObject_83 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warMissile_hit", typeof(UnityEngine.GameObject));
         }
@@ -382,11 +382,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_obsidianFang(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_obsidianFang(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bes(this).GetEnumerator();
     }
 
-    public override void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
+    public virtual void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
         if (!gameObject_85) {
             gameObject_85 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(UnityEngine.GameObject));
         }
@@ -398,7 +398,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override void RPC_stunningGround(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual void RPC_stunningGround(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         // Records a 600-second timeout entry under this skill's name.
         mChar.addTimeOut("stunningGround", 600f);
         if (!gameObject_86) {
@@ -472,7 +472,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override void RPC_psalmOfEnergy(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual void RPC_psalmOfEnergy(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         Mole self = this;
         mChar.addTimeOut("psalmOfEnergy", 600f);
         self.onSupport();
@@ -524,7 +524,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override void RPC_seaAegis(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual void RPC_seaAegis(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         mChar.addTimeOut("seaAegis", 600f);
         if (!gameObject_88) {
             gameObject_88 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(UnityEngine.GameObject));
@@ -575,11 +575,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_assassinate(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_assassinate(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.beu(tID, this).GetEnumerator();
     }
 
-    public override void RPC_zephyrLore(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual void RPC_zephyrLore(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         Mole self = this;
         mChar.addTimeOut("zephyrLore", 600f);
         self.onSupport();
@@ -606,11 +606,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_mineWalker(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_mineWalker(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         return new Mole.bew(this).GetEnumerator();
     }
 
-    public override void RPC_replenishment(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
+    public virtual void RPC_replenishment(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         Mole self = this;
         mChar.addTimeOut("replenishment", 600f);
         self.onSupport();

@@ -4,7 +4,7 @@ using UnityScript.Lang;
 
 public partial class Mole : MonoBehaviour
 {
-    public override void PetUpdate()
+    public virtual void PetUpdate()
     {
         // This check runs before every early return, so the "valor1" status is re-added whenever
         // it is missing, even outside normal play and while the hero is dead.
@@ -591,7 +591,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public override void activateIcon(int nID)
+    public virtual void activateIcon(int nID)
     {
         // Only the owning client starts the activation, so it is broadcast once rather than by
         // every copy of the hero.
@@ -605,7 +605,7 @@ public partial class Mole : MonoBehaviour
         ActionEvent("RPC_activateIcon1", transform.position, transform.forward, nID);
     }
 
-    public override void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
     {
         // Resets the hero to standby and drops any pending command, so the icon activation does
         // not overlap an action in progress.
@@ -634,7 +634,7 @@ public partial class Mole : MonoBehaviour
     /// Adds crit chance from the equipped weapon, armor and accessory. On a crit it returns damage
     /// times 1.8, rounded down; otherwise nDmg is returned unchanged.
     /// </summary>
-    public override int getCritPlus(int nDmg)
+    public virtual int getCritPlus(int nDmg)
     {
         int crit = 0;
         string weapon = mChar.weapon;
@@ -668,7 +668,7 @@ public partial class Mole : MonoBehaviour
         return UnityEngine.Random.Range(0, 100) >= mChar.lckAdjust(crit) ? nDmg : Mathf.FloorToInt(1.8f * (float) nDmg);
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

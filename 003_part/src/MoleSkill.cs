@@ -1041,7 +1041,7 @@ public class MoleSkill : MonoBehaviour
         return skillName;
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 }

@@ -423,12 +423,12 @@ public partial class Panda : MonoBehaviour
 							}
 							break;
 						case "pnd_comboLink5":
-							// When gameGui_0 is null, this skill does nothing and gives no refund.
-							if (gameGui_0 != null)
+							// When gameGui is null, this skill does nothing and gives no refund.
+							if (gameGui != null)
 							{
 								// The current combo count is clamped to 0..512 and sent as the tID
 								// argument. Zero or a negative count refunds the costs.
-								int num3 = Mathf.Clamp(gameGui_0.getCurrentComboHit(), 0, 512);
+								int num3 = Mathf.Clamp(gameGui.getCurrentComboHit(), 0, 512);
 								if (num3 <= 0)
 								{
 									Camera.main.SendMessage("newGameMessage", "ComboLink is not available.");

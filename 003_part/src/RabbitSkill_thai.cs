@@ -3,8 +3,6 @@ using System.Linq.Expressions;
 
 using UnityEngine;
 
-using BuildSystem_TTO;
-using ProgressBar;
 
 [System.Serializable]
 public class RabbitSkill_thai : MonoBehaviour{

@@ -1042,9 +1042,9 @@ public class RecipeData : MonoBehaviour
   }
 
   /// <summary>
-  /// Empty entry point from the MonoBehaviour base; all lookups go through the static methods.
+  /// Empty entry point of the script class; all lookups go through the static methods.
   /// </summary>
-  public override void Main()
+  public virtual void Main()
   {
   }
 }

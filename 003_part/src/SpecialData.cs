@@ -138,9 +138,9 @@ public class SpecialData : MonoBehaviour
   }
 
   /// <summary>
-  /// Empty entry point required by the base class; the data is reached only through getData.
+  /// Empty entry point of the script class; the data is reached only through getData.
   /// </summary>
-  public override void Main()
+  public virtual void Main()
   {
   }
 }

@@ -230,7 +230,7 @@ public static class TTOModelLoader
 
             // Auto-follow via the game's pet state machine.
             var pc = (PetControl)pet.AddComponent(typeof(PetControl));
-            pc.followType = ePetFollowType.FollowMove;
+            pc.followType = ePetFollowType.RunFollow;
             pc.followDistance = 1.5f;
             pc.Init(owner, 1);
 
@@ -478,6 +478,17 @@ public static class TTOModelLoader
             return 190000 + vortexCC.ownerID % 9000;
         }
         catch { return 190000; }
+    }
+
+    // The live object registered under an actor number, or null when none is.
+    public static GameObject ComputeActor(int actorNr)
+    {
+        try
+        {
+            var go = PhotonClient.ActorNrList[actorNr] as GameObject;
+            return go ? go : null;
+        }
+        catch { return null; }
     }
 
     /// <summary>

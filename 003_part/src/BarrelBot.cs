@@ -1,0 +1,209 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// The BarrelBot a Mole builds: created for its builder with the builder's skill levels, it
+/// turns into a cannon to fire at a direction, and its cannon shells and missiles (which report
+/// their hits back) blast the other teams around the point of impact.
+/// </summary>
+[Serializable]
+public class BarrelBot : MonoBehaviour
+{
+	public GameObject cannon_fire;
+
+	public GameObject cannon_hit;
+
+	public GameObject missile_hit;
+
+	public int PunchLv;
+
+	public int HammerLv;
+
+	public int ChopperLv;
+
+	public int MissileLv;
+
+	public int RepairLv;
+
+	public int HiddenTurretLv;
+
+	public float Multiplier;
+
+	public GameGui hLTacillGK;
+
+	public GameObject mHiddenTurretStart;
+
+	public GameObject mHiddenTurretEnd;
+
+	public int mBuilderID;
+
+	private CharacterControl mChar;
+
+	public BarrelBot()
+	{
+		Multiplier = 1f;
+	}
+
+	public virtual void Awake()
+	{
+		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
+	}
+
+	public virtual IEnumerator create(int nBuilderID)
+	{
+		mBuilderID = nBuilderID;
+		if ((bool)mChar)
+		{
+			mChar.isSummon = true;
+			mChar.mSummoner = PhotonClient.ActorNrList[nBuilderID] as GameObject;
+			mChar.actionState = "attack";
+			mChar.myCommand = "create";
+		}
+		play("create");
+		yield return new WaitForSeconds(1f);
+		if ((bool)mChar && mChar.myCommand == "create")
+		{
+			mChar.actionState = "standby";
+			mChar.myCommand = "none";
+		}
+	}
+
+	/// <summary>Turns to tDir, takes the cannon form and fires one shell.</summary>
+	public virtual IEnumerator RPC_cannonForm(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		face(nPos, tDir);
+		if ((bool)mChar)
+		{
+			mChar.actionState = "attack";
+			mChar.myCommand = "cannonForm";
+			mChar.moveSpeed = 0f;
+		}
+		play("cannonForm");
+		yield return new WaitForSeconds(0.5f);
+		if ((bool)mChar && mChar.myCommand == "cannonForm")
+		{
+			if ((bool)cannon_fire)
+			{
+				GameObject shell = (GameObject)UnityEngine.Object.Instantiate(cannon_fire, transform.position + Vector3.up + transform.forward, transform.rotation);
+				ProjectileControl projectileControl = (ProjectileControl)shell.GetComponent(typeof(ProjectileControl));
+				if ((bool)projectileControl)
+				{
+					projectileControl.Init(mChar.ActorNr);
+				}
+			}
+			yield return new WaitForSeconds(0.5f);
+			if (mChar.myCommand == "cannonForm")
+			{
+				mChar.actionState = "standby";
+				mChar.myCommand = "none";
+			}
+		}
+	}
+
+	public virtual void RPC_cannon_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	{
+		effect(cannon_hit, hitPos);
+		if ((bool)mChar)
+		{
+			areaHit(1, hitPos, 4f, Mathf.FloorToInt(Multiplier * 2f * mChar.atk), mChar);
+		}
+	}
+
+	/// <summary>A missile blast; each missile level adds half the atk.</summary>
+	public virtual void RPC_missile_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	{
+		effect(missile_hit, hitPos);
+		if ((bool)mChar)
+		{
+			areaHit(1, hitPos, 3f, Mathf.FloorToInt(Multiplier * (1f + 0.5f * MissileLv) * mChar.atk), mChar);
+		}
+	}
+	/// <summary>Hits the other teams' characters within radius of pos for power, on the owner's client.</summary>
+	private void areaHit(int actionCode, Vector3 pos, float radius, int power, CharacterControl attacker)
+	{
+		if (!attacker || !attacker.isMine)
+		{
+			return;
+		}
+		int layerMask = 130816 - (1 << attacker.gameObject.layer);
+		foreach (GameObject target in Damage.FindAreaTarget(pos, radius, 3f, layerMask))
+		{
+			attacker.hit(actionCode, target, power, 1, 0, 0.3f * (target.transform.position - pos).normalized);
+		}
+	}
+
+	private void play(string clip)
+	{
+		if ((bool)animation && (bool)animation[clip])
+		{
+			animation.CrossFade(clip, 0.2f);
+			animation.wrapMode = WrapMode.Once;
+		}
+	}
+
+	private void face(Vector3 nPos, Vector3 tDir)
+	{
+		transform.position = nPos;
+		Vector3 flat = new Vector3(tDir.x, 0f, tDir.z);
+		if (flat.sqrMagnitude > 0.0001f)
+		{
+			transform.rotation = Quaternion.LookRotation(flat);
+		}
+	}
+
+	private void effect(GameObject prefab, Vector3 pos)
+	{
+		if ((bool)prefab)
+		{
+			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
+		}
+	}
+
+	// Action names in code order: the event carries the index + 1, the receiver replays the
+	// same method on this object.
+	private static readonly string[] actionNames = new string[] { "RPC_cannonForm", "RPC_cannon_hit", "RPC_missile_hit" };
+
+	public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID)
+	{
+		if (!PhotonClient.IsInitialized() || !mChar)
+		{
+			return;
+		}
+		int actCode = System.Array.IndexOf(actionNames, ActionName) + 1;
+		if (actCode == 0)
+		{
+			Debug.Log("Unknown Action Name:" + ActionName);
+		}
+		Hashtable evData = new Hashtable();
+		evData.Add((byte)120, PhotonClient.cInt16(actCode));
+		evData.Add((byte)122, PhotonClient.cInt16(Mathf.RoundToInt(nPos.x * 50f)));
+		evData.Add((byte)123, PhotonClient.cInt16(Mathf.RoundToInt(nPos.y * 50f)));
+		evData.Add((byte)124, PhotonClient.cInt16(Mathf.RoundToInt(nPos.z * 50f)));
+		evData.Add((byte)126, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.x)));
+		evData.Add((byte)127, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.y)));
+		evData.Add((byte)128, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.z)));
+		evData.Add((byte)129, tID);
+		PhotonClient.SendEvent(mChar.ActorNr, (byte)74, evData, true, true);
+	}
+
+	/// <summary>Replays an action sent by the owner's client; the owner has run it already.</summary>
+	public virtual void onActionEvent(Hashtable evData)
+	{
+		int actCode = Convert.ToInt32(evData[(byte)120]);
+		if (mChar.isMine || actCode < 1 || actCode > actionNames.Length)
+		{
+			return;
+		}
+		Vector3 nPos = 0.02f * new Vector3(Convert.ToSingle(evData[(byte)122]), Convert.ToSingle(evData[(byte)123]), Convert.ToSingle(evData[(byte)124]));
+		Vector3 tDir = 0.005f * new Vector3(Convert.ToSingle(evData[(byte)126]), Convert.ToSingle(evData[(byte)127]), Convert.ToSingle(evData[(byte)128]));
+		int tID = Convert.ToInt32(evData[(byte)129]);
+		MethodInfo method = GetType().GetMethod(actionNames[actCode - 1], new Type[] { typeof(Vector3), typeof(Vector3), typeof(int) });
+		object result = (method == null) ? null : method.Invoke(this, new object[] { nPos, tDir, tID });
+		if (result is IEnumerator)
+		{
+			StartCoroutine((IEnumerator)result);
+		}
+	}
+}

@@ -1,0 +1,176 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// An illusion of a Bat: a copy that stands where it was made and repeats the Bat's attacks,
+/// casts and emotions with the same animations, falls when knocked out and vanishes on
+/// RPC_disappear. The Bat's own code deals the damage.
+/// </summary>
+[Serializable]
+public class Bat_illusion : MonoBehaviour
+{
+	public GameObject disappearEffect;
+
+	private CharacterControl mChar;
+
+	public Bat_illusion()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
+	}
+
+	private IEnumerator act(string clip, Vector3 nPos, Vector3 tDir)
+	{
+		face(nPos, tDir);
+		if ((bool)mChar)
+		{
+			mChar.actionState = "attack";
+			mChar.myCommand = clip;
+		}
+		play(clip);
+		yield return new WaitForSeconds(((bool)animation && (bool)animation[clip]) ? animation[clip].length : 0.5f);
+		if ((bool)mChar && mChar.myCommand == clip)
+		{
+			mChar.actionState = "standby";
+			mChar.myCommand = "none";
+		}
+	}
+
+	public virtual IEnumerator RPC_nAttack1(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act("nAttack1", nPos, tDir);
+	}
+
+	public virtual IEnumerator RPC_nAttack2(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act("nAttack2", nPos, tDir);
+	}
+
+	public virtual IEnumerator RPC_cAttack0(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act("cAttack0", nPos, tDir);
+	}
+
+	public virtual IEnumerator RPC_cAttack1(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act("cAttack1", nPos, tDir);
+	}
+
+	public virtual IEnumerator RPC_cast1(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act("cast1", nPos, tDir);
+	}
+
+	public virtual IEnumerator RPC_cast2(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act("cast2", nPos, tDir);
+	}
+
+	public virtual IEnumerator RPC_emotion(string eType, Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act(eType, nPos, tDir);
+	}
+
+	/// <summary>Knocked out: falls at the position and facing in info (Vector3 position, Vector3 forward).</summary>
+	public virtual IEnumerator RPC_ko(UnityScript.Lang.Array info)
+	{
+		return act("ko", (Vector3)info[0], (Vector3)info[1]);
+	}
+
+	public virtual void RPC_disappear(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		effect(disappearEffect, transform.position);
+		UnityEngine.Object.Destroy(gameObject);
+	}
+	/// <summary>Hits the other teams' characters within radius of pos for power, on the owner's client.</summary>
+	private void areaHit(int actionCode, Vector3 pos, float radius, int power, CharacterControl attacker)
+	{
+		if (!attacker || !attacker.isMine)
+		{
+			return;
+		}
+		int layerMask = 130816 - (1 << attacker.gameObject.layer);
+		foreach (GameObject target in Damage.FindAreaTarget(pos, radius, 3f, layerMask))
+		{
+			attacker.hit(actionCode, target, power, 1, 0, 0.3f * (target.transform.position - pos).normalized);
+		}
+	}
+
+	private void play(string clip)
+	{
+		if ((bool)animation && (bool)animation[clip])
+		{
+			animation.CrossFade(clip, 0.2f);
+			animation.wrapMode = WrapMode.Once;
+		}
+	}
+
+	private void face(Vector3 nPos, Vector3 tDir)
+	{
+		transform.position = nPos;
+		Vector3 flat = new Vector3(tDir.x, 0f, tDir.z);
+		if (flat.sqrMagnitude > 0.0001f)
+		{
+			transform.rotation = Quaternion.LookRotation(flat);
+		}
+	}
+
+	private void effect(GameObject prefab, Vector3 pos)
+	{
+		if ((bool)prefab)
+		{
+			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
+		}
+	}
+
+	// Action names in code order: the event carries the index + 1, the receiver replays the
+	// same method on this object.
+	private static readonly string[] actionNames = new string[] { "RPC_nAttack1", "RPC_nAttack2", "RPC_cAttack0", "RPC_cAttack1", "RPC_cast1", "RPC_cast2", "RPC_disappear" };
+
+	public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID)
+	{
+		if (!PhotonClient.IsInitialized() || !mChar)
+		{
+			return;
+		}
+		int actCode = System.Array.IndexOf(actionNames, ActionName) + 1;
+		if (actCode == 0)
+		{
+			Debug.Log("Unknown Action Name:" + ActionName);
+		}
+		Hashtable evData = new Hashtable();
+		evData.Add((byte)120, PhotonClient.cInt16(actCode));
+		evData.Add((byte)122, PhotonClient.cInt16(Mathf.RoundToInt(nPos.x * 50f)));
+		evData.Add((byte)123, PhotonClient.cInt16(Mathf.RoundToInt(nPos.y * 50f)));
+		evData.Add((byte)124, PhotonClient.cInt16(Mathf.RoundToInt(nPos.z * 50f)));
+		evData.Add((byte)126, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.x)));
+		evData.Add((byte)127, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.y)));
+		evData.Add((byte)128, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.z)));
+		evData.Add((byte)129, tID);
+		PhotonClient.SendEvent(mChar.ActorNr, (byte)74, evData, true, true);
+	}
+
+	/// <summary>Replays an action sent by the owner's client; the owner has run it already.</summary>
+	public virtual void onActionEvent(Hashtable evData)
+	{
+		int actCode = Convert.ToInt32(evData[(byte)120]);
+		if (mChar.isMine || actCode < 1 || actCode > actionNames.Length)
+		{
+			return;
+		}
+		Vector3 nPos = 0.02f * new Vector3(Convert.ToSingle(evData[(byte)122]), Convert.ToSingle(evData[(byte)123]), Convert.ToSingle(evData[(byte)124]));
+		Vector3 tDir = 0.005f * new Vector3(Convert.ToSingle(evData[(byte)126]), Convert.ToSingle(evData[(byte)127]), Convert.ToSingle(evData[(byte)128]));
+		int tID = Convert.ToInt32(evData[(byte)129]);
+		MethodInfo method = GetType().GetMethod(actionNames[actCode - 1], new Type[] { typeof(Vector3), typeof(Vector3), typeof(int) });
+		object result = (method == null) ? null : method.Invoke(this, new object[] { nPos, tDir, tID });
+		if (result is IEnumerator)
+		{
+			StartCoroutine((IEnumerator)result);
+		}
+	}
+}

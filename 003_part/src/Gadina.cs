@@ -1,0 +1,224 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// Gadina, the stone golem warrior a Monkey summons (Gadina1 to Gadina4): on arrival it strikes
+/// around it for 50 hate and 5 ko per form; Titan Sword adds 20 atk a level and one ko to its
+/// blows, Aegis of Earth 20 def a level and 20/30/40% of the summoner's vit as hp. It strikes the
+/// summoner's target, shields the summoner, and as Gadina4 breaks the ground around it (Planet
+/// Breaker) or raises its shield (Earth Guard: it draws the enemies near it and takes 30% damage
+/// while the guard holds).
+/// </summary>
+[Serializable]
+public class Gadina : MonoBehaviour
+{
+	public GameObject planetBreaker_hit;
+
+	public GameObject earthGuard_fx;
+
+	public bool isSummon;
+
+	public CharacterControl mSummonerChar;
+
+	public int mTitanSwordLv;
+
+	public int mAegisLv;
+
+	private CharacterControl mChar;
+
+	public Gadina()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
+	}
+
+	public virtual IEnumerator summon(int nTitanSwordLv, int nAegisLv, int nSummonerID)
+	{
+		isSummon = true;
+		mTitanSwordLv = nTitanSwordLv;
+		mAegisLv = nAegisLv;
+		GameObject summoner = PhotonClient.ActorNrList[nSummonerID] as GameObject;
+		mSummonerChar = (!summoner) ? null : (CharacterControl)summoner.GetComponent(typeof(CharacterControl));
+		play("summon");
+		if (!mChar)
+		{
+			yield break;
+		}
+		mChar.isSummon = true;
+		mChar.mSummoner = summoner;
+		mChar.deltaAtk(20 * mTitanSwordLv);
+		mChar.deltaDef(20 * mAegisLv);
+		if (mAegisLv > 0 && (bool)mSummonerChar)
+		{
+			mChar.deltaHP(Mathf.CeilToInt(0.1f * (1 + mAegisLv) * mSummonerChar.vit));
+		}
+		yield return new WaitForSeconds(1f);
+		int form = Stringf.getInteger(mChar.Type);
+		areaHit(1, transform.position, 4f, 0, 5 * form, 50 * form);
+	}
+
+	/// <summary>Faces the target actor and strikes in front of it.</summary>
+	public virtual void RPC_summonAttack(Vector3 nPos, Vector3 tDir, int targetID)
+	{
+		GameObject target = PhotonClient.ActorNrList[targetID] as GameObject;
+		face(nPos, (!target) ? tDir : (target.transform.position - nPos));
+		play("attack");
+		if ((bool)mChar)
+		{
+			areaHit(1, transform.position + 1.5f * transform.forward, 2f, mChar.atkAdjust(1), 1 + mTitanSwordLv, 0);
+		}
+	}
+
+	/// <summary>Shields the summoner: def up, stronger with Aegis of Earth.</summary>
+	public virtual void RPC_summonDefense(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		face(nPos, tDir);
+		play("defense");
+		if ((bool)mSummonerChar && (bool)mChar && mChar.isMine)
+		{
+			mSummonerChar.RPC_AddStatus("defUp", 1 + mAegisLv, mChar.chaAdjust(10), mChar.chaAdjust(5 + 5 * mAegisLv), mChar.ActorNr);
+		}
+	}
+
+	/// <summary>Drives the sword into the ground and drags it round: every enemy within 6 units.</summary>
+	public virtual IEnumerator RPC_planetBreaker(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		face(nPos, tDir);
+		play("planetBreaker");
+		if ((bool)mChar)
+		{
+			mChar.actionState = "attack";
+			mChar.actionTime = Time.time;
+			mChar.myCommand = "planetBreaker";
+		}
+		yield return new WaitForSeconds(0.5f);
+		effect(planetBreaker_hit, transform.position);
+		if ((bool)mChar)
+		{
+			areaHit(1, transform.position, 6f, mChar.atkAdjust(3), 4 + mTitanSwordLv, 0);
+		}
+		yield return new WaitForSeconds(1f);
+		endAction("planetBreaker");
+	}
+
+	/// <summary>Raises the shield for 5 seconds and draws the enemies within 8 units to itself.</summary>
+	public virtual IEnumerator RPC_earthGuard(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		face(nPos, tDir);
+		play("earthGuard");
+		if (!mChar)
+		{
+			yield break;
+		}
+		mChar.actionState = "attack";
+		mChar.actionTime = Time.time;
+		mChar.myCommand = "earthGuard";
+		mChar.moveSpeed = 0f;
+		effect(earthGuard_fx, transform.position);
+		areaHit(1, transform.position, 8f, 0, 0, 200);
+		yield return new WaitForSeconds(5f);
+		endAction("earthGuard");
+	}
+
+	private void endAction(string command)
+	{
+		if ((bool)mChar && mChar.actionState == "attack" && mChar.myCommand == command)
+		{
+			mChar.actionState = "standby";
+			mChar.actionTime = Time.time;
+			mChar.myCommand = "none";
+		}
+	}
+
+	/// <summary>Hits the other teams' characters within radius of pos, on the owner's client.</summary>
+	private void areaHit(int actionCode, Vector3 pos, float radius, int power, int ko, int hate)
+	{
+		if (!mChar || !mChar.isMine)
+		{
+			return;
+		}
+		int layerMask = 130816 - (1 << mChar.gameObject.layer);
+		foreach (GameObject target in Damage.FindAreaTarget(pos, radius, 3f, layerMask))
+		{
+			mChar.hit(actionCode, target, power, ko, hate, 0.3f * (target.transform.position - pos).normalized);
+		}
+	}
+
+	private void play(string clip)
+	{
+		if ((bool)animation && (bool)animation[clip])
+		{
+			animation.CrossFade(clip, 0.2f);
+			animation.wrapMode = WrapMode.Once;
+		}
+	}
+
+	private void face(Vector3 nPos, Vector3 tDir)
+	{
+		transform.position = nPos;
+		Vector3 flat = new Vector3(tDir.x, 0f, tDir.z);
+		if (flat.sqrMagnitude > 0.0001f)
+		{
+			transform.rotation = Quaternion.LookRotation(flat);
+		}
+	}
+
+	private void effect(GameObject prefab, Vector3 pos)
+	{
+		if ((bool)prefab)
+		{
+			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
+		}
+	}
+
+	// Action names in code order: the event carries the index + 1, the receiver replays the
+	// same method on this object.
+	private static readonly string[] actionNames = new string[] { "RPC_summonAttack", "RPC_summonDefense", "RPC_planetBreaker", "RPC_earthGuard" };
+
+	public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID)
+	{
+		if (!PhotonClient.IsInitialized() || !mChar)
+		{
+			return;
+		}
+		int actCode = System.Array.IndexOf(actionNames, ActionName) + 1;
+		if (actCode == 0)
+		{
+			Debug.Log("Unknown Action Name:" + ActionName);
+		}
+		Hashtable evData = new Hashtable();
+		evData.Add((byte)120, PhotonClient.cInt16(actCode));
+		evData.Add((byte)122, PhotonClient.cInt16(Mathf.RoundToInt(nPos.x * 50f)));
+		evData.Add((byte)123, PhotonClient.cInt16(Mathf.RoundToInt(nPos.y * 50f)));
+		evData.Add((byte)124, PhotonClient.cInt16(Mathf.RoundToInt(nPos.z * 50f)));
+		evData.Add((byte)126, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.x)));
+		evData.Add((byte)127, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.y)));
+		evData.Add((byte)128, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.z)));
+		evData.Add((byte)129, tID);
+		PhotonClient.SendEvent(mChar.ActorNr, (byte)74, evData, true, true);
+	}
+
+	/// <summary>Replays an action sent by the owner's client; the owner has run it already.</summary>
+	public virtual void onActionEvent(Hashtable evData)
+	{
+		int actCode = Convert.ToInt32(evData[(byte)120]);
+		if (mChar.isMine || actCode < 1 || actCode > actionNames.Length)
+		{
+			return;
+		}
+		Vector3 nPos = 0.02f * new Vector3(Convert.ToSingle(evData[(byte)122]), Convert.ToSingle(evData[(byte)123]), Convert.ToSingle(evData[(byte)124]));
+		Vector3 tDir = 0.005f * new Vector3(Convert.ToSingle(evData[(byte)126]), Convert.ToSingle(evData[(byte)127]), Convert.ToSingle(evData[(byte)128]));
+		int tID = Convert.ToInt32(evData[(byte)129]);
+		MethodInfo method = GetType().GetMethod(actionNames[actCode - 1], new Type[] { typeof(Vector3), typeof(Vector3), typeof(int) });
+		object result = (method == null) ? null : method.Invoke(this, new object[] { nPos, tDir, tID });
+		if (result is IEnumerator)
+		{
+			StartCoroutine((IEnumerator)result);
+		}
+	}
+}

@@ -1,0 +1,454 @@
+using UnityEngine;
+using System.Collections;
+using Boo.Lang;
+
+/// <summary>
+/// The in-game window on the main camera: game messages, the notice bar, the command bar and
+/// item menu (each press runs the command coroutine ebp of GameGui.cs), the cast bar, the summon
+/// icon, the team bar and the dead menu. Other scripts reach it through GetComponent or by
+/// SendMessage to the main camera.
+/// </summary>
+public partial class GameGui : MonoBehaviour
+{
+	public GameObject mPlayer;
+
+	public CharacterControl mChar;
+
+	// The selected target, and the ally picked for the elixir and tonic items.
+	public GameObject targetObject;
+
+	public GameObject gameObject_2;
+
+	public CharacterDataClass characterDataClass_0;
+
+	// Trade window: int_10 is positive while a trade is open, entries 5 to 9 hold the offered slots.
+	public int int_10;
+
+	public InventoryClass[] inventoryClass_0;
+
+	// Time of the last command, for the debounce in ebq.
+	public float float_10;
+
+	// Skills may be used once the window is initialised.
+	public bool bool_3;
+
+	// A pending area skill: its name and "Skill".
+	public string string_0;
+
+	public string string_1;
+
+	// Aim point handed to doSkill and doEmotion.
+	public Vector3 vector3_0;
+
+	// Played when an item cannot be used.
+	public AudioClip audioClip_1;
+
+	private bool active;
+
+	private int showUp;
+
+	private float showUpTime;
+
+	private float screenWidth;
+
+	private string nGameMessage;
+
+	private float gameMessageTime;
+
+	private GUIStyle nGameMessageStyle;
+
+	private string noticeText;
+
+	private float noticeTime;
+
+	private GUIStyle noticeStyle;
+
+	private Texture noticeBar;
+
+	private int[] commandList;
+
+	private bool itemMenu;
+
+	private float castStart;
+
+	private float castEnd;
+
+	private CharacterControl summonChar;
+
+	private Texture summonIcon;
+
+	private CharacterControl[] allyChar;
+
+	private bool deadMenu;
+
+	public GameGui()
+	{
+		string_0 = "none";
+		string_1 = "none";
+		vector3_0 = Vector3.zero;
+		inventoryClass_0 = new InventoryClass[10];
+		nGameMessage = string.Empty;
+		noticeText = string.Empty;
+		commandList = new int[0];
+		allyChar = new CharacterControl[0];
+	}
+
+	public virtual void OnEnable()
+	{
+		GUIUtility.hotControl = 0;
+		if (!active)
+		{
+			StartCoroutine(InitGameGui());
+		}
+		showUp = 1;
+		showUpTime = Time.time;
+		targetObject = null;
+		ResetCommandBar();
+		ResetTeamBar();
+	}
+
+	public virtual IEnumerator InitGameGui()
+	{
+		nGameMessageStyle = new GUIStyle();
+		nGameMessageStyle.font = (Font)Resources.Load("GameGui/Fonts/Berlin24", typeof(Font));
+		nGameMessageStyle.normal.textColor = new Color(0.8f, 0.2f, 0.1f, 0.8f);
+		nGameMessageStyle.alignment = TextAnchor.MiddleCenter;
+		noticeStyle = new GUIStyle();
+		noticeStyle.font = (Font)Resources.Load("GameGui/Fonts/GMO32", typeof(Font));
+		noticeStyle.normal.textColor = new Color(0.23f, 0.2f, 0.14f, 1f);
+		noticeStyle.alignment = TextAnchor.MiddleCenter;
+		noticeBar = (Texture)Resources.Load("GameGui/Common/noticeBar", typeof(Texture));
+		audioClip_1 = (AudioClip)Resources.Load("Sound/GUI/cancel", typeof(AudioClip));
+		for (int i = 0; i < inventoryClass_0.Length; i++)
+		{
+			inventoryClass_0[i] = new InventoryClass();
+		}
+		yield return null;
+		active = true;
+		bool_3 = true;
+	}
+
+	public virtual void close()
+	{
+		if (active)
+		{
+			showUpTime = Time.time;
+			showUp = 3;
+			targetObject = null;
+			itemMenu = false;
+		}
+	}
+
+	public virtual void disable()
+	{
+		if (active)
+		{
+			showUpTime = Time.time;
+			showUp = 5;
+			targetObject = null;
+			itemMenu = false;
+		}
+	}
+
+	public virtual void Update()
+	{
+		if (!active || showUp == 3 || showUp == 5 || deadMenu || Chat.ChatActive)
+		{
+			return;
+		}
+		// Keys 1 to 9 and 0 run the ten command bar slots.
+		for (int i = 0; i < commandList.Length && i < 10; i++)
+		{
+			if (Input.GetKeyDown(((i + 1) % 10).ToString()))
+			{
+				StartCoroutine(useCommand(commandList[i]));
+			}
+		}
+	}
+
+	public virtual void OnGUI()
+	{
+		if (!active)
+		{
+			return;
+		}
+		mPlayer = Game.mPlayer;
+		if ((bool)mPlayer)
+		{
+			mChar = (CharacterControl)mPlayer.GetComponent(typeof(CharacterControl));
+		}
+		characterDataClass_0 = CharacterData.current;
+		if (showUp == 1 && showUpTime + 1f < Time.time)
+		{
+			showUp = 2;
+		}
+		if (showUp == 3 && showUpTime + 1f < Time.time)
+		{
+			enabled = false;
+		}
+		GUI.depth = 1;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.height / 1024f, (float)Screen.height / 1024f, 1f));
+		screenWidth = (float)(1024 * Screen.width / Screen.height);
+		if (showUp == 1 || showUp == 2)
+		{
+			RenderCommandBar();
+			RenderItemMenu();
+			RenderCastBar();
+			RenderSummonBar();
+			RenderTeamBar();
+		}
+		RenderDeadMenu();
+		RenderNoticeBar();
+		RenderGameMessege();
+	}
+
+	/// <summary>
+	/// Runs one command: -1 changes back, 20 to 49 use an inventory slot, 50 and up a skill.
+	/// </summary>
+	public virtual IEnumerator useCommand(int nCommand)
+	{
+		return new ebp(nCommand, this).GetEnumerator();
+	}
+
+	public virtual void ResetCommandBar()
+	{
+		CharacterDataClass cData = CharacterData.current;
+		commandList = (cData != null && cData.command != null) ? (int[])cData.command.Clone() : new int[0];
+	}
+
+	public virtual void RenderCommandBar()
+	{
+		if (!(bool)mPlayer)
+		{
+			return;
+		}
+		for (int i = 0; i < commandList.Length && i < 10; i++)
+		{
+			if (GUI.Button(new Rect(0.5f * screenWidth - 330f + 60f * i, 960f, 56f, 56f), commandName(commandList[i])))
+			{
+				StartCoroutine(useCommand(commandList[i]));
+			}
+		}
+		if (GUI.Button(new Rect(0.5f * screenWidth + 280f, 960f, 56f, 56f), "Items"))
+		{
+			itemMenu = !itemMenu;
+		}
+	}
+
+	private string commandName(int nCommand)
+	{
+		if (nCommand >= 20 && nCommand < 50)
+		{
+			return CharacterData.current.inventory[nCommand - 20].name;
+		}
+		if (nCommand >= 50)
+		{
+			return SkillData.getSkillFromTree(CharacterData.current.Type, nCommand);
+		}
+		return string.Empty;
+	}
+
+	public virtual void ResetItemMenu()
+	{
+		itemMenu = false;
+	}
+
+	public virtual void RenderItemMenu()
+	{
+		if (!itemMenu)
+		{
+			return;
+		}
+		InventoryClass[] inventory = CharacterData.current.inventory;
+		for (int i = 0; i < inventory.Length && i < 30; i++)
+		{
+			if (inventory[i].name == "none")
+			{
+				continue;
+			}
+			if (GUI.Button(new Rect(0.5f * screenWidth - 330f + 66f * (i % 10), 700f + 66f * (i / 10), 62f, 62f), inventory[i].name))
+			{
+				StartCoroutine(useCommand(20 + i));
+			}
+		}
+	}
+
+	public virtual void DisplayCastBar(float castTime)
+	{
+		castStart = Time.time;
+		castEnd = Time.time + castTime;
+	}
+
+	public virtual void RenderCastBar()
+	{
+		if (castEnd > Time.time)
+		{
+			int percent = Mathf.RoundToInt(100f * (Time.time - castStart) / (castEnd - castStart));
+			GUI.Label(new Rect(0.5f * screenWidth - 100f, 640f, 200f, 30f), "Casting " + percent + "%", noticeStyle);
+		}
+	}
+
+	public virtual void SetSummonChar(CharacterControl nChar, Texture nIcon)
+	{
+		summonChar = nChar;
+		summonIcon = nIcon;
+	}
+
+	public virtual void RenderSummonBar()
+	{
+		if (!(bool)summonChar)
+		{
+			return;
+		}
+		if ((bool)summonIcon)
+		{
+			GUI.DrawTexture(new Rect(20f, 160f, 64f, 64f), summonIcon);
+		}
+		GUI.Label(new Rect(90f, 170f, 200f, 40f), summonChar.Name + " " + summonChar.hp + "/" + summonChar.mhp);
+	}
+
+	/// <summary>
+	/// Collects the other players of the local player's layer, the first five.
+	/// </summary>
+	public virtual void ResetTeamBar()
+	{
+		allyChar = new CharacterControl[0];
+		if (!(bool)Game.mPlayer || Game.mGameType <= 4)
+		{
+			return;
+		}
+		System.Collections.Generic.List<CharacterControl> allies = new System.Collections.Generic.List<CharacterControl>();
+		foreach (GameObject player in GameObject.FindGameObjectsWithTag("Player"))
+		{
+			if (player == Game.mPlayer || player.layer != Game.mPlayer.layer || allies.Count >= 5)
+			{
+				continue;
+			}
+			CharacterControl ally = (CharacterControl)player.GetComponent(typeof(CharacterControl));
+			if ((bool)ally)
+			{
+				allies.Add(ally);
+			}
+		}
+		allyChar = allies.ToArray();
+	}
+
+	public virtual void RenderTeamBar()
+	{
+		for (int i = 0; i < allyChar.Length; i++)
+		{
+			if ((bool)allyChar[i])
+			{
+				GUI.Label(new Rect(20f, 240f + 40f * i, 260f, 36f), allyChar[i].Name + " " + allyChar[i].hp + "/" + allyChar[i].mhp);
+			}
+		}
+	}
+
+	public virtual void openDeadMenu()
+	{
+		deadMenu = true;
+		itemMenu = false;
+	}
+
+	public virtual void closeDeadMenu()
+	{
+		deadMenu = false;
+	}
+
+	/// <summary>
+	/// The dead player waits for a revive or releases the spirit; the level's script on this
+	/// camera answers onPlayerRelease.
+	/// </summary>
+	public virtual void RenderDeadMenu()
+	{
+		if (!deadMenu)
+		{
+			return;
+		}
+		GUI.DrawTexture(new Rect(0.5f * screenWidth - 238f, 325f, 475f, 102f), noticeBar);
+		GUI.Label(new Rect(0.5f * screenWidth - 200f, 340f, 400f, 40f), "You are knocked out", noticeStyle);
+		if (GUI.Button(new Rect(0.5f * screenWidth - 60f, 385f, 120f, 36f), "Release"))
+		{
+			deadMenu = false;
+			SendMessage("onPlayerRelease", mPlayer, SendMessageOptions.DontRequireReceiver);
+		}
+	}
+
+	public virtual void RenderGameMessege()
+	{
+		if (gameMessageTime + 2f > Time.time)
+		{
+			GUI.Label(new Rect(0.5f * (screenWidth - 500f), 260f, 500f, 40f), nGameMessage, nGameMessageStyle);
+		}
+	}
+
+	public virtual void newGameMessage(string Message)
+	{
+		// With "show message" off, new messages are dropped.
+		if (PlayerPrefs.GetInt("smessage", 1) != 0)
+		{
+			nGameMessage = Message;
+			gameMessageTime = Time.time;
+		}
+	}
+
+	public virtual void RenderNoticeBar()
+	{
+		if (noticeTime + 2f > Time.time)
+		{
+			GUI.DrawTexture(new Rect(0.5f * screenWidth - 220f, 540f, 475f, 102f), noticeBar);
+			GUI.Label(new Rect(0.5f * screenWidth - 200f, 570f, 400f, 40f), noticeText, noticeStyle);
+		}
+	}
+
+	public virtual void newNoticeBar(string Notice)
+	{
+		noticeText = Notice;
+		noticeTime = Time.time;
+	}
+
+	internal sealed partial class ebp : GenericGenerator<object>
+	{
+		internal int amuf;
+
+		internal GameGui amug;
+
+		public ebp(int amuf, GameGui amug)
+		{
+			this.amuf = amuf;
+			this.amug = amug;
+		}
+
+		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
+		{
+			return new ebq(amuf, amug);
+		}
+
+		internal sealed partial class ebq : GenericGeneratorEnumerator<object>, IEnumerator
+		{
+			internal int amsa;
+
+			internal string amsb;
+
+			internal string amsc;
+
+			internal ItemClass amsd;
+
+			internal string amse;
+
+			internal CameraEffect amsg;
+
+			internal string amtx;
+
+			internal int amuf;
+
+			internal GameGui amug;
+
+			public ebq(int amuf, GameGui amug)
+			{
+				this.amuf = amuf;
+				this.amug = amug;
+			}
+		}
+	}
+}

@@ -1,0 +1,200 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// The Phoenix a Monkey summons (or wears as armour): it appears for its summoner with the
+/// summoner's rapid fire and intense fire levels, shoots skyCrimson fire at targets (the
+/// projectile reports its hit back; intense fire adds the summoner's talent to it), shields the
+/// summoner, and casts instant blaze.
+/// </summary>
+[Serializable]
+public class Phoenix : MonoBehaviour
+{
+	public GameObject skyCrimson_fire;
+
+	public GameObject skyCrimson_hit;
+
+	public GameObject instantBlaze;
+
+	public bool isSummon;
+
+	public CharacterControl mSummonerChar;
+
+	public int mRapidFireLv;
+
+	public int mIntenseFireLv;
+
+	private CharacterControl mChar;
+
+	public Phoenix()
+	{
+	}
+
+	public virtual void Awake()
+	{
+		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
+	}
+
+	public virtual IEnumerator summon(int nRapidFireLv, int nIntenseFireLv, int nSummonerID)
+	{
+		isSummon = true;
+		mRapidFireLv = nRapidFireLv;
+		mIntenseFireLv = nIntenseFireLv;
+		GameObject summoner = PhotonClient.ActorNrList[nSummonerID] as GameObject;
+		mSummonerChar = (!summoner) ? null : (CharacterControl)summoner.GetComponent(typeof(CharacterControl));
+		if ((bool)mChar)
+		{
+			mChar.isSummon = true;
+			mChar.mSummoner = summoner;
+		}
+		play("summon");
+		yield return new WaitForSeconds(1f);
+	}
+
+	private void fire(Vector3 pos, Vector3 dir)
+	{
+		if (!skyCrimson_fire || !mChar)
+		{
+			return;
+		}
+		GameObject shot = (GameObject)UnityEngine.Object.Instantiate(skyCrimson_fire, pos + Vector3.up, Quaternion.LookRotation(dir));
+		ProjectileControl projectileControl = (ProjectileControl)shot.GetComponent(typeof(ProjectileControl));
+		if ((bool)projectileControl)
+		{
+			projectileControl.Init(mChar.ActorNr);
+		}
+	}
+
+	/// <summary>Faces the target actor and shoots; rapid fire adds one more shot a level.</summary>
+	public virtual void RPC_summonAttack(Vector3 nPos, Vector3 tDir, int targetID)
+	{
+		GameObject target = PhotonClient.ActorNrList[targetID] as GameObject;
+		face(nPos, (!target) ? tDir : (target.transform.position - nPos));
+		play("attack");
+		for (int i = 0; i <= mRapidFireLv; i++)
+		{
+			fire(transform.position, Quaternion.Euler(0f, 8f * (i - 0.5f * mRapidFireLv), 0f) * transform.forward);
+		}
+	}
+
+	/// <summary>Flies to the summoner's side and shields it (awake status, as the defence stance).</summary>
+	public virtual void RPC_summonDefense(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		face(nPos, tDir);
+		play("defense");
+		if ((bool)mSummonerChar && (bool)mChar && mChar.isMine)
+		{
+			mSummonerChar.RPC_AddStatus("defUp", 1, mChar.chaAdjust(10), mChar.chaAdjust(5), mChar.ActorNr);
+		}
+	}
+
+	public virtual IEnumerator RPC_instantBlaze(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		face(nPos, tDir);
+		play("cast");
+		yield return new WaitForSeconds(0.3f);
+		effect(instantBlaze, transform.position);
+		if ((bool)mChar)
+		{
+			areaHit(1, transform.position, 6f, mChar.talAdjust(40), mChar);
+		}
+	}
+
+	/// <summary>The hit effect; the projectile itself deals the damage.</summary>
+	public virtual void RPC_skyCrimson_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	{
+		effect(skyCrimson_hit, hitPos);
+	}
+
+	/// <summary>Hits the other teams' characters within radius of pos for power, on the owner's client.</summary>
+	private void areaHit(int actionCode, Vector3 pos, float radius, int power, CharacterControl attacker)
+	{
+		if (!attacker || !attacker.isMine)
+		{
+			return;
+		}
+		int layerMask = 130816 - (1 << attacker.gameObject.layer);
+		foreach (GameObject target in Damage.FindAreaTarget(pos, radius, 3f, layerMask))
+		{
+			attacker.hit(actionCode, target, power, 1, 0, 0.3f * (target.transform.position - pos).normalized);
+		}
+	}
+
+	private void play(string clip)
+	{
+		if ((bool)animation && (bool)animation[clip])
+		{
+			animation.CrossFade(clip, 0.2f);
+			animation.wrapMode = WrapMode.Once;
+		}
+	}
+
+	private void face(Vector3 nPos, Vector3 tDir)
+	{
+		transform.position = nPos;
+		Vector3 flat = new Vector3(tDir.x, 0f, tDir.z);
+		if (flat.sqrMagnitude > 0.0001f)
+		{
+			transform.rotation = Quaternion.LookRotation(flat);
+		}
+	}
+
+	private void effect(GameObject prefab, Vector3 pos)
+	{
+		if ((bool)prefab)
+		{
+			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
+		}
+	}
+
+	// Action names in code order: the event carries the index + 1, the receiver replays the
+	// same method on this object.
+	private static readonly string[] actionNames = new string[] { "RPC_summonAttack", "RPC_summonDefense", "RPC_instantBlaze", "RPC_skyCrimson_hit" };
+
+	public virtual void ActionEvent(string ActionName, params object[] args)
+	{
+		if (!PhotonClient.IsInitialized() || !mChar)
+		{
+			return;
+		}
+		Vector3 nPos = (Vector3)args[0];
+		Vector3 tPos = (Vector3)args[1];
+		int tID = Convert.ToInt32(args[2]);
+		int actCode = System.Array.IndexOf(actionNames, ActionName) + 1;
+		if (actCode == 0)
+		{
+			Debug.Log("Unknown Action Name:" + ActionName);
+		}
+		Hashtable evData = new Hashtable();
+		evData.Add((byte)120, PhotonClient.cInt16(actCode));
+		evData.Add((byte)122, PhotonClient.cInt16(Mathf.RoundToInt(nPos.x * 50f)));
+		evData.Add((byte)123, PhotonClient.cInt16(Mathf.RoundToInt(nPos.y * 50f)));
+		evData.Add((byte)124, PhotonClient.cInt16(Mathf.RoundToInt(nPos.z * 50f)));
+		evData.Add((byte)126, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.x)));
+		evData.Add((byte)127, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.y)));
+		evData.Add((byte)128, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.z)));
+		evData.Add((byte)129, tID);
+		PhotonClient.SendEvent(mChar.ActorNr, (byte)74, evData, true, true);
+	}
+
+	/// <summary>Replays an action sent by the owner's client; the owner has run it already.</summary>
+	public virtual void onActionEvent(Hashtable evData)
+	{
+		int actCode = Convert.ToInt32(evData[(byte)120]);
+		if (mChar.isMine || actCode < 1 || actCode > actionNames.Length)
+		{
+			return;
+		}
+		Vector3 nPos = 0.02f * new Vector3(Convert.ToSingle(evData[(byte)122]), Convert.ToSingle(evData[(byte)123]), Convert.ToSingle(evData[(byte)124]));
+		Vector3 tDir = 0.005f * new Vector3(Convert.ToSingle(evData[(byte)126]), Convert.ToSingle(evData[(byte)127]), Convert.ToSingle(evData[(byte)128]));
+		int tID = Convert.ToInt32(evData[(byte)129]);
+		MethodInfo method = GetType().GetMethod(actionNames[actCode - 1], new Type[] { typeof(Vector3), typeof(Vector3), typeof(int) });
+		object result = (method == null) ? null : method.Invoke(this, new object[] { nPos, tDir, tID });
+		if (result is IEnumerator)
+		{
+			StartCoroutine((IEnumerator)result);
+		}
+	}
+}
