@@ -1053,7 +1053,7 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
 		}
 		else if( eventCode == (byte)GameEvent.ValueEvent ) {
 			// The payload is ignored, and the same fixed text is shown for every ValueEvent.
-			Camera.main.SendMessage("newMessage", "Recipe Remove!");
+			Camera.main.SendMessage("newGameMessage", "Recipe Remove!");
 		}
 		else if( eventCode == (byte)GameEvent.OutBidEvent ) {
 			SendMessage("onOutBidEvent", data[(byte)ParameterCode.Data] );

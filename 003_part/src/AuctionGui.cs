@@ -1573,6 +1573,46 @@ public partial class AuctionGui : MonoBehaviour
         mPageNextStyle.hover.background = (Texture2D)(Texture)Resources.Load("GameGui/Common/pageNext_h", typeof(Texture));
     }
 
+    public virtual void RenderSearchBar()
+    {
+        // Search text and the search button send a new list request; refresh clears the text
+        // first. The page buttons step through the list 10 rows at a time.
+        mSearchText = GUI.TextField(new Rect(200f, 680f, 200f, 30f), mSearchText, 20, mSearchFieldStyle);
+        if (!(mRequestTime >= Time.time))
+        {
+            if (GUI.Button(new Rect(410f, 672f, 80f, 37f), string.Empty, mSearchStyle))
+            {
+                this.audio.PlayOneShot(mShuffleSound);
+                StartCoroutine_Auto(AuctionUpdate(mSearchText, mSearchType, mSortType));
+            }
+
+            if (GUI.Button(new Rect(495f, 672f, 37f, 37f), string.Empty, mSearchRefreshStyle))
+            {
+                this.audio.PlayOneShot(mShuffleSound);
+                mSearchText = string.Empty;
+                StartCoroutine_Auto(AuctionUpdate(mSearchText, mSearchType, mSortType));
+            }
+        }
+
+        AuctionClass[] list = mUsableOnly ? mUsableList : mAuctionList;
+        if (list != null)
+        {
+            if (mListPage > 0 && GUI.Button(new Rect(820f, 672f, 40f, 37f), string.Empty, mPageBackStyle))
+            {
+                mListPage -= 1;
+                ResetSelectItem();
+                this.audio.PlayOneShot(mToggleSound);
+            }
+
+            if ((mListPage + 1) * 10 < list.Length && GUI.Button(new Rect(870f, 672f, 40f, 37f), string.Empty, mPageNextStyle))
+            {
+                mListPage += 1;
+                ResetSelectItem();
+                this.audio.PlayOneShot(mToggleSound);
+            }
+        }
+    }
+
     public virtual void InitBuyMenu()
     {
         mBuyMenuTex = (Texture)Resources.Load("GameGui/Auction/buy_menu", typeof(Texture));
@@ -1628,6 +1668,81 @@ public partial class AuctionGui : MonoBehaviour
         }
     }
 
+    public virtual void RenderBuyMenu()
+    {
+        if (mSelectAuction != null && mSelectAuction.aid != 0)
+        {
+            // A bid has to beat the current one.
+            if (mBidPrice <= mSelectAuction.bid)
+            {
+                mBidPrice = mSelectAuction.bid + 1;
+            }
+
+            GUI.DrawTexture(new Rect(173f, 658f, 449f, 106f), mBuyMenuTex);
+            mBidPrice = Stringf.getInteger(GUI.TextField(new Rect(210f, 699f, 100f, 30f), string.Empty + mBidPrice, 9, mNumberStyle));
+            if (GUI.Button(new Rect(312f, 695f, 16f, 16f), string.Empty, mNumUpStyle))
+            {
+                mBidPrice += 1;
+            }
+
+            if (GUI.Button(new Rect(312f, 715f, 16f, 16f), string.Empty, mNumDownStyle))
+            {
+                mBidPrice -= 1;
+            }
+
+            if (mSelectAuction.buyout > 0)
+            {
+                GUI.Label(new Rect(340f, 740f, 100f, 20f), mSelectAuction.buyout + "g", mListPriceStyle);
+            }
+
+            if (!(mRequestTime >= Time.time))
+            {
+                if (GUI.Button(new Rect(354f, 702f, 95f, 33f), string.Empty, mBuyBidStyle))
+                {
+                    mRequestTime = Time.time + 1f;
+                    this.audio.PlayOneShot(mToggleSound);
+                    // Refused bids only show a notice and send nothing.
+                    if (mSelectAuction.buyerID == PlayerData.UID)
+                    {
+                        mNotice = Language.getMessage("AuctionGui", 1002);
+                        mNoticeTime = Time.time + 1f;
+                    }
+                    else if (PlayerData.AuctionBuyList.Count >= 10 && !PlayerData.AuctionBuyList.ContainsKey(mSelectAuction.aid))
+                    {
+                        mNotice = Language.getMessage("AuctionGui", 1003);
+                        mNoticeTime = Time.time + 1f;
+                    }
+                    else if (mBidPrice > PlayerData.Gil)
+                    {
+                        mNotice = Language.getMessage("AuctionGui", 1001);
+                        mNoticeTime = Time.time + 1f;
+                    }
+                    else
+                    {
+                        AuctionBid(mBidPrice);
+                        mState = eAuctionState.search;
+                    }
+                }
+
+                if (mSelectAuction.buyout > 0 && GUI.Button(new Rect(455f, 702f, 114f, 33f), string.Empty, mBuyBuyoutStyle))
+                {
+                    mRequestTime = Time.time + 1f;
+                    this.audio.PlayOneShot(mToggleSound);
+                    if (mSelectAuction.buyout > PlayerData.Gil)
+                    {
+                        mNotice = Language.getMessage("AuctionGui", 1004);
+                        mNoticeTime = Time.time + 1f;
+                    }
+                    else
+                    {
+                        AuctionBuyOut(mSelectAuction.buyout);
+                        mState = eAuctionState.search;
+                    }
+                }
+            }
+        }
+    }
+
     public virtual void InitSellMenu()
     {
         mSellMenuTex = (Texture)Resources.Load("GameGui/Auction/sell_menu", typeof(Texture));
@@ -1648,6 +1763,61 @@ public partial class AuctionGui : MonoBehaviour
             mSellBuyout = 0;
             mSellDuration = 0;
             mDropOpen = false;
+        }
+    }
+
+    public virtual void RenderSellMenu()
+    {
+        if (mSelectAuction != null && mSelectIndex >= 20 && mSelectIndex < 50)
+        {
+            GUI.DrawTexture(new Rect(173f, 658f, 449f, 106f), mSellMenuTex);
+            mSellStartPrice = Stringf.getInteger(GUI.TextField(new Rect(210f, 690f, 100f, 30f), string.Empty + mSellStartPrice, 9, mNumberStyle));
+            mSellBuyout = Stringf.getInteger(GUI.TextField(new Rect(210f, 725f, 100f, 30f), string.Empty + mSellBuyout, 9, mNumberStyle));
+            // Duration option 0, 1 or 2 is 1, 3 or 7 days (see AuctionSell).
+            string[] durations = new string[] { "1d", "3d", "7d" };
+            if (!mDropOpen)
+            {
+                if (GUI.Button(new Rect(330f, 690f, 60f, 24f), durations[mSellDuration], mDropStyle))
+                {
+                    mDropOpen = true;
+                    this.audio.PlayOneShot(mToggleSound);
+                }
+            }
+            else
+            {
+                GUI.DrawTexture(new Rect(330f, 690f, 60f, 70f), mSellDropTex);
+                for (int i = 0; i < 3; i++)
+                {
+                    if (GUI.Button(new Rect(330f, 690 + (i * 22), 60f, 20f), durations[i], mDropStyle))
+                    {
+                        mSellDuration = i;
+                        mDropOpen = false;
+                        this.audio.PlayOneShot(mToggleSound);
+                    }
+                }
+            }
+
+            if (!(mRequestTime >= Time.time) && GUI.Button(new Rect(465f, 702f, 102f, 33f), string.Empty, mSellSetStyle))
+            {
+                mRequestTime = Time.time + 1f;
+                this.audio.PlayOneShot(mToggleSound);
+                // Refused sales only show a notice and send nothing. The fee is the 50 jil that a
+                // cancelled auction forfeits (message 1025).
+                if (PlayerData.AuctionSellList.Count >= 10)
+                {
+                    mNotice = Language.getMessage("AuctionGui", 1006);
+                    mNoticeTime = Time.time + 1f;
+                }
+                else if (PlayerData.Jil < 50)
+                {
+                    mNotice = Language.getMessage("AuctionGui", 1005);
+                    mNoticeTime = Time.time + 1f;
+                }
+                else
+                {
+                    AuctionSell(mSelectIndex - 20, mSellStartPrice, mSellBuyout, mSellDuration);
+                }
+            }
         }
     }
 

@@ -51,6 +51,33 @@ public class Bat_illusion : MonoBehaviour
 		return act("nAttack2", nPos, tDir);
 	}
 
+	public virtual IEnumerator RPC_nAttack3(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		return act("nAttack3", nPos, tDir);
+	}
+
+	/// <summary>
+	/// Made by the Bat's illusion cast (Bat.6): the illusion deals ratio of the Bat's damage and,
+	/// with Dream Burst (an interval under 2 s), bursts every interval seconds around itself for
+	/// power scaled by ratio, on the owner's client.
+	/// </summary>
+	public virtual void summon(GameObject owner, float ratio, float interval, float power)
+	{
+		if (interval < 2f)
+		{
+			StartCoroutine(dreamBurst((CharacterControl)owner.GetComponent(typeof(CharacterControl)), ratio, interval, power));
+		}
+	}
+
+	private IEnumerator dreamBurst(CharacterControl attacker, float ratio, float interval, float power)
+	{
+		while ((bool)attacker)
+		{
+			yield return new WaitForSeconds(interval);
+			areaHit(361, transform.position, 3f, (int)(power * ratio), attacker);
+		}
+	}
+
 	public virtual IEnumerator RPC_cAttack0(Vector3 nPos, Vector3 tDir, int tID)
 	{
 		return act("cAttack0", nPos, tDir);

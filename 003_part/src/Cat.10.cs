@@ -10,9 +10,9 @@ using Random = UnityEngine.Random;
 
 public partial class Cat : MonoBehaviour
 {
-	internal sealed partial class CAttack1Routine : GenericGenerator<YieldInstruction>
+	internal sealed partial class ath : GenericGenerator<YieldInstruction>
 	{
-		internal sealed partial class CAttack1Enumerator : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
+		internal sealed partial class ati : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -742,6 +742,12 @@ public partial class Cat : MonoBehaviour
 				this.tDir = tDir;
 				this.sLv = sLv;
 				self = self_;
+			}
+
+			// No piece holds this coroutine's body and nothing starts it: it ends at once.
+			public override bool MoveNext()
+			{
+				return false;
 			}
 		}
 	}

@@ -6,8 +6,44 @@ public partial class Cat : UnityEngine.MonoBehaviour
 {
 	internal sealed partial class atq : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
+		internal UnityEngine.Vector3 svz;
+		internal UnityEngine.Vector3 swa;
+		internal int swb;
+		internal Cat swc;
+
+		public atq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+		{
+			svz = mPos;
+			swa = tDir;
+			swb = sLv;
+			swc = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new Cat.atq.atr(svz, swa, swb, swc);
+		}
+
 		internal sealed partial class atr : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
+			internal int swd;
+			internal int swe;
+			internal int swf;
+			internal int swg;
+			internal int swh;
+			internal UnityEngine.Vector3 swi;
+			internal UnityEngine.Vector3 swj;
+			internal int swk;
+			internal Cat swl;
+
+			public atr(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+			{
+				swi = mPos;
+				swj = tDir;
+				swk = sLv;
+				swl = self_;
+			}
+
 			public override bool MoveNext()
 			{
 				switch (_state)
@@ -779,6 +815,22 @@ public partial class Cat : UnityEngine.MonoBehaviour
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
 			return new Cat.atz.aua(mPos, tDir, sLv, self_);
+		}
+
+		// The body of this coroutine is Cat.doubleDown (Cat.12.cs); this runs it step by step.
+		internal sealed class aua : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		{
+			internal System.Collections.IEnumerator routine;
+
+			public aua(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+			{
+				routine = self_.doubleDown(mPos, tDir, sLv);
+			}
+
+			public override bool MoveNext()
+			{
+				return routine.MoveNext() && Yield(2, routine.Current as UnityEngine.WaitForSeconds);
+			}
 		}
 	}
 }

@@ -4,8 +4,53 @@ public partial class Cat : MonoBehaviour
 {
     internal sealed partial class aup : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
+        internal Vector3 tbs;
+        internal Vector3 tbt;
+        internal int tbu;
+        internal int tbv;
+        internal Cat tbw;
+        public aup(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+        {
+            tbs = mPos;
+            tbt = tDir;
+            tbu = tID;
+            tbv = sLv;
+            tbw = self_;
+        }
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new auq(tbs, tbt, tbu, tbv, tbw);
+        }
         internal sealed partial class auq : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
+            internal GameObject tbx;
+            internal Vector3 tby;
+            internal Component[] tbz;
+            internal Vector3 tcb;
+            internal Vector3 tcc;
+            internal Quaternion tcd;
+            internal int tce;
+            internal RaycastHit tcf;
+            internal GameObject tcg;
+            internal int tci;
+            internal Component[] tcj;
+            internal int tck;
+            internal int tcl;
+            internal Component[] tcm;
+            internal int tcn;
+            internal Vector3 tco;
+            internal Vector3 tcp;
+            internal int tcq;
+            internal int tcr;
+            internal Cat tcs;
+            public auq(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+            {
+                tco = mPos;
+                tcp = tDir;
+                tcq = tID;
+                tcr = sLv;
+                tcs = self_;
+            }
             /// <summary>
             /// Each step is a timed state: 2 runs 0.2 s after start, 3 runs 0.3 s later, 4 after
             /// 0.1 s more, 5 after 0.2 s more, and 6 after 0.15 s more. The whole throw spans 0.95
@@ -576,6 +621,13 @@ public partial class Cat : MonoBehaviour
                 teb = tDir;
                 tec = sLv;
                 ted = self_;
+            }
+            // The body of this coroutine is Cat.reverseThrust (Cat.15.cs); this runs it step by step.
+            private System.Collections.IEnumerator routine;
+            public override bool MoveNext()
+            {
+                if (routine == null) routine = ted.reverseThrust(tea, teb, tec);
+                return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
             }
         }
     }

@@ -12,11 +12,54 @@ public partial class Cat : MonoBehaviour
     /// </summary>
     internal sealed partial class auz : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
+        internal Vector3 tfd;
+        internal Vector3 tfe;
+        internal int tff;
+        internal int tfg;
+        internal Cat tfh;
+
+        public auz(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+        {
+            tfd = mPos;
+            tfe = tDir;
+            tff = tID;
+            tfg = sLv;
+            tfh = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new Cat.auz.ava(tfd, tfe, tff, tfg, tfh);
+        }
+
         /// <summary>
         /// Enumerator of the heart ripper attack.
         /// </summary>
         internal sealed partial class ava : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
+            internal GameObject tfi;
+            internal int tfj;
+            internal UnityScript.Lang.Array tfk;
+            internal Vector3 tfl;
+            internal GameObject tfm;
+            internal IEnumerator tfn;
+            internal GameObject tfo;
+            internal IEnumerator tfp;
+            internal Vector3 tfq;
+            internal Vector3 tfr;
+            internal int tfs;
+            internal int tft;
+            internal Cat tfu;
+
+            public ava(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+            {
+                tfq = mPos;
+                tfr = tDir;
+                tfs = tID;
+                tft = sLv;
+                tfu = self_;
+            }
+
             public override bool MoveNext()
             {
                 switch (_state)
@@ -808,6 +851,15 @@ public partial class Cat : MonoBehaviour
                 this.tio = tDir;
                 this.tip = sLv;
                 this.tiq = self_;
+            }
+
+            // The body of this coroutine is Cat.castMoonBlade (Cat.17.cs); this runs it step by step.
+            private IEnumerator routine;
+
+            public override bool MoveNext()
+            {
+                if (routine == null) routine = tiq.castMoonBlade(tin, tio, tip);
+                return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
             }
         }
     }

@@ -4,7 +4,51 @@ using System.Collections;
 public partial class Cat : MonoBehaviour
 {
 	internal sealed partial class DeltaStrikeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
+		internal Vector3 tjj;
+		internal Vector3 tjk;
+		internal int tjl;
+		internal Cat tjm;
+		public DeltaStrikeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) {
+			tjj = mPos;
+			tjk = tDir;
+			tjl = sLv;
+			tjm = self_;
+		}
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
+			return new DeltaStrikeEnumerator(tjj, tjk, tjl, tjm);
+		}
 		internal sealed partial class DeltaStrikeEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+			internal CameraEffect tjn;
+			internal int tjo;
+			internal UnityScript.Lang.Array tjp;
+			internal CharacterControl tjq;
+			internal GameObject tjr;
+			internal System.Collections.IEnumerator tjs;
+			internal GameObject tjt;
+			internal System.Collections.IEnumerator tju;
+			internal RaycastHit tjv;
+			internal Vector3 tjw;
+			internal Quaternion tjx;
+			internal Vector3 tjy;
+			internal Quaternion tjz;
+			internal GameObject tka;
+			internal System.Collections.IEnumerator tkb;
+			internal GameObject tkc;
+			internal int tkd;
+			internal GameObject tke;
+			internal System.Collections.IEnumerator tkf;
+			internal GameObject tkg;
+			internal System.Collections.IEnumerator tkh;
+			internal Vector3 tki;
+			internal Vector3 tkj;
+			internal int tkk;
+			internal Cat tkl;
+			public DeltaStrikeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) {
+				tki = mPos;
+				tkj = tDir;
+				tkk = sLv;
+				tkl = self_;
+			}
 			private System.Collections.Generic.IEnumerator<WaitForSeconds> routine;
 			public override bool MoveNext() {
 				// The body runs lazily on the first MoveNext; each value it yields is passed
@@ -19,11 +63,11 @@ public partial class Cat : MonoBehaviour
 				tkl.mChar.myCommand = "deltaStrike";
 				// With tkk = 1 this asks agiAdjust for 120 before agility scaling.
 				tkl.mChar.addTimeOut("deltaStrike", tkl.mChar.agiAdjust((float)(60 + tkk * 60)));
-				tkl.myTransform.position = tki;
-				tkl.myTransform.LookAt(tki + Math.vFlat(tkj));
+				tkl.transform_0.position = tki;
+				tkl.transform_0.LookAt(tki + Math.vFlat(tkj));
 				tkl.PlayAnimation("deltaStrike", 0f);
 				tkl.animation.wrapMode = WrapMode.Once;
-				tkl.mChar.vMovement = tkl.myTransform.forward;
+				tkl.mChar.vMovement = tkl.transform_0.forward;
 				tkl.mChar.moveSpeed = 0f;
 				tkl.mChar.StartCoroutine_Auto(tkl.mChar.addStatus("noForce", 1, 3, 0, tkl.mChar.ActorNr));
 				tjn = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
@@ -46,14 +90,14 @@ public partial class Cat : MonoBehaviour
 					yield break;
 				}
 				if (!tkl.deltaStrikeRingEffect) tkl.deltaStrikeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike_ring", typeof(GameObject));
-				if (tkl.deltaStrikeRingEffect) tkl.mChar.createEffect(tkl.deltaStrikeRingEffect, tkl.myTransform.position, tkl.myTransform.rotation); else Debug.LogError("Cannot find deltaStrike_ring Effect");
+				if (tkl.deltaStrikeRingEffect) tkl.mChar.createEffect(tkl.deltaStrikeRingEffect, tkl.transform_0.position, tkl.transform_0.rotation); else Debug.LogError("Cannot find deltaStrike_ring Effect");
 				// The mask drops the caster's own layer bit, so the caster's own layer is never
 				// searched; every later search in this routine reuses this mask.
 				tjo = 130816 - (1 << tkl.gameObject.layer);
 				// Box ahead of the caster, its size scaling with tkk: with tkk = 1 it is 6 by 6,
 				// with tkk = 2 it is 9 by 8. The same arguments are used in every search below, so
 				// keep them in step.
-				tjp = Damage.FindRecTarget(tkl.myTransform.position, tkl.myTransform.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
+				tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
 				tjq = null;
 				tjs = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
 				while (tjs.MoveNext()) {
@@ -70,7 +114,7 @@ public partial class Cat : MonoBehaviour
 				if (tkl.mChar.actionState != "attack" || tkl.mChar.myCommand != "deltaStrike") {
 					yield break;
 				}
-				tjp = Damage.FindRecTarget(tkl.myTransform.position, tkl.myTransform.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
+				tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
 				tju = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
 				while (tju.MoveNext()) {
 					object o = tju.Current;
@@ -89,19 +133,19 @@ public partial class Cat : MonoBehaviour
 					tjv = default(RaycastHit);
 					// Two effects are placed on either side of the box's far edge, each at x =
 					// ±(1.5 × tkk + 1.5) and z = 2 × tkk + 4, for example ±3 and 6 with tkk = 1.
-					tjw = tki + tkl.myTransform.TransformDirection(1.5f * tkk + 1.5f, 0f, (float)(2 * tkk + 4));
+					tjw = tki + tkl.transform_0.TransformDirection(1.5f * tkk + 1.5f, 0f, (float)(2 * tkk + 4));
 					// Drop the point onto ground under layer mask 1 if any lies within 4 units
 					// below a point 2 units above; otherwise the flat position is kept.
 					if (Physics.Raycast(tjw + 2f * Vector3.up, -Vector3.up, out tjv, 4f, 1)) tjw = tjv.point;
 					// Each effect faces from a point ahead of tki toward its own spot.
 					tjx = Quaternion.LookRotation(tjw - (tki + (1.5f * tkk + 1.5f) * tkl.transform.forward));
 					Object.Instantiate(tkl.deltaStrikeCatEffect, tjw, tjx);
-					tjy = tki + tkl.myTransform.TransformDirection(-1.5f * tkk - 1.5f, 0f, (float)(2 * tkk + 4));
+					tjy = tki + tkl.transform_0.TransformDirection(-1.5f * tkk - 1.5f, 0f, (float)(2 * tkk + 4));
 					if (Physics.Raycast(tjy + 2f * Vector3.up, -Vector3.up, out tjv, 4f, 1)) tjy = tjv.point;
 					tjz = Quaternion.LookRotation(tjy - (tki + (1.5f * tkk + 1.5f) * tkl.transform.forward));
 					Object.Instantiate(tkl.deltaStrikeCatEffect, tjy, tjz);
 				} else Debug.LogError("Cannot find deltaStrike_cat Effect");
-				tjp = Damage.FindRecTarget(tkl.myTransform.position, tkl.myTransform.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
+				tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
 				tkb = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
 				while (tkb.MoveNext()) {
 					object r = tkb.Current;
@@ -117,7 +161,7 @@ public partial class Cat : MonoBehaviour
 				}
 				if (!tkl.deltaStrikeEffect) tkl.deltaStrikeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike", typeof(GameObject));
 				if (tkl.deltaStrikeEffect) {
-					tkc = (GameObject)Object.Instantiate(tkl.deltaStrikeEffect, tkl.myTransform.position + 0.5f * tkl.transform.forward, tkl.myTransform.rotation);
+					tkc = (GameObject)Object.Instantiate(tkl.deltaStrikeEffect, tkl.transform_0.position + 0.5f * tkl.transform.forward, tkl.transform_0.rotation);
 					// The effect is enlarged only at tkk == 2 to roughly match the larger box.
 					if (tkk == 2) tkc.transform.localScale = 1.5f * Vector3.one;
 				} else Debug.LogError("Cannot find deltaStrike Effect");
@@ -131,7 +175,7 @@ public partial class Cat : MonoBehaviour
 					// Only the owning client searches and deals damage; other clients only replay
 					// the motion and effects, so hits are not counted twice.
 					if (tkl.mChar.isMine) {
-						tjp = Damage.FindRecTarget(tkl.myTransform.position, tkl.myTransform.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
+						tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
 						tkf = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
 						while (tkf.MoveNext()) {
 							object t = tkf.Current;
@@ -152,7 +196,7 @@ public partial class Cat : MonoBehaviour
 					yield break;
 				}
 				if (tkl.mChar.isMine) {
-					tjp = Damage.FindRecTarget(tkl.myTransform.position, tkl.myTransform.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
+					tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
 					tkh = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
 					while (tkh.MoveNext()) {
 						object w = tkh.Current;
@@ -178,9 +222,9 @@ public partial class Cat : MonoBehaviour
 					// Non-owned copies have their network targets synced to where the strike left
 					// them, so they do not slide back to an older position.
 					if (!tkl.mChar.isMine) {
-						tkl.mChar.nPosition = tkl.myTransform.position;
-						tkl.mChar.oPosition = tkl.myTransform.position;
-						tkl.mChar.nDirection = tkl.myTransform.forward;
+						tkl.mChar.nPosition = tkl.transform_0.position;
+						tkl.mChar.oPosition = tkl.transform_0.position;
+						tkl.mChar.nDirection = tkl.transform_0.forward;
 					}
 				}
 			}
@@ -229,14 +273,14 @@ public partial class Cat : MonoBehaviour
 				// The cooldown is registered under "heartRipper", not "finishingBlow1", so it
 				// shares a timer with whatever reads that key.
 				cat.mChar.addTimeOut("heartRipper", cat.mChar.agiAdjust(120f));
-				cat.myTransform.position = mPos;
-				cat.myTransform.LookAt(mPos + Math.vFlat(tDir));
+				cat.transform_0.position = mPos;
+				cat.transform_0.LookAt(mPos + Math.vFlat(tDir));
 				cat.PlayAnimation("finishingBlow1", 0f);
 				cat.animation.wrapMode = WrapMode.Once;
-				cat.mChar.vMovement = cat.myTransform.forward;
+				cat.mChar.vMovement = cat.transform_0.forward;
 				cat.mChar.moveSpeed = 0f;
 				if (!cat.finishingBlowRing1Effect) cat.finishingBlowRing1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/finishingBlow_ring1", typeof(GameObject));
-				if (cat.finishingBlowRing1Effect) Object.Instantiate(cat.finishingBlowRing1Effect, cat.myTransform.position, cat.myTransform.rotation); else Debug.LogError("Cannot find finishingBlow_ring1 Effect");
+				if (cat.finishingBlowRing1Effect) Object.Instantiate(cat.finishingBlowRing1Effect, cat.transform_0.position, cat.transform_0.rotation); else Debug.LogError("Cannot find finishingBlow_ring1 Effect");
 				yield return new WaitForSeconds(0.2f);
 				if (cat.mChar.actionState != "attack" || cat.mChar.myCommand != "finishingBlow1") {
 					yield break;
@@ -257,12 +301,12 @@ public partial class Cat : MonoBehaviour
 					if (target) {
 						// Aim for a point behind the target along the caster's facing, offset by
 						// the target collider's half-width.
-						mPos = target.transform.position - cat.myTransform.forward * target.collider.bounds.extents.x;
+						mPos = target.transform.position - cat.transform_0.forward * target.collider.bounds.extents.x;
 						mPos = Math.getSpawnPos(mPos);
 						// A zero vector from getSpawnPos is treated as no valid spot, and the
 						// follow-up is skipped.
 						if (mPos != Vector3.zero) {
-							tDir = Math.vFlat(mPos - cat.myTransform.position).normalized;
+							tDir = Math.vFlat(mPos - cat.transform_0.position).normalized;
 							// Start the follow-up locally first, then send it to the other clients
 							// only when Photon is initialized, so offline play still works.
 							cat.StartCoroutine_Auto(cat.RPC_finishingBlow2(mPos, tDir, tID));
@@ -276,9 +320,9 @@ public partial class Cat : MonoBehaviour
 					cat.mChar.actionTime = Time.time;
 					cat.mChar.myCommand = "none";
 					if (!cat.mChar.isMine) {
-						cat.mChar.nPosition = cat.myTransform.position;
-						cat.mChar.oPosition = cat.myTransform.position;
-						cat.mChar.nDirection = cat.myTransform.forward;
+						cat.mChar.nPosition = cat.transform_0.position;
+						cat.mChar.oPosition = cat.transform_0.position;
+						cat.mChar.nDirection = cat.transform_0.forward;
 					}
 				}
 			}
@@ -321,6 +365,12 @@ public partial class Cat : MonoBehaviour
 				this.tDir = tDir;
 				this.tID = tID;
 				cat = self_;
+			}
+			// The body of this coroutine is Cat.finishingBlow2 (Cat_CS.cs); this runs it step by step.
+			private System.Collections.IEnumerator routine;
+			public override bool MoveNext() {
+				if (routine == null) routine = cat.finishingBlow2(mPos, tDir, tID);
+				return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
 			}
 		}
 	}

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using Boo.Lang;
-using TTOEffects;
+using static TTOEffects;
 using UnityEngine;
 using UnityScript.Lang;
 
@@ -10,8 +10,43 @@ public partial class Cat : MonoBehaviour
 {
     internal sealed partial class avt : GenericGenerator<YieldInstruction>
     {
+        internal Vector3 tmm;
+        internal Vector3 tmn;
+        internal Cat tmo;
+
+        public avt(Vector3 mPos, Vector3 tDir, Cat self_)
+        {
+            tmm = mPos;
+            tmn = tDir;
+            tmo = self_;
+        }
+
+        public override IEnumerator<YieldInstruction> GetEnumerator()
+        {
+            return new Cat.avt.avu(tmm, tmn, tmo);
+        }
+
         internal sealed partial class avu : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
         {
+            internal int tmp;
+            internal RaycastHit tmq;
+            internal float tmr;
+            internal int tms;
+            internal int tmt;
+            internal GameObject tmu;
+            internal Vector3 tmv;
+            internal Vector3 tmw;
+            internal Vector3 tmx;
+            internal Vector3 tmy;
+            internal Cat tmz;
+
+            public avu(Vector3 mPos, Vector3 tDir, Cat self_)
+            {
+                tmx = mPos;
+                tmy = tDir;
+                tmz = self_;
+            }
+
             public override bool MoveNext()
             {
                 switch (this._state)

@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
 using Boo.Lang.Runtime;
-using TTOEffects;
-using TTOModelLoader;
+using static TTOEffects;
+using static TTOModelLoader;
 using UnityEngine;
 using UnityScript.Lang;
 

@@ -611,6 +611,20 @@ public partial class Cat : MonoBehaviour {
                 tvf = nArray;
                 tvg = self_;
             }
+            // The body of this coroutine is Cat.playDieAnim (Cat.23.cs); this runs it step by step.
+            private System.Collections.IEnumerator routine;
+            public override bool MoveNext() {
+                if (routine == null) routine = tvg.playDieAnim(tvf);
+                return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
+            }
         }
     }
+
+    public virtual System.Collections.IEnumerator RPC_useItem(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awf(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useMount(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awh(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useCoin(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awj(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_petEffect(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awl(mPos, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_activateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awn(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray) { return new awp(nArray, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray) { return new awr(nArray, this).GetEnumerator(); }
 }

@@ -99,7 +99,7 @@ public partial class Cat : MonoBehaviour
 			yield return 0;
 		}
 	}
-	public IEnumerator weaponEffect(GameObject hitObject)
+	public IEnumerator onNormalAttackHit(GameObject hitObject)
 	{
 		// This waits one frame before applying effects, so the hit is handled first.
 		yield return 0;

@@ -806,7 +806,7 @@ public partial class Cat
 	
 	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new CAttack1Routine(mPos, tDir, this).GetEnumerator();
+		return new ath(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)

@@ -7,8 +7,36 @@ public partial class Cat : MonoBehaviour
 {
     internal sealed partial class asz : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
+        internal Vector3 srm;
+        internal Vector3 srn;
+        internal Cat sro;
+
+        public asz(Vector3 mPos, Vector3 tDir, Cat self_)
+        {
+            srm = mPos;
+            srn = tDir;
+            sro = self_;
+        }
+
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new ata(srm, srn, sro);
+        }
+
         internal sealed partial class ata : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
+            internal int srp;
+            internal UnityScript.Lang.Array srq;
+            internal int srr;
+            internal Vector3 srs;
+            internal int srt;
+            internal GameObject sru;
+            internal CharacterControl srv;
+            internal System.Collections.IEnumerator srw;
+            internal Vector3 srx;
+            internal Vector3 sry;
+            internal Cat srz;
+
             public ata(Vector3 mPos, Vector3 tDir, Cat self_)
             {
                 srx = mPos;

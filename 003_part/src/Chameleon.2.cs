@@ -10,7 +10,7 @@ public partial class Chameleon
     /// Resources on first use. Returns true if the clip was already present or was added, and false
     /// if the name is not listed below or the asset has no matching state.
     /// </summary>
-    public override bool AddAnimation(string nAnimationName)
+    public virtual bool AddAnimation(string nAnimationName)
     {
         // A clip that is already registered short-circuits here, so each clip is loaded from
         // Resources at most once per Animation component.
@@ -115,7 +115,7 @@ public partial class Chameleon
     /// Turns a named action into a numeric code and broadcasts it to other players, along with the
     /// scaled player position, the scaled target position and the target ID.
     /// </summary>
-    public override void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID)
+    public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID)
     {
         // Nothing is built or sent until the Photon client reports it is initialized. Before that,
         // the call does nothing at all, and an unknown name is not even logged.

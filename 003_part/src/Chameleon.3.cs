@@ -1,16 +1,13 @@
 using UnityEngine;
 using System.Collections;
 
-[System.Serializable]
-[RequireComponent(typeof(CharacterController))]
-[RequireComponent(typeof(CharacterControl))]
 public partial class Chameleon : MonoBehaviour {
 	
 	/// <summary>
 	/// Replays another player's action by its code, using the position, velocity and flag sent with
 	/// it. Events for this client's own character are ignored.
 	/// </summary>
-	public override void onActionEvent(Hashtable evData){
+	public virtual void onActionEvent(Hashtable evData){
 		// Each unboxing cast needs the exact boxed type: an int at key 120 and key 129, and floats
 		// at the vector keys. Any other type, or a missing key, throws before the switch runs.
 		int eCode =  (int)evData[(byte)120];
@@ -440,7 +437,7 @@ public partial class Chameleon : MonoBehaviour {
 	/// Starts a normal attack for the local player only, from standby or run, and only once the
 	/// "nAttack" timeout has cleared.
 	/// </summary>
-	public override void doNormalAttack(UnityScript.Lang.Array targetArray){
+	public virtual void doNormalAttack(UnityScript.Lang.Array targetArray){
 		if(mChar.isMine){
 			// In game code 967 the normal attack uses the item f_wtb1 instead of swinging. It has
 			// its own 1 s "nAttack" timeout and ignores the target array.
@@ -479,7 +476,7 @@ public partial class Chameleon : MonoBehaviour {
 	/// Starts a charge from standby or run only. The matching release is handled by
 	/// doReleaseCharge, which checks that cAttack1 is still the current command.
 	/// </summary>
-	public override void doBeginCharge(UnityScript.Lang.Array targetArray){
+	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray){
 		if(mChar.isMine){
 			Vector3 targetV = (Vector3)targetArray[0];
 			// The charge start uses a flattened unit direction. The release below sends the raw
@@ -498,7 +495,7 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 	
-	public override void doReleaseCharge(UnityScript.Lang.Array targetArray){
+	public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray){
 		if(mChar.isMine){
 			Vector3 targetV = (Vector3)targetArray[0];
 			Vector3 ePos = targetV-this.transform.position;

@@ -10,7 +10,7 @@ public partial class Chameleon : MonoBehaviour {
 	/// This runs on every client. The effect, projectile and attack are built locally everywhere,
 	/// while charge bookkeeping happens only on the owner.
 	/// </summary>
-	public override void RPC_clearArrow_fire(Vector3 firePos, Vector3 fireDir, int tID) { // Método para disparar una flecha de despeje.
+	public virtual void RPC_clearArrow_fire(Vector3 firePos, Vector3 fireDir, int tID) { // Método para disparar una flecha de despeje.
 		// The prefab is loaded once and cached in the field. Later calls reuse it unless it is
 		// destroyed.
 		if(!gameObject_16) gameObject_16 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/clearArrow"); // Carga el efecto de la flecha.
@@ -45,7 +45,7 @@ public partial class Chameleon : MonoBehaviour {
 		} else Debug.LogError("Cannot find clearArrow Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
-	public override IEnumerator RPC_finalEntrapment_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un hechizo de captura final.
+	public virtual IEnumerator RPC_finalEntrapment_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un hechizo de captura final.
 		int Point = mChar.getStatusLv("vanish"); // Obtiene el nivel del estado "vanish".
 		// The caster's actor number stays in BindingList for one second, and is then removed on
 		// every client that ran this cast.
@@ -57,7 +57,7 @@ public partial class Chameleon : MonoBehaviour {
 		BindingList.Remove(mChar.ActorNr); // Remueve el ID del actor de la lista de ligaduras.
 	}
 	
-	public override void RPC_finalEntrapment_hit(Vector3 hitPos, Vector3 hitDir, int mDuration, int sLv) { // Método para gestionar el impacto del hechizo de captura final.
+	public virtual void RPC_finalEntrapment_hit(Vector3 hitPos, Vector3 hitDir, int mDuration, int sLv) { // Método para gestionar el impacto del hechizo de captura final.
 		// Destroying the previous effect first keeps at most one entrapment effect per hero alive
 		// at a time.
 		if(gameObject_17) Destroy(gameObject_17); // Elimina el efecto previo del hechizo.
@@ -83,14 +83,14 @@ public partial class Chameleon : MonoBehaviour {
 	/// <summary>
 	/// Only the owner starts targeting. Other clients just end the coroutine.
 	/// </summary>
-	public override IEnumerator RPC_tormentRain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una lluvia de tormenta.
+	public virtual IEnumerator RPC_tormentRain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una lluvia de tormenta.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "tormentRain_fire")); // Lanza la habilidad "tormentRain_fire".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator RPC_tormentRain_fire(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para disparar la lluvia de tormenta.
+	public virtual IEnumerator RPC_tormentRain_fire(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para disparar la lluvia de tormenta.
 		if(!tormentRain_fire) tormentRain_fire = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tormentRain_fire"); // Carga el efecto de la lluvia.
 		if(tormentRain_fire){ // Verifica si el efecto fue cargado.
 			GameObject nObject = (GameObject)Instantiate(tormentRain_fire, hitPos, Quaternion.identity); // Instancia el efecto en la posición del impacto.
@@ -100,33 +100,33 @@ public partial class Chameleon : MonoBehaviour {
 		yield break; // Finaliza la coroutine.
 	}
 
-	public override IEnumerator RPC_fatalStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un golpe fatal.
+	public virtual IEnumerator RPC_fatalStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un golpe fatal.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillPoison(tDir, "fatalStrike")); // Lanza la habilidad "fatalStrike".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 
-	public override int getCriticalPlusLv() { // Método para obtener el nivel de críticos adicionales.
+	public virtual int getCriticalPlusLv() { // Método para obtener el nivel de críticos adicionales.
 		// The highest owned skill from 314 down to 311 sets the level, whether or not the lower
 		// ones are owned. For example, owning only 313 gives 3.
 		return mChar.hasSkill(314) ? 4 : mChar.hasSkill(313) ? 3 : mChar.hasSkill(312) ? 2 : mChar.hasSkill(311) ? 1 : 0; // Devuelve el nivel de críticos adicionales según las habilidades del personaje.
 	}
 	
-	public override void RPC_criticalPlus_hit(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para gestionar el impacto de críticos adicionales.
+	public virtual void RPC_criticalPlus_hit(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para gestionar el impacto de críticos adicionales.
 		if(!gameObject_22) gameObject_22 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/criticalPlus_hit"); // Carga el efecto de críticos adicionales.
 		if(gameObject_22) Object.Instantiate(gameObject_22, hitPos, transform.rotation); // Instancia el efecto en la posición del impacto.
 		else Debug.LogError("Cannot find criticalPlus_hit Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
-	public override IEnumerator RPC_leftStride(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para avanzar lateralmente hacia la izquierda.
+	public virtual IEnumerator RPC_leftStride(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para avanzar lateralmente hacia la izquierda.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(Teleport(mPos, tDir, "strideLeft", "doubleStrideLeft", sLv)); // Lanza la habilidad "leftStride".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator strideLeft(Vector3 tPos) { // Método para avanzar lateralmente a la izquierda.
+	public virtual IEnumerator strideLeft(Vector3 tPos) { // Método para avanzar lateralmente a la izquierda.
 		mChar.SendMessage("collision_In", "tpFloor_Left"); // Envía el mensaje de colisión interna.
 		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
 	}
@@ -135,31 +135,31 @@ public partial class Chameleon : MonoBehaviour {
 	/// Sending collision_In twice before collision_out is what makes this stride the double
 	/// version. The single stride sends it once.
 	/// </summary>
-	public override IEnumerator doubleStrideLeft(Vector3 tPos) { // Método para avanzar lateralmente a la izquierda dos veces.
+	public virtual IEnumerator doubleStrideLeft(Vector3 tPos) { // Método para avanzar lateralmente a la izquierda dos veces.
 		mChar.SendMessage("collision_In", "tpFloor_Left"); // Envía el mensaje de colisión interna.
 		mChar.SendMessage("collision_In", "tpFloor_Left"); // Envía el mensaje de colisión interna.
 		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
 	}
 
-	public override IEnumerator RPC_rightStride(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para avanzar lateralmente hacia la derecha.
+	public virtual IEnumerator RPC_rightStride(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para avanzar lateralmente hacia la derecha.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(Teleport(mPos, tDir, "strideRight", "doubleStrideRight", sLv)); // Lanza la habilidad "rightStride".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator strideRight(Vector3 tPos) { // Método para avanzar lateralmente a la derecha.
+	public virtual IEnumerator strideRight(Vector3 tPos) { // Método para avanzar lateralmente a la derecha.
 		mChar.SendMessage("collision_In", "tpFloor_Right"); // Envía el mensaje de colisión interna.
 		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
 	}
 	
-	public override IEnumerator doubleStrideRight(Vector3 tPos) { // Método para avanzar lateralmente a la derecha dos veces.
+	public virtual IEnumerator doubleStrideRight(Vector3 tPos) { // Método para avanzar lateralmente a la derecha dos veces.
 		mChar.SendMessage("collision_In", "tpFloor_Right"); // Envía el mensaje de colisión interna.
 		mChar.SendMessage("collision_In", "tpFloor_Right"); // Envía el mensaje de colisión interna.
 		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
 	}
 
-	public override IEnumerator RPC_campFire_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una hoguera.
+	public virtual IEnumerator RPC_campFire_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una hoguera.
 		// The cast position is converted into a grid cell on an 8x8 layout. For example, mPos.x =
 		// 97.56 and mPos.z = 0 give X = floor(0.5 * 30.5 / 2) = floor(7.625) = 7, and Y = 7 as
 		// well.
@@ -196,7 +196,7 @@ public partial class Chameleon : MonoBehaviour {
 		} else yield break; // Finaliza la coroutine si la posición no es válida.
 	}
 	
-	public override void RPC_campFire_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para gestionar la creación de una hoguera.
+	public virtual void RPC_campFire_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para gestionar la creación de una hoguera.
 		if(!gameObject_28) gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/campFire" + sLv); // Carga el efecto de la hoguera.
 		if(gameObject_28){ // Verifica si el efecto fue cargado.
 			// A fixed Euler rotation is applied, ignoring the cast direction.
@@ -210,7 +210,7 @@ public partial class Chameleon : MonoBehaviour {
 		} else Debug.LogError("Cannot find campFire1 Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 
-	public override IEnumerator RPC_bloodBurn(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de sangre ardiente.
+	public virtual IEnumerator RPC_bloodBurn(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de sangre ardiente.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			// The cast string carries the skill level after "multiCast|16|", so the level travels
 			// with the cast.
@@ -219,14 +219,14 @@ public partial class Chameleon : MonoBehaviour {
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator RPC_slayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador.
+	public virtual IEnumerator RPC_slayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "slayer_fire")); // Lanza la habilidad "slayer_fire".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator RPC_slayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador.
+	public virtual IEnumerator RPC_slayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador.
 		if(!Slayer) Slayer = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/Slayer"); // Carga el efecto de cazador.
 		if(Slayer){ // Verifica si el efecto fue cargado.
 			GameObject nObject = (GameObject)Instantiate(Slayer, mPos, Quaternion.identity); // Instancia el efecto de cazador en la posición del personaje.
@@ -236,20 +236,20 @@ public partial class Chameleon : MonoBehaviour {
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override int getImprovedSlayerLv() { // Método para obtener el nivel de mejora de cazador.
+	public virtual int getImprovedSlayerLv() { // Método para obtener el nivel de mejora de cazador.
 		// Each level requires all the lower skills in the chain. For example, owning 351 and 353
 		// but not 352 gives 1.
 		return mChar.hasSkill(351) ? (mChar.hasSkill(352) ? (mChar.hasSkill(353) ? (mChar.hasSkill(354) ? 4 : 3) : 2) : 1) : 0; // Devuelve el nivel de mejora de cazador según las habilidades del personaje.
 	}
 	
-	public override IEnumerator RPC_allSlayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador total.
+	public virtual IEnumerator RPC_allSlayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador total.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "allSlayer_fire", 3.0f, "", "multiCast|17|" + sLv)); // Lanza la habilidad "allSlayer_fire".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator RPC_allSlayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador total.
+	public virtual IEnumerator RPC_allSlayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador total.
 		// Only levels 1 to 4 spawn anything. Any other sLv passes through without an effect or an
 		// error.
 		if(sLv == 1){ // Verifica el nivel del ataque.
@@ -272,7 +272,7 @@ public partial class Chameleon : MonoBehaviour {
 		yield break; // Finaliza la coroutine.
 	}
 
-	public override void RPC_allSlayer_mark(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv) { // Método para marcar un objetivo en un ataque de cazador total.
+	public virtual void RPC_allSlayer_mark(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv) { // Método para marcar un objetivo en un ataque de cazador total.
 		// hitID is looked up in PhotonClient.ActorNrList, and the result is cast directly to
 		// GameObject.
 		GameObject target = (GameObject)PhotonClient.ActorNrList[hitID]; // Obtiene el objetivo a partir de su ID.
@@ -302,7 +302,7 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_allSlayer_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv) { // Método para gestionar el impacto de un ataque de cazador total.
+	public virtual void RPC_allSlayer_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv) { // Método para gestionar el impacto de un ataque de cazador total.
 		if(sLv == 1){ // Verifica el nivel del ataque.
 			if(!gameObject_43) gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allBugSlayer_hit"); // Carga el efecto de impacto de cazador de insectos total.
 			if(gameObject_43) Object.Instantiate(gameObject_43, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
@@ -322,20 +322,20 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_allSlain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una ataque de cazador total final.
+	public virtual IEnumerator RPC_allSlain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una ataque de cazador total final.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "allSlain_fire", 3.0f, "", "multiCast|18|" + sLv)); // Lanza la habilidad "allSlain_fire".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override void RPC_allSlain_hit(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para gestionar el impacto de un ataque de cazador total final.
+	public virtual void RPC_allSlain_hit(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para gestionar el impacto de un ataque de cazador total final.
 		if(!gameObject_48) gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allSlain_hit"); // Carga el efecto de impacto.
 		if(gameObject_48) Object.Instantiate(gameObject_48, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
 		else Debug.LogError("Cannot find allSlain_hit Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
-	public override void addAllSlainList(GameObject nObject) { // Método para agregar un objeto a la lista de allSlain.
+	public virtual void addAllSlainList(GameObject nObject) { // Método para agregar un objeto a la lista de allSlain.
 		if(nObject){ // Verifica si el objeto existe.
 			// The first object starts the list without the structure and duplicate checks. Only
 			// later additions are filtered.
@@ -358,33 +358,33 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 
-	public override IEnumerator RPC_skinShift(Vector3 mPos, Vector3 tDir, int tID) { // Método para cambiar de piel.
+	public virtual IEnumerator RPC_skinShift(Vector3 mPos, Vector3 tDir, int tID) { // Método para cambiar de piel.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "skinShift_change", 3.0f, "multiCast|19|0", "equipCast|YYMALDNDQN")); // Lanza la habilidad "skinShift_change".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 
-	public override IEnumerator RPC_rustyDecay(Vector3 mPos, Vector3 tDir, int tID) { // Método para aplicar una disminución oxidada.
+	public virtual IEnumerator RPC_rustyDecay(Vector3 mPos, Vector3 tDir, int tID) { // Método para aplicar una disminución oxidada.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "rustyDecay_hit")); // Lanza la habilidad "rustyDecay_hit".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator RPC_tent_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una tienda médica.
+	public virtual IEnumerator RPC_tent_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una tienda médica.
 		// The supply depot is created on every client, with no owner check.
 		yield return StartCoroutine(CreateSupplyDepot("mBranch")); // Crea un depósito de suministros.
 	}
 	
-	public override IEnumerator RPC_markOfSlayer_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una marca de cazador.
+	public virtual IEnumerator RPC_markOfSlayer_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una marca de cazador.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(SummonWaitTime("wolf")); // Espera a que se invoque a un lobo.
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator RPC_zeroShot(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un zero shot.
+	public virtual IEnumerator RPC_zeroShot(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un zero shot.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			// The 0.1 argument is passed to CastSkillPoison along with the ready step's name.
 			yield return StartCoroutine(CastSkillPoison(tDir, "zeroShot_ready", 0.1f)); // Lanza la habilidad "zeroShot_ready".
@@ -392,7 +392,7 @@ public partial class Chameleon : MonoBehaviour {
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override IEnumerator RPC_thunderDragon(Vector3 mPos, Vector3 tDir, int tID) { // Método para preparar un ataque de dragón del trueno.
+	public virtual IEnumerator RPC_thunderDragon(Vector3 mPos, Vector3 tDir, int tID) { // Método para preparar un ataque de dragón del trueno.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillPoison(tDir, "thunderDragon_ready", 0.1f)); // Lanza la habilidad "thunderDragon_ready".
 		}
@@ -415,14 +415,14 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 
-	public override IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un colmillo de obsidiana.
+	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un colmillo de obsidiana.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "obsidianFang_hit", 3.0f, "", "equipCast|FGOEJBNDKC")); // Lanza la habilidad "obsidianFang_hit".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID) { // Método para gestionar el impacto del colmillo de obsidiana.
+	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID) { // Método para gestionar el impacto del colmillo de obsidiana.
 		// This effect is loaded from another hero's folder. The same is true for the stunning
 		// ground, psalm of energy, sea aegis and replenishment assets below.
 		if(!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)); // Carga el efecto de impacto.
@@ -430,7 +430,7 @@ public partial class Chameleon : MonoBehaviour {
 		else Debug.LogError("Cannot find obsidianFang_hit Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
-	public override void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de stunning ground.
+	public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de stunning ground.
 		// The timeout is added on every client before any owner check, so the lockout is recorded
 		// everywhere the RPC arrives.
 		mChar.addTimeOut("stunningGround", 600.0f); // Añade el efecto de tiempo fuera.
@@ -480,7 +480,7 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de psalm of energy.
+	public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de psalm of energy.
 		// The timeout and the voice line run on every client, but healing only runs on the owner.
 		mChar.addTimeOut("psalmOfEnergy", 600.0f); // Añade un timeout al efecto.
 		onSupport(); // Llama al método onSupport.
@@ -520,7 +520,7 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de escudo marino.
+	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de escudo marino.
 		mChar.addTimeOut("seaAegis", 600.0f); // Añade un timeout al efecto.
 		if(!gameObject_63) gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject)); // Carga el efecto del anillo de escudo marino.
 		if(gameObject_63) mChar.createEffect(gameObject_63, transform_0.position, transform_0.rotation); // Crea el efecto del anillo.
@@ -553,14 +553,14 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de asesinato.
+	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de asesinato.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "assassinate_hit", 3.0f, "", "multiCast|23|0")); // Lanza la habilidad "assassinate_hit".
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de zephyr lore.
+	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de zephyr lore.
 		mChar.addTimeOut("zephyrLore", 600.0f); // Añade un timeout al efecto.
 		onSupport(); // Llama al método onSupport.
 		if(!gameObject_66) gameObject_66 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject)); // Carga el efecto del anillo de zephyr lore.
@@ -579,14 +579,14 @@ public partial class Chameleon : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de mina walker.
+	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de mina walker.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "multiCast|21|0", 3.0f, "equipCast|BOIABPJKLO")); // Lanza la habilidad de mina walker.
 		}
 		yield break; // Finaliza la coroutine.
 	}
 	
-	public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de reabastecimiento.
+	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de reabastecimiento.
 		mChar.addTimeOut("replenishment", 600.0f); // Añade un timeout al efecto.
 		onSupport(); // Llama al método onSupport.
 		GameObject target = (GameObject)PhotonClient.ActorNrList[tID]; // Obtiene el objetivo a partir de su ID.

@@ -5,7 +5,7 @@ using UnityScript.Lang;
 
 public partial class Chameleon : MonoBehaviour
 {
-	public override void PetUpdate()
+	public virtual void PetUpdate()
 	{
 		// This runs before the game-type and game-state checks, so the "valor1" status is kept up
 		// in every mode and state. It is re-added on any call where the status is missing.
@@ -630,12 +630,12 @@ public partial class Chameleon : MonoBehaviour
 		}
 	}
 
-	public override System.Collections.IEnumerator RPC_petEffect(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
+	public virtual System.Collections.IEnumerator RPC_petEffect(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
 	{
-		return new RPC_petEffectRoutine(mPos, tID, this).GetEnumerator();
+		return new PetSkillCoroutine(mPos, tID, this).GetEnumerator();
 	}
 
-	public override void activateIcon(int nID)
+	public virtual void activateIcon(int nID)
 	{
 		// Only the owning client starts the activation. It runs locally and is also broadcast when
 		// Photon is initialised.
@@ -649,12 +649,12 @@ public partial class Chameleon : MonoBehaviour
 		}
 	}
 
-	public override System.Collections.IEnumerator RPC_activateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
+	public virtual System.Collections.IEnumerator RPC_activateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
 	{
-		return new RPC_activateIcon1Routine(mPos, tDir, tID, this).GetEnumerator();
+		return new ActivateIconCoroutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 
-	public override void RPC_activateIcon2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
+	public virtual void RPC_activateIcon2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
 	{
 		// The action state is reset to standby on every client before the owner's camera is told.
 		mChar.actionState = "standby";
@@ -693,22 +693,22 @@ public partial class Chameleon : MonoBehaviour
 		}
 	}
 
-	public override System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
+	public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
 	{
-		return new RPC_koRoutine(nArray, this).GetEnumerator();
+		return new KoCoroutine(nArray, this).GetEnumerator();
 	}
 
-	public override System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
+	public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
 	{
-		return new RPC_deadRoutine(nArray, this).GetEnumerator();
+		return new bap(nArray, this).GetEnumerator();
 	}
 
-	public override System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
+	public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
 	{
-		return new RPC_reviveRoutine(nArray, this).GetEnumerator();
+		return new bar(nArray, this).GetEnumerator();
 	}
 
-	public override int getCritPlus(int nDmg)
+	public virtual int getCritPlus(int nDmg)
 	{
 		// The bonus sums one weapon, armor and accessory bonus, at most 7 + 6 + 5 = 18, before
 		// lckAdjust.
@@ -751,17 +751,17 @@ public partial class Chameleon : MonoBehaviour
 		return (UnityEngine.Random.Range(0, 100) >= mChar.lckAdjust(num)) ? nDmg : Mathf.FloorToInt(1.8f * (float)nDmg);
 	}
 
-	public override System.Collections.IEnumerator onNormalAttackHit(UnityEngine.GameObject hitObject)
+	public virtual System.Collections.IEnumerator onNormalAttackHit(UnityEngine.GameObject hitObject)
 	{
-		return new onNormalAttackHitRoutine(hitObject, this).GetEnumerator();
+		return new bat(hitObject, this).GetEnumerator();
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 
 	[System.Serializable]
-	internal sealed partial class PetRendererRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class awx : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -769,7 +769,7 @@ public partial class Chameleon : MonoBehaviour
 
 		internal Chameleon self_;
 
-		public PetRendererRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+		public awx(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -778,45 +778,45 @@ public partial class Chameleon : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new PetRendererEnumerator(mPos, tDir, self_);
+			return new awy(mPos, tDir, self_);
 		}
 
 		[System.Serializable]
-		internal sealed partial class PetRendererEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class awy : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal UnityEngine.Component[] comp;
+			internal UnityEngine.Component[] twb;
 
-			internal UnityEngine.Renderer renderer;
+			internal UnityEngine.Renderer twc;
 
-			internal UnityEngine.Vector3 origPos;
+			internal UnityEngine.Vector3 twd;
 
-			internal UnityEngine.Vector3 origScale;
+			internal UnityEngine.Vector3 twe;
 
-			internal UnityEngine.Renderer petRenderer;
+			internal UnityEngine.Renderer twf;
 
-			internal int i;
+			internal int twg;
 
-			internal UnityEngine.Component[] comps;
+			internal UnityEngine.Component[] twh;
 
-			internal int index;
+			internal int twi;
 
-			internal int depth;
+			internal int twj;
 
-			internal UnityEngine.Component[] comps0;
+			internal UnityEngine.Component[] twk;
 
-			internal int index0;
+			internal int twl;
 
-			internal UnityEngine.Vector3 mPos;
+			internal UnityEngine.Vector3 twm;
 
-			internal UnityEngine.Vector3 tDir;
+			internal UnityEngine.Vector3 twn;
 
-			internal Chameleon self_;
+			internal Chameleon two;
 
-			public PetRendererEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+			public awy(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 			{
-				this.mPos = mPos;
-				this.tDir = tDir;
-				this.self_ = self_;
+				this.twm = mPos;
+				this.twn = tDir;
+				this.two = self_;
 			}
 		}
 	}

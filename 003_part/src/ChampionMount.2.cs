@@ -8,7 +8,7 @@ public partial class ChampionMount : MonoBehaviour {
 	/// starts the mount's normal or running attack locally and, when Photon is set up, sends the
 	/// same call with the same arguments so other players replay it.
 	/// </summary>
-	public override void doNormalAttack(UnityScript.Lang.Array targetArray)
+	public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
 	{
 		if(!mChar.isMine){
 			return;
@@ -309,7 +309,7 @@ public partial class ChampionMount : MonoBehaviour {
 	/// Starts a charged attack on the owning client and sends the start to other players. The
 	/// direction is flattened and normalized so only horizontal aim counts.
 	/// </summary>
-	public override void doBeginCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
 	{
 		if(!mChar.isMine){
 			return;
@@ -365,7 +365,7 @@ public partial class ChampionMount : MonoBehaviour {
 	/// Ends a charge. Any charge under one second is cancelled; otherwise the charged seconds are
 	/// passed as the third argument in place of a target ID.
 	/// </summary>
-	public override void doReleaseCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray)
 	{
 		if(!mChar.isMine){
 			return;
@@ -423,12 +423,12 @@ public partial class ChampionMount : MonoBehaviour {
 	}
 	
 	// WOLF
-	public override IEnumerator RPC_nAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new duh(mPos, tDir, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new duj(mPos, tDir, this).GetEnumerator();
 	}
@@ -438,7 +438,7 @@ public partial class ChampionMount : MonoBehaviour {
 	/// several hits in one swing do not stack the sound. Effect and clip are loaded once from
 	/// Resources and cached in fields.
 	/// </summary>
-	public override void RPC_nAttack_wolf_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_wolf_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_2)
 			gameObject_2 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack_hit", typeof(GameObject));
@@ -467,17 +467,17 @@ public partial class ChampionMount : MonoBehaviour {
 	}
 	
 	// BISON
-	public override IEnumerator RPC_nAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dul(mPos, tDir, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_rAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dun(mPos, tDir, this).GetEnumerator();
 	}
 
-	public override void RPC_nAttack_bison_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_bison_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_5)
 			gameObject_5 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack_hit", typeof(GameObject));
@@ -505,12 +505,12 @@ public partial class ChampionMount : MonoBehaviour {
 	}
 	
 	// PANDA
-	public override IEnumerator RPC_nAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dup(mPos, tDir, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_panda_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_panda_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_6)
 			gameObject_6 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_nAttack_hit");
@@ -521,19 +521,19 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_rAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dur(mPos, tDir, this).GetEnumerator();
 	}
 	
 	// WHALE
 	
-	public override IEnumerator RPC_nAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dut(mPos, tDir, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_whale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_whale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_9)
 			gameObject_9 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack_hit");
@@ -544,23 +544,23 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_rAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new duv(mPos, tDir, this).GetEnumerator();
 	}
 	
 	// CAT
-	public override IEnumerator RPC_nAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dux(mPos, tDir, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_rAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new duz(mPos, tDir, tID, this).GetEnumerator();
 	}
 
-	public override void RPC_rAttack_cat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_rAttack_cat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_13)
 			gameObject_13 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack_hit");
@@ -572,17 +572,17 @@ public partial class ChampionMount : MonoBehaviour {
 	}
 	
 	// CHAMELEON
-	public override IEnumerator RPC_nAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvb(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_rAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvd(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_chameleon_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_chameleon_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		if(!gameObject_15)
 			gameObject_15 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_fire");
@@ -608,7 +608,7 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_nAttack_chameleon_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_chameleon_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_16)
 			gameObject_16 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_hit");
@@ -620,12 +620,12 @@ public partial class ChampionMount : MonoBehaviour {
 	}
 	
 	// RABBIT
-	public override IEnumerator RPC_nAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvf(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_18)
 			gameObject_18 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_hit");
@@ -636,18 +636,18 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_rAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvh(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	// MOLE
-	public override IEnumerator RPC_nAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvj(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		if(!gameObject_19)
 			gameObject_19 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_fire");
@@ -670,7 +670,7 @@ public partial class ChampionMount : MonoBehaviour {
 	}
 	
 	
-	public override void RPC_nAttack_mole_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_mole_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_20)
 			gameObject_20 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_hit");
@@ -681,23 +681,23 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_rAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvl(mPos, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_rAttack_mole_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual IEnumerator RPC_rAttack_mole_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		return new dvn(hitPos, this).GetEnumerator();
 	}
 
 	// MONKEY
-	public override IEnumerator RPC_nAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvp(mPos, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_23)
 			gameObject_23 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_nAttack_hit");
@@ -708,18 +708,18 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_rAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvr(mPos, this).GetEnumerator();
 	}
 	
 	// SHEEP
-	public override IEnumerator RPC_nAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvt(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		if(!gameObject_26)
 			gameObject_26 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_fire", typeof(GameObject));
@@ -750,7 +750,7 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_nAttack_sheep_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_sheep_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_27)
 			gameObject_27 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_hit", typeof(GameObject));
@@ -761,12 +761,12 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_rAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvv(mPos, tDir, this).GetEnumerator();
 	}
 
-	public override IEnumerator RPC_nAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dvx(mPos, tDir, this).GetEnumerator();
 	}

@@ -5,7 +5,7 @@ using UnityEngine;
 public partial class CharacterControl : MonoBehaviour
 {
     // Running total of hits landing within 2 seconds of each other (addDamage).
-    private int mComboCount;
+    public int mComboCount;
     private int mComboDamage;
     private float mComboTime;
 

@@ -864,7 +864,7 @@ public partial class CharacterControl: MonoBehaviour
 		{//windSeal
 			mjPropeller = Resources.Load("Particles/MjPropellerFX_brivatix_instance") as GameObject;
 			playSoundFX("APE_catfu_Laugh");
-			bool notCasting = !model.animation.IsPlaying("magicCast");
+			bool notCasting = !animation.IsPlaying("magicCast");
 			if (notCasting)
 			{
 				yield return StartCoroutine(PlayAnimation("magicCast"));
@@ -883,7 +883,7 @@ public partial class CharacterControl: MonoBehaviour
 		}
 		else if(effectCode == 1596)
 		{//shadowSeal
-			bool notCasting = !model.animation.IsPlaying("magicCast");
+			bool notCasting = !animation.IsPlaying("magicCast");
 			if (notCasting)
 			{
 				yield return StartCoroutine(PlayAnimation("magicCast"));

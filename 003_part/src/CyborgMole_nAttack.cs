@@ -18,14 +18,14 @@ public class CyborgMole_nAttack : MonoBehaviour
 		this.vector3_0 = new Vector3(0f, 0f, 15f);
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		base.gameObject.layer = 1;
 		this.projectileControl_0 = (ProjectileControl)base.GetComponent(typeof(ProjectileControl));
 		this.rigidbody.velocity = base.transform.TransformDirection(this.vector3_0);
 	}
 
-	public override void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 		this.float_0 += Time.deltaTime;
 		// The projectile is removed once elapsed time reaches its life.
@@ -39,7 +39,7 @@ public class CyborgMole_nAttack : MonoBehaviour
 		}
 	}
 
-	public override void OnTriggerEnter(Collider mCollider)
+	public virtual void OnTriggerEnter(Collider mCollider)
 	{
 		int ownerID_ = this.projectileControl_0.OwnerID;
 		object obj_ = PhotonClient.ActorNrList[ownerID_];
@@ -96,7 +96,7 @@ public class CyborgMole_nAttack : MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

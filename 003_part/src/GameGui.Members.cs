@@ -197,6 +197,7 @@ public partial class GameGui : MonoBehaviour
 			RenderSummonBar();
 			RenderTeamBar();
 		}
+		RenderTreasure();
 		RenderDeadMenu();
 		RenderNoticeBar();
 		RenderGameMessege();
@@ -380,6 +381,39 @@ public partial class GameGui : MonoBehaviour
 		{
 			GUI.Label(new Rect(0.5f * (screenWidth - 500f), 260f, 500f, 40f), nGameMessage, nGameMessageStyle);
 		}
+	}
+
+	private UnityScript.Lang.Array treasureList;
+	private float treasureEndTime;
+
+	/// <summary>Marks the treasure boxes a skill found (Cat.5) on screen for the given seconds.</summary>
+	public virtual void displayTreasure(UnityScript.Lang.Array boxes, int seconds)
+	{
+		treasureList = boxes;
+		treasureEndTime = Time.time + seconds;
+	}
+
+	public virtual void RenderTreasure()
+	{
+		if (treasureList == null || Time.time > treasureEndTime || !Camera.main)
+		{
+			return;
+		}
+		float scale = 1024f / Screen.height;
+		foreach (object box in treasureList)
+		{
+			if (box is GameObject && (bool)(GameObject)box)
+			{
+				Vector3 p = Camera.main.WorldToScreenPoint(((GameObject)box).transform.position);
+				GUI.Label(new Rect(p.x * scale - 20f, (Screen.height - p.y) * scale - 20f, 40f, 20f), "!");
+			}
+		}
+	}
+
+	/// <summary>The hits of the player's current combo (Panda.3 scales a finisher by it).</summary>
+	public virtual int getCurrentComboHit()
+	{
+		return (bool)mChar ? mChar.mComboCount : 0;
 	}
 
 	public virtual void newGameMessage(string Message)

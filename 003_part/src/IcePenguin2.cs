@@ -128,7 +128,7 @@ public class IcePenguin2 : UnityEngine.MonoBehaviour {
       
             // Bit 0x0004 of CFlags enables free movement. Without it the owner only slows down
             // while falling.
-            int FlagMoveForward = mChar.CFlags & 0x0004;
+            int FlagMoveForward = (int)mChar.CFlags & 0x0004;
 
             if ( FlagMoveForward != 0) {
 

@@ -2142,6 +2142,54 @@ public partial class M801_LifeAsAGallonBot_gui : MonoBehaviour
 		systemTextColor = Chat.SystemColor;
 	}
 
+	// The mission log in the bottom-left corner, the last 6 lines in their kind's colour; while chat
+	// is active, the field (focused by OnGUI) sends its line to the whole mission on Return.
+	public virtual void RenderChatBar()
+	{
+		if (Chat.Initialized)
+		{
+			int first = Mathf.Max(0, Chat.ChatDisplay.length - 6);
+			for (int i = first; i < Chat.ChatDisplay.length; i++)
+			{
+				ChatEntry entry = (ChatEntry)Chat.ChatDisplay[i];
+				if (entry.mode == eChatMode.guild)
+					textColorStyle.normal.textColor = guildTextColor;
+				else if (entry.type == eChatType.self)
+					textColorStyle.normal.textColor = selfTextColor;
+				else if (entry.type == eChatType.ally)
+					textColorStyle.normal.textColor = allyTextColor;
+				else if (entry.type == eChatType.enemy)
+					textColorStyle.normal.textColor = enemyTextColor;
+				else if (entry.type == eChatType.npc)
+					textColorStyle.normal.textColor = NPCTextColor;
+				else if (entry.type == eChatType.system)
+					textColorStyle.normal.textColor = systemTextColor;
+				else
+					textColorStyle.normal.textColor = textColor;
+				GUI.Label(new Rect(20f, 964f - 30f * (Chat.ChatDisplay.length - i), 600f, 30f), (entry.name == "none") ? entry.text : (entry.name + ": " + entry.text), textColorStyle);
+			}
+		}
+		if (!Chat.ChatActive)
+		{
+			return;
+		}
+		bool send = Event.current.type == EventType.KeyDown && (Event.current.keyCode == KeyCode.Return || Event.current.keyCode == KeyCode.KeypadEnter) && GUI.GetNameOfFocusedControl() == "MissionChatField";
+		GUI.DrawTexture(new Rect(10f, 970f, 620f, 44f), textFieldBG);
+		GUI.SetNextControlName("MissionChatField");
+		textMesage = GUI.TextField(new Rect(20f, 974f, 600f, 36f), textMesage, 100, textFieldStyle);
+		if (send)
+		{
+			if (textMesage != string.Empty)
+			{
+				Chat.SubmitMisisonChat(cData.Name, textMesage, PlayerData.UID, PlayerData.UID);
+			}
+			textMesage = string.Empty;
+			GUI.FocusControl(string.Empty);
+			Chat.ChatActive = false;
+			Chat.ChatTimeOut = Time.time + 0.2f;
+		}
+	}
+
 	public virtual void InitOptionMenu()
 	{
 		optionBG = (Texture)Resources.Load("GameGui/GameWindow/optionMenu/optionWindow", typeof(Texture));

@@ -1086,7 +1086,7 @@ public partial class M961_DanceAudition : MonoBehaviour
 		// The song length is taken from the note count plus 12, times the beat scaled by 0.001.
 		// For example, 200 notes with a beat of 500 give 212 * 0.5 = 106 seconds.
 		mSourceSongTime = (mSourceSongNote.length+12)*0.001f*mSourceSongBeat;
-		mSongScore = nSong.score;
+		mSongScore = (int)nSong.score;
 		mSongLevel = nSong.difficulty;
 		
 		Debug.Log("songNote:"+mSourceSongNote.length);
@@ -1501,6 +1501,142 @@ public partial class M961_DanceAudition : MonoBehaviour
 		colorGuild = Chat.GuildColor;	
 		colorNPC = Chat.NPCColor;	
 		colorSystem = Chat.SystemColor;
+	}
+	
+	// The log over the note bar, the last 5 lines in their kind's colour; while chat is active, a
+	// focused field that sends its line to the whole mission on Return.
+	private void RenderChatBar()
+	{
+		if(Chat.Initialized)
+		{
+			int first = Mathf.Max(0, Chat.ChatDisplay.length - 5);
+			for(int i = first; i < Chat.ChatDisplay.length; i++)
+			{
+				ChatEntry entry = (ChatEntry)Chat.ChatDisplay[i];
+				if(entry.mode == eChatMode.guild) font_chatText.normal.textColor = colorGuild;
+				else if(entry.type == eChatType.self) font_chatText.normal.textColor = colorSelf;
+				else if(entry.type == eChatType.ally) font_chatText.normal.textColor = colorAlly;
+				else if(entry.type == eChatType.enemy) font_chatText.normal.textColor = colorEnemy;
+				else if(entry.type == eChatType.npc) font_chatText.normal.textColor = colorNPC;
+				else if(entry.type == eChatType.system) font_chatText.normal.textColor = colorSystem;
+				else font_chatText.normal.textColor = colorPlayer;
+				GUI.Label(new Rect(20, 770 - 30*(Chat.ChatDisplay.length - i), 600, 30), (entry.name == "none") ? entry.text : (entry.name + ": " + entry.text), font_chatText);
+			}
+		}
+		if(!Chat.ChatActive) return;
+		bool send = Event.current.type == EventType.KeyDown && (Event.current.keyCode == KeyCode.Return || Event.current.keyCode == KeyCode.KeypadEnter) && GUI.GetNameOfFocusedControl() == "MissionChatField";
+		GUI.DrawTexture(new Rect(10, 776, 620, 44), AssetGuiChatBox);
+		GUI.SetNextControlName("MissionChatField");
+		typeText = GUI.TextField(new Rect(20, 780, 600, 36), typeText, 100, font_typeText);
+		if(send)
+		{
+			if(typeText != string.Empty) Chat.SubmitMisisonChat(CharacterData.current.Name, typeText, PlayerData.UID, PlayerData.UID);
+			typeText = string.Empty;
+			GUI.FocusControl(string.Empty);
+			Chat.ChatActive = false;
+			Chat.ChatTimeOut = Time.time + 0.2f;
+		}
+		else GUI.FocusControl("MissionChatField");
+	}
+	
+	// The round as the player dances it. Note i of the chart (its time in ms from the start of the
+	// round) is key 1 + i%3 (left, up, right arrow) and scrolls to the beat marker. The right key
+	// within 150 ms of its note scores 20 plus the combo (up to 30 more); a note passed by ends the
+	// combo; a wrong key trips the dancer (9615 -1) and costs a life, the last one faints it (9615 -2).
+	private void RenderDanceWindow()
+	{
+		float tNow = (Time.time - mAnimateTime)*1000f;
+		noteBarSpeed = 0.4f;
+		int mySlot = partyNumber - 1;
+		bool alive = danceLife > 0;
+		
+		// A note no key took within its window is missed.
+		while(danceNoteIndex < mSourceSongNote.length && tNow > System.Convert.ToSingle(mSourceSongNote[danceNoteIndex]) + 150f)
+		{
+			danceNoteIndex++;
+			danceCombo = 0;
+		}
+		if(alive && Event.current.type == EventType.KeyDown && !Chat.ChatActive)
+		{
+			int aKey = 0;
+			if(Event.current.keyCode == KeyCode.LeftArrow) aKey = 1;
+			else if(Event.current.keyCode == KeyCode.UpArrow) aKey = 2;
+			else if(Event.current.keyCode == KeyCode.RightArrow) aKey = 3;
+			if(aKey > 0)
+			{
+				Event.current.Use();
+				bool onNote = danceNoteIndex < mSourceSongNote.length && Mathf.Abs(tNow - System.Convert.ToSingle(mSourceSongNote[danceNoteIndex])) <= 150f;
+				if(onNote && aKey == 1 + danceNoteIndex%3)
+				{
+					danceScore += 20 + Mathf.Min(danceCombo, 30);
+					danceCombo++;
+					if(danceCombo > danceMaxCombo) danceMaxCombo = danceCombo;
+					danceNoteTime = Time.time;
+					danceNoteIndex++;
+					if(rightFx) audio.PlayOneShot(rightFx);
+				}
+				else
+				{
+					if(onNote) danceNoteIndex++;
+					danceCombo = 0;
+					danceLife--;
+					if(wrongFx) audio.PlayOneShot(wrongFx);
+					GameObject myDancer = (mDancer != null && mySlot >= 0 && mySlot < mDancer.Length) ? mDancer[mySlot] : null;
+					if(danceLife > 0)
+					{
+						if(myDancer) myDancer.SendMessage("ko");
+						if(koFx) audio.PlayOneShot(koFx);
+						Game.sendMissionEvent(9615, -1);
+					}
+					else
+					{
+						if(myDancer) myDancer.SendMessage("dead");
+						Game.sendMissionEvent(9615, -2);
+					}
+				}
+				// The rank is the score per note so far, 20 a note (no combo) being 100.
+				danceRank = danceNoteIndex > 0 ? Mathf.Clamp(100f*danceScore/(20f*danceNoteIndex), 0f, 100f) : 0f;
+			}
+		}
+		if(mySlot >= 0 && guiPartyScore != null && mySlot < guiPartyScore.Length)
+		{
+			guiPartyScore[mySlot] = danceScore;
+			guiPartyRank[mySlot] = (int)danceRank;
+			guiPartyCombo[mySlot] = danceMaxCombo;
+			guiPartyLife[mySlot] = Mathf.Max(danceLife, 0);
+		}
+		
+		// Header: team score, this player's score and lives, the song's progress.
+		GUI.DrawTexture(new Rect(scaledWidth*0.5f-512, 0, 1024, 80), AssetGuiDanceH);
+		GUI.Label(new Rect(scaledWidth*0.5f-480, 15, 300, 50), "" + getTeamScore(), font_gameScore);
+		GUI.DrawTexture(new Rect(scaledWidth*0.5f+150, 10, 330, 60), AssetGuiDanceL);
+		GUI.Label(new Rect(scaledWidth*0.5f+150, 15, 300, 50), "" + danceScore, font_gameScore);
+		for(int i=0; i<danceLife; i++) GUI.DrawTexture(new Rect(scaledWidth*0.5f+150+i*32, 70, 30, 30), AssetGuiDanceR);
+		GUI.DrawTexture(new Rect(scaledWidth*0.5f-400, 84, 800, 16), AssetGuiRankBar);
+		GUI.DrawTexture(new Rect(scaledWidth*0.5f-400+8f*danceRank-8, 80, 16, 24), AssetGuiProgress);
+		GUI.DrawTexture(new Rect(scaledWidth*0.5f-400+800f*Mathf.Clamp01(tNow/(1000f*mSourceSongTime))-8, 100, 16, 24), AssetGuiMarker);
+		
+		// Note bar under the stage (the camera leaves the bottom fifth of the screen to it).
+		GUI.DrawTexture(new Rect(0, 824, scaledWidth, 200), AssetGuiNoteBarBG);
+		GUI.DrawTexture(new Rect(0, 874, scaledWidth, 100), AssetGuiNoteBar);
+		GUI.DrawTexture(new Rect(160, 874, 80, 100), AssetGuiBeat);
+		for(int i = danceNoteIndex; i < mSourceSongNote.length; i++)
+		{
+			float x = 200 + (System.Convert.ToSingle(mSourceSongNote[i]) - tNow)*noteBarSpeed;
+			if(x > scaledWidth) break;
+			int kind = 1 + i%3;
+			GUI.DrawTexture(new Rect(x-35, 889, 70, 70), kind == 1 ? AssetGuiNote1 : (kind == 2 ? AssetGuiNote2 : AssetGuiNote3));
+		}
+		if(Time.time - danceNoteTime < 0.2f) GUI.DrawTexture(new Rect(150, 864, 100, 120), AssetGuiNoteFXG);
+		if(!alive) GUI.DrawTexture(new Rect(160, 874, 80, 100), AssetGuiIncorrect);
+		
+		// Combo digits over the beat marker.
+		if(danceCombo > 1)
+		{
+			GUI.DrawTexture(new Rect(120, 780, 160, 40), AssetGuiComboBar);
+			string digits = "" + danceCombo;
+			for(int i=0; i<digits.Length; i++) GUI.DrawTexture(new Rect(200 - 15*digits.Length + 30*i, 740, 30, 40), AssetNumCombo[digits[i]-'0']);
+		}
 	}
 	
 	private void InitGameMessage()

@@ -447,6 +447,177 @@ public partial class MissionGui : MonoBehaviour
     }
 
     /// <summary>
+    /// Steps the lobby flow: the NPC slides in with the greeting, the list of this screen type is
+    /// chosen from, a room is created or joined, the team waits for the start and the NPC slides
+    /// out on close.
+    /// </summary>
+    public virtual void RenderMissionMenu()
+    {
+        float elapsed = Time.time - stateTime;
+        switch (state)
+        {
+            case eMissionState.open:
+            {
+                npcSlide = Mathf.SmoothStep(1f, 0f, 2f * elapsed);
+                RenderNPC();
+                playGreetingAudio();
+                if (elapsed > 0.5f)
+                {
+                    npcSlide = 0f;
+                    state = eMissionState.selectQuest;
+                    stateTime = Time.time;
+                }
+                return;
+            }
+            case eMissionState.close:
+            {
+                npcSlide = Mathf.SmoothStep(0f, 1f, 2f * elapsed);
+                RenderNPC();
+                playCancelAudio();
+                if (elapsed > 0.5f)
+                {
+                    Game.mGameState = eGameState.Normal;
+                    GameGui gameGui = (GameGui)this.GetComponent(typeof(GameGui));
+                    if ((bool)gameGui)
+                    {
+                        gameGui.enabled = true;
+                    }
+                    disable();
+                }
+                return;
+            }
+        }
+
+        RenderNPC();
+        GUI.DrawTexture(new Rect(100f, 30f, 900f, 700f), missionWindowTexture);
+        bool isButton = state == eMissionState.selectQuest;
+        eMissionGuiType guiType = mType;
+        if (guiType == eMissionGuiType.town)
+        {
+            RenderTownMissionList(isButton);
+        }
+        else if (guiType == eMissionGuiType.arena)
+        {
+            RenderPVPArenaList(isButton);
+        }
+        else if (guiType == eMissionGuiType.dungeon)
+        {
+            RenderDungeonList(isButton);
+            RenderDungeonBar();
+        }
+
+        RenderMissionDes();
+        RenderRecordBar();
+        switch (state)
+        {
+            case eMissionState.selectQuest:
+            {
+                // A fixed mission on the mission tab is created; a room picked from a room list
+                // is joined.
+                if (selectMode == eMissionSelectMode.mission)
+                {
+                    if (missionCode != 0 && GUI.Button(new Rect(780f, 650f, 120f, 40f), string.Empty, createButtonStyle))
+                    {
+                        stateTime = Time.time;
+                        CreateMission(missionCode);
+                        this.audio.PlayOneShot(clickSound);
+                    }
+                }
+                else if (selectedRoom != 0 && GUI.Button(new Rect(780f, 650f, 120f, 40f), string.Empty, joinButtonStyle))
+                {
+                    state = eMissionState.joinQuest;
+                    stateTime = Time.time;
+                    JoinMission(missionCode, selectedRoom);
+                    this.audio.PlayOneShot(clickSound);
+                }
+
+                if (GUI.Button(new Rect(960f, 40f, 30f, 30f), string.Empty, closeButtonStyle))
+                {
+                    state = eMissionState.close;
+                    stateTime = Time.time;
+                    this.audio.PlayOneShot(cancelSound);
+                }
+                break;
+            }
+            case eMissionState.createQuest:
+            case eMissionState.joinQuest:
+            {
+                RenderNoticeBar("Connecting...");
+                break;
+            }
+            case eMissionState.createTeam:
+            case eMissionState.joinTeam:
+            {
+                // Team roster; the leader starts the mission, anyone can leave it.
+                if (enlist != null)
+                {
+                    for (int i = 0; i < enlist.Length; i++)
+                    {
+                        if (enlist[i].playerID != 0)
+                        {
+                            GUI.Label(new Rect(140f, (float)(420 + 45 * i), 197f, 41f), "  " + enlist[i].playerName + "  Lv" + enlist[i].lv, playerNameStyle);
+                        }
+                    }
+                }
+
+                if (state == eMissionState.createTeam && GUI.Button(new Rect(780f, 650f, 120f, 40f), string.Empty, startButtonStyle))
+                {
+                    if (guiType == eMissionGuiType.arena)
+                    {
+                        MatchSearch();
+                    }
+                    else
+                    {
+                        StartMission();
+                    }
+                    this.audio.PlayOneShot(clickSound);
+                }
+
+                if (GUI.Button(new Rect(640f, 650f, 120f, 40f), string.Empty, cancelButtonStyle))
+                {
+                    LeaveMission();
+                    roomID = 0;
+                    state = eMissionState.selectQuest;
+                    stateTime = Time.time;
+                    this.audio.PlayOneShot(cancelSound);
+                }
+
+                RenderDragPlayer();
+                break;
+            }
+            case eMissionState.matchSearch:
+            {
+                RenderMatchBar(false);
+                break;
+            }
+            case eMissionState.matchFound:
+            {
+                RenderMatchBar(true);
+                break;
+            }
+            case eMissionState.startQuest:
+            {
+                playStartingAudio();
+                GUI.DrawTexture(new Rect(0.5f * screenWidth - 336f, 724f, 836f, 196f), talkBarTexture);
+                GUI.Label(new Rect(0.5f * screenWidth - 230f, 814f, 724f, 100f), startingText, npcTalkStyle);
+                break;
+            }
+            case eMissionState.error:
+            {
+                RenderNoticeBar(errorText);
+                if (elapsed > 1f && GUI.Button(new Rect(780f, 650f, 120f, 40f), string.Empty, cancelButtonStyle))
+                {
+                    LeaveMission();
+                    state = eMissionState.selectQuest;
+                    stateTime = Time.time;
+                    this.audio.PlayOneShot(cancelSound);
+                }
+                break;
+            }
+        }
+    }
+
+    /// <summary>
     /// Loads every texture, font, style and sound for the mission window and sets default selection
     /// values. OnEnable calls it only once. A missing resource leaves that field null.
     /// </summary>
@@ -2860,11 +3031,11 @@ public partial class MissionGui : MonoBehaviour
             Chat.SubmitChat("none", "Guild Boss requires a guild: join one first!", eChatType.system, eChatMode.mission);
         }
         Hashtable insert = new Hashtable();
-        insert.Add(131, PhotonClient.cInt16(nQuest));
-        insert.Add(132, 1);
+        insert.Add((byte)131, PhotonClient.cInt16(nQuest));
+        insert.Add((byte)132, 1);
         // Slot string example: "UID%name%race%level%1", where the final 1 marks the creator as
         // ready.
-        insert.Add(133, string.Concat(new object[] { PlayerData.UID, "%", PlayerData.User, "%", NetworkUtility.EncodeRace(CharacterData.current.Type), "%", CharacterData.current.lv, "%1" }));
+        insert.Add((byte)133, string.Concat(new object[] { PlayerData.UID, "%", PlayerData.User, "%", NetworkUtility.EncodeRace(CharacterData.current.Type), "%", CharacterData.current.lv, "%1" }));
         // The loot choice comes from the saved "randomLoot" preference at creation time.
         if (PlayerPrefs.GetInt("randomLoot", 0) == 1)
         {
@@ -2876,26 +3047,26 @@ public partial class MissionGui : MonoBehaviour
         }
         if (randomLoot)
         {
-            insert.Add(134, PhotonClient.cInt16(1));
+            insert.Add((byte)134, PhotonClient.cInt16(1));
         }
         else
         {
-            insert.Add(134, PhotonClient.cInt16(0));
+            insert.Add((byte)134, PhotonClient.cInt16(0));
         }
-        insert.Add(43, PlayerData.UID);
-        insert.Add(45, PlayerData.User);
-        insert.Add(73, NetworkUtility.EncodeRace(CharacterData.current.Type));
-        insert.Add(76, PhotonClient.cInt16(CharacterData.current.lv));
-        insert.Add(52, PhotonClient.cInt16(PlayerData.Rank));
-        insert.Add(47, PlayerData.GID);
-        insert.Add(21, PhotonClient.cInt16(Game.mGameCode));
+        insert.Add((byte)43, PlayerData.UID);
+        insert.Add((byte)45, PlayerData.User);
+        insert.Add((byte)73, NetworkUtility.EncodeRace(CharacterData.current.Type));
+        insert.Add((byte)76, PhotonClient.cInt16(CharacterData.current.lv));
+        insert.Add((byte)52, PhotonClient.cInt16(PlayerData.Rank));
+        insert.Add((byte)47, PlayerData.GID);
+        insert.Add((byte)21, PhotonClient.cInt16(Game.mGameCode));
         if (!privateRoom)
         {
-            insert.Add(22, PhotonClient.cInt16(0));
+            insert.Add((byte)22, PhotonClient.cInt16(0));
         }
         else
         {
-            insert.Add(22, PhotonClient.cInt16(1));
+            insert.Add((byte)22, PhotonClient.cInt16(1));
         }
         onCreateMission(insert);
         ((ExitGames.Client.Photon.PhotonPeer)PhotonClient.Connection).OpCustom((byte)131, insert, true);

@@ -60,8 +60,8 @@ public partial class Mole : MonoBehaviour
 				}
 				// Advance first, then read. Mathf.Repeat wraps the index into the table's range,
 				// so with a length of 3 an index of 2 steps to 0.
-				int_0 = ((int)(Mathf.Repeat((int_0 + 1), int_1.Length)));
-				var nCode = int_1[int_0];
+				growStack = ((int)(Mathf.Repeat((growStack + 1), growTable.Length)));
+				var nCode = growTable[growStack];
 				if ((nCode == 1))
 				{
 					if (audioClip_1)
@@ -209,8 +209,8 @@ public partial class Mole : MonoBehaviour
 					{
 						audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_me", typeof(AudioClip));
 					}
-					int_0 = ((int)(Mathf.Repeat((int_0 + 1), int_1.Length)));
-					var nTCode = int_1[int_0];
+					growStack = ((int)(Mathf.Repeat((growStack + 1), growTable.Length)));
+					var nTCode = growTable[growStack];
 					if ((nTCode == 1))
 					{
 						if (audioClip_1)

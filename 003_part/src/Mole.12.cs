@@ -3,7 +3,7 @@ using System.Collections;
 using System;
 using System.Collections.Generic;
 
-[Serializable]
+// [Serializable] is declared once, on Mole.cs
 [RequireComponent(typeof(CharacterControl))]
 [RequireComponent(typeof(CharacterController))]
 public partial class Mole : MonoBehaviour

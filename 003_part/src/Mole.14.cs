@@ -9,6 +9,7 @@ using Random = UnityEngine.Random;
 
 public partial class Mole : MonoBehaviour
 {
+#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_bombardment is built from Mole.6.cs
     internal sealed partial class bcq : GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class bcr : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -85,6 +86,7 @@ public partial class Mole : MonoBehaviour
             }
         }
     }
+#endif
 
     /// <summary>
     /// Enumerable wrapper capturing the strike line arguments. Each enumeration starts a fresh run.
@@ -656,6 +658,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
+#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_detonate is built from Mole.6.cs
     [Serializable]
     internal sealed partial class bda : GenericGenerator<WaitForSeconds>
     {
@@ -723,4 +726,5 @@ public partial class Mole : MonoBehaviour
             }
         }
     }
+#endif
 }

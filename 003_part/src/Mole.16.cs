@@ -4,6 +4,7 @@ using UnityEngine;
 
 public partial class Mole : MonoBehaviour
 {
+#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_chopper is built from Mole.6.cs
 	internal sealed partial class bdg : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class bdh : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -200,6 +201,7 @@ public partial class Mole : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Missile volley. skillLevel sets both the number of launchers and the number of missiles.
@@ -567,6 +569,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
+#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_kingKaiser_create is built from Mole.6.cs
 	[Serializable]
 	internal sealed partial class bdm : GenericGenerator<Type>
 	{
@@ -613,4 +616,5 @@ public partial class Mole : MonoBehaviour
 			}
 		}
 	}
+#endif
 }

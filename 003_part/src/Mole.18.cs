@@ -50,7 +50,7 @@ public partial class Mole : MonoBehaviour
 		if (!grenadeClusterRing)
 		grenadeClusterRing = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 		if (grenadeClusterRing)
-		mChar.createEffect(grenadeClusterRing, castTransform.position, castTransform.rotation);
+		mChar.createEffect(grenadeClusterRing, transform_0.position, transform_0.rotation);
 		else
 		{
 			Debug.LogError("Cannot find granadeCluster_ring");

@@ -481,3 +481,47 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 }
+
+public partial class Mole
+{
+	public virtual IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new EffectAreaCoroutineGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+
+	// Arguments of the item effect coroutine: where it is used, the facing, the item type and the user.
+	internal sealed partial class EffectAreaCoroutineGenerator
+	{
+		internal Vector3 pos;
+		internal Vector3 dir;
+		internal int type;
+		internal Mole mole;
+
+		public EffectAreaCoroutineGenerator(Vector3 mPos, Vector3 tDir, int tID, Mole self_)
+		{
+			pos = mPos;
+			dir = tDir;
+			type = tID;
+			mole = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new Enumerator(pos, dir, type, mole);
+		}
+
+		internal sealed partial class Enumerator
+		{
+			internal Vector3 pos;
+			internal Vector3 dir;
+			internal int type;
+			internal Mole mole;
+			internal float endTime;
+
+			public Enumerator(Vector3 mPos, Vector3 tDir, int tID, Mole self_)
+			{
+				pos = mPos;
+				dir = tDir;
+				type = tID;
+				mole = self_;
+			}
+		}
+	}
+}

@@ -10,6 +10,11 @@ using UnityScript.Lang;
 
 public partial class Mole : MonoBehaviour
 {
+	public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) { return new MountGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) { return new CoinGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) { return new PetEffectGenerator(mPos, tID, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID) { return new ActivateIconGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray) { return new KnockOutGenerator(nArray, this).GetEnumerator(); }
 	/// <summary>
 	/// Coroutine for the mount cast: the hero stands still for the adjusted cast time, then the
 	/// owner spawns the mount chosen by id.
@@ -740,6 +745,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
+#if MOLE_REPEAT // orphan coroutine fragment (its enumerator bfp is in no piece, no caller); RPC_dead is built from Mole.23.cs
 	[Serializable]
 	internal sealed partial class bfo : GenericGenerator<WaitForSeconds>
 	{
@@ -757,4 +763,5 @@ public partial class Mole : MonoBehaviour
 			return new bfp(args, self);
 		}
 	}
+#endif
 }

@@ -5,7 +5,7 @@ using Random = UnityEngine.Random;
 
 public partial class Mole : MonoBehaviour {
 
-    public IEnumerator onDead(UnityScript.Lang.Array nArray)
+    public IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
         // Repeated death messages for an actor already dead return here, so the knockdown, voice
         // and death effect play once.
@@ -57,7 +57,7 @@ public partial class Mole : MonoBehaviour {
         }
     }
        
-    public IEnumerator onRevive(UnityScript.Lang.Array nArray)
+    public IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
         Vector3 pos = (Vector3)nArray[0];
         Vector3 dir = (Vector3)nArray[1];

@@ -467,7 +467,7 @@ public partial class Mole : MonoBehaviour
                     mPos + (0.5f + 0.5f * i) * (Quaternion.Euler(0f, (-90f * hmine) + (180f * i), 0f) * Vector3.forward),
                     tDir, tID, sLv));
                 if (PhotonClient.IsInitialized())
-                    ActionEvent("RPC_mine_create", mPos + (0.5f + 0.5f * i) * (Quaternion.Euler(0f, (-90f * hmine) + (180f * i), 0f) * Vector3.forward), tDir, tID, sLv);
+                    ActionEvent("RPC_mine_create" + sLv, mPos + (0.5f + 0.5f * i) * (Quaternion.Euler(0f, (-90f * hmine) + (180f * i), 0f) * Vector3.forward), tDir, tID);
             }
         }
         yield return 0;
@@ -598,7 +598,7 @@ public partial class Mole : MonoBehaviour
             mChar.timeOut = charge + 0.2f;
             mChar.invincible = charge + 0.2f;
             yield return new WaitForSeconds(charge);
-            StartCoroutine(RPC_bunker0(transform.position, tDir, 0));
+            RPC_bunker0(transform.position, tDir, 0);
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_bunker0", transform.position, tDir, 0);
         }
     }
@@ -645,7 +645,7 @@ public partial class Mole : MonoBehaviour
         {
             StartCoroutine(RPC_stunMine_create(mPos + 0.25f * Vector3.up, mChar.transform.forward, tID, sLv));
             if (PhotonClient.IsInitialized())
-                ActionEvent("RPC_stunMine_create", mPos + 0.25f * Vector3.up, mChar.transform.forward, tID, sLv);
+                ActionEvent("RPC_stunMine_create" + sLv, mPos + 0.25f * Vector3.up, mChar.transform.forward, tID);
         }
         yield return 0;
     }

@@ -31,11 +31,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// types; these methods only create and return them.
     /// </summary>
     public virtual System.Collections.IEnumerator RPC_napalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        return new Mole.bds(hitPos, hitDir, this).GetEnumerator();
+        return RPC_napalm_hit(hitPos, hitDir);
     }
 
     public virtual System.Collections.IEnumerator RPC_grenadeCluster(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bdu(mPos, tDir, this).GetEnumerator();
+        return grenadeCluster_Coroutine(mPos, tDir);
     }
 
     public virtual void RPC_grenadeCluster_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
@@ -72,15 +72,15 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_flameCarnival(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bdw(mPos, tDir, this).GetEnumerator();
+        return flameCarnival_Coroutine(mPos, tDir);
     }
 
     public virtual System.Collections.IEnumerator RPC_flameCarnival_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
-        return new Mole.bdy(firePos, tID, this).GetEnumerator();
+        return flameCarnivalExploding_Coroutine(firePos, tID);
     }
 
     public virtual System.Collections.IEnumerator RPC_megaDrill(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bea(mPos, tDir, this).GetEnumerator();
+        return megaDrill_Coroutine(mPos, tDir);
     }
 
     public virtual void RPC_megaDrill_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -96,11 +96,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_barrelCannon(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bec(mPos, tDir, tID, this).GetEnumerator();
+        return barrelCannon_Coroutine(mPos, tDir, tID);
     }
 
     public virtual System.Collections.IEnumerator RPC_sawMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bee(mPos, tDir, this).GetEnumerator();
+        return bombSawMachine(mPos, tDir);
     }
 
     public virtual void RPC_sawMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -118,7 +118,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_bazooka(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.beg(mPos, tDir, this).GetEnumerator();
+        return bombBazooka(mPos, tDir);
     }
 
     public virtual void RPC_bazooka_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -134,11 +134,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_teslaCoil(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bei(mPos, tDir, this).GetEnumerator();
+        return bombTeslaCoil(mPos, tDir);
     }
 
     public virtual System.Collections.IEnumerator RPC_rollerMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bek(mPos, tDir, this).GetEnumerator();
+        return bombRollerMachine(mPos, tDir);
     }
 
     public virtual void RPC_rollerMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -154,7 +154,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_cartBomb(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bem(mPos, tDir, this).GetEnumerator();
+        return new CartBombRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     /// <summary>
@@ -299,11 +299,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator OnWarCapital(int nWarCapitalID) {
-        return new Mole.beo(nWarCapitalID, this).GetEnumerator();
+        return new WarCapitalRoutine(nWarCapitalID, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator RPC_warCapital_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
-        return new Mole.beq(firePos, fireDir, this).GetEnumerator();
+        return new WarCapitalFireRoutine(firePos, fireDir, this).GetEnumerator();
     }
 
     public virtual void RPC_warMissile_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
@@ -383,7 +383,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_obsidianFang(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bes(this).GetEnumerator();
+        return new ObsidianFangRoutine(this).GetEnumerator();
     }
 
     public virtual void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
@@ -576,7 +576,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_assassinate(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.beu(tID, this).GetEnumerator();
+        return new AssassinateRoutine(tID, this).GetEnumerator();
     }
 
     public virtual void RPC_zephyrLore(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
@@ -607,7 +607,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_mineWalker(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bew(this).GetEnumerator();
+        return new MineWalkerRoutine(this).GetEnumerator();
     }
 
     public virtual void RPC_replenishment(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {

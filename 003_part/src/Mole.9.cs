@@ -8,7 +8,7 @@ public partial class Mole : MonoBehaviour
     {
         // This check runs before every early return, so the "valor1" status is re-added whenever
         // it is missing, even outside normal play and while the hero is dead.
-        if (Stringf.getString(mChar.pet, 0, 5) == "p_ssb" && mChar.getStatus("valor1") == (UnityEngine.Object) null)
+        if (Stringf.getString(mChar.pet, 0, 5) == "p_ssb" && mChar.getStatus("valor1") == null)
             mChar.RPC_AddStatus("valor1", 1, 840, 0, mChar.ActorNr);
         // Pets act only in game types above 4 and during normal state; the valor check above is
         // outside this rule.

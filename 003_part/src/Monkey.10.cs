@@ -25,15 +25,15 @@ public partial class Monkey : MonoBehaviour
                     case 2:
                         // Aborts if anything replaced the action during the 0.3 s wait, so a
                         // cancelled or interrupted cast never fires the companion skill.
-                        if (this.wqu.characterControl_0.actionState != "attack" || this.wqu.characterControl_0.myCommand != "skyCrimson")
+                        if (this.wqu.characterControl.actionState != "attack" || this.wqu.characterControl.myCommand != "skyCrimson")
                         {
                             return false;
                         }
                         // Only the owning client drives the companion, and only when one exists.
                         // Remote copies just play the animation and voice.
-                        if (this.wqu.characterControl_0.isMine && this.wqu.gameObject_0 != null)
+                        if (this.wqu.characterControl.isMine && this.wqu.summonObject != null)
                         {
-                            this.wqq = this.wqu.gameObject_0.GetComponent(typeof(CharacterControl)) as CharacterControl;
+                            this.wqq = this.wqu.summonObject.GetComponent(typeof(CharacterControl)) as CharacterControl;
                             // The companion must be of type "Phoenix4". Any other summoned type
                             // only gets an on-screen message.
                             if (this.wqq.Type != "Phoenix4")
@@ -45,9 +45,9 @@ public partial class Monkey : MonoBehaviour
                                 // The companion skill is started locally and also sent as a
                                 // network action event with the same position and forward, so
                                 // every client runs it.
-                                this.wqr = this.wqu.gameObject_0.GetComponent(typeof(Phoenix)) as Phoenix;
-                                this.wqr.StartCoroutine_Auto(this.wqr.RPC_skyCrimson(this.wqu.gameObject_0.transform.position, this.wqu.gameObject_0.transform.forward, 0));
-                                this.wqr.ActionEvent("RPC_skyCrimson", this.wqu.gameObject_0.transform.position, this.wqu.gameObject_0.transform.forward, 0);
+                                this.wqr = this.wqu.summonObject.GetComponent(typeof(Phoenix)) as Phoenix;
+                                this.wqr.StartCoroutine_Auto(this.wqr.RPC_skyCrimson(this.wqu.summonObject.transform.position, this.wqu.summonObject.transform.forward, 0));
+                                this.wqr.ActionEvent("RPC_skyCrimson", this.wqu.summonObject.transform.position, this.wqu.summonObject.transform.forward, 0);
                             }
                             else
                             {
@@ -60,37 +60,37 @@ public partial class Monkey : MonoBehaviour
                     case 3:
                         // Resets to standby only if this sequence still owns the action state. A
                         // newer command that took over is left alone.
-                        if (this.wqu.characterControl_0.actionState == "attack" && this.wqu.characterControl_0.myCommand == "skyCrimson")
+                        if (this.wqu.characterControl.actionState == "attack" && this.wqu.characterControl.myCommand == "skyCrimson")
                         {
-                            this.wqu.characterControl_0.actionState = "standby";
-                            this.wqu.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.wqu.characterControl_0.myCommand = "none";
-                            this.wqu.characterControl_0.nPosition = this.wqu.transform_0.position;
+                            this.wqu.characterControl.actionState = "standby";
+                            this.wqu.characterControl.actionTime = UnityEngine.Time.time;
+                            this.wqu.characterControl.myCommand = "none";
+                            this.wqu.characterControl.nPosition = this.wqu.myTransform.position;
                             YieldDefault(1);
                         }
                         return false;
                 }
                 // Initial entry. The action is claimed first, so later states can detect
                 // interruption by comparing actionState and myCommand.
-                this.wqu.characterControl_0.actionState = "attack";
-                this.wqu.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.wqu.characterControl_0.myCommand = "skyCrimson";
+                this.wqu.characterControl.actionState = "attack";
+                this.wqu.characterControl.actionTime = UnityEngine.Time.time;
+                this.wqu.characterControl.myCommand = "skyCrimson";
                 // Safety timeout scaled by agility, in case the sequence never reaches its own
                 // reset.
-                this.wqu.characterControl_0.addTimeOut("skyCrimson", this.wqu.characterControl_0.agiAdjust(120f));
+                this.wqu.characterControl.addTimeOut("skyCrimson", this.wqu.characterControl.agiAdjust(120f));
                 // Snaps to the position and direction the skill was sent with, so all clients
                 // start from the same pose. vFlat keeps the facing level.
-                this.wqu.transform_0.position = this.wqs;
-                this.wqu.transform_0.LookAt(this.wqs + Math.vFlat(this.wqt));
+                this.wqu.myTransform.position = this.wqs;
+                this.wqu.myTransform.LookAt(this.wqs + Math.vFlat(this.wqt));
                 this.wqu.gameObject.animation.Rewind();
                 this.wqu.PlayAnimation("summonAttack", 0.2f);
                 this.wqu.gameObject.animation.wrapMode = WrapMode.Once;
-                this.wqu.characterControl_0.vMovement = this.wqu.transform_0.forward;
-                this.wqu.characterControl_0.moveSpeed = 0f;
+                this.wqu.characterControl.vMovement = this.wqu.myTransform.forward;
+                this.wqu.characterControl.moveSpeed = 0f;
                 // The voice plays only if the player's voice setting is on (default 1), the game
                 // type is above 4, and the hero is on the local team. mOriginalLayer minus 7 gives
                 // the team index, so layer 8 is team 1.
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.wqu.characterControl_0.mOriginalLayer - 7))
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.wqu.characterControl.mOriginalLayer - 7))
                 {
                     if (this.wqu.audioClip_13 == null)
                     {
@@ -100,7 +100,7 @@ public partial class Monkey : MonoBehaviour
                     {
                         // The owner hears its own voice at full volume and other players' voices
                         // at 0.75.
-                        this.wqu.gameObject.audio.PlayOneShot(this.wqu.audioClip_13, (!this.wqu.characterControl_0.isMine ? 0.75f : 1f));
+                        this.wqu.gameObject.audio.PlayOneShot(this.wqu.audioClip_13, (!this.wqu.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
@@ -163,7 +163,7 @@ public partial class Monkey : MonoBehaviour
                     case 2:
                         // Each resumed state first checks that this sequence still owns the
                         // action. If it does not, the arrow stops without firing.
-                        if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "blazingArrow")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "blazingArrow")
                         {
                             return false;
                         }
@@ -173,7 +173,7 @@ public partial class Monkey : MonoBehaviour
                         }
                         if (this.monkey.hfQszcDelp != null)
                         {
-                            UnityEngine.Object.Instantiate(this.monkey.hfQszcDelp, this.monkey.transform_0.position, this.monkey.transform_0.rotation);
+                            UnityEngine.Object.Instantiate(this.monkey.hfQszcDelp, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
                         }
                         else
                         {
@@ -188,41 +188,41 @@ public partial class Monkey : MonoBehaviour
                         }
                         return Yield(3, new UnityEngine.WaitForSeconds(2f));
                     case 3:
-                        if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "blazingArrow")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "blazingArrow")
                         {
                             return false;
                         }
                         // The arrow damage runs as its own coroutine (bhc/bhd below), so the
                         // recovery wait here runs in parallel with its 12 hit steps.
-                        this.monkey.StartCoroutine_Auto(this.monkey.blazingArrow_fire(this.monkey.transform_0.position, this.monkey.transform_0.forward));
+                        this.monkey.StartCoroutine_Auto(this.monkey.blazingArrow_fire(this.monkey.myTransform.position, this.monkey.myTransform.forward));
                         if (this.cameraEffect != null && this.monkey.gameObject == Game.mPlayer)
                         {
                             this.cameraEffect.AddMotionBlur(8f, 4f, 4f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.2f, 0.3f, 0.5f));
                         }
                         return Yield(4, new UnityEngine.WaitForSeconds(0.8f));
                     case 4:
-                        if (this.monkey.characterControl_0.actionState == "attack" && this.monkey.characterControl_0.myCommand == "blazingArrow")
+                        if (this.monkey.characterControl.actionState == "attack" && this.monkey.characterControl.myCommand == "blazingArrow")
                         {
-                            this.monkey.characterControl_0.actionState = "standby";
-                            this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.monkey.characterControl_0.myCommand = "none";
-                            this.monkey.characterControl_0.nPosition = this.monkey.transform_0.position;
+                            this.monkey.characterControl.actionState = "standby";
+                            this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                            this.monkey.characterControl.myCommand = "none";
+                            this.monkey.characterControl.nPosition = this.monkey.myTransform.position;
                             YieldDefault(1);
                         }
                         return false;
                 }
-                this.monkey.characterControl_0.actionState = "attack";
-                this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.monkey.characterControl_0.myCommand = "blazingArrow";
-                this.monkey.characterControl_0.addTimeOut("blazingArrow", this.monkey.characterControl_0.agiAdjust(120f));
-                this.monkey.transform_0.position = this.mPos;
-                this.monkey.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+                this.monkey.characterControl.actionState = "attack";
+                this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                this.monkey.characterControl.myCommand = "blazingArrow";
+                this.monkey.characterControl.addTimeOut("blazingArrow", this.monkey.characterControl.agiAdjust(120f));
+                this.monkey.myTransform.position = this.mPos;
+                this.monkey.myTransform.LookAt(this.mPos + Math.vFlat(this.tDir));
                 this.monkey.gameObject.animation.Rewind();
                 this.monkey.PlayAnimation("blazingArrow", 0.2f);
                 this.monkey.gameObject.animation.wrapMode = WrapMode.Once;
-                this.monkey.characterControl_0.vMovement = this.monkey.transform_0.forward;
-                this.monkey.characterControl_0.moveSpeed = 0f;
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl_0.mOriginalLayer - 7))
+                this.monkey.characterControl.vMovement = this.monkey.myTransform.forward;
+                this.monkey.characterControl.moveSpeed = 0f;
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
                     if (this.monkey.audioClip_14 == null)
                     {
@@ -230,7 +230,7 @@ public partial class Monkey : MonoBehaviour
                     }
                     if (this.monkey.audioClip_14 != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_14, (!this.monkey.characterControl_0.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_14, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
@@ -238,12 +238,12 @@ public partial class Monkey : MonoBehaviour
                     }
                 }
                 // Any active companion is unsummoned at the start of the arrow. The arrow's final
-                // step can summon a new one only while gameObject_0 is null.
-                if (this.monkey.gameObject_0 != null)
+                // step can summon a new one only while summonObject is null.
+                if (this.monkey.summonObject != null)
                 {
-                    this.monkey.gameObject_0.SendMessage("unsummon");
+                    this.monkey.summonObject.SendMessage("unsummon");
                 }
-                this.monkey.gameObject_0 = null;
+                this.monkey.summonObject = null;
                 return Yield(2, new UnityEngine.WaitForSeconds(1f));
             }
         }
@@ -324,21 +324,21 @@ public partial class Monkey : MonoBehaviour
                             this.target = (GameObject) current;
                             // A non-zero result from hit means the hit landed. Only then do the
                             // burn, the SP gain and the rune trigger happen.
-                            if (this.monkey.characterControl_0.hit(234, this.target, this.monkey.characterControl_0.talAdjust(120), 0, 0, Vector3.zero) != 0)
+                            if (this.monkey.characterControl.hit(234, this.target, this.monkey.characterControl.talAdjust(120), 0, 0, Vector3.zero) != 0)
                             {
                                 this.targetControl = this.target.GetComponent(typeof(CharacterControl)) as CharacterControl;
                                 // Writes the coerced value back into the enumerator, as the
                                 // UnityScript runtime requires after an element is reassigned.
                                 UnityRuntimeServices.Update(this.enumerator, this.target);
-                                this.burnDamage = Damage.getDebuff(8f, this.monkey.characterControl_0.cha, this.targetControl.cha);
+                                this.burnDamage = Damage.getDebuff(8f, this.monkey.characterControl.cha, this.targetControl.cha);
                                 // Burn is not refreshed or stacked. A target that is already
                                 // burning keeps its existing burn.
                                 if (!this.targetControl.hasStatus("burn"))
                                 {
-                                    this.targetControl.RPC_AddStatus("burn", 4, this.burnDamage, 0, this.monkey.characterControl_0.ActorNr);
+                                    this.targetControl.RPC_AddStatus("burn", 4, this.burnDamage, 0, this.monkey.characterControl.ActorNr);
                                 }
                                 // Each landed hit gives 1 SP. runicFlame later spends this total.
-                                this.monkey.characterControl_0.sp += 1;
+                                this.monkey.characterControl.sp += 1;
                                 this.monkey.FireRune();
                             }
                         }
@@ -347,7 +347,7 @@ public partial class Monkey : MonoBehaviour
                 }
                 // Only the owner computes the damage, and only while the arrow is still the active
                 // command. Other clients get the results through hit and status calls.
-                if (!this.monkey.characterControl_0.isMine || this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "blazingArrow")
+                if (!this.monkey.characterControl.isMine || this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "blazingArrow")
                 {
                     return false;
                 }
@@ -364,7 +364,7 @@ public partial class Monkey : MonoBehaviour
                 }
                 // After the last step, a companion may be summoned if none exists. The chance is
                 // lckAdjust(24) out of 100, rolled once per arrow.
-                if (this.monkey.gameObject_0 == null && UnityEngine.Random.Range(0, 100) < this.monkey.characterControl_0.lckAdjust(24))
+                if (this.monkey.summonObject == null && UnityEngine.Random.Range(0, 100) < this.monkey.characterControl.lckAdjust(24))
                 {
                     // The companion appears 2 units behind the firing position.
                     this.spawnPos = Math.getSpawnPos(this.mPos - (2f * this.tDir));
@@ -437,7 +437,7 @@ public partial class Monkey : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "flashFire")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "flashFire")
                         {
                             return false;
                         }
@@ -453,7 +453,7 @@ public partial class Monkey : MonoBehaviour
                         this.pulse = 0;
                         return YieldNextPulse();
                     case 3:
-                        if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "flashFire")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "flashFire")
                         {
                             return false;
                         }
@@ -465,21 +465,21 @@ public partial class Monkey : MonoBehaviour
                         {
                             // The pulse effect plays on every client. Damage below runs only for
                             // the owner.
-                            this.monkey.characterControl_0.createEffect(this.monkey.gameObject_17, this.monkey.transform_0.position, this.monkey.transform_0.rotation);
+                            this.monkey.characterControl.createEffect(this.monkey.gameObject_17, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
                         }
                         else
                         {
                             Debug.LogError("Cannot find flashFire Effect");
                         }
-                        if (this.monkey.characterControl_0.isMine)
+                        if (this.monkey.characterControl.isMine)
                         {
                             this.layerMask = 130816 - (1 << this.monkey.gameObject.layer);
                             // The pulse area is centred on the hero and scaled by rangeMod. The
                             // base size is 5 by 3.
-                            this.targets = Damage.FindAreaTarget(this.monkey.transform_0.position, 5f * this.monkey.characterControl_0.rangeMod, 3f * this.monkey.characterControl_0.rangeMod, this.layerMask);
+                            this.targets = Damage.FindAreaTarget(this.monkey.myTransform.position, 5f * this.monkey.characterControl.rangeMod, 3f * this.monkey.characterControl.rangeMod, this.layerMask);
                             // Damage before the talent adjustment is 8 + 8 per level, plus 10 when
                             // skill 442 is known. At level 2 with 442 that gives 34.
-                            this.damage = this.monkey.characterControl_0.talAdjust(8 + (this.skillLevel * 8) + ((!this.monkey.characterControl_0.hasSkill(442)) ? 0 : 10));
+                            this.damage = this.monkey.characterControl.talAdjust(8 + (this.skillLevel * 8) + ((!this.monkey.characterControl.hasSkill(442)) ? 0 : 10));
                             this.enumerator = UnityRuntimeServices.GetEnumerator(this.targets);
                             while (this.enumerator.MoveNext())
                             {
@@ -491,9 +491,9 @@ public partial class Monkey : MonoBehaviour
                                 this.target = (GameObject) current;
                                 // The hit id is 240 + skillLevel, which gives each level its own
                                 // id.
-                                if (this.monkey.characterControl_0.hit(240 + this.skillLevel, this.target, this.damage, 0, 0, Vector3.zero) != 0)
+                                if (this.monkey.characterControl.hit(240 + this.skillLevel, this.target, this.damage, 0, 0, Vector3.zero) != 0)
                                 {
-                                    this.monkey.characterControl_0.sp += 1;
+                                    this.monkey.characterControl.sp += 1;
                                     this.monkey.FireRune();
                                 }
                             }
@@ -501,35 +501,35 @@ public partial class Monkey : MonoBehaviour
                         this.pulse++;
                         return YieldNextPulse();
                     case 4:
-                        if (this.monkey.characterControl_0.actionState == "attack" && this.monkey.characterControl_0.myCommand == "flashFire")
+                        if (this.monkey.characterControl.actionState == "attack" && this.monkey.characterControl.myCommand == "flashFire")
                         {
-                            this.monkey.characterControl_0.actionState = "standby";
-                            this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.monkey.characterControl_0.myCommand = "none";
+                            this.monkey.characterControl.actionState = "standby";
+                            this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                            this.monkey.characterControl.myCommand = "none";
                             // Remote copies lock their interpolation targets to the current pose,
                             // so they do not slide back after the animation.
-                            if (!this.monkey.characterControl_0.isMine)
+                            if (!this.monkey.characterControl.isMine)
                             {
-                                this.monkey.characterControl_0.nPosition = this.monkey.transform_0.position;
-                                this.monkey.characterControl_0.oPosition = this.monkey.transform_0.position;
-                                this.monkey.characterControl_0.nDirection = this.monkey.transform_0.forward;
+                                this.monkey.characterControl.nPosition = this.monkey.myTransform.position;
+                                this.monkey.characterControl.oPosition = this.monkey.myTransform.position;
+                                this.monkey.characterControl.nDirection = this.monkey.myTransform.forward;
                             }
                         }
                         YieldDefault(1);
                         return false;
                 }
-                this.monkey.characterControl_0.actionState = "attack";
-                this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.monkey.characterControl_0.myCommand = "flashFire";
-                this.monkey.characterControl_0.addTimeOut("flashFire", this.monkey.characterControl_0.agiAdjust(60f));
-                this.monkey.transform_0.position = this.mPos;
-                this.monkey.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+                this.monkey.characterControl.actionState = "attack";
+                this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                this.monkey.characterControl.myCommand = "flashFire";
+                this.monkey.characterControl.addTimeOut("flashFire", this.monkey.characterControl.agiAdjust(60f));
+                this.monkey.myTransform.position = this.mPos;
+                this.monkey.myTransform.LookAt(this.mPos + Math.vFlat(this.tDir));
                 this.monkey.gameObject.animation.Rewind();
                 this.monkey.PlayAnimation("flashFire", 0.2f);
                 this.monkey.gameObject.animation.wrapMode = WrapMode.Once;
-                this.monkey.characterControl_0.vMovement = this.monkey.transform_0.forward;
-                this.monkey.characterControl_0.moveSpeed = 0f;
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl_0.mOriginalLayer - 7))
+                this.monkey.characterControl.vMovement = this.monkey.myTransform.forward;
+                this.monkey.characterControl.moveSpeed = 0f;
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
                     if (this.monkey.audioClip_15 == null)
                     {
@@ -537,7 +537,7 @@ public partial class Monkey : MonoBehaviour
                     }
                     if (this.monkey.audioClip_15 != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_15, (!this.monkey.characterControl_0.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_15, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
@@ -550,7 +550,7 @@ public partial class Monkey : MonoBehaviour
                 }
                 if (this.monkey.gameObject_18 != null)
                 {
-                    this.monkey.characterControl_0.createEffect(this.monkey.gameObject_18, this.monkey.transform_0.position, this.monkey.transform_0.rotation);
+                    this.monkey.characterControl.createEffect(this.monkey.gameObject_18, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
                 }
                 else
                 {
@@ -612,27 +612,27 @@ public partial class Monkey : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "ja")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "ja")
                         {
                             return false;
                         }
                         // castEffect_fire is instantiated without a null check, 1 unit up and 1
                         // unit forward of the hero.
-                        UnityEngine.Object.Instantiate(this.monkey.castEffect_fire, this.monkey.transform_0.position + this.monkey.transform_0.TransformDirection(0f, 1f, 1f), this.monkey.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(this.monkey.castEffect_fire, this.monkey.myTransform.position + this.monkey.myTransform.TransformDirection(0f, 1f, 1f), this.monkey.myTransform.rotation);
                         return Yield(3, new UnityEngine.WaitForSeconds(0.1f));
                     case 3:
-                        if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "ja")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "ja")
                         {
                             return false;
                         }
-                        if (this.monkey.characterControl_0.isMine)
+                        if (this.monkey.characterControl.isMine)
                         {
-                            this.spawnPos = Math.getSpawnPos(this.monkey.transform_0.position + (2f * this.monkey.transform.forward));
+                            this.spawnPos = Math.getSpawnPos(this.monkey.myTransform.position + (2f * this.monkey.transform.forward));
                             // A zero vector from getSpawnPos is treated as no valid spot, and the
                             // hero's own position is used instead.
                             if (this.spawnPos == Vector3.zero)
                             {
-                                this.spawnPos = this.monkey.transform_0.position;
+                                this.spawnPos = this.monkey.myTransform.position;
                             }
                             if (PhotonClient.IsInitialized())
                             {
@@ -640,17 +640,17 @@ public partial class Monkey : MonoBehaviour
                                 // level-specific event name such as "RPC_ja_create2" is sent to
                                 // the other clients.
                                 this.monkey.RPC_ja_create(this.spawnPos, this.monkey.transform.forward, 1, this.skillLevel);
-                                this.monkey.ActionEvent("RPC_ja_create" + this.skillLevel, this.spawnPos, this.monkey.transform_0.forward, 0);
+                                this.monkey.ActionEvent("RPC_ja_create" + this.skillLevel, this.spawnPos, this.monkey.myTransform.forward, 0);
                             }
                         }
                         return Yield(4, new UnityEngine.WaitForSeconds(0.4f));
                     case 4:
-                        if (this.monkey.characterControl_0.actionState == "attack" && this.monkey.characterControl_0.myCommand == "ja")
+                        if (this.monkey.characterControl.actionState == "attack" && this.monkey.characterControl.myCommand == "ja")
                         {
-                            this.monkey.characterControl_0.actionState = "standby";
-                            this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.monkey.characterControl_0.myCommand = "none";
-                            this.monkey.characterControl_0.nPosition = this.monkey.transform_0.position;
+                            this.monkey.characterControl.actionState = "standby";
+                            this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                            this.monkey.characterControl.myCommand = "none";
+                            this.monkey.characterControl.nPosition = this.monkey.myTransform.position;
                             YieldDefault(1);
                         }
                         return false;
@@ -658,16 +658,16 @@ public partial class Monkey : MonoBehaviour
                 // Requires the hero to already be in the "cast" attack. If so, the command is
                 // renamed to "ja". There is no timeout or snap to a pose here, because the cast
                 // that started it presumably already set them.
-                if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "cast")
+                if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "cast")
                 {
                     return false;
                 }
-                this.monkey.characterControl_0.actionState = "attack";
-                this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.monkey.characterControl_0.myCommand = "ja";
+                this.monkey.characterControl.actionState = "attack";
+                this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                this.monkey.characterControl.myCommand = "ja";
                 this.monkey.PlayAnimation("cast3", 0.2f);
                 this.monkey.gameObject.animation.wrapMode = WrapMode.Once;
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl_0.mOriginalLayer - 7))
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
                     if (this.monkey.audioClip_16 == null)
                     {
@@ -675,7 +675,7 @@ public partial class Monkey : MonoBehaviour
                     }
                     if (this.monkey.audioClip_16 != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_16, (!this.monkey.characterControl_0.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_16, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
@@ -731,24 +731,24 @@ public partial class Monkey : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        if (this.monkey.characterControl_0.actionState != "attack" || this.monkey.characterControl_0.myCommand != "runicFlame")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "runicFlame")
                         {
                             return false;
                         }
-                        if (this.monkey.characterControl_0.isMine)
+                        if (this.monkey.characterControl.isMine)
                         {
                             // The buff value is 20% of the current SP, rounded down. For example,
                             // 14 SP gives 2. It is set before SP is cleared.
-                            this.monkey.characterControl_0.RPC_AddStatus("runicFlame", 1, Mathf.FloorToInt(this.monkey.characterControl_0.sp * 0.2f), 0, this.monkey.characterControl_0.ActorNr);
+                            this.monkey.characterControl.RPC_AddStatus("runicFlame", 1, Mathf.FloorToInt(this.monkey.characterControl.sp * 0.2f), 0, this.monkey.characterControl.ActorNr);
                             // These Monkey fields are set only by the owner. Their use is outside
                             // this sequence.
                             this.monkey.bool_0 = true;
-                            this.monkey.vector3_0 = this.monkey.transform_0.position;
+                            this.monkey.vector3_0 = this.monkey.myTransform.position;
                             this.monkey.float_2 = UnityEngine.Time.time + 0.2f;
                         }
                         // SP is cleared on every client, including remote copies that never added
                         // the buff.
-                        this.monkey.characterControl_0.sp = 0;
+                        this.monkey.characterControl.sp = 0;
                         if (this.monkey.gameObject == Game.mPlayer)
                         {
                             this.cameraEffect = UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect)) as CameraEffect;
@@ -759,33 +759,33 @@ public partial class Monkey : MonoBehaviour
                         }
                         return Yield(3, new UnityEngine.WaitForSeconds(0.3f));
                     case 3:
-                        if (this.monkey.characterControl_0.actionState == "attack" && this.monkey.characterControl_0.myCommand == "runicFlame")
+                        if (this.monkey.characterControl.actionState == "attack" && this.monkey.characterControl.myCommand == "runicFlame")
                         {
-                            this.monkey.characterControl_0.actionState = "standby";
-                            this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.monkey.characterControl_0.myCommand = "none";
-                            if (!this.monkey.characterControl_0.isMine)
+                            this.monkey.characterControl.actionState = "standby";
+                            this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                            this.monkey.characterControl.myCommand = "none";
+                            if (!this.monkey.characterControl.isMine)
                             {
-                                this.monkey.characterControl_0.nPosition = this.monkey.transform_0.position;
-                                this.monkey.characterControl_0.oPosition = this.monkey.transform_0.position;
-                                this.monkey.characterControl_0.nDirection = this.monkey.transform_0.forward;
+                                this.monkey.characterControl.nPosition = this.monkey.myTransform.position;
+                                this.monkey.characterControl.oPosition = this.monkey.myTransform.position;
+                                this.monkey.characterControl.nDirection = this.monkey.myTransform.forward;
                             }
                         }
                         YieldDefault(1);
                         return false;
                 }
-                this.monkey.characterControl_0.actionState = "attack";
-                this.monkey.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.monkey.characterControl_0.myCommand = "runicFlame";
-                this.monkey.characterControl_0.addTimeOut("runicFlame", this.monkey.characterControl_0.agiAdjust(180f));
-                this.monkey.transform_0.position = this.mPos;
-                this.monkey.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+                this.monkey.characterControl.actionState = "attack";
+                this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                this.monkey.characterControl.myCommand = "runicFlame";
+                this.monkey.characterControl.addTimeOut("runicFlame", this.monkey.characterControl.agiAdjust(180f));
+                this.monkey.myTransform.position = this.mPos;
+                this.monkey.myTransform.LookAt(this.mPos + Math.vFlat(this.tDir));
                 this.monkey.gameObject.animation.Rewind();
                 this.monkey.PlayAnimation("runicCast", 0.1f);
                 this.monkey.gameObject.animation.wrapMode = WrapMode.Once;
-                this.monkey.characterControl_0.vMovement = this.monkey.transform_0.forward;
-                this.monkey.characterControl_0.moveSpeed = 0f;
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl_0.mOriginalLayer - 7))
+                this.monkey.characterControl.vMovement = this.monkey.myTransform.forward;
+                this.monkey.characterControl.moveSpeed = 0f;
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
                     if (this.monkey.audioClip_17 == null)
                     {
@@ -793,7 +793,7 @@ public partial class Monkey : MonoBehaviour
                     }
                     if (this.monkey.audioClip_17 != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_17, (!this.monkey.characterControl_0.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_17, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {

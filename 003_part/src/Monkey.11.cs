@@ -64,20 +64,20 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "worldIgnition")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "worldIgnition")
 					{
 						return false;
 					}
-					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.transform_0.position + monkey.transform_0.TransformDirection(0f, 1f, 1f), monkey.transform_0.rotation);
+					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.myTransform.position + monkey.myTransform.TransformDirection(0f, 1f, 1f), monkey.myTransform.rotation);
 					return Yield(3, new WaitForSeconds(0.1f));
 				case 3:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "worldIgnition")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "worldIgnition")
 					{
 						return false;
 					}
 					// Only the owning client applies the debuff. Other clients play just the
 					// visuals, so the status is added once over the network.
-					if (monkey.characterControl_0.isMine)
+					if (monkey.characterControl.isMine)
 					{
 						target = (GameObject)PhotonClient.ActorNrList[targetId];
 						if ((bool)target)
@@ -85,10 +85,10 @@ public partial class Monkey : MonoBehaviour
 							targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
 							if ((bool)targetControl)
 							{
-								debuff = Damage.getDebuff(60f, monkey.characterControl_0.cha, targetControl.cha);
+								debuff = Damage.getDebuff(60f, monkey.characterControl.cha, targetControl.cha);
 								// Duration grows 400 per level, e.g. level 1 gives 800 and level 3
 								// gives 1600.
-								targetControl.RPC_AddStatus("ignite", skillLevel, debuff, skillLevel * 400 + 400, monkey.characterControl_0.ActorNr);
+								targetControl.RPC_AddStatus("ignite", skillLevel, debuff, skillLevel * 400 + 400, monkey.characterControl.ActorNr);
 							}
 						}
 					}
@@ -96,31 +96,31 @@ public partial class Monkey : MonoBehaviour
 				case 4:
 					// The state goes back to standby only if this skill still owns it. Otherwise
 					// the action that interrupted it would be cancelled.
-					if (monkey.characterControl_0.actionState == "attack" && monkey.characterControl_0.myCommand == "worldIgnition")
+					if (monkey.characterControl.actionState == "attack" && monkey.characterControl.myCommand == "worldIgnition")
 					{
-						monkey.characterControl_0.actionState = "standby";
-						monkey.characterControl_0.actionTime = Time.time;
-						monkey.characterControl_0.myCommand = "none";
-						monkey.characterControl_0.nPosition = monkey.transform_0.position;
+						monkey.characterControl.actionState = "standby";
+						monkey.characterControl.actionTime = Time.time;
+						monkey.characterControl.myCommand = "none";
+						monkey.characterControl.nPosition = monkey.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
 					// Runs only when the cast was entered as "cast". The command is then renamed
 					// so later steps can tell whether this skill was interrupted.
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "cast")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
-					monkey.characterControl_0.actionState = "attack";
-					monkey.characterControl_0.actionTime = Time.time;
-					monkey.characterControl_0.myCommand = "worldIgnition";
+					monkey.characterControl.actionState = "attack";
+					monkey.characterControl.actionTime = Time.time;
+					monkey.characterControl.myCommand = "worldIgnition";
 					monkey.PlayAnimation("cast3", 0.2f);
 					monkey.GetComponent<Animation>().wrapMode = WrapMode.Once;
 					// The voice plays only when the "pvoice" preference is on, the game type is
 					// above 4, and the local team equals the caster's original layer minus 7. For
 					// example, layer 8 matches team 1.
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
 						// The clip is loaded once and cached on the hero, so later casts skip
 						// Resources.Load.
@@ -131,7 +131,7 @@ public partial class Monkey : MonoBehaviour
 						if ((bool)monkey.audioClip_18)
 						{
 							// Clients that don't own the hero hear the voice at 0.75 volume.
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_18, (!monkey.characterControl_0.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_18, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -210,11 +210,11 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(3, new WaitForSeconds(0.2f));
 				case 3:
-					if (monkey.characterControl_0.isMine)
+					if (monkey.characterControl.isMine)
 					{
 						// targetControl was set in the first step. This step can only be reached
 						// after that step found it non-null.
-						targetControl.RPC_AddEffectDamage(270 + skillLevel, 400 + skillLevel * 400, 0, 0, Vector3.zero, monkey.characterControl_0.ActorNr);
+						targetControl.RPC_AddEffectDamage(270 + skillLevel, 400 + skillLevel * 400, 0, 0, Vector3.zero, monkey.characterControl.ActorNr);
 					}
 					YieldDefault(1);
 					return false;
@@ -309,14 +309,14 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "groundLock")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "groundLock")
 					{
 						return false;
 					}
-					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.transform_0.position + monkey.transform_0.TransformDirection(0f, 1f, 1f), monkey.transform_0.rotation);
+					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.myTransform.position + monkey.myTransform.TransformDirection(0f, 1f, 1f), monkey.myTransform.rotation);
 					return Yield(3, new WaitForSeconds(0.1f));
 				case 3:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "groundLock")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "groundLock")
 					{
 						return false;
 					}
@@ -330,54 +330,54 @@ public partial class Monkey : MonoBehaviour
 					if ((bool)target)
 					{
 						targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
-						if (monkey.characterControl_0.isMine)
+						if (monkey.characterControl.isMine)
 						{
-							debuff = Damage.getDebuff(3 + monkey.getAegisOfEarthLv(), monkey.characterControl_0.cha, targetControl.cha);
-							if (monkey.characterControl_0.isMine)
+							debuff = Damage.getDebuff(3 + monkey.getAegisOfEarthLv(), monkey.characterControl.cha, targetControl.cha);
+							if (monkey.characterControl.isMine)
 							{
 								// Having skill 403 adds 2 to the status level passed with the
 								// root.
-								targetControl.RPC_AddStatus("groundLock", skillLevel + ((!monkey.characterControl_0.hasSkill(403)) ? 0 : 2), debuff, 0, monkey.characterControl_0.ActorNr);
+								targetControl.RPC_AddStatus("groundLock", skillLevel + ((!monkey.characterControl.hasSkill(403)) ? 0 : 2), debuff, 0, monkey.characterControl.ActorNr);
 							}
 							// Base value before talAdjust is 8 per level plus 12, e.g. level 2
 							// gives 28. The follow-up only starts if hit reports a non-zero
 							// result.
-							if (monkey.characterControl_0.hit(300 + skillLevel, target, monkey.characterControl_0.talAdjust(skillLevel * 8 + 12), 1, 0, 0.5f * Vector3.up) != 0)
+							if (monkey.characterControl.hit(300 + skillLevel, target, monkey.characterControl.talAdjust(skillLevel * 8 + 12), 1, 0, 0.5f * Vector3.up) != 0)
 							{
 								// The follow-up runs locally and is also sent to other clients, so
 								// everyone sees the blast.
-								monkey.StartCoroutine_Auto(monkey.RPC_groundLock_hit(target.transform.position, monkey.transform_0.forward, targetId));
+								monkey.StartCoroutine_Auto(monkey.RPC_groundLock_hit(target.transform.position, monkey.myTransform.forward, targetId));
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent("RPC_groundLock_hit", target.transform.position, monkey.transform_0.forward, targetId);
+									monkey.ActionEvent("RPC_groundLock_hit", target.transform.position, monkey.myTransform.forward, targetId);
 								}
 								// A landed hit also grants one sp.
-								monkey.characterControl_0.sp = monkey.characterControl_0.sp + 1;
+								monkey.characterControl.sp = monkey.characterControl.sp + 1;
 							}
 						}
 					}
 					return Yield(4, new WaitForSeconds(0.4f));
 				case 4:
-					if (monkey.characterControl_0.actionState == "attack" && monkey.characterControl_0.myCommand == "groundLock")
+					if (monkey.characterControl.actionState == "attack" && monkey.characterControl.myCommand == "groundLock")
 					{
-						monkey.characterControl_0.actionState = "standby";
-						monkey.characterControl_0.actionTime = Time.time;
-						monkey.characterControl_0.myCommand = "none";
-						monkey.characterControl_0.nPosition = monkey.transform_0.position;
+						monkey.characterControl.actionState = "standby";
+						monkey.characterControl.actionTime = Time.time;
+						monkey.characterControl.myCommand = "none";
+						monkey.characterControl.nPosition = monkey.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "cast")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
-					monkey.characterControl_0.actionState = "attack";
-					monkey.characterControl_0.actionTime = Time.time;
-					monkey.characterControl_0.myCommand = "groundLock";
+					monkey.characterControl.actionState = "attack";
+					monkey.characterControl.actionTime = Time.time;
+					monkey.characterControl.myCommand = "groundLock";
 					monkey.PlayAnimation("cast3", 0.2f);
 					monkey.GetComponent<Animation>().wrapMode = WrapMode.Once;
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
 						if (!monkey.audioClip_19)
 						{
@@ -385,7 +385,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if ((bool)monkey.audioClip_19)
 						{
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_19, (!monkey.characterControl_0.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_19, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -459,7 +459,7 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (!monkey.characterControl_0)
+					if (!monkey.characterControl)
 					{
 						return false;
 					}
@@ -489,7 +489,7 @@ public partial class Monkey : MonoBehaviour
 					{
 						Debug.LogError("Cannot find secondStone Effect");
 					}
-					if (monkey.characterControl_0.isMine)
+					if (monkey.characterControl.isMine)
 					{
 						// The caster's own layer bit is taken out of the area mask, so units on
 						// the caster's layer are not hit.
@@ -499,7 +499,7 @@ public partial class Monkey : MonoBehaviour
 						while (targetEnumerator.MoveNext())
 						{
 							hitTarget = (GameObject)targetEnumerator.Current;
-							monkey.characterControl_0.hit(403, hitTarget, monkey.characterControl_0.talAdjust(48), 10, 0, 0.5f * Vector3.up);
+							monkey.characterControl.hit(403, hitTarget, monkey.characterControl.talAdjust(48), 10, 0, 0.5f * Vector3.up);
 							// UnityScript iteration helper. Current is written back after each
 							// element.
 							UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, hitTarget);
@@ -523,7 +523,7 @@ public partial class Monkey : MonoBehaviour
 					// The owner without skill 403 stops after the first impact. Non-owners always
 					// wait, so their visuals follow the owner's broadcast instead of checking the
 					// skill themselves.
-					if (!monkey.characterControl_0.hasSkill(403) && monkey.characterControl_0.isMine)
+					if (!monkey.characterControl.hasSkill(403) && monkey.characterControl.isMine)
 					{
 						YieldDefault(1);
 						return false;
@@ -579,25 +579,25 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "gadina")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "gadina")
 					{
 						return false;
 					}
-					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.transform_0.position + monkey.transform_0.TransformDirection(0f, 1f, 1f), monkey.transform_0.rotation);
+					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.myTransform.position + monkey.myTransform.TransformDirection(0f, 1f, 1f), monkey.myTransform.rotation);
 					return Yield(3, new WaitForSeconds(0.1f));
 				case 3:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "gadina")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "gadina")
 					{
 						return false;
 					}
-					if (monkey.characterControl_0.isMine)
+					if (monkey.characterControl.isMine)
 					{
-						spawnPos = Math.getSpawnPos(monkey.transform_0.position + 2f * monkey.transform.forward);
+						spawnPos = Math.getSpawnPos(monkey.myTransform.position + 2f * monkey.transform.forward);
 						// A zero vector from getSpawnPos means no spot was found, so the companion
 						// spawns on the caster.
 						if (spawnPos == Vector3.zero)
 						{
-							spawnPos = monkey.transform_0.position;
+							spawnPos = monkey.myTransform.position;
 						}
 						if (PhotonClient.IsInitialized())
 						{
@@ -605,31 +605,31 @@ public partial class Monkey : MonoBehaviour
 							// event name, so receivers get it from the name rather than the
 							// parameters.
 							monkey.RPC_gadina_create(spawnPos, monkey.transform.forward, 1, skillLevel);
-							monkey.ActionEvent("RPC_gadina_create" + skillLevel, spawnPos, monkey.transform_0.forward, 0);
+							monkey.ActionEvent("RPC_gadina_create" + skillLevel, spawnPos, monkey.myTransform.forward, 0);
 						}
 					}
 					return Yield(4, new WaitForSeconds(0.4f));
 				case 4:
-					if (monkey.characterControl_0.actionState == "attack" && monkey.characterControl_0.myCommand == "gadina")
+					if (monkey.characterControl.actionState == "attack" && monkey.characterControl.myCommand == "gadina")
 					{
-						monkey.characterControl_0.actionState = "standby";
-						monkey.characterControl_0.actionTime = Time.time;
-						monkey.characterControl_0.myCommand = "none";
-						monkey.characterControl_0.nPosition = monkey.transform_0.position;
+						monkey.characterControl.actionState = "standby";
+						monkey.characterControl.actionTime = Time.time;
+						monkey.characterControl.myCommand = "none";
+						monkey.characterControl.nPosition = monkey.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "cast")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
-					monkey.characterControl_0.actionState = "attack";
-					monkey.characterControl_0.actionTime = Time.time;
-					monkey.characterControl_0.myCommand = "gadina";
+					monkey.characterControl.actionState = "attack";
+					monkey.characterControl.actionTime = Time.time;
+					monkey.characterControl.myCommand = "gadina";
 					monkey.PlayAnimation("cast3", 0.2f);
 					monkey.GetComponent<Animation>().wrapMode = WrapMode.Once;
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
 						if (!monkey.audioClip_20)
 						{
@@ -637,7 +637,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if ((bool)monkey.audioClip_20)
 						{
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_20, (!monkey.characterControl_0.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_20, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -703,15 +703,15 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "planetBreaker")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "planetBreaker")
 					{
 						return false;
 					}
 					// Only the owner drives the companion. Its attack runs locally and is
 					// broadcast from the companion itself.
-					if (monkey.characterControl_0.isMine && (bool)monkey.gameObject_0)
+					if (monkey.characterControl.isMine && (bool)monkey.summonObject)
 					{
-						gadinaControl = (CharacterControl)monkey.gameObject_0.GetComponent(typeof(CharacterControl));
+						gadinaControl = (CharacterControl)monkey.summonObject.GetComponent(typeof(CharacterControl));
 						// Only the "Gadina4" companion type supports this attack. Other types just
 						// get a message.
 						if (gadinaControl.Type != "Gadina4")
@@ -720,9 +720,9 @@ public partial class Monkey : MonoBehaviour
 						}
 						else if (gadinaControl.hp > 0 && (gadinaControl.actionState == "standby" || gadinaControl.actionState == "run" || gadinaControl.actionState == "attack"))
 						{
-							gadina = (Gadina)monkey.gameObject_0.GetComponent(typeof(Gadina));
-							gadina.StartCoroutine_Auto(gadina.RPC_planetBreaker(monkey.gameObject_0.transform.position, monkey.gameObject_0.transform.forward, 0));
-							gadina.ActionEvent("RPC_planetBreaker", monkey.gameObject_0.transform.position, monkey.gameObject_0.transform.forward, 0);
+							gadina = (Gadina)monkey.summonObject.GetComponent(typeof(Gadina));
+							gadina.StartCoroutine_Auto(gadina.RPC_planetBreaker(monkey.summonObject.transform.position, monkey.summonObject.transform.forward, 0));
+							gadina.ActionEvent("RPC_planetBreaker", monkey.summonObject.transform.position, monkey.summonObject.transform.forward, 0);
 						}
 						else
 						{
@@ -731,33 +731,33 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(3, new WaitForSeconds(0.3f));
 				case 3:
-					if (monkey.characterControl_0.actionState == "attack" && monkey.characterControl_0.myCommand == "planetBreaker")
+					if (monkey.characterControl.actionState == "attack" && monkey.characterControl.myCommand == "planetBreaker")
 					{
-						monkey.characterControl_0.actionState = "standby";
-						monkey.characterControl_0.actionTime = Time.time;
-						monkey.characterControl_0.myCommand = "none";
-						monkey.characterControl_0.nPosition = monkey.transform_0.position;
+						monkey.characterControl.actionState = "standby";
+						monkey.characterControl.actionTime = Time.time;
+						monkey.characterControl.myCommand = "none";
+						monkey.characterControl.nPosition = monkey.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
-					monkey.characterControl_0.actionState = "attack";
-					monkey.characterControl_0.actionTime = Time.time;
-					monkey.characterControl_0.myCommand = "planetBreaker";
+					monkey.characterControl.actionState = "attack";
+					monkey.characterControl.actionTime = Time.time;
+					monkey.characterControl.myCommand = "planetBreaker";
 					// The reuse timeout of 60, adjusted by agility, is set when the skill starts.
 					// It is set even if the companion later turns out to be unusable.
-					monkey.characterControl_0.addTimeOut("planetBreaker", monkey.characterControl_0.agiAdjust(60f));
+					monkey.characterControl.addTimeOut("planetBreaker", monkey.characterControl.agiAdjust(60f));
 					// Snaps to the position and flattened direction that were passed in, so every
 					// client starts the animation from the same pose.
-					monkey.transform_0.position = position;
-					monkey.transform_0.LookAt(position + Math.vFlat(direction));
+					monkey.myTransform.position = position;
+					monkey.myTransform.LookAt(position + Math.vFlat(direction));
 					monkey.GetComponent<Animation>().Rewind();
 					monkey.PlayAnimation("summonAttack", 0.2f);
 					monkey.GetComponent<Animation>().wrapMode = WrapMode.Once;
-					monkey.characterControl_0.vMovement = monkey.transform_0.forward;
+					monkey.characterControl.vMovement = monkey.myTransform.forward;
 					// Zero move speed keeps the hero in place during the animation.
-					monkey.characterControl_0.moveSpeed = 0f;
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl_0.mOriginalLayer - 7)
+					monkey.characterControl.moveSpeed = 0f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
 						if (!monkey.audioClip_21)
 						{
@@ -765,7 +765,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if ((bool)monkey.audioClip_21)
 						{
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_21, (!monkey.characterControl_0.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_21, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -778,7 +778,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if ((bool)monkey.gameObject_33)
 					{
-						monkey.characterControl_0.createEffect(monkey.gameObject_33, monkey.transform_0.position, Quaternion.identity);
+						monkey.characterControl.createEffect(monkey.gameObject_33, monkey.myTransform.position, Quaternion.identity);
 					}
 					else
 					{

@@ -17,7 +17,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         // Every resumed step checks that the hero is still attacking with
                         // earthPulse. If another action or an interrupt has replaced it, the
                         // sequence stops without touching the newer state.
-                        if ((this.wva.characterControl_0.actionState != "attack") || (this.wva.characterControl_0.myCommand != "earthPulse"))
+                        if ((this.wva.characterControl.actionState != "attack") || (this.wva.characterControl.myCommand != "earthPulse"))
                         {
                             return false;
                         }
@@ -26,7 +26,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         // (original layer minus 7). The same gate is used by every ability here.
                         if ((UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) && (Game.mGameType > 4))
                         {
-                            if (Game.mTeam == (this.wva.characterControl_0.mOriginalLayer - 7))
+                            if (Game.mTeam == (this.wva.characterControl.mOriginalLayer - 7))
                             {
                                 // The clip is loaded lazily once and cached on the hero. A failed
                                 // load is logged, and the step carries on silently.
@@ -38,7 +38,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                                 {
                                     // The hero's own client hears the line at full volume; other
                                     // clients hear it at 0.75.
-                                    this.wva.audio.PlayOneShot(this.wva.audioClip_22, !this.wva.characterControl_0.isMine ? 0.75f : 1f);
+                                    this.wva.audio.PlayOneShot(this.wva.audioClip_22, !this.wva.characterControl.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -49,20 +49,20 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         return this.Yield(3, new UnityEngine.WaitForSeconds(1f));
 
                     case 3:
-                        if ((this.wva.characterControl_0.actionState != "attack") || (this.wva.characterControl_0.myCommand != "earthPulse"))
+                        if ((this.wva.characterControl.actionState != "attack") || (this.wva.characterControl.myCommand != "earthPulse"))
                         {
                             return false;
                         }
                         // Only the owning client decides where the pulse lands, 1 unit up and 5
                         // ahead of the hero. It runs the fire locally and, when connected, sends
                         // the same call to the other clients.
-                        if (this.wva.characterControl_0.isMine)
+                        if (this.wva.characterControl.isMine)
                         {
-                            this.wuw = this.wva.transform_0.position + this.wva.transform_0.TransformDirection(0f, 1f, 5f);
-                            this.wva.RPC_earthPulse_fire(this.wuw, this.wva.transform_0.forward, 0);
+                            this.wuw = this.wva.myTransform.position + this.wva.myTransform.TransformDirection(0f, 1f, 5f);
+                            this.wva.RPC_earthPulse_fire(this.wuw, this.wva.myTransform.forward, 0);
                             if (PhotonClient.IsInitialized())
                             {
-                                this.wva.ActionEvent("RPC_earthPulse_fire", this.wuw, this.wva.transform_0.forward, 0);
+                                this.wva.ActionEvent("RPC_earthPulse_fire", this.wuw, this.wva.myTransform.forward, 0);
                             }
                         }
                         this.wux = (CameraEffect) UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
@@ -78,37 +78,37 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         // The hero is returned to standby only if it is still doing earthPulse. If
                         // another action has taken over, the reset is skipped so that action is
                         // not clobbered.
-                        if ((this.wva.characterControl_0.actionState == "attack") && (this.wva.characterControl_0.myCommand == "earthPulse"))
+                        if ((this.wva.characterControl.actionState == "attack") && (this.wva.characterControl.myCommand == "earthPulse"))
                         {
-                            this.wva.characterControl_0.actionState = "standby";
-                            this.wva.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.wva.characterControl_0.myCommand = "none";
-                            this.wva.characterControl_0.nPosition = this.wva.transform_0.position;
+                            this.wva.characterControl.actionState = "standby";
+                            this.wva.characterControl.actionTime = UnityEngine.Time.time;
+                            this.wva.characterControl.myCommand = "none";
+                            this.wva.characterControl.nPosition = this.wva.myTransform.position;
                             this.YieldDefault(1);
                         }
                         return false;
                 }
                 // Entry step. The hero is committed to earthPulse before anything else, so the
                 // checks in later steps can tell whether it was interrupted.
-                this.wva.characterControl_0.actionState = "attack";
-                this.wva.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.wva.characterControl_0.myCommand = "earthPulse";
+                this.wva.characterControl.actionState = "attack";
+                this.wva.characterControl.actionTime = UnityEngine.Time.time;
+                this.wva.characterControl.myCommand = "earthPulse";
                 // Starts the ability timeout, with the base value of 240 passed through agiAdjust.
-                this.wva.characterControl_0.addTimeOut("titanicEarthPulse", this.wva.characterControl_0.agiAdjust(240f));
+                this.wva.characterControl.addTimeOut("titanicEarthPulse", this.wva.characterControl.agiAdjust(240f));
                 // The hero snaps to the given position and faces the flattened direction, so every
                 // client starts the pulse from the same pose.
-                this.wva.transform_0.position = this.wuy;
-                this.wva.transform_0.LookAt(this.wuy + Math.vFlat(this.wuz));
+                this.wva.myTransform.position = this.wuy;
+                this.wva.myTransform.LookAt(this.wuy + Math.vFlat(this.wuz));
                 this.wva.animation.Rewind();
                 this.wva.PlayAnimation("earthPulse", 0.2f);
                 this.wva.animation.wrapMode = UnityEngine.WrapMode.Once;
-                this.wva.characterControl_0.vMovement = this.wva.transform_0.forward;
-                this.wva.characterControl_0.moveSpeed = 0f;
+                this.wva.characterControl.vMovement = this.wva.myTransform.forward;
+                this.wva.characterControl.moveSpeed = 0f;
                 // Adds the noForce status to the hero for the cast, with the hero as the source.
-                this.wva.characterControl_0.RPC_AddStatus("noForce", 1, 7, 0, this.wva.characterControl_0.ActorNr);
+                this.wva.characterControl.RPC_AddStatus("noForce", 1, 7, 0, this.wva.characterControl.ActorNr);
                 if ((UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) && (Game.mGameType > 4))
                 {
-                    if (Game.mTeam == (this.wva.characterControl_0.mOriginalLayer - 7))
+                    if (Game.mTeam == (this.wva.characterControl.mOriginalLayer - 7))
                     {
                         if (!(this.wva.audioClip_7))
                         {
@@ -116,7 +116,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         }
                         if (this.wva.audioClip_7)
                         {
-                            this.wva.audio.PlayOneShot(this.wva.audioClip_7, !this.wva.characterControl_0.isMine ? 0.75f : 1f);
+                            this.wva.audio.PlayOneShot(this.wva.audioClip_7, !this.wva.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -128,9 +128,9 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                 // int_0 becomes 35% of the helper's hp, clamped to 1..1999. For example, hp 1000
                 // gives 350, hp 10000 gives 1999, and hp 0 gives 1. A helper with no
                 // CharacterControl gives 250.
-                if (this.wva.gameObject_0)
+                if (this.wva.summonObject)
                 {
-                    this.wuv = (CharacterControl) this.wva.gameObject_0.GetComponent(typeof(CharacterControl));
+                    this.wuv = (CharacterControl) this.wva.summonObject.GetComponent(typeof(CharacterControl));
                     if (this.wuv)
                     {
                         // int_0 is the per-wave damage later dealt by EarthPulseHitEnumerator.
@@ -140,18 +140,18 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                     {
                         this.wva.int_0 = 250;
                     }
-                    this.wva.gameObject_0.SendMessage("unsummon");
+                    this.wva.summonObject.SendMessage("unsummon");
                 }
                 // The reference is cleared even when no helper existed, so a second pulse never
                 // finds a stale helper.
-                this.wva.gameObject_0 = null;
+                this.wva.summonObject = null;
                 if (!(this.wva.gameObject_35))
                 {
                     this.wva.gameObject_35 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/earthPulse_ring");
                 }
                 if (this.wva.gameObject_35)
                 {
-                    this.wva.characterControl_0.createEffect(this.wva.gameObject_35, this.wva.transform_0.position, this.wva.transform_0.rotation);
+                    this.wva.characterControl.createEffect(this.wva.gameObject_35, this.wva.myTransform.position, this.wva.myTransform.rotation);
                 }
                 else
                 {
@@ -217,7 +217,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                             this.target = (UnityEngine.GameObject) this.targetEnumerator.Current;
                             // Each target takes int_0 damage with a flattened knockback direction.
                             // A target caught by several waves is hit once per wave.
-                            this.self_.characterControl_0.hit(334, this.target, this.self_.int_0, 10, 0, Math.vFlat((this.hitPos - this.target.transform.position)).normalized);
+                            this.self_.characterControl.hit(334, this.target, this.self_.int_0, 10, 0, Math.vFlat((this.hitPos - this.target.transform.position)).normalized);
                             UnityScript.Lang.UnityRuntimeServices.Update(this.targetEnumerator, this.target);
                         }
                         this.wave++;
@@ -244,7 +244,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         }
                         // Non-owning clients stop after the visuals so damage is applied only
                         // once.
-                        if (!this.self_.characterControl_0.isMine)
+                        if (!this.self_.characterControl.isMine)
                         {
                             this.YieldDefault(1);
                             return false;
@@ -306,43 +306,43 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         return false;
 
                     case 2:
-                        if ((this.self_.characterControl_0.actionState != "attack") || (this.self_.characterControl_0.myCommand != "stoneHammer"))
+                        if ((this.self_.characterControl.actionState != "attack") || (this.self_.characterControl.myCommand != "stoneHammer"))
                         {
                             return false;
                         }
-                        UnityEngine.Object.Instantiate(this.self_.castEffect_fire, this.self_.transform_0.position + this.self_.transform_0.TransformDirection(0f, 1f, 1f), this.self_.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(this.self_.castEffect_fire, this.self_.myTransform.position + this.self_.myTransform.TransformDirection(0f, 1f, 1f), this.self_.myTransform.rotation);
                         return this.Yield(3, new UnityEngine.WaitForSeconds(0.1f));
 
                     case 3:
-                        if ((this.self_.characterControl_0.actionState != "attack") || (this.self_.characterControl_0.myCommand != "stoneHammer"))
+                        if ((this.self_.characterControl.actionState != "attack") || (this.self_.characterControl.myCommand != "stoneHammer"))
                         {
                             return false;
                         }
                         // Only the owner fires, and only when it has a target. A tID of 0 means no
                         // target, and an actor missing from ActorNrList is skipped.
-                        if (this.self_.characterControl_0.isMine && (this.tID != 0))
+                        if (this.self_.characterControl.isMine && (this.tID != 0))
                         {
                             this.targetObject = (UnityEngine.GameObject) PhotonClient.ActorNrList[this.tID];
                             if (this.targetObject)
                             {
-                                this.self_.StartCoroutine_Auto(this.self_.RPC_stoneHammer_fire(this.targetObject.transform.position, this.self_.transform_0.forward, this.tID, this.sLv));
+                                this.self_.StartCoroutine_Auto(this.self_.RPC_stoneHammer_fire(this.targetObject.transform.position, this.self_.myTransform.forward, this.tID, this.sLv));
                                 if (PhotonClient.IsInitialized())
                                 {
                                     // The event name carries the skill level as a suffix, for
                                     // example "RPC_stoneHammer_fire3" for sLv 3.
-                                    this.self_.ActionEvent("RPC_stoneHammer_fire" + this.sLv, this.targetObject.transform.position, this.self_.transform_0.forward, this.tID);
+                                    this.self_.ActionEvent("RPC_stoneHammer_fire" + this.sLv, this.targetObject.transform.position, this.self_.myTransform.forward, this.tID);
                                 }
                             }
                         }
                         return this.Yield(4, new UnityEngine.WaitForSeconds(0.4f));
 
                     case 4:
-                        if ((this.self_.characterControl_0.actionState == "attack") && (this.self_.characterControl_0.myCommand == "stoneHammer"))
+                        if ((this.self_.characterControl.actionState == "attack") && (this.self_.characterControl.myCommand == "stoneHammer"))
                         {
-                            this.self_.characterControl_0.actionState = "standby";
-                            this.self_.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.self_.characterControl_0.myCommand = "none";
-                            this.self_.characterControl_0.nPosition = this.self_.transform_0.position;
+                            this.self_.characterControl.actionState = "standby";
+                            this.self_.characterControl.actionTime = UnityEngine.Time.time;
+                            this.self_.characterControl.myCommand = "none";
+                            this.self_.characterControl.nPosition = this.self_.myTransform.position;
                             this.YieldDefault(1);
                         }
                         return false;
@@ -350,19 +350,19 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                 // The sequence starts only from a generic "cast" attack command, which it then
                 // replaces with "stoneHammer". Any other state aborts it before it has changed
                 // anything.
-                if ((this.self_.characterControl_0.actionState != "attack") || (this.self_.characterControl_0.myCommand != "cast"))
+                if ((this.self_.characterControl.actionState != "attack") || (this.self_.characterControl.myCommand != "cast"))
                 {
                     return false;
                 }
-                this.self_.characterControl_0.actionState = "attack";
-                this.self_.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.self_.characterControl_0.myCommand = "stoneHammer";
+                this.self_.characterControl.actionState = "attack";
+                this.self_.characterControl.actionTime = UnityEngine.Time.time;
+                this.self_.characterControl.myCommand = "stoneHammer";
                 this.self_.PlayAnimation("cast3", 0.2f);
                 this.self_.animation.wrapMode = UnityEngine.WrapMode.Once;
-                this.self_.characterControl_0.moveSpeed = 0f;
+                this.self_.characterControl.moveSpeed = 0f;
                 if ((UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) && (Game.mGameType > 4))
                 {
-                    if (Game.mTeam == (this.self_.characterControl_0.mOriginalLayer - 7))
+                    if (Game.mTeam == (this.self_.characterControl.mOriginalLayer - 7))
                     {
                         if (!(this.self_.audioClip_23))
                         {
@@ -370,7 +370,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         }
                         if (this.self_.audioClip_23)
                         {
-                            this.self_.audio.PlayOneShot(this.self_.audioClip_23, !this.self_.characterControl_0.isMine ? 0.75f : 1f);
+                            this.self_.audio.PlayOneShot(this.self_.audioClip_23, !this.self_.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -438,26 +438,26 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                             // Shake is 0.2 + 0.2·sLv; sLv 3 gives 0.8.
                             UnityEngine.Camera.main.SendMessage("AddCamereShake", 0.2f + (0.2f * this.sLv));
                         }
-                        if (this.self_.characterControl_0.isMine)
+                        if (this.self_.characterControl.isMine)
                         {
                             this.targetMask = 130816 - (1 << this.self_.gameObject.layer);
                             // Radius is 1 + 0.5·sLv; sLv 3 gives 2.5.
                             this.targets = Damage.FindAreaTarget(this.mPos, 1f + (0.5f * this.sLv), 6f, this.targetMask);
                             // Base damage before talAdjust is 25·sLv + 20, plus 30 with skill
                             // 0x1bb. For sLv 3 that is 95, or 125 with the skill.
-                            this.damage = this.self_.characterControl_0.talAdjust((this.sLv * 0x19) + 20 + (!this.self_.characterControl_0.hasSkill(0x1bb) ? 0 : 30));
+                            this.damage = this.self_.characterControl.talAdjust((this.sLv * 0x19) + 20 + (!this.self_.characterControl.hasSkill(0x1bb) ? 0 : 30));
                             // Effect value is 10·sLv + 10, plus 10 with skill 0x1bb. For sLv 3
                             // that is 40, or 50 with the skill.
-                            this.effectValue = (this.sLv * 10) + 10 + (!this.self_.characterControl_0.hasSkill(0x1bb) ? 0 : 10);
+                            this.effectValue = (this.sLv * 10) + 10 + (!this.self_.characterControl.hasSkill(0x1bb) ? 0 : 10);
                             this.targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.targets);
                             while (this.targetEnumerator.MoveNext())
                             {
                                 this.target = (UnityEngine.GameObject) this.targetEnumerator.Current;
                                 // Each hit that returns nonzero gives the caster 1 sp. Three
                                 // targets hit means +3.
-                                if (this.self_.characterControl_0.hit(340 + this.sLv, this.target, this.damage, this.effectValue, 0, UnityEngine.Vector3.zero) != 0)
+                                if (this.self_.characterControl.hit(340 + this.sLv, this.target, this.damage, this.effectValue, 0, UnityEngine.Vector3.zero) != 0)
                                 {
-                                    this.self_.characterControl_0.sp = this.self_.characterControl_0.sp + 1;
+                                    this.self_.characterControl.sp = this.self_.characterControl.sp + 1;
                                 }
                             }
                         }
@@ -521,27 +521,27 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         return false;
 
                     case 2:
-                        if ((this.self_.characterControl_0.actionState != "attack") || (this.self_.characterControl_0.myCommand != "buiten"))
+                        if ((this.self_.characterControl.actionState != "attack") || (this.self_.characterControl.myCommand != "buiten"))
                         {
                             return false;
                         }
-                        UnityEngine.Object.Instantiate(this.self_.castEffect_fire, this.self_.transform_0.position + this.self_.transform_0.TransformDirection(0f, 1f, 1f), this.self_.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(this.self_.castEffect_fire, this.self_.myTransform.position + this.self_.myTransform.TransformDirection(0f, 1f, 1f), this.self_.myTransform.rotation);
                         return this.Yield(3, new UnityEngine.WaitForSeconds(0.1f));
 
                     case 3:
-                        if ((this.self_.characterControl_0.actionState != "attack") || (this.self_.characterControl_0.myCommand != "buiten"))
+                        if ((this.self_.characterControl.actionState != "attack") || (this.self_.characterControl.myCommand != "buiten"))
                         {
                             return false;
                         }
-                        if (this.self_.characterControl_0.isMine)
+                        if (this.self_.characterControl.isMine)
                         {
                             // Spawns 2 units ahead of the hero. A zero vector from getSpawnPos is
                             // treated as no valid spot, and the hero's own position is used
                             // instead.
-                            this.spawnPos = Math.getSpawnPos(this.self_.transform_0.position + (2f * this.self_.transform.forward));
+                            this.spawnPos = Math.getSpawnPos(this.self_.myTransform.position + (2f * this.self_.transform.forward));
                             if (this.spawnPos == UnityEngine.Vector3.zero)
                             {
-                                this.spawnPos = this.self_.transform_0.position;
+                                this.spawnPos = this.self_.myTransform.position;
                             }
                             // The owner creates the summon locally only when the Photon client is
                             // initialized. When offline, nothing is created. The event name is
@@ -549,36 +549,36 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                             if (PhotonClient.IsInitialized())
                             {
                                 this.self_.RPC_buiten_create(this.spawnPos, this.self_.transform.forward, 1, this.sLv);
-                                this.self_.ActionEvent("RPC_buiten_create" + this.sLv, this.spawnPos, this.self_.transform_0.forward, 0);
+                                this.self_.ActionEvent("RPC_buiten_create" + this.sLv, this.spawnPos, this.self_.myTransform.forward, 0);
                             }
                         }
                         return this.Yield(4, new UnityEngine.WaitForSeconds(0.4f));
 
                     case 4:
-                        if ((this.self_.characterControl_0.actionState == "attack") && (this.self_.characterControl_0.myCommand == "buiten"))
+                        if ((this.self_.characterControl.actionState == "attack") && (this.self_.characterControl.myCommand == "buiten"))
                         {
-                            this.self_.characterControl_0.actionState = "standby";
-                            this.self_.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.self_.characterControl_0.myCommand = "none";
-                            this.self_.characterControl_0.nPosition = this.self_.transform_0.position;
+                            this.self_.characterControl.actionState = "standby";
+                            this.self_.characterControl.actionTime = UnityEngine.Time.time;
+                            this.self_.characterControl.myCommand = "none";
+                            this.self_.characterControl.nPosition = this.self_.myTransform.position;
                             this.YieldDefault(1);
                         }
                         return false;
                 }
                 // Starts only from a generic "cast" command, like stone hammer. Unlike stone
                 // hammer, moveSpeed is left unchanged here.
-                if ((this.self_.characterControl_0.actionState != "attack") || (this.self_.characterControl_0.myCommand != "cast"))
+                if ((this.self_.characterControl.actionState != "attack") || (this.self_.characterControl.myCommand != "cast"))
                 {
                     return false;
                 }
-                this.self_.characterControl_0.actionState = "attack";
-                this.self_.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.self_.characterControl_0.myCommand = "buiten";
+                this.self_.characterControl.actionState = "attack";
+                this.self_.characterControl.actionTime = UnityEngine.Time.time;
+                this.self_.characterControl.myCommand = "buiten";
                 this.self_.PlayAnimation("cast3", 0.2f);
                 this.self_.animation.wrapMode = UnityEngine.WrapMode.Once;
                 if ((UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) && (Game.mGameType > 4))
                 {
-                    if (Game.mTeam == (this.self_.characterControl_0.mOriginalLayer - 7))
+                    if (Game.mTeam == (this.self_.characterControl.mOriginalLayer - 7))
                     {
                         if (!(this.self_.audioClip_24))
                         {
@@ -586,7 +586,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         }
                         if (this.self_.audioClip_24)
                         {
-                            this.self_.audio.PlayOneShot(this.self_.audioClip_24, !this.self_.characterControl_0.isMine ? 0.75f : 1f);
+                            this.self_.audio.PlayOneShot(this.self_.audioClip_24, !this.self_.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -641,24 +641,24 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         return false;
 
                     case 2:
-                        if ((this.self_.characterControl_0.actionState != "attack") || (this.self_.characterControl_0.myCommand != "runicSand"))
+                        if ((this.self_.characterControl.actionState != "attack") || (this.self_.characterControl.myCommand != "runicSand"))
                         {
                             return false;
                         }
-                        if (this.self_.characterControl_0.isMine)
+                        if (this.self_.characterControl.isMine)
                         {
                             // The status value is a fifth of sp, rounded down. For example, sp 23
                             // gives 4, and sp 4 or below gives 0.
-                            this.self_.characterControl_0.RPC_AddStatus("runicSand", 1, UnityEngine.Mathf.FloorToInt(this.self_.characterControl_0.sp * 0.2f), 0, this.self_.characterControl_0.ActorNr);
+                            this.self_.characterControl.RPC_AddStatus("runicSand", 1, UnityEngine.Mathf.FloorToInt(this.self_.characterControl.sp * 0.2f), 0, this.self_.characterControl.ActorNr);
                             // bool_1, vector3_1 and float_4 are recorded only on the owner, with
                             // float_4 set 0.2s ahead of now.
                             this.self_.bool_1 = true;
-                            this.self_.vector3_1 = this.self_.transform_0.position;
+                            this.self_.vector3_1 = this.self_.myTransform.position;
                             this.self_.float_4 = UnityEngine.Time.time + 0.2f;
                         }
                         // sp is zeroed on every client, not just the owner, so all copies agree
                         // after the status is granted.
-                        this.self_.characterControl_0.sp = 0;
+                        this.self_.characterControl.sp = 0;
                         if (this.self_.gameObject == Game.mPlayer)
                         {
                             this.cameraEffect = (CameraEffect) UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
@@ -670,19 +670,19 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         return this.Yield(3, new UnityEngine.WaitForSeconds(0.3f));
 
                     case 3:
-                        if ((this.self_.characterControl_0.actionState == "attack") && (this.self_.characterControl_0.myCommand == "runicSand"))
+                        if ((this.self_.characterControl.actionState == "attack") && (this.self_.characterControl.myCommand == "runicSand"))
                         {
-                            this.self_.characterControl_0.actionState = "standby";
-                            this.self_.characterControl_0.actionTime = UnityEngine.Time.time;
-                            this.self_.characterControl_0.myCommand = "none";
+                            this.self_.characterControl.actionState = "standby";
+                            this.self_.characterControl.actionTime = UnityEngine.Time.time;
+                            this.self_.characterControl.myCommand = "none";
                             // Non-owning clients snap their network position and direction to
                             // where the hero now stands, so they do not move it back toward stale
                             // values.
-                            if (!this.self_.characterControl_0.isMine)
+                            if (!this.self_.characterControl.isMine)
                             {
-                                this.self_.characterControl_0.nPosition = this.self_.transform_0.position;
-                                this.self_.characterControl_0.oPosition = this.self_.transform_0.position;
-                                this.self_.characterControl_0.nDirection = this.self_.transform_0.forward;
+                                this.self_.characterControl.nPosition = this.self_.myTransform.position;
+                                this.self_.characterControl.oPosition = this.self_.myTransform.position;
+                                this.self_.characterControl.nDirection = this.self_.myTransform.forward;
                             }
                         }
                         // Unlike the other sequences, this one ends in the finished state even
@@ -690,21 +690,21 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         this.YieldDefault(1);
                         return false;
                 }
-                this.self_.characterControl_0.actionState = "attack";
-                this.self_.characterControl_0.actionTime = UnityEngine.Time.time;
-                this.self_.characterControl_0.myCommand = "runicSand";
+                this.self_.characterControl.actionState = "attack";
+                this.self_.characterControl.actionTime = UnityEngine.Time.time;
+                this.self_.characterControl.myCommand = "runicSand";
                 // Ability timeout is agiAdjust of 180.
-                this.self_.characterControl_0.addTimeOut("runicSand", this.self_.characterControl_0.agiAdjust(180f));
-                this.self_.transform_0.position = this.mPos;
-                this.self_.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+                this.self_.characterControl.addTimeOut("runicSand", this.self_.characterControl.agiAdjust(180f));
+                this.self_.myTransform.position = this.mPos;
+                this.self_.myTransform.LookAt(this.mPos + Math.vFlat(this.tDir));
                 this.self_.animation.Rewind();
                 this.self_.PlayAnimation("runicCast", 0.1f);
                 this.self_.animation.wrapMode = UnityEngine.WrapMode.Once;
-                this.self_.characterControl_0.vMovement = this.self_.transform_0.forward;
-                this.self_.characterControl_0.moveSpeed = 0f;
+                this.self_.characterControl.vMovement = this.self_.myTransform.forward;
+                this.self_.characterControl.moveSpeed = 0f;
                 if ((UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) && (Game.mGameType > 4))
                 {
-                    if (Game.mTeam == (this.self_.characterControl_0.mOriginalLayer - 7))
+                    if (Game.mTeam == (this.self_.characterControl.mOriginalLayer - 7))
                     {
                         if (!(this.self_.audioClip_25))
                         {
@@ -712,7 +712,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         }
                         if (this.self_.audioClip_25)
                         {
-                            this.self_.audio.PlayOneShot(this.self_.audioClip_25, !this.self_.characterControl_0.isMine ? 0.75f : 1f);
+                            this.self_.audio.PlayOneShot(this.self_.audioClip_25, !this.self_.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {

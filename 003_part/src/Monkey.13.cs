@@ -18,41 +18,41 @@ public partial class Monkey : MonoBehaviour
                     case 2:
                         // Each step stops quietly if the cast was interrupted: the state must
                         // still be attack/"lavu".
-                        if (www.characterControl_0.actionState != "attack" || www.characterControl_0.myCommand != "lavu")
+                        if (www.characterControl.actionState != "attack" || www.characterControl.myCommand != "lavu")
                         {
                             return false;
                         }
-                        UnityEngine.Object.Instantiate(www.castEffect_fire, www.transform_0.position + www.transform_0.TransformDirection(0f, 1f, 1f), www.transform_0.rotation);
-                        if (www.gameObject_0)
+                        UnityEngine.Object.Instantiate(www.castEffect_fire, www.myTransform.position + www.myTransform.TransformDirection(0f, 1f, 1f), www.myTransform.rotation);
+                        if (www.summonObject)
                         {
                             // Any elemental summoned earlier is told to unsummon before the new
                             // one appears.
-                            www.gameObject_0.SendMessage("unsummon");
+                            www.summonObject.SendMessage("unsummon");
                         }
                         return Yield(3, new WaitForSeconds(0.1f));
                     case 3:
-                        if (www.characterControl_0.actionState != "attack" || www.characterControl_0.myCommand != "lavu")
+                        if (www.characterControl.actionState != "attack" || www.characterControl.myCommand != "lavu")
                         {
                             return false;
                         }
-                        wws = www.transform_0.position + www.transform_0.TransformDirection(0f, -2f, 3f);
-                        if (www.characterControl_0.isMine)
+                        wws = www.myTransform.position + www.myTransform.TransformDirection(0f, -2f, 3f);
+                        if (www.characterControl.isMine)
                         {
                             // Only the owner runs the summon locally and broadcasts it. Other
                             // clients get it through the RPC event.
-                            www.RPC_lavu_summon(wws, www.transform_0.forward, wwv);
+                            www.RPC_lavu_summon(wws, www.myTransform.forward, wwv);
                             if (PhotonClient.IsInitialized())
                             {
-                                www.ActionEvent("RPC_lavu_summon", wws, www.transform_0.forward, 0);
+                                www.ActionEvent("RPC_lavu_summon", wws, www.myTransform.forward, 0);
                             }
                         }
                         // The duration of the status comes from chaAdjust(60). float_5 and int_1
                         // record when it ends and its level for other skills, such as the upheaval
                         // burn.
-                        wwt = www.characterControl_0.chaAdjust(60);
-                        if (www.characterControl_0.isMine)
+                        wwt = www.characterControl.chaAdjust(60);
+                        if (www.characterControl.isMine)
                         {
-                            www.characterControl_0.RPC_AddStatus("lavu", wwv, wwt, 0, www.characterControl_0.ActorNr);
+                            www.characterControl.RPC_AddStatus("lavu", wwv, wwt, 0, www.characterControl.ActorNr);
                         }
                         www.float_5 = Time.time + wwt;
                         www.int_1 = wwv;
@@ -62,7 +62,7 @@ public partial class Monkey : MonoBehaviour
                         }
                         if (www.gameObject_44)
                         {
-                            UnityEngine.Object.Instantiate(www.gameObject_44, www.transform_0.position + 3f * www.transform.forward, Quaternion.identity);
+                            UnityEngine.Object.Instantiate(www.gameObject_44, www.myTransform.position + 3f * www.transform.forward, Quaternion.identity);
                         }
                         else
                         {
@@ -90,19 +90,19 @@ public partial class Monkey : MonoBehaviour
                     default:
                         // The default case is the entry point. It runs only if the character is
                         // already in attack with the generic "cast" command.
-                        if (www.characterControl_0.actionState != "attack" || www.characterControl_0.myCommand != "cast")
+                        if (www.characterControl.actionState != "attack" || www.characterControl.myCommand != "cast")
                         {
                             return false;
                         }
-                        www.characterControl_0.actionState = "attack";
-                        www.characterControl_0.actionTime = Time.time;
-                        www.characterControl_0.myCommand = "lavu";
+                        www.characterControl.actionState = "attack";
+                        www.characterControl.actionTime = Time.time;
+                        www.characterControl.myCommand = "lavu";
                         www.PlayAnimation("cast3", 0.2f);
                         www.GetComponent<Animation>().wrapMode = WrapMode.Once;
                         // Voices play only if enabled, in game types above 4, and for characters
                         // on the local team, where mOriginalLayer - 7 is the team index. Remote
                         // casters play at 0.75 volume.
-                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == www.characterControl_0.mOriginalLayer - 7)
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == www.characterControl.mOriginalLayer - 7)
                         {
                             if (!www.audioClip_27)
                             {
@@ -110,7 +110,7 @@ public partial class Monkey : MonoBehaviour
                             }
                             if (www.audioClip_27)
                             {
-                                www.GetComponent<AudioSource>().PlayOneShot(www.audioClip_27, ((!www.characterControl_0.isMine) ? 0.75f : 1f));
+                                www.GetComponent<AudioSource>().PlayOneShot(www.audioClip_27, ((!www.characterControl.isMine) ? 0.75f : 1f));
                             }
                             else
                             {
@@ -133,12 +133,12 @@ public partial class Monkey : MonoBehaviour
                     return Yield(4, new WaitForSeconds(0.2f));
                 }
                 // The character returns to standby only if the lavu command still owns the state.
-                if (www.characterControl_0.actionState == "attack" && www.characterControl_0.myCommand == "lavu")
+                if (www.characterControl.actionState == "attack" && www.characterControl.myCommand == "lavu")
                 {
-                    www.characterControl_0.actionState = "standby";
-                    www.characterControl_0.actionTime = Time.time;
-                    www.characterControl_0.myCommand = "none";
-                    www.characterControl_0.nPosition = www.transform_0.position;
+                    www.characterControl.actionState = "standby";
+                    www.characterControl.actionTime = Time.time;
+                    www.characterControl.myCommand = "none";
+                    www.characterControl.nPosition = www.myTransform.position;
                     YieldDefault(1);
                 }
                 return false;
@@ -214,23 +214,23 @@ public partial class Monkey : MonoBehaviour
                     case 2:
                         break;
                     default:
-                        self_.characterControl_0.actionState = "attack";
-                        self_.characterControl_0.actionTime = Time.time;
-                        self_.characterControl_0.myCommand = "upheaval";
+                        self_.characterControl.actionState = "attack";
+                        self_.characterControl.actionTime = Time.time;
+                        self_.characterControl.myCommand = "upheaval";
                         // The timeout scales with agiAdjust(60); it guards the channel if it is
                         // never ended by the sp check.
-                        self_.characterControl_0.addTimeOut("upheaval", self_.characterControl_0.agiAdjust(60f));
+                        self_.characterControl.addTimeOut("upheaval", self_.characterControl.agiAdjust(60f));
                         // The position and facing are taken from the caller, so every client
                         // starts the channel at the same spot. vFlat is used so the character does
                         // not pitch up or down.
-                        self_.transform_0.position = mPos;
-                        self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self_.myTransform.position = mPos;
+                        self_.myTransform.LookAt(mPos + Math.vFlat(tDir));
                         self_.GetComponent<Animation>().Rewind();
                         self_.PlayAnimation("upheaval", 0.2f);
                         self_.GetComponent<Animation>().wrapMode = WrapMode.Loop;
-                        self_.characterControl_0.vMovement = self_.transform_0.forward;
-                        self_.characterControl_0.moveSpeed = 0f;
-                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self_.characterControl_0.mOriginalLayer - 7)
+                        self_.characterControl.vMovement = self_.myTransform.forward;
+                        self_.characterControl.moveSpeed = 0f;
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self_.characterControl.mOriginalLayer - 7)
                         {
                             if (!self_.audioClip_28)
                             {
@@ -238,7 +238,7 @@ public partial class Monkey : MonoBehaviour
                             }
                             if (self_.audioClip_28)
                             {
-                                self_.GetComponent<AudioSource>().PlayOneShot(self_.audioClip_28, ((!self_.characterControl_0.isMine) ? 0.75f : 1f));
+                                self_.GetComponent<AudioSource>().PlayOneShot(self_.audioClip_28, ((!self_.characterControl.isMine) ? 0.75f : 1f));
                             }
                             else
                             {
@@ -251,7 +251,7 @@ public partial class Monkey : MonoBehaviour
                         }
                         if (self_.gameObject_47)
                         {
-                            self_.characterControl_0.createEffect(self_.gameObject_47, self_.transform_0.position, Quaternion.identity);
+                            self_.characterControl.createEffect(self_.gameObject_47, self_.myTransform.position, Quaternion.identity);
                         }
                         else
                         {
@@ -262,16 +262,16 @@ public partial class Monkey : MonoBehaviour
                         // The first effect and sp pulse come 2 s after the cast starts, then one
                         // every 0.5 s.
                         lastEffectTime = Time.time + 2f;
-                        if (self_.gameObject_0)
+                        if (self_.summonObject)
                         {
-                            self_.gameObject_0.SendMessage("upheaval");
+                            self_.summonObject.SendMessage("upheaval");
                         }
                         break;
                 }
                 // This is the main channel loop. It runs once per fixed update while the character
                 // stays in attack/"upheaval", and stops as soon as any other state or command
                 // replaces it.
-                if (self_.characterControl_0.actionState == "attack" && self_.characterControl_0.myCommand == "upheaval")
+                if (self_.characterControl.actionState == "attack" && self_.characterControl.myCommand == "upheaval")
                 {
                     // 130816 is 0x1FF00, a mask of layers 8 through 16; subtracting this
                     // character's own layer bit leaves its own layer out, assuming that layer lies
@@ -283,9 +283,9 @@ public partial class Monkey : MonoBehaviour
                     if (castLv > 0 && !(lastDamageTime >= Time.time))
                     {
                         lastDamageTime = Time.time + 0.4f;
-                        if (self_.characterControl_0.isMine)
+                        if (self_.characterControl.isMine)
                         {
-                            units = Damage.FindAreaTarget(self_.transform_0.position, 2f * self_.characterControl_0.rangeMod, 2f * self_.characterControl_0.rangeMod, layer);
+                            units = Damage.FindAreaTarget(self_.myTransform.position, 2f * self_.characterControl.rangeMod, 2f * self_.characterControl.rangeMod, layer);
                             unitIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(units);
                             while (unitIterator.MoveNext())
                             {
@@ -298,13 +298,13 @@ public partial class Monkey : MonoBehaviour
                                 // The hit id is 2 + castLv and the damage is floor(0.25 * castLv *
                                 // atk). For example, castLv 2 with atk 100 gives id 4 and 50
                                 // damage. Each unit that is hit gives back 1 sp.
-                                if (self_.characterControl_0.hit(2 + castLv, unit, (int)(0.25f * castLv * self_.characterControl_0.atk), 1, 0, 0.5f * (unit.transform.position - self_.transform_0.position).normalized) != 0)
+                                if (self_.characterControl.hit(2 + castLv, unit, (int)(0.25f * castLv * self_.characterControl.atk), 1, 0, 0.5f * (unit.transform.position - self_.myTransform.position).normalized) != 0)
                                 {
-                                    hitPos = unit.GetComponent<Collider>().ClosestPointOnBounds(self_.transform_0.position + Vector3.up);
+                                    hitPos = unit.GetComponent<Collider>().ClosestPointOnBounds(self_.myTransform.position + Vector3.up);
                                     UnityScript.Lang.UnityRuntimeServices.Update(unitIterator, unit);
-                                    self_.RPC_nAttack_hit(hitPos, self_.transform_0.forward, 0);
-                                    self_.ActionEvent("RPC_nAttack_hit", hitPos, self_.transform_0.forward, 0);
-                                    self_.characterControl_0.sp = self_.characterControl_0.sp + 1;
+                                    self_.RPC_nAttack_hit(hitPos, self_.myTransform.forward, 0);
+                                    self_.ActionEvent("RPC_nAttack_hit", hitPos, self_.myTransform.forward, 0);
+                                    self_.characterControl.sp = self_.characterControl.sp + 1;
                                     self_.FireRune();
                                 }
                             }
@@ -319,20 +319,20 @@ public partial class Monkey : MonoBehaviour
                         }
                         if (self_.gameObject_46)
                         {
-                            UnityEngine.Object.Instantiate(self_.gameObject_46, self_.transform_0.position, Quaternion.identity);
+                            UnityEngine.Object.Instantiate(self_.gameObject_46, self_.myTransform.position, Quaternion.identity);
                         }
                         else
                         {
                             Debug.LogError("Cannot find upheaval effect");
                         }
-                        if (self_.characterControl_0.isMine)
+                        if (self_.characterControl.isMine)
                         {
                             // Each 0.5 s pulse costs 2 sp, or 1 sp with skill 404. Only the owning
                             // client spends sp and deals the burn.
-                            self_.characterControl_0.sp = self_.characterControl_0.sp - ((!self_.characterControl_0.hasSkill(404)) ? 2 : 1);
+                            self_.characterControl.sp = self_.characterControl.sp - ((!self_.characterControl.hasSkill(404)) ? 2 : 1);
                             // The burn area is much larger than the hit area: 12 by 6 scaled by
                             // rangeMod, against 2 by 2 for the hit ticks.
-                            units = Damage.FindAreaTarget(self_.transform_0.position, 12f * self_.characterControl_0.rangeMod, 6f * self_.characterControl_0.rangeMod, layer);
+                            units = Damage.FindAreaTarget(self_.myTransform.position, 12f * self_.characterControl.rangeMod, 6f * self_.characterControl.rangeMod, layer);
                             targetIterator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(units);
                             while (targetIterator.MoveNext())
                             {
@@ -349,7 +349,7 @@ public partial class Monkey : MonoBehaviour
                                     // Burn values scale with int_1, the level stored by the lava
                                     // summon. With int_1 = 3 the first value is 70 and the second
                                     // is 7; with int_1 = 0 they are 10 and 1.
-                                    cc.RPC_AddDamage(1, 20 * self_.int_1 + 10, 2 * self_.int_1 + 1, 0, Vector3.zero, self_.characterControl_0.ActorNr);
+                                    cc.RPC_AddDamage(1, 20 * self_.int_1 + 10, 2 * self_.int_1 + 1, 0, Vector3.zero, self_.characterControl.ActorNr);
                                 }
                             }
                         }
@@ -361,12 +361,12 @@ public partial class Monkey : MonoBehaviour
                     // Once sp is 1 or less, the channel ends through RPC_upheaval0. That routine
                     // changes myCommand to "upheaval0", so the check at the top of the loop fails
                     // on the next fixed update.
-                    if (self_.characterControl_0.sp <= 1)
+                    if (self_.characterControl.sp <= 1)
                     {
-                        self_.StartCoroutine_Auto(self_.RPC_upheaval0(self_.transform_0.position, self_.transform_0.forward, 0));
+                        self_.StartCoroutine_Auto(self_.RPC_upheaval0(self_.myTransform.position, self_.myTransform.forward, 0));
                         if (PhotonClient.IsInitialized())
                         {
-                            self_.ActionEvent("RPC_upheaval0", self_.transform_0.position, self_.transform_0.forward, 0);
+                            self_.ActionEvent("RPC_upheaval0", self_.myTransform.position, self_.myTransform.forward, 0);
                         }
                     }
                     return Yield(2, new WaitForFixedUpdate());
@@ -415,19 +415,19 @@ public partial class Monkey : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        if (self_.characterControl_0.actionState == "attack" && self_.characterControl_0.myCommand == "upheaval0")
+                        if (self_.characterControl.actionState == "attack" && self_.characterControl.myCommand == "upheaval0")
                         {
-                            self_.characterControl_0.actionState = "standby";
-                            self_.characterControl_0.actionTime = Time.time;
+                            self_.characterControl.actionState = "standby";
+                            self_.characterControl.actionTime = Time.time;
                         }
                         YieldDefault(1);
                         return false;
                     default:
-                        self_.characterControl_0.actionState = "attack";
-                        self_.characterControl_0.actionTime = Time.time;
-                        self_.characterControl_0.myCommand = "upheaval0";
-                        self_.characterControl_0.vMovement = Vector3.zero;
-                        self_.transform_0.position = mPos;
+                        self_.characterControl.actionState = "attack";
+                        self_.characterControl.actionTime = Time.time;
+                        self_.characterControl.myCommand = "upheaval0";
+                        self_.characterControl.vMovement = Vector3.zero;
+                        self_.myTransform.position = mPos;
                         // This is a short recovery of 0.35 s at a fixed position before returning
                         // to standby; myCommand is left as "upheaval0".
                         self_.PlayAnimation("root", 0.35f);
@@ -499,11 +499,11 @@ public partial class Monkey : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        if (self_.characterControl_0.actionState != "attack")
+                        if (self_.characterControl.actionState != "attack")
                         {
                             return false;
                         }
-                        if (self_.characterControl_0.isMine || Game.mGameType > 4)
+                        if (self_.characterControl.isMine || Game.mGameType > 4)
                         {
                             if (!self_.audioClip_0)
                             {
@@ -533,9 +533,9 @@ public partial class Monkey : MonoBehaviour
                                     // The weapon is moved under the effect's mount. resetMikeBlink
                                     // is called on every exit path afterward, presumably to give
                                     // it back.
-                                    self_.characterControl_0.mWep1.transform.parent = mount;
-                                    self_.characterControl_0.mWep1.transform.localPosition = Vector3.zero;
-                                    self_.characterControl_0.mWep1.transform.localRotation = Quaternion.identity;
+                                    self_.characterControl.mWep1.transform.parent = mount;
+                                    self_.characterControl.mWep1.transform.localPosition = Vector3.zero;
+                                    self_.characterControl.mWep1.transform.localRotation = Quaternion.identity;
                                 }
                             }
                         }
@@ -545,14 +545,14 @@ public partial class Monkey : MonoBehaviour
                         }
                         return Yield(3, new WaitForSeconds(0.2f));
                     case 3:
-                        if (self_.characterControl_0.actionState != "attack")
+                        if (self_.characterControl.actionState != "attack")
                         {
                             // If the action was interrupted while the weapon is mounted on the
                             // effect, it has to be reset before leaving.
                             self_.resetMikeBlink();
                             return false;
                         }
-                        if (self_.characterControl_0.isMine)
+                        if (self_.characterControl.isMine)
                         {
                             dest = Math.vFlat(tDir).normalized;
                             layer = 130816 - (1 << self_.gameObject.layer);
@@ -562,9 +562,9 @@ public partial class Monkey : MonoBehaviour
                             // Damage is 0.5 * atk, or 0.6 * atk with skill 401. With weapon
                             // w_mnk59 it becomes floor(0.75 * dam) over 3 hits, so atk 100 gives
                             // 50, then 37 three times.
-                            dam = (int)((0.5f + ((!self_.characterControl_0.hasSkill(401)) ? 0f : 0.1f)) * self_.characterControl_0.atk);
+                            dam = (int)((0.5f + ((!self_.characterControl.hasSkill(401)) ? 0f : 0.1f)) * self_.characterControl.atk);
                             hitTimes = 1;
-                            if (self_.characterControl_0.weapon == "w_mnk59")
+                            if (self_.characterControl.weapon == "w_mnk59")
                             {
                                 dam = Mathf.FloorToInt(0.75f * dam);
                                 hitTimes = 3;
@@ -578,15 +578,15 @@ public partial class Monkey : MonoBehaviour
                                     current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
                                 }
                                 unit = (GameObject)current;
-                                if (self_.characterControl_0.hit(401, unit, self_.getCritPlus(dam), hitTimes, 0, 0.5f * self_.transform_0.forward) != 0)
+                                if (self_.characterControl.hit(401, unit, self_.getCritPlus(dam), hitTimes, 0, 0.5f * self_.myTransform.forward) != 0)
                                 {
-                                    hitPos = unit.GetComponent<Collider>().ClosestPointOnBounds(self_.transform_0.position + self_.transform_0.TransformDirection(0f, 0.9f, 5f));
+                                    hitPos = unit.GetComponent<Collider>().ClosestPointOnBounds(self_.myTransform.position + self_.myTransform.TransformDirection(0f, 0.9f, 5f));
                                     UnityScript.Lang.UnityRuntimeServices.Update(unitIterator, unit);
                                     self_.RPC_nAttack_hit(hitPos, dest, 0);
                                     self_.ActionEvent("RPC_nAttack_hit", hitPos, dest, 0);
                                     self_.StartCoroutine_Auto(self_.onNormalAttackHit(unit));
                                     UnityScript.Lang.UnityRuntimeServices.Update(unitIterator, unit);
-                                    self_.characterControl_0.sp = self_.characterControl_0.sp + 1;
+                                    self_.characterControl.sp = self_.characterControl.sp + 1;
                                     self_.FireRune();
                                 }
                             }
@@ -595,7 +595,7 @@ public partial class Monkey : MonoBehaviour
                     case 4:
                         // When the second stage has not taken over by now, the blink weapon is
                         // reset. If myCommand is "mikeBlink2", this reset is left to that routine.
-                        if (self_.characterControl_0.actionState != "attack" || self_.characterControl_0.myCommand != "mikeBlink2")
+                        if (self_.characterControl.actionState != "attack" || self_.characterControl.myCommand != "mikeBlink2")
                         {
                             self_.resetMikeBlink();
                         }
@@ -604,41 +604,41 @@ public partial class Monkey : MonoBehaviour
                         // This only returns to standby while this routine still owns the command.
                         // If another command took over, for example "mikeBlink2", its state stays
                         // as it is.
-                        if (self_.characterControl_0.actionState == "attack" && self_.characterControl_0.myCommand == "mikeBlink1")
+                        if (self_.characterControl.actionState == "attack" && self_.characterControl.myCommand == "mikeBlink1")
                         {
-                            self_.characterControl_0.actionState = "standby";
-                            self_.characterControl_0.actionTime = Time.time;
-                            self_.characterControl_0.myCommand = "none";
-                            if (!self_.characterControl_0.isMine)
+                            self_.characterControl.actionState = "standby";
+                            self_.characterControl.actionTime = Time.time;
+                            self_.characterControl.myCommand = "none";
+                            if (!self_.characterControl.isMine)
                             {
                                 // Remote copies take their current transform as the network
                                 // target, so interpolation does not pull them back to a position
                                 // from before the blink.
-                                self_.characterControl_0.nPosition = self_.transform_0.position;
-                                self_.characterControl_0.oPosition = self_.transform_0.position;
-                                self_.characterControl_0.nDirection = self_.transform_0.forward;
+                                self_.characterControl.nPosition = self_.myTransform.position;
+                                self_.characterControl.oPosition = self_.myTransform.position;
+                                self_.characterControl.nDirection = self_.myTransform.forward;
                             }
                         }
                         YieldDefault(1);
                         return false;
                     default:
-                        self_.characterControl_0.actionState = "attack";
-                        self_.characterControl_0.actionTime = Time.time;
-                        self_.characterControl_0.myCommand = "mikeBlink1";
-                        self_.characterControl_0.addTimeOut("nAttack", 1.5f);
-                        self_.transform_0.position = mPos;
-                        self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self_.characterControl.actionState = "attack";
+                        self_.characterControl.actionTime = Time.time;
+                        self_.characterControl.myCommand = "mikeBlink1";
+                        self_.characterControl.addTimeOut("nAttack", 1.5f);
+                        self_.myTransform.position = mPos;
+                        self_.myTransform.LookAt(mPos + Math.vFlat(tDir));
                         self_.PlayAnimation("nAttack1", 0.2f);
                         self_.GetComponent<Animation>().wrapMode = WrapMode.Once;
-                        self_.characterControl_0.vMovement = self_.transform_0.forward;
-                        self_.characterControl_0.moveSpeed = 0f;
+                        self_.characterControl.vMovement = self_.myTransform.forward;
+                        self_.characterControl.moveSpeed = 0f;
                         // Any blink effect left from an earlier cast is destroyed before a new one
                         // is created.
                         if (self_.gameObject_49)
                         {
                             UnityEngine.Object.Destroy(self_.gameObject_49);
                         }
-                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self_.characterControl_0.mOriginalLayer - 7)
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self_.characterControl.mOriginalLayer - 7)
                         {
                             if (!self_.audioClip_29)
                             {
@@ -646,7 +646,7 @@ public partial class Monkey : MonoBehaviour
                             }
                             if (self_.audioClip_29)
                             {
-                                self_.GetComponent<AudioSource>().PlayOneShot(self_.audioClip_29, ((!self_.characterControl_0.isMine) ? 0.75f : 1f));
+                                self_.GetComponent<AudioSource>().PlayOneShot(self_.audioClip_29, ((!self_.characterControl.isMine) ? 0.75f : 1f));
                             }
                             else
                             {
@@ -705,21 +705,21 @@ public partial class Monkey : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        if (self_.characterControl_0.actionState != "attack")
+                        if (self_.characterControl.actionState != "attack")
                         {
                             return false;
                         }
-                        self_.characterControl_0.moveSpeed = 0f;
-                        self_.characterControl_0.addTimeOut("nAttack", 1.5f);
+                        self_.characterControl.moveSpeed = 0f;
+                        self_.characterControl.addTimeOut("nAttack", 1.5f);
                         self_.PlayAnimation("nAttack2", 0.2f);
                         self_.GetComponent<Animation>().wrapMode = WrapMode.Once;
                         return Yield(3, new WaitForSeconds(0.1f));
                     case 3:
-                        if (self_.characterControl_0.actionState != "attack")
+                        if (self_.characterControl.actionState != "attack")
                         {
                             return false;
                         }
-                        if (self_.characterControl_0.isMine || Game.mGameType > 4)
+                        if (self_.characterControl.isMine || Game.mGameType > 4)
                         {
                             if (!self_.audioClip_2)
                             {
@@ -736,19 +736,19 @@ public partial class Monkey : MonoBehaviour
                         }
                         return Yield(4, new WaitForSeconds(0.2f));
                     case 4:
-                        if (self_.characterControl_0.actionState != "attack")
+                        if (self_.characterControl.actionState != "attack")
                         {
                             return false;
                         }
                         // The second strike hits only when the first stage's effect still exists,
                         // and the area is centred on that effect instead of on the character.
-                        if (self_.characterControl_0.isMine && self_.gameObject_49 && Game.mGameType > 4)
+                        if (self_.characterControl.isMine && self_.gameObject_49 && Game.mGameType > 4)
                         {
                             layer = 130816 - (1 << self_.gameObject.layer);
                             units = Damage.FindAreaTarget(self_.gameObject_49.transform.position, 1f, 3f, layer);
-                            dam = (int)((0.5f + ((!self_.characterControl_0.hasSkill(401)) ? 0f : 0.1f)) * self_.characterControl_0.atk);
+                            dam = (int)((0.5f + ((!self_.characterControl.hasSkill(401)) ? 0f : 0.1f)) * self_.characterControl.atk);
                             hitTimes = 1;
-                            if (self_.characterControl_0.weapon == "w_mnk59")
+                            if (self_.characterControl.weapon == "w_mnk59")
                             {
                                 dam = Mathf.FloorToInt(0.75f * dam);
                                 hitTimes = 3;
@@ -764,15 +764,15 @@ public partial class Monkey : MonoBehaviour
                                 unit = (GameObject)current;
                                 // Unlike the first stage, this strike uses hit id 2 instead of
                                 // 401.
-                                if (self_.characterControl_0.hit(2, unit, self_.getCritPlus(dam), hitTimes, 0, 0.5f * self_.transform_0.forward) != 0)
+                                if (self_.characterControl.hit(2, unit, self_.getCritPlus(dam), hitTimes, 0, 0.5f * self_.myTransform.forward) != 0)
                                 {
-                                    hitPos = unit.GetComponent<Collider>().ClosestPointOnBounds(self_.gameObject_49.transform.position + self_.transform_0.TransformDirection(0f, 0.9f, 5f));
+                                    hitPos = unit.GetComponent<Collider>().ClosestPointOnBounds(self_.gameObject_49.transform.position + self_.myTransform.TransformDirection(0f, 0.9f, 5f));
                                     UnityScript.Lang.UnityRuntimeServices.Update(unitIterator, unit);
-                                    self_.RPC_nAttack_hit(hitPos, self_.transform_0.forward, 0);
-                                    self_.ActionEvent("RPC_nAttack_hit", hitPos, self_.transform_0.forward, 0);
+                                    self_.RPC_nAttack_hit(hitPos, self_.myTransform.forward, 0);
+                                    self_.ActionEvent("RPC_nAttack_hit", hitPos, self_.myTransform.forward, 0);
                                     self_.StartCoroutine_Auto(self_.onNormalAttackHit(unit));
                                     UnityScript.Lang.UnityRuntimeServices.Update(unitIterator, unit);
-                                    self_.characterControl_0.sp = self_.characterControl_0.sp + 1;
+                                    self_.characterControl.sp = self_.characterControl.sp + 1;
                                     self_.FireRune();
                                 }
                             }
@@ -782,29 +782,29 @@ public partial class Monkey : MonoBehaviour
                         self_.resetMikeBlink();
                         return Yield(6, new WaitForSeconds(0.6f));
                     case 6:
-                        if (self_.characterControl_0.actionState == "attack" && self_.characterControl_0.myCommand == "mikeBlink2")
+                        if (self_.characterControl.actionState == "attack" && self_.characterControl.myCommand == "mikeBlink2")
                         {
-                            self_.characterControl_0.actionState = "standby";
-                            self_.characterControl_0.actionTime = Time.time;
-                            self_.characterControl_0.myCommand = "none";
-                            if (!self_.characterControl_0.isMine)
+                            self_.characterControl.actionState = "standby";
+                            self_.characterControl.actionTime = Time.time;
+                            self_.characterControl.myCommand = "none";
+                            if (!self_.characterControl.isMine)
                             {
-                                self_.characterControl_0.nPosition = self_.transform_0.position;
-                                self_.characterControl_0.oPosition = self_.transform_0.position;
-                                self_.characterControl_0.nDirection = self_.transform_0.forward;
+                                self_.characterControl.nPosition = self_.myTransform.position;
+                                self_.characterControl.oPosition = self_.myTransform.position;
+                                self_.characterControl.nDirection = self_.myTransform.forward;
                             }
                         }
                         YieldDefault(1);
                         return false;
                     default:
-                        self_.characterControl_0.actionState = "attack";
+                        self_.characterControl.actionState = "attack";
                         // actionTime is not reset here, so the wait below can be measured from
                         // when the previous action started.
-                        self_.characterControl_0.myCommand = "mikeBlink2";
+                        self_.characterControl.myCommand = "mikeBlink2";
                         // The first wait is counted from the actionTime left by the previous
                         // action, plus 0.5 s. If that action began more than 0.5 s ago, the wait
                         // is zero or negative, and the step runs on the next frame.
-                        return Yield(2, new WaitForSeconds(self_.characterControl_0.actionTime - Time.time + 0.5f));
+                        return Yield(2, new WaitForSeconds(self_.characterControl.actionTime - Time.time + 0.5f));
                 }
             }
         }

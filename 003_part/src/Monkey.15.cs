@@ -63,7 +63,7 @@ public partial class Monkey : MonoBehaviour
 				case 2:
 					// Every resume re-checks the action, so an interrupt or the 6 s timeout ends
 					// the routine without side effects.
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "blazingForm")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "blazingForm")
 					{
 						return false;
 					}
@@ -73,7 +73,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (owner.gameObject_54 != null)
 					{
-						owner.gameObject_55 = owner.characterControl_0.createEffect(owner.gameObject_54, owner.transform_0.position, owner.transform_0.rotation);
+						owner.gameObject_55 = owner.characterControl.createEffect(owner.gameObject_54, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -87,17 +87,17 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(3, new WaitForSeconds(0.2f));
 				case 3:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "blazingForm")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "blazingForm")
 					{
 						return false;
 					}
 					// Movement resumes only after the 0.2 s wind-up, once the fire effect exists.
-					owner.characterControl_0.moveSpeed = 3f;
+					owner.characterControl.moveSpeed = 3f;
 					passMask = 130818;
 					// Targets are gathered once, when the pass-through starts. The same array must
 					// be passed back with false to restore collision.
 					passTargets = Damage.FindAreaTarget(owner.transform.position, 400f, 3f, passMask);
-					owner.characterControl_0.SetIgnoreCollision(passTargets, true);
+					owner.characterControl.SetIgnoreCollision(passTargets, true);
 					armorRoot = null;
 					armorRenderer = null;
 					if (owner.mPhoenixArmor != null)
@@ -120,7 +120,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					return FadeArmor();
 				case 4:
-					if (owner.characterControl_0.actionState != "attack" && owner.characterControl_0.myCommand != "blazingForm")
+					if (owner.characterControl.actionState != "attack" && owner.characterControl.myCommand != "blazingForm")
 					{
 						if (armorRenderer != null)
 						{
@@ -130,7 +130,7 @@ public partial class Monkey : MonoBehaviour
 							armorRenderer.materials[0].color = restoreColor;
 							armorRenderer.enabled = true;
 						}
-						owner.characterControl_0.SetIgnoreCollision(passTargets, false);
+						owner.characterControl.SetIgnoreCollision(passTargets, false);
 						return false;
 					}
 					return FadeArmor();
@@ -140,23 +140,23 @@ public partial class Monkey : MonoBehaviour
 					// Entry point. This claims the action state, arms a 6 s timeout, snaps the
 					// hero to the synced position and faces the flattened direction so all clients
 					// start aligned.
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.actionTime = Time.time;
-					owner.characterControl_0.myCommand = "blazingForm";
-					owner.characterControl_0.addTimeOut("blazingForm", 6f);
-					owner.transform_0.position = position;
-					owner.transform_0.LookAt(position + Math.vFlat(direction));
-					owner.characterControl_0.vMovement = owner.transform_0.forward;
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.actionTime = Time.time;
+					owner.characterControl.myCommand = "blazingForm";
+					owner.characterControl.addTimeOut("blazingForm", 6f);
+					owner.myTransform.position = position;
+					owner.myTransform.LookAt(position + Math.vFlat(direction));
+					owner.characterControl.vMovement = owner.myTransform.forward;
 					// The hero stands still during the 0.6 s ring wind-up; state 3 sets the real
 					// speed.
-					owner.characterControl_0.moveSpeed = 0f;
+					owner.characterControl.moveSpeed = 0f;
 					if (owner.gameObject_53 == null)
 					{
 						owner.gameObject_53 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm_ring", typeof(GameObject));
 					}
 					if (owner.gameObject_53 != null)
 					{
-						owner.characterControl_0.createEffect(owner.gameObject_53, owner.transform_0.position, owner.transform_0.rotation);
+						owner.characterControl.createEffect(owner.gameObject_53, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -177,14 +177,14 @@ public partial class Monkey : MonoBehaviour
 			{
 				// Runs once per fixed step until one second after actionTime; the wait resumes in
 				// state 4, which re-checks the action before fading again.
-				if (Time.time < owner.characterControl_0.actionTime + 1f)
+				if (Time.time < owner.characterControl.actionTime + 1f)
 				{
 					if (armorRenderer != null)
 					{
 						// Alpha stays at 0.7 until 0.8 s after actionTime, then falls over 0.2 s,
 						// since Lerp clamps its factor to 0..1. At 0.9 s the factor is 0.5, giving
 						// 0.35; at 1.0 s it reaches 0.
-						fadeOutAlpha = Mathf.Lerp(0.7f, 0f, 5f * (Time.time - owner.characterControl_0.actionTime - 0.8f));
+						fadeOutAlpha = Mathf.Lerp(0.7f, 0f, 5f * (Time.time - owner.characterControl.actionTime - 0.8f));
 						fadeOutColor = armorRenderer.materials[0].color;
 						fadeOutColor.a = fadeOutAlpha;
 						armorRenderer.materials[0].color = fadeOutColor;
@@ -212,18 +212,18 @@ public partial class Monkey : MonoBehaviour
 			/// </summary>
 			private bool BurnTargets()
 			{
-				if (owner.characterControl_0.actionState == "attack" && owner.characterControl_0.myCommand == "blazingForm")
+				if (owner.characterControl.actionState == "attack" && owner.characterControl.myCommand == "blazingForm")
 				{
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
 						// Both pools must hold at least 3, even when a skill lowers the actual
 						// cost to 2.
-						if (owner.characterControl_0.mp >= 3 && owner.characterControl_0.sp >= 3)
+						if (owner.characterControl.mp >= 3 && owner.characterControl.sp >= 3)
 						{
 							// Skill 404 cuts the sp cost from 3 to 2, and skill 414 does the same
 							// for mp.
-							owner.characterControl_0.sp = owner.characterControl_0.sp - ((!owner.characterControl_0.hasSkill(404)) ? 3 : 2);
-							owner.characterControl_0.mp = owner.characterControl_0.mp - ((!owner.characterControl_0.hasSkill(414)) ? 3 : 2);
+							owner.characterControl.sp = owner.characterControl.sp - ((!owner.characterControl.hasSkill(404)) ? 3 : 2);
+							owner.characterControl.mp = owner.characterControl.mp - ((!owner.characterControl.hasSkill(414)) ? 3 : 2);
 							// Removing the hero's own layer bit keeps the burn from hitting its
 							// own side's layer. The mask differs from passMask, so collision
 							// pass-through and damage pick different layers.
@@ -238,7 +238,7 @@ public partial class Monkey : MonoBehaviour
 									current = RuntimeServices.Coerce(current, typeof(GameObject));
 								}
 								burnTarget = (GameObject)current;
-								if (owner.characterControl_0.hit(442, burnTarget, owner.characterControl_0.talAdjust(100), 0, 0, Vector3.zero) != 0)
+								if (owner.characterControl.hit(442, burnTarget, owner.characterControl.talAdjust(100), 0, 0, Vector3.zero) != 0)
 								{
 									burnTargetControl = (CharacterControl)burnTarget.GetComponent(typeof(CharacterControl));
 									// Writes the coerced target back into the array being
@@ -248,7 +248,7 @@ public partial class Monkey : MonoBehaviour
 									// repeated ticks do not stack or refresh it.
 									if (burnTargetControl != null && !burnTargetControl.hasStatus("burn"))
 									{
-										burnTargetControl.RPC_AddStatus("burn", 4, Damage.getDebuff(8f, owner.characterControl_0.cha, burnTargetControl.cha), 0, owner.characterControl_0.ActorNr);
+										burnTargetControl.RPC_AddStatus("burn", 4, Damage.getDebuff(8f, owner.characterControl.cha, burnTargetControl.cha), 0, owner.characterControl.ActorNr);
 									}
 								}
 							}
@@ -258,10 +258,10 @@ public partial class Monkey : MonoBehaviour
 							// When resources run out, the form is ended by starting the exit
 							// routine locally. The exit is sent to other clients only while the
 							// Photon client is up.
-							owner.StartCoroutine_Auto(owner.RPC_phoenixArmor_blazingForm0(owner.transform_0.position, owner.transform_0.forward, 0));
+							owner.StartCoroutine_Auto(owner.RPC_phoenixArmor_blazingForm0(owner.myTransform.position, owner.myTransform.forward, 0));
 							if (PhotonClient.IsInitialized())
 							{
-								owner.ActionEvent("RPC_phoenixArmor_blazingForm0", owner.transform_0.position, owner.transform_0.forward, 0);
+								owner.ActionEvent("RPC_phoenixArmor_blazingForm0", owner.myTransform.position, owner.myTransform.forward, 0);
 							}
 						}
 					}
@@ -269,7 +269,7 @@ public partial class Monkey : MonoBehaviour
 				}
 				// Collision with the targets gathered on entry is restored on every exit path. The
 				// list is not refreshed, so enemies that came near later were never ignored.
-				owner.characterControl_0.SetIgnoreCollision(passTargets, false);
+				owner.characterControl.SetIgnoreCollision(passTargets, false);
 				// State 1 makes any further MoveNext return false.
 				YieldDefault(1);
 				return false;
@@ -327,7 +327,7 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (owner.characterControl_0.actionState != "attack" && owner.characterControl_0.myCommand != "blazingForm0")
+					if (owner.characterControl.actionState != "attack" && owner.characterControl.myCommand != "blazingForm0")
 					{
 						return false;
 					}
@@ -335,31 +335,31 @@ public partial class Monkey : MonoBehaviour
 				case 3:
 					// Standby is restored only if nothing else has taken over the action in the
 					// meantime.
-					if (owner.characterControl_0.actionState == "attack" && owner.characterControl_0.myCommand == "blazingForm0")
+					if (owner.characterControl.actionState == "attack" && owner.characterControl.myCommand == "blazingForm0")
 					{
-						owner.characterControl_0.actionState = "standby";
-						owner.characterControl_0.actionTime = Time.time;
-						owner.characterControl_0.myCommand = "none";
-						owner.characterControl_0.nPosition = owner.transform_0.position;
+						owner.characterControl.actionState = "standby";
+						owner.characterControl.actionTime = Time.time;
+						owner.characterControl.myCommand = "none";
+						owner.characterControl.nPosition = owner.myTransform.position;
 					}
 					YieldDefault(1);
 					return false;
 				default:
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.actionTime = Time.time;
-					owner.characterControl_0.myCommand = "blazingForm0";
-					owner.characterControl_0.vMovement = Vector3.zero;
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.actionTime = Time.time;
+					owner.characterControl.myCommand = "blazingForm0";
+					owner.characterControl.vMovement = Vector3.zero;
 					// Uses the same timeout key as the fire form, so the exit stays under one 6 s
 					// guard.
-					owner.characterControl_0.addTimeOut("blazingForm", 6f);
-					owner.transform_0.position = position;
+					owner.characterControl.addTimeOut("blazingForm", 6f);
+					owner.myTransform.position = position;
 					if (owner.gameObject_56 == null)
 					{
 						owner.gameObject_56 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm0_ring", typeof(GameObject));
 					}
 					if (owner.gameObject_56 != null)
 					{
-						owner.characterControl_0.createEffect(owner.gameObject_56, owner.transform_0.position, owner.transform_0.rotation);
+						owner.characterControl.createEffect(owner.gameObject_56, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -399,13 +399,13 @@ public partial class Monkey : MonoBehaviour
 			{
 				// Once 0.2 s have passed since actionTime, the fade is done: alpha has reached
 				// 0.7, given factor 5 × 0.2 = 1.
-				if (Time.time >= owner.characterControl_0.actionTime + 0.2f)
+				if (Time.time >= owner.characterControl.actionTime + 0.2f)
 				{
 					return Yield(3, new WaitForSeconds(0.15f));
 				}
 				if (armorRenderer != null)
 				{
-					fadeInAlpha = Mathf.Lerp(0f, 0.7f, 5f * (Time.time - owner.characterControl_0.actionTime));
+					fadeInAlpha = Mathf.Lerp(0f, 0.7f, 5f * (Time.time - owner.characterControl.actionTime));
 					fadeInColor = armorRenderer.materials[0].color;
 					fadeInColor.a = fadeInAlpha;
 					armorRenderer.materials[0].color = fadeInColor;
@@ -439,31 +439,31 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "earthForm")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "earthForm")
 					{
 						return false;
 					}
-					UnityEngine.Object.Instantiate(owner.castEffect_fire, owner.transform_0.position + owner.transform_0.TransformDirection(0f, 1f, 1f), owner.transform_0.rotation);
-					if (owner.gameObject_0 != null)
+					UnityEngine.Object.Instantiate(owner.castEffect_fire, owner.myTransform.position + owner.myTransform.TransformDirection(0f, 1f, 1f), owner.myTransform.rotation);
+					if (owner.summonObject != null)
 					{
 						// Any existing summon is dismissed before the armor is created, and the
 						// reference is cleared either way.
-						owner.gameObject_0.SendMessage("unsummon");
+						owner.summonObject.SendMessage("unsummon");
 					}
-					owner.gameObject_0 = null;
+					owner.summonObject = null;
 					return Yield(3, new WaitForSeconds(0.4f));
 				case 3:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "earthForm")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "earthForm")
 					{
 						return false;
 					}
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
 						// The status is applied only by the owning client; its RPC carries it to
 						// the others.
-						owner.characterControl_0.RPC_AddStatus("earthForm", 5, owner.characterControl_0.chaAdjust(120), 0, owner.characterControl_0.ActorNr);
+						owner.characterControl.RPC_AddStatus("earthForm", 5, owner.characterControl.chaAdjust(120), 0, owner.characterControl.ActorNr);
 					}
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
 						Camera.main.SendMessage("AddCamereShake", 0.3f);
 					}
@@ -478,11 +478,11 @@ public partial class Monkey : MonoBehaviour
 							// An older armor is destroyed first, so only one exists per hero.
 							UnityEngine.Object.Destroy(owner.mGadinaArmor);
 						}
-						owner.mGadinaArmor = (GameObject)UnityEngine.Object.Instantiate(owner.gameObject_58, owner.transform_0.position, owner.transform_0.rotation);
+						owner.mGadinaArmor = (GameObject)UnityEngine.Object.Instantiate(owner.gameObject_58, owner.myTransform.position, owner.myTransform.rotation);
 						if (owner.mGadinaArmor != null)
 						{
 							// Parented and zeroed so the armor follows the hero's transform.
-							owner.mGadinaArmor.transform.parent = owner.transform_0;
+							owner.mGadinaArmor.transform.parent = owner.myTransform;
 							owner.mGadinaArmor.transform.localPosition = Vector3.zero;
 							owner.mGadinaArmor.transform.localRotation = Quaternion.identity;
 							owner.mGadinaArmor.animation.Play("summon");
@@ -492,7 +492,7 @@ public partial class Monkey : MonoBehaviour
 							}
 							if (owner.gameObject_59 != null)
 							{
-								owner.characterControl_0.createEffect(owner.gameObject_59, owner.transform_0.position, owner.transform_0.rotation);
+								owner.characterControl.createEffect(owner.gameObject_59, owner.myTransform.position, owner.myTransform.rotation);
 							}
 							else
 							{
@@ -506,30 +506,30 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(4, new WaitForSeconds(0.5f));
 				case 4:
-					if (!(owner.characterControl_0.actionState != "attack") && !(owner.characterControl_0.myCommand != "earthForm"))
+					if (!(owner.characterControl.actionState != "attack") && !(owner.characterControl.myCommand != "earthForm"))
 					{
 						owner.FireRune();
-						owner.characterControl_0.actionState = "standby";
-						owner.characterControl_0.actionTime = Time.time;
-						owner.characterControl_0.myCommand = "none";
-						owner.characterControl_0.nPosition = owner.transform_0.position;
+						owner.characterControl.actionState = "standby";
+						owner.characterControl.actionTime = Time.time;
+						owner.characterControl.myCommand = "none";
+						owner.characterControl.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "cast")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.actionTime = Time.time;
-					owner.characterControl_0.myCommand = "earthForm";
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.actionTime = Time.time;
+					owner.characterControl.myCommand = "earthForm";
 					owner.PlayAnimation("cast3", 0.2f);
 					owner.animation.wrapMode = WrapMode.Once;
 					// Voice plays only if the player preference allows it, the game type is above
 					// 4, and the hero started on the local player's team. The team is taken from
 					// the original layer minus 7.
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
 						if (owner.audioClip_32 == null)
 						{
@@ -538,7 +538,7 @@ public partial class Monkey : MonoBehaviour
 						if (owner.audioClip_32 != null)
 						{
 							// Other players' voices play at 0.75 volume, the hero's own at full.
-							owner.audio.PlayOneShot(owner.audioClip_32, (!owner.characterControl_0.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.audioClip_32, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -625,7 +625,7 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (owner.characterControl_0.actionState != "attack")
+					if (owner.characterControl.actionState != "attack")
 					{
 						return false;
 					}
@@ -634,9 +634,9 @@ public partial class Monkey : MonoBehaviour
 					targetMask = 130816 - (1 << owner.gameObject.layer);
 					targets = null;
 					hitPoint = default(Vector3);
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
-						targets = Damage.FindAreaTarget(owner.transform_0.position + owner.transform_0.TransformDirection(0.5f, 0f, 1.5f), 2f, 3f, targetMask);
+						targets = Damage.FindAreaTarget(owner.myTransform.position + owner.myTransform.TransformDirection(0.5f, 0f, 1.5f), 2f, 3f, targetMask);
 						firstEnumerator = UnityRuntimeServices.GetEnumerator(targets);
 						while (firstEnumerator.MoveNext())
 						{
@@ -648,27 +648,27 @@ public partial class Monkey : MonoBehaviour
 							firstTarget = (GameObject)current;
 							// Each swing has its own hit id, 1 and 4331, so the second swing is
 							// resolved separately from the first.
-							if (owner.characterControl_0.hit(1, firstTarget, owner.characterControl_0.atk, 5, owner.characterControl_0.atk, 0.5f * owner.transform_0.forward) != 0)
+							if (owner.characterControl.hit(1, firstTarget, owner.characterControl.atk, 5, owner.characterControl.atk, 0.5f * owner.myTransform.forward) != 0)
 							{
 								// The impact point is the target bound nearest a spot one unit
 								// above the hero. It drives the hit effect both locally and over
 								// the network.
-								hitPoint = firstTarget.collider.ClosestPointOnBounds(owner.transform_0.position + Vector3.up);
+								hitPoint = firstTarget.collider.ClosestPointOnBounds(owner.myTransform.position + Vector3.up);
 								UnityRuntimeServices.Update(firstEnumerator, firstTarget);
-								owner.RPC_gadinaArmor_hit(hitPoint, owner.transform_0.forward, 0);
-								owner.ActionEvent("RPC_gadinaArmor_hit", hitPoint, owner.transform_0.forward, 0);
+								owner.RPC_gadinaArmor_hit(hitPoint, owner.myTransform.forward, 0);
+								owner.ActionEvent("RPC_gadinaArmor_hit", hitPoint, owner.myTransform.forward, 0);
 							}
 						}
 					}
 					return Yield(3, new WaitForSeconds(0.3f));
 				case 3:
-					if (owner.characterControl_0.actionState != "attack")
+					if (owner.characterControl.actionState != "attack")
 					{
 						return false;
 					}
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
-						targets = Damage.FindAreaTarget(owner.transform_0.position + owner.transform_0.TransformDirection(-0.5f, 0f, 1.5f), 2f, 3f, targetMask);
+						targets = Damage.FindAreaTarget(owner.myTransform.position + owner.myTransform.TransformDirection(-0.5f, 0f, 1.5f), 2f, 3f, targetMask);
 						secondEnumerator = UnityRuntimeServices.GetEnumerator(targets);
 						while (secondEnumerator.MoveNext())
 						{
@@ -678,12 +678,12 @@ public partial class Monkey : MonoBehaviour
 								current2 = RuntimeServices.Coerce(current2, typeof(GameObject));
 							}
 							secondTarget = (GameObject)current2;
-							if (owner.characterControl_0.hit(4331, secondTarget, owner.characterControl_0.atk, 5, owner.characterControl_0.atk, 0.5f * owner.transform_0.forward) != 0)
+							if (owner.characterControl.hit(4331, secondTarget, owner.characterControl.atk, 5, owner.characterControl.atk, 0.5f * owner.myTransform.forward) != 0)
 							{
-								hitPoint = secondTarget.collider.ClosestPointOnBounds(owner.transform_0.position + Vector3.up);
+								hitPoint = secondTarget.collider.ClosestPointOnBounds(owner.myTransform.position + Vector3.up);
 								UnityRuntimeServices.Update(secondEnumerator, secondTarget);
-								owner.RPC_gadinaArmor_hit(hitPoint, owner.transform_0.forward, 0);
-								owner.ActionEvent("RPC_gadinaArmor_hit", hitPoint, owner.transform_0.forward, 0);
+								owner.RPC_gadinaArmor_hit(hitPoint, owner.myTransform.forward, 0);
+								owner.ActionEvent("RPC_gadinaArmor_hit", hitPoint, owner.myTransform.forward, 0);
 							}
 						}
 					}
@@ -691,32 +691,32 @@ public partial class Monkey : MonoBehaviour
 				case 4:
 					// Returns to standby only if the command is still gAttack1, so a follow-up
 					// action started during the swing is not overwritten.
-					if (!(owner.characterControl_0.actionState != "attack") && !(owner.characterControl_0.myCommand != "gAttack1"))
+					if (!(owner.characterControl.actionState != "attack") && !(owner.characterControl.myCommand != "gAttack1"))
 					{
 						owner.FireRune();
-						owner.characterControl_0.actionState = "standby";
-						owner.characterControl_0.actionTime = Time.time;
-						owner.characterControl_0.myCommand = "none";
-						owner.characterControl_0.nPosition = owner.transform_0.position;
+						owner.characterControl.actionState = "standby";
+						owner.characterControl.actionTime = Time.time;
+						owner.characterControl.myCommand = "none";
+						owner.characterControl.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.actionTime = Time.time;
-					owner.characterControl_0.myCommand = "gAttack1";
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.actionTime = Time.time;
+					owner.characterControl.myCommand = "gAttack1";
 					// A 1 s timeout guards this swing, under the normal-attack key.
-					owner.characterControl_0.addTimeOut("nAttack", 1f);
-					owner.transform_0.position = position;
-					owner.transform_0.LookAt(position + Math.vFlat(direction));
+					owner.characterControl.addTimeOut("nAttack", 1f);
+					owner.myTransform.position = position;
+					owner.myTransform.LookAt(position + Math.vFlat(direction));
 					// Rewind restarts the clip even when it is already playing, so quick repeat
 					// swings animate from the start.
 					owner.animation.Rewind();
 					owner.PlayAnimation("summonAttack", 0.2f);
 					owner.animation.wrapMode = WrapMode.Once;
-					owner.characterControl_0.vMovement = owner.transform_0.forward;
-					owner.characterControl_0.moveSpeed = 0f;
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl_0.mOriginalLayer - 7)
+					owner.characterControl.vMovement = owner.myTransform.forward;
+					owner.characterControl.moveSpeed = 0f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
 						if (owner.audioClip_5 == null)
 						{
@@ -724,7 +724,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (owner.audioClip_5 != null)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_5, (!owner.characterControl_0.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.audioClip_5, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -733,7 +733,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					// The swing sound plays for the owner or in game types above 4; otherwise
 					// remote swings are silent.
-					if (owner.characterControl_0.isMine || Game.mGameType > 4)
+					if (owner.characterControl.isMine || Game.mGameType > 4)
 					{
 						if (owner.audioClip_0 == null)
 						{
@@ -759,7 +759,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (owner.gameObject_60 != null)
 					{
-						owner.characterControl_0.createEffect(owner.gameObject_60, owner.transform_0.position, owner.transform_0.rotation);
+						owner.characterControl.createEffect(owner.gameObject_60, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{

@@ -25,26 +25,26 @@ public partial class Monkey : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					xcp.characterControl_0.actionState = "attack";
-					xcp.characterControl_0.myCommand = "gAttack2";
+					xcp.characterControl.actionState = "attack";
+					xcp.characterControl.myCommand = "gAttack2";
 					// The wait is measured from actionTime, not from now, so the swing lands 0.9 s
 					// after the last action stamp. If actionTime is already more than 0.9 s old,
 					// the wait is zero or negative and the step runs on the next frame.
-					return Yield(2, new WaitForSeconds(xcp.characterControl_0.actionTime - Time.time + 0.9f));
+					return Yield(2, new WaitForSeconds(xcp.characterControl.actionTime - Time.time + 0.9f));
 				case 1:
 					return false;
 				case 2:
 					// Each resume rechecks actionState, because another command may have taken
 					// over during the wait. Any other state ends this routine without touching the
 					// character.
-					if (xcp.characterControl_0.actionState != "attack")
+					if (xcp.characterControl.actionState != "attack")
 					{
 						return false;
 					}
 					// The voice plays only when voices are enabled, the game type is above 4, and
 					// the caster's original layer minus 7 equals the local team, so only teammates
 					// hear it. Remote casters play at 0.75 volume.
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == xcp.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == xcp.characterControl.mOriginalLayer - 7)
 					{
 						if (!xcp.audioClip_30)
 						{
@@ -52,7 +52,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (xcp.audioClip_30)
 						{
-							xcp.audio.PlayOneShot(xcp.audioClip_30, (!xcp.characterControl_0.isMine) ? 0.75f : 1f);
+							xcp.audio.PlayOneShot(xcp.audioClip_30, (!xcp.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -61,7 +61,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					// The effect sound plays for the local owner in every mode, but for remote
 					// casters only when the game type is above 4.
-					if (xcp.characterControl_0.isMine || Game.mGameType > 4)
+					if (xcp.characterControl.isMine || Game.mGameType > 4)
 					{
 						if (!xcp.audioClip_2)
 						{
@@ -79,9 +79,9 @@ public partial class Monkey : MonoBehaviour
 					xcp.animation.Rewind();
 					xcp.PlayAnimation("summonAttack", 0.2f);
 					xcp.animation.wrapMode = WrapMode.Once;
-					xcp.characterControl_0.vMovement = xcp.transform_0.forward;
-					xcp.characterControl_0.moveSpeed = 0f;
-					xcp.characterControl_0.addTimeOut("nAttack", 1f);
+					xcp.characterControl.vMovement = xcp.myTransform.forward;
+					xcp.characterControl.moveSpeed = 0f;
+					xcp.characterControl.addTimeOut("nAttack", 1f);
 					if (xcp.mGadinaArmor)
 					{
 						xcp.mGadinaArmor.animation.Play("nAttack2");
@@ -93,7 +93,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (xcp.gameObject_61)
 					{
-						xcp.characterControl_0.createEffect(xcp.gameObject_61, xcp.transform_0.position, xcp.transform_0.rotation);
+						xcp.characterControl.createEffect(xcp.gameObject_61, xcp.myTransform.position, xcp.myTransform.rotation);
 					}
 					else
 					{
@@ -101,7 +101,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(3, new WaitForSeconds(0.2f));
 				case 3:
-					if (xcp.characterControl_0.actionState != "attack")
+					if (xcp.characterControl.actionState != "attack")
 					{
 						return false;
 					}
@@ -110,20 +110,20 @@ public partial class Monkey : MonoBehaviour
 					xcj = 0;
 					return Yield((xcj < 2) ? 4 : 5, new WaitForSeconds(0.2f));
 				case 4:
-					if (xcp.characterControl_0.actionState != "attack")
+					if (xcp.characterControl.actionState != "attack")
 					{
 						return false;
 					}
 					// Only the owning client finds targets and applies damage. Other clients see
 					// just the animation and effects, and receive hit effects through ActionEvent.
-					if (xcp.characterControl_0.isMine)
+					if (xcp.characterControl.isMine)
 					{
 						// 130816 is bits 8 through 16 (0x1FF00), so the mask spans layers 8–16;
 						// subtracting the caster's own layer bit keeps this pulse from hitting the
 						// caster's side. This assumes the caster's layer is inside that range, or
 						// the subtraction clears the wrong bits.
 						xck = 130816 - (1 << xcp.gameObject.layer);
-						xcl = Damage.FindAreaTarget(xcp.transform_0.position, 4f, 3f, xck);
+						xcl = Damage.FindAreaTarget(xcp.myTransform.position, 4f, 3f, xck);
 						xco = UnityRuntimeServices.GetEnumerator(xcl);
 						while (xco.MoveNext())
 						{
@@ -136,14 +136,14 @@ public partial class Monkey : MonoBehaviour
 							// A hit is treated as landed only when hit returns nonzero. The
 							// knockback is a half-length push away from the caster, which is zero
 							// if the target stands exactly on the caster's position.
-							if (xcp.characterControl_0.hit(4332, xcm, xcp.characterControl_0.atk, 3, xcp.characterControl_0.atk, 0.5f * (xcm.transform.position - xcp.transform_0.position).normalized) != 0)
+							if (xcp.characterControl.hit(4332, xcm, xcp.characterControl.atk, 3, xcp.characterControl.atk, 0.5f * (xcm.transform.position - xcp.myTransform.position).normalized) != 0)
 							{
-								xcn = xcm.collider.ClosestPointOnBounds(xcp.transform_0.position + Vector3.up);
+								xcn = xcm.collider.ClosestPointOnBounds(xcp.myTransform.position + Vector3.up);
 								UnityRuntimeServices.Update(xco, xcm);
 								// The hit effect runs locally and is also broadcast, so the owner
 								// sees it without waiting on the network.
-								xcp.RPC_gadinaArmor_hit(xcn, xcp.transform_0.forward, 0);
-								xcp.ActionEvent("RPC_gadinaArmor_hit", xcn, xcp.transform_0.forward, 0);
+								xcp.RPC_gadinaArmor_hit(xcn, xcp.myTransform.forward, 0);
+								xcp.ActionEvent("RPC_gadinaArmor_hit", xcn, xcp.myTransform.forward, 0);
 							}
 						}
 					}
@@ -152,13 +152,13 @@ public partial class Monkey : MonoBehaviour
 				case 5:
 					// The character returns to standby only if this same command still owns the
 					// action. If a newer command replaced it, that command's state is left intact.
-					if (!(xcp.characterControl_0.actionState != "attack") && !(xcp.characterControl_0.myCommand != "gAttack2"))
+					if (!(xcp.characterControl.actionState != "attack") && !(xcp.characterControl.myCommand != "gAttack2"))
 					{
 						xcp.FireRune();
-						xcp.characterControl_0.actionState = "standby";
-						xcp.characterControl_0.actionTime = Time.time;
-						xcp.characterControl_0.myCommand = "none";
-						xcp.characterControl_0.nPosition = xcp.transform_0.position;
+						xcp.characterControl.actionState = "standby";
+						xcp.characterControl.actionTime = Time.time;
+						xcp.characterControl.myCommand = "none";
+						xcp.characterControl.nPosition = xcp.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -201,17 +201,17 @@ public partial class Monkey : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.myCommand = "gAttack3";
-					return Yield(2, new WaitForSeconds(owner.characterControl_0.actionTime - Time.time + 1.7f));
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.myCommand = "gAttack3";
+					return Yield(2, new WaitForSeconds(owner.characterControl.actionTime - Time.time + 1.7f));
 				case 1:
 					return false;
 				case 2:
-					if (owner.characterControl_0.actionState != "attack")
+					if (owner.characterControl.actionState != "attack")
 					{
 						return false;
 					}
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
 						if (!owner.audioClip_31)
 						{
@@ -219,14 +219,14 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (owner.audioClip_31)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_31, (!owner.characterControl_0.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.audioClip_31, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
 							Debug.LogError("Cannot find sAttack2 voice");
 						}
 					}
-					if (owner.characterControl_0.isMine || Game.mGameType > 4)
+					if (owner.characterControl.isMine || Game.mGameType > 4)
 					{
 						if (!owner.audioClip_2)
 						{
@@ -244,9 +244,9 @@ public partial class Monkey : MonoBehaviour
 					owner.animation.Rewind();
 					owner.PlayAnimation("summonAttack", 0.2f);
 					owner.animation.wrapMode = WrapMode.Once;
-					owner.characterControl_0.vMovement = owner.transform_0.forward;
-					owner.characterControl_0.moveSpeed = 0f;
-					owner.characterControl_0.addTimeOut("nAttack", 1f);
+					owner.characterControl.vMovement = owner.myTransform.forward;
+					owner.characterControl.moveSpeed = 0f;
+					owner.characterControl.addTimeOut("nAttack", 1f);
 					if (owner.mGadinaArmor)
 					{
 						owner.mGadinaArmor.animation.Play("nAttack3");
@@ -258,7 +258,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (owner.gameObject_62)
 					{
-						owner.characterControl_0.createEffect(owner.gameObject_62, owner.transform_0.position, owner.transform_0.rotation);
+						owner.characterControl.createEffect(owner.gameObject_62, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -266,21 +266,21 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(3, new WaitForSeconds(0.4f));
 				case 3:
-					if (owner.characterControl_0.actionState != "attack")
+					if (owner.characterControl.actionState != "attack")
 					{
 						return false;
 					}
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
 						// Camera shake is applied only for the owner's own camera.
 						Camera.main.SendMessage("AddCamereShake", 0.5f);
 					}
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
 						// This uses the same layer-8-to-16 mask as the first attack, minus the
 						// caster's own layer.
 						hitMask = 130816 - (1 << owner.gameObject.layer);
-						targets = Damage.FindAreaTarget(owner.transform_0.position + 3f * owner.transform_0.forward, 3f, 3f, hitMask);
+						targets = Damage.FindAreaTarget(owner.myTransform.position + 3f * owner.myTransform.forward, 3f, 3f, hitMask);
 						targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
 						while (targetEnumerator.MoveNext())
 						{
@@ -292,24 +292,24 @@ public partial class Monkey : MonoBehaviour
 							target = (GameObject)i;
 							// Deals double attack, with 20 as the third hit argument where the
 							// first attack passed 3.
-							if (owner.characterControl_0.hit(4333, target, 2 * owner.characterControl_0.atk, 20, 2 * owner.characterControl_0.atk, 0.5f * (target.transform.position - owner.transform_0.position).normalized) != 0)
+							if (owner.characterControl.hit(4333, target, 2 * owner.characterControl.atk, 20, 2 * owner.characterControl.atk, 0.5f * (target.transform.position - owner.myTransform.position).normalized) != 0)
 							{
-								hitPoint = target.collider.ClosestPointOnBounds(owner.transform_0.position + Vector3.up);
+								hitPoint = target.collider.ClosestPointOnBounds(owner.myTransform.position + Vector3.up);
 								UnityRuntimeServices.Update(targetEnumerator, target);
-								owner.RPC_gadinaArmor_hit(hitPoint, owner.transform_0.forward, 0);
-								owner.ActionEvent("RPC_gadinaArmor_hit", hitPoint, owner.transform_0.forward, 0);
+								owner.RPC_gadinaArmor_hit(hitPoint, owner.myTransform.forward, 0);
+								owner.ActionEvent("RPC_gadinaArmor_hit", hitPoint, owner.myTransform.forward, 0);
 							}
 						}
 					}
 					return Yield(4, new WaitForSeconds(0.4f));
 				case 4:
-					if (!(owner.characterControl_0.actionState != "attack") && !(owner.characterControl_0.myCommand != "gAttack3"))
+					if (!(owner.characterControl.actionState != "attack") && !(owner.characterControl.myCommand != "gAttack3"))
 					{
 						owner.FireRune();
-						owner.characterControl_0.actionState = "standby";
-						owner.characterControl_0.actionTime = Time.time;
-						owner.characterControl_0.myCommand = "none";
-						owner.characterControl_0.nPosition = owner.transform_0.position;
+						owner.characterControl.actionState = "standby";
+						owner.characterControl.actionTime = Time.time;
+						owner.characterControl.myCommand = "none";
+						owner.characterControl.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -356,25 +356,25 @@ public partial class Monkey : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.actionTime = Time.time;
-					owner.characterControl_0.myCommand = "sentinalGuard";
-					owner.characterControl_0.addTimeOut("sentinalGuard", 6f);
-					owner.transform_0.position = position;
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.actionTime = Time.time;
+					owner.characterControl.myCommand = "sentinalGuard";
+					owner.characterControl.addTimeOut("sentinalGuard", 6f);
+					owner.myTransform.position = position;
 					// vFlat is applied so the character faces horizontally along the direction
 					// rather than tilting toward a raised or lowered target.
-					owner.transform_0.LookAt(position + Math.vFlat(direction));
+					owner.myTransform.LookAt(position + Math.vFlat(direction));
 					owner.animation.Rewind();
 					owner.PlayAnimation("sentinalGuard1", 0.1f);
 					owner.animation.wrapMode = WrapMode.Once;
-					owner.characterControl_0.vMovement = owner.transform_0.forward;
-					owner.characterControl_0.moveSpeed = 0f;
+					owner.characterControl.vMovement = owner.myTransform.forward;
+					owner.characterControl.moveSpeed = 0f;
 					if (owner.mGadinaArmor)
 					{
 						owner.mGadinaArmor.animation.Play("cAttack1");
 						owner.mGadinaArmor.animation.wrapMode = WrapMode.Once;
 					}
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
 						if (!owner.audioClip_6)
 						{
@@ -382,7 +382,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (owner.audioClip_6)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_6, (!owner.characterControl_0.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.audioClip_6, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -393,7 +393,7 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "sentinalGuard")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "sentinalGuard")
 					{
 						return false;
 					}
@@ -410,7 +410,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (owner.gameObject_64)
 					{
-						owner.characterControl_0.createEffect(owner.gameObject_64, owner.transform_0.position, owner.transform_0.rotation);
+						owner.characterControl.createEffect(owner.gameObject_64, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -418,7 +418,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					return GuardTick();
 				case 3:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "sentinalGuard")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "sentinalGuard")
 					{
 						return false;
 					}
@@ -432,25 +432,25 @@ public partial class Monkey : MonoBehaviour
 			/// </summary>
 			private bool GuardTick()
 			{
-				if (owner.characterControl_0.actionState == "attack" && owner.characterControl_0.myCommand == "sentinalGuard")
+				if (owner.characterControl.actionState == "attack" && owner.characterControl.myCommand == "sentinalGuard")
 				{
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
 						// Once mana is below 10, the guard ends by starting the sentinalGuard0
 						// exit locally, and broadcasting it only if Photon is initialised. The
 						// stance routine keeps waiting; it stops on its next tick because the
 						// command has changed.
-						if (owner.characterControl_0.mp >= 10)
+						if (owner.characterControl.mp >= 10)
 						{
-							owner.characterControl_0.mp = owner.characterControl_0.mp - ((!owner.characterControl_0.hasSkill(414)) ? 10 : 8);
-							owner.characterControl_0.RPC_AddHeal(1, Mathf.CeilToInt(0.2f * owner.characterControl_0.mhp), 0, 0, 0, 0, owner.characterControl_0.ActorNr);
+							owner.characterControl.mp = owner.characterControl.mp - ((!owner.characterControl.hasSkill(414)) ? 10 : 8);
+							owner.characterControl.RPC_AddHeal(1, Mathf.CeilToInt(0.2f * owner.characterControl.mhp), 0, 0, 0, 0, owner.characterControl.ActorNr);
 						}
 						else
 						{
-							owner.StartCoroutine_Auto(owner.RPC_gadinaArmor_sentinalGuard0(owner.transform_0.position, owner.transform_0.forward, 0));
+							owner.StartCoroutine_Auto(owner.RPC_gadinaArmor_sentinalGuard0(owner.myTransform.position, owner.myTransform.forward, 0));
 							if (PhotonClient.IsInitialized())
 							{
-								owner.ActionEvent("RPC_gadinaArmor_sentinalGuard0", owner.transform_0.position, owner.transform_0.forward, 0);
+								owner.ActionEvent("RPC_gadinaArmor_sentinalGuard0", owner.myTransform.position, owner.myTransform.forward, 0);
 							}
 						}
 					}
@@ -495,12 +495,12 @@ public partial class Monkey : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.actionTime = Time.time;
-					owner.characterControl_0.myCommand = "sentinalGuard0";
-					owner.characterControl_0.vMovement = Vector3.zero;
-					owner.characterControl_0.addTimeOut("sentinalGuard", 6f);
-					owner.transform_0.position = position;
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.actionTime = Time.time;
+					owner.characterControl.myCommand = "sentinalGuard0";
+					owner.characterControl.vMovement = Vector3.zero;
+					owner.characterControl.addTimeOut("sentinalGuard", 6f);
+					owner.myTransform.position = position;
 					owner.PlayAnimation("sentinalGuard0", 0f);
 					if (owner.mGadinaArmor)
 					{
@@ -511,12 +511,12 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (!(owner.characterControl_0.actionState != "attack") && !(owner.characterControl_0.myCommand != "sentinalGuard0"))
+					if (!(owner.characterControl.actionState != "attack") && !(owner.characterControl.myCommand != "sentinalGuard0"))
 					{
-						owner.characterControl_0.actionState = "standby";
-						owner.characterControl_0.actionTime = Time.time;
-						owner.characterControl_0.myCommand = "none";
-						owner.characterControl_0.nPosition = owner.transform_0.position;
+						owner.characterControl.actionState = "standby";
+						owner.characterControl.actionTime = Time.time;
+						owner.characterControl.myCommand = "none";
+						owner.characterControl.nPosition = owner.myTransform.position;
 					}
 					YieldDefault(1);
 					return false;
@@ -567,17 +567,17 @@ public partial class Monkey : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "cast")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
-					owner.characterControl_0.actionState = "attack";
-					owner.characterControl_0.actionTime = Time.time;
-					owner.characterControl_0.myCommand = "volcanicEruption";
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.actionTime = Time.time;
+					owner.characterControl.myCommand = "volcanicEruption";
 					owner.PlayAnimation("cast3", 0.2f);
 					owner.animation.wrapMode = WrapMode.Once;
-					owner.characterControl_0.moveSpeed = 0f;
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl_0.mOriginalLayer - 7)
+					owner.characterControl.moveSpeed = 0f;
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
 						if (!owner.audioClip_33)
 						{
@@ -585,7 +585,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (owner.audioClip_33)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_33, (!owner.characterControl_0.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.audioClip_33, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -596,7 +596,7 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "volcanicEruption")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "volcanicEruption")
 					{
 						return false;
 					}
@@ -606,7 +606,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (owner.gameObject_67)
 					{
-						owner.characterControl_0.createEffect(owner.gameObject_67, owner.transform_0.position, owner.transform_0.rotation);
+						owner.characterControl.createEffect(owner.gameObject_67, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -619,7 +619,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (owner.gameObject_66)
 					{
-						eruptionEffect = owner.characterControl_0.createEffect(owner.gameObject_66, position, Quaternion.identity);
+						eruptionEffect = owner.characterControl.createEffect(owner.gameObject_66, position, Quaternion.identity);
 					}
 					else
 					{
@@ -639,7 +639,7 @@ public partial class Monkey : MonoBehaviour
 					pulse = 0;
 					return NextPulse();
 				case 3:
-					if (owner.characterControl_0.actionState != "attack" || owner.characterControl_0.myCommand != "volcanicEruption")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "volcanicEruption")
 					{
 						// The spawned eruption effect is destroyed only when the eruption is
 						// interrupted. A completed eruption leaves it alone.
@@ -649,7 +649,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						return false;
 					}
-					if (owner.characterControl_0.isMine)
+					if (owner.characterControl.isMine)
 					{
 						// Unlike the attacks, this mask keeps the caster's own layer, so the
 						// caster is excluded by a reference check instead.
@@ -657,7 +657,7 @@ public partial class Monkey : MonoBehaviour
 						targets = Damage.FindAreaTarget(position, 12f, 6f, hitMask);
 						// Damage is computed once per pulse, before the loop, so every target in a
 						// pulse takes the same amount.
-						damage = owner.characterControl_0.talAdjust(99);
+						damage = owner.characterControl.talAdjust(99);
 						targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
 						while (targetEnumerator.MoveNext())
 						{
@@ -669,7 +669,7 @@ public partial class Monkey : MonoBehaviour
 							target = (GameObject)i;
 							if (target != owner.gameObject)
 							{
-								owner.characterControl_0.hit(344, target, damage, 1, 0, 0.2f * Vector3.up);
+								owner.characterControl.hit(344, target, damage, 1, 0, 0.2f * Vector3.up);
 								UnityRuntimeServices.Update(targetEnumerator, target);
 							}
 						}
@@ -684,12 +684,12 @@ public partial class Monkey : MonoBehaviour
 					pulse++;
 					return NextPulse();
 				case 4:
-					if (!(owner.characterControl_0.actionState != "attack") && !(owner.characterControl_0.myCommand != "volcanicEruption"))
+					if (!(owner.characterControl.actionState != "attack") && !(owner.characterControl.myCommand != "volcanicEruption"))
 					{
-						owner.characterControl_0.actionState = "standby";
-						owner.characterControl_0.actionTime = Time.time;
-						owner.characterControl_0.myCommand = "none";
-						owner.characterControl_0.nPosition = owner.transform_0.position;
+						owner.characterControl.actionState = "standby";
+						owner.characterControl.actionTime = Time.time;
+						owner.characterControl.myCommand = "none";
+						owner.characterControl.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;

@@ -23,28 +23,28 @@ public partial class Monkey : MonoBehaviour
                         // Every resumed step checks again that the hero is still attacking with
                         // "summonGaos". If another command or action has replaced it, the sequence
                         // stops quietly and nothing else is spawned.
-                        if (!(xdw.characterControl_0.actionState == "attack" && xdw.characterControl_0.myCommand == "summonGaos")) return false;
-                        UnityEngine.Object.Instantiate(xdw.castEffect_fire, xdw.transform_0.position + xdw.transform_0.TransformDirection(0, 1, 1), xdw.transform_0.rotation);
+                        if (!(xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "summonGaos")) return false;
+                        UnityEngine.Object.Instantiate(xdw.castEffect_fire, xdw.myTransform.position + xdw.myTransform.TransformDirection(0, 1, 1), xdw.myTransform.rotation);
                         return Yield(3, new WaitForSeconds(0.1f));
 
                     case 3:
-                        if (!(xdw.characterControl_0.actionState == "attack" && xdw.characterControl_0.myCommand == "summonGaos")) return false;
+                        if (!(xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "summonGaos")) return false;
                         // Only the owning client decides where the creature goes and creates it.
                         // Other clients receive the event instead, so the creature is not spawned
                         // twice.
-                        if (xdw.characterControl_0.isMine)
+                        if (xdw.characterControl.isMine)
                         {
                             // The spawn point is asked for 9 units in front of the hero. A zero
                             // result is treated as "no spot found", so the creature falls back to
                             // the hero's own position.
-                            xdv = Math.getSpawnPos(xdw.transform_0.position + 9 * xdw.transform.forward);
-                            if (xdv == Vector3.zero) xdv = xdw.transform_0.position;
+                            xdv = Math.getSpawnPos(xdw.myTransform.position + 9 * xdw.transform.forward);
+                            if (xdv == Vector3.zero) xdv = xdw.myTransform.position;
                             if (PhotonClient.IsInitialized())
                             {
                                 // The create call runs locally first, and then the same call is
                                 // sent as an action event for the other players.
                                 xdw.RPC_summonGaos_create(xdv, xdw.transform.forward, 1);
-                                xdw.ActionEvent("RPC_summonGaos_create", xdv, xdw.transform_0.forward, 0);
+                                xdw.ActionEvent("RPC_summonGaos_create", xdv, xdw.myTransform.forward, 0);
                             }
                         }
                         return Yield(4, new WaitForSeconds(0.4f));
@@ -52,12 +52,12 @@ public partial class Monkey : MonoBehaviour
                     case 4:
                         // The hero is returned to standby only if it is still in this skill. If
                         // something else already took over, that state is left untouched.
-                        if (xdw.characterControl_0.actionState == "attack" && xdw.characterControl_0.myCommand == "summonGaos")
+                        if (xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "summonGaos")
                         {
-                            xdw.characterControl_0.actionState = "standby";
-                            xdw.characterControl_0.actionTime = Time.time;
-                            xdw.characterControl_0.myCommand = "none";
-                            xdw.characterControl_0.nPosition = xdw.transform_0.position;
+                            xdw.characterControl.actionState = "standby";
+                            xdw.characterControl.actionTime = Time.time;
+                            xdw.characterControl.myCommand = "none";
+                            xdw.characterControl.nPosition = xdw.myTransform.position;
                             YieldDefault(1);
                         }
                         return false;
@@ -66,10 +66,10 @@ public partial class Monkey : MonoBehaviour
                 // the command to "summonGaos" so the later steps can tell whether they were
                 // interrupted. Timing from here: 0.3 s to the cast effect, 0.1 s to the spawn,
                 // then 0.4 s until standby.
-                if (!(xdw.characterControl_0.actionState == "attack" && xdw.characterControl_0.myCommand == "cast")) return false;
-                xdw.characterControl_0.actionState = "attack";
-                xdw.characterControl_0.actionTime = Time.time;
-                xdw.characterControl_0.myCommand = "summonGaos";
+                if (!(xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "cast")) return false;
+                xdw.characterControl.actionState = "attack";
+                xdw.characterControl.actionTime = Time.time;
+                xdw.characterControl.myCommand = "summonGaos";
                 xdw.PlayAnimation("cast3", 0.20f);
                 xdw.animation.wrapMode = WrapMode.Once;
                 return Yield(2, new WaitForSeconds(0.3f));
@@ -115,19 +115,19 @@ public partial class Monkey : MonoBehaviour
                 {
                     // The timeout is registered on every client before the owner check, so
                     // non-owners also see the skill as active.
-                    self.characterControl_0.addTimeOut("obsidianFang", 600.0f);
+                    self.characterControl.addTimeOut("obsidianFang", 600.0f);
                     // A voice line plays only if voices are enabled. It must also be the local
                     // hero, or a teammate in game types above 4. One of two clips is picked at
                     // random, and each is loaded once and cached on the hero. Other players'
                     // voices play at 0.75 volume.
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0)
-                        if (self.characterControl_0.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl_0.mOriginalLayer - 7))
+                        if (self.characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7))
                             if (Random.Range(0, 2) == 0)
                             {
                                 if (!self.audioClip_35)
                                     self.audioClip_35 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
                                 if (self.audioClip_35)
-                                    self.audio.PlayOneShot(self.audioClip_35, self.characterControl_0.isMine ? 1.00f : 0.75f);
+                                    self.audio.PlayOneShot(self.audioClip_35, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find obsidianFang1 voice");
                             }
@@ -136,13 +136,13 @@ public partial class Monkey : MonoBehaviour
                                 if (!self.audioClip_36)
                                     self.audioClip_36 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
                                 if (self.audioClip_36)
-                                    self.audio.PlayOneShot(self.audioClip_36, self.characterControl_0.isMine ? 1.00f : 0.75f);
+                                    self.audio.PlayOneShot(self.audioClip_36, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find obsidianFang2 voice");
                             }
                     // Non-owners stop after the voice line. Damage is dealt only by the owning
                     // client, and it broadcasts the hit effects.
-                    if (!self.characterControl_0.isMine)
+                    if (!self.characterControl.isMine)
                     {
                         YieldDefault(1);
                         return false;
@@ -151,8 +151,8 @@ public partial class Monkey : MonoBehaviour
                     // level, it is averaged with that level and rounded down. For example, 40 with
                     // Lv 20 gives floor(0.5 * 60) = 30. A result of 0 aborts the skill.
                     level = Mathf.Clamp(CharacterData.getTypeLv("Wolf"), 0, 60);
-                    if (level > self.characterControl_0.Lv)
-                        level = Mathf.FloorToInt(0.5f * (level + self.characterControl_0.Lv));
+                    if (level > self.characterControl.Lv)
+                        level = Mathf.FloorToInt(0.5f * (level + self.characterControl.Lv));
                     if (level <= 0)
                     {
                         Debug.LogError("Support Skill Error");
@@ -165,7 +165,7 @@ public partial class Monkey : MonoBehaviour
                     targetMask = 130816 - (1 << self.gameObject.layer);
                     // Searches a radius of 24 around the hero. The enumerator is kept on the
                     // object so the loop below can resume across yields.
-                    targets = Damage.FindAreaTarget(self.transform_0.position, 24, 4, targetMask);
+                    targets = Damage.FindAreaTarget(self.myTransform.position, 24, 4, targetMask);
                     hitCount = 0;
                     targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
                 }
@@ -181,7 +181,7 @@ public partial class Monkey : MonoBehaviour
                     {
                         // Damage grows with each attempt: 0.5 * level * (5 + hitCount). At level
                         // 30 that is 75 for the first target and 150 for the sixth.
-                        if (self.characterControl_0.hit(171, target, (int)(0.5f * level * (5 + hitCount)), 0, 0, new Vector3(0.0f, 0.0f, 0.0f)) != 0)
+                        if (self.characterControl.hit(171, target, (int)(0.5f * level * (5 + hitCount)), 0, 0, new Vector3(0.0f, 0.0f, 0.0f)) != 0)
                         {
                             if (target.collider)
                             {
@@ -249,15 +249,15 @@ public partial class Monkey : MonoBehaviour
                 if (_state == 1) return false;
                 if (_state != 2)
                 {
-                    self.characterControl_0.addTimeOut("assassinate", 600.0f);
+                    self.characterControl.addTimeOut("assassinate", 600.0f);
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0)
-                        if (self.characterControl_0.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl_0.mOriginalLayer - 7))
+                        if (self.characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7))
                             if (Random.Range(0, 2) == 0)
                             {
                                 if (!self.audioClip_41)
                                     self.audioClip_41 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
                                 if (self.audioClip_41)
-                                    self.audio.PlayOneShot(self.audioClip_41, self.characterControl_0.isMine ? 1.00f : 0.75f);
+                                    self.audio.PlayOneShot(self.audioClip_41, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find assassinate1 voice");
                             }
@@ -266,7 +266,7 @@ public partial class Monkey : MonoBehaviour
                                 if (!self.audioClip_42)
                                     self.audioClip_42 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
                                 if (self.audioClip_42)
-                                    self.audio.PlayOneShot(self.audioClip_42, self.characterControl_0.isMine ? 1.00f : 0.75f);
+                                    self.audio.PlayOneShot(self.audioClip_42, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find assassinate2 voice");
                             }
@@ -304,22 +304,22 @@ public partial class Monkey : MonoBehaviour
                 }
                 // Only the owner deals damage, and only while the hero is still alive after the
                 // 0.2 s delay.
-                if (self.characterControl_0.isMine && self.characterControl_0.hp > 0)
+                if (self.characterControl.isMine && self.characterControl.hp > 0)
                 {
                     level = Mathf.Clamp(CharacterData.getTypeLv("Cat"), 0, 60);
-                    if (level > self.characterControl_0.Lv)
-                        level = Mathf.FloorToInt(0.5f * (level + self.characterControl_0.Lv));
+                    if (level > self.characterControl.Lv)
+                        level = Mathf.FloorToInt(0.5f * (level + self.characterControl.Lv));
                     if (level > 0 && target)
                     {
                         // The distance factor is 40 minus the distance, clamped to 10..40. A
                         // target 5 units away gives 35. Anything 30 or more units away gives 10.
-                        distanceFactor = Mathf.Clamp(40 - (target.transform.position - self.transform_0.position).magnitude, 10, 40);
+                        distanceFactor = Mathf.Clamp(40 - (target.transform.position - self.myTransform.position).magnitude, 10, 40);
                         targetControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
                         // Damage is 0.5 * level * factor, capped at 0.5 * max HP. At level 30 and
                         // factor 35 that is 525, unless half the target's max HP is lower. Targets
                         // without a CharacterControl take no damage.
                         if (targetControl)
-                            self.characterControl_0.hit(175, target, (int)Mathf.Min(0.5f * level * distanceFactor, 0.5f * targetControl.mhp), 0, 0, new Vector3(0.0f, 0.0f, 0.0f));
+                            self.characterControl.hit(175, target, (int)Mathf.Min(0.5f * level * distanceFactor, 0.5f * targetControl.mhp), 0, 0, new Vector3(0.0f, 0.0f, 0.0f));
                     }
                     else
                         Debug.LogError("Support Skill Error");
@@ -368,10 +368,10 @@ public partial class Monkey : MonoBehaviour
                 // when the hero is dead, so the duration does not stretch.
                 if (_state == 2)
                 {
-                    if (self.characterControl_0.hp > 0)
+                    if (self.characterControl.hp > 0)
                     {
                         targetMask = 130816 - (1 << self.gameObject.layer);
-                        targets = Damage.FindAreaTarget(self.transform_0.position, 4, 4, targetMask);
+                        targets = Damage.FindAreaTarget(self.myTransform.position, 4, 4, targetMask);
                         hitCount = 0;
                         targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
                         while (targetEnumerator.MoveNext())
@@ -383,9 +383,9 @@ public partial class Monkey : MonoBehaviour
                             // the squared distance is at most 16, so the factor stays between 24
                             // and 40. At level 30 that is 48 at the centre and floor(28.8) = 28 at
                             // the edge.
-                            damage = Mathf.FloorToInt(level * 0.04f * (40 - (target.transform.position - self.transform_0.position).sqrMagnitude));
+                            damage = Mathf.FloorToInt(level * 0.04f * (40 - (target.transform.position - self.myTransform.position).sqrMagnitude));
                             UnityRuntimeServices.Update(targetEnumerator, target);
-                            self.characterControl_0.hit(177, target, damage, 1, 0, new Vector3(0.0f, 0.0f, 0.0f));
+                            self.characterControl.hit(177, target, damage, 1, 0, new Vector3(0.0f, 0.0f, 0.0f));
                             UnityRuntimeServices.Update(targetEnumerator, target);
                         }
                     }
@@ -393,24 +393,24 @@ public partial class Monkey : MonoBehaviour
                 }
                 else
                 {
-                    self.characterControl_0.addTimeOut("mineWalker", 600.0f);
+                    self.characterControl.addTimeOut("mineWalker", 600.0f);
                     // The ring effect and onSupport run on every client. Only the owner goes on to
                     // pulse damage.
                     self.onSupport();
                     if (!self.gameObject_78)
                         self.gameObject_78 = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject)) as GameObject;
                     if (self.gameObject_78)
-                        self.characterControl_0.createEffect(self.gameObject_78, self.transform_0.position, Quaternion.identity);
+                        self.characterControl.createEffect(self.gameObject_78, self.myTransform.position, Quaternion.identity);
                     else
                         Debug.LogError("Cannot find mineWalker_ring Effect");
-                    if (!self.characterControl_0.isMine)
+                    if (!self.characterControl.isMine)
                     {
                         YieldDefault(1);
                         return false;
                     }
                     level = Mathf.Clamp(CharacterData.getTypeLv("Mole"), 0, 60);
-                    if (level > self.characterControl_0.Lv)
-                        level = Mathf.FloorToInt(0.5f * (level + self.characterControl_0.Lv));
+                    if (level > self.characterControl.Lv)
+                        level = Mathf.FloorToInt(0.5f * (level + self.characterControl.Lv));
                     // The tick is reset only after a valid level. A level of 0 logs an error and
                     // ends the skill without any pulses.
                     if (level > 0)
@@ -465,21 +465,21 @@ public partial class Monkey : MonoBehaviour
                 if (_state == 1) return false;
                 if (_state != 2)
                 {
-                    self.characterControl_0.addTimeOut("divineChannel", 600.0f);
+                    self.characterControl.addTimeOut("divineChannel", 600.0f);
                     if (!self.gameObject_81)
                         self.gameObject_81 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject)) as GameObject;
                     if (self.gameObject_81)
-                        self.characterControl_0.createEffect(self.gameObject_81, self.transform_0.position, Quaternion.identity);
+                        self.characterControl.createEffect(self.gameObject_81, self.myTransform.position, Quaternion.identity);
                     else
                         Debug.LogError("Cannot find divineChannel_ring Effect");
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0)
-                        if (self.characterControl_0.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl_0.mOriginalLayer - 7))
+                        if (self.characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7))
                             if (Random.Range(0, 2) == 0)
                             {
                                 if (!self.audioClip_43)
                                     self.audioClip_43 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip)) as AudioClip;
                                 if (self.audioClip_43)
-                                    self.audio.PlayOneShot(self.audioClip_43, self.characterControl_0.isMine ? 1.00f : 0.75f);
+                                    self.audio.PlayOneShot(self.audioClip_43, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find divineChannel1 voice");
                             }
@@ -488,13 +488,13 @@ public partial class Monkey : MonoBehaviour
                                 if (!self.audioClip_44)
                                     self.audioClip_44 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip)) as AudioClip;
                                 if (self.audioClip_44)
-                                    self.audio.PlayOneShot(self.audioClip_44, self.characterControl_0.isMine ? 1.00f : 0.75f);
+                                    self.audio.PlayOneShot(self.audioClip_44, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find divineChannel2 voice");
                             }
                     // Non-owners only show the ring and play the voice. The heals are sent by the
                     // owner.
-                    if (!self.characterControl_0.isMine)
+                    if (!self.characterControl.isMine)
                     {
                         YieldDefault(1);
                         return false;
@@ -502,17 +502,17 @@ public partial class Monkey : MonoBehaviour
                     return Yield(2, new WaitForSeconds(0.2f));
                 }
                 level = Mathf.Clamp(CharacterData.getTypeLv("Sheep"), 0, 60);
-                if (level > self.characterControl_0.Lv)
-                    level = Mathf.FloorToInt(0.5f * (level + self.characterControl_0.Lv));
+                if (level > self.characterControl.Lv)
+                    level = Mathf.FloorToInt(0.5f * (level + self.characterControl.Lv));
                 if (level > 0)
                 {
                     // At level 30 the caster heals 240 and each ally heals 120. The caster's actor
                     // number is passed as the source of every heal.
-                    self.characterControl_0.RPC_AddHeal(180, Mathf.FloorToInt(level * 8), 0, 0, 0, 0, self.characterControl_0.ActorNr);
+                    self.characterControl.RPC_AddHeal(180, Mathf.FloorToInt(level * 8), 0, 0, 0, 0, self.characterControl.ActorNr);
                     // The mask holds only the hero's own layer, which selects allies. The hero
                     // itself is in that layer and is skipped below, so it is not healed twice.
                     allyMask = (1 << self.gameObject.layer);
-                    allies = Damage.FindAreaTarget(self.transform_0.position, 12, 4, allyMask);
+                    allies = Damage.FindAreaTarget(self.myTransform.position, 12, 4, allyMask);
                     healCount = 0;
                     allyEnumerator = UnityRuntimeServices.GetEnumerator(allies);
                     while (allyEnumerator.MoveNext())
@@ -527,7 +527,7 @@ public partial class Monkey : MonoBehaviour
                             allyControl = ally.GetComponent(typeof(CharacterControl)) as CharacterControl;
                             UnityRuntimeServices.Update(allyEnumerator, ally);
                             if (allyControl)
-                                allyControl.RPC_AddHeal(180, Mathf.FloorToInt(level * 4), 0, 0, 0, 0, self.characterControl_0.ActorNr);
+                                allyControl.RPC_AddHeal(180, Mathf.FloorToInt(level * 4), 0, 0, 0, 0, self.characterControl.ActorNr);
                             healCount++;
                         }
                     }

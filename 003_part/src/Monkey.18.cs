@@ -25,7 +25,7 @@ public partial class Monkey : MonoBehaviour
                     case 3:
                         // Stops polling once another action or another emote has replaced this
                         // one, so a stale loop never resets a newer state.
-                        if (xfu.characterControl_0.actionState != "emotion" || xfu.characterControl_0.myCommand != xfr)
+                        if (xfu.characterControl.actionState != "emotion" || xfu.characterControl.myCommand != xfr)
                         {
                             return false;
                         }
@@ -37,8 +37,8 @@ public partial class Monkey : MonoBehaviour
                             // Applies the cancel locally, then sends the same call with the same
                             // arguments as an action event, so the other clients leave the emote
                             // too.
-                            xfu.RPC_emotion0(xfu.transform_0.position, xfu.transform_0.forward, 0);
-                            xfu.ActionEvent("RPC_emotion0", xfu.transform_0.position, xfu.transform_0.forward, 0);
+                            xfu.RPC_emotion0(xfu.myTransform.position, xfu.myTransform.forward, 0);
+                            xfu.ActionEvent("RPC_emotion0", xfu.myTransform.position, xfu.myTransform.forward, 0);
                             return false;
                         }
                         // Checks again each frame; state 3 only re-enters this same check.
@@ -46,14 +46,14 @@ public partial class Monkey : MonoBehaviour
                     case 4:
                         // Returns to standby only if this emote is still the active one; a newer
                         // action or emote stays as it is.
-                        if (xfu.characterControl_0.actionState == "emotion" && xfu.characterControl_0.myCommand == xfr)
+                        if (xfu.characterControl.actionState == "emotion" && xfu.characterControl.myCommand == xfr)
                         {
-                            xfu.characterControl_0.actionState = "standby";
-                            xfu.characterControl_0.actionTime = Time.time;
-                            xfu.characterControl_0.myCommand = "none";
+                            xfu.characterControl.actionState = "standby";
+                            xfu.characterControl.actionTime = Time.time;
+                            xfu.characterControl.myCommand = "none";
                             // Records the current position as the network position, so standby
                             // starts from where the emote ended.
-                            xfu.characterControl_0.nPosition = xfu.transform_0.position;
+                            xfu.characterControl.nPosition = xfu.myTransform.position;
                             // Marks the routine as finished before leaving.
                             YieldDefault(1);
                         }
@@ -64,7 +64,7 @@ public partial class Monkey : MonoBehaviour
                 // least 2 seconds have passed since the last action, and the character is local,
                 // the game code is 31, or, in game types above 4, it is on the local team. The
                 // team number is the original layer minus 7, so layer 8 gives team 1.
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > xfu.characterControl_0.actionTime + 2f && (xfu.characterControl_0.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == xfu.characterControl_0.mOriginalLayer - 7)))
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > xfu.characterControl.actionTime + 2f && (xfu.characterControl.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == xfu.characterControl.mOriginalLayer - 7)))
                 {
                     xfo = xfr;
                     if (xfo == "emo_hi" || xfo == "emo_wave")
@@ -75,25 +75,25 @@ public partial class Monkey : MonoBehaviour
                             xfu.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/hi", typeof(AudioClip));
                         // A remote character's greeting plays at 0.75 volume, the local one at 1.
                         if ((bool)xfu.audioClip_49)
-                            xfu.audio.PlayOneShot(xfu.audioClip_49, (!xfu.characterControl_0.isMine) ? 0.75f : 1f);
+                            xfu.audio.PlayOneShot(xfu.audioClip_49, (!xfu.characterControl.isMine) ? 0.75f : 1f);
                         else
                             Debug.LogError("Cannot find hi voice");
                     }
                 }
                 // This state must be set before the animation starts: the resumed states compare
                 // actionState and myCommand to tell whether this emote is still active.
-                xfu.characterControl_0.actionState = "emotion";
-                xfu.characterControl_0.actionTime = Time.time;
-                xfu.characterControl_0.myCommand = xfr;
-                xfu.characterControl_0.addTimeOut(xfr, 0.3f);
+                xfu.characterControl.actionState = "emotion";
+                xfu.characterControl.actionTime = Time.time;
+                xfu.characterControl.myCommand = xfr;
+                xfu.characterControl.addTimeOut(xfr, 0.3f);
                 // Snaps to the sent position and faces the sent direction, flattened by
                 // Math.vFlat, so all clients show the same pose.
-                xfu.transform_0.position = xfs;
-                xfu.transform_0.LookAt(xfs + Math.vFlat(xft));
-                xfu.characterControl_0.vMovement = xfu.transform_0.forward;
+                xfu.myTransform.position = xfs;
+                xfu.myTransform.LookAt(xfs + Math.vFlat(xft));
+                xfu.characterControl.vMovement = xfu.myTransform.forward;
                 // Zero speed with forward as vMovement keeps the character still while it still
                 // faces forward.
-                xfu.characterControl_0.moveSpeed = 0f;
+                xfu.characterControl.moveSpeed = 0f;
                 xfp = xfr;
                 // Wave, bow and laugh are one-shot emotes and skip the looping branch below.
                 if (xfp == "emo_hi" || xfp == "emo_wave")
@@ -141,44 +141,44 @@ public partial class Monkey : MonoBehaviour
                         // accessory together. Set 15 checks only armor and accessory. Sets 46, 56
                         // and 66 check only weapon and accessory. The order matters, because the
                         // first match wins.
-                        if (xfu.characterControl_0.weapon == "w_mnk5" && xfu.characterControl_0.armor == "a_mnk5" && xfu.characterControl_0.accessory == "c_mnk5")
+                        if (xfu.characterControl.weapon == "w_mnk5" && xfu.characterControl.armor == "a_mnk5" && xfu.characterControl.accessory == "c_mnk5")
                         {
                             xfu.PlayAnimation("pose5", 0.2f);
                         }
-                        else if (xfu.characterControl_0.armor == "a_mnk15" && xfu.characterControl_0.accessory == "c_mnk15")
+                        else if (xfu.characterControl.armor == "a_mnk15" && xfu.characterControl.accessory == "c_mnk15")
                         {
                             xfu.PlayAnimation("pose15", 0.2f);
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk25" && xfu.characterControl_0.armor == "a_mnk25" && xfu.characterControl_0.accessory == "c_mnk25")
+                        else if (xfu.characterControl.weapon == "w_mnk25" && xfu.characterControl.armor == "a_mnk25" && xfu.characterControl.accessory == "c_mnk25")
                         {
                             xfu.PlayAnimation("pose25", 0.2f);
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk35" && xfu.characterControl_0.armor == "a_mnk35" && xfu.characterControl_0.accessory == "c_mnk35")
+                        else if (xfu.characterControl.weapon == "w_mnk35" && xfu.characterControl.armor == "a_mnk35" && xfu.characterControl.accessory == "c_mnk35")
                         {
                             xfu.PlayAnimation("pose35", 0.2f);
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk45" && xfu.characterControl_0.armor == "a_mnk45" && xfu.characterControl_0.accessory == "c_mnk45")
+                        else if (xfu.characterControl.weapon == "w_mnk45" && xfu.characterControl.armor == "a_mnk45" && xfu.characterControl.accessory == "c_mnk45")
                         {
                             xfu.PlayAnimation("pose45", 0.2f);
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk58" && xfu.characterControl_0.armor == "a_all58" && xfu.characterControl_0.accessory == "c_all58")
+                        else if (xfu.characterControl.weapon == "w_mnk58" && xfu.characterControl.armor == "a_all58" && xfu.characterControl.accessory == "c_all58")
                         {
                             xfu.PlayAnimation("pose58", 0.2f);
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk65" && xfu.characterControl_0.armor == "a_mnk65" && xfu.characterControl_0.accessory == "c_mnk65")
+                        else if (xfu.characterControl.weapon == "w_mnk65" && xfu.characterControl.armor == "a_mnk65" && xfu.characterControl.accessory == "c_mnk65")
                         {
                             xfu.PlayAnimation("pose65", 0.2f);
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk46" && xfu.characterControl_0.accessory == "c_all46")
+                        else if (xfu.characterControl.weapon == "w_mnk46" && xfu.characterControl.accessory == "c_all46")
                         {
                             xfu.PlayAnimation("pose46", 0.2f);
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk56" && xfu.characterControl_0.accessory == "c_all56")
+                        else if (xfu.characterControl.weapon == "w_mnk56" && xfu.characterControl.accessory == "c_all56")
                         {
                             // For this set the pose emote stops all animation and plays no clip.
                             xfu.animation.Stop();
                         }
-                        else if (xfu.characterControl_0.weapon == "w_mnk66" && xfu.characterControl_0.accessory == "c_all66")
+                        else if (xfu.characterControl.weapon == "w_mnk66" && xfu.characterControl.accessory == "c_all66")
                         {
                             xfu.PlayAnimation("pose66", 0.2f);
                         }
@@ -201,7 +201,7 @@ public partial class Monkey : MonoBehaviour
                     xfu.animation.wrapMode = WrapMode.Loop;
                     // A remote copy does not poll input; it ends only when the owner's cancel call
                     // arrives.
-                    if (!xfu.characterControl_0.isMine)
+                    if (!xfu.characterControl.isMine)
                     {
                         return false;
                     }

@@ -6,7 +6,7 @@ public partial class Monkey : MonoBehaviour
     /// <summary>
     /// Coroutine that plays the effect for one special item at pos, facing dir, and ends at once
     /// for an itemId that no branch matches. Every client runs the visual part. Damage, healing and
-    /// status changes go out as RPCs only from the client that owns characterControl_0 (isMine), so
+    /// status changes go out as RPCs only from the client that owns characterControl (isMine), so
     /// each effect is applied once and not once per viewer. The potion branches 201–204 are the
     /// exception: see their comments.
     /// </summary>
@@ -29,7 +29,7 @@ public partial class Monkey : MonoBehaviour
             yield return new WaitForSeconds(0.5f);
             // The gameplay effect applies only on the owning client and only when Game.mGameType
             // is above 4. With any other game type the firework is visual only.
-            if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+            if ((characterControl.isMine && (Game.mGameType > 4))) {
                 // 130816 sets bits 8 through 16. Subtracting this object's own layer bit clears
                 // that one bit, so units on the user's layer are left out. This needs
                 // gameObject.layer to be between 8 and 16; for any other layer the subtraction
@@ -42,7 +42,7 @@ public partial class Monkey : MonoBehaviour
                     // Hits without a CharacterControl are skipped.
                     var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                     if (targetUnit) {
-                        targetUnit.RPC_AddDamage(581, 30, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+                        targetUnit.RPC_AddDamage(581, 30, 0, 0, Vector3.zero, characterControl.ActorNr);
                     }
                 }
             }
@@ -57,14 +57,14 @@ public partial class Monkey : MonoBehaviour
                     Debug.LogError("Cannot find mFirework_yellow Effect");
                 }
                 yield return new WaitForSeconds(0.5f);
-                if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                if ((characterControl.isMine && (Game.mGameType > 4))) {
                     // Same enemy mask as item 81: bits 8–16 minus the user's own layer.
                     var fireworkMask = (130816 - (1 << gameObject.layer));
                     var fireworkTargets = Damage.FindAreaTarget(pos, 12, 3, fireworkMask);
                     foreach (GameObject target in fireworkTargets) {
                         var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                         if (targetUnit) {
-                            targetUnit.RPC_AddDamage(582, 5, 5, 0, Vector3.zero, characterControl_0.ActorNr);
+                            targetUnit.RPC_AddDamage(582, 5, 5, 0, Vector3.zero, characterControl.ActorNr);
                         }
                     }
                 }
@@ -80,13 +80,13 @@ public partial class Monkey : MonoBehaviour
                         Debug.LogError("Cannot find mFirework_green Effect");
                     }
                     yield return new WaitForSeconds(0.5f);
-                    if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                    if ((characterControl.isMine && (Game.mGameType > 4))) {
                         var fireworkMask = (130816 - (1 << gameObject.layer));
                         var fireworkTargets = Damage.FindAreaTarget(pos, 12, 3, fireworkMask);
                         foreach (GameObject target in fireworkTargets) {
                             var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                             if (targetUnit) {
-                                targetUnit.RPC_AddStatus("awareness", 2, 1, 0, characterControl_0.ActorNr);
+                                targetUnit.RPC_AddStatus("awareness", 2, 1, 0, characterControl.ActorNr);
                             }
                         }
                     }
@@ -103,13 +103,13 @@ public partial class Monkey : MonoBehaviour
                             Debug.LogError("Cannot find mFirework_blue Effect");
                         }
                         yield return new WaitForSeconds(0.5f);
-                        if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                        if ((characterControl.isMine && (Game.mGameType > 4))) {
                             var fireworkMask = (130816 - (1 << gameObject.layer));
                             var fireworkTargets = Damage.FindAreaTarget(pos, 12, 3, fireworkMask);
                             foreach (GameObject target in fireworkTargets) {
                                 var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                 if (targetUnit) {
-                                    targetUnit.RPC_AddStatus("mpSap", 1, 1, 10, characterControl_0.ActorNr);
+                                    targetUnit.RPC_AddStatus("mpSap", 1, 1, 10, characterControl.ActorNr);
                                 }
                             }
                         }
@@ -137,14 +137,14 @@ public partial class Monkey : MonoBehaviour
                                 Debug.LogError("Cannot find mFirework5 Effect");
                             }
                             yield return new WaitForSeconds(0.5f);
-                            if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                            if ((characterControl.isMine && (Game.mGameType > 4))) {
                                 // Unlike 81–84, this mask holds only the user's own layer, so the
                                 // "bless" status goes to allies and the user rather than enemies.
                                 var fireworkTargets = Damage.FindAreaTarget(pos, 12, 3, (1 << gameObject.layer));
                                 foreach (GameObject target in fireworkTargets) {
                                     var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                     if (targetUnit) {
-                                        targetUnit.RPC_AddStatus("bless", 2, 15, 0, characterControl_0.ActorNr);
+                                        targetUnit.RPC_AddStatus("bless", 2, 15, 0, characterControl.ActorNr);
                                     }
                                 }
                             }
@@ -161,13 +161,13 @@ public partial class Monkey : MonoBehaviour
                                 else {
                                     Debug.LogError("Cannot find mFireCracker Effect");
                                 }
-                                if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                                if ((characterControl.isMine && (Game.mGameType > 4))) {
                                     var layerMask1 = (1 << gameObject.layer);
                                     var targets1 = Damage.FindAreaTarget(pos, 24, 3, layerMask1);
                                     foreach (GameObject target in targets1) {
                                         var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                         if (targetUnit) {
-                                            targetUnit.RPC_AddStatus("awake", 4, 3, 10, characterControl_0.ActorNr);
+                                            targetUnit.RPC_AddStatus("awake", 4, 3, 10, characterControl.ActorNr);
                                         }
                                     }
                                 }
@@ -200,11 +200,11 @@ public partial class Monkey : MonoBehaviour
                                         // caster's state, such as rangeMod, is read only after the
                                         // wait.
                                         yield return new WaitForSeconds(3);
-                                        if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                                        if ((characterControl.isMine && (Game.mGameType > 4))) {
                                             var bombMask = (130816 - (1 << gameObject.layer));
                                             // rangeMod is read from the caster after the fuse, so
                                             // a change made during the 3 s wait still counts.
-                                            var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), bombMask);
+                                            var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), bombMask);
                                             foreach (GameObject target in bombTargets) {
                                                 var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                 if (targetUnit) {
@@ -212,7 +212,7 @@ public partial class Monkey : MonoBehaviour
                                                     // target, scaled by 4. Bomb 1 is the only bomb that
                                                     // scales it; the others pass the raw offset. A
                                                     // target standing exactly at pos gets a zero vector.
-                                                    targetUnit.RPC_AddDamage(585, 120, 0, 0, (4f * (target.transform.position - pos)), characterControl_0.ActorNr);
+                                                    targetUnit.RPC_AddDamage(585, 120, 0, 0, (4f * (target.transform.position - pos)), characterControl.ActorNr);
                                                 }
                                             }
                                         }
@@ -227,16 +227,16 @@ public partial class Monkey : MonoBehaviour
                                                 Debug.LogError("Cannot find bomb2 effect");
                                             }
                                             yield return new WaitForSeconds(3);
-                                            if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                                            if ((characterControl.isMine && (Game.mGameType > 4))) {
                                                 var bombMask = (130816 - (1 << gameObject.layer));
-                                                var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), bombMask);
+                                                var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), bombMask);
                                                 foreach (GameObject target in bombTargets) {
                                                     var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                     if (targetUnit) {
                                                         // Bombs 92–96 apply damage first and then a status,
                                                         // both as separate RPCs to each target.
-                                                        targetUnit.RPC_AddDamage(585, 90, 0, 0, (target.transform.position - pos), characterControl_0.ActorNr);
-                                                        targetUnit.RPC_AddStatus("burn", 2, 6, 0, characterControl_0.ActorNr);
+                                                        targetUnit.RPC_AddDamage(585, 90, 0, 0, (target.transform.position - pos), characterControl.ActorNr);
+                                                        targetUnit.RPC_AddStatus("burn", 2, 6, 0, characterControl.ActorNr);
                                                     }
                                                 }
                                             }
@@ -251,14 +251,14 @@ public partial class Monkey : MonoBehaviour
                                                     Debug.LogError("Cannot find bomb3 effect");
                                                 }
                                                 yield return new WaitForSeconds(3);
-                                                if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                                                if ((characterControl.isMine && (Game.mGameType > 4))) {
                                                     var bombMask = (130816 - (1 << gameObject.layer));
-                                                    var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), bombMask);
+                                                    var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), bombMask);
                                                     foreach (GameObject target in bombTargets) {
                                                         var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                         if (targetUnit) {
-                                                            targetUnit.RPC_AddDamage(585, 75, 0, 0, (target.transform.position - pos), characterControl_0.ActorNr);
-                                                            targetUnit.RPC_AddStatus("paralysis", 2, 3, 0, characterControl_0.ActorNr);
+                                                            targetUnit.RPC_AddDamage(585, 75, 0, 0, (target.transform.position - pos), characterControl.ActorNr);
+                                                            targetUnit.RPC_AddStatus("paralysis", 2, 3, 0, characterControl.ActorNr);
                                                         }
                                                     }
                                                 }
@@ -273,14 +273,14 @@ public partial class Monkey : MonoBehaviour
                                                         Debug.LogError("Cannot find bomb4 effect");
                                                     }
                                                     yield return new WaitForSeconds(3);
-                                                    if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                                                    if ((characterControl.isMine && (Game.mGameType > 4))) {
                                                         var bombMask = (130816 - (1 << gameObject.layer));
-                                                        var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), bombMask);
+                                                        var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), bombMask);
                                                         foreach (GameObject target in bombTargets) {
                                                             var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                             if (targetUnit) {
-                                                                targetUnit.RPC_AddDamage(585, 60, 0, 0, (target.transform.position - pos), characterControl_0.ActorNr);
-                                                                targetUnit.RPC_AddStatus("blind", 2, 12, 0, characterControl_0.ActorNr);
+                                                                targetUnit.RPC_AddDamage(585, 60, 0, 0, (target.transform.position - pos), characterControl.ActorNr);
+                                                                targetUnit.RPC_AddStatus("blind", 2, 12, 0, characterControl.ActorNr);
                                                             }
                                                         }
                                                     }
@@ -295,16 +295,16 @@ public partial class Monkey : MonoBehaviour
                                                             Debug.LogError("Cannot find bomb5 effect");
                                                         }
                                                         yield return new WaitForSeconds(3);
-                                                        if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                                                        if ((characterControl.isMine && (Game.mGameType > 4))) {
                                                             var bombMask = (130816 - (1 << gameObject.layer));
-                                                            var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), bombMask);
+                                                            var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), bombMask);
                                                             foreach (GameObject target in bombTargets) {
                                                                 var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                                 if (targetUnit) {
                                                                     // Bombs 95 and 96 use their own first arguments, 589
                                                                     // and 590, where bombs 91–94 share 585.
-                                                                    targetUnit.RPC_AddDamage(589, 100, 0, 0, (target.transform.position - pos), characterControl_0.ActorNr);
-                                                                    targetUnit.RPC_AddStatus("plague", 4, 15, 0, characterControl_0.ActorNr);
+                                                                    targetUnit.RPC_AddDamage(589, 100, 0, 0, (target.transform.position - pos), characterControl.ActorNr);
+                                                                    targetUnit.RPC_AddStatus("plague", 4, 15, 0, characterControl.ActorNr);
                                                                 }
                                                             }
                                                         }
@@ -319,14 +319,14 @@ public partial class Monkey : MonoBehaviour
                                                                 Debug.LogError("Cannot find bomb6 effect");
                                                             }
                                                             yield return new WaitForSeconds(3);
-                                                            if ((characterControl_0.isMine && (Game.mGameType > 4))) {
+                                                            if ((characterControl.isMine && (Game.mGameType > 4))) {
                                                                 var bombMask = (130816 - (1 << gameObject.layer));
-                                                                var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), bombMask);
+                                                                var bombTargets = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), bombMask);
                                                                 foreach (GameObject target in bombTargets) {
                                                                     var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                                     if (targetUnit) {
-                                                                        targetUnit.RPC_AddDamage(590, 100, 0, 0, (target.transform.position - pos), characterControl_0.ActorNr);
-                                                                        targetUnit.RPC_AddStatus("frost", 4, 3, 0, characterControl_0.ActorNr);
+                                                                        targetUnit.RPC_AddDamage(590, 100, 0, 0, (target.transform.position - pos), characterControl.ActorNr);
+                                                                        targetUnit.RPC_AddStatus("frost", 4, 3, 0, characterControl.ActorNr);
                                                                     }
                                                                 }
                                                             }
@@ -342,7 +342,7 @@ public partial class Monkey : MonoBehaviour
                                                                 else {
                                                                     Debug.LogError("Cannot find warFlag1 effect");
                                                                 }
-                                                                if (characterControl_0.isMine) {
+                                                                if (characterControl.isMine) {
                                                                     // A flag runs for 60 s after use and stops early
                                                                     // once the caster's hp reaches 0. It does not stop
                                                                     // when the caster leaves the spot, because every
@@ -351,12 +351,12 @@ public partial class Monkey : MonoBehaviour
                                                                     // The condition is checked before each pulse, so one
                                                                     // pulse happens at once. At most about 30 pulses fit
                                                                     // in 60 s, fewer if frames delay the waits.
-                                                                    while (((Time.time < endTime1) && (characterControl_0.hp > 0))) {
+                                                                    while (((Time.time < endTime1) && (characterControl.hp > 0))) {
                                                                         // The mask is rebuilt on each pulse, so a change to
                                                                         // the user's layer while the flag is up changes who
                                                                         // is affected.
                                                                         var layerMask2 = (1 << gameObject.layer);
-                                                                        var targets2 = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), layerMask2);
+                                                                        var targets2 = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), layerMask2);
                                                                         {
                                                                             foreach (GameObject target in targets2) {
                                                                                 var targetUnit1 = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
@@ -369,11 +369,11 @@ public partial class Monkey : MonoBehaviour
                                                                                         // clamped to between 1 and 9. For example, 500 gives
                                                                                         // 5, 50 gives 0 which is raised to 1, and 2000 gives
                                                                                         // 20 which is capped at 9.
-                                                                                        targetUnit1.RPC_AddHeal(101, 0, (int)Mathf.Clamp(Mathf.Floor((0.01f * targetUnit1.mmp)), 1, 9), 2, 0, 0, characterControl_0.ActorNr);
+                                                                                        targetUnit1.RPC_AddHeal(101, 0, (int)Mathf.Clamp(Mathf.Floor((0.01f * targetUnit1.mmp)), 1, 9), 2, 0, 0, characterControl.ActorNr);
                                                                                         // The flag status is given for 3, longer than the 2
                                                                                         // s pulse interval, so it stays on while a target
                                                                                         // remains in the area.
-                                                                                        targetUnit1.RPC_AddStatus("yellowFlag", 1, 3, 0, characterControl_0.ActorNr);
+                                                                                        targetUnit1.RPC_AddStatus("yellowFlag", 1, 3, 0, characterControl.ActorNr);
                                                                                     }
                                                                                 }
                                                                             }
@@ -394,11 +394,11 @@ public partial class Monkey : MonoBehaviour
                                                                     else {
                                                                         Debug.LogError("Cannot find warFlag2 effect");
                                                                     }
-                                                                    if (characterControl_0.isMine) {
+                                                                    if (characterControl.isMine) {
                                                                         var endTime2 = (Time.time + 60);
-                                                                        while (((Time.time < endTime2) && (characterControl_0.hp > 0))) {
+                                                                        while (((Time.time < endTime2) && (characterControl.hp > 0))) {
                                                                             var layerMask3 = (1 << gameObject.layer);
-                                                                            var targets3 = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), layerMask3);
+                                                                            var targets3 = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), layerMask3);
                                                                             {
                                                                                 foreach (GameObject target in targets3) {
                                                                                     var targetUnit2 = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
@@ -407,8 +407,8 @@ public partial class Monkey : MonoBehaviour
                                                                                             // Item 102 reapplies "cleanse" on every pulse, so
                                                                                             // debuffs picked up inside the area are cleared
                                                                                             // again within about 2 s.
-                                                                                            targetUnit2.RPC_AddStatus("cleanse", 4, 1, 0, characterControl_0.ActorNr);
-                                                                                            targetUnit2.RPC_AddStatus("blueFlag", 1, 3, 0, characterControl_0.ActorNr);
+                                                                                            targetUnit2.RPC_AddStatus("cleanse", 4, 1, 0, characterControl.ActorNr);
+                                                                                            targetUnit2.RPC_AddStatus("blueFlag", 1, 3, 0, characterControl.ActorNr);
                                                                                         }
                                                                                     }
                                                                                 }
@@ -426,14 +426,14 @@ public partial class Monkey : MonoBehaviour
                                                                         else {
                                                                             Debug.LogError("Cannot find warFlag3 effect");
                                                                         }
-                                                                        if (characterControl_0.isMine) {
+                                                                        if (characterControl.isMine) {
                                                                             var endTime3 = (Time.time + 60);
-                                                                            while (((Time.time < endTime3) && (characterControl_0.hp > 0))) {
+                                                                            while (((Time.time < endTime3) && (characterControl.hp > 0))) {
                                                                                 // The red flag is the only flag that targets
                                                                                 // enemies. It uses the bits 8–16 mask minus the
                                                                                 // user's own layer, and it has no isPlayer filter.
                                                                                 var layerMask4 = (130816 - (1 << gameObject.layer));
-                                                                                var targets4 = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), layerMask4);
+                                                                                var targets4 = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), layerMask4);
                                                                                 {
                                                                                     foreach (GameObject target in targets4) {
                                                                                         var targetUnit3 = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
@@ -442,8 +442,8 @@ public partial class Monkey : MonoBehaviour
                                                                                             // clamped to between 1 and 99. For example, 3000
                                                                                             // gives 60, 40 gives 0 which is raised to 1, and
                                                                                             // 10000 gives 200 which is capped at 99.
-                                                                                            targetUnit3.RPC_AddDamage(103, (int)Mathf.Clamp(Mathf.Floor((0.02f * targetUnit3.mhp)), 1, 99), 0, 0, Vector3.zero, characterControl_0.ActorNr);
-                                                                                            targetUnit3.RPC_AddStatus("redFlag", 1, 3, 0, characterControl_0.ActorNr);
+                                                                                            targetUnit3.RPC_AddDamage(103, (int)Mathf.Clamp(Mathf.Floor((0.02f * targetUnit3.mhp)), 1, 99), 0, 0, Vector3.zero, characterControl.ActorNr);
+                                                                                            targetUnit3.RPC_AddStatus("redFlag", 1, 3, 0, characterControl.ActorNr);
                                                                                         }
                                                                                     }
                                                                                     yield return new WaitForSeconds(2);
@@ -460,11 +460,11 @@ public partial class Monkey : MonoBehaviour
                                                                             else {
                                                                                 Debug.LogError("Cannot find warFlag4 effect");
                                                                             }
-                                                                            if (characterControl_0.isMine) {
+                                                                            if (characterControl.isMine) {
                                                                                 var endTime4 = (Time.time + 60);
-                                                                                while (((Time.time < endTime4) && (characterControl_0.hp > 0))) {
+                                                                                while (((Time.time < endTime4) && (characterControl.hp > 0))) {
                                                                                     var layerMask5 = (1 << gameObject.layer);
-                                                                                    var targets5 = Damage.FindAreaTarget(pos, 12, (3 * characterControl_0.rangeMod), layerMask5);
+                                                                                    var targets5 = Damage.FindAreaTarget(pos, 12, (3 * characterControl.rangeMod), layerMask5);
                                                                                     {
                                                                                         foreach (GameObject target in targets5) {
                                                                                             var targetUnit4 = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
@@ -474,8 +474,8 @@ public partial class Monkey : MonoBehaviour
                                                                                                     // clamped to between 1 and 99, passed in the
                                                                                                     // argument slot that items 201 and 101 use for the
                                                                                                     // first amount.
-                                                                                                    targetUnit4.RPC_AddHeal(104, (int)Mathf.Clamp(Mathf.Floor((0.02f * targetUnit4.mhp)), 1, 99), 0, 0, 0, 0, characterControl_0.ActorNr);
-                                                                                                    targetUnit4.RPC_AddStatus("whiteFlag", 1, 3, 0, characterControl_0.ActorNr);
+                                                                                                    targetUnit4.RPC_AddHeal(104, (int)Mathf.Clamp(Mathf.Floor((0.02f * targetUnit4.mhp)), 1, 99), 0, 0, 0, 0, characterControl.ActorNr);
+                                                                                                    targetUnit4.RPC_AddStatus("whiteFlag", 1, 3, 0, characterControl.ActorNr);
                                                                                                 }
                                                                                             }
                                                                                         }
@@ -495,7 +495,7 @@ public partial class Monkey : MonoBehaviour
                                                                                 if (bigHpPrefab) {
                                                                                     // The ring is placed at the caster's own transform,
                                                                                     // not at pos. The area query below still uses pos.
-                                                                                    characterControl_0.createEffect(bigHpPrefab, transform_0.position, transform_0.rotation);
+                                                                                    characterControl.createEffect(bigHpPrefab, myTransform.position, myTransform.rotation);
                                                                                 }
                                                                                 else {
                                                                                     Debug.LogError("Cannot find mAllHpDrug1 Effect");
@@ -514,7 +514,7 @@ public partial class Monkey : MonoBehaviour
                                                                                         // holds the amount: item 201 uses the first slot
                                                                                         // with 600, 202 the second with 200, 203 the third
                                                                                         // with 30, and 204 the fourth with 100.
-                                                                                        targetUnit.RPC_AddHeal(201, 600, 0, 0, 0, 0, characterControl_0.ActorNr);
+                                                                                        targetUnit.RPC_AddHeal(201, 600, 0, 0, 0, 0, characterControl.ActorNr);
                                                                                     }
                                                                                 }
                                                                             }
@@ -522,7 +522,7 @@ public partial class Monkey : MonoBehaviour
                                                                                 if (itemId == 202) {
                                                                                     var bigMpPrefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject))));
                                                                                     if (bigMpPrefab) {
-                                                                                        characterControl_0.createEffect(bigMpPrefab, transform_0.position, transform_0.rotation);
+                                                                                        characterControl.createEffect(bigMpPrefab, myTransform.position, myTransform.rotation);
                                                                                     }
                                                                                     else {
                                                                                         Debug.LogError("Cannot find mAllMpDrug1 Effect");
@@ -533,7 +533,7 @@ public partial class Monkey : MonoBehaviour
                                                                                     foreach (GameObject target in drugTargets) {
                                                                                         var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                                                         if (((targetUnit && targetUnit.isMine) && targetUnit.isPlayer)) {
-                                                                                            targetUnit.RPC_AddHeal(201, 0, 200, 0, 0, 0, characterControl_0.ActorNr);
+                                                                                            targetUnit.RPC_AddHeal(201, 0, 200, 0, 0, 0, characterControl.ActorNr);
                                                                                         }
                                                                                     }
                                                                                 }
@@ -541,7 +541,7 @@ public partial class Monkey : MonoBehaviour
                                                                                     if (itemId == 203) {
                                                                                         var bigSpPrefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject))));
                                                                                         if (bigSpPrefab) {
-                                                                                            characterControl_0.createEffect(bigSpPrefab, transform_0.position, transform_0.rotation);
+                                                                                            characterControl.createEffect(bigSpPrefab, myTransform.position, myTransform.rotation);
                                                                                         }
                                                                                         else {
                                                                                             Debug.LogError("Cannot find mAllSpDrug1 Effect");
@@ -552,7 +552,7 @@ public partial class Monkey : MonoBehaviour
                                                                                         foreach (GameObject target in drugTargets) {
                                                                                             var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                                                             if (((targetUnit && targetUnit.isMine) && targetUnit.isPlayer)) {
-                                                                                                targetUnit.RPC_AddHeal(201, 0, 0, 30, 0, 0, characterControl_0.ActorNr);
+                                                                                                targetUnit.RPC_AddHeal(201, 0, 0, 30, 0, 0, characterControl.ActorNr);
                                                                                             }
                                                                                         }
                                                                                     }
@@ -560,7 +560,7 @@ public partial class Monkey : MonoBehaviour
                                                                                         if (itemId == 204) {
                                                                                             var bigKoPrevPrefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject))));
                                                                                             if (bigKoPrevPrefab) {
-                                                                                                characterControl_0.createEffect(bigKoPrevPrefab, transform_0.position, transform_0.rotation);
+                                                                                                characterControl.createEffect(bigKoPrevPrefab, myTransform.position, myTransform.rotation);
                                                                                             }
                                                                                             else {
                                                                                                 Debug.LogError("Cannot find mAllKoDrug1 Effect");
@@ -571,7 +571,7 @@ public partial class Monkey : MonoBehaviour
                                                                                             foreach (GameObject target in drugTargets) {
                                                                                                 var targetUnit = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
                                                                                                 if (((targetUnit && targetUnit.isMine) && targetUnit.isPlayer)) {
-                                                                                                    targetUnit.RPC_AddHeal(201, 0, 0, 0, 100, 0, characterControl_0.ActorNr);
+                                                                                                    targetUnit.RPC_AddHeal(201, 0, 0, 0, 100, 0, characterControl.ActorNr);
                                                                                                 }
                                                                                             }
                                                                                         }
@@ -589,7 +589,7 @@ public partial class Monkey : MonoBehaviour
                                                                                                     if (eraser1) {
                                                                                                         var eraserComp = ((BoostEraser)(eraser1.GetComponent(typeof(BoostEraser))));
                                                                                                         if (eraserComp) {
-                                                                                                            eraserComp.Init(itemId, characterControl_0.ActorNr);
+                                                                                                            eraserComp.Init(itemId, characterControl.ActorNr);
                                                                                                         }
                                                                                                     }
                                                                                                 }
@@ -620,7 +620,7 @@ public partial class Monkey : MonoBehaviour
                                                                                                                     // ActorNr, which it can use to identify its owner.
                                                                                                                     // Nothing here checks isMine, so every client spawns
                                                                                                                     // its own copy.
-                                                                                                                    waterBall.Init(gameObject, characterControl_0.ActorNr);
+                                                                                                                    waterBall.Init(gameObject, characterControl.ActorNr);
                                                                                                                 }
                                                                                                             }
                                                                                                         }
@@ -639,7 +639,7 @@ public partial class Monkey : MonoBehaviour
                                                                                                                         // The user's atk and tal are read once, at launch,
                                                                                                                         // and passed to the plane. Later changes to those
                                                                                                                         // values do not affect a plane already in flight.
-                                                                                                                        paperPlane.Init(gameObject, characterControl_0.atk, characterControl_0.tal);
+                                                                                                                        paperPlane.Init(gameObject, characterControl.atk, characterControl.tal);
                                                                                                                     }
                                                                                                                 }
                                                                                                             }

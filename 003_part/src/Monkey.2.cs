@@ -791,10 +791,10 @@ public partial class Monkey : MonoBehaviour
             // tID is stored as a plain int, not passed through cInt16 like the other values, so
             // its full range is kept.
             hashtable.Add(129, tID);
-            // Sends event code 74 under the actor number of characterControl_0 with the two true
+            // Sends event code 74 under the actor number of characterControl with the two true
             // flags, and receivers dispatch on that code. The hashtable is built fresh for each
             // call, so no state is shared between sends.
-            PhotonClient.SendEvent(characterControl_0.ActorNr, (byte)74, hashtable, true, true);
+            PhotonClient.SendEvent(characterControl.ActorNr, (byte)74, hashtable, true, true);
         }
     }
 }

@@ -4,37 +4,37 @@ using System.Collections.Generic;
 
 public partial class Monkey : MonoBehaviour {
 	public virtual IEnumerator SummonMount(Vector3 mPos, Vector3 tDir, int tID) {
-			characterControl_0.actionState = "attack";
-			characterControl_0.actionTime = Time.time;
-			characterControl_0.myCommand = "mount";
-			characterControl_0.addTimeOut("mount", 12);
-			transform_0.position = mPos;
-			transform_0.LookAt(mPos + Math.vFlat(tDir));
+			characterControl.actionState = "attack";
+			characterControl.actionTime = Time.time;
+			characterControl.myCommand = "mount";
+			characterControl.addTimeOut("mount", 12);
+			myTransform.position = mPos;
+			myTransform.LookAt(mPos + Math.vFlat(tDir));
 			PlayAnimation("battle", 0.2f);
 			animation.wrapMode = WrapMode.Loop;
-			characterControl_0.vMovement = transform_0.forward;
-			characterControl_0.moveSpeed = 0;
+			characterControl.vMovement = myTransform.forward;
+			characterControl.moveSpeed = 0;
 			float magTime = 6;
-			magTime = characterControl_0.magAdjust(magTime);
+			magTime = characterControl.magAdjust(magTime);
 			float splTime = Time.time + magTime;
 			if (gameObject == Game.mPlayer) {
-				gameGui_0.DisplayCastBar(magTime);
+				gameGui.DisplayCastBar(magTime);
 			}
 			// The loop keeps running only while the state is still "attack"/"mount"; any other
 			// code that changes either field (knockout, death, a new command) ends the cast
 			// without summoning.
-			while(characterControl_0.actionState == "attack" && characterControl_0.myCommand == "mount") {
+			while(characterControl.actionState == "attack" && characterControl.myCommand == "mount") {
 				// Only the owning client completes the summon, so the mount event is raised once,
 				// not once per client; remote copies just loop until the state changes.
-				if (characterControl_0.isMine && !(Time.time < splTime)) {
-					characterControl_0.actionState = "standby";
-					characterControl_0.actionTime = Time.time;
-					characterControl_0.myCommand = "none";
+				if (characterControl.isMine && !(Time.time < splTime)) {
+					characterControl.actionState = "standby";
+					characterControl.actionTime = Time.time;
+					characterControl.myCommand = "none";
 					// MountData.getCode returns "none" for an id it does not know, in which case
 					// the cast still ends but nothing is summoned.
 					var cmdString = MountData.getCode(tID);
 					if (cmdString != "none") {
-						characterControl_0.MountEvent(cmdString, transform_0.position, transform_0.forward);
+						characterControl.MountEvent(cmdString, myTransform.position, myTransform.forward);
 					} else {
 						Debug.LogError("Unknown mount id:" + tID);
 					}
@@ -43,41 +43,41 @@ public partial class Monkey : MonoBehaviour {
 			}
 	}
 	public virtual IEnumerator SummonCoin(Vector3 mPos, Vector3 tDir, int tID) {
-			characterControl_0.actionState = "attack";
-			characterControl_0.actionTime = Time.time;
-			characterControl_0.myCommand = "coin";
-			transform_0.position = mPos;
-			transform_0.LookAt(mPos + Math.vFlat(tDir));
+			characterControl.actionState = "attack";
+			characterControl.actionTime = Time.time;
+			characterControl.myCommand = "coin";
+			myTransform.position = mPos;
+			myTransform.LookAt(mPos + Math.vFlat(tDir));
 			PlayAnimation("battle", 0.2f);
 			animation.wrapMode = WrapMode.Loop;
-			characterControl_0.vMovement = transform_0.forward;
-			characterControl_0.moveSpeed = 0;
+			characterControl.vMovement = myTransform.forward;
+			characterControl.moveSpeed = 0;
 			// The coin type is resolved from the id before the cast starts so remote clients can
 			// queue it in useCoinList right away.
 			var useType = CoinData.getType(CoinData.getCommand(tID));
-			if (characterControl_0.isMine) {
+			if (characterControl.isMine) {
 				Game.useCoin = true;
 			} else {
 				Game.useCoinList.Add(useType);
 			}
 			float splTime = Time.time + 3;
 			if (gameObject == Game.mPlayer) {
-				gameGui_0.DisplayCastBar(3);
+				gameGui.DisplayCastBar(3);
 			}
-			while(characterControl_0.actionState == "attack" && characterControl_0.myCommand == "coin") {
+			while(characterControl.actionState == "attack" && characterControl.myCommand == "coin") {
 				// Unlike the mount cast this check has no isMine guard, so every client resets the
 				// state when the 3 second cast ends, but only the owner raises the summon event.
 				if (!(Time.time < splTime)) {
-					characterControl_0.actionState = "standby";
-					characterControl_0.actionTime = Time.time;
-					characterControl_0.myCommand = "none";
-					if (characterControl_0.isMine) {
+					characterControl.actionState = "standby";
+					characterControl.actionTime = Time.time;
+					characterControl.myCommand = "none";
+					if (characterControl.isMine) {
 						// The spawn point is probed from one unit above the hero towards a spot 3
 						// units ahead and 1 down, in local space.
 						var myPos = Math.getSpawnVector(gameObject.transform.position + Vector3.up, gameObject.transform.TransformDirection(new Vector3(0, -1, 3)));
 						// If the coordinates are 0 0 0, default to the player's position.
 						if (myPos == Vector3.zero) myPos = gameObject.transform.position;
-						characterControl_0.SummonEvent(useType, myPos, gameObject.transform.forward);
+						characterControl.SummonEvent(useType, myPos, gameObject.transform.forward);
 					}
 				}
 				yield return new WaitForFixedUpdate();
@@ -148,19 +148,19 @@ public partial class Monkey : MonoBehaviour {
 					Debug.LogError("Cannot find mMiniMeteora effect");
 				}
 				yield return new WaitForSeconds (1);
-				if (characterControl_0.isMine && Game.mGameType > 4) {
+				if (characterControl.isMine && Game.mGameType > 4) {
 					// Takes every layer bit from 8 to 16 (130816 is bits 8-16) and removes the
 					// hero's own layer so allies on that layer are not hit.
 					var damageMask = 130816 - (1 << gameObject.layer);
 					// Damage is applied one second after the effect spawns and only by the owner
 					// in game types above 4, so each hit is sent once.
-					var mTargets  = Damage.FindAreaTarget(mPos, 6f, 3 * characterControl_0.rangeMod, damageMask);
+					var mTargets  = Damage.FindAreaTarget(mPos, 6f, 3 * characterControl.rangeMod, damageMask);
 					foreach(GameObject mTarget in mTargets) {
 						var cc_st = (CharacterControl)mTarget.GetComponent(typeof(CharacterControl));
 						if (cc_st) {
 							// Damage grows with int_2: for example int_2 = 2 gives 40 + 20 * 2 =
 							// 80.
-							cc_st.RPC_AddDamage(644, 40 + 20 * int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+							cc_st.RPC_AddDamage(644, 40 + 20 * int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
 						}
 					}
 				}
@@ -183,7 +183,7 @@ public partial class Monkey : MonoBehaviour {
 				if (mMiniChaosRay) {
 					// The ray effect spawns at the pet, not at mPos; mPos is only the centre of
 					// the 6-unit search for the closest non-dead target.
-					var miniChaosLaser = (GameObject)Instantiate(mMiniChaosRay, characterControl_0.mPet.transform.position, Quaternion.identity);
+					var miniChaosLaser = (GameObject)Instantiate(mMiniChaosRay, characterControl.mPet.transform.position, Quaternion.identity);
 					var laserTarget = Damage.FindClosestNonDeadTarget(mPos, 6, 130816 - (1 << gameObject.layer));
 					float ticTime = Time.time + 0.4f;
 					if (miniChaosLaser && laserTarget) {
@@ -194,16 +194,16 @@ public partial class Monkey : MonoBehaviour {
 					}
 					// The beam lasts while the pet, the effect and the target all exist; if any is
 					// destroyed the loop ends and the coroutine finishes.
-					while (characterControl_0.mPet && miniChaosLaser && laserTarget) {
-						miniChaosLaser.transform.position = characterControl_0.mPet.transform.position + Vector3.up;
+					while (characterControl.mPet && miniChaosLaser && laserTarget) {
+						miniChaosLaser.transform.position = characterControl.mPet.transform.position + Vector3.up;
 						// Damage ticks every 0.4 seconds; with int_2 = 2 each tick deals 15 + 5 *
 						// 2 = 25.
 						if (Time.time > ticTime) {
 							ticTime = Time.time + 0.4f;
-							if (characterControl_0.isMine) {
+							if (characterControl.isMine) {
 								var cc_st = (CharacterControl)laserTarget.GetComponent(typeof(CharacterControl));
 								if ( cc_st ) {
-									cc_st.RPC_AddDamage(647, 15 + 5 * int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+									cc_st.RPC_AddDamage(647, 15 + 5 * int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
 								}
 							}
 						}
@@ -215,15 +215,15 @@ public partial class Monkey : MonoBehaviour {
 			}
 	}
 	public virtual IEnumerator SummonIconTwo(Vector3 mPos, Vector3 tDir, int tID) {
-			characterControl_0.actionState = "attack";
-			characterControl_0.actionTime = Time.time;
-			characterControl_0.myCommand = "activateIcon";
-			transform_0.position = mPos;
-			transform_0.LookAt(mPos + Math.vFlat(tDir));
+			characterControl.actionState = "attack";
+			characterControl.actionTime = Time.time;
+			characterControl.myCommand = "activateIcon";
+			myTransform.position = mPos;
+			myTransform.LookAt(mPos + Math.vFlat(tDir));
 			PlayAnimation("cAttack2", 0.5f);
 			animation.wrapMode = WrapMode.Loop;
-			characterControl_0.vMovement = transform_0.forward;
-			characterControl_0.moveSpeed = 0;
+			characterControl.vMovement = myTransform.forward;
+			characterControl.moveSpeed = 0;
 			float splTime;
 			var chTime = 12f;
 			int tPower = tID;
@@ -234,17 +234,17 @@ public partial class Monkey : MonoBehaviour {
 				chTime = Math.div(tPower, 100f);
 				tPower %= 100;
 			}
-			chTime = characterControl_0.magAdjust(chTime);
+			chTime = characterControl.magAdjust(chTime);
 			splTime = Time.time + chTime;
 			if (gameObject == Game.mPlayer) {
-				gameGui_0.DisplayCastBar(chTime);
+				gameGui.DisplayCastBar(chTime);
 			}
-			while(characterControl_0.actionState == "attack" && characterControl_0.myCommand == "activateIcon") {
+			while(characterControl.actionState == "attack" && characterControl.myCommand == "activateIcon") {
 				// Only the owner activates the icon, locally first and then as a network event
 				// when Photon is initialised.
-				if (characterControl_0.isMine && !(Time.time < splTime)) {
-					RPC_activateIcon2(transform_0.position, transform_0.forward, tPower);
-					if (PhotonClient.IsInitialized()) ActionEvent("RPC_activateIcon2", transform_0.position, transform_0.forward, tPower);
+				if (characterControl.isMine && !(Time.time < splTime)) {
+					RPC_activateIcon2(myTransform.position, myTransform.forward, tPower);
+					if (PhotonClient.IsInitialized()) ActionEvent("RPC_activateIcon2", myTransform.position, myTransform.forward, tPower);
 				}
 				yield return new WaitForFixedUpdate();
 			}
@@ -252,77 +252,77 @@ public partial class Monkey : MonoBehaviour {
 	public virtual IEnumerator Knockout(UnityScript.Lang.Array nArray) {
 		// A hero already knocked out or dead ignores a new knockout, so the timers below never
 		// overlap.
-		if (characterControl_0.actionState != "ko" && characterControl_0.actionState != "dead") {
+		if (characterControl.actionState != "ko" && characterControl.actionState != "dead") {
 			var p0 = (Vector3)(nArray[0]);
 			var d0 = (Vector3)(nArray[1]);
 			// ko is zeroed for the knockout and restored to mko only if the hero gets up without
 			// another state change.
-			characterControl_0.ko = 0;
-			characterControl_0.actionState = "ko";
-			characterControl_0.actionTime = Time.time;
-			characterControl_0.myCommand = "none";
-			characterControl_0.vMovement = Vector3.zero;
-			characterControl_0.moveSpeed = 0;
+			characterControl.ko = 0;
+			characterControl.actionState = "ko";
+			characterControl.actionTime = Time.time;
+			characterControl.myCommand = "none";
+			characterControl.vMovement = Vector3.zero;
+			characterControl.moveSpeed = 0;
 			PlayAnimation("ko", 0);
 			animation.wrapMode = WrapMode.Once;
 			// Voices play only when enabled in the prefs, in game types above 4, and for heroes on
 			// the local team; the team is the original layer minus 7.
-			if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (int)(characterControl_0.mOriginalLayer) - 7) {
+			if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (int)(characterControl.mOriginalLayer) - 7) {
 				if (!audioClip_50) audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/ko", typeof(AudioClip));
 				if (audioClip_50) {
 					// The owner hears the voice at full volume and others at 0.75.
-					GetComponent<AudioSource>().PlayOneShot(audioClip_50, (characterControl_0.isMine) ? 1 : 0.75f);
+					GetComponent<AudioSource>().PlayOneShot(audioClip_50, (characterControl.isMine) ? 1 : 0.75f);
 				} else {
 					Debug.LogError("Cannot find ko voice");
 				}
 			}
-			if (characterControl_0.hasStatus("fireAvatar")) { characterControl_0.RPC_RemoveStatus("fireAvatar"); }
-			if (characterControl_0.hasStatus("earthForm")) { characterControl_0.RPC_RemoveStatus("earthForm"); }
+			if (characterControl.hasStatus("fireAvatar")) { characterControl.RPC_RemoveStatus("fireAvatar"); }
+			if (characterControl.hasStatus("earthForm")) { characterControl.RPC_RemoveStatus("earthForm"); }
 			yield return new WaitForSeconds (3);
 
 			// Each wait is followed by a state check because death or another action may replace
 			// the knockout meanwhile, and then the get-up must not overwrite it.
-			if (characterControl_0.actionState == "ko") {
+			if (characterControl.actionState == "ko") {
 				PlayAnimation("getUp", 0);
 				animation.wrapMode = WrapMode.Once;
 				yield return new WaitForSeconds (1);
-				if (characterControl_0.actionState == "ko") {
-					characterControl_0.actionState = "standby";
-					characterControl_0.actionTime = Time.time;
-					characterControl_0.myCommand = "none";
-					characterControl_0.ko = characterControl_0.mko;
+				if (characterControl.actionState == "ko") {
+					characterControl.actionState = "standby";
+					characterControl.actionTime = Time.time;
+					characterControl.myCommand = "none";
+					characterControl.ko = characterControl.mko;
 				}
 			}
 		}
 	}
 	public virtual IEnumerator Dead(UnityScript.Lang.Array nArray) {
-		if (characterControl_0.actionState != "dead") {
+		if (characterControl.actionState != "dead") {
 			var p0 = (Vector3)(nArray[0]);
 			var d0 = (Vector3)(nArray[1]);
-			transform_0.position = p0; // Force char into the right position
-			transform_0.LookAt (p0 + d0);
-			characterControl_0.hp = 0;
-			characterControl_0.actionState = "dead";
-			characterControl_0.actionTime = Time.time;
-			characterControl_0.myCommand = "none";
-			characterControl_0.vMovement = Vector3.zero;
-			characterControl_0.moveSpeed = 0;
+			myTransform.position = p0; // Force char into the right position
+			myTransform.LookAt (p0 + d0);
+			characterControl.hp = 0;
+			characterControl.actionState = "dead";
+			characterControl.actionTime = Time.time;
+			characterControl.myCommand = "none";
+			characterControl.vMovement = Vector3.zero;
+			characterControl.moveSpeed = 0;
 			// Rewinding restarts the "ko" clip from its start even if it was already playing from
 			// a knockout.
 			animation.Rewind ();
 			PlayAnimation("ko", 0);
 			animation.wrapMode = WrapMode.Once;
-			if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (int)(characterControl_0.mOriginalLayer) - 7) {
+			if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (int)(characterControl.mOriginalLayer) - 7) {
 				if (!audioClip_51) audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/dead", typeof(AudioClip));
 				if (audioClip_51) {
-					GetComponent<AudioSource>().PlayOneShot(audioClip_51, (characterControl_0.isMine) ? 1 : 0.75f);
+					GetComponent<AudioSource>().PlayOneShot(audioClip_51, (characterControl.isMine) ? 1 : 0.75f);
 				} else {
 					Debug.LogError("Cannot find dead voice");
 				}
 			}
 			if (!gameObject_84) gameObject_84 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/deadEffect", typeof(GameObject));
 			if (gameObject_84) {
-				Instantiate(gameObject_84, transform_0.position, transform_0.rotation);
+				Instantiate(gameObject_84, myTransform.position, myTransform.rotation);
 			} else {
 				Debug.LogError("Cannot find deadEffect Effect");
 			}
@@ -330,12 +330,12 @@ public partial class Monkey : MonoBehaviour {
 
 			// If the hero left the dead state during the 3 seconds, for example by reviving,
 			// nothing is removed or announced.
-			if (characterControl_0.actionState == "dead") {
+			if (characterControl.actionState == "dead") {
 				// Non-player characters are destroyed here; a player's object is kept and only the
 				// owner's camera is notified.
-				if (!characterControl_0.isPlayer) {
+				if (!characterControl.isPlayer) {
 					Destroy(gameObject);
-				} else if (characterControl_0.isMine) { // For players
+				} else if (characterControl.isMine) { // For players
 					Camera.main.SendMessage("onDeadPlayer", gameObject);
 				}
 			}

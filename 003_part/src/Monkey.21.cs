@@ -36,15 +36,15 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						// The stand-up is only finalized if nothing changed the action state
 						// during the wait, so an interrupting action is not overwritten back to
 						// standby.
-						if (this.self.characterControl_0.actionState == "revive")
+						if (this.self.characterControl.actionState == "revive")
 						{
-							this.self.characterControl_0.actionState = "standby";
-							this.self.characterControl_0.actionTime = UnityEngine.Time.time;
-							this.self.characterControl_0.myCommand = "none";
+							this.self.characterControl.actionState = "standby";
+							this.self.characterControl.actionTime = UnityEngine.Time.time;
+							this.self.characterControl.myCommand = "none";
 							// Restores the knockout gauge to its maximum so the hero is not
 							// immediately knocked down again.
-							this.self.characterControl_0.ko = this.self.characterControl_0.mko;
-							if (this.self.characterControl_0.isPlayer && this.self.characterControl_0.isMine)
+							this.self.characterControl.ko = this.self.characterControl.mko;
+							if (this.self.characterControl.isPlayer && this.self.characterControl.isMine)
 							{
 								UnityEngine.Camera.main.SendMessage("onRevivePlayer", (object)this.self.gameObject);
 							}
@@ -59,14 +59,14 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 				// values or this throws.
 				this.startPosition = ((UnityEngine.Vector3)this.positions[0]);
 				this.targetPosition = ((UnityEngine.Vector3)this.positions[1]);
-				this.self.characterControl_0.actionState = "revive";
-				this.self.characterControl_0.actionTime = UnityEngine.Time.time;
-				this.self.characterControl_0.myCommand = "none";
-				this.self.characterControl_0.vMovement = UnityEngine.Vector3.zero;
-				this.self.characterControl_0.moveSpeed = 0f;
+				this.self.characterControl.actionState = "revive";
+				this.self.characterControl.actionTime = UnityEngine.Time.time;
+				this.self.characterControl.myCommand = "none";
+				this.self.characterControl.vMovement = UnityEngine.Vector3.zero;
+				this.self.characterControl.moveSpeed = 0f;
 				// The damage shield is applied at the start of the stand-up so the hero cannot be
 				// hit while the getUp animation plays.
-				this.self.characterControl_0.StartCoroutine_Auto(this.self.characterControl_0.addStatus("noDamage", 1, 1, 0, this.self.characterControl_0.ActorNr));
+				this.self.characterControl.StartCoroutine_Auto(this.self.characterControl.addStatus("noDamage", 1, 1, 0, this.self.characterControl.ActorNr));
 				this.self.animation.Play("getUp");
 				this.self.animation.wrapMode = UnityEngine.WrapMode.Once;
 				// The one-second wait matches the shield applied above; when it ends, state 2 runs
@@ -158,49 +158,49 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					this.plagueChance = 0;
 					this.hpDrainChance = 0;
 					this.mpDrainChance = 0;
-					this.weapon = this.self.characterControl_0.weapon;
+					this.weapon = this.self.characterControl.weapon;
 					if (this.weapon == "w_mnk3")
 					{
 						// Each roll succeeds when Range(0, 100), which returns 0 to 99, is below
 						// the luck-adjusted percentage; a chance of 12 before adjustment means 12
 						// of 100 values.
-						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(12))
+						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(12))
 						{
-							this.target.RPC_AddStatus("happy", 3, 1, 0, this.self.characterControl_0.ActorNr);
+							this.target.RPC_AddStatus("happy", 3, 1, 0, this.self.characterControl.ActorNr);
 							UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: happy3");
 						}
 					}
 					else if (this.weapon == "w_mnk14")
 					{
 						// Charm is only rolled against player targets.
-						if (this.target.isPlayer && UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(14))
+						if (this.target.isPlayer && UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(14))
 						{
-							this.target.RPC_AddStatus("charm", 1, Damage.getDebuff(3f, this.self.characterControl_0.cha, this.target.cha), this.self.characterControl_0.mOriginalLayer, this.self.characterControl_0.ActorNr);
+							this.target.RPC_AddStatus("charm", 1, Damage.getDebuff(3f, this.self.characterControl.cha, this.target.cha), this.self.characterControl.mOriginalLayer, this.self.characterControl.ActorNr);
 							UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: charm1");
 						}
 					}
 					else if (this.weapon == "w_mnk15")
 					{
-						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(6))
+						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(6))
 						{
-							this.target.RPC_AddStatus("needlePrison", 1, 2, 0, this.self.characterControl_0.ActorNr);
+							this.target.RPC_AddStatus("needlePrison", 1, 2, 0, this.self.characterControl.ActorNr);
 							UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: needlePrison1!");
 						}
 					}
 					else if (this.weapon == "w_mnk19")
 					{
-						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(3))
+						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(3))
 						{
-							this.self.characterControl_0.RPC_createEffect("heal1");
-							this.self.characterControl_0.RPC_AddHeal(1, 300, 0, 0, 0, 0, this.self.characterControl_0.ActorNr);
+							this.self.characterControl.RPC_createEffect("heal1");
+							this.self.characterControl.RPC_AddHeal(1, 300, 0, 0, 0, 0, this.self.characterControl.ActorNr);
 							UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: heal");
 						}
 					}
 					else if (this.weapon == "w_mnk39")
 					{
-						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(12))
+						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(12))
 						{
-							this.target.RPC_AddStatus("heavy", 1, Damage.getDebuff(15f, this.self.characterControl_0.cha, this.target.cha), 0, this.self.characterControl_0.ActorNr);
+							this.target.RPC_AddStatus("heavy", 1, Damage.getDebuff(15f, this.self.characterControl.cha, this.target.cha), 0, this.self.characterControl.ActorNr);
 							UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: heavy1!");
 						}
 					}
@@ -212,9 +212,9 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					}
 					else if (this.weapon == "w_mnk49")
 					{
-						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(6))
+						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(6))
 						{
-							this.target.RPC_AddStatus("heavy", 2, Damage.getDebuff(15f, this.self.characterControl_0.cha, this.target.cha), 0, this.self.characterControl_0.ActorNr);
+							this.target.RPC_AddStatus("heavy", 2, Damage.getDebuff(15f, this.self.characterControl.cha, this.target.cha), 0, this.self.characterControl.ActorNr);
 							UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: heavy2!");
 						}
 					}
@@ -229,29 +229,29 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					else if (this.weapon == "w_mnk69")
 					{
 						// This roll fully restores the wielder's hp, mp and knockout gauge.
-						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(1))
+						if (UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(1))
 						{
 							this.revertEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/revert", typeof(UnityEngine.GameObject));
 							if (this.revertEffect)
 							{
-								this.self.characterControl_0.createEffect(this.revertEffect, this.self.transform.position, UnityEngine.Quaternion.identity);
+								this.self.characterControl.createEffect(this.revertEffect, this.self.transform.position, UnityEngine.Quaternion.identity);
 							}
 							else
 							{
 								UnityEngine.Debug.LogError("Cannot find revert Effect");
 							}
-							this.self.characterControl_0.RPC_AddHeal(1, this.self.characterControl_0.mhp, this.self.characterControl_0.mmp, 0, this.self.characterControl_0.mko, 0, this.self.characterControl_0.ActorNr);
+							this.self.characterControl.RPC_AddHeal(1, this.self.characterControl.mhp, this.self.characterControl.mmp, 0, this.self.characterControl.mko, 0, this.self.characterControl.ActorNr);
 							UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: Revert!");
 						}
 					}
 					else if (this.weapon == "w_mnk79" && UnityEngine.Random.Range(0, 100) < 13)
 					{
-						this.target.RPC_AddEffectDamage(1, 666, 0, 0, UnityEngine.Vector3.zero, this.self.characterControl_0.ActorNr);
+						this.target.RPC_AddEffectDamage(1, 666, 0, 0, UnityEngine.Vector3.zero, this.self.characterControl.ActorNr);
 					}
 					// The accessory is checked even when the weapon rolled its own effect, so a
 					// weapon and accessory bonus can stack; for example a weapon adding 12 and an
 					// accessory adding 8 give a plague chance of 20 before luck adjustment.
-					this.accessory = this.self.characterControl_0.accessory;
+					this.accessory = this.self.characterControl.accessory;
 					if (this.accessory == "c_all46")
 					{
 						this.plagueChance += 8;
@@ -266,23 +266,23 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					}
 					// The check for a positive chance skips the roll entirely when neither weapon
 					// nor accessory contributed.
-					if (this.plagueChance > 0 && UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(this.plagueChance))
+					if (this.plagueChance > 0 && UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(this.plagueChance))
 					{
-						this.target.RPC_AddStatus("plague", 1, Damage.getDebuff(30f, this.self.characterControl_0.cha, this.target.cha), this.self.characterControl_0.mOriginalLayer, this.self.characterControl_0.ActorNr);
+						this.target.RPC_AddStatus("plague", 1, Damage.getDebuff(30f, this.self.characterControl.cha, this.target.cha), this.self.characterControl.mOriginalLayer, this.self.characterControl.ActorNr);
 						UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: plague1");
 					}
-					if (this.mpDrainChance > 0 && UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(this.mpDrainChance))
+					if (this.mpDrainChance > 0 && UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(this.mpDrainChance))
 					{
 						// The drain amount per tick is 2% of the attacker's maximum mp, rounded
 						// down; with 450 mp that is 9.
-						this.target.RPC_AddStatus("mpDrain", 2, 1, UnityEngine.Mathf.FloorToInt(0.02f * this.self.characterControl_0.mmp), this.self.characterControl_0.ActorNr);
+						this.target.RPC_AddStatus("mpDrain", 2, 1, UnityEngine.Mathf.FloorToInt(0.02f * this.self.characterControl.mmp), this.self.characterControl.ActorNr);
 						UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: mpDrain2");
 					}
-					if (this.hpDrainChance > 0 && UnityEngine.Random.Range(0, 100) < this.self.characterControl_0.lckAdjust(this.hpDrainChance))
+					if (this.hpDrainChance > 0 && UnityEngine.Random.Range(0, 100) < this.self.characterControl.lckAdjust(this.hpDrainChance))
 					{
 						// Like mp drain, this uses 2% of the attacker's maximum hp rounded down;
 						// 1000 hp gives 20.
-						this.target.RPC_AddStatus("hpDrain", 2, 1, UnityEngine.Mathf.FloorToInt(0.02f * this.self.characterControl_0.mhp), this.self.characterControl_0.ActorNr);
+						this.target.RPC_AddStatus("hpDrain", 2, 1, UnityEngine.Mathf.FloorToInt(0.02f * this.self.characterControl.mhp), this.self.characterControl.ActorNr);
 						UnityEngine.Camera.main.SendMessage("newGameMessage", (object)"WeaponEffect: hpDrain2");
 					}
 				}

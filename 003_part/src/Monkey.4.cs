@@ -11,18 +11,18 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void doSkill(UnityScript.Lang.Array skillArray)
     {
-        if ((characterControl_0.isMine ? true : false))
+        if ((characterControl.isMine ? true : false))
         {
             // The chance of losing the cast is level * 6 + 6 percent against an integer roll in
             // 0..99. Level 0 gives 6%, level 2 gives 18%, and from level 16 on (102) every cast
             // fails.
-            if ((characterControl_0.hasStatus("confuse") && UnityEngine.Random.Range(0, 100) < characterControl_0.getStatusLv("confuse") * 6 + 6 ? true : false))
+            if ((characterControl.hasStatus("confuse") && UnityEngine.Random.Range(0, 100) < characterControl.getStatusLv("confuse") * 6 + 6 ? true : false))
             {
                 // A confused cast never runs the skill and never refunds MP or SP. Instead the
                 // skill's cooldown key gets a 30-second timeout.
-                characterControl_0.RPC_AddDamage(-87, 0, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+                characterControl.RPC_AddDamage(-87, 0, 0, 0, Vector3.zero, characterControl.ActorNr);
                 object confusedSkill = skillArray[0];
-                characterControl_0.addTimeOut(SkillData.getSkillCD(confusedSkill is string ? (string)confusedSkill : (string)Boo.Lang.Runtime.RuntimeServices.Coerce(confusedSkill, typeof(string))), 30f);
+                characterControl.addTimeOut(SkillData.getSkillCD(confusedSkill is string ? (string)confusedSkill : (string)Boo.Lang.Runtime.RuntimeServices.Coerce(confusedSkill, typeof(string))), 30f);
             }
             else
             {
@@ -34,7 +34,7 @@ public partial class Monkey : MonoBehaviour
                 // position, Unity's normalized gives a zero vector.
                 var direction = (
                         Math.vFlat(
-                            (targetPoint - transform_0.position))).normalized;
+                            (targetPoint - myTransform.position))).normalized;
                 object rawTarget = skillArray[2];
                 var targetObject = (rawTarget is GameObject ? (GameObject)rawTarget : (GameObject)Boo.Lang.Runtime.RuntimeServices.Coerce(rawTarget, typeof(GameObject)));
                 CharacterControl targetControl = null;
@@ -49,27 +49,27 @@ public partial class Monkey : MonoBehaviour
                     targetActorNr = targetControl.ActorNr;
                 }
                 // In any other action state the input is ignored with no message and no refund.
-                if ((characterControl_0.actionState == "standby" || characterControl_0.actionState == "run" || characterControl_0.actionState == "emotion" ? true : false))
+                if ((characterControl.actionState == "standby" || characterControl.actionState == "run" || characterControl.actionState == "emotion" ? true : false))
                 {
                     // level starts at 1 and the tier suffix of the skill name raises it. Skills
                     // ending in 5 pass a fixed 5 instead.
                     System.Int32 level = 1;
                     CharacterControl summonControl = null;
-                    if (gameObject_0)
+                    if (summonObject)
                     {
                         // summonControl stays null when there is no summon or it has no
                         // CharacterControl, and every Type check below then fails.
-                        summonControl = (CharacterControl)gameObject_0.GetComponent(typeof(CharacterControl));
+                        summonControl = (CharacterControl)summonObject.GetComponent(typeof(CharacterControl));
                     }
                     // The armour forms block every skill and refund its cost. This is checked
                     // before the skill name, so even an unknown name gets a refund here instead of
                     // the error log.
-                    if (characterControl_0.hasStatus("fireAvatar"))
+                    if (characterControl.hasStatus("fireAvatar"))
                     {
                         Camera.main.SendMessage("newGameMessage", "Cannot use skill with Phoenix Armor");
                         returnMPSP(skillName);
                     }
-                    else if (characterControl_0.hasStatus("earthForm"))
+                    else if (characterControl.hasStatus("earthForm"))
                     {
                         Camera.main.SendMessage("newGameMessage", "Cannot use skill with Gadina Armor");
                         returnMPSP(skillName);
@@ -78,47 +78,47 @@ public partial class Monkey : MonoBehaviour
                     {
                         // Without a summon or a target actor, summonAttack does nothing and
                         // refunds nothing.
-                        if ((gameObject_0 && targetActorNr != 0 ? true : false))
+                        if ((summonObject && targetActorNr != 0 ? true : false))
                         {
-                            StartCoroutine(RPC_summonAttack(transform_0.position, direction, targetActorNr));
+                            StartCoroutine(RPC_summonAttack(myTransform.position, direction, targetActorNr));
                             // The local effect starts first. The network event is sent only when
                             // Photon is initialized, so offline play still gets the local effect.
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_summonAttack", transform_0.position, direction, targetActorNr);
+                                ActionEvent("RPC_summonAttack", myTransform.position, direction, targetActorNr);
                             }
                         }
                     }
                     else if (skillName == "mnk_summonDefense")
                     {
-                        if (gameObject_0)
+                        if (summonObject)
                         {
-                            StartCoroutine(RPC_summonDefense(transform_0.position, direction, 0));
+                            StartCoroutine(RPC_summonDefense(myTransform.position, direction, 0));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_summonDefense", transform_0.position, direction, 0);
+                                ActionEvent("RPC_summonDefense", myTransform.position, direction, 0);
                             }
                         }
                     }
                     else if (skillName == "mnk_unsummon")
                     {
-                        if (gameObject_0)
+                        if (summonObject)
                         {
-                            StartCoroutine(RPC_unsummon(transform_0.position, direction, 0));
+                            StartCoroutine(RPC_unsummon(myTransform.position, direction, 0));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_unsummon", transform_0.position, direction, 0);
+                                ActionEvent("RPC_unsummon", myTransform.position, direction, 0);
                             }
                         }
                     }
                     else if (skillName == "mnk_summonRelease")
                     {
-                        if (gameObject_0)
+                        if (summonObject)
                         {
-                            StartCoroutine(RPC_summonRelease(transform_0.position, direction, 0));
+                            StartCoroutine(RPC_summonRelease(myTransform.position, direction, 0));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_summonRelease", transform_0.position, direction, 0);
+                                ActionEvent("RPC_summonRelease", myTransform.position, direction, 0);
                             }
                         }
                     }
@@ -130,7 +130,7 @@ public partial class Monkey : MonoBehaviour
                         }
                         // instantCast is called as a plain method rather than started with
                         // StartCoroutine.
-                        RPC_instantCast(transform_0.position, direction, targetActorNr, level);
+                        RPC_instantCast(myTransform.position, direction, targetActorNr, level);
                         if (PhotonClient.IsInitialized())
                         {
                             // op_Addition joins the text and the int, so the event name carries
@@ -138,7 +138,7 @@ public partial class Monkey : MonoBehaviour
                             // an argument instead.
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_instantCast", level)), transform_0.position, direction, targetActorNr);
+                                        "RPC_instantCast", level)), myTransform.position, direction, targetActorNr);
                         }
                     }
                     else if (skillName == "mnk_fireBall1" || skillName == "mnk_fireBall2" || skillName == "mnk_fireBall3" || skillName == "mnk_fireBall4")
@@ -163,9 +163,9 @@ public partial class Monkey : MonoBehaviour
                         // actor number, or it is this character itself.
                         if (((!targetObject) || targetActorNr == 0 || targetObject == gameObject ? true : false))
                         {
-                            direction = transform_0.forward;
+                            direction = myTransform.forward;
                         }
-                        StartCoroutine(RPC_cast("fireBall", transform_0.position, direction, targetActorNr, level));
+                        StartCoroutine(RPC_cast("fireBall", myTransform.position, direction, targetActorNr, level));
                         if (PhotonClient.IsInitialized())
                         {
                             // The event is sent as "RPC_fireBall" plus the level, e.g.
@@ -173,7 +173,7 @@ public partial class Monkey : MonoBehaviour
                             // level as an argument.
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_fireBall", level)), transform_0.position, direction, targetActorNr);
+                                        "RPC_fireBall", level)), myTransform.position, direction, targetActorNr);
                         }
                     }
                     else if (skillName == "mnk_phoenix1" || skillName == "mnk_phoenix2" || skillName == "mnk_phoenix3" || skillName == "mnk_phoenix4")
@@ -192,22 +192,22 @@ public partial class Monkey : MonoBehaviour
                         }
                         // Phoenix always fires along the facing direction with actor 0, whatever
                         // was targeted.
-                        StartCoroutine(RPC_cast("phoenix", transform_0.position, transform_0.forward, 0, level));
+                        StartCoroutine(RPC_cast("phoenix", myTransform.position, myTransform.forward, 0, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_phoenix", level)), transform_0.position, transform_0.forward, 0);
+                                        "RPC_phoenix", level)), myTransform.position, myTransform.forward, 0);
                         }
                     }
                     else if (skillName == "mnk_skyCrimson1")
                     {
                         if ((summonControl && summonControl.Type == "Phoenix4" ? true : false))
                         {
-                            StartCoroutine(RPC_skyCrimson(transform_0.position, transform_0.forward, 0));
+                            StartCoroutine(RPC_skyCrimson(myTransform.position, myTransform.forward, 0));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_skyCrimson", transform_0.position, transform_0.forward, 0);
+                                ActionEvent("RPC_skyCrimson", myTransform.position, myTransform.forward, 0);
                             }
                         }
                         else
@@ -226,12 +226,12 @@ public partial class Monkey : MonoBehaviour
                             // aim here. Only a missing or self target falls back to facing.
                             if (((!targetObject) || targetObject == gameObject ? true : false))
                             {
-                                direction = transform_0.forward;
+                                direction = myTransform.forward;
                             }
-                            StartCoroutine(RPC_blazingArrow(transform_0.position, direction, 0));
+                            StartCoroutine(RPC_blazingArrow(myTransform.position, direction, 0));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_blazingArrow", transform_0.position, direction, 0);
+                                ActionEvent("RPC_blazingArrow", myTransform.position, direction, 0);
                             }
                         }
                         else
@@ -254,12 +254,12 @@ public partial class Monkey : MonoBehaviour
                         {
                             level++;
                         }
-                        StartCoroutine(RPC_flashFire(transform_0.position, transform_0.forward, 0, level));
+                        StartCoroutine(RPC_flashFire(myTransform.position, myTransform.forward, 0, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_flashFire", level)), transform_0.position, transform_0.forward, 0);
+                                        "RPC_flashFire", level)), myTransform.position, myTransform.forward, 0);
                         }
                     }
                     else if (skillName == "mnk_ja1" || skillName == "mnk_ja2" || skillName == "mnk_ja3" || skillName == "mnk_ja4")
@@ -276,20 +276,20 @@ public partial class Monkey : MonoBehaviour
                         {
                             level++;
                         }
-                        StartCoroutine(RPC_cast("ja", transform_0.position, transform_0.forward, 0, level));
+                        StartCoroutine(RPC_cast("ja", myTransform.position, myTransform.forward, 0, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_ja", level)), transform_0.position, transform_0.forward, 0);
+                                        "RPC_ja", level)), myTransform.position, myTransform.forward, 0);
                         }
                     }
                     else if (skillName == "mnk_runicFlame1")
                     {
-                        StartCoroutine(RPC_runicFlame(transform_0.position, transform_0.forward, 0));
+                        StartCoroutine(RPC_runicFlame(myTransform.position, myTransform.forward, 0));
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_runicFlame", transform_0.position, transform_0.forward, 0);
+                            ActionEvent("RPC_runicFlame", myTransform.position, myTransform.forward, 0);
                         }
                     }
                     else if (skillName == "mnk_worldIgnition1" || skillName == "mnk_worldIgnition2")
@@ -304,12 +304,12 @@ public partial class Monkey : MonoBehaviour
                         {
                             return;
                         }
-                        StartCoroutine(RPC_cast("worldIgnition", transform_0.position, direction, targetActorNr, level));
+                        StartCoroutine(RPC_cast("worldIgnition", myTransform.position, direction, targetActorNr, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_worldIgnition", level)), transform_0.position, direction, targetActorNr);
+                                        "RPC_worldIgnition", level)), myTransform.position, direction, targetActorNr);
                         }
                     }
                     else if (skillName == "mnk_groundLock1" || skillName == "mnk_groundLock2" || skillName == "mnk_groundLock3" || skillName == "mnk_groundLock4")
@@ -332,12 +332,12 @@ public partial class Monkey : MonoBehaviour
                         {
                             return;
                         }
-                        StartCoroutine(RPC_cast("groundLock", transform_0.position, direction, targetActorNr, level));
+                        StartCoroutine(RPC_cast("groundLock", myTransform.position, direction, targetActorNr, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_groundLock", level)), transform_0.position, direction, targetActorNr);
+                                        "RPC_groundLock", level)), myTransform.position, direction, targetActorNr);
                         }
                     }
                     else if (skillName == "mnk_gadina1" || skillName == "mnk_gadina2" || skillName == "mnk_gadina3" || skillName == "mnk_gadina4")
@@ -354,12 +354,12 @@ public partial class Monkey : MonoBehaviour
                         {
                             level++;
                         }
-                        StartCoroutine(RPC_cast("gadina", transform_0.position, transform_0.forward, 0, level));
+                        StartCoroutine(RPC_cast("gadina", myTransform.position, myTransform.forward, 0, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_gadina", level)), transform_0.position, transform_0.forward, 0);
+                                        "RPC_gadina", level)), myTransform.position, myTransform.forward, 0);
                         }
                     }
                     else if (skillName == "mnk_planetBreaker1")
@@ -370,12 +370,12 @@ public partial class Monkey : MonoBehaviour
                             // oneself keeps the computed direction.
                             if ((!targetObject))
                             {
-                                direction = transform_0.forward;
+                                direction = myTransform.forward;
                             }
-                            StartCoroutine(RPC_planetBreaker(transform_0.position, direction, 0));
+                            StartCoroutine(RPC_planetBreaker(myTransform.position, direction, 0));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_planetBreaker", transform_0.position, direction, 0);
+                                ActionEvent("RPC_planetBreaker", myTransform.position, direction, 0);
                             }
                         }
                         else
@@ -393,12 +393,12 @@ public partial class Monkey : MonoBehaviour
                             if (((!targetObject) || targetObject == gameObject || PlayerPrefs.GetInt(
                                     "autoAimSkill", 1) == 0 ? true : false))
                             {
-                                direction = transform_0.forward;
+                                direction = myTransform.forward;
                             }
-                            StartCoroutine(RPC_earthPulse(transform_0.position, direction, 0));
+                            StartCoroutine(RPC_earthPulse(myTransform.position, direction, 0));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_earthPulse", transform_0.position, direction, 0);
+                                ActionEvent("RPC_earthPulse", myTransform.position, direction, 0);
                             }
                         }
                         else
@@ -427,12 +427,12 @@ public partial class Monkey : MonoBehaviour
                         {
                             return;
                         }
-                        StartCoroutine(RPC_cast("stoneHammer", transform_0.position, direction, targetActorNr, level));
+                        StartCoroutine(RPC_cast("stoneHammer", myTransform.position, direction, targetActorNr, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_stoneHammer", level)), transform_0.position, direction, targetActorNr);
+                                        "RPC_stoneHammer", level)), myTransform.position, direction, targetActorNr);
                         }
                     }
                     else if (skillName == "mnk_buitenHouHou1" || skillName == "mnk_buitenHouHou2" || skillName == "mnk_buitenHouHou3" || skillName == "mnk_buitenHouHou4")
@@ -449,20 +449,20 @@ public partial class Monkey : MonoBehaviour
                         {
                             level++;
                         }
-                        StartCoroutine(RPC_cast("buiten", transform_0.position, transform_0.forward, 0, level));
+                        StartCoroutine(RPC_cast("buiten", myTransform.position, myTransform.forward, 0, level));
                         if (PhotonClient.IsInitialized())
                         {
                             ActionEvent((
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                        "RPC_buiten", level)), transform_0.position, transform_0.forward, 0);
+                                        "RPC_buiten", level)), myTransform.position, myTransform.forward, 0);
                         }
                     }
                     else if (skillName == "mnk_runicSand1")
                     {
-                        StartCoroutine(RPC_runicSand(transform_0.position, transform_0.forward, 0));
+                        StartCoroutine(RPC_runicSand(myTransform.position, myTransform.forward, 0));
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_runicSand", transform_0.position, transform_0.forward, 0);
+                            ActionEvent("RPC_runicSand", myTransform.position, myTransform.forward, 0);
                         }
                     }
                     else if (skillName == "mnk_lavu1" || skillName == "mnk_lavu2")
@@ -473,14 +473,14 @@ public partial class Monkey : MonoBehaviour
                         }
                         // Lavu checks the stored summon kind rather than summonControl.Type, so
                         // any tier of Gadina or Buiten qualifies.
-                        if (gameObject_0 && (eMonkeySummonType_0 == eMonkeySummonType.gadina || eMonkeySummonType_0 == eMonkeySummonType.buiten))
+                        if (summonObject && (eMonSummonType == eMonkeySummonType.gadina || eMonSummonType == eMonkeySummonType.buiten))
                         {
-                            StartCoroutine(RPC_cast("lavu", transform_0.position, transform_0.forward, 0, level));
+                            StartCoroutine(RPC_cast("lavu", myTransform.position, myTransform.forward, 0, level));
                             if (PhotonClient.IsInitialized())
                             {
                                 ActionEvent((
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition(
-                                            "RPC_lavu", level)), transform_0.position, transform_0.forward, 0);
+                                            "RPC_lavu", level)), myTransform.position, myTransform.forward, 0);
                             }
                         }
                         else
@@ -493,10 +493,10 @@ public partial class Monkey : MonoBehaviour
                     {
                         if (summonControl && summonControl.Type == "Phoenix4")
                         {
-                            StartCoroutine(RPC_instantBlaze(transform_0.position, transform_0.forward, targetActorNr));
+                            StartCoroutine(RPC_instantBlaze(myTransform.position, myTransform.forward, targetActorNr));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_instantBlaze", transform_0.position, transform_0.forward, targetActorNr);
+                                ActionEvent("RPC_instantBlaze", myTransform.position, myTransform.forward, targetActorNr);
                             }
                         }
                         else
@@ -511,12 +511,12 @@ public partial class Monkey : MonoBehaviour
                         {
                             if (!targetObject)
                             {
-                                direction = transform_0.forward;
+                                direction = myTransform.forward;
                             }
-                            StartCoroutine(RPC_earthGuard(transform_0.position, direction, targetActorNr));
+                            StartCoroutine(RPC_earthGuard(myTransform.position, direction, targetActorNr));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_earthGuard", transform_0.position, direction, targetActorNr);
+                                ActionEvent("RPC_earthGuard", myTransform.position, direction, targetActorNr);
                             }
                         }
                         else
@@ -532,7 +532,7 @@ public partial class Monkey : MonoBehaviour
                         // below is reached only with an object.
                         if (targetActorNr != 0)
                         {
-                            if (!gameObject_0)
+                            if (!summonObject)
                             {
                                 Camera.main.SendMessage("newGameMessage", "That skill require summon");
                                 returnMPSP(skillName);
@@ -544,10 +544,10 @@ public partial class Monkey : MonoBehaviour
                             }
                             else
                             {
-                                StartCoroutine(RPC_summonSoul(transform_0.position, direction, targetActorNr));
+                                StartCoroutine(RPC_summonSoul(myTransform.position, direction, targetActorNr));
                                 if (PhotonClient.IsInitialized())
                                 {
-                                    ActionEvent("RPC_summonSoul", transform_0.position, direction, targetActorNr);
+                                    ActionEvent("RPC_summonSoul", myTransform.position, direction, targetActorNr);
                                 }
                             }
                         }
@@ -559,10 +559,10 @@ public partial class Monkey : MonoBehaviour
                             // The local cast is named "fireAvatar" but the network event is
                             // "RPC_phoenixArmor". Both names must stay paired when either is
                             // renamed.
-                            StartCoroutine(RPC_cast("fireAvatar", transform_0.position, direction, targetActorNr, 5));
+                            StartCoroutine(RPC_cast("fireAvatar", myTransform.position, direction, targetActorNr, 5));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_phoenixArmor", transform_0.position, direction, targetActorNr);
+                                ActionEvent("RPC_phoenixArmor", myTransform.position, direction, targetActorNr);
                             }
                         }
                         else
@@ -577,10 +577,10 @@ public partial class Monkey : MonoBehaviour
                         {
                             // The local cast is named "earthForm" but the network event is
                             // "RPC_gadinaArmor".
-                            StartCoroutine(RPC_cast("earthForm", transform_0.position, direction, targetActorNr, 5));
+                            StartCoroutine(RPC_cast("earthForm", myTransform.position, direction, targetActorNr, 5));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_gadinaArmor", transform_0.position, direction, targetActorNr);
+                                ActionEvent("RPC_gadinaArmor", myTransform.position, direction, targetActorNr);
                             }
                         }
                         else
@@ -604,10 +604,10 @@ public partial class Monkey : MonoBehaviour
                             }
                             else
                             {
-                                StartCoroutine(RPC_cast("volcanicEruption", transform_0.position, direction, targetActorNr, 5));
+                                StartCoroutine(RPC_cast("volcanicEruption", myTransform.position, direction, targetActorNr, 5));
                                 if (PhotonClient.IsInitialized())
                                 {
-                                    ActionEvent("RPC_volcanicEruption", transform_0.position, direction, targetActorNr);
+                                    ActionEvent("RPC_volcanicEruption", myTransform.position, direction, targetActorNr);
                                 }
                             }
                         }
@@ -622,107 +622,107 @@ public partial class Monkey : MonoBehaviour
                         }
                         else
                         {
-                            StartCoroutine(RPC_cast("summonGaos", transform_0.position, transform_0.forward, 0, 5));
+                            StartCoroutine(RPC_cast("summonGaos", myTransform.position, myTransform.forward, 0, 5));
                             if (PhotonClient.IsInitialized())
                             {
-                                ActionEvent("RPC_summonGaos", transform_0.position, transform_0.forward, 0);
+                                ActionEvent("RPC_summonGaos", myTransform.position, myTransform.forward, 0);
                             }
                         }
                     }
                     else if (skillName == "sup_obsidianFang")
                     {
-                        StartCoroutine(RPC_obsidianFang(transform_0.position, transform_0.forward, targetActorNr));
+                        StartCoroutine(RPC_obsidianFang(myTransform.position, myTransform.forward, targetActorNr));
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_obsidianFang", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_obsidianFang", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_stunningGround")
                     {
-                        RPC_stunningGround(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_stunningGround(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_stunningGround", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_stunningGround", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_psalmOfEnergy")
                     {
-                        RPC_psalmOfEnergy(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_psalmOfEnergy(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_psalmOfEnergy", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_psalmOfEnergy", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_seaAegis")
                     {
-                        RPC_seaAegis(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_seaAegis(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_seaAegis", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_seaAegis", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_assassinate")
                     {
-                        StartCoroutine(RPC_assassinate(transform_0.position, transform_0.forward, targetActorNr));
+                        StartCoroutine(RPC_assassinate(myTransform.position, myTransform.forward, targetActorNr));
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_assassinate", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_assassinate", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_zephyrLore")
                     {
-                        RPC_zephyrLore(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_zephyrLore(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_zephyrLore", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_zephyrLore", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_mineWalker")
                     {
-                        StartCoroutine(RPC_mineWalker(transform_0.position, transform_0.forward, targetActorNr));
+                        StartCoroutine(RPC_mineWalker(myTransform.position, myTransform.forward, targetActorNr));
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_mineWalker", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_mineWalker", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_replenishment")
                     {
-                        RPC_replenishment(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_replenishment(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_replenishment", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_replenishment", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_elementalBound")
                     {
-                        RPC_elementalBound(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_elementalBound(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_elementalBound", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_elementalBound", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_divineChannel")
                     {
-                        StartCoroutine(RPC_divineChannel(transform_0.position, transform_0.forward, targetActorNr));
+                        StartCoroutine(RPC_divineChannel(myTransform.position, myTransform.forward, targetActorNr));
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_divineChannel", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_divineChannel", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_astralShift")
                     {
-                        RPC_astralShift(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_astralShift(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_astralShift", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_astralShift", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else if (skillName == "sup_bloodCarnage")
                     {
-                        RPC_bloodCarnage(transform_0.position, transform_0.forward, targetActorNr);
+                        RPC_bloodCarnage(myTransform.position, myTransform.forward, targetActorNr);
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_bloodCarnage", transform_0.position, transform_0.forward, targetActorNr);
+                            ActionEvent("RPC_bloodCarnage", myTransform.position, myTransform.forward, targetActorNr);
                         }
                     }
                     else
@@ -743,14 +743,14 @@ public partial class Monkey : MonoBehaviour
     {
         int buffer_0 = SkillData.getSkillSP(skillName);
         int buffer_1 = SkillData.getSkillMP(skillName);
-        if (characterControl_0.hasSkill(404))
+        if (characterControl.hasSkill(404))
         {
             // The Ceil rounds toward positive infinity, so for a negative SP cost it rounds the
             // refund down. With SP -15, 404 gives CeilToInt(-7.5) = -7 and only 7 SP comes back.
             // With MP 12, 414 gives CeilToInt(9.6) = 10.
             buffer_0 = Mathf.CeilToInt(0.5f * buffer_0);
         }
-        if (characterControl_0.hasSkill(414))
+        if (characterControl.hasSkill(414))
         {
             buffer_1 = Mathf.CeilToInt(0.8f * buffer_1);
         }
@@ -759,11 +759,11 @@ public partial class Monkey : MonoBehaviour
         // is capped here.
         if (buffer_0 < 0)
         {
-            characterControl_0.sp = characterControl_0.sp + Mathf.Abs(buffer_0);
+            characterControl.sp = characterControl.sp + Mathf.Abs(buffer_0);
         }
         if (buffer_1 > 0)
         {
-            characterControl_0.mp = characterControl_0.mp + buffer_1;
+            characterControl.mp = characterControl.mp + buffer_1;
         }
     }
 
@@ -774,23 +774,23 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
     {
-        if ((characterControl_0.isMine ? true : false))
+        if ((characterControl.isMine ? true : false))
         {
             // In this game mode a basic attack uses the "f_wtb1" item instead, at most once per
             // second through the nAttack timeout.
             if (Game.mGameCode == 967)
             {
                 // A result of 0 is what this code treats as ready for another attack.
-                if ((characterControl_0.isTimeOut("nAttack") == 0f))
+                if ((characterControl.isTimeOut("nAttack") == 0f))
                 {
                     useItem("f_wtb1");
-                    characterControl_0.addTimeOut("nAttack", 1f);
+                    characterControl.addTimeOut("nAttack", 1f);
                 }
             }
             else
             {
                 var targetPoint = (Vector3)targetArray[0];
-                var direction = (Math.vFlat((targetPoint - transform_0.position))).normalized;
+                var direction = (Math.vFlat((targetPoint - myTransform.position))).normalized;
                 object rawTarget = targetArray[1];
                 var targetObject = (rawTarget is GameObject ? (GameObject)rawTarget : (GameObject)Boo.Lang.Runtime.RuntimeServices.Coerce(rawTarget, typeof(GameObject)));
                 CharacterControl targetControl = null;
@@ -803,13 +803,13 @@ public partial class Monkey : MonoBehaviour
                 {
                     targetActorNr = targetControl.ActorNr;
                 }
-                if (characterControl_0.hasStatus("fireAvatar"))
+                if (characterControl.hasStatus("fireAvatar"))
                 {
-                    if ((characterControl_0.isTimeOut("nAttack") == 0f && (characterControl_0.actionState == "standby" || characterControl_0.actionState == "run") ? true : false))
+                    if ((characterControl.isTimeOut("nAttack") == 0f && (characterControl.actionState == "standby" || characterControl.actionState == "run") ? true : false))
                     {
                         // Phoenix armour aims with the full offset, height included, unlike the
                         // flattened direction used elsewhere.
-                        direction = targetPoint - transform_0.position;
+                        direction = targetPoint - myTransform.position;
                         // Inside 3 units (squared 9) the aim becomes a flat unit vector times 3
                         // plus one unit up, a length of about 3.16. If the target point is the
                         // character's own position, the flat part is zero and the shot goes
@@ -818,10 +818,10 @@ public partial class Monkey : MonoBehaviour
                         {
                             direction = 3f * Math.vFlat(direction).normalized + Vector3.up;
                         }
-                        StartCoroutine(RPC_phoenixArmor_nAttack(transform_0.position, direction, targetActorNr));
+                        StartCoroutine(RPC_phoenixArmor_nAttack(myTransform.position, direction, targetActorNr));
                         if (PhotonClient.IsInitialized())
                         {
-                            ActionEvent("RPC_phoenixArmor_nAttack", transform_0.position, direction, targetActorNr);
+                            ActionEvent("RPC_phoenixArmor_nAttack", myTransform.position, direction, targetActorNr);
                         }
                     }
                 }
@@ -829,34 +829,34 @@ public partial class Monkey : MonoBehaviour
                 {
                     // The earth-form combo runs in three stages. The first starts from standby or
                     // run, and each later stage is chained off the command of the one before.
-                    if (characterControl_0.hasStatus("earthForm"))
+                    if (characterControl.hasStatus("earthForm"))
                     {
-                        if (characterControl_0.actionState == "standby" || characterControl_0.actionState == "run")
+                        if (characterControl.actionState == "standby" || characterControl.actionState == "run")
                         {
-                            if ((characterControl_0.isTimeOut("nAttack") == 0f))
+                            if ((characterControl.isTimeOut("nAttack") == 0f))
                             {
-                                StartCoroutine(RPC_gadinaArmor_nAttack1(transform_0.position, direction, targetActorNr));
+                                StartCoroutine(RPC_gadinaArmor_nAttack1(myTransform.position, direction, targetActorNr));
                                 if (PhotonClient.IsInitialized())
                                 {
-                                    ActionEvent("RPC_gadinaArmor_nAttack1", transform_0.position, direction, targetActorNr);
+                                    ActionEvent("RPC_gadinaArmor_nAttack1", myTransform.position, direction, targetActorNr);
                                 }
                             }
                         }
                         else
                         {
                             if ((
-                                characterControl_0.actionState == "attack" && characterControl_0.myCommand == "gAttack1" ? true : false))
+                                characterControl.actionState == "attack" && characterControl.myCommand == "gAttack1" ? true : false))
                             {
                                 // The second armour hit is accepted only strictly between 0.3 and
                                 // 0.8 s after gAttack1 started. No nAttack timeout is checked for
                                 // this stage or the third.
-                                if ((UnityEngine.Time.time > characterControl_0.actionTime + 0.3f && UnityEngine.Time.time < (
-                                            characterControl_0.actionTime + 0.8f)))
+                                if ((UnityEngine.Time.time > characterControl.actionTime + 0.3f && UnityEngine.Time.time < (
+                                            characterControl.actionTime + 0.8f)))
                                 {
-                                    StartCoroutine(RPC_gadinaArmor_nAttack2(transform_0.position, direction, targetActorNr));
+                                    StartCoroutine(RPC_gadinaArmor_nAttack2(myTransform.position, direction, targetActorNr));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        ActionEvent("RPC_gadinaArmor_nAttack2", transform_0.position, direction, targetActorNr);
+                                        ActionEvent("RPC_gadinaArmor_nAttack2", myTransform.position, direction, targetActorNr);
                                     }
                                 }
                             }
@@ -866,14 +866,14 @@ public partial class Monkey : MonoBehaviour
                                 // falls strictly between 1.1 and 1.7 s after it started. Outside
                                 // these windows the input is dropped.
                                 if (((
-                                characterControl_0.actionState == "attack" && characterControl_0.myCommand == "gAttack2" ? true : false) && UnityEngine.Time.time > characterControl_0.actionTime + 
+                                characterControl.actionState == "attack" && characterControl.myCommand == "gAttack2" ? true : false) && UnityEngine.Time.time > characterControl.actionTime + 
                                     1.1f && UnityEngine.Time.time < (
-                                        characterControl_0.actionTime + 1.7f)))
+                                        characterControl.actionTime + 1.7f)))
                                 {
-                                    StartCoroutine(RPC_gadinaArmor_nAttack3(transform_0.position, direction, targetActorNr));
+                                    StartCoroutine(RPC_gadinaArmor_nAttack3(myTransform.position, direction, targetActorNr));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        ActionEvent("RPC_gadinaArmor_nAttack3", transform_0.position, direction, targetActorNr);
+                                        ActionEvent("RPC_gadinaArmor_nAttack3", myTransform.position, direction, targetActorNr);
                                     }
                                 }
                             }
@@ -881,21 +881,21 @@ public partial class Monkey : MonoBehaviour
                     }
                     else
                     {
-                        if (characterControl_0.actionState == "standby" || characterControl_0.actionState == "run")
+                        if (characterControl.actionState == "standby" || characterControl.actionState == "run")
                         {
-                            if (characterControl_0.getStatusLv("fireKeep") > 0)
+                            if (characterControl.getStatusLv("fireKeep") > 0)
                             {
                                 // fireKeep takes priority over the normal attack and skips the
                                 // nAttack timeout. Its direction is the raw offset to the target
                                 // point, neither flattened nor normalized. The level is read
                                 // before the status is changed below.
-                                StartCoroutine(RPC_fireKeep_cast(transform_0.position, targetPoint - transform_0.position, targetActorNr, characterControl_0.getStatusLv(
+                                StartCoroutine(RPC_fireKeep_cast(myTransform.position, targetPoint - myTransform.position, targetActorNr, characterControl.getStatusLv(
                                             "fireKeep")));
                                 if (PhotonClient.IsInitialized())
                                 {
-                                    ActionEvent("RPC_fireKeep_cast", transform_0.position, targetPoint - transform_0.position, targetActorNr);
+                                    ActionEvent("RPC_fireKeep_cast", myTransform.position, targetPoint - myTransform.position, targetActorNr);
                                 }
-                                var fireKeepStatus = characterControl_0.getStatus("fireKeep");
+                                var fireKeepStatus = characterControl.getStatus("fireKeep");
                                 // Each fireKeep cast uses up charge. A value above 1 is cut to 1,
                                 // and the next cast removes the status. Unless sValue is raised in
                                 // between, any start above 1 gives exactly two casts and a start
@@ -906,42 +906,42 @@ public partial class Monkey : MonoBehaviour
                                 }
                                 else
                                 {
-                                    characterControl_0.RPC_RemoveStatus("fireKeep");
+                                    characterControl.RPC_RemoveStatus("fireKeep");
                                 }
                             }
                             else
                             {
-                                if (characterControl_0.isTimeOut("nAttack") == 0f)
+                                if (characterControl.isTimeOut("nAttack") == 0f)
                                 {
                                     System.Boolean useBlink = false;
                                     // A blink replaces the first hit only with skill 401, a target
                                     // on a different layer, a game type above 4, and a distance
                                     // over 12 units (squared 144). The blink direction is the full
                                     // 3D offset to the target, not normalized.
-                                    if ((characterControl_0.hasSkill(401) && targetObject && Game.mGameType > 4 && targetObject.layer != this.gameObject.layer ? true : false))
+                                    if ((characterControl.hasSkill(401) && targetObject && Game.mGameType > 4 && targetObject.layer != this.gameObject.layer ? true : false))
                                     {
                                         if (
                                         ((
-                                            targetObject.transform.position - transform_0.position).sqrMagnitude > 144f))
+                                            targetObject.transform.position - myTransform.position).sqrMagnitude > 144f))
                                         {
-                                            direction = targetObject.transform.position - transform_0.position;
+                                            direction = targetObject.transform.position - myTransform.position;
                                             useBlink = true;
                                         }
                                     }
                                     if ((useBlink ? true : false))
                                     {
-                                        StartCoroutine(RPC_mikeBlink1(transform_0.position, direction, targetActorNr));
+                                        StartCoroutine(RPC_mikeBlink1(myTransform.position, direction, targetActorNr));
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_mikeBlink1", transform_0.position, direction, targetActorNr);
+                                            ActionEvent("RPC_mikeBlink1", myTransform.position, direction, targetActorNr);
                                         }
                                     }
                                     else
                                     {
-                                        StartCoroutine(RPC_nAttack1(transform_0.position, direction, targetActorNr));
+                                        StartCoroutine(RPC_nAttack1(myTransform.position, direction, targetActorNr));
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_nAttack1", transform_0.position, direction, targetActorNr);
+                                            ActionEvent("RPC_nAttack1", myTransform.position, direction, targetActorNr);
                                         }
                                     }
                                 }
@@ -950,18 +950,18 @@ public partial class Monkey : MonoBehaviour
                         else
                         {
                             if ((
-                            characterControl_0.actionState == "attack" && characterControl_0.myCommand == "nAttack1" ? true : false))
+                            characterControl.actionState == "attack" && characterControl.myCommand == "nAttack1" ? true : false))
                             {
                                 // The follow-up hit needs skill 101 and must come within 0.5 s of
                                 // the first hit's actionTime. It is never checked against the
                                 // nAttack timeout.
-                                if (characterControl_0.hasSkill(101) && UnityEngine.Time.time < (
-                                    characterControl_0.actionTime + 0.5f))
+                                if (characterControl.hasSkill(101) && UnityEngine.Time.time < (
+                                    characterControl.actionTime + 0.5f))
                                 {
-                                    StartCoroutine(RPC_nAttack2(transform_0.position, direction, targetActorNr));
+                                    StartCoroutine(RPC_nAttack2(myTransform.position, direction, targetActorNr));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        ActionEvent("RPC_nAttack2", transform_0.position, direction, targetActorNr);
+                                        ActionEvent("RPC_nAttack2", myTransform.position, direction, targetActorNr);
                                     }
                                 }
                             }
@@ -969,13 +969,13 @@ public partial class Monkey : MonoBehaviour
                             {
                                 // The blink follow-up uses the same 101 skill and 0.5 s window as
                                 // nAttack2, chained from mikeBlink1.
-                                if ((characterControl_0.actionState == "attack" && characterControl_0.myCommand == "mikeBlink1" && characterControl_0.hasSkill(101) && UnityEngine.Time.time < (
-                                    characterControl_0.actionTime + 0.5f)))
+                                if ((characterControl.actionState == "attack" && characterControl.myCommand == "mikeBlink1" && characterControl.hasSkill(101) && UnityEngine.Time.time < (
+                                    characterControl.actionTime + 0.5f)))
                                 {
-                                    StartCoroutine(RPC_mikeBlink2(transform_0.position, direction, targetActorNr));
+                                    StartCoroutine(RPC_mikeBlink2(myTransform.position, direction, targetActorNr));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        ActionEvent("RPC_mikeBlink2", transform_0.position, direction, targetActorNr);
+                                        ActionEvent("RPC_mikeBlink2", myTransform.position, direction, targetActorNr);
                                     }
                                 }
                             }

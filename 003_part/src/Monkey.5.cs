@@ -14,25 +14,25 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void doBeginCharge(Array targetArray)
     {
-        if (characterControl_0.isMine)
+        if (characterControl.isMine)
         {
             Vector3 vector = (Vector3)targetArray[0];
             // Aim direction on the ground plane, normalized, so height differences between caster
             // and click do not tilt the attack.
-            Vector3 vector2 = Math.vFlat(vector - transform_0.position).normalized;
+            Vector3 vector2 = Math.vFlat(vector - myTransform.position).normalized;
             GameObject gameObject;
             CharacterControl characterControl;
-            if (characterControl_0.hasStatus("fireAvatar"))
+            if (characterControl.hasStatus("fireAvatar"))
             {
-                if (!characterControl_0.hasSkill(442))
+                if (!characterControl.hasSkill(442))
                 {
                     Camera.main.SendMessage("newGameMessage", "Require BlazingFire Skill");
                 }
-                else if (characterControl_0.mp >= 6 && characterControl_0.sp >= 6)
+                else if (characterControl.mp >= 6 && characterControl.sp >= 6)
                 {
                     // isTimeOut returns 0 when the cooldown is over; any other value means the
                     // ability is still cooling down.
-                    if (!(characterControl_0.isTimeOut("blazingForm") == 0.0f))
+                    if (!(characterControl.isTimeOut("blazingForm") == 0.0f))
                     {
                         Camera.main.SendMessage("newGameMessage", "Blazing Form Timeout");
                     }
@@ -40,8 +40,8 @@ public partial class Monkey : MonoBehaviour
                     {
                         // The coroutine runs locally first and the same call is sent to other
                         // clients only once Photon is up, so offline play still works.
-                        StartCoroutine_Auto(RPC_phoenixArmor_blazingForm(transform_0.position, vector2, 0));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_phoenixArmor_blazingForm", transform_0.position, vector2, 0);
+                        StartCoroutine_Auto(RPC_phoenixArmor_blazingForm(myTransform.position, vector2, 0));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_phoenixArmor_blazingForm", myTransform.position, vector2, 0);
                     }
                 }
                 else
@@ -49,22 +49,22 @@ public partial class Monkey : MonoBehaviour
                     Camera.main.SendMessage("newGameMessage", "Not enough mp/sp");
                 }
             }
-            else if (characterControl_0.hasStatus("earthForm"))
+            else if (characterControl.hasStatus("earthForm"))
             {
-                if (!characterControl_0.hasSkill(443))
+                if (!characterControl.hasSkill(443))
                 {
                     Camera.main.SendMessage("newGameMessage", "Require Stone Sentinal Skill");
                 }
-                else if (characterControl_0.mp >= 10 && characterControl_0.sp >= 10)
+                else if (characterControl.mp >= 10 && characterControl.sp >= 10)
                 {
-                    if (!(characterControl_0.isTimeOut("sentinalGuard") == 0.0f))
+                    if (!(characterControl.isTimeOut("sentinalGuard") == 0.0f))
                     {
                         Camera.main.SendMessage("newGameMessage", "Sentinal Guard Timeout");
                     }
                     else
                     {
-                        StartCoroutine_Auto(RPC_gadinaArmor_sentinalGuard(transform_0.position, vector2, 0));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_gadinaArmor_sentinalGuard", transform_0.position, vector2, 0);
+                        StartCoroutine_Auto(RPC_gadinaArmor_sentinalGuard(myTransform.position, vector2, 0));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_gadinaArmor_sentinalGuard", myTransform.position, vector2, 0);
                     }
                 }
                 else
@@ -72,17 +72,17 @@ public partial class Monkey : MonoBehaviour
                     Camera.main.SendMessage("newGameMessage", "Not enough mp/sp");
                 }
             }
-            else if ((bool)gameObject_0 && eMonkeySummonType_0 == eMonkeySummonType.lavu)
+            else if ((bool)summonObject && eMonSummonType == eMonkeySummonType.lavu)
             {
                 // Only from standby or run, and at least 1 second after the last action. For
                 // example, actionTime 10.0 blocks until Time.time passes 11.0.
-                if ((characterControl_0.actionState == "standby" || characterControl_0.actionState == "run") && !(characterControl_0.actionTime + 1f > Time.time))
+                if ((characterControl.actionState == "standby" || characterControl.actionState == "run") && !(characterControl.actionTime + 1f > Time.time))
                 {
-                    StartCoroutine_Auto(RPC_upheaval(transform_0.position, vector2, 0));
-                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_upheaval", transform_0.position, vector2, 0);
+                    StartCoroutine_Auto(RPC_upheaval(myTransform.position, vector2, 0));
+                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_upheaval", myTransform.position, vector2, 0);
                 }
             }
-            else if (characterControl_0.actionState == "standby" || characterControl_0.actionState == "run")
+            else if (characterControl.actionState == "standby" || characterControl.actionState == "run")
             {
                 object coerceInner = targetArray[1];
                 // targetArray can hold a loosely typed value, so it is coerced to GameObject
@@ -105,18 +105,18 @@ public partial class Monkey : MonoBehaviour
                         // The ally needs a nonzero ActorNr so it can be named in the network call.
                         // The caster needs hp above 1 so the transfer cannot take them to zero,
                         // and must have skill 111.
-                        if ((bool)characterControl && characterControl.ActorNr != 0 && characterControl_0.hp > 1 && characterControl_0.hasSkill(111))
+                        if ((bool)characterControl && characterControl.ActorNr != 0 && characterControl.hp > 1 && characterControl.hasSkill(111))
                         {
                             if (!characterControl.recieveHeal)
                             {
                                 Camera.main.SendMessage("newGameMessage", "That target cannot be healed");
                             }
-                            else if (!(characterControl_0.actionTime + 1f > Time.time) && characterControl_0.isTimeOut("cAttack") == 0.0f)
+                            else if (!(characterControl.actionTime + 1f > Time.time) && characterControl.isTimeOut("cAttack") == 0.0f)
                             {
                                 // The target's ActorNr goes in the tID slot so every client
                                 // resolves the same ally.
-                                StartCoroutine_Auto(RPC_cAttack1(transform_0.position, vector2, characterControl.ActorNr));
-                                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack1", transform_0.position, vector2, characterControl.ActorNr);
+                                StartCoroutine_Auto(RPC_cAttack1(myTransform.position, vector2, characterControl.ActorNr));
+                                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack1", myTransform.position, vector2, characterControl.ActorNr);
                             }
                         }
                     }
@@ -131,34 +131,34 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void doReleaseCharge(Array targetArray)
     {
-        if (characterControl_0.isMine)
+        if (characterControl.isMine)
         {
             Vector3 vector = (Vector3)targetArray[0];
-            // The result is thrown away; release aims along transform_0.forward rather than at the
+            // The result is thrown away; release aims along myTransform.forward rather than at the
             // click.
-            Math.vFlat(vector - transform_0.position);
+            Math.vFlat(vector - myTransform.position);
             object coerceInner = targetArray[1];
             if (!(coerceInner is GameObject)) coerceInner = Boo.Lang.Runtime.RuntimeServices.Coerce(coerceInner, typeof(GameObject));
             GameObject gameObject = (GameObject)coerceInner;
-            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "blazingForm")
+            if (characterControl.actionState == "attack" && characterControl.myCommand == "blazingForm")
             {
-                StartCoroutine_Auto(RPC_phoenixArmor_blazingForm0(transform_0.position, transform_0.forward, 0));
-                if (PhotonClient.IsInitialized()) ActionEvent("RPC_phoenixArmor_blazingForm0", transform_0.position, transform_0.forward, 0);
+                StartCoroutine_Auto(RPC_phoenixArmor_blazingForm0(myTransform.position, myTransform.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_phoenixArmor_blazingForm0", myTransform.position, myTransform.forward, 0);
             }
-            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "sentinalGuard")
+            if (characterControl.actionState == "attack" && characterControl.myCommand == "sentinalGuard")
             {
-                StartCoroutine_Auto(RPC_gadinaArmor_sentinalGuard0(transform_0.position, transform_0.forward, 0));
-                if (PhotonClient.IsInitialized()) ActionEvent("RPC_gadinaArmor_sentinalGuard0", transform_0.position, transform_0.forward, 0);
+                StartCoroutine_Auto(RPC_gadinaArmor_sentinalGuard0(myTransform.position, myTransform.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_gadinaArmor_sentinalGuard0", myTransform.position, myTransform.forward, 0);
             }
-            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "cAttack1")
+            if (characterControl.actionState == "attack" && characterControl.myCommand == "cAttack1")
             {
-                StartCoroutine_Auto(RPC_cAttack0(transform_0.position, transform_0.forward, 0));
-                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform_0.position, transform_0.forward, 0);
+                StartCoroutine_Auto(RPC_cAttack0(myTransform.position, myTransform.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", myTransform.position, myTransform.forward, 0);
             }
-            if (characterControl_0.actionState == "attack" && characterControl_0.myCommand == "upheaval")
+            if (characterControl.actionState == "attack" && characterControl.myCommand == "upheaval")
             {
-                StartCoroutine_Auto(RPC_upheaval0(transform_0.position, transform_0.forward, 0));
-                if (PhotonClient.IsInitialized()) ActionEvent("RPC_upheaval0", transform_0.position, transform_0.forward, 0);
+                StartCoroutine_Auto(RPC_upheaval0(myTransform.position, myTransform.forward, 0));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_upheaval0", myTransform.position, myTransform.forward, 0);
             }
         }
     }
@@ -206,9 +206,9 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual int getDamageCastLv()
     {
-        return characterControl_0.hasSkill(103)
+        return characterControl.hasSkill(103)
             ? 2
-            : !characterControl_0.hasSkill(102) ? 0 : 1;
+            : !characterControl.hasSkill(102) ? 0 : 1;
     }
 
     /// <summary>
@@ -217,12 +217,12 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual int getChargeAttackLv()
     {
-        return characterControl_0.hasSkill(411)
+        return characterControl.hasSkill(411)
             ? 5
-            : !characterControl_0.hasSkill(114)
-                ? !characterControl_0.hasSkill(113)
-                    ? !characterControl_0.hasSkill(112)
-                        ? !characterControl_0.hasSkill(111) ? 0 : 1
+            : !characterControl.hasSkill(114)
+                ? !characterControl.hasSkill(113)
+                    ? !characterControl.hasSkill(112)
+                        ? !characterControl.hasSkill(111) ? 0 : 1
                         : 2
                     : 3
                 : 4;
@@ -269,27 +269,27 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void RPC_instantCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        characterControl_0.addTimeOut("instantCast", characterControl_0.agiAdjust(240f));
-        if (characterControl_0.isMine)
-            characterControl_0.RPC_AddStatus("instantCast", sLv, characterControl_0.chaAdjust(12), 0, characterControl_0.ActorNr);
+        characterControl.addTimeOut("instantCast", characterControl.agiAdjust(240f));
+        if (characterControl.isMine)
+            characterControl.RPC_AddStatus("instantCast", sLv, characterControl.chaAdjust(12), 0, characterControl.ActorNr);
 
         if (!gameObject_5)
             gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/instantCast_ring", typeof(GameObject));
         
         if ((bool)gameObject_5)
-            characterControl_0.createEffect(gameObject_5, transform_0.position, transform_0.rotation);
+            characterControl.createEffect(gameObject_5, myTransform.position, myTransform.rotation);
         else
             Debug.LogError("Cannot find instantCast_ring Effect");
         
         // The voice plays only when pvoice is enabled, the game type is above 4, and the local
         // team matches this hero's layer minus 7. Remote heroes play at 0.75 volume.
-        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == characterControl_0.mOriginalLayer - 7)
+        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)
         {
             if (!audioClip_9)
                 audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/instantCast", typeof(AudioClip));
             
             if ((bool)audioClip_9)
-                this.audio.PlayOneShot(audioClip_9, !characterControl_0.isMine ? 0.75f : 1f);
+                this.audio.PlayOneShot(audioClip_9, !characterControl.isMine ? 0.75f : 1f);
             else
                 Debug.LogError("Cannot find instantCast voice");
         }
@@ -305,10 +305,10 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
     {
-        characterControl_0.actionState = "standby";
-        characterControl_0.actionTime = Time.time;
-        characterControl_0.myCommand = "none";
-        characterControl_0.nPosition = transform_0.position;
+        characterControl.actionState = "standby";
+        characterControl.actionTime = Time.time;
+        characterControl.myCommand = "none";
+        characterControl.nPosition = myTransform.position;
     }
 
     public virtual IEnumerator RPC_fireBall_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -366,9 +366,9 @@ public partial class Monkey : MonoBehaviour
                 (GameObject)Instantiate(gameObject, firePos, rotation);
             var component = gameObject2.GetComponent(typeof(ProjectileControl)) as ProjectileControl;
             // Init receives the caster's ActorNr so hits are credited to this hero.
-            component.Init(characterControl_0.ActorNr);
+            component.Init(characterControl.ActorNr);
             // Lifetime scales with rangeMod; for example, rangeMod 1.5 gives 3 seconds.
-            component.life = 2f * characterControl_0.rangeMod;
+            component.life = 2f * characterControl.rangeMod;
         }
     }
 
@@ -376,7 +376,7 @@ public partial class Monkey : MonoBehaviour
     {
         if (!vaUsAbkmjH) vaUsAbkmjH = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall_hit", typeof (GameObject));
         if ((bool)vaUsAbkmjH)
-            Instantiate(vaUsAbkmjH, hitPos, transform_0.rotation);
+            Instantiate(vaUsAbkmjH, hitPos, myTransform.rotation);
         else
             Debug.LogError("Cannot find fireBall_hit Effect");
     }
@@ -392,18 +392,18 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void RPC_phoenix_create(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
     {
-        if (characterControl_0.hasSkill(422))
+        if (characterControl.hasSkill(422))
         {
             if (!gameObject_16)
                 gameObject_16 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireSoul_ring", typeof (GameObject));
             if ((bool)gameObject_16)
-                UnityEngine.Object.Instantiate(gameObject_16, transform_0.position, transform_0.rotation);
+                UnityEngine.Object.Instantiate(gameObject_16, myTransform.position, myTransform.rotation);
             else
                 UnityEngine.Debug.LogError("Cannot find fireSoul_ring Effect");
         }
 
-        if ((bool)gameObject_0)
-            gameObject_0.gameObject.SendMessage("unsummon");
+        if ((bool)summonObject)
+            summonObject.gameObject.SendMessage("unsummon");
 
         if (sLv == 1)
         {
@@ -411,7 +411,7 @@ public partial class Monkey : MonoBehaviour
                 gameObject_12 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix1",
                     typeof (GameObject));
             if ((bool)gameObject_12)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_12, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_12, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix1");
         }
@@ -421,7 +421,7 @@ public partial class Monkey : MonoBehaviour
                 gameObject_13 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix2",
                     typeof (GameObject));
             if ((bool)gameObject_13)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_13, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_13, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix2");
         }
@@ -431,7 +431,7 @@ public partial class Monkey : MonoBehaviour
                 gameObject_14 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix3",
                     typeof (GameObject));
             if ((bool)gameObject_14)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_14, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_14, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix3");
         }
@@ -441,18 +441,18 @@ public partial class Monkey : MonoBehaviour
                 gameObject_15 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix4",
                     typeof (GameObject));
             if ((bool)gameObject_15)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_15, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_15, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix4");
         }
 
-        // If sLv is outside 1 to 4, gameObject_0 still points at the previous summon or is null,
+        // If sLv is outside 1 to 4, summonObject still points at the previous summon or is null,
         // and these lines act on that.
-        gameObject_0.layer = characterControl_0.mOriginalLayer;
-        eMonkeySummonType_0 = eMonkeySummonType.pheonix;
+        summonObject.layer = characterControl.mOriginalLayer;
+        eMonSummonType = eMonkeySummonType.pheonix;
 
         var characterControl =
-            gameObject_0.GetComponent(typeof (CharacterControl)) as CharacterControl;
+            summonObject.GetComponent(typeof (CharacterControl)) as CharacterControl;
         if (characterControl != null)
         {
             // Scans ActorNrList from tID for a free slot. The value chosen here is overwritten a
@@ -470,18 +470,18 @@ public partial class Monkey : MonoBehaviour
             }
             // Summon IDs are 100000 plus (ownerID mod 90) times 1000 plus the summon slot. For
             // example, ownerID 1234 gives 100000 + 64*1000 + slot = 164000 + slot.
-            characterControl.ActorNr = 100000 + characterControl_0.ownerID % 90 * 1000 +
+            characterControl.ActorNr = 100000 + characterControl.ownerID % 90 * 1000 +
                                            TTOModelLoader.SummonSlot(characterControl);
             PhotonClient.ActorNrList[characterControl.ActorNr] = characterControl.gameObject;
-            characterControl.ownerID = characterControl_0.ownerID;
-            characterControl.ownerName = characterControl_0.ownerName;
-            characterControl.ownerGuild = characterControl_0.ownerGuild;
-            characterControl.mGuildIcon = characterControl_0.mGuildIcon;
+            characterControl.ownerID = characterControl.ownerID;
+            characterControl.ownerName = characterControl.ownerName;
+            characterControl.ownerGuild = characterControl.ownerGuild;
+            characterControl.mGuildIcon = characterControl.mGuildIcon;
             characterControl.isPlayer = false;
             characterControl.isControlled = false;
             characterControl.isSummon = true;
             characterControl.mSummoner = this.gameObject;
-            characterControl.mOriginalLayer = characterControl_0.mOriginalLayer;
+            characterControl.mOriginalLayer = characterControl.mOriginalLayer;
             // Ownership follows the player UID, so only the owner's client drives the summon.
             if (characterControl.ownerID == PlayerData.UID)
                 characterControl.isMine = true;
@@ -490,21 +490,21 @@ public partial class Monkey : MonoBehaviour
             characterControl.nPosition = mPos;
             characterControl.nSpeed = 0f;
             // Skill 412 passes to the summon only at level 4.
-            if (characterControl_0.hasSkill(412) && sLv == 4) characterControl.mSkillList.Add(412);
+            if (characterControl.hasSkill(412) && sLv == 4) characterControl.mSkillList.Add(412);
             // The summon icon appears only for the local player's own hero.
-            if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui_0)
-                gameGui_0.SetSummonChar(characterControl,
+            if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui)
+                gameGui.SetSummonChar(characterControl,
                     (UnityEngine.Texture)
                     UnityEngine.Resources.Load("GameGui/Icons/Summons/Phoenix" + sLv, typeof (UnityEngine.Texture)));
         }
 
-        Phoenix phoenix = (Phoenix)gameObject_0.GetComponent(typeof(Phoenix));
+        Phoenix phoenix = (Phoenix)summonObject.GetComponent(typeof(Phoenix));
         if ((bool)phoenix)
         {
             int rapidFireLv = getRapidFireLv();
             int intenseFireLv = getIntenseFireLv();
             if ((bool) phoenix)
-                phoenix.StartCoroutine_Auto(phoenix.summon(rapidFireLv, intenseFireLv, characterControl_0.ActorNr));
+                phoenix.StartCoroutine_Auto(phoenix.summon(rapidFireLv, intenseFireLv, characterControl.ActorNr));
         }
     }
 
@@ -513,9 +513,9 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual int getRapidFireLv()
     {
-        return characterControl_0.hasSkill(223)
+        return characterControl.hasSkill(223)
             ? 3
-            : !characterControl_0.hasSkill(222) ? !characterControl_0.hasSkill(221) ? 0 : 1 : 2;
+            : !characterControl.hasSkill(222) ? !characterControl.hasSkill(221) ? 0 : 1 : 2;
     }
 
     public virtual IEnumerator RPC_skyCrimson(Vector3 mPos, Vector3 tDir, int tID)
@@ -528,9 +528,9 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual int getIntenseFireLv()
     {
-        return characterControl_0.hasSkill(233)
+        return characterControl.hasSkill(233)
             ? 3
-            : !characterControl_0.hasSkill(232) ? !characterControl_0.hasSkill(231) ? 0 : 1 : 2;
+            : !characterControl.hasSkill(232) ? !characterControl.hasSkill(231) ? 0 : 1 : 2;
     }
 
     public virtual IEnumerator RPC_blazingArrow(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
@@ -559,8 +559,8 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void RPC_ja_create(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
     {
-        if (gameObject_0)
-            gameObject_0.gameObject.SendMessage("unsummon");
+        if (summonObject)
+            summonObject.gameObject.SendMessage("unsummon");
 
         if (sLv == 1)
         {
@@ -568,7 +568,7 @@ public partial class Monkey : MonoBehaviour
                 gameObject_19 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja1",
                     typeof (GameObject));
             if ((bool)gameObject_19)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_19, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_19, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja1");
         }
@@ -578,7 +578,7 @@ public partial class Monkey : MonoBehaviour
                 gameObject_20 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja2",
                     typeof (GameObject));
             if ((bool)gameObject_20)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_20, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_20, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja2");
         }
@@ -588,7 +588,7 @@ public partial class Monkey : MonoBehaviour
                 gameObject_21 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja3",
                     typeof (GameObject));
             if ((bool)gameObject_21)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_21, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_21, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja3");
         }
@@ -598,15 +598,15 @@ public partial class Monkey : MonoBehaviour
                 gameObject_22 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja4",
                     typeof (GameObject));
             if ((bool)gameObject_22)
-                gameObject_0 = (GameObject)UnityEngine.Object.Instantiate(gameObject_22, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_22, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja4");
         }
 
-        gameObject_0.layer = characterControl_0.mOriginalLayer;
-        eMonkeySummonType_0 = eMonkeySummonType.ja;
+        summonObject.layer = characterControl.mOriginalLayer;
+        eMonSummonType = eMonkeySummonType.ja;
         var characterControl =
-            gameObject_0.GetComponent(typeof (CharacterControl)) as CharacterControl;
+            summonObject.GetComponent(typeof (CharacterControl)) as CharacterControl;
         if (characterControl != null)
         {
             for (int i = tID; i < 9999; i++)
@@ -621,31 +621,31 @@ public partial class Monkey : MonoBehaviour
                 Debug.Log("ActorNr: " + characterControl.ActorNr + " already existed");
             }
             // Uses the same ID layout as the phoenix: 100000 + (ownerID % 90) * 1000 + slot.
-            characterControl.ActorNr = 100000 + characterControl_0.ownerID % 90 * 1000 + TTOModelLoader.SummonSlot(characterControl);
+            characterControl.ActorNr = 100000 + characterControl.ownerID % 90 * 1000 + TTOModelLoader.SummonSlot(characterControl);
             PhotonClient.ActorNrList[characterControl.ActorNr] = characterControl.gameObject;
-            characterControl.ownerID = characterControl_0.ownerID;
-            characterControl.ownerName = characterControl_0.ownerName;
-            characterControl.ownerGuild = characterControl_0.ownerGuild;
-            characterControl.mGuildIcon = characterControl_0.mGuildIcon;
+            characterControl.ownerID = characterControl.ownerID;
+            characterControl.ownerName = characterControl.ownerName;
+            characterControl.ownerGuild = characterControl.ownerGuild;
+            characterControl.mGuildIcon = characterControl.mGuildIcon;
             characterControl.isPlayer = false;
             characterControl.isControlled = false;
             characterControl.isSummon = true;
             characterControl.mSummoner = this.gameObject;
-            characterControl.mOriginalLayer = characterControl_0.mOriginalLayer;
+            characterControl.mOriginalLayer = characterControl.mOriginalLayer;
             if (characterControl.ownerID == PlayerData.UID)
                 characterControl.isMine = true;
             else
                 characterControl.isMine = false;
             characterControl.nPosition = mPos;
             characterControl.nSpeed = 0f;
-            if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui_0)
-                gameGui_0.SetSummonChar(characterControl,
+            if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui)
+                gameGui.SetSummonChar(characterControl,
                     (UnityEngine.Texture)UnityEngine.Resources.Load("GameGui/Icons/Summons/Ja", typeof (UnityEngine.Texture)));
         }
 
-        Ja ja = (Ja)gameObject_0.GetComponent(typeof(Ja));
+        Ja ja = (Ja)summonObject.GetComponent(typeof(Ja));
         if ((bool)ja)
-            ja.StartCoroutine_Auto(ja.summon(characterControl_0.ActorNr));
+            ja.StartCoroutine_Auto(ja.summon(characterControl.ActorNr));
     }
 
     /// <summary>
@@ -653,9 +653,9 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual int getFireRuneLv()
     {
-        return characterControl_0.hasSkill(263)
+        return characterControl.hasSkill(263)
             ? 3
-            : !characterControl_0.hasSkill(262) ? !characterControl_0.hasSkill(261) ? 0 : 1 : 2;
+            : !characterControl.hasSkill(262) ? !characterControl.hasSkill(261) ? 0 : 1 : 2;
     }
 
     /// <summary>
@@ -663,22 +663,22 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void FireRune()
     {
-        if (characterControl_0.isMine && !(float_1 >= Time.time))
+        if (characterControl.isMine && !(float_1 >= Time.time))
         {
             int fireRuneLv = getFireRuneLv();
             // The proc chance in percent is lckAdjust(12); Range(0, 100) returns 0 to 99.
-            if (fireRuneLv > 0 && UnityEngine.Random.Range(0, 100) < characterControl_0.lckAdjust(12))
+            if (fireRuneLv > 0 && UnityEngine.Random.Range(0, 100) < characterControl.lckAdjust(12))
             {
                 float_1 = UnityEngine.Time.time + 1f;
                 // The heal amounts scale at 4 per level; level 3 gives 12. The heal ID is 260 plus
                 // the level.
-                characterControl_0.RPC_AddHeal(260 + fireRuneLv, 0, 4 * fireRuneLv, 4 * fireRuneLv, 0, 0,
-                    characterControl_0.ActorNr);
+                characterControl.RPC_AddHeal(260 + fireRuneLv, 0, 4 * fireRuneLv, 4 * fireRuneLv, 0, 0,
+                    characterControl.ActorNr);
                 Camera.main.SendMessage("newGameMessage", "FireRune!");
                 // Plays locally, then sends to the others. Unlike the charge calls, this does not
                 // check PhotonClient.IsInitialized.
-                RPC_fireRune(transform_0.position, transform_0.forward, 0);
-                ActionEvent("RPC_fireRune", transform_0.position, transform_0.forward, 0);
+                RPC_fireRune(myTransform.position, myTransform.forward, 0);
+                ActionEvent("RPC_fireRune", myTransform.position, myTransform.forward, 0);
             }
         }
     }
@@ -689,7 +689,7 @@ public partial class Monkey : MonoBehaviour
             gameObject_23 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireRune_hit",
                 typeof (GameObject));
         if ((bool)gameObject_23)
-            characterControl_0.createEffect(gameObject_23, transform_0.position, UnityEngine.Quaternion.identity);
+            characterControl.createEffect(gameObject_23, myTransform.position, UnityEngine.Quaternion.identity);
         else
             UnityEngine.Debug.LogError("Cannot find fireRune_hit Effect");
     }
@@ -703,16 +703,16 @@ public partial class Monkey : MonoBehaviour
         if (!(float_2 > UnityEngine.Time.time))
         {
             float_2 = UnityEngine.Time.time + 0.2f;
-            if (characterControl_0.hp > 0 && characterControl_0.hasStatus("runicFlame"))
+            if (characterControl.hp > 0 && characterControl.hasStatus("runicFlame"))
             {
-                var vector = transform_0.position - vector3_0;
+                var vector = myTransform.position - vector3_0;
                 if (!(vector.sqrMagnitude < 2.5f))
                 {
-                    vector3_0 = transform_0.position;
+                    vector3_0 = myTransform.position;
                     vector = vector.normalized;
-                    int num = characterControl_0.chaAdjust(5);
-                    RPC_runicFlame_fire(transform_0.position, vector, num);
-                    ActionEvent("RPC_runicFlame_fire", transform_0.position, vector, num);
+                    int num = characterControl.chaAdjust(5);
+                    RPC_runicFlame_fire(myTransform.position, vector, num);
+                    ActionEvent("RPC_runicFlame_fire", myTransform.position, vector, num);
                 }
             }
             else

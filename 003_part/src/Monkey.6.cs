@@ -9,38 +9,38 @@ public partial class Monkey : MonoBehaviour
 	{
 		// Only the local player's own copy consumes the inventory item; remote copies of this RPC
 		// just replay the visuals.
-		if (characterControl_0.isMine && gameObject == Game.mPlayer)
+		if (characterControl.isMine && gameObject == Game.mPlayer)
 		{
 			CharacterData.current.removeInventory("m_spo5", 1);
-			if (gameGui_0)
-				gameGui_0.ResetItemMenu();
+			if (gameGui)
+				gameGui.ResetItemMenu();
 		}
-		if (characterControl_0.hasSkill(422))
+		if (characterControl.hasSkill(422))
 		{
 			if (!gameObject_68)
 				gameObject_68 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 			if (gameObject_68)
-				Instantiate(gameObject_68, transform_0.position, transform_0.rotation);
+				Instantiate(gameObject_68, myTransform.position, myTransform.rotation);
 			else
 				Debug.LogError("Cannot find volcanicSoul_ring Effect");
 		}
 		// Only one companion exists at a time; any previous summon is told to unsummon before the
 		// new one is spawned.
-		if (gameObject_0)
-			gameObject_0.SendMessage("unsummon");
+		if (summonObject)
+			summonObject.SendMessage("unsummon");
 		if (!gameObject_69)
 			gameObject_69 = (GameObject)Resources.Load("GameAssets/Characters/Elementals/Gaos/Gaos", typeof(GameObject));
 		if (gameObject_69)
-			gameObject_0 = (GameObject)Instantiate(gameObject_69, mPos, Quaternion.LookRotation(tDir));
+			summonObject = (GameObject)Instantiate(gameObject_69, mPos, Quaternion.LookRotation(tDir));
 		else
 			Debug.LogError("Cannot find gaos gameObject");
-		if (gameObject_0)
+		if (summonObject)
 		{
 			// The summon takes the summoner's original layer so team-based layer masks treat it as
 			// an ally of its owner.
-			gameObject_0.layer = characterControl_0.mOriginalLayer;
-			eMonkeySummonType_0 = eMonkeySummonType.gaos;
-			CharacterControl summonControl = gameObject_0.GetComponent(typeof(CharacterControl)) as CharacterControl;
+			summonObject.layer = characterControl.mOriginalLayer;
+			eMonSummonType = eMonkeySummonType.gaos;
+			CharacterControl summonControl = summonObject.GetComponent(typeof(CharacterControl)) as CharacterControl;
 			if (summonControl != null)
 			{
 				// The scan starts at tID and stops at the first empty entry of ActorNrList,
@@ -59,19 +59,19 @@ public partial class Monkey : MonoBehaviour
 				// The ActorNr picked by the loop above is always overwritten here: the summon id
 				// becomes 100000 + (ownerID % 90) * 1000 + slot, e.g. ownerID 1234 and slot 2 give
 				// 100000 + 64 * 1000 + 2 = 164002, so each owner gets its own block of ids.
-				summonControl.ActorNr = 100000 + characterControl_0.ownerID % 90 * 1000 + TTOModelLoader.SummonSlot(summonControl);
+				summonControl.ActorNr = 100000 + characterControl.ownerID % 90 * 1000 + TTOModelLoader.SummonSlot(summonControl);
 				// Register the summon under its final id so later RPCs that carry this number
 				// resolve to the summon's object.
 				PhotonClient.ActorNrList[summonControl.ActorNr] = summonControl.gameObject;
-				summonControl.ownerID = characterControl_0.ownerID;
-				summonControl.ownerName = characterControl_0.ownerName;
-				summonControl.ownerGuild = characterControl_0.ownerGuild;
-				summonControl.mGuildIcon = characterControl_0.mGuildIcon;
+				summonControl.ownerID = characterControl.ownerID;
+				summonControl.ownerName = characterControl.ownerName;
+				summonControl.ownerGuild = characterControl.ownerGuild;
+				summonControl.mGuildIcon = characterControl.mGuildIcon;
 				summonControl.isPlayer = false;
 				summonControl.isControlled = false;
 				summonControl.isSummon = true;
 				summonControl.mSummoner = gameObject;
-				summonControl.mOriginalLayer = characterControl_0.mOriginalLayer;
+				summonControl.mOriginalLayer = characterControl.mOriginalLayer;
 				// Ownership is decided by comparing against the local UID, so only the owner's
 				// client drives this summon.
 				if (summonControl.ownerID == PlayerData.UID)
@@ -80,14 +80,14 @@ public partial class Monkey : MonoBehaviour
 					summonControl.isMine = false;
 				summonControl.nPosition = mPos;
 				summonControl.nSpeed = 0f;
-				if (Game.mPlayer && gameObject == Game.mPlayer && gameGui_0)
-					gameGui_0.SetSummonChar(summonControl, (Texture)Resources.Load("GameGui/Icons/Summons/Gaos", typeof(Texture)));
+				if (Game.mPlayer && gameObject == Game.mPlayer && gameGui)
+					gameGui.SetSummonChar(summonControl, (Texture)Resources.Load("GameGui/Icons/Summons/Gaos", typeof(Texture)));
 			}
-			Gaos gaos = gameObject_0.GetComponent(typeof(Gaos)) as Gaos;
+			Gaos gaos = summonObject.GetComponent(typeof(Gaos)) as Gaos;
 			// The summon routine receives the summoner's ActorNr so the companion can refer back
 			// to its owner.
 			if ((bool)gaos)
-				gaos.StartCoroutine_Auto(gaos.summon(characterControl_0.ActorNr));
+				gaos.StartCoroutine_Auto(gaos.summon(characterControl.ActorNr));
 		}
 	}
 
@@ -114,27 +114,27 @@ public partial class Monkey : MonoBehaviour
 	{
 		// The timeout is registered on every client, not only on the owner's, so the cooldown is
 		// tracked everywhere.
-		characterControl_0.addTimeOut("stunningGround", 600f);
+		characterControl.addTimeOut("stunningGround", 600f);
 		if (!gameObject_72)
 			gameObject_72 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
 		if (gameObject_72)
-			characterControl_0.createEffect(gameObject_72, transform_0.position, Quaternion.identity);
+			characterControl.createEffect(gameObject_72, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find stunningGround_ring Effect");
 		// Shake the camera only when it is within 20 units of the caster (400 is 20 squared).
-		if ((Camera.main.transform.position - transform_0.position).sqrMagnitude < 400f)
+		if ((Camera.main.transform.position - myTransform.position).sqrMagnitude < 400f)
 			Camera.main.SendMessage("AddCamereShake", 0.3f);
 		// Voice lines play only when the voice setting is on (default 1) and the caster is local
 		// or, in game types above 4, on the local player's team; layer minus 7 is taken as the
 		// team number.
-		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl_0.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl_0.mOriginalLayer - 7)))
+		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)))
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
 				if (!audioClip_37)
 					audioClip_37 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
 				if (audioClip_37)
-					audio.PlayOneShot(audioClip_37, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_37, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find stunningGround1 voice");
 			}
@@ -143,27 +143,27 @@ public partial class Monkey : MonoBehaviour
 				if (!audioClip_38)
 					audioClip_38 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
 				if (audioClip_38)
-					audio.PlayOneShot(audioClip_38, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_38, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find stunningGround2 voice");
 			}
 		}
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			// The skill level comes from the level of the hero type that owns this skill, clamped
 			// to 0..60; if it is above the caster's own level it is averaged down, e.g. type 50
 			// with Lv 30 gives floor(0.5 * 80) = 40.
 			int typeLv = CharacterData.getTypeLv("Bison");
 			int level = Mathf.Clamp(typeLv, 0, 60);
-			if (level > characterControl_0.Lv)
-				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+			if (level > characterControl.Lv)
+				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 			// A level of 0 means the player has no level in that hero type, so nothing is applied.
 			if (level > 0)
 			{
 				// The mask keeps layers 8 to 16 (0x1FF00) and removes the caster's own layer, so
 				// only characters on other teams are hit.
 				int layerMask = 0x1FF00 - (1 << gameObject.layer);
-				Array array = Damage.FindAreaTarget(transform_0.position, 6f, 4f, layerMask);
+				Array array = Damage.FindAreaTarget(myTransform.position, 6f, 4f, layerMask);
 				IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
 				while (enumerator.MoveNext())
 				{
@@ -174,7 +174,7 @@ public partial class Monkey : MonoBehaviour
 						candidate = (GameObject)RuntimeServices.Coerce(current, typeof(GameObject));
 					}
 					GameObject target = candidate;
-					characterControl_0.hit(172, target, level, level, 0, Vector3.up);
+					characterControl.hit(172, target, level, level, 0, Vector3.up);
 					UnityRuntimeServices.Update(enumerator, target);
 				}
 			}
@@ -186,27 +186,27 @@ public partial class Monkey : MonoBehaviour
 	public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
-		characterControl_0.addTimeOut("psalmOfEnergy", 600f);
+		characterControl.addTimeOut("psalmOfEnergy", 600f);
 		monkey.onSupport();
 		if (!gameObject_73)
 			gameObject_73 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
 		if (gameObject_73)
-			characterControl_0.createEffect(gameObject_73, transform_0.position, Quaternion.identity);
+			characterControl.createEffect(gameObject_73, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			int typeLv = CharacterData.getTypeLv("Panda");
 			int level = Mathf.Clamp(typeLv, 0, 60);
-			if (level > characterControl_0.Lv)
-				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+			if (level > characterControl.Lv)
+				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 			if (level > 0)
 			{
-				characterControl_0.RPC_AddHeal(173, 0, 0, level, 0, 0, characterControl_0.ActorNr);
+				characterControl.RPC_AddHeal(173, 0, 0, level, 0, 0, characterControl.ActorNr);
 				// Only the caster's own layer is searched here, so the area heal reaches teammates
 				// only.
 				int layerMask = 1 << gameObject.layer;
-				Array array = Damage.FindAreaTarget(transform_0.position, 12f, 4f, layerMask);
+				Array array = Damage.FindAreaTarget(myTransform.position, 12f, 4f, layerMask);
 				int healedCount = 0;
 				IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
 				while (enumerator.MoveNext())
@@ -225,7 +225,7 @@ public partial class Monkey : MonoBehaviour
 						CharacterControl characterControl = ally.GetComponent(typeof(CharacterControl)) as CharacterControl;
 						UnityRuntimeServices.Update(enumerator, ally);
 						if ((bool)characterControl)
-							characterControl.RPC_AddHeal(173, 0, 0, Mathf.FloorToInt((float)level * 0.5f), 0, 0, characterControl_0.ActorNr);
+							characterControl.RPC_AddHeal(173, 0, 0, Mathf.FloorToInt((float)level * 0.5f), 0, 0, characterControl.ActorNr);
 						// The count rises only for allies that pass the check, so the caster never
 						// uses up one of the five slots.
 						healedCount++;
@@ -239,21 +239,21 @@ public partial class Monkey : MonoBehaviour
 
 	public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		characterControl_0.addTimeOut("seaAegis", 600f);
+		characterControl.addTimeOut("seaAegis", 600f);
 		if (!gameObject_74)
 			gameObject_74 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
 		if (gameObject_74)
-			characterControl_0.createEffect(gameObject_74, transform_0.position, transform_0.rotation);
+			characterControl.createEffect(gameObject_74, myTransform.position, myTransform.rotation);
 		else
 			Debug.LogError("Cannot find assassinate_hit Effect");
-		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl_0.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl_0.mOriginalLayer - 7)))
+		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)))
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
 				if (!audioClip_39)
 					audioClip_39 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
 				if (audioClip_39)
-					audio.PlayOneShot(audioClip_39, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_39, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find seaAegis1 voice");
 			}
@@ -262,19 +262,19 @@ public partial class Monkey : MonoBehaviour
 				if (!audioClip_40)
 					audioClip_40 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
 				if (audioClip_40)
-					audio.PlayOneShot(audioClip_40, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_40, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find seaAegis2 voice");
 			}
 		}
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			int typeLv = CharacterData.getTypeLv("Whale");
 			int level = Mathf.Clamp(typeLv, 0, 60);
-			if (level > characterControl_0.Lv)
-				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+			if (level > characterControl.Lv)
+				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 			if (level > 0)
-				characterControl_0.RPC_AddStatus("seaAegis", 9, 12, level, characterControl_0.ActorNr);
+				characterControl.RPC_AddStatus("seaAegis", 9, 12, level, characterControl.ActorNr);
 			else
 				Debug.LogError("Support Skill Error");
 		}
@@ -288,22 +288,22 @@ public partial class Monkey : MonoBehaviour
 	public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
-		characterControl_0.addTimeOut("zephyrLore", 600f);
+		characterControl.addTimeOut("zephyrLore", 600f);
 		monkey.onSupport();
 		if (!gameObject_77)
 			gameObject_77 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
 		if (gameObject_77)
-			characterControl_0.createEffect(gameObject_77, transform_0.position, Quaternion.identity);
+			characterControl.createEffect(gameObject_77, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find zephyrLore_ring Effect");
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			int typeLv = CharacterData.getTypeLv("Chameleon");
 			int level = Mathf.Clamp(typeLv, 0, 60);
-			if (level > characterControl_0.Lv)
-				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+			if (level > characterControl.Lv)
+				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 			if (level > 0)
-				characterControl_0.RPC_AddStatus("zephyrLore", 9, 12, level, characterControl_0.ActorNr);
+				characterControl.RPC_AddStatus("zephyrLore", 9, 12, level, characterControl.ActorNr);
 			else
 				Debug.LogError("Support Skill Error");
 		}
@@ -317,7 +317,7 @@ public partial class Monkey : MonoBehaviour
 	public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
-		characterControl_0.addTimeOut("replenishment", 600f);
+		characterControl.addTimeOut("replenishment", 600f);
 		monkey.onSupport();
 		object item = PhotonClient.ActorNrList[tID];
 		if (!(item is GameObject))
@@ -335,19 +335,19 @@ public partial class Monkey : MonoBehaviour
 				if (!gameObject_79)
 					gameObject_79 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
 				if (gameObject_79)
-					characterControl_0.createEffect(gameObject_79, transform_0.position, Quaternion.identity);
+					characterControl.createEffect(gameObject_79, myTransform.position, Quaternion.identity);
 				else
 					Debug.LogError("Cannot find replenishment_ring Effect");
-				if (characterControl_0.isMine)
+				if (characterControl.isMine)
 				{
 					int typeLv = CharacterData.getTypeLv("Rabbit");
 					int level = Mathf.Clamp(typeLv, 0, 60);
-					if (level > characterControl_0.Lv)
-						level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+					if (level > characterControl.Lv)
+						level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 					// Each pool is restored by level percent of its maximum, e.g. level 40 on 2000
 					// max hp restores 800 hp.
 					if (level > 0)
-						characterControl.RPC_AddHeal(178, Mathf.FloorToInt((float)level * 0.01f * characterControl.mhp), Mathf.FloorToInt((float)level * 0.01f * characterControl.mmp), Mathf.FloorToInt((float)level * 0.01f * characterControl.msp), Mathf.FloorToInt((float)level * 0.01f * characterControl.mko), 0, characterControl_0.ActorNr);
+						characterControl.RPC_AddHeal(178, Mathf.FloorToInt((float)level * 0.01f * characterControl.mhp), Mathf.FloorToInt((float)level * 0.01f * characterControl.mmp), Mathf.FloorToInt((float)level * 0.01f * characterControl.msp), Mathf.FloorToInt((float)level * 0.01f * characterControl.mko), 0, characterControl.ActorNr);
 					else
 						Debug.LogError("Support Skill Error");
 				}
@@ -358,24 +358,24 @@ public partial class Monkey : MonoBehaviour
 	public override void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
-		characterControl_0.addTimeOut("elementalBound", 600f);
+		characterControl.addTimeOut("elementalBound", 600f);
 		monkey.onSupport();
 		if (!gameObject_80)
 			gameObject_80 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
 		if (gameObject_80)
-			characterControl_0.createEffect(gameObject_80, transform_0.position, Quaternion.identity);
+			characterControl.createEffect(gameObject_80, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find elementalBound_ring Effect");
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			int typeLv = CharacterData.getTypeLv("Monkey");
 			int level = Mathf.Clamp(typeLv, 0, 60);
-			if (level > characterControl_0.Lv)
-				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+			if (level > characterControl.Lv)
+				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 			if (level > 0)
 			{
 				int layerMask = 0x1FF00 - (1 << gameObject.layer);
-				Array array = Damage.FindAreaTarget(transform_0.position, 12f, 4f, layerMask);
+				Array array = Damage.FindAreaTarget(myTransform.position, 12f, 4f, layerMask);
 				IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
 				while (enumerator.MoveNext())
 				{
@@ -388,7 +388,7 @@ public partial class Monkey : MonoBehaviour
 					CharacterControl characterControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
 					UnityRuntimeServices.Update(enumerator, target);
 					if ((bool)characterControl)
-						characterControl.RPC_AddStatus("elementalBound", 9, Mathf.FloorToInt((float)(0.2 * (double)level)), 0, characterControl_0.ActorNr);
+						characterControl.RPC_AddStatus("elementalBound", 9, Mathf.FloorToInt((float)(0.2 * (double)level)), 0, characterControl.ActorNr);
 				}
 			}
 			else
@@ -403,21 +403,21 @@ public partial class Monkey : MonoBehaviour
 
 	public override void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		characterControl_0.addTimeOut("astralShift", 600f);
+		characterControl.addTimeOut("astralShift", 600f);
 		if (!gameObject_82)
 			gameObject_82 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
 		if (gameObject_82)
-			characterControl_0.createEffect(gameObject_82, transform_0.position, Quaternion.identity);
+			characterControl.createEffect(gameObject_82, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find astralShift_ring Effect");
-		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl_0.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl_0.mOriginalLayer - 7)))
+		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)))
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
 				if (!audioClip_45)
 					audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
 				if (audioClip_45)
-					audio.PlayOneShot(audioClip_45, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_45, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find astralShift1 voice");
 			}
@@ -426,25 +426,25 @@ public partial class Monkey : MonoBehaviour
 				if (!audioClip_46)
 					audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
 				if (audioClip_46)
-					audio.PlayOneShot(audioClip_46, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_46, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find astralShift2 voice");
 			}
 		}
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			int typeLv = CharacterData.getTypeLv("Penguin");
 			int level = Mathf.Clamp(typeLv, 0, 60);
-			if (level > characterControl_0.Lv)
-				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+			if (level > characterControl.Lv)
+				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 			if (level > 0)
 			{
 				// Restores level * 3 of the second pool to the caster only, e.g. level 40 gives
 				// 120.
-				characterControl_0.RPC_AddHeal(180, 0, Mathf.FloorToInt((float)(level * 3)), 0, 0, 0, characterControl_0.ActorNr);
+				characterControl.RPC_AddHeal(180, 0, Mathf.FloorToInt((float)(level * 3)), 0, 0, 0, characterControl.ActorNr);
 				// This status is started as a local coroutine, unlike the RPC_AddStatus calls in
 				// the other skills.
-				characterControl_0.StartCoroutine_Auto(characterControl_0.addStatus("astralShift", 9, 12, level, characterControl_0.ActorNr));
+				characterControl.StartCoroutine_Auto(characterControl.addStatus("astralShift", 9, 12, level, characterControl.ActorNr));
 			}
 			else
 				Debug.LogError("Support Skill Error");
@@ -453,21 +453,21 @@ public partial class Monkey : MonoBehaviour
 
 	public override void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		characterControl_0.addTimeOut("bloodCarnage", 600f);
+		characterControl.addTimeOut("bloodCarnage", 600f);
 		if (!gameObject_83)
 			gameObject_83 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
 		if (gameObject_83)
-			characterControl_0.createEffect(gameObject_83, transform_0.position, Quaternion.identity);
+			characterControl.createEffect(gameObject_83, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find bloodCarnage_ring Effect");
-		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl_0.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl_0.mOriginalLayer - 7)))
+		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)))
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
 				if (!audioClip_47)
 					audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
 				if (audioClip_47)
-					audio.PlayOneShot(audioClip_47, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_47, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find bloodCarnage1 voice");
 			}
@@ -476,17 +476,17 @@ public partial class Monkey : MonoBehaviour
 				if (!audioClip_48)
 					audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
 				if (audioClip_48)
-					audio.PlayOneShot(audioClip_48, (!characterControl_0.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(audioClip_48, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find bloodCarnage2 voice");
 			}
 		}
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			int typeLv = CharacterData.getTypeLv("Bat");
 			int level = Mathf.Clamp(typeLv, 0, 60);
-			if (level > characterControl_0.Lv)
-				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl_0.Lv)));
+			if (level > characterControl.Lv)
+				level = Mathf.FloorToInt((float)(0.5 * (level + characterControl.Lv)));
 			if (level > 0)
 			{
 				// The target is found by its network id in ActorNrList; a missing or dead target
@@ -501,7 +501,7 @@ public partial class Monkey : MonoBehaviour
 				{
 					CharacterControl characterControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
 					if ((bool)characterControl)
-						characterControl.RPC_AddStatus("bloodCarnage", 9, 12, level, characterControl_0.ActorNr);
+						characterControl.RPC_AddStatus("bloodCarnage", 9, 12, level, characterControl.ActorNr);
 				}
 			}
 			else
@@ -511,11 +511,11 @@ public partial class Monkey : MonoBehaviour
 
 	public override void doEmotion(Array emotionArray)
 	{
-		if (characterControl_0.isMine)
+		if (characterControl.isMine)
 		{
 			object emotionType = emotionArray[0];
 			_ = (Vector3)emotionArray[1];
-			Vector3 forward = transform_0.forward;
+			Vector3 forward = myTransform.forward;
 			object targetItem = emotionArray[2];
 			if (!(targetItem is GameObject))
 			{
@@ -533,14 +533,14 @@ public partial class Monkey : MonoBehaviour
 					// caster toward the target on the flat plane.
 					if (!RuntimeServices.EqualityOperator(emotionType, "emo_sit") && !RuntimeServices.EqualityOperator(emotionType, "emo_sleep"))
 					{
-						Vector3 vector = Math.vFlat(target.transform.position - transform_0.position);
+						Vector3 vector = Math.vFlat(target.transform.position - myTransform.position);
 						forward = vector.normalized;
 					}
 				}
 			}
 			// Emotes start only from standby, run or emotion, so they never interrupt attacks or
 			// other actions.
-			if (characterControl_0.actionState == "standby" || characterControl_0.actionState == "run" || characterControl_0.actionState == "emotion")
+			if (characterControl.actionState == "standby" || characterControl.actionState == "run" || characterControl.actionState == "emotion")
 			{
 				Monkey monkey = this;
 				Monkey monkey2 = this;
@@ -551,14 +551,14 @@ public partial class Monkey : MonoBehaviour
 				}
 				// The emote runs locally first and is then sent to other clients through
 				// ActionEvent under the same name.
-				monkey.StartCoroutine_Auto(monkey2.RPC_emotion((string)emotionName, transform_0.position, forward, targetID));
+				monkey.StartCoroutine_Auto(monkey2.RPC_emotion((string)emotionName, myTransform.position, forward, targetID));
 				Monkey monkey3 = this;
 				object eventName = emotionType;
 				if (!(emotionType is string))
 				{
 					eventName = RuntimeServices.Coerce(eventName, typeof(string));
 				}
-				monkey3.ActionEvent((string)eventName, transform_0.position, forward, targetID);
+				monkey3.ActionEvent((string)eventName, myTransform.position, forward, targetID);
 			}
 		}
 	}
@@ -572,18 +572,18 @@ public partial class Monkey : MonoBehaviour
 	{
 		// Ends an emote only if one is still running, so a late stop message cannot reset some
 		// other action.
-		if (characterControl_0.actionState == "emotion")
+		if (characterControl.actionState == "emotion")
 		{
-			characterControl_0.actionState = "standby";
-			characterControl_0.actionTime = Time.time;
-			characterControl_0.myCommand = "none";
+			characterControl.actionState = "standby";
+			characterControl.actionTime = Time.time;
+			characterControl.myCommand = "none";
 			// Remote copies snap their network target position and facing to where they stand now,
 			// so interpolation does not pull them back toward an old target.
-			if (!characterControl_0.isMine)
+			if (!characterControl.isMine)
 			{
-				characterControl_0.nPosition = transform_0.position;
-				characterControl_0.oPosition = transform_0.position;
-				characterControl_0.nDirection = transform_0.forward;
+				characterControl.nPosition = myTransform.position;
+				characterControl.oPosition = myTransform.position;
+				characterControl.nDirection = myTransform.forward;
 			}
 		}
 	}
@@ -654,12 +654,12 @@ public partial class Monkey : MonoBehaviour
 			Debug.LogError("Unknown used item command :" + nItem);
 		// Only the owner triggers the item; other clients receive it through the RPC_useItem
 		// action event.
-		if (characterControl_0.isMine && itemID != 0)
+		if (characterControl.isMine && itemID != 0)
 		{
-			StartCoroutine_Auto(RPC_useItem(transform_0.position, transform_0.forward, itemID));
+			StartCoroutine_Auto(RPC_useItem(myTransform.position, myTransform.forward, itemID));
 			// When the network is not set up the item still plays locally but is not broadcast.
 			if (PhotonClient.IsInitialized())
-				ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, itemID);
+				ActionEvent("RPC_useItem", myTransform.position, myTransform.forward, itemID);
 		}
 	}
 
@@ -672,7 +672,7 @@ public partial class Monkey : MonoBehaviour
 	{
 		int id = MountData.getID(nMount);
 		// An id of 0 means the mount name is unknown, so nothing happens.
-		if (characterControl_0.isMine && id != 0)
+		if (characterControl.isMine && id != 0)
 		{
 			// The mount spawns at a position expanded from the caster, and that same position is
 			// sent so every client places the mount identically.
@@ -692,7 +692,7 @@ public partial class Monkey : MonoBehaviour
 	{
 		int code = CoinData.getCode(nCoin);
 		// A code of 0 means the coin name is unknown, so nothing happens.
-		if (characterControl_0.isMine && code != 0)
+		if (characterControl.isMine && code != 0)
 		{
 			StartCoroutine_Auto(RPC_useCoin(gameObject.transform.position, gameObject.transform.forward, code));
 			if (PhotonClient.IsInitialized())

@@ -15,13 +15,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		if(Game.mGameState != eGameState.Normal)
 			return;
 
-		if(characterControl_0.hp <= 0)
+		if(characterControl.hp <= 0)
 			return;
 
-		if(characterControl_0.weapon=="none")
+		if(characterControl.weapon=="none")
 			return;
 
-		string wID = characterControl_0.weapon;
+		string wID = characterControl.weapon;
 		int tID = Stringf.getInteger(wID);
 
 		// This accumulates fixedDeltaTime, so it assumes it is called from FixedUpdate. Any other
@@ -33,7 +33,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		if(tID >= 81 && tID <85){
 			if(float_6 > 4.0f){
 				float_6 = 0f;
-				characterControl_0.RPC_AddEffectDamage(1500 + tID, 39, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+				characterControl.RPC_AddEffectDamage(1500 + tID, 39, 0, 0, Vector3.zero, characterControl.ActorNr);
 			}
 		}
 	}
@@ -46,25 +46,25 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		if(Game.mGameState != eGameState.Normal)
 			return;
 
-		if(characterControl_0.hp <= 0)
+		if(characterControl.hp <= 0)
 			return;
 
-		if(characterControl_0.trinket=="none")
+		if(characterControl.trinket=="none")
 			return;
 			
 		// The timer keeps counting even for trinkets that have no timed effect here; only t_all68
 		// and t_all69 reset it.
 		float_7 += Time.fixedDeltaTime;
 		
-		string tID = characterControl_0.trinket;
+		string tID = characterControl.trinket;
 		if(tID=="t_all68" && (float_7 > 13f))
 		{
-			characterControl_0.RPC_AddHeal( 1, 270, 0, 0, 0, 0, characterControl_0.ActorNr);
+			characterControl.RPC_AddHeal( 1, 270, 0, 0, 0, 0, characterControl.ActorNr);
 			float_7 = 0f;
 		}
 		else if(tID=="t_all69" && (float_7 > 13f))
 		{
-			characterControl_0.RPC_AddHeal(1, 0, 70, 0, 0, 0, characterControl_0.ActorNr);
+			characterControl.RPC_AddHeal(1, 0, 70, 0, 0, 0, characterControl.ActorNr);
 			float_7 = 0f;
 		}
 	}
@@ -77,18 +77,18 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		if(Game.mGameState != eGameState.Normal)
 			return;
 
-		if(characterControl_0.hp <= 0)
+		if(characterControl.hp <= 0)
 			return;
 
-		if(characterControl_0.boot=="none")
+		if(characterControl.boot=="none")
 			return;
 
 		float_8 += Time.fixedDeltaTime;
 		
-		string tID = characterControl_0.boot;
+		string tID = characterControl.boot;
 		if(tID=="b_all66" && (float_8 > 13f))
 		{
-			characterControl_0.RPC_AddHeal(1, 0, 0, 13, 0, 0, characterControl_0.ActorNr);
+			characterControl.RPC_AddHeal(1, 0, 0, 13, 0, 0, characterControl.ActorNr);
 			float_8 = 0f;
 		}
 	}
@@ -101,17 +101,17 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		if(Game.mGameState != eGameState.Normal)
 			return;
 		
-		if(characterControl_0.hp <= 0)
+		if(characterControl.hp <= 0)
 			return;
 		
-		if(characterControl_0.pet=="none")
+		if(characterControl.pet=="none")
 			return;
 
 		// When the pet changes, the pet string, the level parsed from its id (int_2) and the timer
 		// are reset, and no ability fires on that tick. Timing starts again on the next tick.
-		if(string_0 != characterControl_0.pet)
+		if(string_0 != characterControl.pet)
 		{
-			string_0 = characterControl_0.pet;
+			string_0 = characterControl.pet;
 			int_2 = Stringf.getInteger(string_0);
 			float_9 = 0f;
 		}
@@ -196,18 +196,18 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{
 							float_9=0;
 							if(Random.Range(0, 100)<4+2*int_2)
-								characterControl_0.RPC_AddStatus("float",4,3,0,characterControl_0.ActorNr);
+								characterControl.RPC_AddStatus("float",4,3,0,characterControl.ActorNr);
 						}
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_lmc")
 					{
-						if(float_9>=6f && characterControl_0.mPet)
+						if(float_9>=6f && characterControl.mPet)
 						{
 							float_9=0;
 							// 130816 sets bits 8 to 16. The self check in the loop below is used
 							// here in place of removing this object's layer from the mask.
 							mask	= 130816;
-							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								// count<1 makes this hit at most one character per trigger: the
@@ -216,10 +216,10 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
 										count++;
-										targetChr.RPC_AddDamage(311, 31+4*int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
-										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,311));
+										targetChr.RPC_AddDamage(311, 31+4*int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,311));
 										if(PhotonClient.IsInitialized())
-											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,311 );
+											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,311 );
 									}
 								}
 							}
@@ -227,21 +227,21 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_lmn")
 					{
-						if(float_9>=3f && characterControl_0.mPet)
+						if(float_9>=3f && characterControl.mPet)
 						{
 							float_9=0;
 							mask	= 130816;
-							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && targetGO != this.gameObject && count<1) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
 										count++;
-										targetChr.RPC_AddDamage(312, 11+4*int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
-										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,312));
+										targetChr.RPC_AddDamage(312, 11+4*int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,312));
 										if(PhotonClient.IsInitialized())
-											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,312 );
+											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,312 );
 									}
 								}
 							}
@@ -249,21 +249,21 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_lmo")
 					{
-						if(float_9>=9f && characterControl_0.mPet)
+						if(float_9>=9f && characterControl.mPet)
 						{
 							float_9=0;
 							mask	= 130816;
-							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,3+int_2,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,3+int_2,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && targetGO != this.gameObject && count<1) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
 										count++;
-										targetChr.RPC_AddEffectDamage(313, 6+3*int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
-										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,313));
+										targetChr.RPC_AddEffectDamage(313, 6+3*int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,313));
 										if(PhotonClient.IsInitialized())
-											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,313 );
+											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,313 );
 									}
 								}
 							}
@@ -282,8 +282,8 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						if(float_9>=45-2*int_2)
 						{
 							float_9=0;
-							if(characterControl_0.mPet) {
-								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+							if(characterControl.mPet) {
+								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
 									// Subtracting this object's layer bit assumes that layer lies
 									// inside 130816 (layers 8-16). Otherwise the subtraction would
@@ -291,17 +291,17 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 									mask	= 130816-(1<<this.gameObject.layer);
 									// The search is centred under the kite, at the owner's height,
 									// so the kite's altitude does not shrink the area.
-									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,myTransform.position.y,kitePiece.position.z),15f,3.00f*characterControl.rangeMod,mask);
 									foreach (GameObject targetGO in targetArray) {
 										if(targetGO) {
 											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 											if(targetChr)
-												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl.ActorNr);
 										}
 									}
-									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									StartCoroutine(RPC_petEffect(kitePiece.position,myTransform.forward,451));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+										ActionEvent("RPC_petEffect", kitePiece.position,myTransform.forward,451 );
 								}
 							}
 						}
@@ -311,21 +311,21 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						if(float_9>=45-2*int_2)
 						{
 							float_9=0;
-							if(characterControl_0.mPet) {
-								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+							if(characterControl.mPet) {
+								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
 									mask	= 130816-(1<<this.gameObject.layer);
-									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,myTransform.position.y,kitePiece.position.z),15f,3.00f*characterControl.rangeMod,mask);
 									foreach (GameObject targetGO in targetArray) {
 										if(targetGO) {
 											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 											if(targetChr)
-												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl.ActorNr);
 										}
 									}
-									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									StartCoroutine(RPC_petEffect(kitePiece.position,myTransform.forward,451));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+										ActionEvent("RPC_petEffect", kitePiece.position,myTransform.forward,451 );
 								}
 							}
 						}
@@ -335,21 +335,21 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						if(float_9>=45-2*int_2)
 						{
 							float_9=0;
-							if(characterControl_0.mPet) {
-								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+							if(characterControl.mPet) {
+								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
 									mask	= 130816-(1<<this.gameObject.layer);
-									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,myTransform.position.y,kitePiece.position.z),15f,3.00f*characterControl.rangeMod,mask);
 									foreach (GameObject targetGO in targetArray) {
 										if(targetGO) {
 											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 											if(targetChr)
-												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl.ActorNr);
 										}
 									}
-									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									StartCoroutine(RPC_petEffect(kitePiece.position,myTransform.forward,451));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+										ActionEvent("RPC_petEffect", kitePiece.position,myTransform.forward,451 );
 								}
 							}
 						}
@@ -359,21 +359,21 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						if(float_9>=45-2*int_2)
 						{
 							float_9=0;
-							if(characterControl_0.mPet) {
-								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+							if(characterControl.mPet) {
+								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
 									mask	= 130816-(1<<this.gameObject.layer);
-									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,myTransform.position.y,kitePiece.position.z),15f,3.00f*characterControl.rangeMod,mask);
 									foreach (GameObject targetGO in targetArray) {
 										if(targetGO) {
 											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 											if(targetChr)
-												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl.ActorNr);
 										}
 									}
-									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									StartCoroutine(RPC_petEffect(kitePiece.position,myTransform.forward,451));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+										ActionEvent("RPC_petEffect", kitePiece.position,myTransform.forward,451 );
 								}
 							}
 						}
@@ -383,21 +383,21 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						if(float_9>=45-2*int_2)
 						{
 							float_9=0;
-							if(characterControl_0.mPet) {
-								Transform kitePiece = characterControl_0.mPet.transform.Find("SmallNinjaKite_tri/kite");
+							if(characterControl.mPet) {
+								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
 									mask	= 130816-(1<<this.gameObject.layer);
-									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,transform_0.position.y,kitePiece.position.z),15f,3.00f*characterControl_0.rangeMod,mask);
+									targetArray = Damage.FindAreaTarget(new Vector3(kitePiece.position.x,myTransform.position.y,kitePiece.position.z),15f,3.00f*characterControl.rangeMod,mask);
 									foreach (GameObject targetGO in targetArray) {
 										if(targetGO) {
 											targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 											if(targetChr)
-												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl_0.ActorNr);
+												targetChr.RPC_AddStatus("awareness",2,1,0,characterControl.ActorNr);
 										}
 									}
-									StartCoroutine(RPC_petEffect(kitePiece.position,transform_0.forward,451));
+									StartCoroutine(RPC_petEffect(kitePiece.position,myTransform.forward,451));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", kitePiece.position,transform_0.forward,451 );
+										ActionEvent("RPC_petEffect", kitePiece.position,myTransform.forward,451 );
 								}
 							}
 						}
@@ -408,7 +408,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{
 							float_9=0;
 							if(Random.Range(0, 100)<30)
-								characterControl_0.RPC_AddStatus("wash",4,3,0,characterControl_0.ActorNr);
+								characterControl.RPC_AddStatus("wash",4,3,0,characterControl.ActorNr);
 						}
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_sfb")
@@ -416,7 +416,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						if(float_9>=60f)
 						{
 							float_9=0;
-							characterControl_0.RPC_AddStatus("bless", 1, 11 + int_2,0, characterControl_0.ActorNr);
+							characterControl.RPC_AddStatus("bless", 1, 11 + int_2,0, characterControl.ActorNr);
 							Chat.SubmitChat("none","Small FlowerBug wish you happy Mother's Day",eChatType.system,eChatMode.system);
 						}
 
@@ -427,20 +427,20 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{
 							float_9=0;
 							mask	= 130816-(1<<this.gameObject.layer);
-							// Unlike the melee pets, p_sim uses characterControl_0.mPet here
+							// Unlike the melee pets, p_sim uses characterControl.mPet here
 							// without first checking that it exists.
-							targetArray	= Damage.FindAreaTarget(characterControl_0.mPet.transform.position,5f,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,5f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr)
-										targetChr.RPC_AddStatus("ice", 2, int_2 + 1, 0, characterControl_0.ActorNr);
+										targetChr.RPC_AddStatus("ice", 2, int_2 + 1, 0, characterControl.ActorNr);
 								}
 							}
-							StartCoroutine(RPC_petEffect(characterControl_0.mPet.transform.position,transform_0.forward,411));
+							StartCoroutine(RPC_petEffect(characterControl.mPet.transform.position,myTransform.forward,411));
 							if(PhotonClient.IsInitialized())
-								ActionEvent("RPC_petEffect", characterControl_0.mPet.transform.position,transform_0.forward,411 );
+								ActionEvent("RPC_petEffect", characterControl.mPet.transform.position,myTransform.forward,411 );
 						}
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_sam")
@@ -448,7 +448,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						if(float_9>=120f)
 						{
 							float_9=0;
-							characterControl_0.RPC_AddStatus("bubbleShield",2,11 + int_2, 15 * int_2 + 15, characterControl_0.ActorNr);
+							characterControl.RPC_AddStatus("bubbleShield",2,11 + int_2, 15 * int_2 + 15, characterControl.ActorNr);
 							// The shield amount matches the value passed to RPC_AddStatus. At
 							// int_2 = 2 that is 45hp.
 							Chat.SubmitChat("none","Small Ammonite shields you with bubble (" + (15 * int_2 + 15) + "hp)",eChatType.system,eChatMode.system);
@@ -459,10 +459,10 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						// The shield fires only when hp is below (0.11 + 0.01*level) of max hp and
 						// at least 60s have passed. At level 4 the threshold is 15% of mhp.
 						float rate = 0.01f * int_2 + 0.11f;
-						if(characterControl_0.hp < rate * characterControl_0.mhp && float_9>=60f)
+						if(characterControl.hp < rate * characterControl.mhp && float_9>=60f)
 						{
 							float_9=0;
-							characterControl_0.RPC_AddStatus("iceShield", 2, 11 + int_2,30 + 10 * int_2, characterControl_0.ActorNr);
+							characterControl.RPC_AddStatus("iceShield", 2, 11 + int_2,30 + 10 * int_2, characterControl.ActorNr);
 							Chat.SubmitChat("none","IcePenguin shields you with ice (" + (30 + 10 * int_2) + "hp)",eChatType.system,eChatMode.system);
 						}
 					}
@@ -475,17 +475,17 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							float_9=0;
 	
 							mask	= 130816-(1<<this.gameObject.layer);
-							targetArray	= Damage.FindAreaTarget(transform_0.position,12f,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(myTransform.position,12f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && count<3) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
-										targetChr.RPC_AddEffectDamage(641, 12 + 2 * int_2, 0, 0, Vector3.zero, characterControl_0.ActorNr);
+										targetChr.RPC_AddEffectDamage(641, 12 + 2 * int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
 										count++;
-										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,641));
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,641));
 										if(PhotonClient.IsInitialized())
-											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,641 );
+											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,641 );
 									}
 								}
 							}
@@ -497,17 +497,17 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{					
 							float_9=0;
 							mask	= 130816-(1<<this.gameObject.layer);
-							targetArray	= Damage.FindAreaTarget(transform_0.position,8f,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(myTransform.position,8f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && count<2) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
-										targetChr.RPC_AddDamage(642, 20+4*int_2, 2, 0, Vector3.zero, characterControl_0.ActorNr);								
+										targetChr.RPC_AddDamage(642, 20+4*int_2, 2, 0, Vector3.zero, characterControl.ActorNr);								
 										count++;
-										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,642));
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,642));
 										if(PhotonClient.IsInitialized())
-											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,642 );
+											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,642 );
 									}
 								}
 							}
@@ -519,17 +519,17 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{					
 							float_9=0;
 							mask	= 130816-(1<<this.gameObject.layer);
-							targetArray	= Damage.FindAreaTarget(transform_0.position,24f,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(myTransform.position,24f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && count<1) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
-										targetChr.RPC_AddDamage(642, 24+4*int_2, 5, 0, 0.3f*Vector3.up, characterControl_0.ActorNr);																	
+										targetChr.RPC_AddDamage(642, 24+4*int_2, 5, 0, 0.3f*Vector3.up, characterControl.ActorNr);																	
 										count++;
-										StartCoroutine(RPC_petEffect(targetGO.transform.position,transform_0.forward,643));
+										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,643));
 										if(PhotonClient.IsInitialized())
-											ActionEvent("RPC_petEffect", targetGO.transform.position,transform_0.forward,643 );
+											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,643 );
 									}
 								}
 							}
@@ -543,15 +543,15 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							mask	= 130816-(1<<this.gameObject.layer);
 							// Only the first target's position is used to place the effect; no
 							// damage or status is applied here.
-							targetArray	= Damage.FindAreaTarget(transform_0.position,18f,4f,mask);
+							targetArray	= Damage.FindAreaTarget(myTransform.position,18f,4f,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && count<1) {
 									count++;
 									targetPos = targetGO.transform.position;
-									StartCoroutine(RPC_petEffect(targetPos,transform_0.forward,644));
+									StartCoroutine(RPC_petEffect(targetPos,myTransform.forward,644));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", targetPos,transform_0.forward,644 );
+										ActionEvent("RPC_petEffect", targetPos,myTransform.forward,644 );
 								}
 							}
 						}
@@ -562,19 +562,19 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{
 							float_9=0;
 							mask	= 130816-(1<<this.gameObject.layer);
-							targetArray	= Damage.FindAreaTarget(transform_0.position,6f,3.00f*characterControl_0.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(myTransform.position,6f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO)
 								{
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr)
-										targetChr.RPC_AddDamage(645,int_2+4,int_2+4,0 ,0.3f*Vector3.up, characterControl_0.ActorNr);
+										targetChr.RPC_AddDamage(645,int_2+4,int_2+4,0 ,0.3f*Vector3.up, characterControl.ActorNr);
 								}
 							}
-							StartCoroutine(RPC_petEffect(characterControl_0.mPet.transform.position,transform_0.forward,645));
+							StartCoroutine(RPC_petEffect(characterControl.mPet.transform.position,myTransform.forward,645));
 							if(PhotonClient.IsInitialized())
-								ActionEvent("RPC_petEffect", characterControl_0.mPet.transform.position,transform_0.forward,645 );
+								ActionEvent("RPC_petEffect", characterControl.mPet.transform.position,myTransform.forward,645 );
 						}
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_mgb")
@@ -583,7 +583,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{					
 							float_9=0;
 							mask	= 130816-(1<<this.gameObject.layer);
-							targetArray	= Damage.FindAreaTarget(transform_0.position,18f,4f,mask);
+							targetArray	= Damage.FindAreaTarget(myTransform.position,18f,4f,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && count<4) {
@@ -593,11 +593,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 									// targets take more. At int_2 = 1 the first four targets take
 									// 20, 24, 28 and 32.
 									if(targetChr)
-										targetChr.RPC_AddDamage(646,12+4*int_2+4*count,2,0,Vector3.zero, characterControl_0.ActorNr);
+										targetChr.RPC_AddDamage(646,12+4*int_2+4*count,2,0,Vector3.zero, characterControl.ActorNr);
 									targetPos = targetGO.transform.position;
-									StartCoroutine(RPC_petEffect(targetPos,transform_0.forward,646));
+									StartCoroutine(RPC_petEffect(targetPos,myTransform.forward,646));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", targetPos,transform_0.forward,646 );
+										ActionEvent("RPC_petEffect", targetPos,myTransform.forward,646 );
 								}
 							}
 						}
@@ -608,13 +608,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 						{					
 							float_9=0;
 							mask	= 130816-(1<<this.gameObject.layer);
-							targetObj	= Damage.FindClosestNonDeadTarget(transform_0.position,9f,mask);
+							targetObj	= Damage.FindClosestNonDeadTarget(myTransform.position,9f,mask);
 							if(targetObj) {
 								targetChr = targetObj.GetComponent(typeof(CharacterControl)) as CharacterControl;
 								if(targetChr) {
-									StartCoroutine(RPC_petEffect(targetObj.transform.position,transform_0.forward,647));
+									StartCoroutine(RPC_petEffect(targetObj.transform.position,myTransform.forward,647));
 									if(PhotonClient.IsInitialized())
-										ActionEvent("RPC_petEffect", targetObj.transform.position,transform_0.forward,647 );
+										ActionEvent("RPC_petEffect", targetObj.transform.position,myTransform.forward,647 );
 								}
 							}
 						}
@@ -659,10 +659,10 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 	{
 		// Only the owning client starts the icon sequence. Remote copies receive it through
 		// ActionEvent instead, which avoids duplicates.
-		if(!characterControl_0.isMine) return;
+		if(!characterControl.isMine) return;
 
-		StartCoroutine(RPC_activateIcon1(transform_0.position, transform_0.forward, nID));
-		if(PhotonClient.IsInitialized()) ActionEvent ("RPC_activateIcon1", transform_0.position, transform_0.forward, nID);
+		StartCoroutine(RPC_activateIcon1(myTransform.position, myTransform.forward, nID));
+		if(PhotonClient.IsInitialized()) ActionEvent ("RPC_activateIcon1", myTransform.position, myTransform.forward, nID);
 	}
 
 	public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
@@ -678,22 +678,22 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 	public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		characterControl_0.actionState = "standby";
-		characterControl_0.actionTime = Time.time;
-		characterControl_0.myCommand = "none";
-		characterControl_0.nPosition = transform_0.position;
-		if(characterControl_0.isMine) Camera.main.SendMessage("ActivateIcon", tID);
+		characterControl.actionState = "standby";
+		characterControl.actionTime = Time.time;
+		characterControl.myCommand = "none";
+		characterControl.nPosition = myTransform.position;
+		if(characterControl.isMine) Camera.main.SendMessage("ActivateIcon", tID);
 	}
 
 	public virtual IEnumerator RPC_ko(Array nArray)
 	{		
 		AudioSource audio = null;
-		if(characterControl_0.isMongolian)
+		if(characterControl.isMongolian)
 		{
 			StartCoroutine(RPC_colorBlink(0.1f,0.1f,0.5f,0.5f));
 			// The knock-out sound plays only at 100 hp or less. The yield returns the AudioSource
 			// as a value and does not wait for the clip.
-			if(characterControl_0.hp <= 100) yield return audio=Audio.PlayClipRPC("c_mongolian_ko", 0.9f, 1.0f, Random.Range(0.9f, 1.1f));
+			if(characterControl.hp <= 100) yield return audio=Audio.PlayClipRPC("c_mongolian_ko", 0.9f, 1.0f, Random.Range(0.9f, 1.1f));
 		}
 		else
 		{
@@ -701,7 +701,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 			// climaxCount values outside 0-3 play no sound. Each clip's volume is set to 0.5 one
 			// frame after it starts.
-			switch(characterControl_0.climaxCount)
+			switch(characterControl.climaxCount)
 			{
 				case 0:
 					yield return null;
@@ -725,10 +725,10 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 	public virtual IEnumerator RPC_dead(Array nArray)
 	{
 		AudioSource audio = null;
-		if(characterControl_0.isMongolian)
+		if(characterControl.isMongolian)
 		{
 			StartCoroutine(RPC_colorBlink(0.5f,0.5f,0.5f,0.5f));
-			if(characterControl_0.invokeDestructor) yield return audio=Audio.PlayClipRPC("c_mongolian_fu", 0.9f, 1.0f, Random.Range(0.95f, 1.05f));
+			if(characterControl.invokeDestructor) yield return audio=Audio.PlayClipRPC("c_mongolian_fu", 0.9f, 1.0f, Random.Range(0.95f, 1.05f));
 		}
 		else
 		{
@@ -745,19 +745,19 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 	public virtual int getCritPlus(int nDmg)
 	{
 		int tPlus = 0;
-		string wID = characterControl_0.weapon;
+		string wID = characterControl.weapon;
 		if(wID=="w_mnk43" || wID=="w_mnk44")
 			tPlus += 5;
 		else if(wID=="w_mnk58")
 			tPlus += 7;
 
-		string aID = characterControl_0.armor;
+		string aID = characterControl.armor;
 		if(aID=="a_all43" || aID=="a_all44")
 			tPlus += 4;
 		else if(aID=="a_all58")
 			tPlus += 6;
 
-		string cID = characterControl_0.accessory;
+		string cID = characterControl.accessory;
 		if(cID=="c_all43" || cID=="c_all44")
 			tPlus += 3;
 		else if(cID=="c_all58")
@@ -765,7 +765,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 		// The gear bonus is summed before lckAdjust. For example, w_mnk58 + a_all58 + c_all58
 		// gives 7+6+5 = 18. A hit multiplies damage by 1.8 and floors it, so 37 becomes 66.
-		if(Random.Range(0,100) < characterControl_0.lckAdjust(tPlus))
+		if(Random.Range(0,100) < characterControl.lckAdjust(tPlus))
 		{
 			return Mathf.FloorToInt(nDmg*1.8f);
 		}
@@ -779,7 +779,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		// The mask is bits 0-15 plus bit 17 (131072), minus this object's own layer.
 		mask = 131072 + 65535-(1 << this.gameObject.layer);
 
-		switch(characterControl_0.cAttackStep)
+		switch(characterControl.cAttackStep)
 		{
 			case eNormalAttackType.Right:				
 			case eNormalAttackType.Left:
@@ -789,9 +789,9 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					// The debuff target is replaced only when there is none yet or when the hit
 					// object carries a different tag. Repeated hits on same-tagged objects keep
 					// the first target.
-					if(!characterControl_0.debuffTarget || !characterControl_0.debuffTarget.CompareTag(hitObject.tag)) characterControl_0.debuffTarget = hitObject;
+					if(!characterControl.debuffTarget || !characterControl.debuffTarget.CompareTag(hitObject.tag)) characterControl.debuffTarget = hitObject;
 				}
-				characterControl_0.effectPoint = hitObject.transform.position;
+				characterControl.effectPoint = hitObject.transform.position;
 				break;
 		}
 		yield break;

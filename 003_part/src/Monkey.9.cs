@@ -112,7 +112,7 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "cast")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
@@ -131,7 +131,7 @@ public partial class Monkey : MonoBehaviour
 					{
 						UnityEngine.Object.Destroy(monkey.gameObject_6);
 					}
-					monkey.gameObject_6 = (GameObject)UnityEngine.Object.Instantiate(monkey.castRing, monkey.transform_0.position, monkey.transform_0.rotation);
+					monkey.gameObject_6 = (GameObject)UnityEngine.Object.Instantiate(monkey.castRing, monkey.myTransform.position, monkey.myTransform.rotation);
 					ringEffect = (EffectControl)monkey.gameObject_6.GetComponent(typeof(EffectControl));
 					ringEffect.InitEffectControl(monkey.gameObject);
 					target = null;
@@ -161,7 +161,7 @@ public partial class Monkey : MonoBehaviour
 						else
 						{
 							// With no target, the eruption point is 20 units ahead of the caster.
-							monkey.vector3_2 = monkey.transform_0.position + monkey.transform_0.forward * 20f;
+							monkey.vector3_2 = monkey.myTransform.position + monkey.myTransform.forward * 20f;
 						}
 						eruptionPos = monkey.vector3_2;
 					}
@@ -171,7 +171,7 @@ public partial class Monkey : MonoBehaviour
 					// skill 431 with a luck-adjusted 12% roll. Non-skill-431 casters of
 					// fireAvatar, earthForm, volcanicEruption and summonGaos have canInstantCast
 					// cleared, so they cannot take this path.
-					if (canInstantCast && (monkey.characterControl_0.getStatus("instantCast") != null || (monkey.characterControl_0.hasSkill(431) && UnityEngine.Random.Range(0, 100) < monkey.characterControl_0.lckAdjust(12))))
+					if (canInstantCast && (monkey.characterControl.getStatus("instantCast") != null || (monkey.characterControl.hasSkill(431) && UnityEngine.Random.Range(0, 100) < monkey.characterControl.lckAdjust(12))))
 					{
 						// Setting the end time to 0 makes the first loop pass launch the skill at
 						// once, and the cast bar is skipped.
@@ -182,14 +182,14 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (monkey.gameObject_4)
 						{
-							monkey.characterControl_0.createEffect(monkey.gameObject_4, monkey.transform_0.position, monkey.transform_0.rotation);
+							monkey.characterControl.createEffect(monkey.gameObject_4, monkey.myTransform.position, monkey.myTransform.rotation);
 						}
 						else
 						{
 							Debug.LogError("Cannot find instantCast Effect");
 						}
 						// Each instant cast uses up one level of the instantCast status.
-						monkey.characterControl_0.reduceStatusLv("instantCast", 1);
+						monkey.characterControl.reduceStatusLv("instantCast", 1);
 						if ((UnityEngine.Object)monkey.gameObject == (UnityEngine.Object)Game.mPlayer)
 						{
 							cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
@@ -198,7 +198,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					else if ((UnityEngine.Object)monkey.gameObject == (UnityEngine.Object)Game.mPlayer)
 					{
-						monkey.gameGui_0.DisplayCastBar(castTime);
+						monkey.gameGui.DisplayCastBar(castTime);
 					}
 					break;
 				case 3:
@@ -218,7 +218,7 @@ public partial class Monkey : MonoBehaviour
 						// 11.
 						castTime = (float)(4 + sLv - rapidFireLv);
 						cooldown = 18 + sLv * 3 - rapidFireLv * 3;
-						if (monkey.characterControl_0.hasSkill(402) && tID == 0)
+						if (monkey.characterControl.hasSkill(402) && tID == 0)
 						{
 							cooldown = Mathf.CeilToInt(0.5f * (float)cooldown);
 						}
@@ -267,7 +267,7 @@ public partial class Monkey : MonoBehaviour
 					{
 						castTime = 9f;
 						cooldown = 600;
-						if (!monkey.characterControl_0.hasSkill(431))
+						if (!monkey.characterControl.hasSkill(431))
 						{
 							canInstantCast = false;
 						}
@@ -276,7 +276,7 @@ public partial class Monkey : MonoBehaviour
 					{
 						castTime = 9f;
 						cooldown = 600;
-						if (!monkey.characterControl_0.hasSkill(431))
+						if (!monkey.characterControl.hasSkill(431))
 						{
 							canInstantCast = false;
 						}
@@ -285,7 +285,7 @@ public partial class Monkey : MonoBehaviour
 					{
 						castTime = 15f;
 						cooldown = 240;
-						if (!monkey.characterControl_0.hasSkill(431))
+						if (!monkey.characterControl.hasSkill(431))
 						{
 							canInstantCast = false;
 						}
@@ -294,26 +294,26 @@ public partial class Monkey : MonoBehaviour
 					{
 						castTime = 24f;
 						cooldown = 300;
-						if (!monkey.characterControl_0.hasSkill(431))
+						if (!monkey.characterControl.hasSkill(431))
 						{
 							canInstantCast = false;
 						}
 					}
 					// Stat adjustment is applied after the per-skill value, and castEndTime later
 					// uses this adjusted time.
-					castTime = monkey.characterControl_0.magAdjust(castTime);
-					monkey.characterControl_0.actionState = "attack";
-					monkey.characterControl_0.actionTime = Time.time;
-					monkey.characterControl_0.myCommand = "cast";
+					castTime = monkey.characterControl.magAdjust(castTime);
+					monkey.characterControl.actionState = "attack";
+					monkey.characterControl.actionTime = Time.time;
+					monkey.characterControl.myCommand = "cast";
 					// The cooldown starts when the cast begins, so an interrupted cast still uses
 					// it up.
-					monkey.characterControl_0.addTimeOut(sType, monkey.characterControl_0.agiAdjust((float)cooldown));
+					monkey.characterControl.addTimeOut(sType, monkey.characterControl.agiAdjust((float)cooldown));
 					// Snaps the caster to the position sent with the command. Facing only changes
 					// when a non-zero direction is given.
-					monkey.transform_0.position = mPos;
+					monkey.myTransform.position = mPos;
 					if (tDir != Vector3.zero)
 					{
-						monkey.transform_0.LookAt(mPos + Math.vFlat(tDir));
+						monkey.myTransform.LookAt(mPos + Math.vFlat(tDir));
 					}
 					if (damageCastLv > 0)
 					{
@@ -324,12 +324,12 @@ public partial class Monkey : MonoBehaviour
 						monkey.PlayAnimation("cast1", 0.2f);
 					}
 					monkey.animation.wrapMode = WrapMode.Once;
-					monkey.characterControl_0.vMovement = monkey.transform_0.forward;
-					monkey.characterControl_0.moveSpeed = 0f;
+					monkey.characterControl.vMovement = monkey.myTransform.forward;
+					monkey.characterControl.moveSpeed = 0f;
 					// The voice plays only if the pvoice preference is not 0, the game type is
 					// above 4, and the caster's original layer minus 7 equals the local team.
 					// Other players' voices play at 0.75 volume.
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
 						if (!monkey.audioClip_10)
 						{
@@ -337,7 +337,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (monkey.audioClip_10)
 						{
-							monkey.audio.PlayOneShot(monkey.audioClip_10, (!monkey.characterControl_0.isMine) ? 0.75f : 1f);
+							monkey.audio.PlayOneShot(monkey.audioClip_10, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -346,25 +346,25 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(2, new WaitForSeconds(0.7f));
 				}
-				if (monkey.characterControl_0.actionState == "attack" && monkey.characterControl_0.myCommand == "cast")
+				if (monkey.characterControl.actionState == "attack" && monkey.characterControl.myCommand == "cast")
 				{
 					if (target)
 					{
 						// Keeps facing a live target during the channel. Only the flattened
 						// direction turns the model.
-						tDir = (target.transform.position - monkey.transform_0.position).normalized;
-						monkey.transform_0.LookAt(monkey.transform_0.position + Math.vFlat(tDir));
+						tDir = (target.transform.position - monkey.myTransform.position).normalized;
+						monkey.myTransform.LookAt(monkey.myTransform.position + Math.vFlat(tDir));
 					}
 					// Only the owning client runs the area damage. The first tick comes 0.2 s
 					// after the loop starts (see nextHitTime in state 2) and later ticks come
 					// every 0.4 s. With damageCastLv 0 there is no damage at all.
-					if (monkey.characterControl_0.isMine && damageCastLv > 0 && !(nextHitTime >= Time.time))
+					if (monkey.characterControl.isMine && damageCastLv > 0 && !(nextHitTime >= Time.time))
 					{
 						nextHitTime = Time.time + 0.4f;
 						// Takes this character's own layer bit out of the hit mask, so the area
 						// damage does not strike its own side.
 						layerMask = 130816 - (1 << monkey.gameObject.layer);
-						areaTargets = Damage.FindAreaTarget(monkey.transform_0.position, 2f * monkey.characterControl_0.rangeMod, 2f * monkey.characterControl_0.rangeMod, layerMask);
+						areaTargets = Damage.FindAreaTarget(monkey.myTransform.position, 2f * monkey.characterControl.rangeMod, 2f * monkey.characterControl.rangeMod, layerMask);
 						targetEnumerator = UnityRuntimeServices.GetEnumerator(areaTargets);
 						while (targetEnumerator.MoveNext())
 						{
@@ -372,13 +372,13 @@ public partial class Monkey : MonoBehaviour
 							// Damage is 2 + damageCastLv, with a crit bonus of 25% of atk per
 							// damageCastLv. Knockback points away from the caster. Effects, the
 							// network event and one sp are only granted when hit returns non-zero.
-							if (monkey.characterControl_0.hit(2 + damageCastLv, hitTarget, monkey.getCritPlus((int)(0.25f * (float)damageCastLv * monkey.characterControl_0.atk)), 1, 0, 0.5f * (hitTarget.transform.position - monkey.transform_0.position).normalized) != 0)
+							if (monkey.characterControl.hit(2 + damageCastLv, hitTarget, monkey.getCritPlus((int)(0.25f * (float)damageCastLv * monkey.characterControl.atk)), 1, 0, 0.5f * (hitTarget.transform.position - monkey.myTransform.position).normalized) != 0)
 							{
-								hitPoint = hitTarget.collider.ClosestPointOnBounds(monkey.transform_0.position + Vector3.up);
+								hitPoint = hitTarget.collider.ClosestPointOnBounds(monkey.myTransform.position + Vector3.up);
 								UnityRuntimeServices.Update(targetEnumerator, hitTarget);
-								monkey.RPC_nAttack_hit(hitPoint, monkey.transform_0.forward, 0);
-								monkey.ActionEvent("RPC_nAttack_hit", hitPoint, monkey.transform_0.forward, 0);
-								monkey.characterControl_0.sp++;
+								monkey.RPC_nAttack_hit(hitPoint, monkey.myTransform.forward, 0);
+								monkey.ActionEvent("RPC_nAttack_hit", hitPoint, monkey.myTransform.forward, 0);
+								monkey.characterControl.sp++;
 							}
 						}
 					}
@@ -386,7 +386,7 @@ public partial class Monkey : MonoBehaviour
 					// frame the loop still runs. The loop only stops when something changes
 					// actionState or myCommand away from attack/cast. The follow-up coroutines do
 					// this by switching myCommand to their own value.
-					if (monkey.characterControl_0.isMine && !(Time.time < castEndTime))
+					if (monkey.characterControl.isMine && !(Time.time < castEndTime))
 					{
 						skillType = sType;
 						if (skillType == "fireBall")
@@ -395,60 +395,60 @@ public partial class Monkey : MonoBehaviour
 							// instead of firing. Recasting at the same level uses a duration of
 							// chaAdjust(30) with a last argument of 2 instead of chaAdjust(24)
 							// with 1.
-							if (monkey.characterControl_0.hasSkill(402) && tID == 0)
+							if (monkey.characterControl.hasSkill(402) && tID == 0)
 							{
-								if (monkey.characterControl_0.isMine)
+								if (monkey.characterControl.isMine)
 								{
-									if (monkey.characterControl_0.getStatusLv("fireKeep") == sLv)
+									if (monkey.characterControl.getStatusLv("fireKeep") == sLv)
 									{
-										monkey.characterControl_0.RPC_AddStatus("fireKeep", sLv, monkey.characterControl_0.chaAdjust(30), 2, monkey.characterControl_0.ActorNr);
+										monkey.characterControl.RPC_AddStatus("fireKeep", sLv, monkey.characterControl.chaAdjust(30), 2, monkey.characterControl.ActorNr);
 									}
 									else
 									{
-										monkey.characterControl_0.RPC_AddStatus("fireKeep", sLv, monkey.characterControl_0.chaAdjust(24), 1, monkey.characterControl_0.ActorNr);
+										monkey.characterControl.RPC_AddStatus("fireKeep", sLv, monkey.characterControl.chaAdjust(24), 1, monkey.characterControl.ActorNr);
 									}
 								}
 								// The local call runs whether or not the Photon client is
 								// initialized. The ActionEvent is only sent when it is.
-								monkey.RPC_cast0(monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.RPC_cast0(monkey.myTransform.position, monkey.myTransform.forward, tID);
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent("RPC_cast0", monkey.transform_0.position, monkey.transform_0.forward, tID);
+									monkey.ActionEvent("RPC_cast0", monkey.myTransform.position, monkey.myTransform.forward, tID);
 								}
 							}
 							else
 							{
-								monkey.StartCoroutine_Auto(monkey.RPC_fireBall_cast(monkey.transform_0.position, tDir, tID, sLv));
+								monkey.StartCoroutine_Auto(monkey.RPC_fireBall_cast(monkey.myTransform.position, tDir, tID, sLv));
 								if (PhotonClient.IsInitialized())
 								{
 									// The network event name has the skill level appended. For
 									// example, level 2 sends "RPC_fireBall_cast2".
-									monkey.ActionEvent(RuntimeServices.op_Addition("RPC_fireBall_cast", sLv), monkey.transform_0.position, tDir, tID);
+									monkey.ActionEvent(RuntimeServices.op_Addition("RPC_fireBall_cast", sLv), monkey.myTransform.position, tDir, tID);
 								}
 							}
 						}
 						else if (skillType == "phoenix")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_phoenix_cast(monkey.transform_0.position, monkey.transform_0.forward, tID, sLv));
+							monkey.StartCoroutine_Auto(monkey.RPC_phoenix_cast(monkey.myTransform.position, monkey.myTransform.forward, tID, sLv));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_phoenix_cast", sLv), monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_phoenix_cast", sLv), monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 						else if (skillType == "ja")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_ja_cast(monkey.transform_0.position, monkey.transform_0.forward, tID, sLv));
+							monkey.StartCoroutine_Auto(monkey.RPC_ja_cast(monkey.myTransform.position, monkey.myTransform.forward, tID, sLv));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_ja_cast", sLv), monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_ja_cast", sLv), monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 						else if (skillType == "worldIgnition")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_worldIgnition_cast(monkey.transform_0.position, tDir, tID, sLv));
+							monkey.StartCoroutine_Auto(monkey.RPC_worldIgnition_cast(monkey.myTransform.position, tDir, tID, sLv));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_worldIgnition_cast", sLv), monkey.transform_0.position, tDir, tID);
+								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_worldIgnition_cast", sLv), monkey.myTransform.position, tDir, tID);
 							}
 						}
 						else if (skillType == "groundLock")
@@ -457,78 +457,78 @@ public partial class Monkey : MonoBehaviour
 							// through RPC_cast0.
 							if (target)
 							{
-								monkey.StartCoroutine_Auto(monkey.RPC_groundLock_cast(monkey.transform_0.position, tDir, tID, sLv));
+								monkey.StartCoroutine_Auto(monkey.RPC_groundLock_cast(monkey.myTransform.position, tDir, tID, sLv));
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent(RuntimeServices.op_Addition("RPC_groundLock_cast", sLv), monkey.transform_0.position, tDir, tID);
+									monkey.ActionEvent(RuntimeServices.op_Addition("RPC_groundLock_cast", sLv), monkey.myTransform.position, tDir, tID);
 								}
 							}
 							else
 							{
-								monkey.RPC_cast0(monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.RPC_cast0(monkey.myTransform.position, monkey.myTransform.forward, tID);
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent("RPC_cast0", monkey.transform_0.position, monkey.transform_0.forward, tID);
+									monkey.ActionEvent("RPC_cast0", monkey.myTransform.position, monkey.myTransform.forward, tID);
 								}
 							}
 						}
 						else if (skillType == "gadina")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_gadina_cast(monkey.transform_0.position, monkey.transform_0.forward, tID, sLv));
+							monkey.StartCoroutine_Auto(monkey.RPC_gadina_cast(monkey.myTransform.position, monkey.myTransform.forward, tID, sLv));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_gadina_cast", sLv), monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_gadina_cast", sLv), monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 						else if (skillType == "stoneHammer")
 						{
 							if (target)
 							{
-								monkey.StartCoroutine_Auto(monkey.RPC_stoneHammer_cast(monkey.transform_0.position, tDir, tID, sLv));
+								monkey.StartCoroutine_Auto(monkey.RPC_stoneHammer_cast(monkey.myTransform.position, tDir, tID, sLv));
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent(RuntimeServices.op_Addition("RPC_stoneHammer_cast", sLv), monkey.transform_0.position, tDir, tID);
+									monkey.ActionEvent(RuntimeServices.op_Addition("RPC_stoneHammer_cast", sLv), monkey.myTransform.position, tDir, tID);
 								}
 							}
 							else
 							{
-								monkey.RPC_cast0(monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.RPC_cast0(monkey.myTransform.position, monkey.myTransform.forward, tID);
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent("RPC_cast0", monkey.transform_0.position, monkey.transform_0.forward, tID);
+									monkey.ActionEvent("RPC_cast0", monkey.myTransform.position, monkey.myTransform.forward, tID);
 								}
 							}
 						}
 						else if (skillType == "buiten")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_buiten_cast(monkey.transform_0.position, monkey.transform_0.forward, tID, sLv));
+							monkey.StartCoroutine_Auto(monkey.RPC_buiten_cast(monkey.myTransform.position, monkey.myTransform.forward, tID, sLv));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_buiten_cast", sLv), monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_buiten_cast", sLv), monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 						else if (skillType == "lavu")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_lavu_cast(monkey.transform_0.position, monkey.transform_0.forward, tID, sLv));
+							monkey.StartCoroutine_Auto(monkey.RPC_lavu_cast(monkey.myTransform.position, monkey.myTransform.forward, tID, sLv));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_lavu_cast", sLv), monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent(RuntimeServices.op_Addition("RPC_lavu_cast", sLv), monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 						else if (skillType == "fireAvatar")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_phoenixArmor_cast(monkey.transform_0.position, monkey.transform_0.forward, tID));
+							monkey.StartCoroutine_Auto(monkey.RPC_phoenixArmor_cast(monkey.myTransform.position, monkey.myTransform.forward, tID));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent("RPC_phoenixArmor_cast", monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent("RPC_phoenixArmor_cast", monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 						else if (skillType == "earthForm")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_gadinaArmor_cast(monkey.transform_0.position, monkey.transform_0.forward, tID));
+							monkey.StartCoroutine_Auto(monkey.RPC_gadinaArmor_cast(monkey.myTransform.position, monkey.myTransform.forward, tID));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent("RPC_gadinaArmor_cast", monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent("RPC_gadinaArmor_cast", monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 						else if (skillType == "volcanicEruption")
@@ -537,27 +537,27 @@ public partial class Monkey : MonoBehaviour
 							// erupting.
 							if (monkey.vector3_2 != Vector3.zero)
 							{
-								monkey.StartCoroutine_Auto(monkey.RPC_volcanicEruption_cast(monkey.vector3_2, monkey.transform_0.forward, tID));
+								monkey.StartCoroutine_Auto(monkey.RPC_volcanicEruption_cast(monkey.vector3_2, monkey.myTransform.forward, tID));
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent("RPC_volcanicEruption_cast", monkey.vector3_2, monkey.transform_0.forward, tID);
+									monkey.ActionEvent("RPC_volcanicEruption_cast", monkey.vector3_2, monkey.myTransform.forward, tID);
 								}
 							}
 							else
 							{
-								monkey.RPC_cast0(monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.RPC_cast0(monkey.myTransform.position, monkey.myTransform.forward, tID);
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent("RPC_cast0", monkey.transform_0.position, monkey.transform_0.forward, tID);
+									monkey.ActionEvent("RPC_cast0", monkey.myTransform.position, monkey.myTransform.forward, tID);
 								}
 							}
 						}
 						else if (skillType == "summonGaos")
 						{
-							monkey.StartCoroutine_Auto(monkey.RPC_summonGaos_cast(monkey.transform_0.position, monkey.transform_0.forward, tID));
+							monkey.StartCoroutine_Auto(monkey.RPC_summonGaos_cast(monkey.myTransform.position, monkey.myTransform.forward, tID));
 							if (PhotonClient.IsInitialized())
 							{
-								monkey.ActionEvent("RPC_summonGaos_cast", monkey.transform_0.position, monkey.transform_0.forward, tID);
+								monkey.ActionEvent("RPC_summonGaos_cast", monkey.myTransform.position, monkey.myTransform.forward, tID);
 							}
 						}
 					}
@@ -635,29 +635,29 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "fireBall")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "fireBall")
 					{
 						return false;
 					}
-					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.transform_0.position + monkey.transform_0.TransformDirection(0f, 1f, 1f), monkey.transform_0.rotation);
+					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.myTransform.position + monkey.myTransform.TransformDirection(0f, 1f, 1f), monkey.myTransform.rotation);
 					return Yield(3, new WaitForSeconds(0.1f));
 				case 3:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "fireBall")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "fireBall")
 					{
 						return false;
 					}
-					if (monkey.characterControl_0.isMine)
+					if (monkey.characterControl.isMine)
 					{
 						target = (GameObject)PhotonClient.ActorNrList[tID];
 						// The shot starts from one unit up and one unit forward of the sent
 						// position, in the caster's local space.
-						firePos = mPos + monkey.transform_0.TransformDirection(0f, 1f, 1f);
-						fireDir = monkey.transform_0.forward;
+						firePos = mPos + monkey.myTransform.TransformDirection(0f, 1f, 1f);
+						fireDir = monkey.myTransform.forward;
 						if (target)
 						{
 							// Aims at the centre of the target's collider, measured from that
 							// muzzle offset. Without a target it fires straight ahead.
-							fireDir = target.collider.bounds.center - mPos - monkey.transform_0.TransformDirection(0f, 1f, 1f);
+							fireDir = target.collider.bounds.center - mPos - monkey.myTransform.TransformDirection(0f, 1f, 1f);
 						}
 						monkey.RPC_fireBall_fire(firePos, fireDir.normalized, tID, sLv);
 						if (PhotonClient.IsInitialized())
@@ -667,31 +667,31 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(4, new WaitForSeconds(0.4f));
 				case 4:
-					if (monkey.characterControl_0.actionState == "attack" && monkey.characterControl_0.myCommand == "fireBall")
+					if (monkey.characterControl.actionState == "attack" && monkey.characterControl.myCommand == "fireBall")
 					{
 						// Standby, the command reset and nPosition are applied only if no other
 						// action took over during the last wait.
 						monkey.FireRune();
-						monkey.characterControl_0.actionState = "standby";
-						monkey.characterControl_0.actionTime = Time.time;
-						monkey.characterControl_0.myCommand = "none";
-						monkey.characterControl_0.nPosition = monkey.transform_0.position;
+						monkey.characterControl.actionState = "standby";
+						monkey.characterControl.actionTime = Time.time;
+						monkey.characterControl.myCommand = "none";
+						monkey.characterControl.nPosition = monkey.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
 					// Only continues from an active cast, then takes over myCommand as "fireBall".
 					// This is what ends the channel loop.
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "cast")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
-					monkey.characterControl_0.actionState = "attack";
-					monkey.characterControl_0.actionTime = Time.time;
-					monkey.characterControl_0.myCommand = "fireBall";
+					monkey.characterControl.actionState = "attack";
+					monkey.characterControl.actionTime = Time.time;
+					monkey.characterControl.myCommand = "fireBall";
 					monkey.PlayAnimation("cast3", 0.2f);
 					monkey.animation.wrapMode = WrapMode.Once;
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
 						if (!monkey.audioClip_11)
 						{
@@ -699,7 +699,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (monkey.audioClip_11)
 						{
-							monkey.audio.PlayOneShot(monkey.audioClip_11, (!monkey.characterControl_0.isMine) ? 0.75f : 1f);
+							monkey.audio.PlayOneShot(monkey.audioClip_11, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -756,57 +756,57 @@ public partial class Monkey : MonoBehaviour
 				case 1:
 					return false;
 				case 2:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "phoenix")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "phoenix")
 					{
 						return false;
 					}
-					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.transform_0.position + monkey.transform_0.TransformDirection(0f, 1f, 1f), monkey.transform_0.rotation);
+					UnityEngine.Object.Instantiate(monkey.castEffect_fire, monkey.myTransform.position + monkey.myTransform.TransformDirection(0f, 1f, 1f), monkey.myTransform.rotation);
 					return Yield(3, new WaitForSeconds(0.1f));
 				case 3:
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "phoenix")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "phoenix")
 					{
 						return false;
 					}
-					if (monkey.characterControl_0.isMine)
+					if (monkey.characterControl.isMine)
 					{
 						// Spawns two units ahead of the caster. A zero result from getSpawnPos
 						// falls back to the caster's own position.
-						spawnPos = Math.getSpawnPos(monkey.transform_0.position + 2f * monkey.transform.forward);
+						spawnPos = Math.getSpawnPos(monkey.myTransform.position + 2f * monkey.transform.forward);
 						if (spawnPos == Vector3.zero)
 						{
-							spawnPos = monkey.transform_0.position;
+							spawnPos = monkey.myTransform.position;
 						}
 						if (PhotonClient.IsInitialized())
 						{
 							// The phoenix is created and announced only when the Photon client is
 							// initialized. The event carries 0 as the target.
 							monkey.RPC_phoenix_create(spawnPos, monkey.transform.forward, 1, sLv);
-							monkey.ActionEvent(RuntimeServices.op_Addition("RPC_phoenix_create", sLv), spawnPos, monkey.transform_0.forward, 0);
+							monkey.ActionEvent(RuntimeServices.op_Addition("RPC_phoenix_create", sLv), spawnPos, monkey.myTransform.forward, 0);
 						}
 					}
 					return Yield(4, new WaitForSeconds(0.4f));
 				case 4:
-					if (monkey.characterControl_0.actionState == "attack" && monkey.characterControl_0.myCommand == "phoenix")
+					if (monkey.characterControl.actionState == "attack" && monkey.characterControl.myCommand == "phoenix")
 					{
-						monkey.characterControl_0.actionState = "standby";
-						monkey.characterControl_0.actionTime = Time.time;
-						monkey.characterControl_0.myCommand = "none";
-						monkey.characterControl_0.nPosition = monkey.transform_0.position;
+						monkey.characterControl.actionState = "standby";
+						monkey.characterControl.actionTime = Time.time;
+						monkey.characterControl.myCommand = "none";
+						monkey.characterControl.nPosition = monkey.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
 				default:
 					// Only continues from an active cast, then takes over myCommand as "phoenix".
-					if (monkey.characterControl_0.actionState != "attack" || monkey.characterControl_0.myCommand != "cast")
+					if (monkey.characterControl.actionState != "attack" || monkey.characterControl.myCommand != "cast")
 					{
 						return false;
 					}
-					monkey.characterControl_0.actionState = "attack";
-					monkey.characterControl_0.actionTime = Time.time;
-					monkey.characterControl_0.myCommand = "phoenix";
+					monkey.characterControl.actionState = "attack";
+					monkey.characterControl.actionTime = Time.time;
+					monkey.characterControl.myCommand = "phoenix";
 					monkey.PlayAnimation("cast3", 0.2f);
 					monkey.animation.wrapMode = WrapMode.Once;
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl_0.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
 						if (!monkey.audioClip_12)
 						{
@@ -814,7 +814,7 @@ public partial class Monkey : MonoBehaviour
 						}
 						if (monkey.audioClip_12)
 						{
-							monkey.audio.PlayOneShot(monkey.audioClip_12, (!monkey.characterControl_0.isMine) ? 0.75f : 1f);
+							monkey.audio.PlayOneShot(monkey.audioClip_12, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{

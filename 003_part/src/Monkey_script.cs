@@ -12,7 +12,7 @@ public partial class Monkey : MonoBehaviour {
     var runicFlameS = runicFlameO.GetComponent(typeof(Monkey_runicFlame)) as Monkey_runicFlame;
     // Init receives the owner and tID after Instantiate, and this happens only if the prefab
     // carries Monkey_runicFlame.
-    if(runicFlameS) runicFlameS.Init(gameObject, characterControl_0, tID);
+    if(runicFlameS) runicFlameS.Init(gameObject, characterControl, tID);
    }
   }else Debug.Log("Cannot find runic flame effect");
  }
@@ -46,35 +46,35 @@ public partial class Monkey : MonoBehaviour {
  }
  virtual public void RPC_gadina_create(Vector3 mPos, Vector3 tDir, int tID, int sLv){
   // With skill 423, a ring effect also appears at the hero's position, not at mPos.
-  if(characterControl_0.hasSkill(423)){
+  if(characterControl.hasSkill(423)){
    if(!gameObject_32) gameObject_32 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/earthSoul_ring", typeof(GameObject)) as GameObject;
-   if(gameObject_32) Instantiate(gameObject_32, transform_0.position, transform_0.rotation);
+   if(gameObject_32) Instantiate(gameObject_32, myTransform.position, myTransform.rotation);
    else Debug.LogError("Cannot find earthSoul_ring Effect");
   }
   // change gadina
-  if(gameObject_0) gameObject_0.SendMessage("unsummon");
+  if(summonObject) summonObject.SendMessage("unsummon");
   // Levels 1 to 4 each have their own prefab, which is loaded once and then reused.
   if(sLv == 1){
    if(!gameObject_28) gameObject_28 = Resources.Load("GameAssets/Characters/Elementals/Gadina/Gadina1", typeof(GameObject)) as GameObject;
-   if(gameObject_28) gameObject_0 = Instantiate(gameObject_28, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_28) summonObject = Instantiate(gameObject_28, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find gadina1");
   }else if(sLv == 2){
    if(!gameObject_29) gameObject_29 = Resources.Load("GameAssets/Characters/Elementals/Gadina/Gadina2", typeof(GameObject)) as GameObject;
-   if(gameObject_29) gameObject_0 = Instantiate(gameObject_29, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_29) summonObject = Instantiate(gameObject_29, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find gadina2");
   }else if(sLv == 3){
    if(!gameObject_30) gameObject_30 = Resources.Load("GameAssets/Characters/Elementals/Gadina/Gadina3", typeof(GameObject)) as GameObject;
-   if(gameObject_30) gameObject_0 = Instantiate(gameObject_30, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_30) summonObject = Instantiate(gameObject_30, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find gadina3");
   }else if(sLv == 4){
    if(!gameObject_31) gameObject_31 = Resources.Load("GameAssets/Characters/Elementals/Gadina/Gadina4", typeof(GameObject)) as GameObject;
-   if(gameObject_31) gameObject_0 = Instantiate(gameObject_31, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_31) summonObject = Instantiate(gameObject_31, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find gadina4");
   }
   // Gadina takes the summoner's current layer, but Buiten and Lavu take mOriginalLayer.
-  gameObject_0.layer = gameObject.layer;
-  eMonkeySummonType_0 = eMonkeySummonType.gadina;
-  var gadinaChar = gameObject_0.GetComponent(typeof(CharacterControl)) as CharacterControl;
+  summonObject.layer = gameObject.layer;
+  eMonSummonType = eMonkeySummonType.gadina;
+  var gadinaChar = summonObject.GetComponent(typeof(CharacterControl)) as CharacterControl;
   if(gadinaChar != null){
    for(var i = tID; i < 9999; i++){
     if(PhotonClient.ActorNrList[i] == null){
@@ -87,19 +87,19 @@ public partial class Monkey : MonoBehaviour {
    // The network ID is 100000 + (ownerID % 90) * 1000 + the summon slot. For ownerID 12345 and
    // slot 2 that is 100000 + 15*1000 + 2 = 115002. This value replaces whatever the loop above
    // assigned. Owners whose IDs differ by a multiple of 90 get the same thousand-block.
-   gadinaChar.ActorNr = 100000 + (characterControl_0.ownerID % 90) * 1000 + TTOModelLoader.SummonSlot(gadinaChar);
+   gadinaChar.ActorNr = 100000 + (characterControl.ownerID % 90) * 1000 + TTOModelLoader.SummonSlot(gadinaChar);
    // The indexer assignment maps this ID to the summon and overwrites any entry already stored
    // under the same key.
    PhotonClient.ActorNrList[gadinaChar.ActorNr] = gadinaChar.gameObject;
-   gadinaChar.ownerID = characterControl_0.ownerID;
-   gadinaChar.ownerName = characterControl_0.ownerName;
-   gadinaChar.ownerGuild = characterControl_0.ownerGuild;
-   gadinaChar.mGuildIcon = characterControl_0.mGuildIcon;
+   gadinaChar.ownerID = characterControl.ownerID;
+   gadinaChar.ownerName = characterControl.ownerName;
+   gadinaChar.ownerGuild = characterControl.ownerGuild;
+   gadinaChar.mGuildIcon = characterControl.mGuildIcon;
    gadinaChar.isPlayer = false;
    gadinaChar.isControlled = false;
    gadinaChar.isSummon = true;
    gadinaChar.mSummoner = gameObject;
-   gadinaChar.mOriginalLayer = characterControl_0.mOriginalLayer;
+   gadinaChar.mOriginalLayer = characterControl.mOriginalLayer;
    // Only the client whose PlayerData.UID equals the owner treats the summon as its own.
    if(gadinaChar.ownerID == PlayerData.UID) gadinaChar.isMine = true;
    else gadinaChar.isMine = false;
@@ -108,21 +108,21 @@ public partial class Monkey : MonoBehaviour {
    // The summon starts at rest at the spawn point.
    gadinaChar.nSpeed = 0;
    // set additional skills
-   if(characterControl_0.hasSkill(413) && sLv == 4) gadinaChar.mSkillList.Add(413);
+   if(characterControl.hasSkill(413) && sLv == 4) gadinaChar.mSkillList.Add(413);
    // set gameGui
    if(Game.mPlayer && gameObject == Game.mPlayer){
     // Only the local player's own hero updates the summon GUI. The icon name follows the level, so
     // level 3 loads "Gadina3".
-    if(gameGui_0) gameGui_0.SetSummonChar(gadinaChar, Resources.Load("GameGui/Icons/Summons/Gadina"+sLv, typeof(Texture)) as Texture);
+    if(gameGui) gameGui.SetSummonChar(gadinaChar, Resources.Load("GameGui/Icons/Summons/Gadina"+sLv, typeof(Texture)) as Texture);
    }
   }
-  var gadinaS = gameObject_0.GetComponent(typeof(Gadina)) as Gadina;
+  var gadinaS = summonObject.GetComponent(typeof(Gadina)) as Gadina;
   if(gadinaS != null){
    var titanSwordLv = getTitanSwordLv();
    var aegisLv = getAegisOfEarthLv();
    // Titan Sword and Aegis levels range from 0 to 3. Gadina starts summoning even when it has no
    // CharacterControl.
-   gadinaS.StartCoroutine_Auto(gadinaS.summon(titanSwordLv, aegisLv, characterControl_0.ActorNr));
+   gadinaS.StartCoroutine_Auto(gadinaS.summon(titanSwordLv, aegisLv, characterControl.ActorNr));
   }
  }
  /// <summary>
@@ -130,18 +130,18 @@ public partial class Monkey : MonoBehaviour {
  /// no rank is learned.
  /// </summary>
  virtual public int getTitanSwordLv(){
-  if(characterControl_0.hasSkill(323)) return 3;
-  else if(characterControl_0.hasSkill(322)) return 2;
-  else if(characterControl_0.hasSkill(321)) return 1;
+  if(characterControl.hasSkill(323)) return 3;
+  else if(characterControl.hasSkill(322)) return 2;
+  else if(characterControl.hasSkill(321)) return 1;
   else return 0;
  }
  /// <summary>
  /// The highest rank is checked first, and it returns 0 when no rank is learned.
  /// </summary>
  virtual public int getAegisOfEarthLv(){
-  if(characterControl_0.hasSkill(333)) return 3;
-  else if(characterControl_0.hasSkill(332)) return 2;
-  else if(characterControl_0.hasSkill(331)) return 1;
+  if(characterControl.hasSkill(333)) return 3;
+  else if(characterControl.hasSkill(332)) return 2;
+  else if(characterControl.hasSkill(331)) return 1;
   else return 0;
  }
  virtual public IEnumerator RPC_planetBreaker(Vector3 mPos, Vector3 tDir, int tID){
@@ -159,7 +159,7 @@ public partial class Monkey : MonoBehaviour {
   if(gameObject_34){
    var earthPulse = Instantiate(gameObject_34, firePos, Quaternion.LookRotation(fireDir)) as GameObject;
    var earthPulseS = earthPulse.GetComponent(typeof(ProjectileControl)) as ProjectileControl;
-   earthPulseS.Init(characterControl_0.ActorNr); // execute Init after Start, important
+   earthPulseS.Init(characterControl.ActorNr); // execute Init after Start, important
    // life is set after Init, so it replaces any life value Init might set.
    earthPulseS.life = 3;
   }else Debug.LogError("Cannot find earthPulse Effect");
@@ -186,27 +186,27 @@ public partial class Monkey : MonoBehaviour {
  }
  virtual public void RPC_buiten_create(Vector3 mPos, Vector3 tDir, int tID, int sLv){
   // change buiten
-  if(gameObject_0) gameObject_0.SendMessage("unsummon");
+  if(summonObject) summonObject.SendMessage("unsummon");
   if(sLv == 1){
    if(!gameObject_38) gameObject_38 = Resources.Load("GameAssets/Characters/Elementals/Buiten/Buiten1", typeof(GameObject)) as GameObject;
-   if(gameObject_38) gameObject_0 = Instantiate(gameObject_38, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_38) summonObject = Instantiate(gameObject_38, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find buiten1");
   }else if(sLv == 2){
    if(!gameObject_39) gameObject_39 = Resources.Load("GameAssets/Characters/Elementals/Buiten/Buiten2", typeof(GameObject)) as GameObject;
-   if(gameObject_39) gameObject_0 = Instantiate(gameObject_39, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_39) summonObject = Instantiate(gameObject_39, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find buiten2");
   }else if(sLv == 3){
    if(!gameObject_40) gameObject_40 = Resources.Load("GameAssets/Characters/Elementals/Buiten/Buiten3", typeof(GameObject)) as GameObject;
-   if(gameObject_40) gameObject_0 = Instantiate(gameObject_40, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_40) summonObject = Instantiate(gameObject_40, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find buiten3");
   }else if(sLv == 4){
    if(!gameObject_41) gameObject_41 = Resources.Load("GameAssets/Characters/Elementals/Buiten/Buiten4", typeof(GameObject)) as GameObject;
-   if(gameObject_41) gameObject_0 = Instantiate(gameObject_41, mPos, Quaternion.LookRotation(tDir)) as GameObject;
+   if(gameObject_41) summonObject = Instantiate(gameObject_41, mPos, Quaternion.LookRotation(tDir)) as GameObject;
    else Debug.LogError("Cannot find buiten4");
   }
-  gameObject_0.layer = characterControl_0.mOriginalLayer;
-  eMonkeySummonType_0 = eMonkeySummonType.buiten;
-  var buitenChar = gameObject_0.GetComponent(typeof(CharacterControl)) as CharacterControl;
+  summonObject.layer = characterControl.mOriginalLayer;
+  eMonSummonType = eMonkeySummonType.buiten;
+  var buitenChar = summonObject.GetComponent(typeof(CharacterControl)) as CharacterControl;
   if(buitenChar){
    for(var i = tID; i < 9999; i++){
     if(PhotonClient.ActorNrList[i] == null){
@@ -218,28 +218,28 @@ public partial class Monkey : MonoBehaviour {
    }
    // Buiten uses the same ID formula as Gadina, so a Buiten and a Gadina that get the same slot
    // share the same ID.
-   buitenChar.ActorNr = 100000 + (characterControl_0.ownerID % 90) * 1000 + TTOModelLoader.SummonSlot(buitenChar);
+   buitenChar.ActorNr = 100000 + (characterControl.ownerID % 90) * 1000 + TTOModelLoader.SummonSlot(buitenChar);
    PhotonClient.ActorNrList[buitenChar.ActorNr] = buitenChar.gameObject;
-   buitenChar.ownerID = characterControl_0.ownerID;
-   buitenChar.ownerName = characterControl_0.ownerName;
-   buitenChar.ownerGuild = characterControl_0.ownerGuild;
-   buitenChar.mGuildIcon = characterControl_0.mGuildIcon;
+   buitenChar.ownerID = characterControl.ownerID;
+   buitenChar.ownerName = characterControl.ownerName;
+   buitenChar.ownerGuild = characterControl.ownerGuild;
+   buitenChar.mGuildIcon = characterControl.mGuildIcon;
    buitenChar.isPlayer = false;
    buitenChar.isControlled = false;
    buitenChar.isSummon = true;
    buitenChar.mSummoner = gameObject;
-   buitenChar.mOriginalLayer = characterControl_0.mOriginalLayer;
+   buitenChar.mOriginalLayer = characterControl.mOriginalLayer;
    if(buitenChar.ownerID == PlayerData.UID) buitenChar.isMine = true;
    else buitenChar.isMine = false;
    // movement
    buitenChar.nPosition = mPos;
    buitenChar.nSpeed = 0;
    if(Game.mPlayer && gameObject == Game.mPlayer){
-    if(gameGui_0) gameGui_0.SetSummonChar(buitenChar, Resources.Load("GameGui/Icons/Summons/Buiten", typeof(Texture)) as Texture);
+    if(gameGui) gameGui.SetSummonChar(buitenChar, Resources.Load("GameGui/Icons/Summons/Buiten", typeof(Texture)) as Texture);
    }
-   var buitenS = gameObject_0.GetComponent(typeof(Buiten)) as Buiten;
+   var buitenS = summonObject.GetComponent(typeof(Buiten)) as Buiten;
    // Unlike Gadina, Buiten's summon coroutine only starts when it has a CharacterControl.
-   if(buitenS) buitenS.StartCoroutine_Auto(buitenS.summon(characterControl_0.ActorNr));
+   if(buitenS) buitenS.StartCoroutine_Auto(buitenS.summon(characterControl.ActorNr));
   }
  }
  /// <summary>
@@ -247,36 +247,36 @@ public partial class Monkey : MonoBehaviour {
  /// EarthRune.
  /// </summary>
  virtual public int getEarthRuneLv(){
-  if(characterControl_0.hasSkill(363)) return 3;
-  else if(characterControl_0.hasSkill(362)) return 2;
-  else if(characterControl_0.hasSkill(361)) return 1;
+  if(characterControl.hasSkill(363)) return 3;
+  else if(characterControl.hasSkill(362)) return 2;
+  else if(characterControl.hasSkill(361)) return 1;
   else return 0;
  }
  virtual public void EarthRune(){
   // Only the owning client rolls for the rune. The resulting effect reaches other clients through
   // RPC_earthRune.
-  if(characterControl_0.isMine &&  float_3 < Time.time){
+  if(characterControl.isMine &&  float_3 < Time.time){
    var runeLv = getEarthRuneLv();
    // Random.Range with ints excludes the upper bound, so it gives 0 to 99. The chance is therefore
    // lckAdjust(12) percent, and a return of 12 means a 12% chance.
-   if(runeLv > 0 && Random.Range(0, 100) < characterControl_0.lckAdjust(12)){
+   if(runeLv > 0 && Random.Range(0, 100) < characterControl.lckAdjust(12)){
     // The one-second cooldown starts only on a successful proc, so a failed roll can try again on
     // the next call.
     float_3 = Time.time + 1;
     // The heal ID is 361 to 363 depending on the rune level. Both amounts are 4 per level, so
     // level 3 gives 12.
-    characterControl_0.RPC_AddHeal(360+runeLv, 0, 4*runeLv, 4*runeLv, 0, 0, characterControl_0.ActorNr);
+    characterControl.RPC_AddHeal(360+runeLv, 0, 4*runeLv, 4*runeLv, 0, 0, characterControl.ActorNr);
     Camera.main.SendMessage("newGameMessage", "EarthRune!");
     // The effect is played locally first, then ActionEvent is sent with the same name and
     // arguments.
-    RPC_earthRune(transform_0.position, transform_0.forward, 0);
-    ActionEvent("RPC_earthRune", transform_0.position, transform_0.forward, 0);
+    RPC_earthRune(myTransform.position, myTransform.forward, 0);
+    ActionEvent("RPC_earthRune", myTransform.position, myTransform.forward, 0);
    }
   }
  }
  virtual public void RPC_earthRune(Vector3 hitPos, Vector3 hitDir, int hitID){
   if(!gameObject_42) gameObject_42 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/earthRune_hit", typeof(GameObject)) as GameObject;
-  if(gameObject_42) characterControl_0.createEffect(gameObject_42, transform_0.position, Quaternion.identity);
+  if(gameObject_42) characterControl.createEffect(gameObject_42, myTransform.position, Quaternion.identity);
   else Debug.LogError("Cannot find earthRune_hit Effect");
  }
  // Runic Sand
@@ -284,18 +284,18 @@ public partial class Monkey : MonoBehaviour {
   // This throttles the check to at most once every 0.2 seconds.
   if(float_4 > Time.time) return;
   float_4 = Time.time + 0.2f;
-  if(characterControl_0.hp > 0 && characterControl_0.hasStatus("runicSand")){
-   var dir = transform_0.position - vector3_1;
+  if(characterControl.hp > 0 && characterControl.hasStatus("runicSand")){
+   var dir = myTransform.position - vector3_1;
    // The threshold is a squared distance, so a trail piece drops after about 1.58 units of
    // movement. vector3_1 only moves when a piece drops, so distance adds up from the last drop
    // point.
    if(dir.sqrMagnitude < 2.5f) return;
-   vector3_1 = transform_0.position;
+   vector3_1 = myTransform.position;
    dir = dir.normalized;
    // tID carries the chaAdjust(5) value, not an ID.
-   int tID = characterControl_0.chaAdjust(5);
-   RPC_runicSand_fire(transform_0.position, dir, tID);
-   ActionEvent("RPC_runicSand_fire", transform_0.position, dir, tID);
+   int tID = characterControl.chaAdjust(5);
+   RPC_runicSand_fire(myTransform.position, dir, tID);
+   ActionEvent("RPC_runicSand_fire", myTransform.position, dir, tID);
   }else bool_1 = false; //stop if no mana or ends
  }
  // start cast
@@ -312,7 +312,7 @@ public partial class Monkey : MonoBehaviour {
    var runicSandO = Instantiate(gameObject_43, tPos, Quaternion.LookRotation(tDir)) as GameObject;
    if(runicSandO){
     var runicSandS = runicSandO.GetComponent(typeof(Monkey_runicSand)) as Monkey_runicSand;
-    if(runicSandS) runicSandS.Init(gameObject, characterControl_0, tID);
+    if(runicSandS) runicSandS.Init(gameObject, characterControl, tID);
    }
   }else Debug.Log("Cannot find runic flame effect");
  }
@@ -322,15 +322,15 @@ public partial class Monkey : MonoBehaviour {
   yield return 1;
  }
  virtual public void Lavu(){
-  if(characterControl_0.isMine){
-   if(gameObject_0){
+  if(characterControl.isMine){
+   if(summonObject){
     // Only a Lavu summon is timed out here. Gadina and Buiten are left alone.
-    if(eMonkeySummonType_0 != eMonkeySummonType.lavu) return;
+    if(eMonSummonType != eMonkeySummonType.lavu) return;
     // Lavu leaves when its time in float_5 runs out or the hero dies.
-    if(float_5 < Time.time || characterControl_0.hp <= 0){
-     RPC_lavu_unsummon(transform_0.position, transform_0.forward, 0);
+    if(float_5 < Time.time || characterControl.hp <= 0){
+     RPC_lavu_unsummon(myTransform.position, myTransform.forward, 0);
      // The unsummon is always done locally and is only broadcast when PhotonClient is initialized.
-     if(PhotonClient.IsInitialized()) ActionEvent("RPC_lavu_unsummon", transform_0.position, transform_0.forward, 0);
+     if(PhotonClient.IsInitialized()) ActionEvent("RPC_lavu_unsummon", myTransform.position, myTransform.forward, 0);
     }
    }
   }
@@ -339,10 +339,10 @@ public partial class Monkey : MonoBehaviour {
   if(!gameObject_45) gameObject_45 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/lavu") as GameObject;
   if(gameObject_45){
    // The prefab is tipped -90° around X on top of the facing direction.
-   gameObject_0 = Instantiate(gameObject_45, mPos, Quaternion.LookRotation(tDir)*Quaternion.Euler(-90, 0, 0)) as GameObject;
-   gameObject_0.layer = characterControl_0.mOriginalLayer;
-   eMonkeySummonType_0 = eMonkeySummonType.lavu;
-   var lavuS = gameObject_0.GetComponent(typeof(Monkey_lavu)) as Monkey_lavu;
+   summonObject = Instantiate(gameObject_45, mPos, Quaternion.LookRotation(tDir)*Quaternion.Euler(-90, 0, 0)) as GameObject;
+   summonObject.layer = characterControl.mOriginalLayer;
+   eMonSummonType = eMonkeySummonType.lavu;
+   var lavuS = summonObject.GetComponent(typeof(Monkey_lavu)) as Monkey_lavu;
    if(lavuS) lavuS.StartCoroutine_Auto(lavuS.summon(gameObject));
    else Debug.LogError("Cannot find Lavu Script");
   }else Debug.LogError("Cannot find buiten1");
@@ -361,12 +361,12 @@ public partial class Monkey : MonoBehaviour {
  /// This does nothing unless the current summon is Lavu.
  /// </summary>
  virtual public void RPC_lavu_unsummon(Vector3 mPos, Vector3 tDir, int tID){
-  if(gameObject_0){
-   if(eMonkeySummonType_0 != eMonkeySummonType.lavu) return;
-   gameObject_0.SendMessage("unsummon");
+  if(summonObject){
+   if(eMonSummonType != eMonkeySummonType.lavu) return;
+   summonObject.SendMessage("unsummon");
    // Clearing the reference and the type stops Lavu() from unsummoning again.
-   gameObject_0 = null;
-   eMonkeySummonType_0 = eMonkeySummonType.none;
+   summonObject = null;
+   eMonSummonType = eMonkeySummonType.none;
   }
  }
  virtual public IEnumerator RPC_mikeBlink1(Vector3 mPos, Vector3 tDir, int tID){
@@ -380,13 +380,13 @@ public partial class Monkey : MonoBehaviour {
   yield return 1;
  }
  virtual public void resetMikeBlink(){
-  if(characterControl_0.mWep1){
+  if(characterControl.mWep1){
    // The weapon goes back under mount_Summon. Its local transform is reset so that it sits exactly
    // on the mount.
-   characterControl_0.mWep1.transform.parent = Math.findChildObject(gameObject.transform, "mount_Summon");
-   characterControl_0.mWep1.transform.localPosition = Vector3.zero;
-   characterControl_0.mWep1.transform.localRotation = Quaternion.identity;
-   characterControl_0.mWep1.transform.localScale = Vector3.one;
+   characterControl.mWep1.transform.parent = Math.findChildObject(gameObject.transform, "mount_Summon");
+   characterControl.mWep1.transform.localPosition = Vector3.zero;
+   characterControl.mWep1.transform.localRotation = Quaternion.identity;
+   characterControl.mWep1.transform.localScale = Vector3.one;
   }
   if(gameObject_49) Destroy(gameObject_49);
  }
@@ -429,7 +429,7 @@ public partial class Monkey : MonoBehaviour {
   // The destroy effect plays even when no armor exists.
   if(mPhoenixArmor) Destroy(mPhoenixArmor);
   if(!gameObject_57) gameObject_57 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/phoenixArmor_destroy", typeof(GameObject)) as GameObject;
-  if(gameObject_57) Instantiate(gameObject_57, transform_0.position, transform_0.rotation);
+  if(gameObject_57) Instantiate(gameObject_57, myTransform.position, myTransform.rotation);
   else Debug.LogError("Cannot find phoenixArmor_destroy Effect");
  }
  virtual public IEnumerator RPC_gadinaArmor_cast(Vector3 mPos, Vector3 tDir, int tID){
@@ -471,7 +471,7 @@ public partial class Monkey : MonoBehaviour {
   // The destroy effect plays even when no armor exists.
   if(mGadinaArmor) Destroy(mGadinaArmor);
   if(!gameObject_65) gameObject_65 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gadinaArmor_destroy", typeof(GameObject)) as GameObject;
-  if(gameObject_65) Instantiate(gameObject_65, transform_0.position, transform_0.rotation);
+  if(gameObject_65) Instantiate(gameObject_65, myTransform.position, myTransform.rotation);
   else Debug.LogError("Cannot find gadinaArmor_destroy Effect");
  }
  virtual public IEnumerator RPC_volcanicEruption_cast(Vector3 mPos, Vector3 tDir, int tID){

@@ -6,7 +6,46 @@ using System.Collections.Generic;
 
 public partial class Panda : MonoBehaviour {
     internal sealed partial class blr : Boo.Lang.GenericGenerator<WaitForSeconds> {
+        internal Vector3 xql;
+        internal Vector3 xqm;
+        internal int xqn;
+        internal Panda xqk;
+        public blr(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
+            xql = mPos;
+            xqm = tDir;
+            xqn = sLv;
+            xqk = self_;
+        }
+        public override IEnumerator<WaitForSeconds> GetEnumerator() {
+            return new bls(xql, xqm, xqn, xqk);
+        }
         internal sealed partial class bls : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+            internal GameObject xqo;
+            internal TrailRenderer xqp;
+            internal TrailRenderer xqq;
+            internal TrailRenderer xqr;
+            internal Vector3 xqs;
+            internal int xqt;
+            internal int xqu;
+            internal CameraEffect xqv;
+            internal int xqw;
+            internal UnityScript.Lang.Array xqx;
+            internal GameObject xqy;
+            internal IEnumerator xqz;
+            internal GameObject xra;
+            internal IEnumerator xrb;
+            internal GameObject xrc;
+            internal IEnumerator xrd;
+            internal Vector3 xre;
+            internal Vector3 xrf;
+            internal int xrg;
+            internal Panda xrh;
+            public bls(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
+                xre = mPos;
+                xrf = tDir;
+                xrg = sLv;
+                xrh = self_;
+            }
             public override bool MoveNext() {
                 switch (_state) {
                     case 1:
@@ -381,6 +420,12 @@ public partial class Panda : MonoBehaviour {
                 xsk = tID;
                 xsl = sLv;
                 xsm = self_;
+            }
+            internal IEnumerator xsn;
+            // The body of this coroutine is Panda.qiStrike1 (Panda.11.cs); this runs it step by step.
+            public override bool MoveNext() {
+                if (xsn == null) xsn = xsm.qiStrike1(xsi, xsj, xsk, xsl);
+                return xsn.MoveNext() && Yield(1, xsn.Current);
             }
         }
     }

@@ -4,7 +4,7 @@ using UnityScript.Lang;
 
 public partial class Panda : MonoBehaviour {
 
-public IEnumerator RPC_qiStrike1(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
+public IEnumerator qiStrike1(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	GameObject tGameObject= null;
 		// An aNo of 0 means there is no tracked target, and the hero keeps its current facing.
 		if(aNo!=0)  tGameObject=(GameObject)PhotonClient.ActorNrList[aNo];
@@ -68,7 +68,7 @@ public IEnumerator RPC_qiStrike1(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	}
 }
 
-public IEnumerator RPC_qiStrike2(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
+public IEnumerator qiStrike2(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	mChar.actionState="attack";
 	mChar.actionTime=Time.time;
 	mChar.myCommand="qiStrike2";
@@ -162,7 +162,7 @@ public IEnumerator RPC_qiStrike2(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	}
 }
 
-public IEnumerator RPC_delayQi(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
+public IEnumerator delayQi(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	mChar.actionState="attack";
 	mChar.actionTime=Time.time;
 	mChar.myCommand="delayQi";
@@ -195,7 +195,7 @@ public IEnumerator RPC_delayQi(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	}
 }
 
-public IEnumerator RPC_pummel(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
+public IEnumerator pummel(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	mChar.actionState="attack";
 	mChar.actionTime=Time.time;
 	mChar.myCommand="pummel";

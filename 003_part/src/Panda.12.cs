@@ -10,8 +10,57 @@ public partial class Panda : MonoBehaviour
 {
 	internal sealed partial class bmd : GenericGenerator<WaitForSeconds>
 	{
+		internal Vector3 xtx;
+
+		internal Vector3 xty;
+
+		internal int xtz;
+
+		internal Panda xtw;
+
+		public bmd(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
+		{
+			xtx = mPos;
+			xty = tDir;
+			xtz = sLv;
+			xtw = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new bme(xtx, xty, xtz, xtw);
+		}
+
 		internal sealed partial class bme : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
+			internal int xua;
+
+			internal UnityScript.Lang.Array xub;
+
+			internal int xuc;
+
+			internal Vector3 xud;
+
+			internal GameObject xue;
+
+			internal IEnumerator xuf;
+
+			internal Vector3 xug;
+
+			internal Vector3 xuh;
+
+			internal int xui;
+
+			internal Panda xuj;
+
+			public bme(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
+			{
+				xug = mPos;
+				xuh = tDir;
+				xui = sLv;
+				xuj = self_;
+			}
+
 			/// <summary>
 			/// Timeline of the rush: a 0.1 s wind-up standing still, 0.1 s moving forward at 16,
 			/// the hit check, 0.3 s of follow-through, 0.3 s stepping back at -4, then a return to

@@ -5,7 +5,7 @@ using Boo.Lang.Runtime;
 
 public partial class Panda : MonoBehaviour
 {
-    public IEnumerator RPC_climbingCliff(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public IEnumerator crumblingMountain(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // myCommand is set to "crumblingMountain", not "climbingCliff"; the loop and the final
         // reset test this exact string, so all three must match.

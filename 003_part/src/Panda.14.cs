@@ -6,8 +6,67 @@ public partial class Panda : UnityEngine.MonoBehaviour
 {
     internal sealed partial class bmp : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
+        internal UnityEngine.Vector3 xxl;
+
+        internal UnityEngine.Vector3 xxm;
+
+        internal int xxn;
+
+        internal Panda xxk;
+
+        public bmp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+        {
+            xxl = mPos;
+            xxm = tDir;
+            xxn = sLv;
+            xxk = self_;
+        }
+
+        public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+        {
+            return new bmq(xxl, xxm, xxn, xxk);
+        }
+
         internal sealed partial class bmq : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
         {
+            internal CameraEffect xxo;
+
+            internal int xxp;
+
+            internal UnityScript.Lang.Array xxq;
+
+            internal UnityEngine.GameObject xxr;
+
+            internal CharacterControl xxs;
+
+            internal IEnumerator xxt;
+
+            internal int xxu;
+
+            internal UnityEngine.GameObject xxv;
+
+            internal IEnumerator xxw;
+
+            internal UnityEngine.GameObject xxx;
+
+            internal IEnumerator xxy;
+
+            internal UnityEngine.Vector3 xxz;
+
+            internal UnityEngine.Vector3 xya;
+
+            internal int xyb;
+
+            internal Panda xyc;
+
+            public bmq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+            {
+                xxz = mPos;
+                xya = tDir;
+                xyb = sLv;
+                xyc = self_;
+            }
+
             public override bool MoveNext()
             {
                 switch (_state)

@@ -779,6 +779,15 @@ public partial class Panda : MonoBehaviour
                 yay = sLv;
                 yaz = self_;
             }
+
+            internal System.Collections.IEnumerator yba;
+
+            // The body of this coroutine is Panda.waterCrane (Panda.16.cs); this runs it step by step.
+            public override bool MoveNext()
+            {
+                if (yba == null) yba = yaz.waterCrane(yaw, yax, yay);
+                return yba.MoveNext() && Yield(1, yba.Current as WaitForSeconds);
+            }
         }
     }
 }

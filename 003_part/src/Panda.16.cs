@@ -360,7 +360,7 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 	
-	public IEnumerator ShadowFist(GameObject tObject){
+	public IEnumerator shadowFist(GameObject tObject){
 		int skillLv= getShadowFistLv();	
 		if(mChar.isMine && skillLv>0){
 			yield return new WaitForSeconds(0.2f);

@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-[System.Serializable]
+// [System.Serializable] stands on Panda.cs: the attribute is given once for the whole class.
 [RequireComponent(typeof(CharacterController))]
 [RequireComponent(typeof(CharacterControl))]
 public partial class Panda : MonoBehaviour

@@ -5,9 +5,9 @@ using Array = UnityScript.Lang.Array;
 
 public partial class Panda : MonoBehaviour
 {
-    internal sealed partial class bnr : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class ComboGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class bns : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class ComboEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -19,28 +19,28 @@ public partial class Panda : MonoBehaviour
                         // Every resumed step checks that the action is still this skill; if
                         // another action or a timeout replaced it, the sequence stops without
                         // touching state.
-                        if (ygv.mChar.actionState != "attack" || ygv.mChar.myCommand != "comboLink")
+                        if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "comboLink")
                             return false;
-                        if (ygv.mChar.isMine)
-                            ygv.mChar.RPC_AddStatus("atkUp", 5, ygv.mChar.chaAdjust(6), ygu, ygv.mChar.ActorNr);
-                        Camera.main.SendMessage("newGameMessage", "ComboLink: +" + ygu + " combo");
+                        if (self_.mChar.isMine)
+                            self_.mChar.RPC_AddStatus("atkUp", 5, self_.mChar.chaAdjust(6), nComboCount, self_.mChar.ActorNr);
+                        Camera.main.SendMessage("newGameMessage", "ComboLink: +" + nComboCount + " combo");
                         return Yield(3, new WaitForSeconds(0.4f));
                     case 3:
                         // Resets to standby only if this skill still owns the action, so a newer
                         // action is not cancelled.
-                        if (ygv.mChar.actionState == "attack" && ygv.mChar.myCommand == "comboLink")
+                        if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "comboLink")
                         {
-                            ygv.mChar.moveSpeed = 0f;
-                            ygv.mChar.actionState = "standby";
-                            ygv.mChar.actionTime = Time.time;
-                            ygv.mChar.myCommand = "none";
+                            self_.mChar.moveSpeed = 0f;
+                            self_.mChar.actionState = "standby";
+                            self_.mChar.actionTime = Time.time;
+                            self_.mChar.myCommand = "none";
                             // Remote copies reset their interpolation targets to the current pose,
                             // so they do not slide back to a stale position.
-                            if (!ygv.mChar.isMine)
+                            if (!self_.mChar.isMine)
                             {
-                                ygv.mChar.nPosition = ygv.transform_0.position;
-                                ygv.mChar.oPosition = ygv.transform_0.position;
-                                ygv.mChar.nDirection = ygv.transform_0.forward;
+                                self_.mChar.nPosition = self_.transform_0.position;
+                                self_.mChar.oPosition = self_.transform_0.position;
+                                self_.mChar.nDirection = self_.transform_0.forward;
                             }
                         }
 
@@ -49,30 +49,30 @@ public partial class Panda : MonoBehaviour
                     default:
                         // Sets attack state and command first; every later step checks these two
                         // values to see if it was interrupted.
-                        ygv.mChar.actionState = "attack";
-                        ygv.mChar.actionTime = Time.time;
-                        ygv.mChar.myCommand = "comboLink";
+                        self_.mChar.actionState = "attack";
+                        self_.mChar.actionTime = Time.time;
+                        self_.mChar.myCommand = "comboLink";
                         // Timeout scaled by agility; it ends the action if the sequence never
                         // reaches its reset.
-                        ygv.mChar.addTimeOut("comboLink", ygv.mChar.agiAdjust(240f));
+                        self_.mChar.addTimeOut("comboLink", self_.mChar.agiAdjust(240f));
                         // Snaps to the position the skill was started from so every client starts
                         // the animation at the same spot.
-                        ygv.transform_0.position = ygs;
-                        ygv.transform_0.LookAt(ygs + Math.vFlat(ygt));
-                        ygv.PlayAnimation("comboLink", 0.2f);
-                        ygv.animation.wrapMode = WrapMode.Once;
-                        ygv.mChar.vMovement = ygv.transform_0.forward;
-                        ygv.mChar.moveSpeed = 0f;
-                        if (!ygv.gameObject_64)
-                            ygv.gameObject_64 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/comboLink_ring");
-                        if (ygv.gameObject_64)
-                            ygv.mChar.createEffect(ygv.gameObject_64, ygv.transform_0.position, ygv.transform_0.rotation);
+                        self_.transform_0.position = mPos;
+                        self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self_.PlayAnimation("comboLink", 0.2f);
+                        self_.animation.wrapMode = WrapMode.Once;
+                        self_.mChar.vMovement = self_.transform_0.forward;
+                        self_.mChar.moveSpeed = 0f;
+                        if (!self_.gameObject_64)
+                            self_.gameObject_64 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/comboLink_ring");
+                        if (self_.gameObject_64)
+                            self_.mChar.createEffect(self_.gameObject_64, self_.transform_0.position, self_.transform_0.rotation);
                         else Debug.LogError("Cannot find comboLink_ring Effect");
                         // Camera effects only for the local player's own hero.
-                        if (ygv.gameObject == Game.mPlayer)
+                        if (self_.gameObject == Game.mPlayer)
                         {
-                            ygr = Camera.main.gameObject.GetComponent<CameraEffect>();
-                            ygr.AddMotionBlur(4f, 4f, 4f, new Vector4(0.5f, 0.6f, 0f, 0f), "burstMask", new Vector4(0.2f, 0f, 0.1f, 0.2f));
+                            cameraEffect = Camera.main.gameObject.GetComponent<CameraEffect>();
+                            cameraEffect.AddMotionBlur(4f, 4f, 4f, new Vector4(0.5f, 0.6f, 0f, 0f), "burstMask", new Vector4(0.2f, 0f, 0.1f, 0.2f));
                         }
 
                         return Yield(2, new WaitForSeconds(0.4f));
@@ -648,6 +648,16 @@ public partial class Panda : MonoBehaviour
             public boa(Panda self_)
             {
                 yiv = self_;
+            }
+
+            internal System.Collections.IEnumerator yiw;
+
+            // The body of this coroutine is Panda.Support_X (Panda.20.cs), which does not use its
+            // tID; this runs it step by step.
+            public override bool MoveNext()
+            {
+                if (yiw == null) yiw = yiv.Support_X(0);
+                return yiw.MoveNext() && Yield(1, yiw.Current as WaitForSeconds);
             }
         }
     }

@@ -8,7 +8,7 @@ public partial class Panda
 	/// Sets moveSpeed and vMovement each frame. The owner steers from input; other clients ease
 	/// their copy toward the last networked position nPosition.
 	/// </summary>
-	public override void PlayerControl()
+	public virtual void PlayerControl()
 	{
 		float num = mChar.moveSpeed;
 		float num2 = mChar.runSpeed;
@@ -177,7 +177,7 @@ public partial class Panda
 	//====================================================
 	// Base ClassTemplate->Player
 	//====================================================
-	public override void ActionEvent (string ActionName, Vector3 nPos, Vector3 tPos, int tID)
+	public virtual void ActionEvent (string ActionName, Vector3 nPos, Vector3 tPos, int tID)
 	{
 		// Without an initialised client nothing is sent, and the action then plays only on this
 		// machine.
@@ -341,7 +341,7 @@ public partial class Panda
 		}
 	}
 
-	public override void onActionEvent (Hashtable evData)
+	public virtual void onActionEvent (Hashtable evData)
 	{
 		// Decoding must mirror ActionEvent exactly: the keys 120 to 129 and the scales 0.02 and
 		// 1/200 are the inverses of the 50 and 200 used when sending, so changing one side alone

@@ -93,7 +93,7 @@ public partial class Panda : MonoBehaviour
         }
     }
 
-    IEnumerator IncidentAction(Vector3 mPos, int tID)
+    IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
     {
         int mask = 0;
         UnityScript.Lang.Array target = null;
@@ -231,7 +231,7 @@ public partial class Panda : MonoBehaviour
     }
 
 
-    IEnumerator IconAction(Vector3 mPos, Vector3 tDir, int tID)
+    IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.actionState = "attack";
         mChar.actionTime = Time.time;
@@ -273,7 +273,7 @@ public partial class Panda : MonoBehaviour
         }
     }
 
-    IEnumerator StunAction(UnityScript.Lang.Array nArray)
+    IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
         Vector3 mPos;
         Vector3 mDir;
@@ -337,7 +337,7 @@ public partial class Panda : MonoBehaviour
         }
     }
 
-    IEnumerator DeadAction(UnityScript.Lang.Array nArray)
+    IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
         // This guard stops a repeated death message from replaying the effect and voice.
         if (mChar.actionState == "dead") yield break;

@@ -7,7 +7,7 @@ public partial class Panda : MonoBehaviour {
 	/// Expects nArray[0] and nArray[1] to hold Vector3 values; any other content throws on the
 	/// cast.
 	/// </summary>
-	IEnumerator revive (UnityScript.Lang.Array nArray)
+	IEnumerator RPC_revive (UnityScript.Lang.Array nArray)
 	{
 		Vector3 position = (Vector3)nArray[0];
 		Vector3 angle = (Vector3)nArray[1];
@@ -43,7 +43,7 @@ public partial class Panda : MonoBehaviour {
 //--------------------------------------------------------------------------
 //	WEAPON_EFFECTS ///
 //--------------------------------------------------------------------------
-	IEnumerator weaponEffect(GameObject hitObject) 
+	IEnumerator onNormalAttackHit(GameObject hitObject) 
 	{
 		// Waits one frame before reading the target, so the target may have been destroyed or
 		// dropped to zero hp in the meantime; both are checked below.

@@ -4,7 +4,7 @@ using UnityScript.Lang;
 using Boo.Lang.Runtime;
 public partial class Panda : MonoBehaviour
 {
-	public override void doSkill(UnityScript.Lang.Array skillArray)
+	public virtual void doSkill(UnityScript.Lang.Array skillArray)
 	{
 		checked
 		{
@@ -560,7 +560,7 @@ public partial class Panda : MonoBehaviour
 	/// discounts as the cost: skill 404 halves SP rounding up, and skill 414 takes MP to 80%
 	/// rounding up. For example, SP -5 becomes -2.5, rounded up to -2, so 2 SP is given back.
 	/// </summary>
-	public override void returnMPSP(string skillName)
+	public virtual void returnMPSP(string skillName)
 	{
 		checked
 		{
@@ -587,7 +587,7 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 
-	public override void doNormalAttack(UnityScript.Lang.Array targetArray)
+	public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
 	{
 		checked
 		{
@@ -692,32 +692,32 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_nAttack1Iterator(mPos, tDir, this).GetEnumerator();
+		return new Panda.bkz(mPos, tDir, this).GetEnumerator();
 	}
 
-	public override IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_nAttack2Iterator(tDir, this).GetEnumerator();
+		return new Panda.blb(tDir, this).GetEnumerator();
 	}
 
-	public override IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_nAttack3Iterator(tDir, this).GetEnumerator();
+		return this.nAttack3(tDir);
 	}
 
-	public override IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_nAttack4Iterator(tDir, this).GetEnumerator();
+		return this.nAttack4(tDir);
 	}
 
-	public override IEnumerator RPC_nAttack5(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack5(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_nAttack5Iterator(this).GetEnumerator();
+		return this.nAttack5();
 	}
 
-	public override void RPC_nAttack1_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack1_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (gameObject_3 == null)
 		{
@@ -752,7 +752,7 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 
-	public override void RPC_nAttack2_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack2_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (gameObject_4 == null)
 		{
@@ -786,7 +786,7 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 
-	public override void doBeginCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
 	{
 		checked
 		{
@@ -822,7 +822,7 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 
-	public override void doReleaseCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray)
 	{
 		checked
 		{
@@ -845,32 +845,32 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_cAttack1Iterator(mPos, tDir, tID, this).GetEnumerator();
+		return this.doCharge(mPos, tDir, tID);
 	}
 
-	public override IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_cAttack0Iterator(mPos, this).GetEnumerator();
+		return this.doReady(mPos);
 	}
 
-	public override IEnumerator RPC_roll(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_roll(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new Panda.RPC_rollIterator(mPos, tDir, sLv, this).GetEnumerator();
+		return this.doRoll(mPos, tDir, sLv);
 	}
 
-	public override IEnumerator RPC_rollAround(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rollAround(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.RPC_rollAroundIterator(mPos, tDir, this).GetEnumerator();
+		return this.doRollAround(mPos, tDir);
 	}
 
-	public override IEnumerator RPC_threeStep(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_threeStep(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new Panda.RPC_threeStepIterator(mPos, tDir, sLv, this).GetEnumerator();
+		return new Panda.blr(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
-	public override void RPC_threeStep_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+	public virtual void RPC_threeStep_hit(Vector3 hitPos, Vector3 hitDir, int tID)
 	{
 		if (gameObject_8 == null)
 		{
@@ -887,8 +887,8 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_rushingFalcon(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_rushingFalcon(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new Panda.RPC_rushingFalconIterator(mPos, tDir, sLv, this).GetEnumerator();
+		return new Panda.blt(mPos, tDir, sLv, this).GetEnumerator();
 	}
 }

@@ -14,11 +14,11 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	/* qiStrike 1 */ public virtual System.Collections.IEnumerator RPC_qiStrike1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
 		// tID and sLv are handed to the routine. The RPC only builds the enumerator, so the caller
 		// has to start it as a coroutine for anything to happen.
-		return new QiStrike1Routine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return this.qiStrike1(mPos, tDir, tID, sLv);
 	}
 	/* qiStrike 2 */ public virtual System.Collections.IEnumerator RPC_qiStrike2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
 		// This one gets no tID, unlike qiStrike 1.
-		return new QiStrike2Routine(mPos, tDir, sLv, this).GetEnumerator();
+		return this.qiStrike2(mPos, tDir, tID, sLv);
 	}
 	/* qiStrike hit */ public virtual void RPC_qiStrike_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_15)
@@ -29,10 +29,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// pummel
 	/* delayQi */ public virtual System.Collections.IEnumerator RPC_delayQi(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new DelayQiRoutine(mPos, sLv, this).GetEnumerator();
+		return this.delayQi(mPos, tDir, tID, sLv);
 	}
 	/* pummel */ public virtual System.Collections.IEnumerator RPC_pummel(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new PummelRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return this.pummel(mPos, tDir, tID, sLv);
 	}
 	/* pummel hit */ public virtual void RPC_pummel_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_22)
@@ -45,7 +45,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// towerRush
 	/* towerRush */ public virtual System.Collections.IEnumerator RPC_towerRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new TowerRushRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return new bmd(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* towerRush hit */ public virtual void RPC_towerRush_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_25)
@@ -57,10 +57,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	// tigerToss
 	/* grab */ public virtual System.Collections.IEnumerator RPC_grab(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
 		// The routine gets no sLv, so grab does not vary with skill level.
-		return new GrabRoutine(mPos, tDir, tID, this).GetEnumerator();
+		return new bmf(mPos, tDir, tID, this).GetEnumerator();
 	}
 	/* tigerToss */ public virtual System.Collections.IEnumerator RPC_tigerToss(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new TigerTossRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new bmh(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	// tigerPounce
 	/* tigerPounce - getTigerPounceLv */ public virtual int getTigerPounceLv() {
@@ -79,7 +79,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return (((!this.mChar.hasSkill((int)233))) ? (0) : (1));
 	}
 	/* climbingCliff - climbingCliff*/ public virtual System.Collections.IEnumerator RPC_climbingCliff(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new ClimbingCliffRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new bmj(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* climbingCliff - hit */ public virtual void RPC_climbingCliff_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_29)
@@ -93,7 +93,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return (((!this.mChar.hasSkill((int)234))) ? (0) : (1));
 	}
 	/* crumblingMountain - crumblingMountain*/ public virtual System.Collections.IEnumerator RPC_crumblingMountain(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new CrumblingMountainRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return this.crumblingMountain(mPos, tDir, tID, sLv);
 	}
 	// ComboPlus
 	/* ComboPlus */ public virtual void ComboPlus() {
@@ -115,7 +115,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// risingVortex
 	/* risingVortex - risingVortex */ public virtual System.Collections.IEnumerator RPC_risingVortex(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new RisingVortexRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return this.RPC_risingVortex(mPos, tDir, sLv);
 	}
 	/* risingVortex - hit */ public virtual void RPC_risingVortex_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_32)
@@ -126,7 +126,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// risingDragons
 	/* risingDragons - risingDragons */ public virtual System.Collections.IEnumerator RPC_risingDragons(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new RisingDragonsRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return new bmp(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* risingDragons - hit */ public virtual void RPC_risingDragon_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_35)
@@ -159,21 +159,21 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// ashura
 	/* ashura */ public virtual System.Collections.IEnumerator RPC_ashura(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new AshuraRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return new bmr(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* ashuraFist */ public virtual System.Collections.IEnumerator RPC_ashuraFist(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new AshuraFistRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return new bmt(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	// drunkenFist
 	/* drunkenFist */ public virtual System.Collections.IEnumerator RPC_drunkenFist(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new DrunkenFistRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return new bmv(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* DrunkenPlus */ public virtual int getDrunkenPlusLv() {
 		return (((!this.mChar.hasSkill((int)304))) ? ((((!this.mChar.hasSkill((int)303))) ? (0) : (1))) : (2));
 	}
 	// waterMonkey
 	/* waterMonkey */ public virtual System.Collections.IEnumerator RPC_waterMonkey(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new WaterMonkeyRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return new bmx(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* waterMonkey hit */ public virtual void RPC_waterMonkey_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_42)
@@ -184,7 +184,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// waterCrane
 	/* waterCrane */ public virtual System.Collections.IEnumerator RPC_waterCrane(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new WaterCraneRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return this.waterCrane(mPos, tDir, sLv);
 	}
 	/* waterCrane hit */ public virtual void RPC_waterCrane_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_45)
@@ -195,13 +195,13 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// stasisBlow
 	/* stasisBlow */ public virtual System.Collections.IEnumerator RPC_stasisBlow(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new StasisBlowRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return this.stasisBlow(mPos, tDir, tID, sLv);
 	}
 	/* stasisBlow hit */ public virtual void RPC_stasisBlow_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID)  {
 	}
 	// deathBlow
 	/* deathBlow */ public virtual System.Collections.IEnumerator RPC_deathBlow(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new DeathBlowRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return this.deathBlow(mPos, tDir, tID, sLv);
 	}
 	/* deathBlow - hit */ public virtual void RPC_deathBlow_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 	}
@@ -212,7 +212,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return (((!this.mChar.hasSkill((int)334))) ? ((((!this.mChar.hasSkill((int)333))) ? ((((!this.mChar.hasSkill((int)332))) ? ((((!this.mChar.hasSkill((int)331))) ? (0) : (1))) : (2))) : (3))) : (4));
 	}
 	/* shadowFist  */ public virtual System.Collections.IEnumerator ShadowFist(UnityEngine.GameObject tObject) {
-		return new ShadowFistRoutine(tObject, this).GetEnumerator();
+		return this.shadowFist(tObject);
 	}
 	// spTransfer
 	/* spTransfer */ public virtual System.Collections.IEnumerator RPC_spTransfer(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
@@ -273,11 +273,11 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new WindCloudRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* rainStorm */ public virtual System.Collections.IEnumerator RPC_rainStorm(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new RainStormRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		return new RainStormGenerator(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	// lotusPalm
 	/* lotusPalm */ public virtual System.Collections.IEnumerator RPC_lotusPalm(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new LotusPalmRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new LotusPalmGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* lotusPalm hit */ public virtual void RPC_lotusPalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_58)
@@ -288,7 +288,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// heavenPalm
 	/* heavenPalm */ public virtual System.Collections.IEnumerator RPC_heavenPalm(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new HeavenPalmRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new HeavenPalmGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* heavenPalm hit */ public virtual void RPC_heavenPalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID, int sLv) {
 		if(!this.gameObject_60)
@@ -367,11 +367,11 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// comboLink
 	/* comboLink */ public virtual System.Collections.IEnumerator RPC_comboLink(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int nComboCount) {
-		return new ComboLinkRoutine(mPos, tDir, nComboCount, this).GetEnumerator();
+		return new ComboGenerator(mPos, tDir, nComboCount, this).GetEnumerator();
 	}
 	// fuujinKen
 	/* fuujinKen */ public virtual System.Collections.IEnumerator RPC_fuujinKen(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-		return new FuujinKenRoutine(mPos, tDir, this).GetEnumerator();
+		return new bnt(mPos, tDir, this).GetEnumerator();
 	}
 	/* fuujinKen hit */ public virtual void RPC_fuujinKen_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_67)
@@ -382,13 +382,13 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// raijinKen
 	/* raijinKen */ public virtual System.Collections.IEnumerator RPC_raijinKen(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-		return new RaijinKenRoutine(mPos, tDir, tID, this).GetEnumerator();
+		return new bnv(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	/* raijinKen_hit */ public virtual System.Collections.IEnumerator RPC_raijinKen_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
 		// Returns an enumerator, unlike the other hit handlers, so it must be started as a
 		// coroutine to run. hitID is not passed on.
-		return new RaijinKenHitRoutine(hitPos, hitDir, this).GetEnumerator();
+		return new bnx(hitPos, hitDir, this).GetEnumerator();
 	}
 	// onSupport
 	/* onSupport */ private void onSupport() {
@@ -404,7 +404,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	// obsidianFang
 	/* obsidianFang */ public virtual System.Collections.IEnumerator RPC_obsidianFang(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
 		// None of the RPC arguments are passed to the routine.
-		return new ObsidianFangRoutine(this).GetEnumerator();
+		return new bnz(this).GetEnumerator();
 	}
 	/* obsidianFang hit */ public virtual void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_72)

@@ -6,7 +6,7 @@ public partial class Panda : MonoBehaviour
     /// Shows the ring and plays the voice on every client. Only the owner applies the buff, and the
     /// status call carries it to the others.
     /// </summary>
-    public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The 600 timeout is set before the asset load, so it is in place even when the effect or
         // voice is missing.
@@ -60,7 +60,7 @@ public partial class Panda : MonoBehaviour
     /// Only remote copies act on this. The owner's copy falls through and does nothing, and tID 0
     /// also does nothing.
     /// </summary>
-    public override IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (tID != 0)
         {
@@ -119,7 +119,7 @@ public partial class Panda : MonoBehaviour
             }
         }
     }
-    public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
     {
         // Unlike seaAegis, this calls onSupport and plays no voice line. The level rule and the
         // status are the same as in seaAegis.
@@ -145,7 +145,7 @@ public partial class Panda : MonoBehaviour
     /// Every client runs this. The owner aims with tDir and tID. Remote copies get the side offset
     /// through mPos and start 0.1 s late.
     /// </summary>
-    public override IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
     {
         Vector3 offset = Vector3.zero;
         Vector3 direction = transform_0.forward;
@@ -279,7 +279,7 @@ public partial class Panda : MonoBehaviour
             }
         }
     }
-    public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("replenishment", 600f);
         onSupport();
@@ -312,7 +312,7 @@ public partial class Panda : MonoBehaviour
             }
         }
     }
-    public override void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("elementalBound", 600f);
         onSupport();
@@ -356,7 +356,7 @@ public partial class Panda : MonoBehaviour
     /// Targets are collected once at cast time. All later pulses hit that same set, even if the
     /// targets move away or die.
     /// </summary>
-    public override IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
     {
         UnityScript.Lang.Array targets = Damage.FindAreaTarget(transform_0.position, 12f, 4f, 130816 - (1 << this.gameObject.layer));
         if (!gameObject_91)
@@ -400,9 +400,9 @@ public partial class Panda : MonoBehaviour
         {
             yield return new WaitForEndOfFrame();
         }
-        // In team modes, the turbo offset runs for 2 s only while the match is in Standby or
-        // Intro.
-        if (Game.mGameType > 4 && (Game.mGameState == eGameState.Standby || Game.mGameState == eGameState.Intro))
+        // In team modes, the turbo offset runs for 2 s only while the match is being set up or
+        // readied.
+        if (Game.mGameType > 4 && (Game.mGameState == eGameState.Ready || Game.mGameState == eGameState.Setup))
             StartCoroutine_Auto(offsetTurbo(tDir, 2f));
         mChar.createEffect(gameObject_91, transform_0.position, transform_0.rotation);
         mChar.createEffect(gameObject_90, transform_0.position, transform_0.rotation);
@@ -485,7 +485,7 @@ public partial class Panda : MonoBehaviour
                 Debug.LogError("Support Skill Error");
         }
     }
-    public override void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
         // This caches into the same field the mineWalker ring uses.
@@ -531,7 +531,7 @@ public partial class Panda : MonoBehaviour
                 Debug.LogError("Support Skill Error");
         }
     }
-    public override void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("bloodCarnage", 600f);
         if (!gameObject_84)
@@ -586,7 +586,7 @@ public partial class Panda : MonoBehaviour
     /// emotionArray holds the name at index 0, a position at index 1 and a target object at index
     /// 2. Only the owner acts.
     /// </summary>
-    public override void doEmotion(UnityScript.Lang.Array emotionArray)
+    public virtual void doEmotion(UnityScript.Lang.Array emotionArray)
     {
         if (mChar.isMine)
         {
@@ -621,7 +621,7 @@ public partial class Panda : MonoBehaviour
             }
         }
     }
-    public override IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
     {
         // This also accepts "dash", which doEmotion does not, so remote copies may play an emote
         // the owner started just before a dash.
@@ -670,7 +670,7 @@ public partial class Panda : MonoBehaviour
             float startTime = Time.time;
             mChar.StartCoroutine_Auto(offsetTurbo(tDir, 1f));
             // In Standby or Intro with a target, no effect plays. The coroutine only waits 2 s.
-            if ((Game.mGameState != eGameState.Standby && Game.mGameState != eGameState.Intro) || tID == 0)
+            if ((Game.mGameState != eGameState.Ready && Game.mGameState != eGameState.Setup) || tID == 0)
             {
                 if (eType.Contains("emo_happy") || eType == "emo_cool" || eType == "emo_emul" || eType == "emo_love" || eType == "emo_emba" || eType == "emo_frse" || eType == "emo_emnw" || eType == "emo_shwp")
                 {
@@ -712,7 +712,7 @@ public partial class Panda : MonoBehaviour
             mChar.offsetTurbo = Vector3.zero;
         }
     }
-    public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (mChar.actionState == "emotion")
         {
@@ -729,7 +729,7 @@ public partial class Panda : MonoBehaviour
             }
         }
     }
-    public override void useItem(string nItem)
+    public virtual void useItem(string nItem)
     {
         // Unknown names log an error and leave itemId at 0, so nothing is used or sent.
         int itemId = 0;
@@ -774,11 +774,11 @@ public partial class Panda : MonoBehaviour
                 ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, itemId);
         }
     }
-    public override IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return null;
     }
-    public override void useMount(string nMount)
+    public virtual void useMount(string nMount)
     {
         // A mount ID of 0 is treated as unknown and skipped. The spawn point is expanded around
         // the current position.
@@ -791,11 +791,11 @@ public partial class Panda : MonoBehaviour
                 ActionEvent("RPC_useMount", spawnPos, this.transform.forward, mountId);
         }
     }
-    public override IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield break;
     }
-    public override void useCoin(string nCoin)
+    public virtual void useCoin(string nCoin)
     {
         // A code of 0 is treated as unknown and skipped, the same as items and mounts.
         int coinCode = CoinData.getCode(nCoin);
@@ -806,7 +806,7 @@ public partial class Panda : MonoBehaviour
                 ActionEvent("RPC_useCoin", this.transform.position, this.transform.forward, coinCode);
         }
     }
-    public override IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield break;
     }
@@ -815,7 +815,7 @@ public partial class Panda : MonoBehaviour
     /// alive, and with the slot filled. Each adds fixedDeltaTime, so the timing assumes one call
     /// per physics step.
     /// </summary>
-    public override void WeaponUpdate()
+    public virtual void WeaponUpdate()
     {
         if (Game.mGameType > 4)
         {
@@ -836,7 +836,7 @@ public partial class Panda : MonoBehaviour
                 }
         }
     }
-    public override void TrinketUpdate()
+    public virtual void TrinketUpdate()
     {
         if (Game.mGameType > 4)
         {
@@ -866,7 +866,7 @@ public partial class Panda : MonoBehaviour
             }
         }
     }
-    public override void BootUpdate()
+    public virtual void BootUpdate()
     {
         if (Game.mGameType > 4)
         {
@@ -886,5 +886,13 @@ public partial class Panda : MonoBehaviour
                     break;
             }
         }
+    }
+
+    /// <summary>Pushes the character along dir for time seconds through its turbo offset.</summary>
+    public virtual IEnumerator offsetTurbo(Vector3 dir, float time)
+    {
+        mChar.offsetTurbo = Math.vFlat(dir).normalized;
+        yield return new WaitForSeconds(time);
+        mChar.offsetTurbo = Vector3.zero;
     }
 }

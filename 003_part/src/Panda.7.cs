@@ -6,8 +6,55 @@ public partial class Panda : UnityEngine.MonoBehaviour
 {
 	internal sealed partial class bkz : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
+		internal UnityEngine.Vector3 xmu;
+
+		internal UnityEngine.Vector3 xmv;
+
+		internal Panda xmt;
+
+		public bkz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Panda self_)
+		{
+			this.xmu = mPos;
+			this.xmv = tDir;
+			this.xmt = self_;
+		}
+
+		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new Panda.bkz.bla(this.xmu, this.xmv, this.xmt);
+		}
+
 		internal sealed partial class bla : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
+			internal int xmw;
+
+			internal UnityScript.Lang.Array xmx;
+
+			internal int xmy;
+
+			internal UnityEngine.Vector3 xmz;
+
+			internal UnityEngine.GameObject xna;
+
+			internal System.Collections.IEnumerator xnb;
+
+			internal UnityEngine.GameObject xnc;
+
+			internal System.Collections.IEnumerator xnd;
+
+			internal UnityEngine.Vector3 xne;
+
+			internal UnityEngine.Vector3 xnf;
+
+			internal Panda xng;
+
+			public bla(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Panda self_)
+			{
+				this.xne = mPos;
+				this.xnf = tDir;
+				this.xng = self_;
+			}
+
 			public override bool MoveNext()
 			{
 				switch (base._state)
@@ -566,6 +613,18 @@ public partial class Panda : UnityEngine.MonoBehaviour
 			{
 				this.xof = tDir;
 				this.xog = self_;
+			}
+
+			internal System.Collections.IEnumerator xoh;
+
+			// The body of this coroutine is Panda.nAttack3 (Panda.8.cs); this runs it step by step.
+			public override bool MoveNext()
+			{
+				if (this.xoh == null)
+				{
+					this.xoh = this.xog.nAttack3(this.xof);
+				}
+				return this.xoh.MoveNext() && this.Yield(1, this.xoh.Current as UnityEngine.WaitForSeconds);
 			}
 		}
 	}

@@ -425,6 +425,21 @@ public partial class Panda : MonoBehaviour
     private AudioClip rollAround2Voice;
     private AudioClip rollSound;
     private string string_0;
+    private AudioClip audioClip_0;
+    private AudioClip audioClip_16;
+    private AudioClip audioClip_17;
+    private AudioClip audioClip_18;
+    private AudioClip audioClip_19;
+    private AudioClip audioClip_29;
+    private AudioClip audioClip_30;
+    private AudioClip audioClip_37;
+    private AudioClip audioClip_38;
+    private GameObject gameObject_7;
+    private GameObject gameObject_23;
+    private GameObject gameObject_24;
+    private GameObject gameObject_33;
+    private GameObject gameObject_34;
+    private GameObject gameObject_64;
 
 
     public Panda()

@@ -16,14 +16,14 @@ public class PaperBug1_bookThrow : MonoBehaviour
 		defaultVelocity = new Vector3(0f, 0f, 20f);
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 		gameObject.layer = 1;
 		projectileControl = (ProjectileControl)GetComponent(typeof(ProjectileControl));
 		rigidbody.velocity = transform.TransformDirection(projectileControl.velocity);
 	}
 
-	public override void FixedUpdate()
+	public virtual void FixedUpdate()
 	{
 		lifeTimer += Time.deltaTime;
 		// Ends when the timer reaches life; zero life ends it on the first step.
@@ -33,7 +33,7 @@ public class PaperBug1_bookThrow : MonoBehaviour
 		}
 	}
 
-	public override void OnTriggerEnter(Collider mCollider)
+	public virtual void OnTriggerEnter(Collider mCollider)
 	{
 		if (PhotonClient.IsInitialized())
 		{

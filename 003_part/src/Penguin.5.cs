@@ -3,7 +3,7 @@ using System.Collections;
 
 public partial class Penguin : MonoBehaviour
 {
-    override public void RPC_manaMissile_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
+    public virtual void RPC_manaMissile_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
     {
         // The target is looked up by actor number in the shared actor table. When the lookup
         // yields nothing, or the target has no CharacterControl, nothing fires and no sound plays.
@@ -77,14 +77,14 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public void RPC_manaMissile_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_manaMissile_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (manaMissile_hit)
             Instantiate(manaMissile_hit, hitPos, transform_0.rotation);
     }
 
 
-    override public IEnumerator RPC_manaArc(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_manaArc(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // The cast effect coroutine runs to completion before damage is applied, so the hit is
         // delayed until it ends.
@@ -107,7 +107,7 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
         // The removal messages and the success effect only happen when the actor resolves.
@@ -152,7 +152,7 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
         if (gameObject_12 == null)
@@ -189,12 +189,12 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find blink_warp Effect");
     }
     
-    override public void RPC_blink_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_blink_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_blink(mPos, tDir, tID, sLv));
     }
 
-    override public IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
         GameObject target = (GameObject)PhotonClient.ActorNrList[tID];
@@ -215,12 +215,12 @@ public partial class Penguin : MonoBehaviour
         }
     }
     
-    override public IEnumerator RPC_manaBurn_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_manaBurn_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_manaBurn_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_manaBurn_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         GameObject target = (GameObject)PhotonClient.ActorNrList[tID];
         if (target)
@@ -240,22 +240,22 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public void RPC_manaBurn_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_manaBurn_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_manaBurn_cast(mPos, tDir, tID, sLv));
     }
     
-    override public IEnumerator RPC_fallingStars(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_fallingStars(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_fallingStars_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_fallingStars_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_fallingStars(mPos, tDir, tID, sLv));
     }
 
-    override public IEnumerator RPC_fallingStars_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_fallingStars_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
@@ -316,17 +316,17 @@ public partial class Penguin : MonoBehaviour
     }
 
 
-    override public IEnumerator RPC_fallingComets_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_fallingComets_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_fallingComets_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_fallingComets_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_fallingComets_cast(mPos, tDir, tID, sLv));
     }
 
-    override public IEnumerator RPC_fallingComets_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_fallingComets_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
@@ -371,7 +371,7 @@ public partial class Penguin : MonoBehaviour
         yield break;
     }
 
-    override public IEnumerator RPC_manaVortex_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_manaVortex_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
@@ -438,12 +438,12 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_manaPool_hit(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_manaPool_hit(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (gameObject_17 == null)
             gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/manaPool_hit", typeof(GameObject));
@@ -455,12 +455,12 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find manaPool_hit Effect");
     }
 
-    override public IEnumerator RPC_meteora_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_meteora_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_meteora_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_meteora_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
@@ -509,17 +509,17 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find meteora Effect");
     }
 
-    override public IEnumerator RPC_frozenBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_frozenBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_frozenBlast_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_frozenBlast_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_frozenBlast_cast(mPos, tDir, tID, sLv));
     }
 
-    override public IEnumerator RPC_frozenBlast_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_frozenBlast_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
@@ -565,17 +565,17 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find fallingFrozen Effect");
     }
 
-    override public IEnumerator RPC_arcticWind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_arcticWind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
     
-    override public void RPC_arcticWind_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_arcticWind_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_arcticWind_cast(mPos, tDir, tID, sLv));
     }
     
-    override public IEnumerator RPC_arcticWind_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_arcticWind_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
@@ -585,7 +585,7 @@ public partial class Penguin : MonoBehaviour
             gameObject_26 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/arcticWind_full");
         if (gameObject_26)
         {
-            bool fFrost = mChar.getArcticFrost();
+            bool fFrost = this.getArcticFrost();
             // The wind spawns half a unit along the element position offset and is pitched 25
             // degrees up from the view.
             GameObject chom = (GameObject)Instantiate(gameObject_26, mChar.getElemPos(-0.5f), mChar.mView.rotation* Quaternion.Euler(new Vector3(-25f, 0, 0)));
@@ -600,12 +600,12 @@ public partial class Penguin : MonoBehaviour
         yield break;
     }
 
-    override public int getArcticFrostLv()
+    public virtual int getArcticFrostLv()
     {
         return (mChar.hasSkill(314) ? 1 : 0);
     }
 
-    override public bool getArcticFrost()
+    public virtual bool getArcticFrost()
     {
         int gArct = getArcticFrostLv();
         // Frost only applies with skill 314, then with a luck-adjusted 20 percent chance.
@@ -613,17 +613,17 @@ public partial class Penguin : MonoBehaviour
         return(gArct>0 && Random.Range(0,100)<mChar.lckAdjust(20))?true:false;
     }
 
-    override public IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx_2(this.gameObject));
     }
 
-    override public void RPC_iceBlock_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_iceBlock_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (gameObject_25 == null)
             gameObject_25 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/iceBlock", typeof(GameObject));
@@ -645,24 +645,24 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find iceBlock Effect");
     }
 
-    override public void RPC_iceBlock_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_iceBlock_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_iceBlock_cast(mPos, tDir, tID, sLv));
     }
 
-    override public IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
     //Tornado Functions
 
-    override public IEnumerator RPC_tornado_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_tornado_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_tornado_hit(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_tornado_hit(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (gameObject_28 == null)
             gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado_hit", typeof(GameObject));
@@ -674,7 +674,7 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find tornado_hit Effect");
     }
 
-    override public void RPC_tornado_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_tornado_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // Only one tornado exists per hero. Any earlier tornado is destroyed immediately, not
         // through onDestroy.
@@ -741,7 +741,7 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public void RPC_tornado_move(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_tornado_move(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (gameObject_27)
         {
@@ -750,7 +750,7 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public void RPC_tornado_destroy(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_tornado_destroy(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The hero is returned to standby and its network position resynced whether or not a
         // tornado exists.
@@ -766,17 +766,17 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public int getTyphoonLv()
+    public virtual int getTyphoonLv()
     {
         return (mChar.hasSkill(344) ? 1 : 0);
     }
 
-    override public IEnumerator RPC_typhoon_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_typhoon_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_typhoon_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual void RPC_typhoon_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // The typhoon is replaced the same way as the tornado. Levels outside 1 to 3 spawn nothing
         // but still consume focusIntellect.
@@ -835,7 +835,7 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public void RPC_typhoon_move(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_typhoon_move(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (gameObject_37)
         {
@@ -845,7 +845,7 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public void RPC_typhoon_destroy(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_typhoon_destroy(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (gameObject_37)
         {
@@ -856,34 +856,34 @@ public partial class Penguin : MonoBehaviour
 
     }
 
-    override public int getFrostBiteLv()
+    public virtual int getFrostBiteLv()
     {
         // The highest known frostbite skill wins: 354 gives 4, down to 351 giving 1, and none
         // gives 0.
         return (mChar.hasSkill(354) ? 4 : (mChar.hasSkill(353) ? 3 : (mChar.hasSkill(352) ? 2 : (mChar.hasSkill(351) ? 1 : 0))));
     }
 
-    override public IEnumerator RPC_absoluteZero_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_absoluteZero_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_blizzard_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_blizzard_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv)
+    public virtual IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_spreadShot_fire(Vector3 firePos,Vector3 fireDir, int targetID)
+    public virtual void RPC_spreadShot_fire(Vector3 firePos,Vector3 fireDir, int targetID)
     {
         if (!gameObject_40)
            gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/spreadShot_fire", typeof(GameObject));
@@ -916,52 +916,52 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find spreadShot_fire Effect");
     }
 
-    override public IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_parallelShift_multiCast(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_parallelShift_multiCast(Vector3 mPos, Vector3 tDir, int tID)
     {
         StartCoroutine_Auto(RPC_parallelShift(mPos, tDir, tID));
     }
 
-    override public IEnumerator RPC_giantStars_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_giantStars_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_giantComets_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_giantComets_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_frostSpike_fire(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_frostSpike_fire(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-    override public void RPC_cosmicFriday_cancel(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_cosmicFriday_cancel(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The cancel only resets state while this hero is still attacking with cosmicFriday, so a
         // later command is not cleared.
@@ -992,14 +992,14 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    override public IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The cast effect is started without waiting, unlike the other cast calls.
         StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
         yield return 0;
     }
 
-    override public void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+    public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
         if (gameObject_52 == null)
             gameObject_52 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));

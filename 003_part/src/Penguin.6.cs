@@ -5,7 +5,7 @@ public partial class Penguin {
     /// Borrowed Bison skill. Plays a ring effect, maybe shakes the camera and plays a voice on
     /// every client, but only the owning client finds targets and applies hits.
     /// </summary>
-    public override void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID) {
         // Put first so the timeout is recorded on every client even when the effect or voice asset
         // fails to load.
         mChar.addTimeOut("stunningGround", 600);
@@ -72,7 +72,7 @@ public partial class Penguin {
     /// Heals the caster by Lv through code 173, then heals up to five nearby allies by half that,
     /// e.g. Lv 25 gives allies floor(12.5) = 12.
     /// </summary>
-    public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("psalmOfEnergy", 600);
         onSupport();
         if (!gameObject_54) gameObject_54 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
@@ -102,7 +102,7 @@ public partial class Penguin {
     /// Only the owner applies the seaAegis status to itself. Every client plays the effect and
     /// voice.
     /// </summary>
-    public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("seaAegis", 600);
         if (!gameObject_55) gameObject_55 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
         // Unlike the other skills, this effect spawns with the caster's rotation rather than
@@ -139,7 +139,7 @@ public partial class Penguin {
             } else Debug.LogError("Support Skill Error");
         }
     }
-    public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("zephyrLore", 600);
         onSupport();
         if (!gameObject_58) gameObject_58 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
@@ -155,7 +155,7 @@ public partial class Penguin {
     /// <summary>
     /// Every client resolves tID to an actor. Only the owner heals that target.
     /// </summary>
-    public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("replenishment", 600);
         onSupport();
         // The ActorNrList lookup runs before the tID check below, so it happens even when tID is
@@ -179,7 +179,7 @@ public partial class Penguin {
             }
         }
     }
-    public override void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("elementalBound", 600);
         onSupport();
         if (!gameObject_61) gameObject_61 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
@@ -200,7 +200,7 @@ public partial class Penguin {
             } else Debug.LogError("Support Skill Error");
         }
     }
-    public override void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("astralShift", 600);
         if (!gameObject_63) gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
         if (gameObject_63) mChar.createEffect(gameObject_63, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find astralShift_ring Effect");
@@ -239,7 +239,7 @@ public partial class Penguin {
             } else Debug.LogError("Support Skill Error");
         }
     }
-    public override void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("bloodCarnage", 600);
         if (!gameObject_64) gameObject_64 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
         if (gameObject_64) mChar.createEffect(gameObject_64, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find bloodCarnage_ring Effect");
@@ -284,7 +284,7 @@ public partial class Penguin {
     /// Runs only on the owner. emotionArray holds [type, position, target object]. When the target
     /// is a character, the emote faces it and sends its actor number.
     /// </summary>
-    public override void doEmotion(UnityScript.Lang.Array emotionArray) {
+    public virtual void doEmotion(UnityScript.Lang.Array emotionArray) {
         GameObject targetObject;
         Vector3 tPos;
         Vector3 tDir;
@@ -321,7 +321,7 @@ public partial class Penguin {
     /// Ends an emote. It only resets state while the character is still in "emotion", so a later
     /// action is not cut short.
     /// </summary>
-    public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID) {
         if (mChar.actionState == "emotion") {
             mChar.actionState = "standby";
             mChar.actionTime = Time.time;
@@ -339,7 +339,7 @@ public partial class Penguin {
     /// Maps an item name to its numeric code. The codes are grouped in tens per item family. An
     /// unknown name logs an error and keeps code 0, and nothing is sent.
     /// </summary>
-    public override void useItem(string nItem) {
+    public virtual void useItem(string nItem) {
         int nUseItemCode = 0;
         switch (nItem) {
         case "f_fwk1":
@@ -441,7 +441,7 @@ public partial class Penguin {
     /// A mount id of 0 means unknown, and nothing happens. The mount position comes from
     /// getExpandPos around the caster.
     /// </summary>
-    public override void useMount(string nMount) {
+    public virtual void useMount(string nMount) {
         int nCode = MountData.getID(nMount);
         if (mChar.isMine && nCode != 0) {
             Vector3 nVec = Math.getExpandPos(transform.position, 1, 1);
@@ -452,7 +452,7 @@ public partial class Penguin {
     /// <summary>
     /// A coin code of 0 means unknown, and nothing happens.
     /// </summary>
-    public override void useCoin(string nCoin) {
+    public virtual void useCoin(string nCoin) {
         int nUseCoinCode = CoinData.getCode(nCoin);
         if (mChar.isMine && nUseCoinCode != 0) {
             StartCoroutine_Auto(RPC_useCoin(transform.position, transform.forward, nUseCoinCode));
@@ -463,7 +463,7 @@ public partial class Penguin {
     /// Team-mode weapon bonus, driven by fixed timesteps. Weapon codes 81..84 apply effect damage
     /// 1500+code, e.g. 1583, every 4 seconds.
     /// </summary>
-    public override void WeaponUpdate() {
+    public virtual void WeaponUpdate() {
         if (Game.mGameType > 4) {
             if (Game.mGameState != eGameState.Normal) return;
             if (mChar.hp <= 0) return;
@@ -487,7 +487,7 @@ public partial class Penguin {
     /// Team-mode trinket regen. t_all68 gives 270 of the first heal value and t_all69 gives 70 of
     /// the second, each every 13 seconds.
     /// </summary>
-    public override void TrinketUpdate() {
+    public virtual void TrinketUpdate() {
         if (Game.mGameType > 4) {
             if (Game.mGameState != eGameState.Normal) return;
             if (mChar.hp <= 0) return;
@@ -516,7 +516,7 @@ public partial class Penguin {
     /// <summary>
     /// Team-mode boot regen. b_all66 gives 13 of the fourth heal value every 13 seconds.
     /// </summary>
-    public override void BootUpdate() {
+    public virtual void BootUpdate() {
         if (Game.mGameType > 4) {
             if (Game.mGameState != eGameState.Normal) return;
             if (mChar.hp <= 0) return;

@@ -8,9 +8,9 @@ public partial class Penguin : MonoBehaviour
 {
     public CharacterControl mChar;
 
-    private Transform myTransform;
+    private Transform transform_0;
 
-    private GameGui gameGui;
+    private GameGui gameGui_0;
 
     public AudioClip footStep_left;
 
@@ -404,14 +404,181 @@ public partial class Penguin : MonoBehaviour
 
     private AudioClip deadVoice;
 
+    // Caches the other pieces fill on first use (Resources.Load) and timers they keep.
+    private AudioClip audioClip_0;
+    private AudioClip audioClip_1;
+    private AudioClip audioClip_2;
+    private AudioClip audioClip_3;
+    private AudioClip audioClip_4;
+    private AudioClip audioClip_5;
+    private AudioClip audioClip_6;
+    private AudioClip audioClip_7;
+    private AudioClip audioClip_8;
+    private AudioClip audioClip_9;
+    private AudioClip audioClip_10;
+    private AudioClip audioClip_11;
+    private AudioClip audioClip_12;
+    private AudioClip audioClip_13;
+    private AudioClip audioClip_14;
+    private AudioClip audioClip_15;
+    private AudioClip audioClip_16;
+    private AudioClip audioClip_17;
+    private AudioClip audioClip_18;
+    private AudioClip audioClip_19;
+    private AudioClip audioClip_20;
+    private AudioClip audioClip_21;
+    private AudioClip audioClip_22;
+    private AudioClip audioClip_23;
+    private AudioClip audioClip_24;
+    private AudioClip audioClip_25;
+    private AudioClip audioClip_26;
+    private AudioClip audioClip_27;
+    private AudioClip audioClip_35;
+    private AudioClip audioClip_36;
+    private AudioClip audioClip_37;
+    private AudioClip audioClip_38;
+    private AudioClip audioClip_39;
+    private AudioClip audioClip_40;
+    private AudioClip audioClip_41;
+    private AudioClip audioClip_42;
+    private AudioClip audioClip_43;
+    private AudioClip audioClip_44;
+    private AudioClip audioClip_45;
+    private AudioClip audioClip_46;
+    private AudioClip audioClip_47;
+    private AudioClip audioClip_48;
+    private AudioClip audioClip_49;
+    private AudioClip audioClip_50;
+    private AudioClip audioClip_51;
+    private AudioClip audioClip_52;
+    private AudioClip audioClip_53;
+    private AudioClip audioClip_54;
+    private AudioClip audioClip_55;
+    private AudioClip audioClip_56;
+    private AudioClip audioClip_57;
+    private AudioClip audioClip_58;
+    private AudioClip audioClip_59;
+    private AudioClip audioClip_60;
+    private AudioClip audioClip_61;
+    private AudioClip audioClip_62;
+    private AudioClip audioClip_63;
+    private AudioClip audioClip_64;
+    private AudioClip audioClip_65;
+    private AudioClip audioClip_66;
+    private AudioClip audioClip_67;
+    private AudioClip audioClip_68;
+    private AudioClip audioClip_69;
+    private AudioClip audioClip_70;
+    private AudioClip audioClip_71;
+    private AudioClip audioClip_72;
+    private AudioClip audioClip_73;
+    private AudioClip audioClip_74;
+    private AudioClip audioClip_75;
+    private AudioClip audioClip_76;
+    private AudioClip audioClip_77;
+    private AudioClip audioClip_78;
+    private AudioClip audioClip_79;
+    private AudioClip audioClip_80;
+    private AudioClip audioClip_81;
+    private AudioClip audioClip_82;
+    private AudioClip audioClip_83;
+    private AudioClip audioClip_84;
+    private AudioClip audioClip_85;
+    private AudioClip audioClip_86;
+    private AudioClip audioClip_87;
+    private AudioClip audioClip_88;
+    private AudioClip audioClip_89;
+    private AudioClip audioClip_90;
+    private AudioClip audioClip_91;
+    private AudioClip audioClip_92;
+    private float float_1;
+    private float float_2;
+    private float float_3;
+    private float float_4;
+    private float float_5;
+    private float float_6;
+    private float float_8;
+    private float float_9;
+    private float float_10;
+    private float float_11;
+    private float float_12;
+    private float float_13;
+    private float float_14;
+    private float float_15;
+    private GameObject gameObject_0;
+    private GameObject gameObject_1;
+    private GameObject gameObject_2;
+    private GameObject gameObject_3;
+    private GameObject gameObject_4;
+    private GameObject gameObject_5;
+    private GameObject gameObject_6;
+    private GameObject gameObject_7;
+    private GameObject gameObject_8;
+    private GameObject gameObject_9;
+    private GameObject gameObject_10;
+    private GameObject gameObject_11;
+    private GameObject gameObject_12;
+    private GameObject gameObject_13;
+    private GameObject gameObject_15;
+    private GameObject gameObject_16;
+    private GameObject gameObject_17;
+    private GameObject gameObject_18;
+    private GameObject gameObject_19;
+    private GameObject gameObject_20;
+    private GameObject gameObject_21;
+    private GameObject gameObject_22;
+    private GameObject gameObject_23;
+    private GameObject gameObject_24;
+    private GameObject gameObject_25;
+    private GameObject gameObject_26;
+    private GameObject gameObject_27;
+    private GameObject gameObject_28;
+    private GameObject gameObject_29;
+    private GameObject gameObject_30;
+    private GameObject gameObject_31;
+    private GameObject gameObject_32;
+    private GameObject gameObject_34;
+    private GameObject gameObject_35;
+    private GameObject gameObject_36;
+    private GameObject gameObject_37;
+    private GameObject gameObject_38;
+    private GameObject gameObject_39;
+    private GameObject gameObject_40;
+    private GameObject gameObject_41;
+    private GameObject gameObject_42;
+    private GameObject gameObject_43;
+    private GameObject gameObject_44;
+    private GameObject gameObject_45;
+    private GameObject gameObject_46;
+    private GameObject gameObject_47;
+    private GameObject gameObject_48;
+    private GameObject gameObject_49;
+    private GameObject gameObject_50;
+    private GameObject gameObject_52;
+    private GameObject gameObject_53;
+    private GameObject gameObject_54;
+    private GameObject gameObject_55;
+    private GameObject gameObject_56;
+    private GameObject gameObject_58;
+    private GameObject gameObject_59;
+    private GameObject gameObject_60;
+    private GameObject gameObject_61;
+    private GameObject gameObject_62;
+    private GameObject gameObject_63;
+    private GameObject gameObject_64;
+    private int int_0;
+    private int int_1;
+    private int int_2;
+    private string string_0;
+
     public virtual void Awake()
     {
         this.mChar = (CharacterControl)this.GetComponent(typeof(CharacterControl));
         // Starting in standby lets PlayerControl run from the first frame.
         this.mChar.actionState = "standby";
-        this.myTransform = this.transform;
+        this.transform_0 = this.transform;
         // Camera.main must exist and carry a GameGui.
-        this.gameGui = (GameGui)Camera.main.GetComponent(typeof(GameGui));
+        this.gameGui_0 = (GameGui)Camera.main.GetComponent(typeof(GameGui));
         // Random.Range with int arguments returns 0 to 11, so the pet revive, which needs a charge
         // of 12, cannot fire until the charge is raised elsewhere.
         this.petReviveCharge = UnityEngine.Random.Range(0, 12);
@@ -506,8 +673,8 @@ public partial class Penguin : MonoBehaviour
                     {
                         this.StartCoroutine(this.RPC_dead(new UnityScript.Lang.Array(new object[]
                         {
-                            this.myTransform.position,
-                            this.myTransform.forward
+                            this.transform_0.position,
+                            this.transform_0.forward
                         })));
                         // The local death sequence runs even when the network client is not
                         // initialized. Only the network event is skipped.
@@ -530,8 +697,8 @@ public partial class Penguin : MonoBehaviour
                 {
                     this.StartCoroutine(this.RPC_ko(new UnityScript.Lang.Array(new object[]
                     {
-                        this.myTransform.position,
-                        this.myTransform.forward
+                        this.transform_0.position,
+                        this.transform_0.forward
                     })));
                     if (PhotonClient.IsInitialized())
                     {
@@ -617,7 +784,7 @@ public partial class Penguin : MonoBehaviour
         }
         else
         {
-            direction = Math.vFlat(this.mChar.nPosition - this.myTransform.position);
+            direction = Math.vFlat(this.mChar.nPosition - this.transform_0.position);
             distanceSqr = direction.sqrMagnitude;
             if (this.mChar.nSpeed != 0f)
             {
@@ -627,7 +794,7 @@ public partial class Penguin : MonoBehaviour
                 {
                     // The snap lands slightly behind the network position along the current
                     // facing: 0.1 * speed units back, so 0.8 units at speed 8.
-                    this.myTransform.position = this.mChar.nPosition - 0.1f * speed * ((Component)this.mChar).transform.forward;
+                    this.transform_0.position = this.mChar.nPosition - 0.1f * speed * ((Component)this.mChar).transform.forward;
                 }
                 else if (distanceSqr > 0.01f)
                 {
@@ -644,13 +811,13 @@ public partial class Penguin : MonoBehaviour
                     // direction is not normalized, so this test depends on distance as well as
                     // angle. At 1 unit away it passes within 60 degrees, but at 0.5 units or
                     // closer it can never pass, and the facing snaps instead of turning.
-                    if (Vector3.Dot(this.myTransform.forward, direction) > 0.5f)
+                    if (Vector3.Dot(this.transform_0.forward, direction) > 0.5f)
                     {
-                        this.myTransform.rotation = Quaternion.LookRotation(Vector3.Slerp(this.myTransform.forward, direction, 10f * Time.deltaTime));
+                        this.transform_0.rotation = Quaternion.LookRotation(Vector3.Slerp(this.transform_0.forward, direction, 10f * Time.deltaTime));
                     }
                     else
                     {
-                        this.myTransform.rotation = Quaternion.LookRotation(direction);
+                        this.transform_0.rotation = Quaternion.LookRotation(direction);
                     }
                     this.animation.Play("run");
                     this.animation.wrapMode = WrapMode.Loop;
@@ -674,12 +841,12 @@ public partial class Penguin : MonoBehaviour
                     // Controlled copies are never teleported here.
                     if (!this.mChar.isControlled)
                     {
-                        this.myTransform.position = this.mChar.nPosition;
+                        this.transform_0.position = this.mChar.nPosition;
                     }
                 }
                 else if (distanceSqr > 0.01f)
                 {
-                    this.transform.rotation = Quaternion.LookRotation(Vector3.Slerp(this.myTransform.forward, direction, 10f * Time.deltaTime));
+                    this.transform.rotation = Quaternion.LookRotation(Vector3.Slerp(this.transform_0.forward, direction, 10f * Time.deltaTime));
                     // A squared distance of 0.1 is about 0.32 units. Inside that, speed eases
                     // toward 1 so the copy settles rather than overshooting.
                     if (distanceSqr > 0.1f)

@@ -85,7 +85,7 @@ public class PlayerCameraControl : MonoBehaviour
 		zoom = 0f;
 		if (ShakeMagnitude > 0f)
 		{
-			transform.position += 0.1f * ShakeMagnitude * Random.insideUnitSphere;
+			transform.position += 0.1f * ShakeMagnitude * UnityEngine.Random.insideUnitSphere;
 			ShakeMagnitude = Mathf.Max(0f, ShakeMagnitude - 5f * Time.deltaTime);
 		}
 	}

@@ -5,7 +5,7 @@ public partial class PvpMount : MonoBehaviour
 {
 	#region // Mount Functions
 	
-	public override void doNormalAttack(UnityScript.Lang.Array targetArray)
+	public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
 	{
 		// Only the owning client starts an attack. Other clients replay it through the RPC sent by
 		// ActionEvent, so skipping this check would make every copy start its own attack.
@@ -265,13 +265,13 @@ public partial class PvpMount : MonoBehaviour
 
 	}
 
-	public override void doBeginCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
 	{
 		// Mounts have no charged attack. Begin only reports this, and release does nothing.
 		Camera.main.SendMessage("newGameMessage", "This character cannot use charged attack");
 	}
 	
-	public override void doReleaseCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray)
 	{
 	
 	}
@@ -280,7 +280,7 @@ public partial class PvpMount : MonoBehaviour
 
 	#region // Wolf
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Standing attacks set forward to tDir unflattened. Run attacks flatten it first, so a
 		// target above or below does not tilt the mount.
@@ -331,7 +331,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_wolf_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_wolf_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		// The effect prefab is loaded once and cached in the field. Later hits reuse it.
 		if(!gameObject_1)
@@ -355,7 +355,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = Math.vFlat(tDir);
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.12f);
@@ -379,7 +379,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Bison
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack);
@@ -413,7 +413,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_bison_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_bison_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_4)
 			gameObject_4 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack_hit",typeof(GameObject));
@@ -434,7 +434,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = Math.vFlat(tDir);
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.12f);
@@ -458,7 +458,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Panda
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.15f);
@@ -507,7 +507,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_panda_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_panda_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_5)
 			gameObject_5 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_nAttack_hit");
@@ -518,7 +518,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = Math.vFlat(tDir);
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.12f);
@@ -542,7 +542,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Whale
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.15f);
@@ -567,7 +567,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_whale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_whale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_8)
 			gameObject_8 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack_hit");
@@ -578,7 +578,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = Math.vFlat(tDir);
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.12f);
@@ -602,7 +602,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Cat
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
 	{		
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.12f);
@@ -629,7 +629,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 	
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Cat's run attack reuses nAttackTriggerList with the rAttack component, and aims every
 		// trigger straight ahead.
@@ -657,7 +657,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}	
 
-	public override void RPC_rAttack_cat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_rAttack_cat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_12)
 			gameObject_12 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack_hit");
@@ -669,7 +669,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Chameleon
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
 	{				
 		GameObject target = null;		
 		transform.forward = tDir;
@@ -726,7 +726,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_chameleon_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_chameleon_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		if(!gameObject_14)
 			gameObject_14 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_fire");
@@ -748,7 +748,7 @@ public partial class PvpMount : MonoBehaviour
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
 
-	public override void RPC_nAttack_chameleon_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_chameleon_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_15)
 			gameObject_15 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_hit");
@@ -759,7 +759,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
 	{			
 	    GameObject target = null;		
 		transform.forward = tDir;
@@ -804,7 +804,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Rabbit
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		GameObject target = null;
 		transform.forward = tDir;
@@ -842,7 +842,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_17)
 			gameObject_17 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_hit");
@@ -853,7 +853,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 	
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// The run attack starts facing -yAxis2d, not tDir. The tDir argument is not read here.
 		transform.forward = -mChar.yAxis2d;
@@ -899,7 +899,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Mole
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = tDir;
 		// The _start clip plays first, and the _end clip is queued after it with a 0.4 s fade.
@@ -935,7 +935,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		if(!gameObject_18)
 			gameObject_18 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_fire");
@@ -954,7 +954,7 @@ public partial class PvpMount : MonoBehaviour
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
 	
-	public override void RPC_nAttack_mole_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_mole_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_19)
 			gameObject_19 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_hit");
@@ -965,7 +965,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		int triggerID = 0;
 		// The mount eases 20% toward the raw tDir while winding up. Remote copies keep this
@@ -1001,7 +1001,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override IEnumerator RPC_rAttack_mole_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual IEnumerator RPC_rAttack_mole_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!nAttack_hit_fx)
 			nAttack_hit_fx = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_fire");
@@ -1028,7 +1028,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Monkey
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.14f);
@@ -1073,7 +1073,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_22)
 			gameObject_22 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_nAttack_hit");
@@ -1084,7 +1084,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 	
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{		
 		// Monkey's run attack turns 40% toward tDir before the wind-up.
 		transform.forward = 0.4f * tDir + 0.6f * transform.forward;
@@ -1109,7 +1109,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Sheep
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.12f);
@@ -1148,7 +1148,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	public virtual void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
 		if(!gameObject_25)
 			gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_fire",typeof(GameObject));
@@ -1172,7 +1172,7 @@ public partial class PvpMount : MonoBehaviour
 			Debug.LogError("Cannot find sheep_nAttack_fire effect");
 	}
 
-	public override void RPC_nAttack_sheep_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_sheep_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_26)
 			gameObject_26 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_hit",typeof(GameObject));
@@ -1183,7 +1183,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = Math.vFlat(tDir);
 
@@ -1206,7 +1206,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Penguin
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
 	{		
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.16f);
@@ -1246,7 +1246,7 @@ public partial class PvpMount : MonoBehaviour
 		mChar.isInAttack = 0;
 	}
 
-	public override void RPC_nAttack_penguin_fire(Vector3 firePos, Vector3 fireDir, int targetID)
+	public virtual void RPC_nAttack_penguin_fire(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
 		if(!gameObject_28)
 			gameObject_28 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_fire",typeof(GameObject));
@@ -1264,7 +1264,7 @@ public partial class PvpMount : MonoBehaviour
 			Debug.LogError("Cannot find penguin_nAttack_fire effect");
 	}
 
-	public override void RPC_nAttack_penguin_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_penguin_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if(!gameObject_29)
 			gameObject_29 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_hit",typeof(GameObject));
@@ -1275,7 +1275,7 @@ public partial class PvpMount : MonoBehaviour
 	}
 
 	//// Run Attack ////
-	public override IEnumerator RPC_rAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = -mChar.yAxis2d;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.1f);
@@ -1318,7 +1318,7 @@ public partial class PvpMount : MonoBehaviour
 	#endregion
 	#region // Bat
 	//// Normal Attack ////
-	public override IEnumerator RPC_nAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		transform.forward = tDir;
 		mChar.animation.CrossFade(mChar.aniNormalAttack,0.1f);

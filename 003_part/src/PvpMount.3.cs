@@ -11,7 +11,7 @@ public partial class PvpMount: MonoBehaviour
 	/// along the mount's right axis and turned i*15 degrees about Y, so the volley spreads 30
 	/// degrees edge to edge.
 	/// </summary>
-	public override void RPC_nAttack_bat_fire(Vector3 firePos, Vector3 fireDir, int targetID)
+	public virtual void RPC_nAttack_bat_fire(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
 		// The prefab is loaded from Resources only on first use and cached in the field. Later
 		// volleys reuse it, and if the load fails the error is logged again on every call.
@@ -53,7 +53,7 @@ public partial class PvpMount: MonoBehaviour
 	/// Hit effect placement. The effect takes the mount's own rotation, not hitDir, and hitDir and
 	/// hitID are not read here.
 	/// </summary>
-	public override void RPC_nAttack_bat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_bat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		if (!gameObject_32)
 			gameObject_32 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_hit");
@@ -67,7 +67,7 @@ public partial class PvpMount: MonoBehaviour
 	/// Returns a fresh enumerator from dyt each time, so every call runs its own routine. Only mPos
 	/// and this are passed on; tDir and tID are dropped.
 	/// </summary>
-	public override IEnumerator RPC_rAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new dyt(mPos, this).GetEnumerator();
 	}
@@ -77,7 +77,7 @@ public partial class PvpMount: MonoBehaviour
 	/// ko message cannot pull a dead mount back to "ko". nArray must hold the position at index 0
 	/// and the facing direction at index 1, both as Vector3.
 	/// </summary>
-	public override void RPC_ko(UnityScript.Lang.Array nArray)
+	public virtual void RPC_ko(UnityScript.Lang.Array nArray)
 	{
 		if (mChar.actionState != "ko" && mChar.actionState != "dead")
 		{
@@ -101,7 +101,7 @@ public partial class PvpMount: MonoBehaviour
 	/// Death is accepted from any state except "dead", including "ko". A repeated dead message is a
 	/// no-op. nArray uses the same layout as RPC_ko.
 	/// </summary>
-	public override void RPC_dead(UnityScript.Lang.Array nArray)
+	public virtual void RPC_dead(UnityScript.Lang.Array nArray)
 	{
 		if (mChar.actionState != "dead")
 		{

@@ -4,9 +4,9 @@ using Boo.Lang;
 
 public partial class PvpMount : MonoBehaviour
 {
-    internal sealed partial class RAttackBisonGenerator : GenericGenerator<WaitForSeconds>
+    internal sealed partial class dxd : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class dxe : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Runs the bison ranged attack as a chain of timed phases. Each Yield(n, wait) stores

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-[Serializable]
+
 [RequireComponent(typeof(CharacterController))]
 [RequireComponent(typeof(CharacterControl))]
 public partial class Rabbit : MonoBehaviour {

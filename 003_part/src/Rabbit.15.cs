@@ -281,7 +281,7 @@ public partial class Rabbit : MonoBehaviour
 		if(mMallGui && Game.mPlayer && gameObject == Game.mPlayer && Game.mGameState == eGameState.Normal)
 		{
 			Game.mGameState = eGameState.Hold;
-			gameGui_0.close();
+			gameGui.close();
 			mMallGui.mType = eMallType.setup;
 			mMallGui.mSeller = gameObject;
 			mMallGui.mSellerChar = mChar;
@@ -375,7 +375,7 @@ public partial class Rabbit : MonoBehaviour
 		if(mMallGui && Game.mPlayer && gameObject == Game.mPlayer && Game.mGameState == eGameState.Normal)
 		{
 			Game.mGameState = eGameState.Hold;
-			gameGui_0.close();
+			gameGui.close();
 			mMallGui.mType = eMallType.setup;
 			mMallGui.mSeller = gameObject;
 			mMallGui.mSellerChar = mChar;

@@ -48,7 +48,7 @@ public partial class Rabbit {
 		//ING CAST
 		var fWait = mChar.magAdjust(3f + 3f * contractType);
 		if(gameObject == Game.mPlayer) {
-			gameGui_0.DisplayCastBar(fWait);
+			gameGui.DisplayCastBar(fWait);
 		}
         // fWait is measured from actionTime, which was set when the cast started. Any outside
         // change to actionState or myCommand cancels the cast and removes the hand flag.

@@ -6,8 +6,35 @@ public partial class Rabbit : MonoBehaviour
 {
     internal sealed partial class bxf : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
+        internal string aatd;
+        internal Vector3 aate, aatf;
+        internal Rabbit aatg;
+
+        public bxf(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
+        {
+            aatd = eType;
+            aate = mPos;
+            aatf = tDir;
+            aatg = self_;
+        }
+
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new bxg(aatd, aate, aatf, aatg);
+
         internal sealed partial class bxg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
+            internal AudioClip aath;
+            internal string aati, aatj, aatk, aatl;
+            internal Vector3 aatm, aatn;
+            internal Rabbit aato;
+
+            public bxg(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
+            {
+                aatl = eType;
+                aatm = mPos;
+                aatn = tDir;
+                aato = self_;
+            }
+
             public override bool MoveNext()
             {
                 switch (_state)
@@ -280,6 +307,13 @@ public partial class Rabbit : MonoBehaviour
             internal Vector3 aawx;
             internal int aawy;
             internal Rabbit aawz;
+
+            // Runs the item effect body, EffectNumerator, step by step.
+            public override bool MoveNext()
+            {
+                if (aawm == null) aawm = aawz.EffectNumerator(aaww, aawx, aawy);
+                return aawm.MoveNext() && Yield(2, aawm.Current as WaitForSeconds);
+            }
 
             public bxi(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
             {

@@ -1,4 +1,4 @@
-[System.Serializable]
+
 [UnityEngine.RequireComponent( typeof(UnityEngine.CharacterController) ), UnityEngine.RequireComponent( typeof(CharacterControl) )]
 public partial class Rabbit : UnityEngine.MonoBehaviour
 {

@@ -7,7 +7,7 @@ public partial class Rabbit : MonoBehaviour {
     /// It fires only when releasing during a normal attack ("cAttack1"). targetArray must hold a
     /// Vector3 at index 0 and a GameObject at index 1.
     /// </summary>
-    public override void doReleaseCharge(UnityScript.Lang.Array targetArray) {
+    public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray) {
         if (mChar.isMine) {
             Vector3 TargetPosition = (Vector3)targetArray[0];
             Vector3 TargetDirection = Math.vFlat(TargetPosition - mTransform.position);
@@ -34,7 +34,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     //Normal Attack
-    public override System.Collections.IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -77,7 +77,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_cAttack2(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_cAttack2(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -103,7 +103,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -124,7 +124,7 @@ public partial class Rabbit : MonoBehaviour {
             Fire("WeaponMuzzle", tDir, (int)(mChar.power * 2.0f), tID, "cAttack0");
     }
 
-    public override void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         // Loads the hit prefab once and caches it; later hits reuse the cached copy.
         if (!gameObject_7) gameObject_7 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cAttack_hit");
         if (gameObject_7) Instantiate(gameObject_7, hitPos, Quaternion.LookRotation(hitDir));
@@ -135,7 +135,7 @@ public partial class Rabbit : MonoBehaviour {
     /// Each check overrides the last, so the highest learned rank among 131-134 wins regardless of
     /// order learned; with none learned the level is 0.
     /// </summary>
-    public override int getHypershotLv() {
+    public virtual int getHypershotLv() {
         int hypershotLv = 0;
         if (mChar.hasSkill(131))
             hypershotLv = 1;
@@ -152,7 +152,7 @@ public partial class Rabbit : MonoBehaviour {
     /// Casting state is written before the wait so other systems see the cast immediately; only the
     /// owner raises the "Casting" event and clears its particles.
     /// </summary>
-    public override System.Collections.IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         {
             //-----------------------------------------------------------------------------
             //  Update Character State
@@ -191,7 +191,7 @@ public partial class Rabbit : MonoBehaviour {
     /// <summary>
     /// The highest learned rank among 101-104 wins; returns 0 with none.
     /// </summary>
-    public override int getNormalAttackLv() {
+    public virtual int getNormalAttackLv() {
         int normalAttackLv = 0;
         if (mChar.hasSkill(101))
             normalAttackLv = 1;
@@ -207,7 +207,7 @@ public partial class Rabbit : MonoBehaviour {
     /// <summary>
     /// The highest of 111-113 wins; returns 0 with none.
     /// </summary>
-    public override int getChargeAttackLv() {
+    public virtual int getChargeAttackLv() {
         int chargeAttackLv = 0;
         if (mChar.hasSkill(111))
             chargeAttackLv = 1;
@@ -219,7 +219,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
 
-    public override System.Collections.IEnumerator RPC_bounce(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_bounce(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -247,7 +247,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_bounce0(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_bounce0(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -272,7 +272,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
 
-    public override System.Collections.IEnumerator RPC_fromTheAbove(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_fromTheAbove(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -310,7 +310,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
     }
 
-    public override System.Collections.IEnumerator RPC_statScan(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_statScan(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -327,7 +327,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_maimShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_maimShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -359,29 +359,29 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_maimShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_maimShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_15) gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/maimShot_hit");
         if (gameObject_15) Instantiate(gameObject_15, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find maimShot_hit Effect");
     }
 
-    public override void RPC_kneeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_kneeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_16) gameObject_16 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
         if (gameObject_16) Instantiate(gameObject_16, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find kneeShot_hit Effect");
     }
 
-    public override System.Collections.IEnumerator RPC_mix_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_mix_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         yield return null;
     }
 
-    public override System.Collections.IEnumerator RPC_mix_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_mix_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.effectSelfOnly("mix");
         yield return null;
 
     }
 
-    public override System.Collections.IEnumerator RPC_shake_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_shake_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -397,7 +397,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_shake_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_shake_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         // Only checks that the prefab loads; nothing is instantiated from it here.
         if (!gameObject_23) gameObject_23 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/Particle_Used_Potion_MIX");
         if (gameObject_23) {
@@ -407,7 +407,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
     }
 
-    public override System.Collections.IEnumerator RPC_miracleBlend_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_miracleBlend_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -422,12 +422,12 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
-    public override System.Collections.IEnumerator RPC_miracleBlend_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_miracleBlend_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.effectSelfOnly("miracle");
         yield return null;
     }
 
-    public override void RPC_potion_hit(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_potion_hit(Vector3 mPos, Vector3 tDir, int tID) {
         // Rebuilds the potion list: the matching potion is destroyed and dropped, others are kept.
         // Null entries and objects without Rabbit_potion are dropped too, not carried over.
         UnityScript.Lang.Array remainingPotions = new UnityScript.Lang.Array();
@@ -471,7 +471,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
 
-    public override System.Collections.IEnumerator RPC_stickyGum_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_stickyGum_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -487,7 +487,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_stickyGum_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual void RPC_stickyGum_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         if (!gameObject_33) gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/stickyGum");
         if (gameObject_33) {
             // Only one gum exists at a time; a new cast replaces the old one.
@@ -501,7 +501,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_acidicField_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_acidicField_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -517,7 +517,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_acidicField_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual void RPC_acidicField_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         if (!gameObject_35) gameObject_35 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/acidicField");
         if (gameObject_35) {
             // Only one acidic field exists at a time.
@@ -535,7 +535,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // medicalShot
-    public override System.Collections.IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -564,22 +564,22 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_immuneShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_immuneShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_40) gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/immuneShot");
         if (gameObject_40) Instantiate(gameObject_40, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find immuneShot Effect");
     }
-    public override void RPC_boostShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_boostShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_41) gameObject_41 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/boostShot");
         if (gameObject_41) Instantiate(gameObject_41, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find boostShot Effect");
     }
-    public override void RPC_heatShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_heatShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_42) gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/heatShot");
         if (gameObject_42) Instantiate(gameObject_42, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find heatShot Effect");
     }
-    public override void RPC_lifeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_lifeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_43) gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/lifeShot");
         if (gameObject_43) Instantiate(gameObject_43, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find lifeShot Effect");
@@ -588,7 +588,7 @@ public partial class Rabbit : MonoBehaviour {
     /// <summary>
     /// The highest of 261-263 wins; returns 0 with none.
     /// </summary>
-    public override int getMedicalEnhancementLv() {
+    public virtual int getMedicalEnhancementLv() {
         int medicalEnhancementLv = 0;
         if (mChar.hasSkill(261))
             medicalEnhancementLv = 1;
@@ -600,7 +600,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // Rabbit RPC_rapidTrance
-    public override System.Collections.IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -616,7 +616,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // gorgonShot
-    public override System.Collections.IEnumerator RPC_gorgonShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_gorgonShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -647,14 +647,14 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // gorgonShot FX
-    public override void RPC_gorgonShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_gorgonShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_48) gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gorgonShot_hit");
         if (gameObject_48) Instantiate(gameObject_48, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find gorgonShot_hit Effect");
     }
 
     // gilShot
-    public override System.Collections.IEnumerator RPC_gilShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_gilShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -684,21 +684,21 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // gilShot
-    public override void RPC_gilShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_gilShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_51) gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gilShot_hit");
         if (gameObject_51) Instantiate(gameObject_51, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find gilShot_hit Effect");
     }
 
     // herbFinder
-    public override void RPC_herbFinder(Vector3 firePos, Vector3 fireDir, int tID, int sLv) {
+    public virtual void RPC_herbFinder(Vector3 firePos, Vector3 fireDir, int tID, int sLv) {
         if (!gameObject_52) gameObject_52 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/herbFinder", typeof(GameObject));
         // Spawns with no rotation at the fire position; fireDir is ignored.
         if (gameObject_52) Instantiate(gameObject_52, firePos, Quaternion.identity);
         else Debug.LogError("Cannot find herbFinder Effect");
     }
 
-    public override int getHerbFinderLv() {
+    public virtual int getHerbFinderLv() {
         int herbFinderLv = 0;
         if (mChar.hasSkill(321))
             herbFinderLv = 1;
@@ -709,7 +709,7 @@ public partial class Rabbit : MonoBehaviour {
         return herbFinderLv;
     }
 
-    public override bool getHerbFinder() {
+    public virtual bool getHerbFinder() {
         // Skill 423 always finds herbs, so the roll is skipped; without 423, 321 or 323 the result
         // is always false.
         if (mChar.hasSkill(423))
@@ -726,7 +726,7 @@ public partial class Rabbit : MonoBehaviour {
         else return false;
     }
 
-    public override System.Collections.IEnumerator RPC_backpack(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_backpack(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -755,13 +755,13 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_backpack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_backpack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_55) gameObject_55 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/backpack_hit");
         if (gameObject_55) Instantiate(gameObject_55, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find backpack_hit Effect");
     }
 
-    public override System.Collections.IEnumerator RPC_fourShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_fourShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -788,14 +788,14 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_fourShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_fourShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_57) gameObject_57 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
         if (gameObject_57) Instantiate(gameObject_57, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find fourShot_hit Effect");
     }
 
     // circleShot
-    public override System.Collections.IEnumerator RPC_circleShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_circleShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -811,14 +811,14 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_circleShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_circleShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
         if (gameObject_60) Instantiate(gameObject_60, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find circleShot_hit Effect");
     }
 
     // mall
-    public override System.Collections.IEnumerator RPC_mall(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_mall(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -833,12 +833,12 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_mall_setup(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_mall_setup(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.myCommand = "mallSetup";
         PlayAnimation("mall1", 0.2f);
         animation.wrapMode = WrapMode.ClampForever;
     }
-    public override System.Collections.IEnumerator RPC_mall_open(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_mall_open(Vector3 mPos, Vector3 tDir, int tID) {
         // Waits until RPC_mall_setup has set "mallSetup", so the open animation never starts
         // before setup. If setup never arrives, this coroutine keeps yielding every frame.
         do {
@@ -856,7 +856,7 @@ public partial class Rabbit : MonoBehaviour {
         mChar.myCommand = "mallOpenComplete";
     }
 
-    public override void RPC_mall_close(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_mall_close(Vector3 mPos, Vector3 tDir, int tID) {
         // Only a setup or opening mall is cancelled, and only while actionState is "attack";
         // RPC_mall sets actionState to "skill", so any other state leaves the close as a no-op.
         if (mChar.actionState == "attack") {
@@ -871,7 +871,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -898,7 +898,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override System.Collections.IEnumerator RPC_truceTrading2(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual System.Collections.IEnumerator RPC_truceTrading2(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -919,7 +919,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     //Shooting Array
-    public override System.Collections.IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -940,21 +940,21 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_shootingArray_hit(Vector3 hitPos, Vector3 hitDir, int tID) {
+    public virtual void RPC_shootingArray_hit(Vector3 hitPos, Vector3 hitDir, int tID) {
         if (!gameObject_69) gameObject_69 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_hit");
         // A random yaw varies each hit effect; the hit direction is ignored.
         if (gameObject_69) Instantiate(gameObject_69, hitPos, Quaternion.Euler(0, Random.Range(0, 360), 0));
         else Debug.LogError("Cannot find shootingArray Effect");
     }
 
-    public override void RPC_shootingArray_finalhit(Vector3 hitPos, Vector3 hitDir, int tID) {
+    public virtual void RPC_shootingArray_finalhit(Vector3 hitPos, Vector3 hitDir, int tID) {
         if (!gameObject_70) gameObject_70 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_finalhit");
         if (gameObject_70) Instantiate(gameObject_70, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find shootingArray2 Effect");
     }
 
     // RPC Shotgun
-    public override System.Collections.IEnumerator RPC_shotgun(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_shotgun(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
@@ -988,13 +988,13 @@ public partial class Rabbit : MonoBehaviour {
 
     }
 
-    public override void RPC_shotgun_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+    public virtual void RPC_shotgun_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_72) gameObject_72 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shotgun_hit");
         if (gameObject_72) Instantiate(gameObject_72, hitPos, mTransform.rotation);
         else Debug.LogError("Cannot find shotgun_hit Effect");
     }
 
-    public override int getCustomizedShotgunLv() {
+    public virtual int getCustomizedShotgunLv() {
         int customizedShotgunLv = 0;
         // Shotgun upgrades count only while a weapon listed in isShotgun is equipped; 353 gives 1
         // and 354 gives 2.
@@ -1007,14 +1007,14 @@ public partial class Rabbit : MonoBehaviour {
         return customizedShotgunLv;
     }
 
-    public override bool isShotgun() {
+    public virtual bool isShotgun() {
         // Shotgun status is a fixed list of weapon IDs; a new shotgun weapon must be added here.
         if (mChar.weapon == "w_rab22" || mChar.weapon == "w_rab24" || mChar.weapon == "w_rab32" || mChar.weapon == "w_rab34" || mChar.weapon == "w_rab39" || mChar.weapon == "w_rab47" || mChar.weapon == "w_rab48" || mChar.weapon == "w_rab50" || mChar.weapon == "w_rab51" || mChar.weapon == "w_rab52" || mChar.weapon == "w_rab55" || mChar.weapon == "w_rab69")
             return true;
         return false;
     }
 
-    public override System.Collections.IEnumerator RPC_millionaire(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_millionaire(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -1032,7 +1032,8 @@ public partial class Rabbit : MonoBehaviour {
 
     }
 
-    public override System.Collections.IEnumerator millionaire_createPeppon() {
+#if false // repeat of millionaire_createPeppon; the copy in Rabbit.17.cs is built
+    public virtual System.Collections.IEnumerator millionaire_createPeppon() {
         GameObject pepponPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Avatars/pickupPeppon");
         // The pickup is spawned before this object is destroyed, so it keeps the rabbit's final
         // pose and position.
@@ -1049,7 +1050,9 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
     }
 
-    public override System.Collections.IEnumerator RPC_healingField_cast(Vector3 mPos, Vector3 tDir, int tID) {
+#endif
+
+    public virtual System.Collections.IEnumerator RPC_healingField_cast(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
         mChar.nRotation = transform.rotation;
@@ -1065,7 +1068,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-    public override void RPC_healingField_create(Vector3 mPos, Vector3 tDir, int tID) {
+    public virtual void RPC_healingField_create(Vector3 mPos, Vector3 tDir, int tID) {
         if (!gameObject_77) gameObject_77 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/healingField", typeof(GameObject));
         if (gameObject_77) {
             // Only one healing field exists at a time.
@@ -1083,7 +1086,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // diamondShot
-    public override System.Collections.IEnumerator RPC_diamondShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+    public virtual System.Collections.IEnumerator RPC_diamondShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();

@@ -2,19 +2,19 @@ using UnityEngine;
 using System.Collections;
 
 public partial class Rabbit : MonoBehaviour {
-	public override void RPC_diamondShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+	public virtual void RPC_diamondShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
 		// Each prefab and clip is loaded once on first use and then cached in its field. A failed
 		// load is retried on the next call.
 		if (!gameObject_82) gameObject_82 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/diamondShot_hit") as GameObject;
 		if (gameObject_82) Instantiate(gameObject_82, hitPos, Quaternion.identity); else Debug.LogError("Cannot find diamondShot_hit Effect");
 	}
 	
-	public override void RPC_snipeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+	public virtual void RPC_snipeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
 		if (!gameObject_83) gameObject_83 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
 		if (gameObject_83) Instantiate(gameObject_83, hitPos, mTransform.rotation); else Debug.LogError("Cannot find snipeShot_hit Effect");
 	}
 	
-	public override IEnumerator RPC_tenShot(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual IEnumerator RPC_tenShot(Vector3 mPos, Vector3 tDir, int tID) {
 		// mLeft and mRight only tilt the trail effect slightly toward one side.
 		var mForward = Quaternion.LookRotation(tDir) * Vector3.forward;
 		var mRight = Quaternion.LookRotation(tDir) * Vector3.right;
@@ -159,12 +159,12 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_tenShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
+	public virtual void RPC_tenShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
 		if (!wYfSaZtYdw) wYfSaZtYdw = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
 		if (wYfSaZtYdw) Instantiate(wYfSaZtYdw, hitPos, Quaternion.identity); else Debug.LogError("Cannot find tenShot_hit Effect");
 	}
 	
-	public override IEnumerator RPC_extravagance(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual IEnumerator RPC_extravagance(Vector3 mPos, Vector3 tDir, int tID) {
 		var mForward = Quaternion.LookRotation(tDir) * Vector3.forward;
 		var mRight = Quaternion.LookRotation(tDir) * Vector3.right;
 		var mLeft = Quaternion.LookRotation(tDir) * -Vector3.right;
@@ -264,7 +264,7 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_contract(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+	public virtual IEnumerator RPC_contract(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		// This loop never exits by itself. It spawns one contract every 0.2 s until the coroutine
 		// is stopped from outside.
 		while (true) {
@@ -372,7 +372,7 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override int getContractCount() {
+	public virtual int getContractCount() {
 		var mCount = 0;
 		
 		// The list is created lazily here as well, so the count is 0 before any contract has been
@@ -406,18 +406,18 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) {
 		while (true) {
 			yield return new WaitForSeconds(0.2f);
 		}
 	}
 	
-	public override void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID) {
+	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID) {
 		if (!gameObject_91) gameObject_91 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)) as GameObject;
 		if (gameObject_91) Instantiate(gameObject_91, hitPos, Quaternion.LookRotation(hitDir)); else Debug.LogError("Cannot find obsidianFang_hit Effect");
 	}
 	
-	public override void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID) {
 		// Every support skill puts its own name on a 600 timeout before any effect is shown.
 		mChar.addTimeOut("stunningGround", 600);
 		
@@ -458,7 +458,7 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("psalmOfEnergy", 600);
 		onSupport();
 		
@@ -492,7 +492,7 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("seaAegis", 600);
 		
 		if (!gameObject_94) gameObject_94 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject)) as GameObject;
@@ -515,13 +515,13 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) {
 		for (var n=0; n<15; n++) {
 			yield return new WaitForSeconds(0.2f);
 		}
 	}
 	
-	public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("zephyrLore", 600);
 		onSupport();
 		
@@ -537,13 +537,13 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) {
 		while (true) {
 			yield return new WaitForSeconds(0.2f);
 		}
 	}
 	
-	public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("replenishment", 600);
 		onSupport();
 		
@@ -569,7 +569,7 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("elementalBound", 600);
 		onSupport();
 		
@@ -594,13 +594,13 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) {
 		while (true) {
 			yield return new WaitForSeconds(0.2f);
 		}
 	}
 	
-	public override void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("astralShift", 600);
 		
 		if (!gameObject_102) gameObject_102 = Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject)) as GameObject;
@@ -628,7 +628,7 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
-	public override void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID) {
+	public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("bloodCarnage", 600);
 		
 		if (!gameObject_103) gameObject_103 = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject)) as GameObject;

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public partial class Rabbit
 {
-	public override void activateIcon(int nID)
+	public virtual void activateIcon(int nID)
 	{
 		// Only the owner starts the activation. It runs locally first, then is sent to others when
 		// Photon is up.
@@ -18,12 +18,12 @@ public partial class Rabbit
 		}
 	}
 
-	public override System.Collections.IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual System.Collections.IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new ActivateIcon1Coroutine(mPos, tDir, tID, this).GetEnumerator();
+		return activateIconEvent(mPos, tDir, tID);
 	}
 
-	public override void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Activation returns the character to standby and pins nPosition to the current spot. Only
 		// the owner's camera gets the icon message.
@@ -37,22 +37,22 @@ public partial class Rabbit
 		}
 	}
 
-	public override System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
+	public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
 	{
-		return new KoCoroutine(nArray, this).GetEnumerator();
+		return koEvent(nArray);
 	}
 
-	public override System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
+	public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
 	{
-		return new DeadCoroutine(nArray, this).GetEnumerator();
+		return deadEvent(nArray);
 	}
 
-	public override System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
+	public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
 	{
-		return new ReviveCoroutine(nArray, this).GetEnumerator();
+		return statusCoroutine(nArray);
 	}
 
-	public override int getCritPlus(int nDmg)
+	public virtual int getCritPlus(int nDmg)
 	{
 		int num = 0;
 		string weapon = mChar.weapon;
@@ -88,12 +88,19 @@ public partial class Rabbit
 		return (UnityEngine.Random.Range(0, 100) >= mChar.lckAdjust(num)) ? nDmg : Mathf.FloorToInt(1.8f * (float)nDmg);
 	}
 
-	public override System.Collections.IEnumerator onNormalAttackHit(GameObject hitObject)
+	public virtual System.Collections.IEnumerator onNormalAttackHit(GameObject hitObject)
 	{
-		return new NormalAttackHitCoroutine(hitObject, this).GetEnumerator();
+		return techCoroutine(hitObject);
 	}
 
-	public override void Main()
+	public virtual System.Collections.IEnumerator RPC_nAttack(Vector3 mPos, Vector3 tDir, int tID) { return new NormalAttackCoroutine(mPos, tDir, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new bxf(eType, mPos, tDir, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new bxh(mPos, tDir, tID, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) { return mountEvent(mPos, tDir, tID); }
+	public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) { return summonEvent(mPos, tDir, tID); }
+	public virtual System.Collections.IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) { return mountActionEvent(mPos, tID); }
+
+	public virtual void Main()
 	{
 	}
 
@@ -820,6 +827,15 @@ public partial class Rabbit
 			internal Vector3 tDir;
 
 			internal Rabbit self;
+
+			internal System.Collections.IEnumerator body;
+
+			// Runs the snipe shot body, cAttack_strong, step by step.
+			public override bool MoveNext()
+			{
+				if (body == null) body = self.cAttack_strong(mPos, tDir);
+				return body.MoveNext() && Yield(2, body.Current as WaitForSeconds);
+			}
 
 			public Enumerator(Vector3 mPos, Vector3 tDir, Rabbit self_)
 			{

@@ -263,7 +263,7 @@ public partial class Rabbit : MonoBehaviour
             var completeTime = Time.time + sTime;
             // Only the local player's own hero shows the cast bar.
             if (this.gameObject == Game.mPlayer)
-                this.gameGui_0.DisplayCastBar(sTime);
+                this.gameGui.DisplayCastBar(sTime);
             // One random horizontal direction is chosen per cast and sent with the targeted
             // spells. stickyGum, acidicField and healingField use forward instead.
             var mTarget = Math.rotateH(this.mTransform.forward, Random.Range(0, 360));

@@ -218,6 +218,15 @@ public partial class Rabbit : MonoBehaviour
 	private AudioClip effectSound77;
 	private AudioClip effectSound78;
 	private AudioClip effectSound79;
+	// Prefab and clip caches the pieces load on first use.
+	private GameObject gameObject_0, gameObject_1, gameObject_2, gameObject_3, gameObject_4, gameObject_5, gameObject_6, gameObject_7, gameObject_8, gameObject_9, gameObject_10, gameObject_11, gameObject_12, gameObject_13, gameObject_14, gameObject_15, gameObject_16, gameObject_17, gameObject_18, gameObject_19, gameObject_20, gameObject_21, gameObject_22, gameObject_23, gameObject_24, gameObject_25, gameObject_26, gameObject_27, gameObject_28, gameObject_29, gameObject_30, gameObject_31, gameObject_32, gameObject_33, gameObject_34, gameObject_35, gameObject_36, gameObject_37, gameObject_40, gameObject_41, gameObject_42, gameObject_43, gameObject_46, gameObject_47, gameObject_48, gameObject_49, gameObject_50, gameObject_51, gameObject_52, gameObject_53, gameObject_54, gameObject_55, gameObject_56, gameObject_57, gameObject_58, gameObject_59, gameObject_60, gameObject_61, gameObject_62, gameObject_69, gameObject_70, gameObject_71, gameObject_72, gameObject_73, gameObject_74, gameObject_75, gameObject_76, gameObject_77, gameObject_78, gameObject_79, gameObject_82, gameObject_83, gameObject_84, gameObject_87, gameObject_88, gameObject_89, gameObject_91, gameObject_92, gameObject_93, gameObject_94, gameObject_95, gameObject_97, gameObject_98, gameObject_99, gameObject_100, gameObject_101, gameObject_102, gameObject_103;
+	private AudioClip audioClip_0, audioClip_1, audioClip_2, audioClip_3, audioClip_4, audioClip_5, audioClip_6, audioClip_7, audioClip_8, audioClip_9, audioClip_10, audioClip_11, audioClip_12, audioClip_13, audioClip_14, audioClip_15, audioClip_16, audioClip_17, audioClip_18, audioClip_19, audioClip_20, audioClip_21, audioClip_22, audioClip_23, audioClip_24, audioClip_25, audioClip_38, audioClip_39, audioClip_40, audioClip_41, audioClip_42, audioClip_43, audioClip_44, audioClip_45, audioClip_46, audioClip_53, audioClip_54, audioClip_59, audioClip_60, audioClip_61, audioClip_62, audioClip_63, audioClip_64, audioClip_65, audioClip_66, audioClip_67, audioClip_68, audioClip_69, audioClip_70, audioClip_71, audioClip_72, audioClip_73, audioClip_74, audioClip_75;
+	private GameObject MksEtviAsc, wYfSaZtYdw, tenShot_fire, tenShot_ring, diamondShot_fire, diamondShot_ring, extravagance_ring;
+	private AudioClip DcoPjctcpD, tenShot_voice1, tenShot_voice2, diamondShot_voice1, diamondShot_voice2;
+	private float float_0, float_1, float_2, float_3;
+	private int int_1, magicCount;
+	private string string_0;
+	private Array array_0 = new Array();
 	
 	public virtual void Awake ()
 	{

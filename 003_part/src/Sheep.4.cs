@@ -4,7 +4,7 @@ using System.Collections;
 
 public partial class Sheep : MonoBehaviour
 {
-	public override void doSkill(UnityScript.Lang.Array skillArray)
+	public virtual void doSkill(UnityScript.Lang.Array skillArray)
 	{
 		if (!mChar.isMine)
 		{
@@ -717,7 +717,7 @@ public partial class Sheep : MonoBehaviour
 	/// negative, and MP only when its MP value is positive, so the refund never reduces either
 	/// pool.
 	/// </summary>
-	public override void returnMPSP(string skillName)
+	public virtual void returnMPSP(string skillName)
 	{
 		int num = SkillData.getSkillSP(skillName);
 		int num2 = SkillData.getSkillMP(skillName);
@@ -744,7 +744,7 @@ public partial class Sheep : MonoBehaviour
 		}
 	}
 	
-	public override void doNormalAttack(UnityScript.Lang.Array targetArray)
+	public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
 	{
 		if (!mChar.isMine)
 		{
@@ -843,22 +843,22 @@ public partial class Sheep : MonoBehaviour
 	/// <summary>
 	/// The attack bodies are nested iterator classes, each given this instance.
 	/// </summary>
-	public override IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new byb(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new byd(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new byf(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
-	public override void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID)
+	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
 		if (!gameObject_0)
 		{
@@ -892,7 +892,7 @@ public partial class Sheep : MonoBehaviour
 		}
 	}
 	
-	public override void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		// This plays the clip cached by RPC_nAttack_fire rather than loading its own.
 		this.audio.PlayOneShot(audioClip_3, 0.7f);
@@ -910,7 +910,7 @@ public partial class Sheep : MonoBehaviour
 		}
 	}
 	
-	public override void doBeginCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
 	{
 		if (!mChar.isMine)
 		{
@@ -946,7 +946,7 @@ public partial class Sheep : MonoBehaviour
 		ActionEvent("RPC_cAttack1", transform_0.position, vector, 0);
 	}
 	
-	public override void doReleaseCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray)
 	{
 		if (!mChar.isMine)
 		{
@@ -999,7 +999,7 @@ public partial class Sheep : MonoBehaviour
 	/// <summary>
 	/// The charge level is the number of skills 111 to 114 the character owns, from 0 to 4.
 	/// </summary>
-	public override int getChargeAttackLv()
+	public virtual int getChargeAttackLv()
 	{
 		int num = 0;
 		if (mChar.hasSkill(111))
@@ -1021,7 +1021,7 @@ public partial class Sheep : MonoBehaviour
 		return num;
 	}
 	
-	public override IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// The target ID is not passed on, so cAttack1 never uses it.
 		return new byh(mPos, tDir, this).GetEnumerator();

@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections;
 using Boo.Lang.Runtime;
-using UnityEngine = global::UnityEngine;
+using UnityEngine;
 
 public partial class Sheep : global::UnityEngine.MonoBehaviour
 {
@@ -423,7 +423,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_useMount", expandPos, ((global::UnityEngine.Component)this).transform.forward, @int);
         }
     }
-    public virtual System.Collections.IEnumerator RPC_useMount(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbn(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_useMount(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new MountRoutine(mPos, tDir, tID, this).GetEnumerator();
     public virtual void useCoin(string nCoin)
     {
         // A code of 0 means an unknown coin, and nothing happens.
@@ -434,7 +434,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_useCoin", ((global::UnityEngine.Component)this).transform.position, ((global::UnityEngine.Component)this).transform.forward, code);
         }
     }
-    public virtual System.Collections.IEnumerator RPC_useCoin(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbp(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_useCoin(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new CoinRoutine(mPos, tDir, tID, this).GetEnumerator();
     public virtual void WeaponUpdate()
     {
         if (global::Game.mGameType > 4)

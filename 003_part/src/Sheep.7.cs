@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 public partial class Sheep : ICharacter
 {
-	public override void TrinketUpdate()
+	public virtual void TrinketUpdate()
 	{
 		// Timed trinket effects run only in game types ordered after CTF and only while the game
 		// state is Normal. The timer keeps its value while paused.
@@ -38,7 +38,7 @@ public partial class Sheep : ICharacter
 		}
 	}
 
-	public override void BootUpdate()
+	public virtual void BootUpdate()
 	{
 		if (Game.mGameType > (int)eGameType.CTF) {
 			if (Game.mGameState != eGameState.Normal) return;
@@ -60,7 +60,7 @@ public partial class Sheep : ICharacter
 		}
 	}
 
-	public override void PetUpdate()
+	public virtual void PetUpdate()
 	{
 		// This check runs before the game type and state checks, so the valor status is also kept
 		// up outside team modes and while the game is not in its normal state. It is only added
@@ -527,12 +527,12 @@ public partial class Sheep : ICharacter
 		}
 	}
 
-	public override IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new Sheep.DoRPCPetEffect (mPos, tID, this).GetEnumerator();
 	}
 
-	public override void activateIcon(int nID)
+	public virtual void activateIcon(int nID)
 	{
 		// Only the owning client starts the activation. Other clients get it through the action
 		// event.
@@ -544,16 +544,16 @@ public partial class Sheep : ICharacter
 		}
 	}
 
-	public override IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new RPCActivateIcon1 (mPos, tDir, tID, this).GetEnumerator();
+		return new ActivateIconRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	/// <summary>
 	/// Resets the action state so the hero stands by and takes no queued command after the icon is
 	/// activated.
 	/// </summary>
-	public override void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.actionState = "standby";
 		mChar.actionTime = UnityEngine.Time.time;
@@ -575,17 +575,17 @@ public partial class Sheep : ICharacter
 		}
 	}
 	
-	public override IEnumerator RPC_ko (UnityScript.Lang.Array nArray)
+	public virtual IEnumerator RPC_ko (UnityScript.Lang.Array nArray)
 	{
 		return new Sheep.DoRPCKo (nArray, this).GetEnumerator();
 	}
 
-	public override IEnumerator RPC_dead (UnityScript.Lang.Array nArray)
+	public virtual IEnumerator RPC_dead (UnityScript.Lang.Array nArray)
 	{
 		return new Sheep.DoRPCDead (nArray, this).GetEnumerator();
 	}
 
-	public override IEnumerator RPC_revive (UnityScript.Lang.Array nArray)
+	public virtual IEnumerator RPC_revive (UnityScript.Lang.Array nArray)
 	{
 		return new Sheep.DoRPCRevive (nArray, this).GetEnumerator();
 	}
@@ -593,7 +593,7 @@ public partial class Sheep : ICharacter
 	// getCritPlus()
 	// return amount of damage if target is crited
 	// nDmg: normalDamage
-	public override int getCritPlus (int nDmg)
+	public virtual int getCritPlus (int nDmg)
 	{
 		int nAdjust = 0;
 		
@@ -634,11 +634,11 @@ public partial class Sheep : ICharacter
 		return (UnityEngine.Random.Range(0,100) < mChar.lckAdjust (nAdjust) ? Mathf.FloorToInt (1.8f * nDmg) : nDmg);
 	}
 
-	public override IEnumerator onNormalAttackHit(GameObject hitObject) {
+	public virtual IEnumerator onNormalAttackHit(GameObject hitObject) {
 		return new Sheep.DoOnNormalAttackHit (hitObject, this).GetEnumerator ();
 	}
 
-	public override void Main ()
+	public virtual void Main ()
 	{
 	}
 

@@ -8,33 +8,36 @@ public partial class Sheep : MonoBehaviour
 	/// Shared character state that every method here reads and writes.
 	/// </summary>
 	public CharacterControl mChar;
-	private Transform mTransform;
+	private Transform transform_0;
 	private GameGui mGameGui;
 	public GameObject castRing;
 	public GameObject castEffect1;
 	public GameObject castEffect2;
-	private AudioClip mSound0, mSound1, mSound2, mSound3, mSound4, mSound5, mSound6, mSound7, mSound8, mSound9;
-	private AudioClip mSound10, mSound11, mSound12, mSound13, mSound14, mSound15, mSound16, mSound17, mSound18, mSound19;
-	private AudioClip mSound20, mSound21, mSound22, mSound23, mSound24, mSound25, mSound26, mSound27, mSound28, mSound29;
-	private AudioClip mSound30, mSound31, mSound32, mSound33, mSound34, mSound35, mSound36, mSound37, mSound38, mSound39;
-	private AudioClip mSound40, mSound41, mSound42, mSound43, mSound44, mSound45, mSound46, mSound47, mSound48, mSound49;
-	private AudioClip mSound50, mSound51, mSound52, mSound53, mSound54, mSound55, mSound56, mSound57, mSound58, mSound59;
-	private AudioClip mSound60, mSound61, mSound62, mSound63, mSound64, mSound65, mSound66, mSound67, mSound68, mSound69;
-	private AudioClip mSound70, mSound71, mSound72, mSound73, mSound74, mSound75, mSound76, mSound77, mSound78, mSound79;
-	private AudioClip mSound80, mSound81, mSound82, mSound83, mSound84, mSound85, mSound86, mSound87, mSound88, mSound89;
-	private AudioClip mSound90, mSound91, mSound92, mSound93, mSound94, mSound95, mSound96, mSound97, mSound98, mSound99;
-	private AudioClip mSound100, mSound101, mSound102;
-	private GameObject mEffect0, mEffect1, mEffect2, mEffect3, mEffect4, mEffect5, mEffect6, mEffect7, mEffect8, mEffect9;
-	private GameObject mEffect10, mEffect11, mEffect12, mEffect13, mEffect14, mEffect15, mEffect16, mEffect17, mEffect18, mEffect19;
-	private GameObject mEffect20, mEffect21, mEffect22, mEffect23, mEffect24, mEffect25, mEffect26, mEffect27, mEffect28, mEffect29;
-	private GameObject mEffect30, mEffect31, mEffect32, mEffect33, mEffect34, mEffect35, mEffect36, mEffect37, mEffect38, mEffect39;
-	private GameObject mEffect40, mEffect41, mEffect42, mEffect43, mEffect44, mEffect45, mEffect46, mEffect47, mEffect48, mEffect49;
-	private GameObject mEffect50, mEffect51, mEffect52, mEffect53, mEffect54, mEffect55, mEffect56, mEffect57, mEffect58, mEffect59;
-	private GameObject mEffect60, mEffect61, mEffect62, mEffect63, mEffect64, mEffect65, mEffect66, mEffect67, mEffectExtra;
+	private AudioClip audioClip_0, audioClip_1, audioClip_2, audioClip_3, audioClip_4, audioClip_5, audioClip_6, audioClip_7, audioClip_8, audioClip_9;
+	private AudioClip audioClip_10, audioClip_11, audioClip_12, audioClip_13, audioClip_14, audioClip_15, audioClip_16, audioClip_17, audioClip_18, audioClip_19;
+	private AudioClip audioClip_20, audioClip_21, audioClip_22, audioClip_23, audioClip_24, audioClip_25, audioClip_26, audioClip_27, audioClip_28, audioClip_29;
+	private AudioClip audioClip_30, audioClip_31, audioClip_32, audioClip_33, audioClip_34, audioClip_35, audioClip_36, audioClip_37, audioClip_38, audioClip_39;
+	private AudioClip audioClip_40, audioClip_41, audioClip_42, audioClip_43, audioClip_44, audioClip_45, audioClip_46, audioClip_47, audioClip_48, audioClip_49;
+	private AudioClip audioClip_50, audioClip_51, audioClip_52, audioClip_53, audioClip_54, audioClip_55, audioClip_56, audioClip_57, audioClip_58, audioClip_59;
+	private AudioClip audioClip_60, audioClip_61, audioClip_62, audioClip_63, audioClip_64, audioClip_65, audioClip_66, audioClip_67, audioClip_68, audioClip_69;
+	private AudioClip audioClip_70, audioClip_71, audioClip_72, audioClip_73, audioClip_74, audioClip_75, audioClip_76, audioClip_77, audioClip_78, audioClip_79;
+	private AudioClip audioClip_80, audioClip_81, audioClip_82, audioClip_83, audioClip_84, audioClip_85, audioClip_86, audioClip_87, audioClip_88, audioClip_89;
+	private AudioClip audioClip_90, audioClip_91, audioClip_92, audioClip_93, audioClip_94, audioClip_95, audioClip_96, audioClip_97, audioClip_98, audioClip_99;
+	private AudioClip audioClip_100, audioClip_101, audioClip_102;
+	private GameObject gameObject_0, gameObject_1, gameObject_2, gameObject_3, gameObject_4, gameObject_5, gameObject_6, gameObject_7, gameObject_8, gameObject_9;
+	private GameObject gameObject_10, gameObject_11, gameObject_12, gameObject_13, gameObject_14, gameObject_15, gameObject_16, gameObject_17, gameObject_18, gameObject_19;
+	private GameObject gameObject_20, gameObject_21, gameObject_22, gameObject_23, gameObject_24, gameObject_25, gameObject_26, gameObject_27, gameObject_28, gameObject_29;
+	private GameObject gameObject_30, gameObject_31, gameObject_32, gameObject_33, gameObject_34, gameObject_35, gameObject_36, gameObject_37, gameObject_38, gameObject_39;
+	private GameObject gameObject_40, gameObject_41, gameObject_42, gameObject_43, gameObject_44, gameObject_45, gameObject_46, gameObject_47, gameObject_48, gameObject_49;
+	private GameObject gameObject_50, gameObject_51, gameObject_52, gameObject_53, gameObject_54, gameObject_55, gameObject_56, gameObject_57, gameObject_58, gameObject_59;
+	private GameObject gameObject_60, gameObject_61, gameObject_62, gameObject_63, gameObject_64, gameObject_65, gameObject_66, gameObject_67, mEffectExtra;
 	private float mTimer0, mTimer1, mTimer2, mTimer3, mTimer4, mTimer5;
 	private string mPendingAction;
 	private int mCounter;
 	private float mReviveTimer;
+	private float float_0, float_1, float_2, float_3, float_4, float_5, float_6;
+	private int int_0;
+	private string string_0;
 
 	public Sheep()
 	{
@@ -48,7 +51,7 @@ public partial class Sheep : MonoBehaviour
 		this.mChar = (CharacterControl)this.GetComponent( typeof( CharacterControl ) );
 		// Starting in standby lets PlayerControl run from the first frame.
 		this.mChar.actionState = "standby";
-		this.mTransform = this.transform;
+		this.transform_0 = this.transform;
 		// Needs a camera tagged MainCamera with a GameGui when Awake runs.
 		this.mGameGui = (GameGui)UnityEngine.Camera.main.GetComponent( typeof( GameGui ) );
 // Random.Range with int arguments returns 0 to 11, so this always starts below the 12 that the pet
@@ -124,7 +127,7 @@ mReviveTimer = UnityEngine.Random.Range( 0, 12 );
 						Chat.SubmitChat( "none", "Small Anubi doesn\'t want you to die!", eChatType.system, eChatMode.system );
 					}else{
 						// death here
-						StartCoroutine_Auto( this.RPC_dead( new UnityScript.Lang.Array( new object[] {this.mTransform.position, this.mTransform.forward} ) ) );
+						StartCoroutine_Auto( this.RPC_dead( new UnityScript.Lang.Array( new object[] {this.transform_0.position, this.transform_0.forward} ) ) );
 						// The local death coroutine runs even offline; the network event is sent
 						// only once Photon is initialized.
 						if ( PhotonClient.IsInitialized(  ) )
@@ -138,7 +141,7 @@ mReviveTimer = UnityEngine.Random.Range( 0, 12 );
 			}else if ( this.mChar.hp > 0 && this.mChar.ko <= 0 && this.mChar.actionState != "ko" && this.mChar.actionState != "dead" ) {
 				// do ko here
 				if ( this.mChar.isMine ) {
-					StartCoroutine_Auto( this.RPC_ko( new UnityScript.Lang.Array( new object[] {this.mTransform.position, this.mTransform.forward} ) ) );
+					StartCoroutine_Auto( this.RPC_ko( new UnityScript.Lang.Array( new object[] {this.transform_0.position, this.transform_0.forward} ) ) );
 					if ( PhotonClient.IsInitialized(  ) )
 						this.mChar.KoEvent(  );
 				}else{
@@ -192,7 +195,7 @@ if ( Game.mGameType == 2 || Game.mGameType == 3 ) //Capture skills
 						// Speed eases toward runSpeed, capped at 12. At 60 frames per second each
 						// frame closes about 6.7 percent of the gap.
 						moveSpeed = Mathf.Lerp( moveSpeed, Mathf.Clamp( runSpeed, 0, 12f ), 4 * Time.deltaTime );
-						this.mTransform.rotation = Quaternion.LookRotation( vMovement );
+						this.transform_0.rotation = Quaternion.LookRotation( vMovement );
 						this.animation.Play( "run" );
 						this.animation.wrapMode = WrapMode.Loop;
 					}
@@ -222,14 +225,14 @@ if ( Game.mGameType == 2 || Game.mGameType == 3 ) //Capture skills
 			}
 		}else{
 			// Remote copies steer toward the last networked position, flattened to ignore height.
-			vMovement = Math.vFlat( this.mChar.nPosition - this.mTransform.position );
+			vMovement = Math.vFlat( this.mChar.nPosition - this.transform_0.position );
 			sqrMag = vMovement.sqrMagnitude;
 			if ( this.mChar.nSpeed != 0f )
 			{
 				// A squared distance is compared with runSpeed. With runSpeed 6, the copy snaps
 				// once it is more than about 2.45 units away.
 				if ( sqrMag > runSpeed )
-					this.mTransform.position = this.mChar.nPosition - 0.1f * moveSpeed * this.mChar.transform.forward;
+					this.transform_0.position = this.mChar.nPosition - 0.1f * moveSpeed * this.mChar.transform.forward;
 				else if ( sqrMag > 0.01f ) {
 					// Beyond 1 unit the copy catches up at 1.2 times runSpeed; closer in it
 					// matches the sender's speed.
@@ -239,17 +242,17 @@ if ( Game.mGameType == 2 || Game.mGameType == 3 ) //Capture skills
 						moveSpeed = Mathf.Lerp( moveSpeed, this.mChar.nSpeed, 10 * Time.deltaTime );
 					// vMovement is not normalised here, so the 0.5 threshold also depends on
 					// distance. At exactly 1 unit it means within 60 degrees.
-					if ( Vector3.Dot( this.mTransform.forward, vMovement ) > 0.5f )
-						this.mTransform.rotation = Quaternion.LookRotation( Vector3.Slerp( this.mTransform.forward, vMovement, 10 * Time.deltaTime ) );
+					if ( Vector3.Dot( this.transform_0.forward, vMovement ) > 0.5f )
+						this.transform_0.rotation = Quaternion.LookRotation( Vector3.Slerp( this.transform_0.forward, vMovement, 10 * Time.deltaTime ) );
 					else
-						this.mTransform.rotation = Quaternion.LookRotation( vMovement );
+						this.transform_0.rotation = Quaternion.LookRotation( vMovement );
 					this.animation.Play( "run" );
 					this.animation.wrapMode = WrapMode.Loop;
 				}else if ( Time.time > this.mChar.nSpeed + 0.3f ) {
 					moveSpeed = Mathf.Lerp( moveSpeed, 0, 4 * Time.deltaTime );
 					if ( ( moveSpeed ) < 0.01f )
 						moveSpeed = 0f;
-					this.mTransform.rotation = Quaternion.LookRotation( this.mChar.nDirection );
+					this.transform_0.rotation = Quaternion.LookRotation( this.mChar.nDirection );
 					this.animation.CrossFade( "root", 0.2f );
 					this.animation.wrapMode = WrapMode.Loop;
 				}
@@ -258,10 +261,10 @@ if ( Game.mGameType == 2 || Game.mGameType == 3 ) //Capture skills
 				{
 // A controlled character is never pulled onto the networked position.
 if ( ! this.mChar.isControlled ) {
-	this.mTransform.position = this.mChar.nPosition;
+	this.transform_0.position = this.mChar.nPosition;
 }
 				}else if ( sqrMag > 0.01f ) {
-					this.mTransform.rotation = Quaternion.LookRotation( Vector3.Slerp( this.mTransform.forward, vMovement, 10 * Time.deltaTime ) );
+					this.transform_0.rotation = Quaternion.LookRotation( Vector3.Slerp( this.transform_0.forward, vMovement, 10 * Time.deltaTime ) );
 					if ( sqrMag > 0.1f ) 
 						moveSpeed = Mathf.Lerp( moveSpeed, runSpeed, 10 * Time.deltaTime );
 					else
@@ -269,7 +272,7 @@ if ( ! this.mChar.isControlled ) {
 					this.animation.CrossFade( "run", 0.5f );
 					this.animation.wrapMode = WrapMode.Loop;
 				}else{
-					this.mTransform.rotation = UnityEngine.Quaternion.LookRotation( this.mChar.nDirection );
+					this.transform_0.rotation = UnityEngine.Quaternion.LookRotation( this.mChar.nDirection );
 					moveSpeed = 0f;
 					this.animation.CrossFade( "root", 0.2f );
 					this.animation.wrapMode = WrapMode.Loop;

@@ -1181,6 +1181,55 @@ public partial class TalnerexGui : MonoBehaviour
 	
 	
 	
+	/// <summary>
+	/// Last six chat lines above the bottom left corner, coloured by kind; while chat is active a
+	/// type field takes the line and Return sends it on the mission chat.
+	/// </summary>
+	public virtual void RenderChatBar() {
+		
+		if(Chat.Initialized) {
+			int first = Mathf.Max(0, Chat.ChatDisplay.length - 6);
+			for(int i = first; i < Chat.ChatDisplay.length; i++) {
+				ChatEntry entry = (ChatEntry)Chat.ChatDisplay[i];
+				if(entry.mode == eChatMode.guild)
+					chatStyle.normal.textColor = chatGuildColor;
+				else if(entry.type == eChatType.self)
+					chatStyle.normal.textColor = chatSelfColor;
+				else if(entry.type == eChatType.ally)
+					chatStyle.normal.textColor = chatAllyColor;
+				else if(entry.type == eChatType.enemy)
+					chatStyle.normal.textColor = chatEnemyColor;
+				else if(entry.type == eChatType.npc)
+					chatStyle.normal.textColor = chatNpcColor;
+				else if(entry.type == eChatType.system)
+					chatStyle.normal.textColor = chatSystemColor;
+				else
+					chatStyle.normal.textColor = chatTextColor;
+				string line = (entry.name == "none") ? entry.text : (entry.name + ": " + entry.text);
+				GUI.Label(new Rect(20, 964 - 30 * (Chat.ChatDisplay.length - i), 600, 30), line, chatBgStyle);
+				GUI.Label(new Rect(20, 964 - 30 * (Chat.ChatDisplay.length - i), 600, 30), line, chatStyle);
+			}
+		}
+		
+		if(!Chat.ChatActive)
+			return;
+		
+		bool send = Event.current.type == EventType.KeyDown && (Event.current.keyCode == KeyCode.Return || Event.current.keyCode == KeyCode.KeypadEnter) && GUI.GetNameOfFocusedControl() == "MissionChatField";
+		GUI.DrawTexture(new Rect(10, 970, 620, 44), chatTypeField);
+		GUI.SetNextControlName("MissionChatField");
+		chatText = GUI.TextField(new Rect(20, 974, 600, 36), chatText, 100, chatInputStyle);
+		if(send) {
+			if(chatText != string.Empty)
+				Chat.SubmitMisisonChat(playerData.Name, chatText, PlayerData.UID, PlayerData.UID);
+			chatText = string.Empty;
+			Chat.ChatActive = false;
+			Chat.ChatTimeOut = Time.time + 0.2f;
+		}
+	}
+	
+	
+	
+	
 	public virtual void InitOptionMenu() {
 		
 		optionWindow = Resources.Load("GameGui/GameWindow/optionMenu/optionWindow", typeof(Texture)) as Texture;

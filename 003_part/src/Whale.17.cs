@@ -55,14 +55,14 @@ public partial class Whale : MonoBehaviour {
                     // Steering adds a sideways part scaled by frame time, so the turn rate does
                     // not depend on frame rate. Chat input or held LeftAlt freezes steering.
                     Vector3 direction = transform.forward + 2f * Time.deltaTime * Input.GetAxisRaw("Horizontal") * transform.right;
-                    transform_0.rotation = Quaternion.LookRotation(direction);
+                    transform.rotation = Quaternion.LookRotation(direction);
                     mChar.vMovement = direction;
                 }
                 mChar.moveSpeed = Mathf.Lerp(mChar.moveSpeed, 7f, 4f * Time.deltaTime);
             } else {
                 // Remote copies chase the last networked position. The speed is twice the
                 // distance, so a lagging copy speeds up and one that is in place slows to zero.
-                Vector3 offset = Math.vFlat(mChar.nPosition - transform_0.position);
+                Vector3 offset = Math.vFlat(mChar.nPosition - transform.position);
                 mChar.vMovement = offset.normalized;
                 mChar.moveSpeed = Mathf.Lerp(mChar.moveSpeed, 2f * offset.magnitude, 4f * Time.deltaTime);
             }
@@ -182,8 +182,8 @@ public partial class Whale : MonoBehaviour {
                 } else {
                     // Moving or running dry starts the cancel locally and sends it to others. The
                     // cancel changes myCommand, which ends this loop on the next pass.
-                    StartCoroutine_Auto(RPC_grandTide0(transform_0.position, transform_0.forward, 0));
-                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_grandTide0", transform_0.position, transform_0.forward, 0);
+                    StartCoroutine_Auto(RPC_grandTide0(transform.position, transform.forward, 0));
+                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_grandTide0", transform.position, transform.forward, 0);
                 }
             }
             yield return new WaitForFixedUpdate();
@@ -218,9 +218,9 @@ public partial class Whale : MonoBehaviour {
             mChar.actionState = "standby";
             mChar.actionTime = Time.time;
             mChar.myCommand = "none";
-            // Uses transform_0 and stops movement, unlike the other endings, so the recovery does
+            // Uses transform and stops movement, unlike the other endings, so the recovery does
             // not drift.
-            mChar.nPosition = transform_0.position;
+            mChar.nPosition = transform.position;
             mChar.moveSpeed = 0f;
         }
     }
@@ -248,7 +248,7 @@ public partial class Whale : MonoBehaviour {
         if (supportLv > 0) {
             CameraEffect cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
             int targetMask = 130816 - (1 << gameObject.layer);
-            Array targets = Damage.FindAreaTarget(transform_0.position, 24f, 4f, targetMask);
+            Array targets = Damage.FindAreaTarget(transform.position, 24f, 4f, targetMask);
             int hitCount = 0;
             foreach (object item in targets) {
                 GameObject target = (GameObject)item;

@@ -41,7 +41,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
                             {
                                 // Distance factor falls from 40 at point blank to a floor of 10 at
                                 // 30 units or farther, e.g. 25 units gives 15.
-                                acwd = UnityEngine.Mathf.Clamp(40f - (acwa.transform.position - acwg.transform_0.position).magnitude, 10f, 40f);
+                                acwd = UnityEngine.Mathf.Clamp(40f - (acwa.transform.position - acwg.transform.position).magnitude, 10f, 40f);
                                 acwe = (CharacterControl)acwa.GetComponent(typeof(CharacterControl));
                                 // Damage is 0.5 * level * distance factor, capped at half the
                                 // target's max hp, e.g. level 40 with factor 15 gives 300 unless
@@ -137,7 +137,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
                             // Subtracting the caster's own layer bit from the mask excludes the
                             // caster's side. This assumes that layer's bit lies inside the mask.
                             targetMask = 130816 - (1 << owner.gameObject.layer);
-                            targets = Damage.FindAreaTarget(owner.transform_0.position, 4f, 4f, targetMask);
+                            targets = Damage.FindAreaTarget(owner.transform.position, 4f, 4f, targetMask);
                             targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                             while (targetEnumerator.MoveNext())
                             {
@@ -147,7 +147,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
                                 // sqrMagnitude is used instead of distance, so damage falls off
                                 // with the squared distance: level 40 at 2 units gives floor(40 *
                                 // 0.04 * 36) = 57. Beyond about 6.3 units the value goes negative.
-                                damage = UnityEngine.Mathf.FloorToInt(skillLevel * 0.04f * (40f - (target.transform.position - owner.transform_0.position).sqrMagnitude));
+                                damage = UnityEngine.Mathf.FloorToInt(skillLevel * 0.04f * (40f - (target.transform.position - owner.transform.position).sqrMagnitude));
                                 UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                                 owner.mChar.hit(177, target, damage, 1, 0, UnityEngine.Vector3.zero);
                                 UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
@@ -161,7 +161,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
                         owner.mChar.addTimeOut("mineWalker", 600f);
                         owner.onSupport();
                         if (!owner.gameObject_61) owner.gameObject_61 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
-                        if (owner.gameObject_61) owner.mChar.createEffect(owner.gameObject_61, owner.transform_0.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find mineWalker_ring Effect");
+                        if (owner.gameObject_61) owner.mChar.createEffect(owner.gameObject_61, owner.transform.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find mineWalker_ring Effect");
                         if (!owner.mChar.isMine)
                         {
                             YieldDefault(1);
@@ -240,7 +240,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
                             // Unlike the ring, the mask here is the caster's own layer only, so
                             // only the same side is searched.
                             allyMask = 1 << owner.gameObject.layer;
-                            allies = Damage.FindAreaTarget(owner.transform_0.position, 12f, 4f, allyMask);
+                            allies = Damage.FindAreaTarget(owner.transform.position, 12f, 4f, allyMask);
                             healedCount = 0;
                             allyEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(allies);
                             while (allyEnumerator.MoveNext())
@@ -268,7 +268,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
                 }
                 owner.mChar.addTimeOut("divineChannel", 600f);
                 if (!owner.gameObject_64) owner.gameObject_64 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
-                if (owner.gameObject_64) owner.mChar.createEffect(owner.gameObject_64, owner.transform_0.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find divineChannel_ring Effect");
+                if (owner.gameObject_64) owner.mChar.createEffect(owner.gameObject_64, owner.transform.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find divineChannel_ring Effect");
                 if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                             {
                                 if (!owner.audioClip_83) owner.audioClip_83 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));

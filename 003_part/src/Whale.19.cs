@@ -623,9 +623,9 @@ public partial class Whale : MonoBehaviour
 			GameObject effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 			if (effect)
 			{
-				// The ring is drawn at transform_0, not at position, while the area search below
+				// The ring is drawn at transform, not at position, while the area search below
 				// is centred on position.
-				mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+				mChar.createEffect(effect, transform.position, transform.rotation);
 			}
 			else
 			{
@@ -654,7 +654,7 @@ public partial class Whale : MonoBehaviour
 			GameObject effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 			if (effect)
 			{
-				mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+				mChar.createEffect(effect, transform.position, transform.rotation);
 			}
 			else
 			{
@@ -678,7 +678,7 @@ public partial class Whale : MonoBehaviour
 			GameObject effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 			if (effect)
 			{
-				mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+				mChar.createEffect(effect, transform.position, transform.rotation);
 			}
 			else
 			{
@@ -702,7 +702,7 @@ public partial class Whale : MonoBehaviour
 			GameObject effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 			if (effect)
 			{
-				mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+				mChar.createEffect(effect, transform.position, transform.rotation);
 			}
 			else
 			{

@@ -1,7 +1,7 @@
 public partial class Whale
 {
 		
-	public override void  doSkill (UnityScript.Lang.Array skillArray) 
+	public virtual void  doSkill (UnityScript.Lang.Array skillArray) 
 	{
 		if(!this.mChar.isMine)	return;
 		// First deal with confusion status
@@ -322,7 +322,7 @@ public partial class Whale
 	/// Refunds a skill's cost when the cast is rejected after the cost was charged. The same
 	/// discounts as the cost are applied, so the refund matches what was paid.
 	/// </summary>
-	public override void  returnMPSP (string skillName) 
+	public virtual void  returnMPSP (string skillName) 
 	{
 		int	sp		=	SkillData.getSkillSP(skillName);
 		int 	mp		=	SkillData.getSkillMP(skillName);
@@ -336,7 +336,7 @@ public partial class Whale
 		if(sp<0)	this.mChar.sp += UnityEngine.Mathf.Abs(sp);
 		if(mp>0)	this.mChar.mp += mp;
 	}
-	public override void  doNormalAttack (UnityScript.Lang.Array targetArray) 
+	public virtual void  doNormalAttack (UnityScript.Lang.Array targetArray) 
 	{
 		if(!this.mChar.isMine)	return;
 		// Item use cost
@@ -402,19 +402,19 @@ public partial class Whale
 	/// The RPC_ coroutines are built the same way locally and on receivers, so every player sees
 	/// the same action.
 	/// </summary>
-	public override System.Collections.IEnumerator RPC_nAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
+	public virtual System.Collections.IEnumerator RPC_nAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
 		return new Whale.ccj(mPos,tDir,tID,this).GetEnumerator();
 	}
-	public override System.Collections.IEnumerator RPC_nAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
+	public virtual System.Collections.IEnumerator RPC_nAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
 		return new Whale.ccl(tID,this).GetEnumerator();
 	}
-	public override System.Collections.IEnumerator RPC_nAttack3 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
+	public virtual System.Collections.IEnumerator RPC_nAttack3 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
 		return new Whale.ccn(tID,this).GetEnumerator();
 	}
-	public override void  RPC_nAttack_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
+	public virtual void  RPC_nAttack_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
 		// The hit effect is loaded once and cached in the field. Later hits reuse it.
 		if(!this.gameObject_3)	this.gameObject_3 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/nAttack_hit",typeof(UnityEngine.GameObject));
@@ -433,7 +433,7 @@ public partial class Whale
 	
 	
 	
-	public override void  doBeginCharge (UnityScript.Lang.Array targetArray) 
+	public virtual void  doBeginCharge (UnityScript.Lang.Array targetArray) 
 	{
 		if(!this.mChar.isMine)	return;
 		UnityEngine.Vector3  mPos	=  (UnityEngine.Vector3)targetArray[0];
@@ -463,7 +463,7 @@ public partial class Whale
 		}
 	}
 	
-	public override void  doReleaseCharge (UnityScript.Lang.Array targetArray) 
+	public virtual void  doReleaseCharge (UnityScript.Lang.Array targetArray) 
 	{
 		if(!this.mChar.isMine)	return;
 		UnityEngine.Vector3  mPos	=  (UnityEngine.Vector3)targetArray[0];
@@ -505,30 +505,30 @@ public partial class Whale
 		
 	}
 	
-	public override System.Collections.IEnumerator RPC_cAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
+	public virtual System.Collections.IEnumerator RPC_cAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
 		return new Whale.ccp(mPos,tDir,this).GetEnumerator();
 	}
-	public override System.Collections.IEnumerator RPC_cAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
+	public virtual System.Collections.IEnumerator RPC_cAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
 		return new Whale.ccr(this).GetEnumerator();
 	}
-	public override System.Collections.IEnumerator RPC_cAttack0 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
+	public virtual System.Collections.IEnumerator RPC_cAttack0 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
 		return new Whale.cct(mPos,this).GetEnumerator();
 	}
-	public override System.Collections.IEnumerator RPC_shieldBash (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
+	public virtual System.Collections.IEnumerator RPC_shieldBash (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
 		return new Whale.ccv(mPos,tDir,sLv,this).GetEnumerator();
 	}
-	public override void  RPC_shieldBash_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
+	public virtual void  RPC_shieldBash_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
 		if(!this.gameObject_5)	this.gameObject_5 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/shieldBash_hit",typeof(UnityEngine.GameObject));
 		if(this.gameObject_5) UnityEngine.Object.Instantiate(this.gameObject_5,hitPos,UnityEngine.Quaternion.LookRotation(hitDir));
 		else	UnityEngine.Debug.Log("Cannot find Jevalin Hit Effect");
 	}
 	
-	public override System.Collections.IEnumerator RPC_cast1 (string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
+	public virtual System.Collections.IEnumerator RPC_cast1 (string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
 		return new Whale.ccx(sType,mPos,tDir,tID,sLv,this).GetEnumerator();
 	}
@@ -536,7 +536,7 @@ public partial class Whale
 	/// Returns the hero to standby, restarts actionTime and clears the command, so timing windows
 	/// measured from actionTime start over.
 	/// </summary>
-	public override void  RPC_cast0 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
+	public virtual void  RPC_cast0 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
 		this.mChar.actionState = "standby";
 		this.mChar.actionTime = UnityEngine.Time.time;
@@ -547,12 +547,12 @@ public partial class Whale
 		
 	}
 	
-	public override System.Collections.IEnumerator RPC_sweep (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
+	public virtual System.Collections.IEnumerator RPC_sweep (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
 		return new Whale.ccz(mPos,tDir,sLv,this).GetEnumerator();
 	}
 	
-	public override System.Collections.IEnumerator RPC_javelin (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
+	public virtual System.Collections.IEnumerator RPC_javelin (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
 		return new Whale.cdb(mPos,tDir,tID,sLv,this).GetEnumerator();
 	}

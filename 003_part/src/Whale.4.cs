@@ -473,11 +473,11 @@ public partial class Whale : MonoBehaviour {
 				// The timeout is applied on every client before any effect plays.
 				mChar.addTimeOut("stunningGround", 600.0f);
 		if (!gameObject_55) gameObject_55 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
-		if (gameObject_55) mChar.createEffect(gameObject_55, transform_0.position, Quaternion.identity);
+		if (gameObject_55) mChar.createEffect(gameObject_55, transform.position, Quaternion.identity);
 		else Debug.LogError("Cannot find stunningGround_ring Effect");
 		// The camera shakes only when the camera is within 20 units of the ring; 400 is 20
 		// squared.
-		if (!((Camera.main.transform.position - transform_0.position).sqrMagnitude >= 400.0f)) Camera.main.SendMessage("AddCamereShake", 0.3f);
+		if (!((Camera.main.transform.position - transform.position).sqrMagnitude >= 400.0f)) Camera.main.SendMessage("AddCamereShake", 0.3f);
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 		{
 			if (Random.Range(0, 2) == 0)
@@ -506,7 +506,7 @@ public partial class Whale : MonoBehaviour {
 		int collidesWith = 130816 - (1 << gameObject.layer);
 		// Area damage is applied only on the owner's client, each target once, with the derived
 		// level used as both force and level.
-		UnityScript.Lang.Array targets = Damage.FindAreaTarget(transform_0.position, 6.0f, 4.0f, collidesWith);
+		UnityScript.Lang.Array targets = Damage.FindAreaTarget(transform.position, 6.0f, 4.0f, collidesWith);
 		System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
 		while (enumerator.MoveNext()) {
 			object obj = enumerator.Current;

@@ -6,7 +6,7 @@ using Boo.Lang.Runtime;
 public partial class Whale : MonoBehaviour
 {
 
-public override void RPC_psalmOfEnergy (Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_psalmOfEnergy (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	// The cooldown and the effect run on every client that gets this call. The heal only runs on
@@ -15,7 +15,7 @@ public override void RPC_psalmOfEnergy (Vector3 mPos, Vector3 tDir, int tID)
     	onSupport();
     	if(!gameObject_56) gameObject_56 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
 		if(gameObject_56)
-			mChar.createEffect(gameObject_56,transform_0.position,Quaternion.identity);
+			mChar.createEffect(gameObject_56,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
@@ -34,7 +34,7 @@ public override void RPC_psalmOfEnergy (Vector3 mPos, Vector3 tDir, int tID)
     		// The mask holds only the caster's own layer, so the area search returns same-layer
     		// characters, and the caster is skipped below.
     		int mask = (1 << this.gameObject.layer);
-    		Array listObj = Damage.FindAreaTarget(	transform_0.position,	12.0f,4.0f,mask);
+    		Array listObj = Damage.FindAreaTarget(	transform.position,	12.0f,4.0f,mask);
     		
     		// At most 5 other characters are healed, in the order the search returns them. Each
     		// gets half the caster's amount, e.g. 40 becomes 20.
@@ -57,13 +57,13 @@ public override void RPC_psalmOfEnergy (Vector3 mPos, Vector3 tDir, int tID)
     }
 }
     
-public override void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	mChar.addTimeOut("seaAegis",600.0f);
     	if(!gameObject_57) gameObject_57 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
 		if(gameObject_57)
-			mChar.createEffect(gameObject_57,transform_0.position,transform_0.rotation);
+			mChar.createEffect(gameObject_57,transform.position,transform.rotation);
          else
 		 {
 		Debug.LogError("Cannot find seaAegis_ring Effect");
@@ -87,7 +87,7 @@ public override void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
     }
 }
     
-public override IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID)
+public virtual IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	
@@ -106,14 +106,14 @@ public override IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID
 	mChar.actionTime = -1.0f;
 }
 
-public override void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	mChar.addTimeOut("zephyrLore",600.0f);
     	onSupport();
     	if(!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
 		if(gameObject_60)
-			mChar.createEffect(gameObject_60,transform_0.position,Quaternion.identity);
+			mChar.createEffect(gameObject_60,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find zephyrLore_ring Effect");
@@ -131,7 +131,7 @@ public override void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
     }
 }
     
-public override IEnumerator RPC_mineWalker (Vector3 mPos, Vector3 tDir, int tID)
+public virtual IEnumerator RPC_mineWalker (Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	
@@ -154,7 +154,7 @@ public override IEnumerator RPC_mineWalker (Vector3 mPos, Vector3 tDir, int tID)
 		mChar.actionTime = -1.0f;
 }
 
-public override void RPC_replenishment (Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_replenishment (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	mChar.addTimeOut("replenishment",600.0f);
@@ -169,7 +169,7 @@ public override void RPC_replenishment (Vector3 mPos, Vector3 tDir, int tID)
     		{
     			if(!gameObject_62) gameObject_62 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
 		if(gameObject_62)
-			mChar.createEffect(gameObject_62,transform_0.position,Quaternion.identity);
+			mChar.createEffect(gameObject_62,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find replenishment_ring Effect");
@@ -191,14 +191,14 @@ public override void RPC_replenishment (Vector3 mPos, Vector3 tDir, int tID)
     	}
 }
     
-public override void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	mChar.addTimeOut("elementalBound",600.0f);
     	onSupport();
     	if(!gameObject_63) gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
 		if(gameObject_63)
-			mChar.createEffect(gameObject_63,transform_0.position,Quaternion.identity);
+			mChar.createEffect(gameObject_63,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find elementalBound_ring Effect");
@@ -214,7 +214,7 @@ public override void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
     		// character layers, so this version targets characters on other layers. If the
     		// caster's layer were outside 8..16, the subtraction would corrupt the mask.
     		int mask = 130816 - (1 << this.gameObject.layer);
-	  		Array listObj = Damage.FindAreaTarget(	transform_0.position,	12.0f,4.0F,mask);
+	  		Array listObj = Damage.FindAreaTarget(	transform.position,	12.0f,4.0F,mask);
 	  		
     		foreach(GameObject listItem in listObj)
     		{
@@ -229,7 +229,7 @@ public override void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
     }
 }
     
-public override IEnumerator RPC_divineChannel (Vector3 mPos, Vector3 tDir, int tID)
+public virtual IEnumerator RPC_divineChannel (Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	
@@ -260,14 +260,14 @@ public override IEnumerator RPC_divineChannel (Vector3 mPos, Vector3 tDir, int t
 		
 }
 
-public override void RPC_astralShift (Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_astralShift (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	mChar.addTimeOut("astralShift",600.0f);
    	
    	if(!jiKoebGtxW) jiKoebGtxW = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
 		if(jiKoebGtxW)
-			mChar.createEffect(jiKoebGtxW,transform_0.position,Quaternion.identity);
+			mChar.createEffect(jiKoebGtxW,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find astralShift_ring Effect");
@@ -290,14 +290,14 @@ public override void RPC_astralShift (Vector3 mPos, Vector3 tDir, int tID)
     }
 }
     
-public override void RPC_bloodCarnage (Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_bloodCarnage (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	mChar.addTimeOut("bloodCarnage",600.0f);
    	
     	if(!gameObject_65) gameObject_65 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
 		if(gameObject_65)
-			mChar.createEffect(gameObject_65,transform_0.position,Quaternion.identity);
+			mChar.createEffect(gameObject_65,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find bloodCarnage_ring Effect");
@@ -326,7 +326,7 @@ public override void RPC_bloodCarnage (Vector3 mPos, Vector3 tDir, int tID)
 /// emotionArray holds the emote name, a position and an optional target object, in that order. Only
 /// the owning client acts on it.
 /// </summary>
-public override void doEmotion (Array emotionArray)
+public virtual void doEmotion (Array emotionArray)
 {
 	GameObject addObj;
 	Vector3 tDir;
@@ -368,7 +368,7 @@ public override void doEmotion (Array emotionArray)
 	
 }
 
-public override IEnumerator RPC_emotion (string eType, Vector3 mPos, Vector3 tDir, int tID)
+public virtual IEnumerator RPC_emotion (string eType, Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	
@@ -584,7 +584,7 @@ public override IEnumerator RPC_emotion (string eType, Vector3 mPos, Vector3 tDi
 /// <summary>
 /// Cancels a generic "emotion" state. Other states are left untouched.
 /// </summary>
-public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
+public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
 {
 	if(mChar.actionState == "emotion")
 	{
@@ -601,7 +601,7 @@ public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
 	}
 }
 
-public override void useItem(string nItem)
+public virtual void useItem(string nItem)
 {
 int idx=0;
 
@@ -641,7 +641,7 @@ if(mChar.isMine && idx!=0)
 {
 	
 	// Runs locally first, then broadcasts only when connected, so the item still works offline.
-	StartCoroutine_Auto(RPC_useItem(transform_0.position,transform_0.forward,idx)); if(PhotonClient.IsInitialized()) ActionEvent("RPC_useItem",transform_0.position,transform_0.forward,idx);
+	StartCoroutine_Auto(RPC_useItem(transform.position,transform.forward,idx)); if(PhotonClient.IsInitialized()) ActionEvent("RPC_useItem",transform.position,transform.forward,idx);
 	
 	
 	
@@ -649,7 +649,7 @@ if(mChar.isMine && idx!=0)
 
 }
 
-public override IEnumerator RPC_useItem (Vector3 mPos, Vector3 tDir, int tID)
+public virtual IEnumerator RPC_useItem (Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	
@@ -672,7 +672,7 @@ public override IEnumerator RPC_useItem (Vector3 mPos, Vector3 tDir, int tID)
         mChar.actionState = "standby";
 }
 
-public override void useMount(string nMount)
+public virtual void useMount(string nMount)
 {
 // An ID of 0 means an unknown mount, and nothing happens.
 int idx = MountData.getID(nMount);
@@ -690,7 +690,7 @@ if(mChar.isMine && idx!=0)
 }
 }
 
-public override IEnumerator RPC_useMount (Vector3 mPos, Vector3 tDir, int tID)
+public virtual IEnumerator RPC_useMount (Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	
@@ -712,7 +712,7 @@ public override IEnumerator RPC_useMount (Vector3 mPos, Vector3 tDir, int tID)
 
 }
 
-public override void useCoin(string nCoin)
+public virtual void useCoin(string nCoin)
 {
 // A code of 0 means an unknown coin. Coins reuse the "mount_use" action state.
 int idx = CoinData.getCode(nCoin);
@@ -727,7 +727,7 @@ if(mChar.isMine && idx!=0)
 }
 }
 
-public override IEnumerator RPC_useCoin (Vector3 mPos, Vector3 tDir, int tID)
+public virtual IEnumerator RPC_useCoin (Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	
@@ -748,7 +748,7 @@ public override IEnumerator RPC_useCoin (Vector3 mPos, Vector3 tDir, int tID)
         mChar.actionState = "standby";
 }
 
-public override void WeaponUpdate()
+public virtual void WeaponUpdate()
 {
 	// Bonuses only run when the game type is above 4, during normal play, while alive, with the
 	// slot filled.
@@ -777,7 +777,7 @@ public override void WeaponUpdate()
 	}
 }
 
-public override void TrinketUpdate()
+public virtual void TrinketUpdate()
 {
 	if(Game.mGameType > 4)
 	{
@@ -816,7 +816,7 @@ public override void TrinketUpdate()
 	}
 }
 
-public override void BootUpdate()
+public virtual void BootUpdate()
 {
 	if(Game.mGameType > 4)
 	{

@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using TTOEffects;
+using static TTOEffects;
 
 public partial class Whale : MonoBehaviour
 {
@@ -147,9 +147,9 @@ public partial class Whale : MonoBehaviour
                                                     // The effect is played locally, then sent to other
                                                     // clients when Photon is running. The same pair
                                                     // repeats in each case below.
-                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform_0.forward, 311));
+                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 311));
                                                     if (PhotonClient.IsInitialized())
-                                                        ActionEvent("RPC_petEffect", target.transform.position, transform_0.forward, 311);
+                                                        ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 311);
                                                 }
                                             }
                                         }
@@ -172,9 +172,9 @@ public partial class Whale : MonoBehaviour
                                                 {
                                                     cnt++;
                                                     targetChar.RPC_AddDamage(312, 11 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
-                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform_0.forward, 312));
+                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 312));
                                                     if (PhotonClient.IsInitialized())
-                                                        ActionEvent("RPC_petEffect", target.transform.position, transform_0.forward, 312);
+                                                        ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 312);
                                                 }
                                             }
                                         }
@@ -197,9 +197,9 @@ public partial class Whale : MonoBehaviour
                                                 {
                                                     cnt++;
                                                     targetChar.RPC_AddEffectDamage(313, 6 + 3 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
-                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform_0.forward, 313));
+                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 313));
                                                     if (PhotonClient.IsInitialized())
-                                                        ActionEvent("RPC_petEffect", target.transform.position, transform_0.forward, 313);
+                                                        ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 313);
                                                 }
                                             }
                                         }
@@ -236,7 +236,7 @@ public partial class Whale : MonoBehaviour
                                                 // The search uses the kite's X and Z at the hero's
                                                 // height, so the kite's altitude does not change
                                                 // which targets are found.
-                                                list = Damage.FindAreaTarget(new Vector3(t.position.x, transform_0.position.y, t.position.z), 15f, 3f * mChar.rangeMod, layerMask);
+                                                list = Damage.FindAreaTarget(new Vector3(t.position.x, transform.position.y, t.position.z), 15f, 3f * mChar.rangeMod, layerMask);
                                                 foreach (GameObject target in list)
                                                 {
                                                     if (target)
@@ -247,9 +247,9 @@ public partial class Whale : MonoBehaviour
                                                     }
                                                 }
                                                 // One effect at the kite, not one per target.
-                                                StartCoroutine(RPC_petEffect(t.position, transform_0.forward, 451));
+                                                StartCoroutine(RPC_petEffect(t.position, transform.forward, 451));
                                                 if (PhotonClient.IsInitialized())
-                                                    ActionEvent("RPC_petEffect", t.position, transform_0.forward, 451);
+                                                    ActionEvent("RPC_petEffect", t.position, transform.forward, 451);
                                             }
                                         }
                                     }
@@ -289,9 +289,9 @@ public partial class Whale : MonoBehaviour
                                                     targetChar.RPC_AddStatus("ice", 2, int_0 + 1, 0, mChar.ActorNr);
                                             }
                                         }
-                                        StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 411));
+                                        StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform.forward, 411));
                                         if (PhotonClient.IsInitialized())
-                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 411);
+                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform.forward, 411);
                                     }
                                     break;
                                 case "p_sam":
@@ -327,7 +327,7 @@ public partial class Whale : MonoBehaviour
                                     {
                                         float_11 = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
-                                        list = Damage.FindAreaTarget(transform_0.position, 12, 3 * mChar.rangeMod, layerMask);
+                                        list = Damage.FindAreaTarget(transform.position, 12, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             if (target && cnt < 3)
@@ -340,9 +340,9 @@ public partial class Whale : MonoBehaviour
                                                     // three hits.
                                                     targetChar.RPC_AddEffectDamage(641, 12 + 2 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
                                                     cnt++;
-                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform_0.forward, 641));
+                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 641));
                                                     if (PhotonClient.IsInitialized())
-                                                        ActionEvent("RPC_petEffect", target.transform.position, transform_0.forward, 641);
+                                                        ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 641);
                                                 }
                                             }
                                         }
@@ -353,7 +353,7 @@ public partial class Whale : MonoBehaviour
                                     {
                                         float_11 = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
-                                        list = Damage.FindAreaTarget(transform_0.position, 8, 3 * mChar.rangeMod, layerMask);
+                                        list = Damage.FindAreaTarget(transform.position, 8, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // Up to two characters within 8 units. Damage is 20 +
@@ -365,9 +365,9 @@ public partial class Whale : MonoBehaviour
                                                 {
                                                     targetChar.RPC_AddDamage(642, 20 + 4 * int_0, 2, 0, Vector3.zero, mChar.ActorNr);
                                                     cnt++;
-                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform_0.forward, 642));
+                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 642));
                                                     if (PhotonClient.IsInitialized())
-                                                        ActionEvent("RPC_petEffect", target.transform.position, transform_0.forward, 642);
+                                                        ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 642);
                                                 }
                                             }
                                         }
@@ -378,7 +378,7 @@ public partial class Whale : MonoBehaviour
                                     {
                                         float_11 = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
-                                        list = Damage.FindAreaTarget(transform_0.position, 24, 3 * mChar.rangeMod, layerMask);
+                                        list = Damage.FindAreaTarget(transform.position, 24, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // One character within 24 units. It uses damage id 642
@@ -391,9 +391,9 @@ public partial class Whale : MonoBehaviour
                                                 {
                                                     targetChar.RPC_AddDamage(642, 24 + 4 * int_0, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                                     cnt++;
-                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform_0.forward, 643));
+                                                    StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 643));
                                                     if (PhotonClient.IsInitialized())
-                                                        ActionEvent("RPC_petEffect", target.transform.position, transform_0.forward, 643);
+                                                        ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 643);
                                                 }
                                             }
                                         }
@@ -406,7 +406,7 @@ public partial class Whale : MonoBehaviour
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         // This search uses a fixed 4 instead of the rangeMod value
                                         // used elsewhere.
-                                        list = Damage.FindAreaTarget(transform_0.position, 18, 4, layerMask);
+                                        list = Damage.FindAreaTarget(transform.position, 18, 4, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // Deals no damage here. It only plays effect 644 at
@@ -416,9 +416,9 @@ public partial class Whale : MonoBehaviour
                                             {
                                                 cnt++;
                                                 tPos = target.transform.position;
-                                                StartCoroutine(RPC_petEffect(tPos, transform_0.forward, 644));
+                                                StartCoroutine(RPC_petEffect(tPos, transform.forward, 644));
                                                 if (PhotonClient.IsInitialized())
-                                                    ActionEvent("RPC_petEffect", tPos, transform_0.forward, 644);
+                                                    ActionEvent("RPC_petEffect", tPos, transform.forward, 644);
                                             }
                                         }
                                     }
@@ -428,7 +428,7 @@ public partial class Whale : MonoBehaviour
                                     {
                                         float_11 = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
-                                        list = Damage.FindAreaTarget(transform_0.position, 6, 3 * mChar.rangeMod, layerMask);
+                                        list = Damage.FindAreaTarget(transform.position, 6, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // Every character within 6 units takes int_0 + 4, with
@@ -441,9 +441,9 @@ public partial class Whale : MonoBehaviour
                                             }
                                         }
                                         // One effect at the pet position.
-                                        StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+                                        StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform.forward, 645));
                                         if (PhotonClient.IsInitialized())
-                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform.forward, 645);
                                     }
                                     break;
                                 case "p_mgb":
@@ -451,7 +451,7 @@ public partial class Whale : MonoBehaviour
                                     {
                                         float_11 = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
-                                        list = Damage.FindAreaTarget(transform_0.position, 18, 4, layerMask);
+                                        list = Damage.FindAreaTarget(transform.position, 18, 4, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // Up to four targets. cnt goes up before the damage
@@ -464,9 +464,9 @@ public partial class Whale : MonoBehaviour
                                                 if (targetChar)
                                                     targetChar.RPC_AddDamage(646, 12 + 4 * int_0 + 4 * cnt, 2, 0, Vector3.zero, mChar.ActorNr);
                                                 tPos = target.transform.position;
-                                                StartCoroutine(RPC_petEffect(tPos, transform_0.forward, 646));
+                                                StartCoroutine(RPC_petEffect(tPos, transform.forward, 646));
                                                 if (PhotonClient.IsInitialized())
-                                                    ActionEvent("RPC_petEffect", tPos, transform_0.forward, 646);
+                                                    ActionEvent("RPC_petEffect", tPos, transform.forward, 646);
                                             }
                                         }
                                     }
@@ -479,15 +479,15 @@ public partial class Whale : MonoBehaviour
                                     {
                                         float_11 = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
-                                        targetObject = Damage.FindClosestNonDeadTarget(transform_0.position, 9, layerMask);
+                                        targetObject = Damage.FindClosestNonDeadTarget(transform.position, 9, layerMask);
                                         if (targetObject)
                                         {
                                             targetChar = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
                                             if (targetChar)
                                             {
-                                                StartCoroutine(RPC_petEffect(targetObject.transform.position, transform_0.forward, 647));
+                                                StartCoroutine(RPC_petEffect(targetObject.transform.position, transform.forward, 647));
                                                 if (PhotonClient.IsInitialized())
-                                                    ActionEvent("RPC_petEffect", targetObject.transform.position, transform_0.forward, 647);
+                                                    ActionEvent("RPC_petEffect", targetObject.transform.position, transform.forward, 647);
                                             }
                                         }
                                     }

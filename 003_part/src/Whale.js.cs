@@ -9,7 +9,7 @@ public partial class Whale : MonoBehaviour
     /// including the gaps inside each family such as 309 or 364, falls to the default branch and is
     /// only logged.
     /// </summary>
-    public override void onActionEvent(System.Collections.Hashtable evData)
+    public virtual void onActionEvent(System.Collections.Hashtable evData)
     {
         // The unbox calls expect the boxed value to be an int or float under each key. A missing
         // key or a value of another type is not handled in this method.

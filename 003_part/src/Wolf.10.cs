@@ -3,6 +3,8 @@ using System.Collections;
 using System;
 
 public partial class Wolf : MonoBehaviour{
+	private GameObject effectChargeAttack, effectBraveSpirit, effectGloriousSpirit;
+	private AudioClip voiceChargeAttack1, voiceChargeAttack2, soundBraveSpirit, voiceBraveSpirit1, voiceBraveSpirit2, voiceGloriousSpirit1, voiceGloriousSpirit2;
 
 	/// <summary>
 	/// Basic move: stop, snap to the sent position, then return to standby after 0.2s unless

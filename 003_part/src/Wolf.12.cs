@@ -1,7 +1,24 @@
 using UnityEngine;
 public partial class Wolf : MonoBehaviour{
     internal sealed partial class chg : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+        internal Vector3 adkt;
+        internal Vector3 adku;
+        internal Wolf adkv;
+        public chg(Vector3 mPos, Vector3 tDir, Wolf self_) {
+            adkt = mPos;
+            adku = tDir;
+            adkv = self_;
+        }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new chh(adkt, adku, adkv);
         internal sealed partial class chh : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+            internal Vector3 adkw;
+            internal Vector3 adkx;
+            internal Wolf adky;
+            public chh(Vector3 mPos, Vector3 tDir, Wolf self_) {
+                adkw = mPos;
+                adkx = tDir;
+                adky = self_;
+            }
             /// <summary>
             /// Second wind timeline: cast at 0s, effect at 0.6s, heal at 0.8s, back to standby at
             /// 1.3s.
@@ -15,16 +32,16 @@ public partial class Wolf : MonoBehaviour{
                     // With the double-art state active, the skill gets a cooldown entry of 300
                     // scaled by agiAdjust.
                     if (adky.getDoubleArt()) adky.mChar.addTimeOut("secondWind", adky.mChar.agiAdjust((float) 300));
-                    adky.transform_0.position = adkw;
+                    adky.mTransform.position = adkw;
                     // The body faces the flattened cast direction, so a tilted aim does not pitch
                     // the model.
-                    adky.transform_0.LookAt(adkw + Math.vFlat(adkx));
+                    adky.mTransform.LookAt(adkw + Math.vFlat(adkx));
                     // Rewind restarts the clip in case the same animation is still playing from a
                     // previous cast.
                     adky.animation.Rewind();
                     adky.PlayAnimation("instantCast", .2f);
                     adky.animation.wrapMode = WrapMode.Once;
-                    adky.mChar.vMovement = adky.transform_0.forward;
+                    adky.mChar.vMovement = adky.mTransform.forward;
                     // The caster is rooted during the cast. Cross break later changes this speed
                     // for its lunge.
                     adky.mChar.moveSpeed = 0;
@@ -48,7 +65,7 @@ public partial class Wolf : MonoBehaviour{
                     // cast is cancelled when actionState or myCommand changed during the delay.
                     if (adky.mChar.actionState != "attack" || adky.mChar.myCommand != "secondWind") return false;
                     if (!(bool) (Object) adky.gameObject_24) adky.gameObject_24 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/secondWind", typeof(GameObject));
-                    if ((bool) (Object) adky.gameObject_24) adky.mChar.createEffect(adky.gameObject_24, adky.transform_0.position + .2f * adky.transform.forward, adky.transform_0.rotation); else Debug.LogError("Cannot find secondWind Effect");
+                    if ((bool) (Object) adky.gameObject_24) adky.mChar.createEffect(adky.gameObject_24, adky.mTransform.position + .2f * adky.transform.forward, adky.mTransform.rotation); else Debug.LogError("Cannot find secondWind Effect");
                     return Yield(3, new WaitForSeconds((float) .2));
                 case 3:
                     if (adky.mChar.actionState != "attack" || adky.mChar.myCommand != "secondWind") return false;
@@ -67,9 +84,9 @@ public partial class Wolf : MonoBehaviour{
                         // On remote copies the network targets are snapped to the final pose, so
                         // interpolation does not pull the model back to the pre-cast position.
                         if (!adky.mChar.isMine) {
-                            adky.mChar.nPosition = adky.transform_0.position;
-                            adky.mChar.oPosition = adky.transform_0.position;
-                            adky.mChar.nDirection = adky.transform_0.forward;
+                            adky.mChar.nPosition = adky.mTransform.position;
+                            adky.mChar.oPosition = adky.mTransform.position;
+                            adky.mChar.nDirection = adky.mTransform.forward;
                         }
                     }
                     YieldDefault(1);
@@ -125,11 +142,11 @@ public partial class Wolf : MonoBehaviour{
                     owner.mChar.myCommand = "crossBreak";
                     // The double-art cooldown entry is 60, scaled by agiAdjust.
                     if (owner.getDoubleArt()) owner.mChar.addTimeOut("crossBreak", owner.mChar.agiAdjust((float) 60));
-                    owner.transform_0.position = position;
-                    owner.transform_0.LookAt(position + Math.vFlat(direction));
+                    owner.mTransform.position = position;
+                    owner.mTransform.LookAt(position + Math.vFlat(direction));
                     owner.PlayAnimation("crossBreak", .2f);
                     owner.animation.wrapMode = WrapMode.Once;
-                    owner.mChar.vMovement = owner.transform_0.forward;
+                    owner.mChar.vMovement = owner.mTransform.forward;
                     owner.mChar.moveSpeed = 0;
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
                         if (!(bool) (Object) owner.audioClip_30) owner.audioClip_30 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crossBreak1", typeof(AudioClip));
@@ -142,7 +159,7 @@ public partial class Wolf : MonoBehaviour{
                 case 2:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
                     if (!(bool) (Object) owner.gameObject_26) owner.gameObject_26 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak_ring", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_26) owner.mChar.createEffect(owner.gameObject_26, owner.transform_0.position, owner.transform_0.rotation); else Debug.LogError("Cannot find crossBreak_ring Effect");
+                    if ((bool) (Object) owner.gameObject_26) owner.mChar.createEffect(owner.gameObject_26, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find crossBreak_ring Effect");
                     return Yield(3, new WaitForSeconds((float) .3));
                 case 3:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
@@ -162,13 +179,13 @@ public partial class Wolf : MonoBehaviour{
                     if (owner.mChar.isMine && owner.mChar.hasSkill(264)) {
                         // The mark sits 0.6 ahead of the caster, the same point where the strike
                         // effect spawns.
-                        owner.vector3_0 = owner.transform_0.position + .6f * owner.transform.forward;
-                        owner.tTekUaridJ = skillLevel;
-                        owner.RPC_grandMark(owner.vector3_0, owner.transform_0.forward, owner.tTekUaridJ);
-                        owner.ActionEvent("RPC_grandMark", owner.vector3_0, owner.transform_0.forward, owner.tTekUaridJ);
+                        owner.vector3_0 = owner.mTransform.position + .6f * owner.transform.forward;
+                        owner.mStepCount = skillLevel;
+                        owner.RPC_grandMark(owner.vector3_0, owner.mTransform.forward, owner.mStepCount);
+                        owner.ActionEvent("RPC_grandMark", owner.vector3_0, owner.mTransform.forward, owner.mStepCount);
                     }
                     if (!(bool) (Object) owner.gameObject_25) owner.gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_25) Object.Instantiate((Object) owner.gameObject_25, owner.transform_0.position + .6f * owner.transform.forward, owner.transform_0.rotation); else Debug.LogError("Cannot find crossBreak Effect");
+                    if ((bool) (Object) owner.gameObject_25) Object.Instantiate((Object) owner.gameObject_25, owner.mTransform.position + .6f * owner.transform.forward, owner.mTransform.rotation); else Debug.LogError("Cannot find crossBreak Effect");
                     // Screen shake and blur apply only when this Wolf is the local player's
                     // character.
                     if ((Object) owner.gameObject == (Object) Game.mPlayer) {
@@ -182,7 +199,7 @@ public partial class Wolf : MonoBehaviour{
                         targetMask = 130816 - (1 << owner.gameObject.layer);
                         // Radii 5 and 8 scale with rangeMod. The grand cross blast does not scale
                         // this way.
-                        targets = Damage.FindAreaTarget(owner.transform_0.position, 5 * owner.mChar.rangeMod, 8 * owner.mChar.rangeMod, targetMask);
+                        targets = Damage.FindAreaTarget(owner.mTransform.position, 5 * owner.mChar.rangeMod, 8 * owner.mChar.rangeMod, targetMask);
                         targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                         // Damage is dealt only on the owning client, so each hit is sent once. The
                         // skill id is 260 plus level, e.g. level 3 gives 263. Damage is 0.4 of atk
@@ -205,9 +222,9 @@ public partial class Wolf : MonoBehaviour{
                         owner.mChar.actionTime = Time.time;
                         owner.mChar.myCommand = "none";
                         if (!owner.mChar.isMine) {
-                            owner.mChar.nPosition = owner.transform_0.position;
-                            owner.mChar.oPosition = owner.transform_0.position;
-                            owner.mChar.nDirection = owner.transform_0.forward;
+                            owner.mChar.nPosition = owner.mTransform.position;
+                            owner.mChar.oPosition = owner.mTransform.position;
+                            owner.mChar.nDirection = owner.mTransform.forward;
                         }
                     }
                     YieldDefault(1);
@@ -253,7 +270,7 @@ public partial class Wolf : MonoBehaviour{
                     owner.mChar.actionTime = Time.time;
                     owner.mChar.myCommand = "grandCross";
                     // In the double-art state, the blast first places a level-0 mark at the cast
-                    // position. This overwrites vector3_0 and tTekUaridJ before the blast reads
+                    // position. This overwrites vector3_0 and mStepCount before the blast reads
                     // them.
                     if (owner.getDoubleArt()) {
                         // The double-art cooldown entry is 120, scaled by agiAdjust.
@@ -263,21 +280,21 @@ public partial class Wolf : MonoBehaviour{
                             owner.ActionEvent("RPC_grandMark", position, direction, 0);
                         }
                     }
-                    owner.transform_0.position = position;
-                    owner.transform_0.LookAt(position + Math.vFlat(direction));
+                    owner.mTransform.position = position;
+                    owner.mTransform.LookAt(position + Math.vFlat(direction));
                     owner.PlayAnimation("grandCross", .2f);
                     owner.animation.wrapMode = WrapMode.Once;
-                    owner.mChar.vMovement = owner.transform_0.forward;
+                    owner.mChar.vMovement = owner.mTransform.forward;
                     owner.mChar.moveSpeed = 0;
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
-                        if (!(bool) (Object) owner.qGxkfPfoSu) owner.qGxkfPfoSu = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross1", typeof(AudioClip));
-                        if ((bool) (Object) owner.qGxkfPfoSu) owner.audio.PlayOneShot(owner.qGxkfPfoSu, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross1 voice");
+                        if (!(bool) (Object) owner.mSkillClipA) owner.mSkillClipA = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross1", typeof(AudioClip));
+                        if ((bool) (Object) owner.mSkillClipA) owner.audio.PlayOneShot(owner.mSkillClipA, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross1 voice");
                     } else {
                         if (!(bool) (Object) owner.audioClip_32) owner.audioClip_32 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross2", typeof(AudioClip));
                         if ((bool) (Object) owner.audioClip_32) owner.audio.PlayOneShot(owner.audioClip_32, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross2 voice");
                     }
                     if (!(bool) (Object) owner.gameObject_28) owner.gameObject_28 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross_ring", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_28) owner.mChar.createEffect(owner.gameObject_28, owner.transform_0.position, owner.transform_0.rotation); else Debug.LogError("Cannot find grandCross_ring Effect");
+                    if ((bool) (Object) owner.gameObject_28) owner.mChar.createEffect(owner.gameObject_28, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find grandCross_ring Effect");
                     return Yield(2, new WaitForSeconds((float) .6));
                 case 2:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "grandCross") return false;
@@ -289,7 +306,7 @@ public partial class Wolf : MonoBehaviour{
                     if (!(bool) (Object) owner.gameObject_27) owner.gameObject_27 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross", typeof(GameObject));
                     // The blast is centred on the stored mark vector3_0, not on the caster or the
                     // position argument.
-                    if ((bool) (Object) owner.gameObject_27) Object.Instantiate((Object) owner.gameObject_27, owner.vector3_0, owner.transform_0.rotation); else Debug.LogError("Cannot find grandCross Effect");
+                    if ((bool) (Object) owner.gameObject_27) Object.Instantiate((Object) owner.gameObject_27, owner.vector3_0, owner.mTransform.rotation); else Debug.LogError("Cannot find grandCross Effect");
                     if (owner.mChar.isMine) {
                         targetMask = 130816 - (1 << owner.gameObject.layer);
                         // Fixed radii 6 and 8 around the mark. Damage is talAdjust(60 + 60 per
@@ -301,7 +318,7 @@ public partial class Wolf : MonoBehaviour{
                             object m = targetEnumerator.Current;
                             if (!(m is GameObject)) m = Boo.Lang.Runtime.RuntimeServices.Coerce(m, typeof(GameObject));
                             target = (GameObject) m;
-                            owner.mChar.hit(264, target, owner.mChar.talAdjust(60 + owner.tTekUaridJ * 60), 10, 0, Vector3.zero);
+                            owner.mChar.hit(264, target, owner.mChar.talAdjust(60 + owner.mStepCount * 60), 10, 0, Vector3.zero);
                             UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, (object) target);
                         }
                     }
@@ -312,9 +329,9 @@ public partial class Wolf : MonoBehaviour{
                         owner.mChar.actionTime = Time.time;
                         owner.mChar.myCommand = "none";
                         if (!owner.mChar.isMine) {
-                            owner.mChar.nPosition = owner.transform_0.position;
-                            owner.mChar.oPosition = owner.transform_0.position;
-                            owner.mChar.nDirection = owner.transform_0.forward;
+                            owner.mChar.nPosition = owner.mTransform.position;
+                            owner.mChar.oPosition = owner.mTransform.position;
+                            owner.mChar.nDirection = owner.mTransform.forward;
                         }
                     }
                     YieldDefault(1);
@@ -367,12 +384,12 @@ public partial class Wolf : MonoBehaviour{
                     owner.mChar.myCommand = "massResurrection";
                     // The double-art cooldown entry for this skill is 600, scaled by agiAdjust.
                     if (owner.getDoubleArt()) owner.mChar.addTimeOut("massResurrection", owner.mChar.agiAdjust((float) 600));
-                    owner.transform_0.position = position;
-                    owner.transform_0.LookAt(position + Math.vFlat(direction));
+                    owner.mTransform.position = position;
+                    owner.mTransform.LookAt(position + Math.vFlat(direction));
                     owner.animation.Rewind();
                     owner.PlayAnimation("resurrection", .2f);
                     owner.animation.wrapMode = WrapMode.Once;
-                    owner.mChar.vMovement = owner.transform_0.forward;
+                    owner.mChar.vMovement = owner.mTransform.forward;
                     owner.mChar.moveSpeed = 0;
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
                         if (!(bool) (Object) owner.audioClip_33) owner.audioClip_33 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/resurrection1", typeof(AudioClip));
@@ -382,7 +399,7 @@ public partial class Wolf : MonoBehaviour{
                         if ((bool) (Object) owner.audioClip_34) owner.audio.PlayOneShot(owner.audioClip_34, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find resurrection2 voice");
                     }
                     if (!(bool) (Object) owner.gameObject_30) owner.gameObject_30 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/resurrection_ring", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_30) owner.mChar.createEffect(owner.gameObject_30, owner.transform_0.position, owner.transform_0.rotation); else Debug.LogError("Cannot find resurrection_ring Effect");
+                    if ((bool) (Object) owner.gameObject_30) owner.mChar.createEffect(owner.gameObject_30, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find resurrection_ring Effect");
                     return Yield(2, new WaitForSeconds((float) .8));
                 case 2:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "massResurrection") return false;
@@ -398,7 +415,7 @@ public partial class Wolf : MonoBehaviour{
                     targetMask = 130816;
                     // The search centre is lowered 4 units, with radii 40 and 12, so the search
                     // covers a wide area around the caster.
-                    targets = Damage.FindAreaTarget(owner.transform_0.position - 4 * Vector3.up, 40, 12, targetMask);
+                    targets = Damage.FindAreaTarget(owner.mTransform.position - 4 * Vector3.up, 40, 12, targetMask);
                     targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                     while (targetEnumerator.MoveNext()) {
                         object m = targetEnumerator.Current;
@@ -428,9 +445,9 @@ public partial class Wolf : MonoBehaviour{
                         owner.mChar.actionTime = Time.time;
                         owner.mChar.myCommand = "none";
                         if (!owner.mChar.isMine) {
-                            owner.mChar.nPosition = owner.transform_0.position;
-                            owner.mChar.oPosition = owner.transform_0.position;
-                            owner.mChar.nDirection = owner.transform_0.forward;
+                            owner.mChar.nPosition = owner.mTransform.position;
+                            owner.mChar.oPosition = owner.mTransform.position;
+                            owner.mChar.nDirection = owner.mTransform.forward;
                         }
                     }
                     YieldDefault(1);
@@ -440,6 +457,7 @@ public partial class Wolf : MonoBehaviour{
             }
         }
     }
+#if WOLF_REPEAT // generator half of RPC_bladeFang; its body is built from bladeFang in Wolf.13.cs
     [System.Serializable]
     internal sealed partial class cho : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Vector3 position;
@@ -454,4 +472,5 @@ public partial class Wolf : MonoBehaviour{
         }
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new chp(position, direction, skillLevel, owner);
     }
+#endif
 }

@@ -9,8 +9,41 @@ public partial class Wolf : MonoBehaviour
 {
     internal sealed partial class chs : GenericGenerator<WaitForSeconds>
     {
+        internal Vector3 adns;
+        internal Vector3 adnt;
+        internal int adnu;
+        internal Wolf adnv;
+        public chs(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        {
+            this.adns = mPos;
+            this.adnt = tDir;
+            this.adnu = sLv;
+            this.adnv = self_;
+        }
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new Wolf.chs.cht(this.adns, this.adnt, this.adnu, this.adnv);
+        }
         internal sealed partial class cht : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
+            internal CameraEffect adnw;
+            internal int adnx;
+            internal UnityScript.Lang.Array adny;
+            internal GameObject adnz;
+            internal Vector3 adoa;
+            internal CharacterControl adob;
+            internal IEnumerator adoc;
+            internal Vector3 adod;
+            internal Vector3 adoe;
+            internal int adof;
+            internal Wolf adog;
+            public cht(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+            {
+                this.adod = mPos;
+                this.adoe = tDir;
+                this.adof = sLv;
+                this.adog = self_;
+            }
             /// <summary>
             /// Coroutine body for the sliding strike, run as a state machine over _state. Entry
             /// (any other state) starts the slide, state 2 resolves hits after 0.6s, state 3
@@ -41,7 +74,7 @@ public partial class Wolf : MonoBehaviour
                             // The box origin is pulled back one rangeMod behind the wolf so
                             // targets it slid past are still caught. All extents scale with
                             // rangeMod, so a rangeMod of 1 gives a 3/3/3/2 box.
-                            this.adny = Damage.FindRecTarget(this.adog.transform_0.position - this.adog.mChar.rangeMod * this.adog.transform_0.forward, this.adog.transform_0.forward, 3f * this.adog.mChar.rangeMod, 3f * this.adog.mChar.rangeMod, 3f * this.adog.mChar.rangeMod, 2f * this.adog.mChar.rangeMod, this.adnx);
+                            this.adny = Damage.FindRecTarget(this.adog.mTransform.position - this.adog.mChar.rangeMod * this.adog.mTransform.forward, this.adog.mTransform.forward, 3f * this.adog.mChar.rangeMod, 3f * this.adog.mChar.rangeMod, 3f * this.adog.mChar.rangeMod, 2f * this.adog.mChar.rangeMod, this.adnx);
                             this.adoc = this.adny.GetEnumerator();
                             while (this.adoc.MoveNext())
                             {
@@ -58,17 +91,17 @@ public partial class Wolf : MonoBehaviour
                                 // For example, with adof 2 and skill 0x1a7 learned, talAdjust gets
                                 // 20 + 5*3 = 35. The effect id 321+adof is per skill level.
                                 // Follow-up runs only when hit reports nonzero.
-                                if (this.adog.mChar.hit(321 + this.adof, this.adnz, (int)(0.4f * this.adog.mChar.atk + this.adog.mChar.talAdjust(20 + 5 * (this.adof + ((!this.adog.mChar.hasSkill(0x1a7)) ? 0 : 1)))), 0, 0, 0.5f * this.adog.transform_0.forward) != 0)
+                                if (this.adog.mChar.hit(321 + this.adof, this.adnz, (int)(0.4f * this.adog.mChar.atk + this.adog.mChar.talAdjust(20 + 5 * (this.adof + ((!this.adog.mChar.hasSkill(0x1a7)) ? 0 : 1)))), 0, 0, 0.5f * this.adog.mTransform.forward) != 0)
                                 {
                                     // The impact point is the target bounds point nearest 1.5
                                     // units above the wolf, which puts hit effects near body
                                     // height rather than at the feet.
-                                    this.adoa = this.adnz.collider.ClosestPointOnBounds(this.adog.transform_0.position + 1.5f * Vector3.up);
+                                    this.adoa = this.adnz.collider.ClosestPointOnBounds(this.adog.mTransform.position + 1.5f * Vector3.up);
                                     // Plays the hit locally, then ActionEvent relays the same call
                                     // to other clients. Both are needed, or the effect shows only
                                     // on one side.
-                                    this.adog.RPC_artCancel_hit(this.adoa, this.adog.transform_0.forward, 0);
-                                    this.adog.ActionEvent("RPC_artCancel_hit", this.adoa, this.adog.transform_0.forward, 0);
+                                    this.adog.RPC_artCancel_hit(this.adoa, this.adog.mTransform.forward, 0);
+                                    this.adog.ActionEvent("RPC_artCancel_hit", this.adoa, this.adog.mTransform.forward, 0);
                                     // Each successful hit grants one sp, so hitting several
                                     // targets in one slide grants several.
                                     this.adog.mChar.sp++;
@@ -93,9 +126,9 @@ public partial class Wolf : MonoBehaviour
                             // current pose so they don't drift back toward stale positions.
                             if (!this.adog.mChar.isMine)
                             {
-                                this.adog.mChar.nPosition = this.adog.transform_0.position;
-                                this.adog.mChar.oPosition = this.adog.transform_0.position;
-                                this.adog.mChar.nDirection = this.adog.transform_0.forward;
+                                this.adog.mChar.nPosition = this.adog.mTransform.position;
+                                this.adog.mChar.oPosition = this.adog.mTransform.position;
+                                this.adog.mChar.nDirection = this.adog.mTransform.forward;
                             }
                         }
                         YieldDefault(1);
@@ -113,12 +146,12 @@ public partial class Wolf : MonoBehaviour
                 }
                 // Snaps to the position and direction sent with the action so every client starts
                 // the slide from the same pose. vFlat keeps the facing horizontal.
-                this.adog.transform_0.position = this.adod;
-                this.adog.transform_0.LookAt(this.adod + Math.vFlat(this.adoe));
+                this.adog.mTransform.position = this.adod;
+                this.adog.mTransform.LookAt(this.adod + Math.vFlat(this.adoe));
                 this.adog.animation.Rewind();
                 this.adog.PlayAnimation("artCancel", 0.2f);
                 this.adog.animation.wrapMode = WrapMode.Once;
-                this.adog.mChar.vMovement = this.adog.transform_0.forward;
+                this.adog.mChar.vMovement = this.adog.mTransform.forward;
                 // Clears lock statuses indexed by 2*adof plus 1 if skill 0x1a7 is learned, so
                 // higher levels and the skill free more locks.
                 this.adog.mChar.removeLockStatus(this.adof * 2 + ((!this.adog.mChar.hasSkill(0x1a7)) ? 0 : 1));
@@ -164,14 +197,14 @@ public partial class Wolf : MonoBehaviour
                         }
                     }
                 }
-                UnityEngine.Object.Instantiate(this.adog.dust_forward, this.adog.transform_0.position, this.adog.transform_0.rotation);
+                UnityEngine.Object.Instantiate(this.adog.dust_forward, this.adog.mTransform.position, this.adog.mTransform.rotation);
                 if (!this.adog.gameObject_37)
                 {
                     this.adog.gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artCancel_slide", typeof(GameObject));
                 }
                 if (this.adog.gameObject_37)
                 {
-                    this.adog.mChar.createEffect(this.adog.gameObject_37, this.adog.transform_0.position, this.adog.transform_0.rotation);
+                    this.adog.mChar.createEffect(this.adog.gameObject_37, this.adog.mTransform.position, this.adog.mTransform.rotation);
                 }
                 else
                 {
@@ -183,7 +216,7 @@ public partial class Wolf : MonoBehaviour
                 }
                 if (this.adog.gameObject_38)
                 {
-                    UnityEngine.Object.Instantiate(this.adog.gameObject_38, this.adog.transform_0.position, this.adog.transform_0.rotation);
+                    UnityEngine.Object.Instantiate(this.adog.gameObject_38, this.adog.mTransform.position, this.adog.mTransform.rotation);
                 }
                 else
                 {
@@ -262,12 +295,12 @@ public partial class Wolf : MonoBehaviour
                 this.wolf.mChar.actionState = "attack";
                 this.wolf.mChar.actionTime = Time.time;
                 this.wolf.mChar.myCommand = "counter1";
-                this.wolf.transform_0.position = this.position;
-                this.wolf.transform_0.LookAt(this.position + Math.vFlat(this.direction));
+                this.wolf.mTransform.position = this.position;
+                this.wolf.mTransform.LookAt(this.position + Math.vFlat(this.direction));
                 this.wolf.animation.Rewind();
                 this.wolf.PlayAnimation("counter1", 0f);
                 this.wolf.animation.wrapMode = WrapMode.Once;
-                this.wolf.mChar.vMovement = this.wolf.transform_0.forward;
+                this.wolf.mChar.vMovement = this.wolf.mTransform.forward;
                 // moveSpeed -1 is set at entry. The 0.2s step later sets it to 0 if the stance
                 // still holds.
                 this.wolf.mChar.moveSpeed = -1f;
@@ -292,12 +325,12 @@ public partial class Wolf : MonoBehaviour
                             // return damage. For example, starting at 500 hp and dropping to 420
                             // stores 80.
                             this.wolf.mCounterDmg = this.startHp - this.wolf.mChar.hp;
-                            this.wolf.StartCoroutine_Auto(this.wolf.RPC_counter2(this.wolf.transform_0.position, this.wolf.transform_0.forward, 0, this.skillLevel));
+                            this.wolf.StartCoroutine_Auto(this.wolf.RPC_counter2(this.wolf.mTransform.position, this.wolf.mTransform.forward, 0, this.skillLevel));
                             if (PhotonClient.IsInitialized())
                             {
                                 // The event name carries the skill level as a suffix, so receivers
                                 // pick the matching counter2 variant.
-                                this.wolf.ActionEvent("RPC_counter2" + this.skillLevel, this.wolf.transform_0.position, this.wolf.transform_0.forward, 0);
+                                this.wolf.ActionEvent("RPC_counter2" + this.skillLevel, this.wolf.mTransform.position, this.wolf.mTransform.forward, 0);
                             }
                         }
                         else
@@ -316,9 +349,9 @@ public partial class Wolf : MonoBehaviour
                     this.wolf.mChar.myCommand = "none";
                     if (!this.wolf.mChar.isMine)
                     {
-                        this.wolf.mChar.nPosition = this.wolf.transform_0.position;
-                        this.wolf.mChar.oPosition = this.wolf.transform_0.position;
-                        this.wolf.mChar.nDirection = this.wolf.transform_0.forward;
+                        this.wolf.mChar.nPosition = this.wolf.mTransform.position;
+                        this.wolf.mChar.oPosition = this.wolf.mTransform.position;
+                        this.wolf.mChar.nDirection = this.wolf.mTransform.forward;
                     }
                 }
                 // The window expired with no hit, so the stance returns to standby.
@@ -401,7 +434,7 @@ public partial class Wolf : MonoBehaviour
                             this.hitMask = 130816 - (1 << this.wolf.gameObject.layer);
                             // The box starts 2*rangeMod behind the wolf and extends forward to
                             // cover the lunge path.
-                            this.hitTargets = Damage.FindRecTarget(this.wolf.transform_0.position - 2f * this.wolf.mChar.rangeMod * this.wolf.transform.forward, this.wolf.transform_0.forward, 2f * this.wolf.mChar.rangeMod, 2f * this.wolf.mChar.rangeMod, 5f * this.wolf.mChar.rangeMod, 3f * this.wolf.mChar.rangeMod, this.hitMask);
+                            this.hitTargets = Damage.FindRecTarget(this.wolf.mTransform.position - 2f * this.wolf.mChar.rangeMod * this.wolf.transform.forward, this.wolf.mTransform.forward, 2f * this.wolf.mChar.rangeMod, 2f * this.wolf.mChar.rangeMod, 5f * this.wolf.mChar.rangeMod, 3f * this.wolf.mChar.rangeMod, this.hitMask);
                             this.hitEnumerator = this.hitTargets.GetEnumerator();
                             while (this.hitEnumerator.MoveNext())
                             {
@@ -420,9 +453,9 @@ public partial class Wolf : MonoBehaviour
                                     // example, atk 100, level 2 and 80 damage taken gives 50 + 160
                                     // = 210.
                                     this.hitControl.RPC_AddEffectDamage(330 + this.skillLevel, (int)(0.5f * this.wolf.mChar.atk + this.skillLevel * this.wolf.mCounterDmg), 0, 0, Vector3.zero, this.wolf.mChar.ActorNr);
-                                    this.hitPoint = this.hitTarget.collider.ClosestPointOnBounds(this.wolf.transform_0.position + 1.5f * Vector3.up);
-                                    this.wolf.RPC_counter_hit(this.hitPoint, this.wolf.transform_0.forward, 0);
-                                    this.wolf.ActionEvent("RPC_counter_hit", this.hitPoint, this.wolf.transform_0.forward, 0);
+                                    this.hitPoint = this.hitTarget.collider.ClosestPointOnBounds(this.wolf.mTransform.position + 1.5f * Vector3.up);
+                                    this.wolf.RPC_counter_hit(this.hitPoint, this.wolf.mTransform.forward, 0);
+                                    this.wolf.ActionEvent("RPC_counter_hit", this.hitPoint, this.wolf.mTransform.forward, 0);
                                 }
                             }
                         }
@@ -460,9 +493,9 @@ public partial class Wolf : MonoBehaviour
                             this.wolf.mChar.myCommand = "none";
                             if (!this.wolf.mChar.isMine)
                             {
-                                this.wolf.mChar.nPosition = this.wolf.transform_0.position;
-                                this.wolf.mChar.oPosition = this.wolf.transform_0.position;
-                                this.wolf.mChar.nDirection = this.wolf.transform_0.forward;
+                                this.wolf.mChar.nPosition = this.wolf.mTransform.position;
+                                this.wolf.mChar.oPosition = this.wolf.mTransform.position;
+                                this.wolf.mChar.nDirection = this.wolf.mTransform.forward;
                             }
                         }
                         YieldDefault(1);
@@ -476,12 +509,12 @@ public partial class Wolf : MonoBehaviour
                 {
                     this.wolf.mChar.addTimeOut("counter", this.wolf.mChar.agiAdjust(30f));
                 }
-                this.wolf.transform_0.position = this.position;
-                this.wolf.transform_0.LookAt(this.position + Math.vFlat(this.direction));
+                this.wolf.mTransform.position = this.position;
+                this.wolf.mTransform.LookAt(this.position + Math.vFlat(this.direction));
                 this.wolf.animation.Rewind();
                 this.wolf.PlayAnimation("counter2", 0f);
                 this.wolf.animation.wrapMode = WrapMode.Once;
-                this.wolf.mChar.vMovement = this.wolf.transform_0.forward;
+                this.wolf.mChar.vMovement = this.wolf.mTransform.forward;
                 this.wolf.mChar.moveSpeed = -1f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                 {
@@ -525,7 +558,7 @@ public partial class Wolf : MonoBehaviour
                 this.passMask = 130818;
                 // Collects bodies in a fixed 1/1/4/2 box ahead, not scaled by rangeMod, so the
                 // lunge can pass through them.
-                this.passedTargets = Damage.FindRecTarget(this.wolf.transform_0.position, this.wolf.transform_0.forward, 1f, 1f, 4f, 2f, this.passMask);
+                this.passedTargets = Damage.FindRecTarget(this.wolf.mTransform.position, this.wolf.mTransform.forward, 1f, 1f, 4f, 2f, this.passMask);
                 this.passEnumerator = this.passedTargets.GetEnumerator();
                 while (this.passEnumerator.MoveNext())
                 {

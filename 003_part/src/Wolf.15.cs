@@ -5,9 +5,9 @@ using UnityEngine;
 
 public partial class Wolf : MonoBehaviour
 {
-    internal sealed partial class GeneratorClass0 : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class chy : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class GeneratorClass1 : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class chz : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -28,12 +28,12 @@ public partial class Wolf : MonoBehaviour
                         // The hero snaps to the position given with the command and turns to face
                         // the flattened direction, so every client starts the attack from the same
                         // pose.
-                        adqd.transform_0.position = adqa;
-                        adqd.transform_0.LookAt((adqa + Math.vFlat(adqb)));
+                        adqd.mTransform.position = adqa;
+                        adqd.mTransform.LookAt((adqa + Math.vFlat(adqb)));
                         adqd.animation.Rewind();
                         adqd.PlayAnimation("feralStrike", 0.0f);
                         adqd.animation.wrapMode = WrapMode.Once;
-                        adqd.mChar.vMovement = adqd.transform_0.forward;
+                        adqd.mChar.vMovement = adqd.mTransform.forward;
                         adqd.mChar.moveSpeed = 0.0f;
                         // Clears the lock status for this level before the dash begins.
                         adqd.mChar.removeLockStatus(adqc);
@@ -72,7 +72,7 @@ public partial class Wolf : MonoBehaviour
                         if (!(bool)adqd.gameObject_40)
                             adqd.gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike_ring", typeof(GameObject));
                         if ((bool)adqd.gameObject_40)
-                            UnityEngine.Object.Instantiate(adqd.gameObject_40, adqd.transform_0.position, adqd.transform_0.rotation);
+                            UnityEngine.Object.Instantiate(adqd.gameObject_40, adqd.mTransform.position, adqd.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find feralStrike_ring effect");
                         // Wind-up timing: 0.30 s, then the dash at speed 16 for 0.30 s, slowing to
@@ -90,14 +90,14 @@ public partial class Wolf : MonoBehaviour
                         if (!(bool)adqd.gameObject_39)
                             adqd.gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike", typeof(GameObject));
                         if ((bool)adqd.gameObject_39)
-                            adqd.mChar.createEffect(adqd.gameObject_39, adqd.transform_0.position, adqd.transform_0.rotation);
+                            adqd.mChar.createEffect(adqd.gameObject_39, adqd.mTransform.position, adqd.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find feralStrike effect");
                         adpo = 130818;
                         // The targets in the dash path are found only once, on every client,
                         // without rangeMod, so collision toggling is the same for everyone. Damage
                         // is dealt only by the owner in state 3.
-                        adpp = Damage.FindRecTarget(adqd.transform_0.position, adqd.transform_0.forward, 2.0f, 2.0f, 10.0f, 2.0f, adpo);
+                        adpp = Damage.FindRecTarget(adqd.mTransform.position, adqd.mTransform.forward, 2.0f, 2.0f, 10.0f, 2.0f, adpo);
                         adpr = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(adpp);
                         while (adpr.MoveNext())
                         {
@@ -155,7 +155,7 @@ public partial class Wolf : MonoBehaviour
                             // starts 6 units behind the hero, scaled by rangeMod, so the area
                             // covers the ground dashed over during the last 0.30 s.
                             adpv = 130816 - (1 << adqd.gameObject.layer);
-                            adpw = Damage.FindRecTarget(adqd.transform_0.position - 6.0f * adqd.mChar.rangeMod * adqd.transform.forward, adqd.transform_0.forward, 2.0f * adqd.mChar.rangeMod, 2.0f * adqd.mChar.rangeMod, 8.0f * adqd.mChar.rangeMod, 3.0f * adqd.mChar.rangeMod, adpv);
+                            adpw = Damage.FindRecTarget(adqd.mTransform.position - 6.0f * adqd.mChar.rangeMod * adqd.transform.forward, adqd.mTransform.forward, 2.0f * adqd.mChar.rangeMod, 2.0f * adqd.mChar.rangeMod, 8.0f * adqd.mChar.rangeMod, 3.0f * adqd.mChar.rangeMod, adpv);
                             adpz = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(adpw);
                             while (adpz.MoveNext())
                             {
@@ -167,15 +167,15 @@ public partial class Wolf : MonoBehaviour
                                 // play the hit effect locally, send it to others through
                                 // ActionEvent, and add one sp. Damage is 0.5 * atk plus the talent
                                 // bonus for 15 * adqc, so adqc 2 gives talAdjust(30).
-                                if ((adqd.mChar.hit(340 + adqc, adpx, (int)(0.5f * adqd.mChar.atk + adqd.mChar.talAdjust(15 * adqc)), 0, 0, 0.5f * adqd.transform_0.forward)) != 0)
+                                if ((adqd.mChar.hit(340 + adqc, adpx, (int)(0.5f * adqd.mChar.atk + adqd.mChar.talAdjust(15 * adqc)), 0, 0, 0.5f * adqd.mTransform.forward)) != 0)
                                 {
-                                    adpy = adpx.collider.ClosestPointOnBounds(adqd.transform_0.position + 1.50f * Vector3.up);
+                                    adpy = adpx.collider.ClosestPointOnBounds(adqd.mTransform.position + 1.50f * Vector3.up);
                                     UnityScript.Lang.UnityRuntimeServices.Update(adpz, adpx);
                                     // The hit effect runs directly on this client and is sent as
                                     // an action event for the others. Calling only one of the two
                                     // would leave the other side without the effect.
-                                    adqd.RPC_feralStrike_hit(adpy, adqd.transform_0.forward, 0);
-                                    adqd.ActionEvent("RPC_feralStrike_hit", adpy, adqd.transform_0.forward, 0);
+                                    adqd.RPC_feralStrike_hit(adpy, adqd.mTransform.forward, 0);
+                                    adqd.ActionEvent("RPC_feralStrike_hit", adpy, adqd.mTransform.forward, 0);
                                     adqd.mChar.sp = (adqd.mChar.sp + 1);
                                 }
                             }
@@ -197,9 +197,9 @@ public partial class Wolf : MonoBehaviour
                             // stops it sliding back toward a stale point.
                             if (!adqd.mChar.isMine)
                             {
-                                adqd.mChar.nPosition = adqd.transform_0.position;
-                                adqd.mChar.oPosition = adqd.transform_0.position;
-                                adqd.mChar.nDirection = adqd.transform_0.forward;
+                                adqd.mChar.nPosition = adqd.mTransform.position;
+                                adqd.mChar.oPosition = adqd.mTransform.position;
+                                adqd.mChar.nDirection = adqd.mTransform.forward;
                             }
                         }
 
@@ -292,9 +292,9 @@ public partial class Wolf : MonoBehaviour
                             owner.mChar.addTimeOut("bladeSong", owner.mChar.agiAdjust(120.0f));
                         }
 
-                        owner.transform_0.position = position;
-                        owner.transform_0.LookAt((position + Math.vFlat(direction)));
-                        owner.mChar.vMovement = owner.transform_0.forward;
+                        owner.mTransform.position = position;
+                        owner.mTransform.LookAt((position + Math.vFlat(direction)));
+                        owner.mChar.vMovement = owner.mTransform.forward;
                         owner.mChar.moveSpeed = 0.0f;
                         owner.animation.Rewind();
                         // Only levels 1 to 3 have animations. Any other value leaves the earlier
@@ -346,7 +346,7 @@ public partial class Wolf : MonoBehaviour
                         if (!(bool)owner.gameObject_44)
                             owner.gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject));
                         if ((bool)owner.gameObject_44)
-                            owner.mChar.createEffect(owner.gameObject_44, owner.transform_0.position, owner.transform_0.rotation);
+                            owner.mChar.createEffect(owner.gameObject_44, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find bladeSong_ring effect");
                         return Yield(3, new WaitForSeconds(0.40f));
@@ -379,7 +379,7 @@ public partial class Wolf : MonoBehaviour
                         if (!(bool)owner.gameObject_42)
                             owner.gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong", typeof(GameObject));
                         if ((bool)owner.gameObject_42)
-                            owner.mChar.createEffect(owner.gameObject_42, owner.transform_0.position, owner.transform_0.rotation);
+                            owner.mChar.createEffect(owner.gameObject_42, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find bladeSong effect");
                         if (owner.mChar.isMine)
@@ -387,7 +387,7 @@ public partial class Wolf : MonoBehaviour
                             // Targets are searched and damage is dealt only on the owning client.
                             // Other clients only play the effects. Each strike hits every target
                             // found for 0.5 * atk plus talAdjust(3 * skillLevel).
-                            targets = Damage.FindRecTarget(owner.transform_0.position, owner.transform_0.forward, 1.0f * owner.mChar.rangeMod, 2.0f * owner.mChar.rangeMod, 6.0f * owner.mChar.rangeMod, 3.0f * owner.mChar.rangeMod, targetMask);
+                            targets = Damage.FindRecTarget(owner.mTransform.position, owner.mTransform.forward, 1.0f * owner.mChar.rangeMod, 2.0f * owner.mChar.rangeMod, 6.0f * owner.mChar.rangeMod, 3.0f * owner.mChar.rangeMod, targetMask);
                             targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                             while (targetEnumerator.MoveNext())
                             {
@@ -395,7 +395,7 @@ public partial class Wolf : MonoBehaviour
                                 if (!(current is GameObject))
                                     current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
                                 target = (GameObject)current;
-                                owner.mChar.hit(351, target, (int)(0.5f * owner.mChar.atk + owner.mChar.talAdjust(3 * skillLevel)), 1, 1, 0.2f * owner.transform_0.forward);
+                                owner.mChar.hit(351, target, (int)(0.5f * owner.mChar.atk + owner.mChar.talAdjust(3 * skillLevel)), 1, 1, 0.2f * owner.mTransform.forward);
                                 UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                             }
 
@@ -422,14 +422,14 @@ public partial class Wolf : MonoBehaviour
                         if (!(bool)owner.gameObject_43)
                             owner.gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject));
                         if ((bool)owner.gameObject_43)
-                            owner.mChar.createEffect(owner.gameObject_43, owner.transform_0.position, owner.transform_0.rotation);
+                            owner.mChar.createEffect(owner.gameObject_43, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find bladeSong_finalBlade effect");
                         if (owner.mChar.isMine)
                         {
                             // The finisher box is longer than the strike boxes, 10 rather than 6
                             // times rangeMod, and deals 0.6 * atk.
-                            targets = Damage.FindRecTarget(owner.transform_0.position, owner.transform_0.forward, 1.0f * owner.mChar.rangeMod, 2.0f * owner.mChar.rangeMod, 10.0f * owner.mChar.rangeMod, 3.0f * owner.mChar.rangeMod, targetMask);
+                            targets = Damage.FindRecTarget(owner.mTransform.position, owner.mTransform.forward, 1.0f * owner.mChar.rangeMod, 2.0f * owner.mChar.rangeMod, 10.0f * owner.mChar.rangeMod, 3.0f * owner.mChar.rangeMod, targetMask);
                             finalTargetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                             while (finalTargetEnumerator.MoveNext())
                             {
@@ -440,7 +440,7 @@ public partial class Wolf : MonoBehaviour
                                 // Finisher damage grows by 5 talent points for each earlier strike
                                 // that found at least one target. With hitCount 7, talAdjust gets
                                 // 45 + 35 = 80.
-                                owner.mChar.hit(354, finalTarget, (int)(0.6f * owner.mChar.atk + owner.mChar.talAdjust(45 + hitCount * 5)), 5, 1, 0.2f * owner.transform_0.forward);
+                                owner.mChar.hit(354, finalTarget, (int)(0.6f * owner.mChar.atk + owner.mChar.talAdjust(45 + hitCount * 5)), 5, 1, 0.2f * owner.mTransform.forward);
                                 UnityScript.Lang.UnityRuntimeServices.Update(finalTargetEnumerator, finalTarget);
                             }
                         }
@@ -468,9 +468,9 @@ public partial class Wolf : MonoBehaviour
                             owner.mChar.myCommand = "none";
                             if (!owner.mChar.isMine)
                             {
-                                owner.mChar.nPosition = owner.transform_0.position;
-                                owner.mChar.oPosition = owner.transform_0.position;
-                                owner.mChar.nDirection = owner.transform_0.forward;
+                                owner.mChar.nPosition = owner.mTransform.position;
+                                owner.mChar.oPosition = owner.mTransform.position;
+                                owner.mChar.nDirection = owner.mTransform.forward;
                             }
                         }
 
@@ -556,12 +556,12 @@ public partial class Wolf : MonoBehaviour
                             owner.mChar.addTimeOut("darkEdge", owner.mChar.agiAdjust(120.0f));
                         }
 
-                        owner.transform_0.position = position;
-                        owner.transform_0.LookAt((position + Math.vFlat(direction)));
+                        owner.mTransform.position = position;
+                        owner.mTransform.LookAt((position + Math.vFlat(direction)));
                         owner.animation.Rewind();
                         owner.PlayAnimation("darkEdge", 0.20f);
                         owner.animation.wrapMode = WrapMode.Once;
-                        owner.mChar.vMovement = owner.transform_0.forward;
+                        owner.mChar.vMovement = owner.mTransform.forward;
                         owner.mChar.moveSpeed = 0.0f;
 
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -601,7 +601,7 @@ public partial class Wolf : MonoBehaviour
                         if (!(bool)owner.gameObject_45)
                             owner.gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/darkEdge_ring", typeof(GameObject));
                         if ((bool)owner.gameObject_45)
-                            owner.mChar.createEffect(owner.gameObject_45, owner.transform_0.position, owner.transform_0.rotation);
+                            owner.mChar.createEffect(owner.gameObject_45, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find darkEdge_ring effect");
                         if (owner.gameObject == Game.mPlayer)
@@ -633,9 +633,9 @@ public partial class Wolf : MonoBehaviour
                             owner.mChar.myCommand = "none";
                             if (!owner.mChar.isMine)
                             {
-                                owner.mChar.nPosition = owner.transform_0.position;
-                                owner.mChar.oPosition = owner.transform_0.position;
-                                owner.mChar.nDirection = owner.transform_0.forward;
+                                owner.mChar.nPosition = owner.mTransform.position;
+                                owner.mChar.oPosition = owner.mTransform.position;
+                                owner.mChar.nDirection = owner.mTransform.forward;
                             }
                         }
 
@@ -649,7 +649,7 @@ public partial class Wolf : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed partial class GeneratorClass0c : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class cie : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
@@ -663,7 +663,7 @@ public partial class Wolf : MonoBehaviour
         /// Same command arguments as the other abilities. Its MoveNext is declared with the other
         /// half of this partial class.
         /// </summary>
-        public GeneratorClass0c(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public cie(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             position = mPos;
             direction = tDir;
@@ -671,27 +671,27 @@ public partial class Wolf : MonoBehaviour
             owner = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new GeneratorEnumerator(position, direction, skillLevel, owner);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new cif(position, direction, skillLevel, owner);
 
         [System.Serializable]
-        internal sealed partial class GeneratorEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class cif : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal CameraEffect cameraEffect;
+            internal CameraEffect adrj;
 
-            internal Vector3 position;
+            internal Vector3 adrk;
 
-            internal Vector3 direction;
+            internal Vector3 adrl;
 
-            internal int skillLevel;
+            internal int adrm;
 
-            internal Wolf owner;
+            internal Wolf adrn;
 
-            public GeneratorEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+            public cif(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
-                position = mPos;
-                direction = tDir;
-                skillLevel = sLv;
-                owner = self_;
+                adrk = mPos;
+                adrl = tDir;
+                adrm = sLv;
+                adrn = self_;
             }
         }
     }

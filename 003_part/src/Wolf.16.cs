@@ -45,9 +45,9 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							// model back toward stale positions.
 							if (!adrn.mChar.isMine)
 							{
-								adrn.mChar.nPosition = adrn.transform_0.position;
-								adrn.mChar.oPosition = adrn.transform_0.position;
-								adrn.mChar.nDirection = adrn.transform_0.forward;
+								adrn.mChar.nPosition = adrn.mTransform.position;
+								adrn.mChar.oPosition = adrn.mTransform.position;
+								adrn.mChar.nDirection = adrn.mTransform.forward;
 							}
 						}
 						YieldDefault(1);
@@ -62,16 +62,16 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							// the skill. Otherwise no timeout is added here.
 							adrn.mChar.addTimeOut("lunarEclipse", adrn.mChar.agiAdjust(300f));
 						}
-						adrn.transform_0.position = adrk;
+						adrn.mTransform.position = adrk;
 						// Only the flattened direction is looked at, so the hero keeps an upright
 						// facing even if the aim vector tilts.
-						adrn.transform_0.LookAt(adrk + Math.vFlat(adrl));
+						adrn.mTransform.LookAt(adrk + Math.vFlat(adrl));
 						// The animation is rewound so a repeated cast restarts the clip from its
 						// first frame.
 						adrn.animation.Rewind();
 						adrn.PlayAnimation("instantCast", 0.2f);
 						adrn.animation.wrapMode = UnityEngine.WrapMode.Once;
-						adrn.mChar.vMovement = adrn.transform_0.forward;
+						adrn.mChar.vMovement = adrn.mTransform.forward;
 						adrn.mChar.moveSpeed = 0f;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
@@ -218,7 +218,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						{
 							// The slash effect is spawned with Instantiate on every client, not
 							// through createEffect.
-							UnityEngine.Object.Instantiate(self_.gameObject_46, self_.transform_0.position, self_.transform_0.rotation);
+							UnityEngine.Object.Instantiate(self_.gameObject_46, self_.mTransform.position, self_.mTransform.rotation);
 						}
 						else
 						{
@@ -236,7 +236,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							// The box starts one rangeMod behind the hero and 2 units below it,
 							// and every extent scales with rangeMod. With rangeMod 1 the reach is
 							// 30 units forward.
-							targets = Damage.FindRecTarget(self_.transform_0.position - self_.mChar.rangeMod * self_.transform_0.forward - 2f * UnityEngine.Vector3.up, self_.transform_0.forward, 2f * self_.mChar.rangeMod, 6f * self_.mChar.rangeMod, range * self_.mChar.rangeMod, 6f * self_.mChar.rangeMod, layerMask);
+							targets = Damage.FindRecTarget(self_.mTransform.position - self_.mChar.rangeMod * self_.mTransform.forward - 2f * UnityEngine.Vector3.up, self_.mTransform.forward, 2f * self_.mChar.rangeMod, 6f * self_.mChar.rangeMod, range * self_.mChar.rangeMod, 6f * self_.mChar.rangeMod, layerMask);
 							targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
 							while (targetEnumerator.MoveNext())
 							{
@@ -259,9 +259,9 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							self_.mChar.myCommand = "none";
 							if (!self_.mChar.isMine)
 							{
-								self_.mChar.nPosition = self_.transform_0.position;
-								self_.mChar.oPosition = self_.transform_0.position;
-								self_.mChar.nDirection = self_.transform_0.forward;
+								self_.mChar.nPosition = self_.mTransform.position;
+								self_.mChar.oPosition = self_.mTransform.position;
+								self_.mChar.nDirection = self_.mTransform.forward;
 							}
 						}
 						YieldDefault(1);
@@ -280,14 +280,14 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						// vMovement is cleared, then set to forward once the facing is applied
 						// below. The later assignment is the one that takes effect.
 						self_.mChar.vMovement = UnityEngine.Vector3.zero;
-						self_.transform_0.position = mPos;
+						self_.mTransform.position = mPos;
 						// The direction is not flattened here, so a tilted tDir also tilts the
 						// hero.
-						self_.transform_0.LookAt(mPos + tDir);
+						self_.mTransform.LookAt(mPos + tDir);
 						self_.PlayAnimation("cAttack3", 0f);
 						self_.animation.wrapMode = UnityEngine.WrapMode.Once;
 						self_.mChar.moveSpeed = 0f;
-						self_.mChar.vMovement = self_.transform_0.forward;
+						self_.mChar.vMovement = self_.mTransform.forward;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
 							if (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7)
@@ -426,7 +426,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						if (self_.mChar.isMine)
 						{
 							layerMask = 130816 - (1 << self_.gameObject.layer);
-							targets = Damage.FindRecTarget(self_.transform_0.position, self_.transform_0.forward, 2f * self_.mChar.rangeMod, 2f * self_.mChar.rangeMod, 4f * self_.mChar.rangeMod, 3f * self_.mChar.rangeMod, layerMask);
+							targets = Damage.FindRecTarget(self_.mTransform.position, self_.mTransform.forward, 2f * self_.mChar.rangeMod, 2f * self_.mChar.rangeMod, 4f * self_.mChar.rangeMod, 3f * self_.mChar.rangeMod, layerMask);
 							targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
 							while (targetEnumerator.MoveNext())
 							{
@@ -445,12 +445,12 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 									// Hit sparks are played locally and sent to the other clients
 									// only when hit reports a nonzero result. A target that is
 									// found but not damaged shows no spark.
-									if (self_.mChar.hit(422, target, damage, 0, 0, 0.5f * self_.transform_0.forward) != 0)
+									if (self_.mChar.hit(422, target, damage, 0, 0, 0.5f * self_.mTransform.forward) != 0)
 									{
-										hitPoint = target.collider.ClosestPointOnBounds(self_.transform_0.position + 1.5f * UnityEngine.Vector3.up);
+										hitPoint = target.collider.ClosestPointOnBounds(self_.mTransform.position + 1.5f * UnityEngine.Vector3.up);
 										UnityRuntimeServices.Update(targetEnumerator, target);
-										self_.RPC_nAttack_hit(hitPoint, self_.transform_0.forward, 0);
-										self_.ActionEvent("RPC_nAttack_hit", hitPoint, self_.transform_0.forward, 0);
+										self_.RPC_nAttack_hit(hitPoint, self_.mTransform.forward, 0);
+										self_.ActionEvent("RPC_nAttack_hit", hitPoint, self_.mTransform.forward, 0);
 									}
 								}
 							}
@@ -474,9 +474,9 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								self_.mChar.myCommand = "none";
 								if (!self_.mChar.isMine)
 								{
-									self_.mChar.nPosition = self_.transform_0.position;
-									self_.mChar.oPosition = self_.transform_0.position;
-									self_.mChar.nDirection = self_.transform_0.forward;
+									self_.mChar.nPosition = self_.mTransform.position;
+									self_.mChar.oPosition = self_.mTransform.position;
+									self_.mChar.nDirection = self_.mTransform.forward;
 								}
 							}
 							// Marks the routine finished. An interrupted run instead returns false
@@ -492,14 +492,14 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						{
 							self_.mChar.addTimeOut("thirdRend", self_.mChar.agiAdjust(30f));
 						}
-						self_.transform_0.position = mPos;
+						self_.mTransform.position = mPos;
 						// Position and facing are snapped to the values passed in at cast time, so
 						// all clients start the skill from the same pose.
-						self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+						self_.mTransform.LookAt(mPos + Math.vFlat(tDir));
 						self_.animation.Rewind();
 						self_.PlayAnimation("thirdRend", 0.1f);
 						self_.animation.wrapMode = UnityEngine.WrapMode.Once;
-						self_.mChar.vMovement = self_.transform_0.forward;
+						self_.mChar.vMovement = self_.mTransform.forward;
 						self_.mChar.moveSpeed = 0f;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
@@ -543,7 +543,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						}
 						if (self_.gameObject_48)
 						{
-							self_.mChar.createEffect(self_.gameObject_48, self_.transform_0.position, self_.transform_0.rotation);
+							self_.mChar.createEffect(self_.gameObject_48, self_.mTransform.position, self_.mTransform.rotation);
 						}
 						else
 						{
@@ -643,9 +643,9 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							self_.mChar.myCommand = "none";
 							if (!self_.mChar.isMine)
 							{
-								self_.mChar.nPosition = self_.transform_0.position;
-								self_.mChar.oPosition = self_.transform_0.position;
-								self_.mChar.nDirection = self_.transform_0.forward;
+								self_.mChar.nPosition = self_.mTransform.position;
+								self_.mChar.oPosition = self_.mTransform.position;
+								self_.mChar.nDirection = self_.mTransform.forward;
 							}
 						}
 						YieldDefault(1);
@@ -660,12 +660,12 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						{
 							self_.mChar.addTimeOut("holySword", self_.mChar.agiAdjust(240f));
 						}
-						self_.transform_0.position = mPos;
-						self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+						self_.mTransform.position = mPos;
+						self_.mTransform.LookAt(mPos + Math.vFlat(tDir));
 						self_.animation.Rewind();
 						self_.PlayAnimation("instantCast", 0.2f);
 						self_.animation.wrapMode = UnityEngine.WrapMode.Once;
-						self_.mChar.vMovement = self_.transform_0.forward;
+						self_.mChar.vMovement = self_.mTransform.forward;
 						self_.mChar.moveSpeed = 0f;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
@@ -709,7 +709,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						}
 						if (self_.gameObject_49)
 						{
-							self_.mChar.createEffect(self_.gameObject_49, self_.transform_0.position, self_.transform_0.rotation);
+							self_.mChar.createEffect(self_.gameObject_49, self_.mTransform.position, self_.mTransform.rotation);
 						}
 						else
 						{

@@ -1,5 +1,7 @@
 public partial class Wolf : UnityEngine.MonoBehaviour
 {
+    private UnityEngine.GameObject feralAssault_effect1, feralAssault_effect2, feralAssault_effect3, dualBrand_effect, dualBrand_effect1, dualBrand_effect2, dualBrand_effect3, dualBrand_effect4, twinResonance_effect;
+    private UnityEngine.AudioClip dualBrand_voice1, dualBrand_voice2, twinResonance_voice1, twinResonance_voice2;
     internal sealed partial class cis : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal sealed partial class cit : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
@@ -762,6 +764,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
         }
     }
 
+#if WOLF_REPEAT // generator half of RPC_twinResonance_fire; its body is built from twinResonance in Wolf.18.cs
     [System.Serializable]
     internal sealed partial class ciy : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
@@ -781,4 +784,5 @@ public partial class Wolf : UnityEngine.MonoBehaviour
             return new Wolf.ciy.ciz(this.firePos, this.fireDir, this.self_);
         }
     }
+#endif
 }

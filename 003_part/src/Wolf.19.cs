@@ -10,8 +10,43 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 {
 	internal sealed partial class cji : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
+		internal string adya;
+		internal Vector3 adyb;
+		internal Vector3 adyc;
+		internal Wolf adyl;
+
+		public cji(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
+		{
+			this.adya = eType;
+			this.adyb = mPos;
+			this.adyc = tDir;
+			this.adyl = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new cjj(adya, adyb, adyc, adyl);
+		}
+
 		internal sealed partial class cjj : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
+			internal AudioClip adyd;
+			internal string adye;
+			internal string adyf;
+			internal string adyg;
+			internal string adyh;
+			internal Vector3 adyi;
+			internal Vector3 adyj;
+			internal Wolf adyk;
+
+			public cjj(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
+			{
+				this.adyh = eType;
+				this.adyi = mPos;
+				this.adyj = tDir;
+				this.adyk = self_;
+			}
+
 			/// <summary>
 			/// State 0 starts the emote, 2 and 3 poll for movement on the owning client, 4 ends a
 			/// timed emote, and 1 is finished.
@@ -176,6 +211,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 		}
 	}
 
+#if WOLF_REPEAT // generator half of RPC_useItem; its body is built from bomb in Wolf.20.cs
 	[Serializable]
 	internal sealed partial class cjk : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
@@ -299,4 +335,5 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 			}
 		}
 	}
+#endif
 }

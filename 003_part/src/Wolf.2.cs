@@ -1,12 +1,16 @@
 using System;
 using System.Collections;
 
+#if WOLF_REPEAT // repeat of the attribute; built from Wolf.cs
 [Serializable]
+#endif
 [UnityEngine.RequireComponent(typeof(CharacterControl))]
 [UnityEngine.RequireComponent(typeof(UnityEngine.CharacterController))]
-public class Wolf : UnityEngine.MonoBehaviour
+public partial class Wolf : UnityEngine.MonoBehaviour
 {
+#if WOLF_REPEAT // repeat of mChar; built from Wolf.cs
     public CharacterControl mChar;
+#endif
     /// <summary>
     /// Adds the clip named nAnimationName to this object's Animation component on first use.
     /// Returns true if the clip is present afterwards and false if the name has no case below, the
@@ -124,7 +128,7 @@ public class Wolf : UnityEngine.MonoBehaviour
         String               ActionName, 
         UnityEngine.Vector3  nPos, 
         UnityEngine.Vector3  tPos, 
-        int                  tID
+        int                  tID = 0
     )
     {
         if (PhotonClient.IsInitialized()) {

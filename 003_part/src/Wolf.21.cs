@@ -74,13 +74,13 @@ public partial class Wolf : MonoBehaviour
 					this.self.mChar.myCommand = "mount";
 					this.self.mChar.addTimeOut("mount", 12f);
 					// Position and facing come from the arguments, not from the current transform.
-					this.self.transform_0.position = this.mPos;
-					this.self.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+					this.self.mTransform.position = this.mPos;
+					this.self.mTransform.LookAt(this.mPos + Math.vFlat(this.tDir));
 					this.self.PlayAnimation("battle", 0.2f);
 					this.self.animation.wrapMode = WrapMode.Loop;
 					// The movement vector keeps the facing, while a speed of 0 holds the hero in
 					// place during the cast.
-					this.self.mChar.vMovement = this.self.transform_0.forward;
+					this.self.mChar.vMovement = this.self.mTransform.forward;
 					this.self.mChar.moveSpeed = 0f;
 					// The voice plays only when the pvoice preference is not 0 (it defaults to 1).
 					// It then plays for the owner, or when mGameType is above 4 and the original
@@ -109,7 +109,7 @@ public partial class Wolf : MonoBehaviour
 					this.castEnd = Time.time + this.castTime;
 					if (this.self.gameObject == Game.mPlayer)
 					{
-						this.self.affoMnpKm2.DisplayCastBar(this.castTime);
+						this.self.mGameGui.DisplayCastBar(this.castTime);
 					}
 				}
 				// Any change to actionState or myCommand, such as a knockout, ends the cast
@@ -161,7 +161,7 @@ public partial class Wolf : MonoBehaviour
 						// it.
 						if (this.mountCode != "none")
 						{
-							this.self.mChar.MountEvent(this.mountCode, this.self.transform_0.position, this.self.transform_0.forward);
+							this.self.mChar.MountEvent(this.mountCode, this.self.mTransform.position, this.self.mTransform.forward);
 						}
 						else
 						{
@@ -236,11 +236,11 @@ public partial class Wolf : MonoBehaviour
 					this.self.mChar.actionState = "attack";
 					this.self.mChar.actionTime = Time.time;
 					this.self.mChar.myCommand = "coin";
-					this.self.transform_0.position = this.mPos;
-					this.self.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+					this.self.mTransform.position = this.mPos;
+					this.self.mTransform.LookAt(this.mPos + Math.vFlat(this.tDir));
 					this.self.PlayAnimation("battle", 0.2f);
 					this.self.animation.wrapMode = WrapMode.Loop;
-					this.self.mChar.vMovement = this.self.transform_0.forward;
+					this.self.mChar.vMovement = this.self.mTransform.forward;
 					this.self.mChar.moveSpeed = 0f;
 					this.coinType = CoinData.getType(CoinData.getCommand(this.tID));
 					// The owner only raises a flag. Other clients append the coin type, one entry
@@ -257,7 +257,7 @@ public partial class Wolf : MonoBehaviour
 					this.castEnd = Time.time + 3f;
 					if (this.self.gameObject == Game.mPlayer)
 					{
-						this.self.affoMnpKm2.DisplayCastBar(3f);
+						this.self.mGameGui.DisplayCastBar(3f);
 					}
 				}
 				if (this.self.mChar.actionState == "attack" && this.self.mChar.myCommand == "coin")
@@ -678,11 +678,11 @@ public partial class Wolf : MonoBehaviour
 					this.self.mChar.actionState = "attack";
 					this.self.mChar.actionTime = Time.time;
 					this.self.mChar.myCommand = "activateIcon";
-					this.self.transform_0.position = this.mPos;
-					this.self.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+					this.self.mTransform.position = this.mPos;
+					this.self.mTransform.LookAt(this.mPos + Math.vFlat(this.tDir));
 					this.self.PlayAnimation("battle", 0.2f);
 					this.self.animation.wrapMode = WrapMode.Loop;
-					this.self.mChar.vMovement = this.self.transform_0.forward;
+					this.self.mChar.vMovement = this.self.mTransform.forward;
 					this.self.mChar.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (this.self.mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == this.self.mChar.mOriginalLayer - 7)))
 					{
@@ -712,7 +712,7 @@ public partial class Wolf : MonoBehaviour
 					this.castEnd = Time.time + this.castTime;
 					if (this.self.gameObject == Game.mPlayer)
 					{
-						this.self.affoMnpKm2.DisplayCastBar(this.castTime);
+						this.self.mGameGui.DisplayCastBar(this.castTime);
 					}
 				}
 				if (this.self.mChar.actionState == "attack" && this.self.mChar.myCommand == "activateIcon")
@@ -723,10 +723,10 @@ public partial class Wolf : MonoBehaviour
 					{
 						// The call runs locally first, then is broadcast only when PhotonClient is
 						// initialized.
-						this.self.RPC_activateIcon2(this.self.transform_0.position, this.self.transform_0.forward, this.tID);
+						this.self.RPC_activateIcon2(this.self.mTransform.position, this.self.mTransform.forward, this.tID);
 						if (PhotonClient.IsInitialized())
 						{
-							this.self.ActionEvent("RPC_activateIcon2", this.self.transform_0.position, this.self.transform_0.forward, this.tID);
+							this.self.ActionEvent("RPC_activateIcon2", this.self.mTransform.position, this.self.mTransform.forward, this.tID);
 						}
 					}
 					return Yield(2, new WaitForFixedUpdate());
@@ -853,6 +853,7 @@ public partial class Wolf : MonoBehaviour
 			}
 		}
 	}
+#if WOLF_REPEAT // generator half of RPC_dead; its body is built from death in Wolf.22.cs
 	[Serializable]
 	internal sealed partial class HitReactionGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
@@ -888,4 +889,5 @@ public partial class Wolf : MonoBehaviour
 			}
 		}
 	}
+#endif
 }

@@ -3,7 +3,9 @@ using UnityEngine;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
+#if WOLF_REPEAT // repeat of the attribute; built from Wolf.cs
 [Serializable]
+#endif
 [RequireComponent(typeof(CharacterControl))]
 [RequireComponent(typeof(CharacterController))]
 public partial class Wolf : MonoBehaviour

@@ -21,7 +21,7 @@ public partial class Wolf
 			else
 			{
 				string skillName = skillArray[0] as string;
-				Vector3 skillTarget = Math.vFlat((Vector3)(skillArray[1])-transform_0.position).normalized;
+				Vector3 skillTarget = Math.vFlat((Vector3)(skillArray[1])-mTransform.position).normalized;
 				GameObject targetCharacter = skillArray[2] as GameObject;
 				CharacterControl tChar = null;
 				int targetID = 0;
@@ -48,8 +48,8 @@ public partial class Wolf
 							skillLv++;
 							goto case "wlf_braveSpirit1";
 						case "wlf_braveSpirit1":
-							StartCoroutine(RPC_braveSpirit(transform_0.position, transform_0.forward, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_braveSpirit"+skillLv, transform_0.position, transform_0.forward);
+							StartCoroutine(RPC_braveSpirit(mTransform.position, mTransform.forward, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_braveSpirit"+skillLv, mTransform.position, mTransform.forward);
 						break;
 						
 						case "wlf_crusader4":
@@ -65,27 +65,27 @@ public partial class Wolf
 							// The cast faces forward if there is no target, if the target is self,
 							// or if the "autoAimSkill" preference is 0. A missing key counts as 1,
 							// which means aim at the target.
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_crusader(transform_0.position, skillTarget, targetID, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_crusader"+skillLv, transform_0.position, skillTarget, targetID);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_crusader(mTransform.position, skillTarget, targetID, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_crusader"+skillLv, mTransform.position, skillTarget, targetID);
 						break;
 						
 						case "wlf_powerBreak2":
 							skillLv++;
 							goto case "wlf_powerBreak1";
 						case "wlf_powerBreak1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_powerBreak(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_powerBreak"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_powerBreak(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_powerBreak"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_armorBreak2":
 							skillLv++;
 							goto case "wlf_armorBreak1";
 						case "wlf_armorBreak1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_armorBreak(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_armorBreak"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_armorBreak(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_armorBreak"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_secondWind1":
@@ -98,8 +98,8 @@ public partial class Wolf
 								returnMPSP(skillName);
 								return;
 							}
-							StartCoroutine(RPC_secondWind(transform_0.position, transform_0.forward, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_secondWind"+skillLv, transform_0.position, transform_0.forward);
+							StartCoroutine(RPC_secondWind(mTransform.position, mTransform.forward, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_secondWind"+skillLv, mTransform.position, mTransform.forward);
 						break;
 
 						case "wlf_crossBreak3":
@@ -109,9 +109,9 @@ public partial class Wolf
 							skillLv++;
 							goto case "wlf_crossBreak1";
 						case "wlf_crossBreak1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_crossBreak(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_crossBreak"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_crossBreak(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_crossBreak"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_grandCross1":
@@ -123,7 +123,7 @@ public partial class Wolf
 							}
 							// A sqrMagnitude over 900 means more than 30 units away, so the square
 							// root is never taken.
-							if((vector3_0 - transform_0.position).sqrMagnitude > 900) 
+							if((vector3_0 - mTransform.position).sqrMagnitude > 900) 
 							{
 								Camera.main.SendMessage("newGameMessage","Too far away from grandCrossMark ");
 								returnMPSP(skillName);
@@ -131,17 +131,17 @@ public partial class Wolf
 							}
 							// The skill is aimed at the mark, flattened to the ground plane, not
 							// at the clicked point.
-							skillTarget = Math.vFlat(vector3_0 - transform_0.position).normalized;
-							StartCoroutine(RPC_grandCross(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_grandCross"+skillLv, transform_0.position, skillTarget);
+							skillTarget = Math.vFlat(vector3_0 - mTransform.position).normalized;
+							StartCoroutine(RPC_grandCross(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_grandCross"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_massResurrection2":
 							skillLv++;
 							goto case "wlf_massResurrection1";
 						case "wlf_massResurrection1":
-							StartCoroutine(RPC_massResurrection(transform_0.position, transform_0.forward, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_massResurrection"+skillLv, transform_0.position, transform_0.forward);
+							StartCoroutine(RPC_massResurrection(mTransform.position, mTransform.forward, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_massResurrection"+skillLv, mTransform.position, mTransform.forward);
 						break;
 
 						case "wlf_bladeFang3":
@@ -151,9 +151,9 @@ public partial class Wolf
 							skillLv++;
 							goto case "wlf_bladeFang1";
 						case "wlf_bladeFang1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_bladeFang(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_bladeFang"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_bladeFang(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_bladeFang"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_provoke2":
@@ -163,26 +163,26 @@ public partial class Wolf
 							// Targeted skills stop without any message or refund when there is no
 							// CharacterControl target.
 							if(targetID == 0) return;
-							StartCoroutine(RPC_provoke(transform_0.position, skillTarget, targetID, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_provoke"+skillLv, transform_0.position, skillTarget, targetID);
+							StartCoroutine(RPC_provoke(mTransform.position, skillTarget, targetID, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_provoke"+skillLv, mTransform.position, skillTarget, targetID);
 						break;
 						
 						case "wlf_artCancel2":
 							skillLv++;
 							goto case "wlf_artCancel1";
 						case "wlf_artCancel1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_artCancel(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_artCancel"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_artCancel(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_artCancel"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_counter2":
 							skillLv++;
 							goto case "wlf_counter1";
 						case "wlf_counter1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_counter1(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_counter1"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_counter1(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_counter1"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_feralStrike4":
@@ -195,9 +195,9 @@ public partial class Wolf
 							skillLv++;
 							goto case "wlf_feralStrike1";
 						case "wlf_feralStrike1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_feralStrike(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_feralStrike"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_feralStrike(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_feralStrike"+skillLv, mTransform.position, skillTarget);
 						break;
 
 						case "wlf_bladeSong3":
@@ -207,9 +207,9 @@ public partial class Wolf
 							skillLv++;
 							goto case "wlf_bladeSong1";
 						case "wlf_bladeSong1":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_bladeSong(transform_0.position, skillTarget, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_bladeSong"+skillLv, transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_bladeSong(mTransform.position, skillTarget, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_bladeSong"+skillLv, mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_darkEdge4":
@@ -222,16 +222,16 @@ public partial class Wolf
 							skillLv++;
 							goto case "wlf_darkEdge1";
 						case "wlf_darkEdge1":
-							StartCoroutine(RPC_darkEdge(transform_0.position, transform_0.forward, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_darkEdge"+skillLv, transform_0.position, transform_0.forward);
+							StartCoroutine(RPC_darkEdge(mTransform.position, mTransform.forward, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_darkEdge"+skillLv, mTransform.position, mTransform.forward);
 						break;
 						
 						case "wlf_lunarEclipse2":
 							skillLv++;
 							goto case "wlf_lunarEclipse1";
 						case "wlf_lunarEclipse1":
-							StartCoroutine(RPC_lunarEclipse(transform_0.position, transform_0.forward, 0, skillLv));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_lunarEclipse"+skillLv, transform_0.position, transform_0.forward);
+							StartCoroutine(RPC_lunarEclipse(mTransform.position, mTransform.forward, 0, skillLv));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_lunarEclipse"+skillLv, mTransform.position, mTransform.forward);
 						break;
 						
 						case "wlf_resurrect3":
@@ -246,19 +246,19 @@ public partial class Wolf
 						
 						
 						case "wlf_thirdRend5":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_thirdRend(transform_0.position, skillTarget, 0));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_thirdRend", transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_thirdRend(mTransform.position, skillTarget, 0));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_thirdRend", mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_holySword5":
-							StartCoroutine(RPC_holySword(transform_0.position, transform_0.forward, 0));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_holySword", transform_0.position, transform_0.forward);
+							StartCoroutine(RPC_holySword(mTransform.position, mTransform.forward, 0));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_holySword", mTransform.position, mTransform.forward);
 						break;
 						
 						case "wlf_holyArmor5":
-							StartCoroutine(RPC_holyArmor(transform_0.position, transform_0.forward, 0));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_holyArmor", transform_0.position, transform_0.forward);
+							StartCoroutine(RPC_holyArmor(mTransform.position, mTransform.forward, 0));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_holyArmor", mTransform.position, mTransform.forward);
 						break;
 					
 						case "wlf_artBreaker5":
@@ -266,100 +266,100 @@ public partial class Wolf
 							// targetCharacter is not null here, because a non-zero targetID can
 							// only come from its component. The 30-unit range check uses squared
 							// distance, as with grandCross.
-							if((targetCharacter.transform.position - transform_0.position).sqrMagnitude > 900) 
+							if((targetCharacter.transform.position - mTransform.position).sqrMagnitude > 900) 
 							{
 								Camera.main.SendMessage("newGameMessage","Target too far");
 								returnMPSP(skillName);
 								return;
 							}
-							StartCoroutine(RPC_artBreaker(transform_0.position, skillTarget, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_artBreaker", transform_0.position, skillTarget, targetID);
+							StartCoroutine(RPC_artBreaker(mTransform.position, skillTarget, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_artBreaker", mTransform.position, skillTarget, targetID);
 						break;
 						
 						case "wlf_mirrorBlade5":
 							if(targetID == 0) return;
-							StartCoroutine(RPC_mirrorBlade(transform_0.position, skillTarget, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_mirrorBlade", transform_0.position, skillTarget, targetID);
+							StartCoroutine(RPC_mirrorBlade(mTransform.position, skillTarget, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_mirrorBlade", mTransform.position, skillTarget, targetID);
 						break;
 						
 						case "wlf_feralAssault5":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_feralAssault(transform_0.position, skillTarget, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_feralAssault", transform_0.position, skillTarget, targetID);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_feralAssault(mTransform.position, skillTarget, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_feralAssault", mTransform.position, skillTarget, targetID);
 						break;
 						
 						case "wlf_dualBrand5":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_dualBrand(transform_0.position, skillTarget, 0));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_dualBrand", transform_0.position, skillTarget);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_dualBrand(mTransform.position, skillTarget, 0));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_dualBrand", mTransform.position, skillTarget);
 						break;
 						
 						case "wlf_twinResonance5":
-							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = transform_0.forward;
-							StartCoroutine(RPC_twinResonance(transform_0.position, skillTarget, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_twinResonance", transform_0.position, skillTarget, targetID);
+							if(!targetCharacter || targetCharacter == this.gameObject || PlayerPrefs.GetInt("autoAimSkill",1)==0) skillTarget = mTransform.forward;
+							StartCoroutine(RPC_twinResonance(mTransform.position, skillTarget, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_twinResonance", mTransform.position, skillTarget, targetID);
 						break;
 						
 						case "sup_obsidianFang":
-							StartCoroutine(RPC_obsidianFang(transform_0.position, transform_0.forward, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_obsidianFang", transform_0.position, transform_0.forward, targetID);
+							StartCoroutine(RPC_obsidianFang(mTransform.position, mTransform.forward, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_obsidianFang", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						// These "sup_" skills are plain calls, not coroutines, so their effects
 						// run right away in this frame.
 						case "sup_stunningGround":
-							RPC_stunningGround(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_stunningGround", transform_0.position, transform_0.forward, targetID);
+							RPC_stunningGround(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_stunningGround", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_psalmOfEnergy":
-							RPC_psalmOfEnergy(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_psalmOfEnergy", transform_0.position, transform_0.forward, targetID);
+							RPC_psalmOfEnergy(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_psalmOfEnergy", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_seaAegis":
-							RPC_seaAegis(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_seaAegis", transform_0.position, transform_0.forward, targetID);
+							RPC_seaAegis(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_seaAegis", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_assassinate":
-							StartCoroutine(RPC_assassinate(transform_0.position, transform_0.forward, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_assassinate", transform_0.position, transform_0.forward, targetID);
+							StartCoroutine(RPC_assassinate(mTransform.position, mTransform.forward, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_assassinate", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_zephyrLore":
-							RPC_zephyrLore(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_zephyrLore", transform_0.position, transform_0.forward, targetID);
+							RPC_zephyrLore(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_zephyrLore", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_mineWalker":
-							StartCoroutine(RPC_mineWalker(transform_0.position, transform_0.forward, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_mineWalker", transform_0.position, transform_0.forward, targetID);
+							StartCoroutine(RPC_mineWalker(mTransform.position, mTransform.forward, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_mineWalker", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_replenishment":
-							RPC_replenishment(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_replenishment", transform_0.position, transform_0.forward, targetID);
+							RPC_replenishment(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_replenishment", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_elementalBound":
-							RPC_elementalBound(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_elementalBound", transform_0.position, transform_0.forward, targetID);
+							RPC_elementalBound(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_elementalBound", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_divineChannel":
-							StartCoroutine(RPC_divineChannel(transform_0.position, transform_0.forward, targetID));
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_divineChannel", transform_0.position, transform_0.forward, targetID);
+							StartCoroutine(RPC_divineChannel(mTransform.position, mTransform.forward, targetID));
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_divineChannel", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 						case "sup_astralShift":
-							RPC_astralShift(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_astralShift", transform_0.position, transform_0.forward, targetID);
+							RPC_astralShift(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_astralShift", mTransform.position, mTransform.forward, targetID);
 						break;
 
 						case "sup_bloodCarnage":
-							RPC_bloodCarnage(transform_0.position, transform_0.forward, targetID);
-							if(PhotonClient.IsInitialized()) ActionEvent("RPC_bloodCarnage", transform_0.position, transform_0.forward, targetID);
+							RPC_bloodCarnage(mTransform.position, mTransform.forward, targetID);
+							if(PhotonClient.IsInitialized()) ActionEvent("RPC_bloodCarnage", mTransform.position, mTransform.forward, targetID);
 						break;
 						
 					}
@@ -376,7 +376,7 @@ public partial class Wolf
 	/// numbers, so a refund only happens when skillSP &lt; 0. MP is refunded only when it is
 	/// positive.
 	/// </summary>
-	public override void returnMPSP(string skillName)
+	public virtual void returnMPSP(string skillName)
 	{
 		int skillSP = SkillData.getSkillSP(skillName);
 		int skillMP = SkillData.getSkillMP(skillName);
@@ -387,7 +387,7 @@ public partial class Wolf
 	}
 
 		
-	public override void doNormalAttack(UnityScript.Lang.Array targetArray)
+	public virtual void doNormalAttack(UnityScript.Lang.Array targetArray)
 	{
 		if(mChar.isMine) 
 		{	
@@ -404,7 +404,7 @@ public partial class Wolf
 			else
 			{
 				Vector3 targetPos = (Vector3)targetArray[0];
-				Vector3 targetDir = Math.vFlat(targetPos-transform_0.position).normalized;
+				Vector3 targetDir = Math.vFlat(targetPos-mTransform.position).normalized;
 				GameObject targetEnemy = targetArray[1] as GameObject;
 				
 				if(mChar.actionState == "standby" || mChar.actionState == "run")
@@ -413,8 +413,8 @@ public partial class Wolf
 					{
 						// The first hit needs the "nAttack" timeout to be clear. The follow-up
 						// hits do not check it.
-						StartCoroutine(RPC_nAttack1(transform_0.position, targetDir, 0));
-						if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack1", transform_0.position, targetDir);
+						StartCoroutine(RPC_nAttack1(mTransform.position, targetDir, 0));
+						if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack1", mTransform.position, targetDir);
 					}
 				}
 				else
@@ -426,15 +426,15 @@ public partial class Wolf
 							// Without skill 401, follow-up hits keep the current facing instead of
 							// turning toward the clicked point. The same rule applies at each
 							// later step.
-							if(!mChar.hasSkill(401)) targetDir = transform_0.forward;
+							if(!mChar.hasSkill(401)) targetDir = mTransform.forward;
 
 							// The second hit opens a window from 0.3 s to 0.8 s after the first
 							// started. RPC_nAttack1 sets standby 0.8 s in, so a press after that
 							// no longer counts as "attack"/"nAttack1".
 							if(Time.time > (mChar.actionTime + 0.3f) && Time.time < (mChar.actionTime + 0.8f))
 							{
-								StartCoroutine(RPC_nAttack2(transform_0.position, targetDir, 0));
-								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack2", transform_0.position, targetDir);
+								StartCoroutine(RPC_nAttack2(mTransform.position, targetDir, 0));
+								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack2", mTransform.position, targetDir);
 							}
 						}
 					}
@@ -442,14 +442,14 @@ public partial class Wolf
 					{
 						if(mChar.hasSkill(102))
 						{
-							if(!mChar.hasSkill(401)) targetDir = transform_0.forward;
+							if(!mChar.hasSkill(401)) targetDir = mTransform.forward;
 
 							// The third hit must fall between 1.0 s and 1.44 s after the second
 							// started, inside the 1.5 s before RPC_nAttack2 resets to standby.
 							if(Time.time > mChar.actionTime + 1.0f && Time.time < mChar.actionTime + 1.44f)
 							{
-								StartCoroutine(RPC_nAttack3(transform_0.position, targetDir, 0));
-								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack3", transform_0.position, targetDir);
+								StartCoroutine(RPC_nAttack3(mTransform.position, targetDir, 0));
+								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack3", mTransform.position, targetDir);
 							}
 						}
 					}
@@ -458,15 +458,15 @@ public partial class Wolf
 
 						if(mChar.hasSkill(103))
 						{
-							if(!mChar.hasSkill(401)) targetDir = transform_0.forward;
+							if(!mChar.hasSkill(401)) targetDir = mTransform.forward;
 
 							if(Time.time > mChar.actionTime + 1.6f)
 							{
 								// Later combo steps may only fire after a minimum wait but have no
 								// upper limit: once actionTime + 1.6 s has passed, a fourth hit
 								// can start at any point while the state is still nAttack3.
-								StartCoroutine(RPC_nAttack4(transform_0.position, targetDir, 0));
-								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack4", transform_0.position, targetDir);
+								StartCoroutine(RPC_nAttack4(mTransform.position, targetDir, 0));
+								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack4", mTransform.position, targetDir);
 							}
 						}
 					}
@@ -480,8 +480,8 @@ public partial class Wolf
 								// RPC_nAttack4 returns to standby after 1.34 s. Unless something
 								// else changes actionTime or the state, this branch's time test
 								// can never pass.
-								StartCoroutine(RPC_nAttack5(transform_0.position, targetDir, 0));
-								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack5", transform_0.position, targetDir);
+								StartCoroutine(RPC_nAttack5(mTransform.position, targetDir, 0));
+								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack5", mTransform.position, targetDir);
 							}
 						}
 					}
@@ -490,12 +490,12 @@ public partial class Wolf
 		}
 	}
 	
-	public override void doBeginCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
 	{
 		if(mChar.isMine)
 		{
 			Vector3 targetPos = (Vector3)targetArray[0];
-			Vector3 targetDir = Math.vFlat(targetPos-transform_0.position).normalized;
+			Vector3 targetDir = Math.vFlat(targetPos-mTransform.position).normalized;
 			GameObject targetEnemy = targetArray[1] as GameObject;
 			
 			if(mChar.actionState == "standby" || mChar.actionState == "run")
@@ -511,25 +511,25 @@ public partial class Wolf
 						mChar.sp = mChar.sp - (lunarLv*2);
 					else
 						mChar.sp = mChar.sp - lunarLv;
-					StartCoroutine(RPC_feralStrike(transform_0.position, targetDir, 0, lunarLv*2));
-					if(PhotonClient.IsInitialized()) ActionEvent("RPC_feralStrike"+(lunarLv*2), transform_0.position, targetDir);
+					StartCoroutine(RPC_feralStrike(mTransform.position, targetDir, 0, lunarLv*2));
+					if(PhotonClient.IsInitialized()) ActionEvent("RPC_feralStrike"+(lunarLv*2), mTransform.position, targetDir);
 				}
 				else if(mChar.hasSkill(111) && mChar.isTimeOut("cAttack") == 0 && mChar.actionTime + 1 <= Time.time)
 				{
-					StartCoroutine(RPC_cAttack1(transform_0.position, targetDir, 0));
-					if(PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack1", transform_0.position, targetDir);
+					StartCoroutine(RPC_cAttack1(mTransform.position, targetDir, 0));
+					if(PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack1", mTransform.position, targetDir);
 				}
 			}
 		}
 	}
 	
-	public override void doReleaseCharge(UnityScript.Lang.Array targetArray)
+	public virtual void doReleaseCharge(UnityScript.Lang.Array targetArray)
 	{
 		if(mChar.isMine)
 		{
 			Vector3 targetPos = (Vector3)targetArray[0];
 			// Unlike the other handlers, this direction is flattened but not normalized.
-			Vector3 targetDir = Math.vFlat(targetPos-transform_0.position);
+			Vector3 targetDir = Math.vFlat(targetPos-mTransform.position);
 			GameObject targetEnemy = targetArray[1] as GameObject;
 			
 			if(mChar.actionState == "attack" && mChar.myCommand == "cAttack1")
@@ -541,31 +541,31 @@ public partial class Wolf
 				{
 					if(getSkySlasherLv() > 0 && mChar.actionTime + 12.0f <= Time.time)
 					{
-						StartCoroutine(RPC_skySlasher(transform_0.position, targetDir, 0));
-						if(PhotonClient.IsInitialized()) ActionEvent("RPC_skySlasher", transform_0.position, targetDir);
+						StartCoroutine(RPC_skySlasher(mTransform.position, targetDir, 0));
+						if(PhotonClient.IsInitialized()) ActionEvent("RPC_skySlasher", mTransform.position, targetDir);
 					}
 					else
 					{
-						StartCoroutine(RPC_cAttack2(transform_0.position, targetDir, 0));
-						if(PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack2", transform_0.position, targetDir);
+						StartCoroutine(RPC_cAttack2(mTransform.position, targetDir, 0));
+						if(PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack2", mTransform.position, targetDir);
 					}
 				}
 				else
 				{
-					StartCoroutine(RPC_cAttack0(transform_0.position, targetDir, 0));
-					if(PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform_0.position, targetDir);
+					StartCoroutine(RPC_cAttack0(mTransform.position, targetDir, 0));
+					if(PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", mTransform.position, targetDir);
 				}
 			}
 		}
 	}
 	
 	
-	public override IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Only the first hit snaps the position to the sender's mPos. Later hits use the local
 		// position so the combo does not jump.
-		transform_0.position = mPos;
-		transform_0.forward = tDir;
+		mTransform.position = mPos;
+		mTransform.forward = tDir;
 		mChar.actionTime = Time.time;
 		mChar.setState("attack", "nAttack1");
 		mChar.RPC_playMotionAll("nAttack1", false, 0.1f);
@@ -579,45 +579,45 @@ public partial class Wolf
 		RPC_nAttack_hit(mPos, tDir, 0);
 	}
 	
-	public override IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		transform_0.forward = tDir;
+		mTransform.forward = tDir;
 		mChar.actionTime = Time.time;
 		mChar.setState("attack", "nAttack2");
 		mChar.RPC_playMotionAll("nAttack2", false, 0.1f);
 		mChar.setState("standby", 1.5f);
 		yield return new WaitForSeconds(0.3f);
-		RPC_nAttack_hit(transform_0.position, tDir, 0);
+		RPC_nAttack_hit(mTransform.position, tDir, 0);
 
 		yield return new WaitForSeconds(0.1f);	
 	}
 	
-	public override IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{	
-		transform_0.forward = tDir;
+		mTransform.forward = tDir;
 		mChar.actionTime = Time.time;
 		mChar.setState("attack", "nAttack3");
 		mChar.RPC_playMotionAll("nAttack3", false, 0.1f);
 		mChar.setState("standby", 1.24f);
 		yield return new WaitForSeconds(0.1f);
-		RPC_nAttack_hit(transform_0.position, tDir, 0);
+		RPC_nAttack_hit(mTransform.position, tDir, 0);
 	}
 
 	
-	public override IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		transform_0.forward = tDir;
+		mTransform.forward = tDir;
 		mChar.actionTime = Time.time;
 		mChar.setState("attack", "nAttack4");
 		mChar.RPC_playMotionAll("nAttack4", false, 0.1f);
 		mChar.setState("standby", 1.34f);
 		yield return new WaitForSeconds(0.1f);
-		RPC_nAttack_hit(transform_0.position, tDir, 0);	
+		RPC_nAttack_hit(mTransform.position, tDir, 0);	
 	}
 	
-	public override IEnumerator RPC_nAttack5(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_nAttack5(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		transform_0.forward = tDir;
+		mTransform.forward = tDir;
 		mChar.actionTime = Time.time;
 		mChar.setState("attack", "nAttack5");
 
@@ -626,12 +626,12 @@ public partial class Wolf
 		mChar.RPC_playMotionAll("nAttack5", false, 0.1f);
 		mChar.setState("standby", 1.84f);
 		yield return new WaitForSeconds(0.1f);
-		RPC_nAttack_hit(transform_0.position, tDir, 0);
+		RPC_nAttack_hit(mTransform.position, tDir, 0);
 	}
 	
-	public override void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(nAttack_hit) Instantiate(nAttack_hit, hitPos, transform_0.rotation);
+		if(nAttack_hit) Instantiate(nAttack_hit, hitPos, mTransform.rotation);
 		
 		// The hit sound is limited to once every 0.2 s, so several hits landing together give one
 		// sound, while the effect still spawns for each hit.
@@ -649,7 +649,7 @@ public partial class Wolf
 	/// first one missing. The chance is lckAdjust(lv*6) percent, for example a base of 18 at lv 3.
 	/// Non-owners always return true.
 	/// </summary>
-	public override bool getDoubleArt()
+	public virtual bool getDoubleArt()
 	{
 		if(mChar.isMine)
 		{
@@ -661,8 +661,8 @@ public partial class Wolf
 			else lv = 4;
 			if(lv > 0 && UnityEngine.Random.Range(0, 100) < mChar.lckAdjust(lv*6))
 			{
-				StartCoroutine(RPC_doubleArt(transform_0.position, transform_0.forward, 0));
-				if(PhotonClient.IsInitialized()) ActionEvent("RPC_doubleArt",transform_0.position, transform_0.forward);
+				StartCoroutine(RPC_doubleArt(mTransform.position, mTransform.forward, 0));
+				if(PhotonClient.IsInitialized()) ActionEvent("RPC_doubleArt",mTransform.position, mTransform.forward);
 				return false;
 			}
 			else
@@ -671,9 +671,9 @@ public partial class Wolf
 		else return true;
 	}
 	
-	public override IEnumerator RPC_doubleArt(Vector3 hitPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_doubleArt(Vector3 hitPos, Vector3 tDir, int tID)
 	{
-		Instantiate(mChar.doubleArt_fx, transform_0.position, transform_0.rotation);
+		Instantiate(mChar.doubleArt_fx, mTransform.position, mTransform.rotation);
 		yield return null;
 	}
 	

@@ -12,45 +12,45 @@ using UnityScript.Lang;
 public partial class Wolf
 {
 	//////////////the Overrided Function List///////////////
-	public override IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
         // Each attack RPC returns a fresh coroutine object built from the call arguments. The
         // arguments a constructor does not take are ignored.
         return new global::Wolf.cgr(mPos, tDir, this).GetEnumerator();
     }
 
-    public override IEnumerator RPC_cAttack2(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_cAttack2(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new cgt(mPos, tDir, this).GetEnumerator();
+        return cAttack2(mPos, tDir);
     }
 
-    public override IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new cgv(mPos, this).GetEnumerator();
+        return cAttack0(mPos);
     }
     
     /// <summary>
     /// Charge attack level is taken from the highest of skills 113, 112 and 111, so only the best
     /// one counts. Only the top tier adds the sky slasher bonus, giving 3 or 4.
     /// </summary>
-    public override int getChargeAttackLv()
+    public virtual int getChargeAttackLv()
     {
         if (this.mChar.hasSkill(113))
             return 3 + this.getSkySlasherLv();
         return this.mChar.hasSkill(112) ? 2 : (this.mChar.hasSkill(111) ? 1 : 0);
     }
     
-    public override IEnumerator RPC_braveSpirit(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_braveSpirit(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new cgx(mPos, tDir, sLv, this).GetEnumerator();
+	    return nAction0(mPos, tDir, sLv);
     }
     
-    public override IEnumerator RPC_crusader(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_crusader(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new cgz(mPos, tDir, sLv, this).GetEnumerator();
+        return crusader(mPos, tDir, sLv);
     }
 
-    public override void RPC_crusader_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_crusader_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         // The law bringer effect replaces the crusader effect rather than adding to it.
         if (this.getLawBringerLv() > 0)
@@ -61,7 +61,7 @@ public partial class Wolf
                 this.gameObject_16 = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/lawBringer_hit", typeof(GameObject));
 
             if ((bool)(UnityEngine.Object)this.gameObject_16)
-                UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_16, hitPos, this.transform_0.rotation);
+                UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_16, hitPos, this.mTransform.rotation);
             else
                 Debug.LogError((object) "Cannot find lawBringer_hit Effect");
         }
@@ -71,45 +71,45 @@ public partial class Wolf
                 this.gameObject_15 = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crusader_hit", typeof(GameObject));
 
             if ((bool)(UnityEngine.Object)this.gameObject_15)
-                UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_15, hitPos, this.transform_0.rotation);
+                UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_15, hitPos, this.mTransform.rotation);
             else
                 Debug.LogError((object) "Cannot find crusader_hit Effect");
         }
     }
     
-    public override IEnumerator RPC_powerBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_powerBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new chc(mPos, tDir, sLv, this).GetEnumerator();
+        return powerBreak(mPos, tDir, sLv);
     }
 
-    public override void RPC_powerBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_powerBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if ((bool) (UnityEngine.Object) this.gameObject_19)
-            UnityEngine.Object.Instantiate((UnityEngine.Object) this.gameObject_19, hitPos, this.transform_0.rotation);
+            UnityEngine.Object.Instantiate((UnityEngine.Object) this.gameObject_19, hitPos, this.mTransform.rotation);
     }
     
-    public override IEnumerator RPC_armorBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_armorBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new che(mPos, tDir, sLv, this).GetEnumerator();
+	    return armorBreak(mPos, tDir, sLv);
     }
     
-    public override void RPC_armorBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_armorBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if ((bool) (UnityEngine.Object) this.gameObject_23)
-            UnityEngine.Object.Instantiate((UnityEngine.Object) this.gameObject_23, hitPos, this.transform_0.rotation);
+            UnityEngine.Object.Instantiate((UnityEngine.Object) this.gameObject_23, hitPos, this.mTransform.rotation);
     }
     
-    public override IEnumerator RPC_secondWind(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_secondWind(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
     	return new chg(mPos, tDir, this).GetEnumerator();
     }
 	
-	public override IEnumerator RPC_crossBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	public virtual IEnumerator RPC_crossBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
     	return new chi(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override IEnumerator RPC_grandCross(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_grandCross(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
 	    return new chk(mPos, tDir, this).GetEnumerator();
     }
@@ -118,7 +118,7 @@ public partial class Wolf
     /// Any previous mark is destroyed first, so at most one mark exists per hero. A tID of 0 or
     /// less only clears the mark and leaves the stored position and id unchanged.
     /// </summary>
-    public override void RPC_grandMark(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_grandMark(Vector3 mPos, Vector3 tDir, int tID)
     {
         if ((bool)(UnityEngine.Object)this.mGrandMark)
             UnityEngine.Object.Destroy((UnityEngine.Object)this.mGrandMark);
@@ -126,7 +126,7 @@ public partial class Wolf
             return;
         // The position and target id are stored only when a new mark is placed.
         this.vector3_0 = mPos;
-        this.tTekUaridJ = tID;
+        this.mStepCount = tID;
 
 	    if (!(bool)(UnityEngine.Object)this.gameObject_29) this.gameObject_29 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross_mark", typeof (GameObject));
 	    if ((bool)(UnityEngine.Object)this.gameObject_29) this.mGrandMark = (UnityEngine.GameObject) (UnityEngine.GameObject) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_29, mPos, UnityEngine.Quaternion.identity);
@@ -134,41 +134,41 @@ public partial class Wolf
 
     }
 
-    public override IEnumerator RPC_massResurrection(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_massResurrection(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
 	    return new chm(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override IEnumerator RPC_bladeFang(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_bladeFang(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new cho(mPos, tDir, sLv, this).GetEnumerator();
+        return bladeFang(mPos, tDir, sLv);
     }
 
-    public override void RPC_bladeFang_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_bladeFang_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         // Having skill 403 swaps the blade fang effect for the blood fang effect.
         if (!this.mChar.hasSkill(403))
         {
             if ((bool) (UnityEngine.Object) this.bladeFang_hit)
-                UnityEngine.Object.Instantiate((UnityEngine.Object) this.bladeFang_hit, hitPos, this.transform_0.rotation);
+                UnityEngine.Object.Instantiate((UnityEngine.Object) this.bladeFang_hit, hitPos, this.mTransform.rotation);
         }
         else if ((bool) (UnityEngine.Object) this.bloodFang_hit)
-            UnityEngine.Object.Instantiate((UnityEngine.Object) this.bloodFang_hit, hitPos, this.transform_0.rotation);
+            UnityEngine.Object.Instantiate((UnityEngine.Object) this.bloodFang_hit, hitPos, this.mTransform.rotation);
     }
 
-    public override IEnumerator RPC_provoke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_provoke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new chq(mPos, tDir, tID, sLv, this).GetEnumerator();
+        return provoke(mPos, tDir, tID, sLv);
     }
 
-    public override IEnumerator RPC_artCancel(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_artCancel(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         return new chs(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override void RPC_artCancel_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_artCancel_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        UnityEngine.Object.Instantiate((UnityEngine.Object) this.artCancel_hit, hitPos, this.transform_0.rotation);
+        UnityEngine.Object.Instantiate((UnityEngine.Object) this.artCancel_hit, hitPos, this.mTransform.rotation);
         // Sound throttle: after a hit sound, further hits within 0.2 seconds still spawn the
         // effect but play no sound.
         if ((double) this.float_1 >= (double) Time.time)
@@ -179,26 +179,26 @@ public partial class Wolf
         else Debug.LogError((object) "Cannot find artCancel_hitFx Sound");
     }
     
-    public override IEnumerator RPC_counter1(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_counter1(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
     	return new chu(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override IEnumerator RPC_counter2(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_counter2(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
 	    return new chw(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override void RPC_counter_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_counter_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-	    UnityEngine.Object.Instantiate((UnityEngine.Object) this.counter_hit, hitPos, this.transform_0.rotation);
+	    UnityEngine.Object.Instantiate((UnityEngine.Object) this.counter_hit, hitPos, this.mTransform.rotation);
     }
     
     /// <summary>
     /// The highest learned tier from 314 down to 311 gives 4 to 1. The wild heart bonus of 0 or 1
     /// is added to every tier, giving a range of 1 to 5, or 0 when no tier is learned.
     /// </summary>
-    public override int getFeralInstinctLv()
+    public virtual int getFeralInstinctLv()
     {
         if (this.mChar.hasSkill(314))
             return 4 + this.getWildHeartLv();
@@ -207,15 +207,15 @@ public partial class Wolf
         return this.mChar.hasSkill(312) ? 2 + this.getWildHeartLv() : (this.mChar.hasSkill(311) ? 1 + this.getWildHeartLv() : 0);
     }
     
-    public override IEnumerator RPC_feralStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_feralStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
     	return new chy(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override void RPC_feralStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_feralStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (!(bool)(UnityEngine.Object)this.gameObject_41) this.gameObject_41 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_41) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_41, hitPos, this.transform_0.rotation);
+        if ((bool)(UnityEngine.Object)this.gameObject_41) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_41, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find feralStrike_hit effect");
         // This uses the same 0.2 second sound throttle, with its own timer, so different skills do
         // not block each other's sounds.
@@ -227,14 +227,14 @@ public partial class Wolf
         else Debug.LogError((object) "Cannot find feralStrike_hitFx Sound");
     }
     
-    public override IEnumerator RPC_bladeSong(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_bladeSong(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new cia(mPos, tDir, sLv, this).GetEnumerator();
+    	return new GeneratorClass0a(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override void RPC_bladeSong_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_bladeSong_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-	    if ((bool)(UnityEngine.Object)this.bladeSong_hit) UnityEngine.Object.Instantiate((UnityEngine.Object)this.bladeSong_hit, hitPos, this.transform_0.rotation);
+	    if ((bool)(UnityEngine.Object)this.bladeSong_hit) UnityEngine.Object.Instantiate((UnityEngine.Object)this.bladeSong_hit, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Missiing bladeSong_hit effect");
     }
     
@@ -242,7 +242,7 @@ public partial class Wolf
     /// The highest learned tier from 364 down to 361 gives 4 to 1, or 0 when none is learned. There
     /// is no bonus here.
     /// </summary>
-    public override int getDarkEdgeLv()
+    public virtual int getDarkEdgeLv()
     {
         if (this.mChar.hasSkill(364))
             return 4;
@@ -251,14 +251,14 @@ public partial class Wolf
         return this.mChar.hasSkill(362) ? 2 : (this.mChar.hasSkill(361) ? 1 : 0);
     }
     
-    public override IEnumerator RPC_darkEdge(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_darkEdge(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new cic(mPos, tDir, sLv, this).GetEnumerator();
+	    return new GeneratorClass0b(mPos, tDir, sLv, this).GetEnumerator();
     }
 
-    public override void RPC_darkEdge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_darkEdge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if ((bool)(UnityEngine.Object)this.darkEdge_hit) UnityEngine.Object.Instantiate((UnityEngine.Object)this.darkEdge_hit, hitPos, this.transform_0.rotation);
+        if ((bool)(UnityEngine.Object)this.darkEdge_hit) UnityEngine.Object.Instantiate((UnityEngine.Object)this.darkEdge_hit, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Missiing darkEdge_hit effect");
         // This uses the same 0.2 second throttle, but plays at default volume from a preassigned
         // clip with no lazy load.
@@ -268,92 +268,92 @@ public partial class Wolf
         if ((bool)(UnityEngine.Object)this.darkEdge_hitFx) audio.PlayOneShot(this.darkEdge_hitFx);
     }
 
-    public override IEnumerator RPC_lunarEclipse(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    public virtual IEnumerator RPC_lunarEclipse(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
     	return new cie(mPos, tDir, sLv, this).GetEnumerator();
     }
 	
-	public override int getSkySlasherLv()
+	public virtual int getSkySlasherLv()
     {
         // Returns 1 only when both 411 and 113 are learned. This keeps the bonus tied to the top
         // charge tier.
         return !this.mChar.hasSkill(411) || !this.mChar.hasSkill(113) ? 0 : 1;
     }
 	
-	public override IEnumerator RPC_skySlasher(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_skySlasher(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cig(mPos, tDir, this).GetEnumerator();
+    	return new SkySlasherGenerator(mPos, tDir, this).GetEnumerator();
     }
     
-    public override int getLawBringerLv()
+    public virtual int getLawBringerLv()
     {
         // Returns the hero's full level, not a tier, so any value above 0 switches crusader hits
         // to the law bringer effect.
         return this.mChar.hasSkill(412) ? this.mChar.Lv : 0;
     }
     
-    public override int getWildHeartLv()
+    public virtual int getWildHeartLv()
     {
         return this.mChar.hasSkill(413) ? 1 : 0;
     }
 	
-	public override IEnumerator RPC_thirdRend(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_thirdRend(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cii(mPos, tDir, this).GetEnumerator();
+    	return new ThirdRendGenerator(mPos, tDir, this).GetEnumerator();
     }
 	
-	public override IEnumerator RPC_holySword(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_holySword(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cik(mPos, tDir, this).GetEnumerator();
+    	return new HolySwordGenerator(mPos, tDir, this).GetEnumerator();
     }
 	
-	public override IEnumerator RPC_holyArmor(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_holyArmor(Vector3 mPos, Vector3 tDir, int tID)
     {
     	return new cim(mPos, tDir, this).GetEnumerator();
     }
 	
-	public override IEnumerator RPC_artBreaker(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_artBreaker(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cio(mPos, tDir, tID, this).GetEnumerator();
+    	return new ArtBreakerRoutine(mPos, tDir, tID, this).GetEnumerator();
     }
 
-    public override void RPC_artBreaker_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_artBreaker_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (!(bool)(UnityEngine.Object)this.gameObject_52) this.gameObject_52 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artBreaker_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_52) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_52, hitPos, this.transform_0.rotation);
+        if ((bool)(UnityEngine.Object)this.gameObject_52) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_52, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find artBreaker_hit effect");
     }
 
-    public override IEnumerator RPC_mirrorBlade(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_mirrorBlade(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ciq(mPos, tDir, tID, this).GetEnumerator();
+    	return new MirrorBladeRoutine(mPos, tDir, tID, this).GetEnumerator();
     }
 
-    public override void RPC_mirrorBlade_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_mirrorBlade_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (!(bool)(UnityEngine.Object)this.gameObject_55) this.gameObject_55 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_55) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_55, hitPos, this.transform_0.rotation);
+        if ((bool)(UnityEngine.Object)this.gameObject_55) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_55, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find mirrorBlade_hit effect");
     }
 
-    public override IEnumerator RPC_feralAssault(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_feralAssault(Vector3 mPos, Vector3 tDir, int tID)
     {
     	return new cis(mPos, tDir, this).GetEnumerator();
     }
 
-    public override void RPC_feralAssault_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_feralAssault_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (!(bool)(UnityEngine.Object)this.gameObject_59) this.gameObject_59 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_59) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_59, hitPos, this.transform_0.rotation);
+        if ((bool)(UnityEngine.Object)this.gameObject_59) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_59, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find feralAssault_hit effect");
     }
 
-    public override IEnumerator RPC_dualBrand(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_dualBrand(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ciu(mPos, tDir, this).GetEnumerator();
+    	return new DualBrandGenerator(mPos, tDir, this).GetEnumerator();
     }
 
-    public override void RPC_dualBrand_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_dualBrand_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (!(bool)(UnityEngine.Object)this.gameObject_64)
             this.gameObject_64 = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/dualBrand_hit", typeof(GameObject));
@@ -369,20 +369,20 @@ public partial class Wolf
         else Debug.LogError((object) "Cannot find dualBrand_hitFx Sound");
     }
     
-    public override IEnumerator RPC_twinResonance(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_twinResonance(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ciw(mPos, tDir, this).GetEnumerator();
+    	return new TwinResonanceGenerator(mPos, tDir, this).GetEnumerator();
     }
 
-    public override IEnumerator RPC_twinResonance_fire(Vector3 firePos, Vector3 fireDir, int tID)
+    public virtual IEnumerator RPC_twinResonance_fire(Vector3 firePos, Vector3 fireDir, int tID)
     {
-        return new ciy(firePos, fireDir, this).GetEnumerator();
+        return twinResonance(firePos, fireDir);
     }
 
-    public override void RPC_twinResonance_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+    public virtual void RPC_twinResonance_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (!(bool)(UnityEngine.Object)this.gameObject_67) this.gameObject_67 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/twinResonance_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_67) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_67, hitPos, this.transform_0.rotation);
+        if ((bool)(UnityEngine.Object)this.gameObject_67) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_67, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find twinResonance_hit effect");
         // The 0.2 second throttle uses a timer separate from the other hit sounds.
         if ((double)this.float_4 >= (double)Time.time)
@@ -409,12 +409,12 @@ public partial class Wolf
         }
     }
 	
-	public override IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cja(this).GetEnumerator();
+    	return obsidianFang();
     }
 
-    public override void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+    public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
         if (!(bool)(UnityEngine.Object)this.gameObject_69) this.gameObject_69 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof (GameObject));
         // This effect is rotated along the hit direction. LookRotation of a zero vector yields
@@ -423,16 +423,16 @@ public partial class Wolf
         else Debug.LogError((object) "Cannot find obsidianFang_hit Effect");
     }
     
-    public override void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The cooldown is registered before anything else, so it is set on every client even when
         // the effect or level lookup fails.
         mChar.addTimeOut("stunningGround", 600f);
         if (!(bool)(UnityEngine.Object)this.gameObject_70) this.gameObject_70 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_70) mChar.createEffect(this.gameObject_70, transform_0.position, Quaternion.identity);
+        if ((bool)(UnityEngine.Object)this.gameObject_70) mChar.createEffect(this.gameObject_70, mTransform.position, Quaternion.identity);
         else Debug.LogError((object) "Cannot find stunningGround_ring Effect");
         // The camera shakes only within 20 units, because 400 is the squared distance.
-        if (((Camera.main).transform.position - transform_0.position).sqrMagnitude < 400.0) (Camera.main).SendMessage("AddCamereShake", (object) 0.3f);
+        if (((Camera.main).transform.position - mTransform.position).sqrMagnitude < 400.0) (Camera.main).SendMessage("AddCamereShake", (object) 0.3f);
         // The owner always hears the voice. Other clients hear it only under the same team rule as
         // onSupport. A remote caster's voice plays at 0.75 volume.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
@@ -471,7 +471,7 @@ public partial class Wolf
             // The mask is the fixed layer set minus the caster's own layer bit, so allies on the
             // same layer are not hit. This relies on that bit being part of the constant;
             // otherwise the subtraction borrows into other bits.
-            UnityScript.Lang.Array array = Damage.FindAreaTarget(this.transform_0.position, 6f, 4f, 130816 - (1 << this.gameObject.layer));
+            UnityScript.Lang.Array array = Damage.FindAreaTarget(this.mTransform.position, 6f, 4f, 130816 - (1 << this.gameObject.layer));
             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) array);
             while (enumerator.MoveNext())
             {
@@ -486,13 +486,13 @@ public partial class Wolf
             Debug.LogError((object) "Support Skill Error");
     }
     
-    public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The cooldown is registered before the voice, the effect and the owner check.
         this.mChar.addTimeOut("psalmOfEnergy", 600f);
         onSupport();
         if (!(bool)(UnityEngine.Object)this.gameObject_71) this.gameObject_71 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_71) this.mChar.createEffect(this.gameObject_71, transform_0.position, Quaternion.identity);
+        if ((bool)(UnityEngine.Object)this.gameObject_71) this.mChar.createEffect(this.gameObject_71, mTransform.position, Quaternion.identity);
         else Debug.LogError((object) "Cannot find psalmOfEnergy_ring Effect");
         if (!this.mChar.isMine)
             return;
@@ -508,7 +508,7 @@ public partial class Wolf
             // The search mask is only the caster's own layer, so this heals teammates and not
             // enemies.
             int playerByScore = 1 << this.gameObject.layer;
-            UnityScript.Lang.Array array = Damage.FindAreaTarget(this.transform_0.position, 12f, 4f, playerByScore);
+            UnityScript.Lang.Array array = Damage.FindAreaTarget(this.mTransform.position, 12f, 4f, playerByScore);
             int num2 = 0;
             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) array);
             while (enumerator.MoveNext())
@@ -534,13 +534,13 @@ public partial class Wolf
             Debug.LogError((object) "Support Skill Error");
     }
     
-    public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The cooldown is registered first. This skill uses its own voice lines instead of
         // onSupport.
         this.mChar.addTimeOut("seaAegis", 600f);
         if (!(bool)(UnityEngine.Object)this.gameObject_72) this.gameObject_72 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_72) this.mChar.createEffect(this.gameObject_72, transform_0.position, transform_0.rotation);
+        if ((bool)(UnityEngine.Object)this.gameObject_72) this.mChar.createEffect(this.gameObject_72, mTransform.position, mTransform.rotation);
         else Debug.LogError((object) "Cannot find assassinate_hit Effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
         {
@@ -570,19 +570,19 @@ public partial class Wolf
             Debug.LogError((object) "Support Skill Error");
     }
     
-    public override IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cjc(tID, this).GetEnumerator();
+    	return assassinate(tID);
     }
     
-    public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The cooldown is registered first, then onSupport decides whether to play the shared
         // voice.
         this.mChar.addTimeOut("zephyrLore", 600f);
         onSupport();
         if (!(bool)(UnityEngine.Object)this.gameObject_75) this.gameObject_75 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_75) this.mChar.createEffect(this.gameObject_75, transform_0.position, Quaternion.identity);
+        if ((bool)(UnityEngine.Object)this.gameObject_75) this.mChar.createEffect(this.gameObject_75, mTransform.position, Quaternion.identity);
         else Debug.LogError((object) "Cannot find zephyrLore_ring Effect");
         if (!this.mChar.isMine)
             return;
@@ -598,8 +598,8 @@ public partial class Wolf
             Debug.LogError((object) "Support Skill Error");
     }
     
-    public override IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
     {
-	    return new cje(this).GetEnumerator();
+	    return mineWalker();
     }
 }

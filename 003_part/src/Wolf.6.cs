@@ -4,6 +4,7 @@ using UnityScript.Lang;
 
 public partial class Wolf
 {
+	private AudioClip sukAbmQoFZ;
 	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Wolf wolf = this;
@@ -32,7 +33,7 @@ public partial class Wolf
 				}
 				if ((bool)gameObject_77)
 				{
-					mChar.createEffect(gameObject_77, transform_0.position, Quaternion.identity);
+					mChar.createEffect(gameObject_77, mTransform.position, Quaternion.identity);
 				}
 				else
 				{
@@ -76,7 +77,7 @@ public partial class Wolf
 		}
 		if ((bool)gameObject_78)
 		{
-			mChar.createEffect(gameObject_78, transform_0.position, Quaternion.identity);
+			mChar.createEffect(gameObject_78, mTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -96,7 +97,7 @@ public partial class Wolf
 				int num2 = 130816 - (1 << this.gameObject.layer);
 				// Area search around the caster with 12 and 4 as its shape arguments. The result
 				// is an untyped array, so each entry is coerced to GameObject below.
-				UnityScript.Lang.Array array = Damage.FindAreaTarget(transform_0.position, 12f, 4f, num2);
+				UnityScript.Lang.Array array = Damage.FindAreaTarget(mTransform.position, 12f, 4f, num2);
 				IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
 				while (enumerator.MoveNext())
 				{
@@ -127,7 +128,7 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjg(this).GetEnumerator();
+		return divineChannel();
 	}
 
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
@@ -139,7 +140,7 @@ public partial class Wolf
 		}
 		if ((bool)gameObject_80)
 		{
-			mChar.createEffect(gameObject_80, transform_0.position, Quaternion.identity);
+			mChar.createEffect(gameObject_80, mTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -215,7 +216,7 @@ public partial class Wolf
 		}
 		if ((bool)gameObject_81)
 		{
-			mChar.createEffect(gameObject_81, transform_0.position, Quaternion.identity);
+			mChar.createEffect(gameObject_81, mTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -291,7 +292,7 @@ public partial class Wolf
 	/// Runs only on the owning client. emotionArray holds the emote name, a position that is not
 	/// used, and an optional target whose actor number is sent along (0 if none).
 	/// </summary>
-	public override void doEmotion(UnityScript.Lang.Array emotionArray)
+	public virtual void doEmotion(UnityScript.Lang.Array emotionArray)
 	{
 		GameObject gameObject;
 		Vector3 vector;
@@ -303,7 +304,7 @@ public partial class Wolf
 		{
 			obj = emotionArray[0];
 			Vector3 vector3 = (Vector3)emotionArray[1];
-			vector2 = transform_0.forward;
+			vector2 = mTransform.forward;
 			object obj2 = emotionArray[2];
 			if (!(obj2 is GameObject))
 			{
@@ -321,7 +322,7 @@ public partial class Wolf
 					// on the flattened horizontal plane.
 					if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "emo_sit") && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(obj, "emo_sleep"))
 					{
-						vector = Math.vFlat(gameObject.transform.position - transform_0.position);
+						vector = Math.vFlat(gameObject.transform.position - mTransform.position);
 						vector2 = vector.normalized;
 					}
 				}
@@ -337,14 +338,14 @@ public partial class Wolf
 				{
 					obj3 = Boo.Lang.Runtime.RuntimeServices.Coerce(obj3, typeof(string));
 				}
-				wolf.StartCoroutine_Auto(wolf2.RPC_emotion((string)obj3, transform_0.position, vector2, num));
+				wolf.StartCoroutine_Auto(wolf2.RPC_emotion((string)obj3, mTransform.position, vector2, num));
 				Wolf wolf3 = this;
 				object obj4 = obj;
 				if (!(obj is string))
 				{
 					obj4 = Boo.Lang.Runtime.RuntimeServices.Coerce(obj4, typeof(string));
 				}
-				wolf3.ActionEvent((string)obj4, transform_0.position, vector2, num);
+				wolf3.ActionEvent((string)obj4, mTransform.position, vector2, num);
 			}
 		}
 	}
@@ -358,7 +359,7 @@ public partial class Wolf
 	/// Ends an emote back to standby. Remote copies snap their interpolation targets to the current
 	/// transform so they do not slide toward stale positions.
 	/// </summary>
-	public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		if (mChar.actionState == "emotion")
 		{
@@ -367,9 +368,9 @@ public partial class Wolf
 			mChar.myCommand = "none";
 			if (!mChar.isMine)
 			{
-				mChar.nPosition = transform_0.position;
-				mChar.oPosition = transform_0.position;
-				mChar.nDirection = transform_0.forward;
+				mChar.nPosition = mTransform.position;
+				mChar.oPosition = mTransform.position;
+				mChar.nDirection = mTransform.forward;
 			}
 		}
 	}
@@ -378,7 +379,7 @@ public partial class Wolf
 	/// Maps an item name to its numeric action code; an unknown name leaves the code at 0 and
 	/// nothing is sent.
 	/// </summary>
-	public override void useItem(string nItem)
+	public virtual void useItem(string nItem)
 	{
 		int num = 0;
 		string text = nItem;
@@ -583,20 +584,20 @@ public partial class Wolf
 		// still works.
 		if (mChar.isMine && num != 0)
 		{
-			StartCoroutine_Auto(this.RPC_useItem(transform_0.position, transform_0.forward, num));
+			StartCoroutine_Auto(this.RPC_useItem(mTransform.position, mTransform.forward, num));
 			if (PhotonClient.IsInitialized())
 			{
-				ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, num);
+				ActionEvent("RPC_useItem", mTransform.position, mTransform.forward, num);
 			}
 		}
 	}
 
 	public virtual IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjk(mPos, tDir, tID, this).GetEnumerator();
+		return bomb(mPos, tDir, tID);
 	}
 
-	public override void useMount(string nMount)
+	public virtual void useMount(string nMount)
 	{
 		int iD = MountData.getID(nMount);
 		if (mChar.isMine && iD != 0)
@@ -614,10 +615,10 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjm(mPos, tDir, tID, this).GetEnumerator();
+		return new MountGenerator(mPos, tDir, tID, this).GetEnumerator();
 	}
 
-	public override void useCoin(string nCoin)
+	public virtual void useCoin(string nCoin)
 	{
 		// A code of 0 means the coin is unknown and is ignored.
 		int code = CoinData.getCode(nCoin);
@@ -633,14 +634,14 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjo(mPos, tDir, tID, this).GetEnumerator();
+		return new CoinGenerator(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	/// <summary>
 	/// Called per fixed step, so the timer builds up in fixedDeltaTime. It runs only in team modes
 	/// and while the game state is Normal.
 	/// </summary>
-	public override void WeaponUpdate()
+	public virtual void WeaponUpdate()
 	{
 		if (Game.mGameType > 4)
 		{
@@ -665,7 +666,7 @@ public partial class Wolf
 		}
 	}
 
-	public override void TrinketUpdate()
+	public virtual void TrinketUpdate()
 	{
 		if (Game.mGameType > 4)
 		{
@@ -697,7 +698,7 @@ public partial class Wolf
 		}
 	}
 
-	public override void BootUpdate()
+	public virtual void BootUpdate()
 	{
 		if (Game.mGameType > 4)
 		{

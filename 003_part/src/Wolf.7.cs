@@ -4,7 +4,8 @@ using System.Collections;
 
 public partial class Wolf : MonoBehaviour
 {
-    public override void PetUpdate()
+    private float float_8;
+    public virtual void PetUpdate()
     {
         // The valor status is re-added whenever it is missing, so it is kept on for as long as
         // this pet is equipped. The duration is 2 * 60 * 7 = 840.
@@ -149,10 +150,10 @@ public partial class Wolf : MonoBehaviour
                                             // The effect is started locally and also sent as an
                                             // event when the network client is up, so other
                                             // players see it; offline only the local copy plays.
-                                            base.StartCoroutine(RPC_petEffect(target3.transform.position, this.transform_0.forward, 311));
+                                            base.StartCoroutine(RPC_petEffect(target3.transform.position, this.mTransform.forward, 311));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", target3.transform.position, this.transform_0.forward, 311);
+                                                ActionEvent("RPC_petEffect", target3.transform.position, this.mTransform.forward, 311);
                                             }
                                         }
                                     }
@@ -176,10 +177,10 @@ public partial class Wolf : MonoBehaviour
                                         {
                                             num2++;
                                             target.RPC_AddDamage(312, 11 + (4 * int_0), 0, 0, Vector3.zero, mChar.ActorNr);
-                                            base.StartCoroutine(RPC_petEffect(target4.transform.position, this.transform_0.forward, 312));
+                                            base.StartCoroutine(RPC_petEffect(target4.transform.position, this.mTransform.forward, 312));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", target4.transform.position, this.transform_0.forward, 312);
+                                                ActionEvent("RPC_petEffect", target4.transform.position, this.mTransform.forward, 312);
                                             }
                                         }
                                     }
@@ -208,10 +209,10 @@ public partial class Wolf : MonoBehaviour
                                             // Damage at level 2 is 6 + 6 = 12, applied as effect
                                             // damage instead of normal damage.
                                             target.RPC_AddEffectDamage(0x139, (6 + (3 * int_0)), 0, 0, Vector3.zero, mChar.ActorNr);
-                                            base.StartCoroutine(RPC_petEffect(target5.transform.position, this.transform_0.forward, 0x139));
+                                            base.StartCoroutine(RPC_petEffect(target5.transform.position, this.mTransform.forward, 0x139));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", target5.transform.position, this.transform_0.forward, 0x139);
+                                                ActionEvent("RPC_petEffect", target5.transform.position, this.mTransform.forward, 0x139);
                                             }
                                         }
                                     }
@@ -245,7 +246,7 @@ public partial class Wolf : MonoBehaviour
                                         // wolf's height, so the area is measured at ground level
                                         // under the kite rather than at the kite's height in the
                                         // air.
-                                        array = Damage.FindAreaTarget(new Vector3(kite.position.x, this.transform_0.position.y, kite.position.z), 15f, 3f * mChar.rangeMod, n);
+                                        array = Damage.FindAreaTarget(new Vector3(kite.position.x, this.mTransform.position.y, kite.position.z), 15f, 3f * mChar.rangeMod, n);
                                         foreach (object obj9 in array)
                                         {
                                             GameObject gameObject6 = (GameObject) obj9;
@@ -258,10 +259,10 @@ public partial class Wolf : MonoBehaviour
                                                 }
                                             }
                                         }
-                                        base.StartCoroutine(RPC_petEffect(kite.position, this.transform_0.forward, 451));
+                                        base.StartCoroutine(RPC_petEffect(kite.position, this.mTransform.forward, 451));
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", kite.position, this.transform_0.forward, 451);
+                                            ActionEvent("RPC_petEffect", kite.position, this.mTransform.forward, 451);
                                         }
                                     }
                                 }
@@ -306,10 +307,10 @@ public partial class Wolf : MonoBehaviour
                                         }
                                     }
                                 }
-                                base.StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, this.transform_0.forward, 0x19b));
+                                base.StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, this.mTransform.forward, 0x19b));
                                 if (PhotonClient.IsInitialized())
                                 {
-                                    ActionEvent("RPC_petEffect", mChar.mPet.transform.position, this.transform_0.forward, 0x19b);
+                                    ActionEvent("RPC_petEffect", mChar.mPet.transform.position, this.mTransform.forward, 0x19b);
                                 }
                             }
                         }
@@ -348,7 +349,7 @@ public partial class Wolf : MonoBehaviour
                             {
                                 float_8 = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
-                                array = Damage.FindAreaTarget(this.transform_0.position, 12f, 3f * mChar.rangeMod, n);
+                                array = Damage.FindAreaTarget(this.mTransform.position, 12f, 3f * mChar.rangeMod, n);
                                 foreach (object obj7 in array)
                                 {
                                     GameObject gameObject4 = (GameObject) obj7;
@@ -360,10 +361,10 @@ public partial class Wolf : MonoBehaviour
                                         {
                                             target.RPC_AddEffectDamage(0x281, 12 + (2 * int_0), 0, 0, Vector3.zero, mChar.ActorNr);
                                             num2++;
-                                            base.StartCoroutine(RPC_petEffect(gameObject4.transform.position, this.transform_0.forward, 0x281));
+                                            base.StartCoroutine(RPC_petEffect(gameObject4.transform.position, this.mTransform.forward, 0x281));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", gameObject4.transform.position, this.transform_0.forward, 0x281);
+                                                ActionEvent("RPC_petEffect", gameObject4.transform.position, this.mTransform.forward, 0x281);
                                             }
                                         }
                                     }
@@ -376,7 +377,7 @@ public partial class Wolf : MonoBehaviour
                             {
                                 float_8 = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
-                                array = Damage.FindAreaTarget(this.transform_0.position, 8f, 3f * mChar.rangeMod, n);
+                                array = Damage.FindAreaTarget(this.mTransform.position, 8f, 3f * mChar.rangeMod, n);
                                 foreach (object obj8 in array)
                                 {
                                     GameObject gameObject5 = (GameObject) obj8;
@@ -388,10 +389,10 @@ public partial class Wolf : MonoBehaviour
                                         {
                                             target.RPC_AddDamage(0x282, 20 + (4 * int_0), 2, 0, Vector3.zero, mChar.ActorNr);
                                             num2++;
-                                            base.StartCoroutine(RPC_petEffect(gameObject5.transform.position, this.transform_0.forward, 0x282));
+                                            base.StartCoroutine(RPC_petEffect(gameObject5.transform.position, this.mTransform.forward, 0x282));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", gameObject5.transform.position, this.transform_0.forward, 0x282);
+                                                ActionEvent("RPC_petEffect", gameObject5.transform.position, this.mTransform.forward, 0x282);
                                             }
                                         }
                                     }
@@ -404,7 +405,7 @@ public partial class Wolf : MonoBehaviour
                             {
                                 float_8 = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
-                                array = Damage.FindAreaTarget(this.transform_0.position, 24f, (mChar.rangeMod * 3f), n);
+                                array = Damage.FindAreaTarget(this.mTransform.position, 24f, (mChar.rangeMod * 3f), n);
                                 foreach (object obj4 in array)
                                 {
                                     GameObject target6 = (GameObject) obj4;
@@ -418,10 +419,10 @@ public partial class Wolf : MonoBehaviour
                                             // here.
                                             target.RPC_AddDamage(642, (24 + (4 * int_0)), 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                             num2++;
-                                            base.StartCoroutine(RPC_petEffect(target6.transform.position, this.transform_0.forward, 643));
+                                            base.StartCoroutine(RPC_petEffect(target6.transform.position, this.mTransform.forward, 643));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", target6.transform.position, this.transform_0.forward, 643);
+                                                ActionEvent("RPC_petEffect", target6.transform.position, this.mTransform.forward, 643);
                                             }
                                         }
                                     }
@@ -436,7 +437,7 @@ public partial class Wolf : MonoBehaviour
                                 n = 130816 - (1 << this.gameObject.layer);
                                 // This search uses a fixed 4 instead of scaling with the wolf's
                                 // range modifier, unlike most branches above.
-                                array = Damage.FindAreaTarget(this.transform_0.position, 18f, 4f, n);
+                                array = Damage.FindAreaTarget(this.mTransform.position, 18f, 4f, n);
                                 foreach (object obj5 in array)
                                 {
                                     GameObject gameObject2 = (GameObject) obj5;
@@ -444,10 +445,10 @@ public partial class Wolf : MonoBehaviour
                                     {
                                         num2++;
                                         position = gameObject2.transform.position;
-                                        base.StartCoroutine(RPC_petEffect(position, this.transform_0.forward, 644));
+                                        base.StartCoroutine(RPC_petEffect(position, this.mTransform.forward, 644));
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", position, this.transform_0.forward, 644);
+                                            ActionEvent("RPC_petEffect", position, this.mTransform.forward, 644);
                                         }
                                     }
                                 }
@@ -459,7 +460,7 @@ public partial class Wolf : MonoBehaviour
                             {
                                 float_8 = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
-                                array = Damage.FindAreaTarget(this.transform_0.position, 6f, 3f * this.mChar.rangeMod, n);
+                                array = Damage.FindAreaTarget(this.mTransform.position, 6f, 3f * this.mChar.rangeMod, n);
                                 foreach (object obj3 in array)
                                 {
                                     GameObject obj10 = (GameObject) obj3;
@@ -474,10 +475,10 @@ public partial class Wolf : MonoBehaviour
                                         }
                                     }
                                 }
-                                base.StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, this.transform_0.forward, 645));
+                                base.StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, this.mTransform.forward, 645));
                                 if (PhotonClient.IsInitialized())
                                 {
-                                    ActionEvent("RPC_petEffect", mChar.mPet.transform.position, this.transform_0.forward, 645);
+                                    ActionEvent("RPC_petEffect", mChar.mPet.transform.position, this.mTransform.forward, 645);
                                 }
                             }
                         }
@@ -487,7 +488,7 @@ public partial class Wolf : MonoBehaviour
                             {
                                 float_8 = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
-                                array = Damage.FindAreaTarget(this.transform_0.position, 18f, 4f, n);
+                                array = Damage.FindAreaTarget(this.mTransform.position, 18f, 4f, n);
                                 foreach (object obj11 in array)
                                 {
                                     GameObject gameObject7 = (GameObject) obj11;
@@ -507,10 +508,10 @@ public partial class Wolf : MonoBehaviour
                                             target.RPC_AddDamage(646, 12 + (4 * int_0) + (4 * num2), 2, 0, Vector3.zero, mChar.ActorNr);
                                         }
                                         position = gameObject7.transform.position;
-                                        base.StartCoroutine(RPC_petEffect(position, this.transform_0.forward, 646));
+                                        base.StartCoroutine(RPC_petEffect(position, this.mTransform.forward, 646));
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", position, this.transform_0.forward, 646);
+                                            ActionEvent("RPC_petEffect", position, this.mTransform.forward, 646);
                                         }
                                     }
                                 }
@@ -521,16 +522,16 @@ public partial class Wolf : MonoBehaviour
                             float_8 = 0;
                             n = 130816 - (1 << this.gameObject.layer);
                             // Only the single closest non-dead target within 9 units is chosen.
-                            gameObject = Damage.FindClosestNonDeadTarget(this.transform_0.position, 9f, n);
+                            gameObject = Damage.FindClosestNonDeadTarget(this.mTransform.position, 9f, n);
                             if ((bool)gameObject)
                             {
                                 target = (CharacterControl) gameObject.GetComponent(typeof(CharacterControl));
                                 if ((bool)target)
                                 {
-                                    base.StartCoroutine(RPC_petEffect(gameObject.transform.position, this.transform_0.forward, 647));
+                                    base.StartCoroutine(RPC_petEffect(gameObject.transform.position, this.mTransform.forward, 647));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        ActionEvent("RPC_petEffect", gameObject.transform.position, this.transform_0.forward, 647);
+                                        ActionEvent("RPC_petEffect", gameObject.transform.position, this.mTransform.forward, 647);
                                     }
                                 }
                             }
@@ -542,38 +543,38 @@ public partial class Wolf : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
     {
         // The effect coroutine uses only the position and the ID; the direction argument is not
         // passed on.
-        return new cjq(mPos, tID, this).GetEnumerator();
+        return new PetSkillGenerator(mPos, tID, this).GetEnumerator();
     }
 
-    public override void activateIcon(int nID)
+    public virtual void activateIcon(int nID)
     {
         // Only the owning client starts the icon activation and broadcasts it, so it runs once per
         // owner and is not sent again by the copies on other clients.
         if (mChar.isMine)
         {
-            base.StartCoroutine(RPC_activateIcon1(this.transform_0.position, this.transform_0.forward, nID));
+            base.StartCoroutine(RPC_activateIcon1(this.mTransform.position, this.mTransform.forward, nID));
             if (PhotonClient.IsInitialized())
             {
-                ActionEvent("RPC_activateIcon1", this.transform_0.position, this.transform_0.forward, nID);
+                ActionEvent("RPC_activateIcon1", this.mTransform.position, this.mTransform.forward, nID);
             }
         }
     }
 
-    public override IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new cjs(mPos, tDir, tID, this).GetEnumerator();
+        return new ActivateIconGenerator(mPos, tDir, tID, this).GetEnumerator();
     }
 
-    public override void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.actionState = "standby";
         mChar.actionTime = Time.time;
         mChar.myCommand = "none";
-        mChar.nPosition = this.transform_0.position;
+        mChar.nPosition = this.mTransform.position;
         if (mChar.isMine)
         {
             Camera.main.SendMessage("ActivateIcon", tID);
@@ -590,26 +591,26 @@ public partial class Wolf : MonoBehaviour
         }
     }
 
-    public override IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
+    public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        return new cju(nArray, this).GetEnumerator();
+        return new KnockOutGenerator(nArray, this).GetEnumerator();
     }
 
-    public override IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
+    public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        return new cjw(nArray, this).GetEnumerator();
+        return death(nArray);
     }
 	
-    public override IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
+    public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        return new cjy(nArray, this).GetEnumerator();
+        return revive(nArray);
     }
 
     /// <summary>
     /// Crit chance is the sum of gear bonuses, passed through the luck adjustment, then rolled
     /// against 0 to 99; a crit deals 1.8 times the damage rounded down.
     /// </summary>
-    public override int getCritPlus(int nDmg)
+    public virtual int getCritPlus(int nDmg)
     {
         int x = 0;
         string weapon = this.mChar.weapon;
@@ -668,15 +669,16 @@ public partial class Wolf : MonoBehaviour
     }
 	
 
-    public override IEnumerator onNormalAttackHit(GameObject hitObject)
+    public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        return new cka(hitObject, this).GetEnumerator();
+        return combatComboHit(hitObject);
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 
+#if WOLF_REPEAT // generator half of nAttack1; its body is built from RPC_nAttack1 in Wolf.4.cs
     [System.Serializable]
     internal sealed partial class cgf : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
@@ -724,4 +726,5 @@ public partial class Wolf : MonoBehaviour
             }
         }
     }
+#endif
 }

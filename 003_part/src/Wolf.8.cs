@@ -4,6 +4,8 @@ using System.Collections;
 
 public partial class Wolf : MonoBehaviour
 {
+    private AudioClip audioClip, audioClip1, audioClip2, audioClip5, audioClip6;
+    private GameObject gameObject2;
 
     public IEnumerator nAttack1(Vector3 tPos, Vector3 tDir)
     {

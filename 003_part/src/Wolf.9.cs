@@ -3,11 +3,12 @@ using Boo.Lang.Runtime;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using TTOEffects;
+using static TTOEffects;
 using UnityEngine;
 using UnityScript.Lang;
 public partial class Wolf : MonoBehaviour
 {
+#if WOLF_REPEAT // repeat of RPC_nAttack4; built from Wolf.4.cs
 	internal sealed partial class cgl : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class cgm : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -40,11 +41,11 @@ public partial class Wolf : MonoBehaviour
 					{
 						// With skill 401 the wolf turns toward adgu before swinging. Without it
 						// the facing is kept as it was.
-						adgv.transform_0.LookAt(adgv.transform_0.position + adgu);
+						adgv.mTransform.LookAt(adgv.mTransform.position + adgu);
 					}
 					adgv.PlayAnimation("nAttack4", 0.2f);
 					adgv.GetComponent<Animation>().wrapMode = WrapMode.Once;
-					adgv.mChar.vMovement = adgv.transform_0.forward;
+					adgv.mChar.vMovement = adgv.mTransform.forward;
 					adgv.mChar.moveSpeed = 0f;
 					adgv.mChar.addTimeOut("nAttack", 1.5f);
 					// The voice is played for the owner, or in game types above 4 for characters
@@ -114,7 +115,7 @@ public partial class Wolf : MonoBehaviour
 						}
 						if ((bool)adgv.gameObject_0)
 						{
-							UnityEngine.Object.Instantiate(adgv.gameObject_0, adgv.transform_0.position + adgv.transform_0.TransformDirection(0f, 1f, 1f), adgv.transform_0.rotation);
+							UnityEngine.Object.Instantiate(adgv.gameObject_0, adgv.mTransform.position + adgv.mTransform.TransformDirection(0f, 1f, 1f), adgv.mTransform.rotation);
 						}
 						else
 						{
@@ -138,7 +139,7 @@ public partial class Wolf : MonoBehaviour
 					{
 						if (adgv.mChar.weapon == "w_wlf59")
 						{
-							adgl = Damage.FindRecTarget(adgv.transform_0.position - adgv.transform_0.forward, adgv.transform_0.forward, 2f, 2f, 8f, 4f, adgk);
+							adgl = Damage.FindRecTarget(adgv.mTransform.position - adgv.mTransform.forward, adgv.mTransform.forward, 2f, 2f, 8f, 4f, adgk);
 							// With this weapon the box is fixed in size, ignores rangeMod, and
 							// reaches 8 deep. The damage is cut to 75%, rounded down, so 104
 							// becomes 78.
@@ -148,7 +149,7 @@ public partial class Wolf : MonoBehaviour
 						{
 							// The box is scaled by rangeMod, including the backward offset of its
 							// origin. At rangeMod 1 it is 2, 2, 3, 4.
-							adgl = Damage.FindRecTarget(adgv.transform_0.position - adgv.mChar.rangeMod * adgv.transform_0.forward, adgv.transform_0.forward, 2f * adgv.mChar.rangeMod, 2f * adgv.mChar.rangeMod, 3f * adgv.mChar.rangeMod, 4f * adgv.mChar.rangeMod, adgk);
+							adgl = Damage.FindRecTarget(adgv.mTransform.position - adgv.mChar.rangeMod * adgv.mTransform.forward, adgv.mTransform.forward, 2f * adgv.mChar.rangeMod, 2f * adgv.mChar.rangeMod, 3f * adgv.mChar.rangeMod, 4f * adgv.mChar.rangeMod, adgk);
 						}
 						adgr = UnityRuntimeServices.GetEnumerator(adgl);
 						while (adgr.MoveNext())
@@ -161,12 +162,12 @@ public partial class Wolf : MonoBehaviour
 							// flag run. A positive level skips them all and applies effect damage.
 							if (adgj <= 0)
 							{
-								if (adgv.mChar.hit(4, adgq, adgn, 1, 0, 0.5f * adgv.transform_0.forward) != 0)
+								if (adgv.mChar.hit(4, adgq, adgn, 1, 0, 0.5f * adgv.mTransform.forward) != 0)
 								{
-									adgo = Math.vFlat(adgq.collider.bounds.center) + new Vector3(0f, adgv.transform_0.position.y + 1f, 0f);
+									adgo = Math.vFlat(adgq.collider.bounds.center) + new Vector3(0f, adgv.mTransform.position.y + 1f, 0f);
 									UnityRuntimeServices.Update(adgr, adgq);
-									adgv.RPC_nAttack_hit(adgo, adgv.transform_0.forward, 0);
-									adgv.ActionEvent("RPC_nAttack_hit", adgo, adgv.transform_0.forward, 0);
+									adgv.RPC_nAttack_hit(adgo, adgv.mTransform.forward, 0);
+									adgv.ActionEvent("RPC_nAttack_hit", adgo, adgv.mTransform.forward, 0);
 									adgv.StartCoroutine_Auto(adgv.onNormalAttackHit(adgq));
 									UnityRuntimeServices.Update(adgr, adgq);
 									adgp = true;
@@ -181,10 +182,10 @@ public partial class Wolf : MonoBehaviour
 								// In this first strike each dark edge target adds 2 sp, one before
 								// and one after the hit event. The second strike adds only one.
 								adgv.mChar.sp++;
-								adgo = Math.vFlat(adgq.collider.bounds.center) + new Vector3(0f, adgv.transform_0.position.y + 1f, 0f);
+								adgo = Math.vFlat(adgq.collider.bounds.center) + new Vector3(0f, adgv.mTransform.position.y + 1f, 0f);
 								UnityRuntimeServices.Update(adgr, adgq);
-								adgv.RPC_darkEdge_hit(adgo, adgv.transform_0.forward, 0);
-								adgv.ActionEvent("RPC_darkEdge_hit", adgo, adgv.transform_0.forward, 0);
+								adgv.RPC_darkEdge_hit(adgo, adgv.mTransform.forward, 0);
+								adgv.ActionEvent("RPC_darkEdge_hit", adgo, adgv.mTransform.forward, 0);
 								adgv.mChar.sp++;
 							}
 						}
@@ -250,7 +251,7 @@ public partial class Wolf : MonoBehaviour
 						}
 						if ((bool)adgv.gameObject_1)
 						{
-							UnityEngine.Object.Instantiate(adgv.gameObject_1, adgv.transform_0.position + adgv.transform_0.TransformDirection(0f, 1f, 1f), adgv.transform_0.rotation);
+							UnityEngine.Object.Instantiate(adgv.gameObject_1, adgv.mTransform.position + adgv.mTransform.TransformDirection(0f, 1f, 1f), adgv.mTransform.rotation);
 						}
 						else
 						{
@@ -265,12 +266,12 @@ public partial class Wolf : MonoBehaviour
 						adgp = false;
 						if (adgv.mChar.weapon == "w_wlf59")
 						{
-							adgl = Damage.FindRecTarget(adgv.transform_0.position - adgv.transform_0.forward, adgv.transform_0.forward, 2f, 2f, 8f, 2f, adgk);
+							adgl = Damage.FindRecTarget(adgv.mTransform.position - adgv.mTransform.forward, adgv.mTransform.forward, 2f, 2f, 8f, 2f, adgk);
 							adgn = Mathf.FloorToInt(0.75f * (float)adgn);
 						}
 						else
 						{
-							adgl = Damage.FindRecTarget(adgv.transform_0.position - adgv.mChar.rangeMod * adgv.transform_0.forward, adgv.transform_0.forward, 2f * adgv.mChar.rangeMod, 2f * adgv.mChar.rangeMod, 3f * adgv.mChar.rangeMod, 2f * adgv.mChar.rangeMod, adgk);
+							adgl = Damage.FindRecTarget(adgv.mTransform.position - adgv.mChar.rangeMod * adgv.mTransform.forward, adgv.mTransform.forward, 2f * adgv.mChar.rangeMod, 2f * adgv.mChar.rangeMod, 3f * adgv.mChar.rangeMod, 2f * adgv.mChar.rangeMod, adgk);
 						}
 						adgt = UnityRuntimeServices.GetEnumerator(adgl);
 						while (adgt.MoveNext())
@@ -280,12 +281,12 @@ public partial class Wolf : MonoBehaviour
 							UnityRuntimeServices.Update(adgt, adgs);
 							if (adgj <= 0)
 							{
-								if (adgv.mChar.hit(4, adgs, adgn, 1, 0, 0.5f * adgv.transform_0.forward) != 0)
+								if (adgv.mChar.hit(4, adgs, adgn, 1, 0, 0.5f * adgv.mTransform.forward) != 0)
 								{
-									adgo = Math.vFlat(adgs.collider.bounds.center) + new Vector3(0f, adgv.transform_0.position.y + 1f, 0f);
+									adgo = Math.vFlat(adgs.collider.bounds.center) + new Vector3(0f, adgv.mTransform.position.y + 1f, 0f);
 									UnityRuntimeServices.Update(adgt, adgs);
-									adgv.RPC_nAttack_hit(adgo, adgv.transform_0.forward, 0);
-									adgv.ActionEvent("RPC_nAttack_hit", adgo, adgv.transform_0.forward, 0);
+									adgv.RPC_nAttack_hit(adgo, adgv.mTransform.forward, 0);
+									adgv.ActionEvent("RPC_nAttack_hit", adgo, adgv.mTransform.forward, 0);
 									adgv.StartCoroutine_Auto(adgv.onNormalAttackHit(adgs));
 									UnityRuntimeServices.Update(adgt, adgs);
 									adgp = true;
@@ -294,10 +295,10 @@ public partial class Wolf : MonoBehaviour
 							else if ((bool)adgm)
 							{
 								adgm.RPC_AddEffectDamage(364, adgn + UnityEngine.Random.Range(0, Mathf.CeilToInt(0.2f * (float)adgv.mChar.lck)), 0, 0, Vector3.zero, adgv.mChar.ActorNr);
-								adgo = Math.vFlat(adgs.collider.bounds.center) + new Vector3(0f, adgv.transform_0.position.y + 1f, 0f);
+								adgo = Math.vFlat(adgs.collider.bounds.center) + new Vector3(0f, adgv.mTransform.position.y + 1f, 0f);
 								UnityRuntimeServices.Update(adgt, adgs);
-								adgv.RPC_darkEdge_hit(adgo, adgv.transform_0.forward, 0);
-								adgv.ActionEvent("RPC_darkEdge_hit", adgo, adgv.transform_0.forward, 0);
+								adgv.RPC_darkEdge_hit(adgo, adgv.mTransform.forward, 0);
+								adgv.ActionEvent("RPC_darkEdge_hit", adgo, adgv.mTransform.forward, 0);
 								adgv.mChar.sp++;
 							}
 						}
@@ -332,9 +333,9 @@ public partial class Wolf : MonoBehaviour
 						// after the attack.
 						if (!adgv.mChar.isMine)
 						{
-							adgv.mChar.nPosition = adgv.transform_0.position;
-							adgv.mChar.oPosition = adgv.transform_0.position;
-							adgv.mChar.nDirection = adgv.transform_0.forward;
+							adgv.mChar.nPosition = adgv.mTransform.position;
+							adgv.mChar.oPosition = adgv.mTransform.position;
+							adgv.mChar.nDirection = adgv.mTransform.forward;
 						}
 					}
 					YieldDefault(1);
@@ -344,6 +345,7 @@ public partial class Wolf : MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	[Serializable]
 	internal sealed class cgn : GenericGenerator<WaitForSeconds>
@@ -405,7 +407,7 @@ public partial class Wolf : MonoBehaviour
 						// This follow-up starts the first normal attack again from the current
 						// position, with the given direction and id. It does so only if the state
 						// is still attack.
-						wolf.StartCoroutine_Auto(wolf.RPC_nAttack1(wolf.transform_0.position, dir, id));
+						wolf.StartCoroutine_Auto(wolf.RPC_nAttack1(wolf.mTransform.position, dir, id));
 						YieldDefault(1);
 					}
 					break;
@@ -453,7 +455,7 @@ public partial class Wolf : MonoBehaviour
 					}
 					if ((bool)wolf.gameObject_2)
 					{
-						UnityEngine.Object.Instantiate(wolf.gameObject_2, wolf.transform_0.position, wolf.transform_0.rotation);
+						UnityEngine.Object.Instantiate(wolf.gameObject_2, wolf.mTransform.position, wolf.mTransform.rotation);
 					}
 					else
 					{
@@ -469,7 +471,7 @@ public partial class Wolf : MonoBehaviour
 						}
 						if ((bool)wolf.gameObject_3)
 						{
-							UnityEngine.Object.Instantiate(wolf.gameObject_3, wolf.transform_0.position, wolf.transform_0.rotation);
+							UnityEngine.Object.Instantiate(wolf.gameObject_3, wolf.mTransform.position, wolf.mTransform.rotation);
 						}
 						else
 						{
@@ -552,8 +554,8 @@ public partial class Wolf : MonoBehaviour
 					wolf.mChar.addTimeOut("cAttack", 1f);
 					// The wolf snaps to the position given by the caller before it turns. This
 					// keeps every client starting the charge from the same spot.
-					wolf.transform_0.position = position;
-					wolf.transform_0.LookAt(position + dir);
+					wolf.mTransform.position = position;
+					wolf.mTransform.LookAt(position + dir);
 					wolf.PlayAnimation("cAttack1", 0.2f);
 					wolf.GetComponent<Animation>().wrapMode = WrapMode.Once;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (wolf.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == wolf.mChar.mOriginalLayer - 7)))
@@ -672,7 +674,7 @@ public partial class Wolf : MonoBehaviour
 							}
 							if ((bool)wolf.gameObject_4)
 							{
-								UnityEngine.Object.Instantiate(wolf.gameObject_4, wolf.transform_0.position, Quaternion.identity);
+								UnityEngine.Object.Instantiate(wolf.gameObject_4, wolf.mTransform.position, Quaternion.identity);
 							}
 							else
 							{
@@ -689,7 +691,7 @@ public partial class Wolf : MonoBehaviour
 								}
 								if ((bool)wolf.gameObject_47)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_47, wolf.transform_0.position, Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.gameObject_47, wolf.mTransform.position, Quaternion.identity);
 								}
 								else
 								{
@@ -704,7 +706,7 @@ public partial class Wolf : MonoBehaviour
 								}
 								if ((bool)wolf.gameObject_7)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_7, wolf.transform_0.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.gameObject_7, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
 								}
 								else
 								{
@@ -719,7 +721,7 @@ public partial class Wolf : MonoBehaviour
 								}
 								if ((bool)wolf.gameObject_6)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_6, wolf.transform_0.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.gameObject_6, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
 								}
 								else
 								{
@@ -734,7 +736,7 @@ public partial class Wolf : MonoBehaviour
 								}
 								if ((bool)wolf.gameObject_5)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_5, wolf.transform_0.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.gameObject_5, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
 								}
 								else
 								{
@@ -758,6 +760,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 
+#if WOLF_REPEAT // generator half of RPC_cAttack2; its body is built from cAttack2 in Wolf.10.cs
 	[Serializable]
 	internal sealed partial class cgt : GenericGenerator<WaitForSeconds>
 	{
@@ -829,4 +832,5 @@ public partial class Wolf : MonoBehaviour
 			return new cgu(adhm, adhn, adho);
 		}
 	}
+#endif
 }

@@ -24,10 +24,10 @@ public partial class Wolf : MonoBehaviour {
 
 					// Position and facing are snapped to the values passed in, with the direction
 					// flattened, so every client starts the attack from the same pose.
-					wolf.transform_0.position = mPos;
-					wolf.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					wolf.mTransform.position = mPos;
+					wolf.mTransform.LookAt(mPos + Math.vFlat(tDir));
 
-					wolf.mChar.vMovement = wolf.transform_0.forward;
+					wolf.mChar.vMovement = wolf.mTransform.forward;
 					wolf.mChar.moveSpeed = 0f;
 
 					// Rewinding before playing with wrap mode Once restarts the clip from the
@@ -64,7 +64,7 @@ public partial class Wolf : MonoBehaviour {
 					if (!(wolf.mChar.actionState != "attack" || wolf.mChar.myCommand != "secretSong"))
 					  {
 						 if(!wolf.gameObject_44) wolf.gameObject_44 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
+						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
 					  }
 
 
@@ -96,14 +96,14 @@ public partial class Wolf : MonoBehaviour {
 						if (wolf.gameObject == Game.mPlayer) ((CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect))).AddMotionBlur(4f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0.1f, 0.2f));
 
 						 if(!wolf.gameObject_43) wolf.gameObject_43 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
+						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
 
 						 if (wolf.mChar.isMine)
 						 {
 							// Only the owning client finds targets and applies hits and statuses,
 							// so each hit is dealt once across the network; other clients play
 							// visuals only.
-							IEnumerator enumerator=Damage.FindRecTarget(wolf.transform_0.position, wolf.transform_0.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, aefv).GetEnumerator();
+							IEnumerator enumerator=Damage.FindRecTarget(wolf.mTransform.position, wolf.mTransform.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, aefv).GetEnumerator();
 							while (enumerator.MoveNext())
 							{
 								GameObject gameObject=(GameObject)enumerator.Current;
@@ -117,7 +117,7 @@ public partial class Wolf : MonoBehaviour {
 								}
 								// Damage is 0.6 of attack plus the talent bonus for 75, truncated
 								// to int; for example atk 200 with a bonus of 10 gives 130.
-								wolf.mChar.hit(354, gameObject, (int)(0.6f * wolf.mChar.atk + wolf.mChar.talAdjust(75)), 5, 1, 0.2f * wolf.transform_0.forward);
+								wolf.mChar.hit(354, gameObject, (int)(0.6f * wolf.mChar.atk + wolf.mChar.talAdjust(75)), 5, 1, 0.2f * wolf.mTransform.forward);
 							}
 						 }
 					  }
@@ -152,8 +152,8 @@ public partial class Wolf : MonoBehaviour {
 				 // current transform so the character does not slide back toward stale positions.
 				 if (!wolf.mChar.isMine)
 				   {
-					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.transform_0.position);
-					  wolf.mChar.nDirection = wolf.transform_0.forward;
+					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.mTransform.position);
+					  wolf.mChar.nDirection = wolf.mTransform.forward;
 				   }
 			  }
 			return false;
@@ -218,10 +218,10 @@ public partial class Wolf : MonoBehaviour {
 					wolf.mChar.myCommand = "secretSong";
 					if (wolf.getDoubleArt()) wolf.mChar.addTimeOut("secretSong", wolf.mChar.agiAdjust(60f));
 
-					wolf.transform_0.position = mPos;
-					wolf.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					wolf.mTransform.position = mPos;
+					wolf.mTransform.LookAt(mPos + Math.vFlat(tDir));
 
-					wolf.mChar.vMovement = wolf.transform_0.forward;
+					wolf.mChar.vMovement = wolf.mTransform.forward;
 					wolf.mChar.moveSpeed = 0f;
 
 					wolf.animation.Rewind();
@@ -248,7 +248,7 @@ public partial class Wolf : MonoBehaviour {
 					if (!(wolf.mChar.actionState != "attack" || wolf.mChar.myCommand != "secretSong"))
 					  {
 						 if(!wolf.gameObject_44) wolf.gameObject_44 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
+						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
 					  }
 
 					wolf.mChar.moveSpeed = -2f;
@@ -263,14 +263,14 @@ public partial class Wolf : MonoBehaviour {
 						if (wolf.gameObject == Game.mPlayer) ((CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect))).AddMotionBlur(4f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0.1f, 0.2f));
 
 						 if(!wolf.gameObject_43) wolf.gameObject_43 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
+						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
 
 						 if (wolf.mChar.isMine)
 						 {
 							// Only the owning client finds targets and applies hits and statuses,
 							// so each hit is dealt once across the network; other clients play
 							// visuals only.
-							IEnumerator enumerator=Damage.FindRecTarget(wolf.transform_0.position, wolf.transform_0.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, num2).GetEnumerator();
+							IEnumerator enumerator=Damage.FindRecTarget(wolf.mTransform.position, wolf.mTransform.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, num2).GetEnumerator();
 							while (enumerator.MoveNext())
 							{
 								GameObject gameObject=(GameObject)enumerator.Current;
@@ -282,7 +282,7 @@ public partial class Wolf : MonoBehaviour {
 								}
 								// Damage is 0.6 of attack plus the talent bonus for 75, truncated
 								// to int; for example atk 200 with a bonus of 10 gives 130.
-								wolf.mChar.hit(354, gameObject, (int)(0.6f * wolf.mChar.atk + wolf.mChar.talAdjust(75)), 5, 1, 0.2f * wolf.transform_0.forward);
+								wolf.mChar.hit(354, gameObject, (int)(0.6f * wolf.mChar.atk + wolf.mChar.talAdjust(75)), 5, 1, 0.2f * wolf.mTransform.forward);
 							}
 						 }
 					  }
@@ -313,8 +313,8 @@ public partial class Wolf : MonoBehaviour {
 				 wolf.mChar.myCommand = "none";
 				 if (!wolf.mChar.isMine)
 				   {
-					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.transform_0.position);
-					  wolf.mChar.nDirection = wolf.transform_0.forward;
+					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.mTransform.position);
+					  wolf.mChar.nDirection = wolf.mTransform.forward;
 				   }
 			  }
 			return false;
@@ -374,10 +374,10 @@ public partial class Wolf : MonoBehaviour {
 					// This variant uses 30 as the base timeout instead of 60.
 					if (wolf.getDoubleArt()) wolf.mChar.addTimeOut("secretSong", wolf.mChar.agiAdjust(30f));
 
-					wolf.transform_0.position = mPos;
-					wolf.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					wolf.mTransform.position = mPos;
+					wolf.mTransform.LookAt(mPos + Math.vFlat(tDir));
 
-					wolf.mChar.vMovement = wolf.transform_0.forward;
+					wolf.mChar.vMovement = wolf.mTransform.forward;
 					wolf.mChar.moveSpeed = 0f;
 
 					wolf.animation.Rewind();
@@ -404,7 +404,7 @@ public partial class Wolf : MonoBehaviour {
 					if (!(wolf.mChar.actionState != "attack" || wolf.mChar.myCommand != "secretSong"))
 					  {
 						 if(!wolf.gameObject_44) wolf.gameObject_44 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
+						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
 					  }
 
 					wolf.mChar.moveSpeed = -2f;
@@ -418,11 +418,11 @@ public partial class Wolf : MonoBehaviour {
 						if (wolf.gameObject == Game.mPlayer) ((CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect))).AddMotionBlur(4f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0.1f, 0.2f));
 
 						 if(!wolf.gameObject_43) wolf.gameObject_43 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
+						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
 
 						 if (wolf.mChar.isMine)
 						 {
-							IEnumerator enumerator=Damage.FindRecTarget(wolf.transform_0.position, wolf.transform_0.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, num2).GetEnumerator();
+							IEnumerator enumerator=Damage.FindRecTarget(wolf.mTransform.position, wolf.mTransform.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, num2).GetEnumerator();
 							while (enumerator.MoveNext())
 							{
 								GameObject gameObject=(GameObject)enumerator.Current;
@@ -434,7 +434,7 @@ public partial class Wolf : MonoBehaviour {
 								}
 								// This variant hits for full attack plus the talent bonus for 50,
 								// truncated to int, instead of the 0.6 scale.
-								wolf.mChar.hit(354, gameObject, (int)(wolf.mChar.atk + wolf.mChar.talAdjust(50)), 5, 1, 0.2f * wolf.transform_0.forward);
+								wolf.mChar.hit(354, gameObject, (int)(wolf.mChar.atk + wolf.mChar.talAdjust(50)), 5, 1, 0.2f * wolf.mTransform.forward);
 							}
 						 }
 					  }
@@ -463,8 +463,8 @@ public partial class Wolf : MonoBehaviour {
 				 wolf.mChar.myCommand = "none";
 				 if (!wolf.mChar.isMine)
 				   {
-					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.transform_0.position);
-					  wolf.mChar.nDirection = wolf.transform_0.forward;
+					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.mTransform.position);
+					  wolf.mChar.nDirection = wolf.mTransform.forward;
 				   }
 			  }
 			return false;
@@ -523,10 +523,10 @@ public partial class Wolf : MonoBehaviour {
 					wolf.mChar.myCommand = "secretSong";
 					if (wolf.getDoubleArt()) wolf.mChar.addTimeOut("secretSong", wolf.mChar.agiAdjust(30f));
 
-					wolf.transform_0.position = mPos;
-					wolf.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					wolf.mTransform.position = mPos;
+					wolf.mTransform.LookAt(mPos + Math.vFlat(tDir));
 
-					wolf.mChar.vMovement = wolf.transform_0.forward;
+					wolf.mChar.vMovement = wolf.mTransform.forward;
 					wolf.mChar.moveSpeed = 0f;
 
 					wolf.animation.Rewind();
@@ -553,7 +553,7 @@ public partial class Wolf : MonoBehaviour {
 					if (!(wolf.mChar.actionState != "attack" || wolf.mChar.myCommand != "secretSong"))
 					  {
 						 if(!wolf.gameObject_44) wolf.gameObject_44 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
+						 if(wolf.gameObject_44)	wolf.mChar.createEffect(wolf.gameObject_44, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_ring effect");}
 					  }
 
 					wolf.mChar.moveSpeed = -2f;
@@ -567,11 +567,11 @@ public partial class Wolf : MonoBehaviour {
 						if (wolf.gameObject == Game.mPlayer) ((CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect))).AddMotionBlur(4f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0.1f, 0.2f));
 
 						 if(!wolf.gameObject_43) wolf.gameObject_43 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
-						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.transform_0.position, wolf.transform_0.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
+						 if(wolf.gameObject_43)	wolf.mChar.createEffect(wolf.gameObject_43, wolf.mTransform.position, wolf.mTransform.rotation);else{Debug.LogError("Cannot find bladeSong_finalBlade effect");}
 
 						 if (wolf.mChar.isMine)
 						 {
-							IEnumerator enumerator=Damage.FindRecTarget(wolf.transform_0.position, wolf.transform_0.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, num2).GetEnumerator();
+							IEnumerator enumerator=Damage.FindRecTarget(wolf.mTransform.position, wolf.mTransform.forward, 1f * wolf.mChar.rangeMod, 2f * wolf.mChar.rangeMod, 10f * wolf.mChar.rangeMod, 3f * wolf.mChar.rangeMod, num2).GetEnumerator();
 							while (enumerator.MoveNext())
 							{
 								GameObject gameObject=(GameObject)enumerator.Current;
@@ -584,7 +584,7 @@ public partial class Wolf : MonoBehaviour {
 								// Full attack plus the talent bonus for 50; this variant also
 								// applies cut and bleed with 5 in the second argument where the
 								// others use 1 and 3.
-								wolf.mChar.hit(354, gameObject, (int)(wolf.mChar.atk + wolf.mChar.talAdjust(50)), 5, 1, 0.2f * wolf.transform_0.forward);
+								wolf.mChar.hit(354, gameObject, (int)(wolf.mChar.atk + wolf.mChar.talAdjust(50)), 5, 1, 0.2f * wolf.mTransform.forward);
 							}
 						 }
 					  }
@@ -613,8 +613,8 @@ public partial class Wolf : MonoBehaviour {
 				 wolf.mChar.myCommand = "none";
 				 if (!wolf.mChar.isMine)
 				   {
-					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.transform_0.position);
-					  wolf.mChar.nDirection = wolf.transform_0.forward;
+					  wolf.mChar.nPosition = (wolf.mChar.oPosition = wolf.mTransform.position);
+					  wolf.mChar.nDirection = wolf.mTransform.forward;
 				   }
 			  }
 			return false;

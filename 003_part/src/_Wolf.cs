@@ -56,9 +56,9 @@ public partial class Wolf : MonoBehaviour {
                             // current transform, so the character does not snap back toward stale
                             // positions after the skill.
                             if (!adtg.mChar.isMine) {
-                                adtg.mChar.nPosition = adtg.transform_0.position;
-                                adtg.mChar.oPosition = adtg.transform_0.position;
-                                adtg.mChar.nDirection = adtg.transform_0.forward;
+                                adtg.mChar.nPosition = adtg.mTransform.position;
+                                adtg.mChar.oPosition = adtg.mTransform.position;
+                                adtg.mChar.nDirection = adtg.mTransform.forward;
                             }
                         }
                         // Marks the routine as finished, so later calls land in case 1 and return
@@ -76,12 +76,12 @@ public partial class Wolf : MonoBehaviour {
                         }
                         // Snaps to the position and facing sent with the cast, so every client
                         // starts the skill from the same pose. vFlat keeps the look target level.
-                        adtg.transform_0.position = adte;
-                        adtg.transform_0.LookAt(adte + Math.vFlat(adtf));
+                        adtg.mTransform.position = adte;
+                        adtg.mTransform.LookAt(adte + Math.vFlat(adtf));
                         adtg.animation.Rewind();
                         adtg.PlayAnimation("darkEdge", 0.2f);
                         adtg.animation.wrapMode = WrapMode.Once;
-                        adtg.mChar.vMovement = adtg.transform_0.forward;
+                        adtg.mChar.vMovement = adtg.mTransform.forward;
                         // Zero move speed keeps the character in place for the whole skill.
                         adtg.mChar.moveSpeed = 0.0f;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
@@ -101,7 +101,7 @@ public partial class Wolf : MonoBehaviour {
                             adtg.gameObject_50 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/holyArmor_ring", typeof(GameObject));
                         }
                         if (adtg.gameObject_50) {
-                            adtg.mChar.createEffect(adtg.gameObject_50, adtg.transform_0.position, adtg.transform_0.rotation);
+                            adtg.mChar.createEffect(adtg.gameObject_50, adtg.mTransform.position, adtg.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find holyArmor_ring effect");
                         }
@@ -188,15 +188,15 @@ public partial class Wolf : MonoBehaviour {
                                 // 900 is the squared distance, so targets farther than 30 units
                                 // miss. The owner sends damage code -81 to the target and shows a
                                 // "Target too far" message.
-                                if ((target.transform.position - self.transform_0.position).sqrMagnitude > 900.0f) {
+                                if ((target.transform.position - self.mTransform.position).sqrMagnitude > 900.0f) {
                                     targetControl.RPC_AddDamage(-81, 0, 0, 0, Vector3.zero, self.mChar.ActorNr);
                                     Camera.main.SendMessage("newGameMessage", "Target too far");
                                 } else if (self.mChar.hit(423, target, self.mChar.atk + self.mChar.talAdjust(30), 0, 0, Vector3.zero) != 0) {
                                     hitPoint = target.collider.bounds.center;
                                     // The hit effect runs locally and is also sent through
                                     // ActionEvent so other clients play it.
-                                    self.RPC_artBreaker_hit(hitPoint, self.transform_0.forward, 0);
-                                    self.ActionEvent("RPC_artBreaker_hit", hitPoint, self.transform_0.forward, 0);
+                                    self.RPC_artBreaker_hit(hitPoint, self.mTransform.forward, 0);
+                                    self.ActionEvent("RPC_artBreaker_hit", hitPoint, self.mTransform.forward, 0);
                                     self.mChar.sp = self.mChar.sp + 1;
                                     targetControl.RPC_AddStatus("artCancel", 1, 1, 0, self.mChar.ActorNr);
                                 }
@@ -209,9 +209,9 @@ public partial class Wolf : MonoBehaviour {
                             self.mChar.actionTime = Time.time;
                             self.mChar.myCommand = "none";
                             if (!self.mChar.isMine) {
-                                self.mChar.nPosition = self.transform_0.position;
-                                self.mChar.oPosition = self.transform_0.position;
-                                self.mChar.nDirection = self.transform_0.forward;
+                                self.mChar.nPosition = self.mTransform.position;
+                                self.mChar.oPosition = self.mTransform.position;
+                                self.mChar.nDirection = self.mTransform.forward;
                             }
                         }
                         YieldDefault(1);
@@ -236,12 +236,12 @@ public partial class Wolf : MonoBehaviour {
                             // mirrorBlade, which use their own skill names as keys.
                             self.mChar.addTimeOut("artCancel", self.mChar.agiAdjust(120f));
                         }
-                        self.transform_0.position = position;
-                        self.transform_0.LookAt(position + Math.vFlat(direction));
+                        self.mTransform.position = position;
+                        self.mTransform.LookAt(position + Math.vFlat(direction));
                         self.animation.Rewind();
                         self.PlayAnimation("artBreaker", 0.1f);
                         self.animation.wrapMode = WrapMode.Once;
-                        self.mChar.vMovement = self.transform_0.forward;
+                        self.mChar.vMovement = self.mTransform.forward;
                         self.mChar.moveSpeed = 0.0f;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
                             if (self.mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == (self.mChar.mOriginalLayer - 7))) {
@@ -256,7 +256,7 @@ public partial class Wolf : MonoBehaviour {
                             self.gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artBreaker_ring", typeof(GameObject));
                         }
                         if (self.gameObject_51) {
-                            self.mChar.createEffect(self.gameObject_51, self.transform_0.position, self.transform_0.rotation);
+                            self.mChar.createEffect(self.gameObject_51, self.mTransform.position, self.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find artBreaker_ring Effect");
                         }
@@ -344,7 +344,7 @@ public partial class Wolf : MonoBehaviour {
                             self.gameObject_54 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_mirror", typeof(GameObject));
                         }
                         if (self.gameObject_54) {
-                            self.mChar.createEffect(self.gameObject_54, self.transform_0.position, self.transform_0.rotation);
+                            self.mChar.createEffect(self.gameObject_54, self.mTransform.position, self.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find mirrorBlade_mirror effect");
                         }
@@ -382,9 +382,9 @@ public partial class Wolf : MonoBehaviour {
                                     // The hit point is the point of the target's bounds nearest to
                                     // 1.5 units above the caster, so the effect appears on the
                                     // near side of the target.
-                                    hitPoint = target.collider.ClosestPointOnBounds(self.transform_0.position + 1.5f * Vector3.up);
-                                    self.RPC_mirrorBlade_hit(hitPoint, self.transform_0.forward, 0);
-                                    self.ActionEvent("RPC_mirrorBlade_hit", hitPoint, self.transform_0.forward, 0);
+                                    hitPoint = target.collider.ClosestPointOnBounds(self.mTransform.position + 1.5f * Vector3.up);
+                                    self.RPC_mirrorBlade_hit(hitPoint, self.mTransform.forward, 0);
+                                    self.ActionEvent("RPC_mirrorBlade_hit", hitPoint, self.mTransform.forward, 0);
                                 }
                             }
                         }
@@ -395,9 +395,9 @@ public partial class Wolf : MonoBehaviour {
                             self.mChar.actionTime = Time.time;
                             self.mChar.myCommand = "none";
                             if (!self.mChar.isMine) {
-                                self.mChar.nPosition = self.transform_0.position;
-                                self.mChar.oPosition = self.transform_0.position;
-                                self.mChar.nDirection = self.transform_0.forward;
+                                self.mChar.nPosition = self.mTransform.position;
+                                self.mChar.oPosition = self.mTransform.position;
+                                self.mChar.nDirection = self.mTransform.forward;
                             }
                         }
                         YieldDefault(1);
@@ -409,12 +409,12 @@ public partial class Wolf : MonoBehaviour {
                         if (self.getDoubleArt() || !self.mChar.hasSkill(0x1af)) {
                             self.mChar.addTimeOut("mirrorBlade", self.mChar.agiAdjust(120f));
                         }
-                        self.transform_0.position = position;
-                        self.transform_0.LookAt(position + Math.vFlat(direction));
+                        self.mTransform.position = position;
+                        self.mTransform.LookAt(position + Math.vFlat(direction));
                         self.animation.Rewind();
                         self.PlayAnimation("mirrorCounter1", 0.0f);
                         self.animation.wrapMode = WrapMode.Once;
-                        self.mChar.vMovement = self.transform_0.forward;
+                        self.mChar.vMovement = self.mTransform.forward;
                         self.mChar.moveSpeed = 0.0f;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
                             if (self.mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == (self.mChar.mOriginalLayer - 7))) {
@@ -429,7 +429,7 @@ public partial class Wolf : MonoBehaviour {
                             self.gameObject_53 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_ring", typeof(GameObject));
                         }
                         if (self.gameObject_53) {
-                            self.mChar.createEffect(self.gameObject_53, self.transform_0.position, self.transform_0.rotation);
+                            self.mChar.createEffect(self.gameObject_53, self.mTransform.position, self.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find mirrorBlade_ring effect");
                         }

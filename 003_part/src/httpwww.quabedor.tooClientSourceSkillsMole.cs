@@ -4,7 +4,7 @@ using System.Collections;
 
 public partial class Mole : MonoBehaviour
 {
-    public virtual IEnumerator Lead()
+    public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
     {
         // This registers a 600-second "divineChannel" timeout on the character.
         mChar.addTimeOut("divineChannel", 600f);
@@ -75,7 +75,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public virtual IEnumerator AnimEmotion(string eType, Vector3 mPos, Vector3 tDir)
+    public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
     {
         // This compares against the previous actionTime, which is overwritten further down, so
         // voices are skipped when emotes come within two seconds of each other.

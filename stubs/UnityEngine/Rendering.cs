@@ -38,6 +38,12 @@ namespace UnityEngine
         public void SetPixel(int x, int y, Color color) { if (x >= 0 && y >= 0 && x < width && y < height) Pixels[y * width + x] = color; }
         public Color[] GetPixels() => (Color[])Pixels.Clone();
         public void SetPixels(Color[] colors) { pixels = (Color[])colors.Clone(); }
+        public Color[] GetPixels(int miplevel) => GetPixels();
+        public void SetPixels(int x, int y, int blockWidth, int blockHeight, Color[] colors, int miplevel)
+        {
+            for (int j = 0; j < blockHeight; j++)
+                for (int i = 0; i < blockWidth; i++) SetPixel(x + i, y + j, colors[j * blockWidth + i]);
+        }
         public void Apply() { }
         public void Apply(bool updateMipmaps) { }
         public bool Resize(int w, int h) { width = w; height = h; pixels = null; return true; }

@@ -54,6 +54,11 @@ namespace UnityScript.Lang
 			return InnerList.Count;
 		}
 
+		public void clear()
+		{
+			InnerList.Clear();
+		}
+
 		public int push(object value)
 		{
 			return Push(value);
