@@ -6,7 +6,7 @@ using System;
 using System.IO;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
     static int Main(string[] args)
     {
@@ -15,15 +15,7 @@ static class Program
         // The game reads launcher_Data/ relative to the working folder, as a Unity player started from its own folder.
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
-        var camera = new GameObject("Main Camera");
-        camera.tag = "MainCamera";
-        camera.AddComponent<Camera>();
-        camera.AddComponent<AudioListener>();
-        camera.AddComponent<AudioSource>();
-        Add(camera, "LobbyGui");
-        Add(camera, "LoadingGui");
-        Add(new GameObject("PhotonListener"), "PhotonListener");
-
+        CreateLobbyScene();
         if (script != null) Engine.RunScript(File.ReadAllLines(script));
         Engine.Run(frames);
 
@@ -35,11 +27,36 @@ static class Program
         return 0;
     }
 
-    // The scene's own classes, added when the game assembly has them.
-    static void Add(GameObject go, string typeName)
+    /// <summary>
+    /// The lobby scene: the network object (connects in its Awake), the altar and the three slot
+    /// places the lobby's characters stand on, the preview camera, and the main camera with the
+    /// lobby's GUI, its loading screen and an AudioSource.
+    /// </summary>
+    public static GameObject CreateLobbyScene()
     {
-        var type = Type.GetType(typeName + ", Assembly-CSharp");
-        if (type == null) { Console.WriteLine("(scene: " + typeName + " is not in the game assembly yet)"); return; }
-        go.AddComponent(type);
+        Game.Init(Game.version);
+        new GameObject("PhotonListener").AddComponent<PhotonListener>();
+        var altar = new GameObject("HeroesAltar");
+        var camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        camera.AddComponent<AudioListener>();
+        camera.AddComponent<AudioSource>();
+        camera.AddComponent<LoadingGui>();
+        var lobby = camera.AddComponent<LobbyGui>();
+        lobby.createObject1 = Place("Slot1", altar, -2f);
+        lobby.createObject2 = Place("Slot2", altar, 0f);
+        lobby.createObject3 = Place("Slot3", altar, 2f);
+        lobby.createCam = new GameObject("CreateCamera");
+        lobby.createCam.AddComponent<Camera>();
+        lobby.createCamTexture = new RenderTexture(256, 256, 24);
+        return camera;
+    }
+
+    static GameObject Place(string name, GameObject altar, float x)
+    {
+        var slot = new GameObject(name);
+        slot.transform.position = altar.transform.position + new Vector3(x, 0f, 2f);
+        return slot;
     }
 }

@@ -29,6 +29,10 @@ public class BarrelBot : MonoBehaviour
 
 	public int HiddenTurretLv;
 
+	public int DrillLv;
+
+	public int CannonLv;
+
 	public float Multiplier;
 
 	public GameGui hLTacillGK;

@@ -44,14 +44,14 @@ public partial class Chameleon : MonoBehaviour
 					// Allies hear it at 75% volume.
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!voiceBugSlayer1) { voiceBugSlayer1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer1", typeof(AudioClip)); }
-						if (voiceBugSlayer1)  { audio.PlayOneShot(voiceBugSlayer1, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_43) { audioClip_43 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer1", typeof(AudioClip)); }
+						if (audioClip_43)  { audio.PlayOneShot(audioClip_43, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                  { Debug.LogError("Cannot find bugSlayer1 voice"); }
 					}
 					else
 					{
-						if (!voiceBugSlayer2) { voiceBugSlayer2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer2", typeof(AudioClip)); }
-						if (voiceBugSlayer2)  { audio.PlayOneShot(voiceBugSlayer2, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_44) { audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer2", typeof(AudioClip)); }
+						if (audioClip_44)  { audio.PlayOneShot(audioClip_44, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                  { Debug.LogError("Cannot find bugSlayer2 voice"); }
 					}
 				}
@@ -61,14 +61,14 @@ public partial class Chameleon : MonoBehaviour
 				{
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!voiceTailSlayer1) { voiceTailSlayer1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer1", typeof(AudioClip)); }
-						if (voiceTailSlayer1)  { audio.PlayOneShot(voiceTailSlayer1, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_45) { audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer1", typeof(AudioClip)); }
+						if (audioClip_45)  { audio.PlayOneShot(audioClip_45, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                   { Debug.LogError("Cannot find tailSlayer1 voice"); }
 					}
 					else
 					{
-						if (!voiceTailSlayer2) { voiceTailSlayer2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer2", typeof(AudioClip)); }
-						if (voiceTailSlayer2)  { audio.PlayOneShot(voiceTailSlayer2, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_46) { audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer2", typeof(AudioClip)); }
+						if (audioClip_46)  { audio.PlayOneShot(audioClip_46, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                   { Debug.LogError("Cannot find tailSlayer2 voice"); }
 					}
 				}
@@ -78,14 +78,14 @@ public partial class Chameleon : MonoBehaviour
 				{
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!voiceElementalSlayer1) { voiceElementalSlayer1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer1", typeof(AudioClip)); }
-						if (voiceElementalSlayer1)  { audio.PlayOneShot(voiceElementalSlayer1, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_47) { audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer1", typeof(AudioClip)); }
+						if (audioClip_47)  { audio.PlayOneShot(audioClip_47, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                        { Debug.LogError("Cannot find elementalSlayer1 voice"); }
 					}
 					else
 					{
-						if (!voiceElementalSlayer2) { voiceElementalSlayer2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer2", typeof(AudioClip)); }
-						if (voiceElementalSlayer2)  { audio.PlayOneShot(voiceElementalSlayer2, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_48) { audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer2", typeof(AudioClip)); }
+						if (audioClip_48)  { audio.PlayOneShot(audioClip_48, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                        { Debug.LogError("Cannot find elementalSlayer2 voice"); }
 					}
 				}
@@ -95,14 +95,14 @@ public partial class Chameleon : MonoBehaviour
 				{
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!voiceMachineSlayer1) { voiceMachineSlayer1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer1", typeof(AudioClip)); }
-						if (voiceMachineSlayer1)  { audio.PlayOneShot(voiceMachineSlayer1, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_49) { audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer1", typeof(AudioClip)); }
+						if (audioClip_49)  { audio.PlayOneShot(audioClip_49, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                      { Debug.LogError("Cannot find machineSlayer1 voice"); }
 					}
 					else
 					{
-						if (!voiceMachineSlayer2) { voiceMachineSlayer2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer2", typeof(AudioClip)); }
-						if (voiceMachineSlayer2)  { audio.PlayOneShot(voiceMachineSlayer2, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!audioClip_50) { audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer2", typeof(AudioClip)); }
+						if (audioClip_50)  { audio.PlayOneShot(audioClip_50, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                      { Debug.LogError("Cannot find machineSlayer2 voice"); }
 					}
 				}
@@ -134,33 +134,33 @@ public partial class Chameleon : MonoBehaviour
 		// seconds.
 		float timeToSlay		= mChar.magAdjust(2.0f + (0.5f * _sLv));
 		float startShootTime	= Time.time + timeToSlay;
-		if (gameObject == Game.mPlayer) { gameGui.DisplayCastBar(timeToSlay); }
+		if (gameObject == Game.mPlayer) { gameGui_0.DisplayCastBar(timeToSlay); }
 
 		// Select effect based on Chameleon's current slayer skill.
 		GameObject effect = null;
 		// An sLv outside 1–4 leaves effect null, so no eye effect plays while aiming.
 		if (sLv == 1)
 		{
-			if (!bugSlayerEyeEffect) { bugSlayerEyeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye"); }
-			if (bugSlayerEyeEffect)  { effect = bugSlayerEyeEffect; }
+			if (!gameObject_31) { gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye"); }
+			if (gameObject_31)  { effect = gameObject_31; }
 			else                     { Debug.LogError("Cannot find bugSlayer effect"); }
 		}
 		else if (sLv == 2)
 		{
-			if (!tailSlayerEyeEffect) { tailSlayerEyeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tailSlayer_eye"); }
-			if (tailSlayerEyeEffect)  { effect = tailSlayerEyeEffect; }
+			if (!auxObject) { auxObject = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tailSlayer_eye"); }
+			if (auxObject)  { effect = auxObject; }
 			else                      { Debug.LogError("Cannot find tailSlayer effect"); }
 		}
 		else if (sLv == 3)
 		{
-			if (!elementalSlayerEyeEffect) { elementalSlayerEyeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_eye"); }
-			if (elementalSlayerEyeEffect)  { effect = elementalSlayerEyeEffect; }
+			if (!gameObject_32) { gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_eye"); }
+			if (gameObject_32)  { effect = gameObject_32; }
 			else                           { Debug.LogError("Cannot find elementalSlayer effect"); }
 		}
 		else if (sLv == 4)
 		{
-			if (!machineSlayerEyeEffect) { machineSlayerEyeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_eye"); }
-			if (machineSlayerEyeEffect)  { effect = machineSlayerEyeEffect; }
+			if (!gameObject_33) { gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_eye"); }
+			if (gameObject_33)  { effect = gameObject_33; }
 			else                         { Debug.LogError("Cannot find machineSlayer effect"); }
 		}
 
@@ -250,26 +250,26 @@ public partial class Chameleon : MonoBehaviour
 		int fireType = sLv;
 		if (fireType == 1)
 		{
-			if (!bugSlayerFireEffect) { bugSlayerFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_fire"); }
-			if (bugSlayerFireEffect)  { fireObject = (GameObject)Instantiate(bugSlayerFireEffect, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!gameObject_34) { gameObject_34 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_fire"); }
+			if (gameObject_34)  { fireObject = (GameObject)Instantiate(gameObject_34, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                      { Debug.LogError("Cannot find bugSlayer effect"); }
 		}
 		else if (fireType == 2)
 		{
-			if (!tailSlayerFireEffect) { tailSlayerFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tailSlayer_fire"); }
-			if (tailSlayerFireEffect)  { fireObject = (GameObject)Instantiate(tailSlayerFireEffect, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!gameObject_35) { gameObject_35 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tailSlayer_fire"); }
+			if (gameObject_35)  { fireObject = (GameObject)Instantiate(gameObject_35, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                       { Debug.LogError("Cannot find tailSlayer effect"); }
 		}
 		else if (fireType == 3)
 		{
-			if (!elementalSlayerFireEffect) { elementalSlayerFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_fire"); }
-			if (elementalSlayerFireEffect)  { fireObject = (GameObject)Instantiate(elementalSlayerFireEffect, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!gameObject_36) { gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_fire"); }
+			if (gameObject_36)  { fireObject = (GameObject)Instantiate(gameObject_36, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                            { Debug.LogError("Cannot find elementalSlayer effect"); }
 		}
 		else if (fireType == 4)
 		{
-			if (!machineSlayerFireEffect) { machineSlayerFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_fire"); }
-			if (machineSlayerFireEffect)  { fireObject = (GameObject)Instantiate(machineSlayerFireEffect, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!gameObject_37) { gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_fire"); }
+			if (gameObject_37)  { fireObject = (GameObject)Instantiate(gameObject_37, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                          { Debug.LogError("Cannot find machineSlayer effect"); }
 		}
 
@@ -394,8 +394,8 @@ public partial class Chameleon : MonoBehaviour
 
 		// Create a ring-shaped effect.
 		if (mChar.actionState != "attack" || mChar.myCommand != "allSlayer1") { yield break; }
-		if (!allSlayerRingEffect) { allSlayerRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allSlayer_ring"); }
-		if (allSlayerRingEffect)  { mChar.createEffect(allSlayerRingEffect, transform.position, transform.rotation); }
+		if (!gameObject_38) { gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allSlayer_ring"); }
+		if (gameObject_38)  { mChar.createEffect(gameObject_38, transform.position, transform.rotation); }
 		else                      { Debug.LogError("Cannot find allSlayer_ring effect"); }
 		yield return new WaitForSeconds(0.2f);
 
@@ -415,7 +415,7 @@ public partial class Chameleon : MonoBehaviour
 
 		// Setup timings.
 		float timeToSlay = mChar.magAdjust(4 + _sLv);
-		if (gameObject == Game.mPlayer) { gameGui.DisplayCastBar(timeToSlay); }
+		if (gameObject == Game.mPlayer) { gameGui_0.DisplayCastBar(timeToSlay); }
 
 		// While we are going to use our skill.
 		while (mChar.actionState == "attack" && mChar.myCommand == "allSlayer1" && Time.time < timeToSlay + mChar.actionTime + 0.7f)

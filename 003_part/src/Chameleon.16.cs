@@ -695,20 +695,28 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 			internal System.Collections.IEnumerator uyx;
 
-			internal UnityEngine.Vector3 uyy;
+			internal UnityEngine.Vector3 targetEffPos;
 
-			internal UnityEngine.Vector3 uyz;
+			internal UnityEngine.Vector3 targetEffRot;
 
-			internal int uza;
+			internal int skillID;
+			
+			internal float endTime;
+			
+			internal float endTime_2;
+			
+			internal float endTime_3;
+			
+			internal float endTime_4;
 
-			internal Chameleon uzb;
+			internal Chameleon owner;
 
 			public bae(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
 			{
-				uyy = mPos;
-				uyz = tDir;
-				uza = tID;
-				uzb = self_;
+				targetEffPos = mPos;
+				targetEffRot = tDir;
+				skillID = tID;
+				owner = self_;
 			}
 		}
 	}

@@ -6,9 +6,9 @@ using Boo.Lang.Runtime;
 
 public partial class Chameleon : MonoBehaviour
 {
-    internal sealed partial class ItemEffectGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class bad : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class ItemEffectEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class bae : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>
             /// Resumes the item coroutine. The state number picks the step: 0 (default) runs Begin,
@@ -196,10 +196,10 @@ public partial class Chameleon : MonoBehaviour
                             // including Carronion, falls back to the carronian firework.
                             switch (Game.server)
                             {
-                                case E_GameServer.Carronion:
+                                case 0:
                                     firework = LoadEffect("GameAssets/Effects/Special/firework5_carronian");
                                     break;
-                                case E_GameServer.Mupia:
+                                case 1:
                                     firework = LoadEffect("GameAssets/Effects/Special/firework5_mupia");
                                     break;
                                 default:

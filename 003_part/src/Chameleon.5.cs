@@ -63,7 +63,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) {
-        return new azz(this).GetEnumerator();
+        return new DivineChannelRoutine(this).GetEnumerator();
     }
     
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
@@ -214,7 +214,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) {
-        return new bab(eType, mPos, tDir, this).GetEnumerator();
+        return new EmotionRoutine(eType, mPos, tDir, this).GetEnumerator();
     }
     
     /// <summary>
@@ -329,7 +329,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) {
-        return new baf(mPos, tDir, tID, this).GetEnumerator();
+        return new MountCoroutine(mPos, tDir, tID, this).GetEnumerator();
     }
     
     public virtual void useCoin(string nCoin) {
@@ -343,7 +343,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) {
-        return new bah(mPos, tDir, tID, this).GetEnumerator();
+        return new CoinCoroutine(mPos, tDir, tID, this).GetEnumerator();
     }
     
     /// <summary>
@@ -375,17 +375,17 @@ public partial class Chameleon : MonoBehaviour {
             if (this.mChar.hp > 0 && !(this.mChar.trinket == "none")) {
                 // The trinket timer runs for any equipped trinket, but it is only reset by the two
                 // trinkets handled below.
-                this.PgGbcmLiIl = this.PgGbcmLiIl + Time.fixedDeltaTime;
+                this.auxValue = this.auxValue + Time.fixedDeltaTime;
                 text1 = this.mChar.trinket;
                 if (text1 == "t_all68") {
                     // Every 13 seconds this trinket heals through the second heal argument.
-                    if (this.PgGbcmLiIl > 13.0f) {
+                    if (this.auxValue > 13.0f) {
                         this.mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, this.mChar.ActorNr);
-                        this.PgGbcmLiIl = 0.0f;
+                        this.auxValue = 0.0f;
                     }
-                } else if (text1 == "t_all69" && (this.PgGbcmLiIl > 13.0f)) {
+                } else if (text1 == "t_all69" && (this.auxValue > 13.0f)) {
                     this.mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, this.mChar.ActorNr);
-                    this.PgGbcmLiIl = 0.0f;
+                    this.auxValue = 0.0f;
                 }
             }
         }

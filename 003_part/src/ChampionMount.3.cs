@@ -32,7 +32,7 @@ public partial class ChampionMount : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_rAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;

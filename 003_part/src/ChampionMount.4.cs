@@ -8,8 +8,40 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 {
     internal sealed partial class dun : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
+        internal UnityEngine.Vector3 position;
+        internal UnityEngine.Vector3 direction;
+        internal ChampionMount owner;
+
+        public dun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+        {
+            this.position = mPos;
+            this.direction = tDir;
+            this.owner = self_;
+        }
+
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+        {
+            return new ChampionMount.dun.duo(this.position, this.direction, this.owner);
+        }
+
         internal sealed partial class duo : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
+            internal int akpw;
+            internal UnityScript.Lang.Array akpx;
+            internal UnityEngine.GameObject akpy;
+            internal UnityEngine.Vector3 akpz;
+            internal System.Collections.IEnumerator akqa;
+            internal UnityEngine.Vector3 akqb;
+            internal UnityEngine.Vector3 akqc;
+            internal ChampionMount akqd;
+
+            public duo(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+            {
+                this.akqb = mPos;
+                this.akqc = tDir;
+                this.akqd = self_;
+            }
+
             public override bool MoveNext()
             {
                 switch (_state)

@@ -718,6 +718,14 @@ public partial class ChampionMount : MonoBehaviour
 				akuv = tID;
 				akuw = self_;
 			}
+
+			private System.Collections.IEnumerator body;
+
+			public override bool MoveNext()
+			{
+				if (body == null) body = akuw.Chameleon_mount(akut, akuu, akuv);
+				return body.MoveNext() && Yield(2, body.Current as UnityEngine.WaitForSeconds);
+			}
 		}
 	}
 }

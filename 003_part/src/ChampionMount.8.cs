@@ -8,8 +8,21 @@ public partial class ChampionMount : MonoBehaviour
 {
     internal sealed partial class dvv : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
+        internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
+        public dvv(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new dvw(position, direction, owner);
+
         internal sealed partial class dvw : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
+            internal int akyw;
+            internal UnityScript.Lang.Array akyx;
+            internal GameObject akyy;
+            internal CharacterControl akyz;
+            internal IEnumerator akza;
+            internal Vector3 akzb;
+            internal Vector3 akzc;
+            internal ChampionMount akzd;
+
             /// <summary>
             /// This stores the start position, the aim direction and the owning mount. The sequence
             /// runs 0.2 seconds to the heal, then 0.3 seconds to standby.

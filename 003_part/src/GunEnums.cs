@@ -1004,12 +1004,13 @@ public enum eSkillMode
 public enum eSkillTarget
 {
 	     /// <summary>
-	     /// Numbers are explicit from self 0 to all 3; moving a line does not renumber it.
+	     /// Numbers are explicit from self 0 to dead 4; moving a line does not renumber it.
 	     /// </summary>
 	     self = 0,
 	     ally = 1,
 	     enemy = 2,
-	     all = 3
+	     all = 3,
+	     dead = 4
 }
 
 [Serializable]

@@ -619,6 +619,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
+#if MOLE_REPEAT // repeat of RPC_tnt: its RPC_tnt_create parts are in no piece; the body in Mole.12.cs is built
     public virtual IEnumerator RPC_tnt(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -638,6 +639,7 @@ public partial class Mole : MonoBehaviour
         }
         yield return 0;
     }
+#endif
 
     public virtual IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {

@@ -12,6 +12,7 @@ public class Mole_mortarShot : MonoBehaviour
     ProjectileControl _projectileControl;
     Vector3 velocity;
     float _startTime;
+    public int mLv;
 
     public Mole_mortarShot()
     {

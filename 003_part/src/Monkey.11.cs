@@ -791,7 +791,7 @@ public partial class Monkey : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class DirectedSkillRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class bhw : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 
@@ -799,7 +799,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public DirectedSkillRoutine(Vector3 mPos, Vector3 tDir, Monkey self_)
+		public bhw(Vector3 mPos, Vector3 tDir, Monkey self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -808,30 +808,30 @@ public partial class Monkey : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Enumerator(position, direction, monkey);
+			return new bhx(position, direction, monkey);
 		}
 
 		[Serializable]
-		internal sealed partial class Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
+		internal sealed partial class bhx : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
 			, IEnumerator
 		{
-			internal CharacterControl characterControl;
+			internal CharacterControl wuv;
 
-			internal Vector3 point;
+			internal Vector3 wuw;
 
-			internal CameraEffect cameraEffect;
+			internal CameraEffect wux;
 
-			internal Vector3 position;
+			internal Vector3 wuy;
 
-			internal Vector3 direction;
+			internal Vector3 wuz;
 
-			internal Monkey monkey;
+			internal Monkey wva;
 
-			public Enumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
+			public bhx(Vector3 mPos, Vector3 tDir, Monkey self_)
 			{
-				position = mPos;
-				direction = tDir;
-				monkey = self_;
+				wuy = mPos;
+				wuz = tDir;
+				wva = self_;
 			}
 		}
 	}

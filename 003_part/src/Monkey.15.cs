@@ -10,6 +10,24 @@ public partial class Monkey : MonoBehaviour
 {
 	internal sealed partial class BlazingFormGenerator : GenericGenerator<YieldInstruction>
 	{
+		internal Vector3 position;
+
+		internal Vector3 direction;
+
+		internal Monkey owner;
+
+		public BlazingFormGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
+		{
+			position = mPos;
+			direction = tDir;
+			owner = self_;
+		}
+
+		public override IEnumerator<YieldInstruction> GetEnumerator()
+		{
+			return new Enumerator(position, direction, owner);
+		}
+
 		[Serializable]
 		internal sealed class Enumerator : GenericGeneratorEnumerator<YieldInstruction>, System.Collections.IEnumerator
 		{
@@ -772,45 +790,45 @@ public partial class Monkey : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class AreaStrikeGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed partial class bjl : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed partial class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class bjm : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Per-run state for the area strike. It is held in fields so the values survive
 			/// between yields.
 			/// </summary>
-			internal int layerMask;
+			internal int xck;
 
-			internal int hitCount;
+			internal int xcj;
 
-			internal UnityScript.Lang.Array targets;
+			internal UnityScript.Lang.Array xcl;
 
-			internal GameObject target;
+			internal GameObject xcm;
 
-			internal Vector3 hitPoint;
+			internal Vector3 xcn;
 
-			internal IEnumerator targetEnumerator;
+			internal IEnumerator xco;
 
-			internal Monkey owner;
+			internal Monkey xcp;
 
-			public Enumerator(Monkey self_)
+			public bjm(Monkey self_)
 			{
-				owner = self_;
+				xcp = self_;
 			}
 		}
 
 		internal Monkey owner;
 
-		public AreaStrikeGenerator(Monkey self_)
+		public bjl(Monkey self_)
 		{
 			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Enumerator(owner);
+			return new bjm(owner);
 		}
 	}
 }

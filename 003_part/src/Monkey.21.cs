@@ -2,6 +2,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 {
 	#region Nested Types
 
+#if MONKEY_REPEAT // revive enumerator without its generator; nothing starts it, RPC_revive (Monkey.7.cs) is built
 	internal sealed partial class bkv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		[System.Serializable]
@@ -75,6 +76,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 			}
 		}
 	}
+#endif
 
 	[System.Serializable]
 	internal sealed class bkx : Boo.Lang.GenericGenerator<object>

@@ -21,7 +21,7 @@ public partial class Monkey : MonoBehaviour
             // and click do not tilt the attack.
             Vector3 vector2 = Math.vFlat(vector - myTransform.position).normalized;
             GameObject gameObject;
-            CharacterControl characterControl;
+            CharacterControl summonControl;
             if (characterControl.hasStatus("fireAvatar"))
             {
                 if (!characterControl.hasSkill(442))
@@ -101,13 +101,13 @@ public partial class Monkey : MonoBehaviour
                     }
                     else
                     {
-                        characterControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
+                        summonControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
                         // The ally needs a nonzero ActorNr so it can be named in the network call.
                         // The caster needs hp above 1 so the transfer cannot take them to zero,
                         // and must have skill 111.
-                        if ((bool)characterControl && characterControl.ActorNr != 0 && characterControl.hp > 1 && characterControl.hasSkill(111))
+                        if ((bool)summonControl && summonControl.ActorNr != 0 && characterControl.hp > 1 && characterControl.hasSkill(111))
                         {
-                            if (!characterControl.recieveHeal)
+                            if (!summonControl.recieveHeal)
                             {
                                 Camera.main.SendMessage("newGameMessage", "That target cannot be healed");
                             }
@@ -115,8 +115,8 @@ public partial class Monkey : MonoBehaviour
                             {
                                 // The target's ActorNr goes in the tID slot so every client
                                 // resolves the same ally.
-                                StartCoroutine_Auto(RPC_cAttack1(myTransform.position, vector2, characterControl.ActorNr));
-                                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack1", myTransform.position, vector2, characterControl.ActorNr);
+                                StartCoroutine_Auto(RPC_cAttack1(myTransform.position, vector2, summonControl.ActorNr));
+                                if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack1", myTransform.position, vector2, summonControl.ActorNr);
                             }
                         }
                     }
@@ -165,13 +165,13 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bga(mPos, tDir, this).GetEnumerator();
+        return nAttack_1(mPos, tDir);
     }
 
     
     public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgc(this).GetEnumerator();
+        return nAttack_2();
     }
 
     /// <summary>
@@ -230,37 +230,37 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bge(mPos, tDir, tID, this).GetEnumerator();
+        return cAttack_1(mPos, tDir, tID);
     }
 
     public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgg(mPos, this).GetEnumerator();
+        return cAttack_0(mPos);
     }
 
     public virtual IEnumerator RPC_summonAttack(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgi(mPos, tDir, tID, this).GetEnumerator();
+        return summonAttackCoroutine(mPos, tDir, tID);
     }
 
     public virtual IEnumerator RPC_summonDefense(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgk(mPos, tDir, this).GetEnumerator();
+        return summonDefenseCoroutine(mPos, tDir);
     }
 
     public virtual IEnumerator RPC_unsummon(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgm(mPos, tDir, this).GetEnumerator();
+        return unSummonCoroutine(mPos, tDir);
     }
 
     public virtual IEnumerator RPC_summonRelease(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgo(mPos, tDir, this).GetEnumerator();
+        return summonReleaseCoroutine(mPos, tDir);
     }
 
     public virtual IEnumerator RPC_summonSoul(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgq(mPos, tDir, tID, this).GetEnumerator();
+        return summonSoulCoroutine(mPos, tDir, tID);
     }
 
     /// <summary>
@@ -297,7 +297,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_cast(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new bgs(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
+        return new CastGenerator(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -313,7 +313,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_fireBall_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new bgu(mPos, tID, sLv, this).GetEnumerator();
+        return new FireBallCastGenerator(mPos, tID, sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -383,7 +383,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_phoenix_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
     {
-        return new bgw(sLv, this).GetEnumerator();
+        return new PhoenixCastGenerator(sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -451,9 +451,9 @@ public partial class Monkey : MonoBehaviour
         summonObject.layer = characterControl.mOriginalLayer;
         eMonSummonType = eMonkeySummonType.pheonix;
 
-        var characterControl =
+        var summonControl =
             summonObject.GetComponent(typeof (CharacterControl)) as CharacterControl;
-        if (characterControl != null)
+        if (summonControl != null)
         {
             // Scans ActorNrList from tID for a free slot. The value chosen here is overwritten a
             // few lines below.
@@ -461,39 +461,39 @@ public partial class Monkey : MonoBehaviour
             {
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PhotonClient.ActorNrList[i], null))
                 {
-                    PhotonClient.ActorNrList.Remove(characterControl.ActorNr);
-                    PhotonClient.ActorNrList.Add(characterControl.ActorNr, this.gameObject);
-                    characterControl.ActorNr = i;
+                    PhotonClient.ActorNrList.Remove(summonControl.ActorNr);
+                    PhotonClient.ActorNrList.Add(summonControl.ActorNr, this.gameObject);
+                    summonControl.ActorNr = i;
                     break;
                 }
-                Debug.Log("ActorNr: " + characterControl.ActorNr + " already existed");
+                Debug.Log("ActorNr: " + summonControl.ActorNr + " already existed");
             }
             // Summon IDs are 100000 plus (ownerID mod 90) times 1000 plus the summon slot. For
             // example, ownerID 1234 gives 100000 + 64*1000 + slot = 164000 + slot.
-            characterControl.ActorNr = 100000 + characterControl.ownerID % 90 * 1000 +
-                                           TTOModelLoader.SummonSlot(characterControl);
-            PhotonClient.ActorNrList[characterControl.ActorNr] = characterControl.gameObject;
-            characterControl.ownerID = characterControl.ownerID;
-            characterControl.ownerName = characterControl.ownerName;
-            characterControl.ownerGuild = characterControl.ownerGuild;
-            characterControl.mGuildIcon = characterControl.mGuildIcon;
-            characterControl.isPlayer = false;
-            characterControl.isControlled = false;
-            characterControl.isSummon = true;
-            characterControl.mSummoner = this.gameObject;
-            characterControl.mOriginalLayer = characterControl.mOriginalLayer;
+            summonControl.ActorNr = 100000 + characterControl.ownerID % 90 * 1000 +
+                                           TTOModelLoader.SummonSlot(summonControl);
+            PhotonClient.ActorNrList[summonControl.ActorNr] = summonControl.gameObject;
+            summonControl.ownerID = characterControl.ownerID;
+            summonControl.ownerName = characterControl.ownerName;
+            summonControl.ownerGuild = characterControl.ownerGuild;
+            summonControl.mGuildIcon = characterControl.mGuildIcon;
+            summonControl.isPlayer = false;
+            summonControl.isControlled = false;
+            summonControl.isSummon = true;
+            summonControl.mSummoner = this.gameObject;
+            summonControl.mOriginalLayer = characterControl.mOriginalLayer;
             // Ownership follows the player UID, so only the owner's client drives the summon.
-            if (characterControl.ownerID == PlayerData.UID)
-                characterControl.isMine = true;
+            if (summonControl.ownerID == PlayerData.UID)
+                summonControl.isMine = true;
             else
-                characterControl.isMine = false;
-            characterControl.nPosition = mPos;
-            characterControl.nSpeed = 0f;
+                summonControl.isMine = false;
+            summonControl.nPosition = mPos;
+            summonControl.nSpeed = 0f;
             // Skill 412 passes to the summon only at level 4.
-            if (characterControl.hasSkill(412) && sLv == 4) characterControl.mSkillList.Add(412);
+            if (characterControl.hasSkill(412) && sLv == 4) summonControl.mSkillList.Add(412);
             // The summon icon appears only for the local player's own hero.
             if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui)
-                gameGui.SetSummonChar(characterControl,
+                gameGui.SetSummonChar(summonControl,
                     (UnityEngine.Texture)
                     UnityEngine.Resources.Load("GameGui/Icons/Summons/Phoenix" + sLv, typeof (UnityEngine.Texture)));
         }
@@ -605,41 +605,41 @@ public partial class Monkey : MonoBehaviour
 
         summonObject.layer = characterControl.mOriginalLayer;
         eMonSummonType = eMonkeySummonType.ja;
-        var characterControl =
+        var summonControl =
             summonObject.GetComponent(typeof (CharacterControl)) as CharacterControl;
-        if (characterControl != null)
+        if (summonControl != null)
         {
             for (int i = tID; i < 9999; i++)
             {
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PhotonClient.ActorNrList[i], null))
                 {
-                    PhotonClient.ActorNrList.Remove(characterControl.ActorNr);
-                    PhotonClient.ActorNrList.Add(characterControl.ActorNr, this.gameObject);
-                    characterControl.ActorNr = i;
+                    PhotonClient.ActorNrList.Remove(summonControl.ActorNr);
+                    PhotonClient.ActorNrList.Add(summonControl.ActorNr, this.gameObject);
+                    summonControl.ActorNr = i;
                     break;
                 }
-                Debug.Log("ActorNr: " + characterControl.ActorNr + " already existed");
+                Debug.Log("ActorNr: " + summonControl.ActorNr + " already existed");
             }
             // Uses the same ID layout as the phoenix: 100000 + (ownerID % 90) * 1000 + slot.
-            characterControl.ActorNr = 100000 + characterControl.ownerID % 90 * 1000 + TTOModelLoader.SummonSlot(characterControl);
-            PhotonClient.ActorNrList[characterControl.ActorNr] = characterControl.gameObject;
-            characterControl.ownerID = characterControl.ownerID;
-            characterControl.ownerName = characterControl.ownerName;
-            characterControl.ownerGuild = characterControl.ownerGuild;
-            characterControl.mGuildIcon = characterControl.mGuildIcon;
-            characterControl.isPlayer = false;
-            characterControl.isControlled = false;
-            characterControl.isSummon = true;
-            characterControl.mSummoner = this.gameObject;
-            characterControl.mOriginalLayer = characterControl.mOriginalLayer;
-            if (characterControl.ownerID == PlayerData.UID)
-                characterControl.isMine = true;
+            summonControl.ActorNr = 100000 + characterControl.ownerID % 90 * 1000 + TTOModelLoader.SummonSlot(summonControl);
+            PhotonClient.ActorNrList[summonControl.ActorNr] = summonControl.gameObject;
+            summonControl.ownerID = characterControl.ownerID;
+            summonControl.ownerName = characterControl.ownerName;
+            summonControl.ownerGuild = characterControl.ownerGuild;
+            summonControl.mGuildIcon = characterControl.mGuildIcon;
+            summonControl.isPlayer = false;
+            summonControl.isControlled = false;
+            summonControl.isSummon = true;
+            summonControl.mSummoner = this.gameObject;
+            summonControl.mOriginalLayer = characterControl.mOriginalLayer;
+            if (summonControl.ownerID == PlayerData.UID)
+                summonControl.isMine = true;
             else
-                characterControl.isMine = false;
-            characterControl.nPosition = mPos;
-            characterControl.nSpeed = 0f;
+                summonControl.isMine = false;
+            summonControl.nPosition = mPos;
+            summonControl.nSpeed = 0f;
             if (Game.mPlayer && this.gameObject == Game.mPlayer && gameGui)
-                gameGui.SetSummonChar(characterControl,
+                gameGui.SetSummonChar(summonControl,
                     (UnityEngine.Texture)UnityEngine.Resources.Load("GameGui/Icons/Summons/Ja", typeof (UnityEngine.Texture)));
         }
 

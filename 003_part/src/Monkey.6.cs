@@ -95,12 +95,12 @@ public partial class Monkey : MonoBehaviour
 	{
 	}
 
-	public override IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bjx(this).GetEnumerator();
+		return new ObsidianFangGenerator(this).GetEnumerator();
 	}
 
-	public override void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
+	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
 	{
 		if (!gameObject_71)
 			gameObject_71 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
@@ -110,7 +110,7 @@ public partial class Monkey : MonoBehaviour
 			Debug.LogError("Cannot find obsidianFang_hit Effect");
 	}
 
-	public override void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// The timeout is registered on every client, not only on the owner's, so the cooldown is
 		// tracked everywhere.
@@ -183,7 +183,7 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
 		characterControl.addTimeOut("psalmOfEnergy", 600f);
@@ -222,10 +222,10 @@ public partial class Monkey : MonoBehaviour
 					// by 15.
 					if (ally != this.gameObject && healedCount < 5)
 					{
-						CharacterControl characterControl = ally.GetComponent(typeof(CharacterControl)) as CharacterControl;
+						CharacterControl targetControl = ally.GetComponent(typeof(CharacterControl)) as CharacterControl;
 						UnityRuntimeServices.Update(enumerator, ally);
-						if ((bool)characterControl)
-							characterControl.RPC_AddHeal(173, 0, 0, Mathf.FloorToInt((float)level * 0.5f), 0, 0, characterControl.ActorNr);
+						if ((bool)targetControl)
+							targetControl.RPC_AddHeal(173, 0, 0, Mathf.FloorToInt((float)level * 0.5f), 0, 0, characterControl.ActorNr);
 						// The count rises only for allies that pass the check, so the caster never
 						// uses up one of the five slots.
 						healedCount++;
@@ -237,7 +237,7 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		characterControl.addTimeOut("seaAegis", 600f);
 		if (!gameObject_74)
@@ -280,12 +280,12 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bjz(tID, this).GetEnumerator();
+		return new AssassinateGenerator(tID, this).GetEnumerator();
 	}
 
-	public override void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
 		characterControl.addTimeOut("zephyrLore", 600f);
@@ -309,12 +309,12 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkb(this).GetEnumerator();
+		return new MineWalkerGenerator(this).GetEnumerator();
 	}
 
-	public override void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
 		characterControl.addTimeOut("replenishment", 600f);
@@ -329,8 +329,8 @@ public partial class Monkey : MonoBehaviour
 		// has a CharacterControl.
 		if ((bool)target && tID != 0)
 		{
-			CharacterControl characterControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
-			if ((bool)characterControl)
+			CharacterControl targetControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
+			if ((bool)targetControl)
 			{
 				if (!gameObject_79)
 					gameObject_79 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
@@ -347,7 +347,7 @@ public partial class Monkey : MonoBehaviour
 					// Each pool is restored by level percent of its maximum, e.g. level 40 on 2000
 					// max hp restores 800 hp.
 					if (level > 0)
-						characterControl.RPC_AddHeal(178, Mathf.FloorToInt((float)level * 0.01f * characterControl.mhp), Mathf.FloorToInt((float)level * 0.01f * characterControl.mmp), Mathf.FloorToInt((float)level * 0.01f * characterControl.msp), Mathf.FloorToInt((float)level * 0.01f * characterControl.mko), 0, characterControl.ActorNr);
+						targetControl.RPC_AddHeal(178, Mathf.FloorToInt((float)level * 0.01f * targetControl.mhp), Mathf.FloorToInt((float)level * 0.01f * targetControl.mmp), Mathf.FloorToInt((float)level * 0.01f * targetControl.msp), Mathf.FloorToInt((float)level * 0.01f * targetControl.mko), 0, characterControl.ActorNr);
 					else
 						Debug.LogError("Support Skill Error");
 				}
@@ -355,7 +355,7 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Monkey monkey = this;
 		characterControl.addTimeOut("elementalBound", 600f);
@@ -385,10 +385,10 @@ public partial class Monkey : MonoBehaviour
 						current = RuntimeServices.Coerce(current, typeof(GameObject));
 					}
 					GameObject target = (GameObject)current;
-					CharacterControl characterControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
+					CharacterControl targetControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
 					UnityRuntimeServices.Update(enumerator, target);
-					if ((bool)characterControl)
-						characterControl.RPC_AddStatus("elementalBound", 9, Mathf.FloorToInt((float)(0.2 * (double)level)), 0, characterControl.ActorNr);
+					if ((bool)targetControl)
+						targetControl.RPC_AddStatus("elementalBound", 9, Mathf.FloorToInt((float)(0.2 * (double)level)), 0, characterControl.ActorNr);
 				}
 			}
 			else
@@ -396,12 +396,12 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkd(this).GetEnumerator();
+		return new DivineChannelGenerator(this).GetEnumerator();
 	}
 
-	public override void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		characterControl.addTimeOut("astralShift", 600f);
 		if (!gameObject_82)
@@ -451,7 +451,7 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		characterControl.addTimeOut("bloodCarnage", 600f);
 		if (!gameObject_83)
@@ -499,9 +499,9 @@ public partial class Monkey : MonoBehaviour
 				GameObject target = (GameObject)item;
 				if ((bool)target)
 				{
-					CharacterControl characterControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
-					if ((bool)characterControl)
-						characterControl.RPC_AddStatus("bloodCarnage", 9, 12, level, characterControl.ActorNr);
+					CharacterControl targetControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
+					if ((bool)targetControl)
+						targetControl.RPC_AddStatus("bloodCarnage", 9, 12, level, characterControl.ActorNr);
 				}
 			}
 			else
@@ -509,7 +509,7 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override void doEmotion(Array emotionArray)
+	public virtual void doEmotion(Array emotionArray)
 	{
 		if (characterControl.isMine)
 		{
@@ -525,10 +525,10 @@ public partial class Monkey : MonoBehaviour
 			int targetID = 0;
 			if ((bool)target)
 			{
-				CharacterControl characterControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
-				if ((bool)characterControl)
+				CharacterControl targetControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
+				if ((bool)targetControl)
 				{
-					targetID = characterControl.ActorNr;
+					targetID = targetControl.ActorNr;
 					// Sit and sleep keep the caster's current facing; every other emote turns the
 					// caster toward the target on the flat plane.
 					if (!RuntimeServices.EqualityOperator(emotionType, "emo_sit") && !RuntimeServices.EqualityOperator(emotionType, "emo_sleep"))
@@ -563,12 +563,12 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new Monkey.bkf(eType, mPos, tDir, this).GetEnumerator();
 	}
 
-	public override void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Ends an emote only if one is still running, so a late stop message cannot reset some
 		// other action.
@@ -588,7 +588,7 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override void useItem(string nItem)
+	public virtual void useItem(string nItem)
 	{
 		int itemID = 0;
 		string text = nItem;
@@ -663,12 +663,12 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkh(mPos, tDir, tID, this).GetEnumerator();
+		return UseSpecialItem(mPos, tDir, tID);
 	}
 
-	public override void useMount(string nMount)
+	public virtual void useMount(string nMount)
 	{
 		int id = MountData.getID(nMount);
 		// An id of 0 means the mount name is unknown, so nothing happens.
@@ -683,12 +683,12 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkj(mPos, tDir, tID, this).GetEnumerator();
+		return SummonMount(mPos, tDir, tID);
 	}
 
-	public override void useCoin(string nCoin)
+	public virtual void useCoin(string nCoin)
 	{
 		int code = CoinData.getCode(nCoin);
 		// A code of 0 means the coin name is unknown, so nothing happens.
@@ -700,8 +700,8 @@ public partial class Monkey : MonoBehaviour
 		}
 	}
 
-	public override IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
+	public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkl(mPos, tDir, tID, this).GetEnumerator();
+		return SummonCoin(mPos, tDir, tID);
 	}
 }

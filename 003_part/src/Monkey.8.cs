@@ -3,7 +3,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 
-[System.Serializable]
 [RequireComponent(typeof(CharacterController))]
 [RequireComponent(typeof(CharacterControl))]
 public partial class Monkey : MonoBehaviour

@@ -828,7 +828,7 @@ public partial class Monkey : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class PhoenixGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class bgy : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -836,7 +836,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public PhoenixGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
+		public bgy(Vector3 mPos, Vector3 tDir, Monkey self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -845,27 +845,27 @@ public partial class Monkey : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new PhoenixEnumerator(mPos, tDir, monkey);
+			return new bgz(mPos, tDir, monkey);
 		}
 
 		[Serializable]
-		internal sealed partial class PhoenixEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class bgz : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal CharacterControl characterControl;
+			internal CharacterControl wqq;
 
-			internal Phoenix phoenix;
+			internal Phoenix wqr;
 
-			internal Vector3 mPos;
+			internal Vector3 wqs;
 
-			internal Vector3 tDir;
+			internal Vector3 wqt;
 
-			internal Monkey monkey;
+			internal Monkey wqu;
 
-			public PhoenixEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
+			public bgz(Vector3 mPos, Vector3 tDir, Monkey self_)
 			{
-				this.mPos = mPos;
-				this.tDir = tDir;
-				monkey = self_;
+				wqs = mPos;
+				wqt = tDir;
+				wqu = self_;
 			}
 		}
 	}

@@ -16,6 +16,16 @@ public partial class Monkey : MonoBehaviour {
 	private GameObject              summonObject;
 	
 	private eMonkeySummonType eMonSummonType;
+	// Effects, clips, timers and targets the pieces load and keep under their own names.
+	private GameObject gameObject_1, gameObject_3, gameObject_4, gameObject_5, gameObject_6, gameObject_8, gameObject_9, gameObject_10, gameObject_11, gameObject_12, gameObject_13, gameObject_14, gameObject_15, gameObject_16, gameObject_17, gameObject_18, gameObject_19, gameObject_20, gameObject_21, gameObject_22, gameObject_23, gameObject_24, gameObject_25, gameObject_26, gameObject_27, gameObject_28, gameObject_29, gameObject_30, gameObject_31, gameObject_32, gameObject_33, gameObject_34, gameObject_35, gameObject_36, gameObject_37, gameObject_38, gameObject_39, gameObject_40, gameObject_41, gameObject_42, gameObject_43, gameObject_44, gameObject_45, gameObject_46, gameObject_47, gameObject_48, gameObject_49, gameObject_51, gameObject_52, gameObject_53, gameObject_54, gameObject_55, gameObject_56, gameObject_57, gameObject_58, gameObject_59, gameObject_60, gameObject_61, gameObject_62, gameObject_63, gameObject_64, gameObject_65, gameObject_66, gameObject_67, gameObject_68, gameObject_69, gameObject_71, gameObject_72, gameObject_73, gameObject_74, gameObject_75, gameObject_77, gameObject_78, gameObject_79, gameObject_80, gameObject_81, gameObject_82, gameObject_83, gameObject_84;
+	private GameObject hfQszcDelp, vaUsAbkmjH, mikeCircleEffect, doubleHealTarget;
+	private AudioClip audioClip_0, audioClip_2, audioClip_4, audioClip_5, audioClip_6, audioClip_7, audioClip_8, audioClip_9, audioClip_10, audioClip_11, audioClip_12, audioClip_13, audioClip_14, audioClip_15, audioClip_16, audioClip_17, audioClip_18, audioClip_19, audioClip_20, audioClip_21, audioClip_22, audioClip_23, audioClip_24, audioClip_25, audioClip_26, audioClip_27, audioClip_28, audioClip_29, audioClip_30, audioClip_31, audioClip_32, audioClip_33, audioClip_35, audioClip_36, audioClip_37, audioClip_38, audioClip_39, audioClip_40, audioClip_41, audioClip_42, audioClip_43, audioClip_44, audioClip_45, audioClip_46, audioClip_47, audioClip_48, audioClip_49, audioClip_50, audioClip_51;
+	private AudioClip nAttack1Voice, nAttack2Voice, nAttack1Sound, nAttack2Sound;
+	private float float_0, float_1, float_2, float_3, float_4, float_5, float_6, float_7, float_8, float_9;
+	private int int_0, int_1, int_2;
+	private Vector3 vector3_0, vector3_1, vector3_2;
+	private string string_0;
+	private bool bool_0, bool_1;
 		
 	public AudioClip footStep_left;
 	public AudioClip footStep_right;
@@ -919,5 +929,19 @@ public partial class Monkey : MonoBehaviour {
 			}
 		}
 		return false;
+	}
+	// Tints the hero's renderers to (r, g, b) for a moment, then puts their colours back.
+	public virtual IEnumerator RPC_colorBlink(float r, float g, float b, float nTime)
+	{
+		Renderer[] renderers = (Renderer[])GetComponentsInChildren(typeof(Renderer));
+		Color[] colors = new Color[renderers.Length];
+		for (int i = 0; i < renderers.Length; i++)
+		{
+			colors[i] = renderers[i].material.color;
+			renderers[i].material.color = new Color(r, g, b, colors[i].a);
+		}
+		yield return new WaitForSeconds(nTime);
+		for (int i = 0; i < renderers.Length; i++)
+			if (renderers[i]) renderers[i].material.color = colors[i];
 	}
 }

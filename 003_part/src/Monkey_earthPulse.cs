@@ -17,7 +17,7 @@ public class Monkey_earthPulse : MonoBehaviour
     {
     }
 
-    public override void Awake()
+    public virtual void Awake()
     {
         // OnTriggerEnter ignores layer 1, so pulses pass through each other.
         base.gameObject.layer = 1;
@@ -27,7 +27,7 @@ public class Monkey_earthPulse : MonoBehaviour
         base.rigidbody.velocity = base.transform.TransformDirection(this.launchVelocity);
     }
 
-    public override void FixedUpdate()
+    public virtual void FixedUpdate()
     {
         this.lifeTimer += Time.deltaTime;
         if (!(this.lifeTimer < this.projectileControl.life))
@@ -36,11 +36,11 @@ public class Monkey_earthPulse : MonoBehaviour
         }
     }
 
-    public override void Main()
+    public virtual void Main()
     {
     }
 
-    public override void OnTriggerEnter(Collider mCollider)
+    public virtual void OnTriggerEnter(Collider mCollider)
     {
         MonoBehaviour behaviour;
         if (PhotonClient.IsInitialized())
@@ -80,7 +80,7 @@ public class Monkey_earthPulse : MonoBehaviour
                         behaviour.StartCoroutine_Auto(((Monkey) behaviour).RPC_earthPulse_hit(vector, forward, 0));
                         if (PhotonClient.IsInitialized())
                         {
-                            ((Monkey) behaviour).ActionEvent("RPC_earthPulse_hit", new object[] { vector, forward, 0 });
+                            ((Monkey) behaviour).ActionEvent("RPC_earthPulse_hit", vector, forward, 0);
                         }
                     }
                 }

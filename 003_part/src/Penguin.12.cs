@@ -92,8 +92,42 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 				}
 			}
 
+
+			internal int zbq;
+			internal UnityEngine.GameObject zbr;
+			internal CameraEffect zbs;
+			internal int zbt;
+			internal UnityScript.Lang.Array zbu;
+			internal int zbv;
+			internal UnityEngine.GameObject zbw;
+			internal System.Collections.IEnumerator zbx;
+			internal UnityEngine.Vector3 zby;
+			internal int zbz;
+			internal Penguin zca;
+
+			public brd(UnityEngine.Vector3 mPos, int sLv, Penguin self_)
+			{
+				zby = mPos;
+				zbz = sLv;
+				zca = self_;
+			}
 		}
 
+		internal UnityEngine.Vector3 zcb;
+		internal int zcc;
+		internal Penguin zcd;
+
+		public brc(UnityEngine.Vector3 mPos, int sLv, Penguin self_)
+		{
+			zcb = mPos;
+			zcc = sLv;
+			zcd = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new brd(zcb, zcc, zcd);
+		}
 	}
 
 	/// <summary>

@@ -601,6 +601,13 @@ public partial class Penguin : MonoBehaviour {
 				this.zgj = sLv;
 				this.zgk = self_;
 			}
+			internal IEnumerator routine;
+			// The steps of this cast are written as TornadoCast (Penguin.14); this runs them step
+			// by step.
+			public override bool MoveNext() {
+				if (routine == null) routine = zgk.TornadoCast(zgg, zgh, zgi, zgj);
+				return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
+			}
 		}
 	}
 }

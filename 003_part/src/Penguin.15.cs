@@ -129,6 +129,37 @@ public partial class Penguin : MonoBehaviour
 					return false;
 				}
 			}
+
+			internal Vector3 zik;
+			internal Vector3 zil;
+			internal int zim;
+			internal Penguin zin;
+
+			public bsb(Vector3 mPos, Vector3 tDir, int sLv, Penguin self_)
+			{
+				zik = mPos;
+				zil = tDir;
+				zim = sLv;
+				zin = self_;
+			}
+		}
+
+		internal Vector3 zio;
+		internal Vector3 zip;
+		internal int ziq;
+		internal Penguin zir;
+
+		public bsa(Vector3 mPos, Vector3 tDir, int sLv, Penguin self_)
+		{
+			zio = mPos;
+			zip = tDir;
+			ziq = sLv;
+			zir = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new bsb(zio, zip, ziq, zir);
 		}
 	}
 

@@ -698,5 +698,23 @@ public partial class Penguin : MonoBehaviour
         {
             return new btf.btg(mPos, tDir, tID, owner);
         }
+
+        // The steps of this item use are written as PlayItemEffect (Penguin.18); this runs them
+        // step by step.
+        [Serializable]
+        internal sealed class btg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        {
+            internal IEnumerator routine;
+
+            public btg(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
+            {
+                routine = self_.PlayItemEffect(mPos, tDir, tID);
+            }
+
+            public override bool MoveNext()
+            {
+                return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
+            }
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using Boo.Lang.Runtime;
 using UnityScript.Lang;
 
-[System.Serializable]
 [UnityEngine.RequireComponent(typeof(CharacterControl))]
 [UnityEngine.RequireComponent(typeof(UnityEngine.CharacterController))]
 public partial class Penguin : UnityEngine.MonoBehaviour {

@@ -948,6 +948,8 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
+    // Nothing starts this generator and no piece holds the steps of its enumerator.
+#if UNPORTED_FRAMEWORK
     [System.Serializable]
     internal sealed partial class ReactionRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
@@ -984,4 +986,5 @@ public partial class Penguin : MonoBehaviour
             }
         }
     }
+#endif
 }

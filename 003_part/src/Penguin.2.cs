@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections;
-using SBPacket;
 
 public partial class Penguin : MonoBehaviour
 {

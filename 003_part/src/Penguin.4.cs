@@ -514,6 +514,8 @@ public partial class Penguin : MonoBehaviour {
 		
 	}
 	
+// Written for another character framework (changeAction, TimeOut, charArray, mGroup ...) that exists nowhere in this project; the build starts the bodies named in Penguin.cs instead.
+#if UNPORTED_FRAMEWORK
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID) {
 		string mName = "RPC_nAttack1";
 		float cTime = Time.time;
@@ -772,6 +774,7 @@ public partial class Penguin : MonoBehaviour {
 		}
 		mChar.changeActionFS("", "standby");
 	}
+#endif
 	
 	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID) {
 		
@@ -803,6 +806,8 @@ public partial class Penguin : MonoBehaviour {
 	
 	// Skill-CAtk - Penguin
 	
+// Written for another character framework (changeAction, TimeOut, charArray, mGroup ...) that exists nowhere in this project; the build starts the bodies named in Penguin.cs instead.
+#if UNPORTED_FRAMEWORK
 	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID) {
 		string mName = "RPC_cAttack1";
 		float cTime = Time.time;
@@ -940,9 +945,12 @@ public partial class Penguin : MonoBehaviour {
 		if(mChar.hasSkill(121))
 			mChar.addTimeOut("0U121", 2);
 	}
+#endif
 	
 	// Skill-Casting - Penguin
 	
+// Written for another character framework (changeAction, TimeOut, charArray, mGroup ...) that exists nowhere in this project; the build starts the bodies named in Penguin.cs instead.
+#if UNPORTED_FRAMEWORK
 	public virtual IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		string mName = "RPC_cast1";
 		int mLv = sLv;
@@ -993,6 +1001,7 @@ public partial class Penguin : MonoBehaviour {
 			RPC_cast0(mPos, tDir, tID);
 		
 	}
+#endif
 	
 	public virtual void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID) {
 		
@@ -1047,6 +1056,8 @@ public partial class Penguin : MonoBehaviour {
 				}
         }
 	
+// Written for another character framework (changeAction, TimeOut, charArray, mGroup ...) that exists nowhere in this project; the build starts the bodies named in Penguin.cs instead.
+#if UNPORTED_FRAMEWORK
 	public virtual IEnumerator RPC_manaMissile_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		string mName = "RPC_manaMissile_cast";
 		int mLv = sLv;
@@ -1129,6 +1140,7 @@ public partial class Penguin : MonoBehaviour {
 		}
 		
 	}
+#endif
 	
 	public virtual void RPC_manaMissile_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		StartCoroutine(RPC_manaMissile_cast(mPos, tDir, tID, sLv));

@@ -709,6 +709,8 @@ public partial class Penguin : MonoBehaviour
 	/// Plays the visual for a pet effect ID; it is started locally and sent by name through
 	/// ActionEvent, so the IDs here must match those used in PetUpdate. Unknown IDs do nothing.
 	/// </summary>
+// Written for another character framework (arrow, isGhost, pv, enemyList, armorCalc ...) that exists nowhere in this project; the build starts the bodies named in Penguin.cs instead.
+#if UNPORTED_FRAMEWORK
 	public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		Vector3 Dir;
@@ -804,6 +806,7 @@ public partial class Penguin : MonoBehaviour
 			yield return new WaitForSeconds(0.05f);
 		}
 	}
+#endif
 
 	/// <summary>
 	/// Only the owning client starts the activation; others receive it through the RPC.
@@ -859,6 +862,8 @@ public partial class Penguin : MonoBehaviour
 		}
 	}
 
+// Written for another character framework (arrow, isGhost, pv, enemyList, armorCalc ...) that exists nowhere in this project; the build starts the bodies named in Penguin.cs instead.
+#if UNPORTED_FRAMEWORK
 	public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
 	{
 		yield return new WaitForSeconds(0f);
@@ -902,6 +907,7 @@ public partial class Penguin : MonoBehaviour
 		yield return new WaitForSeconds(0f);
 		SetLayerRecursively(this.gameObject, mChar.mOriginalLayer);
 	}
+#endif
 
 	public virtual int getCritPlus(int nDmg)
 	{
@@ -942,6 +948,8 @@ public partial class Penguin : MonoBehaviour
 		return UnityEngine.Random.Range(0, 100) >= mChar.lckAdjust(_plus) ? nDmg : Mathf.FloorToInt(1.8f * nDmg);
 	}
 
+// Written for another character framework (arrow, isGhost, pv, enemyList, armorCalc ...) that exists nowhere in this project; the build starts the bodies named in Penguin.cs instead.
+#if UNPORTED_FRAMEWORK
 	public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
 	{
 		Vector3 position = transform_0.position;
@@ -1029,4 +1037,5 @@ public partial class Penguin : MonoBehaviour
 			}
 		}
 	}
+#endif
 }

@@ -748,6 +748,73 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                 this.YieldDefault(1);
                 return false;
             }
+
+            internal float yuf;
+
+            internal int yug;
+
+            internal bool yuh;
+
+            internal string yui;
+
+            internal UnityEngine.GameObject yuj;
+
+            internal CharacterControl yuk;
+
+            internal UnityEngine.Vector3 yul;
+
+            internal float yum;
+
+            internal string yun;
+
+            internal string yuo;
+
+            internal UnityEngine.Vector3 yup;
+
+            internal UnityEngine.Vector3 yuq;
+
+            internal int yur;
+
+            internal int yus;
+
+            internal Penguin yut;
+
+            public bpz(string sName, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+            {
+                this.yuo = sName;
+                this.yup = mPos;
+                this.yuq = tDir;
+                this.yur = tID;
+                this.yus = sLv;
+                this.yut = self_;
+            }
+        }
+
+        internal string yuu;
+
+        internal UnityEngine.Vector3 yuv;
+
+        internal UnityEngine.Vector3 yuw;
+
+        internal int yux;
+
+        internal int yuy;
+
+        internal Penguin yuz;
+
+        public bpy(string sName, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+        {
+            this.yuu = sName;
+            this.yuv = mPos;
+            this.yuw = tDir;
+            this.yux = tID;
+            this.yuy = sLv;
+            this.yuz = self_;
+        }
+
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+        {
+            return new bpz(this.yuu, this.yuv, this.yuw, this.yux, this.yuy, this.yuz);
         }
     }
 

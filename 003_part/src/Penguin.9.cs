@@ -603,6 +603,8 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
+    // Nothing starts this generator and no piece in the build holds the steps of its enumerator.
+#if UNPORTED_FRAMEWORK
     [Serializable]
     internal sealed partial class bqk : GenericGenerator<WaitForSeconds>
     {
@@ -659,4 +661,5 @@ public partial class Penguin : MonoBehaviour
             }
         }
     }
+#endif
 }

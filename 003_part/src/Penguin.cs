@@ -505,6 +505,14 @@ public partial class Penguin : MonoBehaviour
     private float float_13;
     private float float_14;
     private float float_15;
+    private float voiceTime;
+    private Vector3 vector3_0;
+    private Vector3 vector3_1;
+    private AudioClip LtywfrOnHH;
+    private AudioClip mjwUepwShg;
+    private AudioClip CefUsJxdk1;
+    private GameObject KQBLMCQYBA;
+    private GameObject hnYwzwsaAg;
     private GameObject gameObject_0;
     private GameObject gameObject_1;
     private GameObject gameObject_2;
@@ -570,6 +578,28 @@ public partial class Penguin : MonoBehaviour
     private int int_1;
     private int int_2;
     private string string_0;
+
+    // Coroutine entry points called by onActionEvent, useItem, useMount, useCoin and doEmotion;
+    // each starts the body written for it in the other pieces.
+    public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new btf(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) { return new MountRoutine(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) { return new CoinRoutine(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { return new bsx(tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { return new bsz(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) { return new btb(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID) { return PA_nAttack1(mPos, tDir); }
+    public virtual System.Collections.IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID) { return PA_nAttack2(mPos, tDir); }
+    public virtual System.Collections.IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID) { return PA_nAttack3(mPos, tDir); }
+    public virtual System.Collections.IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID) { return PA_cAttack1(mPos, tDir); }
+    public virtual System.Collections.IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tPos, int tID) { return PA_cAttack0(mPos); }
+    public virtual System.Collections.IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bpy(sType, mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_manaMissile_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqa(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) { return new PetSkillRoutine(mPos, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray) { return new KnockOutRoutine(nArray, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray) { return onDeath(nArray); }
+    public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray) { return onRevive(nArray); }
+    public virtual System.Collections.IEnumerator onNormalAttackHit(GameObject hitObject) { return onAttackOnce(hitObject); }
+    public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new btd(eType, mPos, tDir, this).GetEnumerator(); }
 
     public virtual void Awake()
     {
@@ -731,7 +761,7 @@ public partial class Penguin : MonoBehaviour
         }
         if (this.mChar.isMine)
         {
-            int canMove = (int)(this.mChar.CFlags & CFlags.Move);
+            int canMove = (int)(this.mChar.CFlags & CollisionFlags.Below);
 
             if (canMove != 0)
             {

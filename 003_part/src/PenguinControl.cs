@@ -309,6 +309,8 @@ public partial class Penguin : MonoBehaviour
 		}
 	}
 
+// Nothing calls this, and it is written for another character framework (mUID, mFocus, Summonable, StartArea ...) that exists nowhere in this project.
+#if UNPORTED_FRAMEWORK
 	IEnumerator PA_special (string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		float hTime = 0.0f;
@@ -644,4 +646,5 @@ public partial class Penguin : MonoBehaviour
 			break;
 		}
 	}
+#endif
 }

@@ -102,6 +102,18 @@ public class Phoenix : MonoBehaviour
 		}
 	}
 
+	/// <summary>Sky Crimson (Monkey.10): the Phoenix casts and rains a fan of fire bolts ahead.</summary>
+	public virtual IEnumerator RPC_skyCrimson(Vector3 nPos, Vector3 tDir, int tID)
+	{
+		face(nPos, tDir);
+		play("cast");
+		yield return new WaitForSeconds(0.3f);
+		for (int i = -2; i <= 2; i++)
+		{
+			fire(transform.position, Quaternion.Euler(0f, 10f * i, 0f) * transform.forward);
+		}
+	}
+
 	/// <summary>The hit effect; the projectile itself deals the damage.</summary>
 	public virtual void RPC_skyCrimson_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
@@ -151,7 +163,7 @@ public class Phoenix : MonoBehaviour
 
 	// Action names in code order: the event carries the index + 1, the receiver replays the
 	// same method on this object.
-	private static readonly string[] actionNames = new string[] { "RPC_summonAttack", "RPC_summonDefense", "RPC_instantBlaze", "RPC_skyCrimson_hit" };
+	private static readonly string[] actionNames = new string[] { "RPC_summonAttack", "RPC_summonDefense", "RPC_instantBlaze", "RPC_skyCrimson_hit", "RPC_skyCrimson" };
 
 	public virtual void ActionEvent(string ActionName, params object[] args)
 	{

@@ -755,5 +755,21 @@ public partial class PvpMount : MonoBehaviour
         {
             return new Enumerator(mPos, tDir, self_);
         }
+
+        // The body is nAttack1_effect (PvpMount.5).
+        internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        {
+            private System.Collections.IEnumerator body;
+
+            public Enumerator(Vector3 mPos, Vector3 tDir, PvpMount self_)
+            {
+                body = self_.nAttack1_effect(mPos, tDir);
+            }
+
+            public override bool MoveNext()
+            {
+                return body.MoveNext() && Yield(2, body.Current as WaitForSeconds);
+            }
+        }
     }
 }

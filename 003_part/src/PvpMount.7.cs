@@ -2,7 +2,13 @@ using UnityEngine;
 
 public partial class PvpMount : MonoBehaviour {
 	internal sealed partial class dxz : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+		internal UnityEngine.Vector3 mPos; internal UnityEngine.Vector3 tDir; internal int tID; internal PvpMount owner;
+		public dxz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, PvpMount self_) { this.mPos = mPos; this.tDir = tDir; this.tID = tID; owner = self_; }
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new dya(mPos, tDir, tID, owner); }
 		internal sealed partial class dya : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+			internal UnityEngine.GameObject alme; internal UnityEngine.Vector3 almf; internal UnityEngine.Vector3 almg; internal UnityEngine.Transform almh;
+			internal UnityEngine.Vector3 almi; internal UnityEngine.Vector3 almj; internal UnityEngine.Vector3 almk; internal UnityEngine.Vector3 alml; internal int almm; internal PvpMount almn;
+			public dya(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, PvpMount self_) { almk = mPos; alml = tDir; almm = tID; almn = self_; }
 			public override bool MoveNext() {
 				switch (_state) {
 				case 0:

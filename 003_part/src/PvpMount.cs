@@ -24,6 +24,12 @@ public partial class PvpMount : MonoBehaviour
 
 	public AudioClip footStep_walk;
 
+	public GameObject[] nAttackTriggerList;
+
+	public GameObject[] rAttackTriggerList;
+
+	private GameObject nAttack_hit_fx;
+
 	private GameObject ilxctkHokxc;
 
 	private AudioClip audioClip_0;

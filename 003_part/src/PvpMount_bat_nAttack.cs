@@ -27,6 +27,11 @@ public class PvpMount_bat_nAttack : MonoBehaviour
 		rigidbody.velocity = transform.TransformDirection(projectileControl.velocity);
 	}
 	
+	public virtual void Init(CharacterControl nOwner)
+	{
+		PvpMountTrigger.Strike(nOwner, transform, null, "RPC_nAttack_bat_hit");
+	}
+
 	public virtual void FixedUpdate()
 	{
 		// Inside FixedUpdate, Time.deltaTime is the fixed step, so timer counts seconds since

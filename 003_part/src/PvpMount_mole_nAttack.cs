@@ -21,6 +21,11 @@ public class PvpMount_mole_nAttack : MonoBehaviour
 		rigidbody.velocity = transform.TransformDirection(projectileVelocity);
 	}
 	
+	public virtual void Init(CharacterControl nOwner)
+	{
+		PvpMountTrigger.Strike(nOwner, transform, null, "RPC_nAttack_mole_hit");
+	}
+
 	public virtual void FixedUpdate()
 	{
 		timer += Time.deltaTime;

@@ -28,6 +28,11 @@ public class PvpMount_sheep_nAttack : MonoBehaviour
 		rigidbody.velocity = transform.TransformDirection(projectileVelocity);
 	}
 
+	public virtual void Init(CharacterControl nOwner, GameObject tObject)
+	{
+		PvpMountTrigger.Strike(nOwner, transform, tObject, "RPC_nAttack_sheep_hit");
+	}
+
 	/// <summary>
 	/// A null target is ignored, so the projectile keeps flying straight.
 	/// </summary>

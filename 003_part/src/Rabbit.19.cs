@@ -405,6 +405,7 @@ public partial class Rabbit {
 		}
 	}
 
+#if false // phaseMove: no caller, and its Path helper class and hitObjPos/hitLook exist in no file
 	public IEnumerator phaseMove(string eType, Vector3 mPos, Vector3 tDir) {
 		
 		//Setup
@@ -566,4 +567,5 @@ public partial class Rabbit {
 		    mChar.createEffect("Effects/jumpEffect_boot_gauge", mPos, tDir2);
 		}
 	}
+#endif
 }

@@ -13,9 +13,37 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 		[Serializable]
 		internal sealed partial class bzr : GenericGenerator<WaitForSeconds>
 		{
+			internal Vector3 mPos;
+			internal Vector3 tDir;
+			internal int tID;
+			internal int sLv;
+			internal Sheep self_;
+
+			public bzr(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			{
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.tID = tID;
+				this.sLv = sLv;
+				this.self_ = self_;
+			}
+
+			public override IEnumerator<WaitForSeconds> GetEnumerator()
+			{
+				return new bzr.bzs(mPos, tDir, tID, sLv, self_);
+			}
+
 			[Serializable]
 			internal sealed partial class bzs : GenericGeneratorEnumerator<WaitForSeconds>
 			{
+				internal GameObject abla;
+				internal CharacterControl ablb;
+				internal Vector3 ablc;
+				internal Vector3 abld;
+				internal int able;
+				internal int ablf;
+				internal Sheep ablg;
+
 				/// <summary>
 				/// Holds the cast position, facing, target actor number, skill level and owning
 				/// hero for the single-target feather cast.
@@ -852,25 +880,25 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				/// Per-run state for the sequence; the values survive between the steps of the
 				/// state machine.
 				/// </summary>
-				internal GameObject gameObject;
-				internal Vector3 p0;
-				internal Vector3 p1;
-				internal RaycastHit hit;
-				internal EffectControl ec;
-				internal Vector3 p2;
-				internal Vector3 mPos;
-				internal Vector3 tDir;
-				internal int tID;
-				internal int sLv;
-				internal Sheep self_;
+				internal GameObject abnx;
+				internal Vector3 abny;
+				internal Vector3 abnz;
+				internal RaycastHit aboa;
+				internal EffectControl abob;
+				internal Vector3 aboc;
+				internal Vector3 abod;
+				internal Vector3 aboe;
+				internal int abof;
+				internal int abog;
+				internal Sheep aboh;
 
 				public cae(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
 				{
-					this.mPos = mPos;
-					this.tDir = tDir;
-					this.tID = tID;
-					this.sLv = sLv;
-					this.self_ = self_;
+					this.abod = mPos;
+					this.aboe = tDir;
+					this.abof = tID;
+					this.abog = sLv;
+					this.aboh = self_;
 				}
 			}
 		}

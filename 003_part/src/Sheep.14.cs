@@ -631,6 +631,17 @@ public partial class Sheep : MonoBehaviour
                 abpx = tDir;
                 abpy = self_;
             }
+
+            /// <summary>
+            /// The purifying tear body is purifyingTear; each step of it is passed on as this
+            /// routine's step.
+            /// </summary>
+            public override bool MoveNext()
+            {
+                if (abpv == null) abpv = abpy.purifyingTear(abpw, abpx);
+                if (!abpv.MoveNext()) return false;
+                return Yield(2, abpv.Current as WaitForSeconds);
+            }
         }
     }
 }

@@ -8,8 +8,47 @@ public partial class Sheep : MonoBehaviour
 {
   internal sealed partial class  cav : GenericGenerator<WaitForSeconds>
   {
+    internal Vector3 position;
+    
+    internal Vector3 direction;
+    
+    internal Sheep owner;
+    
+    public cav( Vector3  mPos,  Vector3  tDir,  Sheep  self_) : base()
+    {
+      position = mPos;
+      direction = tDir;
+      owner = self_;
+      
+    }
+    
+    public  override  System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+    {
+      return new caw(position, direction, owner);
+    }
+    
     internal sealed partial class  caw : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
     {
+      internal int abrv;
+      
+      internal int abrw;
+      
+      internal Array abrx;
+      
+      internal int abry;
+      
+      internal GameObject abrz;
+      
+      internal Vector3 absa;
+      
+      internal System.Collections.IEnumerator absb;
+      
+      internal Vector3 absc;
+      
+      internal Vector3 absd;
+      
+      internal Sheep abse;
+      
       public caw( Vector3  mPos,  Vector3  tDir,  Sheep  self_) : base()
       {
         absc = mPos;
@@ -983,6 +1022,17 @@ public partial class Sheep : MonoBehaviour
       {
         abud = self_;
         
+      }
+      
+      /// <summary>
+      /// The mine walker body is shepHighFive; each step of it is passed on as this routine's
+      /// step.
+      /// </summary>
+      public  override   bool  MoveNext()
+      {
+        if (abuc == null) abuc = abud.shepHighFive();
+        if (!abuc.MoveNext()) return false;
+        return Yield(2, abuc.Current as WaitForSeconds);
       }
     }
   }

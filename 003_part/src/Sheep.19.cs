@@ -6,8 +6,8 @@ using UnityScript.Lang;
 using Boo.Lang;
 
 public partial class Sheep : MonoBehaviour {
-    internal sealed partial class cbx : GenericGenerator<WaitForSeconds> {
-        internal sealed partial class cby : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+    internal sealed partial class ArrayEventRoutine : GenericGenerator<WaitForSeconds> {
+        internal sealed partial class ArrayEventRoutineEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
             /// <summary>
             /// Resumption point after the 3 second wait is state 2; state 1 means finished. Any
             /// other state is the first call, which runs the knockout setup below.

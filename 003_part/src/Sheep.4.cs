@@ -841,21 +841,21 @@ public partial class Sheep : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// The attack bodies are nested iterator classes, each given this instance.
+	/// The attack bodies are the iterator methods nAttack, nAttackEx and nAttackBack.
 	/// </summary>
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new byb(mPos, tDir, tID, this).GetEnumerator();
+		return nAttack(mPos, tDir, tID);
 	}
 	
 	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new byd(mPos, tDir, tID, this).GetEnumerator();
+		return nAttackEx(mPos, tDir, tID);
 	}
 	
 	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new byf(mPos, tDir, tID, this).GetEnumerator();
+		return nAttackBack(mPos, tDir, tID);
 	}
 	
 	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID)
@@ -1024,6 +1024,6 @@ public partial class Sheep : MonoBehaviour
 	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// The target ID is not passed on, so cAttack1 never uses it.
-		return new byh(mPos, tDir, this).GetEnumerator();
+		return cAttack(mPos, tDir);
 	}
 }

@@ -19,12 +19,14 @@ public partial class Sheep : MonoBehaviour
 		// 1.4*3*30 = 126; fireLv 1 without 462 caps it at 100.
 		int power = (int)Mathf.Clamp((1f+0.2f*mLv)*mChargeTime*mChar.atk,mChar.atk,100*(fireLv+lvMul*fireLv));
 
-		yield break;
+		// The charged shot itself is cAttackEx, which fires RPC_cAttack with this same power rule.
+		IEnumerator body = cAttackEx(mPos, tDir, tID);
+		while (body.MoveNext()) yield return body.Current;
 	}
 
 	new virtual public IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		yield break;
+		return cRoll(mPos, tDir);
 	}
 
 	new virtual public void RPC_cAttack(Vector3 firePos, Vector3 fireDir, int tID)
@@ -72,7 +74,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new byn(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
@@ -128,7 +130,7 @@ public partial class Sheep : MonoBehaviour
 						parameters[0] = transform_0.position;
 						parameters[1] = transform_0.forward;
 						parameters[2] = 0;
-						ActionEvent("RPC_returnCast", parameters);
+						ActionEvent("RPC_returnCast", (Vector3)parameters[0], (Vector3)parameters[1], (int)parameters[2]);
 					}
 				} else { 
 					// The heal source ID is 131 or 132, following the free cast level that
@@ -140,7 +142,7 @@ public partial class Sheep : MonoBehaviour
 						parameters[0] = transform_0.position;
 						parameters[1] = transform_0.forward;
 						parameters[2] = 0;
-						ActionEvent("RPC_freeCast", parameters);
+						ActionEvent("RPC_freeCast", (Vector3)parameters[0], (Vector3)parameters[1], (int)parameters[2]);
 					}
 				}
 			}
@@ -157,12 +159,12 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_heal_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new byp(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_bless_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return bless_CO(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public void RPC_quickHeal(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -233,42 +235,42 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_allHeal_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return allHeal_CO(sLv);
 	}
 
 	new virtual public IEnumerator RPC_pacify_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return pacify_CO(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_sleep_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return sleep_CO(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_clear_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return clear(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_cleanse_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return cleanse(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_allCleanse_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return allCleanse(sLv);
 	}
 
 	new virtual public IEnumerator RPC_overHeal_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return overHeal(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_revive_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return revive(mPos, tDir, tID, sLv);
 	}
 
 	/// <summary>
@@ -284,12 +286,12 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_revert_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return revert(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_holyLight(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return holyLight(mPos, tDir, sLv);
 	}
 
 	new virtual public void RPC_holyLight0(Vector3 mPos, Vector3 tDir, int tID)
@@ -311,42 +313,42 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_lightBind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return lightBind(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_illuminate_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return illuminate(mPos, tDir, tID, sLv);
 	}
 
 	new virtual public IEnumerator RPC_feather_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new bzr(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_allFeather_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new bzt(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_divinitySword_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new bzv(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_divinitySword_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new bzx(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_divinitySpear_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new bzz(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator divinitySpear_fire(int tID, int sLv)
 	{
-		yield break;
+		return new cab(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_divinitySpear_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -359,7 +361,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_seal(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new cad(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_seal_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -463,17 +465,17 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_repel_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new caf(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_reverse_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new cah(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_soulOfArms_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		yield break;
+		return new caj(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_homingLight_fire(Vector3 firePos, Vector3 fireDir, int tID)
@@ -519,7 +521,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_purifyingTear(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		yield break;
+		return new cal(mPos, tDir, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_returnCast(Vector3 hitPos, Vector3 tDir, int tID)
@@ -532,7 +534,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_lullaby(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		yield break;
+		return lullaby(mPos, tDir);
 	}
 
 	new virtual public void RPC_lullaby0(Vector3 mPos, Vector3 tDir, int tID)
@@ -548,11 +550,11 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_divinityAxe_cast(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		yield break;
+		return divinityAxe(mPos, tDir, tID);
 	}
 
 	new virtual public IEnumerator RPC_divinityAxe_fire(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		yield break;
+		return divinityAxe_fire(mPos, tID);
 	}
 }

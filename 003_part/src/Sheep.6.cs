@@ -15,7 +15,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         if (!(bool)((global::UnityEngine.Object)gameObject_45)) gameObject_45 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinityAxe_hit", typeof(global::UnityEngine.GameObject)));
         if ((bool)((global::UnityEngine.Object)gameObject_45)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_45, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find divinityAxe_hit effect");
     }
-    public virtual System.Collections.IEnumerator RPC_edenSanctuary(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cat(mPos, tDir, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_edenSanctuary(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => edenSanctuary(mPos, tDir);
     public virtual System.Collections.IEnumerator RPC_bookBash(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cav(mPos, tDir, this).GetEnumerator();
     public virtual void RPC_bookBash_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int hitID)
     {
@@ -53,8 +53,8 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
     public virtual System.Collections.IEnumerator RPC_obsidianFang(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbb(this).GetEnumerator();
     public virtual void RPC_obsidianFang_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int tID)
     {
-        if (!(bool)((global::UnityEngine.Object)zrCiJqrad3)) zrCiJqrad3 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)zrCiJqrad3)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)zrCiJqrad3, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find obsidianFang_hit Effect");
+        if (!(bool)((global::UnityEngine.Object)gameObject_54)) gameObject_54 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)gameObject_54)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_54, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find obsidianFang_hit Effect");
     }
     public virtual void RPC_stunningGround(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
@@ -256,7 +256,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             else UnityEngine.Debug.LogError((object)"Support Skill Error");
         }
     }
-    public virtual System.Collections.IEnumerator RPC_divineChannel(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbh(this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_divineChannel(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => divineChannel();
     public virtual void RPC_astralShift(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
@@ -371,7 +371,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             }
         }
     }
-    public virtual System.Collections.IEnumerator RPC_emotion(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbj(eType, mPos, tDir, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_emotion(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => shepotherSkills(eType, mPos, tDir);
     public virtual void RPC_emotion0(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         // This runs only if the character is still in an emotion, so a late call cannot cancel
@@ -409,7 +409,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, num);
         }
     }
-    public virtual System.Collections.IEnumerator RPC_useItem(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbl(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_useItem(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.DoPositionEffect(mPos, tDir, tID, this).GetEnumerator();
     public virtual void useMount(string nMount)
     {
         // An id of 0 means no such mount, and nothing happens.

@@ -1,4 +1,4 @@
-using TTOEffects;
+using static TTOEffects;
 using UnityEngine;
 using System.Collections;
 using System;
@@ -8,9 +8,9 @@ public partial class Sheep : ICharacter
 {
 	public virtual void TrinketUpdate()
 	{
-		// Timed trinket effects run only in game types ordered after CTF and only while the game
+		// Timed trinket effects run only in game types above 4 and only while the game
 		// state is Normal. The timer keeps its value while paused.
-		if (Game.mGameType > (int)eGameType.CTF) {
+		if (Game.mGameType > 4) {
 			if (Game.mGameState != eGameState.Normal) return;
 
 			if (mChar.hp > 0 && mChar.trinket!="none") {
@@ -40,7 +40,7 @@ public partial class Sheep : ICharacter
 
 	public virtual void BootUpdate()
 	{
-		if (Game.mGameType > (int)eGameType.CTF) {
+		if (Game.mGameType > 4) {
 			if (Game.mGameState != eGameState.Normal) return;
 
 			if (mChar.hp > 0 && mChar.boot!="none") {
@@ -69,7 +69,7 @@ public partial class Sheep : ICharacter
 			mChar.RPC_AddStatus("valor1",1,840,0,mChar.ActorNr);
 		}
 
-		if (Game.mGameType > (int)eGameType.CTF) {
+		if (Game.mGameType > 4) {
 			if (Game.mGameState != eGameState.Normal) return;
 
 			if (mChar.hp > 0 && mChar.pet!="none") {
@@ -529,7 +529,7 @@ public partial class Sheep : ICharacter
 
 	public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Sheep.DoRPCPetEffect (mPos, tID, this).GetEnumerator();
+		return new Sheep.PetEffectRoutine (mPos, tID, this).GetEnumerator();
 	}
 
 	public virtual void activateIcon(int nID)
@@ -566,7 +566,7 @@ public partial class Sheep : ICharacter
 		// they are on this hero's team, at reduced volume.
 		if (UnityEngine.PlayerPrefs.GetInt("pvoice",1) != 0) {
 			if ((mChar.isMine || 
-				((Game.mGameType > (int)eGameType.CTF) && (Game.mTeam == (mChar.mOriginalLayer - 7))))) {
+				((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))) {
 				// The clip is loaded once on first use and kept for later calls.
 				if (!audioClip_97) audioClip_97 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/activate2", typeof(AudioClip));
 				if (audioClip_97) audio.PlayOneShot(audioClip_97, mChar.isMine?1.0f:0.75f);
@@ -577,17 +577,17 @@ public partial class Sheep : ICharacter
 	
 	public virtual IEnumerator RPC_ko (UnityScript.Lang.Array nArray)
 	{
-		return new Sheep.DoRPCKo (nArray, this).GetEnumerator();
+		return new Sheep.KoRoutine (nArray, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_dead (UnityScript.Lang.Array nArray)
 	{
-		return new Sheep.DoRPCDead (nArray, this).GetEnumerator();
+		return new Sheep.ArrayEventRoutine (nArray, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_revive (UnityScript.Lang.Array nArray)
 	{
-		return new Sheep.DoRPCRevive (nArray, this).GetEnumerator();
+		return new Sheep.reviveEnumerator (nArray, this).GetEnumerator();
 	}
 
 	// getCritPlus()
@@ -635,7 +635,7 @@ public partial class Sheep : ICharacter
 	}
 
 	public virtual IEnumerator onNormalAttackHit(GameObject hitObject) {
-		return new Sheep.DoOnNormalAttackHit (hitObject, this).GetEnumerator ();
+		return new Sheep.onHitEnumerator (hitObject, this).GetEnumerator ();
 	}
 
 	public virtual void Main ()
@@ -681,6 +681,23 @@ public partial class Sheep : ICharacter
 				this.tDir = tDir;
 				this.tID = tID;
 				this.self_ = self_;
+			}
+
+			/// <summary>
+			/// The used item's effect body is CreateEffect, run at the sent position and facing;
+			/// each step of it is passed on as this routine's step.
+			/// </summary>
+			private IEnumerator effect;
+
+			public override bool MoveNext ()
+			{
+				if (effect == null) {
+					position = mPos;
+					direction = tDir;
+					effect = self_.CreateEffect (tID, position, direction);
+				}
+				if (!effect.MoveNext ()) return false;
+				return Yield (2, effect.Current as WaitForSeconds);
 			}
 		}
 	}

@@ -5,8 +5,57 @@ public partial class Sheep : MonoBehaviour
 {
 internal sealed partial class byn : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 {
+    internal string spellName;
+    internal Vector3 position;
+    internal Vector3 direction;
+    internal int targetId;
+    internal int skillLevel;
+    internal Sheep owner;
+
+    public byn(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+    {
+        this.spellName = sType;
+        this.position = mPos;
+        this.direction = tDir;
+        this.targetId = tID;
+        this.skillLevel = sLv;
+        this.owner = self_;
+    }
+
+    public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+    {
+        return new byo(this.spellName, this.position, this.direction, this.targetId, this.skillLevel, this.owner);
+    }
+
     internal sealed partial class byo : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
     {
+        internal float abcz;
+        internal int abda;
+        internal string abdb;
+        internal GameObject abdc;
+        internal EffectControl abdd;
+        internal float abde;
+        internal GameObject abdf;
+        internal CharacterControl abdg;
+        internal Vector3 abdh;
+        internal string abdi;
+        internal string abdj;
+        internal Vector3 abdk;
+        internal Vector3 abdl;
+        internal int abdm;
+        internal int abdn;
+        internal Sheep abdo;
+
+        public byo(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+        {
+            this.abdj = sType;
+            this.abdk = mPos;
+            this.abdl = tDir;
+            this.abdm = tID;
+            this.abdn = sLv;
+            this.abdo = self_;
+        }
+
         public override bool MoveNext()
         {
             switch (_state)
@@ -230,7 +279,7 @@ internal sealed partial class byn : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
             // Only the locally controlled player sees the cast bar.
             if (this.abdo.gameObject == Game.mPlayer)
             {
-                this.abdo.FioBkpgQgu.DisplayCastBar(this.abcz);
+                this.abdo.mGameGui.DisplayCastBar(this.abcz);
             }
             // The target is cleared first, so a missing or zero actor number leaves no target.
             // Release then takes the fallback path.
@@ -458,6 +507,22 @@ internal sealed partial class byp : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
             this.abec = tID;
             this.abed = sLv;
             this.abee = self_;
+        }
+
+        /// <summary>
+        /// The heal body is heal_CO; each step of it is passed on as this routine's step.
+        /// </summary>
+        public override bool MoveNext()
+        {
+            if (this.abeb == null)
+            {
+                this.abeb = this.abee.heal_CO(this.abec, this.abed);
+            }
+            if (!this.abeb.MoveNext())
+            {
+                return false;
+            }
+            return Yield(2, this.abeb.Current as UnityEngine.WaitForSeconds);
         }
     }
 }

@@ -117,11 +117,11 @@ mReviveTimer = UnityEngine.Random.Range( 0, 12 );
 						this.mChar.hp = 1;
 						this.mChar.RPC_RemoveStatus( "autoLife" );
 						this.mChar.RPC_createEffect( "autoLife" );
-						this.mChar.RPC_AddHeal( eSkillValueType.autoLife, autoLifeStatus.sLv * 100, 0, 0, 0, 0, autoLifeStatus.sID );
+						this.mChar.RPC_AddHeal( 254, autoLifeStatus.sLv * 100, 0, 0, 0, 0, autoLifeStatus.sID );
 					}else if (!( this.mReviveTimer < 12f )&& Stringf.getString(this.mChar.pet,0,5) == "p_sab" && UnityEngine.Random.Range( 0, 100 ) <= this.mChar.lckAdjust( 3 + Stringf.getLastDigit(this.mChar.pet) )  && this.mChar.getStatus( "death" ) == null )
 					{ //Auto Life
 						this.mChar.hp = 1;
-						this.mChar.RPC_AddHeal( eSkillValueType.HP, 100, 0, 0, 0, 0, this.mChar.ActorNr );
+						this.mChar.RPC_AddHeal( 1, 100, 0, 0, 0, 0, this.mChar.ActorNr );
 						// Resetting to 0 puts the pet save back below its threshold of 12.
 						this.mReviveTimer = 0f;
 						Chat.SubmitChat( "none", "Small Anubi doesn\'t want you to die!", eChatType.system, eChatMode.system );
@@ -172,7 +172,7 @@ if ( Game.mGameType == 2 || Game.mGameType == 3 ) //Capture skills
 		if ( this.mChar.isMine )
 		{
 			// Input is read only when flag bit 4 is set in CFlags or the __spear931 case applies.
-			if ( ( this.mChar.CFlags & 4 ) != 0 || (Talnerex.__spear931 && this.mChar.isPlayer))
+			if ( ( (int)this.mChar.CFlags & 4 ) != 0 || (Talnerex.__spear931 && this.mChar.isPlayer))
 			{
 				cameraForward = UnityEngine.Camera.main.transform.TransformDirection( Vector3.forward );
 				// Dropping y keeps camera pitch from tilting or shortening movement.

@@ -73,7 +73,7 @@ public partial class Sheep : MonoBehaviour
 					endTime = UnityEngine.Time.time + tOut;
 					if (self_.gameObject == Game.mPlayer)
 					{
-						self_.FioBkpgQgu.DisplayCastBar(tOut);
+						self_.mGameGui.DisplayCastBar(tOut);
 					}
 				}
 				// The cast continues only while actionState and myCommand still read attack and
@@ -227,7 +227,7 @@ public partial class Sheep : MonoBehaviour
 					tOut = UnityEngine.Time.time + 3.0F;
 					if (self_.gameObject == Game.mPlayer)
 					{
-						self_.FioBkpgQgu.DisplayCastBar(3.0F);
+						self_.mGameGui.DisplayCastBar(3.0F);
 					}
 				}
 				if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "coin")
@@ -682,7 +682,7 @@ public partial class Sheep : MonoBehaviour
 					ts = UnityEngine.Time.time + tOut;
 					if (self_.gameObject == Game.mPlayer)
 					{
-						self_.FioBkpgQgu.DisplayCastBar(tOut);
+						self_.mGameGui.DisplayCastBar(tOut);
 					}
 				}
 				if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "activateIcon")
@@ -852,14 +852,14 @@ public partial class Sheep : MonoBehaviour
 		[Serializable]
 		internal sealed partial class ArrayEventRoutineEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal UnityEngine.Vector3 mPos;
-			internal UnityEngine.Vector3 tDir;
-			internal UnityScript.Lang.Array nArray;
-			internal Sheep self_;
+			internal UnityEngine.Vector3 acbc;
+			internal UnityEngine.Vector3 acbd;
+			internal UnityScript.Lang.Array acbe;
+			internal Sheep acbf;
 			public ArrayEventRoutineEnumerator(UnityScript.Lang.Array nArray, Sheep self_)
 			{
-				this.nArray = nArray;
-				this.self_ = self_;
+				this.acbe = nArray;
+				this.acbf = self_;
 			}
 		}
 	}

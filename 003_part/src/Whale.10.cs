@@ -249,6 +249,9 @@ public partial class Whale : MonoBehaviour{
 		}
 	}
 	
+	// Left out of the build: nothing starts usePRange, and what it calls (RPC_range_fire,
+	// getStormIII, DamageFlag) is held by no file.
+#if WHALE_RANGE_ATTACK
 	public IEnumerator usePRange(Vector3 mPos, Vector3 tDir, int sLv){
 		mChar.actionState="attack";
 		mChar.actionTime=Time.time;
@@ -309,4 +312,5 @@ public partial class Whale : MonoBehaviour{
 			}
 		}
 	}
+#endif
 }

@@ -462,4 +462,52 @@ public partial class Whale : MonoBehaviour
 			}
 		}
 	}
+
+	internal sealed partial class cdd
+	{
+		internal Vector3 aciq;
+		internal Vector3 acir;
+		internal int acis;
+		internal Whale acit;
+
+		public cdd( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
+		{
+			aciq = mPos;
+			acir = tDir;
+			acis = sLv;
+			acit = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator< WaitForSeconds > GetEnumerator()
+		{
+			return new cde( aciq, acir, acis, acit );
+		}
+
+		internal sealed partial class cde
+		{
+			internal CameraEffect aciu;
+			internal int aciv;
+			internal UnityScript.Lang.Array aciw;
+			internal GameObject acix;
+			internal CharacterControl aciy;
+			internal System.Collections.IEnumerator aciz;
+			internal int acja;
+			internal UnityScript.Lang.Array acjb;
+			internal GameObject acjc;
+			internal CharacterControl acjd;
+			internal System.Collections.IEnumerator acje;
+			internal Vector3 acjf;
+			internal Vector3 acjg;
+			internal int acjh;
+			internal Whale acji;
+
+			public cde( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
+			{
+				acjf = mPos;
+				acjg = tDir;
+				acjh = sLv;
+				acji = self_;
+			}
+		}
+	}
 }

@@ -719,5 +719,25 @@ public partial class Whale : MonoBehaviour
 		{
 			return new Whale.cdp.cdq(this.mPos, this.tDir, this.sLv, this.self);
 		}
+
+		// The steps of Peninsula Round are written out in peninsulaRound_made (Whale.13.cs); this
+		// runs them.
+		[Serializable]
+		internal sealed class cdq : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		{
+			internal IEnumerator body;
+
+			public cdq(Vector3 mPos, Vector3 tDir, int sLv, Whale self_)
+			{
+				body = self_.peninsulaRound_made(mPos, tDir, sLv);
+			}
+
+			public override bool MoveNext()
+			{
+				if (!body.MoveNext())
+					return false;
+				return Yield(2, body.Current as WaitForSeconds);
+			}
+		}
 	}
 }

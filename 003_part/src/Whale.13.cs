@@ -298,6 +298,9 @@ public partial class Whale : MonoBehaviour
 		}
 	}
 
+	// Left out of the build: nothing starts roundTable_unsummon, and what it calls (RotateMap,
+	// RPC_roundTable_unsummon, array_1) is held by no file.
+#if WHALE_ROUNDTABLE_UNSUMMON
 	IEnumerator roundTable_unsummon (int tID , int sLv)
 	{
 		CameraEffect cEff = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
@@ -368,4 +371,5 @@ public partial class Whale : MonoBehaviour
 		playerChar.mProperty.moveSpeed = originalMS;
 		yield return null;
 	}
+#endif
 }

@@ -786,6 +786,9 @@ public partial class Whale : MonoBehaviour
         }
     }
 
+    // Left out of the build: no piece holds SpiralBlastEnumerator's MoveNext and nothing starts
+    // this generator (the spiral blast effect is spawned by RPC_hydroBlast_fire).
+#if WHALE_SPIRAL_BLAST_ROUTINE
     [Serializable]
     internal sealed partial class SpiralBlastGenerator : GenericGenerator<WaitForSeconds>
     {
@@ -847,6 +850,52 @@ public partial class Whale : MonoBehaviour
                 this.tDir = tDir;
                 this.sLv = sLv;
                 this.self_ = self_;
+            }
+        }
+    }
+#endif
+
+    internal sealed partial class BubbleShieldSkillGenerator
+    {
+        internal int tID;
+
+        internal int sLv;
+
+        internal Whale self_;
+
+        public BubbleShieldSkillGenerator(int tID, int sLv, Whale self_)
+        {
+            this.tID = tID;
+            this.sLv = sLv;
+            this.self_ = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new BubbleShieldSkillEnumerator(tID, sLv, self_);
+        }
+
+        internal sealed partial class BubbleShieldSkillEnumerator
+        {
+            internal CameraEffect acot;
+
+            internal bool acou;
+
+            internal GameObject acov;
+
+            internal CharacterControl acow;
+
+            internal int acox;
+
+            internal int acoy;
+
+            internal Whale acoz;
+
+            public BubbleShieldSkillEnumerator(int tID, int sLv, Whale self_)
+            {
+                acox = tID;
+                acoy = sLv;
+                acoz = self_;
             }
         }
     }

@@ -561,7 +561,48 @@ public partial class Whale : UnityEngine.MonoBehaviour
                 adav = tID;
                 adaw = self_;
             }
+
+            // The item's steps are written out in SpecialEffect (Whale.19.cs); this runs them.
+            public override bool MoveNext()
+            {
+                if (adas == null)
+                    adas = adaw.SpecialEffect(adat, adau, adav);
+                if (!adas.MoveNext())
+                    return false;
+                return Yield(2, adas.Current as UnityEngine.WaitForSeconds);
+            }
         }
 
+    }
+
+    internal sealed partial class cff
+    {
+        internal int acvy;
+        internal Whale acvz;
+
+        public cff(int tID, Whale self_)
+        {
+            acvy = tID;
+            acvz = self_;
+        }
+
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new cfg(acvy, acvz);
+
+        internal sealed partial class cfg
+        {
+            internal UnityEngine.GameObject acwa;
+            internal CameraEffect acwb;
+            internal int acwc;
+            internal float acwd;
+            internal CharacterControl acwe;
+            internal int acwf;
+            internal Whale acwg;
+
+            public cfg(int tID, Whale self_)
+            {
+                acwf = tID;
+                acwg = self_;
+            }
+        }
     }
 }

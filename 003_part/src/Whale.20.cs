@@ -31,11 +31,11 @@ public partial class Whale : MonoBehaviour {
 		// players hear them at 0.75 volume. The clip is loaded once and then cached in its field.
 		if (PlayerPrefs.GetInt ("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))))
 		{
-			if (!castClip)
-				castClip = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Whale/Voices/cast", typeof(AudioClip));
+			if (!castVoiceClip)
+				castVoiceClip = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Whale/Voices/cast", typeof(AudioClip));
 				
-			if (castClip)
-				audio.PlayOneShot(castClip, mChar.isMine == true ? 1f : 0.75f);
+			if (castVoiceClip)
+				audio.PlayOneShot(castVoiceClip, mChar.isMine == true ? 1f : 0.75f);
 			else
 				Debug.LogError ("Cannot find cast voice");
 		}
@@ -322,7 +322,7 @@ public partial class Whale : MonoBehaviour {
 								CharacterControl otherPlayer = (CharacterControl) target1.GetComponent(typeof(CharacterControl));
 						
 								if (otherPlayer)
-									otherPlayer.RPC_AddDamage(647, 15 + 5 * skillLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+									otherPlayer.RPC_AddDamage(647, 15 + 5 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
 							}
 						}		
 					}
@@ -357,7 +357,7 @@ public partial class Whale : MonoBehaviour {
 				CharacterControl otherPlayer = (CharacterControl) target2.GetComponent(typeof(CharacterControl));
 				
 				if (otherPlayer)
-					otherPlayer.RPC_AddDamage(644 , 40 + 20 * skillLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+					otherPlayer.RPC_AddDamage(644 , 40 + 20 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
 			}
 				break;
 				

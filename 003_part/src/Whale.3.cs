@@ -507,19 +507,19 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_cAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.ccp(mPos,tDir,this).GetEnumerator();
+		return cAttack1(mPos,tDir);
 	}
 	public virtual System.Collections.IEnumerator RPC_cAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.ccr(this).GetEnumerator();
+		return cAttack2();
 	}
 	public virtual System.Collections.IEnumerator RPC_cAttack0 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.cct(mPos,this).GetEnumerator();
+		return cAttack0(mPos);
 	}
 	public virtual System.Collections.IEnumerator RPC_shieldBash (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.ccv(mPos,tDir,sLv,this).GetEnumerator();
+		return shieldBash(mPos,tDir,sLv);
 	}
 	public virtual void  RPC_shieldBash_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
@@ -530,7 +530,7 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_cast1 (string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.ccx(sType,mPos,tDir,tID,sLv,this).GetEnumerator();
+		return RPC_cast(sType,mPos,tDir,tID,sLv);
 	}
 	/// <summary>
 	/// Returns the hero to standby, restarts actionTime and clears the command, so timing windows
@@ -549,12 +549,12 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_sweep (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.ccz(mPos,tDir,sLv,this).GetEnumerator();
+		return usePSweep(mPos,tDir,sLv);
 	}
 	
 	public virtual System.Collections.IEnumerator RPC_javelin (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.cdb(mPos,tDir,tID,sLv,this).GetEnumerator();
+		return usePJavelin(mPos,tDir,tID,sLv);
 	}
 	
 }

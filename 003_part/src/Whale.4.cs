@@ -22,11 +22,11 @@ public partial class Whale : MonoBehaviour {
 	public virtual IEnumerator RPC_honor(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		// Only the routine's enumerator is built here; nothing runs until the caller starts it as
 		// a coroutine.
-		IEnumerator enumerableRpcHonor = new HonorRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcHonor = new cdd(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcHonor;
 	}
 	public virtual IEnumerator RPC_shieldRush(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcShieldRush = new ShieldRushRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcShieldRush = new cdf(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcShieldRush;
 	}
 			public virtual void RPC_shieldRush_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -36,7 +36,7 @@ public partial class Whale : MonoBehaviour {
 		else Debug.Log("Cannot find Jevalin Hit Effect");
 	}
 	public virtual IEnumerator RPC_flyingShield(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcFlyingShield = new FlyingShieldRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcFlyingShield = new cdh(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcFlyingShield;
 	}
 			public virtual void RPC_flyingShield_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -46,7 +46,7 @@ public partial class Whale : MonoBehaviour {
 		else Debug.Log("Cannot find flyingShield hit Effect");
 	}
 	public virtual IEnumerator RPC_swallow(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcSwallow = new SwallowRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcSwallow = new cdj(mPos, tDir, tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcSwallow;
 	}
 			public virtual void RPC_swallow_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -63,7 +63,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_gobbleUp(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcGobbleUp = new GobbleUpRoutine(mPos, tDir, this).GetEnumerator();
+		IEnumerator enumerableRpcGobbleUp = new cdl(mPos, tDir, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcGobbleUp;
 	}
 			public virtual void RPC_gobbleUp_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -78,11 +78,11 @@ public partial class Whale : MonoBehaviour {
 				if (mSwallowObject && !(mSwallowTimer > Time.time)) mSwallowObject = null;
 	}
 	public virtual IEnumerator RPC_peninsulaImpale(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcPeninsulaImpale = new PeninsulaImpaleRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcPeninsulaImpale = new cdn(mPos, tDir, tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcPeninsulaImpale;
 	}
 	public virtual IEnumerator RPC_peninsulaRound(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcPeninsulaRound = new PeninsulaRoundRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcPeninsulaRound = new cdp(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcPeninsulaRound;
 	}
 			public virtual int getWallPunctureLv()
@@ -187,7 +187,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_kingdomKnight(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcKingdomKnight = new KingdomKnightRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcKingdomKnight = kingdomKnight_made(mPos, tDir, sLv);
 		return (IEnumerator) enumerableRpcKingdomKnight;
 	}
 			public virtual void KingdomKnight()
@@ -229,7 +229,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_kingdomKnight_attack(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcKingdomKnightAttack = new KingdomKnightAttackRoutine(tID, this).GetEnumerator();
+		IEnumerator enumerableRpcKingdomKnightAttack = kingdomKnight_unsummon(tID);
 		return (IEnumerator) enumerableRpcKingdomKnightAttack;
 	}
 			public virtual int getKnightOfTheDeepLv()
@@ -238,7 +238,7 @@ public partial class Whale : MonoBehaviour {
 		return 0;
 	}
 	public virtual IEnumerator RPC_roundTable() {
-		IEnumerator enumerableRpcRoundTable = new RoundTableRoutine(this).GetEnumerator();
+		IEnumerator enumerableRpcRoundTable = roundTable_made();
 		return (IEnumerator) enumerableRpcRoundTable;
 	}
 			public virtual void RPC_kingdomKnight_unsummon(Vector3 mPos, Vector3 tDir, int tID)
@@ -257,11 +257,11 @@ public partial class Whale : MonoBehaviour {
 		array_0.clear();
 	}
 	public virtual IEnumerator RPC_bubbleShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcBubbleShieldCast = new BubbleShieldCastRoutine(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcBubbleShieldCast = new BubbleShieldSkillGenerator(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcBubbleShieldCast;
 	}
 	public virtual IEnumerator RPC_heavyWeight_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcHeavyWeightCast = new HeavyWeightCastRoutine(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcHeavyWeightCast = new HeavyWeightSkillGenerator(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcHeavyWeightCast;
 	}
 			public virtual void createOverPresence()
@@ -279,7 +279,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_hydroBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcHydroBlastCast = new HydroBlastCastRoutine(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcHydroBlastCast = new HydroBlastGenerator(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcHydroBlastCast;
 	}
 			public virtual void RPC_hydroBlast_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -326,15 +326,15 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_rejuvenate_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcRejuvenateCast = new RejuvenateCastRoutine(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcRejuvenateCast = new RejuvenateGenerator(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcRejuvenateCast;
 	}
 	public virtual IEnumerator RPC_whaleWave(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcWhaleWave = new WhaleWaveRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcWhaleWave = W1c(mPos, tDir, sLv);
 		return (IEnumerator) enumerableRpcWhaleWave;
 	}
 	public virtual IEnumerator RPC_malStorm(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcMalStorm = new MalStormRoutine(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcMalStorm = W2a(mPos, tDir, sLv);
 		return (IEnumerator) enumerableRpcMalStorm;
 	}
 			public virtual void createMalstormBolt()
@@ -375,23 +375,23 @@ public partial class Whale : MonoBehaviour {
 		return 0;
 	}
 	public virtual IEnumerator RPC_callToArm_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcCallToArmCast = new CallToArmCastRoutine(mPos, tDir, this).GetEnumerator();
+		IEnumerator enumerableRpcCallToArmCast = W3(mPos, tDir);
 		return (IEnumerator) enumerableRpcCallToArmCast;
 	}
 	public virtual IEnumerator RPC_salvation_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcSalvationCast = new SalvationCastRoutine(sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcSalvationCast = W4(sLv);
 		return (IEnumerator) enumerableRpcSalvationCast;
 	}
 	public virtual IEnumerator RPC_megalodon_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcMegalodonCast = new MegalodonCastRoutine(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcMegalodonCast = RPC_megalodon_fire2(tID, sLv);
 		return (IEnumerator) enumerableRpcMegalodonCast;
 	}
 	public virtual IEnumerator RPC_megalodon_fire(Vector3 tPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcMegalodonFire = new MegalodonFireRoutine(tPos, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcMegalodonFire = RPC_megalodon2(tPos, sLv);
 		return (IEnumerator) enumerableRpcMegalodonFire;
 	}
 	public virtual IEnumerator RPC_homingShield(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcHomingShield = new HomingShieldRoutine(mPos, tDir, tID, this).GetEnumerator();
+		IEnumerator enumerableRpcHomingShield = RPC_homingShield_fire2(mPos, tDir, tID);
 		return (IEnumerator) enumerableRpcHomingShield;
 	}
 			public virtual void RPC_homingShield_fire(Vector3 mPos, Vector3 tDir, int tID)
@@ -420,15 +420,15 @@ public partial class Whale : MonoBehaviour {
 				if (whale_homingShield_0) whale_homingShield_0.onDestroy();
 	}
 	public virtual IEnumerator RPC_bubbleBurst(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcBubbleBurst = new BubbleBurstRoutine(mPos, tDir, this).GetEnumerator();
+		IEnumerator enumerableRpcBubbleBurst = RPC_bubbleBurst2(mPos, tDir);
 		return (IEnumerator) enumerableRpcBubbleBurst;
 	}
 	public virtual IEnumerator RPC_revitalize_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcRevitalizeCast = new RevitalizeCastRoutine(this).GetEnumerator();
+		IEnumerator enumerableRpcRevitalizeCast = RPC_revitalize2();
 		return (IEnumerator) enumerableRpcRevitalizeCast;
 	}
 	public virtual IEnumerator RPC_bowlingWhale(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcBowlingWhale = new BowlingWhaleRoutine(mPos, tDir, this).GetEnumerator();
+		IEnumerator enumerableRpcBowlingWhale = RPC_bowlingWhale(mPos, tDir);
 		return (IEnumerator) enumerableRpcBowlingWhale;
 	}
 			public virtual void RPC_bowlingWhale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -443,13 +443,16 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_grandTide(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcGrandTide = new GrandTideRoutine(mPos, tDir, this).GetEnumerator();
+		IEnumerator enumerableRpcGrandTide = RPC_grandTide(mPos, tDir);
 		return (IEnumerator) enumerableRpcGrandTide;
 	}
+	// RPC_grandTide0 is built from Whale.17.cs, which holds its body; this repeat stays out.
+#if WHALE_GRANDTIDE0_REPEAT
 	public virtual IEnumerator RPC_grandTide0(Vector3 mPos, Vector3 tDir, int tID) {
 		IEnumerator enumerableRpcGrandTide0 = new GrandTide0Routine(this).GetEnumerator();
 		return (IEnumerator) enumerableRpcGrandTide0;
 	}
+#endif
 			private void onSupport()
 	{
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
@@ -459,7 +462,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcObsidianFang = new ObsidianFangRoutine(this).GetEnumerator();
+		IEnumerator enumerableRpcObsidianFang = ObsidianFang();
 		return (IEnumerator) enumerableRpcObsidianFang;
 	}
 			public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)

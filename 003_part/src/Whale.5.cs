@@ -90,6 +90,10 @@ public virtual void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID)
 
 {
+	// The race's body of this action is cff (Whale.18.cs); the lines kept below are a shorter
+	// form of it without the hit.
+	return new cff(tID, this).GetEnumerator();
+#if WHALE_UNJOINED_BODIES
 	
 		
         // Timeline: 0.3 s windup, then the attack state for 0.5 s, then back to standby.
@@ -104,6 +108,7 @@ public virtual IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID)
         
         mChar.actionState = "standby";
 	mChar.actionTime = -1.0f;
+#endif
 }
 
 public virtual void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
@@ -134,6 +139,9 @@ public virtual void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_mineWalker (Vector3 mPos, Vector3 tDir, int tID)
 
 {
+	// The race's body of this action is cfh (Whale.18.cs); the lines kept below call members that no file holds.
+	return new cfh(this).GetEnumerator();
+#if WHALE_UNJOINED_BODIES
 	
 		
 		// The lifetime argument works out to 3 + 4000*0.001 = 7 s.
@@ -152,6 +160,7 @@ public virtual IEnumerator RPC_mineWalker (Vector3 mPos, Vector3 tDir, int tID)
         
         mChar.actionState = "standby";
 		mChar.actionTime = -1.0f;
+#endif
 }
 
 public virtual void RPC_replenishment (Vector3 mPos, Vector3 tDir, int tID)
@@ -232,6 +241,9 @@ public virtual void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_divineChannel (Vector3 mPos, Vector3 tDir, int tID)
 
 {
+	// The race's body of this action is cfj (Whale.18.cs); the lines kept below call members that no file holds.
+	return new cfj(this).GetEnumerator();
+#if WHALE_UNJOINED_BODIES
 	
 		
 		// Lifetime is 3 + 5 = 8 s. The ten objects below are staggered 0.5 s apart, covering
@@ -258,6 +270,7 @@ public virtual IEnumerator RPC_divineChannel (Vector3 mPos, Vector3 tDir, int tI
         
         mChar.actionState = "standby";
 		
+#endif
 }
 
 public virtual void RPC_astralShift (Vector3 mPos, Vector3 tDir, int tID)
@@ -371,6 +384,9 @@ public virtual void doEmotion (Array emotionArray)
 public virtual IEnumerator RPC_emotion (string eType, Vector3 mPos, Vector3 tDir, int tID)
 
 {
+	// The race's body of this action is cfl (Whale.18.cs); the lines kept below call members that no file holds.
+	return new cfl(eType, mPos, tDir, this).GetEnumerator();
+#if WHALE_UNJOINED_BODIES
 	
 		
 		if(eType=="emo_sit")
@@ -579,6 +595,7 @@ public virtual IEnumerator RPC_emotion (string eType, Vector3 mPos, Vector3 tDir
 	mChar.oPosition = transform.position;
 	mChar.nDirection = transform.forward;
 	}
+#endif
 }
 
 /// <summary>
@@ -652,6 +669,9 @@ if(mChar.isMine && idx!=0)
 public virtual IEnumerator RPC_useItem (Vector3 mPos, Vector3 tDir, int tID)
 
 {
+	// The race's body of this action is cfn (Whale.18.cs), which runs SpecialEffect (Whale.19.cs); the lines kept below call members that no file holds.
+	return new cfn(mPos, tDir, tID, this).GetEnumerator();
+#if WHALE_UNJOINED_BODIES
 	
 		// The object's lifetime is 10 s. The three animation frames are 1 s apart, and standby
 		// follows right after frame 3.
@@ -670,6 +690,7 @@ public virtual IEnumerator RPC_useItem (Vector3 mPos, Vector3 tDir, int tID)
 
         
         mChar.actionState = "standby";
+#endif
 }
 
 public virtual void useMount(string nMount)
@@ -693,6 +714,9 @@ if(mChar.isMine && idx!=0)
 public virtual IEnumerator RPC_useMount (Vector3 mPos, Vector3 tDir, int tID)
 
 {
+	// The race's body of this action is mountEvent (Whale.20.cs); the lines kept below call members that no file holds.
+	return mountEvent(mPos, tDir, tID);
+#if WHALE_UNJOINED_BODIES
 	
 		mChar.RPC_CreateSkillObject(90, "", mPos, (0.0f + (0.0f + 10000.0f * 0.001f)));
 		
@@ -710,6 +734,7 @@ public virtual IEnumerator RPC_useMount (Vector3 mPos, Vector3 tDir, int tID)
         
         mChar.actionState = "standby";
 
+#endif
 }
 
 public virtual void useCoin(string nCoin)
@@ -730,6 +755,9 @@ if(mChar.isMine && idx!=0)
 public virtual IEnumerator RPC_useCoin (Vector3 mPos, Vector3 tDir, int tID)
 
 {
+	// The race's body of this action is coinEvent (Whale.20.cs); the lines kept below call members that no file holds.
+	return coinEvent(mPos, tDir, tID);
+#if WHALE_UNJOINED_BODIES
 	
 		mChar.RPC_CreateSkillObject(90, "", mPos, (0.0f + (0.0f + 10000.0f * 0.001f)));
 		
@@ -746,6 +774,7 @@ public virtual IEnumerator RPC_useCoin (Vector3 mPos, Vector3 tDir, int tID)
 
         
         mChar.actionState = "standby";
+#endif
 }
 
 public virtual void WeaponUpdate()

@@ -505,6 +505,9 @@ public partial class Whale : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
     {
+        // The race's body of this action is skillHit (Whale.20.cs); the lines kept below call members that no file holds.
+        return skillHit(mPos, tID);
+#if WHALE_UNJOINED_BODIES
         UnityScript.Lang.Array list;
         int i;
         yield return null;
@@ -561,6 +564,7 @@ public partial class Whale : MonoBehaviour
                 StartCoroutine(Effect.SplashA(mChar.getEffectName("ef_cSire", 1), mPos, 1.0f, 5.0f));
                 break;
         }
+#endif
     }
     /// <summary>
     /// Only the owning client starts the icon effect. Others receive it through the action event.
@@ -576,6 +580,9 @@ public partial class Whale : MonoBehaviour
     }
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
+        // The race's body of this action is activateIcon (Whale.20.cs); the lines kept below call members that no file holds.
+        return activateIcon(mPos, tDir, tID);
+#if WHALE_UNJOINED_BODIES
         Projector mTargetProjector;
         yield return null;
         switch (tID)
@@ -610,6 +617,7 @@ public partial class Whale : MonoBehaviour
                 mTargetProjector = (Projector)Effect.Instance("MagicWhale/wh_inprospector7", transform.position, "once", 5.0f, 2.5f).GetComponent(typeof(Projector));
                 break;
         }
+#endif
     }
     /// <summary>
     /// Resets the hero to standby and clears its command and target position before the camera or
@@ -640,6 +648,9 @@ public partial class Whale : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
+        // The race's body of this action is koOverride (Whale.20.cs); the lines kept below call members that no file holds.
+        return koOverride(nArray);
+#if WHALE_UNJOINED_BODIES
         string sID;
         Vector3 mPos;
         yield return null;
@@ -691,6 +702,7 @@ public partial class Whale : MonoBehaviour
                     break;
             }
         }
+#endif
     }
     /// <summary>
     /// nArray index 7 must hold a bool that sets mKillSpecial. Indexes 0 to 3 are also cast and
@@ -698,6 +710,9 @@ public partial class Whale : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
+        // The race's body of this action is deadState (Whale.21.cs); the lines kept below call members that no file holds.
+        return deadState(nArray);
+#if WHALE_UNJOINED_BODIES
         string sID;
         GameObject target;
         int tID;
@@ -814,9 +829,13 @@ public partial class Whale : MonoBehaviour
         }
         // Every client counts deaths, including the owner.
         mChar.mResurrectCount++;
+#endif
     }
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
+        // The race's body of this action is revive (Whale.21.cs); the lines kept below call members that no file holds.
+        return revive(nArray);
+#if WHALE_UNJOINED_BODIES
         AudioSource tAudio;
         yield return null;
         // Index 0 is the revive position. It sets the previous, network and real positions
@@ -839,6 +858,7 @@ public partial class Whale : MonoBehaviour
     else
         Debug.LogError("Cannot find comment2 voice");
 }
+#endif
     }
     /// <summary>
     /// Crit chance is the sum of gear bonuses, passed through lckAdjust. A crit deals floor(1.8 *
@@ -881,6 +901,9 @@ public partial class Whale : MonoBehaviour
     }
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
+        // The race's body of this action is big (Whale.21.cs); the lines kept below call members that no file holds.
+        return big(hitObject);
+#if WHALE_UNJOINED_BODIES
         bool bFirst;
         UnityScript.Lang.Array list;
         Vector3 pos;
@@ -912,6 +935,7 @@ public partial class Whale : MonoBehaviour
             else
                 Effect.Instance("MagicWhale/wh_nocolor_kakori", hitObject.transform.position, "once", 5.0f);
         }
+#endif
     }
     public virtual void Main()
     {

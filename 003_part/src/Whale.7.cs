@@ -554,6 +554,63 @@ public partial class Whale : MonoBehaviour
 				acek = tID;
 				acel = self_;
 			}
+
+			// The third attack's steps are written out in nAttack3 (Whale.8.cs); this runs them.
+			public override bool MoveNext()
+			{
+				if (acej == null)
+					acej = acel.nAttack3(acek);
+				if (!acej.MoveNext())
+					return false;
+				return Yield(2, acej.Current as WaitForSeconds);
+			}
+		}
+	}
+
+	internal sealed partial class ccj
+	{
+		internal Vector3 accf;
+		internal Vector3 accg;
+		internal int acch;
+		internal Whale acci;
+
+		public ccj(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
+		{
+			accf = mPos;
+			accg = tDir;
+			acch = tID;
+			acci = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator() => new cck(accf, accg, acch, acci);
+
+		internal sealed partial class cck
+		{
+			internal int accj;
+			internal Array acck;
+			internal int accl;
+			internal Vector3 accm;
+			internal Vector3 accn;
+			internal bool acco;
+			internal GameObject accp;
+			internal GameObject accq;
+			internal CharacterControl accr;
+			internal IEnumerator accs;
+			internal CameraEffect acct;
+			internal GameObject accu;
+			internal IEnumerator accv;
+			internal Vector3 accw;
+			internal Vector3 accx;
+			internal int accy;
+			internal Whale accz;
+
+			public cck(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
+			{
+				accw = mPos;
+				accx = tDir;
+				accy = tID;
+				accz = self_;
+			}
 		}
 	}
 }

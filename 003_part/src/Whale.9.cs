@@ -3,9 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-[System.Serializable]
-[RequireComponent(typeof(CharacterControl))]
-[RequireComponent(typeof(CharacterController))]
 public partial class Whale : MonoBehaviour
 {
 	/// <summary>

@@ -5,7 +5,10 @@
 // its room. Keys are the game's ParameterCode bytes, written as numbers: 4 game id, 5 game code,
 // 8 game players, 9 actor number, 21 channel, 42 data, 43 UID, 45 user, 47 map, 48 Gil, 49 Jil,
 // 50/51 quest id/state, 60 event code, 69 name taken, 70 slot, 71 CID, 72 name, 73 race/type,
-// 74 skin, 75 team, 76 level, 77 EXP, 115 stats.
+// 74 skin, 75 team, 76 level, 77 EXP, 115 stats, 117 inventory. Some senders use plain int keys
+// for the same numbers; requests are read under either form (Get), and replies whose handlers
+// read int keys carry both forms (Both). Auction and mission rooms are in GameServer.Auction.cs
+// and GameServer.Mission.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,7 +16,7 @@ using System.Linq;
 
 namespace ExitGames.Client.Photon
 {
-	public class GameServer
+	public partial class GameServer
 	{
 		public static GameServer Instance = new GameServer();
 
@@ -21,6 +24,7 @@ namespace ExitGames.Client.Photon
 		{
 			public int UID;
 			public string Room;
+			public int CID;
 			public readonly List<int> Actors = new List<int>();
 		}
 
@@ -30,6 +34,10 @@ namespace ExitGames.Client.Photon
 			public string Name;
 			public int Gil;
 			public int Jil;
+			public int Town;
+			public int GID;
+			public int QuestID;
+			public string Storage = "0";
 			public readonly Hashtable[] Slots = new Hashtable[4];
 			public readonly Hashtable Quests = new Hashtable();
 		}
@@ -61,6 +69,7 @@ namespace ExitGames.Client.Photon
 				if (!clients.TryGetValue(peer, out c))
 					return;
 				LeaveRoom(peer, c);
+				LeaveParty(c.UID);
 				clients.Remove(peer);
 			}
 		}
@@ -109,14 +118,21 @@ namespace ExitGames.Client.Photon
 					r[(byte)45] = acc.Name;
 					break;
 				}
+				case 11: // save: the character's and account's values as the client holds them; no reply is read
+					Save(acc, c, rq);
+					return;
 				case 22: // player data
 				case 23:
 					if (op == 23 && rq[(byte)45] != null)
 						acc.Name = (string)rq[(byte)45];
 					r[(byte)43] = acc.UID;
 					r[(byte)45] = acc.Name;
+					r[(byte)47] = acc.GID;
 					r[(byte)48] = acc.Gil;
 					r[(byte)49] = acc.Jil;
+					r[(byte)50] = acc.QuestID;
+					r[(byte)51] = acc.Quests[acc.QuestID] ?? 0;
+					r[(byte)55] = acc.Storage;
 					break;
 				case 24: // character list: one reply per filled slot, slot 0 when none
 				{
@@ -192,32 +208,52 @@ namespace ExitGames.Client.Photon
 					r[(byte)8] = uids;
 					Hashtable setup = new Hashtable();
 					setup[(byte)43] = uids.Length > 0 ? uids[0] : c.UID;
+					setup = Both(setup);
 					ToRoom(peer, c, 52, new Hashtable { { (byte)42, setup } }, true);
 					break;
 				}
 				case 55: // game state: the others hear it as the ready event
-					r = (Hashtable)rq.Clone();
-					ToRoom(peer, c, 55, new Hashtable { { (byte)42, rq } }, false);
+					r = Both(rq);
+					ToRoom(peer, c, 55, new Hashtable { { (byte)42, r } }, false);
 					break;
 				case 61: // create / change player: a new actor, announced to the room as a new peer
 				case 65:
 				{
 					if (op == 65)
 						DestroyActors(peer, c);
+					Save(acc, c, rq);
 					int nr = nextPlayerActor++;
 					c.Actors.Add(nr);
 					r = (Hashtable)rq.Clone();
+					// The peer's handler reads the character's look and owner, which only the
+					// record holds, under int keys.
+					Hashtable ch = Current(c);
+					if (ch != null)
+						foreach (int k in new[] { 72, 73, 74, 76, 116, 118 })
+							if (r[(byte)k] == null && ch[(byte)k] != null)
+								r[(byte)k] = ch[(byte)k];
+					if (r[(byte)116] == null && rq[(byte)140] != null)
+						r[(byte)116] = string.Join(",", Enumerable.Range(140, 6).Select(k => Convert.ToString(rq[(byte)k])).ToArray());
 					r[(byte)9] = nr;
 					r[(byte)43] = c.UID;
-					ToRoom(peer, c, 61, new Hashtable { { (byte)9, nr }, { (byte)42, r } }, false);
+					r[(byte)81] = c.UID;
+					r[(byte)82] = ch != null ? ch[(byte)72] : acc.Name;
+					r[(byte)83] = "none";
+					r = Both(r);
+					// Others place the peer by its team (layer); the town's own player sends none: team 1.
+					Hashtable peerData = (Hashtable)r.Clone();
+					if (peerData[75] == null)
+						peerData[75] = peerData[(byte)75] = (short)1;
+					ToRoom(peer, c, 61, new Hashtable { { (byte)9, nr }, { (byte)42, peerData } }, false);
 					break;
 				}
 				case 63: // create actor (monsters and objects)
 				{
 					int nr = nextActor++;
 					c.Actors.Add(nr);
-					r = (Hashtable)rq.Clone();
+					r = Both(rq);
 					r[(byte)9] = nr;
+					r[9] = nr;
 					ToRoom(peer, c, 63, new Hashtable { { (byte)9, nr }, { (byte)42, r } }, false);
 					break;
 				}
@@ -233,20 +269,47 @@ namespace ExitGames.Client.Photon
 				case 92: // raise event: relayed to the others with actor number and data
 				{
 					byte code = Convert.ToByte(rq[(byte)60]);
+					if (code == 144 && rq[(byte)42] is Hashtable)
+					{
+						// A reward claim raised as an event is decided here, for everyone.
+						Claim(peer, c, (Hashtable)rq[(byte)42], false);
+						return;
+					}
 					ToRoom(peer, c, code, new Hashtable { { (byte)9, rq[(byte)9] }, { (byte)42, rq[(byte)42] } }, false);
 					return;
 				}
 				case 100: // ping
 					break;
-				case 122: // quest update
-					acc.Quests[Convert.ToInt32(rq[(byte)50])] = rq[(byte)51];
-					r[(byte)50] = rq[(byte)50];
-					r[(byte)51] = rq[(byte)51];
+				case 122: // quest update (sent with int keys)
+					acc.QuestID = Int(rq, 50);
+					acc.Quests[acc.QuestID] = Get(rq, 51);
+					r[(byte)50] = Get(rq, 50);
+					r[(byte)51] = Get(rq, 51);
+					r = Both(r);
 					break;
-				case 141: // mission event: the others receive it as a game event
-					r = (Hashtable)rq.Clone();
-					ToRoom(peer, c, 141, new Hashtable { { (byte)42, rq } }, false);
+				case 141: // mission event: the others receive it as a game event; the sender has
+					// already handled it itself, so no reply repeats it.
+					ToRoom(peer, c, 141, new Hashtable { { (byte)42, Both(rq) } }, false);
+					return;
+				case 144: // reward claim from a result screen: the first claim of a slot gets it
+					Claim(peer, c, rq, true);
+					return;
+				case 220: // transport: the fare leaves the account, the destination is kept
+				{
+					int fare = Int(rq, 48);
+					if (fare < 0 || fare > acc.Gil)
+					{
+						r[(byte)31] = 0;
+						r[(byte)48] = acc.Gil;
+						break;
+					}
+					acc.Gil -= fare;
+					acc.Town = Int(rq, 5);
+					r[(byte)31] = 1;
+					r[(byte)5] = acc.Town;
+					r[(byte)48] = acc.Gil;
 					break;
+				}
 				case 202: case 203: case 204: case 205: case 206: case 207: // chat: heard by the room (world chat: everyone)
 				{
 					foreach (KeyValuePair<PhotonPeer, Client> o in clients)
@@ -255,12 +318,75 @@ namespace ExitGames.Client.Photon
 					r = (Hashtable)rq.Clone();
 					break;
 				}
+				case 130: case 131: case 132: case 133: case 135: case 136:
+					r = Mission(peer, c, acc, op, rq);
+					break;
+				case 231: case 232: case 233: case 234: case 235: case 236:
+				case 237: case 238: case 239: case 240: case 241: case 242:
+					r = Auction(peer, c, acc, op, rq);
+					break;
 				default:
 					// An operation the stand-in does not serve: answered with an error code and the request.
 					peer.Reply(op, -2, (Hashtable)rq.Clone());
 					return;
 			}
 			peer.Reply(op, 0, r);
+		}
+
+		/// <summary>A request value under its byte key or, as some senders write it, its int key.</summary>
+		static object Get(Hashtable rq, int key)
+		{
+			return rq[(byte)key] ?? rq[key];
+		}
+
+		static int Int(Hashtable rq, int key)
+		{
+			object v = Get(rq, key);
+			return v == null ? 0 : Convert.ToInt32(v);
+		}
+
+		/// <summary>A copy with every value under both its byte and its int key.</summary>
+		static Hashtable Both(Hashtable t)
+		{
+			Hashtable r = new Hashtable();
+			foreach (DictionaryEntry e in t)
+			{
+				int k = e.Key is byte || e.Key is int ? Convert.ToInt32(e.Key) : -1;
+				if (k >= 0 && k <= 255)
+				{
+					r[(byte)k] = e.Value;
+					r[k] = e.Value;
+				}
+				else
+					r[e.Key] = e.Value;
+			}
+			return r;
+		}
+
+		/// <summary>The record of the character the client plays, found by the CID it created its player with.</summary>
+		Hashtable Current(Client c)
+		{
+			Account acc = accounts[c.UID];
+			return acc.Slots.FirstOrDefault(s => s != null && Convert.ToInt32(s[(byte)71]) == c.CID && c.CID != 0);
+		}
+
+		/// <summary>Keeps what the client reports of its character (inventory, level, ...) and its money.</summary>
+		void Save(Account acc, Client c, Hashtable rq)
+		{
+			if (rq[(byte)71] != null)
+				c.CID = Convert.ToInt32(rq[(byte)71]);
+			if (rq[(byte)48] != null)
+				acc.Gil = Convert.ToInt32(rq[(byte)48]);
+			if (rq[(byte)49] != null)
+				acc.Jil = Convert.ToInt32(rq[(byte)49]);
+			if (rq[(byte)55] != null)
+				acc.Storage = Convert.ToString(rq[(byte)55]);
+			Hashtable ch = Current(c);
+			if (ch == null)
+				return;
+			foreach (int k in new[] { 74, 76, 77, 101, 102, 103, 104, 115, 117, 118, 119, 120 })
+				if (rq[(byte)k] != null)
+					ch[(byte)k] = rq[(byte)k];
 		}
 
 		int[] RoomUIDs(string room)

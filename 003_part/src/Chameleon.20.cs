@@ -1,0 +1,427 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+// The entry points that onActionEvent, the action pieces and the coroutines call and that no
+// piece holds, and the halves of the compiled coroutines whose other half is in another piece
+// (axv, azd, azx) or whose body is an iterator method of another piece (axp, ayf, azp).
+public partial class Chameleon : MonoBehaviour
+{
+	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		return new awx(mPos, tDir, this).GetEnumerator();
+	}
+
+	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int tID)
+	{
+		if (!gameObject_0)
+			gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack", typeof(GameObject));
+		if (gameObject_0)
+		{
+			int fatalStrikeLv = 0;
+			GameObject nObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_0, firePos, Quaternion.LookRotation(fireDir));
+			ProjectileControl mProjectile = (ProjectileControl)nObject.GetComponent(typeof(ProjectileControl));
+			mProjectile.Init(mChar.ActorNr);
+			// Far reach adds 4 m per level to the 20 m base, as the quick-fire range does.
+			mProjectile.life = (0.4f + 0.1f * getFarReachLv()) * mChar.rangeMod;
+			Chameleon_nAttack mAttack = (Chameleon_nAttack)nObject.GetComponent(typeof(Chameleon_nAttack));
+			if (mAttack)
+			{
+				fatalStrikeLv = mChar.getStatusLv("fatalStrike");
+				mAttack.Init(this.gameObject, fatalStrikeLv, 0);
+			}
+			if (mChar.isMine && fatalStrikeLv > 0)
+			{
+				statusClass mStatus = mChar.getStatus("fatalStrike");
+				if (mStatus != null)
+				{
+					mStatus.sValue = mStatus.sValue - 1;
+					if (mStatus.sValue == 0.0) mChar.removeStatus("fatalStrike");
+				}
+			}
+		}
+		else Debug.LogError("Cannot find nAttack Effect");
+	}
+
+	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
+	{
+		if (!gameObject_1)
+			gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack_hit", typeof(GameObject));
+		if (gameObject_1) UnityEngine.Object.Instantiate(gameObject_1, hitPos, Quaternion.LookRotation(hitDir));
+		else Debug.LogError("Cannot find nAttack_hit Effect");
+	}
+
+	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		return new CAttack1Generator(mPos, tDir, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		return new CAttack0Generator(mPos, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_cAttack2(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new CAttack2Generator(mPos, tDir, sLv, this).GetEnumerator();
+	}
+
+	public virtual void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		mChar.actionState = "standby";
+		mChar.actionTime = Time.time;
+		mChar.myCommand = "none";
+		mChar.nPosition = transform.position;
+	}
+
+	public virtual IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new axf(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_immunity(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new ImmunityGenerator(mPos, tDir, sLv, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_quickFire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new axj(mPos, tDir, tID, sLv, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_perfectBlend(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new PerfectBlendGenerator(mPos, tDir, sLv, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_trueInvisibility_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new TrueInvisibilityGenerator(tID, sLv, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_needlePrison(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new axp(mPos, tDir, tID, sLv, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_massShot(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return doMassShot(mPos, tDir, sLv);
+	}
+
+	public virtual IEnumerator RPC_poisonVolley(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return doPoisonVolley(mPos, tDir, sLv);
+	}
+
+	public virtual IEnumerator RPC_venomShock(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new axv(mPos, tDir, tID, sLv, this).GetEnumerator();
+	}
+
+	public virtual IEnumerator RPC_massInvisibility_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		return new MassInvisibilityRoutine(sLv, this).GetEnumerator();
+	}
+
+	// Camp fire keys (level * 100 + cell) of the casts of the last second.
+	private System.Collections.Generic.List<int> MultiCamp = new System.Collections.Generic.List<int>();
+
+	// The right-hand stride: leftStride of Chameleon.12 mirrored, with the double (skill 423)
+	// in gameObject_26.
+	IEnumerator rightStride(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	{
+		GameObject mPlayer = PhotonClient.ActorNrList[tID] as GameObject;
+		mChar.actionState = "attack";
+		mChar.actionTime = Time.time;
+		mChar.myCommand = "rightStride";
+		mChar.addTimeOut("rightStride", mChar.agiAdjust(60f));
+		transform.position = mPos;
+		transform.LookAt(mPos + Math.vFlat(tDir));
+		PlayAnimation("rightStride", 0.2f);
+		GetComponent<Animation>().wrapMode = WrapMode.Once;
+		mChar.vMovement = transform.right;
+		mChar.moveSpeed = mChar.runSpeed + 1;
+		if (tID != 0 && mPlayer) StartCoroutine(strideRight(mPos + Math.vFlat(tDir)));
+		if (mChar.hasSkill(423))
+		{
+			if (gameObject_26) Destroy(gameObject_26);
+			if (!gameObject_24) gameObject_24 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/doubleStrider_left") as GameObject;
+			if (gameObject_24) gameObject_26 = mChar.createEffect(gameObject_24, transform.position, transform.rotation) as GameObject;
+			else Debug.LogError("Cannot find doubleStrider_left Effect");
+			StartCoroutine(doubleStrideRight(tID != 0 && mPlayer ? mPos + Math.vFlat(tDir) : Vector3.zero));
+		}
+		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)))
+		{
+			bool first = UnityEngine.Random.Range(0, 2) == 0;
+			if (first && !audioClip_35) audioClip_35 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rightStride1") as AudioClip;
+			if (!first && !audioClip_36) audioClip_36 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rightStride2") as AudioClip;
+			AudioClip voice = first ? audioClip_35 : audioClip_36;
+			if (voice) GetComponent<AudioSource>().PlayOneShot(voice, !mChar.isMine ? 0.75f : 1f);
+			else Debug.LogError("Cannot find rightStride" + (first ? 1 : 2) + " voice");
+		}
+		if (!gameObject_23) gameObject_23 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/strideShot_dust") as GameObject;
+		if (gameObject_23) mChar.createEffect(gameObject_23, transform.position, transform.rotation);
+		else Debug.LogError("Cannot find strideShot_dust Effect");
+		Renderer[] renderers = null;
+		for (int loop = 0; loop < sLv * 2 + 1; loop++)
+		{
+			yield return loop == 0 ? new WaitForSeconds(0.366f) : new WaitForSeconds(0.433f);
+			if (mChar.actionState != "attack" || mChar.myCommand != "rightStride") yield break;
+			if (loop == 0)
+			{
+				renderers = mChar.mWep2.GetComponentsInChildren<Renderer>();
+				foreach (var i in renderers) i.enabled = false;
+			}
+			if (nAttack_bowFx1) GetComponent<AudioSource>().PlayOneShot(nAttack_bowFx1);
+			if (mChar.isMine)
+			{
+				Vector3 mProjPos = transform.position + transform.TransformDirection(0.38f, 1.2f, 1f);
+				Vector3 mActualDir = mPlayer ? mPlayer.collider.bounds.center - mProjPos : transform.forward;
+				RPC_nAttack_fire(mProjPos, mActualDir, 0);
+				if (PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack_fire", mProjPos, mActualDir, 0);
+				if (mChar.hasSkill(423) && gameObject_26 != null)
+				{
+					Vector3 mProjPos_2 = gameObject_26.transform.position + gameObject_26.transform.TransformDirection(-0.4f, 1.2f, 1f);
+					Vector3 mActualDir_2 = mPlayer ? mPlayer.collider.bounds.center - mProjPos_2 : gameObject_26.transform.forward;
+					RPC_nAttack_fire(mProjPos_2, mActualDir_2, 0);
+					if (PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack_fire", mProjPos_2, mActualDir_2, 0);
+				}
+			}
+		}
+		yield return new WaitForSeconds(0.2f);
+		if (mChar.getStatus("invisible") == null)
+		{
+			foreach (var i in renderers) i.enabled = true;
+		}
+		if (mChar.actionState == "attack" && mChar.myCommand == "rightStride")
+		{
+			mChar.moveSpeed = 0;
+			mChar.actionState = "standby";
+			mChar.actionTime = Time.time;
+			mChar.myCommand = "none";
+			if (!mChar.isMine)
+			{
+				mChar.nPosition = transform.position;
+				mChar.oPosition = transform.position;
+				mChar.nDirection = transform.forward;
+			}
+		}
+	}
+
+	// Skill families are numbered by tens with the level as the last digit (criticalPlus 311-314,
+	// improvedSlayer 351-354): chargeAttack 111-113, farReach 141-144, increasedPoison 241-243,
+	// piercingVenom 244, clearArrow 263.
+	public virtual int getChargeAttackLv()
+	{
+		return mChar.hasSkill(113) ? 3 : mChar.hasSkill(112) ? 2 : mChar.hasSkill(111) ? 1 : 0;
+	}
+
+	public virtual int getFarReachLv()
+	{
+		return mChar.hasSkill(144) ? 4 : mChar.hasSkill(143) ? 3 : mChar.hasSkill(142) ? 2 : mChar.hasSkill(141) ? 1 : 0;
+	}
+
+	public virtual int getIncreasedPoisonLv()
+	{
+		return mChar.hasSkill(243) ? 3 : mChar.hasSkill(242) ? 2 : mChar.hasSkill(241) ? 1 : 0;
+	}
+
+	public virtual int getPiercingVenomLv()
+	{
+		return mChar.hasSkill(244) ? 1 : 0;
+	}
+
+	// The clear arrow replaces the normal shot while the hero is invisible.
+	public virtual bool getClearArrow()
+	{
+		return mChar.hasSkill(263) && mChar.getStatus("invisible") != null;
+	}
+
+	// Runs an iterator method of another piece as the body of a compiled coroutine.
+	internal static bool StepBody(ref IEnumerator body, Func<IEnumerator> start, out WaitForSeconds current)
+	{
+		if (body == null) body = start();
+		bool more = body.MoveNext();
+		current = more ? body.Current as WaitForSeconds : null;
+		return more;
+	}
+
+	internal sealed partial class axp
+	{
+		internal sealed partial class axq
+		{
+			internal IEnumerator body;
+
+			public override bool MoveNext()
+			{
+				return StepBody(ref body, () => uco.doNeedlePrison(uck, ucl, ucm, ucn), out _current);
+			}
+		}
+	}
+
+	internal sealed partial class ayf
+	{
+		internal sealed partial class ayg
+		{
+			internal IEnumerator body;
+
+			public override bool MoveNext()
+			{
+				return StepBody(ref body, () => uhj.fatalStrike(uhg, uhh, uhi), out _current);
+			}
+		}
+	}
+
+	internal sealed partial class azp
+	{
+		internal sealed partial class azq
+		{
+			internal IEnumerator body;
+
+			public override bool MoveNext()
+			{
+				return StepBody(ref body, () => usn.zeroShot(usl, usm), out _current);
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class axv : Boo.Lang.GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 uep;
+
+		internal Vector3 ueq;
+
+		internal int uer;
+
+		internal int ues;
+
+		internal Chameleon uet;
+
+		public axv(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+		{
+			uep = mPos;
+			ueq = tDir;
+			uer = tID;
+			ues = sLv;
+			uet = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new axw(uep, ueq, uer, ues, uet);
+		}
+
+		[Serializable]
+		internal sealed partial class axw
+		{
+			internal Component[] ueu;
+
+			internal CameraEffect uew;
+
+			internal GameObject uex;
+
+			internal CharacterControl uey;
+
+			internal int ufa;
+
+			internal Component[] ufb;
+
+			internal int ufc;
+
+			internal int ufd;
+
+			internal Component[] ufe;
+
+			internal int uff;
+
+			internal Vector3 ufg;
+
+			internal Vector3 ufh;
+
+			internal int ufi;
+
+			internal int ufj;
+
+			internal Chameleon ufk;
+
+			public axw(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+			{
+				ufg = mPos;
+				ufh = tDir;
+				ufi = tID;
+				ufj = sLv;
+				ufk = self_;
+			}
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class azd : Boo.Lang.GenericGenerator<WaitForSeconds>
+	{
+		internal Vector3 position;
+
+		internal Vector3 direction;
+
+		internal int slayerLv;
+
+		internal Chameleon self;
+
+		public azd(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
+		{
+			position = mPos;
+			direction = tDir;
+			slayerLv = sLv;
+			self = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new aze(position, direction, slayerLv, self);
+		}
+	}
+
+	[Serializable]
+	internal sealed partial class azx : Boo.Lang.GenericGenerator<WaitForSeconds>
+	{
+		internal Chameleon uum;
+
+		public azx(Chameleon self_)
+		{
+			uum = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new azy(uum);
+		}
+
+		[Serializable]
+		internal sealed partial class azy
+		{
+			internal int uun;
+
+			internal int uuo;
+
+			internal int uup;
+
+			internal UnityScript.Lang.Array uuq;
+
+			internal int uur;
+
+			internal GameObject uus;
+
+			internal int uut;
+
+			internal IEnumerator uuu;
+
+			internal Chameleon uuv;
+
+			public azy(Chameleon self_)
+			{
+				uuv = self_;
+			}
+		}
+	}
+}

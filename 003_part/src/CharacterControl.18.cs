@@ -1,0 +1,18 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Members of CharacterControl that only the Penguin pieces call and no other piece holds.
+/// </summary>
+public partial class CharacterControl : MonoBehaviour
+{
+	// Layers the blink ray stops at (Penguin.5): the default layer, as the other ground rays use.
+	public int myGround = 1;
+
+	// Assist spell levels handed to the falling comets (Penguin.5), read by key; every key is
+	// present, at 0 until something raises it.
+	public Dictionary<string, int> assists = new Dictionary<string, int>
+	{
+		{ "assSpell1", 0 }, { "assSpell2", 0 }, { "assSpell3", 0 }, { "assSpell4", 0 }
+	};
+}

@@ -1,0 +1,5 @@
+public enum eNormalAttackType
+{
+	Right,
+	Left
+}
