@@ -1,8 +1,11 @@
 // The Unity player's part: creates the objects of the lobby scene (the scene the game's files start from),
 // runs frames on the engine stand-in, then prints the log and what the last frame drew.
 //   launcher.exe [frames] [input-script]
-// The script's lines: click X Y | key K | hold K | release K | type TEXT | frames N (see Engine.RunScript).
+// The script's lines: click X Y | key K | hold K | release K | type TEXT | frames N (see Engine.RunScript),
+// and select N: a click on the character standing on lobby slot N (the scene's slot objects tell the
+// lobby through selectChar; the engine stand-in has no clicks on 3D objects).
 using System;
+using System.Collections;
 using System.IO;
 using UnityEngine;
 
@@ -16,7 +19,10 @@ public static class Program
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
         CreateLobbyScene();
-        if (script != null) Engine.RunScript(File.ReadAllLines(script));
+        if (script != null)
+            foreach (var line in File.ReadAllLines(script))
+                if (line.Trim().StartsWith("select ")) Camera.main.SendMessage("selectChar", int.Parse(line.Trim().Substring(7)));
+                else Engine.RunScript(new[] { line });
         Engine.Run(frames);
 
         Console.WriteLine("== log (" + Time.frameCount + " frames, level '" + Application.loadedLevelName + "') ==");
@@ -28,20 +34,30 @@ public static class Program
     }
 
     /// <summary>
-    /// The lobby scene: the network object (connects in its Awake), the altar and the three slot
+    /// The lobby scene: the network object (connects in its Awake) and, once connected, the altar and the three slot
     /// places the lobby's characters stand on, the preview camera, and the main camera with the
     /// lobby's GUI, its loading screen and an AudioSource.
     /// </summary>
     public static GameObject CreateLobbyScene()
     {
         Game.Init(Game.version);
-        new GameObject("PhotonListener").AddComponent<PhotonListener>();
-        var altar = new GameObject("HeroesAltar");
+        // The lobby's character models (Resources prefabs, blank here) carry their animations.
+        foreach (var race in new[] { "Wolf", "Sheep", "Panda", "Chameleon", "Mole", "Whale", "Bat", "Penguin", "Monkey", "Rabbit", "Cat", "Bison" })
+        {
+            var model = (GameObject)Resources.Load("GameAssets/Characters/Lobby/viewChar/" + race, typeof(GameObject));
+            if (!model.animation) model.AddComponent<Animation>();
+        }
+        var listener = new GameObject("PhotonListener").AddComponent<PhotonListener>();
         var camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();
         camera.AddComponent<AudioListener>();
         camera.AddComponent<AudioSource>();
+        // The lobby is entered connected and logged in (its Start asks the server for the slots at
+        // once): frames until the player's data has come, then the lobby's own objects.
+        var login = camera.AddComponent<PlayerLogin>();
+        for (int i = 0; i < 10 && !login.LoggedIn; i++) Engine.Run(1);
+        var altar = new GameObject("HeroesAltar");
         camera.AddComponent<LoadingGui>();
         var lobby = camera.AddComponent<LobbyGui>();
         lobby.createObject1 = Place("Slot1", altar, -2f);
@@ -59,4 +75,15 @@ public static class Program
         slot.transform.position = altar.transform.position + new Vector3(x, 0f, 2f);
         return slot;
     }
+}
+
+/// <summary>
+/// The game's scene before the lobby (in no file): once connected it asks for the player's data
+/// and keeps it in PlayerData, whose UID the lobby sends with its requests.
+/// </summary>
+public class PlayerLogin : MonoBehaviour
+{
+    public bool LoggedIn;
+    void onConnect() { PhotonClient.Connection.OpCustom(22, new Hashtable(), true); }
+    void onPDat(Hashtable data) { PlayerData.readHashData(data); LoggedIn = true; }
 }

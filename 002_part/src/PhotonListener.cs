@@ -42,6 +42,12 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
         return nPeer;
     }
 
+    /// <summary>The quest-update reply carries the account's quest and its step (keys 50 and 51).</summary>
+    void onQuestUpdate(Hashtable data)
+    {
+        PlayerData.readHashData(data);
+    }
+
     public void CloseConnection()
     {   // currently UDP or TCP mode
         if (nPeer != null)
@@ -188,7 +194,7 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
                     Camera.main.SendMessage("onJoinTown", data);
                     break;
                 case (byte)OperationCode.LoadTown:
-                    Camera.main.SendMessage("onLoadTown", data);
+                    Camera.main.SendMessage("onJoinTown", data);
                     break;
                 case (byte)OperationCode.LeaveTown:
                     Camera.main.SendMessage("onLeaveTown");

@@ -12,10 +12,9 @@ public partial class Bat : MonoBehaviour
     /// </summary>
     public virtual void  onActionEvent (Hashtable evData)
 	{
-        // The unboxing cast needs a boxed int under key 120. A missing key gives null and a
-        // NullReferenceException, and a boxed short or byte throws InvalidCastException. The
-        // Convert calls below accept any numeric type instead.
-        int action = (int)evData[120];
+        // ActionEvent sends the action code as a short under key 120; Convert accepts any numeric
+        // type. A missing key gives 0, which matches no case.
+        int action = System.Convert.ToInt32(evData[120]);
         // Position is sent in units of 0.02, so a payload of (50, 0, -100) becomes (1, 0, -2).
         // Changing this factor needs the same change on the sending side, or remote copies are
         // placed at the wrong scale.

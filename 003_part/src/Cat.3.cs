@@ -9,10 +9,9 @@ public partial class Cat : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void onActionEvent(System.Collections.Hashtable evData)
     {
-        // Key 120 must hold a boxed int: the unboxing cast throws InvalidCastException for any
-        // other numeric type (a short or byte, for instance) and NullReferenceException if the key
-        // is absent, before any branch runs.
-        int action = (int)evData[120];
+        // ActionEvent sends the action code as a short under key 120; Convert accepts any numeric
+        // type, and a missing key gives 0.
+        int action = System.Convert.ToInt32(evData[120]);
         // Position arrives as three scaled components under keys 122 to 124 and is multiplied by
         // 0.02 here. For example, a stored value of 250 becomes 5.0 world units, so the sender
         // must have divided by the same factor. Convert.ToSingle accepts any numeric type, and a

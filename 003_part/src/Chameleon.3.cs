@@ -8,16 +8,15 @@ public partial class Chameleon : MonoBehaviour {
 	/// it. Events for this client's own character are ignored.
 	/// </summary>
 	public virtual void onActionEvent(Hashtable evData){
-		// Each unboxing cast needs the exact boxed type: an int at key 120 and key 129, and floats
-		// at the vector keys. Any other type, or a missing key, throws before the switch runs.
-		int eCode =  (int)evData[(byte)120];
+		// ActionEvent sends every field as a short; Convert accepts any numeric type.
+		int eCode =  System.Convert.ToInt32(evData[(byte)120]);
 		// Received positions and velocities arrive as scaled floats, so they are multiplied back
 		// into world units here. For example, a sent 500 becomes 10 units of position, and a sent
 		// 200 becomes 1 unit of velocity. The sender must use the matching inverse scales or
 		// replays will land in the wrong place.
-		Vector3 ePos = 0.02f*new Vector3((float)evData[(byte)122],(float)evData[(byte)123],(float)evData[(byte)124]);
-		Vector3 eVelo = 0.005f*new Vector3((float)evData[(byte)126],(float)evData[(byte)127],(float)evData[(byte)128]);
-		int eFlag = (int) evData[(byte)129];
+		Vector3 ePos = 0.02f*new Vector3(System.Convert.ToSingle(evData[(byte)122]),System.Convert.ToSingle(evData[(byte)123]),System.Convert.ToSingle(evData[(byte)124]));
+		Vector3 eVelo = 0.005f*new Vector3(System.Convert.ToSingle(evData[(byte)126]),System.Convert.ToSingle(evData[(byte)127]),System.Convert.ToSingle(evData[(byte)128]));
+		int eFlag = System.Convert.ToInt32(evData[(byte)129]);
 		switch(eCode){
 			case 1:
 				// The owning client already played this action locally before sending it. The

@@ -27,6 +27,6 @@ public class Fungon : Creature
 
 	public virtual IEnumerator RPC_cAttack(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return strike("cAttack", mPos, tDir, 2f, 3f, mChar.atk);
+		return strike("cAttack", mPos, tDir, 2f, 3.5f, mChar.atk);
 	}
 }

@@ -238,16 +238,16 @@ public partial class Mole : MonoBehaviour {
 			// PhotonClient.cInt16. tID is added unconverted as the Int32 noted at the closing
 			// brace.
 			Hashtable data = new Hashtable {
-            {120, PhotonClient.cInt16(actionValue)},
+            {(byte)120, PhotonClient.cInt16(actionValue)},
 			//Vector3 position
-			{122, PhotonClient.cInt16(nx)},
-			{123, PhotonClient.cInt16(ny)},
-			{124, PhotonClient.cInt16(nz)},
+			{(byte)122, PhotonClient.cInt16(nx)},
+			{(byte)123, PhotonClient.cInt16(ny)},
+			{(byte)124, PhotonClient.cInt16(nz)},
 			//target position
-			{126, PhotonClient.cInt16(tx)},
-			{127, PhotonClient.cInt16(ty)},
-			{128, PhotonClient.cInt16(tz)},
-			{129, tID}
+			{(byte)126, PhotonClient.cInt16(tx)},
+			{(byte)127, PhotonClient.cInt16(ty)},
+			{(byte)128, PhotonClient.cInt16(tz)},
+			{(byte)129, tID}
 			}; //Int32
 			
 			// Event code 74 carries this action payload. The sender is given as mChar.ActorNr, the

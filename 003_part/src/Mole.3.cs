@@ -13,17 +13,17 @@ public partial class Mole : MonoBehaviour
     /// </summary>
     public virtual void onActionEvent(Hashtable evData)
     {
-        int actionCode = (int)evData[120];
+        int actionCode = RuntimeServices.UnboxInt32(evData[(byte)120]);
         // Position components arrive as scaled floats and are multiplied by 0.02 to get world
         // units. For example, a received (500, 100, -250) becomes (10, 2, -5).
-        Vector3 origin = 0.02f * new Vector3(RuntimeServices.UnboxSingle(evData[122]), RuntimeServices.UnboxSingle(evData[123]), RuntimeServices.UnboxSingle(evData[124]));
+        Vector3 origin = 0.02f * new Vector3(RuntimeServices.UnboxSingle(evData[(byte)122]), RuntimeServices.UnboxSingle(evData[(byte)123]), RuntimeServices.UnboxSingle(evData[(byte)124]));
         // Direction components use a finer scale of 0.005. For example, a received (0, 0, 200)
         // becomes (0, 0, 1). The packed direction is therefore only unit length if the sender
         // scaled it to 200.
-        Vector3 strikeDir = 0.005f * new Vector3(RuntimeServices.UnboxSingle(evData[126]), RuntimeServices.UnboxSingle(evData[127]), RuntimeServices.UnboxSingle(evData[128]));
+        Vector3 strikeDir = 0.005f * new Vector3(RuntimeServices.UnboxSingle(evData[(byte)126]), RuntimeServices.UnboxSingle(evData[(byte)127]), RuntimeServices.UnboxSingle(evData[(byte)128]));
         // The meaning of this parameter depends on the action code. Most handlers get it
         // unchanged, but the codes 2 to 5 ignore it and pass a fixed value.
-        int value = (int)evData[129];
+        int value = RuntimeServices.UnboxInt32(evData[(byte)129]);
         // Nearly every case returns early when mChar.isMine is set. The owning client has already
         // played the effect locally, so replaying its own echoed event would show it twice. The
         // cases without this guard run on every client, the owner included.

@@ -14,7 +14,7 @@ public class Mole_mine : MonoBehaviour
 
 	private int nLifeTime;
 
-	private int nID;
+	protected int nID;
 
 	private int nOwnerID;
 
@@ -93,8 +93,15 @@ public class Mole_mine : MonoBehaviour
 			yield break;
 		// Applied locally first, then sent over the network only when Photon is initialized,
 		// so offline play still gets the hit.
-		objMole.RPC_mine_hit(this.transform.position, Vector3.zero, this.nID, this.mLv);
+		this.Hit(objMole);
 		if (PhotonClient.IsInitialized())
-			objMole.ActionEvent("RPC_mine_hit" + this.mLv, this.transform.position, Vector3.zero, this.nID);
+			objMole.ActionEvent(this.HitName + this.mLv, this.transform.position, Vector3.zero, this.nID);
+	}
+
+	protected virtual string HitName { get { return "RPC_mine_hit"; } }
+
+	protected virtual void Hit(Mole objMole)
+	{
+		objMole.RPC_mine_hit(this.transform.position, Vector3.zero, this.nID, this.mLv);
 	}
 }

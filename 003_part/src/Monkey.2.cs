@@ -781,16 +781,16 @@ public partial class Monkey : MonoBehaviour
             // Key numbers 120 and 122 to 129 are the wire layout receivers read. Keys 121 and 125
             // are not used here. Renumbering or reusing a key breaks decoding on every other
             // client.
-            hashtable.Add(120, PhotonClient.cInt16(num));
-            hashtable.Add(122, PhotonClient.cInt16(num2));
-            hashtable.Add(123, PhotonClient.cInt16(num3));
-            hashtable.Add(124, PhotonClient.cInt16(num4));
-            hashtable.Add(126, PhotonClient.cInt16(num5));
-            hashtable.Add(127, PhotonClient.cInt16(num6));
-            hashtable.Add(128, PhotonClient.cInt16(num7));
+            hashtable.Add((byte)120, PhotonClient.cInt16(num));
+            hashtable.Add((byte)122, PhotonClient.cInt16(num2));
+            hashtable.Add((byte)123, PhotonClient.cInt16(num3));
+            hashtable.Add((byte)124, PhotonClient.cInt16(num4));
+            hashtable.Add((byte)126, PhotonClient.cInt16(num5));
+            hashtable.Add((byte)127, PhotonClient.cInt16(num6));
+            hashtable.Add((byte)128, PhotonClient.cInt16(num7));
             // tID is stored as a plain int, not passed through cInt16 like the other values, so
             // its full range is kept.
-            hashtable.Add(129, tID);
+            hashtable.Add((byte)129, tID);
             // Sends event code 74 under the actor number of characterControl with the two true
             // flags, and receivers dispatch on that code. The hashtable is built fresh for each
             // call, so no state is shared between sends.

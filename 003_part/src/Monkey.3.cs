@@ -9,18 +9,18 @@ public partial class Monkey : MonoBehaviour
 		// Every message must carry all eight keys (120, 122–124, 126–128, 129), even actions that
 		// ignore some of them, because they are all read before the switch. The (int) casts throw
 		// if a value is missing or is not a boxed int.
-		int num = (int)evData[120];
+		int num = RuntimeServices.UnboxInt32(evData[(byte)120]);
 		// Position arrives as three scaled numbers and is multiplied by 0.02 here. For example,
 		// (500, 0, -250) becomes (10, 0, -5). The sender must use the same 50x scale, or remote
 		// effects appear in the wrong place.
-		Vector3 p_pos = 0.02f * new Vector3(RuntimeServices.UnboxSingle(evData[122]), RuntimeServices.UnboxSingle(evData[123]), RuntimeServices.UnboxSingle(evData[124]));
+		Vector3 p_pos = 0.02f * new Vector3(RuntimeServices.UnboxSingle(evData[(byte)122]), RuntimeServices.UnboxSingle(evData[(byte)123]), RuntimeServices.UnboxSingle(evData[(byte)124]));
 		// Facing uses a finer 0.005 scale, so a sent value of 200 becomes 1.0. A sent (0, 0, 200)
 		// gives a unit forward vector. The result is not normalized, so its length depends
 		// entirely on what was sent.
-		Vector3 p_front = 0.005f * new Vector3(RuntimeServices.UnboxSingle(evData[126]), RuntimeServices.UnboxSingle(evData[127]), RuntimeServices.UnboxSingle(evData[128]));
+		Vector3 p_front = 0.005f * new Vector3(RuntimeServices.UnboxSingle(evData[(byte)126]), RuntimeServices.UnboxSingle(evData[(byte)127]), RuntimeServices.UnboxSingle(evData[(byte)128]));
 		// This extra integer is passed unchanged to every handler. Its meaning is up to each
 		// handler.
-		int num2 = (int)evData[129];
+		int num2 = RuntimeServices.UnboxInt32(evData[(byte)129]);
 		// Most cases return early on the owning client, because the local character has already
 		// played that action itself and would otherwise play it twice. Only the create cases
 		// (-211..-214, -251..-254, -311..-314, -351..-354, 449) and the worldIgnition hit cases

@@ -252,23 +252,23 @@ public partial class Penguin : MonoBehaviour
             // Uses the same scale of 200 as tpx and tpy.
             int tpz = Mathf.RoundToInt(200f * tPos.z);
 
-            // The integer keys are the parameter slots the receiver reads. Each value goes through
+            // The byte keys are the parameter slots the receiver reads. Each value goes through
             // PhotonClient.cInt16 before being added.
             Hashtable parameters = new Hashtable();            
             // Slot 120 holds the action code, which may be negative. It is 0 for an unknown name.
-            parameters.Add(120, PhotonClient.cInt16(iAction));
+            parameters.Add((byte)120, PhotonClient.cInt16(iAction));
             // Slots 122 to 124 hold the character position in x, y, z order, at scale 50.
-            parameters.Add(122, PhotonClient.cInt16(npx));
-            parameters.Add(123, PhotonClient.cInt16(npy));
-            parameters.Add(124, PhotonClient.cInt16(npz));
+            parameters.Add((byte)122, PhotonClient.cInt16(npx));
+            parameters.Add((byte)123, PhotonClient.cInt16(npy));
+            parameters.Add((byte)124, PhotonClient.cInt16(npz));
 
             // Slots 126 to 128 hold the target position in x, y, z order, at scale 200.
-            parameters.Add(126, PhotonClient.cInt16(tpx));
-            parameters.Add(127, PhotonClient.cInt16(tpy));
-            parameters.Add(128, PhotonClient.cInt16(tpz));
+            parameters.Add((byte)126, PhotonClient.cInt16(tpx));
+            parameters.Add((byte)127, PhotonClient.cInt16(tpy));
+            parameters.Add((byte)128, PhotonClient.cInt16(tpz));
 
             // Slot 129 holds the target id as passed in, with no scaling.
-            parameters.Add(129, PhotonClient.cInt16(tID));
+            parameters.Add((byte)129, PhotonClient.cInt16(tID));
            
 
             // Sent under this character's actor number with event code 74. The two flags are

@@ -6,9 +6,9 @@ using UnityEngine;
 [Serializable]
 public class Vizie2 : Creature
 {
-	/// <summary>A strike 3 units ahead, then 2 s before the next.</summary>
+	/// <summary>A strike 3.5 units ahead (its AI closes to 3 of the foe's edge), then 2 s before the next.</summary>
 	public virtual IEnumerator RPC_nAttack(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return strike("nAttack", mPos, tDir, 2f, 3f, mChar.atk);
+		return strike("nAttack", mPos, tDir, 2f, 3.5f, mChar.atk);
 	}
 }

@@ -50,14 +50,14 @@ namespace ExitGames.Client.Photon
 			parties.TryGetValue(Int(rq, 132), out p);
 			switch (op)
 			{
-				case 130: // room list: open public rooms of the mission (47, 0 any) whose leader matches the text
+				case 130: // room list: open public rooms of the mission (47; 0 any, then the leader matches the text 45)
 				{
 					int code = Int(rq, 47);
 					string text = Convert.ToString(Get(rq, 45)) ?? "";
 					bool guild = Int(rq, 21) == 8;
 					string[] rooms = parties.Values.Where(x => !x.Private && !x.Searching && x.Slots.Contains(null)
 						&& (code == 0 || x.Quest == code) && (!guild || (x.GID != 0 && x.GID == acc.GID))
-						&& x.Slots[0] != null && x.Slots[0].Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)
+						&& x.Slots[0] != null && (code != 0 || x.Slots[0].Name.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0))
 						.Select(x => x.ID + "%" + x.Quest + "%" + x.Members.Count() + "%" + x.Slots[0].Name).ToArray();
 					r[(byte)21] = Get(rq, 21);
 					r[(byte)135] = rooms.Length == 0 ? "0" : string.Join(",", rooms);

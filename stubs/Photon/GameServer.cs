@@ -25,6 +25,7 @@ namespace ExitGames.Client.Photon
 			public int UID;
 			public string Room;
 			public int CID;
+			public int Player;
 			public readonly List<int> Actors = new List<int>();
 		}
 
@@ -164,6 +165,8 @@ namespace ExitGames.Client.Photon
 					ch[(byte)76] = 1;
 					ch[(byte)77] = 0;
 					acc.Slots[slot] = ch;
+					// The lobby shows the new slot from the character-list reply, as it shows a taken name.
+					peer.Reply(24, 0, (Hashtable)ch.Clone());
 					r = (Hashtable)ch.Clone();
 					break;
 				}
@@ -222,8 +225,13 @@ namespace ExitGames.Client.Photon
 					if (op == 65)
 						DestroyActors(peer, c);
 					Save(acc, c, rq);
+					// A create from a client whose player already stands in the room (a mission's
+					// client announcing the body it built from the first reply) only updates its record.
+					if (op == 61 && c.Actors.Contains(c.Player))
+						return;
 					int nr = nextPlayerActor++;
 					c.Actors.Add(nr);
+					c.Player = nr;
 					r = (Hashtable)rq.Clone();
 					// The peer's handler reads the character's look and owner, which only the
 					// record holds, under int keys.

@@ -91,11 +91,13 @@ namespace UnityEngine
         {
             var s = ToScreen(r);
             if (click.HasValue && s.Contains(click.Value)) { focused = s; focusName = controlName; }
-            if (Event.current.type != EventType.KeyDown || string.IsNullOrEmpty(typed)) return current;
+            // Backspace erases the field's last character, as the engine's text field does.
+            bool erase = Event.current.type == EventType.KeyDown && Event.current.keyCode == KeyCode.Backspace && !string.IsNullOrEmpty(current);
+            if (Event.current.type != EventType.KeyDown || (string.IsNullOrEmpty(typed) && !erase)) return current;
             bool isFocused = focusName != null ? focusName == controlName : focused == null || focused.Value == s;
             if (!isFocused) return current;
             focused = s;
-            string result = (current ?? "") + typed;
+            string result = (erase ? current.Substring(0, current.Length - 1) : current ?? "") + typed;
             typed = null;
             GUI.changed = true;
             return result;

@@ -96,6 +96,8 @@ namespace UnityEngine
                 case "Jump": return test(KeyCode.Space);
                 case "Submit": return test(KeyCode.Return);
                 case "Cancel": return test(KeyCode.Escape);
+                // The game's own button of its input settings: the attack is the left mouse button.
+                case "normalAttack": return test(KeyCode.Mouse0);
                 default: return false;
             }
         }

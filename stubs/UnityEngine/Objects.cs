@@ -64,7 +64,11 @@ namespace UnityEngine
                 if (type.IsAssignableFrom(typeof(GameObject))) list.Add(go);
                 foreach (var c in go.components) if (type.IsInstanceOfType(c) && !c.destroyed) list.Add(c);
             }
-            return list.ToArray();
+            // As the engine does, the array's element type is the type asked for, so a caller may cast it.
+            if (!type.IsSubclassOf(typeof(Object))) return list.ToArray();
+            var typed = (Object[])Array.CreateInstance(type, list.Count);
+            list.CopyTo(typed);
+            return typed;
         }
         public static T[] FindObjectsOfType<T>() where T : Object => Array.ConvertAll(FindObjectsOfType(typeof(T)), o => (T)o);
 

@@ -130,12 +130,15 @@ namespace UnityEngine
             get { var s = transform.lossyScale; float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.z)); return new Bounds(transform.TransformPoint(center), new Vector3(2 * r, Mathf.Max(height * Mathf.Abs(s.y), 2 * r), 2 * r)); }
         }
         // Moves by motion, stopping on a solid collider (not a trigger) in the way; a downward stop is the ground.
+        // What a surface stops slides on along it (up to three passes), as the engine's controller does.
         public CollisionFlags Move(Vector3 motion)
         {
             var start = transform.position;
             collisionFlags = CollisionFlags.None;
+            for (int pass = 0; pass < 3; pass++)
+            {
             float len = motion.magnitude;
-            if (len > 1e-6f)
+            if (len <= 1e-6f) break;
             {
                 var b = bounds;
                 float r = Mathf.Min(b.extents.x, b.extents.y);
@@ -147,12 +150,13 @@ namespace UnityEngine
                     if (c.Intersect(origin, motion / len, r, out float d, out Vector3 n) && d < best && d >= 0) { best = d; bestN = n; hitC = c; }
                 }
                 var moved = motion / len * Mathf.Max(0f, best - 0.001f);
-                transform.position = start + moved;
-                if (hitC != null)
-                {
-                    collisionFlags = bestN.y > 0.7f ? CollisionFlags.Below : bestN.y < -0.7f ? CollisionFlags.Above : CollisionFlags.Sides;
-                    Engine.Send(new[] { gameObject }, "OnControllerColliderHit", new ControllerColliderHit { controller = this, collider = hitC, point = origin + motion / len * best, normal = bestN, moveDirection = motion / len, moveLength = len }, SendMessageOptions.DontRequireReceiver);
-                }
+                transform.position += moved;
+                if (hitC == null) break;
+                collisionFlags |= bestN.y > 0.7f ? CollisionFlags.Below : bestN.y < -0.7f ? CollisionFlags.Above : CollisionFlags.Sides;
+                Engine.Send(new[] { gameObject }, "OnControllerColliderHit", new ControllerColliderHit { controller = this, collider = hitC, point = origin + motion / len * best, normal = bestN, moveDirection = motion / len, moveLength = len }, SendMessageOptions.DontRequireReceiver);
+                motion -= moved;
+                motion -= Vector3.Dot(motion, bestN) * bestN;
+            }
             }
             isGrounded = (collisionFlags & CollisionFlags.Below) != 0;
             velocity = Time.deltaTime > 0 ? (transform.position - start) / Time.deltaTime : Vector3.zero;

@@ -59,7 +59,7 @@ public class NetworkTests
 		PhotonClient.Connection.OpCustom(25, new Hashtable { { (byte)70, 2 }, { (byte)72, "Momo" }, { (byte)73, "wo" }, { (byte)74, 1 }, { (byte)115, "5%3%8%4%6%3%7%5" } }, true);
 		PhotonClient.Connection.OpCustom(24, new Hashtable(), true);
 		Engine.Run(2);
-		Hashtable slot = camera.Got.OfType<Hashtable>().Single();
+		Hashtable slot = camera.Got.OfType<Hashtable>().Last();
 		Assert.Equal(2, slot[(byte)70]);
 		Assert.Equal("Momo", slot[(byte)72]);
 		Assert.NotNull(slot[(byte)71]);

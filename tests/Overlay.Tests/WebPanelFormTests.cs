@@ -16,7 +16,7 @@ public class WebPanelFormTests
         File.WriteAllText(page, "<p>overlay test page</p>");
         using var form = new WebPanelForm(new System.Uri(page).AbsoluteUri);
         form.Show();
-        Application.DoEvents();
+        Settle();
         Assert.Equal("<p>overlay test page</p>", form.Controls.OfType<WebView2>().Single().Controls[0].Text);
         form.Controls.OfType<Panel>().Single().Controls.OfType<Button>().Single().PerformClick();
         Assert.False(form.Visible);
@@ -28,11 +28,19 @@ public class WebPanelFormTests
     {
         using var form = new WebPanelForm("about:blank");
         form.Show();
+        Settle();
         var bar = form.Controls.OfType<Panel>().Single();
         var start = form.Location;
         Raise(bar, "OnMouseDown", 100, 10);
         Raise(bar, "OnMouseMove", 105, 12);
         Assert.Equal(new Point(start.X + 5, start.Y + 2), form.Location);
+    }
+
+    // Lets the window system deliver the shown window's own events (position, the web view's
+    // init continuation) before the test reads or moves it.
+    static void Settle()
+    {
+        for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
     }
 
     static void Raise(Control c, string name, int x, int y) =>

@@ -1,0 +1,109 @@
+using System.Collections;
+using ExitGames.Client.Photon;
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+[Collection("engine")]
+public class BatTests
+{
+	// A second client in the same process: it keeps the action events the server relays to it.
+	public class CopyClient : IPhotonPeerListener
+	{
+		public readonly LitePeer Peer;
+		public readonly ArrayList Actions = new ArrayList();
+		public CopyClient() { Peer = new LitePeer(this, true); Peer.Connect("ignored", "TTO"); Peer.Service(); }
+		public void DebugReturn(DebugLevel level, string message) { }
+		public void OperationResult(byte opCode, int returnCode, Hashtable returnValues, short invocID) { }
+		public void PeerStatusCallback(StatusCode statusCode) { }
+		public void EventAction(byte eventCode, Hashtable photonEvent) { if (eventCode == 74) Actions.Add(photonEvent[(byte)42]); }
+
+		// What the owner sent reaches this client; its copy of the actor replays each as its PhotonListener would.
+		public void Replay(Component copy)
+		{
+			Engine.Run(1);
+			Peer.Service();
+			for (; replayed < Actions.Count; replayed++) copy.SendMessage("onActionEvent", Actions[replayed]);
+		}
+		int replayed;
+	}
+
+	// The scene of a fight: connected, a floor, a second client, the game running.
+	public static CopyClient Arena()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		Scene.Connect();
+		GameObject floor = new GameObject("Floor");
+		floor.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
+		floor.transform.position = new Vector3(0, -0.5f, 0);
+		Game.mGameState = eGameState.Normal;
+		return new CopyClient();
+	}
+
+	// A character of a race as the game loads it: its model brings the Animation and AudioSource, its data
+	// the hp, its spawn the network position a remote copy is held at.
+	public static CharacterControl Fighter<T>(int actorNr, bool isMine, Vector3 position, int layer) where T : Component
+	{
+		CharacterControl cc = Scene.Character<T>(actorNr, isMine, position, layer).GetComponent<CharacterControl>();
+		cc.gameObject.AddComponent<Animation>();
+		cc.gameObject.AddComponent<AudioSource>();
+		cc.hp = cc.mhp = 1000;
+		cc.nPosition = cc.oPosition = position;
+		return cc;
+	}
+
+	// The second client's copy of the owner's character; the owner stays registered under its actor number.
+	public static CharacterControl CopyOf<T>(CharacterControl owner) where T : Component
+	{
+		CharacterControl copy = Fighter<T>(owner.ActorNr, false, owner.transform.position, owner.gameObject.layer);
+		PhotonClient.ActorNrList[owner.ActorNr] = owner.gameObject;
+		return copy;
+	}
+
+	[Fact]
+	public void AttackAndShadowGazeReplayOnTheCopyAndHurtTheTarget()
+	{
+		CopyClient other = Arena();
+		CharacterControl me = Fighter<Bat>(1, true, Vector3.zero, 8);
+		CharacterControl foe = Fighter<Bat>(2, false, new Vector3(0, 0, 2), 9);
+		Bat bat = me.GetComponent<Bat>();
+		bat.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(40);
+		bat.doSkill(new Arr("bat_shadowGaze1", foe.transform.position, foe.gameObject));
+		CharacterControl copy = Fighter<Bat>(1, false, Vector3.zero, 8);
+		other.Replay(copy);
+		Assert.Equal("nAttack1", copy.myCommand);
+		Assert.Equal(30f, copy.isTimeOut("shadowGaze"));
+		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(me.talAdjust(24))), foe.hp);
+	}
+
+	[Fact]
+	public void SwapOutOfRangeIsRefusedWithAMessageAndSendsNothing()
+	{
+		CopyClient other = Arena();
+		CharacterControl me = Fighter<Bat>(1, true, Vector3.zero, 8);
+		CharacterControl foe = Fighter<Bat>(2, false, new Vector3(0, 0, 40), 9);
+		me.GetComponent<Bat>().doSkill(new Arr("bat_swap1", foe.transform.position, foe.gameObject));
+		other.Replay(me);
+		Assert.Empty(other.Actions);
+		Assert.Equal("standby", me.actionState);
+	}
+
+	[Fact]
+	public void NormalAttackWaitsForItsCooldownAfterTheSwing()
+	{
+		CopyClient other = Arena();
+		CharacterControl me = Fighter<Bat>(1, true, Vector3.zero, 8);
+		Bat bat = me.GetComponent<Bat>();
+		Arr aim = new Arr(new Vector3(0, 0, 5), null);
+		bat.doNormalAttack(aim);
+		Engine.Run(40);
+		Assert.Equal("standby", me.actionState);
+		bat.doNormalAttack(aim);
+		Engine.Run(40);
+		bat.doNormalAttack(aim);
+		other.Replay(me);
+		Assert.Equal(2, other.Actions.Count);
+	}
+}

@@ -1,0 +1,90 @@
+using System.Collections;
+using System.Collections.Generic;
+using ExitGames.Client.Photon;
+using UnityEngine;
+using Xunit;
+
+// A second player's client in the same process: it keeps what the server relays to it, and hands
+// each event to the PhotonListener as that client's own listener would be handed it.
+class ListenerCopyClient : IPhotonPeerListener
+{
+	readonly LitePeer peer;
+	readonly List<KeyValuePair<byte, Hashtable>> events = new List<KeyValuePair<byte, Hashtable>>();
+	public ListenerCopyClient() { peer = new LitePeer(this, true); peer.Connect("ignored", "TTO"); peer.Service(); }
+	public void DebugReturn(DebugLevel level, string message) { }
+	public void OperationResult(byte opCode, int returnCode, Hashtable returnValues, short invocID) { }
+	public void PeerStatusCallback(StatusCode statusCode) { }
+	public void EventAction(byte eventCode, Hashtable photonEvent) { events.Add(new KeyValuePair<byte, Hashtable>(eventCode, photonEvent)); }
+
+	/// <summary>A character of a race as the game loads it: its model brings the Animation and AudioSource, its data the hp.</summary>
+	public static T Hero<T>(int actorNr, bool isMine, Vector3 position, int layer) where T : Component
+	{
+		T race = Scene.Character<T>(actorNr, isMine, position, layer);
+		race.gameObject.AddComponent<Animation>();
+		race.gameObject.AddComponent<AudioSource>();
+		CharacterControl cc = race.GetComponent<CharacterControl>();
+		cc.hp = cc.mhp = 500;
+		cc.lck = 0;
+		cc.recieveGravity = false; // no ground in the scene
+		return race;
+	}
+
+	/// <summary>The action codes (key 120) of the events 74 received so far, replayed through listener.</summary>
+	public List<int> Replay(PhotonListener listener)
+	{
+		peer.Service();
+		List<int> codes = new List<int>();
+		foreach (KeyValuePair<byte, Hashtable> e in events)
+		{
+			if (e.Key == 74) codes.Add(System.Convert.ToInt32(((Hashtable)e.Value[(byte)42])[(byte)120]));
+			listener.EventAction(e.Key, e.Value);
+		}
+		events.Clear();
+		return codes;
+	}
+}
+
+[Collection("engine")]
+public class MoleTests
+{
+	[Fact]
+	public void AttackAndTntAreReplayedByTheCopyAndTheHitLosesTheComputedDamage()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		PhotonListener listener = Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Game.mGameState = eGameState.Normal;
+		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
+		Mole copy = ListenerCopyClient.Hero<Mole>(1, false, Vector3.zero, 8);
+		Mole hit = ListenerCopyClient.Hero<Mole>(3, false, new Vector3(0, 0, 8), 9);
+		Engine.Run(1);
+		// The shell prefab the scene gives the race script.
+		mole.nAttack_fire = copy.nAttack_fire = new GameObject("shell", typeof(ProjectileControl));
+		mole.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
+		Engine.Run(1);
+		Assert.Equal(new[] { 1 }, other.Replay(listener));
+		Assert.Equal(3, Object.FindObjectsOfType<ProjectileControl>().Length);
+		Engine.Run(100);
+		mole.doSkill(new UnityScript.Lang.Array("mol_tnt1", hit.transform.position, hit.gameObject));
+		Engine.Run(40);
+		Assert.Equal(new[] { 221 }, other.Replay(listener));
+		Assert.Equal("tnt", copy.mChar.myCommand);
+		int damage = Damage.getDamage(mole.mChar.talAdjust(30), hit.mChar.def);
+		Assert.Equal(500 - damage, hit.mChar.hp);
+	}
+
+	[Fact]
+	public void MortarShotWithoutATargetIsNotCast()
+	{
+		Scene.Reset();
+		PhotonListener listener = Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
+		Engine.Run(1);
+		mole.doSkill(new UnityScript.Lang.Array("mol_mortarShot1", Vector3.forward, null));
+		Engine.Run(1);
+		Assert.Empty(other.Replay(listener));
+		Assert.Equal("standby", mole.mChar.actionState);
+	}
+}

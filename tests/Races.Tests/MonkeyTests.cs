@@ -1,0 +1,38 @@
+using UnityEngine;
+using Xunit;
+
+[Collection("engine")]
+public class MonkeyTests
+{
+	[Fact]
+	public void AttackAndGroundLockAreReplayedByTheCopyAndTheHitLosesTheComputedDamage()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		PhotonListener listener = Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Game.mGameState = eGameState.Normal;
+		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
+		Monkey copyMonkey = ListenerCopyClient.Hero<Monkey>(1, false, Vector3.zero, 8);
+		CharacterControl copy = copyMonkey.GetComponent<CharacterControl>();
+		CharacterControl hit = ListenerCopyClient.Hero<Monkey>(3, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
+		Engine.Run(1);
+		// The cast effects the scene gives the race script.
+		me.castRing = copyMonkey.castRing = new GameObject("castRing", typeof(EffectControl));
+		me.castEffect_fire = copyMonkey.castEffect_fire = new GameObject("castEffect_fire");
+		me.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
+		Engine.Run(1);
+		Assert.Equal(new[] { 1 }, other.Replay(listener));
+		Assert.Equal("nAttack1", copy.myCommand);
+		Engine.Run(100);
+		me.doSkill(new UnityScript.Lang.Array("mnk_groundLock1", hit.transform.position, hit.gameObject));
+		Engine.Run(1);
+		Assert.Equal(new[] { 301 }, other.Replay(listener));
+		Assert.Equal("cast", copy.myCommand);
+		Engine.Run(300);
+		// After the 2.5 s cast the lock is cast (305) and hits (-301) for talAdjust(8 * 1 + 12).
+		Assert.Equal(new[] { 305, -301 }, other.Replay(listener));
+		Assert.Equal("groundLock", copy.myCommand);
+		Assert.Equal(500 - Damage.getDamage(me.GetComponent<CharacterControl>().talAdjust(20), hit.def), hit.hp);
+	}
+}

@@ -1,0 +1,70 @@
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+[Collection("engine")]
+public class SheepTests
+{
+	Sheep sheep;
+	CharacterControl me, foe;
+	WolfFamilyCopy other;
+
+	// What the Sheep's prefabs carry: its cast ring an EffectControl, its shot a ProjectileControl, its ring an Animation.
+	static Sheep Make(int actorNr, bool isMine, Vector3 position, int layer)
+	{
+		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Sheep/Effects/nAttack", typeof(ProjectileControl));
+		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Sheep/Effects/holylight_ring", typeof(Animation));
+		Sheep s = WolfFamilyCopy.Hero<Sheep>(actorNr, isMine, position, layer);
+		s.castRing = new GameObject("castRing");
+		s.castRing.AddComponent<EffectControl>();
+		s.castRing.AddComponent<Animation>();
+		return s;
+	}
+
+	void Start()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		Scene.Connect();
+		Game.mGameState = eGameState.Normal;
+		Game.mGameType = 5;
+		WolfFamilyCopy.Ground();
+		other = new WolfFamilyCopy();
+		sheep = Make(1, true, Vector3.zero, 8);
+		foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 4), 9).GetComponent<CharacterControl>();
+		me = sheep.GetComponent<CharacterControl>();
+		me.tal = 10; foe.def = 20;
+		Engine.Run(1);
+	}
+
+	[Fact]
+	public void AttackAndHolyLightReplayOnTheCopyAndHurtTheTarget()
+	{
+		Start();
+		sheep.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(60);
+		// Mana for two ticks of 8: the first marks the target, the second hits it, then the channel ends.
+		me.mp = 16;
+		sheep.doSkill(new Arr("shp_holyLight1", foe.transform.position, foe.gameObject));
+		Engine.Run(500);
+		Assert.Equal(new[] { 1, -1, 271, 273 }, other.Codes());
+		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(me.talAdjust(24))), foe.hp);
+		Sheep copy = Make(1, false, new Vector3(5, 0, 5), 8);
+		CharacterControl c = copy.GetComponent<CharacterControl>();
+		other.Replay(copy, 1);
+		Assert.Equal("nAttack1", c.myCommand);
+		other.Replay(copy, 271);
+		Assert.Equal("holyLight", c.myCommand);
+	}
+
+	[Fact]
+	public void ReviveOnALivingTargetIsRefusedAndRefunded()
+	{
+		Start();
+		foe.gameObject.layer = 8;
+		me.mp = 0;
+		sheep.doSkill(new Arr("shp_revive1", foe.transform.position, foe.gameObject));
+		Assert.Equal(SkillData.getSkillMP("shp_revive1"), me.mp);
+		Assert.Empty(other.Codes());
+	}
+}
