@@ -7,6 +7,34 @@ using UnityEngine;
 // (axv, azd, azx) or whose body is an iterator method of another piece (axp, ayf, azp).
 public partial class Chameleon : MonoBehaviour
 {
+	/// <summary>
+	/// Entry point for a skill request from the command bar: [0] the skill name ("chm_" + skill +
+	/// rank), [1] the aimed position, [2] the target or null. Only the owning client acts: from an
+	/// idle-like state it runs RPC_skill(position, direction, target, rank) and sends
+	/// "RPC_" + skill + rank, the names onActionEvent replays. A passive skill has no RPC_ and does
+	/// nothing here.
+	/// </summary>
+	public virtual void doSkill(UnityScript.Lang.Array skillArray)
+	{
+		if (!mChar.isMine || !(mChar.actionState == "standby" || mChar.actionState == "run" || mChar.actionState == "emotion"))
+			return;
+		string text = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(skillArray[0], typeof(string));
+		string skill = text.Substring(4).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+		int sLv = int.Parse(text.Substring(4 + skill.Length));
+		Vector3 tDir = Math.vFlat((Vector3)skillArray[1] - transform_0.position).normalized;
+		GameObject target = skillArray[2] as GameObject;
+		CharacterControl targetControl = target ? (CharacterControl)target.GetComponent(typeof(CharacterControl)) : null;
+		int tID = targetControl ? targetControl.ActorNr : 0;
+		System.Reflection.MethodInfo method = GetType().GetMethod("RPC_" + skill, new Type[] { typeof(Vector3), typeof(Vector3), typeof(int), typeof(int) });
+		if (method == null)
+			return;
+		object result = method.Invoke(this, new object[] { transform_0.position, tDir, tID, sLv });
+		if (result is IEnumerator)
+			StartCoroutine((IEnumerator)result);
+		if (PhotonClient.IsInitialized())
+			ActionEvent("RPC_" + skill + sLv, transform_0.position, tDir, tID);
+	}
+
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		return new awx(mPos, tDir, this).GetEnumerator();

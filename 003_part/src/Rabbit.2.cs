@@ -567,14 +567,14 @@ public partial class Rabbit : MonoBehaviour
             // the own position under 0x7A to 0x7C, the target position under 0x7E to 0x80, and the
             // target id under 0x81.
             Hashtable data = new Hashtable();
-            data.Add(0x78, PhotonClient.cInt16(Action));
-            data.Add(0x7A, PhotonClient.cInt16(nPosX));
-            data.Add(0x7B, PhotonClient.cInt16(nPosY));
-            data.Add(0x7C, PhotonClient.cInt16(nPosZ));
-            data.Add(0x7E, PhotonClient.cInt16(tPosX));
-            data.Add(0x7F, PhotonClient.cInt16(tPosY));
-            data.Add(0x80, PhotonClient.cInt16(tPosZ));
-            data.Add(0x81, PhotonClient.cInt16(tID));
+            data.Add((byte)0x78, PhotonClient.cInt16(Action));
+            data.Add((byte)0x7A, PhotonClient.cInt16(nPosX));
+            data.Add((byte)0x7B, PhotonClient.cInt16(nPosY));
+            data.Add((byte)0x7C, PhotonClient.cInt16(nPosZ));
+            data.Add((byte)0x7E, PhotonClient.cInt16(tPosX));
+            data.Add((byte)0x7F, PhotonClient.cInt16(tPosY));
+            data.Add((byte)0x80, PhotonClient.cInt16(tPosZ));
+            data.Add((byte)0x81, PhotonClient.cInt16(tID));
             // This sends event code 74 for this character's actor number, with the two true flags
             // passed as shown. Every action code above, including emotes, goes out through this
             // one event.

@@ -38,6 +38,7 @@ public class BatTests
 		floor.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
 		floor.transform.position = new Vector3(0, -0.5f, 0);
 		Game.mGameState = eGameState.Normal;
+		Game.mGameType = 0;
 		return new CopyClient();
 	}
 
@@ -67,14 +68,16 @@ public class BatTests
 		CopyClient other = Arena();
 		CharacterControl me = Fighter<Bat>(1, true, Vector3.zero, 8);
 		CharacterControl foe = Fighter<Bat>(2, false, new Vector3(0, 0, 2), 9);
+		CharacterControl copy = CopyOf<Bat>(me);
 		Bat bat = me.GetComponent<Bat>();
 		bat.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
-		Engine.Run(40);
-		bat.doSkill(new Arr("bat_shadowGaze1", foe.transform.position, foe.gameObject));
-		CharacterControl copy = Fighter<Bat>(1, false, Vector3.zero, 8);
 		other.Replay(copy);
 		Assert.Equal("nAttack1", copy.myCommand);
+		Engine.Run(40);
+		bat.doSkill(new Arr("bat_shadowGaze1", foe.transform.position, foe.gameObject));
+		other.Replay(copy);
 		Assert.Equal(30f, copy.isTimeOut("shadowGaze"));
+		// shadowGaze level 1: 12 + 12.
 		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(me.talAdjust(24))), foe.hp);
 	}
 

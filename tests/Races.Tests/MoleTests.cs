@@ -54,7 +54,7 @@ public class MoleTests
 		Scene.MainCamera(typeof(GameGui));
 		PhotonListener listener = Scene.Connect();
 		ListenerCopyClient other = new ListenerCopyClient();
-		Game.mGameState = eGameState.Normal;
+		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
 		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
 		Mole copy = ListenerCopyClient.Hero<Mole>(1, false, Vector3.zero, 8);
 		Mole hit = ListenerCopyClient.Hero<Mole>(3, false, new Vector3(0, 0, 8), 9);
@@ -64,7 +64,7 @@ public class MoleTests
 		mole.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
 		Engine.Run(1);
 		Assert.Equal(new[] { 1 }, other.Replay(listener));
-		Assert.Equal(3, Object.FindObjectsOfType<ProjectileControl>().Length);
+		Assert.Equal(3, Object.FindObjectsOfType<ProjectileControl>().Length); // the prefab, the owner's shell, the copy's
 		Engine.Run(100);
 		mole.doSkill(new UnityScript.Lang.Array("mol_tnt1", hit.transform.position, hit.gameObject));
 		Engine.Run(40);

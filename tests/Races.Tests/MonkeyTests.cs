@@ -11,7 +11,7 @@ public class MonkeyTests
 		Scene.MainCamera(typeof(GameGui));
 		PhotonListener listener = Scene.Connect();
 		ListenerCopyClient other = new ListenerCopyClient();
-		Game.mGameState = eGameState.Normal;
+		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
 		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
 		Monkey copyMonkey = ListenerCopyClient.Hero<Monkey>(1, false, Vector3.zero, 8);
 		CharacterControl copy = copyMonkey.GetComponent<CharacterControl>();
@@ -25,6 +25,9 @@ public class MonkeyTests
 		Assert.Equal(new[] { 1 }, other.Replay(listener));
 		Assert.Equal("nAttack1", copy.myCommand);
 		Engine.Run(100);
+		Assert.Equal(new[] { -1 }, other.Replay(listener)); // the swing's shot
+		Engine.Run(100);
+		int hp = hit.hp;
 		me.doSkill(new UnityScript.Lang.Array("mnk_groundLock1", hit.transform.position, hit.gameObject));
 		Engine.Run(1);
 		Assert.Equal(new[] { 301 }, other.Replay(listener));
@@ -33,6 +36,20 @@ public class MonkeyTests
 		// After the 2.5 s cast the lock is cast (305) and hits (-301) for talAdjust(8 * 1 + 12).
 		Assert.Equal(new[] { 305, -301 }, other.Replay(listener));
 		Assert.Equal("groundLock", copy.myCommand);
-		Assert.Equal(500 - Damage.getDamage(me.GetComponent<CharacterControl>().talAdjust(20), hit.def), hit.hp);
+		Assert.Equal(hp - Damage.getDamage(me.GetComponent<CharacterControl>().talAdjust(20), hit.def), hit.hp);
+	}
+
+	[Fact]
+	public void GroundLockWithoutATargetIsNotCast()
+	{
+		Scene.Reset();
+		PhotonListener listener = Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
+		Engine.Run(1);
+		me.doSkill(new UnityScript.Lang.Array("mnk_groundLock1", Vector3.forward, null));
+		Engine.Run(1);
+		Assert.Empty(other.Replay(listener));
+		Assert.Equal("standby", me.GetComponent<CharacterControl>().actionState);
 	}
 }

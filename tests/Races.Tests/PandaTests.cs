@@ -11,7 +11,7 @@ public class PandaTests
 		Scene.MainCamera(typeof(GameGui));
 		PhotonListener listener = Scene.Connect();
 		ListenerCopyClient other = new ListenerCopyClient();
-		Game.mGameState = eGameState.Normal;
+		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
 		Panda me = ListenerCopyClient.Hero<Panda>(1, true, Vector3.zero, 8);
 		CharacterControl copy = ListenerCopyClient.Hero<Panda>(1, false, Vector3.zero, 8).GetComponent<CharacterControl>();
 		CharacterControl hit = ListenerCopyClient.Hero<Panda>(3, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
@@ -30,5 +30,19 @@ public class PandaTests
 		Engine.Run(60);
 		int atk = me.GetComponent<CharacterControl>().atk;
 		Assert.Equal(hp - Damage.getDamage((int)(atk + me.getFocusedArtDmg()), hit.def), hit.hp);
+	}
+
+	[Fact]
+	public void TigerTossWithoutATargetIsNotCast()
+	{
+		Scene.Reset();
+		PhotonListener listener = Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Panda me = ListenerCopyClient.Hero<Panda>(1, true, Vector3.zero, 8);
+		Engine.Run(1);
+		me.doSkill(new UnityScript.Lang.Array("pnd_tigerToss1", Vector3.forward, null));
+		Engine.Run(1);
+		Assert.Empty(other.Replay(listener));
+		Assert.Equal("standby", me.GetComponent<CharacterControl>().actionState);
 	}
 }

@@ -39,13 +39,14 @@ public class WolfFamilyCopy : IPhotonPeerListener
 		return prefab;
 	}
 
-	/// <summary>A hero as its prefab comes (Animation, AudioSource), with 1000 hp and room for 100 mp.</summary>
+	/// <summary>A hero as its prefab comes (Animation, AudioSource, its race as Type), with 1000 hp and room for 100 mp.</summary>
 	public static T Hero<T>(int actorNr, bool isMine, Vector3 position, int layer) where T : Component
 	{
 		T hero = Scene.Character<T>(actorNr, isMine, position, layer);
 		hero.gameObject.AddComponent<Animation>();
 		hero.gameObject.AddComponent<AudioSource>();
 		CharacterControl c = hero.GetComponent<CharacterControl>();
+		c.Type = typeof(T).Name;
 		c.hp = c.mhp = 1000;
 		c.mmp = 100;
 		return hero;

@@ -15,6 +15,8 @@ public static class Scene
 		PhotonClient.Connection = null;
 		PhotonClient.ActorNrList = new Hashtable();
 		Game.Init(Game.version);
+		Game.mGameType = 0; // the match a test set up ends with it
+		Game.mGameState = default(eGameState);
 	}
 
 	/// <summary>The camera tagged MainCamera with the given components (e.g. GameGui).</summary>

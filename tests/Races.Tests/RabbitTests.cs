@@ -1,0 +1,69 @@
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+[Collection("engine")]
+public class RabbitTests
+{
+	Rabbit rabbit;
+	CharacterControl me, foe;
+	WolfFamilyCopy other;
+
+	void Start()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		Scene.Connect();
+		Game.mGameState = eGameState.Normal;
+		WolfFamilyCopy.Ground();
+		other = new WolfFamilyCopy();
+		rabbit = WolfFamilyCopy.Hero<Rabbit>(1, true, Vector3.zero, 8);
+		foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 4), 9).GetComponent<CharacterControl>();
+		me = rabbit.GetComponent<CharacterControl>();
+		me.atk = 100; foe.def = 20;
+		Engine.Run(1);
+	}
+
+	[Fact]
+	public void AttackAndMaimShotReplayOnTheCopyAndHurtTheTarget()
+	{
+		Start();
+		rabbit.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(100);
+		int hp = foe.hp;
+		rabbit.doSkill(new Arr("rab_maimShot1", foe.transform.position, foe.gameObject));
+		Engine.Run(50);
+		Assert.Equal(new[] { 1, 201, -11 }, other.Codes());
+		// Three times the attack, 30% more at level 1, in one shot.
+		Assert.Equal(hp - foe.defAdjust(me.dmgAdjust((int)(me.atk * 3.0f * 1.3f))), foe.hp);
+		Rabbit copy = WolfFamilyCopy.Hero<Rabbit>(1, false, new Vector3(5, 0, 5), 8);
+		CharacterControl c = copy.GetComponent<CharacterControl>();
+		other.Replay(copy, 1);
+		Assert.Equal("nAttack", c.myCommand);
+		other.Replay(copy, 201);
+		Assert.Equal("maimShot", c.myCommand);
+	}
+
+	[Fact]
+	public void AttackWaitsOutItsCooldown()
+	{
+		Start();
+		rabbit.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(60);
+		Assert.Equal("standby", me.actionState);
+		rabbit.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Assert.Equal(new[] { 1 }, other.Codes());
+		Engine.Run(30);
+		rabbit.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Assert.Equal(new[] { 1, 1 }, other.Codes());
+	}
+
+	[Fact]
+	public void MaimShotNeedsATarget()
+	{
+		Start();
+		rabbit.doSkill(new Arr("rab_maimShot1", foe.transform.position, null));
+		Assert.Empty(other.Codes());
+		Assert.Equal("standby", me.actionState);
+	}
+}

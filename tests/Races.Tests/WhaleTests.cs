@@ -1,0 +1,70 @@
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+[Collection("engine")]
+public class WhaleTests
+{
+	Whale whale;
+	CharacterControl me, foe;
+	WolfFamilyCopy other;
+
+	void Start()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		Scene.Connect();
+		Game.mGameState = eGameState.Normal;
+		WolfFamilyCopy.Ground();
+		other = new WolfFamilyCopy();
+		whale = WolfFamilyCopy.Hero<Whale>(1, true, Vector3.zero, 8);
+		foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
+		me = whale.GetComponent<CharacterControl>();
+		me.atk = 100; me.tal = 10; foe.def = 20;
+		Engine.Run(1);
+	}
+
+	[Fact]
+	public void AttackAndSweepReplayOnTheCopyAndHurtTheTarget()
+	{
+		Start();
+		whale.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(100);
+		int hp = foe.hp;
+		whale.doSkill(new Arr("whl_sweep1", foe.transform.position, foe.gameObject));
+		Engine.Run(100);
+		Assert.Equal(new[] { 1, -1, 201, -1, -1 }, other.Codes());
+		// Two strikes of the sweep, each half the attack plus the talent-scaled 10.
+		Assert.Equal(hp - 2 * foe.defAdjust(me.dmgAdjust((int)(0.5f * me.atk + me.talAdjust(10)))), foe.hp);
+		Whale copy = WolfFamilyCopy.Hero<Whale>(1, false, new Vector3(5, 0, 5), 8);
+		CharacterControl c = copy.GetComponent<CharacterControl>();
+		other.Replay(copy, 1);
+		Assert.Equal("nAttack1", c.myCommand);
+		other.Replay(copy, 201);
+		Assert.Equal("sweep", c.myCommand);
+	}
+
+	[Fact]
+	public void SwallowNeedsATarget()
+	{
+		Start();
+		whale.doSkill(new Arr("whl_swallow1", foe.transform.position, null));
+		Assert.Empty(other.Codes());
+		whale.doSkill(new Arr("whl_swallow1", foe.transform.position, foe.gameObject));
+		Assert.Equal(new[] { 231 }, other.Codes());
+	}
+
+	[Fact]
+	public void ShieldRushNeedsTheShield()
+	{
+		Start();
+		me.mWep1 = new GameObject("Shield");
+		me.RPC_AddStatus("noShield", 1, 10, 0, 1);
+		Engine.Run(1);
+		whale.doSkill(new Arr("whl_shieldRush1", foe.transform.position, foe.gameObject));
+		Assert.Empty(other.Codes());
+		me.RPC_RemoveStatus("noShield");
+		whale.doSkill(new Arr("whl_shieldRush1", foe.transform.position, foe.gameObject));
+		Assert.Equal(new[] { 221 }, other.Codes());
+	}
+}
