@@ -9,7 +9,7 @@ using UnityEngine;
 /// their hits back) blast the other teams around the point of impact.
 /// </summary>
 [Serializable]
-public class BarrelBot : MonoBehaviour
+public class BarrelBot : Creature
 {
 	public GameObject cannon_fire;
 
@@ -43,16 +43,10 @@ public class BarrelBot : MonoBehaviour
 
 	public int mBuilderID;
 
-	private CharacterControl mChar;
 
 	public BarrelBot()
 	{
 		Multiplier = 1f;
-	}
-
-	public virtual void Awake()
-	{
-		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
 	}
 
 	public virtual IEnumerator create(int nBuilderID)
@@ -162,52 +156,6 @@ public class BarrelBot : MonoBehaviour
 		if ((bool)prefab)
 		{
 			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
-		}
-	}
-
-	// Action names in code order: the event carries the index + 1, the receiver replays the
-	// same method on this object.
-	private static readonly string[] actionNames = new string[] { "RPC_cannonForm", "RPC_cannon_hit", "RPC_missile_hit" };
-
-	public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID)
-	{
-		if (!PhotonClient.IsInitialized() || !mChar)
-		{
-			return;
-		}
-		int actCode = System.Array.IndexOf(actionNames, ActionName) + 1;
-		if (actCode == 0)
-		{
-			Debug.Log("Unknown Action Name:" + ActionName);
-		}
-		Hashtable evData = new Hashtable();
-		evData.Add((byte)120, PhotonClient.cInt16(actCode));
-		evData.Add((byte)122, PhotonClient.cInt16(Mathf.RoundToInt(nPos.x * 50f)));
-		evData.Add((byte)123, PhotonClient.cInt16(Mathf.RoundToInt(nPos.y * 50f)));
-		evData.Add((byte)124, PhotonClient.cInt16(Mathf.RoundToInt(nPos.z * 50f)));
-		evData.Add((byte)126, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.x)));
-		evData.Add((byte)127, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.y)));
-		evData.Add((byte)128, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.z)));
-		evData.Add((byte)129, tID);
-		PhotonClient.SendEvent(mChar.ActorNr, (byte)74, evData, true, true);
-	}
-
-	/// <summary>Replays an action sent by the owner's client; the owner has run it already.</summary>
-	public virtual void onActionEvent(Hashtable evData)
-	{
-		int actCode = Convert.ToInt32(evData[(byte)120]);
-		if (mChar.isMine || actCode < 1 || actCode > actionNames.Length)
-		{
-			return;
-		}
-		Vector3 nPos = 0.02f * new Vector3(Convert.ToSingle(evData[(byte)122]), Convert.ToSingle(evData[(byte)123]), Convert.ToSingle(evData[(byte)124]));
-		Vector3 tDir = 0.005f * new Vector3(Convert.ToSingle(evData[(byte)126]), Convert.ToSingle(evData[(byte)127]), Convert.ToSingle(evData[(byte)128]));
-		int tID = Convert.ToInt32(evData[(byte)129]);
-		MethodInfo method = GetType().GetMethod(actionNames[actCode - 1], new Type[] { typeof(Vector3), typeof(Vector3), typeof(int) });
-		object result = (method == null) ? null : method.Invoke(this, new object[] { nPos, tDir, tID });
-		if (result is IEnumerator)
-		{
-			StartCoroutine((IEnumerator)result);
 		}
 	}
 }

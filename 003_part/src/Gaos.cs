@@ -8,7 +8,7 @@ using UnityEngine;
 /// the summoner's target (the projectile reports its hit back), and the hit burns around it.
 /// </summary>
 [Serializable]
-public class Gaos : MonoBehaviour
+public class Gaos : Creature
 {
 	public GameObject gaosFire;
 
@@ -16,15 +16,9 @@ public class Gaos : MonoBehaviour
 
 	public int mSummonerID;
 
-	private CharacterControl mChar;
 
 	public Gaos()
 	{
-	}
-
-	public virtual void Awake()
-	{
-		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
 	}
 
 	public virtual IEnumerator summon(int nSummonerID)
@@ -110,52 +104,6 @@ public class Gaos : MonoBehaviour
 		if ((bool)prefab)
 		{
 			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
-		}
-	}
-
-	// Action names in code order: the event carries the index + 1, the receiver replays the
-	// same method on this object.
-	private static readonly string[] actionNames = new string[] { "RPC_summonAttack", "RPC_gaosFire_hit" };
-
-	public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID)
-	{
-		if (!PhotonClient.IsInitialized() || !mChar)
-		{
-			return;
-		}
-		int actCode = System.Array.IndexOf(actionNames, ActionName) + 1;
-		if (actCode == 0)
-		{
-			Debug.Log("Unknown Action Name:" + ActionName);
-		}
-		Hashtable evData = new Hashtable();
-		evData.Add((byte)120, PhotonClient.cInt16(actCode));
-		evData.Add((byte)122, PhotonClient.cInt16(Mathf.RoundToInt(nPos.x * 50f)));
-		evData.Add((byte)123, PhotonClient.cInt16(Mathf.RoundToInt(nPos.y * 50f)));
-		evData.Add((byte)124, PhotonClient.cInt16(Mathf.RoundToInt(nPos.z * 50f)));
-		evData.Add((byte)126, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.x)));
-		evData.Add((byte)127, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.y)));
-		evData.Add((byte)128, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.z)));
-		evData.Add((byte)129, tID);
-		PhotonClient.SendEvent(mChar.ActorNr, (byte)74, evData, true, true);
-	}
-
-	/// <summary>Replays an action sent by the owner's client; the owner has run it already.</summary>
-	public virtual void onActionEvent(Hashtable evData)
-	{
-		int actCode = Convert.ToInt32(evData[(byte)120]);
-		if (mChar.isMine || actCode < 1 || actCode > actionNames.Length)
-		{
-			return;
-		}
-		Vector3 nPos = 0.02f * new Vector3(Convert.ToSingle(evData[(byte)122]), Convert.ToSingle(evData[(byte)123]), Convert.ToSingle(evData[(byte)124]));
-		Vector3 tDir = 0.005f * new Vector3(Convert.ToSingle(evData[(byte)126]), Convert.ToSingle(evData[(byte)127]), Convert.ToSingle(evData[(byte)128]));
-		int tID = Convert.ToInt32(evData[(byte)129]);
-		MethodInfo method = GetType().GetMethod(actionNames[actCode - 1], new Type[] { typeof(Vector3), typeof(Vector3), typeof(int) });
-		object result = (method == null) ? null : method.Invoke(this, new object[] { nPos, tDir, tID });
-		if (result is IEnumerator)
-		{
-			StartCoroutine((IEnumerator)result);
 		}
 	}
 }

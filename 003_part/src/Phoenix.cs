@@ -10,7 +10,7 @@ using UnityEngine;
 /// summoner, and casts instant blaze.
 /// </summary>
 [Serializable]
-public class Phoenix : MonoBehaviour
+public class Phoenix : Creature
 {
 	public GameObject skyCrimson_fire;
 
@@ -26,15 +26,9 @@ public class Phoenix : MonoBehaviour
 
 	public int mIntenseFireLv;
 
-	private CharacterControl mChar;
 
 	public Phoenix()
 	{
-	}
-
-	public virtual void Awake()
-	{
-		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
 	}
 
 	public virtual IEnumerator summon(int nRapidFireLv, int nIntenseFireLv, int nSummonerID)
@@ -158,55 +152,6 @@ public class Phoenix : MonoBehaviour
 		if ((bool)prefab)
 		{
 			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
-		}
-	}
-
-	// Action names in code order: the event carries the index + 1, the receiver replays the
-	// same method on this object.
-	private static readonly string[] actionNames = new string[] { "RPC_summonAttack", "RPC_summonDefense", "RPC_instantBlaze", "RPC_skyCrimson_hit", "RPC_skyCrimson" };
-
-	public virtual void ActionEvent(string ActionName, params object[] args)
-	{
-		if (!PhotonClient.IsInitialized() || !mChar)
-		{
-			return;
-		}
-		Vector3 nPos = (Vector3)args[0];
-		Vector3 tPos = (Vector3)args[1];
-		int tID = Convert.ToInt32(args[2]);
-		int actCode = System.Array.IndexOf(actionNames, ActionName) + 1;
-		if (actCode == 0)
-		{
-			Debug.Log("Unknown Action Name:" + ActionName);
-		}
-		Hashtable evData = new Hashtable();
-		evData.Add((byte)120, PhotonClient.cInt16(actCode));
-		evData.Add((byte)122, PhotonClient.cInt16(Mathf.RoundToInt(nPos.x * 50f)));
-		evData.Add((byte)123, PhotonClient.cInt16(Mathf.RoundToInt(nPos.y * 50f)));
-		evData.Add((byte)124, PhotonClient.cInt16(Mathf.RoundToInt(nPos.z * 50f)));
-		evData.Add((byte)126, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.x)));
-		evData.Add((byte)127, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.y)));
-		evData.Add((byte)128, PhotonClient.cInt16(Mathf.RoundToInt(200f * tPos.z)));
-		evData.Add((byte)129, tID);
-		PhotonClient.SendEvent(mChar.ActorNr, (byte)74, evData, true, true);
-	}
-
-	/// <summary>Replays an action sent by the owner's client; the owner has run it already.</summary>
-	public virtual void onActionEvent(Hashtable evData)
-	{
-		int actCode = Convert.ToInt32(evData[(byte)120]);
-		if (mChar.isMine || actCode < 1 || actCode > actionNames.Length)
-		{
-			return;
-		}
-		Vector3 nPos = 0.02f * new Vector3(Convert.ToSingle(evData[(byte)122]), Convert.ToSingle(evData[(byte)123]), Convert.ToSingle(evData[(byte)124]));
-		Vector3 tDir = 0.005f * new Vector3(Convert.ToSingle(evData[(byte)126]), Convert.ToSingle(evData[(byte)127]), Convert.ToSingle(evData[(byte)128]));
-		int tID = Convert.ToInt32(evData[(byte)129]);
-		MethodInfo method = GetType().GetMethod(actionNames[actCode - 1], new Type[] { typeof(Vector3), typeof(Vector3), typeof(int) });
-		object result = (method == null) ? null : method.Invoke(this, new object[] { nPos, tDir, tID });
-		if (result is IEnumerator)
-		{
-			StartCoroutine((IEnumerator)result);
 		}
 	}
 }
