@@ -108,44 +108,4 @@ public class Bat_illusion : Creature
 		effect(disappearEffect, transform.position);
 		UnityEngine.Object.Destroy(gameObject);
 	}
-	/// <summary>Hits the other teams' characters within radius of pos for power, on the owner's client.</summary>
-	private void areaHit(int actionCode, Vector3 pos, float radius, int power, CharacterControl attacker)
-	{
-		if (!attacker || !attacker.isMine)
-		{
-			return;
-		}
-		int layerMask = 130816 - (1 << attacker.gameObject.layer);
-		foreach (GameObject target in Damage.FindAreaTarget(pos, radius, 3f, layerMask))
-		{
-			attacker.hit(actionCode, target, power, 1, 0, 0.3f * (target.transform.position - pos).normalized);
-		}
-	}
-
-	private void play(string clip)
-	{
-		if ((bool)animation && (bool)animation[clip])
-		{
-			animation.CrossFade(clip, 0.2f);
-			animation.wrapMode = WrapMode.Once;
-		}
-	}
-
-	private void face(Vector3 nPos, Vector3 tDir)
-	{
-		transform.position = nPos;
-		Vector3 flat = new Vector3(tDir.x, 0f, tDir.z);
-		if (flat.sqrMagnitude > 0.0001f)
-		{
-			transform.rotation = Quaternion.LookRotation(flat);
-		}
-	}
-
-	private void effect(GameObject prefab, Vector3 pos)
-	{
-		if ((bool)prefab)
-		{
-			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
-		}
-	}
 }

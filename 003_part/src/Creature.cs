@@ -190,17 +190,51 @@ public class Creature : MonoBehaviour
 		}
 	}
 
+	protected void effect(GameObject prefab, Vector3 pos)
+	{
+		if ((bool)prefab)
+		{
+			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
+		}
+	}
+
+	/// <summary>Stands at nPos facing tDir on the ground plane.</summary>
+	protected void face(Vector3 nPos, Vector3 tDir)
+	{
+		transform.position = nPos;
+		Vector3 flat = new Vector3(tDir.x, 0f, tDir.z);
+		if (flat.sqrMagnitude > 0.0001f)
+		{
+			transform.rotation = Quaternion.LookRotation(flat);
+		}
+	}
+
+	protected void play(string clip)
+	{
+		if ((bool)animation && (bool)animation[clip])
+		{
+			animation.CrossFade(clip, 0.2f);
+			animation.wrapMode = WrapMode.Once;
+		}
+	}
+
 	/// <summary>Hits the other layers' characters within radius of pos for power, on the owner's client.</summary>
 	protected void blast(Vector3 pos, float radius, int power)
 	{
-		if (!mChar || !mChar.isMine)
+		areaHit(1, pos, radius, power, mChar);
+	}
+
+	/// <summary>Hits the characters of the attacker's other teams within radius of pos, on the attacker's client.</summary>
+	protected void areaHit(int actionCode, Vector3 pos, float radius, int power, CharacterControl attacker)
+	{
+		if (!attacker || !attacker.isMine)
 		{
 			return;
 		}
-		int layerMask = 130816 - (1 << gameObject.layer);
+		int layerMask = 130816 - (1 << attacker.gameObject.layer);
 		foreach (GameObject target in Damage.FindAreaTarget(pos, radius, 3f, layerMask))
 		{
-			mChar.hit(1, target, power, 1, 0, 0.3f * (target.transform.position - pos).normalized);
+			attacker.hit(actionCode, target, power, 1, 0, 0.3f * (target.transform.position - pos).normalized);
 		}
 	}
 }

@@ -142,31 +142,4 @@ public class Gadina : Creature
 			mChar.hit(actionCode, target, power, ko, hate, 0.3f * (target.transform.position - pos).normalized);
 		}
 	}
-
-	private void play(string clip)
-	{
-		if ((bool)animation && (bool)animation[clip])
-		{
-			animation.CrossFade(clip, 0.2f);
-			animation.wrapMode = WrapMode.Once;
-		}
-	}
-
-	private void face(Vector3 nPos, Vector3 tDir)
-	{
-		transform.position = nPos;
-		Vector3 flat = new Vector3(tDir.x, 0f, tDir.z);
-		if (flat.sqrMagnitude > 0.0001f)
-		{
-			transform.rotation = Quaternion.LookRotation(flat);
-		}
-	}
-
-	private void effect(GameObject prefab, Vector3 pos)
-	{
-		if ((bool)prefab)
-		{
-			UnityEngine.Object.Instantiate(prefab, pos, transform.rotation);
-		}
-	}
 }
