@@ -553,7 +553,6 @@ public partial class ChampionMount : MonoBehaviour {
 			}
 		}
 		yield return new WaitForSeconds(0.2f);
-		if (mChar.actionState != "attack") yield break;
 		if (mChar.actionState == "attack" && mChar.myCommand == "nAttack")
 		{
 			mChar.actionState = "standby";

@@ -108,12 +108,7 @@ public class Creature : MonoBehaviour
 		mChar.actionTime = Time.time;
 		mChar.myCommand = command;
 		mChar.addTimeOut(command, coolDown);
-		transform.position = mPos;
-		Vector3 flat = Math.vFlat(tDir);
-		if (flat.sqrMagnitude > 0.0001f)
-		{
-			transform.rotation = Quaternion.LookRotation(flat);
-		}
+		face(mPos, tDir);
 		mChar.vMovement = transform.forward;
 		mChar.moveSpeed = 0f;
 		if ((bool)animation && (bool)animation[command])
