@@ -48,6 +48,28 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
         PlayerData.readHashData(data);
     }
 
+    /// <summary>The inventory the server now holds for the character (event 35, key 117), e.g. after an auction buyout.</summary>
+    void onUpdateInventory(Hashtable data)
+    {
+        CharacterData.current.readHashData(data);
+    }
+
+    /// <summary>
+    /// Chat lines of the other players (events 201-207), with the keys Chat.SubmitMisisonChat sends:
+    /// 82 the speaker (none: a line without one), 42 the text.
+    /// </summary>
+    void receiveChat(Hashtable data, eChatType type, eChatMode mode)
+    {
+        Chat.SubmitChat(data[(byte)82] == null ? "none" : Convert.ToString(data[(byte)82]), Convert.ToString(data[(byte)42]), type, mode);
+    }
+    void onSystemChat(Hashtable data) { receiveChat(data, eChatType.system, eChatMode.system); }
+    void onAreaChat(Hashtable data) { receiveChat(data, eChatType.ally, eChatMode.area); }
+    void onGuildChat(Hashtable data) { receiveChat(data, eChatType.ally, eChatMode.guild); }
+    void onPartyChat(Hashtable data) { receiveChat(data, eChatType.ally, eChatMode.party); }
+    void onWhisperChat(Hashtable data) { receiveChat(data, eChatType.ally, eChatMode.whisper); }
+    void onMissionChat(Hashtable data) { receiveChat(data, eChatType.system, eChatMode.mission); }
+    void onWorldChat(Hashtable data) { receiveChat(data, eChatType.world, eChatMode.world); }
+
     public void CloseConnection()
     {   // currently UDP or TCP mode
         if (nPeer != null)
@@ -194,7 +216,7 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
                     Camera.main.SendMessage("onJoinTown", data);
                     break;
                 case (byte)OperationCode.LoadTown:
-                    Camera.main.SendMessage("onJoinTown", data);
+                    Camera.main.SendMessage("onLoadTown", data);
                     break;
                 case (byte)OperationCode.LeaveTown:
                     Camera.main.SendMessage("onLeaveTown");

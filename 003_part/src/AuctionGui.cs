@@ -1672,12 +1672,6 @@ public partial class AuctionGui : MonoBehaviour
     {
         if (mSelectAuction != null && mSelectAuction.aid != 0)
         {
-            // A bid has to beat the current one.
-            if (mBidPrice <= mSelectAuction.bid)
-            {
-                mBidPrice = mSelectAuction.bid + 1;
-            }
-
             GUI.DrawTexture(new Rect(173f, 658f, 449f, 106f), mBuyMenuTex);
             mBidPrice = Stringf.getInteger(GUI.TextField(new Rect(210f, 699f, 100f, 30f), string.Empty + mBidPrice, 9, mNumberStyle));
             if (GUI.Button(new Rect(312f, 695f, 16f, 16f), string.Empty, mNumUpStyle))
@@ -1701,6 +1695,11 @@ public partial class AuctionGui : MonoBehaviour
                 {
                     mRequestTime = Time.time + 1f;
                     this.audio.PlayOneShot(mToggleSound);
+                    // A bid has to beat the current one: checked when it is sent, not while it is typed.
+                    if (mBidPrice <= mSelectAuction.bid)
+                    {
+                        mBidPrice = mSelectAuction.bid + 1;
+                    }
                     // Refused bids only show a notice and send nothing.
                     if (mSelectAuction.buyerID == PlayerData.UID)
                     {

@@ -72,7 +72,8 @@ public class CharacterDataClass
 	public virtual void Init(int nSlot)
 	{
 		slot = nSlot;
-		CID = 0;
+		// -1: no data loaded yet, as LobbyGui.Start and ChangeGui read it.
+		CID = -1;
 		Name = "none";
 		Type = "none";
 		Skin = 100;

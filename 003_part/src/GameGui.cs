@@ -298,6 +298,7 @@ using UnityScript.Lang;
 						// The first five characters form the item family prefix, such as "f_key".
 						// This assumes every Field item name is at least five characters long.
 						amse = amsb.Substring(0, 5);
+						if (TTOModelLoader.BlockGrantItemAtCap(amsb)) return Finish();
 						// Names listed in the player's gachaCodes table skip every prefix rule and
 						// are opened as prize boxes further down. "trash" is never treated as
 						// gacha.

@@ -826,6 +826,7 @@ public class M702_EasternWorldDivide2 : MonoBehaviour
         mPeer.OpCustom(42, hashtable, true);
     }
 
+    public virtual void onLoadTown() { onJoinTown(); }
     public virtual void onJoinTown()
     {
         // The stage is reset so the next level starts its own sequence from stage 0.

@@ -903,6 +903,7 @@ public class M921_AncientForest1 : MonoBehaviour
 		peer.OpCustom(42, hashtable, true);
 	}
 	
+	public virtual void onLoadTown() { onJoinTown(); }
 	public virtual void onJoinTown()
 	{
 		// Resets the stage counter before the next level loads.

@@ -843,6 +843,7 @@ public class M921_AncientForest2 : MonoBehaviour
         this.litePeer_0.OpCustom(0x2a, hashtable, true);
     }
 
+    public virtual void onLoadTown() { onJoinTown(); }
     public virtual void onJoinTown()
     {
         Game.mGameStage = 0;

@@ -700,6 +700,7 @@ public class M924_LostWoods1 : MonoBehaviour {
 		
 		litePeer.OpCustom(42,data,true);
 	}
+	public virtual void onLoadTown() { onJoinTown(); }
 	public virtual void onJoinTown() {
 		Game.mGameStage = 0;
 		Game.loadNextLevel();

@@ -883,6 +883,7 @@ public class M925_WrathOfTitan2 : MonoBehaviour
 		litePeer_0.OpCustom(42, hashtable, true);
 	}
 
+	public virtual void onLoadTown() { onJoinTown(); }
 	public virtual void onJoinTown()
 	{
 		Game.mGameStage = 0;

@@ -1935,6 +1935,7 @@ public partial class M961_DanceAudition : MonoBehaviour
         litePeer.OpCustom((byte)42, data, true);
     }
 
+    public virtual void onLoadTown() { onJoinTown(); }
     public virtual void onJoinTown()
     {
         Game.mGameStage = 0;

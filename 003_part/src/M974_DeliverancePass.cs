@@ -715,6 +715,7 @@ public class M974_DeliverancePass : MonoBehaviour
 		mClient.OpCustom ((byte)42, data, true);		
 	}
 	
+	public virtual void onLoadTown() { onJoinTown(); }
 	public virtual void onJoinTown () { 
 		Game.mGameStage = 0;
 		Game.loadNextLevel (); 

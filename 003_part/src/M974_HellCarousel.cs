@@ -971,6 +971,7 @@ public class M974_HellCarousel : MonoBehaviour
 		((PhotonPeer)peer).OpCustom((byte)42, hashtable, true);
 	}
 
+	public virtual void onLoadTown() { onJoinTown(); }
 	public virtual void onJoinTown()
 	{
 		Game.mGameStage = (0);

@@ -842,6 +842,7 @@ public class M993_WindsAmusement : MonoBehaviour
 		
 	}
 	
+	public virtual void onLoadTown() { onJoinTown(); }
 	public virtual void onJoinTown ()
 	{
 		Game.mGameStage = 0;

@@ -8,7 +8,9 @@ using UnityEngine;
 public static class TTOMountFallback
 {
     // Race tokens tried when substituting a missing variant.
+    // Both cases the game asks in: Game.getPrefab through DecodeRace ("_Wolf"), mountRPC ("_wolf").
     private static readonly string[] Races = new string[] {
+        "Wolf","Cat","Bat","Bison","Chameleon","Mole","Monkey","Panda","Penguin","Rabbit","Sheep","Whale",
         "wolf","cat","bat","bison","chameleon","mole","monkey","panda","penguin","rabbit","sheep","whale"
     };
 

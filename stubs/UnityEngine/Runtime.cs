@@ -410,7 +410,14 @@ namespace UnityEngine
         public static void LoadLevel(int index) => Engine.RequestLevel(null, index);
         public static AsyncOperation LoadLevelAsync(string name) { LoadLevel(name); return new AsyncOperation { frame = Time.frameCount }; }
         public static AsyncOperation LoadLevelAsync(int index) { LoadLevel(index); return new AsyncOperation { frame = Time.frameCount }; }
-        public static void Quit() { quitRequested = true; Debug.Log("Application.Quit"); }
+        // The first Quit sends OnApplicationQuit to the scene's objects, as the engine does before it ends.
+        public static void Quit()
+        {
+            bool first = !quitRequested;
+            quitRequested = true;
+            Debug.Log("Application.Quit");
+            if (first) foreach (var b in Engine.AllBehaviours().ToList()) Engine.Call(b, "OnApplicationQuit");
+        }
         public static void OpenURL(string url) => Debug.Log("Application.OpenURL " + url);
         public static void CaptureScreenshot(string filename) => Debug.Log("Application.CaptureScreenshot " + filename);
         public static void ExternalCall(string functionName, params object[] args) => Debug.Log("Application.ExternalCall " + functionName);

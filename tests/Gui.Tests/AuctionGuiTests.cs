@@ -111,12 +111,29 @@ public class AuctionGuiTests
 	}
 
 	[Fact]
+	public void ATypedBidCanBeErasedAndIsCheckedWhenSent()
+	{
+		Open(100, 0, "0", true);
+		Click(260, 895, 1);
+		InputStandIn.Click(250, 714); // the bid field
+		InputStandIn.Type("75");
+		Engine.Run(1);
+		InputStandIn.Key(KeyCode.Backspace);
+		Engine.Run(1);
+		InputStandIn.Type("0");
+		Engine.Run(1);
+		Click(400, 718, 30);
+		Assert.Equal(70, PlayerData.AuctionBuyList[1]);
+	}
+
+	[Fact]
 	public void BuyingOutPaysTheBuyoutAndClosesTheAuction()
 	{
 		Trader other = Open(300, 0, "0", true);
 		Click(260, 895, 1);
 		Click(510, 718, 150); // buyout
 		Assert.Equal(100, PlayerData.Gil);
+		Assert.Equal("d_veg2", CharacterData.current.inventory[0].name); // the server's inventory event
 		Assert.Equal(2, other.Send(231, new Hashtable { { (byte)21, "0" }, { (byte)22, (short)0 } })[(byte)31]);
 	}
 

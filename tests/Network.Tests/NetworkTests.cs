@@ -102,6 +102,7 @@ public class NetworkTests
 		while (!Application.QuitRequested && Time.time < 10)
 			Engine.Run(1);
 		Assert.InRange(Time.time - lostAt, 5f, 5.1f);
+		Assert.Contains("Log: OnApplicationQuit", Engine.Log); // the engine's message to the scene
 		Assert.Null(PhotonClient.Connection);
 	}
 }
