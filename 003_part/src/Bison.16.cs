@@ -360,7 +360,9 @@ public partial class Bison : MonoBehaviour
             {
                 if (this.iterator20 == null)
                 {
-                    this.iterator20 = this.owner.SpecialEffect(this.id, this.position, this.direction);
+                    this.owner.pos_target = this.position;
+                    this.owner.dir_target = this.direction;
+                    this.iterator20 = this.owner.SpecialEffect(this.id);
                 }
                 return this.iterator20.MoveNext() && this.Yield(2, this.iterator20.Current as WaitForSeconds);
             }

@@ -8,7 +8,7 @@ public partial class Bison : MonoBehaviour
 	/// them by RPC. skillNum picks the case; an unlisted number does nothing. Effects spawn at
 	/// pos_target. Results are gathered by Damage.FindAreaTarget around pos_target.
 	/// </summary>
-	IEnumerator SpecialEffect(int skillNum, Vector3 pos_target, Vector3 dir_target)
+	IEnumerator SpecialEffect(int skillNum)
 	{
 		int layerMask;
 		GameObject[] target;
@@ -39,7 +39,7 @@ public partial class Bison : MonoBehaviour
 					// gameObject.layer lies between 8 and 16. The same mask is used in cases
 					// 81–84, 91–96 and 103.
 					layerMask = 130816 - (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask);
 					
 					foreach(GameObject t in target)
 					{
@@ -66,7 +66,7 @@ public partial class Bison : MonoBehaviour
 				if(mChar.isMine && Game.mGameType > 4)
 				{
 					layerMask = 130816 - (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask);
 					
 					foreach(GameObject t in target)
 					{
@@ -93,7 +93,7 @@ public partial class Bison : MonoBehaviour
 				if(mChar.isMine && Game.mGameType > 4)
 				{
 					layerMask = 130816 - (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask);
 					
 					foreach(GameObject t in target)
 					{
@@ -120,7 +120,7 @@ public partial class Bison : MonoBehaviour
 				if(mChar.isMine && Game.mGameType > 4)
 				{
 					layerMask = 130816 - (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, layerMask);
 					
 					foreach(GameObject t in target)
 					{
@@ -167,7 +167,7 @@ public partial class Bison : MonoBehaviour
 				{
 					// Unlike 81–84, this mask is only the caster's own layer, so bless reaches the
 					// caster's side rather than the other layers.
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, 1 << gameObject.layer).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f, 1 << gameObject.layer);
 					
 					foreach(GameObject t in target)
 					{
@@ -194,7 +194,7 @@ public partial class Bison : MonoBehaviour
 				if(mChar.isMine && Game.mGameType > 4)
 				{
 					layerMask = 1 << gameObject.layer;
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 24.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 24.0f, 3.0f, layerMask);
 					
 					foreach(GameObject t in target)
 					{
@@ -242,7 +242,7 @@ public partial class Bison : MonoBehaviour
 				layerMask = 130816 - (1 << gameObject.layer);
 				// The second range argument scales with mChar.rangeMod, so the caster's modifier
 				// widens or narrows the blast. The firework cases use a fixed 3.
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 
 				foreach (GameObject t in target)
 				{
@@ -271,7 +271,7 @@ public partial class Bison : MonoBehaviour
 					break;
 
 				layerMask = 130816 - (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 
 				foreach (GameObject t in target)
 				{
@@ -303,7 +303,7 @@ public partial class Bison : MonoBehaviour
 					break;
 
 				layerMask = 130816 - (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 
 				foreach (GameObject t in target)
 				{
@@ -335,7 +335,7 @@ public partial class Bison : MonoBehaviour
 					break;
 
 				layerMask = 130816 - (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 
 				foreach (GameObject t in target)
 				{
@@ -366,7 +366,7 @@ public partial class Bison : MonoBehaviour
 					break;
 
 				layerMask = 130816 - (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 
 				foreach (GameObject t in target)
 				{
@@ -397,7 +397,7 @@ public partial class Bison : MonoBehaviour
 					break;
 
 				layerMask = 130816 - (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 
 				foreach (GameObject t in target)
 				{
@@ -436,7 +436,7 @@ public partial class Bison : MonoBehaviour
 				while(Time.time < endTime && mChar.hp > 0)
 				{
 					layerMask = (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					
 					foreach (GameObject t in target)
 					{
@@ -475,7 +475,7 @@ public partial class Bison : MonoBehaviour
 				while(Time.time < endTime && mChar.hp > 0)
 				{
 					layerMask = (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					
 					foreach (GameObject t in target)
 					{
@@ -510,7 +510,7 @@ public partial class Bison : MonoBehaviour
 				while(Time.time < endTime && mChar.hp > 0)
 				{
 					layerMask = 130816 - (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					
 					foreach (GameObject t in target)
 					{
@@ -548,7 +548,7 @@ public partial class Bison : MonoBehaviour
 				while(Time.time < endTime && mChar.hp > 0)
 				{
 					layerMask = (1 << gameObject.layer);
-					target = (GameObject[])Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					target = Damage.FindAreaTarget(pos_target, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					
 					foreach (GameObject t in target)
 					{
@@ -696,7 +696,7 @@ public partial class Bison : MonoBehaviour
 				// targets it owns (ccTemp.isMine below). This way every client running this
 				// coroutine heals its own character once.
 				layerMask = (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask);
 				
 				foreach (GameObject t in target)
 				{
@@ -722,7 +722,7 @@ public partial class Bison : MonoBehaviour
 				yield return new WaitForSeconds(0.1f);
 				
 				layerMask = (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask);
 				
 				foreach (GameObject t in target)
 				{
@@ -746,7 +746,7 @@ public partial class Bison : MonoBehaviour
 				yield return new WaitForSeconds(0.1f);
 				
 				layerMask = (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask);
 				
 				foreach (GameObject t in target)
 				{
@@ -770,7 +770,7 @@ public partial class Bison : MonoBehaviour
 				yield return new WaitForSeconds(0.1f);
 				
 				layerMask = (1 << gameObject.layer);
-				target = (GameObject[])Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+				target = Damage.FindAreaTarget(pos_target, 16.0f, 4.0f, layerMask);
 				
 				foreach (GameObject t in target)
 				{

@@ -1,9 +1,19 @@
 using UnityEngine;
 using System.Collections;
+#if BISON_UNHELD_NAMESPACES // namespaces no file holds; nothing in this file uses them
+using net.oooo.combatcore;
+using net.oooo.combatprotocol;
+using TTO;
+#endif
 
 public partial class Bison
 {
     Animation anim;
+    // Uses the hero's items, mounts and coins: a control on a child object, made in Awake.
+    ItemControl mItemControl;
+    // Where the item in use takes effect, and its facing (set by mItemControl, read by SpecialEffect).
+    internal Vector3 pos_target;
+    internal Vector3 dir_target;
     private GameObject m_mFireRingParticleInst;
     private GameObject m_mFireRingParticle;
 
@@ -193,7 +203,7 @@ public partial class Bison
     public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (anim) anim.Stop();
-        yield return StartCoroutine(SpecialEffect(tID, mPos, tDir));
+        yield return StartCoroutine(mItemControl.useItem(tID, tDir, mPos));
     }
     public virtual void useMount(string nMount)
     {
@@ -212,7 +222,7 @@ public partial class Bison
     public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (anim) anim.Stop();
-        yield return StartCoroutine(abilityA(mPos, tDir, tID));
+        yield return StartCoroutine(mItemControl.useMount(tID, tDir, mPos));
     }
     public virtual void useCoin(string nCoin)
     {
@@ -227,7 +237,7 @@ public partial class Bison
     public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (anim) anim.Stop();
-        yield return StartCoroutine(abilityB(mPos, tDir, tID));
+        yield return StartCoroutine(mItemControl.getCoin(tID, tDir, mPos));
     }
 
     public virtual void WeaponUpdate()

@@ -194,6 +194,9 @@ public partial class Bison : MonoBehaviour
         // The int overload of Random.Range excludes the upper bound, so float_7 starts as a whole
         // number from 0 to 11.
         float_7 = UnityEngine.Random.Range(0, 12);
+        mItemControl = (ItemControl)new GameObject("itemControl").AddComponent(typeof(ItemControl));
+        mItemControl.transform.parent = transform;
+        mItemControl.user = this;
     }
 
     public virtual void Start()

@@ -196,10 +196,10 @@ public partial class Chameleon : MonoBehaviour
                             // including Carronion, falls back to the carronian firework.
                             switch (Game.server)
                             {
-                                case 0:
+                                case E_GameServer.Carronion:
                                     firework = LoadEffect("GameAssets/Effects/Special/firework5_carronian");
                                     break;
-                                case 1:
+                                case E_GameServer.Mupia:
                                     firework = LoadEffect("GameAssets/Effects/Special/firework5_mupia");
                                     break;
                                 default:

@@ -25,10 +25,14 @@ public partial class Chameleon : MonoBehaviour
 		GameObject target = skillArray[2] as GameObject;
 		CharacterControl targetControl = target ? (CharacterControl)target.GetComponent(typeof(CharacterControl)) : null;
 		int tID = targetControl ? targetControl.ActorNr : 0;
-		System.Reflection.MethodInfo method = GetType().GetMethod("RPC_" + skill, new Type[] { typeof(Vector3), typeof(Vector3), typeof(int), typeof(int) });
-		if (method == null)
+		Type[] form = new Type[] { typeof(Vector3), typeof(Vector3), typeof(int), typeof(int) };
+		System.Reflection.MethodInfo method = GetType().GetMethod("RPC_" + skill, form);
+		// A cast skill (one with an RPC_…_cast of that form) channels first: RPC_cast1 fires it,
+		// as onActionEvent replays "RPC_" + skill + rank.
+		bool cast = GetType().GetMethod("RPC_" + skill + "_cast", form) != null;
+		if (method == null && !cast)
 			return;
-		object result = method.Invoke(this, new object[] { transform_0.position, tDir, tID, sLv });
+		object result = cast ? RPC_cast1(skill, transform_0.position, tDir, tID, sLv) : method.Invoke(this, new object[] { transform_0.position, tDir, tID, sLv });
 		if (result is IEnumerator)
 			StartCoroutine((IEnumerator)result);
 		if (PhotonClient.IsInitialized())
@@ -152,89 +156,54 @@ public partial class Chameleon : MonoBehaviour
 		return new MassInvisibilityRoutine(sLv, this).GetEnumerator();
 	}
 
-	// Camp fire keys (level * 100 + cell) of the casts of the last second.
-	private System.Collections.Generic.List<int> MultiCamp = new System.Collections.Generic.List<int>();
+	// Camp fire keys (level * 100 + cell) of the casts of the last second; Set overwrites one in place.
+	private CampList MultiCamp = new CampList();
 
-	// The right-hand stride: leftStride of Chameleon.12 mirrored, with the double (skill 423)
-	// in gameObject_26.
-	IEnumerator rightStride(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+	private class CampList : System.Collections.Generic.List<int>
 	{
-		GameObject mPlayer = PhotonClient.ActorNrList[tID] as GameObject;
-		mChar.actionState = "attack";
-		mChar.actionTime = Time.time;
-		mChar.myCommand = "rightStride";
-		mChar.addTimeOut("rightStride", mChar.agiAdjust(60f));
+		public void Set(int index, int key)
+		{
+			this[index] = key;
+		}
+	}
+
+	/// <summary>
+	/// Casts a skill where the player aims: the Chameleon's action of that name runs with the level
+	/// its cast string ends with ("multiCast|16|2" is level 2; the caster's string, else the
+	/// target's; 0 without one). The time and the string's middle number are read by nothing.
+	/// </summary>
+	IEnumerator CastSkillOnCursor(Vector3 mPos, Vector3 tDir, string skill, float time, string selfCast, string targetCast)
+	{
+		string[] cast = (selfCast != "" ? selfCast : targetCast).Split('|');
+		SendMessage(skill, cast.Length > 2 ? int.Parse(cast[2]) : 0);
+		yield break;
+	}
+
+	// Blood burn: the caster trades 15 hp a level for as much mp and sp (ChameleonSkill_eng).
+	void bloodBurn(int sLv)
+	{
+		int amount = 15 * sLv;
+		mChar.RPC_AddEffectDamage(330 + 2 * sLv, amount, 0, 0, Vector3.zero, mChar.ActorNr);
+		mChar.RPC_AddHeal(330 + 2 * sLv, 0, amount, amount, 0, 0, mChar.ActorNr);
+	}
+
+	/// <summary>
+	/// A stride: the hero stands at mPos facing tDir and takes the single stride at level 1, the
+	/// double one above it, from where it stands.
+	/// </summary>
+	IEnumerator Teleport(Vector3 mPos, Vector3 tDir, string stride, string doubleStride, int sLv)
+	{
 		transform.position = mPos;
 		transform.LookAt(mPos + Math.vFlat(tDir));
-		PlayAnimation("rightStride", 0.2f);
-		GetComponent<Animation>().wrapMode = WrapMode.Once;
-		mChar.vMovement = transform.right;
-		mChar.moveSpeed = mChar.runSpeed + 1;
-		if (tID != 0 && mPlayer) StartCoroutine(strideRight(mPos + Math.vFlat(tDir)));
-		if (mChar.hasSkill(423))
-		{
-			if (gameObject_26) Destroy(gameObject_26);
-			if (!gameObject_24) gameObject_24 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/doubleStrider_left") as GameObject;
-			if (gameObject_24) gameObject_26 = mChar.createEffect(gameObject_24, transform.position, transform.rotation) as GameObject;
-			else Debug.LogError("Cannot find doubleStrider_left Effect");
-			StartCoroutine(doubleStrideRight(tID != 0 && mPlayer ? mPos + Math.vFlat(tDir) : Vector3.zero));
-		}
-		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)))
-		{
-			bool first = UnityEngine.Random.Range(0, 2) == 0;
-			if (first && !audioClip_35) audioClip_35 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rightStride1") as AudioClip;
-			if (!first && !audioClip_36) audioClip_36 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rightStride2") as AudioClip;
-			AudioClip voice = first ? audioClip_35 : audioClip_36;
-			if (voice) GetComponent<AudioSource>().PlayOneShot(voice, !mChar.isMine ? 0.75f : 1f);
-			else Debug.LogError("Cannot find rightStride" + (first ? 1 : 2) + " voice");
-		}
-		if (!gameObject_23) gameObject_23 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/strideShot_dust") as GameObject;
-		if (gameObject_23) mChar.createEffect(gameObject_23, transform.position, transform.rotation);
-		else Debug.LogError("Cannot find strideShot_dust Effect");
-		Renderer[] renderers = null;
-		for (int loop = 0; loop < sLv * 2 + 1; loop++)
-		{
-			yield return loop == 0 ? new WaitForSeconds(0.366f) : new WaitForSeconds(0.433f);
-			if (mChar.actionState != "attack" || mChar.myCommand != "rightStride") yield break;
-			if (loop == 0)
-			{
-				renderers = mChar.mWep2.GetComponentsInChildren<Renderer>();
-				foreach (var i in renderers) i.enabled = false;
-			}
-			if (nAttack_bowFx1) GetComponent<AudioSource>().PlayOneShot(nAttack_bowFx1);
-			if (mChar.isMine)
-			{
-				Vector3 mProjPos = transform.position + transform.TransformDirection(0.38f, 1.2f, 1f);
-				Vector3 mActualDir = mPlayer ? mPlayer.collider.bounds.center - mProjPos : transform.forward;
-				RPC_nAttack_fire(mProjPos, mActualDir, 0);
-				if (PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack_fire", mProjPos, mActualDir, 0);
-				if (mChar.hasSkill(423) && gameObject_26 != null)
-				{
-					Vector3 mProjPos_2 = gameObject_26.transform.position + gameObject_26.transform.TransformDirection(-0.4f, 1.2f, 1f);
-					Vector3 mActualDir_2 = mPlayer ? mPlayer.collider.bounds.center - mProjPos_2 : gameObject_26.transform.forward;
-					RPC_nAttack_fire(mProjPos_2, mActualDir_2, 0);
-					if (PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack_fire", mProjPos_2, mActualDir_2, 0);
-				}
-			}
-		}
-		yield return new WaitForSeconds(0.2f);
-		if (mChar.getStatus("invisible") == null)
-		{
-			foreach (var i in renderers) i.enabled = true;
-		}
-		if (mChar.actionState == "attack" && mChar.myCommand == "rightStride")
-		{
-			mChar.moveSpeed = 0;
-			mChar.actionState = "standby";
-			mChar.actionTime = Time.time;
-			mChar.myCommand = "none";
-			if (!mChar.isMine)
-			{
-				mChar.nPosition = transform.position;
-				mChar.oPosition = transform.position;
-				mChar.nDirection = transform.forward;
-			}
-		}
+		yield return StartCoroutine(sLv > 1 ? doubleStride : stride, mPos);
+	}
+
+	// The camp fire's create call as RPC_mCast names it: the fire is made here and on the other
+	// clients, the cell arriving as tID.
+	public virtual void campFire_create(Vector3 mPos, int tID, int sLv)
+	{
+		RPC_campFire_create(mPos, transform.forward, tID, sLv);
+		if (PhotonClient.IsInitialized()) ActionEvent("RPC_campFire_create" + sLv, mPos, transform.forward, tID);
 	}
 
 	// Skill families are numbered by tens with the level as the last digit (criticalPlus 311-314,

@@ -47,6 +47,17 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_finalEntrapment_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un hechizo de captura final.
 		return new FinalEntrapmentRoutine(tID, sLv, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_finalEntrapment_cast; built from FinalEntrapmentRoutine in Chameleon.11.cs
+		int Point = mChar.getStatusLv("vanish"); // Obtiene el nivel del estado "vanish".
+		// The caster's actor number stays in BindingList for one second, and is then removed on
+		// every client that ran this cast.
+		BindingList.Add(mChar.ActorNr); // Añade el ID del actor a la lista de ligaduras.
+		// Only the owner shifts the vanish status, because a status change on other clients would
+		// be duplicated.
+		if(mChar.isMine) mChar.moveStatus("vanish", 0.25f); // Mueve el estado "vanish" si el personaje es el jugador.
+		yield return new WaitForSeconds(1.0f); // Espera 1 segundo.
+		BindingList.Remove(mChar.ActorNr); // Remueve el ID del actor de la lista de ligaduras.
+#endif
 	}
 	
 	public virtual void RPC_finalEntrapment_hit(Vector3 hitPos, Vector3 hitDir, int mDuration, int sLv) { // Método para gestionar el impacto del hechizo de captura final.
@@ -72,16 +83,40 @@ public partial class Chameleon : MonoBehaviour {
 		} else Debug.LogError("Cannot find finalEntrapment_hit Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
+	/// <summary>
+	/// Only the owner starts targeting. Other clients just end the coroutine.
+	/// </summary>
 	public virtual IEnumerator RPC_tormentRain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una lluvia de tormenta.
 		return new TormentRainRoutine(mPos, tDir, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_tormentRain; built from TormentRainRoutine in Chameleon.11.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "tormentRain_fire")); // Lanza la habilidad "tormentRain_fire".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual IEnumerator RPC_tormentRain_fire(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para disparar la lluvia de tormenta.
 		return new TormentRainFireRoutine(hitPos, hitDir, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_tormentRain_fire; built from TormentRainFireRoutine in Chameleon.11.cs
+		if(!tormentRain_fire) tormentRain_fire = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tormentRain_fire"); // Carga el efecto de la lluvia.
+		if(tormentRain_fire){ // Verifica si el efecto fue cargado.
+			GameObject nObject = (GameObject)Instantiate(tormentRain_fire, hitPos, Quaternion.identity); // Instancia el efecto en la posición del impacto.
+			TormentRain mTormentRain = (TormentRain)nObject.GetComponent(typeof(TormentRain)); // Obtiene el componente TormentRain.
+			if(mTormentRain) mTormentRain.Init(this.gameObject); // Inicializa la lluvia de tormenta con el objeto que la lanzó.
+		} else Debug.LogError("Cannot find tormentRain_fire Effect"); // Muestra un error si el efecto no fue cargado.
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 
 	public virtual IEnumerator RPC_fatalStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un golpe fatal.
 		return new ayf(mPos, tDir, sLv, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_fatalStrike; built from ayf (Chameleon.11.cs), fatalStrike in Chameleon.12.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillPoison(tDir, "fatalStrike")); // Lanza la habilidad "fatalStrike".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 
 	public virtual int getCriticalPlusLv() { // Método para obtener el nivel de críticos adicionales.
@@ -98,27 +133,47 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_leftStride(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para avanzar lateralmente hacia la izquierda.
 		return leftStride(mPos, tDir, tID, sLv);
+#if CHAMELEON_REPEAT // repeat of RPC_leftStride; built from leftStride in Chameleon.12.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(Teleport(mPos, tDir, "strideLeft", "doubleStrideLeft", sLv)); // Lanza la habilidad "leftStride".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
+#if CHAMELEON_REPEAT // repeats of strideLeft and doubleStrideLeft; built from Chameleon.12.cs
+	public override IEnumerator strideLeft(Vector3 tPos) { // Método para avanzar lateralmente a la izquierda.
+		mChar.SendMessage("collision_In", "tpFloor_Left"); // Envía el mensaje de colisión interna.
+		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
+	}
+	
+	/// <summary>
+	/// Sending collision_In twice before collision_out is what makes this stride the double
+	/// version. The single stride sends it once.
+	/// </summary>
+	public override IEnumerator doubleStrideLeft(Vector3 tPos) { // Método para avanzar lateralmente a la izquierda dos veces.
+		mChar.SendMessage("collision_In", "tpFloor_Left"); // Envía el mensaje de colisión interna.
+		mChar.SendMessage("collision_In", "tpFloor_Left"); // Envía el mensaje de colisión interna.
+		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
+	}
+#endif
+
 	public virtual IEnumerator RPC_rightStride(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para avanzar lateralmente hacia la derecha.
-		return rightStride(mPos, tDir, tID, sLv);
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(Teleport(mPos, tDir, "strideRight", "doubleStrideRight", sLv)); // Lanza la habilidad "rightStride".
+		}
+		yield break; // Finaliza la coroutine.
 	}
 	
 	public virtual IEnumerator strideRight(Vector3 tPos) { // Método para avanzar lateralmente a la derecha.
-		while(mChar.actionState == "attack" && mChar.myCommand == "rightStride"){
-			transform.LookAt(Math.vFlat(tPos) + Vector3.up * transform.position.y);
-			mChar.vMovement = transform.right;
-			yield return new WaitForFixedUpdate();
-		}
+		mChar.SendMessage("collision_In", "tpFloor_Right"); // Envía el mensaje de colisión interna.
+		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
 	}
 	
 	public virtual IEnumerator doubleStrideRight(Vector3 tPos) { // Método para avanzar lateralmente a la derecha dos veces.
-		// The mirror slides left around the target while the right stride lasts.
-		while(gameObject_26 && mChar.myCommand == "rightStride"){
-			if(tPos != Vector3.zero) gameObject_26.transform.LookAt(Math.vFlat(tPos) + Vector3.up * gameObject_26.transform.position.y);
-			gameObject_26.transform.Translate(-(mChar.runSpeed + 1) * gameObject_26.transform.right * Time.deltaTime, Space.World);
-			yield return new WaitForFixedUpdate();
-		}
+		mChar.SendMessage("collision_In", "tpFloor_Right"); // Envía el mensaje de colisión interna.
+		mChar.SendMessage("collision_In", "tpFloor_Right"); // Envía el mensaje de colisión interna.
+		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
 	}
 
 	public virtual IEnumerator RPC_campFire_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una hoguera.
@@ -141,17 +196,19 @@ public partial class Chameleon : MonoBehaviour {
 			MultiCamp.Add(campFireGrid.X * 100 + Y); // Añade la hoguera a la lista de hogueras.
 			if(mChar.isMine){ // Verifica si el personaje es el jugador.
 				// Only the owning client broadcasts the create call, so every client spawns
-				// exactly one fire per cast. The transposed index goes as tID.
-				RPC_campFire_create(mPos, tDir, Y, sLv); // Llama al método RPC para crear la hoguera.
-				if(PhotonClient.IsInitialized()) ActionEvent("RPC_campFire_create" + sLv, mPos, tDir, Y);
-				RPC_cast0(transform.position, transform.forward, tID); // Cambia el estado del personaje a inactivo.
+				// exactly one fire per cast. The call passes the transposed index in the tDir
+				// slot, and it arrives as tID.
+				mChar.RPC_mCast("campFire_create", RPCMode.All, mPos, Y, sLv); // Llama al método RPC para crear la hoguera.
+				mChar.myState = eMyState.Idle; // Cambia el estado del personaje a inactivo.
+				mChar.moveState = eMoveState.Idle; // Cambia el estado de movimiento del personaje a inactivo.
+				mChar.mySkill.Action("universal"); // Realiza una acción universal.
 			}
 			// The key stays in MultiCamp for one second after the cast, on every client that ran
 			// this coroutine.
 			yield return new WaitForSeconds(1.0f); // Espera 1 segundo.
 			// A level-1 entry is not removed. Its slot is overwritten with -1, so list positions
 			// and the list length stay the same. All other levels drop their key.
-			if(campFireGrid.X == 1) MultiCamp[MultiCamp.IndexOf(campFireGrid.X * 100 + Y)] = -1; // Cambia el estado de la hoguera a inactiva.
+			if(campFireGrid.X == 1) MultiCamp.Set(MultiCamp.IndexOf(campFireGrid.X * 100 + Y), -1); // Cambia el estado de la hoguera a inactiva.
 			else MultiCamp.Remove(campFireGrid.X * 100 + Y); // Remueve la hoguera de la lista.
 		} else yield break; // Finaliza la coroutine si la posición no es válida.
 	}
@@ -171,21 +228,35 @@ public partial class Chameleon : MonoBehaviour {
 	}
 
 	public virtual IEnumerator RPC_bloodBurn(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de sangre ardiente.
-		// The owner pays 15 hp per level and gains the same amount of mp and sp.
-		if(mChar.isMine){
-			int amount = 15 * sLv;
-			mChar.RPC_AddEffectDamage(330 + 2 * sLv, amount, 0, 0, Vector3.zero, mChar.ActorNr);
-			mChar.RPC_AddHeal(330 + 2 * sLv, 0, amount, amount, 0, 0, mChar.ActorNr);
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			// The cast string carries the skill level after "multiCast|16|", so the level travels
+			// with the cast.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "bloodBurn", 3.0f, "multiCast|16|" + sLv, "")); // Lanza la habilidad "bloodBurn".
 		}
-		yield break;
+		yield break; // Finaliza la coroutine.
 	}
 	
 	public virtual IEnumerator RPC_slayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador.
 		return Start_slayer(mPos, tDir, tID, sLv);
+#if CHAMELEON_REPEAT // repeat of RPC_slayer; built from Start_slayer in Chameleon-4.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "slayer_fire")); // Lanza la habilidad "slayer_fire".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual IEnumerator RPC_slayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador.
 		return Instantiate_Slayer_Spread(mPos, tDir, tID, sLv);
+#if CHAMELEON_REPEAT // repeat of RPC_slayer_fire; built from Instantiate_Slayer_Spread in Chameleon-4.cs
+		if(!Slayer) Slayer = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/Slayer"); // Carga el efecto de cazador.
+		if(Slayer){ // Verifica si el efecto fue cargado.
+			GameObject nObject = (GameObject)Instantiate(Slayer, mPos, Quaternion.identity); // Instancia el efecto de cazador en la posición del personaje.
+			Chameleon_slayer slayer = (Chameleon_slayer)nObject.GetComponent(typeof(Chameleon_slayer)); // Obtiene el componente Chameleon_slayer.
+			if(slayer) slayer.Init(gameObject); // Inicializa el ataque de cazador con el objeto que lo lanzó.
+		} else Debug.LogError("Cannot find Slayer Effect"); // Muestra un error si el efecto no fue cargado.
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual int getImprovedSlayerLv() { // Método para obtener el nivel de mejora de cazador.
@@ -196,10 +267,38 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_allSlayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador total.
 		return Start_allSlayer(mPos, tDir, sLv);
+#if CHAMELEON_REPEAT // repeat of RPC_allSlayer; built from Start_allSlayer in Chameleon-4.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "allSlayer_fire", 3.0f, "", "multiCast|17|" + sLv)); // Lanza la habilidad "allSlayer_fire".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual IEnumerator RPC_allSlayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador total.
 		return new azd(mPos, tDir, sLv, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_allSlayer_fire; built from azd in Chameleon.13.cs
+		// Only levels 1 to 4 spawn anything. Any other sLv passes through without an effect or an
+		// error.
+		if(sLv == 1){ // Verifica el nivel del ataque.
+			if(!nShortSpear) nShortSpear = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nShortSpear"); // Carga el efecto de lanza corta.
+			if(nShortSpear) Object.Instantiate(nShortSpear, mPos, Quaternion.LookRotation(tDir)); // Instancia el efecto en la posición y dirección especificadas.
+			else Debug.LogError("Cannot find nShortSpear Effect"); // Muestra un error si el efecto no fue cargado.
+		} else if(sLv == 2){ // Verifica el nivel del ataque.
+			if(!nShortSpear33) nShortSpear33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nShortSpear33"); // Carga el efecto de lanza corta mejorada.
+			if(nShortSpear33) Object.Instantiate(nShortSpear33, mPos, Quaternion.LookRotation(tDir)); // Instancia el efecto en la posición y dirección especificadas.
+			else Debug.LogError("Cannot find nShortSpear33 Effect"); // Muestra un error si el efecto no fue cargado.
+		} else if(sLv == 3){ // Verifica el nivel del ataque.
+			if(!nShortSpear159) nShortSpear159 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nShortSpear159"); // Carga el efecto de lanza corta avanzada.
+			if(nShortSpear159) Object.Instantiate(nShortSpear159, mPos, Quaternion.LookRotation(tDir)); // Instancia el efecto en la posición y dirección especificadas.
+			else Debug.LogError("Cannot find nShortSpear159 Effect"); // Muestra un error si el efecto no fue cargado.
+		} else if(sLv == 4){ // Verifica el nivel del ataque.
+			if(!nShortSpear267) nShortSpear267 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nShortSpear267"); // Carga el efecto de lanza corta suprema.
+			if(nShortSpear267) Object.Instantiate(nShortSpear267, mPos, Quaternion.LookRotation(tDir)); // Instancia el efecto en la posición y dirección especificadas.
+			else Debug.LogError("Cannot find nShortSpear267 Effect"); // Muestra un error si el efecto no fue cargado.
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 
 	public virtual void RPC_allSlayer_mark(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv) { // Método para marcar un objetivo en un ataque de cazador total.
@@ -254,6 +353,12 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_allSlain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una ataque de cazador total final.
 		return new azf(mPos, tDir, sLv, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_allSlain; built from azf in Chameleon.13.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "allSlain_fire", 3.0f, "", "multiCast|18|" + sLv)); // Lanza la habilidad "allSlain_fire".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual void RPC_allSlain_hit(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para gestionar el impacto de un ataque de cazador total final.
@@ -287,26 +392,61 @@ public partial class Chameleon : MonoBehaviour {
 
 	public virtual IEnumerator RPC_skinShift(Vector3 mPos, Vector3 tDir, int tID) { // Método para cambiar de piel.
 		return new azh(mPos, tDir, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_skinShift; built from azh in Chameleon.13.cs and chameleon.14.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "skinShift_change", 3.0f, "multiCast|19|0", "equipCast|YYMALDNDQN")); // Lanza la habilidad "skinShift_change".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 
 	public virtual IEnumerator RPC_rustyDecay(Vector3 mPos, Vector3 tDir, int tID) { // Método para aplicar una disminución oxidada.
 		return new RustyDecayGenerator(mPos, tDir, tID, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_rustyDecay; built from RustyDecayGenerator in chameleon.14.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "rustyDecay_hit")); // Lanza la habilidad "rustyDecay_hit".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual IEnumerator RPC_tent_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una tienda médica.
 		return new TentGenerator(this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_tent_cast; built from TentGenerator in chameleon.14.cs
+		// The supply depot is created on every client, with no owner check.
+		yield return StartCoroutine(CreateSupplyDepot("mBranch")); // Crea un depósito de suministros.
+#endif
 	}
 	
 	public virtual IEnumerator RPC_markOfSlayer_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una marca de cazador.
 		return new MarkOfSlayerGenerator(tID, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_markOfSlayer_cast; built from MarkOfSlayerGenerator in chameleon.14.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(SummonWaitTime("wolf")); // Espera a que se invoque a un lobo.
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual IEnumerator RPC_zeroShot(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un zero shot.
 		return new azp(mPos, tDir, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_zeroShot; built from azp (chameleon.14.cs), zeroShot in Chameleon.15.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			// The 0.1 argument is passed to CastSkillPoison along with the ready step's name.
+			yield return StartCoroutine(CastSkillPoison(tDir, "zeroShot_ready", 0.1f)); // Lanza la habilidad "zeroShot_ready".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual IEnumerator RPC_thunderDragon(Vector3 mPos, Vector3 tDir, int tID) { // Método para preparar un ataque de dragón del trueno.
 		return thunderDragon(mPos, tDir);
+#if CHAMELEON_REPEAT // repeat of RPC_thunderDragon; built from thunderDragon in Chameleon.15.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillPoison(tDir, "thunderDragon_ready", 0.1f)); // Lanza la habilidad "thunderDragon_ready".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 
 	void onSupport() { // Método para ejecutar efectos de soporte.
@@ -327,6 +467,12 @@ public partial class Chameleon : MonoBehaviour {
 
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un colmillo de obsidiana.
 		return obsidianFang();
+#if CHAMELEON_REPEAT // repeat of RPC_obsidianFang; built from obsidianFang in Chameleon.15.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "obsidianFang_hit", 3.0f, "", "equipCast|FGOEJBNDKC")); // Lanza la habilidad "obsidianFang_hit".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID) { // Método para gestionar el impacto del colmillo de obsidiana.
@@ -462,6 +608,12 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de asesinato.
 		return assassinate(tID);
+#if CHAMELEON_REPEAT // repeat of RPC_assassinate; built from assassinate in Chameleon.15.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "assassinate_hit", 3.0f, "", "multiCast|23|0")); // Lanza la habilidad "assassinate_hit".
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de zephyr lore.
@@ -485,6 +637,12 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de mina walker.
 		return new azx(this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_mineWalker; built from azx in Chameleon.16.cs
+		if(mChar.isMine){ // Verifica si el personaje es el jugador.
+			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "multiCast|21|0", 3.0f, "equipCast|BOIABPJKLO")); // Lanza la habilidad de mina walker.
+		}
+		yield break; // Finaliza la coroutine.
+#endif
 	}
 	
 	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de reabastecimiento.

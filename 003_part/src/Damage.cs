@@ -43,9 +43,9 @@ public class Damage : MonoBehaviour
 	}
 
 	/// <summary>Characters of the masked layers within radius on the ground and height in y.</summary>
-	public static UnityScript.Lang.Array FindAreaTarget(Vector3 pos, float radius, float height, int layerMask)
+	public static AreaTargets FindAreaTarget(Vector3 pos, float radius, float height, int layerMask)
 	{
-		UnityScript.Lang.Array array = new UnityScript.Lang.Array();
+		AreaTargets array = new AreaTargets();
 		GameObject[] characters = getCharacters();
 		for (int i = 0; i < characters.Length; i++)
 		{
@@ -317,5 +317,14 @@ public class damageWordDisplay : MonoBehaviour
 			float scale = Mathf.Clamp(Screen.height * 0.0006f, 0.2f, 1f);
 			GUI.Label(new Rect(screenPos.x - 0.5f * scale * mTexture.width, Screen.height - screenPos.y - 35f * elapsed, scale * mTexture.width, scale * mTexture.height), mTexture);
 		}
+	}
+}
+
+/// <summary>An area search's characters: an Array that also reads as a built-in GameObject array (Bison.17.cs takes it so).</summary>
+public class AreaTargets : UnityScript.Lang.Array
+{
+	public static implicit operator GameObject[](AreaTargets targets)
+	{
+		return (GameObject[])targets.ToBuiltin(typeof(GameObject));
 	}
 }

@@ -444,6 +444,21 @@ public enum eGameType
 	/// arena do not move it.
 	/// </summary>
 	test = 99,
+	/// <summary>
+	/// CTF stands with event at 4: the race scripts' team checks take the types after it
+	/// (mGameType &gt; 4).
+	/// </summary>
+	CTF = 4,
+}
+
+/// <summary>
+/// The game servers Game.server tells apart (an int): Carronion 0, Mupia 1, as the item
+/// effects that pick a server's firework read it.
+/// </summary>
+public static class E_GameServer
+{
+	public const int Carronion = 0;
+	public const int Mupia = 1;
 }
 
 [Serializable]

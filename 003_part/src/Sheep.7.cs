@@ -8,9 +8,9 @@ public partial class Sheep : ICharacter
 {
 	public virtual void TrinketUpdate()
 	{
-		// Timed trinket effects run only in game types above 4 and only while the game
+		// Timed trinket effects run only in game types ordered after CTF and only while the game
 		// state is Normal. The timer keeps its value while paused.
-		if (Game.mGameType > 4) {
+		if (Game.mGameType > (int)eGameType.CTF) {
 			if (Game.mGameState != eGameState.Normal) return;
 
 			if (mChar.hp > 0 && mChar.trinket!="none") {
@@ -40,7 +40,7 @@ public partial class Sheep : ICharacter
 
 	public virtual void BootUpdate()
 	{
-		if (Game.mGameType > 4) {
+		if (Game.mGameType > (int)eGameType.CTF) {
 			if (Game.mGameState != eGameState.Normal) return;
 
 			if (mChar.hp > 0 && mChar.boot!="none") {
@@ -69,7 +69,7 @@ public partial class Sheep : ICharacter
 			mChar.RPC_AddStatus("valor1",1,840,0,mChar.ActorNr);
 		}
 
-		if (Game.mGameType > 4) {
+		if (Game.mGameType > (int)eGameType.CTF) {
 			if (Game.mGameState != eGameState.Normal) return;
 
 			if (mChar.hp > 0 && mChar.pet!="none") {
@@ -566,7 +566,7 @@ public partial class Sheep : ICharacter
 		// they are on this hero's team, at reduced volume.
 		if (UnityEngine.PlayerPrefs.GetInt("pvoice",1) != 0) {
 			if ((mChar.isMine || 
-				((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))) {
+				((Game.mGameType > (int)eGameType.CTF) && (Game.mTeam == (mChar.mOriginalLayer - 7))))) {
 				// The clip is loaded once on first use and kept for later calls.
 				if (!audioClip_97) audioClip_97 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/activate2", typeof(AudioClip));
 				if (audioClip_97) audio.PlayOneShot(audioClip_97, mChar.isMine?1.0f:0.75f);

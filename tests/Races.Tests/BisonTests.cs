@@ -38,4 +38,22 @@ public class BisonTests
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}
+
+	// An item used as the command bar sends it runs through the Bison's ItemControl: a bomb blasts after its fuse.
+	[Fact]
+	public void BombItemBlastsTheFoeAfterItsFuse()
+	{
+		BatTests.CopyClient other = BatTests.Arena();
+		Game.mGameType = 5;
+		CharacterControl me = BatTests.Fighter<Bison>(1, true, Vector3.zero, 8);
+		CharacterControl foe = BatTests.Fighter<Bison>(2, false, new Vector3(0, 0, 6), 9);
+		CharacterControl copy = BatTests.CopyOf<Bison>(me);
+		me.SendMessage("useItem", "f_bmb1");
+		other.Replay(copy);
+		Engine.Run(140);
+		Assert.Equal(1000, foe.hp);
+		Engine.Run(20);
+		// Bomb 1: 120 to each foe within 12.
+		Assert.Equal(880, foe.hp);
+	}
 }

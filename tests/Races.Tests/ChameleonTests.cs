@@ -61,4 +61,44 @@ public class ChameleonTests
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}
+
+	[Fact]
+	public void BloodBurnTradesHpForMpAndSp()
+	{
+		BatTests.Arena();
+		CharacterControl me = Archer(1, true, Vector3.zero, 8);
+		me.mp = me.sp = 0;
+		me.mmp = me.msp = 100;
+		me.GetComponent<Chameleon>().doSkill(new Arr("chm_bloodBurn2", new Vector3(0, 0, 5), null));
+		Assert.Equal(new[] { 30, 30 }, new[] { me.mp, me.sp });
+		Engine.Run(1);
+		Assert.Equal(970, me.hp);
+	}
+
+	[Fact]
+	public void RightStrideStepsTwiceToTheRightOfTheAim()
+	{
+		BatTests.Arena();
+		CharacterControl me = Archer(1, true, Vector3.zero, 8);
+		me.GetComponent<Chameleon>().doSkill(new Arr("chm_rightStride2", new Vector3(0, 0, 5), null));
+		Engine.Run(2);
+		Assert.Equal(new Vector3(8, 0, 0), me.transform.position);
+	}
+
+	// The camp fire channels, then the owner makes the fire through RPC_mCast, sends it, and stands by.
+	[Fact]
+	public void CampFireIsMadeHereAndOnTheCopy()
+	{
+		BatTests.CopyClient other = BatTests.Arena();
+		CharacterControl me = Archer(1, true, Vector3.zero, 8);
+		CharacterControl copy = BatTests.CopyOf<Chameleon>(me);
+		copy.mWep2 = new GameObject("bow");
+		GameObject ring = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/castRing");
+		if (!ring.GetComponent<Animation>()) ring.AddComponent<Animation>();
+		me.GetComponent<Chameleon>().doSkill(new Arr("chm_campFire1", new Vector3(0, 0, 5), null));
+		Engine.Run(250);
+		other.Replay(copy);
+		Assert.Equal("standby", me.actionState);
+		Assert.Equal(2, System.Array.FindAll(Object.FindObjectsOfType<GameObject>(), o => o.name == "campFire").Length);
+	}
 }
