@@ -47,7 +47,7 @@ public static class Program
             var model = (GameObject)Resources.Load("GameAssets/Characters/Lobby/viewChar/" + race, typeof(GameObject));
             if (!model.animation) model.AddComponent<Animation>();
         }
-        var listener = new GameObject("PhotonListener").AddComponent<PhotonListener>();
+        var listener = new GameObject("NetworkListener").AddComponent<PhotonListener>();
         var camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
         camera.AddComponent<Camera>();

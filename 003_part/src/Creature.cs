@@ -18,6 +18,52 @@ public class Creature : MonoBehaviour
 		mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
 	}
 
+	/// <summary>
+	/// At hp 0 the owner's client plays the death and reports it (DeadEvent counts the kill);
+	/// another client's copy holds at 1 hp until the owner's death event arrives.
+	/// </summary>
+	public virtual void Update()
+	{
+		if (!mChar || mChar.hp > 0 || mChar.actionState == "dead")
+		{
+			return;
+		}
+		if (mChar.isMine)
+		{
+			StartCoroutine(RPC_dead(new UnityScript.Lang.Array(transform.position, transform.forward)));
+			if (PhotonClient.IsInitialized())
+			{
+				mChar.DeadEvent();
+			}
+		}
+		else
+		{
+			mChar.hp = 1;
+		}
+	}
+
+	/// <summary>Falls at the position and facing given (the owner's); a monster is gone 3 s later.</summary>
+	public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
+	{
+		if (mChar.actionState == "dead")
+		{
+			yield break;
+		}
+		face((Vector3)nArray[0], (Vector3)nArray[1]);
+		mChar.hp = 0;
+		mChar.actionState = "dead";
+		mChar.actionTime = Time.time;
+		mChar.myCommand = "none";
+		mChar.vMovement = Vector3.zero;
+		mChar.moveSpeed = 0f;
+		play("ko");
+		yield return new WaitForSeconds(3f);
+		if (mChar.actionState == "dead" && !mChar.isPlayer)
+		{
+			Destroy(gameObject);
+		}
+	}
+
 	// The action code is the place of the method's name among the class's RPC_ methods in name
 	// order, plus one: the same on every client, since every client runs the same class.
 	private string[] actionNames()

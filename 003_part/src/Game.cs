@@ -2668,6 +2668,10 @@ public partial class Game : MonoBehaviour
 		{
 			result = (GameObject)Resources.Load("GameAssets/Characters/Elementals/KingRodinia/KingColumn", typeof(GameObject));
 		}
+		else if (nType == "Matti" || nType == "Doov")
+		{
+			result = (GameObject)Resources.Load("GameAssets/Characters/Elementals/" + nType + "/" + nType, typeof(GameObject));
+		}
 		else if (nType == "AutoGyroGun1")
 		{
 			result = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun1", typeof(GameObject));

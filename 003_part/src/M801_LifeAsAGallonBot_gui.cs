@@ -383,6 +383,11 @@ public partial class M801_LifeAsAGallonBot_gui : MonoBehaviour
 		{
 			GUI.depth = 1;
 			GUI.skin = mGUISkin;
+			// The mission's player made (or changed) sets up the team bar around it.
+			if (mPlayer != Game.mPlayer)
+			{
+				ResetTeamBar();
+			}
 			mPlayer = Game.mPlayer;
 			if (!mCam.target)
 			{

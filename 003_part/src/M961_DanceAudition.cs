@@ -1541,11 +1541,13 @@ public partial class M961_DanceAudition : MonoBehaviour
 	
 	// The round as the player dances it. Note i of the chart (its time in ms from the start of the
 	// round) is key 1 + i%3 (left, up, right arrow) and scrolls to the beat marker. The right key
-	// within 150 ms of its note scores 20 plus the combo (up to 30 more); a note passed by ends the
+	// within 150 ms of its note scores the song's pass score shared over its notes (rounded up) plus
+	// the combo (up to 30 more), so a perfect play passes every song; a note passed by ends the
 	// combo; a wrong key trips the dancer (9615 -1) and costs a life, the last one faints it (9615 -2).
 	private void RenderDanceWindow()
 	{
 		float tNow = (Time.time - mAnimateTime)*1000f;
+		int notePoints = Mathf.CeilToInt((float)mSongScore/Mathf.Max(mSourceSongNote.length, 1));
 		noteBarSpeed = 0.4f;
 		int mySlot = partyNumber - 1;
 		bool alive = danceLife > 0;
@@ -1568,7 +1570,7 @@ public partial class M961_DanceAudition : MonoBehaviour
 				bool onNote = danceNoteIndex < mSourceSongNote.length && Mathf.Abs(tNow - System.Convert.ToSingle(mSourceSongNote[danceNoteIndex])) <= 150f;
 				if(onNote && aKey == 1 + danceNoteIndex%3)
 				{
-					danceScore += 20 + Mathf.Min(danceCombo, 30);
+					danceScore += notePoints + Mathf.Min(danceCombo, 30);
 					danceCombo++;
 					if(danceCombo > danceMaxCombo) danceMaxCombo = danceCombo;
 					danceNoteTime = Time.time;
@@ -1594,8 +1596,8 @@ public partial class M961_DanceAudition : MonoBehaviour
 						Game.sendMissionEvent(9615, -2);
 					}
 				}
-				// The rank is the score per note so far, 20 a note (no combo) being 100.
-				danceRank = danceNoteIndex > 0 ? Mathf.Clamp(100f*danceScore/(20f*danceNoteIndex), 0f, 100f) : 0f;
+				// The rank is the score per note so far, a note's points (no combo) being 100.
+				danceRank = danceNoteIndex > 0 ? Mathf.Clamp(100f*danceScore/((float)notePoints*danceNoteIndex), 0f, 100f) : 0f;
 			}
 		}
 		if(mySlot >= 0 && guiPartyScore != null && mySlot < guiPartyScore.Length)

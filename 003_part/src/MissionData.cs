@@ -160,6 +160,8 @@ public class MissionData : MonoBehaviour
 			m.name = sceneTitle(scene);
 			m.type = getType(nCode);
 		}
+		// No file gives a mission's room size, team size, level or what it allows (MissionData_eng
+		// holds only texts): the sizes stay 0 and every flag allows.
 		m.allowItem = true;
 		m.allowMount = true;
 		m.allowChange = true;

@@ -4,7 +4,8 @@
 // written as the window reads it: slots joined by "%", a member "uid,name,race,lv,ready", an empty
 // slot "0,state" (1 public, 2 private). Start and leave are sent with int keys and their handler
 // reads int keys, so those replies carry both key forms. The other members hear changes as the
-// mission update (133), start (135) and cancel (136) events.
+// mission update (133), start (135) and cancel (136) events. A mission's end is decided from its
+// mission events (MissionEvent).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -42,6 +43,9 @@ namespace ExitGames.Client.Photon
 		// Arena matches found by matchmaking: game id to the quest and the players of both rooms.
 		readonly Dictionary<int, KeyValuePair<int, int[]>> matches = new Dictionary<int, KeyValuePair<int, int[]>>();
 		readonly HashSet<string> claims = new HashSet<string>();
+		// What the mission events of a room told: its kills, each dancer's last score and combo.
+		readonly Dictionary<string, int> missionCounts = new Dictionary<string, int>();
+		int nextReward = 1;
 
 		Hashtable Mission(PhotonPeer peer, Client c, Account acc, byte op, Hashtable rq)
 		{
@@ -207,6 +211,51 @@ namespace ExitGames.Client.Photon
 			foreach (KeyValuePair<PhotonPeer, Client> o in clients)
 				if (o.Key != except && p.Members.Any(m => m.UID == o.Value.UID))
 					o.Key.Event(code, new Hashtable { { (byte)42, data } });
+		}
+
+		/// <summary>
+		/// The end of a mission, from the mission events (141 code, 145 value) of its room: 921 at the
+		/// room's 20th kill (9213, 9214), 925 failed when EarthGod falls (9253), 961 at the final
+		/// dance result (9619, 0 failed), 974 after the closing talk (9742), 993 after the Wind God's
+		/// ending (9932). The whole room hears the mission complete event (142) with the result (31)
+		/// and the reward: a mission's 100 EXP, 50 Gil, 5 points and two HP Potion 1 picked within
+		/// 10 s; the dance's players, their scores and combos and the same potions.
+		/// </summary>
+		void MissionEvent(PhotonPeer peer, Client c, Hashtable rq)
+		{
+			int code = Int(rq, 141), value = Int(rq, 145), result = -1, kills;
+			if (c.Room == null)
+				return;
+			missionCounts.TryGetValue(c.Room, out kills);
+			if (code == 9213 || code == 9214)
+			{
+				missionCounts[c.Room] = ++kills % 20;
+				result = kills == 20 ? 1 : -1;
+			}
+			else if (code == 9612 || code == 9614)
+				missionCounts[c.Room + ":" + c.UID + ":" + code] = value;
+			else if (code == 9253)
+				result = 0;
+			else if (code == 9742 || code == 9932 || code == 9619)
+				result = code != 9619 || value > 0 ? 1 : 0;
+			if (result < 0)
+				return;
+			Hashtable done = new Hashtable { { 31, result }, { 32, nextReward++ }, { 55, "f_hpp1%2" } };
+			if (code == 9619)
+			{
+				int[] uids = RoomUIDs(c.Room);
+				done[43] = uids;
+				done[48] = uids.Select(u => { int v; missionCounts.TryGetValue(c.Room + ":" + u + ":9612", out v); return v; }).ToArray();
+				done[53] = uids.Select(u => { int v; missionCounts.TryGetValue(c.Room + ":" + u + ":9614", out v); return v; }).ToArray();
+			}
+			else
+			{
+				done[77] = 100;
+				done[48] = 50;
+				done[53] = 5;
+				done[88] = 10f;
+			}
+			ToRoom(peer, c, 142, new Hashtable { { (byte)42, Both(done) } }, true);
 		}
 
 		/// <summary>

@@ -298,6 +298,7 @@ namespace ExitGames.Client.Photon
 				case 141: // mission event: the others receive it as a game event; the sender has
 					// already handled it itself, so no reply repeats it.
 					ToRoom(peer, c, 141, new Hashtable { { (byte)42, Both(rq) } }, false);
+					MissionEvent(peer, c, rq);
 					return;
 				case 144: // reward claim from a result screen: the first claim of a slot gets it
 					Claim(peer, c, rq, true);

@@ -30,10 +30,10 @@ public static class Scene
 		return camera;
 	}
 
-	/// <summary>The PhotonListener object; its Awake connects, and two frames deliver the connect.</summary>
+	/// <summary>The network object (NetworkListener, as the game finds it) with PhotonListener; its Awake connects, and two frames deliver the connect.</summary>
 	public static PhotonListener Connect()
 	{
-		PhotonListener listener = new GameObject("PhotonListener").AddComponent<PhotonListener>();
+		PhotonListener listener = new GameObject("NetworkListener").AddComponent<PhotonListener>();
 		Engine.Run(2);
 		return listener;
 	}

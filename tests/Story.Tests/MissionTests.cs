@@ -17,77 +17,111 @@ class RoomMate : IPhotonPeerListener
 	public void EventAction(byte eventCode, Hashtable photonEvent) { Events.Add(photonEvent[(byte)42]); }
 }
 
-// What the mission tells the player (the camera's newGameMessage).
-public class GameMessages : MonoBehaviour
+// Stands in for the left-click attack of the game window (GameGui), which another part of the
+// work adds: the normalAttack button sends the player's normal attack 10 units ahead.
+public class AttackButton : MonoBehaviour
 {
-	public readonly ArrayList Got = new ArrayList();
-	void newGameMessage(string text) { Got.Add(text); }
+	void Update()
+	{
+		if (Input.GetButtonDown("normalAttack") && Game.mPlayer)
+			Game.mPlayer.SendMessage("doNormalAttack", new UnityScript.Lang.Array(Game.mPlayer.transform.position + 10 * Game.mPlayer.transform.forward, null));
+	}
 }
 
 [Collection("engine")]
 public class MissionTests
 {
-	// A character prefab as its asset holds it: the race script with its controller.
-	static void Prefab<T>(string path, string type) where T : Component
+	// A character prefab as its asset holds it: the race script with its controller (the asset is
+	// loaded once for all tests).
+	static GameObject Prefab<T>(string path, string type, int hp = 100) where T : Component
 	{
 		GameObject prefab = (GameObject)Resources.Load(path, typeof(GameObject));
-		prefab.AddComponent<CharacterController>();
-		CharacterControl c = prefab.AddComponent<CharacterControl>();
+		if (!prefab.GetComponent<T>())
+			foreach (System.Type t in new[] { typeof(CharacterController), typeof(Animation), typeof(AudioSource), typeof(CharacterControl), typeof(T) })
+				prefab.AddComponent(t);
+		CharacterControl c = prefab.GetComponent<CharacterControl>();
 		c.Type = type;
-		c.hp = c.mhp = c.mp = c.mmp = 100;
-		prefab.AddComponent<T>();
+		c.hp = c.mhp = hp;
+		c.mp = c.mmp = 100;
+		return prefab;
 	}
 
-	[Fact]
-	public void AncientForestRunsFromSetupToItsRewardAndBackToTown()
+	static void Click(GuiDraw d) { InputStandIn.Click(d.Rect.x + d.Rect.width / 2, d.Rect.y + d.Rect.height / 2); }
+
+	// A mission's scene from its controller's setup: the controller on the main camera with the
+	// game's windows, a start point, the ground and count monsters of a type (hp 5, the fungon's
+	// script) placed before the start point. The player's Cat is made by the controller.
+	static void Mission<T>(int code, string monster, string monsterPath, int count) where T : Component
 	{
 		Scene.Reset();
-		PhotonListener listener = Scene.Connect();
-		Prefab<Fungon>("GameAssets/Characters/Plants/Fungon/Fungon", "Fungon");
-		Prefab<Bat>("GameAssets/Characters/Heroes/Bat/Bat", "Bat");
-		TestControl.fakeNewCharacterData("Bat", 10, 10, "none");
+		Scene.Connect();
+		Prefab<Fungon>(monsterPath, monster, 5).tag = "Enemy";
+		Prefab<Cat>("GameAssets/Characters/Heroes/Cat/Cat", "Cat");
+		TestControl.fakeNewCharacterData("Cat", 10, 10, "none");
 		CharacterData.useCharacter(0);
 		PlayerData.UID = 1; // the server's first account
 		// The lobby has joined the mission's game room before its scene loads.
-		PhotonClient.Connection.OpCustom(51, new Hashtable { { (byte)4, 5 }, { (byte)5, 921 } }, true);
+		PhotonClient.Connection.OpCustom(51, new Hashtable { { (byte)4, 5 }, { (byte)5, code } }, true);
 		Engine.Run(2);
-		Game.mNextGameCode = 921;
-		// The mission's scene: its controller on the main camera with the game's GUIs, a start
-		// point, the ground and a monster placed in the scene.
-		GameObject camera = Scene.MainCamera(typeof(PlayerCameraControl), typeof(GameGui), typeof(StoryGui), typeof(CompleteGui), typeof(GameMessages), typeof(M921_AncientForest1));
-		camera.GetComponent<CompleteGui>().enabled = false;
-		new GameObject("StartPoint1").transform.position = new Vector3(3, 1.1f, 4);
+		Game.mNextGameCode = code;
+		Scene.MainCamera(typeof(PlayerCameraControl), typeof(GameGui), typeof(StoryGui), typeof(CompleteGui), typeof(LoadingGui), typeof(AttackButton), typeof(T)).GetComponent<CompleteGui>().enabled = false;
+		new GameObject("StartPoint1").transform.position = new Vector3(0, 1.1f, 0);
 		new GameObject("Floor").AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
-		Scene.Character<Fungon>(0, false, new Vector3(10, 0, 10), 12).GetComponent<CharacterControl>().Type = "Fungon";
+		for (int i = 0; i < count; i++)
+			Scene.Character<Fungon>(0, false, new Vector3(0.1f * i - 1, 1, 2), 12).GetComponent<CharacterControl>().Type = monster;
+	}
+
+	// The attack button (a click in the screen's middle, where no window has a control) until the
+	// monsters before the player are dead; no fault on the way.
+	static void KillAll(string monster)
+	{
+		int logged = Engine.Log.Count;
+		for (int i = 0; i < 5 && Object.FindObjectsOfType<CharacterControl>().Any(c => c.Type == monster && c.hp > 0); i++)
+		{
+			InputStandIn.Click(512, 300);
+			Engine.Run(25);
+		}
+		Assert.DoesNotContain(Engine.Log.Skip(logged), l => l.StartsWith("Exception"));
+		Assert.DoesNotContain(Object.FindObjectsOfType<CharacterControl>(), c => c.Type == monster && c.hp > 0);
+	}
+
+	[Fact]
+	public void AncientForestIsWonByThePlayersAttacksAndLeftForTheTown()
+	{
+		Mission<M921_AncientForest2>(921, "Fungon", "GameAssets/Characters/Plants/Fungon/Fungon", 20);
 		Engine.Run(60);
 		Assert.Equal(eGameState.Normal, Game.mGameState);
-		GameObject fungon = PhotonClient.ActorNrList.Values.Cast<GameObject>().Single(o => o.GetComponent<CharacterControl>().Type == "Fungon");
-		Assert.Equal(5, fungon.layer - 7);
-		Assert.NotNull(Game.mPlayer);
-
-		// A room mate activates a mana pillar: the event reaches this client through the server.
-		new RoomMate(5, 921).Send(141, new Hashtable { { (byte)141, 9212 }, { (byte)145, 1 }, { (byte)43, 2 } });
-		Engine.Run(2);
-		Assert.Contains("ManaPillar activated :1/2", camera.GetComponent<GameMessages>().Got.Cast<string>());
-
-		camera.GetComponent<M921_AncientForest1>().onActorDead(fungon);
-		listener.EventAction(142, new Hashtable { { (byte)42, new Hashtable { { (byte)31, 1 }, { 31, 1 }, { 32, 7 }, { 77, 100 }, { 88, 10f }, { (byte)48, 50 }, { (byte)53, 5 }, { 55, "f_hpp1%2" } } } });
-		Engine.Run(250);
+		// The 20 kills reported end the mission on the server.
+		KillAll("Fungon");
+		Engine.Run(50);
 		Assert.Equal(eGameState.Complete, Game.mGameState);
-		// The reward picked on the result screen is claimed from the server, which grants it.
-		camera.GetComponent<CompleteGui>().selectItem(0);
+		// The result, the score, then the reward board: after the 10 s the server gives, the
+		// reward is picked and claimed from the server, which grants it.
+		Engine.Run(900);
+		Click(GuiRecorder.LastFrame.Single(d => d.Text == "f_hpp1"));
 		Engine.Run(2);
 		Assert.Equal(2, CharacterData.current.getItemTotalNum("f_hpp1"));
-
-		Game.timetype = 1; // the day camp, whatever the hour
-		camera.SendMessage("ReturnToTown");
+		// The board's button back to the mission camp: the town outside, as the player has no guild.
+		Click(GuiRecorder.LastFrame.Last(d => d.Control == "Button"));
 		Engine.Run(60);
 		Assert.Equal(30, Game.mNextGameCode);
 		Assert.Contains("G30_NoGuild", Engine.LoadedLevels.Cast<string>());
 	}
 
 	[Fact]
-	public void DanceAuditionScoresAPerfectSongAsItsCodeComputes()
+	public void DeliverancePassSendsAnotherDoovForTheOneKilled()
+	{
+		Mission<M974_DeliverancePass>(974, "Doov", "GameAssets/Characters/Elementals/Doov/Doov", 1);
+		for (int i = 1; i <= 5; i++) new GameObject("SpawnPoint" + i).transform.position = new Vector3(0, 1, 10);
+		Engine.Run(1000); // the opening talk
+		Assert.Equal(eGameState.Normal, Game.mGameState);
+		KillAll("Doov");
+		Engine.Run(350);
+		Assert.Single(Object.FindObjectsOfType<CharacterControl>(), c => c.Type == "Doov" && c.hp > 0);
+	}
+
+	[Fact]
+	public void APerfectDanceOfAHardSongPassesAndTheServerEndsTheAudition()
 	{
 		Scene.Reset();
 		Scene.Connect();
@@ -104,7 +138,12 @@ public class MissionTests
 		M961_DanceAudition dance = camera.GetComponent<M961_DanceAudition>();
 		System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 		System.Func<string, object> field = name => typeof(M961_DanceAudition).GetField(name, flags).GetValue(dance);
-		// Nobody picks a song: after 24 s the host starts the last one. Every note is hit with its key.
+		// The host picks War Storm (56600 to pass in its 2:30) and starts it once its button unlocks
+		// (6 s). Every note is hit with its key.
+		Engine.Run(350);
+		Click(GuiRecorder.LastFrame.Single(d => d.Text == "21 / War Storm"));
+		Engine.Run(1);
+		Click(GuiRecorder.LastFrame.First(d => d.Control == "Button"));
 		int hit = 0;
 		for (int frame = 0; frame < 20000 && field("mDanceGuiState").ToString() != "finish"; frame++)
 		{
@@ -114,14 +153,19 @@ public class MissionTests
 				InputStandIn.Key(new[] { KeyCode.LeftArrow, KeyCode.UpArrow, KeyCode.RightArrow }[hit++ % 3]);
 			Engine.Run(1);
 		}
-		Engine.Run(2);
+		Engine.Run(50);
 		mate.Peer.Service();
-		SongEntry song = SongData.getSongData(22);
-		int n = SongData.getNote(22).length;
-		int total = Enumerable.Range(0, n).Sum(i => 20 + System.Math.Min(i, 30)) + 10 * n + 300;
+		SongEntry song = SongData.getSongData(21);
+		int n = SongData.getNote(21).length, points = (int)System.Math.Ceiling(song.score / n);
+		int total = Enumerable.Range(0, n).Sum(i => points + System.Math.Min(i, 30)) + 10 * n + 300;
 		Assert.Contains(Engine.Log.Cast<string>(), l => l.StartsWith("Log: Final Dance Audition Result:" + total + "/" + (int)song.score + "@"));
 		Hashtable result = mate.Events.Cast<Hashtable>().Last(e => System.Convert.ToInt32(e[(byte)141]) == 9619);
 		Assert.Equal(song.difficulty, System.Convert.ToInt32(result[(byte)145]) / 10);
+		Assert.NotEqual(0, System.Convert.ToInt32(result[(byte)145]) % 10); // a rank: passed
+		// The final result ends the audition on the server: both dancers hear it won.
+		Assert.Equal(1, System.Convert.ToInt32(mate.Events.Cast<Hashtable>().Last(e => e[(byte)31] != null)[(byte)31]));
+		Assert.Equal(eGameState.Complete, Game.mGameState);
+		Assert.True((bool)field("isWin"));
 	}
 }
 
@@ -135,9 +179,11 @@ public class GallonBotGuiTests
 		Scene.Connect();
 		TestControl.fakeNewCharacterData("Bat", 10, 10, "none");
 		CharacterData.useCharacter(0);
-		Game.mPlayer = Scene.Character<Bat>(1, true, Vector3.zero, 8).gameObject;
 		Game.mGameMana = 7;
+		// In a mission the window opens with the scene, before the mission's player is made.
 		GameObject camera = Scene.MainCamera(typeof(PlayerCameraControl), typeof(M801_LifeAsAGallonBot_gui));
+		Game.mGameType = 5;
+		Game.mPlayer = Scene.Character<Bat>(1, true, Vector3.zero, 8).gameObject;
 		Engine.Run(60);
 		camera.SendMessage("newGameMessage", "Gallon charged");
 		camera.SendMessage("newNoticeBar", "Reach the gate");
