@@ -627,4 +627,5 @@ public partial class Cat : MonoBehaviour {
     public virtual System.Collections.IEnumerator RPC_activateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awn(mPos, tDir, tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray) { return new awp(nArray, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray) { return new awr(nArray, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray) { return RevivePlayerDelay(nArray); }
 }

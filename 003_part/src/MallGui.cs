@@ -18,9 +18,9 @@ public class MallGui : MonoBehaviour
 	public virtual void OnGUI()
 	{
 		GUI.Box(new Rect(0f, 0f, 300f, 90f), mMallName);
-		GUI.Label(new Rect(10f, 25f, 280f, 20f), MallGui_eng.getMessage(100));
+		GUI.Label(new Rect(10f, 25f, 280f, 20f), Language.getMessage("MallGui", 100));
 		// Closing, or a seller that is gone, hands control back to the game.
-		if (!mSeller || GUI.Button(new Rect(10f, 55f, 280f, 25f), MallGui_eng.getMessage(200)))
+		if (!mSeller || GUI.Button(new Rect(10f, 55f, 280f, 25f), Language.getMessage("MallGui", 200)))
 		{
 			Game.mGameState = eGameState.Normal;
 			GameGui gameGui = (GameGui)this.GetComponent(typeof(GameGui));

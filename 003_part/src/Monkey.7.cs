@@ -687,6 +687,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator RPC_ko(Array nArray)
 	{		
+		StartCoroutine(Knockout(nArray));
 		AudioSource audio = null;
 		if(characterControl.isMongolian)
 		{
@@ -724,6 +725,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator RPC_dead(Array nArray)
 	{
+		StartCoroutine(Dead(nArray));
 		AudioSource audio = null;
 		if(characterControl.isMongolian)
 		{

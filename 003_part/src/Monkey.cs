@@ -933,7 +933,7 @@ public partial class Monkey : MonoBehaviour {
 	// Tints the hero's renderers to (r, g, b) for a moment, then puts their colours back.
 	public virtual IEnumerator RPC_colorBlink(float r, float g, float b, float nTime)
 	{
-		Renderer[] renderers = (Renderer[])GetComponentsInChildren(typeof(Renderer));
+		Renderer[] renderers = GetComponentsInChildren<Renderer>();
 		Color[] colors = new Color[renderers.Length];
 		for (int i = 0; i < renderers.Length; i++)
 		{

@@ -236,6 +236,8 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 	
+	public virtual IEnumerator RPC_mall(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return mall1(mPos, tDir, sLv); }
+
 	IEnumerator mall1(Vector3 mPos, Vector3 tDir, int sLv)
 	{
 		mTransform.position = mPos;

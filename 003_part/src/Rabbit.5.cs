@@ -818,6 +818,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // mall
+#if false // a form of mall1 (Rabbit.15.cs) that only plays the animation; mall1 is built
     public virtual System.Collections.IEnumerator RPC_mall(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -832,6 +833,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
     public virtual void RPC_mall_setup(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.myCommand = "mallSetup";
@@ -858,7 +860,7 @@ public partial class Rabbit : MonoBehaviour {
 
     public virtual void RPC_mall_close(Vector3 mPos, Vector3 tDir, int tID) {
         // Only a setup or opening mall is cancelled, and only while actionState is "attack";
-        // RPC_mall sets actionState to "skill", so any other state leaves the close as a no-op.
+        // mall1 sets it with "mallSetup", so any other state leaves the close as a no-op.
         if (mChar.actionState == "attack") {
             if (mChar.myCommand == "mallSetup" || mChar.myCommand == "mallOpen") {
                 mChar.actionState = "standby";

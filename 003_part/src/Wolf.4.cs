@@ -560,6 +560,7 @@ public partial class Wolf
 	}
 	
 	
+#if WOLF_REPEAT // a form of nAttack1 (Wolf.8.cs) that only plays the motion and the hit effect; nAttack1 is built
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Only the first hit snaps the position to the sender's mPos. Later hits use the local
@@ -578,6 +579,7 @@ public partial class Wolf
 		// The hit lands 0.58 s in, after both waits.
 		RPC_nAttack_hit(mPos, tDir, 0);
 	}
+#endif
 	
 	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{

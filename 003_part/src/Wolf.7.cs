@@ -678,7 +678,7 @@ public partial class Wolf : MonoBehaviour
     {
     }
 
-#if WOLF_REPEAT // generator half of nAttack1; its body is built from RPC_nAttack1 in Wolf.4.cs
+#if WOLF_REPEAT // generator half of nAttack1; its body is built from nAttack1 in Wolf.8.cs
     [System.Serializable]
     internal sealed partial class cgf : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {

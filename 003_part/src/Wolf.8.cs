@@ -7,6 +7,8 @@ public partial class Wolf : MonoBehaviour
     private AudioClip audioClip, audioClip1, audioClip2, audioClip5, audioClip6;
     private GameObject gameObject2;
 
+    public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID) { return nAttack1(mPos, tDir); }
+
     public IEnumerator nAttack1(Vector3 tPos, Vector3 tDir)
     {
         mChar.actionState = "attack";

@@ -75,6 +75,7 @@ public class WolfTests
 		foe = WolfFamilyCopy.Hero<Wolf>(2, false, foeAt, 9).GetComponent<CharacterControl>();
 		me = wolf.GetComponent<CharacterControl>();
 		me.atk = 100; me.tal = 10; foe.def = 20;
+		wolf.dust_forward = new GameObject("dust_forward"); // the swing's effect, from the prefab
 		Engine.Run(1);
 	}
 

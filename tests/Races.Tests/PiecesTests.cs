@@ -1,0 +1,163 @@
+using System.Collections;
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+// Race pieces that only a first-commit body elsewhere gives their effect: the player's character is
+// built by Game.createPlayer, its copy on a second client replays what it sends through PhotonListener.
+[Collection("engine")]
+public class PiecesTests : System.IDisposable
+{
+	// Other tests' characters tagged Player load their stats from the current character: it is put back.
+	readonly CharacterDataClass current = CharacterData.current;
+	public void Dispose() { CharacterData.current = current; }
+
+	PhotonListener listener;
+
+	// The scene of a fight and the player's character as Game.createPlayer builds it from the chosen
+	// character's data; the prefab (art not shipped) given the components the real one carries.
+	T Player<T>(params System.Type[] camera) where T : Component
+	{
+		Scene.Reset();
+		Scene.MainCamera(camera);
+		listener = Scene.Connect();
+		Game.mGameState = eGameState.Normal;
+		new GameObject("Floor").AddComponent<BoxCollider>().size = new Vector3(200, 0, 200);
+		string race = typeof(T).Name;
+		TestControl.fakeNewCharacterData(race, 10, 10, "none");
+		CharacterData.useCharacter(0);
+		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/" + race + "/" + race, typeof(CharacterController), typeof(CharacterControl), typeof(T), typeof(Animation), typeof(AudioSource));
+		T me = Game.createPlayer(new Hashtable()).GetComponent<T>();
+		Engine.Run(1);
+		return me;
+	}
+
+	[Fact]
+	public void CatKilledAndRevivedGetsUpOnBothClients()
+	{
+		CharacterControl me = Player<Cat>(typeof(GameGui)).GetComponent<CharacterControl>();
+		ListenerCopyClient other = new ListenerCopyClient();
+		CharacterControl copy = ListenerCopyClient.Hero<Cat>(1, false, Vector3.zero, 8).GetComponent<CharacterControl>();
+		copy.isPlayer = true;
+		me.RPC_AddDamage(1, me.hp, 0, 0, Vector3.zero, 2);
+		Engine.Run(2);
+		Assert.Equal("dead", me.actionState);
+		copy.SendMessage("onDeadEvent", new Hashtable()); // the death as the copy's handler takes it
+		Engine.Run(1);
+		// An ally's elixir: the revive status.
+		me.RPC_AddStatus("revive", 1, 6, 100, 2);
+		Engine.Run(1);
+		other.Replay(listener);
+		Engine.Run(60);
+		Assert.Equal(new[] { "standby", "standby" }, new[] { me.actionState, copy.actionState });
+		Assert.Equal(100, me.hp);
+	}
+
+	[Fact]
+	public void MonkeyIsKnockedOutOnBothClientsGetsUpAndDies()
+	{
+		CharacterControl me = Player<Monkey>(typeof(GameGui)).GetComponent<CharacterControl>();
+		ListenerCopyClient other = new ListenerCopyClient();
+		CharacterControl copy = ListenerCopyClient.Hero<Monkey>(1, false, Vector3.zero, 8).GetComponent<CharacterControl>();
+		int hp = me.hp;
+		me.RPC_AddDamage(1, 10, me.mko, 0, Vector3.zero, 2);
+		Engine.Run(3);
+		other.Replay(listener);
+		Engine.Run(1);
+		Assert.Equal(new[] { "ko", "ko" }, new[] { me.actionState, copy.actionState });
+		Engine.Run(210);
+		Assert.Equal(new[] { "standby", "standby" }, new[] { me.actionState, copy.actionState });
+		Assert.Equal(me.mko, me.ko);
+		me.RPC_AddDamage(1, hp, 0, 0, Vector3.zero, 2);
+		Engine.Run(2);
+		Assert.Equal("dead", me.actionState);
+		Assert.Equal(0, me.hp);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception")); // the colour blinks
+	}
+
+	[Fact]
+	public void WolfAttackHurtsTheFoeInFrontAndIsReplayedOnTheCopy()
+	{
+		Wolf wolf = Player<Wolf>(typeof(GameGui));
+		WolfFamilyCopy copyClient = new WolfFamilyCopy();
+		Game.mGameType = 5;
+		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
+		CharacterControl me = wolf.GetComponent<CharacterControl>();
+		me.lck = 0; // no luck bonus to the damage
+		wolf.dust_forward = new GameObject("dust_forward"); // the effect the prefab gives the race script
+		wolf.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(60);
+		Assert.Equal(new[] { 1, -1 }, copyClient.Codes());
+		// Half the attack at feral instinct level 0, no crit from the starting gear.
+		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust((int)(0.5f * me.atk))), foe.hp);
+		CharacterControl copy = WolfFamilyCopy.Hero<Wolf>(1, false, new Vector3(5, 0, 5), 8).GetComponent<CharacterControl>();
+		copyClient.Replay(copy, 1);
+		Assert.Equal("nAttack1", copy.myCommand);
+	}
+
+	[Fact]
+	public void RabbitStallOpensItsWindowInThePlayersLanguageAndClosesOnBothClients()
+	{
+		Rabbit rabbit = Player<Rabbit>(typeof(GameGui), typeof(MallGui));
+		MallGui mall = Camera.main.GetComponent<MallGui>();
+		mall.enabled = false;
+		PlayerPrefs.SetInt("language", 0);
+		WolfFamilyCopy copyClient = new WolfFamilyCopy();
+		CharacterControl me = rabbit.GetComponent<CharacterControl>();
+		rabbit.doSkill(new Arr("rab_mall1", rabbit.transform.position, null));
+		Engine.Run(2);
+		Assert.True(mall.enabled);
+		Assert.Equal(eGameState.Hold, Game.mGameState);
+		Assert.Contains(GuiRecorder.LastFrame, d => d.Text == MallGui_thai.getMessage(100));
+		CharacterControl copy = WolfFamilyCopy.Hero<Rabbit>(1, false, new Vector3(5, 0, 5), 8).GetComponent<CharacterControl>();
+		Assert.Equal(new[] { 341 }, copyClient.Codes());
+		copyClient.Replay(copy, 341);
+		Assert.Equal("mallSetup", copy.myCommand);
+		InputStandIn.Click(100, 65); // the window's close button
+		Engine.Run(2);
+		Assert.Equal(new[] { 341, 349 }, copyClient.Codes());
+		copyClient.Replay(copy, 349);
+		Assert.Equal(new[] { "standby", "standby" }, new[] { me.actionState, copy.actionState });
+		Assert.Equal(eGameState.Normal, Game.mGameState);
+	}
+
+	[Fact]
+	public void WormBugMountRunsAndItsSpitLeavesGooThatSticksTheFoe()
+	{
+		Wolf rider = Player<Wolf>(typeof(GameGui), typeof(PlayerCameraControl));
+		WolfFamilyCopy copyClient = new WolfFamilyCopy();
+		Game.mGameType = 5;
+		// The mount bundle's prefabs: the mount, its spit and the goo the spit leaves.
+		GameObject spit = WolfFamilyCopy.Prefab("Mounts/cAttack", typeof(Rigidbody), typeof(SphereCollider), typeof(ProjectileControl), typeof(WormBugMount_cAttack));
+		spit.GetComponent<SphereCollider>().isTrigger = true;
+		spit.GetComponent<ProjectileControl>().velocity = new Vector3(0, 0, 20);
+		spit.GetComponent<ProjectileControl>().life = 2;
+		GameObject prefab = WolfFamilyCopy.Prefab("Mounts/WormBugMount_wolf", typeof(CharacterController), typeof(CharacterControl), typeof(WormBugMount), typeof(Animation), typeof(AudioSource));
+		prefab.GetComponent<CharacterControl>().runSpeed = 3;
+		prefab.GetComponent<WormBugMount>().cAttack = spit;
+		GameObject goo = WolfFamilyCopy.Prefab("Mounts/emeralGoo", typeof(WormBugMount_emeralGoo));
+		new GameObject("WormBug_emeraldGoo", typeof(MeshFilter)).transform.parent = goo.transform;
+		prefab.GetComponent<WormBugMount>().emeralGoo = goo;
+		Game.MountBundle = AssetBundle.Create(prefab);
+		rider.SendMessage("useMount", "o_bug2");
+		Engine.Run(350); // the mount's 6 s cast
+		GameObject mount = Game.mPlayer;
+		CharacterControl mountChar = mount.GetComponent<CharacterControl>();
+		// W runs it: its speed rises toward its run speed.
+		InputStandIn.Hold(KeyCode.W);
+		Engine.Run(50);
+		Assert.Equal("run", mountChar.actionState);
+		Assert.True(mountChar.moveSpeed > 0.5f);
+		InputStandIn.Release(KeyCode.W);
+		Engine.Run(100);
+		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, mount.transform.position + new Vector3(4, 0, 4), 9).GetComponent<CharacterControl>();
+		mount.SendMessage("doNormalAttack", new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(60);
+		Assert.True(foe.hasStatus("sticky"));
+		Assert.Equal(new[] { 81, 42, -41 }, copyClient.Codes()); // the mount's cast, the spit, its hit
+		WormBugMount copy = ((GameObject)Object.Instantiate(prefab, new Vector3(50, 0, 0), Quaternion.identity)).GetComponent<WormBugMount>();
+		copy.mChar.isMine = false;
+		copyClient.Replay(copy, 42);
+		Assert.Equal("cAttack", copy.mChar.myCommand);
+	}
+}
