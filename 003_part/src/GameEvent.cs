@@ -1,7 +1,7 @@
 /// <summary>
 /// Codes of the events the server and the other clients send; PhotonListener.EventAction routes
 /// each one by this code. Client-raised events carry the code their sender passes to
-/// PhotonClient.SendEvent (71 position, 74 action, 75 KO, 76 standby, 77 revive, 78 stats,
+/// PhotonClient.SendEvent (71 position, 74 action, 75 KO, 76 dead, 77 revive, 78 stats,
 /// 81 equipment, 82 mount, 88 special effect, 91 damage, 92 effect damage, 93 heal, 94 and 95
 /// status); events answering a request carry that request's code. The friend, guild, outbid and
 /// mall events keep the codes of EventCode. Codes must stay distinct from each other and from
@@ -36,10 +36,10 @@ public enum GameEvent : byte
 	UpdateObject = 72,
 	ActionEvent = 74,
 	KoEvent = 75,
-	Standby = 76,
+	Standby = 79,
 	ReviveEvent = 77,
 	HPMPSPKOEvent = 78,
-	DeadEvent = 79,
+	DeadEvent = 76,
 	EquipEvent = 81,
 	MountEvent = 82,
 	DismountEvent = 83,
