@@ -81,8 +81,21 @@ public partial class GameGui : MonoBehaviour
 
 	private bool deadMenu;
 
+	// The pointer's pick: the Player or Enemy under it, and the point it aims at.
+	private GameObject mTargetLock;
+
+	private Vector3 aimPoint;
+
+	// The eased key turn of the camera; when the right button last turned it, and last picked a target.
+	private float camTurn;
+
+	private float mouseDownTime;
+
+	private float selectTime;
+
 	public GameGui()
 	{
+		mouseDownTime = -10f;
 		string_0 = "none";
 		string_1 = "none";
 		vector3_0 = Vector3.zero;
@@ -164,6 +177,106 @@ public partial class GameGui : MonoBehaviour
 				StartCoroutine(useCommand(commandList[i]));
 			}
 		}
+		if (!(bool)mPlayer || GUIUtility.hotControl != 0)
+		{
+			return;
+		}
+		// As the mission windows pick: between the top bar and the command bar, up to 30 units (40 while the
+		// right button goes down, which may pick the player itself); elsewhere the aim is 30 units towards it.
+		float scale = (float)Screen.height / 1024f;
+		bool overField = new Rect(0f, 30f * scale, Screen.width, Screen.height - 120f * scale).Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y));
+		bool right = Input.GetMouseButtonDown(1);
+		RaycastHit hit;
+		mTargetLock = null;
+		aimPoint = mPlayer.transform.position + 30f * Math.getScreenVector(Input.mousePosition).normalized;
+		if (overField && Physics.Raycast(Camera.main.ScreenPointToRay(Input.mousePosition), out hit, right ? 40f : 30f, right ? ~6 : ~(6 + (1 << mPlayer.layer))))
+		{
+			aimPoint = hit.point + new Vector3(0f, hit.normal.y, 0f);
+			if (hit.transform.gameObject.tag == "Player" || hit.transform.gameObject.tag == "Enemy")
+			{
+				mTargetLock = hit.transform.gameObject;
+			}
+		}
+		// The left button places a stored area skill at the aim, paying as the command bar pays a skill,
+		// else attacks: the target's centre with auto-aim, else what the pointer is on.
+		if (overField && Input.GetButtonDown("normalAttack") && Game.mGameState == eGameState.Normal)
+		{
+			if (string_1 == "Skill")
+			{
+				SkillClass sData = SkillData.getSkill(string_0);
+				newGameMessage(sData.cType);
+				mPlayer.SendMessage("doSkill", new UnityScript.Lang.Array(new object[] { string_0, aimPoint, targetObject }));
+				if (sData.cSP < 0)
+				{
+					mChar.sp += mChar.hasSkill(404) ? Mathf.CeilToInt(0.5f * sData.cSP) : sData.cSP;
+				}
+				mChar.mp -= mChar.hasSkill(414) ? Mathf.CeilToInt(0.8f * sData.cMP) : sData.cMP;
+				Game.mGameMana -= sData.cMana;
+				string_0 = string_1 = "none";
+			}
+			else
+			{
+				Vector3 attackPoint = (PlayerPrefs.GetInt("autoAim", 1) != 0 && (bool)targetObject && targetObject != mPlayer) ? targetObject.collider.bounds.center : (bool)mTargetLock ? mTargetLock.collider.bounds.center : aimPoint;
+				mPlayer.SendMessage("doNormalAttack", new UnityScript.Lang.Array(new object[] { attackPoint, targetObject }));
+			}
+		}
+		// A right click selects what is under the pointer (on empty ground it clears the target).
+		if (Input.GetButtonDown("selectTarget") && Input.GetKeyDown("mouse 1"))
+		{
+			targetObject = mTargetLock;
+			selectTime = Time.time;
+		}
+		// The next enemy or ally farther than the target, from the nearest again; an ally starts with the player.
+		if (Input.GetButtonDown("cycleEnemy") || Input.GetButtonDown("cycleAlly"))
+		{
+			bool enemy = Input.GetButtonDown("cycleEnemy");
+			targetObject = (bool)targetObject ? cycleTarget(enemy, (mPlayer.transform.position - targetObject.transform.position).sqrMagnitude + 0.01f) : enemy ? cycleTarget(true, 0f) : mPlayer;
+		}
+		PlayerCameraControl mCam = (PlayerCameraControl)GetComponent(typeof(PlayerCameraControl));
+		if (!(bool)mCam)
+		{
+			return;
+		}
+		// A right drag turns the camera with the pointer; the keys and the pad's stick turn it, the keys only
+		// from 5 s after a drag, ramping up over 10 s. The wheel zooms.
+		if (Input.GetMouseButton(1))
+		{
+			mCam.rotation = Mathf.Clamp(0.5f * (float)PlayerPrefs.GetInt("camRot", 5) * Input.GetAxis("Mouse X"), -15f, 15f);
+			camTurn = 0f;
+			if (selectTime <= Time.time - 0.2f)
+			{
+				mouseDownTime = Time.time;
+			}
+		}
+		else
+		{
+			float rate = 2f * Input.GetAxis("Analog X") + 1.2f * Mathf.Clamp(0.1f * Mathf.Floor(Time.time - mouseDownTime - 5f), 0f, 1f) * ((Input.GetButton("rotateCamRight") ? 1f : 0f) - (Input.GetButton("rotateCamLeft") ? 1f : 0f));
+			camTurn = Mathf.Lerp(camTurn, Mathf.Clamp(rate, -96f * Time.deltaTime, 96f * Time.deltaTime), Time.deltaTime * 3f);
+			mCam.rotation = camTurn;
+		}
+		mCam.zoom = Mathf.Clamp(Input.GetAxis("Mouse ScrollWheel"), -0.3f, 0.3f);
+	}
+
+	/// <summary>
+	/// The nearest Player or Enemy on screen farther than minRange and within 36 units (squared distances
+	/// from the player): an enemy (another layer, targetable, seen, alive) or an ally (the player's layer).
+	/// </summary>
+	public virtual GameObject cycleTarget(bool enemy, float minRange)
+	{
+		GameObject next = null;
+		float maxRange = 1296f;
+		foreach (GameObject go in (GameObject[])Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(GameObject), GameObject.FindGameObjectsWithTag("Player"), GameObject.FindGameObjectsWithTag("Enemy")))
+		{
+			CharacterControl c = (CharacterControl)go.GetComponent(typeof(CharacterControl));
+			float range = (mPlayer.transform.position - go.transform.position).sqrMagnitude;
+			if (go.layer > 2 && (go.layer != mPlayer.layer) == enemy && Math.isOnScreen(go) && range > minRange && range < maxRange
+				&& (!enemy || (c.recieveTarget && c.getStatus("invisible") == null && c.getStatus("blend") == null && c.getStatus("hide") == null && c.hp > 0)))
+			{
+				maxRange = range;
+				next = go;
+			}
+		}
+		return next;
 	}
 
 	public virtual void OnGUI()

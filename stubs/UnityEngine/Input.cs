@@ -1,6 +1,6 @@
 // Unity engine stand-in: Input and KeyCode, answered from the input stand-in (InputStandIn): queued clicks at
 // virtual-screen points (GUI coordinates, top-left origin), key presses, held keys and typed text, each taking
-// effect in the next frame. Engine.RunScript drives it from script lines.
+// effect in the next frame, and the pointer moved without a click. Engine.RunScript drives it from script lines.
 using System;
 using System.Collections.Generic;
 
@@ -8,19 +8,21 @@ namespace UnityEngine
 {
     public static class InputStandIn
     {
-        class FrameInput { public Vector2? click; public readonly List<KeyCode> keys = new List<KeyCode>(); public string typed = ""; }
+        class FrameInput { public Vector2? click, point; public readonly List<KeyCode> keys = new List<KeyCode>(); public string typed = ""; }
         static readonly Queue<FrameInput> pending = new Queue<FrameInput>();
         static FrameInput building;
         static FrameInput current = new FrameInput();
         static readonly HashSet<KeyCode> held = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> releasedThisFrame = new HashSet<KeyCode>();
         static readonly HashSet<KeyCode> releaseNext = new HashSet<KeyCode>();
-        internal static Vector2 mouseGui = new Vector2(0, 0);
+        internal static Vector2 mouseGui = new Vector2(0, 0), mouseMoved;
 
         static FrameInput Next() => building ?? (building = new FrameInput());
 
         /// <summary>A left click at (x, y) in GUI coordinates (top-left origin) in the next frame.</summary>
         public static void Click(float x, float y) { if (Next().click != null) NextFrame(); Next().click = new Vector2(x, y); }
+        /// <summary>The pointer moved to (x, y) in GUI coordinates in the next frame, with no button.</summary>
+        public static void Point(float x, float y) => Next().point = new Vector2(x, y);
         /// <summary>A key pressed (down and up) in the next frame.</summary>
         public static void Key(KeyCode key) => Next().keys.Add(key);
         /// <summary>Text typed in the next frame: the focused (last clicked, else first drawn) TextField gets it.</summary>
@@ -34,13 +36,16 @@ namespace UnityEngine
         internal static void Reset()
         {
             pending.Clear(); building = null; current = new FrameInput(); held.Clear(); releasedThisFrame.Clear(); releaseNext.Clear();
-            mouseGui = new Vector2(0, 0); GuiRecorder.focused = null;
+            mouseGui = mouseMoved = new Vector2(0, 0); GuiRecorder.focused = null;
         }
         internal static void BeginFrame()
         {
             NextFrame();
             current = pending.Count > 0 ? pending.Dequeue() : new FrameInput();
+            var before = mouseGui;
+            if (current.point.HasValue) mouseGui = current.point.Value;
             if (current.click.HasValue) mouseGui = current.click.Value;
+            mouseMoved = mouseGui - before;
             releasedThisFrame.Clear();
             foreach (var k in releaseNext) releasedThisFrame.Add(k);
             releaseNext.Clear();
@@ -79,6 +84,12 @@ namespace UnityEngine
             {
                 case "Horizontal": return (GetKey(KeyCode.D) || GetKey(KeyCode.RightArrow) ? 1f : 0f) - (GetKey(KeyCode.A) || GetKey(KeyCode.LeftArrow) ? 1f : 0f);
                 case "Vertical": return (GetKey(KeyCode.W) || GetKey(KeyCode.UpArrow) ? 1f : 0f) - (GetKey(KeyCode.S) || GetKey(KeyCode.DownArrow) ? 1f : 0f);
+                // The pointer's move since the last frame (GUI y grows downward), at the engine's mouse sensitivity 0.1.
+                case "Mouse X": return 0.1f * InputStandIn.mouseMoved.x;
+                case "Mouse Y": return -0.1f * InputStandIn.mouseMoved.y;
+                // No wheel or pad here: the wheel is on the keys = and -, the pad's stick on , and .
+                case "Mouse ScrollWheel": return (GetKey(KeyCode.Equals) ? 0.1f : 0f) - (GetKey(KeyCode.Minus) ? 0.1f : 0f);
+                case "Analog X": return (GetKey(KeyCode.Period) ? 1f : 0f) - (GetKey(KeyCode.Comma) ? 1f : 0f);
                 default: return 0f;
             }
         }
@@ -96,8 +107,14 @@ namespace UnityEngine
                 case "Jump": return test(KeyCode.Space);
                 case "Submit": return test(KeyCode.Return);
                 case "Cancel": return test(KeyCode.Escape);
-                // The game's own button of its input settings: the attack is the left mouse button.
+                // The game's own buttons of its input settings: the attack is the left mouse button, a target
+                // is chosen with the right one; Tab and X cycle enemies and allies, Q and E turn the camera.
                 case "normalAttack": return test(KeyCode.Mouse0);
+                case "selectTarget": return test(KeyCode.Mouse1);
+                case "cycleEnemy": return test(KeyCode.Tab);
+                case "cycleAlly": return test(KeyCode.X);
+                case "rotateCamLeft": return test(KeyCode.Q);
+                case "rotateCamRight": return test(KeyCode.E);
                 default: return false;
             }
         }

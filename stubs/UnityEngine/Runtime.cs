@@ -44,7 +44,8 @@ namespace UnityEngine
             GuiRecorder.Reset();
         }
 
-        /// <summary>Runs an input script: "click X Y" (GUI coordinates, top-left origin), "key K", "hold K",
+        /// <summary>Runs an input script: "click X Y" (GUI coordinates, top-left origin), "point X Y" (the pointer
+        /// moves there, no button), "key K", "hold K",
         /// "release K" (KeyCode names), "type TEXT", "frames N" (runs N frames); '#' starts a comment.
         /// Input given before a "frames" line takes effect in the first of those frames.</summary>
         public static void RunScript(IEnumerable<string> lines)
@@ -59,6 +60,7 @@ namespace UnityEngine
                 switch (cmd.ToLowerInvariant())
                 {
                     case "click": InputStandIn.Click(float.Parse(a[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(a[1], System.Globalization.CultureInfo.InvariantCulture)); break;
+                    case "point": InputStandIn.Point(float.Parse(a[0], System.Globalization.CultureInfo.InvariantCulture), float.Parse(a[1], System.Globalization.CultureInfo.InvariantCulture)); break;
                     case "key": InputStandIn.Key(ParseKey(rest)); break;
                     case "hold": InputStandIn.Hold(ParseKey(rest)); break;
                     case "release": InputStandIn.Release(ParseKey(rest)); break;
@@ -68,7 +70,7 @@ namespace UnityEngine
                 }
             }
         }
-        static KeyCode ParseKey(string name) => Enum.TryParse(name, true, out KeyCode k) ? k : Input.KeyFromName(name);
+        static KeyCode ParseKey(string name) => !int.TryParse(name, out _) && Enum.TryParse(name, true, out KeyCode k) ? k : Input.KeyFromName(name);
 
         /// <summary>Runs n frames.</summary>
         public static void Run(int frames) { for (int i = 0; i < frames; i++) Frame(); }
