@@ -129,39 +129,57 @@ namespace UnityEngine
         {
             get { var s = transform.lossyScale; float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.z)); return new Bounds(transform.TransformPoint(center), new Vector3(2 * r, Mathf.Max(height * Mathf.Abs(s.y), 2 * r), 2 * r)); }
         }
-        // Moves by motion, stopping on a solid collider (not a trigger) in the way; a downward stop is the ground.
-        // What a surface stops slides on along it (up to three passes), as the engine's controller does.
+        // Sweeps the capsule (height, radius, center) by motion: its centre against each solid collider's box (not
+        // triggers, its own children, ignored pairs) grown by the capsule's half size. What it overlaps at the start
+        // (other than another controller) pushes it out the shortest way; a face ahead stops it and the rest of the motion
+        // slides along that face (up to three passes), as the engine's controller does; a face it touches, or a
+        // controller it overlaps, stops only the motion into it. It keeps 0.01 off what it meets. A stop on an
+        // upward face is the ground.
         public CollisionFlags Move(Vector3 motion)
         {
+            const float skin = 0.01f;
             var start = transform.position;
+            var half = bounds.extents;
             collisionFlags = CollisionFlags.None;
-            for (int pass = 0; pass < 3; pass++)
+            var boxes = Physics.AllColliders().Where(c => c != this && !c.isTrigger && !c.transform.IsChildOf(transform) && !Physics.Ignored(this, c))
+                .Select(c => { var b = c.bounds; b.extents += half; return (c, b); }).ToList();
+            foreach (var (c, b) in boxes)
+                if (!(c is CharacterController) && Touches(b, bounds.center, out Vector3 n, out float depth) && depth > 0f) { transform.position += n * (depth + skin); collisionFlags |= Flag(n); }
+            for (int pass = 0; pass < 3 && motion.magnitude > 1e-6f; pass++)
             {
-            float len = motion.magnitude;
-            if (len <= 1e-6f) break;
-            {
-                var b = bounds;
-                float r = Mathf.Min(b.extents.x, b.extents.y);
-                var origin = b.center;
-                float best = len; Vector3 bestN = Vector3.zero; Collider hitC = null;
-                foreach (var c in Physics.AllColliders())
+                float len = motion.magnitude, best = len;
+                Vector3 dir = motion / len, origin = bounds.center, bestN = Vector3.zero;
+                Collider hitC = null;
+                foreach (var (c, b) in boxes)
                 {
-                    if (c == this || c.isTrigger || c.transform.IsChildOf(transform) || Physics.Ignored(this, c)) continue;
-                    if (c.Intersect(origin, motion / len, r, out float d, out Vector3 n) && d < best && d >= 0) { best = d; bestN = n; hitC = c; }
+                    float d = 0f; Vector3 n;
+                    if (!Touches(b, origin, out n, out _) && !Physics.RayBox(origin, dir, b, out d, out n)) continue;
+                    if (d <= best && Vector3.Dot(dir, n) < 0f) { best = d; bestN = n; hitC = c; }
                 }
-                var moved = motion / len * Mathf.Max(0f, best - 0.001f);
-                transform.position += moved;
+                transform.position += dir * best + bestN * skin;
                 if (hitC == null) break;
-                collisionFlags |= bestN.y > 0.7f ? CollisionFlags.Below : bestN.y < -0.7f ? CollisionFlags.Above : CollisionFlags.Sides;
-                Engine.Send(new[] { gameObject }, "OnControllerColliderHit", new ControllerColliderHit { controller = this, collider = hitC, point = origin + motion / len * best, normal = bestN, moveDirection = motion / len, moveLength = len }, SendMessageOptions.DontRequireReceiver);
-                motion -= moved;
+                collisionFlags |= Flag(bestN);
+                Engine.Send(new[] { gameObject }, "OnControllerColliderHit", new ControllerColliderHit { controller = this, collider = hitC, point = origin + dir * best, normal = bestN, moveDirection = dir, moveLength = len }, SendMessageOptions.DontRequireReceiver);
+                motion = (len - best) * dir;
                 motion -= Vector3.Dot(motion, bestN) * bestN;
-            }
             }
             isGrounded = (collisionFlags & CollisionFlags.Below) != 0;
             velocity = Time.deltaTime > 0 ? (transform.position - start) / Time.deltaTime : Vector3.zero;
             return collisionFlags;
         }
+        // Whether p lies in b or on its faces, and the face nearest to p: its outward normal and p's depth under it.
+        static bool Touches(Bounds b, Vector3 p, out Vector3 normal, out float depth)
+        {
+            normal = Vector3.zero; depth = float.MaxValue;
+            for (int i = 0; i < 3; i++)
+            {
+                if (p[i] < b.min[i] || p[i] > b.max[i]) return false;
+                if (b.max[i] - p[i] < depth) { depth = b.max[i] - p[i]; normal = Vector3.zero; normal[i] = 1f; }
+                if (p[i] - b.min[i] < depth) { depth = p[i] - b.min[i]; normal = Vector3.zero; normal[i] = -1f; }
+            }
+            return true;
+        }
+        static CollisionFlags Flag(Vector3 n) => n.y > 0.7f ? CollisionFlags.Below : n.y < -0.7f ? CollisionFlags.Above : CollisionFlags.Sides;
         public bool SimpleMove(Vector3 speed) { Move((speed + Physics.gravity) * Time.deltaTime); return isGrounded; }
     }
 

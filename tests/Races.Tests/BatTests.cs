@@ -58,6 +58,7 @@ public class BatTests
 	public static CharacterControl CopyOf<T>(CharacterControl owner) where T : Component
 	{
 		CharacterControl copy = Fighter<T>(owner.ActorNr, false, owner.transform.position, owner.gameObject.layer);
+		Physics.IgnoreCollision(copy.collider, owner.collider); // on two clients the two never meet
 		PhotonClient.ActorNrList[owner.ActorNr] = owner.gameObject;
 		return copy;
 	}

@@ -32,6 +32,7 @@ public class ChameleonTests
 		CharacterControl copy = BatTests.CopyOf<Chameleon>(me);
 		copy.mWep2 = new GameObject("bow");
 		me.atk = 50;
+		foe.recieveForce = false; // stays where the shots are aimed
 		me.mSkillList.Add(111);
 		Chameleon chameleon = me.GetComponent<Chameleon>();
 		Arr aim = new Arr(foe.transform.position + Vector3.up, foe.gameObject);

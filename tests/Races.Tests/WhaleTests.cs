@@ -21,6 +21,7 @@ public class WhaleTests
 		foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
 		me = whale.GetComponent<CharacterControl>();
 		me.atk = 100; me.tal = 10; foe.def = 20;
+		foe.recieveForce = false; // stays in reach of both strikes
 		Engine.Run(1);
 	}
 

@@ -23,12 +23,12 @@ public class WolfFamilyCopy : IPhotonPeerListener
 	/// <summary>The action codes received so far, after one frame of sending.</summary>
 	public int[] Codes() { Engine.Run(1); Peer.Service(); return Actions.Cast<Hashtable>().Select(Code).ToArray(); }
 
-	/// <summary>The level's floor: a box a hero at y = 0 stands on (its controller moves as a ball of radius 0.5).</summary>
+	/// <summary>The level's floor: a box a hero at y = 0 stands on (its controller, 2 high, is centred at its position).</summary>
 	public static void Ground()
 	{
 		BoxCollider floor = new GameObject("Ground").AddComponent<BoxCollider>();
 		floor.size = new Vector3(400, 1, 400);
-		floor.transform.position = new Vector3(0, -1f, 0);
+		floor.transform.position = new Vector3(0, -1.5f, 0);
 	}
 
 	/// <summary>The art is not shipped: gives the placeholder prefab at path the components its real prefab carries.</summary>
