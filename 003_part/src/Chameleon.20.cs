@@ -11,8 +11,8 @@ public partial class Chameleon : MonoBehaviour
 	/// Entry point for a skill request from the command bar: [0] the skill name ("chm_" + skill +
 	/// rank), [1] the aimed position, [2] the target or null. Only the owning client acts: from an
 	/// idle-like state it runs RPC_skill(position, direction, target, rank) and sends
-	/// "RPC_" + skill + rank, the names onActionEvent replays. A passive skill has no RPC_ and does
-	/// nothing here.
+	/// "RPC_" + skill + rank, the names onActionEvent replays; a rank-5 skill's RPC_ takes and
+	/// sends no rank. A passive skill has no RPC_ and does nothing here.
 	/// </summary>
 	public virtual void doSkill(UnityScript.Lang.Array skillArray)
 	{
@@ -21,22 +21,27 @@ public partial class Chameleon : MonoBehaviour
 		string text = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(skillArray[0], typeof(string));
 		string skill = text.Substring(4).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
 		int sLv = int.Parse(text.Substring(4 + skill.Length));
+		// The slayers (bugSlayer1 … allMachineSlayer4) run the body their cooldown names, the
+		// rank naming the prey: "slayer1" is RPC_slayer at rank 1.
+		if (skill.EndsWith("Slayer"))
+			skill = SkillData.getSkillCD(text).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
 		Vector3 tDir = Math.vFlat((Vector3)skillArray[1] - transform_0.position).normalized;
 		GameObject target = skillArray[2] as GameObject;
 		CharacterControl targetControl = target ? (CharacterControl)target.GetComponent(typeof(CharacterControl)) : null;
 		int tID = targetControl ? targetControl.ActorNr : 0;
-		Type[] form = new Type[] { typeof(Vector3), typeof(Vector3), typeof(int), typeof(int) };
+		object[] args = sLv < 5 ? new object[] { transform_0.position, tDir, tID, sLv } : new object[] { transform_0.position, tDir, tID };
+		Type[] form = Type.GetTypeArray(args);
 		System.Reflection.MethodInfo method = GetType().GetMethod("RPC_" + skill, form);
 		// A cast skill (one with an RPC_…_cast of that form) channels first: RPC_cast1 fires it,
 		// as onActionEvent replays "RPC_" + skill + rank.
 		bool cast = GetType().GetMethod("RPC_" + skill + "_cast", form) != null;
 		if (method == null && !cast)
 			return;
-		object result = cast ? RPC_cast1(skill, transform_0.position, tDir, tID, sLv) : method.Invoke(this, new object[] { transform_0.position, tDir, tID, sLv });
+		object result = cast ? RPC_cast1(skill, transform_0.position, tDir, tID, sLv) : method.Invoke(this, args);
 		if (result is IEnumerator)
 			StartCoroutine((IEnumerator)result);
 		if (PhotonClient.IsInitialized())
-			ActionEvent("RPC_" + skill + sLv, transform_0.position, tDir, tID);
+			ActionEvent("RPC_" + skill + (sLv < 5 ? sLv.ToString() : ""), transform_0.position, tDir, tID);
 	}
 
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)

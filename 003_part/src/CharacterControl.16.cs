@@ -248,8 +248,8 @@ public partial class CharacterControl : MonoBehaviour
 	// Rarity property per slot of a target (Property[0] - 1 picks a passive's value).
 	public int[] Property = new int[] { 1 };
 
-	// The skill tree slot of the skill being cast (setSkillCastNumber).
-	private int mSkillCastNumber;
+	// The skill being cast ("gorgonShot"), as setSkillCastNumber names it.
+	private string mSkillCast;
 
 	// The centre of the character's controller, from its position.
 	public Vector3 CCenter
@@ -263,24 +263,29 @@ public partial class CharacterControl : MonoBehaviour
 		hp = Mathf.Clamp(hp, 0, mhp);
 	}
 
-	/// <summary>Records which slot of the race's skill tree the cast skill stands in.</summary>
+	/// <summary>Names the skill being cast, whose learned rank getSL answers.</summary>
 	public virtual void setSkillCastNumber(string sType)
 	{
-		mSkillCastNumber = 0;
-		for (int i = 1; i < 100; i++)
-		{
-			if (SkillData.getSkillFromTree(Type, i) == sType)
-			{
-				mSkillCastNumber = i;
-				break;
-			}
-		}
+		mSkillCast = sType;
 	}
 
-	/// <summary>The learned level of the skill being cast.</summary>
+	/// <summary>
+	/// The learned rank of the skill being cast: the highest rank of it among the tree slots the
+	/// character holds ("rab_gorgonShot2", slot 272, is rank 2; a name without one rank 1), 0 with none.
+	/// </summary>
 	public virtual int getSL()
 	{
-		return getSkillLv(mSkillCastNumber);
+		int lv = 0;
+		foreach (int slot in mSkillList)
+		{
+			string name = SkillData.getSkillFromTree(Type, slot);
+			string skill = name.Substring(name.IndexOf('_') + 1).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
+			if (skill == mSkillCast)
+			{
+				lv = Mathf.Max(lv, name.EndsWith(skill) ? 1 : name[name.Length - 1] - '0');
+			}
+		}
+		return lv;
 	}
 
 	/// <summary>The highest learned rank of skill group nGroup (skills nGroup*100 + 1 to + 5), 0 with none.</summary>

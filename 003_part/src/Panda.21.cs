@@ -31,7 +31,7 @@ public partial class Panda : MonoBehaviour
 					// own layer bit targets the other layers only; it assumes gameObject.layer
 					// lies in 8..16, or the subtraction would corrupt the mask.
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -54,7 +54,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -77,7 +77,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -100,7 +100,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -139,7 +139,7 @@ public partial class Panda : MonoBehaviour
 					// Unlike the other fireworks, this one targets only the caster's own layer, so
 					// the bless status reaches allies rather than the other layers.
 					int lChrLayerOnly = 1 << gameObject.layer;
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lChrLayerOnly).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f, lChrLayerOnly);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -162,7 +162,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lChrLayerOnly = 1 << gameObject.layer;
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 24f, 3f, lChrLayerOnly).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 24f, 3f, lChrLayerOnly);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -204,7 +204,7 @@ public partial class Panda : MonoBehaviour
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
 					// The third argument scales with mChar.rangeMod; for example, a rangeMod of
 					// 1.5 gives 4.5 instead of 3.
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -230,7 +230,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -256,7 +256,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -280,7 +280,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -304,7 +304,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -328,7 +328,7 @@ public partial class Panda : MonoBehaviour
 				if(mChar.isMine&&Game.mGameType>4)
 				{
 					int lOtherLayers = 130816 - (1 << gameObject.layer);
-					Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers).ToBuiltin(typeof(Object));
+					Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f, 3f*mChar.rangeMod, lOtherLayers);
 					foreach(GameObject lUnitObj in lUnitList)
 					{
 						CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -361,7 +361,7 @@ public partial class Panda : MonoBehaviour
 						// The mask is rebuilt on each pulse, so a layer change on the owner during
 						// the 60 seconds changes who is affected.
 						int lChrLayerOnly = 1 << gameObject.layer;
-						Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lChrLayerOnly).ToBuiltin(typeof(Object));
+						Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lChrLayerOnly);
 						foreach(GameObject lUnitObj in lUnitList)
 						{
 							CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -399,7 +399,7 @@ public partial class Panda : MonoBehaviour
 					{
 						if(Time.time>=lTime||mChar.hp<=0) break;
 						int lChrLayerOnly = 1 << gameObject.layer;
-						Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lChrLayerOnly).ToBuiltin(typeof(Object));
+						Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lChrLayerOnly);
 						foreach(GameObject lUnitObj in lUnitList)
 						{
 							CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -429,7 +429,7 @@ public partial class Panda : MonoBehaviour
 						// The red flag hits the other layers and skips the isPlayer check, so any
 						// unit with a CharacterControl is affected.
 						int lOtherLayers = 130816 - (1 << gameObject.layer);
-						Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lOtherLayers).ToBuiltin(typeof(Object));
+						Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lOtherLayers);
 						foreach(GameObject lUnitObj in lUnitList)
 						{
 							CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -464,7 +464,7 @@ public partial class Panda : MonoBehaviour
 					{
 						if(Time.time>=lTime||mChar.hp<=0) break;
 						int lChrLayerOnly = 1 << gameObject.layer;
-						Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lChrLayerOnly).ToBuiltin(typeof(Object));
+						Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 12f,3f*mChar.rangeMod, lChrLayerOnly);
 						foreach(GameObject lUnitObj in lUnitList)
 						{
 							CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -583,7 +583,7 @@ public partial class Panda : MonoBehaviour
 				int lChrLayerOnly = 1 << gameObject.layer;
 				// The search is centred on the cast position and uses a larger area (16, 4) than
 				// the fireworks.
-				Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly).ToBuiltin(typeof(Object));
+				Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly);
 				foreach(GameObject lUnitObj in lUnitList)
 				{
 					CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -603,7 +603,7 @@ public partial class Panda : MonoBehaviour
 				yield return new WaitForSeconds(0.1f);
 				
 				int lChrLayerOnly = 1 << gameObject.layer;
-				Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly).ToBuiltin(typeof(Object));
+				Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly);
 				foreach(GameObject lUnitObj in lUnitList)
 				{
 					CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -626,7 +626,7 @@ public partial class Panda : MonoBehaviour
 				yield return new WaitForSeconds(0.1f);
 				
 				int lChrLayerOnly = 1 << gameObject.layer;
-				Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly).ToBuiltin(typeof(Object));
+				Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly);
 				foreach(GameObject lUnitObj in lUnitList)
 				{
 					CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));
@@ -646,7 +646,7 @@ public partial class Panda : MonoBehaviour
 				yield return new WaitForSeconds(0.1f);
 				
 				int lChrLayerOnly = 1 << gameObject.layer;
-				Object[] lUnitList = (Object[])Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly).ToBuiltin(typeof(Object));
+				Object[] lUnitList = Damage.FindAreaTarget(mCharacterPos, 16f, 4f, lChrLayerOnly);
 				foreach(GameObject lUnitObj in lUnitList)
 				{
 					CharacterControl lSCRIPT = (CharacterControl) lUnitObj.GetComponent(typeof(CharacterControl));

@@ -90,10 +90,8 @@ public virtual void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is cff (Whale.18.cs); the lines kept below are a shorter
-	// form of it without the hit.
 	return new cff(tID, this).GetEnumerator();
-#if WHALE_UNJOINED_BODIES
+#if WHALE_REPEAT // repeat of RPC_assassinate, a shorter form without the hit; built from cff in Whale.18.cs
 	
 		
         // Timeline: 0.3 s windup, then the attack state for 0.5 s, then back to standby.

@@ -21,7 +21,7 @@ public class ChameleonTests
 		return cc;
 	}
 
-	// The game has no doSkill for the Chameleon; its skill sent as an action is the Hiding Charge (skill 111).
+	// The normal attack and the Hiding Charge (skill 111) are sent as actions; the skills go through doSkill (below).
 	[Fact]
 	public void AttackAndHidingChargeReplayOnTheCopyAndHurtTheTarget()
 	{

@@ -21,6 +21,14 @@ public class CommandBarTests
 			GameObject arrow = WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack", typeof(Rigidbody), typeof(ProjectileControl), typeof(Chameleon_nAttack));
 			arrow.AddComponent<SphereCollider>().isTrigger = true;
 		}) },
+		// The slayers run RPC_slayer, the rank naming the prey; a rank-5 skill's body takes no rank (rusty decay marks its foe).
+		new object[] { typeof(Chameleon), 341, 6f, (Action<GameObject>)(p =>
+		{
+			p.GetComponent<CharacterControl>().mWep2 = new GameObject("bow");
+			WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye", typeof(EffectControl));
+		}) },
+		new object[] { typeof(Chameleon), 432, 6f, (Action<GameObject>)(p => p.GetComponent<CharacterControl>().mWep2 = new GameObject("bow")),
+			(Func<CharacterControl, bool>)(foe => foe.hasStatus("rustyDecay")) },
 		new object[] { typeof(Mole), 221, 8f, null },
 		new object[] { typeof(Monkey), 301, 2f, (Action<GameObject>)(p =>
 		{
@@ -74,7 +82,7 @@ public class CommandBarTests
 			InputStandIn.Key(KeyCode.Alpha1);
 			Engine.Run(600);
 			Assert.True(other.Codes().Contains(slot), type.Name + " sent " + string.Join(",", other.Codes()));
-			Assert.True(foe.hp < 1000, type.Name + " did not hurt its target");
+			Assert.True(race.Length > 4 ? ((Func<CharacterControl, bool>)race[4])(foe) : foe.hp < 1000, type.Name + " did not hurt its target");
 		}
 		CharacterData.resetData(1); // a blank character for the tests whose heroes load it
 	}

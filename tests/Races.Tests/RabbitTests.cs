@@ -58,6 +58,17 @@ public class RabbitTests
 		Assert.Equal(new[] { 1, 1 }, other.Codes());
 	}
 
+	// A learned gorgon shot (rank 2, slot 272) cuts the wind-up from 0.5 s to 0.3 s: it has hit by 0.4 s.
+	[Fact]
+	public void LearnedGorgonShotFiresSooner()
+	{
+		Start();
+		me.mSkillList.Add(272);
+		rabbit.doSkill(new Arr("rab_gorgonShot2", foe.transform.position, foe.gameObject));
+		Engine.Run(20);
+		Assert.True(foe.hp < 1000);
+	}
+
 	[Fact]
 	public void MaimShotNeedsATarget()
 	{
