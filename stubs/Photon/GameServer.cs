@@ -7,8 +7,8 @@
 // 50/51 quest id/state, 60 event code, 69 name taken, 70 slot, 71 CID, 72 name, 73 race/type,
 // 74 skin, 75 team, 76 level, 77 EXP, 115 stats, 117 inventory. Some senders use plain int keys
 // for the same numbers; requests are read under either form (Get), and replies whose handlers
-// read int keys carry both forms (Both). Auction and mission rooms are in GameServer.Auction.cs
-// and GameServer.Mission.cs.
+// read int keys carry both forms (Both), as does the data of a relayed event. Auction and mission
+// rooms are in GameServer.Auction.cs and GameServer.Mission.cs.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -233,15 +233,20 @@ namespace ExitGames.Client.Photon
 					c.Actors.Add(nr);
 					c.Player = nr;
 					r = (Hashtable)rq.Clone();
-					// The peer's handler reads the character's look and owner, which only the
-					// record holds, under int keys.
+					// The peer's handler (Game.createPeer) reads, under int keys, the character's
+					// look, stats, equipment and skills: the record the server keeps gives what the
+					// request does not.
 					Hashtable ch = Current(c);
 					if (ch != null)
-						foreach (int k in new[] { 72, 73, 74, 76, 116, 118 })
+						foreach (int k in Kept.Concat(new[] { 72, 73, 116 }))
 							if (r[(byte)k] == null && ch[(byte)k] != null)
 								r[(byte)k] = ch[(byte)k];
-					if (r[(byte)116] == null && rq[(byte)140] != null)
-						r[(byte)116] = string.Join(",", Enumerable.Range(140, 6).Select(k => Convert.ToString(rq[(byte)k])).ToArray());
+					if (r[(byte)116] == null && r[(byte)140] != null)
+						r[(byte)116] = string.Join(",", Enumerable.Range(140, 6).Select(k => Convert.ToString(r[(byte)k])).ToArray());
+					// Weight and run speed (in hundredths) as CharacterData gives a record that has
+					// none: 100, and 5 + agi / 100.
+					r[(byte)113] = 100;
+					r[(byte)114] = 500 + Int(r, 107);
 					r[(byte)9] = nr;
 					r[(byte)43] = c.UID;
 					r[(byte)81] = c.UID;
@@ -252,6 +257,9 @@ namespace ExitGames.Client.Photon
 					Hashtable peerData = (Hashtable)r.Clone();
 					if (peerData[75] == null)
 						peerData[75] = peerData[(byte)75] = (short)1;
+					// There the peer reads the action the actor is in (the request's 120 is the
+					// bonus line): a new actor is in none.
+					peerData[120] = peerData[(byte)120] = (short)0;
 					ToRoom(peer, c, 61, new Hashtable { { (byte)9, nr }, { (byte)42, peerData } }, false);
 					break;
 				}
@@ -283,6 +291,11 @@ namespace ExitGames.Client.Photon
 						Claim(peer, c, (Hashtable)rq[(byte)42], false);
 						return;
 					}
+					// The data goes on under both key forms: the listener reads its byte keys, the
+					// Bat's, Cat's and Wolf's action handlers its int keys.
+					if (rq[(byte)42] is Hashtable)
+						foreach (DictionaryEntry e in Both((Hashtable)rq[(byte)42]))
+							((Hashtable)rq[(byte)42])[e.Key] = e.Value;
 					ToRoom(peer, c, code, new Hashtable { { (byte)9, rq[(byte)9] }, { (byte)42, rq[(byte)42] } }, false);
 					return;
 				}
@@ -378,6 +391,9 @@ namespace ExitGames.Client.Photon
 			return acc.Slots.FirstOrDefault(s => s != null && Convert.ToInt32(s[(byte)71]) == c.CID && c.CID != 0);
 		}
 
+		/// <summary>What a record keeps of the character as its client reports it: skin, level, hp to lck, skills, equipment.</summary>
+		static readonly int[] Kept = new[] { 74, 76, 118 }.Concat(Enumerable.Range(101, 12)).Concat(Enumerable.Range(140, 6)).ToArray();
+
 		/// <summary>Keeps what the client reports of its character (inventory, level, ...) and its money.</summary>
 		void Save(Account acc, Client c, Hashtable rq)
 		{
@@ -392,7 +408,7 @@ namespace ExitGames.Client.Photon
 			Hashtable ch = Current(c);
 			if (ch == null)
 				return;
-			foreach (int k in new[] { 74, 76, 77, 101, 102, 103, 104, 115, 117, 118, 119, 120 })
+			foreach (int k in Kept.Concat(new[] { 77, 115, 117, 119, 120 }))
 				if (rq[(byte)k] != null)
 					ch[(byte)k] = rq[(byte)k];
 		}

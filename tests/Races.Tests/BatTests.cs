@@ -18,14 +18,8 @@ public class BatTests
 		public void PeerStatusCallback(StatusCode statusCode) { }
 		public void EventAction(byte eventCode, Hashtable photonEvent) { if (eventCode == 74) Actions.Add(photonEvent[(byte)42]); }
 
-		// What the owner sent reaches this client; its copy of the actor replays each as its PhotonListener would.
-		public void Replay(Component copy)
-		{
-			Engine.Run(1);
-			Peer.Service();
-			for (; replayed < Actions.Count; replayed++) copy.SendMessage("onActionEvent", Actions[replayed]);
-		}
-		int replayed;
+		// What the owner sent reaches this client after a frame.
+		public void Receive() { Engine.Run(1); Peer.Service(); }
 	}
 
 	// The scene of a fight: connected, a floor, a second client, the game running.
@@ -54,29 +48,14 @@ public class BatTests
 		return cc;
 	}
 
-	// The second client's copy of the owner's character; the owner stays registered under its actor number.
-	public static CharacterControl CopyOf<T>(CharacterControl owner) where T : Component
-	{
-		CharacterControl copy = Fighter<T>(owner.ActorNr, false, owner.transform.position, owner.gameObject.layer);
-		PhotonClient.ActorNrList[owner.ActorNr] = owner.gameObject;
-		return copy;
-	}
-
 	[Fact]
-	public void AttackAndShadowGazeReplayOnTheCopyAndHurtTheTarget()
+	public void ShadowGazeHurtsTheTarget()
 	{
-		CopyClient other = Arena();
+		Arena();
 		CharacterControl me = Fighter<Bat>(1, true, Vector3.zero, 8);
 		CharacterControl foe = Fighter<Bat>(2, false, new Vector3(0, 0, 2), 9);
-		CharacterControl copy = CopyOf<Bat>(me);
-		Bat bat = me.GetComponent<Bat>();
-		bat.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
-		other.Replay(copy);
-		Assert.Equal("nAttack1", copy.myCommand);
-		Engine.Run(40);
-		bat.doSkill(new Arr("bat_shadowGaze1", foe.transform.position, foe.gameObject));
-		other.Replay(copy);
-		Assert.Equal(30f, copy.isTimeOut("shadowGaze"));
+		me.GetComponent<Bat>().doSkill(new Arr("bat_shadowGaze1", foe.transform.position, foe.gameObject));
+		Engine.Run(1);
 		// shadowGaze level 1: 12 + 12.
 		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(me.talAdjust(24))), foe.hp);
 	}
@@ -88,7 +67,7 @@ public class BatTests
 		CharacterControl me = Fighter<Bat>(1, true, Vector3.zero, 8);
 		CharacterControl foe = Fighter<Bat>(2, false, new Vector3(0, 0, 40), 9);
 		me.GetComponent<Bat>().doSkill(new Arr("bat_swap1", foe.transform.position, foe.gameObject));
-		other.Replay(me);
+		other.Receive();
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}
@@ -106,7 +85,7 @@ public class BatTests
 		bat.doNormalAttack(aim);
 		Engine.Run(40);
 		bat.doNormalAttack(aim);
-		other.Replay(me);
+		other.Receive();
 		Assert.Equal(2, other.Actions.Count);
 	}
 }

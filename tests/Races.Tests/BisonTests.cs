@@ -6,21 +6,13 @@ using Arr = UnityScript.Lang.Array;
 public class BisonTests
 {
 	[Fact]
-	public void AttackAndFarStunReplayOnTheCopyAndHurtTheTarget()
+	public void FarStunHurtsTheTarget()
 	{
-		BatTests.CopyClient other = BatTests.Arena();
+		BatTests.Arena();
 		CharacterControl me = BatTests.Fighter<Bison>(1, true, Vector3.zero, 8);
 		CharacterControl foe = BatTests.Fighter<Bison>(2, false, new Vector3(0, 0, 8), 9);
-		CharacterControl copy = BatTests.CopyOf<Bison>(me);
-		Bison bison = me.GetComponent<Bison>();
-		bison.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
-		other.Replay(copy);
-		Assert.Equal("nAttack1", copy.myCommand);
-		Engine.Run(80);
-		bison.doSkill(new Arr("bsn_farStun2", foe.transform.position, foe.gameObject));
+		me.GetComponent<Bison>().doSkill(new Arr("bsn_farStun2", foe.transform.position, foe.gameObject));
 		Engine.Run(40);
-		other.Replay(copy);
-		Assert.Equal("farStun", copy.myCommand);
 		// farStun level 2 at 8 units: 0.5 * 2 * 8.
 		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(me.talAdjust(8))), foe.hp);
 	}
@@ -34,7 +26,7 @@ public class BisonTests
 		Bison bison = me.GetComponent<Bison>();
 		bison.doSkill(new Arr("bsn_farStun1", foe.transform.position, null));
 		bison.doSkill(new Arr("bsn_instantRush1", foe.transform.position, foe.gameObject));
-		other.Replay(me);
+		other.Receive();
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}

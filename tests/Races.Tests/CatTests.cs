@@ -6,22 +6,14 @@ using Arr = UnityScript.Lang.Array;
 public class CatTests
 {
 	[Fact]
-	public void AttackAndReverseThrustReplayOnTheCopyAndHurtTheTarget()
+	public void ReverseThrustHurtsTheTarget()
 	{
-		BatTests.CopyClient other = BatTests.Arena();
+		BatTests.Arena();
 		CharacterControl me = BatTests.Fighter<Cat>(1, true, Vector3.zero, 8);
 		CharacterControl foe = BatTests.Fighter<Cat>(2, false, new Vector3(0, 0, 2), 9);
-		CharacterControl copy = BatTests.CopyOf<Cat>(me);
-		Cat cat = me.GetComponent<Cat>();
-		cat.doNormalAttack(new Arr(new Vector3(0, 0, -5), null));
-		other.Replay(copy);
-		Assert.Equal("nAttack1", copy.myCommand);
-		Engine.Run(80);
 		// Aimed at the foe, the thrust turns away from it and sweeps the box behind twice.
-		cat.doSkill(new Arr("cat_reverseThrust1", foe.transform.position, foe.gameObject));
+		me.GetComponent<Cat>().doSkill(new Arr("cat_reverseThrust1", foe.transform.position, foe.gameObject));
 		Engine.Run(50);
-		other.Replay(copy);
-		Assert.Equal("reverseThrust", copy.myCommand);
 		Assert.Equal(1000 - 2 * foe.defAdjust(me.dmgAdjust(me.talAdjust(10))), foe.hp);
 	}
 
@@ -35,7 +27,7 @@ public class CatTests
 		Cat cat = me.GetComponent<Cat>();
 		cat.doSkill(new Arr("cat_heartRipper1", near.transform.position, near.gameObject));
 		cat.doSkill(new Arr("cat_bleed1", far.transform.position, far.gameObject));
-		other.Replay(me);
+		other.Receive();
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}

@@ -21,32 +21,26 @@ public class ChameleonTests
 		return cc;
 	}
 
-	// The game has no doSkill for the Chameleon; its skill sent as an action is the Hiding Charge (skill 111).
+	// The game has no doSkill for the Chameleon; its skill is the Hiding Charge (skill 111).
 	[Fact]
-	public void AttackAndHidingChargeReplayOnTheCopyAndHurtTheTarget()
+	public void AttackAndHidingChargeHurtTheTarget()
 	{
-		BatTests.CopyClient other = BatTests.Arena();
+		BatTests.Arena();
 		Game.mGameType = 5;
 		CharacterControl me = Archer(1, true, Vector3.zero, 8);
 		CharacterControl foe = Archer(2, false, new Vector3(0, 0, 6), 9);
-		CharacterControl copy = BatTests.CopyOf<Chameleon>(me);
-		copy.mWep2 = new GameObject("bow");
 		me.atk = 50;
 		me.mSkillList.Add(111);
 		Chameleon chameleon = me.GetComponent<Chameleon>();
 		Arr aim = new Arr(foe.transform.position + Vector3.up, foe.gameObject);
 		chameleon.doNormalAttack(aim);
 		Engine.Run(60);
-		other.Replay(copy);
-		Assert.Equal("nAttack1", copy.myCommand);
 		int arrow = 1000 - foe.hp;
 		Assert.Equal(foe.defAdjust(me.dmgAdjust(50)), arrow);
 		chameleon.doBeginCharge(aim);
 		Engine.Run(125);
 		chameleon.doReleaseCharge(aim);
 		Engine.Run(100);
-		other.Replay(copy);
-		Assert.Equal("cAttack2", copy.myCommand);
 		// Held 2.5 s: charge level 1, two shots of 0.3 atk.
 		Assert.Equal(1000 - arrow - 2 * foe.defAdjust(me.dmgAdjust(15)), foe.hp);
 	}
@@ -57,7 +51,7 @@ public class ChameleonTests
 		BatTests.CopyClient other = BatTests.Arena();
 		CharacterControl me = Archer(1, true, Vector3.zero, 8);
 		me.GetComponent<Chameleon>().doBeginCharge(new Arr(new Vector3(0, 0, 5), null));
-		other.Replay(me);
+		other.Receive();
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}

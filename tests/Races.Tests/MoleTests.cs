@@ -4,8 +4,7 @@ using ExitGames.Client.Photon;
 using UnityEngine;
 using Xunit;
 
-// A second player's client in the same process: it keeps what the server relays to it, and hands
-// each event to the PhotonListener as that client's own listener would be handed it.
+// A second player's client in the same process: it keeps what the server relays to it.
 class ListenerCopyClient : IPhotonPeerListener
 {
 	readonly LitePeer peer;
@@ -29,16 +28,13 @@ class ListenerCopyClient : IPhotonPeerListener
 		return race;
 	}
 
-	/// <summary>The action codes (key 120) of the events 74 received so far, replayed through listener.</summary>
-	public List<int> Replay(PhotonListener listener)
+	/// <summary>The action codes (key 120) of the events 74 received since the last call.</summary>
+	public List<int> Codes()
 	{
 		peer.Service();
 		List<int> codes = new List<int>();
 		foreach (KeyValuePair<byte, Hashtable> e in events)
-		{
 			if (e.Key == 74) codes.Add(System.Convert.ToInt32(((Hashtable)e.Value[(byte)42])[(byte)120]));
-			listener.EventAction(e.Key, e.Value);
-		}
 		events.Clear();
 		return codes;
 	}
@@ -48,28 +44,25 @@ class ListenerCopyClient : IPhotonPeerListener
 public class MoleTests
 {
 	[Fact]
-	public void AttackAndTntAreReplayedByTheCopyAndTheHitLosesTheComputedDamage()
+	public void AttackAndTntAreSentAndTheHitLosesTheComputedDamage()
 	{
 		Scene.Reset();
 		Scene.MainCamera(typeof(GameGui));
-		PhotonListener listener = Scene.Connect();
+		Scene.Connect();
 		ListenerCopyClient other = new ListenerCopyClient();
 		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
 		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
-		Mole copy = ListenerCopyClient.Hero<Mole>(1, false, Vector3.zero, 8);
 		Mole hit = ListenerCopyClient.Hero<Mole>(3, false, new Vector3(0, 0, 8), 9);
 		Engine.Run(1);
 		// The shell prefab the scene gives the race script.
-		mole.nAttack_fire = copy.nAttack_fire = new GameObject("shell", typeof(ProjectileControl));
+		mole.nAttack_fire = new GameObject("shell", typeof(ProjectileControl));
 		mole.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
 		Engine.Run(1);
-		Assert.Equal(new[] { 1 }, other.Replay(listener));
-		Assert.Equal(3, Object.FindObjectsOfType<ProjectileControl>().Length); // the prefab, the owner's shell, the copy's
+		Assert.Equal(new[] { 1 }, other.Codes());
 		Engine.Run(100);
 		mole.doSkill(new UnityScript.Lang.Array("mol_tnt1", hit.transform.position, hit.gameObject));
 		Engine.Run(40);
-		Assert.Equal(new[] { 221 }, other.Replay(listener));
-		Assert.Equal("tnt", copy.mChar.myCommand);
+		Assert.Equal(new[] { 221 }, other.Codes());
 		int damage = Damage.getDamage(mole.mChar.talAdjust(30), hit.mChar.def);
 		Assert.Equal(500 - damage, hit.mChar.hp);
 	}
@@ -78,13 +71,13 @@ public class MoleTests
 	public void MortarShotWithoutATargetIsNotCast()
 	{
 		Scene.Reset();
-		PhotonListener listener = Scene.Connect();
+		Scene.Connect();
 		ListenerCopyClient other = new ListenerCopyClient();
 		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
 		Engine.Run(1);
 		mole.doSkill(new UnityScript.Lang.Array("mol_mortarShot1", Vector3.forward, null));
 		Engine.Run(1);
-		Assert.Empty(other.Replay(listener));
+		Assert.Empty(other.Codes());
 		Assert.Equal("standby", mole.mChar.actionState);
 	}
 }

@@ -5,37 +5,32 @@ using Xunit;
 public class MonkeyTests
 {
 	[Fact]
-	public void AttackAndGroundLockAreReplayedByTheCopyAndTheHitLosesTheComputedDamage()
+	public void AttackAndGroundLockAreSentAndTheHitLosesTheComputedDamage()
 	{
 		Scene.Reset();
 		Scene.MainCamera(typeof(GameGui));
-		PhotonListener listener = Scene.Connect();
+		Scene.Connect();
 		ListenerCopyClient other = new ListenerCopyClient();
 		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
 		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
-		Monkey copyMonkey = ListenerCopyClient.Hero<Monkey>(1, false, Vector3.zero, 8);
-		CharacterControl copy = copyMonkey.GetComponent<CharacterControl>();
 		CharacterControl hit = ListenerCopyClient.Hero<Monkey>(3, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
 		Engine.Run(1);
 		// The cast effects the scene gives the race script.
-		me.castRing = copyMonkey.castRing = new GameObject("castRing", typeof(EffectControl));
-		me.castEffect_fire = copyMonkey.castEffect_fire = new GameObject("castEffect_fire");
+		me.castRing = new GameObject("castRing", typeof(EffectControl));
+		me.castEffect_fire = new GameObject("castEffect_fire");
 		me.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
 		Engine.Run(1);
-		Assert.Equal(new[] { 1 }, other.Replay(listener));
-		Assert.Equal("nAttack1", copy.myCommand);
+		Assert.Equal(new[] { 1 }, other.Codes());
 		Engine.Run(100);
-		Assert.Equal(new[] { -1 }, other.Replay(listener)); // the swing's shot
+		Assert.Equal(new[] { -1 }, other.Codes()); // the swing's shot
 		Engine.Run(100);
 		int hp = hit.hp;
 		me.doSkill(new UnityScript.Lang.Array("mnk_groundLock1", hit.transform.position, hit.gameObject));
 		Engine.Run(1);
-		Assert.Equal(new[] { 301 }, other.Replay(listener));
-		Assert.Equal("cast", copy.myCommand);
+		Assert.Equal(new[] { 301 }, other.Codes());
 		Engine.Run(300);
 		// After the 2.5 s cast the lock is cast (305) and hits (-301) for talAdjust(8 * 1 + 12).
-		Assert.Equal(new[] { 305, -301 }, other.Replay(listener));
-		Assert.Equal("groundLock", copy.myCommand);
+		Assert.Equal(new[] { 305, -301 }, other.Codes());
 		Assert.Equal(hp - Damage.getDamage(me.GetComponent<CharacterControl>().talAdjust(20), hit.def), hit.hp);
 	}
 
@@ -43,13 +38,13 @@ public class MonkeyTests
 	public void GroundLockWithoutATargetIsNotCast()
 	{
 		Scene.Reset();
-		PhotonListener listener = Scene.Connect();
+		Scene.Connect();
 		ListenerCopyClient other = new ListenerCopyClient();
 		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
 		Engine.Run(1);
 		me.doSkill(new UnityScript.Lang.Array("mnk_groundLock1", Vector3.forward, null));
 		Engine.Run(1);
-		Assert.Empty(other.Replay(listener));
+		Assert.Empty(other.Codes());
 		Assert.Equal("standby", me.GetComponent<CharacterControl>().actionState);
 	}
 }

@@ -25,7 +25,7 @@ public class RabbitTests
 	}
 
 	[Fact]
-	public void AttackAndMaimShotReplayOnTheCopyAndHurtTheTarget()
+	public void AttackAndMaimShotAreSentAndHurtTheTarget()
 	{
 		Start();
 		rabbit.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
@@ -36,12 +36,6 @@ public class RabbitTests
 		Assert.Equal(new[] { 1, 201, -11 }, other.Codes());
 		// Three times the attack, 30% more at level 1, in one shot.
 		Assert.Equal(hp - foe.defAdjust(me.dmgAdjust((int)(me.atk * 3.0f * 1.3f))), foe.hp);
-		Rabbit copy = WolfFamilyCopy.Hero<Rabbit>(1, false, new Vector3(5, 0, 5), 8);
-		CharacterControl c = copy.GetComponent<CharacterControl>();
-		other.Replay(copy, 1);
-		Assert.Equal("nAttack", c.myCommand);
-		other.Replay(copy, 201);
-		Assert.Equal("maimShot", c.myCommand);
 	}
 
 	[Fact]

@@ -38,7 +38,7 @@ public class SheepTests
 	}
 
 	[Fact]
-	public void AttackAndHolyLightReplayOnTheCopyAndHurtTheTarget()
+	public void AttackAndHolyLightAreSentAndHurtTheTarget()
 	{
 		Start();
 		sheep.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
@@ -49,12 +49,6 @@ public class SheepTests
 		Engine.Run(500);
 		Assert.Equal(new[] { 1, -1, 271, 273 }, other.Codes());
 		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(me.talAdjust(24))), foe.hp);
-		Sheep copy = Make(1, false, new Vector3(5, 0, 5), 8);
-		CharacterControl c = copy.GetComponent<CharacterControl>();
-		other.Replay(copy, 1);
-		Assert.Equal("nAttack1", c.myCommand);
-		other.Replay(copy, 271);
-		Assert.Equal("holyLight", c.myCommand);
 	}
 
 	[Fact]

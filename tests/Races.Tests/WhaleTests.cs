@@ -25,7 +25,7 @@ public class WhaleTests
 	}
 
 	[Fact]
-	public void AttackAndSweepReplayOnTheCopyAndHurtTheTarget()
+	public void AttackAndSweepAreSentAndHurtTheTarget()
 	{
 		Start();
 		whale.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
@@ -36,12 +36,6 @@ public class WhaleTests
 		Assert.Equal(new[] { 1, -1, 201, -1, -1 }, other.Codes());
 		// Two strikes of the sweep, each half the attack plus the talent-scaled 10.
 		Assert.Equal(hp - 2 * foe.defAdjust(me.dmgAdjust((int)(0.5f * me.atk + me.talAdjust(10)))), foe.hp);
-		Whale copy = WolfFamilyCopy.Hero<Whale>(1, false, new Vector3(5, 0, 5), 8);
-		CharacterControl c = copy.GetComponent<CharacterControl>();
-		other.Replay(copy, 1);
-		Assert.Equal("nAttack1", c.myCommand);
-		other.Replay(copy, 201);
-		Assert.Equal("sweep", c.myCommand);
 	}
 
 	[Fact]

@@ -5,8 +5,7 @@ using UnityEngine;
 using Xunit;
 using Arr = UnityScript.Lang.Array;
 
-// A second client in the same process: it keeps the action events (74) the server relays to it,
-// and hands them to its copy of the actor as its PhotonListener would.
+// A second client in the same process: it keeps the action events (74) the server relays to it.
 public class WolfFamilyCopy : IPhotonPeerListener
 {
 	public readonly LitePeer Peer;
@@ -17,8 +16,7 @@ public class WolfFamilyCopy : IPhotonPeerListener
 	public void PeerStatusCallback(StatusCode statusCode) { }
 	public void EventAction(byte eventCode, Hashtable photonEvent) { if (eventCode == 74) Actions.Add(photonEvent[(byte)42]); }
 
-	// The action code is key 120, an int key for some races and a byte key for others.
-	static int Code(Hashtable a) => System.Convert.ToInt32(a[120] ?? a[(byte)120]);
+	static int Code(Hashtable a) => System.Convert.ToInt32(a[(byte)120]);
 
 	/// <summary>The action codes received so far, after one frame of sending.</summary>
 	public int[] Codes() { Engine.Run(1); Peer.Service(); return Actions.Cast<Hashtable>().Select(Code).ToArray(); }
@@ -51,9 +49,6 @@ public class WolfFamilyCopy : IPhotonPeerListener
 		c.mmp = 100;
 		return hero;
 	}
-
-	/// <summary>Replays the received action with that code on the copy.</summary>
-	public void Replay(Component copy, int code) { copy.SendMessage("onActionEvent", Actions.Cast<Hashtable>().First(a => Code(a) == code)); }
 }
 
 [Collection("engine")]
@@ -79,7 +74,7 @@ public class WolfTests
 	}
 
 	[Fact]
-	public void AttackAndCrusaderReplayOnTheCopyAndHurtTheTarget()
+	public void AttackAndCrusaderAreSentAndHurtTheTarget()
 	{
 		Start(new Vector3(0, 0, 2));
 		wolf.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
@@ -88,12 +83,6 @@ public class WolfTests
 		Engine.Run(150);
 		Assert.Equal(new[] { 1, 211, -211 }, other.Codes());
 		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust((int)(0.4f * me.atk + me.talAdjust(20)))), foe.hp);
-		Wolf copy = WolfFamilyCopy.Hero<Wolf>(1, false, new Vector3(5, 0, 5), 8);
-		CharacterControl c = copy.GetComponent<CharacterControl>();
-		other.Replay(copy, 1);
-		Assert.Equal("nAttack1", c.myCommand);
-		other.Replay(copy, 211);
-		Assert.Equal("crusader", c.myCommand);
 	}
 
 	[Fact]

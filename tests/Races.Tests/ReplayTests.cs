@@ -1,0 +1,132 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using ExitGames.Client.Photon;
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+// A second player sees the first: two clients in one game room on the server stand-in. The first
+// plays its character (Game.createPlayer); the second client's copy of it is made by
+// Game.createPeer from the server's event 61, and the first one's attack and skill reach that copy
+// as the server relays them, through PhotonListener.EventAction.
+[Collection("engine")]
+public class ReplayTests : System.IDisposable
+{
+	// The character slots outlive the scene: the other tests' characters load from empty ones.
+	public void Dispose()
+	{
+		for (int slot = 0; slot <= 3; slot++) CharacterData.resetData(slot);
+		CharacterData.useCharacter(1);
+	}
+
+	// The second client in the same process: its own peer, actor map and scene camera (a mission's,
+	// whose onCreatePeer makes the copy); the PhotonListener handles what the server relays to it.
+	class SecondClient : IPhotonPeerListener
+	{
+		readonly LitePeer peer;
+		readonly PhotonListener listener;
+		readonly GameObject camera = Scene.MainCamera(typeof(GameGui), typeof(M921_AncientForest1));
+		public readonly Hashtable Actors = new Hashtable();
+		public readonly List<string> Commands = new List<string>();
+		public SecondClient(PhotonListener listener, Hashtable room)
+		{
+			this.listener = listener;
+			camera.tag = "Untagged";
+			peer = new LitePeer(this, true);
+			peer.Connect("ignored", "TTO");
+			peer.Service();
+			peer.OpCustom(51, room, true);
+			Run(1);
+		}
+		// Frames of the game: this client's peer is serviced in each, as its PhotonListener's Update does.
+		public void Run(int frames) { for (int i = 0; i < frames; i++) { Engine.Run(1); peer.Service(); } }
+		public void DebugReturn(DebugLevel level, string message) { }
+		public void OperationResult(byte opCode, int returnCode, Hashtable returnValues, short invocID) { }
+		public void PeerStatusCallback(StatusCode statusCode) { }
+		public void EventAction(byte eventCode, Hashtable photonEvent)
+		{
+			Hashtable first = PhotonClient.ActorNrList;
+			GameObject main = Camera.main.gameObject;
+			PhotonClient.ActorNrList = Actors;
+			main.tag = "Untagged";
+			camera.tag = "MainCamera";
+			listener.EventAction(eventCode, photonEvent);
+			// The command the actor's copy took from an action event.
+			if (eventCode == 74) Commands.Add(((GameObject)Actors[photonEvent[(byte)9]]).GetComponent<CharacterControl>().myCommand);
+			camera.tag = "Untagged";
+			main.tag = "MainCamera";
+			PhotonClient.ActorNrList = first;
+		}
+	}
+
+	// The art is not shipped: a blank asset of the game's with the components its prefab carries.
+	static GameObject Asset(string path, params System.Type[] components)
+	{
+		GameObject asset = (GameObject)Resources.Load("GameAssets/" + path, typeof(GameObject));
+		foreach (System.Type t in components) if (!asset.GetComponent(t)) asset.AddComponent(t);
+		return asset;
+	}
+
+	[Theory]
+	[InlineData("Bat", "bat_curse1", "nAttack1", "curse", 400)]
+	[InlineData("Bison", "bsn_farStun2", "nAttack1", "farStun", 40)]
+	[InlineData("Cat", "cat_reverseThrust1", "nAttack1", "reverseThrust", 50)]
+	[InlineData("Chameleon", "", "nAttack1", "cAttack2", 100)]
+	[InlineData("Mole", "mol_tnt1", "", "tnt", 40)]
+	[InlineData("Monkey", "mnk_groundLock1", "nAttack1", "groundLock", 300)]
+	[InlineData("Panda", "pnd_qiStrike1", "nAttack1", "qiStrike2", 110)]
+	[InlineData("Penguin", "pgn_absoluteZero1", "nAttack1", "absoluteZero", 450)]
+	[InlineData("Rabbit", "rab_maimShot1", "nAttack", "maimShot", 50)]
+	[InlineData("Sheep", "shp_holyLight1", "nAttack1", "holyLight", 100)]
+	[InlineData("Whale", "whl_sweep1", "nAttack1", "sweep", 100)]
+	[InlineData("Wolf", "wlf_crusader1", "nAttack1", "crusader", 150)]
+	public void AttackAndSkillReplayOnTheSecondClientsCopyMadeFromTheNewPeerEvent(string race, string skill, string attackCommand, string skillCommand, int frames)
+	{
+		Scene.Reset();
+		GameObject prefab = Asset("Characters/Heroes/" + race + "/" + race, typeof(CharacterController), typeof(CharacterControl), typeof(Game).Assembly.GetType(race), typeof(Animation), typeof(AudioSource));
+		Component script = prefab.GetComponent(race);
+		foreach (string name in new[] { "castRing", "castEffect", "castEffect_fire", "nAttack_fire" })
+			script.GetType().GetField(name)?.SetValue(script, name.EndsWith("fire") ? Asset(race + "/" + name, typeof(ProjectileControl)) : Asset(race + "/" + name, typeof(EffectControl), typeof(Animation)));
+		Asset("Characters/Heroes/Sheep/Effects/nAttack", typeof(ProjectileControl));
+		Asset("Characters/Heroes/Sheep/Effects/holylight_ring", typeof(Animation));
+		Asset("Characters/Heroes/Chameleon/Effects/nAttack", typeof(SphereCollider), typeof(Rigidbody), typeof(ProjectileControl), typeof(Chameleon_nAttack)).collider.isTrigger = true;
+		// A model part the code finds: the Whale's Whale_tri, the others' weapon (the Chameleon shoots from its bow).
+		GameObject part = new GameObject(race == "Whale" ? "Whale_tri" : "bow");
+		part.transform.parent = prefab.transform;
+		prefab.GetComponent<CharacterControl>().mWep2 = part;
+		Scene.MainCamera(typeof(GameGui));
+		PhotonListener listener = Scene.Connect();
+		Hashtable room = new Hashtable { { (byte)4, 7 }, { (byte)5, 921 } };
+		SecondClient other = new SecondClient(listener, room);
+		Game.mGameState = eGameState.Normal;
+		// The first player's character, made in the lobby: the server keeps it as its first (CID 1).
+		TestControl.fakeNewCharacterData(race, 10, 10, "none");
+		CharacterData.useCharacter(0);
+		CharacterData.current.CID = 1;
+		CharacterData.current.skill = new[] { 111 }; // the Chameleon's Hiding Charge
+		PhotonClient.Connection.OpCustom(25, new Hashtable { { (byte)70, 1 }, { (byte)72, "Momo" }, { (byte)73, NetworkUtility.EncodeRace(race) }, { (byte)74, 100 }, { (byte)115, CharacterData.current.bStat } }, true);
+		PhotonClient.Connection.OpCustom(51, room, true);
+		Engine.Run(2);
+		// The target, known to both clients (one scene holds what both see).
+		CharacterControl foe = Scene.Character<Bat>(2, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
+		foe.hp = foe.mhp = 1000;
+		other.Actors[2] = foe.gameObject;
+
+		Component me = Game.createPlayer(new Hashtable()).GetComponent(race);
+		other.Run(1);
+		CharacterControl copy = ((GameObject)other.Actors[1]).GetComponent<CharacterControl>();
+		Assert.Equal("Momo", copy.Name);
+		Arr aim = new Arr(foe.transform.position, foe.gameObject);
+		me.SendMessage("doNormalAttack", aim);
+		other.Run(1);
+		// The Mole's copy takes no command for its attack: it fires its own shell beside the owner's.
+		if (attackCommand == "") Assert.Equal(2, Object.FindObjectsOfType<ProjectileControl>().Length);
+		other.Run(99);
+		// The Chameleon has no doSkill: its skill is the Hiding Charge.
+		if (skill == "") { me.SendMessage("doBeginCharge", aim); other.Run(125); me.SendMessage("doReleaseCharge", aim); }
+		else me.SendMessage("doSkill", new Arr(skill, foe.transform.position, foe.gameObject));
+		other.Run(frames);
+		Assert.Equal(new[] { attackCommand, skillCommand }.Where(c => c != ""), other.Commands.Where(c => c == attackCommand || c == skillCommand).Distinct());
+	}
+}
