@@ -795,7 +795,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
             Hashtable Data = new Hashtable();
             // Every scaled field goes through PhotonClient.cInt16. Callers must keep position and
             // direction values small enough, after scaling, for the range that conversion accepts.
-            Data.Add( 120, PhotonClient.cInt16(nAction) );
+            Data.Add( (byte)120, PhotonClient.cInt16(nAction) );
             Data.Add( 122, PhotonClient.cInt16(dataX) );
             Data.Add( 123, PhotonClient.cInt16(dataY) );
             Data.Add( 124, PhotonClient.cInt16(dataZ) );

@@ -401,7 +401,7 @@ public partial class Cat : MonoBehaviour
 			// 16-bit range. At scale 50 that is about ±655 units for the own position. At scale
 			// 200 it is only about ±163 units for the target. Codes such as 4440..4442 and ±-range
 			// action numbers also need to stay in that range.
-			Params.Add(120, 	PhotonClient.cInt16(ActionNr) );
+			Params.Add((byte)120, 	PhotonClient.cInt16(ActionNr) );
 			Params.Add(122, 	PhotonClient.cInt16(PosX) );
 			Params.Add(123, 	PhotonClient.cInt16(PosY) );
 			Params.Add(124, 	PhotonClient.cInt16(PosZ) );

@@ -11,7 +11,7 @@ public partial class Cat : UnityEngine.MonoBehaviour
     {
         // ActionEvent sends the action code as a short under key 120; Convert accepts any numeric
         // type, and a missing key gives 0.
-        int action = System.Convert.ToInt32(evData[120]);
+        int action = System.Convert.ToInt32(evData[(byte)120]);
         // Position arrives as three scaled components under keys 122 to 124 and is multiplied by
         // 0.02 here. For example, a stored value of 250 becomes 5.0 world units, so the sender
         // must have divided by the same factor. Convert.ToSingle accepts any numeric type, and a

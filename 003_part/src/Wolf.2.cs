@@ -285,7 +285,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
             // Every value, including the target id, goes through PhotonClient.cInt16. The scaled
             // coordinates and tID therefore have to fit whatever range that conversion accepts.
-            n_command_params.Add(120, PhotonClient.cInt16(cmd));
+            n_command_params.Add((byte)120, PhotonClient.cInt16(cmd));
             n_command_params.Add(122, PhotonClient.cInt16(n_pos_x));
             n_command_params.Add(123, PhotonClient.cInt16(n_pos_y));
             n_command_params.Add(124, PhotonClient.cInt16(n_pos_z));

@@ -13,7 +13,7 @@ public partial class Wolf : MonoBehaviour
 	{
 		// Key 120 holds the action code chosen in the switch below. Convert.ToInt32 throws if the
 		// entry is missing, so a malformed event stops here before any action is replayed.
-		int num = Convert.ToInt32((object)(evData[(object)120]));
+		int num = Convert.ToInt32((object)(evData[(object)(byte)120]));
 		// Position arrives as three scaled numbers under keys 122, 123 and 124, and 0.02 converts
 		// them back to world units. For example, a received 150 becomes 3.0 and -50 becomes -1.0.
 		// A missing component converts to zero rather than throwing, so the position silently

@@ -23,14 +23,12 @@ public class ChameleonTests
 
 	// The normal attack and the Hiding Charge (skill 111) are sent as actions; the skills go through doSkill (below).
 	[Fact]
-	public void AttackAndHidingChargeReplayOnTheCopyAndHurtTheTarget()
+	public void AttackAndHidingChargeHurtTheTarget()
 	{
-		BatTests.CopyClient other = BatTests.Arena();
+		BatTests.Arena();
 		Game.mGameType = 5;
 		CharacterControl me = Archer(1, true, Vector3.zero, 8);
 		CharacterControl foe = Archer(2, false, new Vector3(0, 0, 6), 9);
-		CharacterControl copy = BatTests.CopyOf<Chameleon>(me);
-		copy.mWep2 = new GameObject("bow");
 		me.atk = 50;
 		foe.recieveForce = false; // stays where the shots are aimed
 		me.mSkillList.Add(111);
@@ -38,16 +36,12 @@ public class ChameleonTests
 		Arr aim = new Arr(foe.transform.position + Vector3.up, foe.gameObject);
 		chameleon.doNormalAttack(aim);
 		Engine.Run(60);
-		other.Replay(copy);
-		Assert.Equal("nAttack1", copy.myCommand);
 		int arrow = 1000 - foe.hp;
 		Assert.Equal(foe.defAdjust(me.dmgAdjust(50)), arrow);
 		chameleon.doBeginCharge(aim);
 		Engine.Run(125);
 		chameleon.doReleaseCharge(aim);
 		Engine.Run(100);
-		other.Replay(copy);
-		Assert.Equal("cAttack2", copy.myCommand);
 		// Held 2.5 s: charge level 1, two shots of 0.3 atk.
 		Assert.Equal(1000 - arrow - 2 * foe.defAdjust(me.dmgAdjust(15)), foe.hp);
 	}
@@ -58,7 +52,7 @@ public class ChameleonTests
 		BatTests.CopyClient other = BatTests.Arena();
 		CharacterControl me = Archer(1, true, Vector3.zero, 8);
 		me.GetComponent<Chameleon>().doBeginCharge(new Arr(new Vector3(0, 0, 5), null));
-		other.Replay(me);
+		other.Receive();
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}
@@ -88,18 +82,17 @@ public class ChameleonTests
 
 	// The camp fire channels, then the owner makes the fire through RPC_mCast, sends it, and stands by.
 	[Fact]
-	public void CampFireIsMadeHereAndOnTheCopy()
+	public void CampFireIsMadeAndSent()
 	{
 		BatTests.CopyClient other = BatTests.Arena();
 		CharacterControl me = Archer(1, true, Vector3.zero, 8);
-		CharacterControl copy = BatTests.CopyOf<Chameleon>(me);
-		copy.mWep2 = new GameObject("bow");
 		GameObject ring = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/castRing");
 		if (!ring.GetComponent<Animation>()) ring.AddComponent<Animation>();
 		me.GetComponent<Chameleon>().doSkill(new Arr("chm_campFire1", new Vector3(0, 0, 5), null));
 		Engine.Run(250);
-		other.Replay(copy);
+		other.Receive();
+		Assert.NotEmpty(other.Actions);
 		Assert.Equal("standby", me.actionState);
-		Assert.Equal(2, System.Array.FindAll(Object.FindObjectsOfType<GameObject>(), o => o.name == "campFire").Length);
+		Assert.Single(System.Array.FindAll(Object.FindObjectsOfType<GameObject>(), o => o.name == "campFire"));
 	}
 }

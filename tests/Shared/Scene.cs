@@ -11,6 +11,7 @@ public static class Scene
 	public static void Reset()
 	{
 		Engine.Reset();
+		UnityEngine.Random.seed = 1; // the same rolls (misses, critical hits) on every run
 		ExitGames.Client.Photon.GameServer.Instance = new ExitGames.Client.Photon.GameServer();
 		PhotonClient.Connection = null;
 		PhotonClient.ActorNrList = new Hashtable();
