@@ -425,58 +425,12 @@ public partial class ChampionMount : MonoBehaviour {
 	// WOLF
 	public virtual IEnumerator RPC_nAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		// Stands and strikes twice, 0.2 s apart, for 0.75 atk each.
-		mChar.actionState = "attack";
-		mChar.actionTime = Time.time;
-		mChar.myCommand = "nAttack";
-		mChar.addTimeOut("nAttack", 1.5f);
-		transform.position = mPos;
-		transform.LookAt(mPos + Math.vFlat(tDir));
-		animation.CrossFade("nAttack", 0.2f);
-		animation.wrapMode = WrapMode.Once;
-		mChar.vMovement = transform.forward;
-		mChar.moveSpeed = 0;
-		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
-		{
-			if (!audioClip_0) audioClip_0 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack2", typeof(AudioClip)) as AudioClip;
-			if (audioClip_0) audio.PlayOneShot(audioClip_0, mChar.isMine ? 1f : 0.75f);
-			else Debug.LogError("Cannot find wolf_nAttack voice");
-		}
-		yield return new WaitForSeconds(0.2f);
-		if (mChar.actionState != "attack") yield break;
-		if (!gameObject_0) gameObject_0 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack", typeof(GameObject)) as GameObject;
-		if (gameObject_0) mChar.createEffect(gameObject_0, transform.position, transform.rotation);
-		else Debug.LogError("Cannot find nAttack_wolf effect");
-		for (int strikeCount = 0; strikeCount < 2; strikeCount++)
-		{
-			yield return new WaitForSeconds(0.2f);
-			if (mChar.actionState != "attack") yield break;
-			if (mChar.isMine)
-			{
-				foreach (GameObject target in Damage.FindRecTarget(transform.position, transform.forward, 1f, 1f, 3f, 3f, 130816 - (1 << gameObject.layer)))
-				{
-					if (mChar.hit(1, target, (int)(0.75f * mChar.atk), 1, 0, 0.3f * transform.forward) != 0)
-					{
-						Vector3 hitPoint = target.collider.ClosestPointOnBounds(transform.position + 2f * Vector3.up);
-						RPC_nAttack_wolf_hit(hitPoint, transform.forward, 0);
-						ActionEvent("RPC_nAttack_wolf_hit", hitPoint, transform.forward, 0);
-					}
-				}
-			}
-		}
-		yield return new WaitForSeconds(0.3f);
-		if (mChar.actionState == "attack" && mChar.myCommand == "nAttack")
-		{
-			mChar.actionState = "standby";
-			mChar.actionTime = Time.time;
-			mChar.myCommand = "none";
-			if (!mChar.isMine)
-			{
-				mChar.nPosition = transform.position;
-				mChar.oPosition = transform.position;
-				mChar.nDirection = transform.forward;
-			}
-		}
+		return new duh(mPos, tDir, this).GetEnumerator();
+	}
+	
+	public virtual IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
+	{
+		return new duj(mPos, tDir, this).GetEnumerator();
 	}
 	
 	/// <summary>
@@ -515,56 +469,7 @@ public partial class ChampionMount : MonoBehaviour {
 	// BISON
 	public virtual IEnumerator RPC_nAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		mChar.actionState = "attack";
-		mChar.actionTime = Time.time;
-		mChar.myCommand = "nAttack";
-		mChar.addTimeOut("nAttack", 1.5f);
-		transform.position = mPos;
-		transform.LookAt(mPos + Math.vFlat(tDir));
-		animation.CrossFade("nAttack", 0.2f);
-		animation.wrapMode = WrapMode.Once;
-		mChar.vMovement = transform.forward;
-		mChar.moveSpeed = 0;
-		yield return new WaitForSeconds(0.3f);
-		if (mChar.actionState != "attack") yield break;
-		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
-		{
-			if (!audioClip_3) audioClip_3 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
-			if (audioClip_3) audio.PlayOneShot(audioClip_3, mChar.isMine ? 1f : 0.75f);
-			else Debug.LogError("Cannot find bison_nAttack voice");
-		}
-		yield return new WaitForSeconds(0.2f);
-		if (mChar.actionState != "attack") yield break;
-		if (!gameObject_3) gameObject_3 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack", typeof(GameObject)) as GameObject;
-		if (gameObject_3) mChar.createEffect(gameObject_3, transform.position, transform.rotation);
-		else Debug.LogError("Cannot find nAttack_bison effect");
-		yield return new WaitForSeconds(0.1f);
-		if (mChar.actionState != "attack") yield break;
-		if (mChar.isMine)
-		{
-			foreach (GameObject target in Damage.FindRecTarget(transform.position, transform.forward, 3f, 3f, 3f, 3f, 130816 - (1 << gameObject.layer)))
-			{
-				if (mChar.hit(2, target, mChar.atk, 1, 0, Vector3.zero) != 0)
-				{
-					Vector3 hitPoint = target.collider.ClosestPointOnBounds(transform.position + 2f * Vector3.up);
-					RPC_nAttack_bison_hit(hitPoint, transform.forward, 0);
-					ActionEvent("RPC_nAttack_bison_hit", hitPoint, transform.forward, 0);
-				}
-			}
-		}
-		yield return new WaitForSeconds(0.2f);
-		if (mChar.actionState == "attack" && mChar.myCommand == "nAttack")
-		{
-			mChar.actionState = "standby";
-			mChar.actionTime = Time.time;
-			mChar.myCommand = "none";
-			if (!mChar.isMine)
-			{
-				mChar.nPosition = transform.position;
-				mChar.oPosition = transform.position;
-				mChar.nDirection = transform.forward;
-			}
-		}
+		return new dul(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_rAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
@@ -717,7 +622,7 @@ public partial class ChampionMount : MonoBehaviour {
 	// RABBIT
 	public virtual IEnumerator RPC_nAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return Proto_mount_nAttack(mPos, tDir, tID);
+		return new dvf(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -733,13 +638,13 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return Proto_mount_rAttack(mPos, tDir, tID);
+		return new dvh(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	// MOLE
 	public virtual IEnumerator RPC_nAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return nAttack_mole(mPos, tDir, tID);
+		return new dvj(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
@@ -778,18 +683,18 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return rAttack_mole(mPos);
+		return new dvl(mPos, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_rAttack_mole_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		return RPC_rAttack_mole_fire(hitPos);
+		return new dvn(hitPos, this).GetEnumerator();
 	}
 
 	// MONKEY
 	public virtual IEnumerator RPC_nAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return nAttack_monkey(mPos);
+		return new dvp(mPos, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -805,13 +710,13 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return rAttack_monkey(mPos);
+		return new dvr(mPos, this).GetEnumerator();
 	}
 	
 	// SHEEP
 	public virtual IEnumerator RPC_nAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return nAttack_sheep(mPos, tDir, tID);
+		return new dvt(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)

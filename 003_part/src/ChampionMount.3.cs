@@ -32,7 +32,9 @@ public partial class ChampionMount : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
+	// The wolf's run attack, named RPC_rAttack_penguin in the file: duj (ChampionMount.4.cs) runs it;
+	// the penguin's run attack is dvz.
+	public virtual IEnumerator rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;
@@ -132,6 +134,10 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual IEnumerator RPC_nAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
+		// The mount's body of this attack is dwb (ChampionMount.8.cs); the lines kept below are a
+		// shorter form of it without the shot.
+		return new dwb(mPos, tDir, this).GetEnumerator();
+#if CHAMPIONMOUNT_REPEAT
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;
 		mChar.myCommand = "nAttack";
@@ -155,6 +161,7 @@ public partial class ChampionMount : MonoBehaviour
 			}
 		}
 		yield break;
+#endif
 	}
 
 	public virtual void RPC_nAttack_bat_fire(Vector3 firePos, Vector3 fireDir, int targetID)
@@ -201,6 +208,10 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual IEnumerator RPC_rAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
+		// The mount's body of this attack is dwd (ChampionMount.8.cs); the lines kept below are a
+		// shorter form of it without the curse.
+		return new dwd(mPos, this).GetEnumerator();
+#if CHAMPIONMOUNT_REPEAT
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;
 		mChar.myCommand = "rAttack";
@@ -225,6 +236,7 @@ public partial class ChampionMount : MonoBehaviour
 			}
 		}
 		yield return new WaitForSeconds(0.4f);
+#endif
 	}
 
 	public virtual void RPC_cAttack1(Vector3 hitPos, Vector3 hitDir, int hitID)

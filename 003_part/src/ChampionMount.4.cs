@@ -6,6 +6,145 @@ using UnityScript.Lang;
 
 public partial class ChampionMount : UnityEngine.MonoBehaviour
 {
+    /// <summary>The wolf's normal attack: it stands and strikes twice, 0.2 s apart, for 0.75 atk each.</summary>
+    [Serializable]
+    internal sealed class duh : Boo.Lang.GenericGenerator<WaitForSeconds>
+    {
+        internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
+        public duh(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            CharacterControl mChar = owner.mChar;
+            Transform transform = owner.transform;
+            owner.standAndAttack(position, direction);
+            if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
+            {
+                if (!owner.audioClip_0) owner.audioClip_0 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack2", typeof(AudioClip)) as AudioClip;
+                if (owner.audioClip_0) owner.audio.PlayOneShot(owner.audioClip_0, mChar.isMine ? 1f : 0.75f);
+                else Debug.LogError("Cannot find wolf_nAttack voice");
+            }
+            yield return new WaitForSeconds(0.2f);
+            if (mChar.actionState != "attack") yield break;
+            if (!owner.gameObject_0) owner.gameObject_0 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack", typeof(GameObject)) as GameObject;
+            if (owner.gameObject_0) mChar.createEffect(owner.gameObject_0, transform.position, transform.rotation);
+            else Debug.LogError("Cannot find nAttack_wolf effect");
+            for (int strikeCount = 0; strikeCount < 2; strikeCount++)
+            {
+                yield return new WaitForSeconds(0.2f);
+                if (mChar.actionState != "attack") yield break;
+                if (mChar.isMine)
+                {
+                    foreach (GameObject target in Damage.FindRecTarget(transform.position, transform.forward, 1f, 1f, 3f, 3f, 130816 - (1 << owner.gameObject.layer)))
+                    {
+                        if (mChar.hit(1, target, (int)(0.75f * mChar.atk), 1, 0, 0.3f * transform.forward) != 0)
+                        {
+                            Vector3 hitPoint = target.collider.ClosestPointOnBounds(transform.position + 2f * Vector3.up);
+                            owner.RPC_nAttack_wolf_hit(hitPoint, transform.forward, 0);
+                            owner.ActionEvent("RPC_nAttack_wolf_hit", hitPoint, transform.forward, 0);
+                        }
+                    }
+                }
+            }
+            yield return new WaitForSeconds(0.3f);
+            owner.toStandby("nAttack");
+        }
+    }
+
+    /// <summary>The bison's normal attack: it stands, voices after 0.3 s and strikes the 3 x 3 box in front for its atk 0.3 s later.</summary>
+    [Serializable]
+    internal sealed class dul : Boo.Lang.GenericGenerator<WaitForSeconds>
+    {
+        internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
+        public dul(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            CharacterControl mChar = owner.mChar;
+            Transform transform = owner.transform;
+            owner.standAndAttack(position, direction);
+            yield return new WaitForSeconds(0.3f);
+            if (mChar.actionState != "attack") yield break;
+            if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
+            {
+                if (!owner.audioClip_3) owner.audioClip_3 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
+                if (owner.audioClip_3) owner.audio.PlayOneShot(owner.audioClip_3, mChar.isMine ? 1f : 0.75f);
+                else Debug.LogError("Cannot find bison_nAttack voice");
+            }
+            yield return new WaitForSeconds(0.2f);
+            if (mChar.actionState != "attack") yield break;
+            if (!owner.gameObject_3) owner.gameObject_3 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack", typeof(GameObject)) as GameObject;
+            if (owner.gameObject_3) mChar.createEffect(owner.gameObject_3, transform.position, transform.rotation);
+            else Debug.LogError("Cannot find nAttack_bison effect");
+            yield return new WaitForSeconds(0.1f);
+            if (mChar.actionState != "attack") yield break;
+            if (mChar.isMine)
+            {
+                foreach (GameObject target in Damage.FindRecTarget(transform.position, transform.forward, 3f, 3f, 3f, 3f, 130816 - (1 << owner.gameObject.layer)))
+                {
+                    if (mChar.hit(2, target, mChar.atk, 1, 0, Vector3.zero) != 0)
+                    {
+                        Vector3 hitPoint = target.collider.ClosestPointOnBounds(transform.position + 2f * Vector3.up);
+                        owner.RPC_nAttack_bison_hit(hitPoint, transform.forward, 0);
+                        owner.ActionEvent("RPC_nAttack_bison_hit", hitPoint, transform.forward, 0);
+                    }
+                }
+            }
+            yield return new WaitForSeconds(0.2f);
+            owner.toStandby("nAttack");
+        }
+    }
+
+    /// <summary>Starts a normal attack standing at mPos, facing tDir on the ground plane, for 1.5 s at the most.</summary>
+    void standAndAttack(Vector3 mPos, Vector3 tDir)
+    {
+        mChar.actionState = "attack";
+        mChar.actionTime = Time.time;
+        mChar.myCommand = "nAttack";
+        mChar.addTimeOut("nAttack", 1.5f);
+        transform.position = mPos;
+        transform.LookAt(mPos + Math.vFlat(tDir));
+        animation.CrossFade("nAttack", 0.2f);
+        animation.wrapMode = WrapMode.Once;
+        mChar.vMovement = transform.forward;
+        mChar.moveSpeed = 0;
+    }
+
+    /// <summary>Back to standby if the attack named command is still the mount's action; a copy keeps where the attack left it.</summary>
+    void toStandby(string command)
+    {
+        if (mChar.actionState == "attack" && mChar.myCommand == command)
+        {
+            mChar.actionState = "standby";
+            mChar.actionTime = Time.time;
+            mChar.myCommand = "none";
+            if (!mChar.isMine)
+            {
+                mChar.nPosition = transform.position;
+                mChar.oPosition = transform.position;
+                mChar.nDirection = transform.forward;
+            }
+        }
+    }
+
+    /// <summary>
+    /// The compiled coroutine classes whose body stands in a written method of the mount: enumerating
+    /// one runs that body (ChampionMount.3.cs, .6.cs, .7.cs).
+    /// </summary>
+    internal abstract class Written
+    {
+        readonly System.Collections.IEnumerator body;
+        protected Written(System.Collections.IEnumerator nBody) { body = nBody; }
+        public System.Collections.IEnumerator GetEnumerator() { return body; }
+    }
+    internal sealed class duj : Written { public duj(Vector3 mPos, Vector3 tDir, ChampionMount self_) : base(self_.rAttack_wolf(mPos, tDir, 0)) { } }
+    internal sealed class dvf : Written { public dvf(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.Proto_mount_nAttack(mPos, tDir, tID)) { } }
+    internal sealed class dvh : Written { public dvh(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.Proto_mount_rAttack(mPos, tDir, tID)) { } }
+    internal sealed class dvj : Written { public dvj(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.nAttack_mole(mPos, tDir, tID)) { } }
+    internal sealed class dvl : Written { public dvl(Vector3 mPos, ChampionMount self_) : base(self_.rAttack_mole(mPos)) { } }
+    internal sealed class dvn : Written { public dvn(Vector3 hitPos, ChampionMount self_) : base(self_.RPC_rAttack_mole_fire(hitPos)) { } }
+    internal sealed class dvp : Written { public dvp(Vector3 mPos, ChampionMount self_) : base(self_.nAttack_monkey(mPos)) { } }
+    internal sealed class dvr : Written { public dvr(Vector3 mPos, ChampionMount self_) : base(self_.rAttack_monkey(mPos)) { } }
+    internal sealed class dvt : Written { public dvt(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.nAttack_sheep(mPos, tDir, tID)) { } }
+
     internal sealed partial class dun : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;

@@ -397,28 +397,28 @@ public partial class Mole : MonoBehaviour
                 {
                     return;
                 }
-                StartCoroutine(this.RPC_tnt(origin, strikeDir, 1));
+                StartCoroutine(this.RPC_tnt(origin, strikeDir, value, 1));
                 return;
             case 222:
                 if (this.mChar.isMine)
                 {
                     return;
                 }
-                StartCoroutine(this.RPC_tnt(origin, strikeDir, 2));
+                StartCoroutine(this.RPC_tnt(origin, strikeDir, value, 2));
                 return;
             case 223:
                 if (this.mChar.isMine)
                 {
                     return;
                 }
-                StartCoroutine(this.RPC_tnt(origin, strikeDir, 3));
+                StartCoroutine(this.RPC_tnt(origin, strikeDir, value, 3));
                 return;
             case 224:
                 if (this.mChar.isMine)
                 {
                     return;
                 }
-                StartCoroutine(this.RPC_tnt(origin, strikeDir, 4));
+                StartCoroutine(this.RPC_tnt(origin, strikeDir, value, 4));
                 return;
             case 231:
                 if (this.mChar.isMine)

@@ -157,7 +157,7 @@ public partial class Mole : MonoBehaviour
                     {
                         direction = transform.forward;
                     }
-                    StartCoroutine_Auto(RPC_tnt(transform.position, direction, level));
+                    StartCoroutine_Auto(RPC_tnt(transform.position, direction, 0, level));
                     if (PhotonClient.IsInitialized())
                     {
                         ActionEvent(Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_tnt", level), transform.position, direction, 0);

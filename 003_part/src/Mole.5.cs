@@ -426,6 +426,10 @@ public partial class Mole : MonoBehaviour
 
     public virtual IEnumerator RPC_assemble1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
+        // The race's body of this action is HandleAssemble (Mole.11.cs); the lines kept below are a
+        // shorter form of it that builds nothing.
+        return HandleAssemble(sType, mPos, tDir, sLv);
+#if MOLE_REPEAT
         if (mChar.isMine)
         {
             // The charge time is 0.5 + 0.2 × sLv, clamped to 0.5–2.9 seconds, so level 12 and
@@ -439,6 +443,7 @@ public partial class Mole : MonoBehaviour
             mChar.addTimeOut("assemble", charge);
             yield return new WaitForSeconds(charge);
         }
+#endif
     }
 
     public virtual void RPC_assemble0(Vector3 mPos, Vector3 tDir, int tID)
@@ -619,7 +624,6 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-#if MOLE_REPEAT // repeat of RPC_tnt: its RPC_tnt_create parts are in no piece; the body in Mole.12.cs is built
     public virtual IEnumerator RPC_tnt(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -639,7 +643,29 @@ public partial class Mole : MonoBehaviour
         }
         yield return 0;
     }
-#endif
+
+    /// <summary>
+    /// Sets off the charges RPC_tnt places: the tnt of level sLv (RPC_tnt in Mole.12.cs) goes off
+    /// once for the charges one throw places, from where the mole stands.
+    /// </summary>
+    public virtual IEnumerator RPC_tnt_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
+    {
+        if (mChar.myCommand == "tnt" && mChar.actionTime == Time.time)
+        {
+            yield break;
+        }
+        IEnumerator tnt = RPC_tnt(transform.position, tDir, sLv);
+        while (tnt.MoveNext())
+        {
+            yield return tnt.Current;
+        }
+    }
+
+    /// <summary>An event of a charge of level sLv: the event of its name (the level is not sent).</summary>
+    public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID, int sLv)
+    {
+        ActionEvent(ActionName, nPos, tPos, tID);
+    }
 
     public virtual IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {

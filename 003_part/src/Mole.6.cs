@@ -400,7 +400,7 @@ public partial class Mole : MonoBehaviour
                 if (PhotonClient.ActorNrList[i] == null)
                 {
                     PhotonClient.ActorNrList.Remove(turretChar.ActorNr);
-                    PhotonClient.ActorNrList.Add(turretChar.ActorNr, turret);
+                    PhotonClient.ActorNrList.Add(i, turret);
                     turretChar.ActorNr = i;
                     break;
                 }

@@ -68,8 +68,8 @@ public class MoleTests
 		Engine.Run(100);
 		mole.doSkill(new UnityScript.Lang.Array("mol_tnt1", hit.transform.position, hit.gameObject));
 		Engine.Run(40);
-		Assert.Equal(new[] { 221 }, other.Replay(listener));
-		Assert.Equal("tnt", copy.mChar.myCommand);
+		// The throw's four charges have no action code (0); the copy's RPC_tnt (221) places charges only on the owner's client.
+		Assert.Equal(new[] { 0, 0, 0, 0, 221 }, other.Replay(listener));
 		int damage = Damage.getDamage(mole.mChar.talAdjust(30), hit.mChar.def);
 		Assert.Equal(500 - damage, hit.mChar.hp);
 	}

@@ -1,0 +1,78 @@
+using System.Collections;
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+[Collection("engine")]
+public class ShotsTests : System.IDisposable
+{
+	WolfFamilyCopy other;
+
+	// The hero's record is slot 0's; the other tests' heroes are made without one and read slot 1's.
+	public void Dispose() { CharacterData.useCharacter(1); }
+
+	// The player's own hero, made by Game.createPlayer from its prefab (the art is not shipped: the
+	// placeholder gets the components the real prefab carries), with atk 100 and no luck rolls.
+	CharacterControl Player(string race)
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		Scene.Connect();
+		Game.mGameState = eGameState.Normal;
+		Game.mGameType = 5;
+		WolfFamilyCopy.Ground();
+		other = new WolfFamilyCopy();
+		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/" + race + "/" + race, typeof(CharacterController), typeof(CharacterControl), System.Type.GetType(race + ", Assembly-CSharp"), typeof(Animation), typeof(AudioSource));
+		CharacterData.useCharacter(0);
+		CharacterData.current.Type = race;
+		CharacterData.current.hp = CharacterData.current.mp = CharacterData.current.sp = CharacterData.current.ko = 100;
+		CharacterControl me = Game.createPlayer(new Hashtable()).GetComponent<CharacterControl>();
+		me.hp = me.mhp = 1000;
+		me.atk = 100;
+		me.lck = 0;
+		Engine.Run(1);
+		return me;
+	}
+
+	[Theory]
+	[InlineData("Bat", -3)]
+	[InlineData("Mole", -2)]
+	[InlineData("Sheep", -2)]
+	public void NormalAttackShotFliesToTheFoeHurtsItAndTheHitGoesOut(string race, int hitCode)
+	{
+		CharacterControl me = Player(race);
+		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 8), 9).GetComponent<CharacterControl>();
+		// The shot the scene gives the race (the Sheep loads its own); a Mole's shell falls.
+		GameObject shot = (race == "Sheep") ? WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Sheep/Effects/nAttack", typeof(ProjectileControl)) : new GameObject("shot", typeof(ProjectileControl));
+		shot.GetComponent<ProjectileControl>().velocity = new Vector3(0, 0, 15);
+		if (race == "Mole") shot.AddComponent<Rigidbody>();
+		Component hero = me.GetComponent(race);
+		foreach (string prefab in new[] { "nAttack_fire", "nAttack_hit" })
+			hero.GetType().GetField(prefab)?.SetValue(hero, (prefab == "nAttack_fire") ? shot : new GameObject(prefab));
+		hero.SendMessage("doNormalAttack", new Arr(foe.transform.position, foe.gameObject));
+		Engine.Run(120);
+		shot.GetComponent<ProjectileControl>().velocity = Vector3.zero; // the Sheep's prefab is shared with its other tests
+		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(100)), foe.hp);
+		Assert.Contains(hitCode, other.Codes());
+	}
+
+	[Fact]
+	public void AutoGyroGunIsBuiltAfterItsCastOnBothClientsUnderItsOwnNumber()
+	{
+		CharacterControl me = Player("Mole");
+		WolfFamilyCopy.Prefab("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun1", typeof(CharacterController), typeof(CharacterControl), typeof(AutoGyroGun));
+		me.GetComponent<Mole>().doSkill(new Arr("mol_autoGyroGun1", new Vector3(0, 0, 5), null));
+		Engine.Run(300);
+		// The cast (301) ends (72) and the gun is built (-301) after magAdjust(2) s.
+		Assert.Equal(new[] { 301, 72, -301 }, other.Codes());
+		CharacterControl gun = Object.FindObjectOfType<AutoGyroGun>().GetComponent<CharacterControl>();
+		Assert.Same(gun.gameObject, PhotonClient.ActorNrList[gun.ActorNr]);
+		Assert.Null(PhotonClient.ActorNrList[0]);
+		Assert.Equal("standby", me.actionState);
+		Mole copy = WolfFamilyCopy.Hero<Mole>(1, false, new Vector3(5, 0, 0), 8);
+		other.Replay(copy, 301);
+		Assert.Equal("assemble", copy.mChar.myCommand);
+		other.Replay(copy, -301);
+		Assert.Equal(2, Object.FindObjectsOfType<AutoGyroGun>().Length);
+	}
+}

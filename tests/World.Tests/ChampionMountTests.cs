@@ -1,0 +1,99 @@
+using System.Collections;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+using Arr = UnityScript.Lang.Array;
+
+public class ChampionMountTests : System.IDisposable
+{
+	WorldClient other;
+	CharacterControl target;
+
+	// The rider's record is slot 0's; the other tests' characters read slot 1's.
+	public void Dispose() { CharacterData.useCharacter(1); }
+
+	// A player of the race, made by Game.createPlayer, rides its ChampionMount (item all5) from the
+	// mount bundle (the prefab as the bundle holds it); a foe stands 3 ahead on the same ground.
+	CharacterControl Ride(string race, eMountType type)
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui), typeof(PlayerCameraControl));
+		Scene.Connect();
+		other = new WorldClient();
+		Game.mGameType = 5;
+		Game.mGameState = eGameState.Normal;
+		BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
+		ground.size = new Vector3(400, 1, 400);
+		ground.transform.position = new Vector3(0, -1, 0);
+		GameObject prefab = (GameObject)Resources.Load("World/ChampionMount_" + race.ToLower(), typeof(GameObject));
+		if (!prefab.GetComponent<ChampionMount>())
+		{
+			foreach (System.Type t in new[] { typeof(CharacterController), typeof(Animation), typeof(AudioSource), typeof(CharacterControl), typeof(ChampionMount) }) prefab.AddComponent(t);
+			prefab.GetComponent<ChampionMount>().mMountType = type;
+		}
+		Game.MountBundle = AssetBundle.Create(prefab);
+		GameObject hero = (GameObject)Resources.Load("GameAssets/Characters/Heroes/" + race + "/" + race, typeof(GameObject));
+		if (!hero.GetComponent<CharacterControl>()) foreach (System.Type t in new[] { typeof(CharacterController), typeof(CharacterControl), System.Type.GetType(race + ", Assembly-CSharp"), typeof(Animation), typeof(AudioSource) }) hero.AddComponent(t);
+		CharacterData.useCharacter(0);
+		CharacterData.current.Type = race;
+		CharacterData.current.hp = CharacterData.current.mp = CharacterData.current.sp = CharacterData.current.ko = 100;
+		hero.GetComponent<CharacterControl>().Type = race;
+		CharacterControl rider = Game.createPlayer(new Hashtable()).GetComponent<CharacterControl>();
+		rider.hp = rider.mhp = rider.ko = rider.mko = rider.mp = rider.mmp = rider.sp = rider.msp = 100;
+		rider.MountEvent("all5", Vector3.zero, Vector3.forward);
+		Engine.Run(2);
+		CharacterControl mount = ((GameObject)PhotonClient.ActorNrList[1]).GetComponent<CharacterControl>();
+		target = Scene.Character<Wolf>(2, false, new Vector3(0, 0, 3), 9).GetComponent<CharacterControl>();
+		target.gameObject.AddComponent<Animation>();
+		target.hp = target.mhp = 500;
+		return mount;
+	}
+
+	// The action codes the second client received.
+	int[] Codes() { other.Peer.Service(); return other.Events.Where(e => e.Key == 74).Select(e => System.Convert.ToInt32(((Hashtable)e.Value[(byte)42])[(byte)120])).ToArray(); }
+
+	[Theory]
+	[InlineData("Wolf", eMountType.Wolf, 1)]
+	[InlineData("Bison", eMountType.Bison, 2)]
+	[InlineData("Monkey", eMountType.Monkey, 9)]
+	public void NormalAttackHurtsTheFoeInFrontAndEndsInStandby(string race, eMountType type, int code)
+	{
+		CharacterControl mount = Ride(race, type);
+		mount.SendMessage("doNormalAttack", new Arr(target.transform.position, target.gameObject));
+		Engine.Run(90);
+		Assert.True(target.hp < 500);
+		Assert.Equal("standby", mount.actionState);
+		Assert.Equal(code, Codes()[0]);
+	}
+
+	[Fact]
+	public void BatMountShootsThenCursesOnTheRunAndTheCopyReplaysTheShot()
+	{
+		CharacterControl mount = Ride("Bat", eMountType.Bat);
+		// The shot as its prefab carries it: flown by its rigidbody, it hits through its trigger.
+		GameObject shot = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_fire", typeof(GameObject));
+		if (!shot.GetComponent<PvpMount_bat_nAttack>())
+		{
+			shot.AddComponent<Rigidbody>().useGravity = false;
+			shot.AddComponent<SphereCollider>().isTrigger = true;
+			shot.AddComponent<ProjectileControl>().velocity = new Vector3(0, 0, 16);
+			shot.AddComponent<PvpMount_bat_nAttack>();
+		}
+		mount.SendMessage("doNormalAttack", new Arr(target.transform.position, target.gameObject));
+		Engine.Run(110);
+		int shotHp = target.hp;
+		Assert.True(shotHp < 500);
+		Assert.Equal("standby", mount.actionState);
+		mount.moveSpeed = mount.runSpeed = 10;
+		mount.SendMessage("doNormalAttack", new Arr(target.transform.position, target.gameObject));
+		Engine.Run(60);
+		Assert.True(target.hp < shotHp);
+		Assert.Equal(1, target.getStatusLv("curse"));
+		Assert.Equal(new[] { 12, 121, -12, 32 }, Codes().Distinct().ToArray());
+		CharacterControl copy = ((GameObject)Object.Instantiate(Game.LoadMount("ChampionMount_bat"), new Vector3(0, 0, -5), Quaternion.identity)).GetComponent<CharacterControl>();
+		copy.isMine = false;
+		copy.SendMessage("onActionEvent", other.Events.Where(e => e.Key == 74).Select(e => (Hashtable)e.Value[(byte)42]).First());
+		Engine.Run(5);
+		Assert.Equal("nAttack", copy.myCommand);
+	}
+}
