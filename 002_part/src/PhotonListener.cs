@@ -1081,7 +1081,7 @@ public class PhotonListener: MonoBehaviour, IPhotonPeerListener
 		}
 		else if( eventCode == (byte)GameEvent.ValueEvent ) {
 			// The payload is ignored, and the same fixed text is shown for every ValueEvent.
-			Camera.main.SendMessage("newGameMessage", "Recipe Remove!");
+			Camera.main.SendMessage("newMessage", "Recipe Remove!");
 		}
 		else if( eventCode == (byte)GameEvent.OutBidEvent ) {
 			SendMessage("onOutBidEvent", data[(byte)ParameterCode.Data] );

@@ -529,6 +529,12 @@ public partial class GameGui : MonoBehaviour
 		return (bool)mChar ? mChar.mComboCount : 0;
 	}
 
+	/// <summary>The message PhotonListener sends as newMessage (a ValueEvent's notice).</summary>
+	public virtual void newMessage(string Message)
+	{
+		newGameMessage(Message);
+	}
+
 	public virtual void newGameMessage(string Message)
 	{
 		// With "show message" off, new messages are dropped.
