@@ -512,12 +512,12 @@ public partial class CharacterControl : MonoBehaviour
             // A remote character is forced to zero hp from the event alone, whatever its local hp
             // was.
             hp = 0;
-            var px = System.Convert.ToSingle(evData[122]);
-            var py = System.Convert.ToSingle(evData[123]);
-            var pz = System.Convert.ToSingle(evData[124]);
-            var rx = System.Convert.ToSingle(evData[126]);
-            var ry = System.Convert.ToSingle(evData[127]);
-            var rz = System.Convert.ToSingle(evData[128]);
+            var px = System.Convert.ToSingle(evData[(byte)122]);
+            var py = System.Convert.ToSingle(evData[(byte)123]);
+            var pz = System.Convert.ToSingle(evData[(byte)124]);
+            var rx = System.Convert.ToSingle(evData[(byte)126]);
+            var ry = System.Convert.ToSingle(evData[(byte)127]);
+            var rz = System.Convert.ToSingle(evData[(byte)128]);
             // Positions arrive as scaled numbers and are multiplied by 0.02 here, so a received
             // 500 places the character at 10 units on that axis.
             var pos = new Vector3(0.02f * px, 0.02f * py, 0.02f * pz);

@@ -4,7 +4,8 @@ using ExitGames.Client.Photon;
 using UnityEngine;
 using Xunit;
 
-// A second player's client in the same process: it keeps what the server relays to it.
+// A second player's client in the same process: it keeps what the server relays to it, and hands
+// each event to the PhotonListener as that client's own listener would be handed it.
 class ListenerCopyClient : IPhotonPeerListener
 {
 	readonly LitePeer peer;
@@ -29,12 +30,18 @@ class ListenerCopyClient : IPhotonPeerListener
 	}
 
 	/// <summary>The action codes (key 120) of the events 74 received since the last call.</summary>
-	public List<int> Codes()
+	public List<int> Codes() => Replay(null);
+
+	/// <summary>The action codes (key 120) of the events 74 received since the last call, each event replayed through listener.</summary>
+	public List<int> Replay(PhotonListener listener)
 	{
 		peer.Service();
 		List<int> codes = new List<int>();
 		foreach (KeyValuePair<byte, Hashtable> e in events)
+		{
 			if (e.Key == 74) codes.Add(System.Convert.ToInt32(((Hashtable)e.Value[(byte)42])[(byte)120]));
+			listener?.EventAction(e.Key, e.Value);
+		}
 		events.Clear();
 		return codes;
 	}

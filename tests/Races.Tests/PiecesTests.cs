@@ -39,11 +39,13 @@ public class PiecesTests : System.IDisposable
 		ListenerCopyClient other = new ListenerCopyClient();
 		CharacterControl copy = ListenerCopyClient.Hero<Cat>(1, false, Vector3.zero, 8).GetComponent<CharacterControl>();
 		copy.isPlayer = true;
+		me.transform.position = new Vector3(3, 1, 3);
 		me.RPC_AddDamage(1, me.hp, 0, 0, Vector3.zero, 2);
-		Engine.Run(2);
-		Assert.Equal("dead", me.actionState);
-		copy.SendMessage("onDeadEvent", new Hashtable()); // the death as the copy's handler takes it
+		Engine.Run(3);
+		other.Replay(listener); // the death, where it was sent from
 		Engine.Run(1);
+		Assert.Equal(new[] { "dead", "dead" }, new[] { me.actionState, copy.actionState });
+		Assert.True(Vector3.Distance(me.transform.position, copy.transform.position) < 0.1f);
 		// An ally's elixir: the revive status.
 		me.RPC_AddStatus("revive", 1, 6, 100, 2);
 		Engine.Run(1);
@@ -79,7 +81,7 @@ public class PiecesTests : System.IDisposable
 	public void WolfAttackHurtsTheFoeInFrontAndIsReplayedOnTheCopy()
 	{
 		Wolf wolf = Player<Wolf>(typeof(GameGui));
-		WolfFamilyCopy copyClient = new WolfFamilyCopy();
+		ListenerCopyClient other = new ListenerCopyClient();
 		Game.mGameType = 5;
 		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
 		CharacterControl me = wolf.GetComponent<CharacterControl>();
@@ -87,11 +89,10 @@ public class PiecesTests : System.IDisposable
 		wolf.dust_forward = new GameObject("dust_forward"); // the effect the prefab gives the race script
 		wolf.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
 		Engine.Run(60);
-		Assert.Equal(new[] { 1, -1 }, copyClient.Codes());
 		// Half the attack at feral instinct level 0, no crit from the starting gear.
 		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust((int)(0.5f * me.atk))), foe.hp);
 		CharacterControl copy = WolfFamilyCopy.Hero<Wolf>(1, false, new Vector3(5, 0, 5), 8).GetComponent<CharacterControl>();
-		copyClient.Replay(copy, 1);
+		Assert.Equal(new[] { 1, -1 }, other.Replay(listener));
 		Assert.Equal("nAttack1", copy.myCommand);
 	}
 
@@ -102,7 +103,7 @@ public class PiecesTests : System.IDisposable
 		MallGui mall = Camera.main.GetComponent<MallGui>();
 		mall.enabled = false;
 		PlayerPrefs.SetInt("language", 0);
-		WolfFamilyCopy copyClient = new WolfFamilyCopy();
+		ListenerCopyClient other = new ListenerCopyClient();
 		CharacterControl me = rabbit.GetComponent<CharacterControl>();
 		rabbit.doSkill(new Arr("rab_mall1", rabbit.transform.position, null));
 		Engine.Run(2);
@@ -110,13 +111,11 @@ public class PiecesTests : System.IDisposable
 		Assert.Equal(eGameState.Hold, Game.mGameState);
 		Assert.Contains(GuiRecorder.LastFrame, d => d.Text == MallGui_thai.getMessage(100));
 		CharacterControl copy = WolfFamilyCopy.Hero<Rabbit>(1, false, new Vector3(5, 0, 5), 8).GetComponent<CharacterControl>();
-		Assert.Equal(new[] { 341 }, copyClient.Codes());
-		copyClient.Replay(copy, 341);
+		Assert.Equal(new[] { 341 }, other.Replay(listener));
 		Assert.Equal("mallSetup", copy.myCommand);
 		InputStandIn.Click(100, 65); // the window's close button
 		Engine.Run(2);
-		Assert.Equal(new[] { 341, 349 }, copyClient.Codes());
-		copyClient.Replay(copy, 349);
+		Assert.Equal(new[] { 349 }, other.Replay(listener));
 		Assert.Equal(new[] { "standby", "standby" }, new[] { me.actionState, copy.actionState });
 		Assert.Equal(eGameState.Normal, Game.mGameState);
 	}
@@ -125,7 +124,7 @@ public class PiecesTests : System.IDisposable
 	public void WormBugMountRunsAndItsSpitLeavesGooThatSticksTheFoe()
 	{
 		Wolf rider = Player<Wolf>(typeof(GameGui), typeof(PlayerCameraControl));
-		WolfFamilyCopy copyClient = new WolfFamilyCopy();
+		ListenerCopyClient other = new ListenerCopyClient();
 		Game.mGameType = 5;
 		// The mount bundle's prefabs: the mount, its spit and the goo the spit leaves.
 		GameObject spit = WolfFamilyCopy.Prefab("Mounts/cAttack", typeof(Rigidbody), typeof(SphereCollider), typeof(ProjectileControl), typeof(WormBugMount_cAttack));
@@ -141,6 +140,7 @@ public class PiecesTests : System.IDisposable
 		Game.MountBundle = AssetBundle.Create(prefab);
 		rider.SendMessage("useMount", "o_bug2");
 		Engine.Run(350); // the mount's 6 s cast
+		Assert.Equal(new[] { 81 }, other.Codes()); // the rider's cast: the copy below stands for the mount it makes
 		GameObject mount = Game.mPlayer;
 		CharacterControl mountChar = mount.GetComponent<CharacterControl>();
 		// W runs it: its speed rises toward its run speed.
@@ -154,10 +154,10 @@ public class PiecesTests : System.IDisposable
 		mount.SendMessage("doNormalAttack", new Arr(foe.transform.position, foe.gameObject));
 		Engine.Run(60);
 		Assert.True(foe.hasStatus("sticky"));
-		Assert.Equal(new[] { 81, 42, -41 }, copyClient.Codes()); // the mount's cast, the spit, its hit
 		WormBugMount copy = ((GameObject)Object.Instantiate(prefab, new Vector3(50, 0, 0), Quaternion.identity)).GetComponent<WormBugMount>();
 		copy.mChar.isMine = false;
-		copyClient.Replay(copy, 42);
+		PhotonClient.ActorNrList[mountChar.ActorNr] = copy.gameObject;
+		Assert.Equal(new[] { 42, -41 }, other.Replay(listener)); // the spit, its hit
 		Assert.Equal("cAttack", copy.mChar.myCommand);
 	}
 }
