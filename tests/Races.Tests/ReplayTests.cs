@@ -73,7 +73,7 @@ public class ReplayTests : System.IDisposable
 	[InlineData("Bison", "bsn_farStun2", "nAttack1", "farStun", 40)]
 	[InlineData("Cat", "cat_reverseThrust1", "nAttack1", "reverseThrust", 50)]
 	[InlineData("Chameleon", "", "nAttack1", "cAttack2", 100)]
-	[InlineData("Mole", "mol_tnt1", "", "tnt", 40)]
+	[InlineData("Mole", "mol_stunGrenade1", "", "stunGrenade", 40)]
 	[InlineData("Monkey", "mnk_groundLock1", "nAttack1", "groundLock", 300)]
 	[InlineData("Panda", "pnd_qiStrike1", "nAttack1", "qiStrike2", 110)]
 	[InlineData("Penguin", "pgn_absoluteZero1", "nAttack1", "absoluteZero", 450)]
@@ -86,7 +86,7 @@ public class ReplayTests : System.IDisposable
 		Scene.Reset();
 		GameObject prefab = Asset("Characters/Heroes/" + race + "/" + race, typeof(CharacterController), typeof(CharacterControl), typeof(Game).Assembly.GetType(race), typeof(Animation), typeof(AudioSource));
 		Component script = prefab.GetComponent(race);
-		foreach (string name in new[] { "castRing", "castEffect", "castEffect_fire", "nAttack_fire" })
+		foreach (string name in new[] { "castRing", "castEffect", "castEffect_fire", "nAttack_fire", "dust_forward" })
 			script.GetType().GetField(name)?.SetValue(script, name.EndsWith("fire") ? Asset(race + "/" + name, typeof(ProjectileControl)) : Asset(race + "/" + name, typeof(EffectControl), typeof(Animation)));
 		Asset("Characters/Heroes/Sheep/Effects/nAttack", typeof(ProjectileControl));
 		Asset("Characters/Heroes/Sheep/Effects/holylight_ring", typeof(Animation));

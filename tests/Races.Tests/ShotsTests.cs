@@ -7,6 +7,7 @@ using Arr = UnityScript.Lang.Array;
 public class ShotsTests : System.IDisposable
 {
 	WolfFamilyCopy other;
+	PhotonListener listener;
 
 	// The hero's record is slot 0's; the other tests' heroes are made without one and read slot 1's.
 	public void Dispose() { CharacterData.useCharacter(1); }
@@ -17,7 +18,7 @@ public class ShotsTests : System.IDisposable
 	{
 		Scene.Reset();
 		Scene.MainCamera(typeof(GameGui));
-		Scene.Connect();
+		listener = Scene.Connect();
 		Game.mGameState = eGameState.Normal;
 		Game.mGameType = 5;
 		WolfFamilyCopy.Ground();
@@ -60,6 +61,7 @@ public class ShotsTests : System.IDisposable
 	public void AutoGyroGunIsBuiltAfterItsCastOnBothClientsUnderItsOwnNumber()
 	{
 		CharacterControl me = Player("Mole");
+		ListenerCopyClient second = new ListenerCopyClient();
 		WolfFamilyCopy.Prefab("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun1", typeof(CharacterController), typeof(CharacterControl), typeof(AutoGyroGun));
 		me.GetComponent<Mole>().doSkill(new Arr("mol_autoGyroGun1", new Vector3(0, 0, 5), null));
 		Engine.Run(300);
@@ -69,10 +71,10 @@ public class ShotsTests : System.IDisposable
 		Assert.Same(gun.gameObject, PhotonClient.ActorNrList[gun.ActorNr]);
 		Assert.Null(PhotonClient.ActorNrList[0]);
 		Assert.Equal("standby", me.actionState);
-		Mole copy = WolfFamilyCopy.Hero<Mole>(1, false, new Vector3(5, 0, 0), 8);
-		other.Replay(copy, 301);
-		Assert.Equal("assemble", copy.mChar.myCommand);
-		other.Replay(copy, -301);
+		// The second client's copy builds its own gun from the cast and the build relayed to it.
+		ListenerCopyClient.Hero<Mole>(1, false, new Vector3(5, 0, 0), 8);
+		second.Replay(listener);
+		Engine.Run(1);
 		Assert.Equal(2, Object.FindObjectsOfType<AutoGyroGun>().Length);
 	}
 }

@@ -7,6 +7,7 @@ using Arr = UnityScript.Lang.Array;
 public class ChampionMountTests : System.IDisposable
 {
 	WorldClient other;
+	PhotonListener listener;
 	CharacterControl target;
 
 	// The rider's record is slot 0's; the other tests' characters read slot 1's.
@@ -18,7 +19,7 @@ public class ChampionMountTests : System.IDisposable
 	{
 		Scene.Reset();
 		Scene.MainCamera(typeof(GameGui), typeof(PlayerCameraControl));
-		Scene.Connect();
+		listener = Scene.Connect();
 		other = new WorldClient();
 		Game.mGameType = 5;
 		Game.mGameState = eGameState.Normal;
@@ -92,7 +93,10 @@ public class ChampionMountTests : System.IDisposable
 		Assert.Equal(new[] { 12, 121, -12, 32 }, Codes().Distinct().ToArray());
 		CharacterControl copy = ((GameObject)Object.Instantiate(Game.LoadMount("ChampionMount_bat"), new Vector3(0, 0, -5), Quaternion.identity)).GetComponent<CharacterControl>();
 		copy.isMine = false;
-		copy.SendMessage("onActionEvent", other.Events.Where(e => e.Key == 74).Select(e => (Hashtable)e.Value[(byte)42]).First());
+		// The second client's copy of the mount, under its actor number: the shot reaches it through the listener.
+		PhotonClient.ActorNrList[mount.ActorNr] = copy.gameObject;
+		System.Collections.Generic.KeyValuePair<byte, Hashtable> shot1 = other.Events.First(e => e.Key == 74);
+		listener.EventAction(shot1.Key, shot1.Value);
 		Engine.Run(5);
 		Assert.Equal("nAttack", copy.myCommand);
 	}
