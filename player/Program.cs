@@ -1,9 +1,12 @@
-// The Unity player's part: creates the objects of the lobby scene (the scene the game's files start from),
-// runs frames on the engine stand-in, then prints the log and what the last frame drew.
+// The Unity player's part: creates the objects of the lobby scene (the scene the game's files start from)
+// and of each level the game loads after it, runs frames on the engine stand-in, then prints the log,
+// the levels loaded and what the last frame drew.
 //   launcher.exe [frames] [input-script]
-// The script's lines: click X Y | key K | hold K | release K | type TEXT | frames N (see Engine.RunScript),
-// and select N: a click on the character standing on lobby slot N (the scene's slot objects tell the
-// lobby through selectChar; the engine stand-in has no clicks on 3D objects).
+// The script's lines: click X Y | point X Y | key K | hold K | release K | type TEXT | frames N (see Engine.RunScript),
+// select N: a click on the character standing on lobby slot N (the scene's slot objects tell the
+// lobby through selectChar; the engine stand-in has no clicks on 3D objects), enable NAME: the main
+// camera's window NAME opens (a click on the town's NPC, whose script no file holds), and pref KEY N:
+// a saved preference (Unity keeps PlayerPrefs between runs; the stand-in starts empty).
 using System;
 using System.Collections;
 using System.IO;
@@ -18,15 +21,19 @@ public static class Program
         // The game reads launcher_Data/ relative to the working folder, as a Unity player started from its own folder.
         Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
+        Engine.LevelLoading += CreateLevelScene;
         CreateLobbyScene();
         if (script != null)
             foreach (var line in File.ReadAllLines(script))
                 if (line.Trim().StartsWith("select ")) Camera.main.SendMessage("selectChar", int.Parse(line.Trim().Substring(7)));
+                else if (line.Trim().StartsWith("enable ")) ((Behaviour)Camera.main.GetComponent(line.Trim().Substring(7))).enabled = true;
+                else if (line.Trim().StartsWith("pref ")) PlayerPrefs.SetInt(line.Trim().Split(' ')[1], int.Parse(line.Trim().Split(' ')[2]));
                 else Engine.RunScript(new[] { line });
         Engine.Run(frames);
 
         Console.WriteLine("== log (" + Time.frameCount + " frames, level '" + Application.loadedLevelName + "') ==");
         foreach (var line in Engine.Log) Console.WriteLine(line);
+        Console.WriteLine("== levels loaded: " + string.Join(" > ", Engine.LoadedLevels) + " ==");
         Console.WriteLine("== last frame drew ==");
         foreach (var d in GuiRecorder.LastFrame) Console.WriteLine(d);
         if (Application.QuitRequested) Console.WriteLine("== quit ==");
@@ -67,6 +74,77 @@ public static class Program
         lobby.createCam.AddComponent<Camera>();
         lobby.createCamTexture = new RenderTexture(256, 256, 24);
         return camera;
+    }
+
+    /// <summary>
+    /// The objects of a camp or city level (G3x, T5x) or a mission level (Mxxx), as its scene would hold them
+    /// (Engine.LevelLoading): the main camera with the windows the level's code looks up on it, the ground and
+    /// the start point; in a mission the level's controller (the class named like the level) and the prefabs
+    /// (blank here) of the characters it makes, and for the forest its spawn points and fungi. The network
+    /// object stays. No file holds a town's controller: nothing makes the player's character in a town.
+    /// </summary>
+    public static void CreateLevelScene(string level)
+    {
+        bool mission = level.StartsWith("M");
+        if (!mission && !level.StartsWith("G3") && !level.StartsWith("T5")) return;
+        var camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.AddComponent<Camera>();
+        camera.AddComponent<AudioListener>();
+        camera.AddComponent<AudioSource>();
+        camera.AddComponent<LoadingGui>();
+        camera.AddComponent<PlayerCameraControl>();
+        camera.AddComponent<GameGui>();
+        if (mission)
+        {
+            camera.AddComponent<StoryGui>();
+            camera.AddComponent<ChangeGui>();
+            camera.AddComponent<CompleteGui>().enabled = false;
+            var race = typeof(Game).Assembly.GetType(CharacterData.current.Type);
+            if (race != null) Prefab("Heroes", race.Name, race);
+            // The shield that the drink and spawn effect's prefab holds.
+            var drink = (GameObject)Resources.Load("GameAssets/Effects/DrinkEffect");
+            if (!drink.GetComponent<rainbowShield>()) drink.AddComponent<rainbowShield>();
+        }
+        else
+        {
+            var missions = camera.AddComponent<MissionGui>();
+            // A camp's board offers its chapters' missions (guild), a city's the town missions.
+            missions.mType = level.StartsWith("G") ? eMissionGuiType.guild : eMissionGuiType.town;
+            missions.enabled = false;
+            camera.AddComponent<AuctionGui>().enabled = false;
+        }
+        var controller = typeof(Game).Assembly.GetType(level);
+        if (controller != null) camera.AddComponent(controller);
+        new GameObject("Floor").AddComponent<BoxCollider>().size = new Vector3(200f, 1f, 200f);
+        new GameObject("StartPoint1").transform.position = new Vector3(0f, 1.1f, 0f);
+        if (level == "M921_AncientForest1")
+        {
+            // The forest's fungi before the start point, where its spawn points also are, and its two mana pillars.
+            var fungon = Prefab("Plants", "Fungon", typeof(Fungon));
+            var fungko = Prefab("Plants", "Fungko", typeof(Creature));
+            fungon.GetComponent<CharacterControl>().hp = fungko.GetComponent<CharacterControl>().hp = 1;
+            for (int i = 1; i <= 9; i++) new GameObject("SpawnPoint" + i).transform.position = new Vector3(0f, 1f, 6f);
+            for (int i = 1; i <= 2; i++) new GameObject("ManaPillar" + i).transform.position = new Vector3(8f * i - 12f, 1f, 6f);
+            for (int i = 0; i < 3; i++) ((GameObject)UnityEngine.Object.Instantiate(fungon, new Vector3(i - 1f, 1f, 3f), Quaternion.identity)).layer = 12;
+        }
+    }
+
+    // A character's prefab as its asset would hold it: its tag, controller, CharacterControl with its type, its script
+    // with the effects it names (blank, from its Effects folder), animation and sound.
+    static GameObject Prefab(string folder, string type, Type script)
+    {
+        string path = "GameAssets/Characters/" + folder + "/" + type + "/";
+        var prefab = (GameObject)Resources.Load(path + type, typeof(GameObject));
+        if (!prefab.GetComponent<CharacterControl>())
+            foreach (var t in new[] { typeof(CharacterController), typeof(CharacterControl), script, typeof(Animation), typeof(AudioSource) })
+                prefab.AddComponent(t);
+        prefab.GetComponent<CharacterControl>().Type = type;
+        prefab.tag = folder == "Heroes" ? "Player" : "Enemy";
+        foreach (var f in script.GetFields())
+            if (f.FieldType == typeof(GameObject) && f.GetValue(prefab.GetComponent(script)) == null)
+                f.SetValue(prefab.GetComponent(script), Resources.Load(path + "Effects/" + f.Name, typeof(GameObject)));
+        return prefab;
     }
 
     static GameObject Place(string name, GameObject altar, float x)

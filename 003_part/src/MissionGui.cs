@@ -600,6 +600,16 @@ public partial class MissionGui : MonoBehaviour
                 playStartingAudio();
                 GUI.DrawTexture(new Rect(0.5f * screenWidth - 336f, 724f, 836f, 196f), talkBarTexture);
                 GUI.Label(new Rect(0.5f * screenWidth - 230f, 814f, 724f, 100f), startingText, npcTalkStyle);
+                // After the starting talk the game's room is joined, as the lobby joins its tutorial's; onJoinGame loads its level.
+                if (elapsed > 2f && roomID != 0)
+                {
+                    roomID = 0;
+                    Debug.Log(RuntimeServices.op_Addition("Joining Game : ", Game.mNextGameId));
+                    Hashtable insert = new Hashtable();
+                    insert.Add((byte)4, Game.mNextGameId);
+                    insert.Add((byte)5, PhotonClient.cInt16(Game.mNextGameCode));
+                    PhotonClient.Connection.OpCustom((byte)51, insert, true);
+                }
                 break;
             }
             case eMissionState.error:
@@ -3456,6 +3466,11 @@ public partial class MissionGui : MonoBehaviour
             }
             Chat.SubmitChat("none", "Match has been caneled!", eChatType.system, eChatMode.mission);
         }
+    }
+
+    public virtual void onJoinGame(Hashtable data)
+    {
+        Game.loadNextLevel();
     }
 
     /// <summary>

@@ -149,8 +149,9 @@ namespace ExitGames.Client.Photon
 			r[(byte)132] = p.ID;
 			if (type == 1)
 			{
-				r[(byte)4] = Int(rq, 4) != 0 ? Int(rq, 4) : p.ID;
-				r[(byte)5] = Int(rq, 5) != 0 ? Int(rq, 5) : p.Quest;
+				// The room's game: its id and mission (the leader sends the last game's, which it still holds).
+				r[(byte)4] = p.ID;
+				r[(byte)5] = p.Quest;
 				r[(byte)8] = string.Join(",", p.Members.Select(m => m.UID.ToString()).ToArray());
 				parties.Remove(p.ID);
 			}

@@ -28,6 +28,8 @@ namespace UnityEngine
         public static float FrameTime = 0.02f;
         /// <summary>When set, Debug output is also written here as it happens.</summary>
         public static TextWriter Echo;
+        /// <summary>Raised with a loaded level's name once the old scene has ended, before OnLevelWasLoaded: the player builds the level's objects (the scenes are not written).</summary>
+        public static event Action<string> LevelLoading;
 
         internal static void Register(GameObject go) => scene.Add(go);
         internal static IEnumerable<GameObject> SceneObjects() { foreach (var go in scene.ToArray()) if (!go.destroyed) yield return go; }
@@ -129,6 +131,7 @@ namespace UnityEngine
                     if (!go.transform.root.gameObject.keepOnLoad && go.transform.parent == null) DestroyNow(go);
                 Application.loadedLevelName = level;
                 Application.loadedLevel = index;
+                LevelLoading?.Invoke(level);
                 foreach (var b in AllBehaviours().ToList()) Call(b, "OnLevelWasLoaded", index);
             }
         }

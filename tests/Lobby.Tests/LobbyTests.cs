@@ -123,4 +123,34 @@ public class LobbyTests
 		Assert.Equal(30, Game.mNextGameCode);
 		Assert.Contains(Application.loadedLevelName, new[] { "G30_NoGuild", "G30_NoGuild_n" });
 	}
+
+	[Fact]
+	public void TheCampsBoardStartsAMissionAndThePlayerBuildsItsLevel()
+	{
+		Engine.LevelLoading += Program.CreateLevelScene;
+		try
+		{
+			PlayerPrefs.SetInt("lastMission", 921); // the mission the camp's board offers
+			Hashtable momo = Momo(1);
+			momo[(byte)101] = 150; // hp and mp as a played character's record holds them
+			momo[(byte)102] = 70;
+			StartLobby(momo);
+			Camera.main.SendMessage("selectChar", 1);
+			Engine.Run(60);
+			Click(512, 500, 760); // the character: the camp loads; its board lists 12 s after it was made
+			Camera.main.GetComponent<MissionGui>().enabled = true; // the board's NPC clicked
+			Engine.Run(100);
+			Click(630, 503, 30);  // create
+			Click(630, 503, 300); // start: the starting talk, then the game's room and its level
+			Assert.Equal("M921_AncientForest1", Application.loadedLevelName);
+			Assert.Equal(eGameState.Normal, Game.mGameState);
+			Assert.Equal("Wolf", Game.mPlayer.GetComponent<CharacterControl>().Type);
+			Assert.Equal(3, Object.FindObjectsOfType<CharacterControl>().Count(c => c.Type == "Fungon"));
+		}
+		finally
+		{
+			Engine.LevelLoading -= Program.CreateLevelScene;
+			PlayerPrefs.DeleteKey("lastMission");
+		}
+	}
 }
