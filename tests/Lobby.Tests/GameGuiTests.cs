@@ -40,8 +40,8 @@ public class GameGuiTests
 	public void CommandBarAndItemMenuResetFromTheCharacter()
 	{
 		Scene.Reset();
+		Game.mPlayer = Player(); // before the window, whose OnEnable fills the bar from the character then
 		GameObject camera = Scene.MainCamera(typeof(GameGui));
-		Game.mPlayer = Player();
 		CharacterData.current.command = new[] { 20 };
 		Engine.Run(2);
 		Assert.False(Drew("f_cam1"));

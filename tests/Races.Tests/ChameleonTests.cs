@@ -83,7 +83,7 @@ public class ChameleonTests
 		CharacterControl me = Archer(1, true, Vector3.zero, 8);
 		me.GetComponent<Chameleon>().doSkill(new Arr("chm_rightStride2", new Vector3(0, 0, 5), null));
 		Engine.Run(2);
-		Assert.Equal(new Vector3(8, 0, 0), me.transform.position);
+		Assert.Equal(new Vector3(8, 0, 0), Math.vFlat(me.transform.position)); // standing on the floor
 	}
 
 	// The camp fire channels, then the owner makes the fire through RPC_mCast, sends it, and stands by.

@@ -5,8 +5,10 @@ using UnityEngine;
 using Xunit;
 
 [Collection("engine")]
-public class CommandBarTests
+public class CommandBarTests : IDisposable
 {
+	public void Dispose() { CharacterData.resetData(1); } // after the test, passed or not: a blank character for the tests whose heroes load it
+
 	static GameObject Cast(params Type[] components) { return new GameObject("cast", components); }
 
 	// Each race, the tree slot of a skill that hurts, how far its foe stands, and what its prefab carries besides
@@ -35,7 +37,7 @@ public class CommandBarTests
 			p.GetComponent<Monkey>().castRing = Cast(typeof(EffectControl));
 			p.GetComponent<Monkey>().castEffect_fire = Cast();
 		}) },
-		new object[] { typeof(Panda), 211, 1f, null },
+		new object[] { typeof(Panda), 211, 0.9f, null }, // inside the qi strike's 1 m: its dash stops 0.01 off the foe it meets
 		new object[] { typeof(Penguin), 361, 2f, (Action<GameObject>)(p =>
 		{
 			p.GetComponent<Penguin>().castRing = Cast(typeof(EffectControl), typeof(Animation));
@@ -50,8 +52,8 @@ public class CommandBarTests
 		new object[] { typeof(Whale), 201, 1f, (Action<GameObject>)(p => new GameObject("Whale_tri").transform.parent = p.transform) },
 	};
 
-	// A character of each race made as the game makes the player's, the skill on its command bar: key 1 casts it
-	// on the target GameGui holds, the race script sends it and the hit hurts the target.
+	// A character of each race made as the game makes the player's, the skill on its command bar: a right click
+	// chooses the target, key 1 casts the skill on it, the race script sends it and the hit hurts the target.
 	[Fact]
 	public void KeyOneCastsTheCommandBarSkillOfEveryRaceOnTheTarget()
 	{
@@ -71,19 +73,24 @@ public class CommandBarTests
 			Scene.Connect();
 			Game.mGameState = eGameState.Normal;
 			Game.mGameType = 5;
-			WolfFamilyCopy.Ground();
+			// The level's floor, its top 0.5 up (the heroes placed at 0 rise onto it in the first frame): the game throws what stands
+			// below 0 back up to 100 (CharacterControl.MovementUpdate), and Game.createPlayer lifts the Whale's capsule 0.1 over its feet.
+			new GameObject("Ground").AddComponent<BoxCollider>().size = new Vector3(400, 1, 400);
 			WolfFamilyCopy other = new WolfFamilyCopy();
 			GameObject prefab = WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/" + type.Name + "/" + type.Name, typeof(CharacterController), typeof(CharacterControl), type, typeof(Animation), typeof(AudioSource));
 			if (race[3] != null) ((Action<GameObject>)race[3])(prefab);
 			GameObject player = Game.createPlayer(new Hashtable());
 			CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, player.transform.position + new Vector3(0, 0, (float)race[2]), 9).GetComponent<CharacterControl>();
 			Engine.Run(2);
-			gui.targetObject = foe.gameObject; // the target the selection (issue 31) would set
+			// The player's right click on the foe, seen from its side, chooses the target.
+			gui.transform.position = foe.transform.position + new Vector3(6, 2, 0);
+			gui.transform.LookAt(foe.transform.position);
+			Vector3 at = Camera.main.WorldToScreenPoint(foe.transform.position);
+			Engine.RunScript(new[] { "point " + at.x + " " + (Screen.height - at.y), "key mouse1", "frames 1" });
 			InputStandIn.Key(KeyCode.Alpha1);
 			Engine.Run(600);
 			Assert.True(other.Codes().Contains(slot), type.Name + " sent " + string.Join(",", other.Codes()));
 			Assert.True(race.Length > 4 ? ((Func<CharacterControl, bool>)race[4])(foe) : foe.hp < 1000, type.Name + " did not hurt its target");
 		}
-		CharacterData.resetData(1); // a blank character for the tests whose heroes load it
 	}
 }

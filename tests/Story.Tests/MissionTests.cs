@@ -17,17 +17,6 @@ class RoomMate : IPhotonPeerListener
 	public void EventAction(byte eventCode, Hashtable photonEvent) { Events.Add(photonEvent[(byte)42]); }
 }
 
-// Stands in for the left-click attack of the game window (GameGui), which another part of the
-// work adds: the normalAttack button sends the player's normal attack 10 units ahead.
-public class AttackButton : MonoBehaviour
-{
-	void Update()
-	{
-		if (Input.GetButtonDown("normalAttack") && Game.mPlayer)
-			Game.mPlayer.SendMessage("doNormalAttack", new UnityScript.Lang.Array(Game.mPlayer.transform.position + 10 * Game.mPlayer.transform.forward, null));
-	}
-}
-
 [Collection("engine")]
 public class MissionTests
 {
@@ -49,13 +38,14 @@ public class MissionTests
 	static void Click(GuiDraw d) { InputStandIn.Click(d.Rect.x + d.Rect.width / 2, d.Rect.y + d.Rect.height / 2); }
 
 	// A mission's scene from its controller's setup: the controller on the main camera with the
-	// game's windows, a start point, the ground and count monsters of a type (hp 5, the fungon's
-	// script) placed before the start point. The player's Cat is made by the controller.
+	// game's windows, a start point, the ground and count monsters of a type (hp 4, the fungon's
+	// script) placed before the start point. The player's Cat is made by the controller; a hit of
+	// its left click (GameGui) deals at least 4, so none is knocked out of its reach alive.
 	static void Mission<T>(int code, string monster, string monsterPath, int count) where T : Component
 	{
 		Scene.Reset();
 		Scene.Connect();
-		Prefab<Fungon>(monsterPath, monster, 5).tag = "Enemy";
+		Prefab<Fungon>(monsterPath, monster, 4).tag = "Enemy";
 		Prefab<Cat>("GameAssets/Characters/Heroes/Cat/Cat", "Cat");
 		TestControl.fakeNewCharacterData("Cat", 10, 10, "none");
 		CharacterData.useCharacter(0);
@@ -64,7 +54,7 @@ public class MissionTests
 		PhotonClient.Connection.OpCustom(51, new Hashtable { { (byte)4, 5 }, { (byte)5, code } }, true);
 		Engine.Run(2);
 		Game.mNextGameCode = code;
-		Scene.MainCamera(typeof(PlayerCameraControl), typeof(GameGui), typeof(StoryGui), typeof(CompleteGui), typeof(LoadingGui), typeof(AttackButton), typeof(T)).GetComponent<CompleteGui>().enabled = false;
+		Scene.MainCamera(typeof(PlayerCameraControl), typeof(GameGui), typeof(StoryGui), typeof(CompleteGui), typeof(LoadingGui), typeof(T)).GetComponent<CompleteGui>().enabled = false;
 		new GameObject("StartPoint1").transform.position = new Vector3(0, 1.1f, 0);
 		new GameObject("Floor").AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
 		for (int i = 0; i < count; i++)
