@@ -365,7 +365,7 @@ public partial class Chameleon : MonoBehaviour {
 				break;
 			case 433:
 				// The tent and markOfSlayer casts use stage 5, and their follow-up casts come on
-				// codes 4331 and -443.
+				// codes 4331 and 4431.
 				if(!mChar.isMine) StartCoroutine(RPC_cast1("tent",ePos,eVelo,eFlag,5));
 				break;	
 			case 4331:
@@ -374,7 +374,7 @@ public partial class Chameleon : MonoBehaviour {
 			case 443:
 				if(!mChar.isMine) StartCoroutine(RPC_cast1("markOfSlayer",ePos,eVelo,eFlag,5));
 				break;	
-			case -443:
+			case 4431:
 				if(!mChar.isMine) StartCoroutine(RPC_markOfSlayer_cast(ePos,eVelo,eFlag));
 				break;	
 			case 434:
