@@ -274,7 +274,7 @@ public partial class ChampionMount : MonoBehaviour
 			foreach (GameObject hit in hits)
 			{
 				// Deals 70% of atk with no push force.
-				mChar.hit(1, hit, (int)(0.7f * mChar.atk), 1, 0, 0 * transform.up);
+				mChar.queueHit(1, hit, (int)(0.7f * mChar.atk), 1, 0, 0 * transform.up);
 			}
 		}
 		yield return new WaitForSeconds(1.4f);

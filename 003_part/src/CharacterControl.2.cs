@@ -253,6 +253,21 @@ public virtual int hit(int actionCode, GameObject tObject, int nDamage, int nKo,
 	}
 
 /// <summary>
+/// A hit dealt on the next frame rather than at once (the ChampionMount's charge queues the hits it
+/// finds), through the checks of hit as they stand then.
+/// </summary>
+public virtual void queueHit(int actionCode, GameObject tObject, int nDamage, int nKo, int nHate, Vector3 nForce)
+	{
+	StartCoroutine(queuedHit(actionCode, tObject, nDamage, nKo, nHate, nForce));
+	}
+
+IEnumerator queuedHit(int actionCode, GameObject tObject, int nDamage, int nKo, int nHate, Vector3 nForce)
+	{
+	yield return null;
+	hit(actionCode, tObject, nDamage, nKo, nHate, nForce);
+	}
+
+/// <summary>
 /// Target-side resolution. It runs the target's own defences, then applies the hit locally through
 /// AddDamage and broadcasts the result as event 91.
 /// </summary>

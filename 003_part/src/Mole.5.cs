@@ -472,7 +472,7 @@ public partial class Mole : MonoBehaviour
                     mPos + (0.5f + 0.5f * i) * (Quaternion.Euler(0f, (-90f * hmine) + (180f * i), 0f) * Vector3.forward),
                     tDir, tID, sLv));
                 if (PhotonClient.IsInitialized())
-                    ActionEvent("RPC_mine_create" + sLv, mPos + (0.5f + 0.5f * i) * (Quaternion.Euler(0f, (-90f * hmine) + (180f * i), 0f) * Vector3.forward), tDir, tID);
+                    ActionEvent("RPC_mine_create", mPos + (0.5f + 0.5f * i) * (Quaternion.Euler(0f, (-90f * hmine) + (180f * i), 0f) * Vector3.forward), tDir, tID, sLv);
             }
         }
         yield return 0;
@@ -661,10 +661,10 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    /// <summary>An event of a charge of level sLv: the event of its name (the level is not sent).</summary>
+    /// <summary>An event of level sLv: the event of its name and level, as ActionEvent's table names them (RPC_stunMine_create1).</summary>
     public virtual void ActionEvent(string ActionName, Vector3 nPos, Vector3 tPos, int tID, int sLv)
     {
-        ActionEvent(ActionName, nPos, tPos, tID);
+        ActionEvent(ActionName + sLv, nPos, tPos, tID);
     }
 
     public virtual IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -673,7 +673,7 @@ public partial class Mole : MonoBehaviour
         {
             StartCoroutine(RPC_stunMine_create(mPos + 0.25f * Vector3.up, mChar.transform.forward, tID, sLv));
             if (PhotonClient.IsInitialized())
-                ActionEvent("RPC_stunMine_create" + sLv, mPos + 0.25f * Vector3.up, mChar.transform.forward, tID);
+                ActionEvent("RPC_stunMine_create", mPos + 0.25f * Vector3.up, mChar.transform.forward, tID, sLv);
         }
         yield return 0;
     }

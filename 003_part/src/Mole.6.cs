@@ -565,7 +565,7 @@ public partial class Mole : MonoBehaviour
 				if (PhotonClient.ActorNrList[i] == null)
 				{
 					PhotonClient.ActorNrList.Remove(barrelBotChar.ActorNr);
-					PhotonClient.ActorNrList.Add(barrelBotChar.ActorNr, this.gameObject_48);
+					PhotonClient.ActorNrList.Add(i, this.gameObject_48);
 					barrelBotChar.ActorNr = i;
 					break;
 				}
@@ -1013,7 +1013,7 @@ public partial class Mole : MonoBehaviour
 				if (PhotonClient.ActorNrList[i] == null)
 				{
 					PhotonClient.ActorNrList.Remove(kingCha.ActorNr);
-					PhotonClient.ActorNrList.Add(kingCha.ActorNr, emt);
+					PhotonClient.ActorNrList.Add(i, emt);
 					kingCha.ActorNr = i;
 					break;
 				}

@@ -248,12 +248,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
             CharacterControl warCapitalCharControl = (CharacterControl)gameObject_80.GetComponent(typeof(CharacterControl));
             if (warCapitalCharControl != null) {
                 // Searches upward from tID + 1 for the first ActorNr slot that has no object,
-                // re-registering the turret's current number under the list entry before taking
-                // the slot.
+                // moving the turret's list entry from its current number to the slot it takes.
                 for (int actorNr = tID + 1; actorNr < 9999; actorNr++) {
                     if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PhotonClient.ActorNrList[actorNr], null)) {
                         PhotonClient.ActorNrList.Remove(warCapitalCharControl.ActorNr);
-                        PhotonClient.ActorNrList.Add(warCapitalCharControl.ActorNr, gameObject_80);
+                        PhotonClient.ActorNrList.Add(actorNr, gameObject_80);
                         warCapitalCharControl.ActorNr = actorNr;
                         break;
                     } else {

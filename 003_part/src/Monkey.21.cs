@@ -2,9 +2,24 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 {
 	#region Nested Types
 
-#if MONKEY_REPEAT // revive enumerator without its generator; nothing starts it, RPC_revive (Monkey.7.cs) is built
+	[System.Serializable]
 	internal sealed partial class bkv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
+		internal UnityScript.Lang.Array nArray;
+
+		internal Monkey self;
+
+		public bkv(UnityScript.Lang.Array nArray, Monkey self_)
+		{
+			this.nArray = nArray;
+			this.self = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
+		{
+			return new Monkey.bkv.bkw(this.nArray, this.self);
+		}
+
 		[System.Serializable]
 		internal sealed class bkw : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
@@ -76,7 +91,6 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 			}
 		}
 	}
-#endif
 
 	[System.Serializable]
 	internal sealed class bkx : Boo.Lang.GenericGenerator<object>

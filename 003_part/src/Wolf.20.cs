@@ -34,7 +34,7 @@ public partial class Wolf : MonoBehaviour
 				// layer 9 the mask becomes 130816 - 512 = 130304, so only characters on other
 				// layers take the hit.
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -55,7 +55,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -76,7 +76,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -97,7 +97,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -134,7 +134,7 @@ public partial class Wolf : MonoBehaviour
 				// Unlike the other fireworks, this mask is the caster's own layer, so the bless
 				// goes to characters on the caster's side.
 				layerMask = 1 << gameObject.layer;
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -156,7 +156,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 1 << gameObject.layer;
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 24.0f, 3.0f, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 24.0f, 3.0f, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -186,7 +186,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -210,7 +210,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -233,7 +233,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -255,7 +255,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -277,7 +277,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -299,7 +299,7 @@ public partial class Wolf : MonoBehaviour
 			if (mChar.isMine && Game.mGameType > 4)
 			{
 				layerMask = 130816 - (1 << gameObject.layer);
-				targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+				targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 				foreach (GameObject target in targets)
 				{
 					script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -327,7 +327,7 @@ public partial class Wolf : MonoBehaviour
 				while (Time.time < time && mChar.hp > 0)
 				{
 					layerMask = 1 << gameObject.layer;
-					targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					foreach (GameObject target in targets)
 					{
 						script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -357,7 +357,7 @@ public partial class Wolf : MonoBehaviour
 				while (Time.time < time && mChar.hp > 0)
 				{
 					layerMask = 1 << gameObject.layer;
-					targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					foreach (GameObject target in targets)
 					{
 						script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -385,7 +385,7 @@ public partial class Wolf : MonoBehaviour
 					// This flag aims at the other-layer band, like the bombs, and has no isPlayer
 					// filter.
 					layerMask = 130816 - (1 << gameObject.layer);
-					targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					foreach (GameObject target in targets)
 					{
 						script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -414,7 +414,7 @@ public partial class Wolf : MonoBehaviour
 				while (Time.time < time && mChar.hp > 0)
 				{
 					layerMask = 1 << gameObject.layer;
-					targets = (GameObject[])Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask).ToBuiltin(typeof(GameObject));
+					targets = Damage.FindAreaTarget(pos, 12.0f, 3.0f * mChar.rangeMod, layerMask);
 					foreach (GameObject target in targets)
 					{
 						script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -525,7 +525,7 @@ public partial class Wolf : MonoBehaviour
 			layerMask = 1 << gameObject.layer;
 			// Potions use a larger area, 16 and 4, than the fireworks' 12 and 3, and they are not
 			// scaled by rangeMod.
-			targets = (GameObject[])Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+			targets = Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask);
 			foreach (GameObject target in targets)
 			{
 				script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -541,7 +541,7 @@ public partial class Wolf : MonoBehaviour
 				Debug.LogError("Cannot find mAllMpDrug1 Effect");
 			yield return new WaitForSeconds(0.1f);
 			layerMask = 1 << gameObject.layer;
-			targets = (GameObject[])Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+			targets = Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask);
 			foreach (GameObject target in targets)
 			{
 				script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -557,7 +557,7 @@ public partial class Wolf : MonoBehaviour
 				Debug.LogError("Cannot find mAllSpDrug1 Effect");
 			yield return new WaitForSeconds(0.1f);
 			layerMask = 1 << gameObject.layer;
-			targets = (GameObject[])Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+			targets = Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask);
 			foreach (GameObject target in targets)
 			{
 				script = (CharacterControl)target.GetComponent(typeof(CharacterControl));
@@ -573,7 +573,7 @@ public partial class Wolf : MonoBehaviour
 				Debug.LogError("Cannot find mAllKoDrug1 Effect");
 			yield return new WaitForSeconds(0.1f);
 			layerMask = 1 << gameObject.layer;
-			targets = (GameObject[])Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask).ToBuiltin(typeof(GameObject));
+			targets = Damage.FindAreaTarget(pos, 16.0f, 4.0f, layerMask);
 			foreach (GameObject target in targets)
 			{
 				script = (CharacterControl)target.GetComponent(typeof(CharacterControl));

@@ -581,6 +581,7 @@ public partial class Wolf
 	}
 #endif
 	
+#if WOLF_REPEAT // forms of nAttack2, nAttack3 (Wolf.8.cs) that only play the motion and the hit effect; those are built
 	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mTransform.forward = tDir;
@@ -604,6 +605,7 @@ public partial class Wolf
 		yield return new WaitForSeconds(0.1f);
 		RPC_nAttack_hit(mTransform.position, tDir, 0);
 	}
+#endif
 
 	
 	public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)

@@ -8,6 +8,8 @@ public partial class Wolf : MonoBehaviour
     private GameObject gameObject2;
 
     public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID) { return nAttack1(mPos, tDir); }
+    public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID) { return nAttack2(tDir); }
+    public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID) { return nAttack3(tDir); }
 
     public IEnumerator nAttack1(Vector3 tPos, Vector3 tDir)
     {

@@ -164,6 +164,9 @@ namespace ExitGames.Client.Photon
 					ch[(byte)71] = nextCID++;
 					ch[(byte)76] = 1;
 					ch[(byte)77] = 0;
+					// hp, mp, sp and ko not given (-1), as the lobby makes a new character: its client
+					// reads them so and gives it a new character's from its stats.
+					ch[(byte)101] = ch[(byte)102] = ch[(byte)103] = ch[(byte)104] = -1;
 					acc.Slots[slot] = ch;
 					// The lobby shows the new slot from the character-list reply, as it shows a taken name.
 					peer.Reply(24, 0, (Hashtable)ch.Clone());

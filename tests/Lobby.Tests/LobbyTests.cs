@@ -131,10 +131,7 @@ public class LobbyTests
 		try
 		{
 			PlayerPrefs.SetInt("lastMission", 921); // the mission the camp's board offers
-			Hashtable momo = Momo(1);
-			momo[(byte)101] = 150; // hp and mp as a played character's record holds them
-			momo[(byte)102] = 70;
-			StartLobby(momo);
+			StartLobby(Momo(1)); // made through the server: its record has no hp or mp of its own
 			Camera.main.SendMessage("selectChar", 1);
 			Engine.Run(60);
 			Click(512, 500, 760); // the character: the camp loads; its board lists 12 s after it was made

@@ -75,10 +75,15 @@ public class PiecesTests : System.IDisposable
 		Assert.Equal("dead", me.actionState);
 		Assert.Equal(0, me.hp);
 		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception")); // the colour blinks
+		// An ally's elixir: it gets up.
+		me.RPC_AddStatus("revive", 1, 6, 100, 2);
+		Engine.Run(60);
+		Assert.Equal("standby", me.actionState);
+		Assert.Equal(100, me.hp);
 	}
 
 	[Fact]
-	public void WolfAttackHurtsTheFoeInFrontAndIsReplayedOnTheCopy()
+	public void WolfAttackAndItsComboHurtTheFoeInFrontAndAreReplayedOnTheCopy()
 	{
 		Wolf wolf = Player<Wolf>(typeof(GameGui));
 		ListenerCopyClient other = new ListenerCopyClient();
@@ -86,14 +91,42 @@ public class PiecesTests : System.IDisposable
 		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
 		CharacterControl me = wolf.GetComponent<CharacterControl>();
 		me.lck = 0; // no luck bonus to the damage
+		me.addSkill(101); // the second and third swing learned
+		me.addSkill(102);
 		wolf.dust_forward = new GameObject("dust_forward"); // the effect the prefab gives the race script
-		wolf.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
-		Engine.Run(60);
-		// Half the attack at feral instinct level 0, no crit from the starting gear.
-		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust((int)(0.5f * me.atk))), foe.hp);
+		// Each swing pressed inside the window the one before opens (0.3-0.8 s, 1.0-1.44 s from the first).
+		foreach (int frames in new[] { 25, 30, 60 })
+		{
+			wolf.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+			Engine.Run(frames);
+		}
+		// Three times half the attack at feral instinct level 0, no crit from the starting gear.
+		Assert.Equal(1000 - 3 * foe.defAdjust(me.dmgAdjust((int)(0.5f * me.atk))), foe.hp);
 		CharacterControl copy = WolfFamilyCopy.Hero<Wolf>(1, false, new Vector3(5, 0, 5), 8).GetComponent<CharacterControl>();
-		Assert.Equal(new[] { 1, -1 }, other.Replay(listener));
-		Assert.Equal("nAttack1", copy.myCommand);
+		Assert.Equal(new[] { 1, 2, -1, 3, -1, -1 }, other.Replay(listener)); // the first two hits land after the next press
+		Assert.Equal("nAttack3", copy.myCommand);
+	}
+
+	[Fact]
+	public void MoleBarrelBotIsBuiltUnderItsOwnNumber()
+	{
+		Mole mole = Player<Mole>(typeof(GameGui));
+		WolfFamilyCopy.Prefab("GameAssets/Characters/Robots/BarrelBot/BarrelBot1", typeof(CharacterController), typeof(CharacterControl));
+		mole.doSkill(new Arr("mol_barrelBot1", new Vector3(0, 0, 5), null));
+		Engine.Run(300);
+		CharacterControl bot = System.Linq.Enumerable.Single(Object.FindObjectsOfType<CharacterControl>(), c => c.isSummon);
+		Assert.Same(bot.gameObject, PhotonClient.ActorNrList[bot.ActorNr]);
+		Assert.Null(PhotonClient.ActorNrList[0]);
+	}
+
+	[Fact]
+	public void MoleStunMineIsSentWithItsLevel()
+	{
+		Mole mole = Player<Mole>(typeof(GameGui));
+		ListenerCopyClient other = new ListenerCopyClient();
+		mole.doSkill(new Arr("mol_stunMine1", mole.transform.position, null));
+		Engine.Run(2);
+		Assert.Equal(new[] { 235, 231 }, other.Codes()); // the mine of level 1 and the cast
 	}
 
 	[Fact]
