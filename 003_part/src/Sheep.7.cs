@@ -529,7 +529,7 @@ public partial class Sheep : ICharacter
 
 	public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Sheep.PetEffectRoutine (mPos, tID, this).GetEnumerator();
+		return new Sheep.DoRPCPetEffect (mPos, tID, this).GetEnumerator();
 	}
 
 	public virtual void activateIcon(int nID)

@@ -265,12 +265,12 @@ public partial class Sheep : MonoBehaviour
 	/// This plays the pet skill effect tID at mPos. Ids 644 and 647 also deal damage over time.
 	/// </summary>
 	[Serializable]
-	internal sealed class PetEffectRoutine : GenericGenerator<YieldInstruction>
+	internal sealed class DoRPCPetEffect : GenericGenerator<YieldInstruction>
 	{
 		internal UnityEngine.Vector3 mPos;
 		internal int tID;
 		internal Sheep self_;
-		public PetEffectRoutine(UnityEngine.Vector3 mPos, int tID, Sheep self_)
+		public DoRPCPetEffect(UnityEngine.Vector3 mPos, int tID, Sheep self_)
 		{
 			this.mPos = mPos;
 			this.tID = tID;
