@@ -176,11 +176,13 @@ public class PiecesTests : System.IDisposable
 		Assert.Equal(new[] { 81 }, other.Codes()); // the rider's cast: the copy below stands for the mount it makes
 		GameObject mount = Game.mPlayer;
 		CharacterControl mountChar = mount.GetComponent<CharacterControl>();
-		// W runs it: its speed rises toward its run speed.
+		// W runs it: its speed rises toward its run speed and it moves on the ground.
+		Vector3 from = mount.transform.position;
 		InputStandIn.Hold(KeyCode.W);
 		Engine.Run(50);
 		Assert.Equal("run", mountChar.actionState);
 		Assert.True(mountChar.moveSpeed > 0.5f);
+		Assert.True((mount.transform.position - from).magnitude > 0.5f);
 		InputStandIn.Release(KeyCode.W);
 		Engine.Run(100);
 		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, mount.transform.position + new Vector3(4, 0, 4), 9).GetComponent<CharacterControl>();
