@@ -12,3 +12,14 @@ internal static class ApplicationConfiguration
         System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(false);
     }
 }
+
+/// <summary>
+/// Environment.ProcessPath of .NET 6+; on .NET Framework 4.8 it is the path of the program's file.
+/// </summary>
+internal static class EnvironmentExtensions
+{
+    extension(Environment)
+    {
+        public static string ProcessPath => System.Reflection.Assembly.GetEntryAssembly()?.Location;
+    }
+}

@@ -11,8 +11,8 @@ internal static class Program
         // Clean up leftover .old file from a previous self-update.
         try
         {
-            var backup = System.Reflection.Assembly.GetEntryAssembly()?.Location + ".old";
-            // A null entry assembly makes backup just ".old" (length 4), so this check avoids
+            var backup = Environment.ProcessPath + ".old";
+            // A null ProcessPath makes backup just ".old" (length 4), so this check avoids
             // deleting a relative file.
             if (backup.Length > 4 && File.Exists(backup)) File.Delete(backup);
         }

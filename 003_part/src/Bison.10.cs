@@ -344,12 +344,12 @@ public partial class Bison : MonoBehaviour
 	}
 	
 	[Serializable]
-	internal sealed class NAttackRoutine : GenericGenerator<WaitForSeconds>
+	internal sealed class aqd : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Bison owner;
 		
-		public NAttackRoutine(Vector3 mPos, Bison self_) : base()
+		public aqd(Vector3 mPos, Bison self_) : base()
 		{
 			position = mPos;
 			owner = self_;
@@ -357,7 +357,7 @@ public partial class Bison : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new NAttackRoutine.Enumerator(position, owner);
+			return new aqd.Enumerator(position, owner);
 		}
 		
 		[Serializable]
@@ -407,14 +407,14 @@ public partial class Bison : MonoBehaviour
 	}
 	
 	[Serializable]
-	internal sealed class EnrageRoutine : GenericGenerator<WaitForSeconds>
+	internal sealed class aqf : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal int level;
 		internal Bison owner;
 		
-		public EnrageRoutine(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		public aqf(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 		{
 			position = mPos;
 			direction = tDir;
@@ -424,7 +424,7 @@ public partial class Bison : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new EnrageRoutine.Enumerator(position, direction, level, owner);
+			return new aqf.Enumerator(position, direction, level, owner);
 		}
 		
 		[Serializable]
@@ -563,14 +563,14 @@ public partial class Bison : MonoBehaviour
 	}
 	
 	[Serializable]
-	internal sealed class SlamRoutine : GenericGenerator<WaitForSeconds>
+	internal sealed class aqh : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal int level;
 		internal Bison owner;
 		
-		public SlamRoutine(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		public aqh(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 		{
 			position = mPos;
 			direction = tDir;
@@ -580,7 +580,7 @@ public partial class Bison : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new SlamRoutine.Enumerator(position, direction, level, owner);
+			return new aqh.Enumerator(position, direction, level, owner);
 		}
 		
 		[Serializable]

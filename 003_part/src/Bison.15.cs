@@ -7,13 +7,13 @@ using UnityEngine;
 public partial class Bison : MonoBehaviour
 {
     [Serializable]
-    internal sealed class CalamityHammerBarrage : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class GInstruction_443 : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal int targetId;
 
         internal Bison owner;
 
-        public CalamityHammerBarrage(int tID, Bison self_)
+        public GInstruction_443(int tID, Bison self_)
         {
             this.targetId = tID;
             this.owner = self_;
@@ -21,7 +21,7 @@ public partial class Bison : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new CalamityHammerBarrage.Enumerator(this.targetId, this.owner);
+            return new GInstruction_443.Enumerator(this.targetId, this.owner);
         }
 
         [Serializable]
@@ -87,13 +87,13 @@ public partial class Bison : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class CalamityHammerImpact : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class GInstruction_444 : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 hitPos;
 
         internal Bison owner;
 
-        public CalamityHammerImpact(UnityEngine.Vector3 hitPos, Bison self_)
+        public GInstruction_444(UnityEngine.Vector3 hitPos, Bison self_)
         {
             this.hitPos = hitPos;
             this.owner = self_;
@@ -101,7 +101,7 @@ public partial class Bison : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new CalamityHammerImpact.Enumerator(this.hitPos, this.owner);
+            return new GInstruction_444.Enumerator(this.hitPos, this.owner);
         }
 
         [Serializable]
@@ -180,18 +180,18 @@ public partial class Bison : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class ObsidianFangSkill : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class GInstruction_445 : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Bison owner;
 
-        public ObsidianFangSkill(Bison self_)
+        public GInstruction_445(Bison self_)
         {
             this.owner = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new ObsidianFangSkill.Enumerator(this.owner);
+            return new GInstruction_445.Enumerator(this.owner);
         }
 
         [Serializable]
@@ -348,13 +348,13 @@ public partial class Bison : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class AssassinateSkill : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class GInstruction_446 : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal int targetId;
 
         internal Bison owner;
 
-        public AssassinateSkill(int tID, Bison self_)
+        public GInstruction_446(int tID, Bison self_)
         {
             this.targetId = tID;
             this.owner = self_;
@@ -362,7 +362,7 @@ public partial class Bison : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new AssassinateSkill.Enumerator(this.targetId, this.owner);
+            return new GInstruction_446.Enumerator(this.targetId, this.owner);
         }
 
         [Serializable]
@@ -507,18 +507,18 @@ public partial class Bison : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class MineWalkerSkill : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class GInstruction_447 : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Bison owner;
 
-        public MineWalkerSkill(Bison self_)
+        public GInstruction_447(Bison self_)
         {
             this.owner = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new MineWalkerSkill.Enumerator(this.owner);
+            return new GInstruction_447.Enumerator(this.owner);
         }
 
         [Serializable]
@@ -627,18 +627,18 @@ public partial class Bison : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class DivineChannelSkill : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class GInstruction_448 : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Bison owner;
 
-        public DivineChannelSkill(Bison self_)
+        public GInstruction_448(Bison self_)
         {
             this.owner = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new DivineChannelSkill.Enumerator(this.owner);
+            return new GInstruction_448.Enumerator(this.owner);
         }
 
         [Serializable]

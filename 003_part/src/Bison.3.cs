@@ -366,8 +366,8 @@ public partial class Bison : MonoBehaviour
 	}
 
 	public virtual IEnumerator RPC_nAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new app(mPos, tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new OnAttack2Generator(tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack3(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new OnAttack3Generator(tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apr(tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack3(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apt(tDir, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_nAttack4(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apv(this).GetEnumerator(); }
 	public virtual IEnumerator RPC_nAttack5(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return nAttack5(); }
 
@@ -392,7 +392,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_cAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return cAttack1(mPos, tDir); }
 	public virtual IEnumerator RPC_cAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int mChargeCount) { return new aqb(mPos, tDir, mChargeCount, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_cAttack0(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new NAttackRoutine(mPos, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_cAttack0(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new aqd(mPos, this).GetEnumerator(); }
 
 	public virtual void RPC_cAttack_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) { UnityEngine.Object.Instantiate(cAttack_hit, hitPos, this.transform.rotation); }
 
@@ -468,8 +468,8 @@ public partial class Bison : MonoBehaviour
 		return q;
 	}
 
-	public virtual IEnumerator RPC_enrage(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new EnrageRoutine(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_slam(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new SlamRoutine(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_enrage(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqf(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_slam(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqh(mPos, tDir, sLv, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_trample(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqj(mPos, tDir, sLv, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_knockDown(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return knockDown(mPos, tDir, sLv); }
 

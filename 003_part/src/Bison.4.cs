@@ -312,12 +312,12 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator OnCalamityHammer(int tID)
 	{
-		return new CalamityHammerBarrage(tID, this).GetEnumerator();
+		return new GInstruction_443(tID, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_calamityHammer_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		return new CalamityHammerImpact(hitPos, this).GetEnumerator();
+		return new GInstruction_444(hitPos, this).GetEnumerator();
 	}
 
 	private void onSupport()
@@ -343,7 +343,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new ObsidianFangSkill(this).GetEnumerator();
+		return new GInstruction_445(this).GetEnumerator();
 	}
 
 	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
@@ -591,7 +591,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new AssassinateSkill(tID, this).GetEnumerator();
+		return new GInstruction_446(tID, this).GetEnumerator();
 	}
 
 	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
@@ -631,7 +631,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new MineWalkerSkill(this).GetEnumerator();
+		return new GInstruction_447(this).GetEnumerator();
 	}
 
 	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
@@ -745,7 +745,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new DivineChannelSkill(this).GetEnumerator();
+		return new GInstruction_448(this).GetEnumerator();
 	}
 
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)

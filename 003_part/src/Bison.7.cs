@@ -300,13 +300,13 @@ public partial class Bison : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class OnAttack2Generator : GenericGenerator<WaitForSeconds>
+	internal sealed class apr : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 tDir;
 
 		internal Bison self;
 
-		public OnAttack2Generator(Vector3 tDir, Bison self_)
+		public apr(Vector3 tDir, Bison self_)
 		{
 			this.tDir = tDir;
 			self = self_;
@@ -570,13 +570,13 @@ public partial class Bison : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class OnAttack3Generator : GenericGenerator<WaitForSeconds>
+	internal sealed class apt : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 tDir;
 
 		internal Bison self;
 
-		public OnAttack3Generator(Vector3 tDir, Bison self_)
+		public apt(Vector3 tDir, Bison self_)
 		{
 			this.tDir = tDir;
 			self = self_;

@@ -362,8 +362,8 @@ public partial class Bison : MonoBehaviour
 									// Extra damage applies only to living targets at or below 18%
 									// of this tick's damage, and only when getHpPerOne of their
 									// maxHp is at least 18.
-									if (cTemp && cTemp.hp > 0 && cTemp.hp <= Mathf.CeilToInt(0.18f*k) && Math.getHpPerOne(cTemp.mhp) >= 18) {
-										cTemp.RPC_AddEffectDamage(1,Mathf.CeilToInt(Math.getHpPerOne(cTemp.mhp)*17.5f),0,0,Vector3.zero,0);
+									if (cTemp && cTemp.hp > 0 && cTemp.hp <= Mathf.CeilToInt(0.18f*k) && Math.getHpPerOne(cTemp.maxHp) >= 18) {
+										cTemp.RPC_AddEffectDamage(1,Mathf.CeilToInt(Math.getHpPerOne(cTemp.maxHp)*17.5f),0,0,Vector3.zero,0);
 									}
 								}
 							}

@@ -10,7 +10,7 @@ using Random = UnityEngine.Random;
 
 public partial class Cat : MonoBehaviour
 {
-	internal sealed partial class ath : GenericGenerator<YieldInstruction>
+	internal sealed partial class CAttack1Coroutine : GenericGenerator<YieldInstruction>
 	{
 		internal sealed partial class ati : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
 		{
@@ -179,13 +179,13 @@ public partial class Cat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class CAttack0Routine : GenericGenerator<WaitForSeconds>
+	internal sealed class CAttack0Coroutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal Cat self;
 
-		public CAttack0Routine(Vector3 mPos, Vector3 tDir, Cat self_)
+		public CAttack0Coroutine(Vector3 mPos, Vector3 tDir, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -244,7 +244,7 @@ public partial class Cat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class LuckyCardRoutine : GenericGenerator<WaitForSeconds>
+	internal sealed class atm : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
@@ -252,7 +252,7 @@ public partial class Cat : MonoBehaviour
 		internal int sLv;
 		internal Cat self;
 
-		public LuckyCardRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+		public atm(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -493,14 +493,14 @@ public partial class Cat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class FateDrawRoutine : GenericGenerator<WaitForSeconds>
+	internal sealed class ato : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int sLv;
 		internal Cat self;
 
-		public FateDrawRoutine(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+		public ato(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;

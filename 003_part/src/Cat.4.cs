@@ -682,22 +682,22 @@ public partial class Cat
 	
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new asz(mPos, tDir, this).GetEnumerator();
+		return new NAttack1Coroutine(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new NAttack2Generator(tDir, this).GetEnumerator();
+		return new NAttack2Coroutine(tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new atd(tDir, this).GetEnumerator();
+		return new NAttack3Coroutine(tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new atf(tDir, this).GetEnumerator();
+		return new NAttack4Coroutine(tDir, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -806,11 +806,11 @@ public partial class Cat
 	
 	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new ath(mPos, tDir, this).GetEnumerator();
+		return new CAttack1Coroutine(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new CAttack0Routine(mPos, tDir, this).GetEnumerator();
+		return new CAttack0Coroutine(mPos, tDir, this).GetEnumerator();
 	}
 }

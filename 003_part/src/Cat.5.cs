@@ -169,13 +169,13 @@ public partial class Cat : MonoBehaviour
     /// example with StartCoroutine, or nothing happens.
     /// </summary>
     public virtual System.Collections.IEnumerator RPC_luckyCard(Vector3 mPos, Vector3 tDir, int tID, int sLv) =>
-        new Cat.LuckyCardRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.atm(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_luckyCard_hit(Vector3 hitPos, Vector3 hitDir, int tID) => 
         Instantiate(luckyCard_hit, hitPos, transform_0.rotation);
 
     public virtual System.Collections.IEnumerator RPC_fateDraw(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.FateDrawRoutine(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.ato(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_powerShuffle(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
         new Cat.atq(mPos, tDir, sLv, this).GetEnumerator();
@@ -471,7 +471,7 @@ public partial class Cat : MonoBehaviour
         castMoonStorm(mPos, tDir, sLv);
 
     public virtual System.Collections.IEnumerator RPC_deltaStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.DeltaStrikeGenerator(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.avj(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual void RPC_deltaStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID) =>
         Instantiate(deltaStrike_hit, hitPos, Quaternion.identity);
@@ -485,10 +485,10 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_finishingBlow1(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.FinishingBlow1Generator(mPos, tDir, tID, this).GetEnumerator();
+        new Cat.avl(mPos, tDir, tID, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_finishingBlow2(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.FinishingBlow2Generator(mPos, tDir, tID, this).GetEnumerator();
+        new Cat.avn(mPos, tDir, tID, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_swiftPace(Vector3 mPos, Vector3 tDir, int tID) => 
         swiftPace(mPos, tDir);

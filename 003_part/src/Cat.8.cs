@@ -5,13 +5,13 @@ using Object = UnityEngine.Object;
 
 public partial class Cat : MonoBehaviour
 {
-    internal sealed partial class asz : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class NAttack1Coroutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 srm;
         internal Vector3 srn;
         internal Cat sro;
 
-        public asz(Vector3 mPos, Vector3 tDir, Cat self_)
+        public NAttack1Coroutine(Vector3 mPos, Vector3 tDir, Cat self_)
         {
             srm = mPos;
             srn = tDir;
@@ -229,12 +229,12 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class NAttack2Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class NAttack2Coroutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 direction;
         internal Cat owner;
 
-        public NAttack2Generator(Vector3 tDir, Cat self_)
+        public NAttack2Coroutine(Vector3 tDir, Cat self_)
         {
             direction = tDir;
             owner = self_;
@@ -410,12 +410,12 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class atd : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class NAttack3Coroutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 ssm;
         internal Cat ssn;
 
-        public atd(Vector3 tDir, Cat self_)
+        public NAttack3Coroutine(Vector3 tDir, Cat self_)
         {
             ssm = tDir;
             ssn = self_;

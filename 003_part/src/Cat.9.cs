@@ -5,7 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 public partial class Cat : MonoBehaviour
 {
-    internal sealed partial class atd : GenericGenerator<WaitForSeconds>
+    internal sealed partial class NAttack3Coroutine : GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class ate : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
@@ -350,18 +350,18 @@ public partial class Cat : MonoBehaviour
     /// so that each enumeration starts fresh from the default state.
     /// </summary>
     [System.Serializable]
-    internal sealed class atf : GenericGenerator<WaitForSeconds>
+    internal sealed class NAttack4Coroutine : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 direction;
         internal Cat self;
-        public atf(Vector3 tDir, Cat self_)
+        public NAttack4Coroutine(Vector3 tDir, Cat self_)
         {
             direction = tDir;
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.atf.atg(direction, self);
+            return new Cat.NAttack4Coroutine.atg(direction, self);
         }
         [System.Serializable]
         internal sealed class atg : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -657,7 +657,7 @@ public partial class Cat : MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed partial class ath : GenericGenerator<YieldInstruction>
+    internal sealed partial class CAttack1Coroutine : GenericGenerator<YieldInstruction>
     {
         internal Vector3 sto;
         internal Vector3 stp;
@@ -665,7 +665,7 @@ public partial class Cat : MonoBehaviour
         /// <summary>
         /// Stores the position, direction and owner that its enumerator receives.
         /// </summary>
-        public ath(Vector3 mPos, Vector3 tDir, Cat self_)
+        public CAttack1Coroutine(Vector3 mPos, Vector3 tDir, Cat self_)
         {
             sto = mPos;
             stp = tDir;
@@ -673,7 +673,7 @@ public partial class Cat : MonoBehaviour
         }
         public override System.Collections.Generic.IEnumerator<YieldInstruction> GetEnumerator()
         {
-            return new Cat.ath.ati(sto, stp, stq);
+            return new Cat.CAttack1Coroutine.ati(sto, stp, stq);
         }
         [System.Serializable]
         internal sealed partial class ati : GenericGeneratorEnumerator<YieldInstruction>, System.Collections.IEnumerator

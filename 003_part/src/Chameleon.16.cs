@@ -102,18 +102,18 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class DivineChannelRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class azz : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal Chameleon owner;
 
-		public DivineChannelRoutine(Chameleon self_)
+		public azz(Chameleon self_)
 		{
 			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::Chameleon.DivineChannelRoutine.DivineChannelEnumerator(owner);
+			return new global::Chameleon.azz.DivineChannelEnumerator(owner);
 		}
 
 		[Serializable]
@@ -266,7 +266,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class EmotionRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class bab : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal string eType;
 
@@ -276,7 +276,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 		internal Chameleon owner;
 
-		public EmotionRoutine(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+		public bab(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 		{
 			this.eType = eType;
 			this.mPos = mPos;
@@ -286,7 +286,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::Chameleon.EmotionRoutine.EmotionEnumerator(eType, mPos, tDir, owner);
+			return new global::Chameleon.bab.EmotionEnumerator(eType, mPos, tDir, owner);
 		}
 
 		[Serializable]

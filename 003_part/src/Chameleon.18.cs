@@ -11,14 +11,14 @@ public partial class Chameleon : MonoBehaviour
     /// the captured position, facing and mount id.
     /// </summary>
     [System.Serializable]
-    internal sealed class MountCoroutine : GenericGenerator<WaitForFixedUpdate>
+    internal sealed class baf : GenericGenerator<WaitForFixedUpdate>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int tID;
         internal Chameleon self_;
 
-        public MountCoroutine(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
+        public baf(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -180,14 +180,14 @@ public partial class Chameleon : MonoBehaviour
     /// and then into a summon type.
     /// </summary>
     [System.Serializable]
-    internal sealed class CoinCoroutine : GenericGenerator<WaitForFixedUpdate>
+    internal sealed class bah : GenericGenerator<WaitForFixedUpdate>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int tID;
         internal Chameleon self_;
 
-        public CoinCoroutine(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
+        public bah(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -299,13 +299,13 @@ public partial class Chameleon : MonoBehaviour
     /// or what it searches around.
     /// </summary>
     [System.Serializable]
-    internal sealed class PetSkillCoroutine : GenericGenerator<YieldInstruction>
+    internal sealed class RPC_petEffectRoutine : GenericGenerator<YieldInstruction>
     {
         internal Vector3 mPos;
         internal int tID;
         internal Chameleon self_;
 
-        public PetSkillCoroutine(Vector3 mPos, int tID, Chameleon self_)
+        public RPC_petEffectRoutine(Vector3 mPos, int tID, Chameleon self_)
         {
             this.mPos = mPos;
             this.tID = tID;
@@ -628,14 +628,14 @@ public partial class Chameleon : MonoBehaviour
     /// carries the cast time.
     /// </summary>
     [System.Serializable]
-    internal sealed class ActivateIconCoroutine : GenericGenerator<WaitForFixedUpdate>
+    internal sealed class RPC_activateIcon1Routine : GenericGenerator<WaitForFixedUpdate>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int tID;
         internal Chameleon self_;
 
-        public ActivateIconCoroutine(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
+        public RPC_activateIcon1Routine(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -757,12 +757,12 @@ public partial class Chameleon : MonoBehaviour
     /// direction at index 1.
     /// </summary>
     [System.Serializable]
-    internal sealed class KoCoroutine : GenericGenerator<WaitForSeconds>
+    internal sealed class RPC_koRoutine : GenericGenerator<WaitForSeconds>
     {
         internal Array nArray;
         internal Chameleon self_;
 
-        public KoCoroutine(Array nArray, Chameleon self_)
+        public RPC_koRoutine(Array nArray, Chameleon self_)
         {
             this.nArray = nArray;
             this.self_ = self_;
@@ -891,12 +891,12 @@ public partial class Chameleon : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed partial class bap : GenericGenerator<WaitForSeconds>
+    internal sealed partial class RPC_deadRoutine : GenericGenerator<WaitForSeconds>
     {
         internal Array vbt;
         internal Chameleon vbu;
 
-        public bap(Array nArray, Chameleon self_)
+        public RPC_deadRoutine(Array nArray, Chameleon self_)
         {
             vbt = nArray;
             vbu = self_;

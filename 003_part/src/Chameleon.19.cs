@@ -5,7 +5,7 @@ using UnityEngine;
 using Boo.Lang;
 public partial class Chameleon : MonoBehaviour
 {
-	internal sealed partial class bap : GenericGenerator<WaitForSeconds>
+	internal sealed partial class RPC_deadRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class baq : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
@@ -147,11 +147,11 @@ public partial class Chameleon : MonoBehaviour
 		}
 	}
 	[System.Serializable]
-	internal sealed class bar : GenericGenerator<WaitForSeconds>
+	internal sealed class RPC_reviveRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal UnityScript.Lang.Array mArray;
 		internal Chameleon owner;
-		public bar(UnityScript.Lang.Array nArray, Chameleon self_)
+		public RPC_reviveRoutine(UnityScript.Lang.Array nArray, Chameleon self_)
 		{
 			mArray = nArray;
 			owner = self_;
@@ -248,11 +248,11 @@ public partial class Chameleon : MonoBehaviour
 		}
 	}
 	[System.Serializable]
-	internal sealed class bat : GenericGenerator<object>
+	internal sealed class onNormalAttackHitRoutine : GenericGenerator<object>
 	{
 		internal GameObject hitObject;
 		internal Chameleon owner;
-		public bat(GameObject hitObject, Chameleon self_)
+		public onNormalAttackHitRoutine(GameObject hitObject, Chameleon self_)
 		{
 			this.hitObject = hitObject;
 			owner = self_;

@@ -63,7 +63,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) {
-        return new DivineChannelRoutine(this).GetEnumerator();
+        return new azz(this).GetEnumerator();
     }
     
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
@@ -214,7 +214,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) {
-        return new EmotionRoutine(eType, mPos, tDir, this).GetEnumerator();
+        return new bab(eType, mPos, tDir, this).GetEnumerator();
     }
     
     /// <summary>
@@ -329,7 +329,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) {
-        return new MountCoroutine(mPos, tDir, tID, this).GetEnumerator();
+        return new baf(mPos, tDir, tID, this).GetEnumerator();
     }
     
     public virtual void useCoin(string nCoin) {
@@ -343,7 +343,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) {
-        return new CoinCoroutine(mPos, tDir, tID, this).GetEnumerator();
+        return new bah(mPos, tDir, tID, this).GetEnumerator();
     }
     
     /// <summary>

@@ -632,7 +632,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator RPC_petEffect(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
 	{
-		return new PetSkillCoroutine(mPos, tID, this).GetEnumerator();
+		return new RPC_petEffectRoutine(mPos, tID, this).GetEnumerator();
 	}
 
 	public virtual void activateIcon(int nID)
@@ -651,7 +651,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator RPC_activateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
 	{
-		return new ActivateIconCoroutine(mPos, tDir, tID, this).GetEnumerator();
+		return new RPC_activateIcon1Routine(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual void RPC_activateIcon2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
@@ -695,17 +695,17 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
 	{
-		return new KoCoroutine(nArray, this).GetEnumerator();
+		return new RPC_koRoutine(nArray, this).GetEnumerator();
 	}
 
 	public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
 	{
-		return new bap(nArray, this).GetEnumerator();
+		return new RPC_deadRoutine(nArray, this).GetEnumerator();
 	}
 
 	public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
 	{
-		return new bar(nArray, this).GetEnumerator();
+		return new RPC_reviveRoutine(nArray, this).GetEnumerator();
 	}
 
 	public virtual int getCritPlus(int nDmg)
@@ -753,7 +753,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual System.Collections.IEnumerator onNormalAttackHit(UnityEngine.GameObject hitObject)
 	{
-		return new bat(hitObject, this).GetEnumerator();
+		return new onNormalAttackHitRoutine(hitObject, this).GetEnumerator();
 	}
 
 	public virtual void Main()

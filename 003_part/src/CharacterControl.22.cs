@@ -12,6 +12,10 @@ public partial class CharacterControl : MonoBehaviour
 	public Vector3 targetDir;
 	// Rabbit: the charged shots deal power times this.
 	public float BasicAttackMultiplier = 1.0f;
+	// Rabbit: power is the atk; Rabbit's MoveSpeed and Mole's mSpeed are moveSpeed.
+	public int power { get { return atk; } }
+	public float MoveSpeed { get { return moveSpeed; } set { moveSpeed = value; } }
+	public float mSpeed { get { return moveSpeed; } set { moveSpeed = value; } }
 
 	// Rabbit: the side whose stat leads, 1 for atk, 2 for mag.
 	public int mainStat

@@ -3208,7 +3208,7 @@ public partial class Game : MonoBehaviour
 	public static IEnumerator onGameComplete(Hashtable data)
 	{
 		Debug.Log("On Mission Complete:" + data[31]);
-		if (mGameState > eGameState.AllHold)
+		if (mGameState > eGameState.Battle)
 		{
 			yield break;
 		}

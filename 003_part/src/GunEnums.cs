@@ -425,7 +425,10 @@ public enum eGameState
 	Hold,
 	AllHold,
 	Complete,
-	Ended
+	Ended,
+	Standby = Ready,
+	Intro = Setup,
+	Battle = AllHold
 }
 
 [Serializable]

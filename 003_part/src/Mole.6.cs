@@ -53,7 +53,7 @@ public partial class Mole : MonoBehaviour
 
 		// The status level and value both carry sLv, and the hero is its source.
 		mChar.addStatus("fireBarrageReady", sLv, sLv, mChar.ActorNr);
-		mChar.moveSpeed = 0;
+		mChar.mSpeed = 0;
 		mChar.nPosition = mPos;
 		mChar.nTargetPos = mPos;
 		mChar.nMaxSpeed = 0;
@@ -125,7 +125,7 @@ public partial class Mole : MonoBehaviour
 		mChar.removeStatus("blind");
 		yield return new WaitForEndOfFrame();
 
-		mChar.moveSpeed = 0;
+		mChar.mSpeed = 0;
 		mChar.nPosition = mPos;
 		mChar.nTargetPos = mPos;
 		mChar.nMaxSpeed = 0;
@@ -277,7 +277,7 @@ public partial class Mole : MonoBehaviour
 		yield return new WaitForEndOfFrame();
 
 		mChar.addStatus("timeNukeReady", sLv, sLv, mChar.ActorNr);
-		mChar.moveSpeed = 0;
+		mChar.mSpeed = 0;
 		mChar.nPosition = mPos;
 		mChar.nTargetPos = mPos;
 		mChar.nMaxSpeed = 0;
@@ -722,7 +722,7 @@ public partial class Mole : MonoBehaviour
 		// The level is fixed at 3 here regardless of sLv, and the "2" variant is used with skill
 		// 427. The same name must be rebuilt at removal.
 		mChar.addStatus("chopperReady" + (mChar.hasSkill(427) ? "2" : ""), 3, 3, mChar.ActorNr);
-		mChar.moveSpeed = 0;
+		mChar.mSpeed = 0;
 		mChar.nPosition = mPos;
 		mChar.nTargetPos = mPos;
 		mChar.nMaxSpeed = 0;

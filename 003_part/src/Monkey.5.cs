@@ -297,7 +297,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_cast(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new CastGenerator(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
+        return new bgs(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -313,7 +313,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_fireBall_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new FireBallCastGenerator(mPos, tID, sLv, this).GetEnumerator();
+        return new bgu(mPos, tID, sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -383,7 +383,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_phoenix_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
     {
-        return new PhoenixCastGenerator(sLv, this).GetEnumerator();
+        return new bgw(sLv, this).GetEnumerator();
     }
 
     /// <summary>

@@ -9,7 +9,7 @@ public partial class Monkey : MonoBehaviour
 	/// starts from the original values.
 	/// </summary>
 	[Serializable]
-	internal sealed class CastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class bgs : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal string sType;
 
@@ -23,7 +23,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public CastGenerator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Monkey self_)
+		public bgs(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Monkey self_)
 		{
 			this.sType = sType;
 			this.mPos = mPos;
@@ -575,7 +575,7 @@ public partial class Monkey : MonoBehaviour
 	/// Generator for the fireball release that follows a finished cast.
 	/// </summary>
 	[Serializable]
-	internal sealed class FireBallCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class bgu : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -585,7 +585,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public FireBallCastGenerator(Vector3 mPos, int tID, int sLv, Monkey self_)
+		public bgu(Vector3 mPos, int tID, int sLv, Monkey self_)
 		{
 			this.mPos = mPos;
 			this.tID = tID;
@@ -717,13 +717,13 @@ public partial class Monkey : MonoBehaviour
 	/// 0.1 s, spawn, 0.4 s, standby.
 	/// </summary>
 	[Serializable]
-	internal sealed class PhoenixCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class bgw : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal int sLv;
 
 		internal Monkey monkey;
 
-		public PhoenixCastGenerator(int sLv, Monkey self_)
+		public bgw(int sLv, Monkey self_)
 		{
 			this.sLv = sLv;
 			monkey = self_;

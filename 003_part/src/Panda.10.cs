@@ -5,12 +5,12 @@ using System.Collections;
 using System.Collections.Generic;
 
 public partial class Panda : MonoBehaviour {
-    internal sealed partial class blr : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed partial class RPC_threeStepIterator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 xql;
         internal Vector3 xqm;
         internal int xqn;
         internal Panda xqk;
-        public blr(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
+        public RPC_threeStepIterator(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
             xql = mPos;
             xqm = tDir;
             xqn = sLv;
@@ -224,12 +224,12 @@ public partial class Panda : MonoBehaviour {
     /// starts a fresh run.
     /// </summary>
     [System.Serializable]
-    internal sealed class blt : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed class RPC_rushingFalconIterator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int sLv;
         internal Panda self_;
-        public blt(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
+        public RPC_rushingFalconIterator(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
             this.mPos = mPos;
             this.tDir = tDir;
             this.sLv = sLv;

@@ -8,7 +8,7 @@ using UnityScript.Lang;
 
 public partial class Panda : MonoBehaviour
 {
-	internal sealed partial class bmd : GenericGenerator<WaitForSeconds>
+	internal sealed partial class TowerRushRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 xtx;
 
@@ -18,7 +18,7 @@ public partial class Panda : MonoBehaviour
 
 		internal Panda xtw;
 
-		public bmd(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
+		public TowerRushRoutine(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
 		{
 			xtx = mPos;
 			xty = tDir;
@@ -269,7 +269,7 @@ public partial class Panda : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class bmf : GenericGenerator<WaitForSeconds>
+	internal sealed class GrabRoutine : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
 		internal sealed class bmg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -476,7 +476,7 @@ public partial class Panda : MonoBehaviour
 		
 		internal Panda self;
 		
-		public bmf(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
+		public GrabRoutine(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
 		{
 			startPosition = mPos;
 			startDirection = tDir;
@@ -486,11 +486,11 @@ public partial class Panda : MonoBehaviour
 		
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bmf.bmg(startPosition, startDirection, targetId, self);
+			return new GrabRoutine.bmg(startPosition, startDirection, targetId, self);
 		}
 	}
 	[Serializable]
-	internal sealed class bmh : GenericGenerator<WaitForSeconds>
+	internal sealed class TigerTossRoutine : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
 		internal sealed class bmi : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -725,7 +725,7 @@ public partial class Panda : MonoBehaviour
 		
 		internal Panda self;
 		
-		public bmh(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
+		public TigerTossRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
 		{
 			startPosition = mPos;
 			startDirection = tDir;
@@ -736,11 +736,11 @@ public partial class Panda : MonoBehaviour
 		
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bmh.bmi(startPosition, startDirection, targetId, skillLevel, self);
+			return new TigerTossRoutine.bmi(startPosition, startDirection, targetId, skillLevel, self);
 		}
 	}
 	[Serializable]
-	internal sealed class bmj : GenericGenerator<WaitForSeconds>
+	internal sealed class ClimbingCliffRoutine : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
 		internal sealed class bmk : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -919,7 +919,7 @@ public partial class Panda : MonoBehaviour
 		
 		internal Panda self;
 		
-		public bmj(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
+		public ClimbingCliffRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
 		{
 			startPosition = mPos;
 			startDirection = tDir;
@@ -930,7 +930,7 @@ public partial class Panda : MonoBehaviour
 		
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bmj.bmk(startPosition, startDirection, targetId, skillLevel, self);
+			return new ClimbingCliffRoutine.bmk(startPosition, startDirection, targetId, skillLevel, self);
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public partial class Panda : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class bmp : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class RisingDragonsRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 xxl;
 
@@ -14,7 +14,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         internal Panda xxk;
 
-        public bmp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+        public RisingDragonsRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
         {
             xxl = mPos;
             xxm = tDir;
@@ -327,7 +327,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class bmr : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class AshuraRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
 
@@ -337,7 +337,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         internal Panda self;
 
-        public bmr(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+        public AshuraRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
         {
             position = mPos;
             direction = tDir;
@@ -465,7 +465,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class bmt : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class AshuraFistRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
 
@@ -475,7 +475,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         internal Panda self;
 
-        public bmt(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+        public AshuraFistRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
         {
             position = mPos;
             direction = tDir;
@@ -662,7 +662,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class bmv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class DrunkenFistRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
 
@@ -672,7 +672,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         internal Panda self;
 
-        public bmv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+        public DrunkenFistRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
         {
             position = mPos;
             direction = tDir;

@@ -5,7 +5,7 @@ using UnityScript.Lang;
 
 public partial class Panda : MonoBehaviour
 {
-    internal sealed partial class bmv
+    internal sealed partial class DrunkenFistRoutine
         : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class bmw
@@ -440,7 +440,7 @@ public partial class Panda : MonoBehaviour
     /// that the enumerator needs.
     /// </summary>
     [System.Serializable]
-    internal sealed class bmx
+    internal sealed class WaterMonkeyRoutine
         : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
@@ -451,7 +451,7 @@ public partial class Panda : MonoBehaviour
 
         internal Panda self_;
 
-        public bmx(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
+        public WaterMonkeyRoutine(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;

@@ -13,7 +13,7 @@ public partial class Panda : MonoBehaviour
 	/// runs never share timeline state.
 	/// </summary>
 	[Serializable]
-	internal sealed class RainStormGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class RainStormRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -23,7 +23,7 @@ public partial class Panda : MonoBehaviour
 
 		internal Panda self_;
 
-		public RainStormGenerator(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
+		public RainStormRoutine(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -342,7 +342,7 @@ public partial class Panda : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class LotusPalmGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class LotusPalmRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -354,7 +354,7 @@ public partial class Panda : MonoBehaviour
 
 		internal Panda self_;
 
-		public LotusPalmGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
+		public LotusPalmRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -551,7 +551,7 @@ public partial class Panda : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class HeavenPalmGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed class HeavenPalmRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -563,7 +563,7 @@ public partial class Panda : MonoBehaviour
 
 		internal Panda self_;
 
-		public HeavenPalmGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
+		public HeavenPalmRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -832,7 +832,7 @@ public partial class Panda : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class ComboGenerator : GenericGenerator<WaitForSeconds>
+	internal sealed partial class ComboLinkRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -842,7 +842,7 @@ public partial class Panda : MonoBehaviour
 
 		internal Panda self_;
 
-		public ComboGenerator(Vector3 mPos, Vector3 tDir, int nComboCount, Panda self_)
+		public ComboLinkRoutine(Vector3 mPos, Vector3 tDir, int nComboCount, Panda self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;

@@ -5,7 +5,7 @@ using Array = UnityScript.Lang.Array;
 
 public partial class Panda : MonoBehaviour
 {
-    internal sealed partial class ComboGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class ComboLinkRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class ComboEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
@@ -82,7 +82,7 @@ public partial class Panda : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class bnt : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class FuujinKenRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 startPosition;
 
@@ -90,7 +90,7 @@ public partial class Panda : MonoBehaviour
 
         internal Panda owner;
 
-        public bnt(Vector3 mPos, Vector3 tDir, Panda self_)
+        public FuujinKenRoutine(Vector3 mPos, Vector3 tDir, Panda self_)
         {
             startPosition = mPos;
             targetDirection = tDir;
@@ -99,7 +99,7 @@ public partial class Panda : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.bnt.bnu(startPosition, targetDirection, owner);
+            return new Panda.FuujinKenRoutine.bnu(startPosition, targetDirection, owner);
         }
 
         [Serializable]
@@ -299,7 +299,7 @@ public partial class Panda : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class bnv : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class RaijinKenRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 startPosition;
 
@@ -309,7 +309,7 @@ public partial class Panda : MonoBehaviour
 
         internal Panda owner;
 
-        public bnv(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
+        public RaijinKenRoutine(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
         {
             startPosition = mPos;
             targetDirection = tDir;
@@ -319,7 +319,7 @@ public partial class Panda : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.bnv.bnw(startPosition, targetDirection, targetId, owner);
+            return new Panda.RaijinKenRoutine.bnw(startPosition, targetDirection, targetId, owner);
         }
 
         [Serializable]
@@ -489,7 +489,7 @@ public partial class Panda : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class bnx : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class RaijinKenHitRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 hitPosition;
 
@@ -497,7 +497,7 @@ public partial class Panda : MonoBehaviour
 
         internal Panda owner;
 
-        public bnx(Vector3 hitPos, Vector3 hitDir, Panda self_)
+        public RaijinKenHitRoutine(Vector3 hitPos, Vector3 hitDir, Panda self_)
         {
             hitPosition = hitPos;
             hitDirection = hitDir;
@@ -506,7 +506,7 @@ public partial class Panda : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.bnx.bny(hitPosition, hitDirection, owner);
+            return new Panda.RaijinKenHitRoutine.bny(hitPosition, hitDirection, owner);
         }
 
         [Serializable]
@@ -608,18 +608,18 @@ public partial class Panda : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class bnz : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class ObsidianFangRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Panda yil;
 
-        public bnz(Panda self_)
+        public ObsidianFangRoutine(Panda self_)
         {
             yil = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.bnz.boa(yil);
+            return new Panda.ObsidianFangRoutine.boa(yil);
         }
 
         [Serializable]

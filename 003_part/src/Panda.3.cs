@@ -694,12 +694,12 @@ public partial class Panda : MonoBehaviour
 
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.bkz(mPos, tDir, this).GetEnumerator();
+		return new Panda.RPC_nAttack1Iterator(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Panda.blb(tDir, this).GetEnumerator();
+		return new Panda.RPC_nAttack2Iterator(tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
@@ -867,7 +867,7 @@ public partial class Panda : MonoBehaviour
 
 	public virtual IEnumerator RPC_threeStep(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new Panda.blr(mPos, tDir, sLv, this).GetEnumerator();
+		return new Panda.RPC_threeStepIterator(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual void RPC_threeStep_hit(Vector3 hitPos, Vector3 hitDir, int tID)
@@ -889,6 +889,6 @@ public partial class Panda : MonoBehaviour
 
 	public virtual IEnumerator RPC_rushingFalcon(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new Panda.blt(mPos, tDir, sLv, this).GetEnumerator();
+		return new Panda.RPC_rushingFalconIterator(mPos, tDir, sLv, this).GetEnumerator();
 	}
 }

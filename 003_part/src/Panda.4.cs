@@ -45,7 +45,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// towerRush
 	/* towerRush */ public virtual System.Collections.IEnumerator RPC_towerRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmd(mPos, tDir, sLv, this).GetEnumerator();
+		return new TowerRushRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* towerRush hit */ public virtual void RPC_towerRush_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_25)
@@ -57,10 +57,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	// tigerToss
 	/* grab */ public virtual System.Collections.IEnumerator RPC_grab(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
 		// The routine gets no sLv, so grab does not vary with skill level.
-		return new bmf(mPos, tDir, tID, this).GetEnumerator();
+		return new GrabRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	/* tigerToss */ public virtual System.Collections.IEnumerator RPC_tigerToss(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmh(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new TigerTossRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	// tigerPounce
 	/* tigerPounce - getTigerPounceLv */ public virtual int getTigerPounceLv() {
@@ -79,7 +79,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return (((!this.mChar.hasSkill((int)233))) ? (0) : (1));
 	}
 	/* climbingCliff - climbingCliff*/ public virtual System.Collections.IEnumerator RPC_climbingCliff(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmj(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new ClimbingCliffRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* climbingCliff - hit */ public virtual void RPC_climbingCliff_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_29)
@@ -126,7 +126,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// risingDragons
 	/* risingDragons - risingDragons */ public virtual System.Collections.IEnumerator RPC_risingDragons(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmp(mPos, tDir, sLv, this).GetEnumerator();
+		return new RisingDragonsRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* risingDragons - hit */ public virtual void RPC_risingDragon_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_35)
@@ -159,21 +159,21 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// ashura
 	/* ashura */ public virtual System.Collections.IEnumerator RPC_ashura(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmr(mPos, tDir, sLv, this).GetEnumerator();
+		return new AshuraRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* ashuraFist */ public virtual System.Collections.IEnumerator RPC_ashuraFist(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmt(mPos, tDir, sLv, this).GetEnumerator();
+		return new AshuraFistRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	// drunkenFist
 	/* drunkenFist */ public virtual System.Collections.IEnumerator RPC_drunkenFist(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmv(mPos, tDir, sLv, this).GetEnumerator();
+		return new DrunkenFistRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* DrunkenPlus */ public virtual int getDrunkenPlusLv() {
 		return (((!this.mChar.hasSkill((int)304))) ? ((((!this.mChar.hasSkill((int)303))) ? (0) : (1))) : (2));
 	}
 	// waterMonkey
 	/* waterMonkey */ public virtual System.Collections.IEnumerator RPC_waterMonkey(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new bmx(mPos, tDir, sLv, this).GetEnumerator();
+		return new WaterMonkeyRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* waterMonkey hit */ public virtual void RPC_waterMonkey_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_42)
@@ -273,11 +273,11 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new WindCloudRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* rainStorm */ public virtual System.Collections.IEnumerator RPC_rainStorm(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new RainStormGenerator(mPos, tDir, sLv, this).GetEnumerator();
+		return new RainStormRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	// lotusPalm
 	/* lotusPalm */ public virtual System.Collections.IEnumerator RPC_lotusPalm(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new LotusPalmGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new LotusPalmRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* lotusPalm hit */ public virtual void RPC_lotusPalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_58)
@@ -288,7 +288,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// heavenPalm
 	/* heavenPalm */ public virtual System.Collections.IEnumerator RPC_heavenPalm(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return new HeavenPalmGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new HeavenPalmRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* heavenPalm hit */ public virtual void RPC_heavenPalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID, int sLv) {
 		if(!this.gameObject_60)
@@ -367,11 +367,11 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// comboLink
 	/* comboLink */ public virtual System.Collections.IEnumerator RPC_comboLink(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int nComboCount) {
-		return new ComboGenerator(mPos, tDir, nComboCount, this).GetEnumerator();
+		return new ComboLinkRoutine(mPos, tDir, nComboCount, this).GetEnumerator();
 	}
 	// fuujinKen
 	/* fuujinKen */ public virtual System.Collections.IEnumerator RPC_fuujinKen(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-		return new bnt(mPos, tDir, this).GetEnumerator();
+		return new FuujinKenRoutine(mPos, tDir, this).GetEnumerator();
 	}
 	/* fuujinKen hit */ public virtual void RPC_fuujinKen_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_67)
@@ -382,13 +382,13 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// raijinKen
 	/* raijinKen */ public virtual System.Collections.IEnumerator RPC_raijinKen(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-		return new bnv(mPos, tDir, tID, this).GetEnumerator();
+		return new RaijinKenRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	/* raijinKen_hit */ public virtual System.Collections.IEnumerator RPC_raijinKen_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
 		// Returns an enumerator, unlike the other hit handlers, so it must be started as a
 		// coroutine to run. hitID is not passed on.
-		return new bnx(hitPos, hitDir, this).GetEnumerator();
+		return new RaijinKenHitRoutine(hitPos, hitDir, this).GetEnumerator();
 	}
 	// onSupport
 	/* onSupport */ private void onSupport() {
@@ -404,7 +404,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	// obsidianFang
 	/* obsidianFang */ public virtual System.Collections.IEnumerator RPC_obsidianFang(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
 		// None of the RPC arguments are passed to the routine.
-		return new bnz(this).GetEnumerator();
+		return new ObsidianFangRoutine(this).GetEnumerator();
 	}
 	/* obsidianFang hit */ public virtual void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_72)

@@ -402,7 +402,7 @@ public partial class Panda : MonoBehaviour
         }
         // In team modes, the turbo offset runs for 2 s only while the match is being set up or
         // readied.
-        if (Game.mGameType > 4 && (Game.mGameState == eGameState.Ready || Game.mGameState == eGameState.Setup))
+        if (Game.mGameType > 4 && (Game.mGameState == eGameState.Standby || Game.mGameState == eGameState.Intro))
             StartCoroutine_Auto(offsetTurbo(tDir, 2f));
         mChar.createEffect(gameObject_91, transform_0.position, transform_0.rotation);
         mChar.createEffect(gameObject_90, transform_0.position, transform_0.rotation);
@@ -670,7 +670,7 @@ public partial class Panda : MonoBehaviour
             float startTime = Time.time;
             mChar.StartCoroutine_Auto(offsetTurbo(tDir, 1f));
             // In Standby or Intro with a target, no effect plays. The coroutine only waits 2 s.
-            if ((Game.mGameState != eGameState.Ready && Game.mGameState != eGameState.Setup) || tID == 0)
+            if ((Game.mGameState != eGameState.Standby && Game.mGameState != eGameState.Intro) || tID == 0)
             {
                 if (eType.Contains("emo_happy") || eType == "emo_cool" || eType == "emo_emul" || eType == "emo_love" || eType == "emo_emba" || eType == "emo_frse" || eType == "emo_emnw" || eType == "emo_shwp")
                 {

@@ -4,7 +4,7 @@ using System.Collections;
 
 public partial class Panda : UnityEngine.MonoBehaviour
 {
-	internal sealed partial class bkz : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class RPC_nAttack1Iterator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 xmu;
 
@@ -12,7 +12,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 		internal Panda xmt;
 
-		public bkz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Panda self_)
+		public RPC_nAttack1Iterator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Panda self_)
 		{
 			this.xmu = mPos;
 			this.xmv = tDir;
@@ -21,7 +21,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Panda.bkz.bla(this.xmu, this.xmv, this.xmt);
+			return new Panda.RPC_nAttack1Iterator.bla(this.xmu, this.xmv, this.xmt);
 		}
 
 		internal sealed partial class bla : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
@@ -298,7 +298,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class blb : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class RPC_nAttack2Iterator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 direction;
 
@@ -308,7 +308,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 		/// Holds the arguments so that each GetEnumerator call starts a fresh run of the combo with
 		/// its own state.
 		/// </summary>
-		public blb(UnityEngine.Vector3 tDir, Panda self_)
+		public RPC_nAttack2Iterator(UnityEngine.Vector3 tDir, Panda self_)
 		{
 			this.direction = tDir;
 			this.owner = self_;
@@ -316,7 +316,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Panda.blb.blc(this.direction, this.owner);
+			return new Panda.RPC_nAttack2Iterator.blc(this.direction, this.owner);
 		}
 
 		[System.Serializable]

@@ -543,13 +543,13 @@ using System.Collections;
 	}
 
 	[System.Serializable]
-	internal sealed class BatRangeAttackRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class dyt : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 		
 		internal PvpMount owner;
 		
-		public BatRangeAttackRoutine(UnityEngine.Vector3 mPos, PvpMount self_)
+		public dyt(UnityEngine.Vector3 mPos, PvpMount self_)
 		{
 			position = mPos;
 			owner = self_;

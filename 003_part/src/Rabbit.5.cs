@@ -43,7 +43,7 @@ public partial class Rabbit : MonoBehaviour {
         mChar.myCommand = "cAttack1";
         mChar.mBuf.setBufDone(mChar.mGauge.position);
         mChar.targetDir = tDir;
-        mChar.moveSpeed = mChar.mBuf.advanceActiveSpeed();
+        mChar.MoveSpeed = mChar.mBuf.advanceActiveSpeed();
         // Movement keeps going during the shot at the buffed speed from advanceActiveSpeed.
         mChar.mBuf.setMoveSpeed();
 
@@ -56,7 +56,7 @@ public partial class Rabbit : MonoBehaviour {
         // 0.3 s, and getSL 5 or more gives 0 s. A negative getSL still waits only 0.5 s.
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
         // Damage truncates to int, e.g. power 37 with multiplier 1.5 gives 55.
-        Fire("WeaponMuzzle", tDir, (int)(mChar.atk * mChar.BasicAttackMultiplier), tID, "cAttack1");
+        Fire("WeaponMuzzle", tDir, (int)(mChar.power * mChar.BasicAttackMultiplier), tID, "cAttack1");
         {
             Vector3 firePos = mTransform.position;
             // The effects spawn at gameObject_3 when it exists, falling back to the character's
@@ -91,7 +91,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return new WaitForEndOfFrame();
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
 
-        Fire("WeaponMuzzle", tDir, (int)(mChar.atk * mChar.BasicAttackMultiplier), tID, "cAttack2");
+        Fire("WeaponMuzzle", tDir, (int)(mChar.power * mChar.BasicAttackMultiplier), tID, "cAttack2");
 
         {
 
@@ -119,9 +119,9 @@ public partial class Rabbit : MonoBehaviour {
         // Game types 5 and up deal triple power and the rest double, e.g. power 40 gives 120 or
         // 80.
         if (Game.mGameType >= 5)
-            Fire("WeaponMuzzle", tDir, (int)(mChar.atk * 3.0f), tID, "cAttack0");
+            Fire("WeaponMuzzle", tDir, (int)(mChar.power * 3.0f), tID, "cAttack0");
         else
-            Fire("WeaponMuzzle", tDir, (int)(mChar.atk * 2.0f), tID, "cAttack0");
+            Fire("WeaponMuzzle", tDir, (int)(mChar.power * 2.0f), tID, "cAttack0");
     }
 
     public virtual void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
@@ -281,7 +281,7 @@ public partial class Rabbit : MonoBehaviour {
         mChar.actionTime = Time.time;
         mChar.myCommand = "fromTheAbove";
         mChar.targetDir = tDir;
-        mChar.moveSpeed = mChar.mBuf.advanceActiveSpeed();
+        mChar.MoveSpeed = mChar.mBuf.advanceActiveSpeed();
         mChar.mBuf.setMoveSpeed();
 
         playAttackAnimJUN1();
@@ -347,7 +347,7 @@ public partial class Rabbit : MonoBehaviour {
 
         // Damage is triple power raised 30% per skill level, e.g. power 50 at sLv 2 gives
         // (int)(50*3*1.6)=240.
-        int power = (int)(mChar.atk * 3.0f * (1.0f + 0.3f * sLv));
+        int power = (int)(mChar.power * 3.0f * (1.0f + 0.3f * sLv));
         Fire("WeaponMuzzle", tDir, power, tID, "maimShot");
         
         {
@@ -551,7 +551,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return new WaitForEndOfFrame();
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
 
-        int power = (int)(mChar.atk * 3.0f * (1.0f + 0.3f * sLv));
+        int power = (int)(mChar.power * 3.0f * (1.0f + 0.3f * sLv));
         Fire("WeaponMuzzle", tDir, power, tID, "medicalShot");
         
         {
@@ -633,7 +633,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return new WaitForEndOfFrame();
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
 
-        int power = (int)(mChar.atk * 3.0f * (1.0f + 0.3f * sLv));
+        int power = (int)(mChar.power * 3.0f * (1.0f + 0.3f * sLv));
         Fire("WeaponMuzzle", tDir, power, tID, "gorgonShot");
         {
             {
@@ -671,7 +671,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return new WaitForEndOfFrame();
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
 
-        int power = (int)(mChar.atk * 3.0f * (1.0f + 0.3f * sLv));
+        int power = (int)(mChar.power * 3.0f * (1.0f + 0.3f * sLv));
         Fire("WeaponMuzzle", tDir, power, tID, "gilShot");
         
         {
@@ -743,7 +743,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return new WaitForEndOfFrame();
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
 
-        int power = (int)(mChar.atk * 3.0f * (1.0f + 0.3f * sLv));
+        int power = (int)(mChar.power * 3.0f * (1.0f + 0.3f * sLv));
         Fire("WeaponMuzzle", tDir, power, tID, "backpack");
 
         {
@@ -777,7 +777,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return new WaitForEndOfFrame();
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
 
-        int power = (int)(mChar.atk * 3.0f * (1.0f + 0.3f * sLv));
+        int power = (int)(mChar.power * 3.0f * (1.0f + 0.3f * sLv));
         Fire("WeaponMuzzle", tDir, power, tID, "fourShot");
 
         {
@@ -975,7 +975,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return new WaitForEndOfFrame();
         yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
 
-        Fire("WeaponMuzzle", tDir, (int)(mChar.atk * 3.0f), tID, "shotgun");
+        Fire("WeaponMuzzle", tDir, (int)(mChar.power * 3.0f), tID, "shotgun");
 
         {
 
@@ -1108,9 +1108,9 @@ public partial class Rabbit : MonoBehaviour {
 
         // Game types 5 and up deal 4.5x power and the rest 3x, e.g. power 40 gives 180 or 120.
         if (Game.mGameType >= 5)
-            Fire("WeaponMuzzle", tDir, (int)(mChar.atk * 4.5f), tID, "diamondShot");
+            Fire("WeaponMuzzle", tDir, (int)(mChar.power * 4.5f), tID, "diamondShot");
         else
-            Fire("WeaponMuzzle", tDir, (int)(mChar.atk * 3.0f), tID, "diamondShot");
+            Fire("WeaponMuzzle", tDir, (int)(mChar.power * 3.0f), tID, "diamondShot");
     }
 
 

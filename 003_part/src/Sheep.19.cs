@@ -6,7 +6,7 @@ using UnityScript.Lang;
 using Boo.Lang;
 
 public partial class Sheep : MonoBehaviour {
-    internal sealed partial class ArrayEventRoutine : GenericGenerator<WaitForSeconds> {
+    internal sealed partial class DoRPCDead : GenericGenerator<WaitForSeconds> {
         internal sealed partial class ArrayEventRoutineEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
             /// <summary>
             /// Resumption point after the 3 second wait is state 2; state 1 means finished. Any
@@ -129,17 +129,17 @@ public partial class Sheep : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed class reviveEnumerator : GenericGenerator<WaitForSeconds> {
+    internal sealed class DoRPCRevive : GenericGenerator<WaitForSeconds> {
         internal UnityScript.Lang.Array nStatus;
         internal Sheep self_;
-        public reviveEnumerator(UnityScript.Lang.Array nArray, Sheep self_)
+        public DoRPCRevive(UnityScript.Lang.Array nArray, Sheep self_)
         {
             this.nStatus = nArray;
             this.self_ = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Sheep.reviveEnumerator.reviveIterator(nStatus, self_);
+            return new Sheep.DoRPCRevive.reviveIterator(nStatus, self_);
         }
         [System.Serializable]
         internal sealed class reviveIterator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
@@ -213,17 +213,17 @@ public partial class Sheep : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed class onHitEnumerator : GenericGenerator<object> {
+    internal sealed class DoOnNormalAttackHit : GenericGenerator<object> {
         internal GameObject hitObject;
         internal Sheep self_;
-        public onHitEnumerator(GameObject hitObject, Sheep self_)
+        public DoOnNormalAttackHit(GameObject hitObject, Sheep self_)
         {
             this.hitObject = hitObject;
             this.self_ = self_;
         }
         public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
         {
-            return new Sheep.onHitEnumerator.onHitIterator(hitObject, self_);
+            return new Sheep.DoOnNormalAttackHit.onHitIterator(hitObject, self_);
         }
         [System.Serializable]
         internal sealed class onHitIterator : GenericGeneratorEnumerator<object>, IEnumerator {

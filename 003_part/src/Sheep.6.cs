@@ -409,7 +409,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, num);
         }
     }
-    public virtual System.Collections.IEnumerator RPC_useItem(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.DoPositionEffect(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_useItem(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbl(mPos, tDir, tID, this).GetEnumerator();
     public virtual void useMount(string nMount)
     {
         // An id of 0 means no such mount, and nothing happens.

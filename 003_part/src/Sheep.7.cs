@@ -546,7 +546,7 @@ public partial class Sheep : ICharacter
 
 	public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new ActivateIconRoutine(mPos, tDir, tID, this).GetEnumerator();
+		return new RPCActivateIcon1(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	/// <summary>
@@ -577,17 +577,17 @@ public partial class Sheep : ICharacter
 	
 	public virtual IEnumerator RPC_ko (UnityScript.Lang.Array nArray)
 	{
-		return new Sheep.KoRoutine (nArray, this).GetEnumerator();
+		return new Sheep.DoRPCKo (nArray, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_dead (UnityScript.Lang.Array nArray)
 	{
-		return new Sheep.ArrayEventRoutine (nArray, this).GetEnumerator();
+		return new Sheep.DoRPCDead (nArray, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_revive (UnityScript.Lang.Array nArray)
 	{
-		return new Sheep.reviveEnumerator (nArray, this).GetEnumerator();
+		return new Sheep.DoRPCRevive (nArray, this).GetEnumerator();
 	}
 
 	// getCritPlus()
@@ -635,7 +635,7 @@ public partial class Sheep : ICharacter
 	}
 
 	public virtual IEnumerator onNormalAttackHit(GameObject hitObject) {
-		return new Sheep.onHitEnumerator (hitObject, this).GetEnumerator ();
+		return new Sheep.DoOnNormalAttackHit (hitObject, this).GetEnumerator ();
 	}
 
 	public virtual void Main ()
@@ -643,13 +643,13 @@ public partial class Sheep : ICharacter
 	}
 
 	[Serializable]
-	internal sealed partial class DoPositionEffect : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed partial class cbl : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal Sheep self_;
 
-		public DoPositionEffect (Vector3 mPos, Vector3 tDir, int tID, Sheep self_)
+		public cbl (Vector3 mPos, Vector3 tDir, int tID, Sheep self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -663,7 +663,7 @@ public partial class Sheep : ICharacter
 		/// </summary>
 		public override IEnumerator<WaitForSeconds> GetEnumerator ()
 		{
-			return new DoPositionEffect.PositionEffectEnumerator (mPos, tDir, tID, self_);
+			return new cbl.PositionEffectEnumerator (mPos, tDir, tID, self_);
 		}
 
 		[Serializable]

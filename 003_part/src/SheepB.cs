@@ -598,13 +598,13 @@ public partial class Sheep : MonoBehaviour
 	/// This is a channeled icon activation. Its cast time can be encoded in tID.
 	/// </summary>
 	[Serializable]
-	internal sealed class ActivateIconRoutine : GenericGenerator<WaitForFixedUpdate>
+	internal sealed class RPCActivateIcon1 : GenericGenerator<WaitForFixedUpdate>
 	{
 		internal UnityEngine.Vector3 mPos;
 		internal UnityEngine.Vector3 tDir;
 		internal int tID;
 		internal Sheep self_;
-		public ActivateIconRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Sheep self_)
+		public RPCActivateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Sheep self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -717,11 +717,11 @@ public partial class Sheep : MonoBehaviour
 	/// nothing intervenes.
 	/// </summary>
 	[Serializable]
-	internal sealed class KoRoutine : GenericGenerator<WaitForSeconds>
+	internal sealed class DoRPCKo : GenericGenerator<WaitForSeconds>
 	{
 		internal UnityScript.Lang.Array nArray;
 		internal Sheep self_;
-		public KoRoutine(UnityScript.Lang.Array nArray, Sheep self_)
+		public DoRPCKo(UnityScript.Lang.Array nArray, Sheep self_)
 		{
 			this.nArray = nArray;
 			this.self_ = self_;
@@ -836,11 +836,11 @@ public partial class Sheep : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class ArrayEventRoutine : GenericGenerator<WaitForSeconds>
+	internal sealed partial class DoRPCDead : GenericGenerator<WaitForSeconds>
 	{
 		internal UnityScript.Lang.Array nArray;
 		internal Sheep self_;
-		public ArrayEventRoutine(UnityScript.Lang.Array nArray, Sheep self_)
+		public DoRPCDead(UnityScript.Lang.Array nArray, Sheep self_)
 		{
 			this.nArray = nArray;
 			this.self_ = self_;

@@ -4,7 +4,7 @@ using Boo.Lang;
 
 public partial class Whale : MonoBehaviour
 {
-	internal sealed partial class cdd : GenericGenerator< WaitForSeconds >
+	internal sealed partial class HonorRoutine : GenericGenerator< WaitForSeconds >
 	{
 		internal sealed partial class cde : GenericGeneratorEnumerator< WaitForSeconds >, System.Collections.IEnumerator
 		{
@@ -127,13 +127,13 @@ public partial class Whale : MonoBehaviour
 		}
 	}
 	[ System.Serializable ]
-	internal sealed class cdf : GenericGenerator< WaitForSeconds >
+	internal sealed class ShieldRushRoutine : GenericGenerator< WaitForSeconds >
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int sLv;
 		internal Whale self_;
-		public cdf( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
+		public ShieldRushRoutine( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -277,13 +277,13 @@ public partial class Whale : MonoBehaviour
 		}
 	}
 	[ System.Serializable ]
-	internal sealed class cdh : GenericGenerator< WaitForSeconds >
+	internal sealed class FlyingShieldRoutine : GenericGenerator< WaitForSeconds >
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int sLv;
 		internal Whale self_;
-		public cdh( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
+		public FlyingShieldRoutine( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -414,14 +414,14 @@ public partial class Whale : MonoBehaviour
 		}
 	}
 	[ System.Serializable ]
-	internal sealed partial class cdj : GenericGenerator< WaitForSeconds >
+	internal sealed partial class SwallowRoutine : GenericGenerator< WaitForSeconds >
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal int sLv;
 		internal Whale self_;
-		public cdj( Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_ )
+		public SwallowRoutine( Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_ )
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -463,14 +463,14 @@ public partial class Whale : MonoBehaviour
 		}
 	}
 
-	internal sealed partial class cdd
+	internal sealed partial class HonorRoutine
 	{
 		internal Vector3 aciq;
 		internal Vector3 acir;
 		internal int acis;
 		internal Whale acit;
 
-		public cdd( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
+		public HonorRoutine( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
 		{
 			aciq = mPos;
 			acir = tDir;

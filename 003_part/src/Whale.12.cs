@@ -6,7 +6,7 @@ using UnityEngine;
 
 public partial class Whale : MonoBehaviour
 {
-	internal sealed partial class cdj : GenericGenerator<WaitForSeconds>
+	internal sealed partial class SwallowRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class cdk : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
@@ -210,7 +210,7 @@ public partial class Whale : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cdl : GenericGenerator<WaitForSeconds>
+	internal sealed class GobbleUpRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -218,7 +218,7 @@ public partial class Whale : MonoBehaviour
 
 		internal Whale self;
 
-		public cdl(Vector3 mPos, Vector3 tDir, Whale self_)
+		public GobbleUpRoutine(Vector3 mPos, Vector3 tDir, Whale self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -227,7 +227,7 @@ public partial class Whale : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Whale.cdl.cdm(this.mPos, this.tDir, this.self);
+			return new Whale.GobbleUpRoutine.cdm(this.mPos, this.tDir, this.self);
 		}
 
 		[Serializable]
@@ -388,7 +388,7 @@ public partial class Whale : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cdn : GenericGenerator<WaitForSeconds>
+	internal sealed class PeninsulaImpaleRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -400,7 +400,7 @@ public partial class Whale : MonoBehaviour
 
 		internal Whale self;
 
-		public cdn(Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_)
+		public PeninsulaImpaleRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -411,7 +411,7 @@ public partial class Whale : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Whale.cdn.cdo(this.mPos, this.tDir, this.tID, this.sLv, this.self);
+			return new Whale.PeninsulaImpaleRoutine.cdo(this.mPos, this.tDir, this.tID, this.sLv, this.self);
 		}
 
 		[Serializable]
@@ -697,7 +697,7 @@ public partial class Whale : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class cdp : GenericGenerator<WaitForSeconds>
+	internal sealed partial class PeninsulaRoundRoutine : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -707,7 +707,7 @@ public partial class Whale : MonoBehaviour
 
 		internal Whale self;
 
-		public cdp(Vector3 mPos, Vector3 tDir, int sLv, Whale self_)
+		public PeninsulaRoundRoutine(Vector3 mPos, Vector3 tDir, int sLv, Whale self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -717,7 +717,7 @@ public partial class Whale : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Whale.cdp.cdq(this.mPos, this.tDir, this.sLv, this.self);
+			return new Whale.PeninsulaRoundRoutine.cdq(this.mPos, this.tDir, this.sLv, this.self);
 		}
 
 		// The steps of Peninsula Round are written out in peninsulaRound_made (Whale.13.cs); this

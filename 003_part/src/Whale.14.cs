@@ -6,7 +6,7 @@ using UnityEngine;
 
 public partial class Whale : MonoBehaviour
 {
-    internal sealed partial class BubbleShieldSkillGenerator : GenericGenerator<WaitForSeconds>
+    internal sealed partial class BubbleShieldCastRoutine : GenericGenerator<WaitForSeconds>
     {
         [Serializable]
         internal sealed partial class BubbleShieldSkillEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -197,7 +197,7 @@ public partial class Whale : MonoBehaviour
     /// each run starts from the default state.
     /// </summary>
     [Serializable]
-    internal sealed class HeavyWeightSkillGenerator : GenericGenerator<WaitForSeconds>
+    internal sealed class HeavyWeightCastRoutine : GenericGenerator<WaitForSeconds>
     {
         internal int tID;
 
@@ -205,7 +205,7 @@ public partial class Whale : MonoBehaviour
 
         internal Whale self_;
 
-        public HeavyWeightSkillGenerator(int tID, int sLv, Whale self_)
+        public HeavyWeightCastRoutine(int tID, int sLv, Whale self_)
         {
             this.tID = tID;
             this.sLv = sLv;
@@ -389,7 +389,7 @@ public partial class Whale : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class HydroBlastGenerator : GenericGenerator<WaitForSeconds>
+    internal sealed class HydroBlastCastRoutine : GenericGenerator<WaitForSeconds>
     {
         internal int tID;
 
@@ -397,7 +397,7 @@ public partial class Whale : MonoBehaviour
 
         internal Whale self_;
 
-        public HydroBlastGenerator(int tID, int sLv, Whale self_)
+        public HydroBlastCastRoutine(int tID, int sLv, Whale self_)
         {
             this.tID = tID;
             this.sLv = sLv;
@@ -595,7 +595,7 @@ public partial class Whale : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class RejuvenateGenerator : GenericGenerator<WaitForSeconds>
+    internal sealed class RejuvenateCastRoutine : GenericGenerator<WaitForSeconds>
     {
         internal int tID;
 
@@ -603,7 +603,7 @@ public partial class Whale : MonoBehaviour
 
         internal Whale self_;
 
-        public RejuvenateGenerator(int tID, int sLv, Whale self_)
+        public RejuvenateCastRoutine(int tID, int sLv, Whale self_)
         {
             this.tID = tID;
             this.sLv = sLv;
@@ -855,7 +855,7 @@ public partial class Whale : MonoBehaviour
     }
 #endif
 
-    internal sealed partial class BubbleShieldSkillGenerator
+    internal sealed partial class BubbleShieldCastRoutine
     {
         internal int tID;
 
@@ -863,7 +863,7 @@ public partial class Whale : MonoBehaviour
 
         internal Whale self_;
 
-        public BubbleShieldSkillGenerator(int tID, int sLv, Whale self_)
+        public BubbleShieldCastRoutine(int tID, int sLv, Whale self_)
         {
             this.tID = tID;
             this.sLv = sLv;

@@ -22,11 +22,11 @@ public partial class Whale : MonoBehaviour {
 	public virtual IEnumerator RPC_honor(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		// Only the routine's enumerator is built here; nothing runs until the caller starts it as
 		// a coroutine.
-		IEnumerator enumerableRpcHonor = new cdd(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcHonor = new HonorRoutine(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcHonor;
 	}
 	public virtual IEnumerator RPC_shieldRush(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcShieldRush = new cdf(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcShieldRush = new ShieldRushRoutine(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcShieldRush;
 	}
 			public virtual void RPC_shieldRush_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -36,7 +36,7 @@ public partial class Whale : MonoBehaviour {
 		else Debug.Log("Cannot find Jevalin Hit Effect");
 	}
 	public virtual IEnumerator RPC_flyingShield(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcFlyingShield = new cdh(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcFlyingShield = new FlyingShieldRoutine(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcFlyingShield;
 	}
 			public virtual void RPC_flyingShield_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -46,7 +46,7 @@ public partial class Whale : MonoBehaviour {
 		else Debug.Log("Cannot find flyingShield hit Effect");
 	}
 	public virtual IEnumerator RPC_swallow(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcSwallow = new cdj(mPos, tDir, tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcSwallow = new SwallowRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcSwallow;
 	}
 			public virtual void RPC_swallow_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -63,7 +63,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_gobbleUp(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcGobbleUp = new cdl(mPos, tDir, this).GetEnumerator();
+		IEnumerator enumerableRpcGobbleUp = new GobbleUpRoutine(mPos, tDir, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcGobbleUp;
 	}
 			public virtual void RPC_gobbleUp_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -78,11 +78,11 @@ public partial class Whale : MonoBehaviour {
 				if (mSwallowObject && !(mSwallowTimer > Time.time)) mSwallowObject = null;
 	}
 	public virtual IEnumerator RPC_peninsulaImpale(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcPeninsulaImpale = new cdn(mPos, tDir, tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcPeninsulaImpale = new PeninsulaImpaleRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcPeninsulaImpale;
 	}
 	public virtual IEnumerator RPC_peninsulaRound(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcPeninsulaRound = new cdp(mPos, tDir, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcPeninsulaRound = new PeninsulaRoundRoutine(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcPeninsulaRound;
 	}
 			public virtual int getWallPunctureLv()
@@ -257,11 +257,11 @@ public partial class Whale : MonoBehaviour {
 		array_0.clear();
 	}
 	public virtual IEnumerator RPC_bubbleShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcBubbleShieldCast = new BubbleShieldSkillGenerator(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcBubbleShieldCast = new BubbleShieldCastRoutine(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcBubbleShieldCast;
 	}
 	public virtual IEnumerator RPC_heavyWeight_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcHeavyWeightCast = new HeavyWeightSkillGenerator(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcHeavyWeightCast = new HeavyWeightCastRoutine(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcHeavyWeightCast;
 	}
 			public virtual void createOverPresence()
@@ -279,7 +279,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_hydroBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcHydroBlastCast = new HydroBlastGenerator(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcHydroBlastCast = new HydroBlastCastRoutine(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcHydroBlastCast;
 	}
 			public virtual void RPC_hydroBlast_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -326,7 +326,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_rejuvenate_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcRejuvenateCast = new RejuvenateGenerator(tID, sLv, this).GetEnumerator();
+		IEnumerator enumerableRpcRejuvenateCast = new RejuvenateCastRoutine(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcRejuvenateCast;
 	}
 	public virtual IEnumerator RPC_whaleWave(Vector3 mPos, Vector3 tDir, int tID, int sLv) {

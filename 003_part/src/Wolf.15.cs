@@ -215,7 +215,7 @@ public partial class Wolf : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class GeneratorClass0a : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class cia : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
@@ -229,7 +229,7 @@ public partial class Wolf : MonoBehaviour
         /// Holds the command's position, direction and skill level. GetEnumerator makes a new
         /// enumerator each time, so every run of the sequence starts again from state 0.
         /// </summary>
-        public GeneratorClass0a(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public cia(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             position = mPos;
             direction = tDir;
@@ -501,7 +501,7 @@ public partial class Wolf : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class GeneratorClass0b : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class cic : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
@@ -511,7 +511,7 @@ public partial class Wolf : MonoBehaviour
 
         internal Wolf owner;
 
-        public GeneratorClass0b(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public cic(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             position = mPos;
             direction = tDir;

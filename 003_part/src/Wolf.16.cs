@@ -143,7 +143,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class SkySlasherGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class cig : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -151,7 +151,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		internal Wolf self_;
 
-		public SkySlasherGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+		public cig(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -337,7 +337,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class ThirdRendGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class cii : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -345,7 +345,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		internal Wolf self_;
 
-		public ThirdRendGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+		public cii(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -556,7 +556,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class HolySwordGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class cik : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -564,7 +564,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		internal Wolf self_;
 
-		public HolySwordGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+		public cik(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;

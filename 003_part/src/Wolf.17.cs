@@ -294,10 +294,10 @@ public partial class Wolf : UnityEngine.MonoBehaviour
     /// the combo has its own state.
     /// </summary>
     [System.Serializable]
-    internal sealed class DualBrandGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class ciu : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 mPos; internal UnityEngine.Vector3 tDir; internal Wolf self_;
-        public DualBrandGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+        public ciu(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -306,7 +306,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.DualBrandGenerator.DualBrandEnumerator(this.mPos, this.tDir, this.self_);
+            return new Wolf.ciu.DualBrandEnumerator(this.mPos, this.tDir, this.self_);
         }
 
         [System.Serializable]
@@ -618,10 +618,10 @@ public partial class Wolf : UnityEngine.MonoBehaviour
     /// Builds a fresh enumerator for each cast, carrying the cast position and direction.
     /// </summary>
     [System.Serializable]
-    internal sealed class TwinResonanceGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class ciw : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 mPos; internal UnityEngine.Vector3 tDir; internal Wolf self_;
-        public TwinResonanceGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+        public ciw(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -630,7 +630,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.TwinResonanceGenerator.TwinResonanceEnumerator(this.mPos, this.tDir, this.self_);
+            return new Wolf.ciw.TwinResonanceEnumerator(this.mPos, this.tDir, this.self_);
         }
 
         [System.Serializable]

@@ -289,7 +289,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class PetSkillGenerator : Boo.Lang.GenericGenerator<UnityEngine.YieldInstruction>
+	internal sealed class cjq : Boo.Lang.GenericGenerator<UnityEngine.YieldInstruction>
 	{
 		internal Vector3 mPos;
 
@@ -297,7 +297,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public PetSkillGenerator(Vector3 mPos, int tID, Wolf self_)
+		public cjq(Vector3 mPos, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tID = tID;
@@ -622,7 +622,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class ActivateIconGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
+	internal sealed class cjs : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
 	{
 		internal Vector3 mPos;
 
@@ -632,7 +632,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public ActivateIconGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+		public cjs(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -737,13 +737,13 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class KnockOutGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class cju : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityScript.Lang.Array args;
 
 		internal Wolf self;
 
-		public KnockOutGenerator(UnityScript.Lang.Array nArray, Wolf self_)
+		public cju(UnityScript.Lang.Array nArray, Wolf self_)
 		{
 			this.args = nArray;
 			this.self = self_;

@@ -229,7 +229,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_bladeSong(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new GeneratorClass0a(mPos, tDir, sLv, this).GetEnumerator();
+    	return new cia(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_bladeSong_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -253,7 +253,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_darkEdge(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new GeneratorClass0b(mPos, tDir, sLv, this).GetEnumerator();
+	    return new cic(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_darkEdge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -282,7 +282,7 @@ public partial class Wolf
 	
 	public virtual IEnumerator RPC_skySlasher(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new SkySlasherGenerator(mPos, tDir, this).GetEnumerator();
+    	return new cig(mPos, tDir, this).GetEnumerator();
     }
     
     public virtual int getLawBringerLv()
@@ -299,12 +299,12 @@ public partial class Wolf
 	
 	public virtual IEnumerator RPC_thirdRend(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ThirdRendGenerator(mPos, tDir, this).GetEnumerator();
+    	return new cii(mPos, tDir, this).GetEnumerator();
     }
 	
 	public virtual IEnumerator RPC_holySword(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new HolySwordGenerator(mPos, tDir, this).GetEnumerator();
+    	return new cik(mPos, tDir, this).GetEnumerator();
     }
 	
 	public virtual IEnumerator RPC_holyArmor(Vector3 mPos, Vector3 tDir, int tID)
@@ -314,7 +314,7 @@ public partial class Wolf
 	
 	public virtual IEnumerator RPC_artBreaker(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ArtBreakerRoutine(mPos, tDir, tID, this).GetEnumerator();
+    	return new cio(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual void RPC_artBreaker_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -326,7 +326,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_mirrorBlade(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new MirrorBladeRoutine(mPos, tDir, tID, this).GetEnumerator();
+    	return new ciq(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual void RPC_mirrorBlade_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -350,7 +350,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_dualBrand(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new DualBrandGenerator(mPos, tDir, this).GetEnumerator();
+    	return new ciu(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_dualBrand_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -371,7 +371,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_twinResonance(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new TwinResonanceGenerator(mPos, tDir, this).GetEnumerator();
+    	return new ciw(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_twinResonance_fire(Vector3 firePos, Vector3 fireDir, int tID)

@@ -547,7 +547,7 @@ public partial class Wolf : MonoBehaviour
     {
         // The effect coroutine uses only the position and the ID; the direction argument is not
         // passed on.
-        return new PetSkillGenerator(mPos, tID, this).GetEnumerator();
+        return new cjq(mPos, tID, this).GetEnumerator();
     }
 
     public virtual void activateIcon(int nID)
@@ -566,7 +566,7 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new ActivateIconGenerator(mPos, tDir, tID, this).GetEnumerator();
+        return new cjs(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
@@ -593,7 +593,7 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        return new KnockOutGenerator(nArray, this).GetEnumerator();
+        return new cju(nArray, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)

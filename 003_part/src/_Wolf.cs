@@ -139,12 +139,12 @@ public partial class Wolf : MonoBehaviour {
     /// actor number, and each enumeration gets its own Enumerator with a copy of them.
     /// </summary>
     [Serializable]
-    internal sealed class ArtBreakerRoutine : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed class cio : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal int targetID;
         internal Wolf self;
-        public ArtBreakerRoutine(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
+        public cio(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
             position = mPos;
             direction = tDir;
             targetID = tID;
@@ -295,12 +295,12 @@ public partial class Wolf : MonoBehaviour {
     /// Coroutine data for the mirror blade counter, with the same fields as ArtBreakerRoutine.
     /// </summary>
     [Serializable]
-    internal sealed class MirrorBladeRoutine : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed class ciq : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal int targetID;
         internal Wolf self;
-        public MirrorBladeRoutine(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
+        public ciq(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
             position = mPos;
             direction = tDir;
             targetID = tID;
