@@ -471,7 +471,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) {
-        return dealActionHit(mPos, tID);
+        return new Bat.anx(mPos, tID, this).GetEnumerator();
     }
     
     public void activateIcon(int nID) {
@@ -484,7 +484,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID) {
-        return activateIconEffect(mPos, tDir, tID);
+        return new Bat.anz(mPos, tDir, tID, this).GetEnumerator();
     }
     
     public void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID) {
@@ -508,15 +508,15 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_ko(UnityScript.Lang.Array nArray) {
-        return dealKO(nArray);
+        return new Bat.aob(nArray, this).GetEnumerator();
     }
     
     public IEnumerator RPC_dead(UnityScript.Lang.Array nArray) {
-        return execute(nArray);
+        return new Bat.aod(nArray, this).GetEnumerator();
     }
     
     public IEnumerator RPC_revive(UnityScript.Lang.Array nArray) {
-        return revive(nArray);
+        return new Bat.aof(nArray, this).GetEnumerator();
     }
     
     public int getCritPlus(int nDmg) {
@@ -535,7 +535,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator onNormalAttackHit(GameObject hitObject) {
-        return weaponDamage(hitObject);
+        return new Bat.aoh(hitObject, this).GetEnumerator();
     }
     
     [System.Serializable]
@@ -637,4 +637,11 @@ public partial class Bat : MonoBehaviour {
             }
         }
     }
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class anx : Routine { public anx(Vector3 mPos, int tID, Bat self_) : base(self_.dealActionHit(mPos, tID)) {} }
+    internal sealed class anz : Routine { public anz(Vector3 mPos, Vector3 tDir, int tID, Bat self_) : base(self_.activateIconEffect(mPos, tDir, tID)) {} }
+    internal sealed class aob : Routine { public aob(UnityScript.Lang.Array nArray, Bat self_) : base(self_.dealKO(nArray)) {} }
+    internal sealed class aod : Routine { public aod(UnityScript.Lang.Array nArray, Bat self_) : base(self_.execute(nArray)) {} }
+    internal sealed class aof : Routine { public aof(UnityScript.Lang.Array nArray, Bat self_) : base(self_.revive(nArray)) {} }
+    internal sealed class aoh : Routine { public aoh(GameObject hitObject, Bat self_) : base(self_.weaponDamage(hitObject)) {} }
 }

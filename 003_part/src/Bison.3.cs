@@ -369,7 +369,7 @@ public partial class Bison : MonoBehaviour
 	public virtual IEnumerator RPC_nAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apr(tDir, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_nAttack3(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apt(tDir, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_nAttack4(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apv(this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack5(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return nAttack5(); }
+	public virtual IEnumerator RPC_nAttack5(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apx(this).GetEnumerator(); }
 
 	public virtual void RPC_nAttack_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -390,7 +390,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_cAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return cAttack1(mPos, tDir); }
+	public virtual IEnumerator RPC_cAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apz(mPos, tDir, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_cAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int mChargeCount) { return new aqb(mPos, tDir, mChargeCount, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_cAttack0(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new aqd(mPos, this).GetEnumerator(); }
 
@@ -471,7 +471,7 @@ public partial class Bison : MonoBehaviour
 	public virtual IEnumerator RPC_enrage(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqf(mPos, tDir, sLv, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_slam(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqh(mPos, tDir, sLv, this).GetEnumerator(); }
 	public virtual IEnumerator RPC_trample(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqj(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_knockDown(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return knockDown(mPos, tDir, sLv); }
+	public virtual IEnumerator RPC_knockDown(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aql(mPos, tDir, sLv, this).GetEnumerator(); }
 
 	public virtual void RPC_knockDown_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -509,7 +509,7 @@ public partial class Bison : MonoBehaviour
 		return q;
 	}
 
-	public virtual IEnumerator RPC_farStun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return farStun(mPos, tDir, tID, sLv); }
+	public virtual IEnumerator RPC_farStun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqn(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
 	public virtual void RPC_farStun_fire(UnityEngine.Vector3 tPos, UnityEngine.Vector3 tDir, int tID, int sLv)
 	{
@@ -544,7 +544,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_instantRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return instantRush(mPos, tDir); }
+	public virtual IEnumerator RPC_instantRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqp(mPos, tDir, this).GetEnumerator(); }
 
 	public virtual void getBerserkerRush()
 	{
@@ -649,9 +649,9 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_overPower(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return overPower(mPos, tDir, sLv); }
-	public virtual IEnumerator RPC_overSwing(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return overSwing(mPos, tDir); }
-	public virtual IEnumerator RPC_powerCleave(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return powerCleave(mPos, tDir, sLv); }
+	public virtual IEnumerator RPC_overPower(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqr(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_overSwing(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new aqt(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_powerCleave(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqv(mPos, tDir, sLv, this).GetEnumerator(); }
 
 	public virtual void RPC_powerCleave_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -686,4 +686,13 @@ public partial class Bison : MonoBehaviour
 		else
 			UnityEngine.Debug.LogError("Cannot find powerHammer_hit effect");
 	}
+	// The coroutine classes named above, each running the method that holds its body.
+	internal sealed class apx : Routine { public apx(Bison self_) : base(self_.nAttack5()) {} }
+	internal sealed class apz : Routine { public apz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.cAttack1(mPos, tDir)) {} }
+	internal sealed class aql : Routine { public aql(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.knockDown(mPos, tDir, sLv)) {} }
+	internal sealed class aqn : Routine { public aqn(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bison self_) : base(self_.farStun(mPos, tDir, tID, sLv)) {} }
+	internal sealed class aqp : Routine { public aqp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.instantRush(mPos, tDir)) {} }
+	internal sealed class aqr : Routine { public aqr(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.overPower(mPos, tDir, sLv)) {} }
+	internal sealed class aqt : Routine { public aqt(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.overSwing(mPos, tDir)) {} }
+	internal sealed class aqv : Routine { public aqv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.powerCleave(mPos, tDir, sLv)) {} }
 }

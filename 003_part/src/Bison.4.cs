@@ -24,7 +24,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_warcry(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return warcry(mPos, tDir, sLv);
+		return new GInstruction_430(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual void createOverLord()
@@ -120,17 +120,17 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_ironShield(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return ironShield(mPos, tDir, sLv);
+		return new GInstruction_431(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_diamondShield(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return diamondShield(mPos, tDir, sLv);
+		return new GInstruction_432(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_earthRupture(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return earthRupture(mPos, tDir, sLv);
+		return new GInstruction_433(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual void RPC_earthRupture_fire1(Vector3 firePos, Vector3 fireDir, int targetID)
@@ -188,7 +188,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_earthSmasher(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return earthSmasher(mPos, tDir, sLv);
+		return new GInstruction_434(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual int getColossalWeaponLv()
@@ -205,7 +205,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_titanForm(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return titanForm(mPos, tDir, sLv);
+		return new GInstruction_436(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual int getSolidChangeLv()
@@ -230,12 +230,12 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_onslaught(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return onslaught(mPos, tDir);
+		return new GInstruction_438(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_prideCrusher(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return prideCrusher(mPos, tDir);
+		return new GInstruction_439(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual void RPC_massStun_fire(Vector3 tPos, Vector3 tDir, int tID, int sLv)
@@ -286,7 +286,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_magmaClutter(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return magmaClutter(mPos, tDir);
+		return new GInstruction_440(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual void RPC_magmaClutter_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -307,7 +307,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual IEnumerator RPC_calamityHammer(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return calamityHammer(mPos, tDir, tID);
+		return new GInstruction_442(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator OnCalamityHammer(int tID)
@@ -820,4 +820,15 @@ public partial class Bison : MonoBehaviour
 	}
 
 		#endregion
+	// The coroutine classes named above, each running the method that holds its body.
+	internal sealed class GInstruction_430 : Routine { public GInstruction_430(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base(self_.warcry(mPos, tDir, sLv)) {} }
+	internal sealed class GInstruction_431 : Routine { public GInstruction_431(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base(self_.ironShield(mPos, tDir, sLv)) {} }
+	internal sealed class GInstruction_432 : Routine { public GInstruction_432(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base(self_.diamondShield(mPos, tDir, sLv)) {} }
+	internal sealed class GInstruction_433 : Routine { public GInstruction_433(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base(self_.earthRupture(mPos, tDir, sLv)) {} }
+	internal sealed class GInstruction_434 : Routine { public GInstruction_434(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base(self_.earthSmasher(mPos, tDir, sLv)) {} }
+	internal sealed class GInstruction_436 : Routine { public GInstruction_436(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base(self_.titanForm(mPos, tDir, sLv)) {} }
+	internal sealed class GInstruction_438 : Routine { public GInstruction_438(Vector3 mPos, Vector3 tDir, Bison self_) : base(self_.onslaught(mPos, tDir)) {} }
+	internal sealed class GInstruction_439 : Routine { public GInstruction_439(Vector3 mPos, Vector3 tDir, Bison self_) : base(self_.prideCrusher(mPos, tDir)) {} }
+	internal sealed class GInstruction_440 : Routine { public GInstruction_440(Vector3 mPos, Vector3 tDir, Bison self_) : base(self_.magmaClutter(mPos, tDir)) {} }
+	internal sealed class GInstruction_442 : Routine { public GInstruction_442(Vector3 mPos, Vector3 tDir, int tID, Bison self_) : base(self_.calamityHammer(mPos, tDir, tID)) {} }
 }

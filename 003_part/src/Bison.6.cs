@@ -688,7 +688,7 @@ public partial class Bison : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return doEffect(mPos, tID);
+        return new asn(mPos, tID, this).GetEnumerator();
     }
 
     /// <summary>
@@ -709,7 +709,7 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return abilityC(mPos, tDir, tID);
+        return new asp(mPos, tDir, tID, this).GetEnumerator();
     }
 
     /// <summary>
@@ -751,17 +751,17 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        return executeSPattack(nArray);
+        return new asr(nArray, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        return dead(nArray);
+        return new ast(nArray, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        return revive(nArray);
+        return new asv(nArray, this).GetEnumerator();
     }
 
     /// <summary>
@@ -809,7 +809,7 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        return normalAttack(hitObject);
+        return new asx(hitObject, this).GetEnumerator();
     }
 
     public virtual void Main()
@@ -882,4 +882,11 @@ public partial class Bison : MonoBehaviour
             }
         }
     }
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class asn : Routine { public asn(Vector3 mPos, int tID, Bison self_) : base(self_.doEffect(mPos, tID)) {} }
+    internal sealed class asp : Routine { public asp(Vector3 mPos, Vector3 tDir, int tID, Bison self_) : base(self_.abilityC(mPos, tDir, tID)) {} }
+    internal sealed class asr : Routine { public asr(UnityScript.Lang.Array nArray, Bison self_) : base(self_.executeSPattack(nArray)) {} }
+    internal sealed class ast : Routine { public ast(UnityScript.Lang.Array nArray, Bison self_) : base(self_.dead(nArray)) {} }
+    internal sealed class asv : Routine { public asv(UnityScript.Lang.Array nArray, Bison self_) : base(self_.revive(nArray)) {} }
+    internal sealed class asx : Routine { public asx(GameObject hitObject, Bison self_) : base(self_.normalAttack(hitObject)) {} }
 }

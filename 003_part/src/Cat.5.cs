@@ -250,7 +250,7 @@ public partial class Cat : MonoBehaviour
 
 
     public virtual System.Collections.IEnumerator RPC_twoPair(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        twoPair(mPos, tDir, tID, sLv);
+        new Cat.auf(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_twoPair_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
@@ -275,7 +275,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_copycat(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        copycat(mPos, tDir, tID, sLv);
+        new Cat.auh(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_copycat_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
@@ -296,7 +296,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_damageRoulette(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        damageRoulette_ability(sLv);
+        new Cat.auj(sLv, this).GetEnumerator();
 
     /// <summary>
     /// Level 0 to 2. A later check overrides an earlier one, so owning 0x108 gives 2 even if 0x107
@@ -311,10 +311,10 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_nineLives(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        nineLives_ability(mPos, tDir);
+        new Cat.aul(mPos, tDir, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_grandCasinoArcade(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        grandCasinoArcade_ability(mPos, sLv);
+        new Cat.aun(mPos, sLv, this).GetEnumerator();
 
     public virtual void RPC_grandCasinoArcade_hit(Vector3 hitPos, Vector3 hitDir, int hitLv)
     {
@@ -386,10 +386,10 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_backflip(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        backflip(mPos, tDir, sLv);
+        new Cat.auv(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_heartRipper1(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        heartRipper2(mPos, tDir, tID, sLv);
+        new Cat.aux(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_heartRipper2(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
         new Cat.auz(mPos, tDir, tID, sLv, this).GetEnumerator();
@@ -468,7 +468,7 @@ public partial class Cat : MonoBehaviour
         new Cat.avf(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_moonStorm(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        castMoonStorm(mPos, tDir, sLv);
+        new Cat.avh(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_deltaStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
         new Cat.avj(mPos, tDir, sLv, this).GetEnumerator();
@@ -491,7 +491,7 @@ public partial class Cat : MonoBehaviour
         new Cat.avn(mPos, tDir, tID, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_swiftPace(Vector3 mPos, Vector3 tDir, int tID) => 
-        swiftPace(mPos, tDir);
+        new Cat.avp(mPos, tDir, this).GetEnumerator();
     
     /// <summary>
     /// Bonus damage on hit for skill 0x1bb, applied only by the owning client. It is 30 per
@@ -528,4 +528,14 @@ public partial class Cat : MonoBehaviour
             }
         }
     }
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class auf : Routine { public auf(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.twoPair(mPos, tDir, tID, sLv)) {} }
+    internal sealed class auh : Routine { public auh(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.copycat(mPos, tDir, tID, sLv)) {} }
+    internal sealed class auj : Routine { public auj(int sLv, Cat self_) : base(self_.damageRoulette_ability(sLv)) {} }
+    internal sealed class aul : Routine { public aul(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.nineLives_ability(mPos, tDir)) {} }
+    internal sealed class aun : Routine { public aun(Vector3 mPos, int sLv, Cat self_) : base(self_.grandCasinoArcade_ability(mPos, sLv)) {} }
+    internal sealed class auv : Routine { public auv(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) : base(self_.backflip(mPos, tDir, sLv)) {} }
+    internal sealed class aux : Routine { public aux(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.heartRipper2(mPos, tDir, tID, sLv)) {} }
+    internal sealed class avh : Routine { public avh(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) : base(self_.castMoonStorm(mPos, tDir, sLv)) {} }
+    internal sealed class avp : Routine { public avp(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.swiftPace(mPos, tDir)) {} }
 }

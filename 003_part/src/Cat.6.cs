@@ -7,7 +7,7 @@ public partial class Cat : MonoBehaviour
 {
     public virtual IEnumerator RPC_pillagePlunge(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return pillagePlunge(mPos, tDir);
+        return new avr(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_pillagePlunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -716,4 +716,6 @@ public partial class Cat : MonoBehaviour
                 ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, num1);
         }
     }
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class avr : Routine { public avr(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.pillagePlunge(mPos, tDir)) {} }
 }

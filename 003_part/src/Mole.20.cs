@@ -3,12 +3,12 @@ using UnityEngine;
 using ExitGames.Client.Photon;
 
 public partial class Mole : MonoBehaviour {
-    [System.Serializable] internal sealed class CartBombRoutine : Boo.Lang.GenericGenerator<YieldInstruction> {
+    [System.Serializable] internal sealed class bem : Boo.Lang.GenericGenerator<YieldInstruction> {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal Mole self;
         
-        public CartBombRoutine (Vector3 mPos, Vector3 tDir, Mole self_) {
+        public bem (Vector3 mPos, Vector3 tDir, Mole self_) {
             this.mPos = mPos;
             this.tDir = tDir;
             self = self_;
@@ -125,11 +125,11 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class WarCapitalRoutine : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class beo : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal int nWarCapitalID;
         internal Mole self;
         
-        public WarCapitalRoutine (int nWarCapitalID, Mole self_) {
+        public beo (int nWarCapitalID, Mole self_) {
             this.nWarCapitalID = nWarCapitalID;
             self = self_;
         }
@@ -191,12 +191,12 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class WarCapitalFireRoutine : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class beq : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 firePos;
         internal Vector3 fireDir;
         internal Mole self;
         
-        public WarCapitalFireRoutine (Vector3 firePos, Vector3 fireDir, Mole self_) {
+        public beq (Vector3 firePos, Vector3 fireDir, Mole self_) {
             this.firePos = firePos;
             this.fireDir = fireDir;
             self = self_;
@@ -217,10 +217,10 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class ObsidianFangRoutine : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class bes : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Mole self;
         
-        public ObsidianFangRoutine (Mole self_) {
+        public bes (Mole self_) {
             self = self_;
         }
         
@@ -278,11 +278,11 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class AssassinateRoutine : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class beu : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal int tID;
         internal Mole self;
         
-        public AssassinateRoutine (int tID, Mole self_) {
+        public beu (int tID, Mole self_) {
             this.tID = tID;
             self = self_;
         }
@@ -339,10 +339,10 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class MineWalkerRoutine : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class bew : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Mole self;
         
-        public MineWalkerRoutine (Mole self_) {
+        public bew (Mole self_) {
             self = self_;
         }
         

@@ -80,16 +80,16 @@ public partial class Monkey : MonoBehaviour
     /// Area skill that hits up to six nearby enemies one after another, 0.2 s apart.
     /// </summary>
     [System.Serializable]
-    internal sealed class ObsidianFangGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class bjx : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Monkey self;
-        public ObsidianFangGenerator(Monkey self_)
+        public bjx(Monkey self_)
         {
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.ObsidianFangGenerator.ObsidianFangEnumerator(self);
+            return new Monkey.bjx.ObsidianFangEnumerator(self);
         }
         [System.Serializable]
         internal sealed class ObsidianFangEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -216,18 +216,18 @@ public partial class Monkey : MonoBehaviour
     /// distance and capped at half the target's max HP.
     /// </summary>
     [System.Serializable]
-    internal sealed class AssassinateGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class bjz : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal int targetID;
         internal Monkey self;
-        public AssassinateGenerator(int tID, Monkey self_)
+        public bjz(int tID, Monkey self_)
         {
             targetID = tID;
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.AssassinateGenerator.AssassinateEnumerator(targetID, self);
+            return new Monkey.bjz.AssassinateEnumerator(targetID, self);
         }
         [System.Serializable]
         internal sealed class AssassinateEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -334,16 +334,16 @@ public partial class Monkey : MonoBehaviour
     /// hero.
     /// </summary>
     [System.Serializable]
-    internal sealed class MineWalkerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class bkb : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Monkey self;
-        public MineWalkerGenerator(Monkey self_)
+        public bkb(Monkey self_)
         {
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.MineWalkerGenerator.MineWalkerEnumerator(self);
+            return new Monkey.bkb.MineWalkerEnumerator(self);
         }
         [System.Serializable]
         internal sealed class MineWalkerEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -434,16 +434,16 @@ public partial class Monkey : MonoBehaviour
     /// units heal level * 4 each.
     /// </summary>
     [System.Serializable]
-    internal sealed class DivineChannelGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class bkd : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Monkey self;
-        public DivineChannelGenerator(Monkey self_)
+        public bkd(Monkey self_)
         {
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.DivineChannelGenerator.DivineChannelEnumerator(self);
+            return new Monkey.bkd.DivineChannelEnumerator(self);
         }
         [System.Serializable]
         internal sealed class DivineChannelEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator

@@ -165,13 +165,13 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return nAttack_1(mPos, tDir);
+        return new bga(mPos, tDir, this).GetEnumerator();
     }
 
     
     public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return nAttack_2();
+        return new bgc(this).GetEnumerator();
     }
 
     /// <summary>
@@ -230,37 +230,37 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return cAttack_1(mPos, tDir, tID);
+        return new bge(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return cAttack_0(mPos);
+        return new bgg(mPos, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonAttack(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return summonAttackCoroutine(mPos, tDir, tID);
+        return new bgi(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonDefense(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return summonDefenseCoroutine(mPos, tDir);
+        return new bgk(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_unsummon(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return unSummonCoroutine(mPos, tDir);
+        return new bgm(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonRelease(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return summonReleaseCoroutine(mPos, tDir);
+        return new bgo(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonSoul(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return summonSoulCoroutine(mPos, tDir, tID);
+        return new bgq(mPos, tDir, tID, this).GetEnumerator();
     }
 
     /// <summary>
@@ -724,4 +724,14 @@ public partial class Monkey : MonoBehaviour
     {
         return new bhi(mPos, tDir, this).GetEnumerator();
     }
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class bga : Routine { public bga(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.nAttack_1(mPos, tDir)) {} }
+    internal sealed class bgc : Routine { public bgc(Monkey self_) : base(self_.nAttack_2()) {} }
+    internal sealed class bge : Routine { public bge(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.cAttack_1(mPos, tDir, tID)) {} }
+    internal sealed class bgg : Routine { public bgg(Vector3 mPos, Monkey self_) : base(self_.cAttack_0(mPos)) {} }
+    internal sealed class bgi : Routine { public bgi(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.summonAttackCoroutine(mPos, tDir, tID)) {} }
+    internal sealed class bgk : Routine { public bgk(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.summonDefenseCoroutine(mPos, tDir)) {} }
+    internal sealed class bgm : Routine { public bgm(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.unSummonCoroutine(mPos, tDir)) {} }
+    internal sealed class bgo : Routine { public bgo(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.summonReleaseCoroutine(mPos, tDir)) {} }
+    internal sealed class bgq : Routine { public bgq(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.summonSoulCoroutine(mPos, tDir, tID)) {} }
 }

@@ -704,17 +704,17 @@ public partial class Panda : MonoBehaviour
 
 	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return this.nAttack3(tDir);
+		return new Panda.RPC_nAttack3Iterator(tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return this.nAttack4(tDir);
+		return new Panda.RPC_nAttack4Iterator(tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_nAttack5(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return this.nAttack5();
+		return new Panda.RPC_nAttack5Iterator(this).GetEnumerator();
 	}
 
 	public virtual void RPC_nAttack1_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -847,22 +847,22 @@ public partial class Panda : MonoBehaviour
 
 	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return this.doCharge(mPos, tDir, tID);
+		return new Panda.RPC_cAttack1Iterator(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return this.doReady(mPos);
+		return new Panda.RPC_cAttack0Iterator(mPos, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_roll(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return this.doRoll(mPos, tDir, sLv);
+		return new Panda.RPC_rollIterator(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_rollAround(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return this.doRollAround(mPos, tDir);
+		return new Panda.RPC_rollAroundIterator(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_threeStep(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -891,4 +891,12 @@ public partial class Panda : MonoBehaviour
 	{
 		return new Panda.RPC_rushingFalconIterator(mPos, tDir, sLv, this).GetEnumerator();
 	}
+	// The coroutine classes named above, each running the method that holds its body.
+	internal sealed class RPC_nAttack3Iterator : Routine { public RPC_nAttack3Iterator(Vector3 tDir, Panda self_) : base(self_.nAttack3(tDir)) {} }
+	internal sealed class RPC_nAttack4Iterator : Routine { public RPC_nAttack4Iterator(Vector3 tDir, Panda self_) : base(self_.nAttack4(tDir)) {} }
+	internal sealed class RPC_nAttack5Iterator : Routine { public RPC_nAttack5Iterator(Panda self_) : base(self_.nAttack5()) {} }
+	internal sealed class RPC_cAttack1Iterator : Routine { public RPC_cAttack1Iterator(Vector3 mPos, Vector3 tDir, int tID, Panda self_) : base(self_.doCharge(mPos, tDir, tID)) {} }
+	internal sealed class RPC_cAttack0Iterator : Routine { public RPC_cAttack0Iterator(Vector3 mPos, Panda self_) : base(self_.doReady(mPos)) {} }
+	internal sealed class RPC_rollIterator : Routine { public RPC_rollIterator(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) : base(self_.doRoll(mPos, tDir, sLv)) {} }
+	internal sealed class RPC_rollAroundIterator : Routine { public RPC_rollAroundIterator(Vector3 mPos, Vector3 tDir, Panda self_) : base(self_.doRollAround(mPos, tDir)) {} }
 }

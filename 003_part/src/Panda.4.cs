@@ -14,11 +14,11 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	/* qiStrike 1 */ public virtual System.Collections.IEnumerator RPC_qiStrike1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
 		// tID and sLv are handed to the routine. The RPC only builds the enumerator, so the caller
 		// has to start it as a coroutine for anything to happen.
-		return this.qiStrike1(mPos, tDir, tID, sLv);
+		return new QiStrike1Routine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* qiStrike 2 */ public virtual System.Collections.IEnumerator RPC_qiStrike2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
 		// This one gets no tID, unlike qiStrike 1.
-		return this.qiStrike2(mPos, tDir, tID, sLv);
+		return new QiStrike2Routine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* qiStrike hit */ public virtual void RPC_qiStrike_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_15)
@@ -29,10 +29,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// pummel
 	/* delayQi */ public virtual System.Collections.IEnumerator RPC_delayQi(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return this.delayQi(mPos, tDir, tID, sLv);
+		return new DelayQiRoutine(mPos, sLv, this).GetEnumerator();
 	}
 	/* pummel */ public virtual System.Collections.IEnumerator RPC_pummel(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return this.pummel(mPos, tDir, tID, sLv);
+		return new PummelRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* pummel hit */ public virtual void RPC_pummel_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_22)
@@ -93,7 +93,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return (((!this.mChar.hasSkill((int)234))) ? (0) : (1));
 	}
 	/* crumblingMountain - crumblingMountain*/ public virtual System.Collections.IEnumerator RPC_crumblingMountain(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return this.crumblingMountain(mPos, tDir, tID, sLv);
+		return new CrumblingMountainRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	// ComboPlus
 	/* ComboPlus */ public virtual void ComboPlus() {
@@ -115,7 +115,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// risingVortex
 	/* risingVortex - risingVortex */ public virtual System.Collections.IEnumerator RPC_risingVortex(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return this.RPC_risingVortex(mPos, tDir, sLv);
+		return new RisingVortexRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* risingVortex - hit */ public virtual void RPC_risingVortex_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_32)
@@ -184,7 +184,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// waterCrane
 	/* waterCrane */ public virtual System.Collections.IEnumerator RPC_waterCrane(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return this.waterCrane(mPos, tDir, sLv);
+		return new WaterCraneRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* waterCrane hit */ public virtual void RPC_waterCrane_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		if(!this.gameObject_45)
@@ -195,13 +195,13 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// stasisBlow
 	/* stasisBlow */ public virtual System.Collections.IEnumerator RPC_stasisBlow(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return this.stasisBlow(mPos, tDir, tID, sLv);
+		return new StasisBlowRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* stasisBlow hit */ public virtual void RPC_stasisBlow_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID)  {
 	}
 	// deathBlow
 	/* deathBlow */ public virtual System.Collections.IEnumerator RPC_deathBlow(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
-		return this.deathBlow(mPos, tDir, tID, sLv);
+		return new DeathBlowRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* deathBlow - hit */ public virtual void RPC_deathBlow_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 	}
@@ -212,7 +212,7 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return (((!this.mChar.hasSkill((int)334))) ? ((((!this.mChar.hasSkill((int)333))) ? ((((!this.mChar.hasSkill((int)332))) ? ((((!this.mChar.hasSkill((int)331))) ? (0) : (1))) : (2))) : (3))) : (4));
 	}
 	/* shadowFist  */ public virtual System.Collections.IEnumerator ShadowFist(UnityEngine.GameObject tObject) {
-		return this.shadowFist(tObject);
+		return new ShadowFistRoutine(tObject, this).GetEnumerator();
 	}
 	// spTransfer
 	/* spTransfer */ public virtual System.Collections.IEnumerator RPC_spTransfer(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) {
@@ -529,4 +529,15 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 			} else Debug.LogError("Support Skill Error");
 		}
 	}
+	// The coroutine classes named above, each running the method that holds its body.
+	internal sealed class QiStrike1Routine : Routine { public QiStrike1Routine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Panda self_) : base(self_.qiStrike1(mPos, tDir, tID, sLv)) {} }
+	internal sealed class QiStrike2Routine : Routine { public QiStrike2Routine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_) : base(self_.qiStrike2(mPos, tDir, 0, sLv)) {} }
+	internal sealed class DelayQiRoutine : Routine { public DelayQiRoutine(UnityEngine.Vector3 mPos, int sLv, Panda self_) : base(self_.delayQi(mPos, Vector3.zero, 0, sLv)) {} }
+	internal sealed class PummelRoutine : Routine { public PummelRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_) : base(self_.pummel(mPos, tDir, 0, sLv)) {} }
+	internal sealed class CrumblingMountainRoutine : Routine { public CrumblingMountainRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Panda self_) : base(self_.crumblingMountain(mPos, tDir, tID, sLv)) {} }
+	internal sealed class RisingVortexRoutine : Routine { public RisingVortexRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_) : base(self_.RPC_risingVortex(mPos, tDir, sLv)) {} }
+	internal sealed class WaterCraneRoutine : Routine { public WaterCraneRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_) : base(self_.waterCrane(mPos, tDir, sLv)) {} }
+	internal sealed class StasisBlowRoutine : Routine { public StasisBlowRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Panda self_) : base(self_.stasisBlow(mPos, tDir, tID, sLv)) {} }
+	internal sealed class DeathBlowRoutine : Routine { public DeathBlowRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Panda self_) : base(self_.deathBlow(mPos, tDir, tID, sLv)) {} }
+	internal sealed class ShadowFistRoutine : Routine { public ShadowFistRoutine(UnityEngine.GameObject tObject, Panda self_) : base(self_.shadowFist(tObject)) {} }
 }

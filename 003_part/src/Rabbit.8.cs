@@ -20,7 +20,7 @@ public partial class Rabbit
 
 	public virtual System.Collections.IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return activateIconEvent(mPos, tDir, tID);
+		return new ActivateIcon1Coroutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
@@ -39,17 +39,17 @@ public partial class Rabbit
 
 	public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
 	{
-		return koEvent(nArray);
+		return new KoCoroutine(nArray, this).GetEnumerator();
 	}
 
 	public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
 	{
-		return deadEvent(nArray);
+		return new DeadCoroutine(nArray, this).GetEnumerator();
 	}
 
 	public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
 	{
-		return statusCoroutine(nArray);
+		return new ReviveCoroutine(nArray, this).GetEnumerator();
 	}
 
 	public virtual int getCritPlus(int nDmg)
@@ -90,7 +90,7 @@ public partial class Rabbit
 
 	public virtual System.Collections.IEnumerator onNormalAttackHit(GameObject hitObject)
 	{
-		return techCoroutine(hitObject);
+		return new NormalAttackHitCoroutine(hitObject, this).GetEnumerator();
 	}
 
 	public virtual System.Collections.IEnumerator RPC_nAttack(Vector3 mPos, Vector3 tDir, int tID) { return new NormalAttackCoroutine(mPos, tDir, this).GetEnumerator(); }
@@ -845,4 +845,10 @@ public partial class Rabbit
 			}
 		}
 	}
+	// The coroutine classes named above, each running the method that holds its body.
+	internal sealed class ActivateIcon1Coroutine : Routine { public ActivateIcon1Coroutine(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_) : base(self_.activateIconEvent(mPos, tDir, tID)) {} }
+	internal sealed class KoCoroutine : Routine { public KoCoroutine(UnityScript.Lang.Array nArray, Rabbit self_) : base(self_.koEvent(nArray)) {} }
+	internal sealed class DeadCoroutine : Routine { public DeadCoroutine(UnityScript.Lang.Array nArray, Rabbit self_) : base(self_.deadEvent(nArray)) {} }
+	internal sealed class ReviveCoroutine : Routine { public ReviveCoroutine(UnityScript.Lang.Array nArray, Rabbit self_) : base(self_.statusCoroutine(nArray)) {} }
+	internal sealed class NormalAttackHitCoroutine : Routine { public NormalAttackHitCoroutine(GameObject hitObject, Rabbit self_) : base(self_.techCoroutine(hitObject)) {} }
 }

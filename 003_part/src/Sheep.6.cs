@@ -15,7 +15,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         if (!(bool)((global::UnityEngine.Object)gameObject_45)) gameObject_45 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinityAxe_hit", typeof(global::UnityEngine.GameObject)));
         if ((bool)((global::UnityEngine.Object)gameObject_45)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_45, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find divinityAxe_hit effect");
     }
-    public virtual System.Collections.IEnumerator RPC_edenSanctuary(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => edenSanctuary(mPos, tDir);
+    public virtual System.Collections.IEnumerator RPC_edenSanctuary(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cat(mPos, tDir, this).GetEnumerator();
     public virtual System.Collections.IEnumerator RPC_bookBash(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cav(mPos, tDir, this).GetEnumerator();
     public virtual void RPC_bookBash_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int hitID)
     {
@@ -256,7 +256,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             else UnityEngine.Debug.LogError((object)"Support Skill Error");
         }
     }
-    public virtual System.Collections.IEnumerator RPC_divineChannel(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => divineChannel();
+    public virtual System.Collections.IEnumerator RPC_divineChannel(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbh(this).GetEnumerator();
     public virtual void RPC_astralShift(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
@@ -423,7 +423,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_useMount", expandPos, ((global::UnityEngine.Component)this).transform.forward, @int);
         }
     }
-    public virtual System.Collections.IEnumerator RPC_useMount(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new MountRoutine(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_useMount(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbn(mPos, tDir, tID, this).GetEnumerator();
     public virtual void useCoin(string nCoin)
     {
         // A code of 0 means an unknown coin, and nothing happens.
@@ -434,7 +434,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_useCoin", ((global::UnityEngine.Component)this).transform.position, ((global::UnityEngine.Component)this).transform.forward, code);
         }
     }
-    public virtual System.Collections.IEnumerator RPC_useCoin(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new CoinRoutine(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_useCoin(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbp(mPos, tDir, tID, this).GetEnumerator();
     public virtual void WeaponUpdate()
     {
         if (global::Game.mGameType > 4)
@@ -461,4 +461,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             }
         }
     }
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class cat : Routine { public cat(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, Sheep self_) : base(self_.edenSanctuary(mPos, tDir)) {} }
+    internal sealed class cbh : Routine { public cbh(Sheep self_) : base(self_.divineChannel()) {} }
 }

@@ -12,13 +12,13 @@ public partial class Sheep : MonoBehaviour
 	/// mount tID when the cast completes.
 	/// </summary>
 	[Serializable]
-	internal sealed class MountRoutine : GenericGenerator<WaitForFixedUpdate>
+	internal sealed class cbn : GenericGenerator<WaitForFixedUpdate>
 	{
 		internal UnityEngine.Vector3 mPos;
 		internal UnityEngine.Vector3 tDir;
 		internal int tID;
 		internal Sheep self_;
-		public MountRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Sheep self_)
+		public cbn(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Sheep self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -160,13 +160,13 @@ public partial class Sheep : MonoBehaviour
 	/// summon tied to coin tID.
 	/// </summary>
 	[Serializable]
-	internal sealed class CoinRoutine : GenericGenerator<WaitForFixedUpdate>
+	internal sealed class cbp : GenericGenerator<WaitForFixedUpdate>
 	{
 		internal UnityEngine.Vector3 mPos;
 		internal UnityEngine.Vector3 tDir;
 		internal int tID;
 		internal Sheep self_;
-		public CoinRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Sheep self_)
+		public cbp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Sheep self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;

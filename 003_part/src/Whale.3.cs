@@ -507,19 +507,19 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_cAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return cAttack1(mPos,tDir);
+		return new Whale.ccp(mPos,tDir,this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_cAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return cAttack2();
+		return new Whale.ccr(this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_cAttack0 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return cAttack0(mPos);
+		return new Whale.cct(mPos,this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_shieldBash (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return shieldBash(mPos,tDir,sLv);
+		return new Whale.ccv(mPos,tDir,sLv,this).GetEnumerator();
 	}
 	public virtual void  RPC_shieldBash_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
@@ -530,7 +530,7 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_cast1 (string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return RPC_cast(sType,mPos,tDir,tID,sLv);
+		return new Whale.ccx(sType,mPos,tDir,tID,sLv,this).GetEnumerator();
 	}
 	/// <summary>
 	/// Returns the hero to standby, restarts actionTime and clears the command, so timing windows
@@ -549,12 +549,20 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_sweep (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return usePSweep(mPos,tDir,sLv);
+		return new Whale.ccz(mPos,tDir,sLv,this).GetEnumerator();
 	}
 	
 	public virtual System.Collections.IEnumerator RPC_javelin (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return usePJavelin(mPos,tDir,tID,sLv);
+		return new Whale.cdb(mPos,tDir,tID,sLv,this).GetEnumerator();
 	}
 	
+	// The coroutine classes named above, each running the method that holds its body.
+	internal sealed class ccp : Routine { public ccp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Whale self_) : base(self_.cAttack1(mPos, tDir)) {} }
+	internal sealed class ccr : Routine { public ccr(Whale self_) : base(self_.cAttack2()) {} }
+	internal sealed class cct : Routine { public cct(UnityEngine.Vector3 mPos, Whale self_) : base(self_.cAttack0(mPos)) {} }
+	internal sealed class ccv : Routine { public ccv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Whale self_) : base(self_.shieldBash(mPos, tDir, sLv)) {} }
+	internal sealed class ccx : Routine { public ccx(string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Whale self_) : base(self_.RPC_cast(sType, mPos, tDir, tID, sLv)) {} }
+	internal sealed class ccz : Routine { public ccz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Whale self_) : base(self_.usePSweep(mPos, tDir, sLv)) {} }
+	internal sealed class cdb : Routine { public cdb(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Whale self_) : base(self_.usePJavelin(mPos, tDir, tID, sLv)) {} }
 }

@@ -187,7 +187,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_kingdomKnight(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcKingdomKnight = kingdomKnight_made(mPos, tDir, sLv);
+		IEnumerator enumerableRpcKingdomKnight = new KingdomKnightRoutine(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcKingdomKnight;
 	}
 			public virtual void KingdomKnight()
@@ -229,7 +229,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_kingdomKnight_attack(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcKingdomKnightAttack = kingdomKnight_unsummon(tID);
+		IEnumerator enumerableRpcKingdomKnightAttack = new KingdomKnightAttackRoutine(tID, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcKingdomKnightAttack;
 	}
 			public virtual int getKnightOfTheDeepLv()
@@ -238,7 +238,7 @@ public partial class Whale : MonoBehaviour {
 		return 0;
 	}
 	public virtual IEnumerator RPC_roundTable() {
-		IEnumerator enumerableRpcRoundTable = roundTable_made();
+		IEnumerator enumerableRpcRoundTable = new RoundTableRoutine(this).GetEnumerator();
 		return (IEnumerator) enumerableRpcRoundTable;
 	}
 			public virtual void RPC_kingdomKnight_unsummon(Vector3 mPos, Vector3 tDir, int tID)
@@ -330,11 +330,11 @@ public partial class Whale : MonoBehaviour {
 		return (IEnumerator) enumerableRpcRejuvenateCast;
 	}
 	public virtual IEnumerator RPC_whaleWave(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcWhaleWave = W1c(mPos, tDir, sLv);
+		IEnumerator enumerableRpcWhaleWave = new WhaleWaveRoutine(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcWhaleWave;
 	}
 	public virtual IEnumerator RPC_malStorm(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcMalStorm = W2a(mPos, tDir, sLv);
+		IEnumerator enumerableRpcMalStorm = new MalStormRoutine(mPos, tDir, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcMalStorm;
 	}
 			public virtual void createMalstormBolt()
@@ -375,23 +375,23 @@ public partial class Whale : MonoBehaviour {
 		return 0;
 	}
 	public virtual IEnumerator RPC_callToArm_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcCallToArmCast = W3(mPos, tDir);
+		IEnumerator enumerableRpcCallToArmCast = new CallToArmCastRoutine(mPos, tDir, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcCallToArmCast;
 	}
 	public virtual IEnumerator RPC_salvation_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcSalvationCast = W4(sLv);
+		IEnumerator enumerableRpcSalvationCast = new SalvationCastRoutine(sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcSalvationCast;
 	}
 	public virtual IEnumerator RPC_megalodon_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcMegalodonCast = RPC_megalodon_fire2(tID, sLv);
+		IEnumerator enumerableRpcMegalodonCast = new MegalodonCastRoutine(tID, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcMegalodonCast;
 	}
 	public virtual IEnumerator RPC_megalodon_fire(Vector3 tPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcMegalodonFire = RPC_megalodon2(tPos, sLv);
+		IEnumerator enumerableRpcMegalodonFire = new MegalodonFireRoutine(tPos, sLv, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcMegalodonFire;
 	}
 	public virtual IEnumerator RPC_homingShield(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcHomingShield = RPC_homingShield_fire2(mPos, tDir, tID);
+		IEnumerator enumerableRpcHomingShield = new HomingShieldRoutine(mPos, tDir, tID, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcHomingShield;
 	}
 			public virtual void RPC_homingShield_fire(Vector3 mPos, Vector3 tDir, int tID)
@@ -420,15 +420,15 @@ public partial class Whale : MonoBehaviour {
 				if (whale_homingShield_0) whale_homingShield_0.onDestroy();
 	}
 	public virtual IEnumerator RPC_bubbleBurst(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcBubbleBurst = RPC_bubbleBurst2(mPos, tDir);
+		IEnumerator enumerableRpcBubbleBurst = new BubbleBurstRoutine(mPos, tDir, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcBubbleBurst;
 	}
 	public virtual IEnumerator RPC_revitalize_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-		IEnumerator enumerableRpcRevitalizeCast = RPC_revitalize2();
+		IEnumerator enumerableRpcRevitalizeCast = new RevitalizeCastRoutine(this).GetEnumerator();
 		return (IEnumerator) enumerableRpcRevitalizeCast;
 	}
 	public virtual IEnumerator RPC_bowlingWhale(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcBowlingWhale = RPC_bowlingWhale(mPos, tDir);
+		IEnumerator enumerableRpcBowlingWhale = new BowlingWhaleRoutine(mPos, tDir, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcBowlingWhale;
 	}
 			public virtual void RPC_bowlingWhale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -443,7 +443,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_grandTide(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcGrandTide = RPC_grandTide(mPos, tDir);
+		IEnumerator enumerableRpcGrandTide = new GrandTideRoutine(mPos, tDir, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcGrandTide;
 	}
 	// RPC_grandTide0 is built from Whale.17.cs, which holds its body; this repeat stays out.
@@ -462,7 +462,7 @@ public partial class Whale : MonoBehaviour {
 		}
 	}
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) {
-		IEnumerator enumerableRpcObsidianFang = ObsidianFang();
+		IEnumerator enumerableRpcObsidianFang = new ObsidianFangRoutine(this).GetEnumerator();
 		return (IEnumerator) enumerableRpcObsidianFang;
 	}
 			public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
@@ -519,4 +519,20 @@ public partial class Whale : MonoBehaviour {
 			UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target);
 		}
 	}
+	// The coroutine classes named above, each running the method that holds its body.
+	internal sealed class KingdomKnightRoutine : Routine { public KingdomKnightRoutine(Vector3 mPos, Vector3 tDir, int sLv, Whale self_) : base(self_.kingdomKnight_made(mPos, tDir, sLv)) {} }
+	internal sealed class KingdomKnightAttackRoutine : Routine { public KingdomKnightAttackRoutine(int tID, Whale self_) : base(self_.kingdomKnight_unsummon(tID)) {} }
+	internal sealed class RoundTableRoutine : Routine { public RoundTableRoutine(Whale self_) : base(self_.roundTable_made()) {} }
+	internal sealed class WhaleWaveRoutine : Routine { public WhaleWaveRoutine(Vector3 mPos, Vector3 tDir, int sLv, Whale self_) : base(self_.W1c(mPos, tDir, sLv)) {} }
+	internal sealed class MalStormRoutine : Routine { public MalStormRoutine(Vector3 mPos, Vector3 tDir, int sLv, Whale self_) : base(self_.W2a(mPos, tDir, sLv)) {} }
+	internal sealed class CallToArmCastRoutine : Routine { public CallToArmCastRoutine(Vector3 mPos, Vector3 tDir, Whale self_) : base(self_.W3(mPos, tDir)) {} }
+	internal sealed class SalvationCastRoutine : Routine { public SalvationCastRoutine(int sLv, Whale self_) : base(self_.W4(sLv)) {} }
+	internal sealed class MegalodonCastRoutine : Routine { public MegalodonCastRoutine(int tID, int sLv, Whale self_) : base(self_.RPC_megalodon_fire2(tID, sLv)) {} }
+	internal sealed class MegalodonFireRoutine : Routine { public MegalodonFireRoutine(Vector3 tPos, int sLv, Whale self_) : base(self_.RPC_megalodon2(tPos, sLv)) {} }
+	internal sealed class HomingShieldRoutine : Routine { public HomingShieldRoutine(Vector3 mPos, Vector3 tDir, int tID, Whale self_) : base(self_.RPC_homingShield_fire2(mPos, tDir, tID)) {} }
+	internal sealed class BubbleBurstRoutine : Routine { public BubbleBurstRoutine(Vector3 mPos, Vector3 tDir, Whale self_) : base(self_.RPC_bubbleBurst2(mPos, tDir)) {} }
+	internal sealed class RevitalizeCastRoutine : Routine { public RevitalizeCastRoutine(Whale self_) : base(self_.RPC_revitalize2()) {} }
+	internal sealed class BowlingWhaleRoutine : Routine { public BowlingWhaleRoutine(Vector3 mPos, Vector3 tDir, Whale self_) : base(self_.RPC_bowlingWhale(mPos, tDir)) {} }
+	internal sealed class GrandTideRoutine : Routine { public GrandTideRoutine(Vector3 mPos, Vector3 tDir, Whale self_) : base(self_.RPC_grandTide(mPos, tDir)) {} }
+	internal sealed class ObsidianFangRoutine : Routine { public ObsidianFangRoutine(Whale self_) : base(self_.ObsidianFang()) {} }
 }

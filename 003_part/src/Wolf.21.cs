@@ -12,7 +12,7 @@ public partial class Wolf : MonoBehaviour
 	/// of the position, direction and id.
 	/// </summary>
 	[Serializable]
-	internal sealed class MountGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
+	internal sealed class cjm : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
 	{
 		internal Vector3 mPos;
 
@@ -22,7 +22,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public MountGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+		public cjm(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -178,7 +178,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class CoinGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
+	internal sealed class cjo : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
 	{
 		internal Vector3 mPos;
 
@@ -188,7 +188,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public CoinGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+		public cjo(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;

@@ -21,12 +21,12 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_cAttack2(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return cAttack2(mPos, tDir);
+        return new cgt(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return cAttack0(mPos);
+        return new cgv(mPos, this).GetEnumerator();
     }
     
     /// <summary>
@@ -42,12 +42,12 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_braveSpirit(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return nAction0(mPos, tDir, sLv);
+	    return new cgx(mPos, tDir, sLv, this).GetEnumerator();
     }
     
     public virtual IEnumerator RPC_crusader(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return crusader(mPos, tDir, sLv);
+        return new cgz(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_crusader_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -79,7 +79,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_powerBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return powerBreak(mPos, tDir, sLv);
+        return new chc(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_powerBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -90,7 +90,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_armorBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return armorBreak(mPos, tDir, sLv);
+	    return new che(mPos, tDir, sLv, this).GetEnumerator();
     }
     
     public virtual void RPC_armorBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -141,7 +141,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_bladeFang(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return bladeFang(mPos, tDir, sLv);
+        return new cho(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_bladeFang_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -158,7 +158,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_provoke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return provoke(mPos, tDir, tID, sLv);
+        return new chq(mPos, tDir, tID, sLv, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_artCancel(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -376,7 +376,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_twinResonance_fire(Vector3 firePos, Vector3 fireDir, int tID)
     {
-        return twinResonance(firePos, fireDir);
+        return new ciy(firePos, fireDir, this).GetEnumerator();
     }
 
     public virtual void RPC_twinResonance_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -411,7 +411,7 @@ public partial class Wolf
 	
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return obsidianFang();
+    	return new cja(this).GetEnumerator();
     }
 
     public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
@@ -572,7 +572,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return assassinate(tID);
+    	return new cjc(tID, this).GetEnumerator();
     }
     
     public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
@@ -600,6 +600,19 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
     {
-	    return mineWalker();
+	    return new cje(this).GetEnumerator();
     }
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class cgt : Routine { public cgt(Vector3 mPos, Vector3 tDir, Wolf self_) : base(self_.cAttack2(mPos, tDir)) {} }
+    internal sealed class cgv : Routine { public cgv(Vector3 mPos, Wolf self_) : base(self_.cAttack0(mPos)) {} }
+    internal sealed class cgx : Routine { public cgx(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.nAction0(mPos, tDir, sLv)) {} }
+    internal sealed class cgz : Routine { public cgz(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.crusader(mPos, tDir, sLv)) {} }
+    internal sealed class chc : Routine { public chc(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.powerBreak(mPos, tDir, sLv)) {} }
+    internal sealed class che : Routine { public che(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.armorBreak(mPos, tDir, sLv)) {} }
+    internal sealed class cho : Routine { public cho(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.bladeFang(mPos, tDir, sLv)) {} }
+    internal sealed class chq : Routine { public chq(Vector3 mPos, Vector3 tDir, int tID, int sLv, Wolf self_) : base(self_.provoke(mPos, tDir, tID, sLv)) {} }
+    internal sealed class ciy : Routine { public ciy(Vector3 firePos, Vector3 fireDir, Wolf self_) : base(self_.twinResonance(firePos, fireDir)) {} }
+    internal sealed class cja : Routine { public cja(Wolf self_) : base(self_.obsidianFang()) {} }
+    internal sealed class cjc : Routine { public cjc(int tID, Wolf self_) : base(self_.assassinate(tID)) {} }
+    internal sealed class cje : Routine { public cje(Wolf self_) : base(self_.mineWalker()) {} }
 }

@@ -598,12 +598,12 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        return death(nArray);
+        return new cjw(nArray, this).GetEnumerator();
     }
 	
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        return revive(nArray);
+        return new cjy(nArray, this).GetEnumerator();
     }
 
     /// <summary>
@@ -671,7 +671,7 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        return combatComboHit(hitObject);
+        return new cka(hitObject, this).GetEnumerator();
     }
 
     public virtual void Main()
@@ -727,4 +727,8 @@ public partial class Wolf : MonoBehaviour
         }
     }
 #endif
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class cjw : Routine { public cjw(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.death(nArray)) {} }
+    internal sealed class cjy : Routine { public cjy(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.revive(nArray)) {} }
+    internal sealed class cka : Routine { public cka(GameObject hitObject, Wolf self_) : base(self_.combatComboHit(hitObject)) {} }
 }
