@@ -142,14 +142,14 @@ public partial class Bat : MonoBehaviour
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
                     // Clips are loaded lazily on first use and cached in fields for later casts.
-                    if (!castVoice1) castVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast1", typeof(AudioClip));
-                    if (castVoice1) audio.PlayOneShot(castVoice1, mChar.isMine ? 1f : 0.75f);
+                    if (!cast1Voice) cast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast1", typeof(AudioClip));
+                    if (cast1Voice) audio.PlayOneShot(cast1Voice, mChar.isMine ? 1f : 0.75f);
                     else Debug.LogError("Cannot find cast1 voice");
                 }
                 else
                 {
-                    if (!castVoice2) castVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast2", typeof(AudioClip));
-                    if (castVoice2) audio.PlayOneShot(castVoice2, mChar.isMine ? 1f : 0.75f);
+                    if (!cast2Voice) cast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cast2", typeof(AudioClip));
+                    if (cast2Voice) audio.PlayOneShot(cast2Voice, mChar.isMine ? 1f : 0.75f);
                     else Debug.LogError("Cannot find cast2 voice");
                 }
             }

@@ -99,7 +99,7 @@ public partial class Cat : MonoBehaviour
                             5f,
                             (int)num1);
                         foreach (GameObject gameObject in targetList)
-                            this.mChar.hit(423, gameObject, 799, 0, 0,
+                            this.mChar.hit(423, gameObject, 799, 0.0f, 0.0f,
                                 UnityEngine.Vector3.zero);
                     }
 
@@ -124,7 +124,7 @@ public partial class Cat : MonoBehaviour
                                 1f * this.mChar.rangeMod, 5f,
                                 (int)num1);
                             foreach (GameObject gameObject in targetList)
-                                this.mChar.hit(423, gameObject, 799, 0, 0,
+                                this.mChar.hit(423, gameObject, 799, 0.0f, 0.0f,
                                     UnityEngine.Vector3.zero);
                         }
 
@@ -152,7 +152,7 @@ public partial class Cat : MonoBehaviour
                                 // Only this third hit applies OpenWound, and only to targets for
                                 // which hit returns non-zero.
                                 foreach (GameObject gameObject in targetList)
-                                    if (this.mChar.hit(423, gameObject, 799, 0, 0,
+                                    if (this.mChar.hit(423, gameObject, 799, 0.0f, 0.0f,
                                             UnityEngine.Vector3.zero) != 0)
                                         this.OpenWound(gameObject);
                             }
@@ -182,7 +182,7 @@ public partial class Cat : MonoBehaviour
                                         5f,
                                         (int)num1);
                                     foreach (GameObject gameObject in targetList)
-                                        this.mChar.hit(423, gameObject, 199, 0, 0,
+                                        this.mChar.hit(423, gameObject, 199, 0.0f, 0.0f,
                                             UnityEngine.Vector3.zero);
                                 }
 
@@ -425,7 +425,7 @@ public partial class Cat : MonoBehaviour
                             foreach (GameObject gameObject in hitList)
                                 if (this.mChar.hit(434, gameObject,
                                         (int)(1.5f * this.mChar.atk + this.mChar.talAdjust(45)),
-                                        0, 0, 0.5f * UnityEngine.Vector3.up) != 0)
+                                        0.0f, 0.0f, 0.5f * UnityEngine.Vector3.up) != 0)
                                 {
                                     CharacterControl characterControl =
                                         gameObject.GetComponent(typeof(CharacterControl)) as

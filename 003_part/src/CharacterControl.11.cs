@@ -100,18 +100,18 @@ public partial class CharacterControl : MonoBehaviour
                         else if (statusLv == 3) targetHp = 1200;
                         else if (statusLv == 4) targetHp = 1600;
                         else if (statusLv == 5) targetHp = 2000;
-                        // Base max HP is mhp without bonusHp and without 10 per bonusVit point.
+                        // Base max HP is mhp without hpBonus and without 10 per vitBonus point.
                         // When the base already meets the target, no HP is added and statusValue
                         // is left unchanged.
-                        if (character.mhp - character.bonusHp - 10 * character.bonusVit >= targetHp)
+                        if (character.mhp - character.hpBonus - 10 * character.vitBonus >= targetHp)
                         {
                             break;
                         }
                         // The boost fills the gap up to the target. For example, at level 3 with
-                        // mhp 1000, bonusHp 50 and bonusVit 5, the base is 900 and the target is
+                        // mhp 1000, hpBonus 50 and vitBonus 5, the base is 900 and the target is
                         // 1200, so statusValue becomes 300. That value is stored in the entry, so
                         // removal can use the same amount.
-                        statusValue = targetHp - (character.mhp - character.bonusHp - 10 * character.bonusVit);
+                        statusValue = targetHp - (character.mhp - character.hpBonus - 10 * character.vitBonus);
                         character.deltaHP(statusValue);
                         break;
                     }
@@ -125,14 +125,14 @@ public partial class CharacterControl : MonoBehaviour
                         else if (statusLv == 3) targetMp = 360;
                         else if (statusLv == 4) targetMp = 480;
                         else if (statusLv == 5) targetMp = 600;
-                        // Base max MP excludes bonusMp and 3 per bonusMag point. For example, mmp
-                        // 400, bonusMp 40 and bonusMag 20 give a base of 300. At level 3 the
+                        // Base max MP excludes mpBonus and 3 per magBonus point. For example, mmp
+                        // 400, mpBonus 40 and magBonus 20 give a base of 300. At level 3 the
                         // target is 360, so statusValue becomes 60.
-                        if (character.mmp - character.bonusMp - 3 * character.bonusMag >= targetMp)
+                        if (character.mmp - character.mpBonus - 3 * character.magBonus >= targetMp)
                         {
                             break;
                         }
-                        statusValue = targetMp - (character.mmp - character.bonusMp - 3 * character.bonusMag);
+                        statusValue = targetMp - (character.mmp - character.mpBonus - 3 * character.magBonus);
                         character.deltaMP(statusValue);
                         break;
                     }
@@ -807,9 +807,9 @@ public partial class CharacterControl : MonoBehaviour
                         character.deltaDef(statusLv * 30 + 20);
                         character.deltaVit(statusLv * 30 + 20);
                         character.rangeMod = character.rangeMod + 0.3f * statusLv;
-                        // weight and bonusWeight both rise by 15 per level.
+                        // weight and weightMod both rise by 15 per level.
                         character.weight = character.weight + 15 * statusLv;
-                        character.bonusWeight = character.bonusWeight + 15 * statusLv;
+                        character.weightMod = character.weightMod + 15 * statusLv;
                         GameObject titan = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/titanForm", typeof(GameObject));
                         if (titan != null)
                         {
@@ -990,9 +990,9 @@ public partial class CharacterControl : MonoBehaviour
                         break;
                     }
                     case "gobble":
-                        // gobble adds statusValue to both weight and bonusWeight.
+                        // gobble adds statusValue to both weight and weightMod.
                         character.weight = character.weight + statusValue;
-                        character.bonusWeight = character.bonusWeight + statusValue;
+                        character.weightMod = character.weightMod + statusValue;
                         break;
                     case "puncture":
                         character.removeStatus("ironShield");
@@ -1016,10 +1016,10 @@ public partial class CharacterControl : MonoBehaviour
                         GameObject heavy = (GameObject)Object.Instantiate(Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/heavy"), character.mTransform.position, Quaternion.identity);
                         EffectControl heavyControl = (EffectControl)heavy.GetComponent(typeof(EffectControl));
                         heavyControl.InitEffectControl(character.gameObject);
-                        // heavy adds 15 weight per level to both weight and bonusWeight. The ground
+                        // heavy adds 15 weight per level to both weight and weightMod. The ground
                         // effect is tied to the character through InitEffectControl.
                         character.weight = character.weight + 15 * statusLv;
-                        character.bonusWeight = character.bonusWeight + 15 * statusLv;
+                        character.weightMod = character.weightMod + 15 * statusLv;
                         break;
                     }
                     case "overPresence":
@@ -2060,10 +2060,10 @@ public partial class CharacterControl : MonoBehaviour
                     }
                     case "feather":
                     {
-                        // feather lowers weight and bonusWeight by 5 per level and adds 0.25 run
+                        // feather lowers weight and weightMod by 5 per level and adds 0.25 run
                         // speed per level. wing adds an extra 0.25 on top of that.
                         character.weight = character.weight - 5 * statusLv;
-                        character.bonusWeight = character.bonusWeight - 5 * statusLv;
+                        character.weightMod = character.weightMod - 5 * statusLv;
                         character.deltaRunSpeed(0.25f * statusLv);
                         GameObject feather = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/feather", typeof(GameObject));
                         if (feather == null)
@@ -2125,7 +2125,7 @@ public partial class CharacterControl : MonoBehaviour
                         character.removeStatus("feather");
                         character.removeStatus("float");
                         character.weight = character.weight - 5 * statusLv;
-                        character.bonusWeight = character.bonusWeight - 5 * statusLv;
+                        character.weightMod = character.weightMod - 5 * statusLv;
                         character.deltaRunSpeed(0.25f * statusLv + 0.25f);
                         GameObject wing = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/wing", typeof(GameObject));
                         if (wing == null)

@@ -15,4 +15,11 @@ public partial class CharacterControl : MonoBehaviour
 	{
 		{ "assSpell1", 0 }, { "assSpell2", 0 }, { "assSpell3", 0 }, { "assSpell4", 0 }
 	};
+
+	// The max hp (Penguin.5 reads its baseValue): mhp.
+	public struct Stat { public int baseValue; }
+	public Stat maxHp { get { return new Stat { baseValue = mhp }; } }
+
+	// Whether the Penguin on this character has arctic frost (Penguin.5).
+	public bool getArcticFrost() { return ((Penguin)GetComponent(typeof(Penguin))).getArcticFrost(); }
 }

@@ -204,7 +204,9 @@ public partial class CharacterControl : MonoBehaviour
 		}
 		return 0;
 	}		
-	public virtual void addTimeOut(string cType, float cTime){
+	public virtual IEnumerator addTimeOut(string cType, float cTime){
+		// What a caller that starts it waits on: the time out as asked.
+		IEnumerator wait = timeOutWait(cTime);
 		
 		//reduced time outs using 火薬投法
 		if(hasSkill(424)){
@@ -235,13 +237,15 @@ public partial class CharacterControl : MonoBehaviour
 		// most one entry.
 		foreach(timeOutClass mTimeOut in mTimeOutList){
 			if(mTimeOut.cType==cType){				
-				mTimeOut.cTime=Time.time+cTime;return;
+				mTimeOut.cTime=Time.time+cTime;return wait;
 			}
 		}
 		timeOutClass cTimeOut=new timeOutClass();
 		cTimeOut.cType=cType;cTimeOut.cTime=Time.time+cTime;
 		mTimeOutList.Push(cTimeOut);
+		return wait;
 	}
+	IEnumerator timeOutWait(float cTime){ yield return new WaitForSeconds(cTime); }
 	public virtual void removeTimeOut(string cType, float cTime){//reduce timeouts
 		if(isMine){
 			foreach(timeOutClass mTimeOut in mTimeOutList){

@@ -7,6 +7,9 @@ using Boo.Lang.Runtime;
 
 public partial class CharacterControl: MonoBehaviour
 {
+	// The model whose animation the casts play: the character's own object.
+	GameObject model { get { return gameObject; } }
+
 	public virtual int getBaseStat(int nNum)
 	{
 		var result = 0;
@@ -739,7 +742,7 @@ public partial class CharacterControl: MonoBehaviour
 				{
 					nComponent.mTarget = gameObject;
 					nComponent.mOffset = chatBubbleOffset;
-					addTimeOut("autoLifeVisable", 3f); yield return new WaitForSeconds(3f);
+					yield return StartCoroutine(addTimeOut("autoLifeVisable", 3f));
 					Destroy(reservedObjectG);
 				}
 			}
@@ -864,7 +867,7 @@ public partial class CharacterControl: MonoBehaviour
 		{//windSeal
 			mjPropeller = Resources.Load("Particles/MjPropellerFX_brivatix_instance") as GameObject;
 			playSoundFX("APE_catfu_Laugh");
-			bool notCasting = !animation.IsPlaying("magicCast");
+			bool notCasting = !model.animation.IsPlaying("magicCast");
 			if (notCasting)
 			{
 				yield return StartCoroutine(PlayAnimation("magicCast"));
@@ -883,7 +886,7 @@ public partial class CharacterControl: MonoBehaviour
 		}
 		else if(effectCode == 1596)
 		{//shadowSeal
-			bool notCasting = !animation.IsPlaying("magicCast");
+			bool notCasting = !model.animation.IsPlaying("magicCast");
 			if (notCasting)
 			{
 				yield return StartCoroutine(PlayAnimation("magicCast"));
@@ -907,7 +910,7 @@ public partial class CharacterControl: MonoBehaviour
 				ModifyStat(14, 5);
 				if ((bool)nPrefab)
 				{
-					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
+					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
 					Destroy(nEffect);
 					RemoveStatModify();
 				}
@@ -916,7 +919,7 @@ public partial class CharacterControl: MonoBehaviour
 				countMageAttacks = 30;
 				if ((bool)nPrefab)
 				{
-					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
+					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
 					Destroy(nEffect);
 					RemoveMageHit();
 				}
@@ -925,7 +928,7 @@ public partial class CharacterControl: MonoBehaviour
 				ModifyStat(15, 5);
 				if ((bool)nPrefab)
 				{
-					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
+					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
 					Destroy(nEffect);
 					RemoveStatModify();
 				}
@@ -934,7 +937,7 @@ public partial class CharacterControl: MonoBehaviour
 				ModifyStat(16, 5);
 				if ((bool)nPrefab)
 				{
-					addTimeOut("buffPointEffect", 8f); yield return new WaitForSeconds(8f);
+					yield return StartCoroutine(addTimeOut("buffPointEffect", 8f));
 					Destroy(nEffect);
 					RemoveStatModify();
 				}

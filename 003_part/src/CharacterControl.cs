@@ -149,6 +149,12 @@ public partial class CharacterControl : MonoBehaviour
     private int bonusLck;
     private float bonusWeight;
     private float bonusRunSpeed;
+    // The status pieces (CharacterControl.11) name the bonuses hpBonus, vitBonus, mpBonus, magBonus and weightMod.
+    private int hpBonus { get { return bonusHp; } }
+    private int vitBonus { get { return bonusVit; } }
+    private int mpBonus { get { return bonusMp; } }
+    private int magBonus { get { return bonusMag; } }
+    private float weightMod { get { return bonusWeight; } set { bonusWeight = value; } }
     private GameObject reservedObjectF;
     private GameObject reservedObjectG;
     public Vector3 nPosition;

@@ -393,21 +393,27 @@ public partial class CharacterControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs the mount handling for the owning client: mountRPC makes the mount the local player.
+    /// Wraps the mount handling in a dzx coroutine object that holds this control and the event
+    /// table.
     /// </summary>
     public System.Collections.IEnumerator Zr_onMountEvent(System.Collections.Hashtable data)
     {
-        return mountRPC(data);
+        dzx dzx = new dzx(0)
+        {
+            amma = this,
+            data = data
+        };
+        return dzx;
     }
 
     public virtual System.Collections.IEnumerator onMountEvent(System.Collections.Hashtable evData)
     {
-        return mupoMount(evData);
+        return new dzr(evData, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator onTransformEvent(System.Collections.Hashtable evData)
     {
-        return Transform(evData);
+        return new dzt(evData, this).GetEnumerator();
     }
 
     /// <summary>
@@ -539,4 +545,16 @@ public partial class CharacterControl : MonoBehaviour
     public virtual void Main()
     {
     }
+    // The coroutine classes named above: dzx, whose fields are set after it is made, begins mountRPC on its first step;
+    // dzr and dzt run the methods that hold their bodies.
+    internal sealed class dzx : IEnumerator
+    {
+        internal CharacterControl amma; internal Hashtable data; private IEnumerator body;
+        public dzx(int state) {}
+        public object Current { get { return body.Current; } }
+        public bool MoveNext() { if (body == null) body = amma.mountRPC(data); return body.MoveNext(); }
+        public void Reset() {}
+    }
+    internal sealed class dzr : Routine { public dzr(Hashtable evData, CharacterControl self_) : base(self_.mupoMount(evData)) {} }
+    internal sealed class dzt : Routine { public dzt(Hashtable evData, CharacterControl self_) : base(self_.Transform(evData)) {} }
 }

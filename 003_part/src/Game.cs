@@ -54,6 +54,8 @@ public partial class Game : MonoBehaviour
 	public static GameObject mPlayer;
 
 	public static int mPlayerActorNr;
+	// The local player's actor number under the name damageDisplay reads.
+	public static int localPlayerID { get { return mPlayerActorNr; } }
 
 	public static int mPlayerSlot;
 

@@ -877,7 +877,8 @@ public enum ePetFollowType
 	RunBehind,
 	RunFollow,
 	ParentPosition,
-	ParentAll
+	ParentAll,
+	FollowMove = RunFollow
 }
 
 //ペットショップの状態
@@ -1195,4 +1196,17 @@ public enum eWormBugType
 public enum mMiniMineType{
 	mine,
 	stunMine
+}
+
+// The action codes of the heals RPC_AddHeal takes: 1 a plain hp heal, 254 auto life (as Wolf passes it).
+public static class eSkillValueType
+{
+	public const int HP = 1;
+	public const int autoLife = 254;
+}
+
+// The collision flag the Penguin reads as able to move: standing on something.
+public static class CFlags
+{
+	public const UnityEngine.CollisionFlags Move = UnityEngine.CollisionFlags.Below;
 }

@@ -603,12 +603,12 @@ public partial class Mole : MonoBehaviour
             mChar.timeOut = charge + 0.2f;
             mChar.invincible = charge + 0.2f;
             yield return new WaitForSeconds(charge);
-            RPC_bunker0(transform.position, tDir, 0);
+            StartCoroutine(RPC_bunker0(transform.position, tDir, 0));
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_bunker0", transform.position, tDir, 0);
         }
     }
 
-    public virtual void RPC_bunker0(Vector3 mPos, Vector3 tDir, int tID)
+    public virtual IEnumerator RPC_bunker0(Vector3 mPos, Vector3 tDir, int tID)
     {
         if (mChar.actionState == "attack")
         {
@@ -622,6 +622,8 @@ public partial class Mole : MonoBehaviour
                 mChar.Race = eRace.Tails;
             }
         }
+        // The bunker ends at once: a caller that starts it has nothing to wait for.
+        return new object[0].GetEnumerator();
     }
 
     public virtual IEnumerator RPC_tnt(Vector3 mPos, Vector3 tDir, int tID, int sLv)

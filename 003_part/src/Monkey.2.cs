@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class Monkey : MonoBehaviour
 {
+    // The form that passes the position, target and id as one array.
+    public void ActionEvent(string ActionName, object[] args) { ActionEvent(ActionName, (Vector3)args[0], (Vector3)args[1], (int)args[2]); }
+
     /// <summary>
     /// Encodes a named action as a numeric code and sends it with the scaled origin, target and
     /// target id as one event to the other players. The method does nothing until the Photon client

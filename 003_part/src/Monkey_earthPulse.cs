@@ -80,7 +80,7 @@ public class Monkey_earthPulse : MonoBehaviour
                         behaviour.StartCoroutine_Auto(((Monkey) behaviour).RPC_earthPulse_hit(vector, forward, 0));
                         if (PhotonClient.IsInitialized())
                         {
-                            ((Monkey) behaviour).ActionEvent("RPC_earthPulse_hit", vector, forward, 0);
+                            ((Monkey) behaviour).ActionEvent("RPC_earthPulse_hit", new object[] { vector, forward, 0 });
                         }
                     }
                 }

@@ -286,7 +286,7 @@ public partial class Penguin : MonoBehaviour
                 float FStarWidth = sLv==1? 2f : 4f;
                 // The sixth margin lerps with base max HP: 6000 HP gives 87.56, 16000 or more
                 // gives 172.7849, and the t value is clamped to 0..1 by Mathf.Lerp.
-                float[] marginData = {6f, 14.5f, 34.65f, 71f, 124f, Mathf.Lerp(87.56f,172.7849f,((float)mChar.mhp-6000)/10000f)};
+                float[] marginData = {6f, 14.5f, 34.65f, 71f, 124f, Mathf.Lerp(87.56f,172.7849f,((float)mChar.maxHp.baseValue-6000)/10000f)};
                 // The random multiplier is drawn once, so all five stars deal the same damage. The
                 // value is rolled separately on each client.
                 int randomDamage = (int)(mChar.talAdjust(120) * (1f + 0.01f * ftIntCount)*Random.Range(1f,1.2f));
@@ -487,7 +487,7 @@ public partial class Penguin : MonoBehaviour
                 int fStarLv = sLv == 1 ? 1 : sLv - 1;
                 float FstarDelay = sLv == 1 ? 0 : 0.1f;
                 float FStarWidth = sLv == 1 ? 2f : 4f;
-                float[] marginData = { 6f, 14.5f, 34.65f, 71f, 124f, Mathf.Lerp(87.56f, 172.7849f, ((float)mChar.mhp - 6000) / 10000f) };
+                float[] marginData = { 6f, 14.5f, 34.65f, 71f, 124f, Mathf.Lerp(87.56f, 172.7849f, ((float)mChar.maxHp.baseValue - 6000) / 10000f) };
                 int randomDamage = (int)(mChar.talAdjust(300) * (1f + 0.01f * ftIntCount) * Random.Range(1f, 1.2f));
 
                 GameObject[] ss= {Instantiate(gameObject_18,mChar.getElemPos(2),Quaternion.identity) as GameObject,
@@ -585,7 +585,7 @@ public partial class Penguin : MonoBehaviour
             gameObject_26 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/arcticWind_full");
         if (gameObject_26)
         {
-            bool fFrost = this.getArcticFrost();
+            bool fFrost = mChar.getArcticFrost();
             // The wind spawns half a unit along the element position offset and is pitched 25
             // degrees up from the view.
             GameObject chom = (GameObject)Instantiate(gameObject_26, mChar.getElemPos(-0.5f), mChar.mView.rotation* Quaternion.Euler(new Vector3(-25f, 0, 0)));

@@ -761,7 +761,7 @@ public partial class Penguin : MonoBehaviour
         }
         if (this.mChar.isMine)
         {
-            int canMove = (int)(this.mChar.CFlags & CollisionFlags.Below);
+            int canMove = (int)(this.mChar.CFlags & CFlags.Move);
 
             if (canMove != 0)
             {

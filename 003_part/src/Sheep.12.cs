@@ -140,7 +140,7 @@ public partial class Sheep : MonoBehaviour
         }
         float isTime = mChar.magAdjust(6);
         // Only the local player's own hero shows a cast bar.
-        if (this.gameObject == Game.mPlayer) mGameGui.DisplayCastBar(isTime);
+        if (this.gameObject == Game.mPlayer) playerControl.DisplayCastBar(isTime);
         // The channel ends at actionTime + 0.6 + isTime. The 0.6 is the wait above, because
         // actionTime was stamped before it. With isTime 6 the cast finishes 6.6 s after the start.
         while (Time.time < isTime + mChar.actionTime + 0.6f)

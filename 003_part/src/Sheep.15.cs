@@ -82,7 +82,7 @@ public partial class Sheep : MonoBehaviour {
 			}
 
 			float fireTime = mChar.magAdjust(9f);
-			if (gameObject == Game.mPlayer) mGameGui.DisplayCastBar(fireTime);
+			if (gameObject == Game.mPlayer) skillBar.DisplayCastBar(fireTime);
 			// The channel ends at actionTime plus the magic-adjusted cast time plus the 0.6 s
 			// wind-up already waited. actionTime was set when the cast started, so the 0.6 s is
 			// added back here.

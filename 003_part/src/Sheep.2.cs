@@ -3,6 +3,9 @@ using System.Collections;
 
 public partial class Sheep : MonoBehaviour {
 
+	// The form that passes the position, target and id as one array.
+	public void ActionEvent(string ActionName, object[] args) { ActionEvent(ActionName, (Vector3)args[0], (Vector3)args[1], (int)args[2]); }
+
 	/// <summary>
 	/// Turns a named action into a numeric code and broadcasts it with this character's position,
 	/// the target's position and the target id. The receiving side decodes by number, so an

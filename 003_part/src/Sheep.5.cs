@@ -130,7 +130,7 @@ public partial class Sheep : MonoBehaviour
 						parameters[0] = transform_0.position;
 						parameters[1] = transform_0.forward;
 						parameters[2] = 0;
-						ActionEvent("RPC_returnCast", (Vector3)parameters[0], (Vector3)parameters[1], (int)parameters[2]);
+						ActionEvent("RPC_returnCast", parameters);
 					}
 				} else { 
 					// The heal source ID is 131 or 132, following the free cast level that
@@ -142,7 +142,7 @@ public partial class Sheep : MonoBehaviour
 						parameters[0] = transform_0.position;
 						parameters[1] = transform_0.forward;
 						parameters[2] = 0;
-						ActionEvent("RPC_freeCast", (Vector3)parameters[0], (Vector3)parameters[1], (int)parameters[2]);
+						ActionEvent("RPC_freeCast", parameters);
 					}
 				}
 			}

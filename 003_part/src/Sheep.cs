@@ -10,6 +10,9 @@ public partial class Sheep : MonoBehaviour
 	public CharacterControl mChar;
 	private Transform transform_0;
 	private GameGui mGameGui;
+	// The game window under the names Sheep.15 (skillBar) and Sheep.12 (playerControl) give it.
+	private GameGui skillBar { get { return mGameGui; } }
+	private GameGui playerControl { get { return mGameGui; } }
 	public GameObject castRing;
 	public GameObject castEffect1;
 	public GameObject castEffect2;
@@ -117,11 +120,11 @@ mReviveTimer = UnityEngine.Random.Range( 0, 12 );
 						this.mChar.hp = 1;
 						this.mChar.RPC_RemoveStatus( "autoLife" );
 						this.mChar.RPC_createEffect( "autoLife" );
-						this.mChar.RPC_AddHeal( 254, autoLifeStatus.sLv * 100, 0, 0, 0, 0, autoLifeStatus.sID );
+						this.mChar.RPC_AddHeal( eSkillValueType.autoLife, autoLifeStatus.sLv * 100, 0, 0, 0, 0, autoLifeStatus.sID );
 					}else if (!( this.mReviveTimer < 12f )&& Stringf.getString(this.mChar.pet,0,5) == "p_sab" && UnityEngine.Random.Range( 0, 100 ) <= this.mChar.lckAdjust( 3 + Stringf.getLastDigit(this.mChar.pet) )  && this.mChar.getStatus( "death" ) == null )
 					{ //Auto Life
 						this.mChar.hp = 1;
-						this.mChar.RPC_AddHeal( 1, 100, 0, 0, 0, 0, this.mChar.ActorNr );
+						this.mChar.RPC_AddHeal( eSkillValueType.HP, 100, 0, 0, 0, 0, this.mChar.ActorNr );
 						// Resetting to 0 puts the pet save back below its threshold of 12.
 						this.mReviveTimer = 0f;
 						Chat.SubmitChat( "none", "Small Anubi doesn\'t want you to die!", eChatType.system, eChatMode.system );

@@ -31,11 +31,11 @@ public partial class Whale : MonoBehaviour {
 		// players hear them at 0.75 volume. The clip is loaded once and then cached in its field.
 		if (PlayerPrefs.GetInt ("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))))
 		{
-			if (!castVoiceClip)
-				castVoiceClip = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Whale/Voices/cast", typeof(AudioClip));
+			if (!castClip)
+				castClip = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Whale/Voices/cast", typeof(AudioClip));
 				
-			if (castVoiceClip)
-				audio.PlayOneShot(castVoiceClip, mChar.isMine == true ? 1f : 0.75f);
+			if (castClip)
+				audio.PlayOneShot(castClip, mChar.isMine == true ? 1f : 0.75f);
 			else
 				Debug.LogError ("Cannot find cast voice");
 		}

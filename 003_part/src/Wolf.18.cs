@@ -28,12 +28,12 @@ public partial class Wolf : MonoBehaviour {
 				foreach(GameObject nTarget in tList)
 				{	if( (nTarget.transform.position-firePos).magnitude <= 0.8f * tID + 1 ) {}
 					else if (mChar.hit
-					(	 444
-						,nTarget
-						,Mathf.FloorToInt(0.75f*mChar.atk + mChar.talAdjust(50))
-						,2
-						,0
-						,Vector3.zero
+					(	 eID : 444
+						,eTarget : nTarget
+						,eAtk : Mathf.FloorToInt(0.75f*mChar.atk + mChar.talAdjust(50))
+						,eType : 2
+						,eAddType : 0
+						,ePos : Vector3.zero
 					) == 0) {}
 					else 
 					{	Vector3 hitPos = nTarget.collider.ClosestPointOnBounds(firePos+Vector3.up);
@@ -76,12 +76,12 @@ public partial class Wolf : MonoBehaviour {
 				foreach(GameObject nTarget in tList)
 				{	if(tID==6) { break; }
 					else if (mChar.hit
-					(	 171
-						,nTarget
-						,Mathf.FloorToInt(0.5f * fang * (5+tID))
-						,0
-						,0
-						,Vector3.zero
+					(	 eID : 171
+						,eTarget : nTarget
+						,eAtk : Mathf.FloorToInt(0.5f * fang * (5+tID))
+						,eType : 0
+						,eAddType : 0
+						,ePos : Vector3.zero
 					) == 0) {}
 					else 
 					{	Vector3 hitPos;
@@ -140,12 +140,12 @@ public partial class Wolf : MonoBehaviour {
 				{	float tDis = Mathf.Clamp(40-(tTar.transform.position-transform.position).magnitude,10,40);
 					CharacterControl mTarget = (CharacterControl)tTar.GetComponent(typeof(CharacterControl));
 					if (mTarget) mChar.hit
-					(	 175
-						,tTar
-						,(int)Mathf.Min(0.5f*tPower*tDis,0.5f*mTarget.mhp)
-						,0
-						,0
-						,Vector3.zero
+					(	 eID : 175
+						,eTarget : tTar
+						,eAtk : (int)Mathf.Min(0.5f*tPower*tDis,0.5f*mTarget.mhp)
+						,eType : 0
+						,eAddType : 0
+						,ePos : Vector3.zero
 					);
 				}
 				else { Debug.LogError("Support Skill Error"); }
@@ -174,7 +174,7 @@ public partial class Wolf : MonoBehaviour {
 						Array tList = Damage.FindAreaTarget(transform.position,4,4,tLayer);
 						foreach(GameObject nTarget in tList)
 						{	int eAtk = Mathf.FloorToInt(drain*0.04f*(40-(nTarget.transform.position-transform.position).sqrMagnitude));
-							mChar.hit(177,nTarget,eAtk,1,0,Vector3.zero);
+							mChar.hit(eID : 177,eTarget : nTarget,eAtk : eAtk,eType : 1,eAddType : 0,ePos : Vector3.zero);
 						}
 					}
 				}

@@ -51,7 +51,7 @@ public class damageDisplay : MonoBehaviour
 	public virtual void SetDamageDisplay(int nDamage, int nType, int nOwnerID)
 	{
 		GameObject gameObject = Game.mPlayer;
-		if ((bool)gameObject && nOwnerID == Game.mPlayerActorNr)
+		if ((bool)gameObject && nOwnerID == Game.localPlayerID)
 		{
 			isOwnDamage = true;
 		}

@@ -230,7 +230,7 @@ public static class TTOModelLoader
 
             // Auto-follow via the game's pet state machine.
             var pc = (PetControl)pet.AddComponent(typeof(PetControl));
-            pc.followType = ePetFollowType.RunFollow;
+            pc.followType = ePetFollowType.FollowMove;
             pc.followDistance = 1.5f;
             pc.Init(owner, 1);
 
