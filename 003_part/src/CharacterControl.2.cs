@@ -57,8 +57,8 @@ public virtual void SetIgnoreCollision (UnityScript.Lang.Array ignoreList, bool 
 		}
 	}
 
-// The form with the ko and hate as floats, or named eID, eTarget, eAtk, eType, eAddType, ePos.
-public int hit(int eID, GameObject eTarget, int eAtk, float eType, float eAddType, Vector3 ePos) { return hit(eID, eTarget, eAtk, (int)eType, (int)eAddType, ePos); }
+// The form with the ko and hate as floats or left out (0, no force), or named eID, eTarget, eAtk, eType, eAddType, ePos.
+public int hit(int eID, GameObject eTarget, int eAtk, float eType = 0, float eAddType = 0, Vector3 ePos = default(Vector3)) { return hit(eID, eTarget, eAtk, (int)eType, (int)eAddType, ePos); }
 
 /// <summary>
 /// Attacker-side damage resolution against tObject. It returns the damage sent to the target, or 0

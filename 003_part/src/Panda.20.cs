@@ -55,7 +55,7 @@ public partial class Panda : MonoBehaviour
                     {
                         // Damage grows with hit order and uses integer division. At SkillLv 40,
                         // the first target takes 40*5/2 = 100 and the sixth takes 40*10/2 = 200.
-                        if (mChar.hit(171, target, SkillLv * (5 + i) / 2, 0, 0, Vector3.zero) != 0)
+                        if (mChar.hit(171, target, SkillLv * (5 + i) / 2) != 0)
                         {
                             Vector3 ePos;
                             if (target.collider) ePos = target.collider.bounds.center;
@@ -144,7 +144,7 @@ public partial class Panda : MonoBehaviour
                     CharacterControl tChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                     // Damage is capped at half the target's max hp. At SkillLv 40 and dScale 30,
                     // the raw 600 is cut to 500 against a target with mhp 1000.
-                    if (tChar) mChar.hit(175, target, (int)Mathf.Min(0.5f * SkillLv * dScale, 0.5f * tChar.mhp), 0, 0, Vector3.zero);
+                    if (tChar) mChar.hit(175, target, (int)Mathf.Min(0.5f * SkillLv * dScale, 0.5f * tChar.mhp));
                 }
                 else Debug.LogError("Support Skill Error");
             }
@@ -185,7 +185,7 @@ public partial class Panda : MonoBehaviour
                             // Damage falls off with squared distance. At SkillLv 40 and distance
                             // 2, the squared distance is 4, giving floor(40*0.04*36) = 57.
                             int tSkillLv = Mathf.FloorToInt(SkillLv * 0.04f * (40 - (target.transform.position - transform_0.position).sqrMagnitude));
-                            mChar.hit(177, target, tSkillLv, 1, 0, Vector3.zero);
+                            mChar.hit(177, target, tSkillLv, 1);
                         }
                     }
                 }

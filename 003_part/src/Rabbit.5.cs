@@ -172,7 +172,7 @@ public partial class Rabbit : MonoBehaviour {
             //-----------------------------------------------------------------------------
             //  Check Event
             //-----------------------------------------------------------------------------
-            if (mChar.isMine) {
+            if (isMine) {
                 mChar.updateEvent("Casting");
                 mChar.clearParticleList();
             }

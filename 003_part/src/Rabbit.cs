@@ -10,6 +10,7 @@ using UnityScript.Lang;
 public partial class Rabbit : MonoBehaviour
 {
 	public CharacterControl mChar;								//Cache Character Controller component.
+	bool isMine { get { return mChar.isMine; } }						//Whether this client owns the character.
 	public Transform mTransform;								//Cache Transform component.
 	private GameGui gameGui;									//Reference to the GUI,
 	public GameObject deadEffect;								//The dead effect object.

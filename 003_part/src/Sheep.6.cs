@@ -371,7 +371,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             }
         }
     }
-    public virtual System.Collections.IEnumerator RPC_emotion(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => shepotherSkills(eType, mPos, tDir);
+    public virtual System.Collections.IEnumerator RPC_emotion(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbj(eType, mPos, tDir, this).GetEnumerator();
     public virtual void RPC_emotion0(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         // This runs only if the character is still in an emotion, so a late call cannot cancel
@@ -464,4 +464,5 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
     // The coroutine classes named above, each running the method that holds its body.
     internal sealed class cat : Routine { public cat(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, Sheep self_) : base(self_.edenSanctuary(mPos, tDir)) {} }
     internal sealed class cbh : Routine { public cbh(Sheep self_) : base(self_.divineChannel()) {} }
+    internal sealed class cbj : Routine { public cbj(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, Sheep self_) : base(self_.shepotherSkills(eType, mPos, tDir)) {} }
 }
