@@ -54,6 +54,8 @@ public partial class Game : MonoBehaviour
 	public static GameObject mPlayer;
 
 	public static int mPlayerActorNr;
+	// The local player's actor number under the name damageDisplay reads.
+	public static int localPlayerID { get { return mPlayerActorNr; } }
 
 	public static int mPlayerSlot;
 
@@ -3208,7 +3210,7 @@ public partial class Game : MonoBehaviour
 	public static IEnumerator onGameComplete(Hashtable data)
 	{
 		Debug.Log("On Mission Complete:" + data[31]);
-		if (mGameState > eGameState.AllHold)
+		if (mGameState > eGameState.Battle)
 		{
 			yield break;
 		}

@@ -547,7 +547,7 @@ public partial class Wolf : MonoBehaviour
     {
         // The effect coroutine uses only the position and the ID; the direction argument is not
         // passed on.
-        return new PetSkillGenerator(mPos, tID, this).GetEnumerator();
+        return new cjq(mPos, tID, this).GetEnumerator();
     }
 
     public virtual void activateIcon(int nID)
@@ -566,7 +566,7 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new ActivateIconGenerator(mPos, tDir, tID, this).GetEnumerator();
+        return new cjs(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
@@ -593,17 +593,17 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        return new KnockOutGenerator(nArray, this).GetEnumerator();
+        return new cju(nArray, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        return death(nArray);
+        return new cjw(nArray, this).GetEnumerator();
     }
 	
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        return revive(nArray);
+        return new cjy(nArray, this).GetEnumerator();
     }
 
     /// <summary>
@@ -671,7 +671,7 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        return combatComboHit(hitObject);
+        return new cka(hitObject, this).GetEnumerator();
     }
 
     public virtual void Main()
@@ -727,4 +727,8 @@ public partial class Wolf : MonoBehaviour
         }
     }
 #endif
+    // The coroutine classes named above, each running the method that holds its body.
+    internal sealed class cjw : Routine { public cjw(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.death(nArray)) {} }
+    internal sealed class cjy : Routine { public cjy(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.revive(nArray)) {} }
+    internal sealed class cka : Routine { public cka(GameObject hitObject, Wolf self_) : base(self_.combatComboHit(hitObject)) {} }
 }
