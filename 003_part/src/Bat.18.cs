@@ -5,16 +5,18 @@ using System.Collections;
 [RequireComponent (typeof (CharacterControl))]
 
 public partial class Bat : MonoBehaviour {	
+	internal sealed partial class anr { internal sealed partial class ans {
+	// RPC_useItem's run (anr): Fire reads this run's own item id, direction and Bat.
+	int mode => rhd; Vector3 dir => rhc; Bat owner => rhe; Transform transform => rhe.transform; Transform transform_0 => rhe.transform_0;
 	/// <summary>
 	/// Coroutine that plays the effect for the item id in mode; each case spawns its prefab on
 	/// every client, and only the owning client applies hits, heals or statuses, so each effect
 	/// lands once per use. A missing prefab is logged and the gameplay part still runs, except for
 	/// cases 111 to 151, which do nothing without a prefab.
 	/// </summary>
-	public IEnumerator Fire (int mode, Vector3 dir) {
-		Bat owner = this;
+	public IEnumerator Fire () {
 		int layermask;
-		UnityScript.Lang.Array list;
+		System.Collections.Generic.List<GameObject> list;
 		switch(mode){
 		case 81: //firework_red
 			Object effectRef = Resources.Load("GameAssets/Effects/Special/firework1", typeof(GameObject));
@@ -378,10 +380,10 @@ public partial class Bat : MonoBehaviour {
 			Object boostEraserObject = Resources.Load("GameAssets/Effects/Special/boostEraser", typeof(GameObject));
 			if(boostEraserObject){
 				// Spawned at a chest-height offset and aimed slightly upward along dir.
-				GameObject tObject = (GameObject) Object.Instantiate(boostEraserObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(dir + 0.2f * Vector3.up));
+				GameObject tObject = (GameObject) Object.Instantiate(boostEraserObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
 				if(tObject){
 					BoostEraser scr = (BoostEraser)tObject.GetComponent(typeof(BoostEraser));
-					if(scr) scr.Init(mode, owner.mChar.ActorNr); 
+					if(scr) scr.Init(mode, this.owner.mChar.ActorNr); 
 				}
 			}
 			break;
@@ -397,7 +399,7 @@ public partial class Bat : MonoBehaviour {
 		case 131: //waterBall
 			Object waterBallObject = Resources.Load("GameAssets/Effects/Special/waterBall", typeof(GameObject));
 			if(waterBallObject){
-				GameObject tObject = (GameObject) Object.Instantiate(waterBallObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(dir + 0.2f * Vector3.up));
+				GameObject tObject = (GameObject) Object.Instantiate(waterBallObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
 				if(tObject){
 					WaterBall scr = (WaterBall)tObject.GetComponent(typeof(WaterBall));
 					if(scr) scr.Init(owner.gameObject, owner.mChar.ActorNr); 
@@ -489,4 +491,5 @@ public partial class Bat : MonoBehaviour {
 			break;
 		}
 	}
+	}}
 }

@@ -534,7 +534,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
             public override bool MoveNext()
             {
                 if (_state == 1) return false;
-                if (body == null) body = rhe.Fire(rhd, rhc);
+                if (body == null) body = Fire();
                 if (body.MoveNext()) return Yield(2, body.Current as UnityEngine.WaitForSeconds);
                 YieldDefault(1);
                 return false;

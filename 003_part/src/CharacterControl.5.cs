@@ -3,6 +3,11 @@ using System.Collections;
 
 public partial class CharacterControl {
 	
+	// A status with no value, its source this character itself (as the character's own statuses are added).
+	public virtual void RPC_AddStatus (string sType, int sLv, int sTime) {
+		RPC_AddStatus(sType, sLv, sTime, 0, ActorNr);
+	}
+
 	public virtual void RPC_AddStatus (string sType, int sLv, int sTime, int sValue, int sID) {
 		// This check runs before recieveStatus is read, so an equipment-based resist raises -84
 		// even on a character that would otherwise drop statuses silently.

@@ -327,4 +327,9 @@ public class AreaTargets : UnityScript.Lang.Array
 	{
 		return (GameObject[])targets.ToBuiltin(typeof(GameObject));
 	}
+
+	public static implicit operator System.Collections.Generic.List<GameObject>(AreaTargets targets)
+	{
+		return new System.Collections.Generic.List<GameObject>((GameObject[])targets);
+	}
 }

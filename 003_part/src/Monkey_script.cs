@@ -17,25 +17,31 @@ public partial class Monkey : MonoBehaviour {
   }else Debug.Log("Cannot find runic flame effect");
  }
  virtual public IEnumerator RPC_worldIgnition_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new WorldIgnitionRoutine(tID, sLv, this).GetEnumerator();
+  // If the named component is absent, the coroutine only yields once and does nothing else.
+  var worldIgnitionCastS = GetComponent("Monkey_worldIgnition_cast") as Monkey_worldIgnition_cast;
+  if(worldIgnitionCastS) yield return worldIgnitionCastS.start(tID, sLv);
   // This waits one extra frame after the skill coroutine finishes.
   yield return 1;
  }
  virtual public IEnumerator RPC_worldIgnition_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new WorldIgnitionEffectRoutine(tID, sLv, this).GetEnumerator();
+  var worldIgnitionHitS = GetComponent("Monkey_worldIgnition_hit") as Monkey_worldIgnition_hit;
+  if(worldIgnitionHitS) yield return worldIgnitionHitS.start(tID, sLv);
   yield return 1;
  }
  virtual public IEnumerator RPC_groundLock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new GroundLockRoutine(tID, sLv, this).GetEnumerator();
+  var groundLockCastS = GetComponent("Monkey_groundLock_cast") as Monkey_groundLock_cast;
+  if(groundLockCastS) yield return groundLockCastS.start(tID, sLv);
   yield return 1;
  }
  virtual public IEnumerator RPC_groundLock_hit(Vector3 hitPos, Vector3 hitDir, int hitID){
-  yield return new GroundLockHitRoutine(hitPos, hitID, this).GetEnumerator();
+  var groundLockHitS = GetComponent("Monkey_groundLock_hit") as Monkey_groundLock_hit;
+  if(groundLockHitS) yield return groundLockHitS.start(hitPos, hitID);
   yield return 1;
  }
  //gadina
  virtual public IEnumerator RPC_gadina_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new GadinaRoutine(sLv, this).GetEnumerator();
+  var gadinaCastS = GetComponent("Monkey_gadina_cast") as Monkey_gadina_cast;
+  if(gadinaCastS) yield return gadinaCastS.start(sLv);
   yield return 1;
  }
  virtual public void RPC_gadina_create(Vector3 mPos, Vector3 tDir, int tID, int sLv){
@@ -139,11 +145,13 @@ public partial class Monkey : MonoBehaviour {
   else return 0;
  }
  virtual public IEnumerator RPC_planetBreaker(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new PlanetBreakerRoutine(mPos, tDir, this).GetEnumerator();
+  var planetBreakerS = GetComponent("Monkey_planetBreaker") as Monkey_planetBreaker;
+  if(planetBreakerS) yield return planetBreakerS.start(mPos, tDir);
   yield return 1;
  }
  virtual public IEnumerator RPC_earthPulse(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new bhw(mPos, tDir, this).GetEnumerator();
+  var earthPulseS = GetComponent("Monkey_earthPulse") as Monkey_earthPulse;
+  if(earthPulseS) yield return earthPulseS.start(mPos, tDir);
   yield return 1;
  }
  virtual public void RPC_earthPulse_fire(Vector3 firePos, Vector3 fireDir, int tID){
@@ -157,19 +165,23 @@ public partial class Monkey : MonoBehaviour {
   }else Debug.LogError("Cannot find earthPulse Effect");
  }
  virtual public IEnumerator RPC_earthPulse_hit(Vector3 hitPos, Vector3 hitDir, int hitID){
-  yield return new EarthPulseHitGenerator(hitPos, this).GetEnumerator();
+  var earthPulseHitS = GetComponent("Monkey_earthPulse_hit") as Monkey_earthPulse_hit;
+  if(earthPulseHitS) yield return earthPulseHitS.start(hitPos);
   yield return 1;
  }
  virtual public IEnumerator RPC_stoneHammer_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new StoneHammerCastGenerator(tID, sLv, this).GetEnumerator();
+  var stoneHammerCastS = GetComponent("Monkey_stoneHammer_cast") as Monkey_stoneHammer_cast;
+  if(stoneHammerCastS) yield return stoneHammerCastS.start(tID, sLv);
   yield return 1;
  }
  virtual public IEnumerator RPC_stoneHammer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new StoneHammerFireGenerator(mPos, sLv, this).GetEnumerator();
+  var stoneHammerFireS = GetComponent("Monkey_stoneHammer_fire") as Monkey_stoneHammer_fire;
+  if(stoneHammerFireS) yield return stoneHammerFireS.start(mPos, sLv);
   yield return 1;
  }
  virtual public IEnumerator RPC_buiten_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new BuitenGenerator(sLv, this).GetEnumerator();
+  var buitenCastS = GetComponent("Monkey_buiten_cast") as Monkey_buiten_cast;
+  if(buitenCastS) yield return buitenCastS.start(sLv);
   yield return 1;
  }
  virtual public void RPC_buiten_create(Vector3 mPos, Vector3 tDir, int tID, int sLv){
@@ -289,7 +301,8 @@ public partial class Monkey : MonoBehaviour {
  // start cast
  virtual public IEnumerator RPC_runicSand(Vector3 mPos, Vector3 tDir, int tID){
   // motion
-  yield return new RunicSandGenerator(mPos, tDir, this).GetEnumerator();
+  var runicSandS = GetComponent("Monkey_runicSand") as Monkey_runicSand;
+  if(runicSandS) yield return runicSandS.start(mPos, tDir);
   yield return 1;
  }
  // execute
@@ -304,7 +317,8 @@ public partial class Monkey : MonoBehaviour {
   }else Debug.Log("Cannot find runic flame effect");
  }
  virtual public IEnumerator RPC_lavu_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return new bij(sLv, this).GetEnumerator();
+  var lavuCastS = GetComponent("Monkey_lavu_cast") as Monkey_lavu_cast;
+  if(lavuCastS) yield return lavuCastS.start(sLv);
   yield return 1;
  }
  virtual public void Lavu(){
@@ -334,11 +348,13 @@ public partial class Monkey : MonoBehaviour {
   }else Debug.LogError("Cannot find buiten1");
  }
  virtual public IEnumerator RPC_upheaval(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new UpheavalGenerator(mPos, tDir, this).GetEnumerator();
+  var upheavalS = GetComponent("Monkey_upheaval") as Monkey_upheaval;
+  if(upheavalS) yield return upheavalS.start(mPos, tDir);
   yield return 1;
  }
  virtual public IEnumerator RPC_upheaval0(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new Upheaval0Generator(mPos, this).GetEnumerator();
+  var upheaval0S = GetComponent("Monkey_upheaval0") as Monkey_upheaval0;
+  if(upheaval0S) yield return upheaval0S.start(mPos);
   yield return 1;
  }
  /// <summary>
@@ -354,11 +370,13 @@ public partial class Monkey : MonoBehaviour {
   }
  }
  virtual public IEnumerator RPC_mikeBlink1(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new MikeBlink1Generator(mPos, tDir, this).GetEnumerator();
+  var mikeBlink1S = GetComponent("Monkey_mikeBlink1") as Monkey_mikeBlink1;
+  if(mikeBlink1S) yield return mikeBlink1S.start(mPos, tDir);
   yield return 1;
  }
  virtual public IEnumerator RPC_mikeBlink2(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new MikeBlink2Generator(this).GetEnumerator();
+  var mikeBlink2S = GetComponent("Monkey_mikeBlink2") as Monkey_mikeBlink2;
+  if(mikeBlink2S) yield return mikeBlink2S.start();
   yield return 1;
  }
  virtual public void resetMikeBlink(){
@@ -373,31 +391,38 @@ public partial class Monkey : MonoBehaviour {
   if(gameObject_49) Destroy(gameObject_49);
  }
  virtual public IEnumerator RPC_fireKeep_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){
-  yield return fireBall(mPos, tDir, tID, sLv);
+  var fireKeepCastS = GetComponent(typeof(MonkeyFireKeepCast)) as MonkeyFireKeepCast;
+  if(fireKeepCastS) yield return fireKeepCastS.start(mPos, tDir, tID, sLv);
   yield return 1;
  }
  virtual public IEnumerator RPC_instantBlaze(Vector3 mPos, Vector3 tDir, int tID){
-  yield return instantBlaze(mPos, tDir, tID);
+  var instantBlazeS = GetComponent(typeof(MonkeyInstantBlaze)) as MonkeyInstantBlaze;
+  if(instantBlazeS) yield return instantBlazeS.start(mPos, tDir, tID);
   yield return 1;
  }
  virtual public IEnumerator RPC_earthGuard(Vector3 mPos, Vector3 tDir, int tID){
-  yield return earthGuard(mPos, tDir, tID);
+  var earthGuardS = GetComponent(typeof(MonkeyEarthGuard)) as MonkeyEarthGuard;
+  if(earthGuardS) yield return earthGuardS.start(mPos, tDir, tID);
   yield return 1;
  }
  virtual public IEnumerator RPC_phoenixArmor_cast(Vector3 mPos, Vector3 tDir, int tID){
-  yield return fireAvatar();
+  var phoenixArmorCastS = GetComponent(typeof(MonkeyPhoenixArmorCast)) as MonkeyPhoenixArmorCast;
+  if(phoenixArmorCastS) yield return phoenixArmorCastS.start();
   yield return 1;
  }
  virtual public IEnumerator RPC_phoenixArmor_nAttack(Vector3 mPos, Vector3 tDir, int tID){
-  yield return nAttack1(mPos, tDir, tID);
+  var phoenixArmorNAttackS = GetComponent(typeof(MonkeyPhoenixArmorNAttack)) as MonkeyPhoenixArmorNAttack;
+  if(phoenixArmorNAttackS) yield return phoenixArmorNAttackS.start(mPos, tDir, tID);
   yield return 1;
  }
  virtual public IEnumerator RPC_phoenixArmor_blazingForm(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new BlazingFormGenerator(mPos, tDir, this).GetEnumerator();
+  var phoenixArmorBlazingFormS = GetComponent(typeof(MonkeyPhoenixArmorBlazingForm)) as MonkeyPhoenixArmorBlazingForm;
+  if(phoenixArmorBlazingFormS) yield return phoenixArmorBlazingFormS.start(mPos, tDir);
   yield return 1;
  }
  virtual public IEnumerator RPC_phoenixArmor_blazingForm0(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new BlazingForm0Generator(mPos, this).GetEnumerator();
+  var phoenixArmorBlazingForm0S = GetComponent(typeof(MonkeyPhoenixArmorBlazingForm0)) as MonkeyPhoenixArmorBlazingForm0;
+  if(phoenixArmorBlazingForm0S) yield return phoenixArmorBlazingForm0S.start(mPos);
   yield return 1;
  }
  virtual public void RPC_phoenixArmor_destroy(){
@@ -408,19 +433,23 @@ public partial class Monkey : MonoBehaviour {
   else Debug.LogError("Cannot find phoenixArmor_destroy Effect");
  }
  virtual public IEnumerator RPC_gadinaArmor_cast(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new EarthFormGenerator(this).GetEnumerator();
+  var gadinaArmorCastS = GetComponent(typeof(MonkeyGadinaArmorCast)) as MonkeyGadinaArmorCast;
+  if(gadinaArmorCastS) yield return gadinaArmorCastS.start();
   yield return 1;
  }
  virtual public IEnumerator RPC_gadinaArmor_nAttack1(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new GadinaAttackGenerator(mPos, tDir, this).GetEnumerator();
+  var gadinaArmorNAttack1S = GetComponent(typeof(MonkeyGadinaArmorNAttack1)) as MonkeyGadinaArmorNAttack1;
+  if(gadinaArmorNAttack1S) yield return gadinaArmorNAttack1S.start(mPos, tDir);
   yield return 1;
  }
  virtual public IEnumerator RPC_gadinaArmor_nAttack2(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new bjl(this).GetEnumerator();
+  var gadinaArmorNAttack2S = GetComponent(typeof(MonkeyGadinaArmorNAttack2)) as MonkeyGadinaArmorNAttack2;
+  if(gadinaArmorNAttack2S) yield return gadinaArmorNAttack2S.start();
   yield return 1;
  }
  virtual public IEnumerator RPC_gadinaArmor_nAttack3(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new bjn(this).GetEnumerator();
+  var gadinaArmorNAttack3S = GetComponent(typeof(MonkeyGadinaArmorNAttack3)) as MonkeyGadinaArmorNAttack3;
+  if(gadinaArmorNAttack3S) yield return gadinaArmorNAttack3S.start();
   yield return 1;
  }
  virtual public void RPC_gadinaArmor_hit(Vector3 mPos, Vector3 tDir, int tID){
@@ -429,11 +458,13 @@ public partial class Monkey : MonoBehaviour {
   else Debug.LogError("Cannot find gAttack_hit Effect");
  }
  virtual public IEnumerator RPC_gadinaArmor_sentinalGuard(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new bjp(mPos, tDir, this).GetEnumerator();
+  var gadinaArmorSentinalGuardS = GetComponent(typeof(MonkeyGadinaArmorSentinalGuard)) as MonkeyGadinaArmorSentinalGuard;
+  if(gadinaArmorSentinalGuardS) yield return gadinaArmorSentinalGuardS.start(mPos, tDir);
   yield return 1;
  }
  virtual public IEnumerator RPC_gadinaArmor_sentinalGuard0(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new bjr(mPos, this).GetEnumerator();
+  var gadinaArmorSentinalGuard0S = GetComponent(typeof(MonkeyGadinaArmorSentinalGuard0)) as MonkeyGadinaArmorSentinalGuard0;
+  if(gadinaArmorSentinalGuard0S) yield return gadinaArmorSentinalGuard0S.start(mPos);
   yield return 1;
  }
  virtual public void RPC_gadinaArmor_destroy(){
@@ -444,11 +475,13 @@ public partial class Monkey : MonoBehaviour {
   else Debug.LogError("Cannot find gadinaArmor_destroy Effect");
  }
  virtual public IEnumerator RPC_volcanicEruption_cast(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new bjt(mPos, this).GetEnumerator();
+  var volcanicEruptionCastS = GetComponent(typeof(MonkeyVolcanicEruptionCast)) as MonkeyVolcanicEruptionCast;
+  if(volcanicEruptionCastS) yield return volcanicEruptionCastS.start(mPos);
   yield return 1;
  }
  virtual public IEnumerator RPC_summonGaos_cast(Vector3 mPos, Vector3 tDir, int tID){
-  yield return new bjv(this).GetEnumerator();
+  var summonGaosCastS = GetComponent(typeof(MonkeySummonGaosCast)) as MonkeySummonGaosCast;
+  if(summonGaosCastS) yield return summonGaosCastS.start();
   yield return 1;
  }
 }

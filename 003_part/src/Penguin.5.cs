@@ -659,7 +659,8 @@ public partial class Penguin : MonoBehaviour
 
     public virtual IEnumerator RPC_tornado_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        yield return StartCoroutine_Auto(TornadoCast(mPos, tDir, tID, sLv));
+        StartCoroutine_Auto(TornadoCast(mPos, tDir, tID, sLv));
+        yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
     public virtual void RPC_tornado_hit(Vector3 mPos, Vector3 tDir, int tID)
@@ -773,7 +774,8 @@ public partial class Penguin : MonoBehaviour
 
     public virtual IEnumerator RPC_typhoon_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        yield return StartCoroutine_Auto(TyphoonCast(mPos, tDir, tID, sLv));
+        StartCoroutine_Auto(TyphoonCast(mPos, tDir, tID, sLv));
+        yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
     public virtual void RPC_typhoon_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -865,12 +867,14 @@ public partial class Penguin : MonoBehaviour
 
     public virtual IEnumerator RPC_absoluteZero_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        yield return StartCoroutine_Auto(AbsoluteZero(mPos, tDir, tID, sLv));
+        StartCoroutine_Auto(AbsoluteZero(mPos, tDir, tID, sLv));
+        yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
     public virtual IEnumerator RPC_blizzard_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        yield return StartCoroutine_Auto(BlizzardCast(mPos, tDir, tID, sLv));
+        StartCoroutine_Auto(BlizzardCast(mPos, tDir, tID, sLv));
+        yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
     public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv)

@@ -82,7 +82,7 @@ public partial class Rabbit : MonoBehaviour {
 									// getPassive. The target's first Property entry, minus one,
 									// picks the passive value.
 									if (Random.Range(0, 100) < mChar.getPassive(255, mCC.Property[0] - 1)) {
-										mCC.RPC_AddStatus("amulet1", 3, mSkillR3, 0, mChar.ActorNr);
+										mCC.RPC_AddStatus("amulet1", 3, mSkillR3);
 									}
 								}
 								// A second ray, limited to the layer-11 mask, places the impact
@@ -138,7 +138,7 @@ public partial class Rabbit : MonoBehaviour {
 									if (Random.Range(0, 100) < mChar.getPassive(255, mCC.Property[0] - 1)) {
 										// The later five arrows apply amulet1 with 6 where the
 										// first five use 3.
-										mCC.RPC_AddStatus("amulet1", 6, mSkillR3, 0, mChar.ActorNr);
+										mCC.RPC_AddStatus("amulet1", 6, mSkillR3);
 									}
 								}
 								if (Physics.Raycast(ray, out info, 60f, 2508<<11)) { //* Ray Hit !!
@@ -222,7 +222,7 @@ public partial class Rabbit : MonoBehaviour {
 							mCC.RPC_damageDealt(151 + n, mDmg, info.point, transform.rotation);
 							
 							if (Random.Range(0, 100) < mChar.getPassive(255, mCC.Property[0] - 1)) {
-								mCC.RPC_AddStatus("amulet1", 6, mSkillR3, 0, mChar.ActorNr);
+								mCC.RPC_AddStatus("amulet1", 6, mSkillR3);
 							}
 						}
 						if (Physics.Raycast(ray, out info, 60f, 2508<<11)) { //* Ray Hit !!
