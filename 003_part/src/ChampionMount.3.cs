@@ -278,6 +278,21 @@ public partial class ChampionMount : MonoBehaviour
 			}
 		}
 		yield return new WaitForSeconds(1.4f);
+		// The charge ends in standby, stopped, as dwb's last step ends the bat's attack, unless another
+		// action has replaced it meanwhile.
+		if (mChar.actionState == "attack" && mChar.myCommand == "cAttack")
+		{
+			mChar.actionState = "standby";
+			mChar.actionTime = Time.time;
+			mChar.myCommand = "none";
+			mChar.moveSpeed = 0f;
+			if (!mChar.isMine)
+			{
+				mChar.nPosition = transform.position;
+				mChar.oPosition = transform.position;
+				mChar.nDirection = transform.forward;
+			}
+		}
 	}
 
 	public virtual void RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)

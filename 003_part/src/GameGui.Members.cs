@@ -93,6 +93,11 @@ public partial class GameGui : MonoBehaviour
 
 	private float selectTime;
 
+	// The left button as M801's window keeps it: pressed (fire), held 0.3 s (charged), and when it went down.
+	private eMouseState mMouseState;
+
+	private float mMouseDownStart;
+
 	public GameGui()
 	{
 		mouseDownTime = -10f;
@@ -197,11 +202,27 @@ public partial class GameGui : MonoBehaviour
 				mTargetLock = hit.transform.gameObject;
 			}
 		}
-		// The left button places a stored area skill at the aim, paying as the command bar pays a skill,
-		// else attacks: the target's centre with auto-aim, else what the pointer is on.
+		// The left button, as M801's window: let go within 0.3 s it places a stored area skill at the aim,
+		// paying as the command bar pays a skill, else attacks: the target's centre with auto-aim, else what
+		// the pointer is on; held 0.3 s it begins the charge, and let go then it releases it.
 		if (overField && Input.GetButtonDown("normalAttack") && Game.mGameState == eGameState.Normal)
 		{
-			if (string_1 == "Skill")
+			mMouseState = eMouseState.fire;
+			mMouseDownStart = Time.time;
+		}
+		Vector3 attackPoint = mMouseState == eMouseState.none ? aimPoint : (PlayerPrefs.GetInt("autoAim", 1) != 0 && (bool)targetObject && targetObject != mPlayer) ? targetObject.collider.bounds.center : (bool)mTargetLock ? mTargetLock.collider.bounds.center : aimPoint;
+		if (mMouseState == eMouseState.fire && Input.GetButton("normalAttack") && Time.time >= mMouseDownStart + 0.3f)
+		{
+			mMouseState = eMouseState.charged;
+			mPlayer.SendMessage("doBeginCharge", new UnityScript.Lang.Array(new object[] { attackPoint, targetObject }));
+		}
+		else if (mMouseState != eMouseState.none && !Input.GetButton("normalAttack"))
+		{
+			if (mMouseState == eMouseState.charged)
+			{
+				mPlayer.SendMessage("doReleaseCharge", new UnityScript.Lang.Array(new object[] { attackPoint, targetObject }));
+			}
+			else if (string_1 == "Skill")
 			{
 				SkillClass sData = SkillData.getSkill(string_0);
 				newGameMessage(sData.cType);
@@ -216,9 +237,9 @@ public partial class GameGui : MonoBehaviour
 			}
 			else
 			{
-				Vector3 attackPoint = (PlayerPrefs.GetInt("autoAim", 1) != 0 && (bool)targetObject && targetObject != mPlayer) ? targetObject.collider.bounds.center : (bool)mTargetLock ? mTargetLock.collider.bounds.center : aimPoint;
 				mPlayer.SendMessage("doNormalAttack", new UnityScript.Lang.Array(new object[] { attackPoint, targetObject }));
 			}
+			mMouseState = eMouseState.none;
 		}
 		// A right click selects what is under the pointer (on empty ground it clears the target).
 		if (Input.GetButtonDown("selectTarget") && Input.GetKeyDown("mouse 1"))

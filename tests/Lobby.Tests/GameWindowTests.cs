@@ -6,11 +6,12 @@ using Xunit;
 // The ordinary game window (GameGui on the main camera) driving the player's character as the game makes it.
 public class GameWindowTests
 {
-	// An input script line ("click", "point") at a world point's place on the screen, and one frame.
+	// An input script line ("click", "point") at a world point's place on the screen, and two frames: a click's
+	// button goes down in the first and is up in the second.
 	static void At(string line, Vector3 world)
 	{
 		Vector3 p = Camera.main.WorldToScreenPoint(world);
-		Engine.RunScript(new[] { line + " " + p.x + " " + (Screen.height - p.y), "frames 1" });
+		Engine.RunScript(new[] { line + " " + p.x + " " + (Screen.height - p.y), "frames 2" });
 	}
 
 	// The art is not shipped: the placeholder prefab at path gets the components its real prefab carries.
@@ -19,6 +20,73 @@ public class GameWindowTests
 		GameObject prefab = (GameObject)Resources.Load(path, typeof(GameObject));
 		foreach (System.Type t in components) prefab.AddComponent(t);
 		return prefab;
+	}
+
+	// The forest (921) as the player builds it, entered from the lobby through the camp's board, with a character the
+	// server keeps (its race code, skills and command bar): the player's character, three fungi (hp 1) 3 ahead.
+	static CharacterControl Forest(string race, string skills, string commands)
+	{
+		Scene.Reset();
+		Game.IsReturnToLobby = false;
+		for (int s = 1; s <= 3; s++) CharacterData.resetData(s);
+		PlayerPrefs.SetInt("lastMission", 921);
+		Engine.LevelLoading += Program.CreateLevelScene;
+		try
+		{
+			Program.CreateLobbyScene();
+			PhotonClient.Connection.OpCustom(25, new Hashtable { { (byte)70, 1 }, { (byte)72, "Momo" }, { (byte)73, race }, { (byte)74, 1 }, { (byte)115, "5%3%8%4%6%3%7%5" }, { (byte)118, skills }, { (byte)119, commands } }, true);
+			Engine.Run(100);
+			Camera.main.SendMessage("selectChar", 1);
+			Engine.RunScript(new[] { "frames 60", "click 512 500", "frames 760" });
+			Camera.main.GetComponent<MissionGui>().enabled = true;
+			Engine.RunScript(new[] { "frames 100", "click 630 503", "frames 30", "click 630 503", "frames 300" });
+		}
+		finally
+		{
+			Engine.LevelLoading -= Program.CreateLevelScene;
+			PlayerPrefs.DeleteKey("lastMission");
+		}
+		Assert.Equal("M921_AncientForest1", Application.loadedLevelName);
+		return Game.mPlayer.GetComponent<CharacterControl>();
+	}
+
+	// The left button pressed in the field, held for the given frames, let go; then 2 s.
+	static void HoldLeft(int frames)
+	{
+		Engine.RunScript(new[] { "point 512 300", "key Mouse0", "hold Mouse0", "frames " + frames, "release Mouse0", "frames 100" });
+	}
+
+	[Fact]
+	public void InTheForestAHeldButtonRunsTheChampionMountsChargeWhichEndsInStandbySoKey4Dismounts()
+	{
+		CharacterControl wolf = Forest("wlf", "0", "0,0,0,-1");
+		// The mount's prefab as its asset carries it (the player makes none); the Wolf rides it.
+		GameObject prefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/ChampionMount_wolf", typeof(GameObject));
+		if (!prefab.GetComponent<ChampionMount>())
+			foreach (System.Type t in new[] { typeof(CharacterController), typeof(Animation), typeof(AudioSource), typeof(CharacterControl), typeof(ChampionMount) }) prefab.AddComponent(t);
+		wolf.MountEvent("all5", wolf.transform.position, wolf.transform.forward);
+		Engine.Run(2);
+		CharacterControl mount = Game.mPlayer.GetComponent<CharacterControl>();
+		Assert.NotNull(mount.GetComponent<ChampionMount>());
+		CharacterControl[] fungi = Object.FindObjectsOfType<CharacterControl>().Where(c => c.Type == "Fungon").ToArray();
+		HoldLeft(150);
+		Assert.All(fungi, f => Assert.True(f.hp <= 0));
+		Assert.Equal(new object[] { "standby", "none", 0f }, new object[] { mount.actionState, mount.myCommand, mount.moveSpeed });
+		Engine.RunScript(new[] { "key 4", "frames 2" });
+		Assert.False(mount);
+		Assert.Equal("Wolf", Game.mPlayer.GetComponent<CharacterControl>().Type);
+	}
+
+	[Fact]
+	public void InTheForestAHeldButtonRunsTheChameleonsChargeAttack()
+	{
+		CharacterControl chameleon = Forest("chm", "111", "0");
+		chameleon.mWep2 = new GameObject("bow"); // the bow its prefab carries
+		CharacterControl[] fungi = Object.FindObjectsOfType<CharacterControl>().Where(c => c.Type == "Fungon").ToArray();
+		HoldLeft(150);
+		Assert.Contains(Engine.Log, l => l.Contains("Using Charge Attack Lv.1"));
+		Assert.All(fungi, f => Assert.True(f.hp <= 0));
+		Assert.Equal("standby", chameleon.actionState);
 	}
 
 	[Fact]

@@ -68,6 +68,22 @@ public class ChampionMountTests : System.IDisposable
 	}
 
 	[Fact]
+	public void TheCopyOfAChargeFromTheHeldButtonEndsInStandbyToo()
+	{
+		CharacterControl mount = Ride("Wolf", eMountType.Wolf);
+		// The left button held 2 s in the field and let go: the charge goes out to the second client.
+		Engine.RunScript(new[] { "point 512 300", "key Mouse0", "hold Mouse0", "frames 100", "release Mouse0", "frames 2" });
+		Assert.Equal(new[] { 41, 42 }, Codes().Distinct().ToArray()); // the charge begun, and let go
+		// The second client's copy of the mount, under its actor number: the charge reaches it through the listener.
+		CharacterControl copy = ((GameObject)Object.Instantiate(Game.LoadMount("ChampionMount_wolf"), new Vector3(20, 0, 0), Quaternion.identity)).GetComponent<CharacterControl>();
+		copy.isMine = false;
+		PhotonClient.ActorNrList[mount.ActorNr] = copy.gameObject;
+		foreach (System.Collections.Generic.KeyValuePair<byte, Hashtable> e in other.Events.Where(e => e.Key == 74)) listener.EventAction(e.Key, e.Value);
+		Engine.Run(100);
+		Assert.Equal(new object[] { "standby", "none", 0f }, new object[] { copy.actionState, copy.myCommand, copy.moveSpeed });
+	}
+
+	[Fact]
 	public void BatMountShootsThenCursesOnTheRunAndTheCopyReplaysTheShot()
 	{
 		CharacterControl mount = Ride("Bat", eMountType.Bat);
