@@ -6,7 +6,8 @@
 // select N: a click on the character standing on lobby slot N (the scene's slot objects tell the
 // lobby through selectChar; the engine stand-in has no clicks on 3D objects), enable NAME: the main
 // camera's window NAME opens (a click on the town's NPC, whose script no file holds), and pref KEY N:
-// a saved preference (Unity keeps PlayerPrefs between runs; the stand-in starts empty).
+// a saved preference (Unity keeps PlayerPrefs between runs; the stand-in starts empty), and goto N: the
+// transport window (in no file) takes the player to game code N, as the lobby loads its town.
 using System;
 using System.Collections;
 using System.IO;
@@ -28,6 +29,7 @@ public static class Program
                 if (line.Trim().StartsWith("select ")) Camera.main.SendMessage("selectChar", int.Parse(line.Trim().Substring(7)));
                 else if (line.Trim().StartsWith("enable ")) ((Behaviour)Camera.main.GetComponent(line.Trim().Substring(7))).enabled = true;
                 else if (line.Trim().StartsWith("pref ")) PlayerPrefs.SetInt(line.Trim().Split(' ')[1], int.Parse(line.Trim().Split(' ')[2]));
+                else if (line.Trim().StartsWith("goto ")) { Game.mNextGameCode = int.Parse(line.Trim().Substring(5)); Game.loadNextLevel(); }
                 else Engine.RunScript(new[] { line });
         Engine.Run(frames);
 
@@ -127,6 +129,19 @@ public static class Program
             for (int i = 1; i <= 9; i++) new GameObject("SpawnPoint" + i).transform.position = new Vector3(0f, 1f, 6f);
             for (int i = 1; i <= 2; i++) new GameObject("ManaPillar" + i).transform.position = new Vector3(8f * i - 12f, 1f, 6f);
             for (int i = 0; i < 3; i++) ((GameObject)UnityEngine.Object.Instantiate(fungon, new Vector3(i - 1f, 1f, 3f), Quaternion.identity)).layer = 12;
+        }
+        if (level == "M961_DanceAudition")
+        {
+            // The theatre: the dancer of the player's race, twelve start points on the stage's edge and the
+            // marks the dancers run to, the stage camera (its child holds the view) and the curtain.
+            var dancer = (GameObject)Resources.Load("GameAssets/Characters/Dancers/" + CharacterData.current.Type + "Dancer", typeof(GameObject));
+            if (!dancer.GetComponent<DancerControl>()) { dancer.AddComponent<DancerControl>(); dancer.AddComponent<Animation>(); }
+            for (int i = 2; i <= 12; i++) new GameObject("StartPoint" + i).transform.position = new Vector3(2f * i - 2f, 1.1f, 0f);
+            for (int i = 1; i <= 12; i++) new GameObject("Marker" + i).transform.position = new Vector3(2f * i - 2f, 1.1f, 6f);
+            var theater = new GameObject("TheaterCamera");
+            theater.AddComponent<Animation>();
+            new GameObject("Camera").transform.parent = theater.transform;
+            new GameObject("TheaterCurtain").AddComponent<Animation>();
         }
     }
 

@@ -37,6 +37,30 @@ public class MissionTests
 
 	static void Click(GuiDraw d) { InputStandIn.Click(d.Rect.x + d.Rect.width / 2, d.Rect.y + d.Rect.height / 2); }
 
+	// A mission's level as the player builds it (Program.CreateLevelScene), for a character of the race
+	// that has joined the mission's game room (game id game), loaded under its name.
+	static void Level(string level, int code, int game, string race)
+	{
+		Scene.Reset();
+		Scene.Connect();
+		TestControl.fakeNewCharacterData(race, 10, 10, "none");
+		CharacterData.useCharacter(0);
+		PlayerData.UID = 1; // the server's first account
+		PhotonClient.Connection.OpCustom(51, new Hashtable { { (byte)4, game }, { (byte)5, code } }, true);
+		Engine.Run(2);
+		Game.mNextGameCode = code;
+		Engine.LevelLoading += Program.CreateLevelScene;
+		try
+		{
+			Application.LoadLevel(level);
+			Engine.Run(1);
+		}
+		finally
+		{
+			Engine.LevelLoading -= Program.CreateLevelScene;
+		}
+	}
+
 	// A mission's scene from its controller's setup: the controller on the main camera with the
 	// game's windows, a start point, the ground and count monsters of a type (hp 4, the fungon's
 	// script) placed before the start point. The player's Cat is made by the controller; a hit of
@@ -113,19 +137,9 @@ public class MissionTests
 	[Fact]
 	public void APerfectDanceOfAHardSongPassesAndTheServerEndsTheAudition()
 	{
-		Scene.Reset();
-		Scene.Connect();
-		Prefab<DancerControl>("GameAssets/Characters/Dancers/BatDancer", "Bat");
-		TestControl.fakeNewCharacterData("Bat", 10, 10, "none");
-		CharacterData.useCharacter(0);
-		PlayerData.UID = 1;
-		PhotonClient.Connection.OpCustom(51, new Hashtable { { (byte)4, 6 }, { (byte)5, 961 } }, true);
-		Engine.Run(2);
+		Level("M961_DanceAudition", 961, 6, "Bat");
 		RoomMate mate = new RoomMate(6, 961);
-		Game.mNextGameCode = 961;
-		GameObject camera = Scene.MainCamera(typeof(PlayerCameraControl), typeof(M961_DanceAudition));
-		new GameObject("StartPoint1");
-		M961_DanceAudition dance = camera.GetComponent<M961_DanceAudition>();
+		M961_DanceAudition dance = Camera.main.GetComponent<M961_DanceAudition>();
 		System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
 		System.Func<string, object> field = name => typeof(M961_DanceAudition).GetField(name, flags).GetValue(dance);
 		// The host picks War Storm (56600 to pass in its 2:30) and starts it once its button unlocks
