@@ -120,7 +120,7 @@ public static class Program
         if (controller != null) camera.AddComponent(controller);
         new GameObject("Floor").AddComponent<BoxCollider>().size = new Vector3(200f, 1f, 200f);
         new GameObject("StartPoint1").transform.position = new Vector3(0f, 1.1f, 0f);
-        if (level == "M921_AncientForest1")
+        if (level.StartsWith("M921_AncientForest"))
         {
             // The forest's fungi before the start point, where its spawn points also are, and its two mana pillars.
             var fungon = Prefab("Plants", "Fungon", typeof(Fungon));
@@ -129,6 +129,70 @@ public static class Program
             for (int i = 1; i <= 9; i++) new GameObject("SpawnPoint" + i).transform.position = new Vector3(0f, 1f, 6f);
             for (int i = 1; i <= 2; i++) new GameObject("ManaPillar" + i).transform.position = new Vector3(8f * i - 12f, 1f, 6f);
             for (int i = 0; i < 3; i++) ((GameObject)UnityEngine.Object.Instantiate(fungon, new Vector3(i - 1f, 1f, 3f), Quaternion.identity)).layer = 12;
+        }
+        if (level == "M921_AncientForest2")
+        {
+            // The inner forest's Funga and its bugs (team 6), which it sends after their kills, and its start camera.
+            Actor("Funga", typeof(Creature), 1);
+            Actor("ForestBug", typeof(Creature), 1);
+            Place("startCamera1", 0f, 4f, -8f);
+        }
+        if (level == "M924_LostWoods1")
+        {
+            // The lost woods: the Red Panda and the Duck the player talks to, its spawn points and its bugs.
+            Place("RedPanda", -4f, 1f, 4f);
+            Place("Duck", 4f, 1f, 4f);
+            for (int i = 1; i <= 6; i++) Place("SpawnPoint" + i, 2f * i - 7f, 1f, 10f);
+            ((GameObject)UnityEngine.Object.Instantiate(Actor("ForestBug", typeof(Creature), 1), new Vector3(-1f, 1f, 6f), Quaternion.identity)).layer = 13;
+            ((GameObject)UnityEngine.Object.Instantiate(Actor("FlowerBug_f", typeof(Creature), 1), new Vector3(1f, 1f, 6f), Quaternion.identity)).layer = 13;
+        }
+        if (level == "M925_WrathOfTitan2")
+        {
+            // The titan EarthGod and the robots before the start point, and its spawn points.
+            for (int i = 1; i <= 6; i++) Place("SpawnPoint" + i, 2f * i - 7f, 1f, 10f);
+            var titan = new[] { "EarthGod", "CamBot", "CutBot", "CarryBot", "FireBot", "MissileBot" };
+            for (int i = 0; i < titan.Length; i++)
+                ((GameObject)UnityEngine.Object.Instantiate(Actor(titan[i], typeof(Creature), i == 0 ? 100 : 1), new Vector3(2f * i - 5f, 1f, 8f), Quaternion.identity)).layer = 13;
+        }
+        if (level == "M702_EasternWorldDivide2")
+        {
+            // The divide's life altar, its spawn points and the bandits, bugs, cactun and camera robot before the start point.
+            Place("LifeAltar", -4f, 1f, 0f);
+            for (int i = 1; i <= 6; i++) Place("SpawnPoint" + i, 2f * i - 7f, 1f, 10f);
+            var divide = new[] { "Cactun", "BanditBug1", "BanditBug2", "BanditBug3", "LionBug_y", "StingBug2_y", "CamBot" };
+            var scripts = new[] { typeof(Creature), typeof(Creature), typeof(Creature), typeof(Creature), typeof(LionBug), typeof(StingBug), typeof(Creature) };
+            for (int i = 0; i < divide.Length; i++)
+                ((GameObject)UnityEngine.Object.Instantiate(Actor(divide[i], scripts[i], 1), new Vector3(2f * i - 6f, 1f, 8f), Quaternion.identity)).layer = 13;
+        }
+        if (level == "M801_LifeAsAGallonBot")
+        {
+            // The level's own window in place of GameGui (no file holds its controller, which would make the player).
+            UnityEngine.Object.DestroyImmediate(camera.GetComponent<GameGui>());
+            camera.AddComponent<M801_LifeAsAGallonBot_gui>();
+        }
+        if (level.StartsWith("M974_"))
+        {
+            // The demons' pass and carousel: the event cameras, seven spawn points, the life altar, a Doov
+            // before the start point (and Matti on the carousel), recreated by the server at the start.
+            var doov = Actor("Doov", typeof(Doov), 1);
+            doov.GetComponent<CharacterControl>().atk = 10;
+            doov.GetComponent<CharacterControl>().runSpeed = 4f;
+            Place("EventCamera1", 0f, 4f, -8f);
+            Place("EventCamera2", 0f, 2f, -4f);
+            Place("LifeAltar", -4f, 1f, 0f);
+            for (int i = 1; i <= 7; i++) Place("SpawnPoint" + i, 2f * i - 8f, 1f, 10f);
+            ((GameObject)UnityEngine.Object.Instantiate(doov, new Vector3(0f, 1f, 6f), Quaternion.identity)).layer = 15;
+            if (level == "M974_HellCarousel")
+                ((GameObject)UnityEngine.Object.Instantiate(Actor("Matti", typeof(Creature), 1), new Vector3(0f, 1f, 12f), Quaternion.identity)).layer = 15;
+        }
+        if (level == "M993_WindsAmusement")
+        {
+            // The park: six start points and their spawn points, the event camera, and the GM's Wind God that
+            // the first player is turned into.
+            for (int i = 2; i <= 6; i++) Place("StartPoint" + i, 2f * i - 2f, 1.1f, 0f);
+            for (int i = 1; i <= 6; i++) Place("SpawnPoint" + i, 2f * i - 2f, 1.1f, 4f);
+            Place("EventCamera1", 0f, 4f, -8f);
+            Actor("WindGod_gm", typeof(WindGod_gm), 100).tag = "Player";
         }
         if (level == "M961_DanceAudition")
         {
@@ -159,6 +223,30 @@ public static class Program
         foreach (var f in script.GetFields())
             if (f.FieldType == typeof(GameObject) && f.GetValue(prefab.GetComponent(script)) == null)
                 f.SetValue(prefab.GetComponent(script), Resources.Load(path + "Effects/" + f.Name, typeof(GameObject)));
+        return prefab;
+    }
+
+    // A named object of a level at a place (its start, spawn and event points, its altar).
+    static GameObject Place(string name, float x, float y, float z)
+    {
+        var point = new GameObject(name);
+        point.transform.position = new Vector3(x, y, z);
+        return point;
+    }
+
+    // A monster's or god's prefab where the game loads it for its type (Game.getPrefab), as its asset would
+    // hold it: tagged Enemy, its controller, CharacterControl with its type and hp, its script (the common
+    // Creature where no file holds its own), animation and sound.
+    static GameObject Actor(string type, Type script, int hp)
+    {
+        var prefab = Game.getPrefab(type);
+        if (!prefab.GetComponent<CharacterControl>())
+            foreach (var t in new[] { typeof(CharacterController), typeof(CharacterControl), script, typeof(Animation), typeof(AudioSource) })
+                prefab.AddComponent(t);
+        var control = prefab.GetComponent<CharacterControl>();
+        control.Type = type;
+        control.hp = control.mhp = hp;
+        prefab.tag = "Enemy";
         return prefab;
     }
 

@@ -46,6 +46,10 @@ namespace ExitGames.Client.Photon
 		// What the mission events of a room told: its kills, each dancer's last score and combo.
 		readonly Dictionary<string, int> missionCounts = new Dictionary<string, int>();
 		int nextReward = 1;
+		// The mission of each game room, as its players joined it (51).
+		readonly Dictionary<string, int> games = new Dictionary<string, int>();
+		// The runners of a 993 room that the Wind God has caught.
+		readonly HashSet<string> caught = new HashSet<string>();
 
 		Hashtable Mission(PhotonPeer peer, Client c, Account acc, byte op, Hashtable rq)
 		{
@@ -218,7 +222,7 @@ namespace ExitGames.Client.Photon
 		/// The end of a mission, from the mission events (141 code, 145 value) of its room: 921 at the
 		/// room's 20th kill (9213, 9214), 925 failed when EarthGod falls (9253), 961 at the final
 		/// dance result (9619, 0 failed), 974 after the closing talk (9742), 993 after the Wind God's
-		/// ending (9932). The whole room hears the mission complete event (142) with the result (31)
+		/// ending (9932), which the last runner's fall starts (Fell). The whole room hears the mission complete event (142) with the result (31)
 		/// and the reward: a mission's 100 EXP, 50 Gil, 5 points and two HP Potion 1 picked within
 		/// 10 s; the dance's players, their scores and combos and the same potions.
 		/// </summary>
@@ -257,6 +261,24 @@ namespace ExitGames.Client.Photon
 				done[88] = 10f;
 			}
 			ToRoom(peer, c, 142, new Hashtable { { (byte)42, Both(done) } }, true);
+		}
+
+		/// <summary>
+		/// 993 (WindsAmusement): the room's first player is the Wind God, whose client turns it into the GM's
+		/// WindGod_gm (whose commands no file holds), and the others run from it. When the last runner is
+		/// knocked out (75) or falls (76), the whole room hears the end of the Wind God's game (-9932) as a
+		/// game event.
+		/// </summary>
+		void Fell(PhotonPeer peer, Client c, byte code)
+		{
+			int game;
+			if ((code != 75 && code != 76) || c.Room == null || !games.TryGetValue(c.Room, out game) || game != 993)
+				return;
+			int[] uids = RoomUIDs(c.Room);
+			if (uids[0] == c.UID)
+				return;
+			if (caught.Add(c.Room + ":" + c.UID) && uids.Skip(1).All(u => caught.Contains(c.Room + ":" + u)))
+				ToRoom(peer, c, 141, new Hashtable { { (byte)42, Both(new Hashtable { { 141, -9932 }, { 145, 1 }, { 43, uids[0] } }) } }, true);
 		}
 
 		/// <summary>

@@ -203,6 +203,7 @@ namespace ExitGames.Client.Photon
 				{
 					LeaveRoom(peer, c);
 					c.Room = "game:" + Convert.ToInt32(rq[(byte)4]);
+					games[c.Room] = Convert.ToInt32(rq[(byte)5]);
 					r[(byte)4] = rq[(byte)4];
 					r[(byte)5] = rq[(byte)5];
 					r[(byte)8] = RoomUIDs(c.Room);
@@ -295,6 +296,7 @@ namespace ExitGames.Client.Photon
 						return;
 					}
 					ToRoom(peer, c, code, new Hashtable { { (byte)9, rq[(byte)9] }, { (byte)42, rq[(byte)42] } }, false);
+					Fell(peer, c, code);
 					return;
 				}
 				case 100: // ping

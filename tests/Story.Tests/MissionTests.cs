@@ -20,25 +20,10 @@ class RoomMate : IPhotonPeerListener
 [Collection("engine")]
 public class MissionTests
 {
-	// A character prefab as its asset holds it: the race script with its controller (the asset is
-	// loaded once for all tests).
-	static GameObject Prefab<T>(string path, string type, int hp = 100) where T : Component
-	{
-		GameObject prefab = (GameObject)Resources.Load(path, typeof(GameObject));
-		if (!prefab.GetComponent<T>())
-			foreach (System.Type t in new[] { typeof(CharacterController), typeof(Animation), typeof(AudioSource), typeof(CharacterControl), typeof(T) })
-				prefab.AddComponent(t);
-		CharacterControl c = prefab.GetComponent<CharacterControl>();
-		c.Type = type;
-		c.hp = c.mhp = hp;
-		c.mp = c.mmp = 100;
-		return prefab;
-	}
-
 	static void Click(GuiDraw d) { InputStandIn.Click(d.Rect.x + d.Rect.width / 2, d.Rect.y + d.Rect.height / 2); }
 
-	// A mission's level as the player builds it (Program.CreateLevelScene), for a character of the race
-	// that has joined the mission's game room (game id game), loaded under its name.
+	// A mission's level as the player builds it (Program.CreateLevelScene), loaded under its name, for a
+	// character of the race that has joined the mission's game room (game id game).
 	static void Level(string level, int code, int game, string race)
 	{
 		Scene.Reset();
@@ -61,54 +46,36 @@ public class MissionTests
 		}
 	}
 
-	// A mission's scene from its controller's setup: the controller on the main camera with the
-	// game's windows, a start point, the ground and count monsters of a type (hp 4, the fungon's
-	// script) placed before the start point. The player's Cat is made by the controller; a hit of
-	// its left click (GameGui) deals at least 4, so none is knocked out of its reach alive.
-	static void Mission<T>(int code, string monster, string monsterPath, int count) where T : Component
-	{
-		Scene.Reset();
-		Scene.Connect();
-		Prefab<Fungon>(monsterPath, monster, 4).tag = "Enemy";
-		Prefab<Cat>("GameAssets/Characters/Heroes/Cat/Cat", "Cat");
-		TestControl.fakeNewCharacterData("Cat", 10, 10, "none");
-		CharacterData.useCharacter(0);
-		PlayerData.UID = 1; // the server's first account
-		// The lobby has joined the mission's game room before its scene loads.
-		PhotonClient.Connection.OpCustom(51, new Hashtable { { (byte)4, 5 }, { (byte)5, code } }, true);
-		Engine.Run(2);
-		Game.mNextGameCode = code;
-		Scene.MainCamera(typeof(PlayerCameraControl), typeof(GameGui), typeof(StoryGui), typeof(CompleteGui), typeof(LoadingGui), typeof(T)).GetComponent<CompleteGui>().enabled = false;
-		new GameObject("StartPoint1").transform.position = new Vector3(0, 1.1f, 0);
-		new GameObject("Floor").AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
-		for (int i = 0; i < count; i++)
-			Scene.Character<Fungon>(0, false, new Vector3(0.1f * i - 1, 1, 2), 12).GetComponent<CharacterControl>().Type = monster;
-	}
-
-	// The attack button (a click in the screen's middle, where no window has a control) until the
-	// monsters before the player are dead; no fault on the way.
-	static void KillAll(string monster)
+	// Fights as the player would (mission.txt): a right click clears the target, Tab picks the nearest
+	// enemy, a left click in the field swings at it, until done; no fault on the way.
+	static void Fight(System.Func<bool> done)
 	{
 		int logged = Engine.Log.Count;
-		for (int i = 0; i < 5 && Object.FindObjectsOfType<CharacterControl>().Any(c => c.Type == monster && c.hp > 0); i++)
+		for (int i = 0; i < 60 && !done(); i++)
 		{
+			InputStandIn.Key(KeyCode.Mouse1);
+			InputStandIn.Key(KeyCode.Tab);
+			Engine.Run(2);
 			InputStandIn.Click(512, 300);
-			Engine.Run(25);
+			Engine.Run(75);
 		}
 		Assert.DoesNotContain(Engine.Log.Skip(logged), l => l.StartsWith("Exception"));
-		Assert.DoesNotContain(Object.FindObjectsOfType<CharacterControl>(), c => c.Type == monster && c.hp > 0);
+		Assert.True(done());
+	}
+
+	static int Living(string type)
+	{
+		return Object.FindObjectsOfType<CharacterControl>().Count(c => c.Type == type && c.hp > 0);
 	}
 
 	[Fact]
 	public void AncientForestIsWonByThePlayersAttacksAndLeftForTheTown()
 	{
-		Mission<M921_AncientForest2>(921, "Fungon", "GameAssets/Characters/Plants/Fungon/Fungon", 20);
-		Engine.Run(60);
+		Level("M921_AncientForest2", 921, 5, "Wolf");
+		Engine.Run(300);
 		Assert.Equal(eGameState.Normal, Game.mGameState);
-		// The 20 kills reported end the mission on the server.
-		KillAll("Fungon");
-		Engine.Run(50);
-		Assert.Equal(eGameState.Complete, Game.mGameState);
+		// The forest sends a fungus for each one killed; the 20 kills reported end the mission on the server.
+		Fight(() => Game.mGameState == eGameState.Complete);
 		// The result, the score, then the reward board: after the 10 s the server gives, the
 		// reward is picked and claimed from the server, which grants it.
 		Engine.Run(900);
@@ -123,15 +90,34 @@ public class MissionTests
 	}
 
 	[Fact]
-	public void DeliverancePassSendsAnotherDoovForTheOneKilled()
+	public void DeliverancePassDoovFightsAndAnotherComesForTheOneKilled()
 	{
-		Mission<M974_DeliverancePass>(974, "Doov", "GameAssets/Characters/Elementals/Doov/Doov", 1);
-		for (int i = 1; i <= 5; i++) new GameObject("SpawnPoint" + i).transform.position = new Vector3(0, 1, 10);
+		Level("M974_DeliverancePass", 974, 5, "Wolf");
 		Engine.Run(1000); // the opening talk
 		Assert.Equal(eGameState.Normal, Game.mGameState);
-		KillAll("Doov");
-		Engine.Run(350);
-		Assert.Single(Object.FindObjectsOfType<CharacterControl>(), c => c.Type == "Doov" && c.hp > 0);
+		CharacterControl player = Game.mPlayer.GetComponent<CharacterControl>();
+		int hp = player.hp;
+		Engine.Run(150); // the Doov runs at the player and strikes
+		Assert.True(player.hp < hp);
+		Fight(() => Living("Doov") == 0);
+		Engine.Run(350); // 6 s after the kill
+		Assert.Equal(1, Living("Doov"));
+	}
+
+	[Fact]
+	public void TheWindGodCatchingTheLastRunnerEndsWindsAmusement()
+	{
+		Level("M993_WindsAmusement", 993, 7, "Wolf");
+		RoomMate runner = new RoomMate(7, 993);
+		Engine.Run(100);
+		// The first player is turned into the GM's Wind God.
+		Assert.NotNull(Game.mPlayer.GetComponent<WindGod_gm>());
+		Assert.Equal(eGameState.Normal, Game.mGameState);
+		// The runner is knocked out: the server ends the game, the Wind God's ending plays and is reported.
+		runner.Send(92, new Hashtable { { (byte)60, (byte)75 }, { (byte)9, 2 }, { (byte)42, new Hashtable() } });
+		Engine.Run(900);
+		Assert.Contains("Log: On Mission Complete:1", Engine.Log.Cast<string>());
+		Assert.Equal(eGameState.Complete, Game.mGameState);
 	}
 
 	[Fact]
@@ -184,13 +170,23 @@ public class GallonBotGuiTests
 		TestControl.fakeNewCharacterData("Bat", 10, 10, "none");
 		CharacterData.useCharacter(0);
 		Game.mGameMana = 7;
-		// In a mission the window opens with the scene, before the mission's player is made.
-		GameObject camera = Scene.MainCamera(typeof(PlayerCameraControl), typeof(M801_LifeAsAGallonBot_gui));
 		Game.mGameType = 5;
-		Game.mPlayer = Scene.Character<Bat>(1, true, Vector3.zero, 8).gameObject;
+		Engine.LevelLoading += Program.CreateLevelScene;
+		try
+		{
+			Game.mNextGameCode = 801;
+			Game.loadNextLevel();
+			Engine.Run(1);
+		}
+		finally
+		{
+			Engine.LevelLoading -= Program.CreateLevelScene;
+		}
+		// The player as the level's controller (in no file) would make it, from the server's answer.
+		Game.createPlayer(new Hashtable { { (byte)75, (short)1 }, { (byte)122, 0 }, { (byte)123, 55 }, { (byte)124, 0 }, { (byte)126, 0 }, { (byte)127, 0 }, { (byte)128, 200 } });
 		Engine.Run(60);
-		camera.SendMessage("newGameMessage", "Gallon charged");
-		camera.SendMessage("newNoticeBar", "Reach the gate");
+		Camera.main.SendMessage("newGameMessage", "Gallon charged");
+		Camera.main.SendMessage("newNoticeBar", "Reach the gate");
 		Engine.Run(1);
 		string[] texts = GuiRecorder.LastFrame.Select(d => d.Text).ToArray();
 		Assert.Contains("Gallon charged", texts);
