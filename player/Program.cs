@@ -82,7 +82,8 @@ public static class Program
     /// The objects of a camp or city level (G3x, T5x) or a mission level (Mxxx), as its scene would hold them
     /// (Engine.LevelLoading): the main camera with the windows the level's code looks up on it, the ground and
     /// the start point; in a mission the level's controller (the class named like the level) and the prefabs
-    /// (blank here) of the characters it makes, and for the forest its spawn points and fungi. The network
+    /// (blank here) of the characters it makes, and the spawn points, named objects, placed monsters and own
+    /// window that its controller loads and looks up. The network
     /// object stays. No file holds a town's controller: nothing makes the player's character in a town.
     /// </summary>
     public static void CreateLevelScene(string level)
@@ -192,7 +193,7 @@ public static class Program
             for (int i = 2; i <= 6; i++) Place("StartPoint" + i, 2f * i - 2f, 1.1f, 0f);
             for (int i = 1; i <= 6; i++) Place("SpawnPoint" + i, 2f * i - 2f, 1.1f, 4f);
             Place("EventCamera1", 0f, 4f, -8f);
-            Actor("WindGod_gm", typeof(WindGod_gm), 100).tag = "Player";
+            Actor("WindGod_gm", typeof(WindGod_gm), 100);
         }
         if (level == "M961_DanceAudition")
         {
