@@ -513,7 +513,7 @@ public class LobbyGui : MonoBehaviour
         // The saved channel is clamped to 0..99 before being sent as a 16-bit value.
         parameters.Add(0x15, PhotonClient.cInt16(Mathf.Clamp(PlayerPrefs.GetInt("channel", 0), 0, 0x63)));
         Game.IsReturnToLobby = true;
-        this.onJoinTown();
+        this.peer.OpCustom(0x29, parameters, true);
     }
 
     public virtual void LoadcDat(int slot)

@@ -43,6 +43,8 @@ namespace ExitGames.Client.Photon
 		// Arena matches found by matchmaking: game id to the quest and the players of both rooms.
 		readonly Dictionary<int, KeyValuePair<int, int[]>> matches = new Dictionary<int, KeyValuePair<int, int[]>>();
 		readonly HashSet<string> claims = new HashSet<string>();
+		// The items of each reward (by its code), kept until they are claimed.
+		readonly Dictionary<int, string[]> rewardItems = new Dictionary<int, string[]>();
 		// What the mission events of a room told: its kills, each dancer's last score and combo.
 		readonly Dictionary<string, int> missionCounts = new Dictionary<string, int>();
 		int nextReward = 1;
@@ -241,7 +243,8 @@ namespace ExitGames.Client.Photon
 				result = code != 9619 || value > 0 ? 1 : 0;
 			if (result < 0)
 				return;
-			Hashtable done = new Hashtable { { 31, result }, { 32, nextReward++ }, { 55, "f_hpp1%2" } };
+			Hashtable done = new Hashtable { { 31, result }, { 32, nextReward }, { 55, "f_hpp1%2" } };
+			rewardItems[nextReward++] = ((string)done[55]).Split(',');
 			if (code == 9619)
 			{
 				int[] uids = RoomUIDs(c.Room);
@@ -255,6 +258,14 @@ namespace ExitGames.Client.Photon
 				done[48] = 50;
 				done[53] = 5;
 				done[88] = 10f;
+				// What is granted is kept: the Gil in each player's account, the EXP in the
+				// record of the character it plays.
+				foreach (Client o in clients.Values.Where(o => o.Room == c.Room))
+				{
+					accounts[o.UID].Gil += 50;
+					if (Current(o) != null)
+						Current(o)[(byte)77] = Int(Current(o), 77) + 100;
+				}
 			}
 			ToRoom(peer, c, 142, new Hashtable { { (byte)42, Both(done) } }, true);
 		}
@@ -268,6 +279,10 @@ namespace ExitGames.Client.Photon
 		{
 			int code = Int(rq, 21), slot = Int(rq, 22);
 			bool got = claims.Add(c.Room + ":" + code + ":" + slot);
+			// The item taken goes into the claimer's character record, as the client puts it in its inventory.
+			string[] items;
+			if (got && rewardItems.TryGetValue(code, out items) && Current(c) != null)
+				PutItem(Current(c), items[slot]);
 			Hashtable mine = Both(new Hashtable { { (byte)21, code }, { (byte)22, slot }, { (byte)31, got ? 2 : 3 } });
 			Hashtable theirs = Both(new Hashtable { { (byte)21, code }, { (byte)22, slot }, { (byte)31, 3 } });
 			if (asOperation)

@@ -26,6 +26,7 @@ namespace ExitGames.Client.Photon
 			public string Room;
 			public int CID;
 			public int Player;
+			public object Team;
 			public readonly List<int> Actors = new List<int>();
 		}
 
@@ -185,13 +186,13 @@ namespace ExitGames.Client.Photon
 					}
 					break;
 				}
-				case 41: // join / load town: the room is map and channel
+				case 41: // join / load town: the room is map and channel (the lobby sends them under int keys)
 				case 42:
 				{
 					LeaveRoom(peer, c);
-					c.Room = "town:" + rq[(byte)47] + ":" + Convert.ToInt32(rq[(byte)21]);
-					r[(byte)47] = rq[(byte)47];
-					r[(byte)21] = rq[(byte)21];
+					c.Room = "town:" + Get(rq, 47) + ":" + Int(rq, 21);
+					r[(byte)47] = Get(rq, 47);
+					r[(byte)21] = Get(rq, 21);
 					r[(byte)8] = RoomUIDs(c.Room);
 					break;
 				}
@@ -229,12 +230,16 @@ namespace ExitGames.Client.Photon
 						DestroyActors(peer, c);
 					Save(acc, c, rq);
 					// A create from a client whose player already stands in the room (a mission's
-					// client announcing the body it built from the first reply) only updates its record.
-					if (op == 61 && c.Actors.Contains(c.Player))
-						return;
-					int nr = nextPlayerActor++;
-					c.Actors.Add(nr);
-					c.Player = nr;
+					// client reporting the body it built from the first reply) makes no new actor
+					// and has no reply: it updates the record and is relayed for that actor.
+					bool standing = op == 61 && c.Actors.Contains(c.Player);
+					if (!standing)
+					{
+						c.Actors.Add(nextPlayerActor);
+						c.Player = nextPlayerActor++;
+						c.Team = rq[(byte)75];
+					}
+					int nr = c.Player;
 					r = (Hashtable)rq.Clone();
 					// The peer's handler (Game.createPeer) reads, under int keys, the character's
 					// look, stats, equipment and skills: the record the server keeps gives what the
@@ -256,14 +261,21 @@ namespace ExitGames.Client.Photon
 					r[(byte)82] = ch != null ? ch[(byte)72] : acc.Name;
 					r[(byte)83] = "none";
 					r = Both(r);
-					// Others place the peer by its team (layer); the town's own player sends none: team 1.
+					// Others place the peer by its team (layer), as its create gave it; the town's own
+					// player sends none: team 1.
 					Hashtable peerData = (Hashtable)r.Clone();
-					if (peerData[75] == null)
-						peerData[75] = peerData[(byte)75] = (short)1;
+					peerData[75] = peerData[(byte)75] = c.Team ?? (short)1;
 					// There the peer reads the action the actor is in (the request's 120 is the
 					// bonus line): a new actor is in none.
 					peerData[120] = peerData[(byte)120] = (short)0;
-					ToRoom(peer, c, 61, new Hashtable { { (byte)9, nr }, { (byte)42, peerData } }, false);
+					// Game.createPeer reads the character's stats: the room hears of the player when
+					// they are known, from its record at once, else from the body its client reports
+					// (a lobby-made record holds only the stat string, 115); a reported body is
+					// relayed, the peers' copy made anew from it.
+					if (peerData[105] != null)
+						ToRoom(peer, c, 61, new Hashtable { { (byte)9, nr }, { (byte)42, peerData } }, false);
+					if (standing)
+						return;
 					break;
 				}
 				case 63: // create actor (monsters and objects)
