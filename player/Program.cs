@@ -9,6 +9,7 @@
 // a saved preference (Unity keeps PlayerPrefs between runs; the stand-in starts empty).
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 
@@ -26,7 +27,7 @@ public static class Program
         if (script != null)
             foreach (var line in File.ReadAllLines(script))
                 if (line.Trim().StartsWith("select ")) Camera.main.SendMessage("selectChar", int.Parse(line.Trim().Substring(7)));
-                else if (line.Trim().StartsWith("enable ")) ((Behaviour)Camera.main.GetComponent(line.Trim().Substring(7))).enabled = true;
+                else if (line.Trim().StartsWith("enable ")) Enable(line.Trim().Substring(7));
                 else if (line.Trim().StartsWith("pref ")) PlayerPrefs.SetInt(line.Trim().Split(' ')[1], int.Parse(line.Trim().Split(' ')[2]));
                 else Engine.RunScript(new[] { line });
         Engine.Run(frames);
@@ -48,11 +49,12 @@ public static class Program
     public static GameObject CreateLobbyScene()
     {
         Game.Init(Game.version);
-        // The lobby's character models (Resources prefabs, blank here) carry their animations.
+        // The lobby's character models (Resources prefabs, blank here) carry their animations, the Whale's its mesh Whale_tri.
         foreach (var race in new[] { "Wolf", "Sheep", "Panda", "Chameleon", "Mole", "Whale", "Bat", "Penguin", "Monkey", "Rabbit", "Cat", "Bison" })
         {
             var model = (GameObject)Resources.Load("GameAssets/Characters/Lobby/viewChar/" + race, typeof(GameObject));
             if (!model.animation) model.AddComponent<Animation>();
+            if (race == "Whale" && !model.transform.Find("Whale_tri")) Part(model, "Whale_tri");
         }
         var listener = new GameObject("NetworkListener").AddComponent<PhotonListener>();
         var camera = new GameObject("Main Camera");
@@ -95,6 +97,7 @@ public static class Program
         camera.AddComponent<LoadingGui>();
         camera.AddComponent<PlayerCameraControl>();
         camera.AddComponent<GameGui>();
+        camera.AddComponent<CameraEffect>();
         if (mission)
         {
             camera.AddComponent<StoryGui>();
@@ -130,21 +133,102 @@ public static class Program
         }
     }
 
-    // A character's prefab as its asset would hold it: its tag, controller, CharacterControl with its type, its script
-    // with the effects it names (blank, from its Effects folder), animation and sound.
-    static GameObject Prefab(string folder, string type, Type script)
+    // A character's prefab as its asset would hold it (the asset named like its type, else a variant of it, such as
+    // BarrelBot1): its tag, controller, CharacterControl with its type, its script with the effects it names (from its
+    // Effects folder, see Effect), animation and sound; a hero's model holds its two weapon parts (CharacterControl's
+    // mWep1 and mWep2), the Whale's its mesh Whale_tri; the Mole's bots are built beside it.
+    public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
         string path = "GameAssets/Characters/" + folder + "/" + type + "/";
-        var prefab = (GameObject)Resources.Load(path + type, typeof(GameObject));
+        var prefab = (GameObject)Resources.Load(path + (asset ?? type), typeof(GameObject));
         if (!prefab.GetComponent<CharacterControl>())
+        {
             foreach (var t in new[] { typeof(CharacterController), typeof(CharacterControl), script, typeof(Animation), typeof(AudioSource) })
                 prefab.AddComponent(t);
-        prefab.GetComponent<CharacterControl>().Type = type;
+            if (folder == "Heroes")
+            {
+                prefab.GetComponent<CharacterControl>().mWep1 = Part(prefab, "weapon1");
+                prefab.GetComponent<CharacterControl>().mWep2 = Part(prefab, "weapon2");
+            }
+            if (type == "Whale") Part(prefab, "Whale_tri");
+            if (type == "Mole")
+                for (int lv = 1; lv <= 4; lv++)
+                {
+                    Prefab("Robots", "BarrelBot", typeof(BarrelBot), "BarrelBot" + lv);
+                    Prefab("Robots", "AutoGyroGun", typeof(AutoGyroGun), "AutoGyroGun" + lv);
+                }
+        }
+        prefab.GetComponent<CharacterControl>().Type = asset ?? type;
         prefab.tag = folder == "Heroes" ? "Player" : "Enemy";
+        foreach (var e in Effects)
+            if (e.Key.StartsWith(type + "/")) Effect(path + "Effects/" + e.Key.Substring(type.Length + 1), e.Value);
+        // A field named mX holds what the script makes itself (mSwallowObject, mGrandMark): the asset leaves it empty.
         foreach (var f in script.GetFields())
-            if (f.FieldType == typeof(GameObject) && f.GetValue(prefab.GetComponent(script)) == null)
-                f.SetValue(prefab.GetComponent(script), Resources.Load(path + "Effects/" + f.Name, typeof(GameObject)));
+            if (f.FieldType == typeof(GameObject) && f.GetValue(prefab.GetComponent(script)) == null && !(f.Name[0] == 'm' && char.IsUpper(f.Name[1])))
+                f.SetValue(prefab.GetComponent(script), Effect(path + "Effects/" + f.Name));
         return prefab;
+    }
+
+    // The effects a race's code names (by its script's fields or loading them from its Effects folder) and looks a
+    // component up on, with the scripts their prefabs carry beside Effect's rule: a shot that its own script flies
+    // (Shot), a mine (Trap), the scripts of a shot or effect, the Mole's falling shell.
+    static readonly Dictionary<string, Type[]> Effects = new Dictionary<string, Type[]>
+    {
+        { "Chameleon/nAttack", Shot(typeof(Chameleon_nAttack)) },
+        { "Chameleon/bugSlayer_eye", new Type[0] },
+        { "Chameleon/castRing", new Type[0] },
+        { "Mole/nAttack_fire", new[] { typeof(Rigidbody) } },
+        { "Mole/stunGrenade", Shot(typeof(Mole_stunGrenade)) },
+        { "Mole/mine1", Trap(typeof(Mole_mine)) }, { "Mole/mine2", Trap(typeof(Mole_mine)) },
+        { "Mole/mine3", Trap(typeof(Mole_mine)) }, { "Mole/mine4", Trap(typeof(Mole_mine)) },
+        { "Mole/stunMine1", Trap(typeof(Mole_stunMine)) }, { "Mole/stunMine2", Trap(typeof(Mole_stunMine)) },
+        { "Monkey/fireBall1", new[] { typeof(ProjectileControl) } },
+        { "Penguin/manaMissile_fire", Shot(typeof(Penguin_manaMissile)) },
+        { "Sheep/nAttack", new[] { typeof(ProjectileControl) } },
+        { "Sheep/holylight_ring", new Type[0] },
+        { "Sheep/redSeal", new Type[0] },
+        { "Sheep/blueSeal", new Type[0] },
+    };
+
+    // A shot that its own script flies: on a trigger and a rigidbody, with ProjectileControl.
+    static Type[] Shot(Type script) { return new[] { typeof(SphereCollider), typeof(Rigidbody), typeof(ProjectileControl), script }; }
+
+    // A mine that its own script sets off: on a trigger.
+    static Type[] Trap(Type script) { return new[] { typeof(SphereCollider), script }; }
+
+    // An effect's prefab (blank art) with what its code looks up on it: the scripts it carries, and by the rule a
+    // shot (it carries ProjectileControl or its name ends in fire) flies by ProjectileControl at 15 m/s, any other
+    // effect plays by EffectControl and its Animation.
+    static GameObject Effect(string path, params Type[] carries)
+    {
+        var effect = (GameObject)Resources.Load(path, typeof(GameObject));
+        if (effect.GetComponents<Component>().Length > 1) return effect;
+        foreach (var t in carries)
+            if (effect.AddComponent(t) is Collider) effect.collider.isTrigger = true;
+        if (path.EndsWith("fire") || effect.GetComponent<ProjectileControl>())
+            (effect.GetComponent<ProjectileControl>() ?? effect.AddComponent<ProjectileControl>()).velocity = new Vector3(0f, 0f, 15f);
+        else
+        {
+            effect.AddComponent<EffectControl>();
+            effect.AddComponent<Animation>();
+        }
+        return effect;
+    }
+
+    // A named child of a model (a mesh or a weapon the art holds).
+    static GameObject Part(GameObject model, string name)
+    {
+        var part = new GameObject(name);
+        part.transform.parent = model.transform;
+        return part;
+    }
+
+    // A script's enable line: the main camera's window opens; a window the camera lacks is named in the log.
+    static void Enable(string window)
+    {
+        var gui = (Behaviour)Camera.main.GetComponent(window);
+        if (gui) gui.enabled = true;
+        else Debug.Log("enable " + window + ": the main camera has no " + window);
     }
 
     static GameObject Place(string name, GameObject altar, float x)

@@ -36,14 +36,10 @@ public class BatTests
 		return new CopyClient();
 	}
 
-	// A character of a race as the game loads it: its model brings the Animation and AudioSource, its data
-	// the hp, its spawn the network position a remote copy is held at.
+	// A hero of a race from its prefab as the player builds it, its spawn the network position a remote copy is held at.
 	public static CharacterControl Fighter<T>(int actorNr, bool isMine, Vector3 position, int layer) where T : Component
 	{
-		CharacterControl cc = Scene.Character<T>(actorNr, isMine, position, layer).GetComponent<CharacterControl>();
-		cc.gameObject.AddComponent<Animation>();
-		cc.gameObject.AddComponent<AudioSource>();
-		cc.hp = cc.mhp = 1000;
+		CharacterControl cc = WolfFamilyCopy.Hero<T>(actorNr, isMine, position, layer).GetComponent<CharacterControl>();
 		cc.nPosition = cc.oPosition = position;
 		return cc;
 	}

@@ -5,30 +5,14 @@ using Arr = UnityScript.Lang.Array;
 [Collection("engine")]
 public class ChameleonTests
 {
-	// A Chameleon as its model holds it: the bow, and the arrow a flying trigger with the arrow script.
-	static CharacterControl Archer(int actorNr, bool isMine, Vector3 position, int layer)
-	{
-		CharacterControl cc = BatTests.Fighter<Chameleon>(actorNr, isMine, position, layer);
-		cc.mWep2 = new GameObject("bow");
-		GameObject arrow = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack", typeof(GameObject));
-		if (!arrow.GetComponent<Chameleon_nAttack>())
-		{
-			arrow.AddComponent<SphereCollider>().isTrigger = true;
-			arrow.AddComponent<Rigidbody>();
-			arrow.AddComponent<ProjectileControl>();
-			arrow.AddComponent<Chameleon_nAttack>();
-		}
-		return cc;
-	}
-
 	// The normal attack and the Hiding Charge (skill 111) are sent as actions; the skills go through doSkill (below).
 	[Fact]
 	public void AttackAndHidingChargeHurtTheTarget()
 	{
 		BatTests.Arena();
 		Game.mGameType = 5;
-		CharacterControl me = Archer(1, true, Vector3.zero, 8);
-		CharacterControl foe = Archer(2, false, new Vector3(0, 0, 6), 9);
+		CharacterControl me = BatTests.Fighter<Chameleon>(1, true, Vector3.zero, 8);
+		CharacterControl foe = BatTests.Fighter<Chameleon>(2, false, new Vector3(0, 0, 6), 9);
 		me.atk = 50;
 		foe.recieveForce = false; // stays where the shots are aimed
 		me.mSkillList.Add(111);
@@ -50,7 +34,7 @@ public class ChameleonTests
 	public void ChargeIsNotStartedWithoutItsSkill()
 	{
 		BatTests.CopyClient other = BatTests.Arena();
-		CharacterControl me = Archer(1, true, Vector3.zero, 8);
+		CharacterControl me = BatTests.Fighter<Chameleon>(1, true, Vector3.zero, 8);
 		me.GetComponent<Chameleon>().doBeginCharge(new Arr(new Vector3(0, 0, 5), null));
 		other.Receive();
 		Assert.Empty(other.Actions);
@@ -61,7 +45,7 @@ public class ChameleonTests
 	public void BloodBurnTradesHpForMpAndSp()
 	{
 		BatTests.Arena();
-		CharacterControl me = Archer(1, true, Vector3.zero, 8);
+		CharacterControl me = BatTests.Fighter<Chameleon>(1, true, Vector3.zero, 8);
 		me.mp = me.sp = 0;
 		me.mmp = me.msp = 100;
 		me.GetComponent<Chameleon>().doSkill(new Arr("chm_bloodBurn2", new Vector3(0, 0, 5), null));
@@ -74,7 +58,7 @@ public class ChameleonTests
 	public void RightStrideStepsTwiceToTheRightOfTheAim()
 	{
 		BatTests.Arena();
-		CharacterControl me = Archer(1, true, Vector3.zero, 8);
+		CharacterControl me = BatTests.Fighter<Chameleon>(1, true, Vector3.zero, 8);
 		me.GetComponent<Chameleon>().doSkill(new Arr("chm_rightStride2", new Vector3(0, 0, 5), null));
 		Engine.Run(2);
 		Assert.Equal(new Vector3(8, 0, 0), Math.vFlat(me.transform.position)); // standing on the floor
@@ -85,9 +69,7 @@ public class ChameleonTests
 	public void CampFireIsMadeAndSent()
 	{
 		BatTests.CopyClient other = BatTests.Arena();
-		CharacterControl me = Archer(1, true, Vector3.zero, 8);
-		GameObject ring = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/castRing");
-		if (!ring.GetComponent<Animation>()) ring.AddComponent<Animation>();
+		CharacterControl me = BatTests.Fighter<Chameleon>(1, true, Vector3.zero, 8);
 		me.GetComponent<Chameleon>().doSkill(new Arr("chm_campFire1", new Vector3(0, 0, 5), null));
 		Engine.Run(250);
 		other.Receive();

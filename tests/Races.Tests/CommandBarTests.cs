@@ -1,96 +1,81 @@
 using System;
 using System.Collections;
-using System.Linq;
 using UnityEngine;
 using Xunit;
 
+// Each race as a new user plays it, through the scenes and prefabs the player builds: made in the lobby (the creation
+// screen's right arrow picks the race), two skills of its tree learned and on its command bar as the server's record
+// carries them (no file holds the skill window), into mission 921 from the camp's board. Keys 1 and 2 run the skills
+// on the nearest fungus (Tab), the character back in standby after each; then left clicks kill fungi until the server
+// ends the mission.
 [Collection("engine")]
 public class CommandBarTests : IDisposable
 {
-	public void Dispose() { CharacterData.resetData(1); } // after the test, passed or not: a blank character for the tests whose heroes load it
-
-	static GameObject Cast(params Type[] components) { return new GameObject("cast", components); }
-
-	// Each race, the tree slot of a skill that hurts, how far its foe stands, and what its prefab carries besides
-	// the race script (the art is not shipped: the cast effects, the bow and arrow, the model's mesh).
-	static readonly object[][] races =
+	public void Dispose()
 	{
-		new object[] { typeof(Wolf), 211, 2f, null }, new object[] { typeof(Bat), 211, 2f, null },
-		new object[] { typeof(Bison), 251, 8f, null }, new object[] { typeof(Cat), 312, 2f, null },
-		new object[] { typeof(Chameleon), 201, 6f, (Action<GameObject>)(p =>
-		{
-			p.GetComponent<CharacterControl>().mWep2 = new GameObject("bow");
-			GameObject arrow = WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack", typeof(Rigidbody), typeof(ProjectileControl), typeof(Chameleon_nAttack));
-			arrow.AddComponent<SphereCollider>().isTrigger = true;
-		}) },
-		// The slayers run RPC_slayer, the rank naming the prey; a rank-5 skill's body takes no rank (rusty decay marks its foe).
-		new object[] { typeof(Chameleon), 341, 6f, (Action<GameObject>)(p =>
-		{
-			p.GetComponent<CharacterControl>().mWep2 = new GameObject("bow");
-			WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye", typeof(EffectControl));
-		}) },
-		new object[] { typeof(Chameleon), 432, 6f, (Action<GameObject>)(p => p.GetComponent<CharacterControl>().mWep2 = new GameObject("bow")),
-			(Func<CharacterControl, bool>)(foe => foe.hasStatus("rustyDecay")) },
-		new object[] { typeof(Mole), 221, 8f, null },
-		new object[] { typeof(Monkey), 301, 2f, (Action<GameObject>)(p =>
-		{
-			p.GetComponent<Monkey>().castRing = Cast(typeof(EffectControl));
-			p.GetComponent<Monkey>().castEffect_fire = Cast();
-		}) },
-		new object[] { typeof(Panda), 211, 0.9f, null }, // inside the qi strike's 1 m: its dash stops 0.01 off the foe it meets
-		new object[] { typeof(Penguin), 361, 2f, (Action<GameObject>)(p =>
-		{
-			p.GetComponent<Penguin>().castRing = Cast(typeof(EffectControl), typeof(Animation));
-			p.GetComponent<Penguin>().castEffect = Cast();
-		}) },
-		new object[] { typeof(Rabbit), 201, 4f, null },
-		new object[] { typeof(Sheep), 272, 4f, (Action<GameObject>)(p =>
-		{
-			p.GetComponent<Sheep>().castRing = Cast(typeof(EffectControl), typeof(Animation));
-			WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Sheep/Effects/holylight_ring", typeof(Animation));
-		}) },
-		new object[] { typeof(Whale), 201, 1f, (Action<GameObject>)(p => new GameObject("Whale_tri").transform.parent = p.transform) },
-	};
+		Engine.LevelLoading -= Program.CreateLevelScene;
+		PlayerPrefs.DeleteKey("lastMission");
+		for (int slot = 1; slot <= 3; slot++) CharacterData.resetData(slot);
+		CharacterData.useCharacter(1);
+	}
 
-	// A character of each race made as the game makes the player's, the skill on its command bar: a right click
-	// chooses the target, key 1 casts the skill on it, the race script sends it and the hit hurts the target.
-	[Fact]
-	public void KeyOneCastsTheCommandBarSkillOfEveryRaceOnTheTarget()
+	static void Click(float x, float y, int frames) { InputStandIn.Click(x, y); Engine.Run(frames); }
+
+	[Theory]
+	[InlineData("Wolf", 0, 211, 201)]
+	[InlineData("Chameleon", 3, 341, 201)]
+	[InlineData("Mole", 4, 221, 233)]
+	[InlineData("Whale", 5, 201, 211)]
+	[InlineData("Bat", 6, 231, 211)]
+	[InlineData("Penguin", 7, 361, 201)]
+	[InlineData("Monkey", 8, 301, 201)]
+	[InlineData("Cat", 10, 312, 301)]
+	[InlineData("Bison", 11, 251, 211)]
+	public void RaceMadeInTheLobbyRunsTwoCommandBarSkillsAndWinsTheForestByLeftClicks(string race, int arrows, int skill1, int skill2)
 	{
-		foreach (object[] race in races)
+		Scene.Reset();
+		Game.IsReturnToLobby = false;
+		for (int slot = 1; slot <= 3; slot++) CharacterData.resetData(slot);
+		Engine.LevelLoading += Program.CreateLevelScene;
+		PlayerPrefs.SetInt("lastMission", 921); // the mission the camp's board offers
+		Program.CreateLobbyScene();
+		Engine.Run(100);
+		Camera.main.SendMessage("selectChar", 1);
+		Engine.Run(60);
+		Click(512, 500, 120);
+		for (int i = 0; i < arrows; i++) Click(930, 375, 200);
+		Click(670, 430, 300);
+		Click(500, 190, 0); // the name field: its text cleared, the name typed, then OK
+		for (int i = 0; i < 14; i++) Engine.RunScript(new[] { "key Backspace", "frames 1" });
+		InputStandIn.Type("Momo");
+		Engine.Run(1);
+		Click(780, 505, 150);
+		Assert.Equal(race, CharacterData.cDat1.Type);
+		int[] skills = { skill1, skill2 };
+		PhotonClient.Connection.OpCustom(11, new Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)118, skills }, { (byte)119, skills } }, true);
+		PhotonClient.Connection.OpCustom(24, new Hashtable(), true); // the lobby reads its slots anew
+		Engine.Run(2);
+		Click(512, 500, 760); // the character: the camp loads; its board lists 12 s after it was made
+		Camera.main.GetComponent<MissionGui>().enabled = true; // the board's NPC clicked
+		Engine.Run(100);
+		Click(630, 503, 30);  // create
+		Click(630, 503, 300); // start: the starting talk, then the game's room and its level
+		Assert.Equal("M921_AncientForest1", Application.loadedLevelName);
+		CharacterControl me = Game.mPlayer.GetComponent<CharacterControl>();
+		Engine.RunScript(new[] { "hold W", "frames 10", "release W", "frames 5" });
+		for (int key = 1; key <= 2; key++)
 		{
-			Type type = (Type)race[0];
-			int slot = (int)race[1];
-			Scene.Reset();
-			CharacterData.resetData(1);
-			CharacterData.useCharacter(1);
-			CharacterData.current.Type = type.Name;
-			CharacterData.current.fakeData();
-			CharacterData.current.bStat = "5%5%5%5%30%5%5%5"; // mp and sp for the Sheep's holy light
-			CharacterData.current.sp = 100;
-			CharacterData.current.skill = CharacterData.current.command = new[] { slot };
-			GameGui gui = Scene.MainCamera(typeof(GameGui), typeof(CameraEffect)).GetComponent<GameGui>();
-			Scene.Connect();
-			Game.mGameState = eGameState.Normal;
-			Game.mGameType = 5;
-			// The level's floor, its top 0.5 up (the heroes placed at 0 rise onto it in the first frame): the game throws what stands
-			// below 0 back up to 100 (CharacterControl.MovementUpdate), and Game.createPlayer lifts the Whale's capsule 0.1 over its feet.
-			new GameObject("Ground").AddComponent<BoxCollider>().size = new Vector3(400, 1, 400);
-			WolfFamilyCopy other = new WolfFamilyCopy();
-			GameObject prefab = WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/" + type.Name + "/" + type.Name, typeof(CharacterController), typeof(CharacterControl), type, typeof(Animation), typeof(AudioSource));
-			if (race[3] != null) ((Action<GameObject>)race[3])(prefab);
-			GameObject player = Game.createPlayer(new Hashtable());
-			CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, player.transform.position + new Vector3(0, 0, (float)race[2]), 9).GetComponent<CharacterControl>();
-			Engine.Run(2);
-			// The player's right click on the foe, seen from its side, chooses the target.
-			gui.transform.position = foe.transform.position + new Vector3(6, 2, 0);
-			gui.transform.LookAt(foe.transform.position);
-			Vector3 at = Camera.main.WorldToScreenPoint(foe.transform.position);
-			Engine.RunScript(new[] { "point " + at.x + " " + (Screen.height - at.y), "key mouse1", "frames 1" });
-			InputStandIn.Key(KeyCode.Alpha1);
-			Engine.Run(600);
-			Assert.True(other.Codes().Contains(slot), type.Name + " sent " + string.Join(",", other.Codes()));
-			Assert.True(race.Length > 4 ? ((Func<CharacterControl, bool>)race[4])(foe) : foe.hp < 1000, type.Name + " did not hurt its target");
+			// The skill has run when its cooldown (its cType, which the command bar checks) has started.
+			string cType = SkillData.getSkill(SkillData.getSkillFromTree(race, skills[key - 1])).cType;
+			Engine.RunScript(new[] { "key Mouse1", "key Tab", "frames 2", "key " + key });
+			bool ran = false;
+			for (int f = 0; f < 400; f++) { Engine.Run(1); ran |= me.isTimeOut(cType) != 0f; }
+			Assert.True(ran, race + "'s " + cType + " did not run");
+			Assert.Equal("standby", me.actionState);
 		}
+		for (int i = 0; i < 40 && Game.mGameState != eGameState.Complete; i++)
+			Engine.RunScript(new[] { "key Mouse1", "key Tab", "frames 2", "click 512 300", "frames 75" });
+		Assert.Equal(eGameState.Complete, Game.mGameState);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
 	}
 }

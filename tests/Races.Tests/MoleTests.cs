@@ -16,12 +16,10 @@ class ListenerCopyClient : IPhotonPeerListener
 	public void PeerStatusCallback(StatusCode statusCode) { }
 	public void EventAction(byte eventCode, Hashtable photonEvent) { events.Add(new KeyValuePair<byte, Hashtable>(eventCode, photonEvent)); }
 
-	/// <summary>A character of a race as the game loads it: its model brings the Animation and AudioSource, its data the hp.</summary>
+	/// <summary>A hero of a race from its prefab as the player builds it, with 500 hp and no luck, held where it stands.</summary>
 	public static T Hero<T>(int actorNr, bool isMine, Vector3 position, int layer) where T : Component
 	{
-		T race = Scene.Character<T>(actorNr, isMine, position, layer);
-		race.gameObject.AddComponent<Animation>();
-		race.gameObject.AddComponent<AudioSource>();
+		T race = WolfFamilyCopy.Hero<T>(actorNr, isMine, position, layer);
 		CharacterControl cc = race.GetComponent<CharacterControl>();
 		cc.hp = cc.mhp = 500;
 		cc.lck = 0;
@@ -60,19 +58,20 @@ public class MoleTests
 		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
 		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
 		Mole hit = ListenerCopyClient.Hero<Mole>(3, false, new Vector3(0, 0, 8), 9);
+		hit.mChar.recieveForce = false; // stays where the charges fall when the shell hits
 		Engine.Run(1);
-		// The shell prefab the scene gives the race script.
-		mole.nAttack_fire = new GameObject("shell", typeof(ProjectileControl));
 		mole.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
 		Engine.Run(1);
 		Assert.Equal(new[] { 1 }, other.Codes());
 		Engine.Run(100);
+		Assert.Equal(new[] { -2 }, other.Codes()); // the shell's hit
+		int hp = hit.mChar.hp;
 		mole.doSkill(new UnityScript.Lang.Array("mol_tnt1", hit.transform.position, hit.gameObject));
 		Engine.Run(40);
 		// The throw's four charges have no action code (0); the copy's RPC_tnt (221) places charges only on the owner's client.
 		Assert.Equal(new[] { 0, 0, 0, 0, 221 }, other.Codes());
 		int damage = Damage.getDamage(mole.mChar.talAdjust(30), hit.mChar.def);
-		Assert.Equal(500 - damage, hit.mChar.hp);
+		Assert.Equal(hp - damage, hit.mChar.hp);
 	}
 
 	[Fact]

@@ -15,9 +15,6 @@ public class MonkeyTests
 		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
 		CharacterControl hit = ListenerCopyClient.Hero<Monkey>(3, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
 		Engine.Run(1);
-		// The cast effects the scene gives the race script.
-		me.castRing = new GameObject("castRing", typeof(EffectControl));
-		me.castEffect_fire = new GameObject("castEffect_fire");
 		me.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
 		Engine.Run(1);
 		Assert.Equal(new[] { 1 }, other.Codes());

@@ -15,10 +15,6 @@ public class PenguinTests
 		Penguin me = ListenerCopyClient.Hero<Penguin>(1, true, Vector3.zero, 8);
 		CharacterControl hit = ListenerCopyClient.Hero<Penguin>(3, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
 		Engine.Run(1);
-		// The cast effects and the shot the scene gives the race script.
-		me.castRing = new GameObject("castRing", typeof(EffectControl), typeof(Animation));
-		me.castEffect = new GameObject("castEffect");
-		me.nAttack_fire = new GameObject("nAttack_fire", typeof(ProjectileControl));
 		me.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
 		Engine.Run(1);
 		Assert.Equal(new[] { 1 }, other.Codes());
@@ -26,8 +22,8 @@ public class PenguinTests
 		int hp = hit.hp;
 		me.doSkill(new UnityScript.Lang.Array("pgn_absoluteZero1", hit.transform.position, hit.gameObject));
 		Engine.Run(1);
-		// The swing's shot (-1) went out after the swing, then the cast (361).
-		Assert.Equal(new[] { -1, 361 }, other.Codes());
+		// The swing's shot (-1) went out after the swing and hit (-2), then the cast (361).
+		Assert.Equal(new[] { -1, -2, 361 }, other.Codes());
 		Engine.Run(450);
 		// After the 6 s cast absolute zero is cast (365) and hits for talAdjust(40 * 1 + 55).
 		Assert.Equal(new[] { 365 }, other.Codes());

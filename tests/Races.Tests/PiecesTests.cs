@@ -15,7 +15,7 @@ public class PiecesTests : System.IDisposable
 	PhotonListener listener;
 
 	// The scene of a fight and the player's character as Game.createPlayer builds it from the chosen
-	// character's data; the prefab (art not shipped) given the components the real one carries.
+	// character's data, from its prefab as the player builds it.
 	T Player<T>(params System.Type[] camera) where T : Component
 	{
 		Scene.Reset();
@@ -26,7 +26,7 @@ public class PiecesTests : System.IDisposable
 		string race = typeof(T).Name;
 		TestControl.fakeNewCharacterData(race, 10, 10, "none");
 		CharacterData.useCharacter(0);
-		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/" + race + "/" + race, typeof(CharacterController), typeof(CharacterControl), typeof(T), typeof(Animation), typeof(AudioSource));
+		Program.Prefab("Heroes", race, typeof(T));
 		T me = Game.createPlayer(new Hashtable()).GetComponent<T>();
 		Engine.Run(1);
 		return me;
@@ -93,7 +93,6 @@ public class PiecesTests : System.IDisposable
 		me.lck = 0; // no luck bonus to the damage
 		me.addSkill(101); // the second and third swing learned
 		me.addSkill(102);
-		wolf.dust_forward = new GameObject("dust_forward"); // the effect the prefab gives the race script
 		// Each swing pressed inside the window the one before opens (0.3-0.8 s, 1.0-1.44 s from the first).
 		foreach (int frames in new[] { 25, 30, 60 })
 		{
@@ -111,7 +110,6 @@ public class PiecesTests : System.IDisposable
 	public void MoleBarrelBotIsBuiltUnderItsOwnNumber()
 	{
 		Mole mole = Player<Mole>(typeof(GameGui));
-		WolfFamilyCopy.Prefab("GameAssets/Characters/Robots/BarrelBot/BarrelBot1", typeof(CharacterController), typeof(CharacterControl));
 		mole.doSkill(new Arr("mol_barrelBot1", new Vector3(0, 0, 5), null));
 		Engine.Run(300);
 		CharacterControl bot = System.Linq.Enumerable.Single(Object.FindObjectsOfType<CharacterControl>(), c => c.isSummon);
@@ -153,6 +151,14 @@ public class PiecesTests : System.IDisposable
 		Assert.Equal(eGameState.Normal, Game.mGameState);
 	}
 
+	// The mount bundle's prefabs (no scene of the player's loads a bundle): a blank asset with the components its prefab carries.
+	static GameObject Mount(string path, params System.Type[] components)
+	{
+		GameObject prefab = (GameObject)Resources.Load(path, typeof(GameObject));
+		foreach (System.Type t in components) if (!prefab.GetComponent(t)) prefab.AddComponent(t);
+		return prefab;
+	}
+
 	[Fact]
 	public void WormBugMountRunsAndItsSpitLeavesGooThatSticksTheFoe()
 	{
@@ -160,14 +166,14 @@ public class PiecesTests : System.IDisposable
 		ListenerCopyClient other = new ListenerCopyClient();
 		Game.mGameType = 5;
 		// The mount bundle's prefabs: the mount, its spit and the goo the spit leaves.
-		GameObject spit = WolfFamilyCopy.Prefab("Mounts/cAttack", typeof(Rigidbody), typeof(SphereCollider), typeof(ProjectileControl), typeof(WormBugMount_cAttack));
+		GameObject spit = Mount("Mounts/cAttack", typeof(Rigidbody), typeof(SphereCollider), typeof(ProjectileControl), typeof(WormBugMount_cAttack));
 		spit.GetComponent<SphereCollider>().isTrigger = true;
 		spit.GetComponent<ProjectileControl>().velocity = new Vector3(0, 0, 20);
 		spit.GetComponent<ProjectileControl>().life = 2;
-		GameObject prefab = WolfFamilyCopy.Prefab("Mounts/WormBugMount_wolf", typeof(CharacterController), typeof(CharacterControl), typeof(WormBugMount), typeof(Animation), typeof(AudioSource));
+		GameObject prefab = Mount("Mounts/WormBugMount_wolf", typeof(CharacterController), typeof(CharacterControl), typeof(WormBugMount), typeof(Animation), typeof(AudioSource));
 		prefab.GetComponent<CharacterControl>().runSpeed = 3;
 		prefab.GetComponent<WormBugMount>().cAttack = spit;
-		GameObject goo = WolfFamilyCopy.Prefab("Mounts/emeralGoo", typeof(WormBugMount_emeralGoo));
+		GameObject goo = Mount("Mounts/emeralGoo", typeof(WormBugMount_emeralGoo));
 		new GameObject("WormBug_emeraldGoo", typeof(MeshFilter)).transform.parent = goo.transform;
 		prefab.GetComponent<WormBugMount>().emeralGoo = goo;
 		Game.MountBundle = AssetBundle.Create(prefab);

@@ -60,14 +60,6 @@ public class ReplayTests : System.IDisposable
 		}
 	}
 
-	// The art is not shipped: a blank asset of the game's with the components its prefab carries.
-	static GameObject Asset(string path, params System.Type[] components)
-	{
-		GameObject asset = (GameObject)Resources.Load("GameAssets/" + path, typeof(GameObject));
-		foreach (System.Type t in components) if (!asset.GetComponent(t)) asset.AddComponent(t);
-		return asset;
-	}
-
 	[Theory]
 	[InlineData("Bat", "bat_curse1", "nAttack1", "curse", 400)]
 	[InlineData("Bison", "bsn_farStun2", "nAttack1", "farStun", 40)]
@@ -84,17 +76,7 @@ public class ReplayTests : System.IDisposable
 	public void AttackAndSkillReplayOnTheSecondClientsCopyMadeFromTheNewPeerEvent(string race, string skill, string attackCommand, string skillCommand, int frames)
 	{
 		Scene.Reset();
-		GameObject prefab = Asset("Characters/Heroes/" + race + "/" + race, typeof(CharacterController), typeof(CharacterControl), typeof(Game).Assembly.GetType(race), typeof(Animation), typeof(AudioSource));
-		Component script = prefab.GetComponent(race);
-		foreach (string name in new[] { "castRing", "castEffect", "castEffect_fire", "nAttack_fire", "dust_forward" })
-			script.GetType().GetField(name)?.SetValue(script, name.EndsWith("fire") ? Asset(race + "/" + name, typeof(ProjectileControl)) : Asset(race + "/" + name, typeof(EffectControl), typeof(Animation)));
-		Asset("Characters/Heroes/Sheep/Effects/nAttack", typeof(ProjectileControl));
-		Asset("Characters/Heroes/Sheep/Effects/holylight_ring", typeof(Animation));
-		Asset("Characters/Heroes/Chameleon/Effects/nAttack", typeof(SphereCollider), typeof(Rigidbody), typeof(ProjectileControl), typeof(Chameleon_nAttack)).collider.isTrigger = true;
-		// A model part the code finds: the Whale's Whale_tri, the others' weapon (the Chameleon shoots from its bow).
-		GameObject part = new GameObject(race == "Whale" ? "Whale_tri" : "bow");
-		part.transform.parent = prefab.transform;
-		prefab.GetComponent<CharacterControl>().mWep2 = part;
+		Program.Prefab("Heroes", race, typeof(Game).Assembly.GetType(race)); // the race's prefab as the player builds it
 		Scene.MainCamera(typeof(GameGui));
 		PhotonListener listener = Scene.Connect();
 		Hashtable room = new Hashtable { { (byte)4, 7 }, { (byte)5, 921 } };

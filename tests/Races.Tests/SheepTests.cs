@@ -9,18 +9,6 @@ public class SheepTests
 	CharacterControl me, foe;
 	WolfFamilyCopy other;
 
-	// What the Sheep's prefabs carry: its cast ring an EffectControl, its shot a ProjectileControl, its ring an Animation.
-	static Sheep Make(int actorNr, bool isMine, Vector3 position, int layer)
-	{
-		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Sheep/Effects/nAttack", typeof(ProjectileControl));
-		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Sheep/Effects/holylight_ring", typeof(Animation));
-		Sheep s = WolfFamilyCopy.Hero<Sheep>(actorNr, isMine, position, layer);
-		s.castRing = new GameObject("castRing");
-		s.castRing.AddComponent<EffectControl>();
-		s.castRing.AddComponent<Animation>();
-		return s;
-	}
-
 	void Start()
 	{
 		Scene.Reset();
@@ -30,7 +18,7 @@ public class SheepTests
 		Game.mGameType = 5;
 		WolfFamilyCopy.Ground();
 		other = new WolfFamilyCopy();
-		sheep = Make(1, true, Vector3.zero, 8);
+		sheep = WolfFamilyCopy.Hero<Sheep>(1, true, Vector3.zero, 8);
 		foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 4), 9).GetComponent<CharacterControl>();
 		me = sheep.GetComponent<CharacterControl>();
 		me.tal = 10; foe.def = 20;
@@ -43,12 +31,13 @@ public class SheepTests
 		Start();
 		sheep.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
 		Engine.Run(60);
+		int hp = foe.hp;
 		// Mana for two ticks of 8: the first marks the target, the second hits it, then the channel ends.
 		me.mp = 16;
 		sheep.doSkill(new Arr("shp_holyLight1", foe.transform.position, foe.gameObject));
 		Engine.Run(500);
-		Assert.Equal(new[] { 1, -1, 271, 273 }, other.Codes());
-		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(me.talAdjust(24))), foe.hp);
+		Assert.Equal(new[] { 1, -1, -2, 271, 273 }, other.Codes()); // the swing, its shot, the shot's hit, the light
+		Assert.Equal(hp - foe.defAdjust(me.dmgAdjust(me.talAdjust(24))), foe.hp);
 	}
 
 	[Fact]

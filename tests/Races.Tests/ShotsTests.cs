@@ -12,8 +12,8 @@ public class ShotsTests : System.IDisposable
 	// The hero's record is slot 0's; the other tests' heroes are made without one and read slot 1's.
 	public void Dispose() { CharacterData.useCharacter(1); }
 
-	// The player's own hero, made by Game.createPlayer from its prefab (the art is not shipped: the
-	// placeholder gets the components the real prefab carries), with atk 100 and no luck rolls.
+	// The player's own hero, made by Game.createPlayer from its prefab as the player builds it (its shot
+	// among its effects), with atk 100 and no luck rolls.
 	CharacterControl Player(string race)
 	{
 		Scene.Reset();
@@ -23,7 +23,7 @@ public class ShotsTests : System.IDisposable
 		Game.mGameType = 5;
 		WolfFamilyCopy.Ground();
 		other = new WolfFamilyCopy();
-		WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/" + race + "/" + race, typeof(CharacterController), typeof(CharacterControl), System.Type.GetType(race + ", Assembly-CSharp"), typeof(Animation), typeof(AudioSource));
+		Program.Prefab("Heroes", race, System.Type.GetType(race + ", Assembly-CSharp"));
 		CharacterData.useCharacter(0);
 		CharacterData.current.Type = race;
 		CharacterData.current.hp = CharacterData.current.mp = CharacterData.current.sp = CharacterData.current.ko = 100;
@@ -43,16 +43,9 @@ public class ShotsTests : System.IDisposable
 	{
 		CharacterControl me = Player(race);
 		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 8), 9).GetComponent<CharacterControl>();
-		// The shot the scene gives the race (the Sheep loads its own); a Mole's shell falls.
-		GameObject shot = (race == "Sheep") ? WolfFamilyCopy.Prefab("GameAssets/Characters/Heroes/Sheep/Effects/nAttack", typeof(ProjectileControl)) : new GameObject("shot", typeof(ProjectileControl));
-		shot.GetComponent<ProjectileControl>().velocity = new Vector3(0, 0, 15);
-		if (race == "Mole") shot.AddComponent<Rigidbody>();
 		Component hero = me.GetComponent(race);
-		foreach (string prefab in new[] { "nAttack_fire", "nAttack_hit" })
-			hero.GetType().GetField(prefab)?.SetValue(hero, (prefab == "nAttack_fire") ? shot : new GameObject(prefab));
 		hero.SendMessage("doNormalAttack", new Arr(foe.transform.position, foe.gameObject));
 		Engine.Run(120);
-		shot.GetComponent<ProjectileControl>().velocity = Vector3.zero; // the Sheep's prefab is shared with its other tests
 		Assert.Equal(1000 - foe.defAdjust(me.dmgAdjust(100)), foe.hp);
 		Assert.Contains(hitCode, other.Codes());
 	}
@@ -62,7 +55,6 @@ public class ShotsTests : System.IDisposable
 	{
 		CharacterControl me = Player("Mole");
 		ListenerCopyClient second = new ListenerCopyClient();
-		WolfFamilyCopy.Prefab("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun1", typeof(CharacterController), typeof(CharacterControl), typeof(AutoGyroGun));
 		me.GetComponent<Mole>().doSkill(new Arr("mol_autoGyroGun1", new Vector3(0, 0, 5), null));
 		Engine.Run(300);
 		// The cast (301) ends (72) and the gun is built (-301) after magAdjust(2) s.

@@ -53,7 +53,6 @@ public class WhaleTests
 	public void ShieldRushNeedsTheShield()
 	{
 		Start();
-		me.mWep1 = new GameObject("Shield");
 		me.RPC_AddStatus("noShield", 1, 10, 0, 1);
 		Engine.Run(1);
 		whale.doSkill(new Arr("whl_shieldRush1", foe.transform.position, foe.gameObject));

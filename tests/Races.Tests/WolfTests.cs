@@ -29,25 +29,20 @@ public class WolfFamilyCopy : IPhotonPeerListener
 		floor.transform.position = new Vector3(0, -1.5f, 0);
 	}
 
-	/// <summary>The art is not shipped: gives the placeholder prefab at path the components its real prefab carries.</summary>
-	public static GameObject Prefab(string path, params System.Type[] components)
-	{
-		GameObject prefab = (GameObject)Resources.Load(path, typeof(GameObject));
-		foreach (System.Type t in components) if (!prefab.GetComponent(t)) prefab.AddComponent(t);
-		return prefab;
-	}
-
-	/// <summary>A hero as its prefab comes (Animation, AudioSource, its race as Type), with 1000 hp and room for 100 mp.</summary>
+	/// <summary>A hero of a race from its prefab as the player builds it (its race as Type, its effects, animation and
+	/// sound), registered under its actor number, with 1000 hp and room for 100 mp.</summary>
 	public static T Hero<T>(int actorNr, bool isMine, Vector3 position, int layer) where T : Component
 	{
-		T hero = Scene.Character<T>(actorNr, isMine, position, layer);
-		hero.gameObject.AddComponent<Animation>();
-		hero.gameObject.AddComponent<AudioSource>();
+		GameObject hero = (GameObject)Object.Instantiate(Program.Prefab("Heroes", typeof(T).Name, typeof(T)), position, Quaternion.identity);
+		hero.layer = layer;
 		CharacterControl c = hero.GetComponent<CharacterControl>();
-		c.Type = typeof(T).Name;
+		c.ActorNr = actorNr;
+		c.isMine = isMine;
+		c.mOriginalLayer = layer;
+		PhotonClient.ActorNrList[actorNr] = hero;
 		c.hp = c.mhp = 1000;
 		c.mmp = 100;
-		return hero;
+		return hero.GetComponent<T>();
 	}
 }
 
@@ -70,7 +65,6 @@ public class WolfTests
 		foe = WolfFamilyCopy.Hero<Wolf>(2, false, foeAt, 9).GetComponent<CharacterControl>();
 		me = wolf.GetComponent<CharacterControl>();
 		me.atk = 100; me.tal = 10; foe.def = 20;
-		wolf.dust_forward = new GameObject("dust_forward"); // the swing's effect, from the prefab
 		Engine.Run(1);
 	}
 
