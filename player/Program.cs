@@ -216,7 +216,7 @@ public static class Program
     // A character's prefab as its asset would hold it (the asset named like its type, else a variant of it, such as
     // BarrelBot1): its tag, controller, CharacterControl with its type, its script with the effects it names (from its
     // Effects folder, see Effect), animation and sound; a hero's model holds its two weapon parts (CharacterControl's
-    // mWep1 and mWep2), the Whale's its mesh Whale_tri; the Mole's bots are built beside it.
+    // mWep1 and mWep2), the Whale's its mesh Whale_tri; a hero's mounts (see Mounts) and the Mole's bots are built beside it.
     public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
         string path = "GameAssets/Characters/" + folder + "/" + type + "/";
@@ -229,6 +229,7 @@ public static class Program
             {
                 prefab.GetComponent<CharacterControl>().mWep1 = Part(prefab, "weapon1");
                 prefab.GetComponent<CharacterControl>().mWep2 = Part(prefab, "weapon2");
+                Mounts(type);
             }
             if (type == "Whale") Part(prefab, "Whale_tri");
             if (type == "Mole")
@@ -247,6 +248,75 @@ public static class Program
             if (f.FieldType == typeof(GameObject) && f.GetValue(prefab.GetComponent(script)) == null && !(f.Name[0] == 'm' && char.IsUpper(f.Name[1])))
                 f.SetValue(prefab.GetComponent(script), Effect(path + "Effects/" + f.Name));
         return prefab;
+    }
+
+    // A hero's mounts whose scripts the files hold, where the game loads them for its race (Game.LoadMount, no mount
+    // bundle loaded: GameAssets/Characters/Mounts/<name>, the race lower-cased as CharacterControl.mupoMount names it): the
+    // ChampionMount (item all5), the two PvpMounts (all3, all4), the WormBugMount (bug2) and the Mole's MoleTank (mol2);
+    // and the effects their scripts load and look a component up on (MountEffects).
+    static void Mounts(string race)
+    {
+        foreach (var e in MountEffects)
+            Effect("GameAssets/Characters/Mounts/" + e.Key.Replace("/", "/Effects/"), e.Value);
+        string lower = Stringf.getLower(race);
+        Mount("ChampionMount_" + lower, typeof(ChampionMount), race);
+        Mount("PvpMount1_" + lower, typeof(PvpMount), race);
+        Mount("PvpMount2_" + lower, typeof(PvpMount), race);
+        Mount("WormBugMount_" + lower, typeof(WormBugMount), race);
+        if (race == "Mole") Mount("MoleTank", typeof(MoleTank), race);
+    }
+
+    // A mount's prefab as its asset would hold it: the rider on its beast with the rider's two weapon parts (mWep1 and
+    // mWep2, as a hero's model), its controller, CharacterControl, its script (a ChampionMount's or PvpMount's attacks
+    // are the rider race's: mMountType), animation and sound; a PvpMount's two attack triggers (see Trigger); the
+    // WormBugMount's spit (living 2 s), its hit and its goo (with its mesh WormBug_emeraldGoo), which its fields hold,
+    // from its folder's Effects.
+    static GameObject Mount(string name, Type script, string race)
+    {
+        var prefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/" + name, typeof(GameObject));
+        if (prefab.GetComponent<CharacterControl>()) return prefab;
+        foreach (var t in new[] { typeof(CharacterController), typeof(CharacterControl), script, typeof(Animation), typeof(AudioSource) })
+            prefab.AddComponent(t);
+        prefab.GetComponent<CharacterControl>().mWep1 = Part(prefab, "weapon1");
+        prefab.GetComponent<CharacterControl>().mWep2 = Part(prefab, "weapon2");
+        var type = (eMountType)Enum.Parse(typeof(eMountType), race);
+        var champion = prefab.GetComponent<ChampionMount>();
+        if (champion) champion.mMountType = type;
+        var pvp = prefab.GetComponent<PvpMount>();
+        if (pvp)
+        {
+            // Its attacks look the rider race's trigger scripts up on its triggers: PvpMount_<race>_nAttack on the normal
+            // attack's, PvpMount_<race>_rAttack on the run attack's (the cat's and chameleon's on the normal attack's).
+            // The bat's, mole's and sheep's nAttack scripts are their shots' (PvpMount/Effects/<race>_nAttack_fire: their
+            // Awake sets the shot's rigidbody going, they end with its life): no trigger carries them.
+            pvp.mMountType = type;
+            string n = "PvpMount_" + Stringf.getLower(race) + "_nAttack", r = "PvpMount_" + Stringf.getLower(race) + "_rAttack";
+            bool shot = race == "Bat" || race == "Mole" || race == "Sheep", runOnNormal = race == "Cat" || race == "Chameleon";
+            pvp.nAttackTriggerList = new[] { Trigger(prefab, "nAttack", shot ? null : n, runOnNormal ? r : null) };
+            pvp.rAttackTriggerList = new[] { Trigger(prefab, "rAttack", runOnNormal ? null : r) };
+        }
+        var worm = prefab.GetComponent<WormBugMount>();
+        if (worm)
+        {
+            worm.cAttack = Effect("GameAssets/Characters/Mounts/WormBugMount/Effects/cAttack");
+            worm.cAttack.GetComponent<ProjectileControl>().life = 2f;
+            worm.cAttack_hit = Effect("GameAssets/Characters/Mounts/WormBugMount/Effects/cAttack_hit");
+            worm.emeralGoo = Effect("GameAssets/Characters/Mounts/WormBugMount/Effects/emeralGoo");
+            if (!worm.emeralGoo.transform.Find("WormBug_emeraldGoo")) Part(worm.emeralGoo, "WormBug_emeraldGoo").AddComponent<MeshFilter>();
+        }
+        return prefab;
+    }
+
+    // A PvpMount's attack trigger with the given scripts where the files hold them: a child 1 unit behind the mount's
+    // middle (the wolf's, bison's, panda's, whale's and cat's attacks aim a trigger at the mount's place, the others
+    // along its facing: either way its 3-unit strike reaches 2 units before the mount).
+    static GameObject Trigger(GameObject mount, string name, params string[] scripts)
+    {
+        var trigger = Part(mount, name);
+        trigger.transform.localPosition = new Vector3(0f, 0f, -1f);
+        foreach (var s in scripts)
+            if (s != null && typeof(Game).Assembly.GetType(s) != null) trigger.AddComponent(typeof(Game).Assembly.GetType(s));
+        return trigger;
     }
 
     // A named object of a level at a place (its start, spawn and event points, its altar).
@@ -292,6 +362,23 @@ public static class Program
         { "Sheep/holylight_ring", new Type[0] },
         { "Sheep/redSeal", new Type[0] },
         { "Sheep/blueSeal", new Type[0] },
+    };
+
+    // The effects the mounts' scripts load from their folders' Effects (GameAssets/Characters/Mounts/<folder>/Effects/) and
+    // look a component up on, with the scripts their prefabs carry beside Effect's rule: the shots that their own scripts
+    // fly, the champion mount's charge rings, the worm bug's goo.
+    static readonly Dictionary<string, Type[]> MountEffects = new Dictionary<string, Type[]>
+    {
+        { "PvpMount/bat_nAttack_fire", Shot(typeof(PvpMount_bat_nAttack)) },
+        { "PvpMount/chameleon_nAttack_fire", Shot(typeof(PvpMount_chameleon_nAttack)) },
+        { "PvpMount/mole_nAttack_fire", Shot(typeof(PvpMount_mole_nAttack)) },
+        { "PvpMount/sheep_nAttack_fire", Shot(typeof(PvpMount_sheep_nAttack)) },
+        { "PvpMount/penguin_nAttack_fire", new Type[0] },
+        { "PvpMount/mole_rAttack_fire", new Type[0] },
+        { "ChampionMount/cAttack1_ring", new Type[0] },
+        { "ChampionMount/cAttack2_ring", new Type[0] },
+        { "WormBugMount/cAttack", Shot(typeof(WormBugMount_cAttack)) },
+        { "WormBugMount/emeralGoo", new[] { typeof(WormBugMount_emeralGoo) } },
     };
 
     // A shot that its own script flies: on a trigger and a rigidbody, with ProjectileControl.

@@ -13,18 +13,6 @@ public class ControllerTests
 		box.transform.position = new Vector3(0, y, z);
 	}
 
-	// The art is not shipped: the placeholder prefab gets what its real prefab carries, the controller on the feet.
-	static GameObject Prefab(string path, System.Type race)
-	{
-		GameObject prefab = (GameObject)Resources.Load(path, typeof(GameObject));
-		prefab.AddComponent<CharacterController>().center = new Vector3(0, 1, 0);
-		prefab.AddComponent<Animation>();
-		prefab.AddComponent<AudioSource>();
-		prefab.AddComponent<CharacterControl>().runSpeed = 10;
-		prefab.AddComponent(race);
-		return prefab;
-	}
-
 	[Fact]
 	public void TheCharacterFallsOntoTheFloorWalksAndRidesOnItAndStopsAtTheWalls()
 	{
@@ -43,16 +31,15 @@ public class ControllerTests
 		Box(2, 8, new Vector3(20, 4, 1)); // walls ahead and behind, their faces at z = 7.5 and -7.5
 		Box(2, -8, new Vector3(20, 4, 1));
 		new GameObject("StartPoint1").transform.position = new Vector3(0, 3, 0);
-		Prefab("GameAssets/Characters/Heroes/Mole/Mole", typeof(Mole));
-		Game.MountBundle = AssetBundle.Create(Prefab("World/PvpMount1_mole", typeof(PvpMount)));
+		Program.Prefab("Heroes", "Mole", typeof(Mole)); // the Mole and its mounts as the player builds them
 		GameObject player = Game.createPlayer(new Hashtable());
 		Engine.Run(100);
-		Assert.Equal(0f, player.transform.position.y, 1);
+		Assert.Equal(1f, player.transform.position.y, 1); // its controller, 2 high, is centred on its place
 
 		InputStandIn.Hold(KeyCode.W);
 		Engine.Run(200);
 		InputStandIn.Release(KeyCode.W);
-		Assert.Equal(new Vector3(0, 0, 7), player.transform.position, new Near());
+		Assert.Equal(new Vector3(0, 1, 7), player.transform.position, new Near());
 
 		player.GetComponent<CharacterControl>().MountEvent("all3", player.transform.position, Vector3.back);
 		Engine.Run(2);
@@ -60,7 +47,7 @@ public class ControllerTests
 		Assert.NotSame(player, mount);
 		InputStandIn.Hold(KeyCode.W);
 		Engine.Run(300);
-		Assert.Equal(new Vector3(0, 0, -7), mount.transform.position, new Near());
+		Assert.Equal(new Vector3(0, 1, -7), mount.transform.position, new Near());
 	}
 
 	class Near : System.Collections.Generic.IEqualityComparer<Vector3>

@@ -14,14 +14,6 @@ public class GameWindowTests
 		Engine.RunScript(new[] { line + " " + p.x + " " + (Screen.height - p.y), "frames 2" });
 	}
 
-	// The art is not shipped: the placeholder prefab at path gets the components its real prefab carries.
-	static GameObject Prefab(string path, params System.Type[] components)
-	{
-		GameObject prefab = (GameObject)Resources.Load(path, typeof(GameObject));
-		foreach (System.Type t in components) prefab.AddComponent(t);
-		return prefab;
-	}
-
 	// The forest (921) as the player builds it, entered from the lobby through the camp's board, with a character the
 	// server keeps (its race code, skills and command bar): the player's character, three fungi (hp 1) 3 ahead.
 	static CharacterControl Forest(string race, string skills, string commands)
@@ -60,10 +52,7 @@ public class GameWindowTests
 	public void InTheForestAHeldButtonRunsTheChampionMountsChargeWhichEndsInStandbySoKey4Dismounts()
 	{
 		CharacterControl wolf = Forest("wlf", "0", "0,0,0,-1");
-		// The mount's prefab as its asset carries it (the player makes none); the Wolf rides it.
-		GameObject prefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/ChampionMount_wolf", typeof(GameObject));
-		if (!prefab.GetComponent<ChampionMount>())
-			foreach (System.Type t in new[] { typeof(CharacterController), typeof(Animation), typeof(AudioSource), typeof(CharacterControl), typeof(ChampionMount) }) prefab.AddComponent(t);
+		// The Wolf rides its ChampionMount, as the player gives the forest its prefab.
 		wolf.MountEvent("all5", wolf.transform.position, wolf.transform.forward);
 		Engine.Run(2);
 		CharacterControl mount = Game.mPlayer.GetComponent<CharacterControl>();
@@ -81,7 +70,6 @@ public class GameWindowTests
 	public void InTheForestAHeldButtonRunsTheChameleonsChargeAttack()
 	{
 		CharacterControl chameleon = Forest("chm", "111", "0");
-		chameleon.mWep2 = new GameObject("bow"); // the bow its prefab carries
 		CharacterControl[] fungi = Object.FindObjectsOfType<CharacterControl>().Where(c => c.Type == "Fungon").ToArray();
 		HoldLeft(150);
 		Assert.Contains(Engine.Log, l => l.Contains("Using Charge Attack Lv.1"));
@@ -108,8 +96,7 @@ public class GameWindowTests
 		BoxCollider floor = new GameObject("Ground").AddComponent<BoxCollider>();
 		floor.size = new Vector3(100, 1, 100);
 		floor.transform.position = new Vector3(0, -0.5f, 0);
-		Mole race = Prefab("GameAssets/Characters/Heroes/Mole/Mole", typeof(CharacterController), typeof(CharacterControl), typeof(Animation), typeof(AudioSource), typeof(Mole)).GetComponent<Mole>();
-		race.nAttack_fire = new GameObject("shell", typeof(ProjectileControl));
+		Program.Prefab("Heroes", "Mole", typeof(Mole)); // the Mole as the player builds it: its shell nAttack_fire
 		GameObject player = Game.createPlayer(new Hashtable());
 		CharacterControl foe = Scene.Character<Wolf>(2, false, new Vector3(-4.8f, 0, 6.4f), 9).GetComponent<CharacterControl>();
 		foe.gameObject.AddComponent<Animation>();
@@ -119,7 +106,7 @@ public class GameWindowTests
 
 		// A left click attacks: the shell flies towards the clicked spot.
 		At("click", new Vector3(3, 0, 6));
-		ProjectileControl shell = Object.FindObjectsOfType<ProjectileControl>().Single(p => p.name == "shell(Clone)");
+		ProjectileControl shell = Object.FindObjectsOfType<ProjectileControl>().Single(p => p.name == "nAttack_fire(Clone)");
 		Assert.True(Vector3.Angle(Math.vFlat(shell.transform.forward), new Vector3(3, 0, 6)) < 1f);
 		Engine.Run(100);
 		// A right click on the enemy targets it, and the TNT of the command bar (key 1) is thrown at it.

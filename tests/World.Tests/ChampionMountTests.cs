@@ -13,9 +13,9 @@ public class ChampionMountTests : System.IDisposable
 	// The rider's record is slot 0's; the other tests' characters read slot 1's.
 	public void Dispose() { CharacterData.useCharacter(1); }
 
-	// A player of the race, made by Game.createPlayer, rides its ChampionMount (item all5) from the
-	// mount bundle (the prefab as the bundle holds it); a foe stands 3 ahead on the same ground.
-	CharacterControl Ride(string race, eMountType type)
+	// A player of the race, made by Game.createPlayer from its prefab as the player builds it, rides its
+	// ChampionMount (item all5), which the player builds beside it; a foe stands 3 ahead on the same ground.
+	CharacterControl Ride(string race)
 	{
 		Scene.Reset();
 		Scene.MainCamera(typeof(GameGui), typeof(PlayerCameraControl));
@@ -26,19 +26,10 @@ public class ChampionMountTests : System.IDisposable
 		BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
 		ground.size = new Vector3(400, 1, 400);
 		ground.transform.position = new Vector3(0, -1, 0);
-		GameObject prefab = (GameObject)Resources.Load("World/ChampionMount_" + race.ToLower(), typeof(GameObject));
-		if (!prefab.GetComponent<ChampionMount>())
-		{
-			foreach (System.Type t in new[] { typeof(CharacterController), typeof(Animation), typeof(AudioSource), typeof(CharacterControl), typeof(ChampionMount) }) prefab.AddComponent(t);
-			prefab.GetComponent<ChampionMount>().mMountType = type;
-		}
-		Game.MountBundle = AssetBundle.Create(prefab);
-		GameObject hero = (GameObject)Resources.Load("GameAssets/Characters/Heroes/" + race + "/" + race, typeof(GameObject));
-		if (!hero.GetComponent<CharacterControl>()) foreach (System.Type t in new[] { typeof(CharacterController), typeof(CharacterControl), System.Type.GetType(race + ", Assembly-CSharp"), typeof(Animation), typeof(AudioSource) }) hero.AddComponent(t);
+		Program.Prefab("Heroes", race, System.Type.GetType(race + ", Assembly-CSharp"));
 		CharacterData.useCharacter(0);
 		CharacterData.current.Type = race;
 		CharacterData.current.hp = CharacterData.current.mp = CharacterData.current.sp = CharacterData.current.ko = 100;
-		hero.GetComponent<CharacterControl>().Type = race;
 		CharacterControl rider = Game.createPlayer(new Hashtable()).GetComponent<CharacterControl>();
 		rider.hp = rider.mhp = rider.ko = rider.mko = rider.mp = rider.mmp = rider.sp = rider.msp = 100;
 		rider.MountEvent("all5", Vector3.zero, Vector3.forward);
@@ -54,12 +45,12 @@ public class ChampionMountTests : System.IDisposable
 	int[] Codes() { other.Peer.Service(); return other.Events.Where(e => e.Key == 74).Select(e => System.Convert.ToInt32(((Hashtable)e.Value[(byte)42])[(byte)120])).ToArray(); }
 
 	[Theory]
-	[InlineData("Wolf", eMountType.Wolf, 1)]
-	[InlineData("Bison", eMountType.Bison, 2)]
-	[InlineData("Monkey", eMountType.Monkey, 9)]
-	public void NormalAttackHurtsTheFoeInFrontAndEndsInStandby(string race, eMountType type, int code)
+	[InlineData("Wolf", 1)]
+	[InlineData("Bison", 2)]
+	[InlineData("Monkey", 9)]
+	public void NormalAttackHurtsTheFoeInFrontAndEndsInStandby(string race, int code)
 	{
-		CharacterControl mount = Ride(race, type);
+		CharacterControl mount = Ride(race);
 		mount.SendMessage("doNormalAttack", new Arr(target.transform.position, target.gameObject));
 		Engine.Run(90);
 		Assert.True(target.hp < 500);
@@ -70,7 +61,7 @@ public class ChampionMountTests : System.IDisposable
 	[Fact]
 	public void TheCopyOfAChargeFromTheHeldButtonEndsInStandbyToo()
 	{
-		CharacterControl mount = Ride("Wolf", eMountType.Wolf);
+		CharacterControl mount = Ride("Wolf");
 		// The left button held 2 s in the field and let go: the charge goes out to the second client.
 		Engine.RunScript(new[] { "point 512 300", "key Mouse0", "hold Mouse0", "frames 100", "release Mouse0", "frames 2" });
 		Assert.Equal(new[] { 41, 42 }, Codes().Distinct().ToArray()); // the charge begun, and let go
@@ -86,16 +77,7 @@ public class ChampionMountTests : System.IDisposable
 	[Fact]
 	public void BatMountShootsThenCursesOnTheRunAndTheCopyReplaysTheShot()
 	{
-		CharacterControl mount = Ride("Bat", eMountType.Bat);
-		// The shot as its prefab carries it: flown by its rigidbody, it hits through its trigger.
-		GameObject shot = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_fire", typeof(GameObject));
-		if (!shot.GetComponent<PvpMount_bat_nAttack>())
-		{
-			shot.AddComponent<Rigidbody>().useGravity = false;
-			shot.AddComponent<SphereCollider>().isTrigger = true;
-			shot.AddComponent<ProjectileControl>().velocity = new Vector3(0, 0, 16);
-			shot.AddComponent<PvpMount_bat_nAttack>();
-		}
+		CharacterControl mount = Ride("Bat");
 		mount.SendMessage("doNormalAttack", new Arr(target.transform.position, target.gameObject));
 		Engine.Run(110);
 		int shotHp = target.hp;

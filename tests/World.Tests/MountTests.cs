@@ -17,25 +17,10 @@ class WorldClient : IPhotonPeerListener
 	public void EventAction(byte eventCode, Hashtable photonEvent) { Events.Add(new KeyValuePair<byte, Hashtable>(eventCode, photonEvent)); }
 }
 
-public class MountTests
+public class MountTests : System.IDisposable
 {
-	// A PvpMount prefab as the mount bundle holds it: the body and one wolf attack trigger in front.
-	static GameObject MountPrefab(string name)
-	{
-		GameObject prefab = (GameObject)Resources.Load("World/" + name, typeof(GameObject));
-		prefab.AddComponent<CharacterController>();
-		prefab.AddComponent<Animation>();
-		prefab.AddComponent<AudioSource>();
-		prefab.AddComponent<CharacterControl>().runSpeed = 10;
-		PvpMount mount = prefab.AddComponent<PvpMount>();
-		mount.mMountType = eMountType.Wolf;
-		GameObject trigger = new GameObject("nAttack");
-		trigger.transform.parent = prefab.transform;
-		trigger.transform.localPosition = new Vector3(0, 0, -1);
-		trigger.AddComponent<PvpMount_wolf_nAttack>();
-		mount.nAttackTriggerList = new GameObject[] { trigger };
-		return prefab;
-	}
+	// The rider's record is slot 0's; the other tests' characters read slot 1's.
+	public void Dispose() { CharacterData.useCharacter(1); }
 
 	[Fact]
 	public void RiderMountsAttacksThroughTheCopyAndDismounts()
@@ -46,28 +31,30 @@ public class MountTests
 		WorldClient other = new WorldClient();
 		Game.mGameType = 5;
 		Game.mGameState = eGameState.Normal;
-		Game.MountBundle = AssetBundle.Create(MountPrefab("PvpMount1_bat"));
-		Wolf rider = Scene.Character<Wolf>(1, true, Vector3.zero, 8);
-		rider.gameObject.AddComponent<Animation>();
-		CharacterControl riderChar = rider.GetComponent<CharacterControl>();
-		riderChar.Type = "Wolf";
+		BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
+		ground.size = new Vector3(400, 1, 400);
+		ground.transform.position = new Vector3(0, -1, 0);
+		// The Wolf made by Game.createPlayer from its prefab as the player builds it, its mounts beside it.
+		Program.Prefab("Heroes", "Wolf", typeof(Wolf));
+		CharacterData.useCharacter(0);
+		CharacterData.current.Type = "Wolf";
+		CharacterData.current.hp = CharacterData.current.mp = CharacterData.current.sp = CharacterData.current.ko = 100;
+		CharacterControl riderChar = Game.createPlayer(new Hashtable()).GetComponent<CharacterControl>();
 		riderChar.hp = riderChar.mhp = riderChar.ko = riderChar.mko = riderChar.mp = riderChar.mmp = riderChar.sp = riderChar.msp = 100;
-		Game.mPlayer = rider.gameObject;
 		Bat target = Scene.Character<Bat>(2, false, new Vector3(0, 0, 2), 9);
 		target.gameObject.AddComponent<Animation>();
 		CharacterControl targetChar = target.GetComponent<CharacterControl>();
 		targetChar.hp = targetChar.mhp = 500;
 		Engine.Run(2);
 
-		// Mounting: the wolf's PvpMount1 is absent from the bundle, the bat's variant stands in.
+		// Mounting its PvpMount1 (item all3).
 		riderChar.MountEvent("all3", Vector3.zero, Vector3.forward);
 		Engine.Run(2);
 		GameObject mount = (GameObject)PhotonClient.ActorNrList[1];
-		Assert.Contains(Engine.Log, l => l.Contains("substituting present variant 'PvpMount1_bat'"));
 		Assert.Same(mount, Game.mPlayer);
 		Assert.Same(riderChar, mount.GetComponent<PvpMount>().mOwnerChar);
 
-		// The normal attack hits the target in front and goes out as action event 74.
+		// The normal attack hits the target in front through its trigger and goes out as action event 74.
 		mount.SendMessage("doNormalAttack", new UnityScript.Lang.Array(new object[] { target.transform.position, target.gameObject }));
 		Engine.Run(20);
 		other.Peer.Service();
@@ -76,7 +63,7 @@ public class MountTests
 		Assert.Contains(actions, a => System.Convert.ToInt32(a[(byte)120]) == 1);
 
 		// The second client's copy replays the attack and its hit.
-		GameObject copy = (GameObject)Object.Instantiate(Game.LoadMount("PvpMount1_bat"), new Vector3(5, 0, 0), Quaternion.Euler(0, 90, 0));
+		GameObject copy = (GameObject)Object.Instantiate(Game.LoadMount("PvpMount1_wolf"), new Vector3(5, 0, 0), Quaternion.Euler(0, 90, 0));
 		CharacterControl copyChar = copy.GetComponent<CharacterControl>();
 		copyChar.isMine = false;
 		Engine.Run(1);
@@ -87,12 +74,7 @@ public class MountTests
 
 		// Dropping the mount status dismounts: the mount goes and the player's own character is
 		// rebuilt under the camera.
-		CharacterControl mountChar = mount.GetComponent<CharacterControl>();
-		CharacterData.current.Type = "Wolf";
-		CharacterData.current.hp = CharacterData.current.mp = 100;
-		GameObject hero = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Wolf", typeof(GameObject));
-		if (!hero.GetComponent<CharacterControl>()) { hero.AddComponent<CharacterController>(); hero.AddComponent<CharacterControl>(); }
-		mountChar.removeStatus("mount");
+		mount.GetComponent<CharacterControl>().removeStatus("mount");
 		Engine.Run(2);
 		Assert.False(mount);
 		Assert.True(Game.mPlayer.GetComponent<CharacterControl>().isMine);
