@@ -136,7 +136,8 @@ public static class Program
     // A character's prefab as its asset would hold it (the asset named like its type, else a variant of it, such as
     // BarrelBot1): its tag, controller, CharacterControl with its type, its script with the effects it names (from its
     // Effects folder, see Effect), animation and sound; a hero's model holds its two weapon parts (CharacterControl's
-    // mWep1 and mWep2), the Whale's its mesh Whale_tri; the Mole's bots are built beside it.
+    // mWep1 and mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; the Mole's bots are built
+    // beside it.
     public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
         string path = "GameAssets/Characters/" + folder + "/" + type + "/";
@@ -151,6 +152,8 @@ public static class Program
                 prefab.GetComponent<CharacterControl>().mWep2 = Part(prefab, "weapon2");
             }
             if (type == "Whale") Part(prefab, "Whale_tri");
+            if (type == "Panda") // the three steps' effect: a trail a step
+                for (int i = 1; i <= 3; i++) Part(Effect(path + "Effects/threeStep"), "fxNode" + i).AddComponent<TrailRenderer>();
             if (type == "Mole")
                 for (int lv = 1; lv <= 4; lv++)
                 {

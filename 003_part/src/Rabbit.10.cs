@@ -174,6 +174,8 @@ public partial class Rabbit : MonoBehaviour {
 					mChar.nPosition = mTransform.position;  }  }  }
 	}
 
+	public virtual IEnumerator RPC_maimShot( Vector3 mPos, Vector3 tDir, int tID, int sLv ) { return PlaymaimShotAnimation( mPos, tDir, tID, sLv ); }
+
 	/// Actions: maimShot
 	public IEnumerator PlaymaimShotAnimation( Vector3 mPos, Vector3 tDir, int tID, int sLv ) {
 		// The target is looked up before any wait, so the shot aims at whatever that actor is when

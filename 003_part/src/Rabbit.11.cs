@@ -3,6 +3,8 @@ using UnityEngine;
 
 public partial class Rabbit : MonoBehaviour{
 	
+	public virtual IEnumerator RPC_mix_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){ return RPC_mix(mPos, tDir, tID); }
+
 	private IEnumerator RPC_mix(Vector3 mPos, Vector3 mDir, int tID){
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;

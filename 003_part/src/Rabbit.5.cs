@@ -148,6 +148,7 @@ public partial class Rabbit : MonoBehaviour {
         return hypershotLv;
     }
 
+#if false // a form of mix (Rabbit.9.cs) whose cast never ends; mix is built
     /// <summary>
     /// Casting state is written before the wait so other systems see the cast immediately; only the
     /// owner raises the "Casting" event and clears its particles.
@@ -187,6 +188,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForSeconds(Mathf.Clamp(0.5f - mChar.getSL() * 0.1f, 0.0f, 0.5f));
         }
     }
+#endif
 
     /// <summary>
     /// The highest learned rank among 101-104 wins; returns 0 with none.
@@ -327,6 +329,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
+#if false // a form of PlaymaimShotAnimation (Rabbit.10.cs) that never ends the action; PlaymaimShotAnimation is built
     public virtual System.Collections.IEnumerator RPC_maimShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -358,6 +361,7 @@ public partial class Rabbit : MonoBehaviour {
                 Instantiate(maimShotEffect, mPos, Quaternion.LookRotation(tDir));
         }
     }
+#endif
 
     public virtual void RPC_maimShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_15) gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/maimShot_hit");
@@ -371,9 +375,11 @@ public partial class Rabbit : MonoBehaviour {
         else Debug.LogError("Cannot find kneeShot_hit Effect");
     }
 
+#if false // a form of RPC_mix (Rabbit.11.cs) that does nothing; RPC_mix is built
     public virtual System.Collections.IEnumerator RPC_mix_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         yield return null;
     }
+#endif
 
     public virtual System.Collections.IEnumerator RPC_mix_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.effectSelfOnly("mix");

@@ -184,6 +184,8 @@ public partial class Rabbit : MonoBehaviour
         }
     }
 
+    public virtual IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv) { return mix(sType, mPos, tDir, tID, sLv); }
+
     public IEnumerator mix(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         var sTime = 3f;

@@ -23,12 +23,15 @@ public class CommandBarTests : IDisposable
 
 	[Theory]
 	[InlineData("Wolf", 0, 211, 201)]
+	[InlineData("Sheep", 1, 342, 434)]
+	[InlineData("Panda", 2, 211, 201)]
 	[InlineData("Chameleon", 3, 341, 201)]
 	[InlineData("Mole", 4, 221, 233)]
 	[InlineData("Whale", 5, 201, 211)]
 	[InlineData("Bat", 6, 231, 211)]
 	[InlineData("Penguin", 7, 361, 201)]
 	[InlineData("Monkey", 8, 301, 201)]
+	[InlineData("Rabbit", 9, 201, 211)]
 	[InlineData("Cat", 10, 312, 301)]
 	[InlineData("Bison", 11, 251, 211)]
 	public void RaceMadeInTheLobbyRunsTwoCommandBarSkillsAndWinsTheForestByLeftClicks(string race, int arrows, int skill1, int skill2)
@@ -65,16 +68,21 @@ public class CommandBarTests : IDisposable
 		Engine.RunScript(new[] { "hold W", "frames 10", "release W", "frames 5" });
 		for (int key = 1; key <= 2; key++)
 		{
-			// The skill has run when its cooldown (its cType, which the command bar checks) has started.
+			// The skill has run when the character took its command or its cooldown started (both named by its cType,
+			// which the command bar checks); the key is pressed once a cooldown the race starts with (the Sheep's book
+			// bash) is over.
 			string cType = SkillData.getSkill(SkillData.getSkillFromTree(race, skills[key - 1])).cType;
-			Engine.RunScript(new[] { "key Mouse1", "key Tab", "frames 2", "key " + key });
+			while (me.isTimeOut(cType) != 0f) Engine.Run(60);
+			Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", "key Tab", "frames 2", "key " + key });
 			bool ran = false;
-			for (int f = 0; f < 400; f++) { Engine.Run(1); ran |= me.isTimeOut(cType) != 0f; }
+			for (int f = 0; f < 400; f++) { Engine.Run(1); ran |= me.myCommand == cType || me.isTimeOut(cType) != 0f; }
 			Assert.True(ran, race + "'s " + cType + " did not run");
 			Assert.Equal("standby", me.actionState);
 		}
-		for (int i = 0; i < 40 && Game.mGameState != eGameState.Complete; i++)
-			Engine.RunScript(new[] { "key Mouse1", "key Tab", "frames 2", "click 512 300", "frames 75" });
+		// Each round a short step ahead (W) keeps the fungi in reach, a right click on the ground (the pointer off the
+		// field's fungi) clears the target, Tab picks the nearest and a left click in the field attacks it.
+		for (int i = 0; i < 60 && Game.mGameState != eGameState.Complete; i++)
+			Engine.RunScript(new[] { "hold W", "frames 2", "release W", "point 200 600", "frames 1", "key Mouse1", "key Tab", "frames 2", "click 512 300", "frames 75" });
 		Assert.Equal(eGameState.Complete, Game.mGameState);
 		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
 	}

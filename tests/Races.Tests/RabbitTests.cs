@@ -33,9 +33,10 @@ public class RabbitTests
 		int hp = foe.hp;
 		rabbit.doSkill(new Arr("rab_maimShot1", foe.transform.position, foe.gameObject));
 		Engine.Run(50);
-		Assert.Equal(new[] { 1, 201, -11 }, other.Codes());
-		// Three times the attack, 30% more at level 1, in one shot.
-		Assert.Equal(hp - foe.defAdjust(me.dmgAdjust((int)(me.atk * 3.0f * 1.3f))), foe.hp);
+		Assert.Equal(new[] { 1, 201, -1, -201 }, other.Codes()); // the shot, its hit and the maim shot's
+		// Half the attack plus the talent-scaled 5 of level 1, and the target is maimed.
+		Assert.Equal(hp - foe.defAdjust(me.dmgAdjust((int)(0.5f * me.atk + me.talAdjust(5)))), foe.hp);
+		Assert.True(foe.hasStatus("maim"));
 	}
 
 	[Fact]
