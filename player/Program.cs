@@ -136,8 +136,8 @@ public static class Program
     // A character's prefab as its asset would hold it (the asset named like its type, else a variant of it, such as
     // BarrelBot1): its tag, controller, CharacterControl with its type, its script with the effects it names (from its
     // Effects folder, see Effect), animation and sound; a hero's model holds its two weapon parts (CharacterControl's
-    // mWep1 and mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; the Mole's bots are built
-    // beside it.
+    // mWep1 and mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; the Mole's bots
+    // are built beside it.
     public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
         string path = "GameAssets/Characters/" + folder + "/" + type + "/";
