@@ -251,7 +251,8 @@ public partial class GameGui : MonoBehaviour
 		if (Input.GetButtonDown("cycleEnemy") || Input.GetButtonDown("cycleAlly"))
 		{
 			bool enemy = Input.GetButtonDown("cycleEnemy");
-			targetObject = (bool)targetObject ? cycleTarget(enemy, (mPlayer.transform.position - targetObject.transform.position).sqrMagnitude + 0.01f) : enemy ? cycleTarget(true, 0f) : mPlayer;
+			GameObject next = (bool)targetObject ? cycleTarget(enemy, (mPlayer.transform.position - targetObject.transform.position).sqrMagnitude + 0.01f) : null;
+			targetObject = (bool)next ? next : enemy ? cycleTarget(true, 0f) : mPlayer;
 		}
 		PlayerCameraControl mCam = (PlayerCameraControl)GetComponent(typeof(PlayerCameraControl));
 		if (!(bool)mCam)

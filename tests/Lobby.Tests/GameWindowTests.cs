@@ -113,6 +113,9 @@ public class GameWindowTests
 		At("point", foe.transform.position);
 		Engine.RunScript(new[] { "key mouse1", "frames 1" });
 		Assert.Same(foe.gameObject, gui.targetObject);
+		// Tab takes the next enemy farther away, past the farthest the nearest again: here the only one.
+		Engine.RunScript(new[] { "key Tab", "frames 1" });
+		Assert.Same(foe.gameObject, gui.targetObject);
 		Engine.RunScript(new[] { "key 1", "frames 60" });
 		Assert.True(foe.hp < 500);
 		// A stored area skill is placed by the next left click and lands there: the level 2 TNT, 16 units out.
