@@ -126,10 +126,12 @@ public static class Program
         new GameObject("StartPoint1").transform.position = new Vector3(0f, 1.1f, 0f);
         if (level.StartsWith("M921_AncientForest"))
         {
-            // The forest's fungi before the start point, where its spawn points also are, and its two mana pillars.
+            // The forest's fungi (hp 1, atk 1; the Fungon's AI fights back) before the start point, where its spawn
+            // points also are, and its two mana pillars.
             var fungon = Prefab("Plants", "Fungon", typeof(Fungon));
             var fungko = Prefab("Plants", "Fungko", typeof(Creature));
             fungon.GetComponent<CharacterControl>().hp = fungko.GetComponent<CharacterControl>().hp = 1;
+            fungon.GetComponent<CharacterControl>().atk = fungko.GetComponent<CharacterControl>().atk = 1;
             for (int i = 1; i <= 9; i++) new GameObject("SpawnPoint" + i).transform.position = new Vector3(0f, 1f, 6f);
             for (int i = 1; i <= 2; i++) new GameObject("ManaPillar" + i).transform.position = new Vector3(8f * i - 12f, 1f, 6f);
             for (int i = 0; i < 3; i++) ((GameObject)UnityEngine.Object.Instantiate(fungon, new Vector3(i - 1f, 1f, 3f), Quaternion.identity)).layer = 12;
@@ -214,10 +216,11 @@ public static class Program
     }
 
     // A character's prefab as its asset would hold it (the asset named like its type, else a variant of it, such as
-    // BarrelBot1): its tag, controller, CharacterControl with its type, its script with the effects it names (from its
-    // Effects folder, see Effect), animation and sound; a hero's model holds its two weapon parts (CharacterControl's
-    // mWep1 and mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; a hero's mounts
-    // (see Mounts) and the Mole's bots are built beside it.
+    // BarrelBot1): its tag, controller (standing on the prefab's place, its centre 1 above: the art's pivot is at the
+    // feet), CharacterControl with its type, its script with the effects it names (from its Effects folder, see Effect),
+    // its AI (see AI), animation and sound; a hero's model holds its two weapon parts (CharacterControl's mWep1 and
+    // mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; a hero's mounts (see Mounts)
+    // and the Mole's bots are built beside it.
     public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
         string path = "GameAssets/Characters/" + folder + "/" + type + "/";
@@ -226,6 +229,8 @@ public static class Program
         {
             foreach (var t in new[] { typeof(CharacterController), typeof(CharacterControl), script, typeof(Animation), typeof(AudioSource) })
                 prefab.AddComponent(t);
+            prefab.GetComponent<CharacterController>().center = Vector3.up;
+            AI(prefab, script);
             if (folder == "Heroes")
             {
                 prefab.GetComponent<CharacterControl>().mWep1 = Part(prefab, "weapon1");
@@ -270,16 +275,17 @@ public static class Program
     }
 
     // A mount's prefab as its asset would hold it: the rider on its beast with the rider's two weapon parts (mWep1 and
-    // mWep2, as a hero's model), its controller, CharacterControl, its script (a ChampionMount's or PvpMount's attacks
-    // are the rider race's: mMountType), animation and sound; a PvpMount's two attack triggers (see Trigger); the
-    // WormBugMount's spit (living 2 s), its hit and its goo (with its mesh WormBug_emeraldGoo), which its fields hold,
-    // from its folder's Effects.
+    // mWep2, as a hero's model), its controller (on its feet, as Prefab's), CharacterControl, its script (a
+    // ChampionMount's or PvpMount's attacks are the rider race's: mMountType), animation and sound; a PvpMount's two
+    // attack triggers (see Trigger); the WormBugMount's spit (living 2 s), its hit and its goo (with its mesh
+    // WormBug_emeraldGoo), which its fields hold, from its folder's Effects.
     static GameObject Mount(string name, Type script, string race)
     {
         var prefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/" + name, typeof(GameObject));
         if (prefab.GetComponent<CharacterControl>()) return prefab;
         foreach (var t in new[] { typeof(CharacterController), typeof(CharacterControl), script, typeof(Animation), typeof(AudioSource) })
             prefab.AddComponent(t);
+        prefab.GetComponent<CharacterController>().center = Vector3.up;
         prefab.GetComponent<CharacterControl>().mWep1 = Part(prefab, "weapon1");
         prefab.GetComponent<CharacterControl>().mWep2 = Part(prefab, "weapon2");
         var type = (eMountType)Enum.Parse(typeof(eMountType), race);
@@ -331,14 +337,18 @@ public static class Program
     }
 
     // A monster's or god's prefab where the game loads it for its type (Game.getPrefab), as its asset would
-    // hold it: tagged Enemy, its controller, CharacterControl with its type and hp, its script (the common
-    // Creature where no file holds its own), animation and sound.
+    // hold it: tagged Enemy, its controller (on its feet, as Prefab's), CharacterControl with its type and hp,
+    // its script (the common Creature where no file holds its own), its AI (see AI), animation and sound.
     static GameObject Actor(string type, Type script, int hp)
     {
         var prefab = Game.getPrefab(type);
         if (!prefab.GetComponent<CharacterControl>())
+        {
             foreach (var t in new[] { typeof(CharacterController), typeof(CharacterControl), script, typeof(Animation), typeof(AudioSource) })
                 prefab.AddComponent(t);
+            prefab.GetComponent<CharacterController>().center = Vector3.up;
+            AI(prefab, script);
+        }
         var control = prefab.GetComponent<CharacterControl>();
         control.Type = type;
         control.hp = control.mhp = hp;
@@ -407,6 +417,13 @@ public static class Program
             effect.AddComponent<Animation>();
         }
         return effect;
+    }
+
+    // A monster's AI where the files hold one: the class named like its script with _AI (Fungon_AI, LionBug_AI).
+    static void AI(GameObject prefab, Type script)
+    {
+        var ai = typeof(Game).Assembly.GetType(script.Name + "_AI");
+        if (ai != null) prefab.AddComponent(ai);
     }
 
     // A named child of a model (a mesh or a weapon the art holds).

@@ -130,7 +130,8 @@ namespace UnityEngine
             get { var s = transform.lossyScale; float r = radius * Mathf.Max(Mathf.Abs(s.x), Mathf.Abs(s.z)); return new Bounds(transform.TransformPoint(center), new Vector3(2 * r, Mathf.Max(height * Mathf.Abs(s.y), 2 * r), 2 * r)); }
         }
         // Sweeps the capsule (height, radius, center) by motion: its centre against each solid collider's box (not
-        // triggers, its own children, ignored pairs) grown by the capsule's half size. What it overlaps at the start
+        // triggers, its own children, ignored pairs) grown by the capsule's half size, and against another controller's
+        // upright capsule grown by its own (a controller is a capsule to the others). What it overlaps at the start
         // (other than another controller) pushes it out the shortest way; a face ahead stops it and the rest of the motion
         // slides along that face (up to three passes), as the engine's controller does; a face it touches, or a
         // controller it overlaps, stops only the motion into it. It keeps 0.01 off what it meets. A stop on an
@@ -153,7 +154,8 @@ namespace UnityEngine
                 foreach (var (c, b) in boxes)
                 {
                     float d = 0f; Vector3 n;
-                    if (!Touches(b, origin, out n, out _) && !Physics.RayBox(origin, dir, b, out d, out n)) continue;
+                    if (c is CharacterController ? !InCapsule(b, origin, out n) && !RayCapsule(origin, dir, b, out d, out n)
+                        : !Touches(b, origin, out n, out _) && !Physics.RayBox(origin, dir, b, out d, out n)) continue;
                     if (d <= best && Vector3.Dot(dir, n) < 0f) { best = d; bestN = n; hitC = c; }
                 }
                 transform.position += dir * best + bestN * skin;
@@ -178,6 +180,30 @@ namespace UnityEngine
                 if (p[i] - b.min[i] < depth) { depth = p[i] - b.min[i]; normal = Vector3.zero; normal[i] = -1f; }
             }
             return true;
+        }
+        // Two upright capsules meet where the one's centre comes within the sum of their radii (b.extents.x) of the other's
+        // upright segment grown by the one's (b.extents.y less that sum, either way from b.center).
+        static bool InCapsule(Bounds b, Vector3 p, out Vector3 normal)
+        {
+            float r = b.extents.x, l = Mathf.Max(b.extents.y - r, 0f);
+            var v = p - new Vector3(b.center.x, Mathf.Clamp(p.y, b.center.y - l, b.center.y + l), b.center.z);
+            normal = v.magnitude > 1e-6f ? v.normalized : Vector3.up;
+            return v.magnitude <= r;
+        }
+        // The first point of the ray on that capsule: its side, else one of its end spheres.
+        static bool RayCapsule(Vector3 o, Vector3 d, Bounds b, out float dist, out Vector3 normal)
+        {
+            float r = b.extents.x, l = Mathf.Max(b.extents.y - r, 0f), ox = o.x - b.center.x, oz = o.z - b.center.z;
+            float a = d.x * d.x + d.z * d.z, h = ox * d.x + oz * d.z, disc = h * h - a * (ox * ox + oz * oz - r * r);
+            dist = float.MaxValue; normal = Vector3.zero;
+            if (a > 1e-9f && disc >= 0f)
+            {
+                float t = (-h - Mathf.Sqrt(disc)) / a;
+                if (t >= 0f && Mathf.Abs(o.y + t * d.y - b.center.y) <= l) { dist = t; normal = new Vector3(ox + t * d.x, 0f, oz + t * d.z) / r; }
+            }
+            foreach (var end in new[] { b.center + l * Vector3.up, b.center - l * Vector3.up })
+                if (Physics.RaySphere(o, d, end, r, out float t, out Vector3 n) && t < dist) { dist = t; normal = n; }
+            return dist < float.MaxValue;
         }
         static CollisionFlags Flag(Vector3 n) => n.y > 0.7f ? CollisionFlags.Below : n.y < -0.7f ? CollisionFlags.Above : CollisionFlags.Sides;
         public bool SimpleMove(Vector3 speed) { Move((speed + Physics.gravity) * Time.deltaTime); return isGrounded; }

@@ -34,12 +34,12 @@ public class ControllerTests
 		Program.Prefab("Heroes", "Mole", typeof(Mole)); // the Mole and its mounts as the player builds them
 		GameObject player = Game.createPlayer(new Hashtable());
 		Engine.Run(100);
-		Assert.Equal(1f, player.transform.position.y, 1); // its controller, 2 high, is centred on its place
+		Assert.Equal(0f, player.transform.position.y, 1); // its controller, 2 high, stands on its place (its feet)
 
 		InputStandIn.Hold(KeyCode.W);
 		Engine.Run(200);
 		InputStandIn.Release(KeyCode.W);
-		Assert.Equal(new Vector3(0, 1, 7), player.transform.position, new Near());
+		Assert.Equal(new Vector3(0, 0, 7), player.transform.position, new Near());
 
 		player.GetComponent<CharacterControl>().MountEvent("all3", player.transform.position, Vector3.back);
 		Engine.Run(2);
@@ -47,7 +47,7 @@ public class ControllerTests
 		Assert.NotSame(player, mount);
 		InputStandIn.Hold(KeyCode.W);
 		Engine.Run(300);
-		Assert.Equal(new Vector3(0, 1, -7), mount.transform.position, new Near());
+		Assert.Equal(new Vector3(0, 0, -7), mount.transform.position, new Near());
 	}
 
 	class Near : System.Collections.Generic.IEqualityComparer<Vector3>

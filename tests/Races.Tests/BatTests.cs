@@ -30,7 +30,7 @@ public class BatTests
 		Scene.Connect();
 		GameObject floor = new GameObject("Floor");
 		floor.AddComponent<BoxCollider>().size = new Vector3(200, 1, 200);
-		floor.transform.position = new Vector3(0, -1.5f, 0);
+		floor.transform.position = new Vector3(0, -0.5f, 0);
 		Game.mGameState = eGameState.Normal;
 		Game.mGameType = 0;
 		return new CopyClient();

@@ -5,9 +5,9 @@ using Xunit;
 
 // Each race as a new user plays it, through the scenes and prefabs the player builds: made in the lobby (the creation
 // screen's right arrow picks the race), two skills of its tree learned and on its command bar as the server's record
-// carries them (no file holds the skill window), into mission 921 from the camp's board. Keys 1 and 2 run the skills
-// on the nearest fungus (Tab), the character back in standby after each; then left clicks kill fungi until the server
-// ends the mission.
+// carries them (no file holds the skill window), into mission 921 from the camp's board, where the fungi fight back.
+// Keys 1 and 2 run the skills on the nearest fungus (Tab), the character back in standby after each; left clicks
+// between them and after kill fungi until the server ends the mission.
 [Collection("engine")]
 public class CommandBarTests : IDisposable
 {
@@ -66,23 +66,46 @@ public class CommandBarTests : IDisposable
 		Assert.Equal("M921_AncientForest1", Application.loadedLevelName);
 		CharacterControl me = Game.mPlayer.GetComponent<CharacterControl>();
 		Engine.RunScript(new[] { "hold W", "frames 10", "release W", "frames 5" });
-		for (int key = 1; key <= 2; key++)
+		// Rounds as a player fights: while a skill is not yet seen through, its key once the character stands in standby
+		// (a fungus's hits knock it down now and then, its ko spent) and the skill is off its cooldown (the Sheep's book
+		// bash starts with one); else a short step ahead (W) keeps the fungi in reach, a right click on the ground (the
+		// pointer off the field's fungi) clears the target, Tab picks the nearest and a left click in the field attacks
+		// it, until the server ends the mission. A skill has run when the character took its command or its cooldown
+		// started (both named by its cType, which the command bar checks), and is seen through when the character is
+		// back in standby after it, never left in its attack. One cut short by a knock-down is run again once off its
+		// cooldown, else (the Penguin's absolute zero: an 8 s channel, then 170 s to wait) the knock-down ended it.
+		string[] cTypes = { SkillData.getSkill(SkillData.getSkillFromTree(race, skill1)).cType,
+			SkillData.getSkill(SkillData.getSkillFromTree(race, skill2)).cType };
+		bool[] ran = new bool[2], back = new bool[2], cut = new bool[2];
+		for (int i = 0; i < 80 && Game.mGameState != eGameState.Complete; i++)
 		{
-			// The skill has run when the character took its command or its cooldown started (both named by its cType,
-			// which the command bar checks); the key is pressed once a cooldown the race starts with (the Sheep's book
-			// bash) is over.
-			string cType = SkillData.getSkill(SkillData.getSkillFromTree(race, skills[key - 1])).cType;
-			while (me.isTimeOut(cType) != 0f) Engine.Run(60);
+			int key = 0;
+			for (int k = 2; k >= 1; k--)
+				if (!back[k - 1] && me.actionState == "standby" && me.isTimeOut(cTypes[k - 1]) == 0f) key = k;
+			if (key == 0)
+			{
+				Engine.RunScript(new[] { "hold W", "frames 2", "release W", "point 200 600", "frames 1", "key Mouse1", "key Tab", "frames 2", "click 512 300", "frames 75" });
+				continue;
+			}
+			string cType = cTypes[key - 1];
 			Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", "key Tab", "frames 2", "key " + key });
-			bool ran = false;
-			for (int f = 0; f < 400; f++) { Engine.Run(1); ran |= me.myCommand == cType || me.isTimeOut(cType) != 0f; }
-			Assert.True(ran, race + "'s " + cType + " did not run");
-			Assert.Equal("standby", me.actionState);
+			bool now = false, down = false;
+			for (int f = 0; f < 600 && !back[key - 1] && !down; f++)
+			{
+				Engine.Run(1);
+				down = me.actionState == "ko";
+				back[key - 1] = now && me.actionState == "standby";
+				now |= me.myCommand == cType || me.isTimeOut(cType) != 0f;
+			}
+			ran[key - 1] |= now;
+			cut[key - 1] |= now && down;
+			Assert.True(!now || back[key - 1] || down, race + " stayed in " + me.actionState + "/" + me.myCommand + " after its " + cType);
 		}
-		// Each round a short step ahead (W) keeps the fungi in reach, a right click on the ground (the pointer off the
-		// field's fungi) clears the target, Tab picks the nearest and a left click in the field attacks it.
-		for (int i = 0; i < 60 && Game.mGameState != eGameState.Complete; i++)
-			Engine.RunScript(new[] { "hold W", "frames 2", "release W", "point 200 600", "frames 1", "key Mouse1", "key Tab", "frames 2", "click 512 300", "frames 75" });
+		for (int k = 0; k < 2; k++)
+		{
+			Assert.True(ran[k], race + "'s " + cTypes[k] + " did not run");
+			Assert.True(back[k] || cut[k], race + "'s " + cTypes[k] + " was not seen through");
+		}
 		Assert.Equal(eGameState.Complete, Game.mGameState);
 		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
 	}

@@ -39,7 +39,7 @@ public class PiecesTests : System.IDisposable
 		ListenerCopyClient other = new ListenerCopyClient();
 		CharacterControl copy = ListenerCopyClient.Hero<Cat>(1, false, Vector3.zero, 8).GetComponent<CharacterControl>();
 		copy.isPlayer = true;
-		me.transform.position = new Vector3(3, 1, 3);
+		me.transform.position = new Vector3(3, 0, 3);
 		me.RPC_AddDamage(1, me.hp, 0, 0, Vector3.zero, 2);
 		Engine.Run(3);
 		other.Replay(listener); // the death, where it was sent from

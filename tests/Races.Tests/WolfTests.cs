@@ -21,12 +21,12 @@ public class WolfFamilyCopy : IPhotonPeerListener
 	/// <summary>The action codes received so far, after one frame of sending.</summary>
 	public int[] Codes() { Engine.Run(1); Peer.Service(); return Actions.Cast<Hashtable>().Select(Code).ToArray(); }
 
-	/// <summary>The level's floor: a box a hero at y = 0 stands on (its controller, 2 high, is centred at its position).</summary>
+	/// <summary>The level's floor: a box a hero at y = 0 stands on (its controller, 2 high, stands on its feet: the hero's place).</summary>
 	public static void Ground()
 	{
 		BoxCollider floor = new GameObject("Ground").AddComponent<BoxCollider>();
 		floor.size = new Vector3(400, 1, 400);
-		floor.transform.position = new Vector3(0, -1.5f, 0);
+		floor.transform.position = new Vector3(0, -0.5f, 0);
 	}
 
 	/// <summary>A hero of a race from its prefab as the player builds it (its race as Type, its effects, animation and

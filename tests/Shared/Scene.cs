@@ -46,7 +46,7 @@ public static class Scene
 		go.transform.position = position;
 		go.layer = layer;
 		go.tag = "Player";
-		go.AddComponent<CharacterController>();
+		go.AddComponent<CharacterController>().center = Vector3.up; // the art's pivot: the feet
 		CharacterControl cc = go.AddComponent<CharacterControl>();
 		cc.ActorNr = actorNr;
 		cc.isMine = isMine;

@@ -86,7 +86,7 @@ public class MissionTests
 		Click(GuiRecorder.LastFrame.Last(d => d.Control == "Button"));
 		Engine.Run(60);
 		Assert.Equal(30, Game.mNextGameCode);
-		Assert.Contains("G30_NoGuild", Engine.LoadedLevels.Cast<string>());
+		Assert.Contains(Engine.LoadedLevels.Cast<string>().Last(), new[] { "G30_NoGuild", "G30_NoGuild_n" }); // the camp by day or by night
 	}
 
 	[Fact]

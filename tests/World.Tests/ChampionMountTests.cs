@@ -25,7 +25,7 @@ public class ChampionMountTests : System.IDisposable
 		Game.mGameState = eGameState.Normal;
 		BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
 		ground.size = new Vector3(400, 1, 400);
-		ground.transform.position = new Vector3(0, -1, 0);
+		ground.transform.position = new Vector3(0, -0.5f, 0);
 		Program.Prefab("Heroes", race, System.Type.GetType(race + ", Assembly-CSharp"));
 		CharacterData.useCharacter(0);
 		CharacterData.current.Type = race;

@@ -33,7 +33,7 @@ public class MountTests : System.IDisposable
 		Game.mGameState = eGameState.Normal;
 		BoxCollider ground = new GameObject("Ground").AddComponent<BoxCollider>();
 		ground.size = new Vector3(400, 1, 400);
-		ground.transform.position = new Vector3(0, -1, 0);
+		ground.transform.position = new Vector3(0, -0.5f, 0);
 		// The Wolf made by Game.createPlayer from its prefab as the player builds it, its mounts beside it.
 		Program.Prefab("Heroes", "Wolf", typeof(Wolf));
 		CharacterData.useCharacter(0);
