@@ -19,47 +19,6 @@ public class TwoClientTests : System.IDisposable
 		PlayerPrefs.DeleteKey("lastMission");
 	}
 
-	// A second game in the same process, in the forest with the first: its own peer, actor map and
-	// camera with the forest's controller, made with the level (one scene holds what both see; its
-	// own frames are not run here, so its behaviours stay off). The PhotonListener handles what the
-	// server relays to it, with its camera as the main one.
-	class SecondClient : IPhotonPeerListener
-	{
-		readonly LitePeer peer;
-		readonly PhotonListener listener = Object.FindObjectOfType<PhotonListener>();
-		readonly GameObject camera = new GameObject("Second Camera");
-		public readonly Hashtable Actors = new Hashtable();
-		public readonly List<string> Commands = new List<string>();
-		public SecondClient()
-		{
-			camera.AddComponent<Camera>();
-			camera.AddComponent<GameGui>().enabled = false;
-			camera.AddComponent<M921_AncientForest1>().enabled = false;
-			peer = new LitePeer(this, true);
-			peer.Connect("ignored", "TTO");
-			peer.Service();
-		}
-		public void Join(int game) { peer.OpCustom(51, new Hashtable { { (byte)4, game }, { (byte)5, (short)921 } }, true); peer.Service(); }
-		public void Run(int frames) { for (int i = 0; i < frames; i++) { Engine.Run(1); peer.Service(); } }
-		public void DebugReturn(DebugLevel level, string message) { }
-		public void OperationResult(byte opCode, int returnCode, Hashtable returnValues, short invocID) { }
-		public void PeerStatusCallback(StatusCode statusCode) { }
-		public void EventAction(byte eventCode, Hashtable photonEvent)
-		{
-			Hashtable first = PhotonClient.ActorNrList;
-			GameObject main = Camera.main.gameObject;
-			PhotonClient.ActorNrList = Actors;
-			main.tag = "Untagged";
-			camera.tag = "MainCamera";
-			listener.EventAction(eventCode, photonEvent);
-			if (eventCode == 74 && Actors[photonEvent[(byte)9]] != null)
-				Commands.Add(((GameObject)Actors[photonEvent[(byte)9]]).GetComponent<CharacterControl>().myCommand);
-			camera.tag = "Untagged";
-			main.tag = "MainCamera";
-			PhotonClient.ActorNrList = first;
-		}
-	}
-
 	static void Click(float x, float y, int frames) { InputStandIn.Click(x, y); Engine.Run(frames); }
 
 	// The lobby with Momo, made in an earlier session, on slot 1; selected, it joins the camp.
@@ -109,7 +68,7 @@ public class TwoClientTests : System.IDisposable
 		try { StartForest(); }
 		finally { Engine.LevelLoading -= forest; }
 		// It joins the game's room as the player is made; the forest then starts (its title, 2 s).
-		other.Join(Game.mGameId);
+		other.Join(new Hashtable { { (byte)4, Game.mGameId }, { (byte)5, (short)921 } });
 		other.Run(100);
 		CharacterControl me = Game.mPlayer.GetComponent<CharacterControl>();
 		CharacterControl copy = ((GameObject)other.Actors[me.ActorNr]).GetComponent<CharacterControl>();

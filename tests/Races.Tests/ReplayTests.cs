@@ -20,46 +20,6 @@ public class ReplayTests : System.IDisposable
 		CharacterData.useCharacter(1);
 	}
 
-	// The second client in the same process: its own peer, actor map and scene camera (a mission's,
-	// whose onCreatePeer makes the copy); the PhotonListener handles what the server relays to it.
-	class SecondClient : IPhotonPeerListener
-	{
-		readonly LitePeer peer;
-		readonly PhotonListener listener;
-		readonly GameObject camera = Scene.MainCamera(typeof(GameGui), typeof(M921_AncientForest1));
-		public readonly Hashtable Actors = new Hashtable();
-		public readonly List<string> Commands = new List<string>();
-		public SecondClient(PhotonListener listener, Hashtable room)
-		{
-			this.listener = listener;
-			camera.tag = "Untagged";
-			peer = new LitePeer(this, true);
-			peer.Connect("ignored", "TTO");
-			peer.Service();
-			peer.OpCustom(51, room, true);
-			Run(1);
-		}
-		// Frames of the game: this client's peer is serviced in each, as its PhotonListener's Update does.
-		public void Run(int frames) { for (int i = 0; i < frames; i++) { Engine.Run(1); peer.Service(); } }
-		public void DebugReturn(DebugLevel level, string message) { }
-		public void OperationResult(byte opCode, int returnCode, Hashtable returnValues, short invocID) { }
-		public void PeerStatusCallback(StatusCode statusCode) { }
-		public void EventAction(byte eventCode, Hashtable photonEvent)
-		{
-			Hashtable first = PhotonClient.ActorNrList;
-			GameObject main = Camera.main.gameObject;
-			PhotonClient.ActorNrList = Actors;
-			main.tag = "Untagged";
-			camera.tag = "MainCamera";
-			listener.EventAction(eventCode, photonEvent);
-			// The command the actor's copy took from an action event.
-			if (eventCode == 74) Commands.Add(((GameObject)Actors[photonEvent[(byte)9]]).GetComponent<CharacterControl>().myCommand);
-			camera.tag = "Untagged";
-			main.tag = "MainCamera";
-			PhotonClient.ActorNrList = first;
-		}
-	}
-
 	[Theory]
 	[InlineData("Bat", "bat_curse1", "nAttack1", "curse", 400)]
 	[InlineData("Bison", "bsn_farStun2", "nAttack1", "farStun", 40)]
@@ -80,7 +40,9 @@ public class ReplayTests : System.IDisposable
 		Scene.MainCamera(typeof(GameGui));
 		PhotonListener listener = Scene.Connect();
 		Hashtable room = new Hashtable { { (byte)4, 7 }, { (byte)5, 921 } };
-		SecondClient other = new SecondClient(listener, room);
+		SecondClient other = new SecondClient();
+		other.Join(room);
+		other.Run(1);
 		Game.mGameState = eGameState.Normal;
 		// The first player's character, made in the lobby: the server keeps it as its first (CID 1).
 		TestControl.fakeNewCharacterData(race, 10, 10, "none");
