@@ -9,6 +9,8 @@ public partial class Penguin : MonoBehaviour
     //===========================
     
        
+    public virtual IEnumerator RPC_manaBurn_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return RPC_manaBurn(mPos, tDir, tID, sLv); }
+
     // manaBurn skill
     IEnumerator RPC_manaBurn(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {

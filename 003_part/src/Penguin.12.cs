@@ -134,6 +134,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 	/// Generator for the frozen blast cast. It stores the arguments and creates a fresh enumerator
 	/// for each iteration, so the same object can be started more than once.
 	/// </summary>
+	public virtual System.Collections.IEnumerator RPC_frozenBlast_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new bre(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+
 	[System.Serializable]
 	internal sealed class bre : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
@@ -548,6 +550,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 			}
 		}
 	}
+
+	public virtual System.Collections.IEnumerator RPC_arcticWind_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new bri(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
 	[System.Serializable]
 	internal sealed class bri : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>

@@ -132,6 +132,7 @@ public partial class Penguin : MonoBehaviour {
 			}
 		}
 	}
+	public virtual IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new brm(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 	[Serializable] internal sealed class brm : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
@@ -268,6 +269,7 @@ public partial class Penguin : MonoBehaviour {
 			}
 		}
 	}
+	public virtual IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bro(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 	[Serializable] internal sealed class bro : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
@@ -435,6 +437,7 @@ public partial class Penguin : MonoBehaviour {
 			}
 		}
 	}
+	public virtual IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new brq(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 	[Serializable] internal sealed class brq : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;

@@ -3,6 +3,8 @@ using System.Collections;
 
 public partial class Penguin : MonoBehaviour
 {
+	public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bsa(mPos, tDir, sLv, this).GetEnumerator(); }
+
 	internal sealed partial class bsa : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class bsb : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -163,6 +165,8 @@ public partial class Penguin : MonoBehaviour
 		}
 	}
 
+	public virtual IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv) { return new bsc(hitPos, sLv, this).GetEnumerator(); }
+
 	[System.Serializable]
 	internal sealed class bsc : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
@@ -314,6 +318,8 @@ public partial class Penguin : MonoBehaviour
 			}
 		}
 	}
+
+	public virtual IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID) { return new bse(mPos, tDir, this).GetEnumerator(); }
 
 	[System.Serializable]
 	internal sealed class bse : Boo.Lang.GenericGenerator<WaitForSeconds>
@@ -472,6 +478,8 @@ public partial class Penguin : MonoBehaviour
 			}
 		}
 	}
+
+	public virtual IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID) { return new bsg(mPos, tDir, tID, this).GetEnumerator(); }
 
 	[System.Serializable]
 	internal sealed class bsg : Boo.Lang.GenericGenerator<WaitForSeconds>

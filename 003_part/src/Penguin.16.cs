@@ -209,6 +209,8 @@ public partial class Penguin : MonoBehaviour
     /// Snowball sequence: a cast pose and voice, then after 0.4 s the effect on target tID, then a
     /// return to standby after another 0.4 s.
     /// </summary>
+    public virtual IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID) { return new bso(mPos, tDir, tID, this).GetEnumerator(); }
+
     [System.Serializable]
     internal sealed class bso : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
@@ -360,6 +362,8 @@ public partial class Penguin : MonoBehaviour
     /// Rift sequence: a cast pose, then the ring effect, then the self buff, then standby, each
     /// step 0.2 to 0.4 s apart.
     /// </summary>
+    public virtual IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID) { return new bsq(mPos, tDir, this).GetEnumerator(); }
+
     [System.Serializable]
     internal sealed class bsq : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
@@ -474,6 +478,8 @@ public partial class Penguin : MonoBehaviour
     /// Channelled field: after the cast it runs every fixed update until cancelled or interrupted,
     /// draining mana every 2 s.
     /// </summary>
+    public virtual IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID) { return new bss(mPos, tDir, this).GetEnumerator(); }
+
     [System.Serializable]
     internal sealed class bss : Boo.Lang.GenericGenerator<YieldInstruction>
     {

@@ -84,6 +84,7 @@ public partial class Penguin : MonoBehaviour
     }
 
 
+#if false // a form of bqc (Penguin.8.cs) without its cooldown; RPC_manaArc there starts bqc
     public virtual IEnumerator RPC_manaArc(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // The cast effect coroutine runs to completion before damage is applied, so the hit is
@@ -106,7 +107,9 @@ public partial class Penguin : MonoBehaviour
             target.SendMessageUpwards("RPC_manaDamage", hitDamage, SendMessageOptions.DontRequireReceiver);
         }
     }
+#endif
 
+#if false // a form of bqe (Penguin.9.cs) without its cooldown; RPC_dispell there starts bqe
     public virtual IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -151,7 +154,9 @@ public partial class Penguin : MonoBehaviour
             }
         }
     }
+#endif
 
+#if false // a form of bqg (Penguin.9.cs) without its action and cooldown, standing on a terrain no level holds; RPC_blink there starts bqg
     public virtual IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -188,12 +193,14 @@ public partial class Penguin : MonoBehaviour
         else
             Debug.LogError("Cannot find blink_warp Effect");
     }
+#endif
     
     public virtual void RPC_blink_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         StartCoroutine_Auto(RPC_blink(mPos, tDir, tID, sLv));
     }
 
+#if false // a form of bqi (Penguin.9.cs) without its action and cooldown; RPC_mpTransfer there starts bqi
     public virtual IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -214,11 +221,14 @@ public partial class Penguin : MonoBehaviour
             target.SendMessageUpwards("RPC_manaDamage", mpDamage, SendMessageOptions.DontRequireReceiver);
         }
     }
+#endif
     
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_manaBurn_cast (Penguin.10.cs) starts RPC_manaBurn
     public virtual IEnumerator RPC_manaBurn_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual IEnumerator RPC_manaBurn_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -245,10 +255,12 @@ public partial class Penguin : MonoBehaviour
         StartCoroutine_Auto(RPC_manaBurn_cast(mPos, tDir, tID, sLv));
     }
     
+#if false // a form of RPC_fallingStars (Penguin.10.cs) that only plays its effect; that one is built
     public virtual IEnumerator RPC_fallingStars(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual void RPC_fallingStars_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -316,10 +328,12 @@ public partial class Penguin : MonoBehaviour
     }
 
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_fallingComets_cast (penguin.11.cs) is built
     public virtual IEnumerator RPC_fallingComets_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual void RPC_fallingComets_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -438,10 +452,12 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
+#if false // a form that only plays its effect; RPC_novaFlare (penguin.11.cs) starts its two-argument form
     public virtual IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual void RPC_manaPool_hit(Vector3 mPos, Vector3 tDir, int tID)
     {
@@ -455,10 +471,12 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find manaPool_hit Effect");
     }
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_meteora_cast (penguin.11.cs) is built
     public virtual IEnumerator RPC_meteora_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual IEnumerator RPC_meteora_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -509,10 +527,12 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find meteora Effect");
     }
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_frozenBlast_cast (Penguin.12.cs) starts bre
     public virtual IEnumerator RPC_frozenBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual void RPC_frozenBlast_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -565,10 +585,12 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find fallingFrozen Effect");
     }
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_arcticWind_cast (Penguin.12.cs) starts bri
     public virtual IEnumerator RPC_arcticWind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
     
     public virtual void RPC_arcticWind_multiCast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -613,15 +635,19 @@ public partial class Penguin : MonoBehaviour
         return(gArct>0 && Random.Range(0,100)<mChar.lckAdjust(20))?true:false;
     }
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceShield_cast (Penguin.13.cs) starts brm
     public virtual IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceBlock_cast (Penguin.13.cs) starts bro
     public virtual IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx_2(this.gameObject));
     }
+#endif
 
     public virtual void RPC_iceBlock_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -650,10 +676,12 @@ public partial class Penguin : MonoBehaviour
         StartCoroutine_Auto(RPC_iceBlock_cast(mPos, tDir, tID, sLv));
     }
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowMan_cast (Penguin.13.cs) starts brq
     public virtual IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     //Tornado Functions
 
@@ -877,15 +905,19 @@ public partial class Penguin : MonoBehaviour
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
+#if false // a form that only plays its effect; RPC_arcticEmperor (Penguin.15.cs) starts bsa
     public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
+#if false // a form that only plays its effect; arcticEmperor_hit (Penguin.15.cs) starts bsc
     public virtual IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual void RPC_spreadShot_fire(Vector3 firePos,Vector3 fireDir, int targetID)
     {
@@ -920,15 +952,19 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find spreadShot_fire Effect");
     }
 
+#if false // a form that only plays its effect; RPC_focusIntellect (Penguin.15.cs) starts bse
     public virtual IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
+#if false // a form that only plays its effect; RPC_parallelShift (Penguin.15.cs) starts bsg
     public virtual IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual void RPC_parallelShift_multiCast(Vector3 mPos, Vector3 tDir, int tID)
     {
@@ -950,20 +986,26 @@ public partial class Penguin : MonoBehaviour
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowBall_cast (Penguin.16.cs) starts bso
     public virtual IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicRift_cast (Penguin.16.cs) starts bsq
     public virtual IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicFriday_cast (Penguin.16.cs) starts bss
     public virtual IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     public virtual void RPC_cosmicFriday_cancel(Vector3 mPos, Vector3 tDir, int tID)
     {

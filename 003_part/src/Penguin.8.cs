@@ -1066,6 +1066,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
         }
     }
 
+    public virtual System.Collections.IEnumerator RPC_manaArc(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new bqc(sLv, this).GetEnumerator(); }
+
     [System.Serializable]
     internal sealed class bqc : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {

@@ -8,6 +8,8 @@ using Boo.Lang;
 
 public partial class Penguin : MonoBehaviour
 {
+    public virtual IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqe(mPos, sLv, this).GetEnumerator(); }
+
     internal sealed partial class bqe : GenericGenerator<WaitForSeconds>
     {
         /// <summary>
@@ -167,6 +169,8 @@ public partial class Penguin : MonoBehaviour
             }
         }
     }
+
+    public virtual IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqg(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
     [Serializable]
     internal sealed class bqg : GenericGenerator<WaitForSeconds>
@@ -417,6 +421,8 @@ public partial class Penguin : MonoBehaviour
             }
         }
     }
+
+    public virtual IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqi(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
     [Serializable]
     internal sealed class bqi : GenericGenerator<WaitForSeconds>

@@ -508,6 +508,23 @@ public partial class Penguin : MonoBehaviour
     private float voiceTime;
     private Vector3 vector3_0;
     private Vector3 vector3_1;
+    // Penguin.10.cs keeps the falling stars' damage in dmg; penguin.11.cs names the hero's transform myTransform, the
+    // comets' and meteora's aim that the cast (bpy) sets cometTarget and meteoraTarget, the vortex manaVortex and the
+    // multicast voice multiCastVoice, and keeps the comets' damage, their voice time and its own voices.
+    private int dmg;
+    private Transform myTransform { get { return transform_0; } }
+    private Vector3 cometTarget { get { return vector3_0; } set { vector3_0 = value; } }
+    private Vector3 meteoraTarget { get { return vector3_1; } set { vector3_1 = value; } }
+    private GameObject manaVortex { get { return gameObject_16; } }
+    private AudioClip multiCastVoice { get { return audioClip_11; } set { audioClip_11 = value; } }
+    private int cometDamage;
+    private float nextVoiceTime;
+    private AudioClip fallingCometVoice1;
+    private AudioClip fallingCometVoice2;
+    private AudioClip novaFlareVoice1;
+    private AudioClip novaFlareVoice2;
+    private AudioClip meteoraVoice1;
+    private AudioClip meteoraVoice2;
     private AudioClip LtywfrOnHH;
     private AudioClip mjwUepwShg;
     private AudioClip CefUsJxdk1;

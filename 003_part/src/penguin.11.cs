@@ -146,6 +146,7 @@ IEnumerator RPC_fallingComets_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 		}
 	yield break;
 }
+#if false // a form of RPC_fallingComets_fire (Penguin.5.cs), which is built
 /// <summary>
 /// This shows the comet effect right away and applies damage 0.6 s later, timed to the impact.
 /// </summary>
@@ -180,6 +181,8 @@ IEnumerator RPC_fallingComets_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	}
 	yield return null;
 }
+#endif
+#if false // the mana vortex's cast under the name of its creation (Penguin.5.cs's RPC_manaVortex_create, which the event -251 runs): the two cannot both be built
 IEnumerator RPC_manaVortex_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 	mChar.actionState = "attack";
 	mChar.actionTime = Time.time;
@@ -244,6 +247,8 @@ IEnumerator RPC_manaVortex_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) 
 		}
 	yield break;
 }
+#endif
+public virtual IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir, int tID) { return RPC_novaFlare(mPos, tDir); }
 IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir) {
 	// Without an active manaVortex, nova flare does nothing except show a game message.
 	if (((bool)manaVortex))

@@ -1,9 +1,101 @@
+using System;
+using System.Collections;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
-[Collection("engine")]
-public class PenguinTests
+// A race made in the lobby the player builds, as CommandBarTests makes it, with skills of its tree learned and on its
+// command bar as the server's record carries them, at level 30 there (the MP of the rank-5 skills, the hp to stand the
+// fungi), in mission 921 from the camp's board, where the fungi fight back. Each skill's key in turn runs it on the
+// nearest fungus (Tab), or on the character itself (X) where it needs an ally, once the character stands and the skill
+// is off its cooldown; it has run when the character took its command or its cooldown started, and is seen through
+// when the character is back in standby after it (one cut short by a knock-down is run again).
+public abstract class ForestSkills : IDisposable
 {
+	public void Dispose()
+	{
+		Engine.LevelLoading -= Program.CreateLevelScene;
+		PlayerPrefs.DeleteKey("lastMission");
+		for (int slot = 1; slot <= 3; slot++) CharacterData.resetData(slot);
+		CharacterData.useCharacter(1);
+	}
+
+	static void Click(float x, float y, int frames) { InputStandIn.Click(x, y); Engine.Run(frames); }
+
+	protected static void Forest(string race, int arrows, params int[] slots)
+	{
+		Scene.Reset();
+		Game.IsReturnToLobby = false;
+		for (int slot = 1; slot <= 3; slot++) CharacterData.resetData(slot);
+		Engine.LevelLoading += Program.CreateLevelScene;
+		PlayerPrefs.SetInt("lastMission", 921);
+		Program.CreateLobbyScene();
+		Engine.Run(100);
+		Camera.main.SendMessage("selectChar", 1);
+		Engine.Run(60);
+		Click(512, 500, 120);
+		for (int i = 0; i < arrows; i++) Click(930, 375, 200);
+		Click(670, 430, 300);
+		Click(500, 190, 0);
+		for (int i = 0; i < 14; i++) Engine.RunScript(new[] { "key Backspace", "frames 1" });
+		InputStandIn.Type("Momo");
+		Engine.Run(1);
+		Click(780, 505, 150);
+		Assert.Equal(race, CharacterData.cDat1.Type);
+		PhotonClient.Connection.OpCustom(11, new Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)76, 30 }, { (byte)118, slots }, { (byte)119, slots } }, true);
+		PhotonClient.Connection.OpCustom(24, new Hashtable(), true);
+		Engine.Run(2);
+		Click(512, 500, 760);
+		Camera.main.GetComponent<MissionGui>().enabled = true;
+		Engine.Run(100);
+		Click(630, 503, 30);
+		Click(630, 503, 300);
+		Assert.Equal("M921_AncientForest1", Application.loadedLevelName);
+		for (int key = 1; key <= slots.Length; key++) Run(Game.mPlayer.GetComponent<CharacterControl>(), key % 10);
+	}
+
+	static void Run(CharacterControl me, int key)
+	{
+		string name = SkillData.getSkillFromTree(me.Type, CharacterData.current.command[(key + 9) % 10]);
+		SkillClass skill = SkillData.getSkill(name);
+		bool ran = false, back = false;
+		for (int round = 0; round < 3 && !back; round++)
+		{
+			for (int f = 0; f < 3600 && !(me.actionState == "standby" && me.isTimeOut(skill.cType) == 0f); f++) Engine.Run(1);
+			if (me.isTimeOut(skill.cType) != 0f) break;
+			Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", skill.target == eSkillTarget.ally ? "key X" : "key Tab", "frames 2", "key " + key });
+			bool now = false, down = false;
+			for (int f = 0; f < 1800 && !back && !down; f++)
+			{
+				Engine.Run(1);
+				down = me.actionState == "ko";
+				back = now && me.actionState == "standby";
+				now |= me.myCommand == skill.cType || me.isTimeOut(skill.cType) != 0f;
+			}
+			ran |= now;
+		}
+		Assert.True(ran, name + " did not run");
+		Assert.True(back, name + " left the character in " + me.actionState + "/" + me.myCommand);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	}
+}
+
+[Collection("engine")]
+public class PenguinTests : ForestSkills
+{
+	// The skills whose casts or bodies other pieces hold (Penguin.8 to .16, Penguin.10, penguin.11) and whose effects
+	// carry their scripts (the player's Effects), each run from the command bar (the snowball on the fungus that the
+	// snowman, on key 1, turned into a snowman); not the cosmic rift and cosmic friday, which a new mission holds back
+	// for three and five minutes, longer than a character stands the fungi.
+	[Theory]
+	[InlineData(211)] [InlineData(221)] [InlineData(222)] [InlineData(231)] [InlineData(232)] [InlineData(241)]
+	[InlineData(243)] [InlineData(271)] [InlineData(301)] [InlineData(311)] [InlineData(321)] [InlineData(331)]
+	[InlineData(341)] [InlineData(371)] [InlineData(421)] [InlineData(422)] [InlineData(332, 433)]
+	public void SkillRunsFromTheCommandBarAndEndsInStandby(params int[] slots)
+	{
+		Forest("Penguin", 7, slots);
+	}
+
 	[Fact]
 	public void AttackAndAbsoluteZeroAreSentAndTheHitLosesTheComputedDamage()
 	{
