@@ -328,6 +328,9 @@ namespace ExitGames.Client.Photon
 				case 144: // reward claim from a result screen: the first claim of a slot gets it
 					Claim(peer, c, rq, true);
 					return;
+				case 254: // Gil a skill spent (key 26; the client has taken it off itself): it leaves the account, no reply
+					acc.Gil = Math.Max(0, acc.Gil - Int(rq, 26));
+					return;
 				case 220: // transport: the fare leaves the account, the destination is kept
 				{
 					int fare = Int(rq, 48);
