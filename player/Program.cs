@@ -219,8 +219,8 @@ public static class Program
     // BarrelBot1): its tag, controller (standing on the prefab's place, its centre 1 above: the art's pivot is at the
     // feet), CharacterControl with its type, its script with the effects it names (from its Effects folder, see Effect),
     // its AI (see AI), animation and sound; a hero's model holds its two weapon parts (CharacterControl's mWep1 and
-    // mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; a hero's mounts (see Mounts)
-    // and the Mole's bots are built beside it.
+    // mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; a hero's mounts (see Mounts),
+    // the Mole's bots and the Rabbit's contract summons (the common Creature) are built beside it.
     public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
         string path = "GameAssets/Characters/" + folder + "/" + type + "/";
@@ -240,6 +240,9 @@ public static class Program
             if (type == "Whale") Part(prefab, "Whale_tri");
             if (type == "Panda") // the three steps' effect: a trail a step
                 for (int i = 1; i <= 3; i++) Part(Effect(path + "Effects/threeStep"), "fxNode" + i).AddComponent<TrailRenderer>();
+            if (type == "Rabbit") // the contract's summons
+                foreach (var summon in new[] { "LightPanther", "LightLeopard", "LightGolem" })
+                    Prefab("Elementals", summon, typeof(Creature));
             if (type == "Mole")
                 for (int lv = 1; lv <= 4; lv++)
                 {
@@ -375,6 +378,12 @@ public static class Program
         { "Sheep/holylight_ring", new Type[0] },
         { "Sheep/redSeal", new Type[0] },
         { "Sheep/blueSeal", new Type[0] },
+        { "Sheep/sealOfAttack", new[] { typeof(Sheep_seal) } }, { "Sheep/sealOfDefense", new[] { typeof(Sheep_seal) } },
+        { "Sheep/sealOfEarth", new[] { typeof(Sheep_seal) } }, { "Sheep/sealOfHeaven", new[] { typeof(Sheep_seal) } },
+        { "Whale/castRing", new Type[0] },
+        { "Whale/grandTide", new Type[0] },
+        { "Whale/heavy", new Type[0] },
+        { "Whale/javelin", Shot(typeof(Whale_javelin)) },
     };
 
     // The effects the mounts' scripts load from their folders' Effects (GameAssets/Characters/Mounts/<folder>/Effects/) and

@@ -7,6 +7,8 @@ using UnityEngine;
 [RequireComponent(typeof(CharacterControl))]
 public partial class Rabbit : MonoBehaviour {
 
+	public virtual IEnumerator RPC_bounce0( Vector3 mPos, Vector3 tDir, int tID ) { return PlaybounceAnimation( mPos, tDir ); }
+
 	/// Actions: bounce
 	public IEnumerator PlaybounceAnimation( Vector3 mPos, Vector3 mDir ) {
 		mChar.actionState = "attack";
@@ -113,6 +115,8 @@ public partial class Rabbit : MonoBehaviour {
 						StartCoroutine_Auto( onNormalAttackHit( oHit ) );
 						mChar.sp++;  }  }  }  }
 	}
+
+	public virtual IEnumerator RPC_statScan( Vector3 mPos, Vector3 tDir, int tID, int sLv ) { return PlaystatScanAnimation( mPos, tDir, tID ); }
 
 	/// Actions: statScan
 	public IEnumerator PlaystatScanAnimation( Vector3 mPos, Vector3 tDir, int tID ) {

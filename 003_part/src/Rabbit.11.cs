@@ -92,6 +92,8 @@ public partial class Rabbit : MonoBehaviour{
 		}
 	}
 	
+	public virtual IEnumerator RPC_shake_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){ return RPC_shake(mPos, tDir, sLv); }
+
 	private IEnumerator RPC_shake(Vector3 mPos, Vector3 tDir, int sLv){
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;
@@ -229,6 +231,8 @@ public partial class Rabbit : MonoBehaviour{
 		}
 	}
 	
+	public virtual IEnumerator RPC_miracleBlend_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv){ return RPC_miracleBlend(mPos, tDir); }
+
 	private IEnumerator RPC_miracleBlend(Vector3 mPos, Vector3 tDir){
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;

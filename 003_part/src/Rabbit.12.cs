@@ -66,6 +66,8 @@ public partial class Rabbit : MonoBehaviour
         script.Init(this.mChar.chaAdjust(60), tID, this.mChar.ActorNr);
     }
 
+    public virtual System.Collections.IEnumerator RPC_stickyGum_cast(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir,int tID,int sLv) { return Usc_StickyGum(mPos, tDir, sLv); }
+
     /// <summary>
     /// Sequence: 0.4 s wind-up, 0.1 s lunge, then the gum is placed and the voice plays, then 0.3 s
     /// recovery before standby.
@@ -180,6 +182,8 @@ public partial class Rabbit : MonoBehaviour
         }
         yield break;
     }
+
+    public virtual System.Collections.IEnumerator RPC_acidicField_cast(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir,int tID,int sLv) { return Usc_AcidicField(mPos, tDir, sLv); }
 
     /// <summary>
     /// Same timing as Usc_StickyGum. Only the ground normal is left out, and the field uses the

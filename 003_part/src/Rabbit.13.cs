@@ -7,6 +7,7 @@ using UnityEngine;
 
 public partial class Rabbit : MonoBehaviour
 {
+#if false // half of the medical shot's compiled coroutine class (its fields, constructor and generator are in no file) that nothing starts; RPC_medicalShot is Rabbit.5.cs's
 	internal sealed partial class bvj : GenericGenerator<YieldInstruction>
 	{
 		internal sealed partial class bvk : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
@@ -481,6 +482,9 @@ public partial class Rabbit : MonoBehaviour
 			}
 		}
 	}
+#endif
+
+	public virtual IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bvl(mPos, tDir, this).GetEnumerator(); }
 
 	[Serializable]
 	internal sealed class bvl : GenericGenerator<WaitForSeconds>
@@ -653,6 +657,7 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 
+#if false // half of a compiled coroutine class (its fields and MoveNext are in no file) that nothing starts
 	[Serializable]
 	internal sealed partial class bvn : GenericGenerator<WaitForSeconds>
 	{
@@ -731,4 +736,5 @@ public partial class Rabbit : MonoBehaviour
 			}
 		}
 	}
+#endif
 }

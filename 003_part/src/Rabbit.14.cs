@@ -2,6 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 public partial class Rabbit : MonoBehaviour {
+    public virtual IEnumerator RPC_gorgonShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return gorgonShot_2(mPos, tDir, tID, sLv); }
+
     IEnumerator gorgonShot_2(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         GameObject eTarget= (PhotonClient.ActorNrList[tID] as GameObject);
         mChar.actionState = "attack";
@@ -103,6 +105,8 @@ public partial class Rabbit : MonoBehaviour {
         }     
     }
 
+    public virtual IEnumerator RPC_gilShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return gilShot_3(mPos, tDir, tID, sLv); }
+
     IEnumerator gilShot_3(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         GameObject eTarget= (PhotonClient.ActorNrList[tID] as GameObject);
         mChar.actionState = "attack";
@@ -200,6 +204,8 @@ public partial class Rabbit : MonoBehaviour {
             }        
         }     
     }
+
+    public virtual IEnumerator RPC_backpack(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return backpack_4(mPos, tDir, sLv); }
 
     IEnumerator backpack_4(Vector3 mPos, Vector3 tDir, int sLv) {
         mTransform.position = mPos;

@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 public partial class Rabbit : MonoBehaviour
 {
+	public virtual IEnumerator RPC_fourShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return fourShot(mPos, tDir, sLv); }
+
 	/// <summary>
 	/// Fires four shots in fixed local offsets (forward, back, left, right), 0.3 s apart after a
 	/// 0.4 s windup, each hitting a 70-unit cone along its own direction.
@@ -118,6 +120,8 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 	
+	public virtual IEnumerator RPC_circleShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return circleShot(mPos, tDir, sLv); }
+
 	/// <summary>
 	/// Spins three times 0.133 s apart after a 0.6 s windup, each spin hitting everything in an
 	/// 8*rangeMod area around the caster.

@@ -8,6 +8,7 @@ using UnityEngine;
 
 public partial class Rabbit : MonoBehaviour
 {
+#if false // half of the truce trade's compiled coroutine class (its fields, constructor and generator are in no file) that nothing starts; RPC_truceTrading1 is Rabbit.5.cs's
 	internal sealed partial class bwb : GenericGenerator<WaitForFixedUpdate>
 	{
 		internal sealed partial class bwc : GenericGeneratorEnumerator<WaitForFixedUpdate>, IEnumerator
@@ -187,7 +188,9 @@ public partial class Rabbit : MonoBehaviour
 			}
 		}
 	}
+#endif
 
+#if false // the truce trade's outcome (a fuller RPC_truceTrading2), which only the cast bwb/bwc above reaches: kept out with it
 	[Serializable]
 	internal sealed class bwd : GenericGenerator<WaitForSeconds>
 	{
@@ -350,6 +353,9 @@ public partial class Rabbit : MonoBehaviour
 			return new bwe(position, direction, targetId, owner);
 		}
 	}
+#endif
+
+	public virtual IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bwf(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
 	[Serializable]
 	internal sealed class bwf : GenericGenerator<WaitForSeconds>
@@ -695,6 +701,7 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 
+#if false // half of a compiled coroutine class (its MoveNext is in no file) that nothing starts
 	[Serializable]
 	internal sealed partial class bwh : GenericGenerator<WaitForSeconds>
 	{
@@ -759,4 +766,5 @@ public partial class Rabbit : MonoBehaviour
 			return new bwi(aani, aanj, aank, aanl);
 		}
 	}
+#endif
 }

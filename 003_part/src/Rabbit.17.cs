@@ -99,6 +99,8 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 		
+	public virtual IEnumerator RPC_millionaire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return attack_millionaire(mPos, tDir, sLv); }
+
 	public IEnumerator attack_millionaire(Vector3 mPos, Vector3 tDir, int sLv)
 	{
 		this.mTransform.position = mPos;
@@ -254,6 +256,8 @@ public partial class Rabbit : MonoBehaviour {
 		}
 	}
 	
+	public virtual IEnumerator RPC_healingField_cast(Vector3 mPos, Vector3 tDir, int tID) { return attack_healingField(mPos, tDir); }
+
 	public IEnumerator attack_healingField(Vector3 mPos, Vector3 tDir)
 	{
 		this.mChar.actionState = "attack";

@@ -9,6 +9,8 @@ public partial class Rabbit : UnityEngine.MonoBehaviour
 	//*************************
 	//    Rabbit: Diamond Shot
 	//*************************
+	public virtual System.Collections.IEnumerator RPC_diamondShot(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir,int tID,int sLv) { return Action_diamondShot(mPos, tDir, tID); }
+
 	public virtual System.Collections.IEnumerator Action_diamondShot(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir,int aId)
 	{
 		UnityEngine.GameObject targetObj;
@@ -226,6 +228,8 @@ public partial class Rabbit : UnityEngine.MonoBehaviour
 	//*************************
 	//      Rabbit: Ten Shot
 	//*************************
+	public virtual System.Collections.IEnumerator RPC_tenShot(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir,int tID) { return Action_tenShot(mPos, tDir); }
+
 	public virtual System.Collections.IEnumerator Action_tenShot(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir)
 	{
 		mChar.actionState = "attack";
@@ -450,6 +454,8 @@ public partial class Rabbit : UnityEngine.MonoBehaviour
 	//*************************
 	//      Rabbit: Extravagance
 	//*************************
+	public virtual System.Collections.IEnumerator RPC_extravagance(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir,int tID) { return Action_extravagance(mPos, tDir); }
+
 	public virtual System.Collections.IEnumerator Action_extravagance(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir)
 	{
 		int attackGil;

@@ -8,6 +8,8 @@ public partial class Rabbit {
 // OVERRIDE SKILL
 // ==============
 
+	public virtual IEnumerator RPC_contract(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return contract(mPos, tDir, sLv); }
+
 	public IEnumerator contract(Vector3 hitObjPos, Vector3 hitObjDir, int contractType) {
 		GameObject mFlag = null;
 

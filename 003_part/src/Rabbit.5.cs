@@ -221,6 +221,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
 
+#if false // a form of bounce0 (Rabbit.9.cs) that never ends the action; bounce0 is built
     public virtual System.Collections.IEnumerator RPC_bounce(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -248,7 +249,9 @@ public partial class Rabbit : MonoBehaviour {
             }
         }
     }
+#endif
 
+#if false // a form of PlaybounceAnimation (Rabbit.10.cs) that never ends the action; PlaybounceAnimation is built
     public virtual System.Collections.IEnumerator RPC_bounce0(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -272,6 +275,7 @@ public partial class Rabbit : MonoBehaviour {
                 Instantiate(specialEffect, mPos, Quaternion.FromToRotation(Vector3.up, tDir));
         }
     }
+#endif
 
 
     public virtual System.Collections.IEnumerator RPC_fromTheAbove(Vector3 mPos, Vector3 tDir, int tID) {
@@ -312,6 +316,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
     }
 
+#if false // a form of PlaystatScanAnimation (Rabbit.10.cs) that never ends the action; PlaystatScanAnimation is built
     public virtual System.Collections.IEnumerator RPC_statScan(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -328,6 +333,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
 #if false // a form of PlaymaimShotAnimation (Rabbit.10.cs) that never ends the action; PlaymaimShotAnimation is built
     public virtual System.Collections.IEnumerator RPC_maimShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
@@ -387,6 +393,7 @@ public partial class Rabbit : MonoBehaviour {
 
     }
 
+#if false // a form of RPC_shake (Rabbit.11.cs) that never ends the action; RPC_shake is built
     public virtual System.Collections.IEnumerator RPC_shake_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -402,6 +409,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
     public virtual System.Collections.IEnumerator RPC_shake_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         // Only checks that the prefab loads; nothing is instantiated from it here.
@@ -413,6 +421,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
     }
 
+#if false // a form of RPC_miracleBlend (Rabbit.11.cs) that never ends the action; RPC_miracleBlend is built
     public virtual System.Collections.IEnumerator RPC_miracleBlend_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -428,6 +437,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
     public virtual System.Collections.IEnumerator RPC_miracleBlend_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.effectSelfOnly("miracle");
         yield return null;
@@ -477,6 +487,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
 
+#if false // a form of Usc_StickyGum (Rabbit.12.cs) that never ends the action; Usc_StickyGum is built
     public virtual System.Collections.IEnumerator RPC_stickyGum_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -492,6 +503,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
     public virtual void RPC_stickyGum_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         if (!gameObject_33) gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/stickyGum");
@@ -507,6 +519,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
+#if false // a form of Usc_AcidicField (Rabbit.12.cs) that never ends the action; Usc_AcidicField is built
     public virtual System.Collections.IEnumerator RPC_acidicField_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -522,6 +535,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
     public virtual void RPC_acidicField_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         if (!gameObject_35) gameObject_35 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/acidicField");
@@ -606,6 +620,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // Rabbit RPC_rapidTrance
+#if false // a form of bvl (Rabbit.13.cs) that never ends the action; bvl is built
     public virtual System.Collections.IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -620,8 +635,10 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
     // gorgonShot
+#if false // a form of gorgonShot_2 (Rabbit.14.cs) that never ends the action; gorgonShot_2 is built
     public virtual System.Collections.IEnumerator RPC_gorgonShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -651,6 +668,7 @@ public partial class Rabbit : MonoBehaviour {
             }
         }
     }
+#endif
 
     // gorgonShot FX
     public virtual void RPC_gorgonShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
@@ -660,6 +678,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // gilShot
+#if false // a form of gilShot_3 (Rabbit.14.cs) that never ends the action; gilShot_3 is built
     public virtual System.Collections.IEnumerator RPC_gilShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -688,6 +707,7 @@ public partial class Rabbit : MonoBehaviour {
                 Instantiate(gilShotEffect, mPos, Quaternion.LookRotation(tDir));
         }
     }
+#endif
 
     // gilShot
     public virtual void RPC_gilShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
@@ -732,6 +752,7 @@ public partial class Rabbit : MonoBehaviour {
         else return false;
     }
 
+#if false // a form of backpack_4 (Rabbit.14.cs) that never ends the action; backpack_4 is built
     public virtual System.Collections.IEnumerator RPC_backpack(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -760,6 +781,7 @@ public partial class Rabbit : MonoBehaviour {
                 Instantiate(backpackEffect, mPos, Quaternion.LookRotation(tDir));
         }
     }
+#endif
 
     public virtual void RPC_backpack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_55) gameObject_55 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/backpack_hit");
@@ -767,6 +789,7 @@ public partial class Rabbit : MonoBehaviour {
         else Debug.LogError("Cannot find backpack_hit Effect");
     }
 
+#if false // a form of fourShot (Rabbit.15.cs) that never ends the action; fourShot is built
     public virtual System.Collections.IEnumerator RPC_fourShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -793,6 +816,7 @@ public partial class Rabbit : MonoBehaviour {
                 Instantiate(fourShotEffect, mPos, Quaternion.LookRotation(tDir));
         }
     }
+#endif
 
     public virtual void RPC_fourShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_57) gameObject_57 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
@@ -801,6 +825,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // circleShot
+#if false // a form of circleShot (Rabbit.15.cs) that never ends the action; circleShot is built
     public virtual System.Collections.IEnumerator RPC_circleShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -816,6 +841,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
     public virtual void RPC_circleShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
@@ -927,6 +953,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     //Shooting Array
+#if false // a form of bwf (Rabbit.16.cs) that never ends the action; bwf is built
     public virtual System.Collections.IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -947,6 +974,7 @@ public partial class Rabbit : MonoBehaviour {
             }
         }
     }
+#endif
 
     public virtual void RPC_shootingArray_hit(Vector3 hitPos, Vector3 hitDir, int tID) {
         if (!gameObject_69) gameObject_69 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_hit");
@@ -1022,6 +1050,7 @@ public partial class Rabbit : MonoBehaviour {
         return false;
     }
 
+#if false // a form of attack_millionaire (Rabbit.17.cs) that never ends the action; attack_millionaire is built
     public virtual System.Collections.IEnumerator RPC_millionaire(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -1039,6 +1068,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
 
     }
+#endif
 
 #if false // repeat of millionaire_createPeppon; the copy in Rabbit.17.cs is built
     public virtual System.Collections.IEnumerator millionaire_createPeppon() {
@@ -1060,6 +1090,7 @@ public partial class Rabbit : MonoBehaviour {
 
 #endif
 
+#if false // a form of attack_healingField (Rabbit.17.cs) that never ends the action; attack_healingField is built
     public virtual System.Collections.IEnumerator RPC_healingField_cast(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -1075,6 +1106,7 @@ public partial class Rabbit : MonoBehaviour {
             yield return new WaitForEndOfFrame();
         }
     }
+#endif
 
     public virtual void RPC_healingField_create(Vector3 mPos, Vector3 tDir, int tID) {
         if (!gameObject_77) gameObject_77 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/healingField", typeof(GameObject));
@@ -1094,6 +1126,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // diamondShot
+#if false // a form of Action_diamondShot (Rabbit.18.cs) that never ends the action; Action_diamondShot is built
     public virtual System.Collections.IEnumerator RPC_diamondShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -1118,6 +1151,7 @@ public partial class Rabbit : MonoBehaviour {
         else
             Fire("WeaponMuzzle", tDir, (int)(mChar.power * 3.0f), tID, "diamondShot");
     }
+#endif
 
 
     // The muzzle the shots leave from: the child of that name, or the character itself.

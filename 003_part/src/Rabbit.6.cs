@@ -14,6 +14,7 @@ public partial class Rabbit : MonoBehaviour {
 		if (gameObject_83) Instantiate(gameObject_83, hitPos, mTransform.rotation); else Debug.LogError("Cannot find snipeShot_hit Effect");
 	}
 	
+#if false // a form of Action_tenShot (Rabbit.18.cs) that takes no action and starts no cooldown; Action_tenShot is built
 	public virtual IEnumerator RPC_tenShot(Vector3 mPos, Vector3 tDir, int tID) {
 		// mLeft and mRight only tilt the trail effect slightly toward one side.
 		var mForward = Quaternion.LookRotation(tDir) * Vector3.forward;
@@ -158,12 +159,14 @@ public partial class Rabbit : MonoBehaviour {
 			}
 		}
 	}
+#endif
 	
 	public virtual void RPC_tenShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
 		if (!wYfSaZtYdw) wYfSaZtYdw = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
 		if (wYfSaZtYdw) Instantiate(wYfSaZtYdw, hitPos, Quaternion.identity); else Debug.LogError("Cannot find tenShot_hit Effect");
 	}
 	
+#if false // a form of Action_extravagance (Rabbit.18.cs) that takes no action and starts no cooldown; Action_extravagance is built
 	public virtual IEnumerator RPC_extravagance(Vector3 mPos, Vector3 tDir, int tID) {
 		var mForward = Quaternion.LookRotation(tDir) * Vector3.forward;
 		var mRight = Quaternion.LookRotation(tDir) * Vector3.right;
@@ -263,7 +266,9 @@ public partial class Rabbit : MonoBehaviour {
 			if (mCCMain) mCCMain.RPC_damageDealt(158, Random.Range(Mathf.FloorToInt(mMin0 * 0.4f), Mathf.FloorToInt(mMax0 * 0.4f)), info1.point, transform.rotation);
 		}
 	}
+#endif
 	
+#if false // a form of contract (Rabbit.19.cs) that places contracts without end; contract is built
 	public virtual IEnumerator RPC_contract(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		// This loop never exits by itself. It spawns one contract every 0.2 s until the coroutine
 		// is stopped from outside.
@@ -272,6 +277,7 @@ public partial class Rabbit : MonoBehaviour {
 			yield return new WaitForSeconds(0.2f);
 		}
 	}
+#endif
 	
 	public virtual void RPC_contract_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		if (mContractList == null) mContractList = new UnityScript.Lang.Array();

@@ -322,6 +322,8 @@ public partial class Rabbit : MonoBehaviour
         }
     }
 
+    public virtual IEnumerator RPC_bounce(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return bounce0(mPos, tDir, sLv); }
+
     public IEnumerator bounce0(Vector3 mPos, Vector3 tDir, int sLv)
     {
         this.mChar.actionState = "attack";

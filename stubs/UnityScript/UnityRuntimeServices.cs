@@ -74,7 +74,9 @@ namespace UnityScript.Lang
 
 			public void Update(object newValue)
 			{
-				list[index] = newValue;
+				// An element that is still the same object (a class changed in place) is left as it is:
+				// writing it back would only end a foreach that walks the same list.
+				if (!ReferenceEquals(list[index], newValue)) list[index] = newValue;
 			}
 		}
 	}

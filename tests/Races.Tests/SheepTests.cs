@@ -51,3 +51,28 @@ public class SheepTests
 		Assert.Empty(other.Codes());
 	}
 }
+
+// The Sheep's pacify (a fungus's hate for its target cleared while its list is walked) and eden sanctuary (on the seal
+// that three seals make): a Sheep made in the lobby runs them from its command bar in the forest and comes back to
+// standby after each.
+[Collection("engine")]
+public class SheepCommandBarTests : System.IDisposable
+{
+	public void Dispose() { ForestBar.Leave(); }
+
+	[Fact]
+	public void PacifyAndEdenSanctuaryRunFromTheCommandBarAndEndInStandby()
+	{
+		CharacterControl me = ForestBar.Enter("Sheep", 1, new[] { 233, 342, 443 }, 150);
+		ForestBar.AssertRunsAndComesBack(me, 1, "shp_pacify2");
+		// Three seals of defense, 12 units or more apart (a few steps aside between them), make the seal eden stands on.
+		for (int i = 0; i < 3; i++)
+		{
+			ForestBar.AssertRunsAndComesBack(me, 2, "shp_sealOfDefense2");
+			Engine.RunScript(new[] { "hold D" });
+			ForestBar.Run(150);
+			Engine.RunScript(new[] { "release D" });
+		}
+		ForestBar.AssertRunsAndComesBack(me, 3, "shp_edenSanctuary5");
+	}
+}

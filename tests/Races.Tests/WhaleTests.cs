@@ -62,3 +62,21 @@ public class WhaleTests
 		Assert.Equal(new[] { 221 }, other.Codes());
 	}
 }
+
+// The Whale's casts (RPC_cast: its cast ring), its javelin, heavy weight's weight and grand tide's wave, which the player
+// gives the effects their code looks up on them: a Whale made in the lobby runs them from its command bar in the forest and
+// comes back to standby after each.
+[Collection("engine")]
+public class WhaleCommandBarTests : System.IDisposable
+{
+	public void Dispose() { ForestBar.Leave(); }
+
+	[Theory]
+	[InlineData(new[] { 203, 301, 311, 321, 331 })] // javelin, bubble shield, heavy weight, hydro blast, rejuvenate
+	[InlineData(new[] { 362, 371, 433, 444 })]      // salvation, megalodon, revitalize, grand tide (after its starting cooldown)
+	public void SkillsRunFromTheCommandBarAndEndInStandby(int[] slots)
+	{
+		CharacterControl me = ForestBar.Enter("Whale", 5, slots);
+		for (int k = 0; k < slots.Length; k++) ForestBar.AssertRunsAndComesBack(me, k + 1, SkillData.getSkillFromTree("Whale", slots[k]));
+	}
+}
