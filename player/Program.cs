@@ -238,6 +238,10 @@ public static class Program
                 Mounts(type);
             }
             if (type == "Whale") Part(prefab, "Whale_tri");
+            if (type == "Bat") // the nightmare's and mind control's rings: their bolts
+                foreach (var ring in new[] { "nightmare_ring", "mindControl_ring" }) Part(Effect(path + "Effects/" + ring), "BoltEmitter").AddComponent<BoltEmitter>();
+            if (type == "Chameleon") // the fatal strike's hands
+                foreach (var hand in new[] { "mount_Hand_L", "mount_Hand_R" }) Part(prefab, hand);
             if (type == "Panda") // the three steps' effect: a trail a step
                 for (int i = 1; i <= 3; i++) Part(Effect(path + "Effects/threeStep"), "fxNode" + i).AddComponent<TrailRenderer>();
             if (type == "Mole")
@@ -361,9 +365,20 @@ public static class Program
     // (Shot), a mine (Trap), the scripts of a shot or effect, the Mole's falling shell.
     static readonly Dictionary<string, Type[]> Effects = new Dictionary<string, Type[]>
     {
+        { "Bat/echoes", new[] { typeof(ProjectileControl), typeof(Bat_echoes) } },
+        { "Bat/guardian", new[] { typeof(Bat_guardianOfTheNight) } },
+        { "Bat/illusion", new[] { typeof(CharacterController), typeof(CharacterControl), typeof(Bat_illusion) } },
+        { "Bison/berserkerRush_ring", new Type[0] },
+        { "Bison/earthRupture", Shot(typeof(Bison_earthRupture)) },
+        { "Cat/supportFire_cannon", new Type[0] },
+        { "Cat/supportFire_fire", new[] { typeof(Cat_supportFire) } },
         { "Chameleon/nAttack", Shot(typeof(Chameleon_nAttack)) },
         { "Chameleon/bugSlayer_eye", new Type[0] },
         { "Chameleon/castRing", new Type[0] },
+        { "Chameleon/elementalSlayer_eye", new Type[0] },
+        { "Chameleon/invisible", new Type[0] },
+        { "Chameleon/machineSlayer_eye", new Type[0] },
+        { "Chameleon/tailSlayer_eye", new Type[0] },
         { "Mole/nAttack_fire", new[] { typeof(Rigidbody) } },
         { "Mole/stunGrenade", Shot(typeof(Mole_stunGrenade)) },
         { "Mole/mine1", Trap(typeof(Mole_mine)) }, { "Mole/mine2", Trap(typeof(Mole_mine)) },

@@ -92,6 +92,32 @@ public class Bat_illusion : Creature
 		return act("cast2", nPos, tDir);
 	}
 
+	/// <summary>
+	/// The Bat's nightmare and mind control channel (Bat.12, Bat_SkillScript): the illusion channels at
+	/// the target with it, its command "channel" (the Bat's rings are drawn from an illusion that
+	/// channels), until channel0.
+	/// </summary>
+	public virtual void channel(GameObject target)
+	{
+		face(transform.position, (bool)target ? target.transform.position - transform.position : transform.forward);
+		if ((bool)mChar)
+		{
+			mChar.actionState = "attack";
+			mChar.myCommand = "channel";
+		}
+		play("channel");
+	}
+
+	/// <summary>The channel's end, when the Bat's ends.</summary>
+	public virtual void channel0()
+	{
+		if ((bool)mChar && mChar.myCommand == "channel")
+		{
+			mChar.actionState = "standby";
+			mChar.myCommand = "none";
+		}
+	}
+
 	public virtual IEnumerator RPC_emotion(string eType, Vector3 nPos, Vector3 tDir, int tID)
 	{
 		return act(eType, nPos, tDir);

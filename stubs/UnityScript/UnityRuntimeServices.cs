@@ -72,9 +72,13 @@ namespace UnityScript.Lang
 				index = -1;
 			}
 
+			// The element written back is most often the very one the loop read (a status the loop
+			// body changed in place); writing it again would mark the list changed and break a
+			// foreach over the same list around this loop (CharacterControl.StatusUpdate's, whose
+			// periodic damage runs AddEffectDamage's loop over the statuses).
 			public void Update(object newValue)
 			{
-				list[index] = newValue;
+				if (list[index] != newValue) list[index] = newValue;
 			}
 		}
 	}

@@ -5,6 +5,15 @@ using Arr = UnityScript.Lang.Array;
 [Collection("engine")]
 public class BisonTests
 {
+	// The Bison's earth rupture, whose shots the player gives their scripts.
+	[Theory]
+	[InlineData(351)] // earthRupture1
+	[InlineData(352)] // earthRupture2
+	public void SkillRunsFromTheCommandBarAndEndsInStandby(params int[] skills)
+	{
+		BatTests.CommandBarSkillsRunAndEndInStandby<Bison>(false, skills);
+	}
+
 	[Fact]
 	public void FarStunHurtsTheTarget()
 	{

@@ -5,6 +5,17 @@ using Arr = UnityScript.Lang.Array;
 [Collection("engine")]
 public class CatTests
 {
+	// The Cat's support fire (once off the cooldown a game starts it with), whose cannons and shells the player gives, and the
+	// finishing blow on a knocked-down foe (no fungus of 921 is ever knocked down: it dies at its first hit), its cooldown
+	// heartRipper's, as its body sets it.
+	[Theory]
+	[InlineData(false, 444)] // supportFire5
+	[InlineData(true, 423)] // finishingBlow5
+	public void SkillRunsFromTheCommandBarAndEndsInStandby(bool knockDown, int skill)
+	{
+		BatTests.CommandBarSkillsRunAndEndInStandby<Cat>(knockDown, skill);
+	}
+
 	[Fact]
 	public void ReverseThrustHurtsTheTarget()
 	{

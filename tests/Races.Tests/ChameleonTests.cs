@@ -5,6 +5,18 @@ using Arr = UnityScript.Lang.Array;
 [Collection("engine")]
 public class ChameleonTests
 {
+	// The Chameleon's skills whose effects the player gives: the invisibility's, the fatal strike's hands, the slayers' eyes.
+	[Theory]
+	[InlineData(261)] // massInvisibility1
+	[InlineData(301)] // fatalStrike1
+	[InlineData(342)] // tailSlayer2
+	[InlineData(343)] // elementalSlayer3
+	[InlineData(344)] // machineSlayer4
+	public void SkillRunsFromTheCommandBarAndEndsInStandby(params int[] skills)
+	{
+		BatTests.CommandBarSkillsRunAndEndInStandby<Chameleon>(false, skills);
+	}
+
 	// The normal attack and the Hiding Charge (skill 111) are sent as actions; the skills go through doSkill (below).
 	[Fact]
 	public void AttackAndHidingChargeHurtTheTarget()
