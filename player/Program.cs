@@ -219,8 +219,8 @@ public static class Program
     // BarrelBot1): its tag, controller (standing on the prefab's place, its centre 1 above: the art's pivot is at the
     // feet), CharacterControl with its type, its script with the effects it names (from its Effects folder, see Effect),
     // its AI (see AI), animation and sound; a hero's model holds its two weapon parts (CharacterControl's mWep1 and
-    // mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; a hero's mounts (see Mounts)
-    // and the Mole's bots are built beside it.
+    // mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; a hero's mounts (see Mounts),
+    // the Mole's bots and the Rabbit's contract summons (the common Creature) are built beside it.
     public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
         string path = "GameAssets/Characters/" + folder + "/" + type + "/";
@@ -238,8 +238,15 @@ public static class Program
                 Mounts(type);
             }
             if (type == "Whale") Part(prefab, "Whale_tri");
+            if (type == "Bat") // the nightmare's and mind control's rings: their bolts
+                foreach (var ring in new[] { "nightmare_ring", "mindControl_ring" }) Part(Effect(path + "Effects/" + ring), "BoltEmitter").AddComponent<BoltEmitter>();
+            if (type == "Chameleon") // the fatal strike's hands
+                foreach (var hand in new[] { "mount_Hand_L", "mount_Hand_R" }) Part(prefab, hand);
             if (type == "Panda") // the three steps' effect: a trail a step
                 for (int i = 1; i <= 3; i++) Part(Effect(path + "Effects/threeStep"), "fxNode" + i).AddComponent<TrailRenderer>();
+            if (type == "Rabbit") // the contract's summons
+                foreach (var summon in new[] { "LightPanther", "LightLeopard", "LightGolem" })
+                    Prefab("Elementals", summon, typeof(Creature));
             if (type == "Mole")
                 for (int lv = 1; lv <= 4; lv++)
                 {
@@ -361,9 +368,20 @@ public static class Program
     // (Shot), a mine (Trap), the scripts of a shot or effect, the Mole's falling shell.
     static readonly Dictionary<string, Type[]> Effects = new Dictionary<string, Type[]>
     {
+        { "Bat/echoes", new[] { typeof(ProjectileControl), typeof(Bat_echoes) } },
+        { "Bat/guardian", new[] { typeof(Bat_guardianOfTheNight) } },
+        { "Bat/illusion", new[] { typeof(CharacterController), typeof(CharacterControl), typeof(Bat_illusion) } },
+        { "Bison/berserkerRush_ring", new Type[0] },
+        { "Bison/earthRupture", Shot(typeof(Bison_earthRupture)) },
+        { "Cat/supportFire_cannon", new Type[0] },
+        { "Cat/supportFire_fire", new[] { typeof(Cat_supportFire) } },
         { "Chameleon/nAttack", Shot(typeof(Chameleon_nAttack)) },
         { "Chameleon/bugSlayer_eye", new Type[0] },
         { "Chameleon/castRing", new Type[0] },
+        { "Chameleon/elementalSlayer_eye", new Type[0] },
+        { "Chameleon/invisible", new Type[0] },
+        { "Chameleon/machineSlayer_eye", new Type[0] },
+        { "Chameleon/tailSlayer_eye", new Type[0] },
         { "Mole/nAttack_fire", new[] { typeof(Rigidbody) } },
         { "Mole/stunGrenade", Shot(typeof(Mole_stunGrenade)) },
         { "Mole/mine1", Trap(typeof(Mole_mine)) }, { "Mole/mine2", Trap(typeof(Mole_mine)) },
@@ -386,6 +404,12 @@ public static class Program
         { "Sheep/holylight_ring", new Type[0] },
         { "Sheep/redSeal", new Type[0] },
         { "Sheep/blueSeal", new Type[0] },
+        { "Sheep/sealOfAttack", new[] { typeof(Sheep_seal) } }, { "Sheep/sealOfDefense", new[] { typeof(Sheep_seal) } },
+        { "Sheep/sealOfEarth", new[] { typeof(Sheep_seal) } }, { "Sheep/sealOfHeaven", new[] { typeof(Sheep_seal) } },
+        { "Whale/castRing", new Type[0] },
+        { "Whale/grandTide", new Type[0] },
+        { "Whale/heavy", new Type[0] },
+        { "Whale/javelin", Shot(typeof(Whale_javelin)) },
     };
 
     // The effects the mounts' scripts load from their folders' Effects (GameAssets/Characters/Mounts/<folder>/Effects/) and
