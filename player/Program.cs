@@ -248,11 +248,15 @@ public static class Program
                 foreach (var summon in new[] { "LightPanther", "LightLeopard", "LightGolem" })
                     Prefab("Elementals", summon, typeof(Creature));
             if (type == "Mole")
+            {
                 for (int lv = 1; lv <= 4; lv++)
                 {
                     Prefab("Robots", "BarrelBot", typeof(BarrelBot), "BarrelBot" + lv);
                     Prefab("Robots", "AutoGyroGun", typeof(AutoGyroGun), "AutoGyroGun" + lv);
                 }
+                foreach (string colour in new[] { "r", "g", "b", "k", "w", "t" }) // the King Kaiser of each skin colour
+                    Prefab("Robots", "KingKaiser", typeof(KingKaiser), "KingKaiser_" + colour);
+            }
         }
         prefab.GetComponent<CharacterControl>().Type = asset ?? type;
         prefab.tag = folder == "Heroes" ? "Player" : "Enemy";
@@ -387,6 +391,12 @@ public static class Program
         { "Mole/mine1", Trap(typeof(Mole_mine)) }, { "Mole/mine2", Trap(typeof(Mole_mine)) },
         { "Mole/mine3", Trap(typeof(Mole_mine)) }, { "Mole/mine4", Trap(typeof(Mole_mine)) },
         { "Mole/stunMine1", Trap(typeof(Mole_stunMine)) }, { "Mole/stunMine2", Trap(typeof(Mole_stunMine)) },
+        { "Mole/Mole_chopper", new[] { typeof(AudioSource) } },
+        { "Mole/grenadeCluster_fire", new Type[0] },
+        { "Mole/missile_fire", Shot(typeof(Mole_missile)) },
+        { "Mole/mortarShot_fire", new Type[0] },
+        { "Mole/napalm", new[] { typeof(ProjectileControl) } },
+        { "Mole/timeNuke1", new[] { typeof(Mole_timeNuke) } }, { "Mole/timeNuke2", new[] { typeof(Mole_timeNuke) } },
         { "Monkey/fireBall1", new[] { typeof(ProjectileControl) } },
         { "Penguin/arcticWind_full", new[] { typeof(Penguin_arcticWind) } },
         { "Penguin/fallingFrozen", new[] { typeof(Penguin_iceStar) } },

@@ -34,6 +34,8 @@ public partial class Mole : MonoBehaviour {
 		}
 	}
 	
+	public virtual IEnumerator RPC_mortarShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return HandleMortarShot(mPos, tDir, tID, sLv); }
+
 	IEnumerator HandleMortarShot(Vector3 position,Vector3 direction, int targetID, int skillLv)
 	{
 		// targetID indexes PhotonClient.ActorNrList; the target's position is read once here, so
@@ -130,6 +132,8 @@ public partial class Mole : MonoBehaviour {
 
 		} else yield break;
 	}
+	public virtual IEnumerator RPC_mine(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return HandleCreateMine(mPos, tDir, sLv); }
+
 	/// <summary>
 	/// Mine placement: the cooldown is 8 with skill 402 and 15 without, both scaled by agility.
 	/// </summary>

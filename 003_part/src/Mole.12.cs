@@ -8,6 +8,8 @@ using System.Collections.Generic;
 [RequireComponent(typeof(CharacterController))]
 public partial class Mole : MonoBehaviour
 {
+    public virtual IEnumerator RPC_bunker(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return RPC_bunker(mPos, tDir, sLv); }
+
     IEnumerator RPC_bunker(Vector3 mPos, Vector3 tDir, int sLv)
     {
         mChar.actionState = "attack";
@@ -317,6 +319,8 @@ public partial class Mole : MonoBehaviour
             }
         }
     }
+
+    public virtual IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return RPC_stunMine(mPos, tDir, sLv); }
 
     IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int sLv)
     {

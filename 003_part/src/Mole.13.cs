@@ -63,6 +63,8 @@ public partial class Mole : MonoBehaviour
 	}
 	
 	//flame turret
+	public virtual IEnumerator RPC_flameTurret(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return RPC_flameTurret_fire(mPos, tDir, tID, sLv); }
+
 	public IEnumerator RPC_flameTurret_fire (Vector3 mPos, Vector3 tDir, int pLevel, int sLv)
 	{		
 		mChar.actionState = "attack";

@@ -9,7 +9,8 @@ using Random = UnityEngine.Random;
 
 public partial class Mole : MonoBehaviour
 {
-#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_bombardment is built from Mole.6.cs
+    public virtual IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bcq(mPos, tDir, sLv, this).GetEnumerator(); }
+
     internal sealed partial class bcq : GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class bcr : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -86,7 +87,53 @@ public partial class Mole : MonoBehaviour
             }
         }
     }
-#endif
+
+    // The other half of bcq, which no piece holds: what the mark is started with, the strike's place, direction and level
+    // as RPC_bombardment_fire takes them.
+    internal sealed partial class bcq
+    {
+        internal Vector3 position;
+
+        internal Vector3 direction;
+
+        internal int skillLevel;
+
+        internal Mole self;
+
+        public bcq(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+        {
+            position = mPos;
+            direction = tDir;
+            skillLevel = sLv;
+            self = self_;
+        }
+
+        public override IEnumerator<WaitForSeconds> GetEnumerator()
+        {
+            return new bcr(position, direction, skillLevel, self);
+        }
+
+        internal sealed partial class bcr
+        {
+            internal float vnv;
+
+            internal Vector3 vnw;
+
+            internal Vector3 vnx;
+
+            internal int vny;
+
+            internal Mole vnz;
+
+            public bcr(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+            {
+                vnw = mPos;
+                vnx = tDir;
+                vny = sLv;
+                vnz = self_;
+            }
+        }
+    }
 
     /// <summary>
     /// Enumerable wrapper capturing the strike line arguments. Each enumeration starts a fresh run.
@@ -368,8 +415,10 @@ public partial class Mole : MonoBehaviour
         }
     }
 
+    public virtual IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bcw(mPos, tDir, sLv, this).GetEnumerator(); }
+
     /// <summary>
-    /// Wrapper for the mine placement action.
+    /// Wrapper for the time nuke placement action.
     /// </summary>
     [Serializable]
     internal sealed class bcw : GenericGenerator<WaitForSeconds>
@@ -507,6 +556,8 @@ public partial class Mole : MonoBehaviour
             }
         }
     }
+
+    public virtual IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bcy(mPos, tDir, this).GetEnumerator(); }
 
     /// <summary>
     /// Wrapper for remote detonation of placed mines.
@@ -658,7 +709,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_detonate is built from Mole.6.cs
+#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_detonate starts bcy (above)
     [Serializable]
     internal sealed partial class bda : GenericGenerator<WaitForSeconds>
     {

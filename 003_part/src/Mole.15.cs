@@ -171,6 +171,8 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
+	public virtual System.Collections.IEnumerator RPC_megaPunch(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return megaPunch(mPos, tDir, sLv); }
+
 	System.Collections.IEnumerator megaPunch(Vector3 mPos, Vector3 tDir, int sLv)
 	{
 		this.mChar.actionState = "attack";
@@ -284,6 +286,8 @@ public partial class Mole : MonoBehaviour
 			}
 		}
 	}	
+
+	public virtual System.Collections.IEnumerator RPC_megaHammer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return megaHammer(mPos, tDir, sLv); }
 
 	System.Collections.IEnumerator megaHammer(Vector3 mPos, Vector3 tDir, int sLv)
 	{

@@ -4,7 +4,8 @@ using UnityEngine;
 
 public partial class Mole : MonoBehaviour
 {
-#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_chopper is built from Mole.6.cs
+	public virtual System.Collections.IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bdg(mPos, tDir, sLv, this).GetEnumerator(); }
+
 	internal sealed partial class bdg : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class bdh : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -201,7 +202,55 @@ public partial class Mole : MonoBehaviour
 			}
 		}
 	}
-#endif
+	// The other half of bdg, which no piece holds: the dash's place, direction and level, and the steps' fields.
+	internal sealed partial class bdg
+	{
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int skillLevel;
+		internal Mole owner;
+
+		public bdg(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+		{
+			position = mPos;
+			direction = tDir;
+			skillLevel = sLv;
+			owner = self_;
+		}
+
+		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new bdh(position, direction, skillLevel, owner);
+		}
+
+		internal sealed partial class bdh
+		{
+			internal GameObject vrp;
+			internal int vrq;
+			internal UnityScript.Lang.Array vrr;
+			internal Vector3 vrs;
+			internal int vrt;
+			internal int vru;
+			internal GameObject vrv;
+			internal System.Collections.IEnumerator vrw;
+			internal GameObject vrx;
+			internal System.Collections.IEnumerator vry;
+			internal Vector3 vrz;
+			internal Vector3 vsa;
+			internal int vsb;
+			internal Mole vsc;
+
+			public bdh(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+			{
+				vrz = mPos;
+				vsa = tDir;
+				vsb = sLv;
+				vsc = self_;
+			}
+		}
+	}
+
+	public virtual System.Collections.IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bdi(mPos, tDir, sLv, this).GetEnumerator(); }
 
 	/// <summary>
 	/// Missile volley. skillLevel sets both the number of launchers and the number of missiles.

@@ -457,6 +457,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
+#if MOLE_REPEAT // a form of HandleCreateMine (Mole.11.cs) without its action and cooldown; RPC_mine there starts it
     public virtual IEnumerator RPC_mine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -477,6 +478,7 @@ public partial class Mole : MonoBehaviour
         }
         yield return 0;
     }
+#endif
 
     public virtual IEnumerator RPC_mine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
@@ -534,6 +536,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
+#if MOLE_REPEAT // a form of HandleMortarShot (Mole.11.cs) without its action and cooldown, firing from a shell no prefab holds; RPC_mortarShot there starts it
     public virtual IEnumerator RPC_mortarShot(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -548,6 +551,7 @@ public partial class Mole : MonoBehaviour
         }
         yield return 0;
     }
+#endif
 
     public virtual void RPC_mortarShot_fire(Vector3 firePos, Vector3 fireDir, int tID)
     {
@@ -589,6 +593,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
+#if MOLE_REPEAT // a form of RPC_bunker (Mole.12.cs) without its cooldown; the four-argument RPC_bunker there starts it
     public virtual IEnumerator RPC_bunker(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -607,6 +612,7 @@ public partial class Mole : MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_bunker0", transform.position, tDir, 0);
         }
     }
+#endif
 
     public virtual IEnumerator RPC_bunker0(Vector3 mPos, Vector3 tDir, int tID)
     {
@@ -669,6 +675,7 @@ public partial class Mole : MonoBehaviour
         ActionEvent(ActionName + sLv, nPos, tPos, tID);
     }
 
+#if MOLE_REPEAT // a form of RPC_stunMine (Mole.12.cs) without its action and cooldown; the four-argument RPC_stunMine there starts it
     public virtual IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -679,6 +686,7 @@ public partial class Mole : MonoBehaviour
         }
         yield return 0;
     }
+#endif
 
 #if MOLE_REPEAT // repeat of RPC_stunMine_create; built from Mole.12.cs
     public virtual IEnumerator RPC_stunMine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)

@@ -29,12 +29,14 @@ public partial class Mole : MonoBehaviour
 	//********** mole general functions
 
 	//----------flameTurret
+#if MOLE_REPEAT // a form that only stamps the action time; RPC_flameTurret (Mole.13.cs) starts RPC_flameTurret_fire, the turret
 	public virtual IEnumerator RPC_flameTurret(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// Only the action timestamp is recorded here; nothing else happens in this method.
 		mChar.actionTime = Time.time;
 		yield break;
 	}
+#endif
 
 	public virtual void RPC_flameTurret_rotate(Vector3 mPos, Vector3 tDir, int tID)
 	{
@@ -119,6 +121,7 @@ public partial class Mole : MonoBehaviour
 #endif
 
 	// bombardment
+#if MOLE_REPEAT // a form of bcq (Mole.14.cs) without its cooldown, hiding the hero for good; RPC_bombardment there starts bcq
 	public virtual IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -159,6 +162,7 @@ public partial class Mole : MonoBehaviour
 			PhotonClient.CallRPC(this, "RPC_bombardment_fire", mChar.ActorNr, vector3_0, tDir, mChar.ActorNr, sLv);
 		}
 	}
+#endif
 
 	public virtual IEnumerator RPC_bombardment_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
@@ -270,6 +274,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------timeNuke
+#if MOLE_REPEAT // a form of bcw (Mole.14.cs) without its action and cooldown; RPC_timeNuke there starts it
 	public virtual IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -309,6 +314,7 @@ public partial class Mole : MonoBehaviour
 			PhotonClient.CallRPC(this, "RPC_timeNuke_create", mChar.ActorNr, mPos, tDir, mChar.ActorNr, sLv);
 		}
 	}
+#endif
 	
 	public virtual void RPC_timeNuke_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
@@ -338,11 +344,13 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------detonate
+#if MOLE_REPEAT // a form that only stamps the action time; RPC_detonate (Mole.14.cs) starts bcy
 	public virtual IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.actionTime = Time.time;
 		yield break;
 	}
+#endif
 
 	//----------autoGyroGun
     public virtual void RPC_autoGyroGun_create(Vector3 tPos, Vector3 tDir, int tID, int sLv)
@@ -658,6 +666,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
+#if MOLE_REPEAT // a form of megaPunch (Mole.15.cs) without its action and cooldown; RPC_megaPunch there starts it
 	public virtual IEnumerator RPC_megaPunch(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
@@ -680,6 +689,7 @@ public partial class Mole : MonoBehaviour
 		
 		mChar.actionTime = Time.time;
 	}
+#endif
 
 	public virtual void RPC_megaPunch_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
@@ -690,6 +700,7 @@ public partial class Mole : MonoBehaviour
 		else Debug.LogError("Cannot find megaPunch_hit effect");
 	}
 
+#if MOLE_REPEAT // a form of megaHammer (Mole.15.cs) without its action and cooldown; RPC_megaHammer there starts it
 	public virtual IEnumerator RPC_megaHammer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
@@ -712,7 +723,9 @@ public partial class Mole : MonoBehaviour
 		
 		mChar.actionTime = Time.time;
 	}
+#endif
 
+#if MOLE_REPEAT // a form of bdg (Mole.16.cs) without its action and cooldown; RPC_chopper there starts bdg
 	public virtual IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -745,12 +758,14 @@ public partial class Mole : MonoBehaviour
 		// fire
 		mChar.actionTime = Time.time;
 	}
+#endif
 
 	public virtual void RPC_chopper_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
 	{
 		Instantiate(this.chopper_hit, hitPos, Quaternion.identity);
 	}
 
+#if MOLE_REPEAT // a form of bdi (Mole.16.cs) without its action and cooldown; RPC_missile there starts it
 	public virtual IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
@@ -787,6 +802,7 @@ public partial class Mole : MonoBehaviour
 		
 		mChar.actionTime = Time.time;
 	}
+#endif
 
 	public virtual void RPC_missile_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{ // animation and effect

@@ -46,8 +46,19 @@ class ListenerCopyClient : IPhotonPeerListener
 }
 
 [Collection("engine")]
-public class MoleTests
+public class MoleTests : ForestSkills
 {
+	// The skills whose bodies other pieces hold (Mole.11 to .16) and whose effects carry their scripts (the player's
+	// Effects), each run from the command bar, SP through the record's talent (the time nuke detonated after it is set).
+	[Theory]
+	[InlineData(201)] [InlineData(211)] [InlineData(213)] [InlineData(231)] [InlineData(241)] [InlineData(252)]
+	[InlineData(271, 273)] [InlineData(331)] [InlineData(333)] [InlineData(341)] [InlineData(351)] [InlineData(412)]
+	[InlineData(432)]
+	public void SkillRunsFromTheCommandBarAndEndsInStandby(params int[] slots)
+	{
+		Forest("Mole", 4, 200, slots);
+	}
+
 	[Fact]
 	public void AttackAndTntAreSentAndTheHitLosesTheComputedDamage()
 	{

@@ -22,7 +22,10 @@ public abstract class ForestSkills : IDisposable
 
 	static void Click(float x, float y, int frames) { InputStandIn.Click(x, y); Engine.Run(frames); }
 
-	protected static void Forest(string race, int arrows, params int[] slots)
+	protected static void Forest(string race, int arrows, params int[] slots) { Forest(race, arrows, 0, slots); }
+
+	// tal: the record's talent where the skills cost more SP than a character of level 30 holds (tal / 5 + 10).
+	protected static void Forest(string race, int arrows, int tal, int[] slots)
 	{
 		Scene.Reset();
 		Game.IsReturnToLobby = false;
@@ -42,7 +45,9 @@ public abstract class ForestSkills : IDisposable
 		Engine.Run(1);
 		Click(780, 505, 150);
 		Assert.Equal(race, CharacterData.cDat1.Type);
-		PhotonClient.Connection.OpCustom(11, new Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)76, 30 }, { (byte)118, slots }, { (byte)119, slots } }, true);
+		string[] stat = CharacterData.cDat1.bStat.Split('%');
+		stat[6] = System.Math.Max(tal, int.Parse(stat[6])).ToString();
+		PhotonClient.Connection.OpCustom(11, new Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)76, 30 }, { (byte)115, string.Join("%", stat) }, { (byte)118, slots }, { (byte)119, slots } }, true);
 		PhotonClient.Connection.OpCustom(24, new Hashtable(), true);
 		Engine.Run(2);
 		Click(512, 500, 760);
@@ -64,6 +69,7 @@ public abstract class ForestSkills : IDisposable
 			for (int f = 0; f < 3600 && !(me.actionState == "standby" && me.isTimeOut(skill.cType) == 0f); f++) Engine.Run(1);
 			if (me.isTimeOut(skill.cType) != 0f) break;
 			Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", skill.target == eSkillTarget.ally ? "key X" : "key Tab", "frames 2", "key " + key });
+			if (skill.cType == "bunker") Engine.RunScript(new[] { "frames 60", "hold W", "frames 5", "release W" }); // a step leaves the bunker
 			bool now = false, down = false;
 			for (int f = 0; f < 1800 && !back && !down; f++)
 			{

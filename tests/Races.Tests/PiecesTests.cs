@@ -123,8 +123,8 @@ public class PiecesTests : System.IDisposable
 		Mole mole = Player<Mole>(typeof(GameGui));
 		ListenerCopyClient other = new ListenerCopyClient();
 		mole.doSkill(new Arr("mol_stunMine1", mole.transform.position, null));
-		Engine.Run(2);
-		Assert.Equal(new[] { 235, 231 }, other.Codes()); // the mine of level 1 and the cast
+		Engine.Run(30);
+		Assert.Equal(new[] { 231, 235 }, other.Codes()); // the cast, then after its 0.3 s the mine of level 1
 	}
 
 	[Fact]
