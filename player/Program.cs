@@ -257,6 +257,16 @@ public static class Program
                 foreach (string colour in new[] { "r", "g", "b", "k", "w", "t" }) // the King Kaiser of each skin colour
                     Prefab("Robots", "KingKaiser", typeof(KingKaiser), "KingKaiser_" + colour);
             }
+            if (type == "Monkey") // its summons of each form
+            {
+                for (int lv = 1; lv <= 4; lv++)
+                {
+                    Prefab("Elementals", "Phoenix", typeof(Phoenix), "Phoenix" + lv);
+                    Prefab("Elementals", "Gadina", typeof(Gadina), "Gadina" + lv);
+                    Prefab("Elementals", "Buiten", typeof(Buiten), "Buiten" + lv);
+                }
+                Prefab("Elementals", "Gaos", typeof(Gaos));
+            }
         }
         prefab.GetComponent<CharacterControl>().Type = asset ?? type;
         prefab.tag = folder == "Heroes" ? "Player" : "Enemy";
@@ -397,7 +407,11 @@ public static class Program
         { "Mole/mortarShot_fire", new Type[0] },
         { "Mole/napalm", new[] { typeof(ProjectileControl) } },
         { "Mole/timeNuke1", new[] { typeof(Mole_timeNuke) } }, { "Mole/timeNuke2", new[] { typeof(Mole_timeNuke) } },
-        { "Monkey/fireBall1", new[] { typeof(ProjectileControl) } },
+        { "Monkey/earthPulse", new[] { typeof(ProjectileControl) } },
+        { "Monkey/fireBall1", new[] { typeof(ProjectileControl) } }, { "Monkey/fireBall2", new[] { typeof(ProjectileControl) } },
+        { "Monkey/fireBall3", new[] { typeof(ProjectileControl) } }, { "Monkey/fireBall4", new[] { typeof(ProjectileControl) } },
+        { "Monkey/gadinaArmor", new Type[0] }, { "Monkey/lavu", new[] { typeof(Monkey_lavu) } },
+        { "Monkey/phoenixArmor", new Type[0] },
         { "Penguin/arcticWind_full", new[] { typeof(Penguin_arcticWind) } },
         { "Penguin/fallingFrozen", new[] { typeof(Penguin_iceStar) } },
         { "Penguin/fallingRedStar", new[] { typeof(Penguin_hComet) } },

@@ -2,8 +2,19 @@ using UnityEngine;
 using Xunit;
 
 [Collection("engine")]
-public class MonkeyTests
+public class MonkeyTests : ForestSkills
 {
+	// The skills whose shots, summons and armours carry their scripts (the player's Effects and summons) and the
+	// Buiten's under the cooldown name its cast sets, each run from the command bar (a summon's skill after the summon,
+	// on key 1), SP through the record's talent, the long casts standing the fungi through its defence.
+	[Theory]
+	[InlineData(202)] [InlineData(354)] [InlineData(211, 123)] [InlineData(214, 224)] [InlineData(214, 432)]
+	[InlineData(314, 334)] [InlineData(314, 413)] [InlineData(314, 433)]
+	public void SkillRunsFromTheCommandBarAndEndsInStandby(params int[] slots)
+	{
+		Forest("Monkey", 8, 200, slots, 300);
+	}
+
 	[Fact]
 	public void AttackAndGroundLockAreSentAndTheHitLosesTheComputedDamage()
 	{

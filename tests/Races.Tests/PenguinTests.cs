@@ -24,8 +24,9 @@ public abstract class ForestSkills : IDisposable
 
 	protected static void Forest(string race, int arrows, params int[] slots) { Forest(race, arrows, 0, slots); }
 
-	// tal: the record's talent where the skills cost more SP than a character of level 30 holds (tal / 5 + 10).
-	protected static void Forest(string race, int arrows, int tal, int[] slots)
+	// tal: the record's talent where the skills cost more SP than a character of level 30 holds (tal / 5 + 10); def:
+	// its defence where a long cast would be knocked down by the fungi otherwise (its knock-down gauge def / 3 + 10).
+	protected static void Forest(string race, int arrows, int tal, int[] slots, int def = 0)
 	{
 		Scene.Reset();
 		Game.IsReturnToLobby = false;
@@ -47,6 +48,7 @@ public abstract class ForestSkills : IDisposable
 		Assert.Equal(race, CharacterData.cDat1.Type);
 		string[] stat = CharacterData.cDat1.bStat.Split('%');
 		stat[6] = System.Math.Max(tal, int.Parse(stat[6])).ToString();
+		stat[1] = System.Math.Max(def, int.Parse(stat[1])).ToString();
 		PhotonClient.Connection.OpCustom(11, new Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)76, 30 }, { (byte)115, string.Join("%", stat) }, { (byte)118, slots }, { (byte)119, slots } }, true);
 		PhotonClient.Connection.OpCustom(24, new Hashtable(), true);
 		Engine.Run(2);
