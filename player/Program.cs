@@ -242,8 +242,11 @@ public static class Program
                 foreach (var ring in new[] { "nightmare_ring", "mindControl_ring" }) Part(Effect(path + "Effects/" + ring), "BoltEmitter").AddComponent<BoltEmitter>();
             if (type == "Chameleon") // the fatal strike's hands
                 foreach (var hand in new[] { "mount_Hand_L", "mount_Hand_R" }) Part(prefab, hand);
-            if (type == "Panda") // the three steps' effect: a trail a step
+            if (type == "Panda") // the three steps' effect: a trail a step; the raijin ken's hit: its camera
+            {
                 for (int i = 1; i <= 3; i++) Part(Effect(path + "Effects/threeStep"), "fxNode" + i).AddComponent<TrailRenderer>();
+                Part(Part(Effect(path + "Effects/raijinKen_hit"), "Camera"), "effectCamera");
+            }
             if (type == "Rabbit") // the contract's summons
                 foreach (var summon in new[] { "LightPanther", "LightLeopard", "LightGolem" })
                     Prefab("Elementals", summon, typeof(Creature));
