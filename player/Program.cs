@@ -247,6 +247,7 @@ public static class Program
                 for (int i = 1; i <= 3; i++) Part(Effect(path + "Effects/threeStep"), "fxNode" + i).AddComponent<TrailRenderer>();
                 Part(Part(Effect(path + "Effects/raijinKen_hit"), "Camera"), "effectCamera");
             }
+            if (type == "Penguin") Prefab("Elementals", "ManaVortex", typeof(ManaVortex)); // its mana vortex
             if (type == "Rabbit") // the contract's summons
                 foreach (var summon in new[] { "LightPanther", "LightLeopard", "LightGolem" })
                     Prefab("Elementals", summon, typeof(Creature));

@@ -385,10 +385,12 @@ public partial class Penguin : MonoBehaviour
         yield break;
     }
 
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_manaVortex_cast (penguin.11.cs) is built
     public virtual IEnumerator RPC_manaVortex_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
+#endif
 
     virtual public void RPC_manaVortex_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {

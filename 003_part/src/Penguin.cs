@@ -510,7 +510,7 @@ public partial class Penguin : MonoBehaviour
     private Vector3 vector3_1;
     // Penguin.10.cs keeps the falling stars' damage in dmg; penguin.11.cs names the hero's transform myTransform, the
     // comets' and meteora's aim that the cast (bpy) sets cometTarget and meteoraTarget, the vortex manaVortex and the
-    // multicast voice multiCastVoice, and keeps the comets' damage, their voice time and its own voices.
+    // multicast voice multiCastVoice, and keeps the comets' damage, their voice time and its own voices (the mana vortex's too).
     private int dmg;
     private Transform myTransform { get { return transform_0; } }
     private Vector3 cometTarget { get { return vector3_0; } set { vector3_0 = value; } }
@@ -525,6 +525,8 @@ public partial class Penguin : MonoBehaviour
     private AudioClip novaFlareVoice2;
     private AudioClip meteoraVoice1;
     private AudioClip meteoraVoice2;
+    private AudioClip manaVortexVoice1;
+    private AudioClip manaVortexVoice2;
     private AudioClip LtywfrOnHH;
     private AudioClip mjwUepwShg;
     private AudioClip CefUsJxdk1;

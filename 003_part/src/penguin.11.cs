@@ -182,8 +182,8 @@ IEnumerator RPC_fallingComets_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	yield return null;
 }
 #endif
-#if false // the mana vortex's cast under the name of its creation (Penguin.5.cs's RPC_manaVortex_create, which the event -251 runs): the two cannot both be built
-IEnumerator RPC_manaVortex_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
+// the mana vortex's cast, written under the name of its creation (Penguin.5.cs's RPC_manaVortex_create, which the event -251 runs); joined to the name the cast step starts (Penguin.8.cs)
+IEnumerator RPC_manaVortex_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 	mChar.actionState = "attack";
 	mChar.actionTime = Time.time;
 	mChar.myCommand = "manaVortex";
@@ -247,7 +247,6 @@ IEnumerator RPC_manaVortex_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) 
 		}
 	yield break;
 }
-#endif
 public virtual IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir, int tID) { return RPC_novaFlare(mPos, tDir); }
 IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir) {
 	// Without an active manaVortex, nova flare does nothing except show a game message.
