@@ -451,10 +451,11 @@ namespace UnityEngine
         public static bool isDebugBuild => false;
     }
 
-    // Missing art: every load answers a blank placeholder of the asked type (one per path and type).
+    // Missing art: every load answers a blank placeholder of the asked type (one per path and type; paths are not
+    // case-sensitive, as the engine's: a peer's mount is loaded as WormBugMount_Wolf, the player's as WormBugMount_wolf).
     public static class Resources
     {
-        static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>();
+        static readonly Dictionary<string, Object> loaded = new Dictionary<string, Object>(StringComparer.OrdinalIgnoreCase);
         // Untyped loads: the kind of asset its folder holds (Shader/, Voices/, Sounds/, Fonts/, GUI and screen
         // textures), else a prefab.
         public static Object Load(string path) => Load(path, KindOf(path));
