@@ -7,7 +7,8 @@ using UnityEngine;
 
 public partial class Rabbit : MonoBehaviour
 {
-#if false // half of the medical shot's compiled coroutine class (its fields, constructor and generator are in no file) that nothing starts; RPC_medicalShot is Rabbit.5.cs's
+	public virtual IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bvj(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+
 	internal sealed partial class bvj : GenericGenerator<YieldInstruction>
 	{
 		internal sealed partial class bvk : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
@@ -482,7 +483,67 @@ public partial class Rabbit : MonoBehaviour
 			}
 		}
 	}
-#endif
+
+	// The other half of bvj, which no piece holds: the shot's place, direction, target and buff (1 immune, 2 boost, 3 heat,
+	// 4 life) as doSkill starts it, and the steps' fields.
+	internal sealed partial class bvj
+	{
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int targetId;
+		internal int skillLevel;
+		internal Rabbit self;
+
+		public bvj(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			self = self_;
+		}
+
+		public override IEnumerator<YieldInstruction> GetEnumerator()
+		{
+			return new bvk(position, direction, targetId, skillLevel, self);
+		}
+
+		internal sealed partial class bvk
+		{
+			internal GameObject aafi;
+			internal int aafj;
+			internal Vector3 aafk;
+			internal Vector3 aafl;
+			internal Quaternion aafm;
+			internal int aafn;
+			internal int aafo;
+			internal RaycastHit aafp;
+			internal int aafq;
+			internal GameObject aafr;
+			internal CharacterControl aafs;
+			internal int aaft;
+			internal int aafu;
+			internal int aafv;
+			internal int aafw;
+			internal int aafx;
+			internal int aafy;
+			internal CameraEffect aafz;
+			internal Vector3 aaga;
+			internal Vector3 aagb;
+			internal int aagc;
+			internal int aagd;
+			internal Rabbit aage;
+
+			public bvk(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+			{
+				aaga = mPos;
+				aagb = tDir;
+				aagc = tID;
+				aagd = sLv;
+				aage = self_;
+			}
+		}
+	}
 
 	public virtual IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bvl(mPos, tDir, this).GetEnumerator(); }
 

@@ -8,7 +8,8 @@ using UnityEngine;
 
 public partial class Rabbit : MonoBehaviour
 {
-#if false // half of the truce trade's compiled coroutine class (its fields, constructor and generator are in no file) that nothing starts; RPC_truceTrading1 is Rabbit.5.cs's
+	public virtual IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bwb(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+
 	internal sealed partial class bwb : GenericGenerator<WaitForFixedUpdate>
 	{
 		internal sealed partial class bwc : GenericGeneratorEnumerator<WaitForFixedUpdate>, IEnumerator
@@ -188,9 +189,57 @@ public partial class Rabbit : MonoBehaviour
 			}
 		}
 	}
-#endif
 
-#if false // the truce trade's outcome (a fuller RPC_truceTrading2), which only the cast bwb/bwc above reaches: kept out with it
+	// The other half of bwb, which no piece holds: the trade's place, direction, target and level (its outcome's name
+	// RPC_truceTrading_fire1 or 2) as doSkill starts it, and the steps' fields.
+	internal sealed partial class bwb
+	{
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int targetId;
+		internal int skillLevel;
+		internal Rabbit owner;
+
+		public bwb(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+		{
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			owner = self_;
+		}
+
+		public override IEnumerator<WaitForFixedUpdate> GetEnumerator()
+		{
+			return new bwc(position, direction, targetId, skillLevel, owner);
+		}
+
+		internal sealed partial class bwc
+		{
+			internal GameObject aals;
+			internal GameObject aalt;
+			internal float aalu;
+			internal bool aalv;
+			internal CharacterControl aalw;
+			internal Vector3 aalx;
+			internal Vector3 aaly;
+			internal int aalz;
+			internal int aama;
+			internal Rabbit aamb;
+
+			public bwc(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+			{
+				aalx = mPos;
+				aaly = tDir;
+				aalz = tID;
+				aama = sLv;
+				aamb = self_;
+			}
+		}
+	}
+
+	public virtual IEnumerator RPC_truceTrading2(Vector3 mPos, Vector3 tDir, int tID) { return new bwd(mPos, tDir, tID, this).GetEnumerator(); }
+
 	[Serializable]
 	internal sealed class bwd : GenericGenerator<WaitForSeconds>
 	{
@@ -353,7 +402,6 @@ public partial class Rabbit : MonoBehaviour
 			return new bwe(position, direction, targetId, owner);
 		}
 	}
-#endif
 
 	public virtual IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bwf(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 

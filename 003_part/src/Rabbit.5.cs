@@ -555,6 +555,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // medicalShot
+#if false // a form of bvj (Rabbit.13.cs) that never ends the action; RPC_medicalShot there starts bvj
     public virtual System.Collections.IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -583,6 +584,7 @@ public partial class Rabbit : MonoBehaviour {
                 Instantiate(medicalShotEffect, mPos, Quaternion.LookRotation(tDir));
         }
     }
+#endif
 
     public virtual void RPC_immuneShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         if (!gameObject_40) gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/immuneShot");
@@ -905,6 +907,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
+#if false // forms of bwb and bwd (Rabbit.16.cs) that never end the action; RPC_truceTrading1 and RPC_truceTrading2 there start them
     public virtual System.Collections.IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -951,6 +954,7 @@ public partial class Rabbit : MonoBehaviour {
             }
         }
     }
+#endif
 
     //Shooting Array
 #if false // a form of bwf (Rabbit.16.cs) that never ends the action; bwf is built

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 using Arr = UnityScript.Lang.Array;
@@ -97,6 +98,19 @@ public class RabbitCommandBarTests : System.IDisposable
 		CharacterControl me = ForestBar.Enter("Rabbit", 9, slots);
 		for (int k = 0; k < slots.Length; k++) ForestBar.AssertRunsAndComesBack(me, k + 1, SkillData.getSkillFromTree("Rabbit", slots[k]));
 	}
+
+	// The medical shots (bvj, Rabbit.13.cs) on an ally: the second of the panthers the contract (key 1) places, the
+	// nearer after a step right, picked by X twice (the Rabbit, then the nearest ally); the first keeps actor number 0,
+	// which doSkill takes for no target.
+	[Theory]
+	[InlineData(251)] [InlineData(252)] [InlineData(253)] [InlineData(254)] // immune, boost, heat, life shot
+	public void MedicalShotRunsOnTheContractsPantherAndEndsInStandby(int slot)
+	{
+		CharacterControl me = ForestBar.Enter("Rabbit", 9, new[] { 434, slot });
+		ForestBar.AssertRunsAndComesBack(me, 1, "rab_contract5");
+		Engine.RunScript(new[] { "hold D", "frames 5", "release D", "frames 30" });
+		ForestBar.AssertRunsAndComesBack(me, 2, SkillData.getSkillFromTree("Rabbit", slot), "key X", "frames 2");
+	}
 }
 
 // A race made in the lobby the player builds (the creation screen's right arrow, arrows times) with skills learned and on
@@ -155,14 +169,14 @@ public static class ForestBar
 	}
 
 	// Once the character stands and the skill is off its cooldown, its key with the target it needs picked (a right click
-	// off the fungi clears the target; Tab picks the nearest fungus, X the player itself): the skill runs (the character
+	// off the fungi clears the target; Tab picks the nearest fungus, X the player itself; pick: the keys that follow): the skill runs (the character
 	// takes its command or its cooldown starts) and the character is back in standby within 20 s, no exception logged.
-	public static void AssertRunsAndComesBack(CharacterControl me, int key, string skill)
+	public static void AssertRunsAndComesBack(CharacterControl me, int key, string skill, params string[] pick)
 	{
 		SkillClass s = SkillData.getSkill(skill);
 		for (int f = 0; f < 20000 && !(me.actionState == "standby" && me.isTimeOut(s.cType) == 0f); f++) Run(1);
 		bool self = s.target == eSkillTarget.ally || s.target == eSkillTarget.self;
-		Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", self ? "key X" : "key Tab", "frames 2", "key " + key });
+		Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", self ? "key X" : "key Tab", "frames 2" }.Concat(pick).Concat(new[] { "key " + key }).ToArray());
 		bool ran = false, back = false;
 		for (int f = 0; f < 1000 && !back; f++)
 		{
