@@ -56,6 +56,24 @@ public class Gadina : Creature
 		areaHit(1, transform.position, 4f, 0, 5 * form, 50 * form);
 	}
 
+	/// <summary>Leaves the field, as the Monkey's other summons do.</summary>
+	public virtual void unsummon()
+	{
+		UnityEngine.Object.Destroy(gameObject);
+	}
+
+	/// <summary>Its bond released (summon release): it stays on the field, no longer its summoner's.</summary>
+	public virtual void summonRelease()
+	{
+		isSummon = false;
+		mSummonerChar = null;
+		if ((bool)mChar)
+		{
+			mChar.isSummon = false;
+			mChar.mSummoner = null;
+		}
+	}
+
 	/// <summary>Faces the target actor and strikes in front of it.</summary>
 	public virtual void RPC_summonAttack(Vector3 nPos, Vector3 tDir, int targetID)
 	{

@@ -38,4 +38,10 @@ public class KingKaiser : MonoBehaviour
 			mChar.myCommand = "none";
 		}
 	}
+
+	/// <summary>The transform's end: CharacterControl spares a Mole's Kaiser its own Destroy and sends this; the Kaiser is gone.</summary>
+	public virtual void destroyKaiser()
+	{
+		UnityEngine.Object.Destroy(gameObject);
+	}
 }

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// The Penguin's mana vortex, an elemental with its own CharacterControl. create keeps it for its
 /// lifetime (seconds) and then removes it; uncreate, sent when its caster makes a new one, removes
-/// it at once. Either way its actor slot is freed.
+/// it at once, and RPC_novaFlare bursts it. Either way its actor slot is freed.
 /// </summary>
 [System.Serializable]
 public class ManaVortex : MonoBehaviour
@@ -17,6 +17,24 @@ public class ManaVortex : MonoBehaviour
 		mLv = nLv;
 		ownerID = nOwnerID;
 		yield return new WaitForSeconds(nLife);
+		uncreate();
+	}
+
+	/// <summary>
+	/// Nova flare: the vortex bursts, hitting its caster's foes within 6 units for its hp and mp (the skill's text), on
+	/// its owner's client, and is gone.
+	/// </summary>
+	public virtual void RPC_novaFlare()
+	{
+		CharacterControl vortexControl = (CharacterControl)GetComponent(typeof(CharacterControl));
+		GameObject caster = PhotonClient.ActorNrList[ownerID] as GameObject;
+		if (vortexControl && vortexControl.isMine && caster)
+		{
+			foreach (GameObject target in Damage.FindAreaTarget(transform.position, 6f, 3f, 130816 - (1 << caster.layer)))
+			{
+				vortexControl.hit(254, target, vortexControl.hp + vortexControl.mp, 0, 0, Vector3.zero);
+			}
+		}
 		uncreate();
 	}
 

@@ -47,6 +47,24 @@ public class Phoenix : Creature
 		yield return new WaitForSeconds(1f);
 	}
 
+	/// <summary>Leaves the field, as the Monkey's other summons do.</summary>
+	public virtual void unsummon()
+	{
+		UnityEngine.Object.Destroy(gameObject);
+	}
+
+	/// <summary>Its bond released (summon release): it stays on the field, no longer its summoner's.</summary>
+	public virtual void summonRelease()
+	{
+		isSummon = false;
+		mSummonerChar = null;
+		if ((bool)mChar)
+		{
+			mChar.isSummon = false;
+			mChar.mSummoner = null;
+		}
+	}
+
 	private void fire(Vector3 pos, Vector3 dir)
 	{
 		if (!skyCrimson_fire || !mChar)

@@ -90,6 +90,12 @@ public class PlayerCameraControl : MonoBehaviour
 		}
 	}
 
+	/// <summary>Shakes the camera harder by magnitude (the races' blasts send it; ShakeMagnitude dies away).</summary>
+	public virtual void AddCamereShake(float magnitude)
+	{
+		ShakeMagnitude += magnitude;
+	}
+
 	/// <summary>Lends the camera the pose of nTarget, reached over blendTime seconds (0 at once).</summary>
 	public virtual void setSpecialTarget(GameObject nTarget, float blendTime)
 	{

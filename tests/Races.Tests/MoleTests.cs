@@ -59,6 +59,36 @@ public class MoleTests : ForestSkills
 		Forest("Mole", 4, 200, slots);
 	}
 
+	// A Mole made in the lobby, the fungi standing still: the time nuke it sets down, detonated, hurts the fungi near it
+	// and is gone; its mega hammer shakes the main camera (AddCamereShake on its PlayerCameraControl).
+	[Fact]
+	public void DetonatedTimeNukeHurtsTheFungiNearItAndMegaHammerShakesTheCamera()
+	{
+		try
+		{
+			CharacterControl me = ForestBar.Enter("Mole", 4, new[] { 271, 273, 333 }, 200);
+			ForestBar.AssertRunsAndComesBack(me, 1, "mol_timeNuke1");
+			Mole_timeNuke nuke = Object.FindObjectOfType<Mole_timeNuke>();
+			Assert.NotNull(nuke);
+			List<CharacterControl> near = new List<CharacterControl>();
+			foreach (Fungon fungus in Object.FindObjectsOfType<Fungon>())
+				if (fungus.GetComponent<CharacterControl>().hp > 0 && (fungus.transform.position - nuke.transform.position).magnitude < 3f)
+					near.Add(fungus.GetComponent<CharacterControl>());
+			Assert.NotEmpty(near);
+			ForestBar.AssertRunsAndComesBack(me, 2, "mol_detonate1");
+			Assert.Null(Object.FindObjectOfType<Mole_timeNuke>());
+			Assert.All(near, fungus => Assert.True(fungus.hp <= 0));
+			PlayerCameraControl view = Camera.main.GetComponent<PlayerCameraControl>();
+			float shake = 0f;
+			SkillClass hammer = SkillData.getSkill("mol_megaHammer1");
+			for (int f = 0; f < 20000 && !(me.actionState == "standby" && me.isTimeOut(hammer.cType) == 0f); f++) ForestBar.Run(1);
+			Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", "key Tab", "frames 2", "key 3" });
+			for (int f = 0; f < 120; f++) { ForestBar.Run(1); shake = Mathf.Max(shake, view.ShakeMagnitude); }
+			Assert.True(shake > 0f, "the camera did not shake");
+		}
+		finally { ForestBar.Leave(); }
+	}
+
 	[Fact]
 	public void AttackAndTntAreSentAndTheHitLosesTheComputedDamage()
 	{

@@ -15,6 +15,31 @@ public class MonkeyTests : ForestSkills
 		Forest("Monkey", 8, 200, slots, 300);
 	}
 
+	// A Monkey made in the lobby, the fungi standing still: its phoenix is gone after unsummon; its gadina, its bond
+	// released, stays on the field no longer its summon.
+	[Fact]
+	public void UnsummonedPhoenixIsGoneAndReleasedGadinaStaysNoLongerASummon()
+	{
+		try
+		{
+			CharacterControl me = ForestBar.Enter("Monkey", 8, new[] { 211, 123, 311, 124 }, 200);
+			ForestBar.AssertRunsAndComesBack(me, 1, "mnk_phoenix1");
+			Assert.NotNull(Object.FindObjectOfType<Phoenix>());
+			ForestBar.AssertRunsAndComesBack(me, 2, "mnk_unsummon");
+			ForestBar.Run(1);
+			Assert.Null(Object.FindObjectOfType<Phoenix>());
+			ForestBar.AssertRunsAndComesBack(me, 3, "mnk_gadina1");
+			CharacterControl gadina = Object.FindObjectOfType<Gadina>().GetComponent<CharacterControl>();
+			Assert.True(gadina.isSummon);
+			ForestBar.AssertRunsAndComesBack(me, 4, "mnk_summonRelease");
+			ForestBar.Run(1);
+			Assert.True(gadina);
+			Assert.False(gadina.isSummon);
+			Assert.Null(gadina.mSummoner);
+		}
+		finally { ForestBar.Leave(); }
+	}
+
 	[Fact]
 	public void AttackAndGroundLockAreSentAndTheHitLosesTheComputedDamage()
 	{

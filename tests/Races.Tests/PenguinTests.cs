@@ -105,6 +105,29 @@ public class PenguinTests : ForestSkills
 		Forest("Penguin", 7, slots);
 	}
 
+	// A Penguin made in the lobby, the fungi standing still: its nova flare bursts the mana vortex cast before it, which
+	// hurts the fungi near it and is gone.
+	[Fact]
+	public void NovaFlareBurstsTheManaVortexAndHurtsTheFungiNearIt()
+	{
+		try
+		{
+			CharacterControl me = ForestBar.Enter("Penguin", 7, new[] { 251, 254 }, 200);
+			ForestBar.AssertRunsAndComesBack(me, 1, "pgn_manaVortex1");
+			ManaVortex vortex = UnityEngine.Object.FindObjectOfType<ManaVortex>();
+			Assert.NotNull(vortex);
+			System.Collections.Generic.List<CharacterControl> near = new System.Collections.Generic.List<CharacterControl>();
+			foreach (Fungon fungus in UnityEngine.Object.FindObjectsOfType<Fungon>())
+				if (fungus.GetComponent<CharacterControl>().hp > 0 && (fungus.transform.position - vortex.transform.position).magnitude < 5f)
+					near.Add(fungus.GetComponent<CharacterControl>());
+			Assert.NotEmpty(near);
+			ForestBar.AssertRunsAndComesBack(me, 2, "pgn_novaFlare1");
+			Assert.Null(UnityEngine.Object.FindObjectOfType<ManaVortex>());
+			Assert.All(near, fungus => Assert.True(fungus.hp <= 0));
+		}
+		finally { ForestBar.Leave(); }
+	}
+
 	[Fact]
 	public void AttackAndAbsoluteZeroAreSentAndTheHitLosesTheComputedDamage()
 	{
