@@ -4,7 +4,9 @@ using UnityEngine;
 /// <summary>
 /// The loading screen on the main camera: a full-screen picture over everything. It starts
 /// shown; fadeIn lets the scene appear by fading it away, fadeOut brings it back before a
-/// scene change, close takes it off at once.
+/// scene change, close takes it off at once. blackOut covers the screen with black at once and
+/// blackIn fades it away (blackOutTimer and blackInTimer over the time they are given), as the
+/// dance audition and the hell carousel cut their scenes.
 /// </summary>
 [Serializable]
 public class LoadingGui : MonoBehaviour
@@ -20,6 +22,10 @@ public class LoadingGui : MonoBehaviour
 	private float toAlpha;
 
 	private float fadeStart;
+
+	private float fadeLength;
+
+	private bool black;
 
 	public LoadingGui()
 	{
@@ -39,10 +45,17 @@ public class LoadingGui : MonoBehaviour
 
 	private void fade(float nTo)
 	{
+		fade(nTo, fadeTime);
+	}
+
+	private void fade(float nTo, float nTime)
+	{
 		enabled = true;
 		fromAlpha = alpha;
 		toAlpha = nTo;
 		fadeStart = Time.time;
+		fadeLength = nTime;
+		if (nTime <= 0f) alpha = fromAlpha = nTo;
 	}
 
 	public virtual void fadeIn()
@@ -52,7 +65,29 @@ public class LoadingGui : MonoBehaviour
 
 	public virtual void fadeOut()
 	{
+		black = false;
 		fade(1f);
+	}
+
+	public virtual void blackOut()
+	{
+		blackOutTimer(0f);
+	}
+
+	public virtual void blackIn()
+	{
+		blackInTimer(fadeTime);
+	}
+
+	public virtual void blackOutTimer(float nTime)
+	{
+		black = true;
+		fade(1f, nTime);
+	}
+
+	public virtual void blackInTimer(float nTime)
+	{
+		fade(0f, nTime);
 	}
 
 	public virtual void close()
@@ -65,7 +100,7 @@ public class LoadingGui : MonoBehaviour
 
 	public virtual void Update()
 	{
-		alpha = Mathf.Lerp(fromAlpha, toAlpha, (fadeTime <= 0f) ? 1f : ((Time.time - fadeStart) / fadeTime));
+		alpha = Mathf.Lerp(fromAlpha, toAlpha, (fadeLength <= 0f) ? 1f : ((Time.time - fadeStart) / fadeLength));
 	}
 
 	public virtual void OnGUI()
@@ -76,8 +111,9 @@ public class LoadingGui : MonoBehaviour
 		}
 		GUI.depth = -10;
 		Color color = GUI.color;
-		color.a = alpha;
-		GUI.color = color;
+		Color drawn = black ? Color.black : color;
+		drawn.a = alpha;
+		GUI.color = drawn;
 		if ((bool)loadingTexture)
 		{
 			GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), loadingTexture);
@@ -86,7 +122,6 @@ public class LoadingGui : MonoBehaviour
 		{
 			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), "Loading...");
 		}
-		color.a = 1f;
 		GUI.color = color;
 	}
 }

@@ -135,14 +135,17 @@ public class MissionTests
 		Engine.Run(1);
 		Click(GuiRecorder.LastFrame.First(d => d.Control == "Button"));
 		int hit = 0;
+		bool cut = false;
 		for (int frame = 0; frame < 20000 && field("mDanceGuiState").ToString() != "finish"; frame++)
 		{
+			cut |= GuiRecorder.LastFrame.Any(d => d.Text == "loading");
 			UnityScript.Lang.Array notes = (UnityScript.Lang.Array)field("mSourceSongNote");
 			float now = (Time.time - (float)field("mAnimateTime")) * 1000f;
 			if (field("mDanceGuiState").ToString() == "play" && hit < notes.length && now >= System.Convert.ToSingle(notes[hit]) - 20f)
 				InputStandIn.Key(new[] { KeyCode.LeftArrow, KeyCode.UpArrow, KeyCode.RightArrow }[hit++ % 3]);
 			Engine.Run(1);
 		}
+		Assert.True(cut); // the song starts behind a black screen that fades away (LoadingGui's blackOut and blackIn)
 		Engine.Run(50);
 		mate.Peer.Service();
 		SongEntry song = SongData.getSongData(21);
