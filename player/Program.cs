@@ -434,6 +434,7 @@ public static class Program
         { "Sheep/blueSeal", new Type[0] },
         { "Sheep/sealOfAttack", new[] { typeof(Sheep_seal) } }, { "Sheep/sealOfDefense", new[] { typeof(Sheep_seal) } },
         { "Sheep/sealOfEarth", new[] { typeof(Sheep_seal) } }, { "Sheep/sealOfHeaven", new[] { typeof(Sheep_seal) } },
+        { "Sheep/edenSanctuary", new[] { typeof(Sheep_edenSanctuary) } },
         { "Whale/castRing", new Type[0] },
         { "Whale/grandTide", new Type[0] },
         { "Whale/heavy", new Type[0] },

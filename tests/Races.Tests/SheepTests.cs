@@ -75,4 +75,26 @@ public class SheepCommandBarTests : System.IDisposable
 		}
 		ForestBar.AssertRunsAndComesBack(me, 3, "shp_edenSanctuary5");
 	}
+
+	// The sanctuary stands amid the three seals for 12 s: the Sheep, a half step back towards it after the third seal,
+	// carries the sanctuary status (its damage halved) while it lasts, and no longer after.
+	[Fact]
+	public void EdenSanctuaryGivesTheSheepBesideItTheSanctuaryWhileItLasts()
+	{
+		CharacterControl me = ForestBar.Enter("Sheep", 1, new[] { 233, 342, 443 }, 150);
+		for (int i = 0; i < 3; i++)
+		{
+			if (i > 0) Engine.RunScript(new[] { "hold D", "frames 150", "release D" });
+			ForestBar.AssertRunsAndComesBack(me, 2, "shp_sealOfDefense2");
+		}
+		Engine.RunScript(new[] { "hold A", "frames 75", "release A" });
+		Assert.False(me.hasStatus("sanctuary"));
+		ForestBar.AssertRunsAndComesBack(me, 3, "shp_edenSanctuary5");
+		ForestBar.Run(120);
+		Assert.NotNull(Object.FindObjectOfType<Sheep_edenSanctuary>());
+		Assert.True(me.hasStatus("sanctuary"));
+		ForestBar.Run(900);
+		Assert.Null(Object.FindObjectOfType<Sheep_edenSanctuary>());
+		Assert.False(me.hasStatus("sanctuary"));
+	}
 }
