@@ -259,7 +259,7 @@ public static class Program
                     Prefab("Robots", "AutoGyroGun", typeof(AutoGyroGun), "AutoGyroGun" + lv);
                 }
                 foreach (string colour in new[] { "r", "g", "b", "k", "w", "t" }) // the King Kaiser of each skin colour
-                    Prefab("Robots", "KingKaiser", typeof(KingKaiser), "KingKaiser_" + colour);
+                    Prefab("Robots", "KingKaiser", typeof(KingKaiser), "KingKaiser_" + colour).GetComponent<CharacterControl>().Type = "KingKaiser"; // its type as Game.getPrefab names it
             }
             if (type == "Monkey") // its summons of each form
             {

@@ -89,6 +89,35 @@ public class MoleTests : ForestSkills
 		finally { ForestBar.Leave(); }
 	}
 
+	// A Mole made in the lobby, a Kaiser Battery in its record: its King Kaiser (key 1) uses the battery and turns it into
+	// the Kaiser (the type KingKaiser that CharacterControl's transform end compares), the player's character while the
+	// transform's status lasts; at its end the Kaiser is gone and the Mole stands again where the Kaiser stood.
+	[Fact]
+	public void KingKaiserTurnsTheMoleIntoTheKaiserUntilTheTransformEnds()
+	{
+		try
+		{
+			CharacterControl me = ForestBar.Enter("Mole", 4, new[] { 371 }, 400, "m_kbt1%1");
+			Engine.RunScript(new[] { "point 200 600", "frames 1", "key Mouse1", "key X", "frames 2", "key 1" });
+			ForestBar.Run(5);
+			KingKaiser kaiser = Object.FindObjectOfType<KingKaiser>();
+			Assert.NotNull(kaiser);
+			Assert.Equal("KingKaiser", kaiser.GetComponent<CharacterControl>().Type);
+			Assert.Same(kaiser.gameObject, Game.mPlayer);
+			Assert.Equal(0, CharacterData.current.getItemTotalNum("m_kbt1"));
+			Assert.True(me.hasStatus("hide"));
+			Vector3 stood = kaiser.transform.position;
+			for (int f = 0; f < 40000 && kaiser; f++) { ForestBar.Run(1); if (kaiser) stood = kaiser.transform.position; }
+			ForestBar.Run(2);
+			Assert.Null(Object.FindObjectOfType<KingKaiser>());
+			Assert.Equal("standby", me.actionState);
+			Assert.False(me.hasStatus("hide"));
+			Assert.Equal(stood, me.transform.position);
+			Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		}
+		finally { ForestBar.Leave(); }
+	}
+
 	[Fact]
 	public void AttackAndTntAreSentAndTheHitLosesTheComputedDamage()
 	{

@@ -120,7 +120,7 @@ public class RabbitCommandBarTests : System.IDisposable
 // where given (150: 40 SP kept, for a skill that spends them).
 public static class ForestBar
 {
-	public static CharacterControl Enter(string race, int arrows, int[] skills, int talent = 0)
+	public static CharacterControl Enter(string race, int arrows, int[] skills, int talent = 0, string inventory = null)
 	{
 		Scene.Reset();
 		Game.IsReturnToLobby = false;
@@ -139,7 +139,7 @@ public static class ForestBar
 		string[] stats = CharacterData.cDat1.bStat.Split('%');
 		stats[4] = "40";
 		if (talent > 0) stats[6] = talent.ToString();
-		PhotonClient.Connection.OpCustom(11, new System.Collections.Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)118, skills }, { (byte)119, skills }, { (byte)115, string.Join("%", stats) }, { (byte)48, 5000 } }, true);
+		PhotonClient.Connection.OpCustom(11, new System.Collections.Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)118, skills }, { (byte)119, skills }, { (byte)115, string.Join("%", stats) }, { (byte)48, 5000 }, { (byte)117, inventory } }, true);
 		PhotonClient.Connection.OpCustom(24, new System.Collections.Hashtable(), true);
 		PhotonClient.Connection.OpCustom(22, new System.Collections.Hashtable(), true);
 		Engine.RunScript(new[] { "frames 2", "click 512 500", "frames 760" }); // the camp; its board lists 12 s after the character was made
