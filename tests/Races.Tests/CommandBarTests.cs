@@ -11,13 +11,7 @@ using Xunit;
 [Collection("engine")]
 public class CommandBarTests : IDisposable
 {
-	public void Dispose()
-	{
-		Engine.LevelLoading -= Program.CreateLevelScene;
-		PlayerPrefs.DeleteKey("lastMission");
-		for (int slot = 1; slot <= 3; slot++) CharacterData.resetData(slot);
-		CharacterData.useCharacter(1);
-	}
+	public void Dispose() { ForestBar.Leave(); }
 
 	static void Click(float x, float y, int frames) { InputStandIn.Click(x, y); Engine.Run(frames); }
 

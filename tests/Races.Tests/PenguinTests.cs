@@ -4,7 +4,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// A race made in the lobby the player builds, as CommandBarTests makes it, with skills of its tree learned and on its
+// A race made in the lobby the player builds (ForestBar.Enter), with skills of its tree learned and on its
 // command bar as the server's record carries them, at level 30 there (the MP of the rank-5 skills, the hp to stand the
 // fungi), in mission 921 from the camp's board, where the fungi fight back. Each skill's key in turn runs it on the
 // nearest fungus (Tab), or on the character itself (X) where it needs an ally, once the character stands and the skill
@@ -12,15 +12,7 @@ using Xunit;
 // when the character is back in standby after it (one cut short by a knock-down is run again).
 public abstract class ForestSkills : IDisposable
 {
-	public void Dispose()
-	{
-		Engine.LevelLoading -= Program.CreateLevelScene;
-		PlayerPrefs.DeleteKey("lastMission");
-		for (int slot = 1; slot <= 3; slot++) CharacterData.resetData(slot);
-		CharacterData.useCharacter(1);
-	}
-
-	static void Click(float x, float y, int frames) { InputStandIn.Click(x, y); Engine.Run(frames); }
+	public void Dispose() { ForestBar.Leave(); }
 
 	protected static void Forest(string race, int arrows, params int[] slots) { Forest(race, arrows, 0, slots); }
 
@@ -28,36 +20,7 @@ public abstract class ForestSkills : IDisposable
 	// its defence where a long cast would be knocked down by the fungi otherwise (its knock-down gauge def / 3 + 10).
 	protected static void Forest(string race, int arrows, int tal, int[] slots, int def = 0)
 	{
-		Scene.Reset();
-		Game.IsReturnToLobby = false;
-		for (int slot = 1; slot <= 3; slot++) CharacterData.resetData(slot);
-		Engine.LevelLoading += Program.CreateLevelScene;
-		PlayerPrefs.SetInt("lastMission", 921);
-		Program.CreateLobbyScene();
-		Engine.Run(100);
-		Camera.main.SendMessage("selectChar", 1);
-		Engine.Run(60);
-		Click(512, 500, 120);
-		for (int i = 0; i < arrows; i++) Click(930, 375, 200);
-		Click(670, 430, 300);
-		Click(500, 190, 0);
-		for (int i = 0; i < 14; i++) Engine.RunScript(new[] { "key Backspace", "frames 1" });
-		InputStandIn.Type("Momo");
-		Engine.Run(1);
-		Click(780, 505, 150);
-		Assert.Equal(race, CharacterData.cDat1.Type);
-		string[] stat = CharacterData.cDat1.bStat.Split('%');
-		stat[6] = System.Math.Max(tal, int.Parse(stat[6])).ToString();
-		stat[1] = System.Math.Max(def, int.Parse(stat[1])).ToString();
-		PhotonClient.Connection.OpCustom(11, new Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)76, 30 }, { (byte)115, string.Join("%", stat) }, { (byte)118, slots }, { (byte)119, slots } }, true);
-		PhotonClient.Connection.OpCustom(24, new Hashtable(), true);
-		Engine.Run(2);
-		Click(512, 500, 760);
-		Camera.main.GetComponent<MissionGui>().enabled = true;
-		Engine.Run(100);
-		Click(630, 503, 30);
-		Click(630, 503, 300);
-		Assert.Equal("M921_AncientForest1", Application.loadedLevelName);
+		ForestBar.Enter(race, arrows, slots, tal, level: 30, defence: def);
 		for (int key = 1; key <= slots.Length; key++) Run(Game.mPlayer.GetComponent<CharacterControl>(), key % 10);
 	}
 

@@ -117,10 +117,10 @@ public class RabbitCommandBarTests : System.IDisposable
 // its command bar (keys 1, 2, ...) as the server's record carries them, in the forest (921) entered from the camp's
 // board. The record also gives it magic 40 (120 MP: a new character has about 21, a rank-5 skill costs 25) and 5000 Gil
 // (the gil shots, the millionaire and the contract spend them), which the lobby reads back (ops 24 and 22); a talent
-// where given (150: 40 SP kept, for a skill that spends them).
+// where given (150: 40 SP kept, for a skill that spends them), a defence, a level and an inventory where given.
 public static class ForestBar
 {
-	public static CharacterControl Enter(string race, int arrows, int[] skills, int talent = 0, string inventory = null)
+	public static CharacterControl Enter(string race, int arrows, int[] skills, int talent = 0, string inventory = null, int level = 0, int defence = 0)
 	{
 		Scene.Reset();
 		Game.IsReturnToLobby = false;
@@ -139,7 +139,10 @@ public static class ForestBar
 		string[] stats = CharacterData.cDat1.bStat.Split('%');
 		stats[4] = "40";
 		if (talent > 0) stats[6] = talent.ToString();
-		PhotonClient.Connection.OpCustom(11, new System.Collections.Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)118, skills }, { (byte)119, skills }, { (byte)115, string.Join("%", stats) }, { (byte)48, 5000 }, { (byte)117, inventory } }, true);
+		if (defence > 0) stats[1] = defence.ToString();
+		System.Collections.Hashtable record = new System.Collections.Hashtable { { (byte)71, CharacterData.cDat1.CID }, { (byte)118, skills }, { (byte)119, skills }, { (byte)115, string.Join("%", stats) }, { (byte)48, 5000 }, { (byte)117, inventory } };
+		if (level > 0) record[(byte)76] = level;
+		PhotonClient.Connection.OpCustom(11, record, true);
 		PhotonClient.Connection.OpCustom(24, new System.Collections.Hashtable(), true);
 		PhotonClient.Connection.OpCustom(22, new System.Collections.Hashtable(), true);
 		Engine.RunScript(new[] { "frames 2", "click 512 500", "frames 760" }); // the camp; its board lists 12 s after the character was made
