@@ -43,6 +43,9 @@ public static class Program
         return 0;
     }
 
+    // The twelve races in the lobby's order.
+    static readonly string[] Races = { "Wolf", "Sheep", "Panda", "Chameleon", "Mole", "Whale", "Bat", "Penguin", "Monkey", "Rabbit", "Cat", "Bison" };
+
     /// <summary>
     /// The lobby scene: the network object (connects in its Awake) and, once connected, the altar and the three slot
     /// places the lobby's characters stand on, the preview camera, and the main camera with the
@@ -52,7 +55,7 @@ public static class Program
     {
         Game.Init(Game.version);
         // The lobby's character models (Resources prefabs, blank here) carry their animations, the Whale's its mesh Whale_tri.
-        foreach (var race in new[] { "Wolf", "Sheep", "Panda", "Chameleon", "Mole", "Whale", "Bat", "Penguin", "Monkey", "Rabbit", "Cat", "Bison" })
+        foreach (var race in Races)
         {
             var model = (GameObject)Resources.Load("GameAssets/Characters/Lobby/viewChar/" + race, typeof(GameObject));
             if (!model.animation) model.AddComponent<Animation>();
@@ -84,7 +87,7 @@ public static class Program
     /// The objects of a camp or city level (G3x, T5x) or a mission level (Mxxx), as its scene would hold them
     /// (Engine.LevelLoading): the main camera with the windows the level's code looks up on it, the ground and
     /// the start point; in a mission the level's controller (the class named like the level) and the prefabs
-    /// (blank here) of the characters it makes, and the spawn points, named objects, placed monsters and own
+    /// (blank here) of the characters it makes (every race's hero), and the spawn points, named objects, placed monsters and own
     /// window that its controller loads and looks up. The network
     /// object stays. No file holds a town's controller: nothing makes the player's character in a town.
     /// </summary>
@@ -106,8 +109,8 @@ public static class Program
             camera.AddComponent<StoryGui>();
             camera.AddComponent<ChangeGui>();
             camera.AddComponent<CompleteGui>().enabled = false;
-            var race = typeof(Game).Assembly.GetType(CharacterData.current.Type);
-            if (race != null) Prefab("Heroes", race.Name, race);
+            // Every race's hero, as Resources holds them: the player's and the other players' (Game.createPeer copies theirs).
+            foreach (var race in Races) Prefab("Heroes", race, typeof(Game).Assembly.GetType(race));
             // The shield that the drink and spawn effect's prefab holds.
             var drink = (GameObject)Resources.Load("GameAssets/Effects/DrinkEffect");
             if (!drink.GetComponent<rainbowShield>()) drink.AddComponent<rainbowShield>();

@@ -80,6 +80,23 @@ public class TwoClientTests : System.IDisposable
 	}
 
 	[Fact]
+	public void InTheForestASecondPlayerOfAnotherRaceIsCopiedWithTheStatsItReports()
+	{
+		StartForest();
+		SecondClient other = new SecondClient();
+		other.Join(new Hashtable { { (byte)4, Game.mGameId }, { (byte)5, (short)921 } });
+		Engine.Run(100); // the forest starts (its title, 2 s)
+		// A Mole's body as Game.createPlayer reports it (op 61), with the name and race that its record (a guest's) lacks.
+		Hashtable body = new Hashtable { { (byte)72, "Digger" }, { (byte)73, "mol" }, { (byte)74, 0 }, { (byte)76, 1 }, { (byte)118, new int[0] }, { (byte)128, (short)200 } };
+		foreach (int k in new[] { 122, 123, 124, 126, 127 }) body[(byte)k] = (short)0;
+		for (int k = 101; k <= 112; k++) body[(byte)k] = k - 90;
+		other.Send(61, body);
+		Engine.Run(2);
+		CharacterControl copy = PhotonClient.ActorNrList.Values.OfType<GameObject>().Select(g => g.GetComponent<CharacterControl>()).Single(c => c != null && c.Type == "Mole");
+		Assert.Equal(Enumerable.Range(15, 8), new[] { copy.atk, copy.def, copy.agi, copy.vit, copy.mag, copy.cha, copy.tal, copy.lck });
+	}
+
+	[Fact]
 	public void TheRewardsPotionsStayThroughABuyoutAndTheServerKeepsItsGil()
 	{
 		StartForest();

@@ -29,6 +29,9 @@ public class SecondClient : IPhotonPeerListener
 	/// <summary>Joins the game room (op 51 with the room's parameters).</summary>
 	public void Join(Hashtable room) { peer.OpCustom(51, room, true); peer.Service(); }
 
+	/// <summary>Sends a request (op code and parameters), as the game's PhotonClient.Connection.OpCustom does.</summary>
+	public void Send(byte op, Hashtable parameters) { peer.OpCustom(op, parameters, true); peer.Service(); }
+
 	/// <summary>Frames of the game: this client's peer is serviced in each, as its PhotonListener's Update does.</summary>
 	public void Run(int frames) { for (int i = 0; i < frames; i++) { Engine.Run(1); peer.Service(); } }
 
