@@ -194,11 +194,11 @@ public static class Program
         if (level == "M993_WindsAmusement")
         {
             // The park: six start points and their spawn points, the event camera, and the GM's Wind God that
-            // the first player is turned into.
+            // the first player is turned into: a player's form, tagged Player as the heroes are.
             for (int i = 2; i <= 6; i++) Place("StartPoint" + i, 2f * i - 2f, 1.1f, 0f);
             for (int i = 1; i <= 6; i++) Place("SpawnPoint" + i, 2f * i - 2f, 1.1f, 4f);
             Place("EventCamera1", 0f, 4f, -8f);
-            Actor("WindGod_gm", typeof(WindGod_gm), 100);
+            Actor("WindGod_gm", typeof(WindGod_gm), 100).tag = "Player";
         }
         if (level == "M961_DanceAudition")
         {

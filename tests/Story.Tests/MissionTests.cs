@@ -109,10 +109,11 @@ public class MissionTests
 	{
 		Level("M993_WindsAmusement", 993, 7, "Wolf");
 		RoomMate runner = new RoomMate(7, 993);
-		Engine.Run(100);
+		Engine.Run(200); // 4 s: past the first check of the player's stats against the record (3 s)
 		// The first player is turned into the GM's Wind God.
 		Assert.NotNull(Game.mPlayer.GetComponent<WindGod_gm>());
 		Assert.Equal(eGameState.Normal, Game.mGameState);
+		Assert.False(Application.QuitRequested); // its stats are the record's: no "Hack suspected!"
 		// The runner is knocked out: the server ends the game, the Wind God's ending plays and is reported.
 		runner.Send(92, new Hashtable { { (byte)60, (byte)75 }, { (byte)9, 2 }, { (byte)42, new Hashtable() } });
 		Engine.Run(900);
