@@ -14,9 +14,9 @@ public class SheepSkill :  MonoBehaviour {
 	public static SkillClass getSkill(string skillname){
 		SkillClass skill = new SkillClass();
 		switch(skillname){
-			// Entries that call only setReq and setMP or setMPSP leave mode, target and cType at
-			// the SkillClass defaults. Within a family, usually only the highest listed rank sets
-			// them.
+			// A lower rank goes on (goto case) into its family's next case and takes the mode,
+			// target and cType that only the highest listed rank sets; the setters keep their first
+			// value, so it keeps its own requirement and cost. Entries setting none stay passive.
 			case "shp_nAttack1":
 				skill.setReq(1,0);
 				break;
@@ -81,37 +81,43 @@ public class SheepSkill :  MonoBehaviour {
 				// MP in the heal family rises by 6 per step, giving 6, 12 and 18. Ranks 2–3 and
 				// ranks 4–5 share a row.
 				skill.setMP(6);
-				break;
+				goto case "shp_heal2";
 			case "shp_heal2":
 			case "shp_heal3":
 				skill.setReq(11,1);
 				skill.setMP(12);
-				break;
+				goto case "shp_heal4";
 			case "shp_heal4":
 			case "shp_heal5":
 				skill.setReq(19,2);
 				skill.setMP(18);
+				skill.mode = eSkillMode.target;
+				skill.target = eSkillTarget.ally;
+				skill.cType = "heal";
 				break;
 			case "shp_bless1":
 				skill.setReq(5,1);
 				skill.setMP(8);
-				break;
+				goto case "shp_bless2";
 			case "shp_bless2":
 			case "shp_bless3":
 				skill.setReq(13,3);
 				skill.setMP(16);
-				break;
+				goto case "shp_bless4";
 			case "shp_bless4":
 			case "shp_bless5":
 				skill.setReq(21,5);
 				skill.setMP(24);
+				skill.mode = eSkillMode.target;
+				skill.target = eSkillTarget.ally;
+				skill.cType = "bless";
 				break;
 			case "shp_quickHeal1":
 				skill.setReq(7,2);
 				// The second setMPSP argument is negative in every call in this table, here 12 and
 				// -5. New entries should follow the same sign.
 				skill.setMPSP(12,-5);
-				break;
+				goto case "shp_quickHeal2";
 			case "shp_quickHeal2":
 				skill.setReq(15,4);
 				skill.setMPSP(16, -8);
@@ -125,7 +131,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_allHeal1":
 				skill.setReq(23,6);
 				skill.setMP(34);
-				break;
+				goto case "shp_allHeal2";
 			case "shp_allHeal2":
 				skill.setReq(31,8);
 				skill.setMP(45);
@@ -136,7 +142,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_pacify1":
 				skill.setReq(9,3);
 				skill.setMP(10);
-				break;
+				goto case "shp_pacify2";
 			case "shp_pacify2":
 				skill.setReq(25,7);
 				skill.setMP(15);
@@ -147,7 +153,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_sleep1":
 				skill.setReq(17,5);
 				skill.setMP(18);
-				break;
+				goto case "shp_sleep2";
 			case "shp_sleep2":
 				skill.setReq(33,9);
 				skill.setMP(21);
@@ -158,7 +164,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_clear1":
 				skill.setReq(12,4);
 				skill.setMP(12);
-				break;
+				goto case "shp_clear2";
 			case "shp_clear2":
 				skill.setReq(20,8);
 				skill.setMP(16);
@@ -183,7 +189,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_overHeal1":
 				skill.setReq(17,6);
 				skill.setMP(26);
-				break;
+				goto case "shp_overHeal2";
 			case "shp_overHeal2":
 				skill.setReq(24,10);
 				skill.setMP(34);
@@ -194,7 +200,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_revive1":
 				skill.setReq(31,14);
 				skill.setMP(28);
-				break;
+				goto case "shp_revive2";
 			case "shp_revive2":
 				skill.setReq(38,18);
 				skill.setMP(36);
@@ -225,7 +231,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_holyLight1":
 				skill.setReq(35,23);
 				skill.setMPSP(30,-30);
-				break;
+				goto case "shp_holyLight2";
 			case "shp_holyLight2":
 				skill.setReq(45,25);
 				skill.setMPSP(40,-40);
@@ -236,35 +242,41 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_lightBind1":
 				skill.setReq(3,0);
 				skill.setMP(10);
-				break;
+				goto case "shp_lightBind2";
 			case "shp_lightBind2":
 			case "shp_lightBind3":
 				skill.setReq(11,1);
 				skill.setMP(14);
-				break;
+				goto case "shp_lightBind4";
 			case "shp_lightBind4":
 			case "shp_lightBind5":
 				skill.setReq(19,2);
 				skill.setMP(18);
+				skill.mode = eSkillMode.target;
+				skill.target = eSkillTarget.enemy;
+				skill.cType = "lightBind";
 				break;
 			case "shp_illuminate1":
 				skill.setReq(5,1);
 				skill.setMP(10);
-				break;
+				goto case "shp_illuminate2";
 			case "shp_illuminate2":
 			case "shp_illuminate3":
 				skill.setReq(13,3);
 				skill.setMP(14);
-				break;
+				goto case "shp_illuminate4";
 			case "shp_illuminate4":
 			case "shp_illuminate5":
 				skill.setReq(21,5);
 				skill.setMP(18);
+				skill.mode = eSkillMode.target;
+				skill.target = eSkillTarget.ally;
+				skill.cType = "illuminate";
 				break;
 			case "shp_feather1":
 				skill.setReq(7,2);
 				skill.setMP(10);
-				break;
+				goto case "shp_feather2";
 			case "shp_feather2":
 				skill.setReq(15,4);
 				skill.setMP(16);
@@ -275,7 +287,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_allFeather1":
 				skill.setReq(23,6);
 				skill.setMP(22);
-				break;
+				goto case "shp_allFeather2";
 			case "shp_allFeather2":
 				skill.setReq(31,8);
 				skill.setMP(26);
@@ -286,7 +298,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_divinitySword1":
 				skill.setReq(9,3);
 				skill.setMP(14);
-				break;
+				goto case "shp_divinitySword2";
 			case "shp_divinitySword2":
 				skill.setReq(17,5);
 				skill.setMP(20);
@@ -297,7 +309,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_divinitySpear1":
 				skill.setReq(25,7);
 				skill.setMP(22);
-				break;
+				goto case "shp_divinitySpear2";
 			case "shp_divinitySpear2":
 				skill.setReq(33,9);
 				skill.setMP(30);
@@ -308,7 +320,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_sealOfAttack1":
 				skill.setReq(12,4);
 				skill.setMP(10);
-				break;
+				goto case "shp_sealOfDefense2";
 			case "shp_sealOfDefense2":
 				skill.setReq(20,8);
 				skill.setMP(10);
@@ -320,7 +332,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_sealOfEarth1":
 				skill.setReq(28,12);
 				skill.setMPSP(10,-10);
-				break;
+				goto case "shp_sealOfHeaven2";
 			case "shp_sealOfHeaven2":
 				skill.setReq(36,16);
 				skill.setMPSP(10,-10);
@@ -329,7 +341,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_repel1":
 				skill.setReq(12,5);
 				skill.setMP(12);
-				break;
+				goto case "shp_repel2";
 			case "shp_repel2":
 				skill.setReq(30,8);
 				skill.setMP(16);
@@ -340,7 +352,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_reverse1":
 				skill.setReq(20,8);
 				skill.setMP(16);
-				break;
+				goto case "shp_reverse2";
 			case "shp_reverse2":
 				skill.setReq(35,11);
 				skill.setMP(20);
@@ -362,7 +374,7 @@ public class SheepSkill :  MonoBehaviour {
 			case "shp_soulOfArms1":
 				skill.setReq(35,23);
 				skill.setMPSP(21,-25);
-				break;
+				goto case "shp_soulOfArms2";
 			case "shp_soulOfArms2":
 				skill.setReq(40,25);
 				skill.setMPSP(26,-33);

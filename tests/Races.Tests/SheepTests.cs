@@ -97,4 +97,18 @@ public class SheepCommandBarTests : System.IDisposable
 		Assert.Null(Object.FindObjectOfType<Sheep_edenSanctuary>());
 		Assert.False(me.hasStatus("sanctuary"));
 	}
+
+	// A rank 1 that takes its family's mode (quick heal) and a rank of a family whose highest rank now sets one (heal)
+	// run from the command bar on the Sheep itself (X picks it) and give it back hp.
+	[Fact]
+	public void QuickHealAndHealRunOnTheSheepAndHealIt()
+	{
+		CharacterControl me = ForestBar.Enter("Sheep", 1, new[] { 221, 201 }, 150);
+		for (int key = 1; key <= 2; key++)
+		{
+			me.hp = me.mhp / 2;
+			ForestBar.AssertRunsAndComesBack(me, key, key == 1 ? "shp_quickHeal1" : "shp_heal1");
+			Assert.True(me.hp > me.mhp / 2, "hp " + me.hp);
+		}
+	}
 }
