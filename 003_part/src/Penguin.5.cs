@@ -273,10 +273,10 @@ public partial class Penguin : MonoBehaviour
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
 
-        if (gameObject_18 == null)
-            gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingStar");
+        if (gameObject_14 == null)
+            gameObject_14 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingStar");
 
-        if (gameObject_18)
+        if (gameObject_14)
         {
             // At level 1 without skill 422, one star spawns 5 units up and 4 units toward the
             // target, pointed straight down. If the target does not resolve, it spawns 4 units
@@ -286,7 +286,7 @@ public partial class Penguin : MonoBehaviour
                 Vector3 starDir = Vector3.forward;
                 if (TTOModelLoader.ComputeActor(tID) != null)
                     starDir = TTOModelLoader.ComputeActor(tID).transform.position - mPos;
-                Instantiate(gameObject_18, mChar.getElemPos(2) + 5f * Vector3.up + 4f*starDir.normalized, Quaternion.LookRotation(-Vector3.up));
+                Instantiate(gameObject_14, mChar.getElemPos(2) + 5f * Vector3.up + 4f*starDir.normalized, Quaternion.LookRotation(-Vector3.up));
             }
             else
             {
@@ -306,11 +306,11 @@ public partial class Penguin : MonoBehaviour
                 // The first star sits at the element position. The other four are 52 units up,
                 // offset by FstarDelay along right and forward. That offset is 0.1 units at higher
                 // levels, and 0 when reached from level 1, where all five stack in one spot.
-                GameObject[] ss= {Instantiate(gameObject_18,mChar.getElemPos(2),Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)+ FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)- FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)+ FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)- FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject};
+                GameObject[] ss= {Instantiate(gameObject_14,mChar.getElemPos(2),Quaternion.identity) as GameObject,
+                        Instantiate(gameObject_14,mChar.getElemPos(2)+ FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(gameObject_14,mChar.getElemPos(2)- FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(gameObject_14,mChar.getElemPos(2)+ FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(gameObject_14,mChar.getElemPos(2)- FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject};
 
                 foreach (GameObject fStar in ss)
                 {
@@ -485,8 +485,8 @@ public partial class Penguin : MonoBehaviour
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
-        // This shares the gameObject_18 cache with fallingStars and frozenBlast, so whichever
-        // prefab loads first is reused by all three spells.
+        // The meteora prefab has its own cache, gameObject_18, which the meteor of brc (Penguin.12.cs) shares;
+        // fallingStars and frozenBlast keep theirs in gameObject_14 and gameObject_33.
         if (gameObject_18 == null)
             gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora");
         if (gameObject_18)
@@ -547,9 +547,9 @@ public partial class Penguin : MonoBehaviour
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
 
-        if (gameObject_18 == null)
-            gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingFrozen");
-        if (gameObject_18)
+        if (gameObject_33 == null)
+            gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingFrozen");
+        if (gameObject_33)
         {
             if (sLv == 1)
             {
@@ -558,7 +558,7 @@ public partial class Penguin : MonoBehaviour
                 Vector3 blastDir = mChar.mView.forward;
                 if (TTOModelLoader.ComputeActor(tID) != null)
                     blastDir = TTOModelLoader.ComputeActor(tID).transform.position - mChar.nPosition;
-                Instantiate(gameObject_18, mChar.getElemPos(2) + 4f * Vector3.up + 4f * blastDir.normalized, Quaternion.LookRotation(-Vector3.up));
+                Instantiate(gameObject_33, mChar.getElemPos(2) + 4f * Vector3.up + 4f * blastDir.normalized, Quaternion.LookRotation(-Vector3.up));
             }
             else
             {
@@ -569,11 +569,11 @@ public partial class Penguin : MonoBehaviour
                 int rotOffset = Random.Range(-30, 30);
                 int randomDamage = (int)(mChar.talAdjust(350) * (1f + 0.01f * ftIntCount) * Random.Range(1f, 1.2f));
 
-                GameObject[] ss= {Instantiate(gameObject_18,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset,0))) as GameObject,
-                        Instantiate(gameObject_18,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-45,0))) as GameObject,
-                        Instantiate(gameObject_18,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+45,0))) as GameObject,
-                        Instantiate(gameObject_18,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-90,0))) as GameObject,
-                        Instantiate(gameObject_18,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+90,0))) as GameObject};
+                GameObject[] ss= {Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset,0))) as GameObject,
+                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-45,0))) as GameObject,
+                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+45,0))) as GameObject,
+                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-90,0))) as GameObject,
+                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+90,0))) as GameObject};
 
                 foreach (GameObject fStar in ss)
                 {

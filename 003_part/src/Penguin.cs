@@ -546,6 +546,7 @@ public partial class Penguin : MonoBehaviour
     private GameObject gameObject_11;
     private GameObject gameObject_12;
     private GameObject gameObject_13;
+    private GameObject gameObject_14;
     private GameObject gameObject_15;
     private GameObject gameObject_16;
     private GameObject gameObject_17;
@@ -564,6 +565,7 @@ public partial class Penguin : MonoBehaviour
     private GameObject gameObject_30;
     private GameObject gameObject_31;
     private GameObject gameObject_32;
+    private GameObject gameObject_33;
     private GameObject gameObject_34;
     private GameObject gameObject_35;
     private GameObject gameObject_36;

@@ -56,12 +56,13 @@ public class PenguinTests : ForestSkills
 {
 	// The skills whose casts or bodies other pieces hold (Penguin.8 to .16, Penguin.10, penguin.11) and whose effects
 	// carry their scripts (the player's Effects), each run from the command bar (the snowball on the fungus that the
-	// snowman, on key 1, turned into a snowman; the nova flare on the mana vortex cast on key 1); not the cosmic rift
+	// snowman, on key 1, turned into a snowman; the nova flare on the mana vortex cast on key 1; the frozen blast after the
+	// meteora, each with its own prefab); not the cosmic rift
 	// and cosmic friday, which a new mission holds back for three and five minutes, longer than a character stands the
 	// fungi.
 	[Theory]
 	[InlineData(211)] [InlineData(221)] [InlineData(222)] [InlineData(231)] [InlineData(232)] [InlineData(241)]
-	[InlineData(243)] [InlineData(271)] [InlineData(301)] [InlineData(311)] [InlineData(321)] [InlineData(331)]
+	[InlineData(243)] [InlineData(271, 302)] [InlineData(301)] [InlineData(311)] [InlineData(321)] [InlineData(331)]
 	[InlineData(341)] [InlineData(371)] [InlineData(421)] [InlineData(422)] [InlineData(332, 433)] [InlineData(251, 254)]
 	public void SkillRunsFromTheCommandBarAndEndsInStandby(params int[] slots)
 	{
