@@ -12,15 +12,11 @@ using UnityEngine;
 /// while the guard holds).
 /// </summary>
 [Serializable]
-public class Gadina : Creature
+public class Gadina : MonkeySummon
 {
 	public GameObject planetBreaker_hit;
 
 	public GameObject earthGuard_fx;
-
-	public bool isSummon;
-
-	public CharacterControl mSummonerChar;
 
 	public int mTitanSwordLv;
 
@@ -33,18 +29,14 @@ public class Gadina : Creature
 
 	public virtual IEnumerator summon(int nTitanSwordLv, int nAegisLv, int nSummonerID)
 	{
-		isSummon = true;
 		mTitanSwordLv = nTitanSwordLv;
 		mAegisLv = nAegisLv;
-		GameObject summoner = PhotonClient.ActorNrList[nSummonerID] as GameObject;
-		mSummonerChar = (!summoner) ? null : (CharacterControl)summoner.GetComponent(typeof(CharacterControl));
+		bind(nSummonerID);
 		play("summon");
 		if (!mChar)
 		{
 			yield break;
 		}
-		mChar.isSummon = true;
-		mChar.mSummoner = summoner;
 		mChar.deltaAtk(20 * mTitanSwordLv);
 		mChar.deltaDef(20 * mAegisLv);
 		if (mAegisLv > 0 && (bool)mSummonerChar)
@@ -54,24 +46,6 @@ public class Gadina : Creature
 		yield return new WaitForSeconds(1f);
 		int form = Stringf.getInteger(mChar.Type);
 		areaHit(1, transform.position, 4f, 0, 5 * form, 50 * form);
-	}
-
-	/// <summary>Leaves the field, as the Monkey's other summons do.</summary>
-	public virtual void unsummon()
-	{
-		UnityEngine.Object.Destroy(gameObject);
-	}
-
-	/// <summary>Its bond released (summon release): it stays on the field, no longer its summoner's.</summary>
-	public virtual void summonRelease()
-	{
-		isSummon = false;
-		mSummonerChar = null;
-		if ((bool)mChar)
-		{
-			mChar.isSummon = false;
-			mChar.mSummoner = null;
-		}
 	}
 
 	/// <summary>Faces the target actor and strikes in front of it.</summary>

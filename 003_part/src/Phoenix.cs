@@ -10,17 +10,13 @@ using UnityEngine;
 /// summoner, and casts instant blaze.
 /// </summary>
 [Serializable]
-public class Phoenix : Creature
+public class Phoenix : MonkeySummon
 {
 	public GameObject skyCrimson_fire;
 
 	public GameObject skyCrimson_hit;
 
 	public GameObject instantBlaze;
-
-	public bool isSummon;
-
-	public CharacterControl mSummonerChar;
 
 	public int mRapidFireLv;
 
@@ -33,36 +29,11 @@ public class Phoenix : Creature
 
 	public virtual IEnumerator summon(int nRapidFireLv, int nIntenseFireLv, int nSummonerID)
 	{
-		isSummon = true;
 		mRapidFireLv = nRapidFireLv;
 		mIntenseFireLv = nIntenseFireLv;
-		GameObject summoner = PhotonClient.ActorNrList[nSummonerID] as GameObject;
-		mSummonerChar = (!summoner) ? null : (CharacterControl)summoner.GetComponent(typeof(CharacterControl));
-		if ((bool)mChar)
-		{
-			mChar.isSummon = true;
-			mChar.mSummoner = summoner;
-		}
+		bind(nSummonerID);
 		play("summon");
 		yield return new WaitForSeconds(1f);
-	}
-
-	/// <summary>Leaves the field, as the Monkey's other summons do.</summary>
-	public virtual void unsummon()
-	{
-		UnityEngine.Object.Destroy(gameObject);
-	}
-
-	/// <summary>Its bond released (summon release): it stays on the field, no longer its summoner's.</summary>
-	public virtual void summonRelease()
-	{
-		isSummon = false;
-		mSummonerChar = null;
-		if ((bool)mChar)
-		{
-			mChar.isSummon = false;
-			mChar.mSummoner = null;
-		}
 	}
 
 	private void fire(Vector3 pos, Vector3 dir)
