@@ -244,8 +244,8 @@ public class CameraEffect : MonoBehaviour
 
     private void OnRenderImage(RenderTexture source, RenderTexture destination) 
 	{
-        // Temporary textures taken here are all released at the end of this method; the SSAO
-        // branch releases its own.
+        // Temporary textures taken here are all released at the end of this method; the vivid
+        // colour and SSAO branches release their own.
         RenderTexture rt = RenderTexture.GetTemporary(source.width,source.height,0);
 		// Bloom works at a quarter of the screen size; for a 1280x720 source the buffers are
 		// 320x180.
@@ -273,7 +273,10 @@ public class CameraEffect : MonoBehaviour
     
 		if(useVividColor == true && vividColorShader)
 		{
-			Graphics.Blit(rt,rt,vividMaterial);
+			RenderTexture vividBuffer = RenderTexture.GetTemporary(source.width,source.height,0);
+			Graphics.Blit(rt,vividBuffer,vividMaterial);
+			Graphics.Blit(vividBuffer,rt);
+			RenderTexture.ReleaseTemporary(vividBuffer);
 		}
 		
 		// The quality check is repeated here because the level can change after Start while
@@ -330,7 +333,10 @@ public class CameraEffect : MonoBehaviour
 			ssaoMaterial.SetTexture("_SSAO", SSAOBuffer);
 			// Pass 4 combines the blurred occlusion into the already bloomed and coloured image in
 			// rt.
-			Graphics.Blit(rt, rt, ssaoMaterial, 4); //final
+			RenderTexture ssaoComposite = RenderTexture.GetTemporary(source.width,source.height,0);
+			Graphics.Blit(rt, ssaoComposite, ssaoMaterial, 4); //final
+			Graphics.Blit(ssaoComposite, rt);
+			RenderTexture.ReleaseTemporary(ssaoComposite);
 
 			RenderTexture.ReleaseTemporary(SSAOBuffer);
 		}
