@@ -1297,7 +1297,7 @@ public partial class AuctionGui : MonoBehaviour
         {
             int usable = -1;
             Texture texture = null;
-            for (int i = 0; i < mMyBuyList.Length; i++)
+            for (int i = 0; i < Mathf.Min(10, mMyBuyList.Length); i++)
             {
                 if (mSelectIndex == i + 100)
                 {
@@ -1444,7 +1444,7 @@ public partial class AuctionGui : MonoBehaviour
 
         int usable = -1;
         Texture texture = null;
-        for (int i = 0; i < mMySellList.Length; i++)
+        for (int i = 0; i < Mathf.Min(10, mMySellList.Length); i++)
         {
             if (mSelectIndex == i + 100)
             {
@@ -2975,6 +2975,7 @@ public partial class AuctionGui : MonoBehaviour
                         mSelectIndex = mListPage * 10 + 100;
                         mSelectAuction = mAuctionList[mListPage * 10];
                         mSelectAuction.aid = mAuctionList[mListPage * 10].aid;
+                        mSelectItem = ItemData.getItemData(mAuctionList[mListPage * 10].name);
                     }
                 }
                 else if (mUsableList != null && mUsableList.Length > mListPage * 10)
@@ -3043,7 +3044,7 @@ public partial class AuctionGui : MonoBehaviour
     /// <summary>
     /// Returns a new array one element shorter when the aid is found, shifting later elements down
     /// (this also moves elements of the input array). It returns the input unchanged if the aid is
-    /// absent, and null for a null or empty input.
+    /// absent or the input is null or empty.
     /// </summary>
     public virtual AuctionClass[] RemoveItemFromList(AuctionClass[] nList, int nAuctionID)
     {
@@ -3079,7 +3080,7 @@ public partial class AuctionGui : MonoBehaviour
             return nList;
         }
 
-        return null;
+        return nList;
     }
 
     /// <summary>
