@@ -246,7 +246,7 @@ public partial class Bat : MonoBehaviour
                 // Dissolute and corruption alternate by code: odd codes pass "dissolute" and even
                 // codes pass "corruption". Levels 1 and 2 follow in pairs in both 221-224 and
                 // 225-228.
-                RPC_shadowGaze(p, v, timing, 3);
+                RPC_shadowGaze(p, v, timing, 4);
                 // Level 2 of dissolute starts at 223, not 222, because 222 belongs to corruption
                 // level 1.
                 break;
