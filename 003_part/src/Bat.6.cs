@@ -256,13 +256,13 @@ public partial class Bat : MonoBehaviour
 		mChar.releaseTarget();
 		if ((UnityEngine.Object)gameObject_18)
 		{
-			CharacterControl characterControl2 = (CharacterControl)GetComponent(typeof(CharacterControl));
+			CharacterControl characterControl2 = (CharacterControl)gameObject_18.GetComponent(typeof(CharacterControl));
 			characterControl2.removeLockStatus(4);
 			characterControl2.releaseTarget();
 		}
 		if ((UnityEngine.Object)gameObject_19)
 		{
-			CharacterControl characterControl3 = (CharacterControl)GetComponent(typeof(CharacterControl));
+			CharacterControl characterControl3 = (CharacterControl)gameObject_19.GetComponent(typeof(CharacterControl));
 			characterControl3.removeLockStatus(4);
 			characterControl3.releaseTarget();
 		}
