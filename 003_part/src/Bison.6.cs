@@ -367,12 +367,12 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_sim":
-                                if (float_7 >= 45f)
+                                if (float_7 >= 45f && mChar.mPet)
                                 {
                                     float_7 = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
-                                    // This reads mChar.mPet without the null check the other area
-                                    // pets use.
+                                    // With no spawned pet object the timer is not reset, as with
+                                    // the other area pets.
                                     targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 5f, 3f * mChar.rangeMod, layerMask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                     while (enumerator.MoveNext())
@@ -603,10 +603,13 @@ public partial class Bison : MonoBehaviour
                                             }
                                         }
                                     }
-                                    StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
-                                    if (PhotonClient.IsInitialized())
+                                    if (mChar.mPet)
                                     {
-                                        ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                                        StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+                                        if (PhotonClient.IsInitialized())
+                                        {
+                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                                        }
                                     }
                                 }
                                 break;
