@@ -380,6 +380,7 @@ public partial class Cat : MonoBehaviour
 				case 3:
 					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "luckyCard")
 					{
+						SetRenderersEnabled(true);
 						return false;
 					}
 					if (self.mChar.isMine)
