@@ -708,6 +708,14 @@ public partial class Cat : UnityEngine.MonoBehaviour
 				case 3:
 					if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "luckyDice")
 					{
+						if (self_.mChar.getStatus("invisible") == null)
+						{
+							for (showIndex = 0; showIndex < part.Length; showIndex++)
+							{
+								partRenderer2 = (UnityEngine.MeshRenderer)part[showIndex];
+								partRenderer2.enabled = true;
+							}
+						}
 						return false;
 					}
 					if (self_.mChar.isMine)
