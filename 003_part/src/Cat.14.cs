@@ -161,7 +161,7 @@ public partial class Cat : MonoBehaviour
                         return Yield(4, new WaitForSeconds(0.1f));
                     case 4:
                         if (tcs.mChar.actionState != "attack" || tcs.mChar.myCommand != "flyingDagger")
-                            return false;
+                            return Yield(6, new WaitForSeconds(0.15f));
                         // The hero stops moving when the daggers land.
                         tcs.mChar.moveSpeed = 0f;
                         // Only the owning client raycasts and applies damage. Other clients learn
