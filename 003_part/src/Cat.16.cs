@@ -84,8 +84,8 @@ public partial class Cat : MonoBehaviour
                         this.tfi = (GameObject)actor;
                         // Collision with the chosen actor is switched off so the dash can pass
                         // through it. Step 4 turns it back on. If the sequence stops early through
-                        // one of the state checks, that step never runs and the ignore stays in
-                        // place. Skipped when the actor is missing or is the hero itself, because
+                        // one of the state checks, the ignore is lifted there instead. Skipped
+                        // when the actor is missing or is the hero itself, because
                         // IgnoreCollision on its own collider has no use.
                         if (this.tfi && this.tfu.gameObject != this.tfi)
                         {
@@ -101,9 +101,11 @@ public partial class Cat : MonoBehaviour
                         // Every resumed step first checks that the hero is still in this attack.
                         // If another action, a stun or a death has replaced actionState or
                         // myCommand, the sequence stops quietly. The later steps never reset
-                        // speed, collision or state on top of the new action.
+                        // speed or state on top of the new action; only the collision ignore is lifted.
                         if (this.tfu.mChar.actionState != "attack" || this.tfu.mChar.myCommand != "heartRipper2")
                         {
+                            if (this.tfi && this.tfu.gameObject != this.tfi)
+                                Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>(), false);
                             return false;
                         }
                         this.tfu.mChar.moveSpeed = 0f;
@@ -160,6 +162,8 @@ public partial class Cat : MonoBehaviour
                     case 3:
                         if (this.tfu.mChar.actionState != "attack" || this.tfu.mChar.myCommand != "heartRipper2")
                         {
+                            if (this.tfi && this.tfu.gameObject != this.tfi)
+                                Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>(), false);
                             return false;
                         }
                         // Negative speed moves the hero backwards along vMovement for the second
@@ -193,6 +197,8 @@ public partial class Cat : MonoBehaviour
                     case 4:
                         if (this.tfu.mChar.actionState != "attack" || this.tfu.mChar.myCommand != "heartRipper2")
                         {
+                            if (this.tfi && this.tfu.gameObject != this.tfi)
+                                Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>(), false);
                             return false;
                         }
                         this.tfu.mChar.moveSpeed = 0f;
@@ -449,6 +455,9 @@ public partial class Cat : MonoBehaviour
                     case 4:
                         if (this.self_.mChar.actionState != "attack" || this.self_.mChar.myCommand != "disarm")
                         {
+                            if (this.self_.mChar.getStatus("invisible") == null)
+                                for (int i = 0; i < this.weaponRenderers.Length; i++)
+                                    ((MeshRenderer)this.weaponRenderers[i]).enabled = true;
                             return false;
                         }
                         this.self_.mChar.moveSpeed = 0f;
@@ -719,6 +728,9 @@ public partial class Cat : MonoBehaviour
                     case 4:
                         if (this.self_.mChar.actionState != "attack" || this.self_.mChar.myCommand != "bleed")
                         {
+                            if (this.self_.mChar.getStatus("invisible") == null)
+                                for (int i = 0; i < this.weaponRenderers.Length; i++)
+                                    ((MeshRenderer)this.weaponRenderers[i]).enabled = true;
                             return false;
                         }
                         this.self_.mChar.moveSpeed = 0f;
