@@ -427,7 +427,7 @@ public partial class Cat
 								// is no room. The candidate spot is just behind the target, at its
 								// collider half-width plus 0.5.
 								vector = Math.getSpawnPos(gameObject.transform.position - (gameObject.collider.bounds.extents.x + 0.5f) * gameObject.transform.forward);
-								vector2 = Math.vFlat(gameObject.transform.position - gameObject.transform.position);
+								vector2 = Math.vFlat(gameObject.transform.position - vector);
 								// No free spot means the skill cannot run, so it is refunded.
 								if (vector == Vector3.zero)
 								{
