@@ -234,14 +234,11 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_luckyDice_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        // Instantiate runs before the lazy load below, so on the very first call gameObject_20 may
-        // still be null at this point.
-        Instantiate(gameObject_20, hitPos, transform_0.rotation);
         // This effect is loaded from the Panda hero's pummel_hit asset, but the error message
         // names luckyDice_hit.
         if (!gameObject_20) gameObject_20 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
         if (gameObject_20)
-            Instantiate(gameObject_20, transform_0.position, Quaternion.identity);
+            Instantiate(gameObject_20, hitPos, transform_0.rotation);
         else Debug.LogError("Cannot find luckyDice_hit effect");
     }
 
