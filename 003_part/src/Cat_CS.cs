@@ -79,6 +79,8 @@ public partial class Cat : MonoBehaviour
                         Debug.LogError("Cannot find  finishingBlow2 voice");
                 }
 
+                try
+                {
                 // From here the hits run whether or not a voice line played.
                 yield return new WaitForSeconds(0.3f);
                 if (this.mChar.actionState == "attack" &&
@@ -192,7 +194,7 @@ public partial class Cat : MonoBehaviour
                                 {
                                     this.mChar.moveSpeed = 0.0f;
                                     // Restores the collision switched off at the start. An
-                                    // interrupt before this point leaves it ignored.
+                                    // interrupt before this point restores it on exit.
                                     if ((bool)obj &&
                                         (UnityEngine.Object)this.gameObject != (UnityEngine.Object)obj)
                                         Physics.IgnoreCollision(this.gameObject.collider,
@@ -223,6 +225,14 @@ public partial class Cat : MonoBehaviour
                 }
                 else
                     yield break;
+                }
+                finally
+                {
+                    if ((bool)obj &&
+                        (UnityEngine.Object)this.gameObject != (UnityEngine.Object)obj)
+                        Physics.IgnoreCollision(this.gameObject.collider,
+                            obj.collider, false);
+                }
     }
 
     /// <summary>
@@ -398,6 +408,8 @@ public partial class Cat : MonoBehaviour
                                 true);
                     }
 
+                    try
+                    {
                     if (!(bool)(UnityEngine.Object)this.pillagePlungeRing2Effect)
                         this.pillagePlungeRing2Effect =
                             (GameObject)Resources.Load(
@@ -471,7 +483,7 @@ public partial class Cat : MonoBehaviour
                             foreach (GameObject gameObject in targetList)
                             {
                                 // Entries destroyed during the dash are skipped. An interrupt
-                                // before this point leaves these collisions ignored.
+                                // before this point restores these collisions on exit.
                                 if ((bool)(UnityEngine.Object)gameObject &&
                                     (UnityEngine.Object)this.gameObject !=
                                     (UnityEngine.Object)gameObject)
@@ -496,6 +508,17 @@ public partial class Cat : MonoBehaviour
                             }
 
                             yield break;
+                        }
+                    }
+                    }
+                    finally
+                    {
+                        foreach (GameObject gameObject in targetList)
+                        {
+                            if ((bool)(UnityEngine.Object)gameObject &&
+                                (UnityEngine.Object)this.gameObject != (UnityEngine.Object)gameObject)
+                                Physics.IgnoreCollision(this.gameObject.collider, gameObject.collider,
+                                    false);
                         }
                     }
                 }
