@@ -234,7 +234,7 @@ public partial class Chameleon : MonoBehaviour
 		audio.PlayOneShot(nAttack_bowFx1);
 
 		// Determine the spawn direction.
-		Vector3 mDirFix		= (mPlayer.collider.bounds.center - transform.position - 1.5f * Vector3.up).normalized;
+		Vector3 mDirFix		= (mPlayer ? (mPlayer.collider.bounds.center - transform.position - 1.5f * Vector3.up) : Math.vFlat(tDir)).normalized;
 		// The pitch is clamped to about ±0.05, so the spread stays almost level even against
 		// targets far above or below.
 		mDirFix.y			= Mathf.Clamp(mDirFix.y, -0.05f, 0.05f);
