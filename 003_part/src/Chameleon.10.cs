@@ -216,8 +216,9 @@ IEnumerator doMassShot(Vector3 mPos,UnityEngine.Vector3 tDir , int sLv){
 					yield return new WaitForSeconds(0.4f);	
 					if(mChar.actionState=="attack" && mChar.myCommand=="massShot"){
 						mChar.moveSpeed = 0;
-					// This wait and the reset after it sit inside the state check above. If the
-					// action was interrupted, the weapon renderers remain hidden.
+					}
+					// This wait and the renderer restore after it run even when the action was
+					// interrupted, so the weapon renderers are shown again.
 					yield return new WaitForSeconds(0.2f);
 					if(mChar.getStatus("invisible")==null)
 						foreach(Renderer r2 in renderers)
@@ -233,9 +234,10 @@ IEnumerator doMassShot(Vector3 mPos,UnityEngine.Vector3 tDir , int sLv){
 							mChar.nDirection = transform.forward;
 						}
 					}
-					}
-				}	
-			}
+				}else if(gameObject==Game.mPlayer)
+					CameraScript.StartCoroutine(CameraScript.AutoZoom(playerDis,0.4f));
+			}else if(gameObject==Game.mPlayer)
+				CameraScript.StartCoroutine(CameraScript.AutoZoom(playerDis,0.4f));
 	}
 
 IEnumerator doPoisonVolley(Vector3 mPos,UnityEngine.Vector3 tDir , int sLv){
@@ -331,7 +333,9 @@ IEnumerator doPoisonVolley(Vector3 mPos,UnityEngine.Vector3 tDir , int sLv){
 							mChar.nDirection = transform.forward;
 						}
 					}
-				}
+				}else if(mChar.getStatus("invisible")==null)
+					foreach(Renderer r2 in renderers)
+						if(r2)r2.enabled = true;
 			}
 	}
 
