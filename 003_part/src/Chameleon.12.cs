@@ -80,8 +80,13 @@ public partial class Chameleon : MonoBehaviour
 			yield return loop == 0? new WaitForSeconds(0.366f): new WaitForSeconds(0.433f);
 
 			// Any other command or action state replacing this one ends the volley at once, before
-			// the hero weapon is hidden or the next shot fires.
-			if (mChar.actionState != "attack" || mChar.myCommand != "leftStride") yield break;
+			// the next shot fires; a weapon already hidden is shown again.
+			if (mChar.actionState != "attack" || mChar.myCommand != "leftStride")
+			{
+				if (renderers != null && mChar.getStatus("invisible") == null)
+					foreach (var i in renderers) i.enabled = true;
+				yield break;
+			}
 
 			if(loop == 0)
 			{
