@@ -88,8 +88,8 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         hideIndex = 0;
                         hideRenderers = weaponRenderers;
                         hideCount = ((System.Array)hideRenderers).Length;
-                        // The weapon is hidden before the strike effect. It is shown again only in
-                        // the final step, after about 0.95 s in total.
+                        // The weapon is hidden before the strike effect. It is shown again in the
+                        // final step, after about 0.95 s in total, or when the next step stops early.
                         for (; hideIndex < hideCount; hideIndex++) ((Renderer)(object)hideRenderers[hideIndex]).enabled = false;
                         // A slayerLv outside 1 to 4 spawns no effect and logs nothing.
                         effectType = slayerLv;
@@ -177,6 +177,11 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     case 3:
                         if (self.mChar.actionState != "attack" || self.mChar.myCommand != "allSlayer2")
                         {
+                            if (self.mChar.getStatus("invisible") == null)
+                            {
+                                for (int i = 0; i < weaponRenderers.Length; i++) ((Renderer)(object)weaponRenderers[i]).enabled = true;
+                            }
+
                             return false;
                         }
 
