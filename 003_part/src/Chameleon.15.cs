@@ -110,9 +110,16 @@ public partial class Chameleon : MonoBehaviour
 		
 		yield return new WaitForSeconds(0.2f);
 		
-		// An interrupt here skips re-enabling the weapon renderers and the return to standby.
+		// An interrupt here skips the return to standby, but the weapon renderers are restored first.
 		if (mChar.actionState != "attack" || mChar.myCommand != "zeroShot")
+		{
+			if (mChar.getStatus("invisible") == null)
+			{
+				foreach (Renderer render in renders)
+					if (render)		render.enabled = true;
+			}
 			yield break;
+		}
 		
 		mChar.moveSpeed = 0.0f;
 		
