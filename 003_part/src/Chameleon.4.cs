@@ -214,7 +214,7 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual void RPC_campFire_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para gestionar la creación de una hoguera.
-		if(!gameObject_28) gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/campFire" + sLv); // Carga el efecto de la hoguera.
+		if(!gameObject_28 || gameObject_28.name != "campFire" + sLv) gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/campFire" + sLv); // Carga el efecto de la hoguera.
 		if(gameObject_28){ // Verifica si el efecto fue cargado.
 			// A fixed Euler rotation is applied, ignoring the cast direction.
 			GameObject nObject = (GameObject)Instantiate(gameObject_28, mPos, Quaternion.Euler(270, 90, 0)); // Instancia el efecto de la hoguera.
