@@ -450,6 +450,7 @@ public partial class ChampionMount : MonoBehaviour
 				case 3:
 					if (self.mChar.actionState != "attack")
 					{
+						ShowWeaponRenderers();
 						return false;
 					}
 					self.animation.CrossFade("root", 0.1f);
@@ -459,6 +460,7 @@ public partial class ChampionMount : MonoBehaviour
 				case 4:
 					if (self.mChar.actionState != "attack")
 					{
+						ShowWeaponRenderers();
 						return false;
 					}
 					return Recover();
@@ -632,6 +634,18 @@ public partial class ChampionMount : MonoBehaviour
 				}
 				YieldDefault(1);
 				return false;
+			}
+
+			private void ShowWeaponRenderers()
+			{
+				// Weapon renderers stay hidden while the character has the "invisible" status.
+				if (self.mChar.getStatus("invisible") == null)
+				{
+					for (int i = 0; i < weaponRenderers.Length; i++)
+					{
+						((Renderer)weaponRenderers[i]).enabled = true;
+					}
+				}
 			}
 		}
 	}
