@@ -76,7 +76,7 @@ public partial class ChampionMount : MonoBehaviour
 			}
 		}
 		yield return new WaitForSeconds (0.2f);
-		if (mChar.actionState != "attack") yield break;
+		if (mChar.actionState != "attack") { if (mChar.getStatus ("invisible") == null) foreach (Component comp in comps) ((Renderer)comp).enabled = true; yield break; }
 
 		animation.CrossFade ("run", 0.1f);
 		animation.wrapMode = WrapMode.Loop;
@@ -89,7 +89,7 @@ public partial class ChampionMount : MonoBehaviour
 			if (player_Spine1) if (player_Spine1.localEulerAngles.y < 180) player_Spine1.localEulerAngles = Vector3.Slerp (player_Spine1.localEulerAngles, new Vector3 (3f, -2f, 284f), 10f * (Time.time - time1)); else  player_Spine1.localEulerAngles = Vector3.Slerp (player_Spine1.localEulerAngles, new Vector3 (3f, 358f, 284f), 10f * (Time.time - time1));
 			if (player_Spine2) if (player_Spine2.localEulerAngles.x < 180) player_Spine2.localEulerAngles = Vector3.Slerp(player_Spine2.localEulerAngles, new Vector3(1.7f, 3.11f, 18f), 10f * (Time.time - time1)); else player_Spine2.localEulerAngles = Vector3.Slerp (player_Spine2.localEulerAngles, new Vector3 (361.7f, 3.11f, 18f), 10f * (Time.time - time1));
 			yield return null; 
-			if (mChar.actionState != "attack") yield break;
+			if (mChar.actionState != "attack") { if (mChar.getStatus ("invisible") == null) foreach (Component comp in comps) ((Renderer)comp).enabled = true; yield break; }
 		}
 		// Leave the weapon hidden while the invisible status is active. Otherwise this attack
 		// would reveal the rider.
