@@ -371,7 +371,11 @@ public partial class CharacterControl : MonoBehaviour
 			Instantiate(effPrefab, mTransform.position, Quaternion.identity);
 
 		GameObject mPrefab = loadMountPrefab(mountName);
-		if(!mPrefab) Debug.LogError("cannot find mount prefab");
+		if(!mPrefab){
+			Debug.LogError("cannot find mount prefab");
+			mptr = null;
+			return null;
+		}
 
 		mptr = (GameObject)Instantiate(mPrefab,pos, Quaternion.LookRotation( dir));
 		mptr.name =  gameObject.name;
