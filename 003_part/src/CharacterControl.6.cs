@@ -942,13 +942,13 @@ public partial class CharacterControl : MonoBehaviour {
 				//-- 모방 --
 				if(sType == "mimic") {
 					isTransform = false;
-					// This assumes mTransformer and its CharacterControl both exist. Unlike
-					// transform and mount, there is no null check here.
-					CharacterControl temp = (CharacterControl)mTransformer.GetComponent(typeof(CharacterControl));
+					// If the original form or its CharacterControl is gone, hp is not carried
+					// over, but the mimic is still removed and the player rebuilt below.
+					CharacterControl temp = mTransformer ? (CharacterControl)mTransformer.GetComponent(typeof(CharacterControl)) : null;
 					// HP carries over as a fraction of maximum. With 50 of 200 as the mimic and an
 					// original max of 400, the restored hp is 100. The integer multiply happens
 					// before the divide, so the fraction is kept.
-					temp.hp = temp.mhp * hp / mhp;
+					if(temp) temp.hp = temp.mhp * hp / mhp;
 					Bat_allMimic bat = (Bat_allMimic)GetComponent(typeof(Bat_allMimic));
 					if(bat) {
 						if(bat.mMimic1) Destroy(bat.mMimic1);
