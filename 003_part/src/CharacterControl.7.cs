@@ -421,8 +421,8 @@ public partial class CharacterControl : MonoBehaviour
 		bonusMag+=nDelta;
 		// When mag drops to 0 or below, mana is zeroed instead of rescaled.
 		if(mag > 0){
-		float mpChange=1.0F*mp/mmp;
-		mmp+=3*nDelta;
+		float mpChange=(mmp>0)?1.0F*mp/mmp:1;
+		mmp=(mmp>0)?mmp+3*nDelta:3*mag;
 		mp=Mathf.CeilToInt(mpChange*mmp);
 		}
 		else{
@@ -519,7 +519,7 @@ public partial class CharacterControl : MonoBehaviour
 			Vector3 nDir=nEnd-nStart;
 				
 					
-			return (Physics.Raycast(nStart,nDir,out hit,vRange,0))?true:false;
+			return (Physics.Raycast(nStart,nDir,out hit,vRange,Physics.DefaultRaycastLayers))?true:false;
 	}
 	public virtual void runToPos(Vector3 TargetPos) {
 		this.animation.CrossFade("run");
