@@ -40,7 +40,8 @@ public class GallonBot_missile : MonoBehaviour {
 				if(ownerObj)
 				{
 							GallonBot  gallonBot = (GallonBot)ownerObj.GetComponent(typeof(GallonBot));
-							if(gallonBot != null)
+							CharacterControl  characterControl = (CharacterControl)ownerObj.GetComponent(typeof(CharacterControl));
+							if(gallonBot != null && characterControl.isMine)
 							{
 								gallonBot.RPC_gallonMissile_hit(transform.position, transform.forward, 0);
 								if(PhotonClient.IsInitialized())
