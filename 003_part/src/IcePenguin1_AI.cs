@@ -250,7 +250,7 @@ public class IcePenguin1_AI : UnityEngine.MonoBehaviour
             else if (!(num >= 6f))
             {
                 AI_state = "attack";
-                myControl.vDirection = -obj.transform.position;
+                myControl.vDirection = transform.position - vector;
                 myControl.vDirection.y = transform.position.y;
                 myControl.vMovement = (myControl.vDirection - transform.position).normalized;
                 transform.rotation = UnityEngine.Quaternion.LookRotation(myControl.vMovement);
