@@ -61,6 +61,7 @@ public class LobbyGui : MonoBehaviour
     private eCreateCharState createCharState;
     private float createStateTime;
     private bool createCharInitialized;
+    private bool newCharAccepted;
     private int raceIndex;
     private float slidePosition;
     private float createCharAlpha;
@@ -627,6 +628,7 @@ public class LobbyGui : MonoBehaviour
         {
             this.noticeText = "Name already taken";
             this.noticeEndTime = Time.time + 2f;
+            CharacterData.resetData(this.selectedSlot);
             this.createStateTime = Time.time - 4f;
             this.createCharState = eCreateCharState.randomStat;
         }
@@ -639,6 +641,7 @@ public class LobbyGui : MonoBehaviour
                 CharacterData.getCDat(id).readHashData(data);
                 CharacterData.getCDat(id).updateData();
                 this.createLobbyChar(id);
+                this.newCharAccepted = true;
             }
         }
     }
@@ -1131,6 +1134,7 @@ public class LobbyGui : MonoBehaviour
                                     this.createCharState = eCreateCharState.saveChar;
                                     this.createStateTime = Time.time;
                                     this.offerTutorial = false;
+                                    this.newCharAccepted = false;
                                     this.SaveNewChar(this.selectedSlot, this.newCharName, this.raceNames[this.raceIndex], this.skinColor);
                                 }
                             }
@@ -1192,9 +1196,9 @@ public class LobbyGui : MonoBehaviour
                     this.slidePosition = Mathf.SmoothDamp(this.slidePosition, (float) saveTarget, ref this.slideVelocity, 0.5f);
                     GUI.DrawTexture(new Rect((0.5f * this.screenWidth) + this.raceTextureOffsets[this.raceIndex] + (2f * (saveTarget - this.slidePosition)), 163f, (float) this.raceTextureWidth, 714f), this.raceTexture);
                     this.RenderNoticeBar("Verifying new character...");
-                    // After 1 s of the verifying notice the screen closes. The server's reply
-                    // arrives separately through onCDatNet.
-                    if ((Time.time - this.createStateTime) >= 1f)
+                    // The screen closes once the verifying notice has shown for 1 s and the
+                    // server's reply, handled in onCDatNet, has accepted the new character.
+                    if (((Time.time - this.createStateTime) >= 1f) && this.newCharAccepted)
                     {
                         this.offerTutorial = false;
                         this.CloseCreateChar();
