@@ -8,8 +8,8 @@ public class M203_StartofALongJourney_thai : MonoBehaviour {
 		string msg = null;
 		switch(code)
 		{
-		// 2021 is the only cue here. Every other code returns null.
-		case 2021: 
+		// 2031 is the only cue here. Every other code returns null.
+		case 2031: 
             msg = "ระวังตัวด้วยนะ จากตรงนี้ไปเป็นถิ่นของพวกแมลงแล้ว";
 			break;
 			
