@@ -153,14 +153,14 @@ public class M921_AncientForest1 : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Runs the handler as a coroutine so its waits do not block the caller, and returns the same
+	/// Runs the handler as a coroutine so its waits do not block the caller, and returns an empty
 	/// enumerator.
 	/// </summary>
 	public virtual IEnumerator onGameEvent(Hashtable data)
 	{
 		IEnumerator f = GameEventRoutine(data);
 		StartCoroutine(f);
-		return f;
+		return new ArrayList().GetEnumerator();
 	}
 
 	private IEnumerator GameEventRoutine(Hashtable data)
@@ -417,12 +417,16 @@ public class M921_AncientForest1 : MonoBehaviour
 					{
 						// The layer minus 7 gives the team number that the server expects.
 						m921_AncientForest_.createActor(array[i].Type, array[i].gameObject.layer - 7, array[i].transform.position, array[i].transform.forward);
+						// Counts the actors that must come back from the server; onCreateActor
+						// moves to Ready when the count returns to 0.
+						pendingActors++;
 					}
 					Destroy(array[i].gameObject);
-					// Counts the actors that must come back from the server; onCreateActor moves
-					// to Ready when the count returns to 0.
-					pendingActors++;
 				}
+			}
+			if (pendingActors == 0)
+			{
+				Game.setGameState(eGameState.Ready);
 			}
 		}
 		else
