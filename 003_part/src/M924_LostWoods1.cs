@@ -355,8 +355,8 @@ public class M924_LostWoods1 : MonoBehaviour {
 		var actors = (CharacterControl[])FindObjectsOfType(typeof(CharacterControl));
 		var size = actors.Length;
 		
-		// With no placed actors the game goes straight to Ready. Otherwise each placed actor adds
-		// one pending count, and Ready comes when the matching creations arrive.
+		// With no placed actors the game goes straight to Ready. Otherwise each actor sent for
+		// creation adds one pending count, and Ready comes when the matching creations arrive.
 		if(size > 0) {
 			var i = 0;
 			var ActorArray = actors;
@@ -370,15 +370,16 @@ public class M924_LostWoods1 : MonoBehaviour {
 				case "ForestBug":
 					// The team is taken from the layer, so actor layers are expected to start at
 					// 7. Only the two bug types are sent to the server for creation.
+					pendingActors++;
 					createActor(ActorArray[i].Type,(ActorArray[i].gameObject.layer-7),ActorArray[i].transform.position,ActorArray[i].transform.forward);
 					break;
 				}
 
 				Destroy(ActorArray[i].gameObject);
-				// Every non-child actor adds to the count, even those not sent for creation. If
-				// any such actor exists, pendingActors never reaches zero in onCreateActor.
-				pendingActors++;
+				// Only actors sent for creation add to the count; if none were sent, the game
+				// goes to Ready at once.
 			}
+			if(pendingActors == 0) Game.setGameState(eGameState.Ready);
 		} else Game.setGameState(eGameState.Ready);
 	}
 	
@@ -491,9 +492,9 @@ public class M924_LostWoods1 : MonoBehaviour {
 			var pcc = (PlayerCameraControl)GetComponent(typeof(PlayerCameraControl));
 			pcc.target = Player;
 			
-			// Every created player restarts the opening scene through StartGame, including the one
-			// created by a character change.
-			StartGame();
+			// Only the first player, created while the game is Ready, starts the opening scene;
+			// a player created by a character change does not.
+			if (Game.mGameState == eGameState.Ready) StartGame();
 		}
 	}
 	public virtual void onCreatePeer(Hashtable data) {
