@@ -351,14 +351,17 @@ public class M925_WrathOfTitan2 : MonoBehaviour
 			case "MissileBot":
 				// Layer minus 7 gives the team number; the same offset is used in ChangePlayer.
 				createActor(characterControl.Type, characterControl.gameObject.layer - 7, characterControl.transform.position, characterControl.transform.forward);
+				int_1++;
 				break;
 			}
-			// Every placed CharacterControl is destroyed whether or not its type is listed, and
-			// int_1 counts each of them. onCreateActor counts int_1 down and moves to Ready when
-			// it reaches zero, so an unlisted type raises the count without ever sending a create
-			// request.
+			// Every placed CharacterControl is destroyed whether or not its type is listed, but
+			// int_1 counts only the listed types that sent a create request. onCreateActor counts
+			// int_1 down and moves to Ready when it reaches zero.
 			UnityEngine.Object.Destroy(characterControl.gameObject);
-			int_1++;
+		}
+		if (int_1 == 0)
+		{
+			Game.setGameState(eGameState.Ready);
 		}
 	}
 
@@ -537,9 +540,12 @@ public class M925_WrathOfTitan2 : MonoBehaviour
 			{
 				Game.loadPlayer();
 			}
-			// onChangePlayer also sends this message, so every swap restarts the opening cutscene
-			// through StartGame.
-			StartGame();
+			// onChangePlayer also sends this message, so the opening cutscene is started only
+			// while the game is still in Ready.
+			if (Game.mGameState == eGameState.Ready)
+			{
+				StartGame();
+			}
 		}
 	}
 
