@@ -78,12 +78,12 @@ public class M926_WhenWindStops_eng : MonoBehaviour
 					}
 					case "Sheep":
 					{
-						message = "ข้างหน้ามันเกิดอะไรขึ้นคะ!?";
+						message = "What's happening up ahead!?";
 						break;
 					}
 					case "Bat":
 					{
-						message = "อ๊ะ ใครมาจัดการพวกหุ่นแทนชั้น!?";
+						message = "Ah! Who's taking care of the robots for me!?";
 						break;
 					}
 				}
