@@ -338,12 +338,12 @@ public class M932_WindHollow_eng : MonoBehaviour
 				{
 					case "Bison":
 					{
-						message = "โฮก! (ทีนี้เราก็เอาผลึกไปรักษาเทพลมได้แล้ว!)";
+						message = "Hoom! (Now we can take Mana stone to cure Wind God!)";
 						break;
 					}
 					default:
 					{
-						message = "สำเร็จ! ทีนี้เราก็เอาผลึกไปรักษาเทพลมได้แล้ว";
+						message = "Success! Now we can take Mana stone to cure Wind God.";
 						break;
 					}
 				}
