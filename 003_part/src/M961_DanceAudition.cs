@@ -406,7 +406,11 @@ public partial class M961_DanceAudition : MonoBehaviour
 						scoreCompleteTeam[i] = guiPartyScore[maxScore];
 						guiPartyScore[maxScore] = -1;	
 					}
-					else nameCompleteTeam[i] = "none";	
+					else
+					{
+						nameCompleteTeam[i] = "none";
+						guiPartyScore[maxScore] = -1;
+					}
 				}																							
 			}
 			
@@ -1378,7 +1382,7 @@ public partial class M961_DanceAudition : MonoBehaviour
 		
 			//Party result scores
 			for(int i=0; i<12; i++)
-				if(nameCompleteTeam[i] != string.Empty && nameCompleteTeam[i] != "none")
+				if(!string.IsNullOrEmpty(nameCompleteTeam[i]) && nameCompleteTeam[i] != "none")
 				{
 					// The top three are drawn large with avatars; the other ranks are drawn as a
 					// compact list below them.
