@@ -94,20 +94,19 @@ public class M974_DeliverancePass : MonoBehaviour
 	
 	public virtual void OnGUI () {
 		if ( mReadyTexture && Game.mGameState == eGameState.Normal ) {
-			// The ready banner shows for the first two seconds of Normal play; mGameTime was set
-			// in StartGame, so this only works because the intro takes less time than that if it
-			// is skipped.
-			if ( (Time.time - Game.mGameTime) < 2 ) {
+			// The ready banner shows for the first two seconds of Normal play; mStateTime is set
+			// when StartEvent switches the state to Normal.
+			if ( (Time.time - Game.mStateTime) < 2 ) {
 				// The GUI is scaled to a virtual height of 1024, so xMax is the virtual width for
 				// the current aspect ratio, e.g. 1820 for 1920x1080.
 				GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (Screen.height/1024.0f, Screen.height/1024.0f, 1.0f));
 				float xMax = 1024 * Screen.width / Screen.height;
 				GUI.depth = 1;
 				
-				float scale = Mathf.SmoothStep (1.0f, 1.2f, (Time.time - Game.mGameTime));
+				float scale = Mathf.SmoothStep (1.0f, 1.2f, (Time.time - Game.mStateTime));
 				// PingPong over one second makes the alpha rise from 0 to 1 and back to 0 across
 				// the two seconds.
-				float alpha = Mathf.SmoothStep (0, 1, Mathf.PingPong( (Time.time - Game.mGameTime), 1.0f));
+				float alpha = Mathf.SmoothStep (0, 1, Mathf.PingPong( (Time.time - Game.mStateTime), 1.0f));
 				Color color = GUI.color;
 				color.a = alpha;
 				GUI.color = color;
