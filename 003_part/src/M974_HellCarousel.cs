@@ -340,6 +340,7 @@ public class M974_HellCarousel : MonoBehaviour
 		}
 		storyGui.close();
 		gameGui.enabled = true;
+		cameraControl.enabled = true;
 		yield return new WaitForSeconds(1f);
 		if (Game.mGameState != eGameState.AllHold)
 		{
