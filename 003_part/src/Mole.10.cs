@@ -472,6 +472,22 @@ public partial class Mole : MonoBehaviour
 			{
 				((Renderer)rE_2[rEI_2]).enabled = true;
 			}
+			tC.height = 1;
+			tC.radius = 0.3f;
+			var cC_3 = tC.center;
+			cC_3.y = 0.6f;
+			tC.center = cC_3;
+			if ((Game.mGameType < 4))
+			{
+				gO = GameObject.FindGameObjectsWithTag("Player");
+				for (var gOI_6 = 0; (gOI_6 < gO.Length); gOI_6++)
+				{
+					if ((gO[gOI_6] && (gameObject != gO[gOI_6])))
+					{
+						Physics.IgnoreCollision(gameObject.collider, gO[gOI_6].collider, false);
+					}
+				}
+			}
 			yield break;
 		}
 		var tTime = Time.time;
