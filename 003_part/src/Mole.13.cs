@@ -147,12 +147,12 @@ public partial class Mole : MonoBehaviour
 				Vector3 tempVector = Vector3.zero;
 				// Positive horizontal input rotates by -45 degrees and negative input by +45. The
 				// new heading is applied locally and sent to the other clients.
-				if (Input.GetAxisRaw ("Horizontal") > 0) {
+				if (mChar.isMine && Input.GetAxisRaw ("Horizontal") > 0) {
 					tempVector = Math.rotateH (transform.forward, -45f);
 					RPC_flameTurret_rotate (transform.position, tempVector, 0);
 					if (PhotonClient.IsInitialized ())
 						ActionEvent ("RPC_flameTurret_rotate", transform.position, tempVector, 0);
-				} else if (Input.GetAxisRaw ("Horizontal") < 0) {
+				} else if (mChar.isMine && Input.GetAxisRaw ("Horizontal") < 0) {
 					tempVector = Math.rotateH (transform.forward, 45f);
 					RPC_flameTurret_rotate (transform.position, tempVector, 0);
 					if (PhotonClient.IsInitialized ())
