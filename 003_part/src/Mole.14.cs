@@ -403,7 +403,7 @@ public partial class Mole : MonoBehaviour
                                 // The hit id is 252 plus the level. The base amount is 10 + 15 *
                                 // level before talAdjust, so 25 at level 1 and 40 at level 2.
                                 // Knockback points away from the main centre.
-                                self.mChar.hit(252 + skillLevel, target, self.mChar.talAdjust(10 + 15 * skillLevel), 1, 0, (target.transform.position - position).normalized);
+                                self.mChar.hit(252 + skillLevel, target, Mathf.FloorToInt(self.mChar.talAdjust(10 + 15 * skillLevel) * falloff), 1, 0, (target.transform.position - position).normalized);
                                 UnityRuntimeServices.Update(targetEnumerator, target);
                             }
                         }
