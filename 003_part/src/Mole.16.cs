@@ -550,12 +550,13 @@ public partial class Mole : MonoBehaviour
 								cameraControl.StartCoroutine_Auto(cameraControl.AutoZoom(baseDistance, 1f));
 								cameraControl.ShakeMagnitude += 3;
 							}
-							if (owner.mChar.isMine && PhotonClient.IsInitialized())
+							if (owner.mChar.isMine)
 							{
 								// The local copy is created at the hero's own position. Remote
 								// clients get a position expanded by getExpandPos.
 								owner.StartCoroutine_Auto(owner.RPC_kingKaiser_create(owner.transform.position, owner.transform.forward, 0));
-								owner.ActionEvent("RPC_kingKaiser_create", Math.getExpandPos(owner.transform.position, 4f, 1.2f), owner.transform.forward, 0);
+								if (PhotonClient.IsInitialized())
+									owner.ActionEvent("RPC_kingKaiser_create", Math.getExpandPos(owner.transform.position, 4f, 1.2f), owner.transform.forward, 0);
 							}
 							YieldDefault(1);
 						}
