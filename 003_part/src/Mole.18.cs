@@ -204,8 +204,8 @@ public partial class Mole : MonoBehaviour
 			{
 				flame.animation.Play("open");
 				flame.audio.Play();
-				// This fetches renderers from this hero's own children, not from the turret.
-				Component[] renderer = gameObject.GetComponentsInChildren(typeof(Renderer));
+				// This fetches renderers from the turret's children.
+				Component[] renderer = flame.GetComponentsInChildren(typeof(Renderer));
 				{
 					int i = 0;
 					Component[] objs = renderer;
