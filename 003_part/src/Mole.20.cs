@@ -148,7 +148,7 @@ public partial class Mole : MonoBehaviour {
                     // Only the client that owns the capital searches for targets. The returned
                     // list is used again after the 3 s wait, so targets found now are the ones
                     // shot at later.
-                    UnityScript.Lang.Array targets = Damage.RemoveDeadChar(Damage.FindAreaTarget(self.transform.position, 36f, 10f, 130816 - (1 << self.warCapital.layer)));
+                    UnityScript.Lang.Array targets = Damage.RemoveDeadChar(Damage.FindAreaTarget(self.warCapital.transform.position, 36f, 10f, 130816 - (1 << self.warCapital.layer)));
                     if (targets.length > 0)
                     {
                         nextFireTime = Time.time + 24f;
