@@ -565,8 +565,8 @@ public partial class Mole : MonoBehaviour
                 {
                     return;
                 }
-                // Codes 255 and 256 both pass level 1. Code 256 does not map to level 2 the way
-                // the neighbouring pairs 257 and 258 do.
+                // Code 255 passes level 1 and code 256 passes level 2, the same way as the
+                // neighbouring pairs 257 and 258.
                 StartCoroutine(this.RPC_fireBarrage_fire(origin, strikeDir, value, 1));
                 return;
             case 256:
@@ -574,7 +574,7 @@ public partial class Mole : MonoBehaviour
                 {
                     return;
                 }
-                StartCoroutine(this.RPC_fireBarrage_fire(origin, strikeDir, value, 1));
+                StartCoroutine(this.RPC_fireBarrage_fire(origin, strikeDir, value, 2));
                 return;
             case 257:
                 if (this.mChar.isMine)
