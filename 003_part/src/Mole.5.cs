@@ -496,8 +496,8 @@ public partial class Mole : MonoBehaviour
 
     public virtual void RPC_mine_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv)
     {
-        if (!gameObject_9) gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine_hit", typeof(GameObject));
-        if (gameObject_9) Instantiate(gameObject_9, hitPos, Quaternion.identity);
+        var mineHit = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine_hit", typeof(GameObject));
+        if (mineHit) Instantiate(mineHit, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find mine_hit");
         if (mChar.isMine)
         {
