@@ -782,8 +782,8 @@ public partial class Mole : MonoBehaviour
 				object target = PhotonClient.ActorNrList[tID];
 				if (!(target is GameObject)) target = RuntimeServices.Coerce(target, typeof(GameObject));
 				GameObject tObj = (GameObject)target;
-				CharacterControl tChar = (CharacterControl)tObj.GetComponent(typeof(CharacterControl));
-				mChar.nTargetPos = tChar.nHitPos;
+				CharacterControl tChar = tObj ? (CharacterControl)tObj.GetComponent(typeof(CharacterControl)) : null;
+				if (tChar) mChar.nTargetPos = tChar.nHitPos;
 			}
 			// Only the owner fires, passing the hero's current synced position.
 			PhotonClient.CallRPC(this, "RPC_missile_fire", mChar.ActorNr, mChar.nPosition, tDir, tID);
@@ -1165,7 +1165,7 @@ public partial class Mole : MonoBehaviour
                             // targets are excluded.
                             PhotonClient.CallRPC(tChar, "RPC_napalmSplash", tChar.ActorNr, damage, mChar.ActorNr);
                         }
-                        else break;
+                        else continue;
                     }
                 }
             }
