@@ -12,6 +12,8 @@ public class Mole_bazooka : MonoBehaviour
 
 	private float elapsed;
 
+	private bool hasHit;
+
 	public Mole_bazooka()
 	{
 		// Local-space velocity, 24 units straight ahead; Awake turns it into world space along the
@@ -39,6 +41,10 @@ public class Mole_bazooka : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider mCollider)
 	{
+		if (hasHit)
+		{
+			return;
+		}
 		int ownerID = projectileControl.OwnerID;
 		object owner = PhotonClient.ActorNrList[ownerID];
 		if (!(owner is GameObject))
@@ -82,6 +88,7 @@ public class Mole_bazooka : MonoBehaviour
 				characterControl.hit(3442, item, characterControl.atk + characterControl.talAdjust(50), 5, 0, 0.5f * transform.forward);
 			}
 		}
+		hasHit = true;
 		UnityEngine.Object.Destroy(transform.gameObject);
 	}
 
