@@ -12,6 +12,8 @@ public class Mole_grenadeCluster : MonoBehaviour
 
 	private float elapsed;
 
+	private bool destroyed;
+
 	public Mole_grenadeCluster()
 	{
 		launchVelocity = new Vector3(0f, 0f, 6f);
@@ -40,6 +42,10 @@ public class Mole_grenadeCluster : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider mCollider)
 	{
+		if (destroyed)
+		{
+			return;
+		}
 		int ownerID = projectileControl.OwnerID;
 		object owner = PhotonClient.ActorNrList[ownerID];
 		if (!(owner is GameObject))
@@ -87,6 +93,7 @@ public class Mole_grenadeCluster : MonoBehaviour
 				characterControl.hit(342, item, num3, 10, 0, num2 * (item.transform.position - transform.position).normalized);
 			}
 		}
+		destroyed = true;
 		UnityEngine.Object.Destroy(transform.gameObject);
 	}
 
