@@ -12,6 +12,7 @@ public class Mole_mortarShot : MonoBehaviour
     ProjectileControl _projectileControl;
     Vector3 velocity;
     float _startTime;
+    bool _landed;
     public int mLv;
 
     public Mole_mortarShot()
@@ -42,6 +43,8 @@ public class Mole_mortarShot : MonoBehaviour
     public virtual void OnTriggerEnter(Collider mCollider)
     {
 
+        if (_landed) return;
+
         int ownerId = _projectileControl.OwnerID;
         GameObject go = (GameObject)PhotonClient.ActorNrList[ownerId];
         CharacterControl cc = (CharacterControl)go.GetComponent(typeof(CharacterControl));
@@ -63,6 +66,7 @@ public class Mole_mortarShot : MonoBehaviour
                 // The zero normal is sent because only the landing position matters.
                 if (PhotonClient.IsInitialized()) _mole.ActionEvent("RPC_mortarShot_hit", pos, Vector3.zero, 0);
             }
+            _landed = true;
             Destroy(gameObject);
         }
     }
