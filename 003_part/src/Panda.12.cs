@@ -594,8 +594,8 @@ public partial class Panda : MonoBehaviour
 						{
 							// Collision between the hero and the target is turned off during the
 							// carry so the two do not push each other apart. It is turned back on
-							// in the final step, but only if the routine gets that far; an early
-							// return leaves collision off.
+							// in the final step, or when a later step returns early because the
+							// action was replaced.
 							Physics.IgnoreCollision(((UnityEngine.Component)self).gameObject.collider, target.collider, true);
 							targetControl = ((CharacterControl)(target.GetComponent(typeof(CharacterControl))));
 							if (targetControl)
@@ -615,6 +615,10 @@ public partial class Panda : MonoBehaviour
 					{
 						if (self.mChar.actionState != "attack" || self.mChar.myCommand != "tigerToss")
 						{
+							if (target)
+							{
+								Physics.IgnoreCollision(((UnityEngine.Component)self).gameObject.collider, target.collider, false);
+							}
 							return false;
 						}
 						self.mChar.moveSpeed = 0f;
@@ -654,6 +658,10 @@ public partial class Panda : MonoBehaviour
 						}
 						if (self.mChar.actionState != "attack" || self.mChar.myCommand != "tigerToss")
 						{
+							if (target)
+							{
+								Physics.IgnoreCollision(((UnityEngine.Component)self).gameObject.collider, target.collider, false);
+							}
 							return false;
 						}
 						if (self.mChar.isMine && target && targetControl)
