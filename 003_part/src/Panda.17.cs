@@ -133,6 +133,10 @@ public partial class Panda : MonoBehaviour
 			{
 				if (!IsCasting())
 				{
+					if (bolt)
+					{
+						Object.Destroy(bolt);
+					}
 					yield break;
 				}
 				// The target may be destroyed mid-channel; the loop then just waits out the time
