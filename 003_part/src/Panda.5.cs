@@ -84,7 +84,10 @@ public partial class Panda : MonoBehaviour
                         // This polls once per 1/speed seconds until the target's layer changes. If
                         // it never changes, the coroutine waits for as long as the object lives.
                         while (targetBit == ownLayer || (1 << targetObject.layer) == 262144)
+                        {
                             yield return new WaitForSeconds(1f / Mathf.Max(1, speed));
+                            targetBit = 31 - targetObject.layer;
+                        }
 
                         // The hit information is pushed to the target before the death check, so
                         // the target gets it even if it has already died.
