@@ -44,7 +44,7 @@ public partial class Panda : MonoBehaviour{
 			if (cAttack2Voice) audio.PlayOneShot(cAttack2Voice, (!mChar.isMine?0.75f:1));else Debug.LogError("Cannot find cAttack2 voice");
 		}
 		yield return new WaitForSeconds(0.7f);
-		if (mChar.actionState == "attack" || mChar.myCommand=="cAttack1") {
+		if (mChar.actionState == "attack" && mChar.myCommand=="cAttack1") {
 			if (Game.mGameType>4){
 				if (!cAttackRingEffect) cAttackRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/cAttack_ring");
 				if (cAttackRingEffect) mChar.createEffect(cAttackRingEffect, transform.position, transform.rotation);else Debug.LogError("Cannot find cAttack_ring Effect");
@@ -125,7 +125,7 @@ public partial class Panda : MonoBehaviour{
 		if (rollSound)
 			audio.PlayOneShot(rollSound);else Debug.LogError("Cannot find roll sound");
 		yield return new WaitForSeconds(0.1f);
-		if (mChar.actionState == "attack" || mChar.myCommand == "roll") {
+		if (mChar.actionState == "attack" && mChar.myCommand == "roll") {
 			mChar.moveSpeed = 4+sLv*3;
 			yield return new WaitForSeconds(0.7f);
 			if (mChar.actionState == "attack" && mChar.myCommand == "roll") {
