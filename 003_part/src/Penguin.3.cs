@@ -402,7 +402,7 @@ public partial class Penguin : MonoBehaviour
                 if (!mChar.isMine) StartCoroutine(RPC_iceShield_cast(sP, sR, sSpeed, 4));
                 break;
             // iceBlock and snowMan share this band and interleave. The iceBlock codes 331 and 333
-            // both pass level 1, and so do 335 and 337. The fire stage tells -331 and -333 apart
+            // pass levels 1 and 2, and so do 335 and 337. The fire stage tells -331 and -333 apart
             // as levels 1 and 2.
             case 331:
                 if (!mChar.isMine) StartCoroutine(RPC_cast1("iceBlock", sP, sR, sSpeed, 1));
@@ -411,7 +411,7 @@ public partial class Penguin : MonoBehaviour
                 if (!mChar.isMine) StartCoroutine(RPC_cast1("snowMan", sP, sR, sSpeed, 1));
                 break;
             case 333:
-                if (!mChar.isMine) StartCoroutine(RPC_cast1("iceBlock", sP, sR, sSpeed, 1));
+                if (!mChar.isMine) StartCoroutine(RPC_cast1("iceBlock", sP, sR, sSpeed, 2));
                 break;
             case 334:
                 if (!mChar.isMine) StartCoroutine(RPC_cast1("snowMan", sP, sR, sSpeed, 2));
@@ -423,7 +423,7 @@ public partial class Penguin : MonoBehaviour
                 if (!mChar.isMine) StartCoroutine(RPC_snowMan_cast(sP, sR, sSpeed, 1));
                 break;
             case 337:
-                if (!mChar.isMine) StartCoroutine(RPC_iceBlock_cast(sP, sR, sSpeed, 1));
+                if (!mChar.isMine) StartCoroutine(RPC_iceBlock_cast(sP, sR, sSpeed, 2));
                 break;
             case 338:
                 if (!mChar.isMine) StartCoroutine(RPC_snowMan_cast(sP, sR, sSpeed, 2));
