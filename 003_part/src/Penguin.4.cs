@@ -674,7 +674,7 @@ public partial class Penguin : MonoBehaviour {
 		
 		if((!mChar.hasSkill(102)) || xx == 1)
 		{
-			while(Time.time- cTime < prepTime)
+			while(Time.time- cTime < prepTime + 0.75f)
 			{
 				if(TimeOut(5, cTime, mName))
 					yield break;
@@ -886,6 +886,7 @@ public partial class Penguin : MonoBehaviour {
 				if(tDir.sqrMagnitude > Mathf.Pow(1.4f*mChar.rangeMod, 2)) continue;
 				
 				if(mChar.isMine)
+				{
 					if(i == mChar.mTeam)
 					{
 						// The caster takes one slot when it is inside the range.
@@ -905,6 +906,7 @@ public partial class Penguin : MonoBehaviour {
 						// of 2.
 						mGroup.addArray(tGroup, mobList, mod.sumStatCal(25, mChar.getStat("mainStat"), mChar.mLevel+1));
 					}
+				}
 				
 				else
 				{
