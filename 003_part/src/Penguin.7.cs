@@ -374,12 +374,12 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_sim":
 										{
-											if (float_15 >= 45f)
+											if (float_15 >= 45f && (bool)mChar.mPet)
 											{
 												float_15 = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
-												// This case reads mChar.mPet with no existence
-												// check, unlike p_lmc and the kite cases.
+												// Like p_lmc, this case waits until mChar.mPet
+												// exists before it fires.
 												_list = Damage.FindAreaTarget(mChar.mPet.transform.position, 5f, 3f * mChar.rangeMod, _layer);
 												IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 												while (iterator.MoveNext())
@@ -618,10 +618,13 @@ public partial class Penguin : MonoBehaviour
 														}
 													}
 												}
-												StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
-												if (PhotonClient.IsInitialized())
+												if ((bool)mChar.mPet)
 												{
-													ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+													StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+													if (PhotonClient.IsInitialized())
+													{
+														ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+													}
 												}
 											}
 											break;
@@ -961,12 +964,12 @@ public partial class Penguin : MonoBehaviour
 		Vector3 backward;
 		backward = transform_0.TransformDirection(globalBack);
 		// Mask 130816 with this hero's layer and layer 22 removed.
-		int nLayer = 130816 - (1 << this.gameObject.layer) - (1 << 22);
+		int nLayer = (130816 - (1 << this.gameObject.layer)) & ~(1 << 22);
 		int mode = 0;
 		float maxRadius = 25f;
 		float minDist = 3f * mChar.rangeMod;
-		// With both lists empty no target could take damage, so the search is skipped.
-		if (enemyList.Count == 0 && neutralList.Count == 0)
+		// With a non-negative hType and both lists empty no target could take damage, so the search is skipped.
+		if ((int)mChar.hType >= 0 && enemyList.Count == 0 && neutralList.Count == 0)
 		{
 			yield break;
 		}
