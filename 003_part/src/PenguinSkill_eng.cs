@@ -143,7 +143,7 @@ public class PenguinSkill_eng : MonoBehaviour {
 			case "pgn_manaField5": sendStr = "Increases mp return from charging equal to Penguin's level. Also enables it to affect allies around him."; break;
 			case "pgn_focusIntellect5": sendStr = "Greatly increases damage from Penguin's next spell with Penguin's intelligent."; break;
 			case "pgn_doubleSpell5": sendStr = "Gives Penguin a 12% chance to perform a double cast on any spells."; break;
-			case "pnd_superStatPlus5": sendStr = "Increases all basic stats by 10 points."; break;
+			case "pgn_superStatPlus5": sendStr = "Increases all basic stats by 10 points."; break;
 			case "pgn_moreMissile5": sendStr = "Increases the number of ManaMissile by 2 and adds 6 damage to all of them."; break;
 			case "pgn_penguinOfArc5": sendStr = "Increases the damage of ManaArc by Penguin's current level."; break;
 			case "pgn_parallelShift5": sendStr = "Instantly warp Penguin and nearby allies forward, removing all lv.5 lock status. Also increases level of dispell by 1."; break;
