@@ -316,9 +316,8 @@ public partial class PvpMount : MonoBehaviour
 		}
 
 		mChar.isInAttack = 1;
-		// The number of triggers fired is capped by the number of actors in ActorNrList. For
-		// example, 2 actors and 4 triggers fires only 2.
-		int trigId = Mathf.Min(PhotonClient.ActorNrList.Count,nAttackTriggerList.Length);
+		// Every trigger in nAttackTriggerList is fired in turn.
+		int trigId = nAttackTriggerList.Length;
 		for(int i=0;i<trigId;i++)
 		{
 			nAttackTriggerList[i].GetComponent<PvpMount_wolf_nAttack>().Init(mChar);
@@ -403,7 +402,7 @@ public partial class PvpMount : MonoBehaviour
 		}
 
 		mChar.isInAttack = 1;
-		// Bison fires all triggers, unlike wolf, whose count is capped by ActorNrList.
+		// Bison fires all triggers, as wolf does.
 		for(int i=0;i<nAttackTriggerList.Length;i++)
 		{
 			nAttackTriggerList[i].GetComponent<PvpMount_bison_nAttack>().Init(mChar);
