@@ -215,7 +215,10 @@ public partial class PvpMount : MonoBehaviour
 
 		yield return new WaitForSeconds (0.2f);
 
-		if (mChar.actionState != "attack") yield break;
+		if (mChar.actionState != "attack") {
+			if (mChar.getStatus("invisible") == null) foreach (Component r3 in renderers) ((Renderer)r3).enabled = true;
+			yield break;
+		}
 		animation.CrossFade("root", 0.1f);
 		animation.wrapMode = WrapMode.Loop;
 		tStart = Time.time;
@@ -226,7 +229,10 @@ public partial class PvpMount : MonoBehaviour
 			if (spine1) if (spine1.localEulerAngles.y < 180) spine1.localEulerAngles = Vector3.Slerp(spine1.localEulerAngles, new Vector3(2.5f, -3, 272), 5 * (Time.time - tStart)); else spine1.localEulerAngles = Vector3.Slerp(spine1.localEulerAngles, new Vector3(2.5f, 357, 272), 5 * (Time.time - tStart));
 			if (spine2) if (spine2.localEulerAngles.x < 180) spine2.localEulerAngles = Vector3.Slerp(spine2.localEulerAngles, new Vector3(2.15f, 2.8f, 9.7f), 5 * (Time.time - tStart)); else spine2.localEulerAngles = Vector3.Slerp(spine2.localEulerAngles, new Vector3(362.15f, 2.8f, 9.71f), 5 * (Time.time - tStart));
 			yield return null;
-			if (mChar.actionState != "attack") yield break;
+			if (mChar.actionState != "attack") {
+				if (mChar.getStatus("invisible") == null) foreach (Component r3 in renderers) ((Renderer)r3).enabled = true;
+				yield break;
+			}
 		}
 
 		// The weapon stays hidden while the invisible status is active.
