@@ -42,7 +42,7 @@ public partial class PvpMount : MonoBehaviour {
 		}
 		Component[] tRenderers = mChar.mWep2.GetComponentsInChildren(typeof(Renderer));
 		foreach(Renderer tRenderer in tRenderers) tRenderer.enabled = false;
-		if(mChar.isMine && Game.mGameType>4){
+		if(Game.mGameType>4){
 			// Enforces a minimum length of 4 so that a target very close (or at zero distance)
 			// still gives a usable aim vector after the muzzle offset is subtracted.
 			if(tDir.magnitude<4) tDir = 4*tDir.normalized;
@@ -69,7 +69,10 @@ public partial class PvpMount : MonoBehaviour {
 			}
 		}
 		yield return new WaitForSeconds(0.2f);
-		if (mChar.actionState!="attack") yield break;
+		if (mChar.actionState!="attack") {
+			if(mChar.getStatus("invisible")==null) foreach(Renderer tRenderer in tRenderers) tRenderer.enabled = true;
+			yield break;
+		}
 		animation.CrossFade("run", 0.1f);
 		animation.wrapMode = WrapMode.Loop;
 		t1 = Time.time;
@@ -86,7 +89,10 @@ public partial class PvpMount : MonoBehaviour {
 				else tChild2.localEulerAngles = Vector3.Slerp(tChild2.localEulerAngles, new Vector3(361.7f,3.11f,18), 10*(Time.time-t1));
 			}
 			yield return null;
-			if (mChar.actionState!="attack") yield break;
+			if (mChar.actionState!="attack") {
+				if(mChar.getStatus("invisible")==null) foreach(Renderer tRenderer in tRenderers) tRenderer.enabled = true;
+				yield break;
+			}
 		}
 		// The weapon renderers stay hidden if the mount turned invisible during the attack.
 		// Otherwise the attack would reveal it.
