@@ -607,6 +607,18 @@ public partial class PvpMount : MonoBehaviour
 				StartCoroutine_Auto(RPC_nAttack_bat(nPos, tPos, nActorNr));
 			}
 			break;
+		case 121:
+			if (!mChar.isMine)
+			{
+				RPC_nAttack_bat_fire(nPos, tPos, nActorNr);
+			}
+			break;
+		case -12:
+			if (!mChar.isMine)
+			{
+				RPC_nAttack_bat_hit(nPos, tPos, nActorNr);
+			}
+			break;
 		case 21:
 			if (!mChar.isMine)
 			{
