@@ -106,8 +106,13 @@ public class Q13_PantherParty : MonoBehaviour
 		}
 		else
 		{
-			// A quest state outside 0 to 3 returns without resetting the game state, so the game
-			// stays in Hold.
+			// A quest state outside 0 to 3 closes the story window and returns the game to Normal.
+			storyGUI.close();
+			if ((bool)gui)
+			{
+				gui.enabled = true;
+			}
+			Game.mGameState = eGameState.Normal;
 			yield break;
 		}
 		IEnumerator talk = ShowMessages(gui, storyGUI, firstDelay, messages);
@@ -194,6 +199,12 @@ public class Q13_PantherParty : MonoBehaviour
 		}
 		else
 		{
+			storyGUI.close();
+			if ((bool)gui)
+			{
+				gui.enabled = true;
+			}
+			Game.mGameState = eGameState.Normal;
 			yield break;
 		}
 		IEnumerator talk = ShowMessages(gui, storyGUI, 0.5f, messages);
@@ -296,6 +307,12 @@ public class Q13_PantherParty : MonoBehaviour
 		}
 		else
 		{
+			storyGUI.close();
+			if ((bool)gui)
+			{
+				gui.enabled = true;
+			}
+			Game.mGameState = eGameState.Normal;
 			yield break;
 		}
 		IEnumerator talk = ShowMessages(gui, storyGUI, firstDelay, messages);
@@ -374,6 +391,12 @@ public class Q13_PantherParty : MonoBehaviour
 		}
 		else
 		{
+			storyGUI.close();
+			if ((bool)gui)
+			{
+				gui.enabled = true;
+			}
+			Game.mGameState = eGameState.Normal;
 			yield break;
 		}
 		IEnumerator talk = ShowMessages(gui, storyGUI, 0.5f, messages);
