@@ -235,7 +235,7 @@ public class Q20_SurveyingSnowPath : MonoBehaviour
             }
             Game.mGameState = eGameState.Normal;
         }
-        else if (state == 11 || state == 111)
+        else if (state == 11 || state == 111 || state == 112)
         {
             storyGUI.newStoryMessage(CharacterData.current.Type, CharacterData.current.Name, Language.getMessage("Q20_SurveyingSnowPath", 2012), eTalkType.friend);
             time = Time.time + 5;
@@ -343,7 +343,7 @@ public class Q20_SurveyingSnowPath : MonoBehaviour
             }
             Game.mGameState = eGameState.Normal;
         }
-        else if (state == 101 || state == 111)
+        else if (state == 101 || state == 111 || state == 112)
         {
             storyGUI.newStoryMessage(CharacterData.current.Type, CharacterData.current.Name, Language.getMessage("Q20_SurveyingSnowPath", 2022), eTalkType.friend);
             time = Time.time + 5;
