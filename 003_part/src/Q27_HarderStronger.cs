@@ -891,7 +891,7 @@ using System.Collections;
 							yield return null;
 					}
 				}
-				else if (questState == 8)
+				else if (questState >= 8)
 				{
 					script2.close();
 					script1.enabled = true;
@@ -953,13 +953,29 @@ using System.Collections;
 			float timer = 0f;
 			if (Game.mGameState == eGameState.Hold)
 			{
-				// Panther's branches for steps 0, 1, 9 and 10 have empty bodies.
+				// Panther's branches for steps 0, 1, 9 and 10 show no lines and only close the talk.
 				int questState = PlayerData.QuestState;
 				if (questState == 0)
 				{
+					script2.close();
+					script1.enabled = true;
+					yield return new WaitForSeconds(1.0f);
+				
+					if (Game.mGameState == eGameState.Hold)
+					{
+						Game.mGameState = eGameState.Normal;
+					}
 				}
 				else if (questState == 1)
 				{
+					script2.close();
+					script1.enabled = true;
+					yield return new WaitForSeconds(1.0f);
+				
+					if (Game.mGameState == eGameState.Hold)
+					{
+						Game.mGameState = eGameState.Normal;
+					}
 				}
 				else if (questState == 2
 					|| questState == 3)
@@ -1199,9 +1215,25 @@ using System.Collections;
 				}
 				else if (questState == 9)
 				{
+					script2.close();
+					script1.enabled = true;
+					yield return new WaitForSeconds(1.0f);
+				
+					if (Game.mGameState == eGameState.Hold)
+					{
+						Game.mGameState = eGameState.Normal;
+					}
 				}
 				else if (questState == 10)
 				{
+					script2.close();
+					script1.enabled = true;
+					yield return new WaitForSeconds(1.0f);
+				
+					if (Game.mGameState == eGameState.Hold)
+					{
+						Game.mGameState = eGameState.Normal;
+					}
 				}
 				else if (questState == 11
 					|| questState == 12
