@@ -81,7 +81,7 @@ public class Q52_IBeliveMoleCanFly_eng : MonoBehaviour
 			break;
 			  case 5251 : msg ="Oh dear! Oh Dear! Why does it has to be used up now.";
 			break;
-			  case 5052 : msg ="Oh! You are here. You just got here the right moment.";
+			  case 5252 : msg ="Oh! You are here. You just got here the right moment.";
 			break;
 			  case 5253 : msg ="Thank you for your delivery last time.";
 			break;
