@@ -388,7 +388,7 @@ public class Q79_MakeItStronger: MonoBehaviour
 					{
 						// Here the pause before clicks count is 1s instead of 0.5s, so with a 5s
 						// deadline a click can skip the line only in the last 4s.
-						mStoryGui.newStoryMessage("Mouse","Abette",Language.getMessage("Q79_MakeItStronger",5957),eTalkType.friend);
+						mStoryGui.newStoryMessage("Mouse","Abette",Language.getMessage("Q79_MakeItStronger",7957),eTalkType.friend);
 						mDelay = Time.time+5;
 						yield return new WaitForSeconds(1f);
 						while (mDelay > Time.time && !Input.GetKeyDown(KeyCode.Mouse0))
