@@ -387,8 +387,8 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
     }
 
     /// <summary>
-    /// Despite its name, this opens the story panel as Humpback/Jamon and turns the player toward
-    /// the "Humpback" object. It shows a single line per stage and never changes the quest stage or
+    /// This opens the story panel as Koala/Akola and turns the player toward
+    /// the "Koala" object. It shows a single line per stage and never changes the quest stage or
     /// inventory.
     /// </summary>
     public virtual IEnumerator TalkToKoalaRepeatEvent()
@@ -398,10 +398,10 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
         GameGui gameGui = (GameGui)GetComponent(typeof(GameGui));
         gameGui.close();
         StoryGui storyGui = (StoryGui)GetComponent(typeof(StoryGui));
-        storyGui.startStoryMessage("Humpback", "Jamon", eTalkType.friend);
+        storyGui.startStoryMessage("Koala", "Akola", eTalkType.friend);
         yield return new WaitForSeconds(0.5f);
         GameObject player = Game.mPlayer;
-        GameObject npc = GameObject.Find("Humpback");
+        GameObject npc = GameObject.Find("Koala");
         if (npc && player) player.SendMessage("turnToPos", npc.transform.position);
         float waitUntil = 0f;
         if (Game.mGameState != eGameState.Hold) yield break;
@@ -410,7 +410,7 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
         // game in Hold.
         if (questState == 0 || questState == 1)
         {
-            storyGui.newStoryMessage("Humpback", "Jamon", Language.getMessage("Q87_EasyCookingInTheForest", 8761), eTalkType.friend);
+            storyGui.newStoryMessage("Koala", "Akola", Language.getMessage("Q87_EasyCookingInTheForest", 8761), eTalkType.friend);
             waitUntil = Time.time + 5f;
             yield return new WaitForSeconds(1f);
             while (!(waitUntil <= Time.time) && !Input.GetKeyDown(KeyCode.Mouse0)) yield return null;
@@ -423,7 +423,7 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
         }
         else if (questState == 2)
         {
-            storyGui.newStoryMessage("Humpback", "Jamon", Language.getMessage("Q87_EasyCookingInTheForest", 8781), eTalkType.friend);
+            storyGui.newStoryMessage("Koala", "Akola", Language.getMessage("Q87_EasyCookingInTheForest", 8781), eTalkType.friend);
             waitUntil = Time.time + 5f;
             yield return new WaitForSeconds(1f);
             while (!(waitUntil <= Time.time) && !Input.GetKeyDown(KeyCode.Mouse0)) yield return null;
