@@ -369,7 +369,7 @@ public partial class Rabbit : MonoBehaviour {
 				for (var n=tID; n<9999; n++) {
 					if (PhotonClient.ActorNrList[n] == null) {
 						PhotonClient.ActorNrList.Remove(mCC.ActorNr);
-						PhotonClient.ActorNrList.Add(mCC.ActorNr, mDamageTarget);
+						PhotonClient.ActorNrList.Add(n, mDamageTarget);
 						mCC.ActorNr = n;
 						break;
 					} else Debug.Log("ActorNr: " + mCC.ActorNr + " already existed");
