@@ -571,13 +571,11 @@ public partial class Rabbit : MonoBehaviour
 
                                                     break;
                                                 case "p_sim":
-                                                    if(!(this.float_3 < 45.0F))
+                                                    if(!(this.float_3 < 45.0F) && mChar.mPet != null)
                                                     {
                                                         this.float_3 = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
-                                                        // Unlike the other pet branches, this one does not
-                                                        // check mChar.mPet for null before reading its
-                                                        // position.
+                                                        // The search is centred on the pet's position.
                                                         hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 5.0F, 3.0F * mChar.rangeMod, areaMask);
                                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
                                                         {
@@ -757,10 +755,13 @@ public partial class Rabbit : MonoBehaviour
                                                         }
 
                                                         // The effect plays at the pet, not at the targets,
-                                                        // and the pet is not null-checked here.
-                                                        StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, mTransform.forward, 645));
-                                                        if(PhotonClient.IsInitialized())
-                                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, mTransform.forward, 645);
+                                                        // and only while the pet exists.
+                                                        if(mChar.mPet != null)
+                                                        {
+                                                            StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, mTransform.forward, 645));
+                                                            if(PhotonClient.IsInitialized())
+                                                                ActionEvent("RPC_petEffect", mChar.mPet.transform.position, mTransform.forward, 645);
+                                                        }
                                                     }
 
                                                     break;
