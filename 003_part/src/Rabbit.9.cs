@@ -15,8 +15,8 @@ public partial class Rabbit : MonoBehaviour
         this.mTransform.position = mPos;
         this.animation.CrossFade("root", 0.2f);
         var pcControl = (PlayerCameraControl)Camera.main.GetComponent(typeof(PlayerCameraControl)) as PlayerCameraControl;
-        if (pcControl)
-            pcControl = null;
+        if (pcControl && pcControl.specialTarget == this.gameObject_3)
+            pcControl.specialTarget = null;
         if (this.gameObject_3)
             Destroy(this.gameObject_3);
         yield return new WaitForSeconds(0.2f);
