@@ -36,7 +36,10 @@ public class Rabbit_acidicField : MonoBehaviour
         if (this.initialized && (double) this.nextTickTime <= (double) Time.time)
         {
             if ((double) this.endTime < (double) Time.time || !(bool) this.ownerControl || this.ownerControl.hp <= 0)
+            {
                 Destroy((UnityEngine.Object) ((Component) this).gameObject);
+                return;
+            }
             this.nextTickTime = Time.time + 2f;
             int layerMask = (int) (130816U - (uint) (1 << this.ownerControl.mOriginalLayer)) + 2;
             UnityScript.Lang.Array listAreaTarget = Damage.FindAreaTarget(transform.position, 12f, 3f, layerMask);
