@@ -34,7 +34,10 @@ public class Rabbit_healingField : MonoBehaviour
         if (this.initialized && (double) this.nextTickTime <= (double) Time.time)
         {
             if ((double) this.endTime < (double) Time.time || !(bool) this.ownerControl || this.ownerControl.hp <= 0)
+            {
                 Destroy((UnityEngine.Object) ((Component) this).gameObject);
+                return;
+            }
             this.nextTickTime = Time.time + 2f;
             // The mask holds only the owner's current layer bit, so the search looks at the
             // owner's side, not opponents.
