@@ -91,9 +91,16 @@ public partial class Sheep : MonoBehaviour
                                 aboh.gameObject_27 = aboh.gameObject_28;
                                 aboh.gameObject_28 = abnx;
                             }
-                            else if (!aboh.gameObject_26) aboh.gameObject_26 = abnx;
-                            else if (!aboh.gameObject_27) aboh.gameObject_27 = abnx;
-                            else aboh.gameObject_28 = abnx;
+                            else
+                            {
+                                // Close gaps left by expired seals so placement order is kept.
+                                if (!aboh.gameObject_26) { aboh.gameObject_26 = aboh.gameObject_27; aboh.gameObject_27 = aboh.gameObject_28; aboh.gameObject_28 = null; }
+                                if (!aboh.gameObject_26) { aboh.gameObject_26 = aboh.gameObject_27; aboh.gameObject_27 = aboh.gameObject_28; aboh.gameObject_28 = null; }
+                                if (!aboh.gameObject_27) { aboh.gameObject_27 = aboh.gameObject_28; aboh.gameObject_28 = null; }
+                                if (!aboh.gameObject_26) aboh.gameObject_26 = abnx;
+                                else if (!aboh.gameObject_27) aboh.gameObject_27 = abnx;
+                                else aboh.gameObject_28 = abnx;
+                            }
                         }
                         // Only the owning client resolves a combination, then replays it to others
                         // through ActionEvent. Destroyed seals test false, so an expired seal
