@@ -47,7 +47,6 @@ public class Vizie1AI: MonoBehaviour {
 				}
 				else{			
 					AI_selectTarget(1f, 0f);
-					AI_patrol(3f, 1f);
 					AI_attack(5f, 0f);	
 					AI_resetTimer();
 				}				
