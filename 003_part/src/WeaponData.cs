@@ -3157,7 +3157,7 @@ public class WeaponData : MonoBehaviour
             case "w_rab68":
                 mData.name = "MagnaOpus";
                 mData.price = 24000;
-                mData.lv = 48;
+                mData.lv = 78;
                 mData.att[att_atk] = 72;
                 mData.att[att_lv] = 8;
                 mData.att[att_mp] = 8;
@@ -3168,7 +3168,7 @@ public class WeaponData : MonoBehaviour
             case "w_rab80":
                 mData.name = "God Rifle";
                 mData.price = 40000;
-                mData.lv = 48;
+                mData.lv = 80;
                 mData.att[att_atk] = 56;
                 mData.att[att_def] = 8;
                 mData.att[att_lv] = 10;
