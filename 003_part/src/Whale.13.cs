@@ -64,6 +64,7 @@ public partial class Whale : MonoBehaviour
 				// about 2.8s.
 				for(int i = 0 ; i < 12 + sLv*8 ; i++)
 				{
+					if (mChar.actionState != "attack" || mChar.myCommand != "peninsulaRound") break;
 					if (mount)
 					{
 						if (mChar.hasSkill(442))
