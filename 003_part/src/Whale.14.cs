@@ -121,9 +121,11 @@ public partial class Whale : MonoBehaviour
                             if (acox != 0)
                             {
                                 // ActorNrList is indexed by actor number and its entry is cast
-                                // straight to GameObject. The GetComponent call that follows
-                                // assumes the entry is present.
+                                // straight to GameObject. A missing entry skips the effect and
+                                // the status but still lets the cast reach standby.
                                 acov = (GameObject)PhotonClient.ActorNrList[acox];
+                                if (acov)
+                                {
 
                                 acow = (CharacterControl)acov.GetComponent(typeof(CharacterControl));
                                 if (!acoz.gameObject_31)
@@ -152,6 +154,7 @@ public partial class Whale : MonoBehaviour
                                                                       acoz.mChar.chaAdjust(12),
                                                                       acoz.mChar.talAdjust(acoy * 10 + 20 + (!acou ? 0 : 20)),
                                                                       acoz.mChar.ActorNr);
+                                }
                                 }
                             }
 
