@@ -17,9 +17,9 @@ public partial class Whale : MonoBehaviour
 		// the delay is negative and the wait ends at once.
 		yield return new WaitForSeconds(mChar.actionTime - Time.time + 1.8f);
 
-		// Any other action started during a wait changes actionState, so each resume checks it and
-		// abandons the strike instead of finishing a stale one.
-		if (mChar.actionState != "attack")
+		// Any other action started during a wait changes actionState or myCommand, so each resume
+		// checks them and abandons the strike instead of finishing a stale one.
+		if (mChar.actionState != "attack" || mChar.myCommand != "nAttack3")
 			yield break;
 
 		PlayAnimation("nAttack3", 0.0F);
@@ -64,7 +64,7 @@ public partial class Whale : MonoBehaviour
 
 		yield return new WaitForSeconds(0.3F);
 
-		if (mChar.actionState != "attack")
+		if (mChar.actionState != "attack" || mChar.myCommand != "nAttack3")
 			yield break;
 
 		mChar.moveSpeed = 4.0F;
@@ -83,7 +83,7 @@ public partial class Whale : MonoBehaviour
 
 		yield return new WaitForSeconds(0.2f);
 
-		if (mChar.actionState != "attack")
+		if (mChar.actionState != "attack" || mChar.myCommand != "nAttack3")
 			yield break;
 
 		mChar.moveSpeed = 0.0F;
