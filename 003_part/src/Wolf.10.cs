@@ -78,6 +78,7 @@ public partial class Wolf : MonoBehaviour{
 		else Debug.LogError("Cannot find cAttack2 Effect");
 		
 		yield return new WaitForSeconds(.3f);
+		if (mChar.actionState!="attack" || mChar.myCommand!="cAttack2" ) yield break;
 		
 		int mDamage = 30;
 		// The mask is the fixed target layer set minus this hero's own layer, so the strike never
