@@ -226,6 +226,10 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						}
 						return Yield(3, new UnityEngine.WaitForSeconds(0.4f));
 					case 3:
+						if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "skySlasher")
+						{
+							return false;
+						}
 						if (self_.mChar.isMine)
 						{
 							range = 30;
