@@ -434,15 +434,15 @@ public partial class Wolf : MonoBehaviour
             }
         }
         yield return new WaitForSeconds(0.2f);
-        if ((mChar.actionState == "attack") && (mChar.myCommand == "bladeSong"))
+        if ((mChar.actionState == "attack") && (mChar.myCommand == "secretSong"))
         {
             yield return new WaitForSeconds(0.2f);
         }
-        if ((mChar.actionState == "attack") && (mChar.myCommand == "bladeSong"))
+        if ((mChar.actionState == "attack") && (mChar.myCommand == "secretSong"))
         {
             if (mChar.actionState == "attack")
             {
-                if (mChar.myCommand == "bladeSong")
+                if (mChar.myCommand == "secretSong")
                 {
                     mChar.actionState = "standby";
                     mChar.actionTime = Time.time;
@@ -568,15 +568,15 @@ public partial class Wolf : MonoBehaviour
             }
         }
         yield return new WaitForSeconds(0.2f);
-        if ((mChar.actionState == "attack") && (mChar.myCommand == "bladeSong"))
+        if ((mChar.actionState == "attack") && (mChar.myCommand == "secretSong"))
         {
             yield return new WaitForSeconds(0.2f);
         }
-        if ((mChar.actionState == "attack") && (mChar.myCommand == "bladeSong"))
+        if ((mChar.actionState == "attack") && (mChar.myCommand == "secretSong"))
         {
             if (mChar.actionState == "attack")
             {
-                if (mChar.myCommand == "bladeSong")
+                if (mChar.myCommand == "secretSong")
                 {
                     mChar.actionState = "standby";
                     mChar.actionTime = Time.time;
