@@ -40,6 +40,7 @@ public class WormBug_poisonSpit : MonoBehaviour {
 			   && mCollider.gameObject.layer != 1 
 			   && mCollider.gameObject.layer != 2) {
 				// Destroy is deferred, so the hit handling below still runs this frame.
+				projectileControl.isDestroyed = true;
 				Destroy(gameObject);
 				// Only the owner's client resolves the hit, so the splash and damage happen once.
 				if (characterControl.isMine) {
