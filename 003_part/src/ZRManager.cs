@@ -54,6 +54,9 @@ public class ZRManager : MonoBehaviour
 	}
 	public virtual void Awake()
 	{
+		AttachConsole(ATTACH_PARENT_PROCESS);
+		_stdOutWriter = new StreamWriter(Console.OpenStandardOutput());
+		_stdOutWriter.AutoFlush = true;
 	}
 	
 	public void WriteLine(string line){
