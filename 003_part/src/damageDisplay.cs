@@ -283,7 +283,10 @@ public class damageDisplay : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		elapsed += Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+		{
+			elapsed += Time.deltaTime;
+		}
 		// The number is removed after 3 seconds, or as soon as it is at or behind the camera
 		// plane.
 		if (elapsed >= 3f || Vector3.Dot(Camera.main.transform.forward, base.transform.position - Camera.main.transform.position) <= 0f)
