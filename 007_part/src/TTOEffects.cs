@@ -42,9 +42,9 @@ public static class TTOEffects
                 string sPart = ln.Substring(eq + 1, colon - eq - 1).Trim();
                 int pct;
                 if (!int.TryParse(ln.Substring(colon + 1).Trim(), out pct)) continue;
-                // Status names are split on commas without trimming, so "poison, sleep" stores "
-                // sleep" and never matches "sleep".
+                // Status names are split on commas and trimmed, so "poison, sleep" stores "sleep".
                 string[] stats = (sPart == "*") ? null : sPart.Split(',');
+                if (stats != null) for (int s = 0; s < stats.Length; s++) stats[s] = stats[s].Trim();
                 List<KeyValuePair<string[], int>> lst;
                 // Repeated codes append rather than replace, so two lines for one code both count.
                 if (!_map.TryGetValue(code, out lst)) { lst = new List<KeyValuePair<string[], int>>(); _map[code] = lst; }
