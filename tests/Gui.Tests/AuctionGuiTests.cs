@@ -187,4 +187,13 @@ public class AuctionGuiTests
 		Assert.True(Shows(Language.getMessage("AuctionGui", 1034)));
 		Assert.Equal(-1, other.Send(241, new Hashtable { { (byte)21, 1 } })[(byte)31]);
 	}
+
+	[Fact]
+	public void TheFirstRowChosenOnOpeningShowsItsItemInTheEntryPanel()
+	{
+		Open(100, 0, "0", true);
+		// The entry panel's description of the Carrot on sale (its name is also in the row).
+		Assert.True(Shows(ItemData.getItemData("d_veg2").des));
+	}
+
 }
