@@ -30,7 +30,7 @@ class Trader : IPhotonPeerListener
 public class AuctionGuiTests
 {
 	// Our player (UID 1, character 1) with the window open; the list has been fetched.
-	static Trader Open(int gil, int jil, string inventory, bool traderSells = false)
+	static Trader Open(int gil, int jil, string inventory, bool traderSells = false, string traderInventory = "d_veg2%n3%s0")
 	{
 		Scene.Reset();
 		Screen.SetResolution(1024, 1024, false);
@@ -47,7 +47,7 @@ public class AuctionGuiTests
 		PhotonClient.Connection.OpCustom(25, new Hashtable { { (byte)70, 1 }, { (byte)72, "Momo" }, { (byte)73, "wo" } }, true);
 		PhotonClient.Connection.OpCustom(61, new Hashtable { { (byte)71, 1 }, { (byte)48, gil }, { (byte)49, jil }, { (byte)117, inventory } }, true);
 		Engine.Run(2);
-		Trader trader = new Trader(2, 500, "d_veg2%n3%s0");
+		Trader trader = new Trader(2, 500, traderInventory);
 		if (traderSells)
 			trader.Send(235, new Hashtable { { (byte)21, (short)0 }, { (byte)22, 50 }, { (byte)23, 200 } });
 		Engine.Run(320);
@@ -196,4 +196,24 @@ public class AuctionGuiTests
 		Assert.True(Shows(ItemData.getItemData("d_veg2").des));
 	}
 
+	[Fact]
+	public void TheBidsPageShowsTenRowsOfElevenBids()
+	{
+		string carrots = string.Join(",", Enumerable.Range(0, 11).Select(slot => "d_veg2%n1%s" + slot).ToArray());
+		Trader other = Open(1000, 0, "0", false, carrots);
+		// Our player bids on the trader's ten auctions (a seller's most); one ends, paid, and the
+		// trader puts up an eleventh, which our player bids on too.
+		List<int> aids = new List<int>();
+		for (int slot = 0; slot < 11; slot++)
+		{
+			if (slot == 10)
+				Assert.Equal(1, other.Send(238, new Hashtable { { (byte)21, aids[0] }, { (byte)22, 50 } })[(byte)31]);
+			aids.Add((int)other.Send(235, new Hashtable { { (byte)21, (short)slot }, { (byte)22, 50 }, { (byte)23, 0 } })[(byte)33]);
+			PhotonClient.Connection.OpCustom(234, new Hashtable { { (byte)43, 1 }, { (byte)21, aids[slot] }, { (byte)22, 50 } }, true);
+			Engine.Run(2);
+		}
+		Engine.Run(200);      // the bids page opens after the bids
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		Assert.Equal(10, GuiRecorder.LastFrame.Count(d => d.Text == "seller: Lulu"));
+	}
 }
