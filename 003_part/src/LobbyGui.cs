@@ -766,7 +766,7 @@ public class LobbyGui : MonoBehaviour
                         // createCam and the GUI are visible.
                         this.camera.cullingMask = 0;
                     }
-                    else
+                    else if (Event.current.type == EventType.Repaint)
                     {
                         this.createCharAlpha = Mathf.Clamp01(this.createCharAlpha + (0.5f * Time.deltaTime));
                     }
