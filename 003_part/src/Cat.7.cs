@@ -351,14 +351,12 @@ public partial class Cat : MonoBehaviour
 						}
 						else if(Stringf.getString(string_0, 0, 5) == "p_sim")
 						{
-							if(!(float_8 < 45f))
+							if(!(float_8 < 45f) && mChar.mPet)
 							{
 								float_8 = 0f;
 								// Subtracting 1 shifted by the hero's layer removes that layer's
 								// bit from the mask, so the hero's own layer is not searched.
 								int layerMask4 = 130816 - (1 << this.gameObject.layer);
-								// This branch uses mChar.mPet without the null check the other
-								// pet-centred strikes make.
 								array = Damage.FindAreaTarget(mChar.mPet.transform.position, 5f, 3f * mChar.rangeMod, layerMask4);
 								IEnumerator enumerator4 = array.GetEnumerator();
 								while(enumerator4.MoveNext())
@@ -550,11 +548,14 @@ public partial class Cat : MonoBehaviour
 										}
 									}
 								}
-								StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
-								if(PhotonClient.IsInitialized())
+								if(mChar.mPet)
 								{
-									ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
-									return;
+									StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+									if(PhotonClient.IsInitialized())
+									{
+										ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+										return;
+									}
 								}
 							}
 						}
