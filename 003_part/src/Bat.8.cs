@@ -227,7 +227,7 @@ public partial class Bat : MonoBehaviour {
                 mChar.RPC_AddStatus("bless", 1, 11 + int_1, 0, mChar.ActorNr);
                 Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
             } else if (text2 == "p_sim") {
-                if (float_9 < 45f) return;
+                if (float_9 < 45f || (bool)mChar.mPet == false) return;
                 float_9 = 0f;
                 // The hero's own layer bit is taken out of the mask, so the area search skips
                 // units on the hero's layer.
@@ -394,8 +394,10 @@ public partial class Bat : MonoBehaviour {
                         if ((bool)component) component.RPC_AddDamage(645, int_1 + 4, int_1 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
                     }
                 }
-                StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
-                if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                if ((bool)mChar.mPet) {
+                    StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                }
             } else if (text2 == "p_mgb") {
                 if (float_9 < 21 - int_1) return;
                 float_9 = 0f;
