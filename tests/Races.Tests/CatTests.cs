@@ -42,4 +42,18 @@ public class CatTests
 		Assert.Empty(other.Actions);
 		Assert.Equal("standby", me.actionState);
 	}
+
+	// Swift pace on a foe that faces the Cat: the Cat lands behind the foe, turned to it.
+	[Fact]
+	public void SwiftPaceLandsBehindTheFoeFacingIt()
+	{
+		BatTests.Arena();
+		CharacterControl me = BatTests.Fighter<Cat>(1, true, Vector3.zero, 8);
+		CharacterControl foe = BatTests.Fighter<Cat>(2, false, new Vector3(0, 0, 3), 9);
+		foe.transform.rotation = Quaternion.LookRotation(Vector3.back);
+		me.GetComponent<Cat>().doSkill(new Arr("cat_swiftPace5", foe.transform.position, foe.gameObject));
+		Engine.Run(40);
+		Assert.True(me.transform.position.z > foe.transform.position.z, "the Cat is at " + me.transform.position);
+		Assert.True(Vector3.Dot(me.transform.forward, foe.transform.position - me.transform.position) > 0f, "the Cat faces " + me.transform.forward);
+	}
 }
