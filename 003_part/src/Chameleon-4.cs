@@ -290,7 +290,11 @@ public partial class Chameleon : MonoBehaviour
 		yield return new WaitForSeconds(0.1f);
 
 		// Check our action state to see if we should apply the spread damage.
-		if (mChar.actionState != "attack" || mChar.myCommand != "slayer") { yield break; }
+		if (mChar.actionState != "attack" || mChar.myCommand != "slayer")
+		{
+			if (mChar.getStatus("invisible") == null) { foreach (Component mBow in mBows) { ((Renderer)mBow).enabled = true; } }
+			yield break;
+		}
 
 		// Apply damage to the targets.
 		if (mChar.isMine)
