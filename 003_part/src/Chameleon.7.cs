@@ -438,7 +438,7 @@ public partial class Chameleon : MonoBehaviour
                         return NextShot();
                     case 3:
                         if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "cAttack2")
-                            return false;
+                            return ShowWeapon();
                         // The weapon stays hidden while the hero is invisible.
                         if (owner.mChar.getStatus("invisible") == null)
                         {
@@ -504,6 +504,21 @@ public partial class Chameleon : MonoBehaviour
                 }
             }
 
+            // Shows the weapon again when the volley is cut short; it stays hidden while the hero
+            // is invisible.
+            private bool ShowWeapon()
+            {
+                if (owner.mChar.getStatus("invisible") == null)
+                {
+                    for (int i = 0, n = weaponRenderers.Length; i < n; ++i)
+                    {
+                        if (weaponRenderers[i])
+                            ((Renderer)weaponRenderers[i]).enabled = true;
+                    }
+                }
+                return false;
+            }
+
             private bool NextShot()
             {
                 // Shots run 2 * chargeLv times, each 0.2 s apart. Example: chargeLv 2 gives shots
@@ -518,10 +533,10 @@ public partial class Chameleon : MonoBehaviour
                     owner.PlayAnimation("cAttack4", 0f);
                     ((Component)owner).animation.wrapMode = WrapMode.Once;
                 }
-                // If another action replaced cAttack2, the volley stops here without restoring the
-                // weapon renderers.
+                // If another action replaced cAttack2, the volley stops here and the weapon
+                // renderers are shown again.
                 if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "cAttack2")
-                    return false;
+                    return ShowWeapon();
                 if (!owner.gameObject_4)
                     owner.gameObject_4 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/cAttack_fire");
                 if (owner.gameObject_4)
