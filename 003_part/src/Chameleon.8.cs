@@ -384,6 +384,11 @@ public partial class Chameleon : MonoBehaviour
                     case 2:
                         if (!(self_.mChar.actionState == ("attack") && self_.mChar.myCommand == ("immunity")))
                         {
+                            // The weapon hidden at the start is shown again, unless the hero is invisible.
+                            if (self_.mChar.getStatus("invisible") == null)
+                            {
+                                for (int i = 0; i < weaponRenderers.Length; i++) ((Renderer)weaponRenderers[i]).enabled = true;
+                            }
                             return false;
                         }
                         if (!self_.gameObject_6)
