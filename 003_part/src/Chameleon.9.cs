@@ -9,6 +9,14 @@ public partial class Chameleon : MonoBehaviour
     {
         internal sealed partial class axk : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
         {
+            // An interrupted burst shows the hidden weapon again, unless the hero is invisible.
+            private bool ShowWeapon()
+            {
+                if (uax.mChar.getStatus("invisible") == null)
+                    for (int i = 0; i < uab.Length; i++) if ((bool)(Renderer)uab[i]) ((Renderer)uab[i]).enabled = true;
+                return false;
+            }
+
             public override bool MoveNext()
             {
                 switch (_state)
@@ -65,8 +73,8 @@ public partial class Chameleon : MonoBehaviour
                     case 2:
                     {
                         // Every resumed step first checks that the action was not interrupted. Any
-                        // other command or state ends the routine, though the weapon renderers
-                        // hidden in state 2 are not restored on this exit path.
+                        // other command or state ends the routine; the later exits show the weapon
+                        // renderers hidden in state 2 again.
                         if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
                         {
                             return false;
@@ -105,7 +113,7 @@ public partial class Chameleon : MonoBehaviour
                     {
                         if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
                         {
-                            return false;
+                            return ShowWeapon();
                         }
 
                         uai = null;
@@ -137,7 +145,7 @@ public partial class Chameleon : MonoBehaviour
                     {
                         if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
                         {
-                            return false;
+                            return ShowWeapon();
                         }
 
                         // States 4 and 5 share one body. State 4 enters once to start the looping
@@ -205,7 +213,7 @@ public partial class Chameleon : MonoBehaviour
                     {
                         if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
                         {
-                            return false;
+                            return ShowWeapon();
                         }
 
                         uax.PlayAnimation("quickFire3", 0f);
@@ -221,7 +229,7 @@ public partial class Chameleon : MonoBehaviour
                     {
                         if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
                         {
-                            return false;
+                            return ShowWeapon();
                         }
 
                         if (uax.mChar.isMine && UnityEngine.Physics.Raycast(uad, uae, out uag, (float)uah, uaf))
