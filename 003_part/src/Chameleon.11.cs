@@ -119,11 +119,14 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     }
                     case 2:
                     {
-                        // Abort if another action replaced this one during the wait. In that case
-                        // the weapon renderers stay hidden, because the re-enable step is never
-                        // reached.
+                        // Abort if another action replaced this one during the wait. The weapon
+                        // renderers are shown again first, unless the hero is invisible.
                         if (ufk.mChar.actionState != "attack" || ufk.mChar.myCommand != "venomShock")
                         {
+                            if (ufk.mChar.getStatus("invisible") == null)
+                            {
+                                for (int i = 0; i < ueu.Length; i++) ((UnityEngine.Renderer)ueu[i]).enabled = true;
+                            }
                             return false;
                         }
                         // Only the owning client applies the status, so it is not sent once per
