@@ -21,10 +21,14 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 						return false;
 					case 2:
 						// Each resumed step checks that the hero is still in this ability. If
-						// another command took over, the routine stops and leaves the new action
-						// alone.
+						// another command took over, the routine shows the hidden weapon again
+						// and stops, leaving the new action alone.
 						if (this.uqj.mChar.actionState != "attack" || this.uqj.mChar.myCommand != "skinShift")
 						{
+							if (this.uqj.mChar.getStatus("invisible") == null)
+							{
+								for (int i = 0; i < upt.Length; i++) ((UnityEngine.Renderer) upt[i]).enabled = true;
+							}
 							return false;
 						}
 						this.uqj.mChar.moveSpeed = 0f;
@@ -254,6 +258,10 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 					case 2:
 						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "rustyDecay")
 						{
+							if (this.owner.mChar.getStatus("invisible") == null)
+							{
+								for (int i = 0; i < this.weaponRenderers.Length; i++) ((UnityEngine.Renderer) this.weaponRenderers[i]).enabled = true;
+							}
 							return false;
 						}
 						if (this.owner.mChar.isMine)
