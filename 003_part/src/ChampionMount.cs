@@ -712,6 +712,20 @@ public partial class ChampionMount : MonoBehaviour
 																												StartCoroutine_Auto(RPC_nAttack_bat(nPos, tPos, tID));
 																											}
 																										}
+																										else if (action_ == 121)
+																										{
+																											if (!mChar.isMine)
+																											{
+																												RPC_nAttack_bat_fire(nPos, tPos, tID);
+																											}
+																										}
+																										else if (action_ == -12)
+																										{
+																											if (!mChar.isMine)
+																											{
+																												RPC_nAttack_bat_hit(nPos, tPos, tID);
+																											}
+																										}
 																										else
 																										{
 																											if (action_ == 21)
