@@ -47,7 +47,7 @@ public partial class ChampionMount : MonoBehaviour
 		// the rider is invisible.
 		Component[] comps = mChar.mWep2.GetComponentsInChildren (typeof(Renderer));
 		foreach (Component comp in comps) ((Renderer)comp).enabled = false;
-		if (mChar.isMine && (Game.mGameType > 4)) {
+		if (Game.mGameType > 4) {
 			// Keep the aim vector at least 4 units long. A target close to the rider would
 			// otherwise give an offset start point with a direction that is too steep or reversed.
 			if (tDir.magnitude < 4f) tDir = 4f * tDir.normalized;
