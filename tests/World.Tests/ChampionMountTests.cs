@@ -98,4 +98,23 @@ public class ChampionMountTests : System.IDisposable
 		Engine.Run(5);
 		Assert.Equal("nAttack", copy.myCommand);
 	}
+
+	// The second client's copy gets the bat mount's shot (action 121) and its hit (-12) through the listener and shows them.
+	[Fact]
+	public void TheCopyOfABatMountShowsItsShotAndHit()
+	{
+		CharacterControl mount = Ride("Bat");
+		mount.SendMessage("doNormalAttack", new Arr(target.transform.position, target.gameObject));
+		Engine.Run(110);
+		Assert.Equal(new[] { 12, 121, -12 }, Codes().Distinct().ToArray());
+		CharacterControl copy = ((GameObject)Object.Instantiate(Game.LoadMount("ChampionMount_bat"), new Vector3(0, 0, -5), Quaternion.identity)).GetComponent<CharacterControl>();
+		copy.isMine = false;
+		PhotonClient.ActorNrList[mount.ActorNr] = copy.gameObject;
+		int shots = Object.FindObjectsOfType<GameObject>().Count(o => o.name == "bat_nAttack_fire(Clone)");
+		int hits = Object.FindObjectsOfType<GameObject>().Count(o => o.name == "bat_nAttack_hit(Clone)");
+		foreach (System.Collections.Generic.KeyValuePair<byte, Hashtable> e in other.Events.Where(e => e.Key == 74)) listener.EventAction(e.Key, e.Value);
+		Engine.Run(1);
+		// Three shots fly from one fire; each hit the owner showed is shown again.
+		Assert.Equal(new[] { shots + 3, hits + Codes().Count(c => c == -12) }, new[] { Object.FindObjectsOfType<GameObject>().Count(o => o.name == "bat_nAttack_fire(Clone)"), Object.FindObjectsOfType<GameObject>().Count(o => o.name == "bat_nAttack_hit(Clone)") });
+	}
 }
