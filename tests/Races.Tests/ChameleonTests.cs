@@ -76,6 +76,45 @@ public class ChameleonTests
 		Assert.Equal(new Vector3(8, 0, 0), Math.vFlat(me.transform.position)); // standing on the floor
 	}
 
+	// The player's mass shot (skill 222, key 1 with the Wolf targeted) zooms the camera out; an area blow (hits miss the
+	// evading Chameleon) that knocks it down before the shot fires zooms the camera back.
+	[Fact]
+	public void MassShotCutShortZoomsTheCameraBack()
+	{
+		Scene.Reset();
+		CharacterData.resetData(1);
+		CharacterData.useCharacter(1);
+		CharacterData.current.Type = "Chameleon";
+		CharacterData.current.lv = 10;
+		CharacterData.current.hp = CharacterData.current.mp = CharacterData.current.sp = CharacterData.current.ko = -1;
+		CharacterData.current.skill = CharacterData.current.command = new[] { 222 };
+		try
+		{
+			GameObject camera = Scene.MainCamera(typeof(LoadingGui), typeof(PlayerCameraControl), typeof(GameGui), typeof(CameraEffect));
+			camera.transform.position = new Vector3(0, 4, -8);
+			camera.transform.LookAt(new Vector3(0, 0, 4));
+			Scene.Connect();
+			Game.mGameState = eGameState.Normal;
+			Game.mGameType = 5;
+			new GameObject("Ground").AddComponent<BoxCollider>().size = new Vector3(100, 0, 100);
+			Program.Prefab("Heroes", "Chameleon", typeof(Chameleon));
+			CharacterControl me = Game.createPlayer(new System.Collections.Hashtable()).GetComponent<CharacterControl>();
+			CharacterControl foe = BatTests.Fighter<Wolf>(2, true, new Vector3(0, 0, 3), 9);
+			Engine.Run(3);
+			float distance = camera.GetComponent<PlayerCameraControl>().distance;
+			Engine.RunScript(new[] { "key Tab", "frames 1", "key 1", "frames 5" });
+			Assert.Equal("massShot", me.myCommand);
+			me.RPC_AddEffectDamage(1, 1, me.mko, 0, Vector3.zero, foe.ActorNr); // an area blow of the Wolf spends the Chameleon's ko
+			Engine.Run(50);
+			Assert.Equal("ko", me.actionState);
+			Assert.Equal(distance, camera.GetComponent<PlayerCameraControl>().distance);
+		}
+		finally
+		{
+			CharacterData.resetData(1);
+		}
+	}
+
 	// The camp fire channels, then the owner makes the fire through RPC_mCast, sends it, and stands by.
 	[Fact]
 	public void CampFireIsMadeAndSent()
