@@ -160,4 +160,20 @@ public class CharacterTests
 		Engine.Run(2);
 		Assert.Equal(hp, remote.hp);
 	}
+
+	// A curse of level 5 takes 18 of the Bison's 15 magic: its mana is zeroed while it lasts and whole again, with its
+	// maximum of 3 per magic point, when it ends.
+	[Fact]
+	public void CurseThatTakesAllMagicGivesTheManaBackWhenItEnds()
+	{
+		CharacterControl cc = Player().GetComponent<CharacterControl>();
+		int mmp = cc.mmp;
+		cc.RPC_AddStatus("curse", 5, 2, 0, 2);
+		Engine.Run(2);
+		Assert.Equal(0, cc.mmp);
+		Engine.Run(150);
+		Assert.False(cc.hasStatus("curse"));
+		Assert.Equal(mmp, cc.mmp);
+		Assert.Equal(mmp, cc.mp);
+	}
 }
