@@ -111,4 +111,23 @@ public class SheepCommandBarTests : System.IDisposable
 			Assert.True(me.hp > me.mhp / 2, "hp " + me.hp);
 		}
 	}
+
+	// Three seals stand; when the first (the oldest) has run out, a fourth fills its place, and the fifth then takes the
+	// oldest one left (the second) away, not the fourth.
+	[Fact]
+	public void ANewSealTakesTheOldestAwayAfterOneHasRunOut()
+	{
+		CharacterControl me = ForestBar.Enter("Sheep", 1, new[] { 233, 342, 443 }, 150);
+		var seals = new System.Collections.Generic.List<GameObject>();
+		for (int i = 0; i < 5; i++)
+		{
+			if (i == 1) ForestBar.Run(1500); // the second seal half a minute after the first
+			if (i == 3) for (int f = 0; f < 20000 && seals[0]; f++) ForestBar.Run(1);
+			if (i > 0) Engine.RunScript(new[] { "hold D", "frames 150", "release D" });
+			ForestBar.AssertRunsAndComesBack(me, 2, "shp_sealOfDefense2");
+			seals.Add(System.Array.Find(Object.FindObjectsOfType<EffectControl>(), e => e.name == "blueSeal" && !seals.Contains(e.gameObject)).gameObject);
+		}
+		Assert.False(seals[1], "the second seal stays");
+		Assert.True(seals[3], "the fourth seal is gone");
+	}
 }
