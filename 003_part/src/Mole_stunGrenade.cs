@@ -41,6 +41,7 @@ public class Mole_stunGrenade : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider mCollider)
 	{
+		if (projectileControl.isDestroyed) return;
 		object owner = PhotonClient.ActorNrList[projectileControl.OwnerID];
 		if (!(owner is GameObject)) owner = RuntimeServices.Coerce(owner, typeof(GameObject));
 		GameObject ownerObject = (GameObject)owner;
@@ -58,6 +59,7 @@ public class Mole_stunGrenade : MonoBehaviour
 					mole.ActionEvent("RPC_stunGrenade_hit" + mLv, point, Vector3.zero, 0);
 			}
 		}
+		projectileControl.isDestroyed = true;
 		UnityEngine.Object.Destroy(gameObject);
 	}
 }
