@@ -10,6 +10,8 @@ public class Mole_cartBomb : MonoBehaviour
 {
 	private GameObject owner;
 
+	private bool exploded;
+
 	public virtual void Init(GameObject nOwner)
 	{
 		owner = nOwner;
@@ -17,7 +19,7 @@ public class Mole_cartBomb : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider mCollider)
 	{
-		if (!owner) return;
+		if (!owner || exploded) return;
 		GameObject target = mCollider.gameObject;
 		if (target.layer == owner.layer || target.layer <= 2) return;
 		CharacterControl ownerChar = (CharacterControl)owner.GetComponent(typeof(CharacterControl));
@@ -25,6 +27,7 @@ public class Mole_cartBomb : MonoBehaviour
 		if (!ownerChar || !ownerChar.isMine || !mole) return;
 		mole.RPC_cartBomb_hit(transform.position, transform.forward, 0);
 		if (PhotonClient.IsInitialized()) mole.ActionEvent("RPC_cartBomb_hit", transform.position, transform.forward, 0);
+		exploded = true;
 		UnityEngine.Object.Destroy(gameObject);
 	}
 }
