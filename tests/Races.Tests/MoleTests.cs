@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using ExitGames.Client.Photon;
 using UnityEngine;
 using Xunit;
@@ -156,5 +157,29 @@ public class MoleTests : ForestSkills
 		Engine.Run(1);
 		Assert.Empty(other.Codes());
 		Assert.Equal("standby", mole.mChar.actionState);
+	}
+
+	// A level 2 fire barrage: the second client's copy fires it from the fire event relayed to it (256) with its two
+	// side blasts, as the owner fires it.
+	[Fact]
+	public void SecondClientsCopyFiresTheLevelTwoBarrageWithItsSideBlasts()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		PhotonListener listener = Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
+		WolfFamilyCopy.Ground(); // the barrage falls where the ground is under its mark
+		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
+		Mole foe = ListenerCopyClient.Hero<Mole>(3, false, new Vector3(0, 0, 10), 9);
+		Engine.Run(1);
+		mole.doSkill(new UnityScript.Lang.Array("mol_fireBarrage2", foe.transform.position, foe.gameObject));
+		Engine.Run(150);
+		int blasts = Object.FindObjectsOfType<GameObject>().Count(o => o.name == "fireBarrage_r(Clone)");
+		Assert.Equal(3, blasts);
+		ListenerCopyClient.Hero<Mole>(1, false, new Vector3(5, 0, 0), 8);
+		Assert.Equal(new[] { 252, 256 }, other.Replay(listener));
+		Engine.Run(1);
+		Assert.Equal(2 * blasts, Object.FindObjectsOfType<GameObject>().Count(o => o.name == "fireBarrage_r(Clone)"));
 	}
 }
