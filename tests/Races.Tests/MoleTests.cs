@@ -182,4 +182,29 @@ public class MoleTests : ForestSkills
 		Engine.Run(1);
 		Assert.Equal(2 * blasts, Object.FindObjectsOfType<GameObject>().Count(o => o.name == "fireBarrage_r(Clone)"));
 	}
+
+	// The second client's copy of a flame turret turns only as its owner turns it (245): the arrow keys of the player
+	// who sees it neither turn it nor send a turn in the owner's name.
+	[Fact]
+	public void SecondClientsKeysNeitherTurnTheCopysFlameTurretNorSendItsTurn()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		PhotonListener listener = Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
+		Mole mole = ListenerCopyClient.Hero<Mole>(1, true, Vector3.zero, 8);
+		Engine.Run(1);
+		mole.doSkill(new UnityScript.Lang.Array("mol_flameTurret1", new Vector3(0, 0, 10), null));
+		for (int f = 0; f < 2000 && mole.mChar.actionState != "standby"; f++) Engine.Run(1);
+		Mole copy = ListenerCopyClient.Hero<Mole>(1, false, new Vector3(5, 0, 0), 8);
+		Assert.Equal(new[] { 241 }, other.Replay(listener));
+		Engine.Run(70);
+		Assert.Equal("flameTurret", copy.mChar.myCommand);
+		Vector3 heading = copy.transform.forward;
+		Engine.RunScript(new[] { "hold D", "frames 40", "release D" });
+		Assert.Equal("flameTurret", copy.mChar.myCommand);
+		Assert.True(Vector3.Angle(heading, copy.transform.forward) < 1f, "the copy turned with the keys");
+		Assert.DoesNotContain(245, other.Codes());
+	}
 }
