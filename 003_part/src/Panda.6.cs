@@ -108,7 +108,7 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_sim")
 																{
-																	if (!(float_5 < 45f))
+																	if (!(float_5 < 45f) && (bool)mChar.mPet)
 																	{
 																		float_5 = 0f;
 																		// 130816 is bits 8 through 16 (0x1FF00). Subtracting
@@ -361,10 +361,13 @@ public partial class Panda : MonoBehaviour
 																				}
 																			}
 																		}
-																		StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
-																		if (PhotonClient.IsInitialized())
+																		if ((bool)mChar.mPet)
 																		{
-																			ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+																			StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+																			if (PhotonClient.IsInitialized())
+																			{
+																				ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+																			}
 																		}
 																	}
 																}
