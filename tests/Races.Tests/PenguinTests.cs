@@ -92,6 +92,23 @@ public class PenguinTests : ForestSkills
 		finally { ForestBar.Leave(); }
 	}
 
+	// A Penguin made in the lobby at level 30, a small Ice Mixer (p_sim2) in its record, equipped from the Items menu in the
+	// forest: no file makes the pet's object (EquipPet has no receiver), and its ice field, due every 45 s, waits for it
+	// with no exception.
+	[Fact]
+	public void IceMixerPetWithoutItsObjectThrowsNothing()
+	{
+		try
+		{
+			CharacterControl me = ForestBar.Enter("Penguin", 7, new[] { 211 }, 0, "p_sim2%1", level: 30);
+			Engine.RunScript(new[] { "click 722 735", "frames 2", "click 288 548", "frames 2" });
+			Assert.Equal("p_sim2", me.pet);
+			ForestBar.Run(3000);
+			Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+		}
+		finally { ForestBar.Leave(); }
+	}
+
 	[Fact]
 	public void AttackAndAbsoluteZeroAreSentAndTheHitLosesTheComputedDamage()
 	{
