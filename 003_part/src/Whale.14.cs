@@ -335,6 +335,8 @@ public partial class Whale : MonoBehaviour
                             if (self_.mChar.isMine && tID != 0)
                             {
                                 other = (GameObject)PhotonClient.ActorNrList[tID];
+                                if (other)
+                                {
 
                                 otherChar = (CharacterControl)other.GetComponent(typeof(CharacterControl));
 
@@ -358,6 +360,7 @@ public partial class Whale : MonoBehaviour
                                     {
                                         otherChar.RPC_AddStatus("heavy", sLv + (!self_.mChar.hasSkill(413) ? 0 : 1), debuff, 0, self_.mChar.ActorNr);
                                     }
+                                }
                                 }
                             }
 
@@ -727,6 +730,8 @@ public partial class Whale : MonoBehaviour
                             if (tID != 0)
                             {
                                 other = (GameObject)PhotonClient.ActorNrList[tID];
+                                if (other)
+                                {
 
                                 otherChar = (CharacterControl)other.GetComponent(typeof(CharacterControl));
                                 if (!self_.gameObject_34)
@@ -756,6 +761,7 @@ public partial class Whale : MonoBehaviour
                                     // Charisma-adjusts base 18 as the heal value, with level sLv
                                     // including any 433 bonus.
                                     otherChar.RPC_AddStatus("rejuvenate", sLv, self_.mChar.chaAdjust(18), 0, self_.mChar.ActorNr);
+                                }
                                 }
                             }
 
