@@ -273,12 +273,10 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_sim":
-                                    if (float_11 >= 45.0f)
+                                    if (float_11 >= 45.0f && mChar.mPet)
                                     {
                                         float_11 = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
-                                        // Unlike the earlier damage pets, this reads mChar.mPet
-                                        // without checking it first.
                                         list = Damage.FindAreaTarget(mChar.mPet.transform.position, 5.0f, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
@@ -440,10 +438,13 @@ public partial class Whale : MonoBehaviour
                                                     targetChar.RPC_AddDamage(645, int_0 + 4, int_0 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                             }
                                         }
-                                        // One effect at the pet position.
+                                        // One effect at the pet position, while the pet exists.
+                                        if (mChar.mPet)
+                                        {
                                         StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform.forward, 645));
                                         if (PhotonClient.IsInitialized())
                                             ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform.forward, 645);
+                                        }
                                     }
                                     break;
                                 case "p_mgb":
