@@ -290,7 +290,7 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_sim")
                         {
-                            if ((float_8 >= 45f))
+                            if ((float_8 >= 45f) && (bool)mChar.mPet)
                             {
                                 float_8 = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
@@ -475,10 +475,13 @@ public partial class Wolf : MonoBehaviour
                                         }
                                     }
                                 }
+                                if ((bool)mChar.mPet)
+                                {
                                 base.StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, this.mTransform.forward, 645));
                                 if (PhotonClient.IsInitialized())
                                 {
                                     ActionEvent("RPC_petEffect", mChar.mPet.transform.position, this.mTransform.forward, 645);
+                                }
                                 }
                             }
                         }
