@@ -100,6 +100,7 @@ public partial class Wolf : MonoBehaviour{
 		}
 		
 		yield return new WaitForSeconds(.1f);
+		if (mChar.actionState!="attack" || mChar.myCommand!="cAttack2" ) yield break;
 		// The second hit needs dTime of at least 4, which takes a charge level of 2 or more.
 		if (mChar.isMine && dTime>=4) {
 			foreach (GameObject mHits in mArea) {
@@ -115,6 +116,7 @@ public partial class Wolf : MonoBehaviour{
 		}
 		
 		yield return new WaitForSeconds(.1f);
+		if (mChar.actionState!="attack" || mChar.myCommand!="cAttack2" ) yield break;
 		// The third hit needs dTime of 6, which only a charge level of 3 or more allows. Each
 		// later hit uses a smaller push (0.5, then 0.3, then 0.1 along forward).
 		if (mChar.isMine && dTime>=6) {
