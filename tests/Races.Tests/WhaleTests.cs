@@ -61,6 +61,23 @@ public class WhaleTests
 		whale.doSkill(new Arr("whl_shieldRush1", foe.transform.position, foe.gameObject));
 		Assert.Equal(new[] { 221 }, other.Codes());
 	}
+
+	// A bubble shield whose target leaves (the server's destroy event, 64, from the other client) in the 0.3 s between
+	// the cast and the shield: no shield, and the Whale is back in standby, no exception logged.
+	[Fact]
+	public void BubbleShieldOnATargetThatLeavesEndsInStandby()
+	{
+		Start();
+		whale.doSkill(new Arr("whl_bubbleShield1", foe.transform.position, foe.gameObject));
+		for (int f = 0; f < 1000 && me.myCommand != "bubbleShield"; f++) Engine.Run(1);
+		Assert.Equal("bubbleShield", me.myCommand);
+		other.Peer.OpCustom(64, new System.Collections.Hashtable { { (byte)9, 2 } }, true);
+		other.Peer.Service();
+		Engine.Run(100);
+		Assert.False(PhotonClient.ActorNrList.Contains(2));
+		Assert.Equal("standby", me.actionState);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	}
 }
 
 // The Whale's casts (RPC_cast: its cast ring), its javelin, heavy weight's weight and grand tide's wave, which the player
