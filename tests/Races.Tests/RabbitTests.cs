@@ -79,6 +79,19 @@ public class RabbitTests
 		Assert.Empty(other.Codes());
 		Assert.Equal("standby", me.actionState);
 	}
+
+	// A sim pet (p_sim: every 45 s it freezes those near it) on a Rabbit in a mission, its code from the character's
+	// equipment and no pet model made for it (the player builds none): its timer comes round and nothing throws.
+	[Fact]
+	public void SimPetWithoutItsModelThrowsNothing()
+	{
+		Start();
+		Game.mGameType = 5;
+		me.pet = "p_sim1";
+		Engine.Run(2400);
+		Assert.Null(me.mPet);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
+	}
 }
 
 // The Rabbit's skills whose bodies other pieces hold (bounce0, PlaystatScanAnimation, RPC_shake, ..., contract): a Rabbit
