@@ -279,7 +279,7 @@ public partial class Chameleon : MonoBehaviour
 					}
 					else if (text2 == "p_sim")
 					{
-						if (!(float_2 < 45f))
+						if (!(float_2 < 45f) && mChar.mPet)
 						{
 							float_2 = 0f;
 							// The hero's own layer bit is removed by subtraction, not masking.
@@ -516,10 +516,13 @@ public partial class Chameleon : MonoBehaviour
 									}
 								}
 							}
-							StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
-							if (PhotonClient.IsInitialized())
+							if (mChar.mPet)
 							{
-								ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+								StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+								if (PhotonClient.IsInitialized())
+								{
+									ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+								}
 							}
 						}
 					}
