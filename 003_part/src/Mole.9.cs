@@ -305,7 +305,7 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_sim")
                     {
-                        if (!((double) float_6 < 45.0))
+                        if (!((double) float_6 < 45.0) && (bool) (UnityEngine.Object) mChar.mPet)
                         {
                             float_6 = 0.0f;
                             // Uses the hero's own layer without the "& 31" mask. Layers are below
@@ -523,9 +523,12 @@ public partial class Mole : MonoBehaviour
                                         target.RPC_AddDamage(645, int_7 + 4, int_7 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                 }
                             }
-                            StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, ((Transform) transform_0).forward, 645));
-                            if (PhotonClient.IsInitialized())
-                                ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                            if ((bool) (UnityEngine.Object) mChar.mPet)
+                            {
+                                StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, ((Transform) transform_0).forward, 645));
+                                if (PhotonClient.IsInitialized())
+                                    ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                            }
                         }
                     }
                     else if (petType == "p_mgb")
