@@ -423,12 +423,10 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_sim")
 					{
-						if(float_9>=45f)
+						if(float_9>=45f && characterControl.mPet)
 						{
 							float_9=0;
 							mask	= 130816-(1<<this.gameObject.layer);
-							// Unlike the melee pets, p_sim uses characterControl.mPet here
-							// without first checking that it exists.
 							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,5f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
@@ -572,9 +570,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 										targetChr.RPC_AddDamage(645,int_2+4,int_2+4,0 ,0.3f*Vector3.up, characterControl.ActorNr);
 								}
 							}
-							StartCoroutine(RPC_petEffect(characterControl.mPet.transform.position,myTransform.forward,645));
-							if(PhotonClient.IsInitialized())
-								ActionEvent("RPC_petEffect", characterControl.mPet.transform.position,myTransform.forward,645 );
+							if(characterControl.mPet) {
+								StartCoroutine(RPC_petEffect(characterControl.mPet.transform.position,myTransform.forward,645));
+								if(PhotonClient.IsInitialized())
+									ActionEvent("RPC_petEffect", characterControl.mPet.transform.position,myTransform.forward,645 );
+							}
 						}
 					}
 					else if(Stringf.getString(string_0,0,5)=="p_mgb")
