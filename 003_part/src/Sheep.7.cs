@@ -304,7 +304,7 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_sim":
-							if (float_6 >= (45)) {
+							if (float_6 >= (45) && mChar.mPet) {
 								float_6=0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(mChar.mPet.transform.position,
@@ -462,9 +462,11 @@ public partial class Sheep : ICharacter
 										cc.RPC_AddDamage(645,(int_0+4),(int_0+4),0,0.3f*Vector3.up,mChar.ActorNr);
 									}
 								}
-								StartCoroutine(RPC_petEffect(mChar.mPet.transform.position,transform_0.forward,645));
-								if (PhotonClient.IsInitialized()) {
-									ActionEvent("RPC_petEffect",mChar.mPet.transform.position,transform_0.forward,645);
+								if (mChar.mPet) {
+									StartCoroutine(RPC_petEffect(mChar.mPet.transform.position,transform_0.forward,645));
+									if (PhotonClient.IsInitialized()) {
+										ActionEvent("RPC_petEffect",mChar.mPet.transform.position,transform_0.forward,645);
+									}
 								}
 							}
 							break;
