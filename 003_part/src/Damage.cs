@@ -305,7 +305,10 @@ public class damageWordDisplay : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		elapsed += Time.deltaTime;
+		if (Event.current.type == EventType.Repaint)
+		{
+			elapsed += Time.deltaTime;
+		}
 		if (elapsed >= 1.5f || !Camera.main || Vector3.Dot(Camera.main.transform.forward, transform.position - Camera.main.transform.position) <= 0f)
 		{
 			UnityEngine.Object.Destroy(gameObject);
