@@ -287,6 +287,9 @@ public partial class Bison : MonoBehaviour {
 				}
 			}
 		}
+		// Reached only when the skill was interrupted before the impact: the owner's camera
+		// goes back to the distance recorded before the zoom-in.
+		if(mChar.isMine) myCam.StartCoroutine(myCam.AutoZoom(myDis, 0.2f));
 	}	
 	
 	
