@@ -103,7 +103,7 @@ public class M921_AncientForest2 : MonoBehaviour
     {
         var generator = this.onGameEvent_Coroutine_(data);
         StartCoroutine(generator);
-        return generator;
+        return new ArrayList().GetEnumerator();
     }
 
     /// <summary>
