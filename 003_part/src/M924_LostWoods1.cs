@@ -102,7 +102,7 @@ public class M924_LostWoods1 : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI() {
-		if(texture != null && Game.mGameState == eGameState.Normal && Time.time-Game.mGameTime < 2.0f) {
+		if(texture != null && Game.mGameState == eGameState.Normal && Time.time-Game.mStateTime < 2.0f) {
 			// The GUI is scaled for a virtual height of 1024, so layout numbers are in that space.
 			// offsetX is the matching virtual width; at 1920×1080 it is 1820.
 			GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.height/(float)1024, (float)Screen.height/(float)1024, 1.0f));
@@ -112,10 +112,10 @@ public class M924_LostWoods1 : MonoBehaviour {
 			var offsetX = (float)(1024*Screen.width/Screen.height);
 			GUI.depth = 1;
 			
-			var scale	= Mathf.SmoothStep(1.0f,1.2f,Time.time-Game.mGameTime);
+			var scale	= Mathf.SmoothStep(1.0f,1.2f,Time.time-Game.mStateTime);
 			// PingPong over one second fades the banner in during the first second and out during
 			// the next.
-			var alpha	= Mathf.SmoothStep(0.0f,1.0f,Mathf.PingPong(Time.time-Game.mGameTime,1.0f));
+			var alpha	= Mathf.SmoothStep(0.0f,1.0f,Mathf.PingPong(Time.time-Game.mStateTime,1.0f));
 			
 			var color	= GUI.color;
 			color.a		= alpha;
@@ -136,7 +136,7 @@ public class M924_LostWoods1 : MonoBehaviour {
 	public virtual IEnumerator onGameEvent(Hashtable data) {
 		var op = onGameEvent_Routine(data);
 		StartCoroutine(op);
-		return op;
+		return new ArrayList().GetEnumerator();
 	}
 	
 	private IEnumerator onGameEvent_Routine(Hashtable data) {
