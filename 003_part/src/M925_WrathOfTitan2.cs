@@ -126,7 +126,7 @@ public class M925_WrathOfTitan2 : MonoBehaviour
 	{
 		IEnumerator res = GameEventRoutine(data);
 		StartCoroutine(res);
-		return res;
+		return new ArrayList().GetEnumerator();
 	}
 
 	private IEnumerator GameEventRoutine(Hashtable data)
