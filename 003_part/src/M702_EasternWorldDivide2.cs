@@ -116,11 +116,11 @@ public class M702_EasternWorldDivide2 : MonoBehaviour
 
     public virtual IEnumerator onGameEvent(Hashtable data)
     {
-        // The coroutine is both started here and returned. A caller that also runs the returned
-        // enumerator would step the same iterator.
+        // The coroutine is started here; an empty enumerator is returned, so a caller that runs the
+        // result does not step the same iterator.
         IEnumerator enumerator = ProcessGameEvent(data);
         StartCoroutine(enumerator);
-        return enumerator;
+        return new ArrayList().GetEnumerator();
     }
 
     private IEnumerator ProcessGameEvent(Hashtable data)
