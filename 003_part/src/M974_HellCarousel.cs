@@ -129,18 +129,18 @@ public class M974_HellCarousel : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		// The start banner shows only during the first 2 seconds after mGameTime while the state
-		// is Normal.
-		if ((Object)(object)startTexture && Game.mGameState == eGameState.Normal && (double)(Time.time - Game.mGameTime) < 2.0)
+		// The start banner shows only during the first 2 seconds of Normal; mStateTime is set when
+		// StartEvent switches the state to Normal.
+		if ((Object)(object)startTexture && Game.mGameState == eGameState.Normal && (double)(Time.time - Game.mStateTime) < 2.0)
 		{
 			// GUI is laid out in a virtual space 1024 units tall; the width is derived from the
 			// aspect ratio, e.g. 1920x1080 gives 1820 units.
 			GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.height / 1024f, (float)Screen.height / 1024f, 1f));
 			float width = (float)(1024 * Screen.width / Screen.height);
 			GUI.depth = (1);
-			float scale = Mathf.SmoothStep(1f, 1.2f, Time.time - Game.mGameTime);
+			float scale = Mathf.SmoothStep(1f, 1.2f, Time.time - Game.mStateTime);
 			// PingPong over 1 second fades alpha in and back out across the 2 second window.
-			float alpha = Mathf.SmoothStep(0f, 1f, Mathf.PingPong(Time.time - Game.mGameTime, 1f));
+			float alpha = Mathf.SmoothStep(0f, 1f, Mathf.PingPong(Time.time - Game.mStateTime, 1f));
 			Color color = GUI.color;
 			color.a = alpha;
 			GUI.color = color;
