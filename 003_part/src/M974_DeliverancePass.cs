@@ -249,6 +249,7 @@ public class M974_DeliverancePass : MonoBehaviour
 						if ( Game.mGameState == eGameState.AllHold ) {					
 							story.close ();
 							gui.enabled = true;
+							mCamera.enabled = true;
 							
 							yield return new WaitForSeconds(1.0f);
 							if ( Game.mGameState == eGameState.AllHold ) {
