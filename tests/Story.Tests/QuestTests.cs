@@ -84,6 +84,16 @@ public class QuestTests
 		Assert.Equal(Enumerable.Range(121, 9).Select(c => Q1_LetterToBoldas_eng.getMessage(c)), Lines(60).Cast<string>());
 		Assert.Equal(2, System.Convert.ToInt32(replies.Got.Cast<Hashtable>().Single()[(byte)51]));
 	}
+
+	[Fact]
+	public void ASignPostReadAgainAfterTheSurveyIsReportedEndsItsTalk()
+	{
+		StartTown(1, 112); // both posts recorded and reported to Guroo
+		Q20_SurveyingSnowPath.TalkToSignPost1(camera);
+		Assert.Equal(new[] { Q20_SurveyingSnowPath_eng.getMessage(2012) }, Lines(10).Cast<string>());
+		Assert.Equal(eGameState.Normal, Game.mGameState);
+		Assert.Empty(replies.Got);
+	}
 }
 
 [Collection("engine")]
