@@ -105,6 +105,19 @@ public class MissionTests
 	}
 
 	[Fact]
+	public void DeliverancePassShowsTheStartBannerWhenPlayBegins()
+	{
+		Level("M974_DeliverancePass", 974, 5, "Wolf");
+		bool shown = false;
+		for (int i = 0; i < 1200 && !shown; i++) // the opening talk, then its first 2 s of play
+		{
+			Engine.Run(1);
+			shown = Game.mGameState == eGameState.Normal && GuiRecorder.LastFrame.Any(d => d.Control == "Texture" && d.Text == "start");
+		}
+		Assert.True(shown);
+	}
+
+	[Fact]
 	public void TheWindGodCatchingTheLastRunnerEndsWindsAmusement()
 	{
 		Level("M993_WindsAmusement", 993, 7, "Wolf");
