@@ -29,7 +29,7 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
     /// <summary>
     /// Main quest dialogue with Jamon, branching on PlayerData.QuestState: 0 plays the intro and
     /// moves to 1, 1 takes the ingredients and moves to 2 when there are enough, and 2 only repeats
-    /// a line. Any other stage plays nothing, but the game is left in Hold.
+    /// a line. Any other stage plays nothing and returns the game to Normal.
     /// </summary>
     public virtual IEnumerator TalkToJamonEvent()
     {
@@ -164,6 +164,12 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
             if (Game.mGameState != eGameState.Hold) yield break;
             Game.mGameState = eGameState.Normal;
         }
+        else
+        {
+            storyGui.close();
+            gameGui.enabled = true;
+            Game.mGameState = eGameState.Normal;
+        }
         // The extra frame before the coroutine ends does no work; every branch has already
         // restored Normal or exited early.
         yield return null;
@@ -180,7 +186,7 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
 
     /// <summary>
     /// Akola's dialogue never changes the quest stage or inventory. Stages 0 and 1 share one
-    /// four-line talk, stage 2 has one line, and any other stage leaves the game in Hold.
+    /// four-line talk, stage 2 has one line, and any other stage returns the game to Normal.
     /// </summary>
     public virtual IEnumerator TalkToKoalaEvent()
     {
@@ -238,6 +244,12 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
             gameGui.enabled = true;
             yield return new WaitForSeconds(1f);
             if (Game.mGameState != eGameState.Hold) yield break;
+            Game.mGameState = eGameState.Normal;
+        }
+        else
+        {
+            storyGui.close();
+            gameGui.enabled = true;
             Game.mGameState = eGameState.Normal;
         }
         yield return null;
@@ -374,6 +386,12 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
             if (Game.mGameState != eGameState.Hold) yield break;
             Game.mGameState = eGameState.Normal;
         }
+        else
+        {
+            storyGui.close();
+            gameGui.enabled = true;
+            Game.mGameState = eGameState.Normal;
+        }
         yield return null;
     }
 
@@ -406,8 +424,8 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
         float waitUntil = 0f;
         if (Game.mGameState != eGameState.Hold) yield break;
         int questState = PlayerData.QuestState;
-        // Stages 0 and 1 share message 8761 and stage 2 shows 8781; any other stage leaves the
-        // game in Hold.
+        // Stages 0 and 1 share message 8761 and stage 2 shows 8781; any other stage returns the
+        // game to Normal.
         if (questState == 0 || questState == 1)
         {
             storyGui.newStoryMessage("Koala", "Akola", Language.getMessage("Q87_EasyCookingInTheForest", 8761), eTalkType.friend);
@@ -432,6 +450,12 @@ public class Q87_EasyCookingInTheForest : MonoBehaviour
             gameGui.enabled = true;
             yield return new WaitForSeconds(1f);
             if (Game.mGameState != eGameState.Hold) yield break;
+            Game.mGameState = eGameState.Normal;
+        }
+        else
+        {
+            storyGui.close();
+            gameGui.enabled = true;
             Game.mGameState = eGameState.Normal;
         }
         yield return null;
