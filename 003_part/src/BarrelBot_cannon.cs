@@ -35,6 +35,7 @@ public class BarrelBot_cannon : MonoBehaviour {
 	
 	public void OnTriggerEnter(Collider mCollider)
 	{
+		if(projectileControl.isDestroyed) return;
 		//Detect collision
 		int  ownerID = projectileControl.OwnerID;
 		GameObject  ownerObj = (GameObject)PhotonClient.ActorNrList[ownerID];
@@ -63,6 +64,7 @@ public class BarrelBot_cannon : MonoBehaviour {
 			}
 			
 			// Every client removes its own copy, but only the owner reports the hit.
+			projectileControl.isDestroyed = true;
 			Object.Destroy(this.gameObject);
 		}
 	}
