@@ -41,6 +41,7 @@ public class CyborgMole_nAttack : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider mCollider)
 	{
+		if (this.projectileControl_0.isDestroyed) return;
 		int ownerID_ = this.projectileControl_0.OwnerID;
 		object obj_ = PhotonClient.ActorNrList[ownerID_];
 		if (!(obj_ is GameObject))
@@ -92,6 +93,7 @@ public class CyborgMole_nAttack : MonoBehaviour
 					}
 				}
 			}
+			this.projectileControl_0.isDestroyed = true;
 			UnityEngine.Object.Destroy(base.gameObject);
 		}
 	}
