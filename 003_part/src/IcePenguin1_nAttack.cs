@@ -32,6 +32,7 @@ public class IcePenguin1_nAttack : UnityEngine.MonoBehaviour
 
     public virtual bool OnTriggerEnter(UnityEngine.Collider mCollider)
     {
+        if (_projectileControl.isDestroyed) return false;
         if (PhotonClient.IsInitialized())
         {
             UnityEngine.GameObject hitRoot = mCollider.gameObject;
@@ -51,6 +52,7 @@ public class IcePenguin1_nAttack : UnityEngine.MonoBehaviour
             {
                 // Destroy is deferred to the end of the frame, so the rest of this method still
                 // runs.
+                _projectileControl.isDestroyed = true;
                 UnityEngine.Object.Destroy(gameObject);
                 // Only the shooter's client shows the effect, shares it and deals damage, so each
                 // hit counts once.
