@@ -40,6 +40,7 @@ public class IcePenguin2_nAttack : UnityEngine.MonoBehaviour
 
     public virtual bool OnTriggerEnter(UnityEngine.Collider mCollider)
     {
+        if (projectileControl.isDestroyed) return false;
         if (PhotonClient.IsInitialized())
         {
             UnityEngine.GameObject gameObject = mCollider.gameObject;
@@ -53,6 +54,7 @@ public class IcePenguin2_nAttack : UnityEngine.MonoBehaviour
             // client.
             if ((bool)characterControl && gameObject.layer != gameObject2.layer && gameObject.layer != 1 && gameObject.layer != 2)
             {
+                projectileControl.isDestroyed = true;
                 UnityEngine.Object.Destroy(this.gameObject);
                 if (characterControl.isMine)
                 {
