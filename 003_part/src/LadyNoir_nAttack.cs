@@ -72,6 +72,7 @@ public class LadyNoir_nAttack : MonoBehaviour
 
     public virtual bool OnTriggerEnter(Collider mCollider)
     {
+        if (this.projectileControl.isDestroyed) return false;
         if (PhotonClient.IsInitialized())
         {
             int ownerID = this.projectileControl.OwnerID;
@@ -89,6 +90,7 @@ public class LadyNoir_nAttack : MonoBehaviour
                 {
                     // Destroy is deferred to the end of the frame, so the owner-side hit handling
                     // below still runs.
+                    this.projectileControl.isDestroyed = true;
                     UnityEngine.Object.Destroy(this.gameObject);
                     if (characterControl.isMine)
                     {
