@@ -52,6 +52,7 @@ public class MadCocon_nAttack : MonoBehaviour
 
   public virtual void OnTriggerEnter(Collider mCollider)
   {
+    if (projectileControl.isDestroyed) return;
     if (PhotonClient.IsInitialized())
     {
       GameObject hitObject = mCollider.gameObject;
@@ -65,6 +66,7 @@ public class MadCocon_nAttack : MonoBehaviour
       // layer 1, so it also skips those objects.
       if ((bool)(UnityEngine.Object)ownerControl && hitObject.layer != owner.layer && hitObject.layer != 1 && hitObject.layer != 2)
       {
+        projectileControl.isDestroyed = true;
         UnityEngine.Object.Destroy(gameObject);
         // Only the owner's client reports the hit. It runs the handler locally, then passes it to
         // ActionEvent.
