@@ -35,6 +35,7 @@ public class PaperBug1_bookThrow : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider mCollider)
 	{
+		if (projectileControl.isDestroyed) return;
 		if (PhotonClient.IsInitialized())
 		{
 			GameObject mcolliderGameObject = mCollider.gameObject;
@@ -50,6 +51,7 @@ public class PaperBug1_bookThrow : MonoBehaviour
 			// never hit each other.
 			if ((bool)mcolliderGameObject && mcolliderGameObject.layer != gameObject.layer && mcolliderGameObject.layer != 1 && mcolliderGameObject.layer != 2)
 			{
+				projectileControl.isDestroyed = true;
 				UnityEngine.Object.Destroy(base.gameObject);
 				// Every client removes the book, but only the owner deals damage, so a hit counts
 				// once.
