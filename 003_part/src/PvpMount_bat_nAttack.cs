@@ -45,6 +45,7 @@ public class PvpMount_bat_nAttack : MonoBehaviour
 	
 	public virtual void OnTriggerEnter( Collider mCollider)
 	{
+		if (projectileControl.isDestroyed) return;
 		if (PhotonClient.IsInitialized())
 		{
 			GameObject _tmpo = mCollider.gameObject;
@@ -59,6 +60,7 @@ public class PvpMount_bat_nAttack : MonoBehaviour
 					{
 						// Destroy is deferred to the end of the frame, so the hit code below still
 						// runs.
+						projectileControl.isDestroyed = true;
 						UnityEngine.Object.Destroy(gameObject);
 						if (_owner.isMine)
 						{
