@@ -40,6 +40,7 @@ public class PvpMount_mole_nAttack : MonoBehaviour
 	
 	public virtual void OnTriggerEnter( Collider mCollider)
 	{
+		if (projectileControl.isDestroyed) return;
 		GameObject owner = (GameObject)PhotonClient.ActorNrList[projectileControl.OwnerID];
 		CharacterControl _owner = (CharacterControl)owner.GetComponent(typeof(CharacterControl));
 		// Ignores allies (the owner's layer) and projectile layers 1 and 2.
@@ -85,6 +86,7 @@ public class PvpMount_mole_nAttack : MonoBehaviour
 			}
 			// Runs on every client, so the projectile disappears everywhere, while damage is
 			// applied only by the owner.
+			projectileControl.isDestroyed = true;
 			UnityEngine.Object.Destroy(gameObject);
 		}
 	}
