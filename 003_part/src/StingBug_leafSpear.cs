@@ -15,6 +15,7 @@ public class StingBug_leafSpear : UnityEngine.MonoBehaviour {
         if (!(elapsed < projectileControl.life)) UnityEngine.Object.Destroy(this.gameObject);
     }
     public virtual bool OnTriggerEnter(UnityEngine.Collider mCollider) {
+        if (projectileControl.isDestroyed) return false;
         if (!PhotonClient.IsInitialized()) return false;
         int ownerId = projectileControl.OwnerID;
         UnityEngine.GameObject owner = (UnityEngine.GameObject)PhotonClient.ActorNrList[ownerId];
@@ -24,6 +25,7 @@ public class StingBug_leafSpear : UnityEngine.MonoBehaviour {
         if (hitLayer == owner.layer || hitLayer == 1 || hitLayer == 2) return false;
         // Every client destroys its own copy, but only the shooter's client plays the shared hit
         // effect and applies damage.
+        projectileControl.isDestroyed = true;
         UnityEngine.Object.Destroy(this.gameObject);
         if (!ownerControl.isMine) return false;
         UnityEngine.Vector3 hitPoint = mCollider.ClosestPointOnBounds(this.collider.bounds.center);
