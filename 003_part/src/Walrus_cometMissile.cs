@@ -33,6 +33,7 @@ public class Walrus_cometMissile : UnityEngine.MonoBehaviour
 
     public virtual bool OnTriggerEnter(UnityEngine.Collider mCollider)
     {
+        if (projectileControl_0.isDestroyed) return false;
         if (PhotonClient.IsInitialized())
         {
             UnityEngine.GameObject gameObject = ((UnityEngine.Component)mCollider).gameObject;
@@ -45,6 +46,7 @@ public class Walrus_cometMissile : UnityEngine.MonoBehaviour
             // puts every projectile on layer 1, so projectiles never strike each other.
             if ((bool)characterControl && gameObject.layer != gameObject2.layer && gameObject.layer != 1 && gameObject.layer != 2)
             {
+                projectileControl_0.isDestroyed = true;
                 UnityEngine.Object.Destroy(this.gameObject);
                 // Every client removes its copy, but only the owner's client plays the effect,
                 // broadcasts it and deals damage.
