@@ -56,8 +56,7 @@ public class Q4_DontSkipYourBreakfast : MonoBehaviour
                 // quest update or item removal still ahead.
                 if (Game.mGameState != eGameState.Hold) break;
 				// The same PlayerData.QuestState value decides the branch for both characters. Any
-				// value outside 0 to 4 closes nothing and leaves the game in Hold, with the story
-				// window still open.
+				// value outside 0 to 4 closes the story window and returns the game to Normal.
 				int FahQuestState = PlayerData.QuestState;
 				if (FahQuestState == 0)
                 {
@@ -298,6 +297,9 @@ public class Q4_DontSkipYourBreakfast : MonoBehaviour
                 }
                 else
                 {
+                    storyGui.close();
+                    gameGui.enabled = true;
+                    Game.mGameState = eGameState.Normal;
                     break;
                 }
             }
@@ -678,6 +680,9 @@ public class Q4_DontSkipYourBreakfast : MonoBehaviour
                 }
                 else
                 {
+                    storyGui.close();
+                    gameGui.enabled = true;
+                    Game.mGameState = eGameState.Normal;
                     break;
                 }
             }
@@ -898,6 +903,9 @@ public class Q4_DontSkipYourBreakfast : MonoBehaviour
 				}
 				else
 				{
+                    storyGui.close();
+                    gameGui.enabled = true;
+                    Game.mGameState = eGameState.Normal;
                     break;
                 }
             }
@@ -1265,6 +1273,9 @@ public class Q4_DontSkipYourBreakfast : MonoBehaviour
                 }
                 else
                 {
+                    storyGui.close();
+                    gameGui.enabled = true;
+                    Game.mGameState = eGameState.Normal;
                     break;
                 }
             }
