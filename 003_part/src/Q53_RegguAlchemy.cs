@@ -29,8 +29,8 @@ public class Q53_RegguAlchemy : MonoBehaviour
 	
 	/// <summary>
 	/// Plays the dialogue branch that matches PlayerData.QuestState: 0 gives the task, 1 checks and
-	/// takes materials, 2 thanks the player. Any other step value shows nothing and leaves the game
-	/// in Hold with the story window open.
+	/// takes materials, 2 thanks the player. Any other step value shows nothing, closes the story
+	/// window and returns the game to Normal.
 	/// </summary>
 	public IEnumerator TalkToRegguEvent()
 	{
@@ -309,6 +309,12 @@ public class Q53_RegguAlchemy : MonoBehaviour
 						}
 						else
 							yield break;
+				}
+				else
+				{
+					rStoryGui.close();
+					rGameGui.enabled = true;
+					Game.mGameState = eGameState.Normal;
 				}
 			}
 			else
@@ -607,6 +613,12 @@ public class Q53_RegguAlchemy : MonoBehaviour
 						}
 						else
 							yield break;
+				}
+				else
+				{
+					rStoryGui.close();
+					rGameGui.enabled = true;
+					Game.mGameState = eGameState.Normal;
 				}
 			}
 			else
