@@ -37,8 +37,8 @@ public class Q57_NewTasteSalad : MonoBehaviour
 
 	/// <summary>
 	/// Yves dialogue. It branches on PlayerData.QuestState: 0 starts the quest, 1 to 3 check for
-	/// d_sld4, and 4 replays a closing line. Any other value leaves the game in Hold, because no
-	/// branch restores Normal.
+	/// d_sld4, and 4 replays a closing line. Any other value closes the story window and restores
+	/// Normal.
 	/// </summary>
 	public IEnumerator TalkToYvesEvent()
 	{
@@ -186,6 +186,12 @@ public class Q57_NewTasteSalad : MonoBehaviour
 			((Behaviour) gameGui).enabled = true;
 			yield return new WaitForSeconds(1f);
 			if (Game.mGameState != eGameState.Hold) yield break;
+			Game.mGameState = eGameState.Normal;
+		}
+		else
+		{
+			storyGui.close();
+			((Behaviour) gameGui).enabled = true;
 			Game.mGameState = eGameState.Normal;
 		}
 	}
@@ -402,6 +408,12 @@ public class Q57_NewTasteSalad : MonoBehaviour
 			if (Game.mGameState != eGameState.Hold) yield break;
 			Game.mGameState = eGameState.Normal;
 		}
+		else
+		{
+			storyGui.close();
+			((Behaviour) gameGui).enabled = true;
+			Game.mGameState = eGameState.Normal;
+		}
 	}
 
 	/// <summary>
@@ -535,6 +547,12 @@ public class Q57_NewTasteSalad : MonoBehaviour
 			((Behaviour) gameGui).enabled = true;
 			yield return new WaitForSeconds(1f);
 			if (Game.mGameState != eGameState.Hold) yield break;
+			Game.mGameState = eGameState.Normal;
+		}
+		else
+		{
+			storyGui.close();
+			((Behaviour) gameGui).enabled = true;
 			Game.mGameState = eGameState.Normal;
 		}
 	}
@@ -742,6 +760,12 @@ public class Q57_NewTasteSalad : MonoBehaviour
 			((Behaviour) gameGui).enabled = true;
 			yield return new WaitForSeconds(1f);
 			if (Game.mGameState != eGameState.Hold) yield break;
+			Game.mGameState = eGameState.Normal;
+		}
+		else
+		{
+			storyGui.close();
+			((Behaviour) gameGui).enabled = true;
 			Game.mGameState = eGameState.Normal;
 		}
 	}
