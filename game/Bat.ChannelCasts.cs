@@ -8,9 +8,9 @@ using UnityScript.Lang;
 
 public partial class Bat
 {
-	internal sealed partial class akx : GenericGenerator<WaitForSeconds>
+	internal sealed partial class EchoesGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class aky : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class EchoesEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -59,7 +59,7 @@ public partial class Bat
 							qll = 0;
 							if (qlj.length > 0)
 							{
-								akx.aky aky = this;
+								EchoesGenerator.EchoesEnumerator aky = this;
 								object obj = qlj[UnityEngine.Random.Range(0, qlj.length)];
 								if (!(obj is GameObject))
 								{
@@ -183,7 +183,7 @@ public partial class Bat
 
 			internal Bat qlt;
 
-			public aky(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+			public EchoesEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
 			{
 				qlq = mPos;
 				qlr = tDir;
@@ -200,7 +200,7 @@ public partial class Bat
 
 		internal Bat self;
 
-		public akx(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+		public EchoesGenerator(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -210,7 +210,7 @@ public partial class Bat
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aky(position, direction, skillLevel, self);
+			return new EchoesEnumerator(position, direction, skillLevel, self);
 		}
 	}
 
@@ -872,10 +872,10 @@ public partial class Bat
 	}
 
 	[Serializable]
-	internal sealed partial class alf : GenericGenerator<WaitForSeconds>
+	internal sealed partial class GuardianOfTheNightCastGenerator : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed partial class alg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class GuardianOfTheNightCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal Bat_guardianOfTheNight qnw;
 
@@ -889,7 +889,7 @@ public partial class Bat
 
 			internal Bat qob;
 
-			public alg(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+			public GuardianOfTheNightCastEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
 			{
 				qny = mPos;
 				qnz = tDir;
@@ -928,7 +928,7 @@ public partial class Bat
 
 		internal Bat qnv;
 
-		public alf(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
+		public GuardianOfTheNightCastGenerator(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
 		{
 			qns = mPos;
 			qnt = tDir;
@@ -938,7 +938,7 @@ public partial class Bat
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new alg(qns, qnt, qnu, qnv);
+			return new GuardianOfTheNightCastEnumerator(qns, qnt, qnu, qnv);
 		}
 	}
 }

@@ -3,9 +3,9 @@ using System.Collections;
 
 public partial class Bat : MonoBehaviour
 {
-	internal sealed partial class alo : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class ConfusionCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal sealed partial class alp : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class ConfusionCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -195,7 +195,7 @@ public partial class Bat : MonoBehaviour
 
 			internal Bat qqk;
 
-			public alp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+			public ConfusionCastEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
 			{
 				qqg = mPos;
 				qqh = tDir;
@@ -215,7 +215,7 @@ public partial class Bat : MonoBehaviour
 
 		internal Bat self;
 
-		public alo(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+		public ConfusionCastGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -226,12 +226,12 @@ public partial class Bat : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new alp(position, direction, targetId, skillLevel, self);
+			return new ConfusionCastEnumerator(position, direction, targetId, skillLevel, self);
 		}
 	}
 	
 	[System.Serializable]
-	internal sealed class alq : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class HateTransferCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 		
@@ -243,7 +243,7 @@ public partial class Bat : MonoBehaviour
 		
 		internal Bat owner;
 		
-		public alq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+		public HateTransferCastGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -258,11 +258,11 @@ public partial class Bat : MonoBehaviour
 		/// </summary>
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new alq.alr(position, direction, targetID, skillLevel, owner);
+			return new HateTransferCastGenerator.HateTransferCastEnumerator(position, direction, targetID, skillLevel, owner);
 		}
 
 		[System.Serializable]
-		internal sealed class alr : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class HateTransferCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject target;
 			
@@ -292,7 +292,7 @@ public partial class Bat : MonoBehaviour
 			
 			internal Bat owner;
 			
-			public alr(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+			public HateTransferCastEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -439,7 +439,7 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class als : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class SwapCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 		
@@ -449,7 +449,7 @@ public partial class Bat : MonoBehaviour
 		
 		internal Bat owner;
 		
-		public als(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
+		public SwapCastGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -459,11 +459,11 @@ public partial class Bat : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new als.alt(position, direction, targetID, owner);
+			return new SwapCastGenerator.SwapCastEnumerator(position, direction, targetID, owner);
 		}
 
 		[System.Serializable]
-		internal sealed class alt : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class SwapCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject target;
 			
@@ -475,7 +475,7 @@ public partial class Bat : MonoBehaviour
 			
 			internal Bat owner;
 			
-			public alt(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
+			public SwapCastEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -605,7 +605,7 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class alu : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class DreamDazzleCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 		
@@ -617,7 +617,7 @@ public partial class Bat : MonoBehaviour
 		
 		internal Bat owner;
 		
-		public alu(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+		public DreamDazzleCastGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -628,11 +628,11 @@ public partial class Bat : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new alu.alv(position, direction, targetID, skillLevel, owner);
+			return new DreamDazzleCastGenerator.DreamDazzleCastEnumerator(position, direction, targetID, skillLevel, owner);
 		}
 
 		[System.Serializable]
-		internal sealed class alv : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class DreamDazzleCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject target;
 			
@@ -660,7 +660,7 @@ public partial class Bat : MonoBehaviour
 			
 			internal Bat owner;
 			
-			public alv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
+			public DreamDazzleCastEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -808,7 +808,7 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class alw : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class DreamDazzleHitGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal int targetID;
 		
@@ -816,7 +816,7 @@ public partial class Bat : MonoBehaviour
 		
 		internal Bat owner;
 		
-		public alw(int tID, int sLv, Bat self_)
+		public DreamDazzleHitGenerator(int tID, int sLv, Bat self_)
 		{
 			targetID = tID;
 			skillLevel = sLv;
@@ -825,11 +825,11 @@ public partial class Bat : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new alw.alx(targetID, skillLevel, owner);
+			return new DreamDazzleHitGenerator.DreamDazzleHitEnumerator(targetID, skillLevel, owner);
 		}
 
 		[System.Serializable]
-		internal sealed class alx : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class DreamDazzleHitEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject target;
 			
@@ -843,7 +843,7 @@ public partial class Bat : MonoBehaviour
 			
 			internal Bat owner;
 			
-			public alx(int tID, int sLv, Bat self_)
+			public DreamDazzleHitEnumerator(int tID, int sLv, Bat self_)
 			{
 				targetID = tID;
 				skillLevel = sLv;

@@ -473,7 +473,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) {
-        return new Bat.anx(mPos, tID, this).GetEnumerator();
+        return new Bat.DealActionHitRoutine(mPos, tID, this).GetEnumerator();
     }
     
     public void activateIcon(int nID) {
@@ -486,7 +486,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID) {
-        return new Bat.anz(mPos, tDir, tID, this).GetEnumerator();
+        return new Bat.ActivateIconEffectRoutine(mPos, tDir, tID, this).GetEnumerator();
     }
     
     public void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID) {
@@ -510,15 +510,15 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator RPC_ko(UnityScript.Lang.Array nArray) {
-        return new Bat.aob(nArray, this).GetEnumerator();
+        return new Bat.DealKORoutine(nArray, this).GetEnumerator();
     }
     
     public IEnumerator RPC_dead(UnityScript.Lang.Array nArray) {
-        return new Bat.aod(nArray, this).GetEnumerator();
+        return new Bat.ExecuteRoutine(nArray, this).GetEnumerator();
     }
     
     public IEnumerator RPC_revive(UnityScript.Lang.Array nArray) {
-        return new Bat.aof(nArray, this).GetEnumerator();
+        return new Bat.ReviveRoutine(nArray, this).GetEnumerator();
     }
     
     public int getCritPlus(int nDmg) {
@@ -537,7 +537,7 @@ public partial class Bat : MonoBehaviour {
     }
     
     public IEnumerator onNormalAttackHit(GameObject hitObject) {
-        return new Bat.aoh(hitObject, this).GetEnumerator();
+        return new Bat.WeaponDamageRoutine(hitObject, this).GetEnumerator();
     }
     
     [System.Serializable]
@@ -640,10 +640,10 @@ public partial class Bat : MonoBehaviour {
         }
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class anx : Routine { public anx(Vector3 mPos, int tID, Bat self_) : base(self_.dealActionHit(mPos, tID)) {} }
-    internal sealed class anz : Routine { public anz(Vector3 mPos, Vector3 tDir, int tID, Bat self_) : base(self_.activateIconEffect(mPos, tDir, tID)) {} }
-    internal sealed class aob : Routine { public aob(UnityScript.Lang.Array nArray, Bat self_) : base(self_.dealKO(nArray)) {} }
-    internal sealed class aod : Routine { public aod(UnityScript.Lang.Array nArray, Bat self_) : base(self_.execute(nArray)) {} }
-    internal sealed class aof : Routine { public aof(UnityScript.Lang.Array nArray, Bat self_) : base(self_.revive(nArray)) {} }
-    internal sealed class aoh : Routine { public aoh(GameObject hitObject, Bat self_) : base(self_.weaponDamage(hitObject)) {} }
+    internal sealed class DealActionHitRoutine : Routine { public DealActionHitRoutine(Vector3 mPos, int tID, Bat self_) : base(self_.dealActionHit(mPos, tID)) {} }
+    internal sealed class ActivateIconEffectRoutine : Routine { public ActivateIconEffectRoutine(Vector3 mPos, Vector3 tDir, int tID, Bat self_) : base(self_.activateIconEffect(mPos, tDir, tID)) {} }
+    internal sealed class DealKORoutine : Routine { public DealKORoutine(UnityScript.Lang.Array nArray, Bat self_) : base(self_.dealKO(nArray)) {} }
+    internal sealed class ExecuteRoutine : Routine { public ExecuteRoutine(UnityScript.Lang.Array nArray, Bat self_) : base(self_.execute(nArray)) {} }
+    internal sealed class ReviveRoutine : Routine { public ReviveRoutine(UnityScript.Lang.Array nArray, Bat self_) : base(self_.revive(nArray)) {} }
+    internal sealed class WeaponDamageRoutine : Routine { public WeaponDamageRoutine(GameObject hitObject, Bat self_) : base(self_.weaponDamage(hitObject)) {} }
 }

@@ -7,9 +7,9 @@ using UnityEngine;
 
 public partial class Bat : UnityEngine.MonoBehaviour
 {
-	internal sealed partial class ana : GenericGenerator<WaitForSeconds>
+	internal sealed partial class NefariousWhipHitGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class anb : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class NefariousWhipHitEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Iterator body for the repeated area strike. State 0 runs once, state 2 is one
@@ -138,7 +138,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 			internal Bat rav;
 
-			public anb(int tID, Bat self_)
+			public NefariousWhipHitEnumerator(int tID, Bat self_)
 			{
 				rau = tID;
 				rav = self_;
@@ -149,7 +149,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 		internal Bat self;
 
-		public ana(int tID, Bat self_)
+		public NefariousWhipHitGenerator(int tID, Bat self_)
 		{
 			targetId = tID;
 			self = self_;
@@ -157,7 +157,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new anb(targetId, self);
+			return new NefariousWhipHitEnumerator(targetId, self);
 		}
 	}
 
@@ -166,7 +166,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 	/// owner fires the cast RPC.
 	/// </summary>
 	[Serializable]
-	internal sealed class anc : GenericGenerator<WaitForSeconds>
+	internal sealed class BlackServantGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -176,7 +176,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 		internal Bat self_;
 
-		public anc(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
+		public BlackServantGenerator(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -186,11 +186,11 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Bat.anc.ane(mPos, tDir, tID, self_);
+			return new Bat.BlackServantGenerator.BlackServantEnumerator(mPos, tDir, tID, self_);
 		}
 
 		[Serializable]
-		internal sealed class ane : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class BlackServantEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal float castEndTime;
 
@@ -208,7 +208,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 			internal Bat self_;
 
-			public ane(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
+			public BlackServantEnumerator(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -379,7 +379,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 	/// component matched to its hero type.
 	/// </summary>
 	[Serializable]
-	internal sealed class anf : GenericGenerator<WaitForSeconds>
+	internal sealed class BlackServantCastGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -389,7 +389,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 		internal Bat self_;
 
-		public anf(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
+		public BlackServantCastGenerator(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -399,11 +399,11 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Bat.anf.ang(mPos, tDir, tID, self_);
+			return new Bat.BlackServantCastGenerator.BlackServantCastEnumerator(mPos, tDir, tID, self_);
 		}
 
 		[Serializable]
-		internal sealed class ang : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class BlackServantCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal GameObject hitObject;
 
@@ -419,7 +419,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 			internal Bat self_;
 
-			public ang(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
+			public BlackServantCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, Bat self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -643,22 +643,22 @@ public partial class Bat : UnityEngine.MonoBehaviour
 	/// Borrowed fang skill. It strikes up to 6 nearby targets in sequence, 0.2 s apart.
 	/// </summary>
 	[Serializable]
-	internal sealed class anh : GenericGenerator<WaitForSeconds>
+	internal sealed class ObsidianFangGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Bat self_;
 
-		public anh(Bat self_)
+		public ObsidianFangGenerator(Bat self_)
 		{
 			this.self_ = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Bat.anh.ani(self_);
+			return new Bat.ObsidianFangGenerator.ObsidianFangEnumerator(self_);
 		}
 
 		[Serializable]
-		internal sealed class ani : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class ObsidianFangEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int supportLv;
 
@@ -680,7 +680,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 			internal Bat self_;
 
-			public ani(Bat self_)
+			public ObsidianFangEnumerator(Bat self_)
 			{
 				this.self_ = self_;
 			}
@@ -817,13 +817,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 	/// after 0.2 s.
 	/// </summary>
 	[Serializable]
-	internal sealed class anj : GenericGenerator<WaitForSeconds>
+	internal sealed class AssassinateGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal int tID;
 
 		internal Bat self_;
 
-		public anj(int tID, Bat self_)
+		public AssassinateGenerator(int tID, Bat self_)
 		{
 			this.tID = tID;
 			this.self_ = self_;
@@ -831,11 +831,11 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Bat.anj.ank(tID, self_);
+			return new Bat.AssassinateGenerator.AssassinateEnumerator(tID, self_);
 		}
 
 		[Serializable]
-		internal sealed class ank : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class AssassinateEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal GameObject targetObject;
 
@@ -851,7 +851,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
 			internal Bat self_;
 
-			public ank(int tID, Bat self_)
+			public AssassinateEnumerator(int tID, Bat self_)
 			{
 				this.tID = tID;
 				this.self_ = self_;

@@ -233,17 +233,17 @@ public partial class Bat : MonoBehaviour
     public virtual System.Collections.IEnumerator RPC_curse_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return curse(mPos, tDir, tID, sLv); }
     public virtual System.Collections.IEnumerator RPC_nightmare_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new NightmareChannelGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_doom_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DoomCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_echoes(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new akx(mPos, tDir, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_echoes(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new EchoesGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_guardianOfTheNight(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new GuardianChannelGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_guardianOfTheNight_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alf(mPos, tDir, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_guardianOfTheNight_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new GuardianOfTheNightCastGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_mirageOrb_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return t3_mirageOrb(mPos, tDir, sLv); }
     public virtual System.Collections.IEnumerator RPC_shadowIllusion_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return t3_shadowIllusion(mPos, tDir, sLv); }
     public virtual System.Collections.IEnumerator RPC_blind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return t3_blind(mPos, tDir, tID, sLv); }
-    public virtual System.Collections.IEnumerator RPC_confusion_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alo(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_hateTransfer_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alq(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_swap_cast(Vector3 mPos, Vector3 tDir, int tID) { return new als(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_dreamDazzle_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alu(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_dreamDazzle_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new alw(tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_confusion_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ConfusionCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_hateTransfer_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new HateTransferCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_swap_cast(Vector3 mPos, Vector3 tDir, int tID) { return new SwapCastGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_dreamDazzle_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DreamDazzleCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_dreamDazzle_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DreamDazzleHitGenerator(tID, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_phantasmBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new aly(mPos, tDir, tID, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_phantasmBlast_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ama(tID, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_charm_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new amc(mPos, tDir, tID, sLv, this).GetEnumerator(); }
@@ -253,11 +253,11 @@ public partial class Bat : MonoBehaviour
     public virtual System.Collections.IEnumerator RPC_shame_cast(Vector3 mPos, Vector3 tDir, int tID) { return shame(mPos, tDir, tID); }
     public virtual System.Collections.IEnumerator RPC_darkStalker_cast(Vector3 mPos, Vector3 tDir, int tID) { return darkStalker(mPos, tDir, tID); }
     public virtual System.Collections.IEnumerator RPC_soulEater(Vector3 mPos, Vector3 tDir, int tID) { return soulEater(mPos, tDir, tID); }
-    public virtual System.Collections.IEnumerator RPC_blackServant(Vector3 mPos, Vector3 tDir, int tID) { return new anc(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_blackServant_cast(Vector3 mPos, Vector3 tDir, int tID) { return new anf(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_nefariousWhip_hit(Vector3 mPos, Vector3 tDir, int tID) { return new ana(tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { return new anh(this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { return new anj(tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_blackServant(Vector3 mPos, Vector3 tDir, int tID) { return new BlackServantGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_blackServant_cast(Vector3 mPos, Vector3 tDir, int tID) { return new BlackServantCastGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_nefariousWhip_hit(Vector3 mPos, Vector3 tDir, int tID) { return new NefariousWhipHitGenerator(tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { return new ObsidianFangGenerator(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { return new AssassinateGenerator(tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { return new anl(this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) { return new ann(this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new anp(eType, mPos, tDir, this).GetEnumerator(); }

@@ -7,14 +7,14 @@ using Boo.Lang.Runtime;
 
 public partial class Bison : MonoBehaviour
 {
-	internal sealed partial class aqb : GenericGenerator<WaitForSeconds>
+	internal sealed partial class CAttack2Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 rxn;
 		internal Vector3 rxo;
 		internal int rxp;
 		internal Bison rxq;
 
-		public aqb(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
+		public CAttack2Generator(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
 		{
 			rxn = mPos;
 			rxo = tDir;
@@ -24,10 +24,10 @@ public partial class Bison : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aqb.aqc(rxn, rxo, rxp, rxq);
+			return new CAttack2Generator.CAttack2Enumerator(rxn, rxo, rxp, rxq);
 		}
 
-		internal sealed partial class aqc : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class CAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int rxr;
 			internal int rxs;
@@ -50,7 +50,7 @@ public partial class Bison : MonoBehaviour
 			internal int ryj;
 			internal Bison ryk;
 
-			public aqc(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
+			public CAttack2Enumerator(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
 			{
 				ryh = mPos;
 				ryi = tDir;
@@ -344,12 +344,12 @@ public partial class Bison : MonoBehaviour
 	}
 	
 	[Serializable]
-	internal sealed class aqd : GenericGenerator<WaitForSeconds>
+	internal sealed class CAttack0Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Bison owner;
 		
-		public aqd(Vector3 mPos, Bison self_) : base()
+		public CAttack0Generator(Vector3 mPos, Bison self_) : base()
 		{
 			position = mPos;
 			owner = self_;
@@ -357,7 +357,7 @@ public partial class Bison : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aqd.Enumerator(position, owner);
+			return new CAttack0Generator.Enumerator(position, owner);
 		}
 		
 		[Serializable]
@@ -407,14 +407,14 @@ public partial class Bison : MonoBehaviour
 	}
 	
 	[Serializable]
-	internal sealed class aqf : GenericGenerator<WaitForSeconds>
+	internal sealed class EnrageGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal int level;
 		internal Bison owner;
 		
-		public aqf(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		public EnrageGenerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 		{
 			position = mPos;
 			direction = tDir;
@@ -424,7 +424,7 @@ public partial class Bison : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aqf.Enumerator(position, direction, level, owner);
+			return new EnrageGenerator.Enumerator(position, direction, level, owner);
 		}
 		
 		[Serializable]
@@ -563,14 +563,14 @@ public partial class Bison : MonoBehaviour
 	}
 	
 	[Serializable]
-	internal sealed class aqh : GenericGenerator<WaitForSeconds>
+	internal sealed class SlamGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal int level;
 		internal Bison owner;
 		
-		public aqh(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		public SlamGenerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 		{
 			position = mPos;
 			direction = tDir;
@@ -580,7 +580,7 @@ public partial class Bison : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aqh.Enumerator(position, direction, level, owner);
+			return new SlamGenerator.Enumerator(position, direction, level, owner);
 		}
 		
 		[Serializable]
@@ -777,14 +777,14 @@ public partial class Bison : MonoBehaviour
 	}
 	
 	[Serializable]
-	internal sealed partial class aqj : GenericGenerator<WaitForSeconds>
+	internal sealed partial class TrampleGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 rzm;
 		internal Vector3 rzn;
 		internal int rzo;
 		internal Bison rzp;
 		
-		public aqj(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+		public TrampleGenerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 		{
 			rzm = mPos;
 			rzn = tDir;
@@ -794,11 +794,11 @@ public partial class Bison : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aqj.aqk(rzm, rzn, rzo, rzp);
+			return new TrampleGenerator.TrampleEnumerator(rzm, rzn, rzo, rzp);
 		}
 		
 		[Serializable]
-		internal sealed partial class aqk : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class TrampleEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int rzq;
 			internal int rzr;
@@ -813,7 +813,7 @@ public partial class Bison : MonoBehaviour
 			internal int saa;
 			internal Bison sab;
 			
-			public aqk(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
+			public TrampleEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 			{
 				rzy = mPos;
 				rzz = tDir;

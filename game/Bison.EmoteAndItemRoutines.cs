@@ -230,7 +230,7 @@ public partial class Bison : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class ash : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class SpecialEffectGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
         internal Vector3 direction;
@@ -241,7 +241,7 @@ public partial class Bison : MonoBehaviour
         /// Captures the launch position, direction, id and owning hero. Each call to GetEnumerator
         /// starts a fresh run with these values.
         /// </summary>
-        public ash(Vector3 mPos, Vector3 tDir, int tID, Bison self_)
+        public SpecialEffectGenerator(Vector3 mPos, Vector3 tDir, int tID, Bison self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -251,11 +251,11 @@ public partial class Bison : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new ash.asi(this.position, this.direction, this.id, this.owner);
+            return new SpecialEffectGenerator.SpecialEffectEnumerator(this.position, this.direction, this.id, this.owner);
         }
 
         [Serializable]
-        internal sealed partial class asi : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class SpecialEffectEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// The enumerator's working state is kept in fields so it survives between steps.
@@ -346,7 +346,7 @@ public partial class Bison : MonoBehaviour
             internal int id;
             internal Bison owner;
 
-            public asi(Vector3 mPos, Vector3 tDir, int tID, Bison self_)
+            public SpecialEffectEnumerator(Vector3 mPos, Vector3 tDir, int tID, Bison self_)
             {
                 this.position = mPos;
                 this.direction = tDir;

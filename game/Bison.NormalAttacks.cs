@@ -7,13 +7,13 @@ using UnityScript.Lang;
 
 public partial class Bison : MonoBehaviour
 {
-	internal sealed partial class app : GenericGenerator<WaitForSeconds>
+	internal sealed partial class NAttack1Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 rrj;
 		internal Vector3 rrk;
 		internal Bison rrl;
 
-		public app(Vector3 mPos, Vector3 tDir, Bison self_)
+		public NAttack1Generator(Vector3 mPos, Vector3 tDir, Bison self_)
 		{
 			rrj = mPos;
 			rrk = tDir;
@@ -22,10 +22,10 @@ public partial class Bison : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new apq(rrj, rrk, rrl);
+			return new NAttack1Enumerator(rrj, rrk, rrl);
 		}
 
-		internal sealed partial class apq : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class NAttack1Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal UnityScript.Lang.Array rrm;
 			internal GameObject rrn;
@@ -55,7 +55,7 @@ public partial class Bison : MonoBehaviour
 			internal Vector3 rsl;
 			internal Bison rsm;
 
-			public apq(Vector3 mPos, Vector3 tDir, Bison self_)
+			public NAttack1Enumerator(Vector3 mPos, Vector3 tDir, Bison self_)
 			{
 				rsk = mPos;
 				rsl = tDir;
@@ -300,13 +300,13 @@ public partial class Bison : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class apr : GenericGenerator<WaitForSeconds>
+	internal sealed class NAttack2Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 tDir;
 
 		internal Bison self;
 
-		public apr(Vector3 tDir, Bison self_)
+		public NAttack2Generator(Vector3 tDir, Bison self_)
 		{
 			this.tDir = tDir;
 			self = self_;
@@ -570,13 +570,13 @@ public partial class Bison : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed class apt : GenericGenerator<WaitForSeconds>
+	internal sealed class NAttack3Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 tDir;
 
 		internal Bison self;
 
-		public apt(Vector3 tDir, Bison self_)
+		public NAttack3Generator(Vector3 tDir, Bison self_)
 		{
 			this.tDir = tDir;
 			self = self_;
@@ -845,28 +845,28 @@ public partial class Bison : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed partial class apv : GenericGenerator<WaitForSeconds>
+	internal sealed partial class NAttack4Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Bison rur;
 
-		public apv(Bison self_)
+		public NAttack4Generator(Bison self_)
 		{
 			rur = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new apw(rur);
+			return new NAttack4Enumerator(rur);
 		}
 
 		// The body of this coroutine is Bison.onSp2 (Bison.8.cs); this runs it step by step.
 		[System.Serializable]
-		internal sealed class apw : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class NAttack4Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal IEnumerator rus;
 			internal Bison rut;
 
-			public apw(Bison self_)
+			public NAttack4Enumerator(Bison self_)
 			{
 				rut = self_;
 			}

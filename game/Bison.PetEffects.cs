@@ -691,7 +691,7 @@ public partial class Bison : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new asn(mPos, tID, this).GetEnumerator();
+        return new DoEffectRoutine(mPos, tID, this).GetEnumerator();
     }
 
     /// <summary>
@@ -712,7 +712,7 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new asp(mPos, tDir, tID, this).GetEnumerator();
+        return new AbilityCRoutine(mPos, tDir, tID, this).GetEnumerator();
     }
 
     /// <summary>
@@ -754,17 +754,17 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        return new asr(nArray, this).GetEnumerator();
+        return new ExecuteSPattackRoutine(nArray, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        return new ast(nArray, this).GetEnumerator();
+        return new DeadRoutine(nArray, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        return new asv(nArray, this).GetEnumerator();
+        return new ReviveRoutine(nArray, this).GetEnumerator();
     }
 
     /// <summary>
@@ -812,7 +812,7 @@ public partial class Bison : MonoBehaviour
 
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        return new asx(hitObject, this).GetEnumerator();
+        return new NormalAttackRoutine(hitObject, this).GetEnumerator();
     }
 
     public virtual void Main()
@@ -886,10 +886,10 @@ public partial class Bison : MonoBehaviour
         }
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class asn : Routine { public asn(Vector3 mPos, int tID, Bison self_) : base(self_.doEffect(mPos, tID)) {} }
-    internal sealed class asp : Routine { public asp(Vector3 mPos, Vector3 tDir, int tID, Bison self_) : base(self_.abilityC(mPos, tDir, tID)) {} }
-    internal sealed class asr : Routine { public asr(UnityScript.Lang.Array nArray, Bison self_) : base(self_.executeSPattack(nArray)) {} }
-    internal sealed class ast : Routine { public ast(UnityScript.Lang.Array nArray, Bison self_) : base(self_.dead(nArray)) {} }
-    internal sealed class asv : Routine { public asv(UnityScript.Lang.Array nArray, Bison self_) : base(self_.revive(nArray)) {} }
-    internal sealed class asx : Routine { public asx(GameObject hitObject, Bison self_) : base(self_.normalAttack(hitObject)) {} }
+    internal sealed class DoEffectRoutine : Routine { public DoEffectRoutine(Vector3 mPos, int tID, Bison self_) : base(self_.doEffect(mPos, tID)) {} }
+    internal sealed class AbilityCRoutine : Routine { public AbilityCRoutine(Vector3 mPos, Vector3 tDir, int tID, Bison self_) : base(self_.abilityC(mPos, tDir, tID)) {} }
+    internal sealed class ExecuteSPattackRoutine : Routine { public ExecuteSPattackRoutine(UnityScript.Lang.Array nArray, Bison self_) : base(self_.executeSPattack(nArray)) {} }
+    internal sealed class DeadRoutine : Routine { public DeadRoutine(UnityScript.Lang.Array nArray, Bison self_) : base(self_.dead(nArray)) {} }
+    internal sealed class ReviveRoutine : Routine { public ReviveRoutine(UnityScript.Lang.Array nArray, Bison self_) : base(self_.revive(nArray)) {} }
+    internal sealed class NormalAttackRoutine : Routine { public NormalAttackRoutine(GameObject hitObject, Bison self_) : base(self_.normalAttack(hitObject)) {} }
 }

@@ -365,11 +365,11 @@ public partial class Bison : MonoBehaviour
 			mChar.mp = mChar.mp + b;
 	}
 
-	public virtual IEnumerator RPC_nAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new app(mPos, tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apr(tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack3(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apt(tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack4(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apv(this).GetEnumerator(); }
-	public virtual IEnumerator RPC_nAttack5(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apx(this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new NAttack1Generator(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new NAttack2Generator(tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack3(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new NAttack3Generator(tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack4(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new NAttack4Generator(this).GetEnumerator(); }
+	public virtual IEnumerator RPC_nAttack5(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new NAttack5Routine(this).GetEnumerator(); }
 
 	public virtual void RPC_nAttack_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -390,9 +390,9 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_cAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new apz(mPos, tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_cAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int mChargeCount) { return new aqb(mPos, tDir, mChargeCount, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_cAttack0(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new aqd(mPos, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_cAttack1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new CAttack1Routine(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_cAttack2(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int mChargeCount) { return new CAttack2Generator(mPos, tDir, mChargeCount, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_cAttack0(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new CAttack0Generator(mPos, this).GetEnumerator(); }
 
 	public virtual void RPC_cAttack_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) { UnityEngine.Object.Instantiate(cAttack_hit, hitPos, this.transform.rotation); }
 
@@ -468,10 +468,10 @@ public partial class Bison : MonoBehaviour
 		return q;
 	}
 
-	public virtual IEnumerator RPC_enrage(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqf(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_slam(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqh(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_trample(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqj(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_knockDown(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aql(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_enrage(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new EnrageGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_slam(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new SlamGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_trample(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new TrampleGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_knockDown(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new KnockDownRoutine(mPos, tDir, sLv, this).GetEnumerator(); }
 
 	public virtual void RPC_knockDown_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -509,7 +509,7 @@ public partial class Bison : MonoBehaviour
 		return q;
 	}
 
-	public virtual IEnumerator RPC_farStun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqn(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_farStun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new FarStunRoutine(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
 	public virtual void RPC_farStun_fire(UnityEngine.Vector3 tPos, UnityEngine.Vector3 tDir, int tID, int sLv)
 	{
@@ -544,7 +544,7 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_instantRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqp(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_instantRush(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new InstantRushRoutine(mPos, tDir, this).GetEnumerator(); }
 
 	public virtual void getBerserkerRush()
 	{
@@ -649,9 +649,9 @@ public partial class Bison : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_overPower(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqr(mPos, tDir, sLv, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_overSwing(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new aqt(mPos, tDir, this).GetEnumerator(); }
-	public virtual IEnumerator RPC_powerCleave(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new aqv(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_overPower(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new OverPowerRoutine(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_overSwing(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new OverSwingRoutine(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_powerCleave(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new PowerCleaveRoutine(mPos, tDir, sLv, this).GetEnumerator(); }
 
 	public virtual void RPC_powerCleave_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
@@ -687,12 +687,12 @@ public partial class Bison : MonoBehaviour
 			UnityEngine.Debug.LogError("Cannot find powerHammer_hit effect");
 	}
 	// The coroutine classes named above, each running the method that holds its body.
-	internal sealed class apx : Routine { public apx(Bison self_) : base(self_.nAttack5()) {} }
-	internal sealed class apz : Routine { public apz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.cAttack1(mPos, tDir)) {} }
-	internal sealed class aql : Routine { public aql(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.knockDown(mPos, tDir, sLv)) {} }
-	internal sealed class aqn : Routine { public aqn(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bison self_) : base(self_.farStun(mPos, tDir, tID, sLv)) {} }
-	internal sealed class aqp : Routine { public aqp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.instantRush(mPos, tDir)) {} }
-	internal sealed class aqr : Routine { public aqr(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.overPower(mPos, tDir, sLv)) {} }
-	internal sealed class aqt : Routine { public aqt(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.overSwing(mPos, tDir)) {} }
-	internal sealed class aqv : Routine { public aqv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.powerCleave(mPos, tDir, sLv)) {} }
+	internal sealed class NAttack5Routine : Routine { public NAttack5Routine(Bison self_) : base(self_.nAttack5()) {} }
+	internal sealed class CAttack1Routine : Routine { public CAttack1Routine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.cAttack1(mPos, tDir)) {} }
+	internal sealed class KnockDownRoutine : Routine { public KnockDownRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.knockDown(mPos, tDir, sLv)) {} }
+	internal sealed class FarStunRoutine : Routine { public FarStunRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bison self_) : base(self_.farStun(mPos, tDir, tID, sLv)) {} }
+	internal sealed class InstantRushRoutine : Routine { public InstantRushRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.instantRush(mPos, tDir)) {} }
+	internal sealed class OverPowerRoutine : Routine { public OverPowerRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.overPower(mPos, tDir, sLv)) {} }
+	internal sealed class OverSwingRoutine : Routine { public OverSwingRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_) : base(self_.overSwing(mPos, tDir)) {} }
+	internal sealed class PowerCleaveRoutine : Routine { public PowerCleaveRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Bison self_) : base(self_.powerCleave(mPos, tDir, sLv)) {} }
 }

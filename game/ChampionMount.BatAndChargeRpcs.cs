@@ -32,8 +32,8 @@ public partial class ChampionMount : MonoBehaviour
 		}
 	}
 
-	// The wolf's run attack, named RPC_rAttack_penguin in the file: duj (ChampionMount.4.cs) runs it;
-	// the penguin's run attack is dvz.
+	// The wolf's run attack, named RPC_rAttack_penguin in the file: RAttackWolfRoutine (ChampionMount.4.cs) runs it;
+	// the penguin's run attack is RAttackPenguinGenerator.
 	public virtual IEnumerator rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.actionState = "attack";
@@ -134,9 +134,9 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual IEnumerator RPC_nAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		// The mount's body of this attack is dwb (ChampionMount.8.cs); the lines kept below are a
+		// The mount's body of this attack is NAttackBatGenerator (ChampionMount.8.cs); the lines kept below are a
 		// shorter form of it without the shot.
-		return new dwb(mPos, tDir, this).GetEnumerator();
+		return new NAttackBatGenerator(mPos, tDir, this).GetEnumerator();
 #if CHAMPIONMOUNT_REPEAT
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;
@@ -208,9 +208,9 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual IEnumerator RPC_rAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		// The mount's body of this attack is dwd (ChampionMount.8.cs); the lines kept below are a
+		// The mount's body of this attack is RAttackBatGenerator (ChampionMount.8.cs); the lines kept below are a
 		// shorter form of it without the curse.
-		return new dwd(mPos, this).GetEnumerator();
+		return new RAttackBatGenerator(mPos, this).GetEnumerator();
 #if CHAMPIONMOUNT_REPEAT
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;
@@ -278,7 +278,7 @@ public partial class ChampionMount : MonoBehaviour
 			}
 		}
 		yield return new WaitForSeconds(1.4f);
-		// The charge ends in standby, stopped, as dwb's last step ends the bat's attack, unless another
+		// The charge ends in standby, stopped, as NAttackBatGenerator's last step ends the bat's attack, unless another
 		// action has replaced it meanwhile.
 		if (mChar.actionState == "attack" && mChar.myCommand == "cAttack")
 		{

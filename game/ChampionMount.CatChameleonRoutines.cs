@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 public partial class ChampionMount : MonoBehaviour
 {
-	internal sealed partial class dux : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class NAttackCatGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
@@ -167,7 +167,7 @@ public partial class ChampionMount : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class duz : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class RAttackCatGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 
@@ -177,7 +177,7 @@ public partial class ChampionMount : MonoBehaviour
 
 		internal ChampionMount self;
 
-		public duz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
+		public RAttackCatGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -365,7 +365,7 @@ public partial class ChampionMount : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class dvb : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class NAttackChameleonGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 
@@ -375,7 +375,7 @@ public partial class ChampionMount : MonoBehaviour
 
 		internal ChampionMount self;
 
-		public dvb(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
+		public NAttackChameleonGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -651,7 +651,7 @@ public partial class ChampionMount : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class dvd : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class RAttackChameleonGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 aktv;
 
@@ -661,7 +661,7 @@ public partial class ChampionMount : MonoBehaviour
 
 		internal ChampionMount akty;
 
-		public dvd(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
+		public RAttackChameleonGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
 		{
 			aktv = mPos;
 			aktw = tDir;
@@ -671,11 +671,11 @@ public partial class ChampionMount : MonoBehaviour
 
 		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new dve(aktv, aktw, aktx, akty);
+			return new RAttackChameleonEnumerator(aktv, aktw, aktx, akty);
 		}
 
 		[Serializable]
-		internal sealed partial class dve : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class RAttackChameleonEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal GameObject aktz;
 
@@ -725,7 +725,7 @@ public partial class ChampionMount : MonoBehaviour
 
 			internal ChampionMount akuw;
 
-			public dve(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
+			public RAttackChameleonEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, ChampionMount self_)
 			{
 				akut = mPos;
 				akuu = tDir;

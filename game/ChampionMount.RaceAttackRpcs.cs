@@ -425,12 +425,12 @@ public partial class ChampionMount : MonoBehaviour {
 	// WOLF
 	public virtual IEnumerator RPC_nAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new duh(mPos, tDir, this).GetEnumerator();
+		return new NAttackWolfGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new duj(mPos, tDir, this).GetEnumerator();
+		return new RAttackWolfRoutine(mPos, tDir, this).GetEnumerator();
 	}
 	
 	/// <summary>
@@ -469,12 +469,12 @@ public partial class ChampionMount : MonoBehaviour {
 	// BISON
 	public virtual IEnumerator RPC_nAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dul(mPos, tDir, this).GetEnumerator();
+		return new NAttackBisonGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_rAttack_bison(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dun(mPos, tDir, this).GetEnumerator();
+		return new RAttackBisonGenerator(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual void RPC_nAttack_bison_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -507,7 +507,7 @@ public partial class ChampionMount : MonoBehaviour {
 	// PANDA
 	public virtual IEnumerator RPC_nAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dup(mPos, tDir, this).GetEnumerator();
+		return new NAttackPandaGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_panda_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -523,14 +523,14 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_panda(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dur(mPos, tDir, this).GetEnumerator();
+		return new RAttackPandaGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	// WHALE
 	
 	public virtual IEnumerator RPC_nAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dut(mPos, tDir, this).GetEnumerator();
+		return new NAttackWhaleGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_whale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -546,18 +546,18 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_whale(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new duv(mPos, tDir, this).GetEnumerator();
+		return new RAttackWhaleGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	// CAT
 	public virtual IEnumerator RPC_nAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dux(mPos, tDir, this).GetEnumerator();
+		return new NAttackCatGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_rAttack_cat(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new duz(mPos, tDir, tID, this).GetEnumerator();
+		return new RAttackCatGenerator(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual void RPC_rAttack_cat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -574,12 +574,12 @@ public partial class ChampionMount : MonoBehaviour {
 	// CHAMELEON
 	public virtual IEnumerator RPC_nAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvb(mPos, tDir, tID, this).GetEnumerator();
+		return new NAttackChameleonGenerator(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_rAttack_chameleon(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvd(mPos, tDir, tID, this).GetEnumerator();
+		return new RAttackChameleonGenerator(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_chameleon_fire(Vector3 firePos, Vector3 fireDir, int tID)
@@ -622,7 +622,7 @@ public partial class ChampionMount : MonoBehaviour {
 	// RABBIT
 	public virtual IEnumerator RPC_nAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvf(mPos, tDir, tID, this).GetEnumerator();
+		return new ProtoMountNAttackRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -638,13 +638,13 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_rabbit(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvh(mPos, tDir, tID, this).GetEnumerator();
+		return new ProtoMountRAttackRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	// MOLE
 	public virtual IEnumerator RPC_nAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvj(mPos, tDir, tID, this).GetEnumerator();
+		return new NAttackMoleRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
@@ -683,18 +683,18 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_mole(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvl(mPos, this).GetEnumerator();
+		return new RAttackMoleRoutine(mPos, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_rAttack_mole_fire(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		return new dvn(hitPos, this).GetEnumerator();
+		return new RAttackMoleFireRoutine(hitPos, this).GetEnumerator();
 	}
 
 	// MONKEY
 	public virtual IEnumerator RPC_nAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvp(mPos, this).GetEnumerator();
+		return new NAttackMonkeyRoutine(mPos, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -710,13 +710,13 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_monkey(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvr(mPos, this).GetEnumerator();
+		return new RAttackMonkeyRoutine(mPos, this).GetEnumerator();
 	}
 	
 	// SHEEP
 	public virtual IEnumerator RPC_nAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvt(mPos, tDir, tID, this).GetEnumerator();
+		return new NAttackSheepRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)
@@ -763,17 +763,17 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_rAttack_sheep(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvv(mPos, tDir, this).GetEnumerator();
+		return new RAttackSheepGenerator(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_nAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvx(mPos, tDir, this).GetEnumerator();
+		return new NAttackPenguinGenerator(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_rAttack_penguin(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dvz(mPos, tDir, this).GetEnumerator();
+		return new RAttackPenguinGenerator(mPos, tDir, this).GetEnumerator();
 	}
 	
 	

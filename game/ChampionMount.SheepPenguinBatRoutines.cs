@@ -6,13 +6,13 @@ using UnityScript.Lang;
 
 public partial class ChampionMount : MonoBehaviour
 {
-    internal sealed partial class dvv : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class RAttackSheepGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
-        public dvv(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new dvw(position, direction, owner);
+        public RAttackSheepGenerator(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new RAttackSheepEnumerator(position, direction, owner);
 
-        internal sealed partial class dvw : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class RAttackSheepEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int akyw;
             internal UnityScript.Lang.Array akyx;
@@ -27,7 +27,7 @@ public partial class ChampionMount : MonoBehaviour
             /// This stores the start position, the aim direction and the owning mount. The sequence
             /// runs 0.2 seconds to the heal, then 0.3 seconds to standby.
             /// </summary>
-            public dvw(Vector3 mPos, Vector3 tDir, ChampionMount self_)
+            public RAttackSheepEnumerator(Vector3 mPos, Vector3 tDir, ChampionMount self_)
             {
                 akzb = mPos;
                 akzc = tDir;
@@ -155,10 +155,10 @@ public partial class ChampionMount : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class dvx : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class NAttackPenguinGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
-        public dvx(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public NAttackPenguinGenerator(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
         /// <summary>
         /// Each enumeration gets a fresh enumerator from the stored arguments, so the sequence can
         /// be restarted with new local state.
@@ -256,10 +256,10 @@ public partial class ChampionMount : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class dvz : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class RAttackPenguinGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
-        public dvz(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public RAttackPenguinGenerator(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new PenguinSpecialAttackEnumerator(position, direction, owner);
         [Serializable]
         internal sealed class PenguinSpecialAttackEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -375,10 +375,10 @@ public partial class ChampionMount : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class dwb : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class NAttackBatGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
-        public dwb(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public NAttackBatGenerator(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new BatNormalAttackEnumerator(position, direction, owner);
         [Serializable]
         internal sealed class BatNormalAttackEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -463,10 +463,10 @@ public partial class ChampionMount : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class dwd : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class RAttackBatGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position; internal ChampionMount owner;
-        public dwd(Vector3 mPos, ChampionMount self_) { position = mPos; owner = self_; }
+        public RAttackBatGenerator(Vector3 mPos, ChampionMount self_) { position = mPos; owner = self_; }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new BatSpecialAttackEnumerator(position, owner);
         [Serializable]
         internal sealed class BatSpecialAttackEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator

@@ -8,10 +8,10 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 {
     /// <summary>The wolf's normal attack: it stands and strikes twice, 0.2 s apart, for 0.75 atk each.</summary>
     [Serializable]
-    internal sealed class duh : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class NAttackWolfGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
-        public duh(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public NAttackWolfGenerator(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
             CharacterControl mChar = owner.mChar;
@@ -52,10 +52,10 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 
     /// <summary>The bison's normal attack: it stands, voices after 0.3 s and strikes the 3 x 3 box in front for its atk 0.3 s later.</summary>
     [Serializable]
-    internal sealed class dul : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class NAttackBisonGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position; internal Vector3 direction; internal ChampionMount owner;
-        public dul(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
+        public NAttackBisonGenerator(Vector3 mPos, Vector3 tDir, ChampionMount self_) { position = mPos; direction = tDir; owner = self_; }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
             CharacterControl mChar = owner.mChar;
@@ -135,23 +135,23 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
         protected Written(System.Collections.IEnumerator nBody) { body = nBody; }
         public System.Collections.IEnumerator GetEnumerator() { return body; }
     }
-    internal sealed class duj : Written { public duj(Vector3 mPos, Vector3 tDir, ChampionMount self_) : base(self_.rAttack_wolf(mPos, tDir, 0)) { } }
-    internal sealed class dvf : Written { public dvf(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.Proto_mount_nAttack(mPos, tDir, tID)) { } }
-    internal sealed class dvh : Written { public dvh(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.Proto_mount_rAttack(mPos, tDir, tID)) { } }
-    internal sealed class dvj : Written { public dvj(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.nAttack_mole(mPos, tDir, tID)) { } }
-    internal sealed class dvl : Written { public dvl(Vector3 mPos, ChampionMount self_) : base(self_.rAttack_mole(mPos)) { } }
-    internal sealed class dvn : Written { public dvn(Vector3 hitPos, ChampionMount self_) : base(self_.RPC_rAttack_mole_fire(hitPos)) { } }
-    internal sealed class dvp : Written { public dvp(Vector3 mPos, ChampionMount self_) : base(self_.nAttack_monkey(mPos)) { } }
-    internal sealed class dvr : Written { public dvr(Vector3 mPos, ChampionMount self_) : base(self_.rAttack_monkey(mPos)) { } }
-    internal sealed class dvt : Written { public dvt(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.nAttack_sheep(mPos, tDir, tID)) { } }
+    internal sealed class RAttackWolfRoutine : Written { public RAttackWolfRoutine(Vector3 mPos, Vector3 tDir, ChampionMount self_) : base(self_.rAttack_wolf(mPos, tDir, 0)) { } }
+    internal sealed class ProtoMountNAttackRoutine : Written { public ProtoMountNAttackRoutine(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.Proto_mount_nAttack(mPos, tDir, tID)) { } }
+    internal sealed class ProtoMountRAttackRoutine : Written { public ProtoMountRAttackRoutine(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.Proto_mount_rAttack(mPos, tDir, tID)) { } }
+    internal sealed class NAttackMoleRoutine : Written { public NAttackMoleRoutine(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.nAttack_mole(mPos, tDir, tID)) { } }
+    internal sealed class RAttackMoleRoutine : Written { public RAttackMoleRoutine(Vector3 mPos, ChampionMount self_) : base(self_.rAttack_mole(mPos)) { } }
+    internal sealed class RAttackMoleFireRoutine : Written { public RAttackMoleFireRoutine(Vector3 hitPos, ChampionMount self_) : base(self_.RPC_rAttack_mole_fire(hitPos)) { } }
+    internal sealed class NAttackMonkeyRoutine : Written { public NAttackMonkeyRoutine(Vector3 mPos, ChampionMount self_) : base(self_.nAttack_monkey(mPos)) { } }
+    internal sealed class RAttackMonkeyRoutine : Written { public RAttackMonkeyRoutine(Vector3 mPos, ChampionMount self_) : base(self_.rAttack_monkey(mPos)) { } }
+    internal sealed class NAttackSheepRoutine : Written { public NAttackSheepRoutine(Vector3 mPos, Vector3 tDir, int tID, ChampionMount self_) : base(self_.nAttack_sheep(mPos, tDir, tID)) { } }
 
-    internal sealed partial class dun : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class RAttackBisonGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal ChampionMount owner;
 
-        public dun(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+        public RAttackBisonGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -160,10 +160,10 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new ChampionMount.dun.duo(this.position, this.direction, this.owner);
+            return new ChampionMount.RAttackBisonGenerator.RAttackBisonEnumerator(this.position, this.direction, this.owner);
         }
 
-        internal sealed partial class duo : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class RAttackBisonEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int akpw;
             internal UnityScript.Lang.Array akpx;
@@ -174,7 +174,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
             internal UnityEngine.Vector3 akqc;
             internal ChampionMount akqd;
 
-            public duo(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+            public RAttackBisonEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
             {
                 this.akqb = mPos;
                 this.akqc = tDir;
@@ -349,13 +349,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
     /// every enumerator it makes starts from the same values.
     /// </summary>
     [Serializable]
-    internal sealed class dup : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class NAttackPandaGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal ChampionMount owner;
 
-        public dup(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+        public NAttackPandaGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -368,11 +368,11 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
         /// </summary>
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new ChampionMount.dup.duq(this.position, this.direction, this.owner);
+            return new ChampionMount.NAttackPandaGenerator.NAttackPandaEnumerator(this.position, this.direction, this.owner);
         }
 
         [Serializable]
-        internal sealed class duq : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class NAttackPandaEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Counts the damage sweeps already done. The sequence moves to the standby step after
@@ -388,7 +388,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
             internal UnityEngine.Vector3 direction;
             internal ChampionMount owner;
 
-            public duq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+            public NAttackPandaEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
             {
                 this.position = mPos;
                 this.direction = tDir;
@@ -520,13 +520,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
     /// Generator for the panda charge attack. It has two area sweeps and sends no hit RPC.
     /// </summary>
     [Serializable]
-    internal sealed class dur : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class RAttackPandaGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal ChampionMount owner;
 
-        public dur(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+        public RAttackPandaGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -535,11 +535,11 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new ChampionMount.dur.dus(this.position, this.direction, this.owner);
+            return new ChampionMount.RAttackPandaGenerator.RAttackPandaEnumerator(this.position, this.direction, this.owner);
         }
 
         [Serializable]
-        internal sealed class dus : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class RAttackPandaEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int hitCount;
             internal int layerMask;
@@ -550,7 +550,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
             internal UnityEngine.Vector3 direction;
             internal ChampionMount owner;
 
-            public dus(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+            public RAttackPandaEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
             {
                 this.position = mPos;
                 this.direction = tDir;
@@ -670,13 +670,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
     /// Generator for the planted whale attack. It has one wide sweep in front of the mount.
     /// </summary>
     [Serializable]
-    internal sealed class dut : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class NAttackWhaleGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal ChampionMount owner;
 
-        public dut(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+        public NAttackWhaleGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -685,11 +685,11 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new ChampionMount.dut.duu(this.position, this.direction, this.owner);
+            return new ChampionMount.NAttackWhaleGenerator.NAttackWhaleEnumerator(this.position, this.direction, this.owner);
         }
 
         [Serializable]
-        internal sealed class duu : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class NAttackWhaleEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int layerMask;
             internal UnityScript.Lang.Array targets;
@@ -700,7 +700,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
             internal UnityEngine.Vector3 direction;
             internal ChampionMount owner;
 
-            public duu(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+            public NAttackWhaleEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
             {
                 this.position = mPos;
                 this.direction = tDir;
@@ -820,13 +820,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
     /// mount's right.
     /// </summary>
     [Serializable]
-    internal sealed class duv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class RAttackWhaleGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal ChampionMount owner;
 
-        public duv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+        public RAttackWhaleGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -835,11 +835,11 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new ChampionMount.duv.duw(this.position, this.direction, this.owner);
+            return new ChampionMount.RAttackWhaleGenerator.RAttackWhaleEnumerator(this.position, this.direction, this.owner);
         }
 
         [Serializable]
-        internal sealed class duw : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class RAttackWhaleEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int layerMask;
             internal UnityScript.Lang.Array targets;
@@ -850,7 +850,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
             internal UnityEngine.Vector3 direction;
             internal ChampionMount owner;
 
-            public duw(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+            public RAttackWhaleEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
             {
                 this.position = mPos;
                 this.direction = tDir;
@@ -969,7 +969,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class dux : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class NAttackCatGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         /// <summary>
         /// Start position, facing and owner kept for the enumerators this generator creates.
@@ -978,7 +978,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
         internal UnityEngine.Vector3 akry;
         internal ChampionMount akrz;
 
-        public dux(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
+        public NAttackCatGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, ChampionMount self_)
         {
             this.akrx = mPos;
             this.akry = tDir;

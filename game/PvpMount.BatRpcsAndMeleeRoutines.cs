@@ -69,7 +69,7 @@ public partial class PvpMount: MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator RPC_rAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new dyt(mPos, this).GetEnumerator();
+		return new RAttackBatGenerator(mPos, this).GetEnumerator();
 	}
 
 	/// <summary>

@@ -543,13 +543,13 @@ using System.Collections;
 	}
 
 	[System.Serializable]
-	internal sealed class dyt : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class RAttackBatGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 		
 		internal PvpMount owner;
 		
-		public dyt(UnityEngine.Vector3 mPos, PvpMount self_)
+		public RAttackBatGenerator(UnityEngine.Vector3 mPos, PvpMount self_)
 		{
 			position = mPos;
 			owner = self_;
