@@ -12,7 +12,7 @@ public partial class Cat : MonoBehaviour
 {
 	internal sealed partial class CAttack1Coroutine : GenericGenerator<YieldInstruction>
 	{
-		internal sealed partial class ati : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
+		internal sealed partial class CAttack1Enumerator : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -244,7 +244,7 @@ public partial class Cat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class atm : GenericGenerator<WaitForSeconds>
+	internal sealed class LuckyCardGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
@@ -252,7 +252,7 @@ public partial class Cat : MonoBehaviour
 		internal int sLv;
 		internal Cat self;
 
-		public atm(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+		public LuckyCardGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -494,14 +494,14 @@ public partial class Cat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class ato : GenericGenerator<WaitForSeconds>
+	internal sealed class FateDrawGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int sLv;
 		internal Cat self;
 
-		public ato(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+		public FateDrawGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;

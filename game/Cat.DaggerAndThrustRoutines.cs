@@ -2,14 +2,14 @@ using System;
 using UnityEngine;
 public partial class Cat : MonoBehaviour
 {
-    internal sealed partial class aup : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class FlyingDaggerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 tbs;
         internal Vector3 tbt;
         internal int tbu;
         internal int tbv;
         internal Cat tbw;
-        public aup(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+        public FlyingDaggerGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
         {
             tbs = mPos;
             tbt = tDir;
@@ -19,9 +19,9 @@ public partial class Cat : MonoBehaviour
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new auq(tbs, tbt, tbu, tbv, tbw);
+            return new FlyingDaggerEnumerator(tbs, tbt, tbu, tbv, tbw);
         }
-        internal sealed partial class auq : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class FlyingDaggerEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal GameObject tbx;
             internal Vector3 tby;
@@ -43,7 +43,7 @@ public partial class Cat : MonoBehaviour
             internal int tcq;
             internal int tcr;
             internal Cat tcs;
-            public auq(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+            public FlyingDaggerEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
             {
                 tco = mPos;
                 tcp = tDir;
@@ -297,13 +297,13 @@ public partial class Cat : MonoBehaviour
     /// wider strike, with back-stab doubling when skill 413 is learned.
     /// </summary>
     [Serializable]
-    internal sealed class aur : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class ForwardLungeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
         internal Vector3 direction;
         internal int skillLevel;
         internal Cat owner;
-        public aur(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+        public ForwardLungeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
         {
             position = mPos;
             direction = tDir;
@@ -316,7 +316,7 @@ public partial class Cat : MonoBehaviour
         /// </summary>
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.aur.LungeEnumerator(position, direction, skillLevel, owner);
+            return new Cat.ForwardLungeGenerator.LungeEnumerator(position, direction, skillLevel, owner);
         }
         [Serializable]
         internal sealed class LungeEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -581,13 +581,13 @@ public partial class Cat : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed partial class aut : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class ReverseThrustGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
         internal Vector3 direction;
         internal int skillLevel;
         internal Cat owner;
-        public aut(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+        public ReverseThrustGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
         {
             position = mPos;
             direction = tDir;
@@ -596,10 +596,10 @@ public partial class Cat : MonoBehaviour
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.aut.auu(position, direction, skillLevel, owner);
+            return new Cat.ReverseThrustGenerator.ReverseThrustEnumerator(position, direction, skillLevel, owner);
         }
         [Serializable]
-        internal sealed partial class auu : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class ReverseThrustEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int tdq;
             internal UnityScript.Lang.Array tdr;
@@ -615,7 +615,7 @@ public partial class Cat : MonoBehaviour
             internal Vector3 teb;
             internal int tec;
             internal Cat ted;
-            public auu(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+            public ReverseThrustEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
             {
                 tea = mPos;
                 teb = tDir;

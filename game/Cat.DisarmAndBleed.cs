@@ -10,7 +10,7 @@ public partial class Cat : MonoBehaviour
     /// <summary>
     /// Generator of the heart ripper attack.
     /// </summary>
-    internal sealed partial class auz : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class HeartRipper2Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 tfd;
         internal Vector3 tfe;
@@ -18,7 +18,7 @@ public partial class Cat : MonoBehaviour
         internal int tfg;
         internal Cat tfh;
 
-        public auz(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+        public HeartRipper2Generator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
         {
             tfd = mPos;
             tfe = tDir;
@@ -29,13 +29,13 @@ public partial class Cat : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.auz.ava(tfd, tfe, tff, tfg, tfh);
+            return new Cat.HeartRipper2Generator.HeartRipper2Enumerator(tfd, tfe, tff, tfg, tfh);
         }
 
         /// <summary>
         /// Enumerator of the heart ripper attack.
         /// </summary>
-        internal sealed partial class ava : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class HeartRipper2Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal GameObject tfi;
             internal int tfj;
@@ -51,7 +51,7 @@ public partial class Cat : MonoBehaviour
             internal int tft;
             internal Cat tfu;
 
-            public ava(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+            public HeartRipper2Enumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
             {
                 tfq = mPos;
                 tfr = tDir;
@@ -240,7 +240,7 @@ public partial class Cat : MonoBehaviour
     /// Generator of the disarm throw.
     /// </summary>
     [Serializable]
-    internal sealed class avb : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class DisarmGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
 
@@ -252,7 +252,7 @@ public partial class Cat : MonoBehaviour
 
         internal Cat self_;
 
-        public avb(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+        public DisarmGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -264,7 +264,7 @@ public partial class Cat : MonoBehaviour
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
             // Each enumeration starts a fresh run from state 0 with copies of the cast arguments.
-            return new Cat.avb.DisarmEnumerator(mPos, tDir, tID, sLv, self_);
+            return new Cat.DisarmGenerator.DisarmEnumerator(mPos, tDir, tID, sLv, self_);
         }
 
         /// <summary>
@@ -540,7 +540,7 @@ public partial class Cat : MonoBehaviour
     /// Generator of the bleed throw.
     /// </summary>
     [Serializable]
-    internal sealed class avd : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class BleedGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
 
@@ -552,7 +552,7 @@ public partial class Cat : MonoBehaviour
 
         internal Cat self_;
 
-        public avd(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
+        public BleedGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -563,7 +563,7 @@ public partial class Cat : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.avd.BleedEnumerator(mPos, tDir, tID, sLv, self_);
+            return new Cat.BleedGenerator.BleedEnumerator(mPos, tDir, tID, sLv, self_);
         }
 
         /// <summary>
@@ -800,7 +800,7 @@ public partial class Cat : MonoBehaviour
     /// Generator of the leap slash.
     /// </summary>
     [Serializable]
-    internal sealed partial class avf : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class MoonBladeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 tib;
 
@@ -814,7 +814,7 @@ public partial class Cat : MonoBehaviour
         /// Arguments are stored under the short field names and passed in the same order to the
         /// enumerator.
         /// </summary>
-        public avf(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+        public MoonBladeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
         {
             this.tib = mPos;
             this.tic = tDir;
@@ -824,14 +824,14 @@ public partial class Cat : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.avf.avg(tib, tic, tid, tie);
+            return new Cat.MoonBladeGenerator.MoonBladeEnumerator(tib, tic, tid, tie);
         }
 
         /// <summary>
         /// Enumerator of the leap slash.
         /// </summary>
         [Serializable]
-        internal sealed partial class avg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class MoonBladeEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal CameraEffect tif;
 
@@ -857,7 +857,7 @@ public partial class Cat : MonoBehaviour
 
             internal Cat tiq;
 
-            public avg(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
+            public MoonBladeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
             {
                 this.tin = mPos;
                 this.tio = tDir;

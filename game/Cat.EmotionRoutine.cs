@@ -6,9 +6,9 @@ using UnityScript.Lang;
 
 public partial class Cat : MonoBehaviour
 {
-    internal sealed partial class awd : GenericGenerator<WaitForSeconds>
+    internal sealed partial class EmotionGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class awe : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class EmotionEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -206,7 +206,7 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class awf : GenericGenerator<WaitForSeconds>
+    internal sealed partial class UseItemGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 toz;
 
@@ -220,7 +220,7 @@ public partial class Cat : MonoBehaviour
         /// Stores the emote's position, facing and id so that each GetEnumerator call builds a
         /// fresh enumerator from the same arguments.
         /// </summary>
-        public awf(Vector3 mPos, Vector3 tDir, int tID, Cat self_)
+        public UseItemGenerator(Vector3 mPos, Vector3 tDir, int tID, Cat self_)
         {
             toz = mPos;
             tpa = tDir;
@@ -230,11 +230,11 @@ public partial class Cat : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new awg(toz, tpa, tpb, tpc);
+            return new UseItemEnumerator(toz, tpa, tpb, tpc);
         }
 
         [Serializable]
-        internal sealed partial class awg : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class UseItemEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int tpd;
 
@@ -410,7 +410,7 @@ public partial class Cat : MonoBehaviour
             /// Constructor arguments are copied into fields so the enumerator keeps its inputs
             /// across yields.
             /// </summary>
-            public awg(Vector3 mPos, Vector3 tDir, int tID, Cat self_)
+            public UseItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Cat self_)
             {
                 tsh = mPos;
                 tsi = tDir;

@@ -3,12 +3,12 @@ using System.Collections;
 
 public partial class Cat : MonoBehaviour
 {
-	internal sealed partial class avj : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed partial class DeltaStrikeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 tjj;
 		internal Vector3 tjk;
 		internal int tjl;
 		internal Cat tjm;
-		public avj(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) {
+		public DeltaStrikeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) {
 			tjj = mPos;
 			tjk = tDir;
 			tjl = sLv;
@@ -231,19 +231,19 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 	[System.Serializable]
-	internal sealed class avl : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed class FinishingBlow1Generator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal Cat cat;
-		public avl(Vector3 mPos, Vector3 tDir, int tID, Cat self_) {
+		public FinishingBlow1Generator(Vector3 mPos, Vector3 tDir, int tID, Cat self_) {
 			this.mPos = mPos;
 			this.tDir = tDir;
 			this.tID = tID;
 			cat = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new Cat.avl.FinishingBlow1Enumerator(mPos, tDir, tID, cat);
+			return new Cat.FinishingBlow1Generator.FinishingBlow1Enumerator(mPos, tDir, tID, cat);
 		}
 		[System.Serializable]
 		internal sealed class FinishingBlow1Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
@@ -329,19 +329,19 @@ public partial class Cat : MonoBehaviour
 		}
 	}
 	[System.Serializable]
-	internal sealed partial class avn : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed partial class FinishingBlow2Generator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal Cat cat;
-		public avn(Vector3 mPos, Vector3 tDir, int tID, Cat self_) {
+		public FinishingBlow2Generator(Vector3 mPos, Vector3 tDir, int tID, Cat self_) {
 			this.mPos = mPos;
 			this.tDir = tDir;
 			this.tID = tID;
 			cat = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new Cat.avn.FinishingBlow2Enumerator(mPos, tDir, tID, cat);
+			return new Cat.FinishingBlow2Generator.FinishingBlow2Enumerator(mPos, tDir, tID, cat);
 		}
 		[System.Serializable]
 		internal sealed partial class FinishingBlow2Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {

@@ -4,14 +4,14 @@ using System.Collections.Generic;
 
 public partial class Cat : UnityEngine.MonoBehaviour
 {
-	internal sealed partial class atq : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class PowerShuffleGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 svz;
 		internal UnityEngine.Vector3 swa;
 		internal int swb;
 		internal Cat swc;
 
-		public atq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+		public PowerShuffleGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 		{
 			svz = mPos;
 			swa = tDir;
@@ -21,10 +21,10 @@ public partial class Cat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Cat.atq.atr(svz, swa, swb, swc);
+			return new Cat.PowerShuffleGenerator.PowerShuffleEnumerator(svz, swa, swb, swc);
 		}
 
-		internal sealed partial class atr : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class PowerShuffleEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int swd;
 			internal int swe;
@@ -36,7 +36,7 @@ public partial class Cat : UnityEngine.MonoBehaviour
 			internal int swk;
 			internal Cat swl;
 
-			public atr(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+			public PowerShuffleEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 			{
 				swi = mPos;
 				swj = tDir;
@@ -233,13 +233,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class ats : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class LifeGambleGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 		internal UnityEngine.Vector3 tDir;
 		internal Cat self_;
 
-		public ats(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
+		public LifeGambleGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -248,17 +248,17 @@ public partial class Cat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Cat.ats.atu(mPos, tDir, self_);
+			return new Cat.LifeGambleGenerator.LifeGambleEnumerator(mPos, tDir, self_);
 		}
 
 		[Serializable]
-		internal sealed class atu : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class LifeGambleEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.Vector3 mPos;
 			internal UnityEngine.Vector3 tDir;
 			internal Cat self_;
 
-			public atu(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
+			public LifeGambleEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -395,13 +395,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class atv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class SkillGambleGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 		internal UnityEngine.Vector3 tDir;
 		internal Cat self_;
 
-		public atv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
+		public SkillGambleGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -410,17 +410,17 @@ public partial class Cat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Cat.atv.atw(mPos, tDir, self_);
+			return new Cat.SkillGambleGenerator.SkillGambleEnumerator(mPos, tDir, self_);
 		}
 
 		[Serializable]
-		internal sealed class atw : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class SkillGambleEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.Vector3 mPos;
 			internal UnityEngine.Vector3 tDir;
 			internal Cat self_;
 
-			public atw(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
+			public SkillGambleEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Cat self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -556,14 +556,14 @@ public partial class Cat : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class atx : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class LuckyDiceGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 		internal UnityEngine.Vector3 tDir;
 		internal int sLv;
 		internal Cat self_;
 
-		public atx(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+		public LuckyDiceGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -573,11 +573,11 @@ public partial class Cat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Cat.atx.aty(mPos, tDir, sLv, self_);
+			return new Cat.LuckyDiceGenerator.LuckyDiceEnumerator(mPos, tDir, sLv, self_);
 		}
 
 		[Serializable]
-		internal sealed class aty : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class LuckyDiceEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.Component[] part;
 			internal UnityEngine.MeshRenderer partRenderer;
@@ -602,7 +602,7 @@ public partial class Cat : UnityEngine.MonoBehaviour
 			internal int sLv;
 			internal Cat self_;
 
-			public aty(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+			public LuckyDiceEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -801,7 +801,7 @@ public partial class Cat : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class atz : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class DoubleDownGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		/// <summary>
 		/// These are the arguments for another hero skill's coroutine. Its enumerator is declared
@@ -812,7 +812,7 @@ public partial class Cat : UnityEngine.MonoBehaviour
 		internal int sLv;
 		internal Cat self_;
 
-		public atz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+		public DoubleDownGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -822,15 +822,15 @@ public partial class Cat : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Cat.atz.aua(mPos, tDir, sLv, self_);
+			return new Cat.DoubleDownGenerator.DoubleDownEnumerator(mPos, tDir, sLv, self_);
 		}
 
 		// The body of this coroutine is Cat.doubleDown (Cat.12.cs); this runs it step by step.
-		internal sealed class aua : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class DoubleDownEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal System.Collections.IEnumerator routine;
 
-			public aua(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
+			public DoubleDownEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 			{
 				routine = self_.doubleDown(mPos, tDir, sLv);
 			}

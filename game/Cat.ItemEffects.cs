@@ -8,9 +8,9 @@ using UnityScript.Lang;
 
 public partial class Cat : MonoBehaviour {
 
-    internal sealed partial class awf : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 
-        internal sealed partial class awg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+        internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
 
             /// <summary>
             /// Generator state machine: state 0 (default) starts the item effect chosen by tsj,

@@ -20,10 +20,10 @@ public partial class Cat : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new ata(srm, srn, sro);
+            return new NAttack1Enumerator(srm, srn, sro);
         }
 
-        internal sealed partial class ata : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class NAttack1Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int srp;
             internal UnityScript.Lang.Array srq;
@@ -37,7 +37,7 @@ public partial class Cat : MonoBehaviour
             internal Vector3 sry;
             internal Cat srz;
 
-            public ata(Vector3 mPos, Vector3 tDir, Cat self_)
+            public NAttack1Enumerator(Vector3 mPos, Vector3 tDir, Cat self_)
             {
                 srx = mPos;
                 sry = tDir;
@@ -423,11 +423,11 @@ public partial class Cat : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new ate(ssm, ssn);
+            return new NAttack3Enumerator(ssm, ssn);
         }
 
         [Serializable]
-        internal sealed partial class ate : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class NAttack3Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int sso;
             internal UnityScript.Lang.Array ssp;
@@ -442,7 +442,7 @@ public partial class Cat : MonoBehaviour
             internal Vector3 ssy;
             internal Cat ssz;
 
-            public ate(Vector3 tDir, Cat self_)
+            public NAttack3Enumerator(Vector3 tDir, Cat self_)
             {
                 ssy = tDir;
                 ssz = self_;

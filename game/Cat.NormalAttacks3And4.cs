@@ -7,7 +7,7 @@ public partial class Cat : MonoBehaviour
 {
     internal sealed partial class NAttack3Coroutine : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class ate : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class NAttack3Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Coroutine state machine for the third basic attack. Each resumed step first checks
@@ -361,10 +361,10 @@ public partial class Cat : MonoBehaviour
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.NAttack4Coroutine.atg(direction, self);
+            return new Cat.NAttack4Coroutine.NAttack4Enumerator(direction, self);
         }
         [System.Serializable]
-        internal sealed class atg : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class NAttack4Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int layerMask;
             internal Array targets;
@@ -378,7 +378,7 @@ public partial class Cat : MonoBehaviour
             internal IEnumerator secondEnumerator;
             internal Vector3 direction;
             internal Cat self;
-            public atg(Vector3 tDir, Cat self_)
+            public NAttack4Enumerator(Vector3 tDir, Cat self_)
             {
                 direction = tDir;
                 self = self_;
@@ -673,10 +673,10 @@ public partial class Cat : MonoBehaviour
         }
         public override System.Collections.Generic.IEnumerator<YieldInstruction> GetEnumerator()
         {
-            return new Cat.CAttack1Coroutine.ati(sto, stp, stq);
+            return new Cat.CAttack1Coroutine.CAttack1Enumerator(sto, stp, stq);
         }
         [System.Serializable]
-        internal sealed partial class ati : GenericGeneratorEnumerator<YieldInstruction>, System.Collections.IEnumerator
+        internal sealed partial class CAttack1Enumerator : GenericGeneratorEnumerator<YieldInstruction>, System.Collections.IEnumerator
         {
             internal int str;
             internal float sts;
@@ -687,7 +687,7 @@ public partial class Cat : MonoBehaviour
             internal Vector3 stx;
             internal Vector3 sty;
             internal Cat stz;
-            public ati(Vector3 mPos, Vector3 tDir, Cat self_)
+            public CAttack1Enumerator(Vector3 mPos, Vector3 tDir, Cat self_)
             {
                 stx = mPos;
                 sty = tDir;

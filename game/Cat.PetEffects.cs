@@ -5,20 +5,20 @@ using Boo.Lang;
 
 public partial class Cat : MonoBehaviour {
     [System.Serializable]
-    internal sealed class awh : GenericGenerator<WaitForFixedUpdate> {
+    internal sealed class UseMountGenerator : GenericGenerator<WaitForFixedUpdate> {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal int mountId;
         internal Cat self;
-        public awh(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
+        public UseMountGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
             position = mPos;
             direction = tDir;
             mountId = tID;
             self = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForFixedUpdate> GetEnumerator() { return new Cat.awh.awi(position, direction, mountId, self); }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForFixedUpdate> GetEnumerator() { return new Cat.UseMountGenerator.UseMountEnumerator(position, direction, mountId, self); }
         [System.Serializable]
-        internal sealed class awi : GenericGeneratorEnumerator<WaitForFixedUpdate> {
+        internal sealed class UseMountEnumerator : GenericGeneratorEnumerator<WaitForFixedUpdate> {
             internal float castTime;
             internal float endTime;
             internal string mountCode;
@@ -26,7 +26,7 @@ public partial class Cat : MonoBehaviour {
             internal UnityEngine.Vector3 direction;
             internal int mountId;
             internal Cat self;
-            public awi(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
+            public UseMountEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
                 position = mPos;
                 direction = tDir;
                 mountId = tID;
@@ -112,20 +112,20 @@ public partial class Cat : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed class awj : GenericGenerator<WaitForFixedUpdate> {
+    internal sealed class UseCoinGenerator : GenericGenerator<WaitForFixedUpdate> {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal int coinId;
         internal Cat self;
-        public awj(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
+        public UseCoinGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
             position = mPos;
             direction = tDir;
             coinId = tID;
             self = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForFixedUpdate> GetEnumerator() { return new Cat.awj.awk(position, direction, coinId, self); }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForFixedUpdate> GetEnumerator() { return new Cat.UseCoinGenerator.UseCoinEnumerator(position, direction, coinId, self); }
         [System.Serializable]
-        internal sealed class awk : GenericGeneratorEnumerator<WaitForFixedUpdate> {
+        internal sealed class UseCoinEnumerator : GenericGeneratorEnumerator<WaitForFixedUpdate> {
             internal string coinType;
             internal float endTime;
             internal UnityEngine.Vector3 spawnPosition;
@@ -133,7 +133,7 @@ public partial class Cat : MonoBehaviour {
             internal UnityEngine.Vector3 direction;
             internal int coinId;
             internal Cat self;
-            public awk(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
+            public UseCoinEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
                 position = mPos;
                 direction = tDir;
                 coinId = tID;
@@ -193,18 +193,18 @@ public partial class Cat : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed class awl : GenericGenerator<YieldInstruction> {
+    internal sealed class PetEffectGenerator : GenericGenerator<YieldInstruction> {
         internal UnityEngine.Vector3 position;
         internal int effectId;
         internal Cat self;
-        public awl(UnityEngine.Vector3 mPos, int tID, Cat self_) {
+        public PetEffectGenerator(UnityEngine.Vector3 mPos, int tID, Cat self_) {
             position = mPos;
             effectId = tID;
             self = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.YieldInstruction> GetEnumerator() { return new Cat.awl.awm(position, effectId, self); }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.YieldInstruction> GetEnumerator() { return new Cat.PetEffectGenerator.PetEffectEnumerator(position, effectId, self); }
         [System.Serializable]
-        internal sealed class awm : GenericGeneratorEnumerator<YieldInstruction> {
+        internal sealed class PetEffectEnumerator : GenericGeneratorEnumerator<YieldInstruction> {
             internal int layerMask;
             internal int hitCount;
             internal UnityScript.Lang.Array targets;
@@ -232,7 +232,7 @@ public partial class Cat : MonoBehaviour {
             internal UnityEngine.Vector3 position;
             internal int effectId;
             internal Cat self;
-            public awm(UnityEngine.Vector3 mPos, int tID, Cat self_) {
+            public PetEffectEnumerator(UnityEngine.Vector3 mPos, int tID, Cat self_) {
                 position = mPos;
                 effectId = tID;
                 self = self_;
@@ -420,27 +420,27 @@ public partial class Cat : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed class awn : GenericGenerator<WaitForFixedUpdate> {
+    internal sealed class ActivateIcon1Generator : GenericGenerator<WaitForFixedUpdate> {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal int iconId;
         internal Cat self;
-        public awn(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
+        public ActivateIcon1Generator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
             position = mPos;
             direction = tDir;
             iconId = tID;
             self = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForFixedUpdate> GetEnumerator() { return new Cat.awn.awo(position, direction, iconId, self); }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForFixedUpdate> GetEnumerator() { return new Cat.ActivateIcon1Generator.ActivateIcon1Enumerator(position, direction, iconId, self); }
         [System.Serializable]
-        internal sealed class awo : GenericGeneratorEnumerator<WaitForFixedUpdate> {
+        internal sealed class ActivateIcon1Enumerator : GenericGeneratorEnumerator<WaitForFixedUpdate> {
             internal float castTime;
             internal float endTime;
             internal UnityEngine.Vector3 position;
             internal UnityEngine.Vector3 direction;
             internal int iconId;
             internal Cat self;
-            public awo(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
+            public ActivateIcon1Enumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Cat self_) {
                 position = mPos;
                 direction = tDir;
                 iconId = tID;
@@ -504,21 +504,21 @@ public partial class Cat : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed class awp : GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class KoGenerator : GenericGenerator<UnityEngine.WaitForSeconds> {
         internal UnityScript.Lang.Array args;
         internal Cat self;
-        public awp(UnityScript.Lang.Array nArray, Cat self_) {
+        public KoGenerator(UnityScript.Lang.Array nArray, Cat self_) {
             args = nArray;
             self = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new Cat.awp.awq(args, self); }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new Cat.KoGenerator.KoEnumerator(args, self); }
         [System.Serializable]
-        internal sealed class awq : GenericGeneratorEnumerator<WaitForSeconds> {
+        internal sealed class KoEnumerator : GenericGeneratorEnumerator<WaitForSeconds> {
             internal UnityEngine.Vector3 knockPosition;
             internal UnityEngine.Vector3 knockDirection;
             internal UnityScript.Lang.Array args;
             internal Cat self;
-            public awq(UnityScript.Lang.Array nArray, Cat self_) {
+            public KoEnumerator(UnityScript.Lang.Array nArray, Cat self_) {
                 args = nArray;
                 self = self_;
             }
@@ -593,21 +593,21 @@ public partial class Cat : MonoBehaviour {
         }
     }
     [System.Serializable]
-    internal sealed partial class awr : GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed partial class DeadGenerator : GenericGenerator<UnityEngine.WaitForSeconds> {
         internal UnityScript.Lang.Array tvb;
         internal Cat tvc;
-        public awr(UnityScript.Lang.Array nArray, Cat self_) {
+        public DeadGenerator(UnityScript.Lang.Array nArray, Cat self_) {
             tvb = nArray;
             tvc = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new Cat.awr.aws(tvb, tvc); }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new Cat.DeadGenerator.DeadEnumerator(tvb, tvc); }
         [System.Serializable]
-        internal sealed partial class aws : GenericGeneratorEnumerator<WaitForSeconds> {
+        internal sealed partial class DeadEnumerator : GenericGeneratorEnumerator<WaitForSeconds> {
             internal UnityEngine.Vector3 tvd;
             internal UnityEngine.Vector3 tve;
             internal UnityScript.Lang.Array tvf;
             internal Cat tvg;
-            public aws(UnityScript.Lang.Array nArray, Cat self_) {
+            public DeadEnumerator(UnityScript.Lang.Array nArray, Cat self_) {
                 tvf = nArray;
                 tvg = self_;
             }
@@ -620,12 +620,12 @@ public partial class Cat : MonoBehaviour {
         }
     }
 
-    public virtual System.Collections.IEnumerator RPC_useItem(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awf(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_useMount(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awh(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_useCoin(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awj(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_petEffect(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awl(mPos, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_activateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new awn(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray) { return new awp(nArray, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray) { return new awr(nArray, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useItem(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new UseItemGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useMount(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new UseMountGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useCoin(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new UseCoinGenerator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_petEffect(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new PetEffectGenerator(mPos, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_activateIcon1(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) { return new ActivateIcon1Generator(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray) { return new KoGenerator(nArray, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray) { return new DeadGenerator(nArray, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray) { return RevivePlayerDelay(nArray); }
 }

@@ -169,19 +169,19 @@ public partial class Cat : MonoBehaviour
     /// example with StartCoroutine, or nothing happens.
     /// </summary>
     public virtual System.Collections.IEnumerator RPC_luckyCard(Vector3 mPos, Vector3 tDir, int tID, int sLv) =>
-        new Cat.atm(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.LuckyCardGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_luckyCard_hit(Vector3 hitPos, Vector3 hitDir, int tID) => 
         Instantiate(luckyCard_hit, hitPos, transform_0.rotation);
 
     public virtual System.Collections.IEnumerator RPC_fateDraw(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.ato(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.FateDrawGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_powerShuffle(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.atq(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.PowerShuffleGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_lifeGamble(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.ats(mPos, tDir, this).GetEnumerator();
+        new Cat.LifeGambleGenerator(mPos, tDir, this).GetEnumerator();
 
     public virtual void RPC_lifeGamble_heal(Vector3 hitPos, Vector3 hitDir, int tID)
     {
@@ -200,7 +200,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_skillGamble(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.atv(mPos, tDir, this).GetEnumerator();
+        new Cat.SkillGambleGenerator(mPos, tDir, this).GetEnumerator();
 
     public virtual void RPC_skillGamble_heal(Vector3 hitPos, Vector3 hitDir, int tID)
     {
@@ -230,7 +230,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_luckyDice(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.atx(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.LuckyDiceGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual void RPC_luckyDice_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
@@ -243,11 +243,11 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_doubleDown(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.atz(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.DoubleDownGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
 
     public virtual System.Collections.IEnumerator RPC_twoPair(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auf(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.TwoPairRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_twoPair_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
@@ -272,7 +272,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_copycat(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auh(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.CopycatRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_copycat_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
@@ -293,7 +293,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_damageRoulette(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auj(sLv, this).GetEnumerator();
+        new Cat.DamageRouletteRoutine(sLv, this).GetEnumerator();
 
     /// <summary>
     /// Level 0 to 2. A later check overrides an earlier one, so owning 0x108 gives 2 even if 0x107
@@ -308,10 +308,10 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_nineLives(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aul(mPos, tDir, this).GetEnumerator();
+        new Cat.NineLivesRoutine(mPos, tDir, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_grandCasinoArcade(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aun(mPos, sLv, this).GetEnumerator();
+        new Cat.GrandCasinoArcadeRoutine(mPos, sLv, this).GetEnumerator();
 
     public virtual void RPC_grandCasinoArcade_hit(Vector3 hitPos, Vector3 hitDir, int hitLv)
     {
@@ -350,7 +350,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_flyingDagger(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aup(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.FlyingDaggerGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_flyingDagger_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
@@ -361,7 +361,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_forwardLunge(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aur(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.ForwardLungeGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual void RPC_forwardLunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
@@ -372,7 +372,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_reverseThrust(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aut(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.ReverseThrustGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual void RPC_reverseThrust_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
@@ -383,13 +383,13 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_backflip(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auv(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.BackflipRoutine(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_heartRipper1(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.aux(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.HeartRipper1Routine(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_heartRipper2(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.auz(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.HeartRipper2Generator(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual int getHiddenBladeLv()
     {
@@ -440,7 +440,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_disarm(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.avb(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.DisarmGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_disarm_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
@@ -451,7 +451,7 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_bleed(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.avd(mPos, tDir, tID, sLv, this).GetEnumerator();
+        new Cat.BleedGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 
     public virtual void RPC_bleed_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
@@ -462,13 +462,13 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_moonBlade(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.avf(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.MoonBladeGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_moonStorm(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.avh(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.MoonStormRoutine(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_deltaStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) => 
-        new Cat.avj(mPos, tDir, sLv, this).GetEnumerator();
+        new Cat.DeltaStrikeGenerator(mPos, tDir, sLv, this).GetEnumerator();
 
     public virtual void RPC_deltaStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID) =>
         Instantiate(deltaStrike_hit, hitPos, Quaternion.identity);
@@ -482,13 +482,13 @@ public partial class Cat : MonoBehaviour
     }
 
     public virtual System.Collections.IEnumerator RPC_finishingBlow1(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.avl(mPos, tDir, tID, this).GetEnumerator();
+        new Cat.FinishingBlow1Generator(mPos, tDir, tID, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_finishingBlow2(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.avn(mPos, tDir, tID, this).GetEnumerator();
+        new Cat.FinishingBlow2Generator(mPos, tDir, tID, this).GetEnumerator();
 
     public virtual System.Collections.IEnumerator RPC_swiftPace(Vector3 mPos, Vector3 tDir, int tID) => 
-        new Cat.avp(mPos, tDir, this).GetEnumerator();
+        new Cat.SwiftPaceRoutine(mPos, tDir, this).GetEnumerator();
     
     /// <summary>
     /// Bonus damage on hit for skill 0x1bb, applied only by the owning client. It is 30 per
@@ -526,13 +526,13 @@ public partial class Cat : MonoBehaviour
         }
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class auf : Routine { public auf(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.twoPair(mPos, tDir, tID, sLv)) {} }
-    internal sealed class auh : Routine { public auh(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.copycat(mPos, tDir, tID, sLv)) {} }
-    internal sealed class auj : Routine { public auj(int sLv, Cat self_) : base(self_.damageRoulette_ability(sLv)) {} }
-    internal sealed class aul : Routine { public aul(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.nineLives_ability(mPos, tDir)) {} }
-    internal sealed class aun : Routine { public aun(Vector3 mPos, int sLv, Cat self_) : base(self_.grandCasinoArcade_ability(mPos, sLv)) {} }
-    internal sealed class auv : Routine { public auv(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) : base(self_.backflip(mPos, tDir, sLv)) {} }
-    internal sealed class aux : Routine { public aux(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.heartRipper2(mPos, tDir, tID, sLv)) {} }
-    internal sealed class avh : Routine { public avh(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) : base(self_.castMoonStorm(mPos, tDir, sLv)) {} }
-    internal sealed class avp : Routine { public avp(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.swiftPace(mPos, tDir)) {} }
+    internal sealed class TwoPairRoutine : Routine { public TwoPairRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.twoPair(mPos, tDir, tID, sLv)) {} }
+    internal sealed class CopycatRoutine : Routine { public CopycatRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.copycat(mPos, tDir, tID, sLv)) {} }
+    internal sealed class DamageRouletteRoutine : Routine { public DamageRouletteRoutine(int sLv, Cat self_) : base(self_.damageRoulette_ability(sLv)) {} }
+    internal sealed class NineLivesRoutine : Routine { public NineLivesRoutine(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.nineLives_ability(mPos, tDir)) {} }
+    internal sealed class GrandCasinoArcadeRoutine : Routine { public GrandCasinoArcadeRoutine(Vector3 mPos, int sLv, Cat self_) : base(self_.grandCasinoArcade_ability(mPos, sLv)) {} }
+    internal sealed class BackflipRoutine : Routine { public BackflipRoutine(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) : base(self_.backflip(mPos, tDir, sLv)) {} }
+    internal sealed class HeartRipper1Routine : Routine { public HeartRipper1Routine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_) : base(self_.heartRipper2(mPos, tDir, tID, sLv)) {} }
+    internal sealed class MoonStormRoutine : Routine { public MoonStormRoutine(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) : base(self_.castMoonStorm(mPos, tDir, sLv)) {} }
+    internal sealed class SwiftPaceRoutine : Routine { public SwiftPaceRoutine(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.swiftPace(mPos, tDir)) {} }
 }

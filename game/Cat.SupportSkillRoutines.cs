@@ -8,13 +8,13 @@ using UnityScript.Lang;
 
 public partial class Cat : MonoBehaviour
 {
-    internal sealed partial class avt : GenericGenerator<YieldInstruction>
+    internal sealed partial class SupportFireGenerator : GenericGenerator<YieldInstruction>
     {
         internal Vector3 tmm;
         internal Vector3 tmn;
         internal Cat tmo;
 
-        public avt(Vector3 mPos, Vector3 tDir, Cat self_)
+        public SupportFireGenerator(Vector3 mPos, Vector3 tDir, Cat self_)
         {
             tmm = mPos;
             tmn = tDir;
@@ -23,10 +23,10 @@ public partial class Cat : MonoBehaviour
 
         public override IEnumerator<YieldInstruction> GetEnumerator()
         {
-            return new Cat.avt.avu(tmm, tmn, tmo);
+            return new Cat.SupportFireGenerator.SupportFireEnumerator(tmm, tmn, tmo);
         }
 
-        internal sealed partial class avu : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
+        internal sealed partial class SupportFireEnumerator : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
         {
             internal int tmp;
             internal RaycastHit tmq;
@@ -40,7 +40,7 @@ public partial class Cat : MonoBehaviour
             internal Vector3 tmy;
             internal Cat tmz;
 
-            public avu(Vector3 mPos, Vector3 tDir, Cat self_)
+            public SupportFireEnumerator(Vector3 mPos, Vector3 tDir, Cat self_)
             {
                 tmx = mPos;
                 tmy = tDir;
@@ -202,22 +202,22 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class avv : GenericGenerator<WaitForSeconds>
+    internal sealed class ObsidianFangGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Cat self;
 
-        public avv(Cat self_)
+        public ObsidianFangGenerator(Cat self_)
         {
             self = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.avv.avw(self);
+            return new Cat.ObsidianFangGenerator.ObsidianFangEnumerator(self);
         }
 
         [Serializable]
-        internal sealed class avw : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class ObsidianFangEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int level;
 
@@ -239,7 +239,7 @@ public partial class Cat : MonoBehaviour
 
             internal Cat self;
 
-            public avw(Cat self_)
+            public ObsidianFangEnumerator(Cat self_)
             {
                 self = self_;
             }
@@ -351,13 +351,13 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class avx : GenericGenerator<WaitForSeconds>
+    internal sealed class AssassinateGenerator : GenericGenerator<WaitForSeconds>
     {
         internal int tID;
 
         internal Cat self;
 
-        public avx(int tID, Cat self_)
+        public AssassinateGenerator(int tID, Cat self_)
         {
             this.tID = tID;
             self = self_;
@@ -365,11 +365,11 @@ public partial class Cat : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.avx.avy(tID, self);
+            return new Cat.AssassinateGenerator.AssassinateEnumerator(tID, self);
         }
 
         [Serializable]
-        internal sealed class avy : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class AssassinateEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal GameObject target;
 
@@ -385,7 +385,7 @@ public partial class Cat : MonoBehaviour
 
             internal Cat self;
 
-            public avy(int tID, Cat self_)
+            public AssassinateEnumerator(int tID, Cat self_)
             {
                 this.tID = tID;
                 self = self_;
@@ -485,22 +485,22 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class avz : GenericGenerator<WaitForSeconds>
+    internal sealed class MineWalkerGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Cat self;
 
-        public avz(Cat self_)
+        public MineWalkerGenerator(Cat self_)
         {
             self = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.avz.awa(self);
+            return new Cat.MineWalkerGenerator.MineWalkerEnumerator(self);
         }
 
         [Serializable]
-        internal sealed class awa : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class MineWalkerEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int level;
 
@@ -518,7 +518,7 @@ public partial class Cat : MonoBehaviour
 
             internal Cat self;
 
-            public awa(Cat self_)
+            public MineWalkerEnumerator(Cat self_)
             {
                 self = self_;
             }
@@ -600,22 +600,22 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class awb : GenericGenerator<WaitForSeconds>
+    internal sealed class DivineChannelGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Cat self;
 
-        public awb(Cat self_)
+        public DivineChannelGenerator(Cat self_)
         {
             self = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.awb.awc(self);
+            return new Cat.DivineChannelGenerator.DivineChannelEnumerator(self);
         }
 
         [Serializable]
-        internal sealed class awc : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class DivineChannelEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int level;
 
@@ -633,7 +633,7 @@ public partial class Cat : MonoBehaviour
 
             internal Cat self;
 
-            public awc(Cat self_)
+            public DivineChannelEnumerator(Cat self_)
             {
                 self = self_;
             }
@@ -725,7 +725,7 @@ public partial class Cat : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class awd : GenericGenerator<WaitForSeconds>
+    internal sealed partial class EmotionGenerator : GenericGenerator<WaitForSeconds>
     {
         internal string eType;
 
@@ -735,7 +735,7 @@ public partial class Cat : MonoBehaviour
 
         internal Cat self;
 
-        public awd(string eType, Vector3 mPos, Vector3 tDir, Cat self_)
+        public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Cat self_)
         {
             this.eType = eType;
             this.mPos = mPos;
@@ -745,11 +745,11 @@ public partial class Cat : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.awd.awe(eType, mPos, tDir, self);
+            return new Cat.EmotionGenerator.EmotionEnumerator(eType, mPos, tDir, self);
         }
 
         [Serializable]
-        internal sealed partial class awe : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class EmotionEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal AudioClip tor;
 
@@ -767,7 +767,7 @@ public partial class Cat : MonoBehaviour
 
             internal Cat toy;
 
-            public awe(string eType, Vector3 mPos, Vector3 tDir, Cat self_)
+            public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Cat self_)
             {
                 tov = eType;
                 tow = mPos;

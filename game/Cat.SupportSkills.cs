@@ -7,7 +7,7 @@ public partial class Cat : MonoBehaviour
 {
     public virtual IEnumerator RPC_pillagePlunge(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new avr(mPos, tDir, this).GetEnumerator();
+        return new PillagePlungeRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_pillagePlunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -25,7 +25,7 @@ public partial class Cat : MonoBehaviour
 
     public virtual IEnumerator RPC_supportFire(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new avt(mPos, tDir, this).GetEnumerator();
+        return new SupportFireGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_supportFire0(Vector3 mPos, Vector3 tDir, int tID)
@@ -135,7 +135,7 @@ public partial class Cat : MonoBehaviour
 
     public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new avv(this).GetEnumerator();
+        return new ObsidianFangGenerator(this).GetEnumerator();
     }
 
     public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
@@ -330,7 +330,7 @@ public partial class Cat : MonoBehaviour
 
     public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new avx(tID, this).GetEnumerator();
+        return new AssassinateGenerator(tID, this).GetEnumerator();
     }
 
     public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
@@ -357,7 +357,7 @@ public partial class Cat : MonoBehaviour
 
     public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new avz(this).GetEnumerator();
+        return new MineWalkerGenerator(this).GetEnumerator();
     }
 
     public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
@@ -436,7 +436,7 @@ public partial class Cat : MonoBehaviour
 
     public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new awb(this).GetEnumerator();
+        return new DivineChannelGenerator(this).GetEnumerator();
     }
 
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
@@ -590,7 +590,7 @@ public partial class Cat : MonoBehaviour
 
     public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new awd(eType, mPos, tDir, this).GetEnumerator();
+        return new EmotionGenerator(eType, mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
@@ -717,5 +717,5 @@ public partial class Cat : MonoBehaviour
         }
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class avr : Routine { public avr(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.pillagePlunge(mPos, tDir)) {} }
+    internal sealed class PillagePlungeRoutine : Routine { public PillagePlungeRoutine(Vector3 mPos, Vector3 tDir, Cat self_) : base(self_.pillagePlunge(mPos, tDir)) {} }
 }

@@ -5,10 +5,10 @@ using UnityEngine;
 
 public partial class Chameleon : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class azd : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class AllSlayerFireGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         [Serializable]
-        internal sealed class aze : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class AllSlayerFireEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int voiceType;
 
@@ -61,7 +61,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
             internal int slayerLv;
 
             internal Chameleon self;
-            public aze(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
+            public AllSlayerFireEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
             {
                 position = mPos;
                 direction = tDir;
@@ -507,7 +507,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class azf : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class AllSlainGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
@@ -516,7 +516,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
         internal int slainLv;
 
         internal Chameleon self;
-        public azf(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
+        public AllSlainGenerator(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
         {
             position = mPos;
             direction = tDir;
@@ -527,11 +527,11 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
             // Each enumeration starts a fresh run from state 0 with the captured arguments.
-            return new azf.azg(position, direction, slainLv, self);
+            return new AllSlainGenerator.AllSlainEnumerator(position, direction, slainLv, self);
         }
 
         [Serializable]
-        internal sealed class azg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class AllSlainEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal GameObject slainTarget;
 
@@ -550,7 +550,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
             internal int slainLv;
 
             internal Chameleon self;
-            public azg(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
+            public AllSlainEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
             {
                 position = mPos;
                 direction = tDir;
@@ -754,14 +754,14 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class azh : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class SkinShiftGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
         internal Vector3 direction;
 
         internal Chameleon self;
-        public azh(Vector3 mPos, Vector3 tDir, Chameleon self_)
+        public SkinShiftGenerator(Vector3 mPos, Vector3 tDir, Chameleon self_)
         {
             position = mPos;
             direction = tDir;
@@ -769,15 +769,15 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
         }
 
         /// <summary>
-        /// Each enumeration creates a new azi from the stored position, direction and owner.
+        /// Each enumeration creates a new SkinShiftEnumerator from the stored position, direction and owner.
         /// </summary>
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new azh.azi(position, direction, self);
+            return new SkinShiftGenerator.SkinShiftEnumerator(position, direction, self);
         }
 
         [Serializable]
-        internal sealed partial class azi : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class SkinShiftEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal Component[] upt;
 
@@ -815,7 +815,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
             /// <summary>
             /// Stores the cast position, direction and owning Chameleon for the steps that follow.
             /// </summary>
-            public azi(Vector3 mPos, Vector3 tDir, Chameleon self_)
+            public SkinShiftEnumerator(Vector3 mPos, Vector3 tDir, Chameleon self_)
             {
                 uqh = mPos;
                 uqi = tDir;

@@ -5,9 +5,9 @@ using UnityEngine;
 
 public partial class Chameleon : MonoBehaviour
 {
-    internal sealed partial class axj : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class QuickFireGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class axk : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
+        internal sealed partial class QuickFireEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
         {
             // An interrupted burst shows the hidden weapon again, unless the hero is invisible.
             private bool ShowWeapon()
@@ -545,14 +545,14 @@ public partial class Chameleon : MonoBehaviour
 
 
     [Serializable]
-    internal sealed partial class axp : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class NeedlePrisonGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 ubo;
         internal Vector3 ubp;
         internal int ubq;
         internal int ubr;
         internal Chameleon ubs;
-        public axp(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+        public NeedlePrisonGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
         {
             ubo = mPos;
             ubp = tDir;
@@ -561,10 +561,10 @@ public partial class Chameleon : MonoBehaviour
             ubs = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new axq(ubo, ubp, ubq, ubr, ubs);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new NeedlePrisonEnumerator(ubo, ubp, ubq, ubr, ubs);
 
         [Serializable]
-        internal sealed partial class axq : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
+        internal sealed partial class NeedlePrisonEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
         {
             internal GameObject ubt;
             internal bool ubu;
@@ -589,7 +589,7 @@ public partial class Chameleon : MonoBehaviour
             internal int ucn;
             internal Chameleon uco;
 
-            public axq(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+            public NeedlePrisonEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
             {
                 uck = mPos;
                 ucl = tDir;

@@ -5,9 +5,9 @@ using UnityEngine;
 
 public partial class Chameleon : MonoBehaviour
 {
-    internal sealed partial class axf : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class axg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class Cast1Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             public override bool MoveNext()
             {
@@ -458,14 +458,14 @@ public partial class Chameleon : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class axj : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class QuickFireGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 tzu;
         internal Vector3 tzv;
         internal int tzw;
         internal int tzx;
         internal Chameleon tzy;
-        public axj(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+        public QuickFireGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
         {
             tzu = mPos;
             tzv = tDir;
@@ -475,11 +475,11 @@ public partial class Chameleon : MonoBehaviour
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new axj.axk(tzu, tzv, tzw, tzx, tzy);
+            return new QuickFireGenerator.QuickFireEnumerator(tzu, tzv, tzw, tzx, tzy);
         }
 
         [Serializable]
-        internal sealed partial class axk : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class QuickFireEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal GameObject tzz;
             internal CameraEffect uaa;
@@ -506,7 +506,7 @@ public partial class Chameleon : MonoBehaviour
             internal int uav;
             internal int uaw;
             internal Chameleon uax;
-            public axk(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+            public QuickFireEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
             {
                 uat = mPos;
                 uau = tDir;

@@ -3,9 +3,9 @@ using UnityScript.Lang;
 
 public partial class Chameleon : UnityEngine.MonoBehaviour
 {
-	internal sealed partial class azx : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class MineWalkerGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal sealed partial class azy : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class MineWalkerEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -102,18 +102,18 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class azz : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class DivineChannelGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal Chameleon owner;
 
-		public azz(Chameleon self_)
+		public DivineChannelGenerator(Chameleon self_)
 		{
 			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::Chameleon.azz.DivineChannelEnumerator(owner);
+			return new global::Chameleon.DivineChannelGenerator.DivineChannelEnumerator(owner);
 		}
 
 		[Serializable]
@@ -266,7 +266,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class bab : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class EmotionGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal string eType;
 
@@ -276,7 +276,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 		internal Chameleon owner;
 
-		public bab(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+		public EmotionGenerator(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 		{
 			this.eType = eType;
 			this.mPos = mPos;
@@ -286,7 +286,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::Chameleon.bab.EmotionEnumerator(eType, mPos, tDir, owner);
+			return new global::Chameleon.EmotionGenerator.EmotionEnumerator(eType, mPos, tDir, owner);
 		}
 
 		[Serializable]
@@ -507,7 +507,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class bad : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 uvr;
 
@@ -517,7 +517,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 		internal Chameleon uvu;
 
-		public bad(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
+		public UseItemGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
 		{
 			uvr = mPos;
 			uvs = tDir;
@@ -527,11 +527,11 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::Chameleon.bad.bae(uvr, uvs, uvt, uvu);
+			return new global::Chameleon.UseItemGenerator.UseItemEnumerator(uvr, uvs, uvt, uvu);
 		}
 
 		[Serializable]
-		internal sealed partial class bae : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int uvv;
 
@@ -711,7 +711,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
 			internal Chameleon owner;
 
-			public bae(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
+			public UseItemEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
 			{
 				targetEffPos = mPos;
 				targetEffRot = tDir;

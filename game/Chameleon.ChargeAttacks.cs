@@ -4,9 +4,9 @@ using UnityEngine;
 
 public partial class Chameleon : MonoBehaviour
 {
-    internal sealed partial class awx : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class NAttack1Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class awy : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class NAttack1Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -605,7 +605,7 @@ public partial class Chameleon : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class axf : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal string tyd;
         internal Vector3 tye;
@@ -614,7 +614,7 @@ public partial class Chameleon : MonoBehaviour
         internal int tyh;
         internal Chameleon tyi;
 
-        public axf(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+        public Cast1Generator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
         {
             tyd = sType;
             tye = mPos;
@@ -624,10 +624,10 @@ public partial class Chameleon : MonoBehaviour
             tyi = self_;
         }
 
-        public override IEnumerator<WaitForSeconds> GetEnumerator() => new axg(tyd, tye, tyf, tyg, tyh, tyi);
+        public override IEnumerator<WaitForSeconds> GetEnumerator() => new Cast1Enumerator(tyd, tye, tyf, tyg, tyh, tyi);
 
         [Serializable]
-        internal sealed partial class axg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class Cast1Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal float tyj;
             internal int tyk;
@@ -650,7 +650,7 @@ public partial class Chameleon : MonoBehaviour
             internal int tzb;
             internal Chameleon tzc;
 
-            public axg(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+            public Cast1Enumerator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
             {
                 tyx = sType;
                 tyy = mPos;

@@ -7,7 +7,7 @@ public partial class Chameleon : MonoBehaviour
 {
 	internal sealed partial class RPC_deadRoutine : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class baq : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class DeadEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Coroutine state machine for the death sequence: the default case runs once on the
@@ -158,16 +158,16 @@ public partial class Chameleon : MonoBehaviour
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bas(mArray, owner);
+			return new ReviveEnumerator(mArray, owner);
 		}
 		[System.Serializable]
-		internal sealed class bas : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class ReviveEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal Vector3 position;
 			internal Vector3 direction;
 			internal UnityScript.Lang.Array mArray;
 			internal Chameleon owner;
-			public bas(UnityScript.Lang.Array nArray, Chameleon self_) : base()
+			public ReviveEnumerator(UnityScript.Lang.Array nArray, Chameleon self_) : base()
 			{
 				mArray = nArray;
 				owner = self_;
@@ -259,10 +259,10 @@ public partial class Chameleon : MonoBehaviour
 		}
 		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new bau(hitObject, owner);
+			return new OnNormalAttackHitEnumerator(hitObject, owner);
 		}
 		[System.Serializable]
-		internal sealed class bau : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
+		internal sealed class OnNormalAttackHitEnumerator : GenericGeneratorEnumerator<object>, System.Collections.IEnumerator
 		{
 			internal CharacterControl target;
 			internal int multiplier;
@@ -274,7 +274,7 @@ public partial class Chameleon : MonoBehaviour
 			internal string accessoryName;
 			internal GameObject hitObject;
 			internal Chameleon owner;
-			public bau(GameObject hitObject, Chameleon self_)
+			public OnNormalAttackHitEnumerator(GameObject hitObject, Chameleon self_)
 			{
 				this.hitObject = hitObject;
 				owner = self_;

@@ -7,9 +7,9 @@ using Boo.Lang.Runtime;
 
 public partial class Chameleon : UnityEngine.MonoBehaviour
 {
-	internal sealed partial class azh : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class SkinShiftGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal sealed partial class azi : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class SkinShiftEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			public override System.Boolean MoveNext()
 			{
@@ -729,7 +729,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class azp : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class ZeroShotGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 		
@@ -737,7 +737,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 		
 		internal Chameleon owner;
 		
-		public azp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+		public ZeroShotGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 		{
 			this.position = mPos;
 			this.direction = tDir;
@@ -746,11 +746,11 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Chameleon.azp.azq(position, direction, owner);
+			return new Chameleon.ZeroShotGenerator.ZeroShotEnumerator(position, direction, owner);
 		}
 		
 		[Serializable]
-		internal sealed partial class azq : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class ZeroShotEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal CameraEffect urr;
 			
@@ -798,7 +798,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 			
 			internal Chameleon usn;
 			
-			public azq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+			public ZeroShotEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 			{
 				this.usl = mPos;
 				this.usm = tDir;

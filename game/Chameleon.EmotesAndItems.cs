@@ -63,7 +63,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) {
-        return new azz(this).GetEnumerator();
+        return new DivineChannelGenerator(this).GetEnumerator();
     }
     
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
@@ -214,7 +214,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) {
-        return new bab(eType, mPos, tDir, this).GetEnumerator();
+        return new EmotionGenerator(eType, mPos, tDir, this).GetEnumerator();
     }
     
     /// <summary>
@@ -311,7 +311,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) {
-        return new bad(mPos, tDir, tID, this).GetEnumerator();
+        return new UseItemGenerator(mPos, tDir, tID, this).GetEnumerator();
     }
     
     public virtual void useMount(string nMount) {
@@ -329,7 +329,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) {
-        return new baf(mPos, tDir, tID, this).GetEnumerator();
+        return new UseMountGenerator(mPos, tDir, tID, this).GetEnumerator();
     }
     
     public virtual void useCoin(string nCoin) {
@@ -343,7 +343,7 @@ public partial class Chameleon : MonoBehaviour {
     }
     
     public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) {
-        return new bah(mPos, tDir, tID, this).GetEnumerator();
+        return new UseCoinGenerator(mPos, tDir, tID, this).GetEnumerator();
     }
     
     /// <summary>

@@ -6,9 +6,9 @@ using Boo.Lang.Runtime;
 
 public partial class Chameleon : MonoBehaviour
 {
-    internal sealed partial class bad : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class bae : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>
             /// Resumes the item coroutine. The state number picks the step: 0 (default) runs Begin,

@@ -11,14 +11,14 @@ public partial class Chameleon : MonoBehaviour
     /// the captured position, facing and mount id.
     /// </summary>
     [System.Serializable]
-    internal sealed class baf : GenericGenerator<WaitForFixedUpdate>
+    internal sealed class UseMountGenerator : GenericGenerator<WaitForFixedUpdate>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int tID;
         internal Chameleon self_;
 
-        public baf(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
+        public UseMountGenerator(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -180,14 +180,14 @@ public partial class Chameleon : MonoBehaviour
     /// and then into a summon type.
     /// </summary>
     [System.Serializable]
-    internal sealed class bah : GenericGenerator<WaitForFixedUpdate>
+    internal sealed class UseCoinGenerator : GenericGenerator<WaitForFixedUpdate>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int tID;
         internal Chameleon self_;
 
-        public bah(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
+        public UseCoinGenerator(Vector3 mPos, Vector3 tDir, int tID, Chameleon self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -904,18 +904,18 @@ public partial class Chameleon : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new baq(vbt, vbu);
+            return new DeadEnumerator(vbt, vbu);
         }
 
         [System.Serializable]
-        internal sealed partial class baq : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class DeadEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal Vector3 vbv;
             internal Vector3 vbw;
             internal Array vbx;
             internal Chameleon vby;
 
-            public baq(Array nArray, Chameleon self_)
+            public DeadEnumerator(Array nArray, Chameleon self_)
             {
                 vbx = nArray;
                 vby = self_;

@@ -764,7 +764,7 @@ public partial class Chameleon : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed partial class awx : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class NAttack1Generator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -772,7 +772,7 @@ public partial class Chameleon : MonoBehaviour
 
 		internal Chameleon self_;
 
-		public awx(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+		public NAttack1Generator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -781,11 +781,11 @@ public partial class Chameleon : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new awy(mPos, tDir, self_);
+			return new NAttack1Enumerator(mPos, tDir, self_);
 		}
 
 		[System.Serializable]
-		internal sealed partial class awy : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class NAttack1Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.Component[] twb;
 
@@ -815,7 +815,7 @@ public partial class Chameleon : MonoBehaviour
 
 			internal Chameleon two;
 
-			public awy(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
+			public NAttack1Enumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 			{
 				this.twm = mPos;
 				this.twn = tDir;

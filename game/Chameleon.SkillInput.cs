@@ -4,7 +4,7 @@ using UnityEngine;
 
 // The entry points that onActionEvent, the action pieces and the coroutines call and that no
 // piece holds, and the halves of the compiled coroutines whose other half is in another piece
-// (axv, azd, azx) or whose body is an iterator method of another piece (axp, ayf, azp).
+// (VenomShockGenerator, AllSlayerFireGenerator, MineWalkerGenerator) or whose body is an iterator method of another piece (NeedlePrisonGenerator, FatalStrikeGenerator, ZeroShotGenerator).
 public partial class Chameleon : MonoBehaviour
 {
 	/// <summary>
@@ -46,7 +46,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new awx(mPos, tDir, this).GetEnumerator();
+		return new NAttack1Generator(mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int tID)
@@ -113,7 +113,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new axf(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new Cast1Generator(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_immunity(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -123,7 +123,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual IEnumerator RPC_quickFire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new axj(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new QuickFireGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_perfectBlend(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -138,7 +138,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual IEnumerator RPC_needlePrison(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new axp(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new NeedlePrisonGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_massShot(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -153,7 +153,7 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual IEnumerator RPC_venomShock(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new axv(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new VenomShockGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	public virtual IEnumerator RPC_massInvisibility_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -249,9 +249,9 @@ public partial class Chameleon : MonoBehaviour
 		return more;
 	}
 
-	internal sealed partial class axp
+	internal sealed partial class NeedlePrisonGenerator
 	{
-		internal sealed partial class axq
+		internal sealed partial class NeedlePrisonEnumerator
 		{
 			internal IEnumerator body;
 
@@ -262,9 +262,9 @@ public partial class Chameleon : MonoBehaviour
 		}
 	}
 
-	internal sealed partial class ayf
+	internal sealed partial class FatalStrikeGenerator
 	{
-		internal sealed partial class ayg
+		internal sealed partial class FatalStrikeEnumerator
 		{
 			internal IEnumerator body;
 
@@ -275,9 +275,9 @@ public partial class Chameleon : MonoBehaviour
 		}
 	}
 
-	internal sealed partial class azp
+	internal sealed partial class ZeroShotGenerator
 	{
-		internal sealed partial class azq
+		internal sealed partial class ZeroShotEnumerator
 		{
 			internal IEnumerator body;
 
@@ -289,7 +289,7 @@ public partial class Chameleon : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class axv : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class VenomShockGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 uep;
 
@@ -301,7 +301,7 @@ public partial class Chameleon : MonoBehaviour
 
 		internal Chameleon uet;
 
-		public axv(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+		public VenomShockGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
 		{
 			uep = mPos;
 			ueq = tDir;
@@ -312,11 +312,11 @@ public partial class Chameleon : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new axw(uep, ueq, uer, ues, uet);
+			return new VenomShockEnumerator(uep, ueq, uer, ues, uet);
 		}
 
 		[Serializable]
-		internal sealed partial class axw
+		internal sealed partial class VenomShockEnumerator
 		{
 			internal Component[] ueu;
 
@@ -348,7 +348,7 @@ public partial class Chameleon : MonoBehaviour
 
 			internal Chameleon ufk;
 
-			public axw(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
+			public VenomShockEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
 			{
 				ufg = mPos;
 				ufh = tDir;
@@ -360,7 +360,7 @@ public partial class Chameleon : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class azd : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class AllSlayerFireGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 
@@ -370,7 +370,7 @@ public partial class Chameleon : MonoBehaviour
 
 		internal Chameleon self;
 
-		public azd(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
+		public AllSlayerFireGenerator(Vector3 mPos, Vector3 tDir, int sLv, Chameleon self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -380,27 +380,27 @@ public partial class Chameleon : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aze(position, direction, slayerLv, self);
+			return new AllSlayerFireEnumerator(position, direction, slayerLv, self);
 		}
 	}
 
 	[Serializable]
-	internal sealed partial class azx : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class MineWalkerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Chameleon uum;
 
-		public azx(Chameleon self_)
+		public MineWalkerGenerator(Chameleon self_)
 		{
 			uum = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new azy(uum);
+			return new MineWalkerEnumerator(uum);
 		}
 
 		[Serializable]
-		internal sealed partial class azy
+		internal sealed partial class MineWalkerEnumerator
 		{
 			internal int uun;
 
@@ -420,7 +420,7 @@ public partial class Chameleon : MonoBehaviour
 
 			internal Chameleon uuv;
 
-			public azy(Chameleon self_)
+			public MineWalkerEnumerator(Chameleon self_)
 			{
 				uuv = self_;
 			}

@@ -110,8 +110,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 
 	public virtual IEnumerator RPC_fatalStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un golpe fatal.
-		return new ayf(mPos, tDir, sLv, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_fatalStrike; built from ayf (Chameleon.11.cs), fatalStrike in Chameleon.12.cs
+		return new FatalStrikeGenerator(mPos, tDir, sLv, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_fatalStrike; built from FatalStrikeGenerator (Chameleon.11.cs), fatalStrike in Chameleon.12.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillPoison(tDir, "fatalStrike")); // Lanza la habilidad "fatalStrike".
 		}
@@ -276,8 +276,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator RPC_allSlayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador total.
-		return new azd(mPos, tDir, sLv, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_allSlayer_fire; built from azd in Chameleon.13.cs
+		return new AllSlayerFireGenerator(mPos, tDir, sLv, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_allSlayer_fire; built from AllSlayerFireGenerator in Chameleon.13.cs
 		// Only levels 1 to 4 spawn anything. Any other sLv passes through without an effect or an
 		// error.
 		if(sLv == 1){ // Verifica el nivel del ataque.
@@ -352,8 +352,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator RPC_allSlain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una ataque de cazador total final.
-		return new azf(mPos, tDir, sLv, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_allSlain; built from azf in Chameleon.13.cs
+		return new AllSlainGenerator(mPos, tDir, sLv, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_allSlain; built from AllSlainGenerator in Chameleon.13.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "allSlain_fire", 3.0f, "", "multiCast|18|" + sLv)); // Lanza la habilidad "allSlain_fire".
 		}
@@ -391,8 +391,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 
 	public virtual IEnumerator RPC_skinShift(Vector3 mPos, Vector3 tDir, int tID) { // Método para cambiar de piel.
-		return new azh(mPos, tDir, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_skinShift; built from azh in Chameleon.13.cs and chameleon.14.cs
+		return new SkinShiftGenerator(mPos, tDir, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_skinShift; built from SkinShiftGenerator in Chameleon.13.cs and chameleon.14.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "skinShift_change", 3.0f, "multiCast|19|0", "equipCast|YYMALDNDQN")); // Lanza la habilidad "skinShift_change".
 		}
@@ -429,8 +429,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator RPC_zeroShot(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un zero shot.
-		return new azp(mPos, tDir, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_zeroShot; built from azp (chameleon.14.cs), zeroShot in Chameleon.15.cs
+		return new ZeroShotGenerator(mPos, tDir, this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_zeroShot; built from ZeroShotGenerator (chameleon.14.cs), zeroShot in Chameleon.15.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			// The 0.1 argument is passed to CastSkillPoison along with the ready step's name.
 			yield return StartCoroutine(CastSkillPoison(tDir, "zeroShot_ready", 0.1f)); // Lanza la habilidad "zeroShot_ready".
@@ -636,8 +636,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de mina walker.
-		return new azx(this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_mineWalker; built from azx in Chameleon.16.cs
+		return new MineWalkerGenerator(this).GetEnumerator();
+#if CHAMELEON_REPEAT // repeat of RPC_mineWalker; built from MineWalkerGenerator in Chameleon.16.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "multiCast|21|0", 3.0f, "equipCast|BOIABPJKLO")); // Lanza la habilidad de mina walker.
 		}

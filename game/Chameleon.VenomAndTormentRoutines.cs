@@ -4,9 +4,9 @@ using Boo.Lang.Runtime;
 
 public partial class Chameleon : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class axv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class VenomShockGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class axw : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class VenomShockEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Runs one step per resume. The waits are 0.2 s and then 0.3 s, so the skill lasts
@@ -854,7 +854,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
     }
     
     [Serializable]
-    internal sealed partial class ayf : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class FatalStrikeGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 uhc;
         
@@ -864,7 +864,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
         
         internal Chameleon uhf;
         
-        public ayf(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Chameleon self_)
+        public FatalStrikeGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Chameleon self_)
         {
             uhc = mPos;
             uhd = tDir;
@@ -874,11 +874,11 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Chameleon.ayf.ayg(uhc, uhd, uhe, uhf);
+            return new Chameleon.FatalStrikeGenerator.FatalStrikeEnumerator(uhc, uhd, uhe, uhf);
         }
         
         [Serializable]
-        internal sealed partial class ayg : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class FatalStrikeEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal UnityEngine.Vector3 uhg;
             
@@ -888,7 +888,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
             
             internal Chameleon uhj;
             
-            public ayg(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Chameleon self_)
+            public FatalStrikeEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Chameleon self_)
             {
                 uhg = mPos;
                 uhh = tDir;
