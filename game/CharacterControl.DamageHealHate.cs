@@ -15,7 +15,7 @@ public partial class CharacterControl : MonoBehaviour
 	}
 	public virtual IEnumerator AddDamage(int nActionCode, int nDamage, int nKo, int nHate, Vector3 nForce, int attackerID)
 	{
-		return new CharacterControl.dzl(nActionCode, nDamage, nKo, nHate, nForce, attackerID, this).GetEnumerator();
+		return new CharacterControl.AddDamageGenerator(nActionCode, nDamage, nKo, nHate, nForce, attackerID, this).GetEnumerator();
 	}
 	public virtual void RPC_AddEffectDamage(int ActionCode, int nDamage, int nKo, int nHate, Vector3 nForce, int attackerID)
 	{

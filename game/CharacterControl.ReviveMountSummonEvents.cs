@@ -204,7 +204,7 @@ public partial class CharacterControl : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class dzl : GenericGenerator<WaitForSeconds>
+    internal sealed partial class AddDamageGenerator : GenericGenerator<WaitForSeconds>
     {
         internal int actionCode;
         internal int damage;
@@ -214,7 +214,7 @@ public partial class CharacterControl : MonoBehaviour
         internal int attackerId;
         internal CharacterControl self;
 
-        public dzl(int nActionCode, int nDamage, int nKo, int nHate, Vector3 nForce, int int_0, CharacterControl self_)
+        public AddDamageGenerator(int nActionCode, int nDamage, int nKo, int nHate, Vector3 nForce, int int_0, CharacterControl self_)
         {
             actionCode = nActionCode;
             damage = nDamage;
@@ -227,15 +227,15 @@ public partial class CharacterControl : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new dzm(actionCode, damage, ko, hate, force, attackerId, self);
+            return new AddDamageEnumerator(actionCode, damage, ko, hate, force, attackerId, self);
         }
 
         [Serializable]
-        internal sealed partial class dzm : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class AddDamageEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>
             /// Fields are the coroutine's saved locals. The last seven fields mirror the
-            /// constructor arguments of dzl.
+            /// constructor arguments of AddDamageGenerator.
             /// </summary>
             internal GameObject targetObject;
             internal CharacterControl targetControl;
@@ -272,7 +272,7 @@ public partial class CharacterControl : MonoBehaviour
             internal int attackerId;
             internal CharacterControl self;
 
-            public dzm(int nActionCode, int nDamage, int nKo, int nHate, Vector3 nForce, int int_0, CharacterControl self_)
+            public AddDamageEnumerator(int nActionCode, int nDamage, int nKo, int nHate, Vector3 nForce, int int_0, CharacterControl self_)
             {
                 actionCode = nActionCode;
                 damage = nDamage;
@@ -393,12 +393,12 @@ public partial class CharacterControl : MonoBehaviour
     }
 
     /// <summary>
-    /// Wraps the mount handling in a dzx coroutine object that holds this control and the event
+    /// Wraps the mount handling in a MountRPCEnumerator coroutine object that holds this control and the event
     /// table.
     /// </summary>
     public System.Collections.IEnumerator Zr_onMountEvent(System.Collections.Hashtable data)
     {
-        dzx dzx = new dzx(0)
+        MountRPCEnumerator dzx = new MountRPCEnumerator(0)
         {
             amma = this,
             data = data
@@ -408,12 +408,12 @@ public partial class CharacterControl : MonoBehaviour
 
     public virtual System.Collections.IEnumerator onMountEvent(System.Collections.Hashtable evData)
     {
-        return new dzr(evData, this).GetEnumerator();
+        return new MupoMountRoutine(evData, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator onTransformEvent(System.Collections.Hashtable evData)
     {
-        return new dzt(evData, this).GetEnumerator();
+        return new TransformRoutine(evData, this).GetEnumerator();
     }
 
     /// <summary>
@@ -545,16 +545,16 @@ public partial class CharacterControl : MonoBehaviour
     public virtual void Main()
     {
     }
-    // The coroutine classes named above: dzx, whose fields are set after it is made, begins mountRPC on its first step;
-    // dzr and dzt run the methods that hold their bodies.
-    internal sealed class dzx : IEnumerator
+    // The coroutine classes named above: MountRPCEnumerator, whose fields are set after it is made, begins mountRPC on its first step;
+    // MupoMountRoutine and TransformRoutine run the methods that hold their bodies.
+    internal sealed class MountRPCEnumerator : IEnumerator
     {
         internal CharacterControl amma; internal Hashtable data; private IEnumerator body;
-        public dzx(int state) {}
+        public MountRPCEnumerator(int state) {}
         public object Current { get { return body.Current; } }
         public bool MoveNext() { if (body == null) body = amma.mountRPC(data); return body.MoveNext(); }
         public void Reset() {}
     }
-    internal sealed class dzr : Routine { public dzr(Hashtable evData, CharacterControl self_) : base(self_.mupoMount(evData)) {} }
-    internal sealed class dzt : Routine { public dzt(Hashtable evData, CharacterControl self_) : base(self_.Transform(evData)) {} }
+    internal sealed class MupoMountRoutine : Routine { public MupoMountRoutine(Hashtable evData, CharacterControl self_) : base(self_.mupoMount(evData)) {} }
+    internal sealed class TransformRoutine : Routine { public TransformRoutine(Hashtable evData, CharacterControl self_) : base(self_.Transform(evData)) {} }
 }

@@ -65,9 +65,9 @@ public partial class CharacterControl : MonoBehaviour
         }
     }
 
-    internal sealed partial class dzl
+    internal sealed partial class AddDamageGenerator
     {
-        internal sealed partial class dzm
+        internal sealed partial class AddDamageEnumerator
         {
             // The coroutine body is addDamage; this enumerator steps through it.
             internal IEnumerator<WaitForSeconds> body;

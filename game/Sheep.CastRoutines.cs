@@ -3,7 +3,7 @@ using UnityEngine;
 
 public partial class Sheep : MonoBehaviour
 {
-internal sealed partial class byn : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 {
     internal string spellName;
     internal Vector3 position;
@@ -12,7 +12,7 @@ internal sealed partial class byn : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
     internal int skillLevel;
     internal Sheep owner;
 
-    public byn(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+    public Cast1Generator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
     {
         this.spellName = sType;
         this.position = mPos;
@@ -24,10 +24,10 @@ internal sealed partial class byn : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
 
     public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
     {
-        return new byo(this.spellName, this.position, this.direction, this.targetId, this.skillLevel, this.owner);
+        return new Cast1Enumerator(this.spellName, this.position, this.direction, this.targetId, this.skillLevel, this.owner);
     }
 
-    internal sealed partial class byo : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+    internal sealed partial class Cast1Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
     {
         internal float abcz;
         internal int abda;
@@ -46,7 +46,7 @@ internal sealed partial class byn : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
         internal int abdn;
         internal Sheep abdo;
 
-        public byo(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+        public Cast1Enumerator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
         {
             this.abdj = sType;
             this.abdk = mPos;
@@ -461,7 +461,7 @@ internal sealed partial class byn : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
 
 }
 [System.Serializable]
-internal sealed partial class byp : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+internal sealed partial class HealCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 {
     /// <summary>
     /// Arguments are kept here so that each call to GetEnumerator builds a fresh enumerator with
@@ -471,7 +471,7 @@ internal sealed partial class byp : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
     internal int skillLevel;
     internal Sheep owner;
     
-    public byp(int tID, int sLv, Sheep self_)
+    public HealCastGenerator(int tID, int sLv, Sheep self_)
     {
         this.targetId = tID;
         this.skillLevel = sLv;
@@ -482,11 +482,11 @@ internal sealed partial class byp : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
     {
         // A new enumerator is returned every time, so enumerating the generator twice runs the
         // routine twice, independently.
-        return new byq(this.targetId, this.skillLevel, this.owner);
+        return new HealCastEnumerator(this.targetId, this.skillLevel, this.owner);
     }
     
     [System.Serializable]
-    internal sealed partial class byq : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+    internal sealed partial class HealCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
     {
         internal UnityEngine.GameObject abds;
         internal CharacterControl abdt;
@@ -502,7 +502,7 @@ internal sealed partial class byp : Boo.Lang.GenericGenerator<UnityEngine.WaitFo
         internal int abed;
         internal Sheep abee;
         
-        public byq(int tID, int sLv, Sheep self_)
+        public HealCastEnumerator(int tID, int sLv, Sheep self_)
         {
             this.abec = tID;
             this.abed = sLv;

@@ -11,7 +11,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 	public partial class Sheep : MonoBehaviour
 	{
 		[Serializable]
-		internal sealed partial class bzr : GenericGenerator<WaitForSeconds>
+		internal sealed partial class FeatherCastGenerator : GenericGenerator<WaitForSeconds>
 		{
 			internal Vector3 mPos;
 			internal Vector3 tDir;
@@ -19,7 +19,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 			internal int sLv;
 			internal Sheep self_;
 
-			public bzr(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			public FeatherCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -30,11 +30,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 
 			public override IEnumerator<WaitForSeconds> GetEnumerator()
 			{
-				return new bzr.bzs(mPos, tDir, tID, sLv, self_);
+				return new FeatherCastGenerator.FeatherCastEnumerator(mPos, tDir, tID, sLv, self_);
 			}
 
 			[Serializable]
-			internal sealed partial class bzs : GenericGeneratorEnumerator<WaitForSeconds>
+			internal sealed partial class FeatherCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
 				internal GameObject abla;
 				internal CharacterControl ablb;
@@ -48,7 +48,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				/// Holds the cast position, facing, target actor number, skill level and owning
 				/// hero for the single-target feather cast.
 				/// </summary>
-				public bzs(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				public FeatherCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
 				{
 					ablc = mPos;
 					abld = tDir;
@@ -185,14 +185,14 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 		/// everyone in an area.
 		/// </summary>
 		[Serializable]
-		internal sealed class bzt : GenericGenerator<WaitForSeconds>
+		internal sealed class AllFeatherCastGenerator : GenericGenerator<WaitForSeconds>
 		{
 			internal Vector3 mPos;
 			internal Vector3 tDir;
 			internal int sLv;
 			internal Sheep self_;
 
-			public bzt(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_)
+			public AllFeatherCastGenerator(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -202,11 +202,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 
 			public override IEnumerator<WaitForSeconds> GetEnumerator()
 			{
-				return new bzt.bzu(mPos, tDir, sLv, self_);
+				return new AllFeatherCastGenerator.AllFeatherCastEnumerator(mPos, tDir, sLv, self_);
 			}
 
 			[Serializable]
-			internal sealed class bzu : GenericGeneratorEnumerator<WaitForSeconds>
+			internal sealed class AllFeatherCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
 				internal int enem;
 				internal UnityScript.Lang.Array ai;
@@ -218,7 +218,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				internal int sLv;
 				internal Sheep self_;
 
-				public bzu(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_) : base()
+				public AllFeatherCastEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_) : base()
 				{
 					this.mPos = mPos;
 					this.tDir = tDir;
@@ -337,7 +337,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 		/// later.
 		/// </summary>
 		[Serializable]
-		internal sealed class bzv : GenericGenerator<WaitForSeconds>
+		internal sealed class DivinitySwordCastGenerator : GenericGenerator<WaitForSeconds>
 		{
 			internal Vector3 mPos;
 			internal Vector3 tDir;
@@ -345,7 +345,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 			internal int sLv;
 			internal Sheep self_;
 
-			public bzv(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			public DivinitySwordCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -356,11 +356,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 
 			public override IEnumerator<WaitForSeconds> GetEnumerator()
 			{
-				return new bzv.bzw(mPos, tDir, tID, sLv, self_);
+				return new DivinitySwordCastGenerator.DivinitySwordCastEnumerator(mPos, tDir, tID, sLv, self_);
 			}
 
 			[Serializable]
-			internal sealed class bzw : GenericGeneratorEnumerator<WaitForSeconds>
+			internal sealed class DivinitySwordCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
 				internal GameObject ds;
 				internal Vector3 mPos;
@@ -369,7 +369,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				internal int sLv;
 				internal Sheep self_;
 
-				public bzw(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				public DivinitySwordCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
 				{
 					this.mPos = mPos;
 					this.tDir = tDir;
@@ -490,14 +490,14 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 		/// later.
 		/// </summary>
 		[Serializable]
-		internal sealed class bzx : GenericGenerator<WaitForSeconds>
+		internal sealed class DivinitySwordFireGenerator : GenericGenerator<WaitForSeconds>
 		{
 			internal Vector3 mPos;
 			internal Vector3 tDir;
 			internal int sLv;
 			internal Sheep self_;
 
-			public bzx(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_)
+			public DivinitySwordFireGenerator(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -507,11 +507,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 
 			public override IEnumerator<WaitForSeconds> GetEnumerator()
 			{
-				return new bzx.bzy(mPos, tDir, sLv, self_);
+				return new DivinitySwordFireGenerator.DivinitySwordFireEnumerator(mPos, tDir, sLv, self_);
 			}
 
 			[Serializable]
-			internal sealed class bzy : GenericGeneratorEnumerator<WaitForSeconds>
+			internal sealed class DivinitySwordFireEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
 				internal int enem;
 				internal UnityScript.Lang.Array ai;
@@ -523,7 +523,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				internal int sLv;
 				internal Sheep self_;
 
-				public bzy(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_) : base()
+				public DivinitySwordFireEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Sheep self_) : base()
 				{
 					this.mPos = mPos;
 					this.tDir = tDir;
@@ -590,7 +590,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 		/// and returns to standby 0.3 s later.
 		/// </summary>
 		[Serializable]
-		internal sealed class bzz : GenericGenerator<WaitForSeconds>
+		internal sealed class DivinitySpearCastGenerator : GenericGenerator<WaitForSeconds>
 		{
 			internal Vector3 mPos;
 			internal Vector3 tDir;
@@ -598,7 +598,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 			internal int sLv;
 			internal Sheep self_;
 
-			public bzz(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			public DivinitySpearCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -609,11 +609,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 
 			public override IEnumerator<WaitForSeconds> GetEnumerator()
 			{
-				return new bzz.caa(mPos, tDir, tID, sLv, self_);
+				return new DivinitySpearCastGenerator.DivinitySpearCastEnumerator(mPos, tDir, tID, sLv, self_);
 			}
 
 			[Serializable]
-			internal sealed class caa : GenericGeneratorEnumerator<WaitForSeconds>
+			internal sealed class DivinitySpearCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
 				internal Vector3 mPos;
 				internal Vector3 tDir;
@@ -621,7 +621,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				internal int sLv;
 				internal Sheep self_;
 
-				public caa(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				public DivinitySpearCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
 				{
 					this.mPos = mPos;
 					this.tDir = tDir;
@@ -729,13 +729,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 		/// apart.
 		/// </summary>
 		[Serializable]
-		internal sealed class cab : GenericGenerator<WaitForSeconds>
+		internal sealed class DivinitySpearFireGenerator : GenericGenerator<WaitForSeconds>
 		{
 			internal int tID;
 			internal int sLv;
 			internal Sheep self_;
 
-			public cab(int tID, int sLv, Sheep self_)
+			public DivinitySpearFireGenerator(int tID, int sLv, Sheep self_)
 			{
 				this.tID = tID;
 				this.sLv = sLv;
@@ -744,11 +744,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 
 			public override IEnumerator<WaitForSeconds> GetEnumerator()
 			{
-				return new cab.cac(tID, sLv, self_);
+				return new DivinitySpearFireGenerator.DivinitySpearFireEnumerator(tID, sLv, self_);
 			}
 
 			[Serializable]
-			internal sealed class cac : GenericGeneratorEnumerator<WaitForSeconds>
+			internal sealed class DivinitySpearFireEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
 				internal GameObject gameObject;
 				internal CharacterControl ccc;
@@ -757,7 +757,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				internal int sLv;
 				internal Sheep self_;
 
-				public cac(int tID, int sLv, Sheep self_) : base()
+				public DivinitySpearFireEnumerator(int tID, int sLv, Sheep self_) : base()
 				{
 					this.tID = tID;
 					this.sLv = sLv;
@@ -851,7 +851,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 		}
 
 		[Serializable]
-		internal sealed partial class cad : GenericGenerator<WaitForSeconds>
+		internal sealed partial class SealGenerator : GenericGenerator<WaitForSeconds>
 		{
 			internal Vector3 mPos;
 			internal Vector3 tDir;
@@ -859,7 +859,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 			internal int sLv;
 			internal Sheep self_;
 
-			public cad(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+			public SealGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -870,11 +870,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 
 			public override IEnumerator<WaitForSeconds> GetEnumerator()
 			{
-				return new cad.cae(mPos, tDir, tID, sLv, self_);
+				return new SealGenerator.SealEnumerator(mPos, tDir, tID, sLv, self_);
 			}
 
 			[Serializable]
-			internal sealed partial class cae : GenericGeneratorEnumerator<WaitForSeconds>
+			internal sealed partial class SealEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
 				/// <summary>
 				/// Per-run state for the sequence; the values survive between the steps of the
@@ -892,7 +892,7 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				internal int abog;
 				internal Sheep aboh;
 
-				public cae(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
+				public SealEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
 				{
 					this.abod = mPos;
 					this.aboe = tDir;

@@ -645,13 +645,13 @@ public partial class Sheep : ICharacter
 	}
 
 	[Serializable]
-	internal sealed partial class cbl : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal Sheep self_;
 
-		public cbl (Vector3 mPos, Vector3 tDir, int tID, Sheep self_)
+		public UseItemGenerator (Vector3 mPos, Vector3 tDir, int tID, Sheep self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -665,7 +665,7 @@ public partial class Sheep : ICharacter
 		/// </summary>
 		public override IEnumerator<WaitForSeconds> GetEnumerator ()
 		{
-			return new cbl.PositionEffectEnumerator (mPos, tDir, tID, self_);
+			return new UseItemGenerator.PositionEffectEnumerator (mPos, tDir, tID, self_);
 		}
 
 		[Serializable]

@@ -8,9 +8,9 @@ using Boo.Lang.Runtime;
 
 public partial class Sheep : MonoBehaviour
 {
-    internal sealed partial class cad : GenericGenerator<WaitForSeconds>
+    internal sealed partial class SealGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class cae : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class SealEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             public override bool MoveNext()
             {
@@ -164,13 +164,13 @@ public partial class Sheep : MonoBehaviour
     /// creates a fresh enumerator for each run.
     /// </summary>
     [Serializable]
-    internal sealed class caf : GenericGenerator<WaitForSeconds>
+    internal sealed class RepelCastGenerator : GenericGenerator<WaitForSeconds>
     {
         internal int targetID;
         internal int skillLevel;
         internal Sheep self;
 
-        public caf(int tID, int sLv, Sheep self_)
+        public RepelCastGenerator(int tID, int sLv, Sheep self_)
         {
             targetID = tID;
             skillLevel = sLv;
@@ -179,11 +179,11 @@ public partial class Sheep : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new caf.cag(targetID, skillLevel, self);
+            return new RepelCastGenerator.RepelCastEnumerator(targetID, skillLevel, self);
         }
 
         [Serializable]
-        internal sealed class cag : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class RepelCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal GameObject target;
             internal CharacterControl targetControl;
@@ -191,7 +191,7 @@ public partial class Sheep : MonoBehaviour
             internal int skillLevel;
             internal Sheep self;
 
-            public cag(int tID, int sLv, Sheep self_)
+            public RepelCastEnumerator(int tID, int sLv, Sheep self_)
             {
                 targetID = tID;
                 skillLevel = sLv;
@@ -274,13 +274,13 @@ public partial class Sheep : MonoBehaviour
     /// base duration of 3.
     /// </summary>
     [Serializable]
-    internal sealed class cah : GenericGenerator<WaitForSeconds>
+    internal sealed class ReverseCastGenerator : GenericGenerator<WaitForSeconds>
     {
         internal int targetID;
         internal int skillLevel;
         internal Sheep self;
 
-        public cah(int tID, int sLv, Sheep self_)
+        public ReverseCastGenerator(int tID, int sLv, Sheep self_)
         {
             targetID = tID;
             skillLevel = sLv;
@@ -289,11 +289,11 @@ public partial class Sheep : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new cah.cai(targetID, skillLevel, self);
+            return new ReverseCastGenerator.ReverseCastEnumerator(targetID, skillLevel, self);
         }
 
         [Serializable]
-        internal sealed class cai : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class ReverseCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal GameObject target;
             internal CharacterControl targetControl;
@@ -301,7 +301,7 @@ public partial class Sheep : MonoBehaviour
             internal int skillLevel;
             internal Sheep self;
 
-            public cai(int tID, int sLv, Sheep self_)
+            public ReverseCastEnumerator(int tID, int sLv, Sheep self_)
             {
                 targetID = tID;
                 skillLevel = sLv;
@@ -370,7 +370,7 @@ public partial class Sheep : MonoBehaviour
     /// number, the skill level and the caster.
     /// </summary>
     [Serializable]
-    internal sealed class caj : GenericGenerator<object>
+    internal sealed class SoulOfArmsCastGenerator : GenericGenerator<object>
     {
         internal Vector3 position;
         internal Vector3 direction;
@@ -378,7 +378,7 @@ public partial class Sheep : MonoBehaviour
         internal int skillLevel;
         internal Sheep self;
 
-        public caj(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+        public SoulOfArmsCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
         {
             position = mPos;
             direction = tDir;
@@ -389,11 +389,11 @@ public partial class Sheep : MonoBehaviour
 
         public override IEnumerator<object> GetEnumerator()
         {
-            return new caj.cak(position, direction, targetID, skillLevel, self);
+            return new SoulOfArmsCastGenerator.SoulOfArmsCastEnumerator(position, direction, targetID, skillLevel, self);
         }
 
         [Serializable]
-        internal sealed class cak : GenericGeneratorEnumerator<object>, IEnumerator
+        internal sealed class SoulOfArmsCastEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
         {
             internal GameObject trailEffect;
             internal GameObject target;
@@ -407,7 +407,7 @@ public partial class Sheep : MonoBehaviour
             internal int skillLevel;
             internal Sheep self;
 
-            public cak(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
+            public SoulOfArmsCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
             {
                 position = mPos;
                 direction = tDir;
@@ -602,13 +602,13 @@ public partial class Sheep : MonoBehaviour
         }
     }
     [Serializable]
-    internal sealed partial class cal : GenericGenerator<WaitForSeconds>
+    internal sealed partial class PurifyingTearGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 abpo;
         internal Vector3 abpp;
         internal Sheep abpq;
 
-        public cal(Vector3 mPos, Vector3 tDir, Sheep self_)
+        public PurifyingTearGenerator(Vector3 mPos, Vector3 tDir, Sheep self_)
         {
             abpo = mPos;
             abpp = tDir;
@@ -617,11 +617,11 @@ public partial class Sheep : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new cal.cam(abpo, abpp, abpq);
+            return new PurifyingTearGenerator.PurifyingTearEnumerator(abpo, abpp, abpq);
         }
 
         [Serializable]
-        internal sealed partial class cam : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class PurifyingTearEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int abpr;
             internal UnityScript.Lang.Array abps;
@@ -632,7 +632,7 @@ public partial class Sheep : MonoBehaviour
             internal Vector3 abpx;
             internal Sheep abpy;
 
-            public cam(Vector3 mPos, Vector3 tDir, Sheep self_)
+            public PurifyingTearEnumerator(Vector3 mPos, Vector3 tDir, Sheep self_)
             {
                 abpw = mPos;
                 abpx = tDir;

@@ -845,17 +845,17 @@ public partial class Sheep : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new byb(mPos, tDir, tID, this).GetEnumerator();
+		return new NAttackRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new byd(mPos, tDir, tID, this).GetEnumerator();
+		return new NAttackExRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new byf(mPos, tDir, tID, this).GetEnumerator();
+		return new NAttackBackRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	
 	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID)
@@ -1024,11 +1024,11 @@ public partial class Sheep : MonoBehaviour
 	public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// The target ID is not passed on, so cAttack1 never uses it.
-		return new byh(mPos, tDir, this).GetEnumerator();
+		return new CAttackRoutine(mPos, tDir, this).GetEnumerator();
 	}
 	// The coroutine classes named above, each running the method that holds its body.
-	internal sealed class byb : Routine { public byb(Vector3 mPos, Vector3 tDir, int tID, Sheep self_) : base(self_.nAttack(mPos, tDir, tID)) {} }
-	internal sealed class byd : Routine { public byd(Vector3 mPos, Vector3 tDir, int tID, Sheep self_) : base(self_.nAttackEx(mPos, tDir, tID)) {} }
-	internal sealed class byf : Routine { public byf(Vector3 mPos, Vector3 tDir, int tID, Sheep self_) : base(self_.nAttackBack(mPos, tDir, tID)) {} }
-	internal sealed class byh : Routine { public byh(Vector3 mPos, Vector3 tDir, Sheep self_) : base(self_.cAttack(mPos, tDir)) {} }
+	internal sealed class NAttackRoutine : Routine { public NAttackRoutine(Vector3 mPos, Vector3 tDir, int tID, Sheep self_) : base(self_.nAttack(mPos, tDir, tID)) {} }
+	internal sealed class NAttackExRoutine : Routine { public NAttackExRoutine(Vector3 mPos, Vector3 tDir, int tID, Sheep self_) : base(self_.nAttackEx(mPos, tDir, tID)) {} }
+	internal sealed class NAttackBackRoutine : Routine { public NAttackBackRoutine(Vector3 mPos, Vector3 tDir, int tID, Sheep self_) : base(self_.nAttackBack(mPos, tDir, tID)) {} }
+	internal sealed class CAttackRoutine : Routine { public CAttackRoutine(Vector3 mPos, Vector3 tDir, Sheep self_) : base(self_.cAttack(mPos, tDir)) {} }
 }

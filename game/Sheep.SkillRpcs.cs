@@ -74,7 +74,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new byn(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new Cast1Generator(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
@@ -159,7 +159,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_heal_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new byp(tID, sLv, this).GetEnumerator();
+		return new HealCastGenerator(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_bless_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -323,32 +323,32 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_feather_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new bzr(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new FeatherCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_allFeather_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new bzt(mPos, tDir, sLv, this).GetEnumerator();
+		return new AllFeatherCastGenerator(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_divinitySword_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new bzv(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new DivinitySwordCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_divinitySword_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new bzx(mPos, tDir, sLv, this).GetEnumerator();
+		return new DivinitySwordFireGenerator(mPos, tDir, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_divinitySpear_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new bzz(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new DivinitySpearCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator divinitySpear_fire(int tID, int sLv)
 	{
-		return new cab(tID, sLv, this).GetEnumerator();
+		return new DivinitySpearFireGenerator(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_divinitySpear_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -361,7 +361,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_seal(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new cad(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new SealGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_seal_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -465,17 +465,17 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_repel_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new caf(tID, sLv, this).GetEnumerator();
+		return new RepelCastGenerator(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_reverse_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new cah(tID, sLv, this).GetEnumerator();
+		return new ReverseCastGenerator(tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public IEnumerator RPC_soulOfArms_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		return new caj(mPos, tDir, tID, sLv, this).GetEnumerator();
+		return new SoulOfArmsCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_homingLight_fire(Vector3 firePos, Vector3 fireDir, int tID)
@@ -521,7 +521,7 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public IEnumerator RPC_purifyingTear(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new cal(mPos, tDir, this).GetEnumerator();
+		return new PurifyingTearGenerator(mPos, tDir, this).GetEnumerator();
 	}
 
 	new virtual public void RPC_returnCast(Vector3 hitPos, Vector3 tDir, int tID)

@@ -15,15 +15,15 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         if (!(bool)((global::UnityEngine.Object)gameObject_45)) gameObject_45 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinityAxe_hit", typeof(global::UnityEngine.GameObject)));
         if ((bool)((global::UnityEngine.Object)gameObject_45)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_45, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find divinityAxe_hit effect");
     }
-    public virtual System.Collections.IEnumerator RPC_edenSanctuary(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cat(mPos, tDir, this).GetEnumerator();
-    public virtual System.Collections.IEnumerator RPC_bookBash(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cav(mPos, tDir, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_edenSanctuary(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.EdenSanctuaryRoutine(mPos, tDir, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_bookBash(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.BookBashGenerator(mPos, tDir, this).GetEnumerator();
     public virtual void RPC_bookBash_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int hitID)
     {
         if (!(bool)((global::UnityEngine.Object)gameObject_51)) gameObject_51 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_hit", typeof(global::UnityEngine.GameObject)));
         if ((bool)((global::UnityEngine.Object)gameObject_51)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_51, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find bookBash_hit effect");
     }
-    public virtual System.Collections.IEnumerator RPC_worldEncarta_cast(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cax(mPos, tDir, tID, this).GetEnumerator();
-    public virtual System.Collections.IEnumerator OnWorldEncarta(int tID) => new Sheep.caz(tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_worldEncarta_cast(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.WorldEncartaCastGenerator(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator OnWorldEncarta(int tID) => new Sheep.OnWorldEncartaGenerator(tID, this).GetEnumerator();
     public virtual void RPC_worldEncarta_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int hitID)
     {
         if (!(bool)((global::UnityEngine.Object)gameObject_53)) gameObject_53 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/worldEncarta_hit", typeof(global::UnityEngine.GameObject)));
@@ -50,7 +50,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if ((bool)((global::UnityEngine.Object)audioClip_79)) this.audio.PlayOneShot(audioClip_79, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find support voice");
         }
     }
-    public virtual System.Collections.IEnumerator RPC_obsidianFang(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbb(this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_obsidianFang(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.ObsidianFangGenerator(this).GetEnumerator();
     public virtual void RPC_obsidianFang_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int tID)
     {
         if (!(bool)((global::UnityEngine.Object)gameObject_54)) gameObject_54 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(global::UnityEngine.GameObject)));
@@ -178,7 +178,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (@int > 0) mChar.RPC_AddStatus("seaAegis", 9, 12, @int, mChar.ActorNr); else UnityEngine.Debug.LogError((object)"Support Skill Error");
         }
     }
-    public virtual System.Collections.IEnumerator RPC_assassinate(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbd(tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_assassinate(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.AssassinateGenerator(tID, this).GetEnumerator();
     public virtual void RPC_zephyrLore(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         Sheep sheep = this;
@@ -193,7 +193,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (@int > 0) mChar.RPC_AddStatus("zephyrLore", 9, 12, @int, mChar.ActorNr); else UnityEngine.Debug.LogError((object)"Support Skill Error");
         }
     }
-    public virtual System.Collections.IEnumerator RPC_mineWalker(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbf(this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_mineWalker(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.MineWalkerGenerator(this).GetEnumerator();
     public virtual void RPC_replenishment(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         Sheep sheep = this;
@@ -256,7 +256,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             else UnityEngine.Debug.LogError((object)"Support Skill Error");
         }
     }
-    public virtual System.Collections.IEnumerator RPC_divineChannel(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbh(this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_divineChannel(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.DivineChannelRoutine(this).GetEnumerator();
     public virtual void RPC_astralShift(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
@@ -371,7 +371,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             }
         }
     }
-    public virtual System.Collections.IEnumerator RPC_emotion(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbj(eType, mPos, tDir, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_emotion(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.ShepotherSkillsRoutine(eType, mPos, tDir, this).GetEnumerator();
     public virtual void RPC_emotion0(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         // This runs only if the character is still in an emotion, so a late call cannot cancel
@@ -409,7 +409,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             if (PhotonClient.IsInitialized()) ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, num);
         }
     }
-    public virtual System.Collections.IEnumerator RPC_useItem(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.cbl(mPos, tDir, tID, this).GetEnumerator();
+    public virtual System.Collections.IEnumerator RPC_useItem(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.UseItemGenerator(mPos, tDir, tID, this).GetEnumerator();
     public virtual void useMount(string nMount)
     {
         // An id of 0 means no such mount, and nothing happens.
@@ -462,7 +462,7 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         }
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class cat : Routine { public cat(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, Sheep self_) : base(self_.edenSanctuary(mPos, tDir)) {} }
-    internal sealed class cbh : Routine { public cbh(Sheep self_) : base(self_.divineChannel()) {} }
-    internal sealed class cbj : Routine { public cbj(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, Sheep self_) : base(self_.shepotherSkills(eType, mPos, tDir)) {} }
+    internal sealed class EdenSanctuaryRoutine : Routine { public EdenSanctuaryRoutine(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, Sheep self_) : base(self_.edenSanctuary(mPos, tDir)) {} }
+    internal sealed class DivineChannelRoutine : Routine { public DivineChannelRoutine(Sheep self_) : base(self_.divineChannel()) {} }
+    internal sealed class ShepotherSkillsRoutine : Routine { public ShepotherSkillsRoutine(string eType, global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, Sheep self_) : base(self_.shepotherSkills(eType, mPos, tDir)) {} }
 }

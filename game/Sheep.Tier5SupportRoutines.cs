@@ -6,7 +6,7 @@ using Boo.Lang;
 
 public partial class Sheep : MonoBehaviour
 {
-  internal sealed partial class  cav : GenericGenerator<WaitForSeconds>
+  internal sealed partial class  BookBashGenerator : GenericGenerator<WaitForSeconds>
   {
     internal Vector3 position;
     
@@ -14,7 +14,7 @@ public partial class Sheep : MonoBehaviour
     
     internal Sheep owner;
     
-    public cav( Vector3  mPos,  Vector3  tDir,  Sheep  self_) : base()
+    public BookBashGenerator( Vector3  mPos,  Vector3  tDir,  Sheep  self_) : base()
     {
       position = mPos;
       direction = tDir;
@@ -24,10 +24,10 @@ public partial class Sheep : MonoBehaviour
     
     public  override  System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
     {
-      return new caw(position, direction, owner);
+      return new BookBashEnumerator(position, direction, owner);
     }
     
-    internal sealed partial class  caw : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+    internal sealed partial class  BookBashEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
     {
       internal int abrv;
       
@@ -49,7 +49,7 @@ public partial class Sheep : MonoBehaviour
       
       internal Sheep abse;
       
-      public caw( Vector3  mPos,  Vector3  tDir,  Sheep  self_) : base()
+      public BookBashEnumerator( Vector3  mPos,  Vector3  tDir,  Sheep  self_) : base()
       {
         absc = mPos;
         absd = tDir;
@@ -304,7 +304,7 @@ public partial class Sheep : MonoBehaviour
     }
   }
   [System.Serializable]
-  internal sealed class  cax : GenericGenerator<WaitForSeconds>
+  internal sealed class  WorldEncartaCastGenerator : GenericGenerator<WaitForSeconds>
   {
     internal Vector3 position;
     
@@ -314,7 +314,7 @@ public partial class Sheep : MonoBehaviour
     
     internal Sheep owner;
     
-    public cax( Vector3  mPos,  Vector3  tDir,  int  tID,  Sheep  self_) : base()
+    public WorldEncartaCastGenerator( Vector3  mPos,  Vector3  tDir,  int  tID,  Sheep  self_) : base()
     {
       position = mPos;
       direction = tDir;
@@ -490,13 +490,13 @@ public partial class Sheep : MonoBehaviour
     }
   }
   [System.Serializable]
-  internal sealed class  caz : GenericGenerator<WaitForSeconds>
+  internal sealed class  OnWorldEncartaGenerator : GenericGenerator<WaitForSeconds>
   {
     internal int targetId;
     
     internal Sheep owner;
     
-    public caz( int  tID,  Sheep  self_) : base()
+    public OnWorldEncartaGenerator( int  tID,  Sheep  self_) : base()
     {
       targetId = tID;
       owner = self_;
@@ -616,11 +616,11 @@ public partial class Sheep : MonoBehaviour
     }
   }
   [System.Serializable]
-  internal sealed class  cbb : GenericGenerator<WaitForSeconds>
+  internal sealed class  ObsidianFangGenerator : GenericGenerator<WaitForSeconds>
   {
     internal Sheep owner;
     
-    public cbb( Sheep  self_) : base()
+    public ObsidianFangGenerator( Sheep  self_) : base()
     {
       owner = self_;
       
@@ -807,13 +807,13 @@ public partial class Sheep : MonoBehaviour
     }
   }
   [System.Serializable]
-  internal sealed class  cbd : GenericGenerator<WaitForSeconds>
+  internal sealed class  AssassinateGenerator : GenericGenerator<WaitForSeconds>
   {
     internal int targetId;
     
     internal Sheep owner;
     
-    public cbd( int  tID,  Sheep  self_) : base()
+    public AssassinateGenerator( int  tID,  Sheep  self_) : base()
     {
       targetId = tID;
       owner = self_;
@@ -982,11 +982,11 @@ public partial class Sheep : MonoBehaviour
     }
   }
   [System.Serializable]
-  internal sealed partial class  cbf : GenericGenerator<WaitForSeconds>
+  internal sealed partial class  MineWalkerGenerator : GenericGenerator<WaitForSeconds>
   {
     internal Sheep abtu;
     
-    public cbf( Sheep  self_) : base()
+    public MineWalkerGenerator( Sheep  self_) : base()
     {
       abtu = self_;
       
@@ -994,11 +994,11 @@ public partial class Sheep : MonoBehaviour
     
     public  override  System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
     {
-      return new cbg(abtu);
+      return new MineWalkerEnumerator(abtu);
     }
     
     [System.Serializable]
-    internal sealed partial class  cbg : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+    internal sealed partial class  MineWalkerEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
     {
       internal int abtv;
       
@@ -1018,7 +1018,7 @@ public partial class Sheep : MonoBehaviour
       
       internal Sheep abud;
       
-      public cbg( Sheep  self_) : base()
+      public MineWalkerEnumerator( Sheep  self_) : base()
       {
         abud = self_;
         
