@@ -619,7 +619,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_kingKaiser_create is built from Mole.6.cs
+#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_kingKaiser_create is built from Mole.SkillRpcs.cs
 	[Serializable]
 	internal sealed partial class bdm : GenericGenerator<Type>
 	{

@@ -426,7 +426,7 @@ public partial class Mole : MonoBehaviour
 
     public virtual IEnumerator RPC_assemble1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        // The race's body of this action is HandleAssemble (Mole.11.cs); the lines kept below are a
+        // The race's body of this action is HandleAssemble (Mole.MortarMinesAssemble.cs); the lines kept below are a
         // shorter form of it that builds nothing.
         return HandleAssemble(sType, mPos, tDir, sLv);
 #if MOLE_REPEAT
@@ -457,7 +457,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-#if MOLE_REPEAT // a form of HandleCreateMine (Mole.11.cs) without its action and cooldown; RPC_mine there starts it
+#if MOLE_REPEAT // a form of HandleCreateMine (Mole.MortarMinesAssemble.cs) without its action and cooldown; RPC_mine there starts it
     public virtual IEnumerator RPC_mine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -536,7 +536,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-#if MOLE_REPEAT // a form of HandleMortarShot (Mole.11.cs) without its action and cooldown, firing from a shell no prefab holds; RPC_mortarShot there starts it
+#if MOLE_REPEAT // a form of HandleMortarShot (Mole.MortarMinesAssemble.cs) without its action and cooldown, firing from a shell no prefab holds; RPC_mortarShot there starts it
     public virtual IEnumerator RPC_mortarShot(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -593,7 +593,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-#if MOLE_REPEAT // a form of RPC_bunker (Mole.12.cs) without its cooldown; the four-argument RPC_bunker there starts it
+#if MOLE_REPEAT // a form of RPC_bunker (Mole.BunkerTntStunMine.cs) without its cooldown; the four-argument RPC_bunker there starts it
     public virtual IEnumerator RPC_bunker(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -653,7 +653,7 @@ public partial class Mole : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets off the charges RPC_tnt places: the tnt of level sLv (RPC_tnt in Mole.12.cs) goes off
+    /// Sets off the charges RPC_tnt places: the tnt of level sLv (RPC_tnt in Mole.BunkerTntStunMine.cs) goes off
     /// once for the charges one throw places, from where the mole stands.
     /// </summary>
     public virtual IEnumerator RPC_tnt_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -675,7 +675,7 @@ public partial class Mole : MonoBehaviour
         ActionEvent(ActionName + sLv, nPos, tPos, tID);
     }
 
-#if MOLE_REPEAT // a form of RPC_stunMine (Mole.12.cs) without its action and cooldown; the four-argument RPC_stunMine there starts it
+#if MOLE_REPEAT // a form of RPC_stunMine (Mole.BunkerTntStunMine.cs) without its action and cooldown; the four-argument RPC_stunMine there starts it
     public virtual IEnumerator RPC_stunMine(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)
@@ -688,7 +688,7 @@ public partial class Mole : MonoBehaviour
     }
 #endif
 
-#if MOLE_REPEAT // repeat of RPC_stunMine_create; built from Mole.12.cs
+#if MOLE_REPEAT // repeat of RPC_stunMine_create; built from Mole.BunkerTntStunMine.cs
     public virtual IEnumerator RPC_stunMine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         GameObject tmp;
@@ -749,7 +749,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-#if MOLE_REPEAT // repeat of RPC_stunGrenade; built from Mole.13.cs
+#if MOLE_REPEAT // repeat of RPC_stunGrenade; built from Mole.BarrageTurretGrenade.cs
     public virtual IEnumerator RPC_stunGrenade(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         if (mChar.isMine)

@@ -745,7 +745,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-#if MOLE_REPEAT // orphan coroutine fragment (its enumerator bfp is in no piece, no caller); RPC_dead is built from Mole.23.cs
+#if MOLE_REPEAT // orphan coroutine fragment (its enumerator bfp is in no piece, no caller); RPC_dead is built from Mole.DeathAndRevive.cs
 	[Serializable]
 	internal sealed partial class bfo : GenericGenerator<WaitForSeconds>
 	{

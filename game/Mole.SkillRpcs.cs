@@ -29,7 +29,7 @@ public partial class Mole : MonoBehaviour
 	//********** mole general functions
 
 	//----------flameTurret
-#if MOLE_REPEAT // a form that only stamps the action time; RPC_flameTurret (Mole.13.cs) starts RPC_flameTurret_fire, the turret
+#if MOLE_REPEAT // a form that only stamps the action time; RPC_flameTurret (Mole.BarrageTurretGrenade.cs) starts RPC_flameTurret_fire, the turret
 	public virtual IEnumerator RPC_flameTurret(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// Only the action timestamp is recorded here; nothing else happens in this method.
@@ -46,7 +46,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------fireBarrage
-#if MOLE_REPEAT // repeat of RPC_fireBarrage; built from Mole.13.cs
+#if MOLE_REPEAT // repeat of RPC_fireBarrage; built from Mole.BarrageTurretGrenade.cs
 	public virtual IEnumerator RPC_fireBarrage(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -82,7 +82,7 @@ public partial class Mole : MonoBehaviour
 	}
 #endif
 
-#if MOLE_REPEAT // repeat of RPC_fireBarrage_fire; built from Mole.13.cs
+#if MOLE_REPEAT // repeat of RPC_fireBarrage_fire; built from Mole.BarrageTurretGrenade.cs
 	public virtual IEnumerator RPC_fireBarrage_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("fireBarrage");
@@ -121,7 +121,7 @@ public partial class Mole : MonoBehaviour
 #endif
 
 	// bombardment
-#if MOLE_REPEAT // a form of bcq (Mole.14.cs) without its cooldown, hiding the hero for good; RPC_bombardment there starts bcq
+#if MOLE_REPEAT // a form of bcq (Mole.BombardmentNuke.cs) without its cooldown, hiding the hero for good; RPC_bombardment there starts bcq
 	public virtual IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -274,7 +274,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------timeNuke
-#if MOLE_REPEAT // a form of bcw (Mole.14.cs) without its action and cooldown; RPC_timeNuke there starts it
+#if MOLE_REPEAT // a form of bcw (Mole.BombardmentNuke.cs) without its action and cooldown; RPC_timeNuke there starts it
 	public virtual IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -344,7 +344,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------detonate
-#if MOLE_REPEAT // a form that only stamps the action time; RPC_detonate (Mole.14.cs) starts bcy
+#if MOLE_REPEAT // a form that only stamps the action time; RPC_detonate (Mole.BombardmentNuke.cs) starts bcy
 	public virtual IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.actionTime = Time.time;
@@ -666,7 +666,7 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-#if MOLE_REPEAT // a form of megaPunch (Mole.15.cs) without its action and cooldown; RPC_megaPunch there starts it
+#if MOLE_REPEAT // a form of megaPunch (Mole.DrillPunchHammer.cs) without its action and cooldown; RPC_megaPunch there starts it
 	public virtual IEnumerator RPC_megaPunch(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
@@ -700,7 +700,7 @@ public partial class Mole : MonoBehaviour
 		else Debug.LogError("Cannot find megaPunch_hit effect");
 	}
 
-#if MOLE_REPEAT // a form of megaHammer (Mole.15.cs) without its action and cooldown; RPC_megaHammer there starts it
+#if MOLE_REPEAT // a form of megaHammer (Mole.DrillPunchHammer.cs) without its action and cooldown; RPC_megaHammer there starts it
 	public virtual IEnumerator RPC_megaHammer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
@@ -725,7 +725,7 @@ public partial class Mole : MonoBehaviour
 	}
 #endif
 
-#if MOLE_REPEAT // a form of bdg (Mole.16.cs) without its action and cooldown; RPC_chopper there starts bdg
+#if MOLE_REPEAT // a form of bdg (Mole.ChopperMissile.cs) without its action and cooldown; RPC_chopper there starts bdg
 	public virtual IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -765,7 +765,7 @@ public partial class Mole : MonoBehaviour
 		Instantiate(this.chopper_hit, hitPos, Quaternion.identity);
 	}
 
-#if MOLE_REPEAT // a form of bdi (Mole.16.cs) without its action and cooldown; RPC_missile there starts it
+#if MOLE_REPEAT // a form of bdi (Mole.ChopperMissile.cs) without its action and cooldown; RPC_missile there starts it
 	public virtual IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");
@@ -918,7 +918,7 @@ public partial class Mole : MonoBehaviour
     
 
 	//----------kingKaiser
-#if MOLE_REPEAT // repeat of RPC_kingKaiser; built from Mole.17.cs
+#if MOLE_REPEAT // repeat of RPC_kingKaiser; built from Mole.KaiserRepairNapalm.cs
 	public virtual IEnumerator RPC_kingKaiser(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.removeStatus("blind");
@@ -1098,7 +1098,7 @@ public partial class Mole : MonoBehaviour
 	}
 	
 	//----------advanceRepair
-#if MOLE_REPEAT // repeat of RPC_advanceRepair; built from Mole.17.cs
+#if MOLE_REPEAT // repeat of RPC_advanceRepair; built from Mole.KaiserRepairNapalm.cs
 	public virtual IEnumerator RPC_advanceRepair(Vector3 mPos, Vector3 tDir, int tID)
 	{
         // The coroutine only logs and returns.
@@ -1121,7 +1121,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------napalm
-#if MOLE_REPEAT // repeat of RPC_napalm; built from Mole.17.cs
+#if MOLE_REPEAT // repeat of RPC_napalm; built from Mole.KaiserRepairNapalm.cs
     public virtual IEnumerator RPC_napalm(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.removeStatus("blind");

@@ -216,7 +216,7 @@ public partial class Monkey : MonoBehaviour
         }
     }
 
-#if MONKEY_REPEAT // shell of the useItem routine with no body; RPC_useItem runs UseSpecialItem (Monkey.19.cs)
+#if MONKEY_REPEAT // shell of the useItem routine with no body; RPC_useItem runs UseSpecialItem (Monkey.SpecialItems.cs)
     [Serializable]
     internal sealed partial class bkh : GenericGenerator<WaitForSeconds>
     {

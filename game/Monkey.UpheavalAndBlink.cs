@@ -810,7 +810,7 @@ public partial class Monkey : MonoBehaviour
         }
     }
 
-#if MONKEY_REPEAT // shell of the phoenix-armor attack with no body; RPC_phoenixArmor_nAttack runs nAttack1 (Monkey.14.cs)
+#if MONKEY_REPEAT // shell of the phoenix-armor attack with no body; RPC_phoenixArmor_nAttack runs nAttack1 (Monkey.PhoenixArmor.cs)
     [Serializable]
     internal sealed partial class bit : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
