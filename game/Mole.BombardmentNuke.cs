@@ -9,11 +9,11 @@ using Random = UnityEngine.Random;
 
 public partial class Mole : MonoBehaviour
 {
-    public virtual IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bcq(mPos, tDir, sLv, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new BombardmentGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
 
-    internal sealed partial class bcq : GenericGenerator<WaitForSeconds>
+    internal sealed partial class BombardmentGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class bcr : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class BombardmentEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             public override bool MoveNext()
             {
@@ -88,9 +88,9 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    // The other half of bcq, which no piece holds: what the mark is started with, the strike's place, direction and level
+    // The other half of BombardmentGenerator, which no piece holds: what the mark is started with, the strike's place, direction and level
     // as RPC_bombardment_fire takes them.
-    internal sealed partial class bcq
+    internal sealed partial class BombardmentGenerator
     {
         internal Vector3 position;
 
@@ -100,7 +100,7 @@ public partial class Mole : MonoBehaviour
 
         internal Mole self;
 
-        public bcq(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+        public BombardmentGenerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
         {
             position = mPos;
             direction = tDir;
@@ -110,10 +110,10 @@ public partial class Mole : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bcr(position, direction, skillLevel, self);
+            return new BombardmentEnumerator(position, direction, skillLevel, self);
         }
 
-        internal sealed partial class bcr
+        internal sealed partial class BombardmentEnumerator
         {
             internal float vnv;
 
@@ -125,7 +125,7 @@ public partial class Mole : MonoBehaviour
 
             internal Mole vnz;
 
-            public bcr(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+            public BombardmentEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
             {
                 vnw = mPos;
                 vnx = tDir;
@@ -415,13 +415,13 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public virtual IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bcw(mPos, tDir, sLv, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new TimeNukeGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
 
     /// <summary>
     /// Wrapper for the time nuke placement action.
     /// </summary>
     [Serializable]
-    internal sealed class bcw : GenericGenerator<WaitForSeconds>
+    internal sealed class TimeNukeGenerator : GenericGenerator<WaitForSeconds>
     {
 
         internal Vector3 position;
@@ -432,7 +432,7 @@ public partial class Mole : MonoBehaviour
 
         internal Mole self;
 
-        public bcw(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+        public TimeNukeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
         {
             position = mPos;
             direction = tDir;
@@ -442,11 +442,11 @@ public partial class Mole : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bcx(position, direction, skillLevel, self);
+            return new TimeNukeEnumerator(position, direction, skillLevel, self);
         }
 
         [Serializable]
-        internal sealed class bcx : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class TimeNukeEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal Vector3 position;
 
@@ -456,7 +456,7 @@ public partial class Mole : MonoBehaviour
 
             internal Mole self;
 
-            public bcx(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+            public TimeNukeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
             {
                 position = mPos;
                 direction = tDir;
@@ -557,13 +557,13 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-    public virtual IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bcy(mPos, tDir, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DetonateGenerator(mPos, tDir, this).GetEnumerator(); }
 
     /// <summary>
     /// Wrapper for remote detonation of placed mines.
     /// </summary>
     [Serializable]
-    internal sealed class bcy : GenericGenerator<WaitForSeconds>
+    internal sealed class DetonateGenerator : GenericGenerator<WaitForSeconds>
     {
 
         internal Vector3 position;
@@ -572,7 +572,7 @@ public partial class Mole : MonoBehaviour
 
         internal Mole self;
 
-        public bcy(Vector3 mPos, Vector3 tDir, Mole self_)
+        public DetonateGenerator(Vector3 mPos, Vector3 tDir, Mole self_)
         {
             position = mPos;
             direction = tDir;
@@ -581,11 +581,11 @@ public partial class Mole : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bcz(position, direction, self);
+            return new DetonateEnumerator(position, direction, self);
         }
 
         [Serializable]
-        internal sealed class bcz : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class DetonateEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal CameraEffect cameraEffect;
 
@@ -595,7 +595,7 @@ public partial class Mole : MonoBehaviour
 
             internal Mole self;
 
-            public bcz(Vector3 mPos, Vector3 tDir, Mole self_)
+            public DetonateEnumerator(Vector3 mPos, Vector3 tDir, Mole self_)
             {
                 position = mPos;
                 direction = tDir;
@@ -709,7 +709,7 @@ public partial class Mole : MonoBehaviour
         }
     }
 
-#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_detonate starts bcy (above)
+#if MOLE_REPEAT // orphan coroutine fragment (other part in no piece, no caller); RPC_detonate starts DetonateGenerator (above)
     [Serializable]
     internal sealed partial class bda : GenericGenerator<WaitForSeconds>
     {

@@ -4,11 +4,11 @@ using UnityEngine;
 
 public partial class Mole : MonoBehaviour
 {
-	public virtual System.Collections.IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bdg(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ChopperGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
 
-	internal sealed partial class bdg : GenericGenerator<WaitForSeconds>
+	internal sealed partial class ChopperGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class bdh : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class ChopperEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// State machine for the spinning dash: wind-up, cannon effect, dust, then repeated
@@ -202,15 +202,15 @@ public partial class Mole : MonoBehaviour
 			}
 		}
 	}
-	// The other half of bdg, which no piece holds: the dash's place, direction and level, and the steps' fields.
-	internal sealed partial class bdg
+	// The other half of ChopperGenerator, which no piece holds: the dash's place, direction and level, and the steps' fields.
+	internal sealed partial class ChopperGenerator
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal int skillLevel;
 		internal Mole owner;
 
-		public bdg(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+		public ChopperGenerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -220,10 +220,10 @@ public partial class Mole : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bdh(position, direction, skillLevel, owner);
+			return new ChopperEnumerator(position, direction, skillLevel, owner);
 		}
 
-		internal sealed partial class bdh
+		internal sealed partial class ChopperEnumerator
 		{
 			internal GameObject vrp;
 			internal int vrq;
@@ -240,7 +240,7 @@ public partial class Mole : MonoBehaviour
 			internal int vsb;
 			internal Mole vsc;
 
-			public bdh(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+			public ChopperEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
 			{
 				vrz = mPos;
 				vsa = tDir;
@@ -250,20 +250,20 @@ public partial class Mole : MonoBehaviour
 		}
 	}
 
-	public virtual System.Collections.IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bdi(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new MissileGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
 
 	/// <summary>
 	/// Missile volley. skillLevel sets both the number of launchers and the number of missiles.
 	/// </summary>
 	[Serializable]
-	internal sealed class bdi : GenericGenerator<WaitForSeconds>
+	internal sealed class MissileGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal int skillLevel;
 		internal Mole owner;
 
-		public bdi(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+		public MissileGenerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -273,11 +273,11 @@ public partial class Mole : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bdj(position, direction, skillLevel, owner);
+			return new MissileEnumerator(position, direction, skillLevel, owner);
 		}
 
 		[Serializable]
-		internal sealed class bdj : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class MissileEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// startAngle and angleStep fan the launchers and missiles out horizontally from the
@@ -300,7 +300,7 @@ public partial class Mole : MonoBehaviour
 			internal int skillLevel;
 			internal Mole owner;
 
-			public bdj(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
+			public MissileEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
 			{
 				position = mPos;
 				direction = tDir;

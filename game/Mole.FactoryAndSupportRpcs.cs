@@ -31,11 +31,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// types; these methods only create and return them.
     /// </summary>
     public virtual System.Collections.IEnumerator RPC_napalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        return new Mole.bds(hitPos, hitDir, this).GetEnumerator();
+        return new Mole.NapalmHitRoutine(hitPos, hitDir, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator RPC_grenadeCluster(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bdu(mPos, tDir, this).GetEnumerator();
+        return new Mole.GrenadeClusterRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_grenadeCluster_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
@@ -72,15 +72,15 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_flameCarnival(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bdw(mPos, tDir, this).GetEnumerator();
+        return new Mole.FlameCarnivalRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator RPC_flameCarnival_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
-        return new Mole.bdy(firePos, tID, this).GetEnumerator();
+        return new Mole.FlameCarnivalExplodingRoutine(firePos, tID, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator RPC_megaDrill(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bea(mPos, tDir, this).GetEnumerator();
+        return new Mole.MegaDrillRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_megaDrill_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -96,11 +96,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_barrelCannon(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bec(mPos, tDir, tID, this).GetEnumerator();
+        return new Mole.BarrelCannonRoutine(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator RPC_sawMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bee(mPos, tDir, this).GetEnumerator();
+        return new Mole.BombSawMachineRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_sawMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -118,7 +118,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_bazooka(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.beg(mPos, tDir, this).GetEnumerator();
+        return new Mole.BombBazookaRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_bazooka_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -134,11 +134,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_teslaCoil(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bei(mPos, tDir, this).GetEnumerator();
+        return new Mole.BombTeslaCoilRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator RPC_rollerMachine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bek(mPos, tDir, this).GetEnumerator();
+        return new Mole.BombRollerMachineRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_rollerMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
@@ -154,7 +154,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_cartBomb(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bem(mPos, tDir, this).GetEnumerator();
+        return new Mole.CartBombGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     /// <summary>
@@ -298,11 +298,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator OnWarCapital(int nWarCapitalID) {
-        return new Mole.beo(nWarCapitalID, this).GetEnumerator();
+        return new Mole.OnWarCapitalGenerator(nWarCapitalID, this).GetEnumerator();
     }
 
     public virtual System.Collections.IEnumerator RPC_warCapital_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
-        return new Mole.beq(firePos, fireDir, this).GetEnumerator();
+        return new Mole.WarCapitalFireGenerator(firePos, fireDir, this).GetEnumerator();
     }
 
     public virtual void RPC_warMissile_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
@@ -382,7 +382,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_obsidianFang(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bes(this).GetEnumerator();
+        return new Mole.ObsidianFangGenerator(this).GetEnumerator();
     }
 
     public virtual void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
@@ -575,7 +575,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_assassinate(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.beu(tID, this).GetEnumerator();
+        return new Mole.AssassinateGenerator(tID, this).GetEnumerator();
     }
 
     public virtual void RPC_zephyrLore(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
@@ -606,7 +606,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual System.Collections.IEnumerator RPC_mineWalker(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
-        return new Mole.bew(this).GetEnumerator();
+        return new Mole.MineWalkerGenerator(this).GetEnumerator();
     }
 
     public virtual void RPC_replenishment(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
@@ -650,14 +650,14 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class bds : Routine { public bds(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, Mole self_) : base(self_.RPC_napalm_hit(hitPos, hitDir)) {} }
-    internal sealed class bdu : Routine { public bdu(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.grenadeCluster_Coroutine(mPos, tDir)) {} }
-    internal sealed class bdw : Routine { public bdw(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.flameCarnival_Coroutine(mPos, tDir)) {} }
-    internal sealed class bdy : Routine { public bdy(UnityEngine.Vector3 firePos, int tID, Mole self_) : base(self_.flameCarnivalExploding_Coroutine(firePos, tID)) {} }
-    internal sealed class bea : Routine { public bea(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.megaDrill_Coroutine(mPos, tDir)) {} }
-    internal sealed class bec : Routine { public bec(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Mole self_) : base(self_.barrelCannon_Coroutine(mPos, tDir, tID)) {} }
-    internal sealed class bee : Routine { public bee(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombSawMachine(mPos, tDir)) {} }
-    internal sealed class beg : Routine { public beg(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombBazooka(mPos, tDir)) {} }
-    internal sealed class bei : Routine { public bei(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombTeslaCoil(mPos, tDir)) {} }
-    internal sealed class bek : Routine { public bek(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombRollerMachine(mPos, tDir)) {} }
+    internal sealed class NapalmHitRoutine : Routine { public NapalmHitRoutine(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, Mole self_) : base(self_.RPC_napalm_hit(hitPos, hitDir)) {} }
+    internal sealed class GrenadeClusterRoutine : Routine { public GrenadeClusterRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.grenadeCluster_Coroutine(mPos, tDir)) {} }
+    internal sealed class FlameCarnivalRoutine : Routine { public FlameCarnivalRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.flameCarnival_Coroutine(mPos, tDir)) {} }
+    internal sealed class FlameCarnivalExplodingRoutine : Routine { public FlameCarnivalExplodingRoutine(UnityEngine.Vector3 firePos, int tID, Mole self_) : base(self_.flameCarnivalExploding_Coroutine(firePos, tID)) {} }
+    internal sealed class MegaDrillRoutine : Routine { public MegaDrillRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.megaDrill_Coroutine(mPos, tDir)) {} }
+    internal sealed class BarrelCannonRoutine : Routine { public BarrelCannonRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Mole self_) : base(self_.barrelCannon_Coroutine(mPos, tDir, tID)) {} }
+    internal sealed class BombSawMachineRoutine : Routine { public BombSawMachineRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombSawMachine(mPos, tDir)) {} }
+    internal sealed class BombBazookaRoutine : Routine { public BombBazookaRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombBazooka(mPos, tDir)) {} }
+    internal sealed class BombTeslaCoilRoutine : Routine { public BombTeslaCoilRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombTeslaCoil(mPos, tDir)) {} }
+    internal sealed class BombRollerMachineRoutine : Routine { public BombRollerMachineRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Mole self_) : base(self_.bombRollerMachine(mPos, tDir)) {} }
 }

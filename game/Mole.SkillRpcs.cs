@@ -121,7 +121,7 @@ public partial class Mole : MonoBehaviour
 #endif
 
 	// bombardment
-#if MOLE_REPEAT // a form of bcq (Mole.BombardmentNuke.cs) without its cooldown, hiding the hero for good; RPC_bombardment there starts bcq
+#if MOLE_REPEAT // a form of BombardmentGenerator (Mole.BombardmentNuke.cs) without its cooldown, hiding the hero for good; RPC_bombardment there starts BombardmentGenerator
 	public virtual IEnumerator RPC_bombardment(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -274,7 +274,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------timeNuke
-#if MOLE_REPEAT // a form of bcw (Mole.BombardmentNuke.cs) without its action and cooldown; RPC_timeNuke there starts it
+#if MOLE_REPEAT // a form of TimeNukeGenerator (Mole.BombardmentNuke.cs) without its action and cooldown; RPC_timeNuke there starts it
 	public virtual IEnumerator RPC_timeNuke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -344,7 +344,7 @@ public partial class Mole : MonoBehaviour
 	}
 
 	//----------detonate
-#if MOLE_REPEAT // a form that only stamps the action time; RPC_detonate (Mole.BombardmentNuke.cs) starts bcy
+#if MOLE_REPEAT // a form that only stamps the action time; RPC_detonate (Mole.BombardmentNuke.cs) starts DetonateGenerator
 	public virtual IEnumerator RPC_detonate(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.actionTime = Time.time;
@@ -725,7 +725,7 @@ public partial class Mole : MonoBehaviour
 	}
 #endif
 
-#if MOLE_REPEAT // a form of bdg (Mole.ChopperMissile.cs) without its action and cooldown; RPC_chopper there starts bdg
+#if MOLE_REPEAT // a form of ChopperGenerator (Mole.ChopperMissile.cs) without its action and cooldown; RPC_chopper there starts ChopperGenerator
 	public virtual IEnumerator RPC_chopper(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		// transform to ready position
@@ -765,7 +765,7 @@ public partial class Mole : MonoBehaviour
 		Instantiate(this.chopper_hit, hitPos, Quaternion.identity);
 	}
 
-#if MOLE_REPEAT // a form of bdi (Mole.ChopperMissile.cs) without its action and cooldown; RPC_missile there starts it
+#if MOLE_REPEAT // a form of MissileGenerator (Mole.ChopperMissile.cs) without its action and cooldown; RPC_missile there starts it
 	public virtual IEnumerator RPC_missile(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
 		mChar.removeStatus("blind");

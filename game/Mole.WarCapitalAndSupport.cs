@@ -3,12 +3,12 @@ using UnityEngine;
 using ExitGames.Client.Photon;
 
 public partial class Mole : MonoBehaviour {
-    [System.Serializable] internal sealed class bem : Boo.Lang.GenericGenerator<YieldInstruction> {
+    [System.Serializable] internal sealed class CartBombGenerator : Boo.Lang.GenericGenerator<YieldInstruction> {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal Mole self;
         
-        public bem (Vector3 mPos, Vector3 tDir, Mole self_) {
+        public CartBombGenerator (Vector3 mPos, Vector3 tDir, Mole self_) {
             this.mPos = mPos;
             this.tDir = tDir;
             self = self_;
@@ -125,11 +125,11 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class beo : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class OnWarCapitalGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal int nWarCapitalID;
         internal Mole self;
         
-        public beo (int nWarCapitalID, Mole self_) {
+        public OnWarCapitalGenerator (int nWarCapitalID, Mole self_) {
             this.nWarCapitalID = nWarCapitalID;
             self = self_;
         }
@@ -191,12 +191,12 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class beq : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class WarCapitalFireGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 firePos;
         internal Vector3 fireDir;
         internal Mole self;
         
-        public beq (Vector3 firePos, Vector3 fireDir, Mole self_) {
+        public WarCapitalFireGenerator (Vector3 firePos, Vector3 fireDir, Mole self_) {
             this.firePos = firePos;
             this.fireDir = fireDir;
             self = self_;
@@ -217,10 +217,10 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class bes : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class ObsidianFangGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Mole self;
         
-        public bes (Mole self_) {
+        public ObsidianFangGenerator (Mole self_) {
             self = self_;
         }
         
@@ -278,11 +278,11 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class beu : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class AssassinateGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal int tID;
         internal Mole self;
         
-        public beu (int tID, Mole self_) {
+        public AssassinateGenerator (int tID, Mole self_) {
             this.tID = tID;
             self = self_;
         }
@@ -339,10 +339,10 @@ public partial class Mole : MonoBehaviour {
         }
     }
     
-    [System.Serializable] internal sealed class bew : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    [System.Serializable] internal sealed class MineWalkerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Mole self;
         
-        public bew (Mole self_) {
+        public MineWalkerGenerator (Mole self_) {
             self = self_;
         }
         
