@@ -793,7 +793,7 @@ public partial class Monkey : MonoBehaviour
 	internal sealed partial class bjl : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed partial class bjm : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class GadinaArmorNAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Per-run state for the area strike. It is held in fields so the values survive
@@ -813,7 +813,7 @@ public partial class Monkey : MonoBehaviour
 
 			internal Monkey xcp;
 
-			public bjm(Monkey self_)
+			public GadinaArmorNAttack2Enumerator(Monkey self_)
 			{
 				xcp = self_;
 			}
@@ -828,7 +828,7 @@ public partial class Monkey : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bjm(owner);
+			return new GadinaArmorNAttack2Enumerator(owner);
 		}
 	}
 }

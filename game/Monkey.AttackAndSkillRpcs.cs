@@ -165,13 +165,13 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bga(mPos, tDir, this).GetEnumerator();
+        return new NAttack1Routine(mPos, tDir, this).GetEnumerator();
     }
 
     
     public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgc(this).GetEnumerator();
+        return new NAttack2Routine(this).GetEnumerator();
     }
 
     /// <summary>
@@ -230,37 +230,37 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bge(mPos, tDir, tID, this).GetEnumerator();
+        return new CAttack1Routine(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgg(mPos, this).GetEnumerator();
+        return new CAttack0Routine(mPos, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonAttack(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgi(mPos, tDir, tID, this).GetEnumerator();
+        return new SummonAttackRoutine(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonDefense(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgk(mPos, tDir, this).GetEnumerator();
+        return new SummonDefenseRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_unsummon(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgm(mPos, tDir, this).GetEnumerator();
+        return new UnSummonRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonRelease(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgo(mPos, tDir, this).GetEnumerator();
+        return new SummonReleaseRoutine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_summonSoul(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgq(mPos, tDir, tID, this).GetEnumerator();
+        return new SummonSoulRoutine(mPos, tDir, tID, this).GetEnumerator();
     }
 
     /// <summary>
@@ -297,7 +297,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_cast(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new bgs(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
+        return new CastGenerator(sType, mPos, tDir, tID, sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -313,7 +313,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_fireBall_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new bgu(mPos, tID, sLv, this).GetEnumerator();
+        return new FireBallCastGenerator(mPos, tID, sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -383,7 +383,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_phoenix_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
     {
-        return new bgw(sLv, this).GetEnumerator();
+        return new PhoenixCastGenerator(sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -520,7 +520,7 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_skyCrimson(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new bgy(mPos, tDir, this).GetEnumerator();
+        return new SkyCrimsonGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     /// <summary>
@@ -535,22 +535,22 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_blazingArrow(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
     {
-        return new bha(mPos, tDir, this).GetEnumerator();
+        return new BlazingArrowGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator blazingArrow_fire(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir)
     {
-        return new bhc(mPos, tDir, this).GetEnumerator();
+        return new BlazingArrowFireGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_flashFire(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
     {
-        return new bhe(mPos, tDir, sLv, this).GetEnumerator();
+        return new FlashFireGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_ja_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv)
     {
-        return new bhg(sLv, this).GetEnumerator();
+        return new JaCastGenerator(sLv, this).GetEnumerator();
     }
 
     /// <summary>
@@ -722,16 +722,16 @@ public partial class Monkey : MonoBehaviour
 
     public virtual IEnumerator RPC_runicFlame(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID)
     {
-        return new bhi(mPos, tDir, this).GetEnumerator();
+        return new RunicFlameGenerator(mPos, tDir, this).GetEnumerator();
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class bga : Routine { public bga(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.nAttack_1(mPos, tDir)) {} }
-    internal sealed class bgc : Routine { public bgc(Monkey self_) : base(self_.nAttack_2()) {} }
-    internal sealed class bge : Routine { public bge(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.cAttack_1(mPos, tDir, tID)) {} }
-    internal sealed class bgg : Routine { public bgg(Vector3 mPos, Monkey self_) : base(self_.cAttack_0(mPos)) {} }
-    internal sealed class bgi : Routine { public bgi(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.summonAttackCoroutine(mPos, tDir, tID)) {} }
-    internal sealed class bgk : Routine { public bgk(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.summonDefenseCoroutine(mPos, tDir)) {} }
-    internal sealed class bgm : Routine { public bgm(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.unSummonCoroutine(mPos, tDir)) {} }
-    internal sealed class bgo : Routine { public bgo(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.summonReleaseCoroutine(mPos, tDir)) {} }
-    internal sealed class bgq : Routine { public bgq(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.summonSoulCoroutine(mPos, tDir, tID)) {} }
+    internal sealed class NAttack1Routine : Routine { public NAttack1Routine(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.nAttack_1(mPos, tDir)) {} }
+    internal sealed class NAttack2Routine : Routine { public NAttack2Routine(Monkey self_) : base(self_.nAttack_2()) {} }
+    internal sealed class CAttack1Routine : Routine { public CAttack1Routine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.cAttack_1(mPos, tDir, tID)) {} }
+    internal sealed class CAttack0Routine : Routine { public CAttack0Routine(Vector3 mPos, Monkey self_) : base(self_.cAttack_0(mPos)) {} }
+    internal sealed class SummonAttackRoutine : Routine { public SummonAttackRoutine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.summonAttackCoroutine(mPos, tDir, tID)) {} }
+    internal sealed class SummonDefenseRoutine : Routine { public SummonDefenseRoutine(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.summonDefenseCoroutine(mPos, tDir)) {} }
+    internal sealed class UnSummonRoutine : Routine { public UnSummonRoutine(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.unSummonCoroutine(mPos, tDir)) {} }
+    internal sealed class SummonReleaseRoutine : Routine { public SummonReleaseRoutine(Vector3 mPos, Vector3 tDir, Monkey self_) : base(self_.summonReleaseCoroutine(mPos, tDir)) {} }
+    internal sealed class SummonSoulRoutine : Routine { public SummonSoulRoutine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.summonSoulCoroutine(mPos, tDir, tID)) {} }
 }

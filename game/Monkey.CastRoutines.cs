@@ -9,7 +9,7 @@ public partial class Monkey : MonoBehaviour
 	/// starts from the original values.
 	/// </summary>
 	[Serializable]
-	internal sealed class bgs : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class CastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal string sType;
 
@@ -23,7 +23,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public bgs(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Monkey self_)
+		public CastGenerator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Monkey self_)
 		{
 			this.sType = sType;
 			this.mPos = mPos;
@@ -575,7 +575,7 @@ public partial class Monkey : MonoBehaviour
 	/// Generator for the fireball release that follows a finished cast.
 	/// </summary>
 	[Serializable]
-	internal sealed class bgu : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class FireBallCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -585,7 +585,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public bgu(Vector3 mPos, int tID, int sLv, Monkey self_)
+		public FireBallCastGenerator(Vector3 mPos, int tID, int sLv, Monkey self_)
 		{
 			this.mPos = mPos;
 			this.tID = tID;
@@ -717,13 +717,13 @@ public partial class Monkey : MonoBehaviour
 	/// 0.1 s, spawn, 0.4 s, standby.
 	/// </summary>
 	[Serializable]
-	internal sealed class bgw : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class PhoenixCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal int sLv;
 
 		internal Monkey monkey;
 
-		public bgw(int sLv, Monkey self_)
+		public PhoenixCastGenerator(int sLv, Monkey self_)
 		{
 			this.sLv = sLv;
 			monkey = self_;
@@ -828,7 +828,7 @@ public partial class Monkey : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class bgy : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class SkyCrimsonGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 
@@ -836,7 +836,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public bgy(Vector3 mPos, Vector3 tDir, Monkey self_)
+		public SkyCrimsonGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -845,11 +845,11 @@ public partial class Monkey : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bgz(mPos, tDir, monkey);
+			return new SkyCrimsonEnumerator(mPos, tDir, monkey);
 		}
 
 		[Serializable]
-		internal sealed partial class bgz : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class SkyCrimsonEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal CharacterControl wqq;
 
@@ -861,7 +861,7 @@ public partial class Monkey : MonoBehaviour
 
 			internal Monkey wqu;
 
-			public bgz(Vector3 mPos, Vector3 tDir, Monkey self_)
+			public SkyCrimsonEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 			{
 				wqs = mPos;
 				wqt = tDir;

@@ -4,7 +4,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 {
     internal sealed partial class bhw : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class bhx : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class EarthPulseEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -739,11 +739,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new bik(this.wwq, this.wwr);
+            return new LavuCastEnumerator(this.wwq, this.wwr);
         }
 
         [Serializable]
-        internal sealed partial class bik : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class LavuCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal UnityEngine.Vector3 wws;
             internal int wwt;
@@ -751,7 +751,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
             internal int wwv;
             internal Monkey www;
 
-            public bik(int sLv, Monkey self_)
+            public LavuCastEnumerator(int sLv, Monkey self_)
             {
                 this.wwv = sLv;
                 this.www = self_;

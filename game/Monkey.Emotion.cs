@@ -7,9 +7,9 @@ using UnityScript.Lang;
 
 public partial class Monkey : MonoBehaviour
 {
-    internal sealed partial class bkf : GenericGenerator<WaitForSeconds>
+    internal sealed partial class EmotionGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class bkg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class EmotionEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             /// <summary>
             /// Resumes the emote coroutine by state: 2 and 3 poll a looping emote, 4 ends a
@@ -218,7 +218,7 @@ public partial class Monkey : MonoBehaviour
 
 #if MONKEY_REPEAT // shell of the useItem routine with no body; RPC_useItem runs UseSpecialItem (Monkey.SpecialItems.cs)
     [Serializable]
-    internal sealed partial class bkh : GenericGenerator<WaitForSeconds>
+    internal sealed partial class UseSpecialItemRoutine : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 xfv;
 
@@ -232,7 +232,7 @@ public partial class Monkey : MonoBehaviour
         /// Holds the position, facing, ID and owning character for the networked emote routine;
         /// every enumerator gets its own copy of these values.
         /// </summary>
-        public bkh(Vector3 mPos, Vector3 tDir, int tID, Monkey self_)
+        public UseSpecialItemRoutine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_)
         {
             xfv = mPos;
             xfw = tDir;
@@ -244,11 +244,11 @@ public partial class Monkey : MonoBehaviour
         {
             // Each enumeration starts a new enumerator at its first state, so the routine can run
             // more than once.
-            return new bki(xfv, xfw, xfx, xfy);
+            return new UseSpecialItemEnumerator(xfv, xfw, xfx, xfy);
         }
 
         [Serializable]
-        internal sealed partial class bki : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class UseSpecialItemEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int xfz;
 
@@ -423,7 +423,7 @@ public partial class Monkey : MonoBehaviour
 
             internal Monkey xjf;
 
-            public bki(Vector3 mPos, Vector3 tDir, int tID, Monkey self_)
+            public UseSpecialItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Monkey self_)
             {
                 xjc = mPos;
                 xjd = tDir;

@@ -8,9 +8,9 @@ using UnityScript.Lang;
 
 public partial class Monkey : MonoBehaviour
 {
-    internal sealed partial class bgy : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class SkyCrimsonGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class bgz : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class SkyCrimsonEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Coroutine body for the companion strike. States: initial entry (default branch)
@@ -118,13 +118,13 @@ public partial class Monkey : MonoBehaviour
     /// 0.8 s recovery.
     /// </summary>
     [System.Serializable]
-    internal sealed class bha : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class BlazingArrowGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal Monkey monkey;
         
-        public bha(Vector3 mPos, Vector3 tDir, Monkey self_)
+        public BlazingArrowGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -133,18 +133,18 @@ public partial class Monkey : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bha.bhb(this.mPos, this.tDir, this.monkey);
+            return new BlazingArrowGenerator.BlazingArrowEnumerator(this.mPos, this.tDir, this.monkey);
         }
 
         [System.Serializable]
-        internal sealed class bhb : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class BlazingArrowEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal CameraEffect cameraEffect;
             internal Vector3 mPos;
             internal Vector3 tDir;
             internal Monkey monkey;
             
-            public bhb(Vector3 mPos, Vector3 tDir, Monkey self_)
+            public BlazingArrowEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;
@@ -192,7 +192,7 @@ public partial class Monkey : MonoBehaviour
                         {
                             return false;
                         }
-                        // The arrow damage runs as its own coroutine (bhc/bhd below), so the
+                        // The arrow damage runs as its own coroutine (BlazingArrowFireGenerator/BlazingArrowFireEnumerator below), so the
                         // recovery wait here runs in parallel with its 12 hit steps.
                         this.monkey.StartCoroutine_Auto(this.monkey.blazingArrow_fire(this.monkey.myTransform.position, this.monkey.myTransform.forward));
                         if (this.cameraEffect != null && this.monkey.gameObject == Game.mPlayer)
@@ -253,13 +253,13 @@ public partial class Monkey : MonoBehaviour
     /// Area damage travelling along the arrow path: 12 steps, 0.15 s apart.
     /// </summary>
     [System.Serializable]
-    internal sealed class bhc : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class BlazingArrowFireGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal Monkey monkey;
         
-        public bhc(Vector3 mPos, Vector3 tDir, Monkey self_)
+        public BlazingArrowFireGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -268,11 +268,11 @@ public partial class Monkey : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bhc.bhd(this.mPos, this.tDir, this.monkey);
+            return new BlazingArrowFireGenerator.BlazingArrowFireEnumerator(this.mPos, this.tDir, this.monkey);
         }
 
         [System.Serializable]
-        internal sealed class bhd : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class BlazingArrowFireEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int step;
             internal int layerMask;
@@ -286,7 +286,7 @@ public partial class Monkey : MonoBehaviour
             internal Vector3 tDir;
             internal Monkey monkey;
             
-            public bhd(Vector3 mPos, Vector3 tDir, Monkey self_)
+            public BlazingArrowFireEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;
@@ -383,14 +383,14 @@ public partial class Monkey : MonoBehaviour
     /// Fire pulse skill. The pulse count grows with skill level.
     /// </summary>
     [System.Serializable]
-    internal sealed class bhe : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class FlashFireGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int skillLevel;
         internal Monkey monkey;
         
-        public bhe(Vector3 mPos, Vector3 tDir, int sLv, Monkey self_)
+        public FlashFireGenerator(Vector3 mPos, Vector3 tDir, int sLv, Monkey self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -400,11 +400,11 @@ public partial class Monkey : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bhe.bhf(this.mPos, this.tDir, this.skillLevel, this.monkey);
+            return new FlashFireGenerator.FlashFireEnumerator(this.mPos, this.tDir, this.skillLevel, this.monkey);
         }
 
         [System.Serializable]
-        internal sealed class bhf : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class FlashFireEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal CameraEffect cameraEffect;
             internal int pulse;
@@ -418,7 +418,7 @@ public partial class Monkey : MonoBehaviour
             internal int skillLevel;
             internal Monkey monkey;
             
-            public bhf(Vector3 mPos, Vector3 tDir, int sLv, Monkey self_)
+            public FlashFireEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Monkey self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;
@@ -577,12 +577,12 @@ public partial class Monkey : MonoBehaviour
     /// Cast projectile. It runs only as a follow-up to a pending "cast" command.
     /// </summary>
     [System.Serializable]
-    internal sealed class bhg : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class JaCastGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal int skillLevel;
         internal Monkey monkey;
         
-        public bhg(int sLv, Monkey self_)
+        public JaCastGenerator(int sLv, Monkey self_)
         {
             this.skillLevel = sLv;
             this.monkey = self_;
@@ -590,17 +590,17 @@ public partial class Monkey : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bhg.bhh(this.skillLevel, this.monkey);
+            return new JaCastGenerator.JaCastEnumerator(this.skillLevel, this.monkey);
         }
 
         [System.Serializable]
-        internal sealed class bhh : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class JaCastEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal Vector3 spawnPos;
             internal int skillLevel;
             internal Monkey monkey;
             
-            public bhh(int sLv, Monkey self_)
+            public JaCastEnumerator(int sLv, Monkey self_)
             {
                 this.skillLevel = sLv;
                 this.monkey = self_;
@@ -691,13 +691,13 @@ public partial class Monkey : MonoBehaviour
     /// Rune flame buff. It converts the accumulated SP into a one-level status.
     /// </summary>
     [System.Serializable]
-    internal sealed class bhi : GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class RunicFlameGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal Monkey monkey;
         
-        public bhi(Vector3 mPos, Vector3 tDir, Monkey self_)
+        public RunicFlameGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -706,18 +706,18 @@ public partial class Monkey : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bhi.bhj(this.mPos, this.tDir, this.monkey);
+            return new RunicFlameGenerator.RunicFlameEnumerator(this.mPos, this.tDir, this.monkey);
         }
 
         [System.Serializable]
-        internal sealed class bhj : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class RunicFlameEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal CameraEffect cameraEffect;
             internal Vector3 mPos;
             internal Vector3 tDir;
             internal Monkey monkey;
             
-            public bhj(Vector3 mPos, Vector3 tDir, Monkey self_)
+            public RunicFlameEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;

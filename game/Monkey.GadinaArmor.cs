@@ -18,7 +18,7 @@ public partial class Monkey : MonoBehaviour
 {
 	internal sealed partial class bjl : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class bjm : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class GadinaArmorNAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -181,10 +181,10 @@ public partial class Monkey : MonoBehaviour
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bjo(owner);
+			return new GadinaArmorNAttack3Enumerator(owner);
 		}
 		[Serializable]
-		internal sealed class bjo : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class GadinaArmorNAttack3Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int hitMask;
 			internal UnityScript.Lang.Array targets;
@@ -192,7 +192,7 @@ public partial class Monkey : MonoBehaviour
 			internal Vector3 hitPoint;
 			internal System.Collections.IEnumerator targetEnumerator;
 			internal Monkey owner;
-			public bjo(Monkey self_)
+			public GadinaArmorNAttack3Enumerator(Monkey self_)
 			{
 				owner = self_;
 			}
@@ -337,15 +337,15 @@ public partial class Monkey : MonoBehaviour
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bjq(position, direction, owner);
+			return new GadinaArmorSentinalGuardEnumerator(position, direction, owner);
 		}
 		[Serializable]
-		internal sealed class bjq : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class GadinaArmorSentinalGuardEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal Vector3 position;
 			internal Vector3 direction;
 			internal Monkey owner;
-			public bjq(Vector3 mPos, Vector3 tDir, Monkey self_)
+			public GadinaArmorSentinalGuardEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -478,14 +478,14 @@ public partial class Monkey : MonoBehaviour
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bjs(position, owner);
+			return new GadinaArmorSentinalGuard0Enumerator(position, owner);
 		}
 		[Serializable]
-		internal sealed class bjs : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class GadinaArmorSentinalGuard0Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal Vector3 position;
 			internal Monkey owner;
-			public bjs(Vector3 mPos, Monkey self_)
+			public GadinaArmorSentinalGuard0Enumerator(Vector3 mPos, Monkey self_)
 			{
 				position = mPos;
 				owner = self_;
@@ -541,10 +541,10 @@ public partial class Monkey : MonoBehaviour
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bju(position, owner);
+			return new VolcanicEruptionCastEnumerator(position, owner);
 		}
 		[Serializable]
-		internal sealed class bju : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class VolcanicEruptionCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal GameObject eruptionEffect;
 			internal CameraEffect cameraEffect;
@@ -557,7 +557,7 @@ public partial class Monkey : MonoBehaviour
 			internal float cameraDistanceSqr;
 			internal Vector3 position;
 			internal Monkey owner;
-			public bju(Vector3 mPos, Monkey self_)
+			public VolcanicEruptionCastEnumerator(Vector3 mPos, Monkey self_)
 			{
 				position = mPos;
 				owner = self_;
@@ -718,14 +718,14 @@ public partial class Monkey : MonoBehaviour
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bjw(xdu);
+			return new SummonGaosCastEnumerator(xdu);
 		}
 		[Serializable]
-		internal sealed partial class bjw : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class SummonGaosCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal Vector3 xdv;
 			internal Monkey xdw;
-			public bjw(Monkey self_)
+			public SummonGaosCastEnumerator(Monkey self_)
 			{
 				xdw = self_;
 			}

@@ -740,7 +740,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 	public virtual IEnumerator RPC_revive(Array nArray)
 	{
-		StartCoroutine(new bkv(nArray, this).GetEnumerator());
+		StartCoroutine(new ReviveGenerator(nArray, this).GetEnumerator());
 		StartCoroutine(RPC_colorBlink(1.0f,1.0f,1.0f,1.0f));
 		yield return 0;
 	}

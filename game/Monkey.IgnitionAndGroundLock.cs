@@ -808,11 +808,11 @@ public partial class Monkey : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bhx(position, direction, monkey);
+			return new EarthPulseEnumerator(position, direction, monkey);
 		}
 
 		[Serializable]
-		internal sealed partial class bhx : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
+		internal sealed partial class EarthPulseEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
 			, IEnumerator
 		{
 			internal CharacterControl wuv;
@@ -827,7 +827,7 @@ public partial class Monkey : MonoBehaviour
 
 			internal Monkey wva;
 
-			public bhx(Vector3 mPos, Vector3 tDir, Monkey self_)
+			public EarthPulseEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 			{
 				wuy = mPos;
 				wuz = tDir;

@@ -3,13 +3,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 	#region Nested Types
 
 	[System.Serializable]
-	internal sealed partial class bkv : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class ReviveGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityScript.Lang.Array nArray;
 
 		internal Monkey self;
 
-		public bkv(UnityScript.Lang.Array nArray, Monkey self_)
+		public ReviveGenerator(UnityScript.Lang.Array nArray, Monkey self_)
 		{
 			this.nArray = nArray;
 			this.self = self_;
@@ -17,11 +17,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Monkey.bkv.bkw(this.nArray, this.self);
+			return new Monkey.ReviveGenerator.ReviveEnumerator(this.nArray, this.self);
 		}
 
 		[System.Serializable]
-		internal sealed class bkw : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class ReviveEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.Vector3 startPosition;
 
@@ -31,7 +31,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 			internal Monkey self;
 
-			public bkw(UnityScript.Lang.Array nArray, Monkey self_)
+			public ReviveEnumerator(UnityScript.Lang.Array nArray, Monkey self_)
 			{
 				this.positions = nArray;
 				this.self = self_;

@@ -97,7 +97,7 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bjx(this).GetEnumerator();
+		return new Monkey.ObsidianFangGenerator(this).GetEnumerator();
 	}
 
 	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
@@ -282,7 +282,7 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bjz(tID, this).GetEnumerator();
+		return new Monkey.AssassinateGenerator(tID, this).GetEnumerator();
 	}
 
 	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
@@ -311,7 +311,7 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkb(this).GetEnumerator();
+		return new Monkey.MineWalkerGenerator(this).GetEnumerator();
 	}
 
 	public virtual void RPC_replenishment(Vector3 mPos, Vector3 tDir, int tID)
@@ -398,7 +398,7 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkd(this).GetEnumerator();
+		return new Monkey.DivineChannelGenerator(this).GetEnumerator();
 	}
 
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
@@ -565,7 +565,7 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkf(eType, mPos, tDir, this).GetEnumerator();
+		return new Monkey.EmotionGenerator(eType, mPos, tDir, this).GetEnumerator();
 	}
 
 	public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
@@ -665,7 +665,7 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkh(mPos, tDir, tID, this).GetEnumerator();
+		return new Monkey.UseSpecialItemRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual void useMount(string nMount)
@@ -685,7 +685,7 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkj(mPos, tDir, tID, this).GetEnumerator();
+		return new Monkey.SummonMountRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual void useCoin(string nCoin)
@@ -702,10 +702,10 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Monkey.bkl(mPos, tDir, tID, this).GetEnumerator();
+		return new Monkey.SummonCoinRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 	// The coroutine classes named above, each running the method that holds its body.
-	internal sealed class bkh : Routine { public bkh(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.UseSpecialItem(mPos, tDir, tID)) {} }
-	internal sealed class bkj : Routine { public bkj(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.SummonMount(mPos, tDir, tID)) {} }
-	internal sealed class bkl : Routine { public bkl(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.SummonCoin(mPos, tDir, tID)) {} }
+	internal sealed class UseSpecialItemRoutine : Routine { public UseSpecialItemRoutine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.UseSpecialItem(mPos, tDir, tID)) {} }
+	internal sealed class SummonMountRoutine : Routine { public SummonMountRoutine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.SummonMount(mPos, tDir, tID)) {} }
+	internal sealed class SummonCoinRoutine : Routine { public SummonCoinRoutine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_) : base(self_.SummonCoin(mPos, tDir, tID)) {} }
 }

@@ -6,7 +6,7 @@ public partial class Monkey : MonoBehaviour
 {
     internal sealed partial class bjv : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class bjw : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class SummonGaosCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Resumes the summon sequence. State 1 means finished. States 2 to 4 continue after
@@ -80,16 +80,16 @@ public partial class Monkey : MonoBehaviour
     /// Area skill that hits up to six nearby enemies one after another, 0.2 s apart.
     /// </summary>
     [System.Serializable]
-    internal sealed class bjx : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class ObsidianFangGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Monkey self;
-        public bjx(Monkey self_)
+        public ObsidianFangGenerator(Monkey self_)
         {
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.bjx.ObsidianFangEnumerator(self);
+            return new Monkey.ObsidianFangGenerator.ObsidianFangEnumerator(self);
         }
         [System.Serializable]
         internal sealed class ObsidianFangEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -216,18 +216,18 @@ public partial class Monkey : MonoBehaviour
     /// distance and capped at half the target's max HP.
     /// </summary>
     [System.Serializable]
-    internal sealed class bjz : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class AssassinateGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal int targetID;
         internal Monkey self;
-        public bjz(int tID, Monkey self_)
+        public AssassinateGenerator(int tID, Monkey self_)
         {
             targetID = tID;
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.bjz.AssassinateEnumerator(targetID, self);
+            return new Monkey.AssassinateGenerator.AssassinateEnumerator(targetID, self);
         }
         [System.Serializable]
         internal sealed class AssassinateEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -334,16 +334,16 @@ public partial class Monkey : MonoBehaviour
     /// hero.
     /// </summary>
     [System.Serializable]
-    internal sealed class bkb : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class MineWalkerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Monkey self;
-        public bkb(Monkey self_)
+        public MineWalkerGenerator(Monkey self_)
         {
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.bkb.MineWalkerEnumerator(self);
+            return new Monkey.MineWalkerGenerator.MineWalkerEnumerator(self);
         }
         [System.Serializable]
         internal sealed class MineWalkerEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -434,16 +434,16 @@ public partial class Monkey : MonoBehaviour
     /// units heal level * 4 each.
     /// </summary>
     [System.Serializable]
-    internal sealed class bkd : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class DivineChannelGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Monkey self;
-        public bkd(Monkey self_)
+        public DivineChannelGenerator(Monkey self_)
         {
             self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.bkd.DivineChannelEnumerator(self);
+            return new Monkey.DivineChannelGenerator.DivineChannelEnumerator(self);
         }
         [System.Serializable]
         internal sealed class DivineChannelEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -540,13 +540,13 @@ public partial class Monkey : MonoBehaviour
         }
     }
     [System.Serializable]
-    internal sealed partial class bkf : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class EmotionGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal string xfk;
         internal Vector3 xfl;
         internal Vector3 xfm;
         internal Monkey xfn;
-        public bkf(string eType, Vector3 mPos, Vector3 tDir, Monkey self_)
+        public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Monkey self_)
         {
             xfk = eType;
             xfl = mPos;
@@ -555,10 +555,10 @@ public partial class Monkey : MonoBehaviour
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.bkf.bkg(xfk, xfl, xfm, xfn);
+            return new Monkey.EmotionGenerator.EmotionEnumerator(xfk, xfl, xfm, xfn);
         }
         [System.Serializable]
-        internal sealed partial class bkg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class EmotionEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal string xfo;
             internal string xfp;
@@ -567,7 +567,7 @@ public partial class Monkey : MonoBehaviour
             internal Vector3 xfs;
             internal Vector3 xft;
             internal Monkey xfu;
-            public bkg(string eType, Vector3 mPos, Vector3 tDir, Monkey self_)
+            public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Monkey self_)
             {
                 xfr = eType;
                 xfs = mPos;

@@ -7,7 +7,7 @@ public partial class Monkey : MonoBehaviour
 {
     internal sealed partial class bij : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class bik : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class LavuCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
