@@ -24,10 +24,10 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new bmq(xxl, xxm, xxn, xxk);
+            return new RisingDragonsEnumerator(xxl, xxm, xxn, xxk);
         }
 
-        internal sealed partial class bmq : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
+        internal sealed partial class RisingDragonsEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
         {
             internal CameraEffect xxo;
 
@@ -59,7 +59,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
             internal Panda xyc;
 
-            public bmq(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+            public RisingDragonsEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
             {
                 xxz = mPos;
                 xya = tDir;
@@ -349,11 +349,11 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new bms(position, direction, skillLevel, self);
+            return new AshuraEnumerator(position, direction, skillLevel, self);
         }
 
         [Serializable]
-        internal sealed class bms : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
+        internal sealed class AshuraEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
         {
             internal CameraEffect cameraEffect;
 
@@ -365,7 +365,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
             internal Panda self;
 
-            public bms(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+            public AshuraEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
             {
                 position = mPos;
                 direction = tDir;
@@ -485,11 +485,11 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new bmu(position, direction, skillLevel, self);
+            return new AshuraFistEnumerator(position, direction, skillLevel, self);
         }
 
         [Serializable]
-        internal sealed class bmu : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
+        internal sealed class AshuraFistEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
         {
             internal int targetMask;
 
@@ -515,7 +515,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
             internal Panda self;
 
-            public bmu(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+            public AshuraFistEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
             {
                 position = mPos;
                 direction = tDir;
@@ -682,11 +682,11 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
         public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new bmw(position, direction, skillLevel, self);
+            return new DrunkenFistEnumerator(position, direction, skillLevel, self);
         }
 
         [Serializable]
-        internal sealed partial class bmw : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
+        internal sealed partial class DrunkenFistEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
         {
             internal int xzg;
 
@@ -720,7 +720,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
             internal Panda xzv;
 
-            public bmw(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
+            public DrunkenFistEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Panda self_)
             {
                 xzs = mPos;
                 xzt = tDir;

@@ -99,11 +99,11 @@ public partial class Panda : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.FuujinKenRoutine.bnu(startPosition, targetDirection, owner);
+            return new Panda.FuujinKenRoutine.FuujinKenEnumerator(startPosition, targetDirection, owner);
         }
 
         [Serializable]
-        internal sealed class bnu : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class FuujinKenEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal CameraEffect cameraEffect;
 
@@ -131,7 +131,7 @@ public partial class Panda : MonoBehaviour
 
             internal Panda owner;
 
-            public bnu(Vector3 mPos, Vector3 tDir, Panda self_)
+            public FuujinKenEnumerator(Vector3 mPos, Vector3 tDir, Panda self_)
             {
                 startPosition = mPos;
                 targetDirection = tDir;
@@ -319,11 +319,11 @@ public partial class Panda : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.RaijinKenRoutine.bnw(startPosition, targetDirection, targetId, owner);
+            return new Panda.RaijinKenRoutine.RaijinKenEnumerator(startPosition, targetDirection, targetId, owner);
         }
 
         [Serializable]
-        internal sealed class bnw : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class RaijinKenEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal GameObject targetObject;
 
@@ -339,7 +339,7 @@ public partial class Panda : MonoBehaviour
 
             internal Panda owner;
 
-            public bnw(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
+            public RaijinKenEnumerator(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
             {
                 startPosition = mPos;
                 targetDirection = tDir;
@@ -506,11 +506,11 @@ public partial class Panda : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.RaijinKenHitRoutine.bny(hitPosition, hitDirection, owner);
+            return new Panda.RaijinKenHitRoutine.RaijinKenHitEnumerator(hitPosition, hitDirection, owner);
         }
 
         [Serializable]
-        internal sealed class bny : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class RaijinKenHitEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal GameObject hitEffect;
 
@@ -534,7 +534,7 @@ public partial class Panda : MonoBehaviour
 
             internal Panda owner;
 
-            public bny(Vector3 hitPos, Vector3 hitDir, Panda self_)
+            public RaijinKenHitEnumerator(Vector3 hitPos, Vector3 hitDir, Panda self_)
             {
                 hitPosition = hitPos;
                 hitDirection = hitDir;
@@ -619,11 +619,11 @@ public partial class Panda : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Panda.ObsidianFangRoutine.boa(yil);
+            return new Panda.ObsidianFangRoutine.ObsidianFangEnumerator(yil);
         }
 
         [Serializable]
-        internal sealed partial class boa : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class ObsidianFangEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int yim;
 
@@ -645,7 +645,7 @@ public partial class Panda : MonoBehaviour
 
             internal Panda yiv;
 
-            public boa(Panda self_)
+            public ObsidianFangEnumerator(Panda self_)
             {
                 yiv = self_;
             }

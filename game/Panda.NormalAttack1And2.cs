@@ -21,10 +21,10 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Panda.RPC_nAttack1Iterator.bla(this.xmu, this.xmv, this.xmt);
+			return new Panda.RPC_nAttack1Iterator.NAttack1Enumerator(this.xmu, this.xmv, this.xmt);
 		}
 
-		internal sealed partial class bla : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class NAttack1Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int xmw;
 
@@ -48,7 +48,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 			internal Panda xng;
 
-			public bla(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Panda self_)
+			public NAttack1Enumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Panda self_)
 			{
 				this.xne = mPos;
 				this.xnf = tDir;
@@ -316,11 +316,11 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Panda.RPC_nAttack2Iterator.blc(this.direction, this.owner);
+			return new Panda.RPC_nAttack2Iterator.NAttack2Enumerator(this.direction, this.owner);
 		}
 
 		[System.Serializable]
-		internal sealed class blc : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class NAttack2Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int layerMask;
 
@@ -342,7 +342,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 			internal Panda owner;
 
-			public blc(UnityEngine.Vector3 tDir, Panda self_)
+			public NAttack2Enumerator(UnityEngine.Vector3 tDir, Panda self_)
 			{
 				this.direction = tDir;
 				this.owner = self_;

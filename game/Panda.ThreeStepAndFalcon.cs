@@ -17,9 +17,9 @@ public partial class Panda : MonoBehaviour {
             xqk = self_;
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator() {
-            return new bls(xql, xqm, xqn, xqk);
+            return new ThreeStepEnumerator(xql, xqm, xqn, xqk);
         }
-        internal sealed partial class bls : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
+        internal sealed partial class ThreeStepEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator {
             internal GameObject xqo;
             internal TrailRenderer xqp;
             internal TrailRenderer xqq;
@@ -40,7 +40,7 @@ public partial class Panda : MonoBehaviour {
             internal Vector3 xrf;
             internal int xrg;
             internal Panda xrh;
-            public bls(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
+            public ThreeStepEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Panda self_) {
                 xre = mPos;
                 xrf = tDir;
                 xrg = sLv;

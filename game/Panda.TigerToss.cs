@@ -28,10 +28,10 @@ public partial class Panda : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bme(xtx, xty, xtz, xtw);
+			return new TowerRushEnumerator(xtx, xty, xtz, xtw);
 		}
 
-		internal sealed partial class bme : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class TowerRushEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int xua;
 
@@ -53,7 +53,7 @@ public partial class Panda : MonoBehaviour
 
 			internal Panda xuj;
 
-			public bme(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
+			public TowerRushEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Panda self_)
 			{
 				xug = mPos;
 				xuh = tDir;
@@ -272,7 +272,7 @@ public partial class Panda : MonoBehaviour
 	internal sealed class GrabRoutine : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed class bmg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class GrabEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal GameObject target;
 			
@@ -300,7 +300,7 @@ public partial class Panda : MonoBehaviour
 			
 			internal Panda self;
 			
-			public bmg(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
+			public GrabEnumerator(Vector3 mPos, Vector3 tDir, int tID, Panda self_)
 			{
 				startPosition = mPos;
 				startDirection = tDir;
@@ -486,14 +486,14 @@ public partial class Panda : MonoBehaviour
 		
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GrabRoutine.bmg(startPosition, startDirection, targetId, self);
+			return new GrabRoutine.GrabEnumerator(startPosition, startDirection, targetId, self);
 		}
 	}
 	[Serializable]
 	internal sealed class TigerTossRoutine : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed class bmi : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class TigerTossEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal GameObject target;
 			
@@ -519,7 +519,7 @@ public partial class Panda : MonoBehaviour
 			
 			internal Panda self;
 			
-			public bmi(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
+			public TigerTossEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
 			{
 				startPosition = mPos;
 				startDirection = tDir;
@@ -744,14 +744,14 @@ public partial class Panda : MonoBehaviour
 		
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new TigerTossRoutine.bmi(startPosition, startDirection, targetId, skillLevel, self);
+			return new TigerTossRoutine.TigerTossEnumerator(startPosition, startDirection, targetId, skillLevel, self);
 		}
 	}
 	[Serializable]
 	internal sealed class ClimbingCliffRoutine : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed class bmk : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class ClimbingCliffEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal Transform root;
 			
@@ -769,7 +769,7 @@ public partial class Panda : MonoBehaviour
 			
 			internal Panda self;
 			
-			public bmk(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
+			public ClimbingCliffEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Panda self_)
 			{
 				startPosition = mPos;
 				startDirection = tDir;
@@ -938,7 +938,7 @@ public partial class Panda : MonoBehaviour
 		
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new ClimbingCliffRoutine.bmk(startPosition, startDirection, targetId, skillLevel, self);
+			return new ClimbingCliffRoutine.ClimbingCliffEnumerator(startPosition, startDirection, targetId, skillLevel, self);
 		}
 	}
 }

@@ -8,7 +8,7 @@ public partial class Panda : MonoBehaviour
     internal sealed partial class DrunkenFistRoutine
         : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class bmw
+        internal sealed partial class DrunkenFistEnumerator
             : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>

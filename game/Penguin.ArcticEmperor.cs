@@ -3,11 +3,11 @@ using System.Collections;
 
 public partial class Penguin : MonoBehaviour
 {
-	public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bsa(mPos, tDir, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ArcticEmperorGenerator(mPos, tDir, sLv, this).GetEnumerator(); }
 
-	internal sealed partial class bsa : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class ArcticEmperorGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class bsb : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class ArcticEmperorEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Steps one timed stage per call; each stage after a wait re-checks that the action is
@@ -137,7 +137,7 @@ public partial class Penguin : MonoBehaviour
 			internal int zim;
 			internal Penguin zin;
 
-			public bsb(Vector3 mPos, Vector3 tDir, int sLv, Penguin self_)
+			public ArcticEmperorEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Penguin self_)
 			{
 				zik = mPos;
 				zil = tDir;
@@ -151,7 +151,7 @@ public partial class Penguin : MonoBehaviour
 		internal int ziq;
 		internal Penguin zir;
 
-		public bsa(Vector3 mPos, Vector3 tDir, int sLv, Penguin self_)
+		public ArcticEmperorGenerator(Vector3 mPos, Vector3 tDir, int sLv, Penguin self_)
 		{
 			zio = mPos;
 			zip = tDir;
@@ -161,14 +161,14 @@ public partial class Penguin : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bsb(zio, zip, ziq, zir);
+			return new ArcticEmperorEnumerator(zio, zip, ziq, zir);
 		}
 	}
 
-	public virtual IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv) { return new bsc(hitPos, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv) { return new ArcticEmperorHitGenerator(hitPos, sLv, this).GetEnumerator(); }
 
 	[System.Serializable]
-	internal sealed class bsc : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class ArcticEmperorHitGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 hitPosition;
 
@@ -176,7 +176,7 @@ public partial class Penguin : MonoBehaviour
 
 		internal Penguin owner;
 
-		public bsc(Vector3 hitPos, int sLv, Penguin self_)
+		public ArcticEmperorHitGenerator(Vector3 hitPos, int sLv, Penguin self_)
 		{
 			hitPosition = hitPos;
 			skillLevel = sLv;
@@ -185,11 +185,11 @@ public partial class Penguin : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bsd(hitPosition, skillLevel, owner);
+			return new ArcticEmperorHitEnumerator(hitPosition, skillLevel, owner);
 		}
 
 		[System.Serializable]
-		internal sealed class bsd : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class ArcticEmperorHitEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int targetMask;
 
@@ -219,7 +219,7 @@ public partial class Penguin : MonoBehaviour
 
 			internal Penguin owner;
 
-			public bsd(Vector3 hitPos, int sLv, Penguin self_)
+			public ArcticEmperorHitEnumerator(Vector3 hitPos, int sLv, Penguin self_)
 			{
 				hitPosition = hitPos;
 				skillLevel = sLv;
@@ -319,10 +319,10 @@ public partial class Penguin : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID) { return new bse(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID) { return new FocusIntellectGenerator(mPos, tDir, this).GetEnumerator(); }
 
 	[System.Serializable]
-	internal sealed class bse : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class FocusIntellectGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 
@@ -330,7 +330,7 @@ public partial class Penguin : MonoBehaviour
 
 		internal Penguin owner;
 
-		public bse(Vector3 mPos, Vector3 tDir, Penguin self_)
+		public FocusIntellectGenerator(Vector3 mPos, Vector3 tDir, Penguin self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -339,11 +339,11 @@ public partial class Penguin : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bsf(position, direction, owner);
+			return new FocusIntellectEnumerator(position, direction, owner);
 		}
 
 		[System.Serializable]
-		internal sealed class bsf : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class FocusIntellectEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal Vector3 position;
 
@@ -351,7 +351,7 @@ public partial class Penguin : MonoBehaviour
 
 			internal Penguin owner;
 
-			public bsf(Vector3 mPos, Vector3 tDir, Penguin self_)
+			public FocusIntellectEnumerator(Vector3 mPos, Vector3 tDir, Penguin self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -479,10 +479,10 @@ public partial class Penguin : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID) { return new bsg(mPos, tDir, tID, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID) { return new ParallelShiftGenerator(mPos, tDir, tID, this).GetEnumerator(); }
 
 	[System.Serializable]
-	internal sealed class bsg : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed class ParallelShiftGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 
@@ -492,7 +492,7 @@ public partial class Penguin : MonoBehaviour
 
 		internal Penguin owner;
 
-		public bsg(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
+		public ParallelShiftGenerator(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -502,11 +502,11 @@ public partial class Penguin : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bsh(position, direction, targetId, owner);
+			return new ParallelShiftEnumerator(position, direction, targetId, owner);
 		}
 
 		[System.Serializable]
-		internal sealed class bsh : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class ParallelShiftEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal int pathMask;
 
@@ -540,7 +540,7 @@ public partial class Penguin : MonoBehaviour
 
 			internal Penguin owner;
 
-			public bsh(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
+			public ParallelShiftEnumerator(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
 			{
 				position = mPos;
 				direction = tDir;

@@ -8,15 +8,15 @@ using Boo.Lang;
 
 public partial class Penguin : MonoBehaviour
 {
-    public virtual IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqe(mPos, sLv, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DispellGenerator(mPos, sLv, this).GetEnumerator(); }
 
-    internal sealed partial class bqe : GenericGenerator<WaitForSeconds>
+    internal sealed partial class DispellGenerator : GenericGenerator<WaitForSeconds>
     {
         /// <summary>
         /// Coroutine wrapper for the dispel skill; the cast position, skill level and owner are
         /// stored so each enumeration starts a fresh state machine with the same inputs.
         /// </summary>
-        public bqe(Vector3 mPos, int sLv, Penguin self_)
+        public DispellGenerator(Vector3 mPos, int sLv, Penguin self_)
         {
             this.yvr = mPos;
             this.yvs = sLv;
@@ -27,7 +27,7 @@ public partial class Penguin : MonoBehaviour
         {
             // Each call returns a new enumerator, so enumerating twice runs the whole skill twice
             // from the first step.
-            return new Penguin.bqe.DispellEnumerator(yvr, yvs, yvt);
+            return new Penguin.DispellGenerator.DispellEnumerator(yvr, yvs, yvt);
         }
 
         [Serializable]
@@ -170,10 +170,10 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    public virtual IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqg(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new BlinkGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
     [Serializable]
-    internal sealed class bqg : GenericGenerator<WaitForSeconds>
+    internal sealed class BlinkGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
 
@@ -189,7 +189,7 @@ public partial class Penguin : MonoBehaviour
         /// Coroutine wrapper for the blink dash; it is started with the cast position, facing,
         /// target id, skill level and owner.
         /// </summary>
-        public bqg(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_)
+        public BlinkGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -200,7 +200,7 @@ public partial class Penguin : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Penguin.bqg.BlinkEnumerator(mPos, tDir, tID, sLv, self_);
+            return new Penguin.BlinkGenerator.BlinkEnumerator(mPos, tDir, tID, sLv, self_);
         }
 
         [Serializable]
@@ -422,10 +422,10 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-    public virtual IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqi(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new MpTransferGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
     [Serializable]
-    internal sealed class bqi : GenericGenerator<WaitForSeconds>
+    internal sealed class MpTransferGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
 
@@ -440,7 +440,7 @@ public partial class Penguin : MonoBehaviour
         /// <summary>
         /// Coroutine wrapper for the mana transfer to an allied player chosen by actor number.
         /// </summary>
-        public bqi(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_)
+        public MpTransferGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -451,7 +451,7 @@ public partial class Penguin : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Penguin.bqi.MpTransferEnumerator(mPos, tDir, tID, sLv, self_);
+            return new Penguin.MpTransferGenerator.MpTransferEnumerator(mPos, tDir, tID, sLv, self_);
         }
 
         [Serializable]

@@ -123,13 +123,13 @@ public partial class Penguin : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class bsx : GenericGenerator<WaitForSeconds>
+    internal sealed class AssassinateGenerator : GenericGenerator<WaitForSeconds>
     {
         internal int targetId;
 
         internal Penguin owner;
 
-        public bsx(int tID, Penguin self_)
+        public AssassinateGenerator(int tID, Penguin self_)
         {
             targetId = tID;
             owner = self_;
@@ -137,11 +137,11 @@ public partial class Penguin : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bsx.bsy(targetId, owner);
+            return new AssassinateGenerator.AssassinateEnumerator(targetId, owner);
         }
 
         [Serializable]
-        internal sealed class bsy : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class AssassinateEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal GameObject target;
 
@@ -157,7 +157,7 @@ public partial class Penguin : MonoBehaviour
 
             internal Penguin owner;
 
-            public bsy(int tID, Penguin self_)
+            public AssassinateEnumerator(int tID, Penguin self_)
             {
                 targetId = tID;
                 owner = self_;
@@ -248,22 +248,22 @@ public partial class Penguin : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class bsz : GenericGenerator<WaitForSeconds>
+    internal sealed class MineWalkerGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Penguin owner;
 
-        public bsz(Penguin self_)
+        public MineWalkerGenerator(Penguin self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bsz.bta(owner);
+            return new MineWalkerGenerator.MineWalkerEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class bta : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class MineWalkerEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int level;
 
@@ -281,7 +281,7 @@ public partial class Penguin : MonoBehaviour
 
             internal Penguin owner;
 
-            public bta(Penguin self_)
+            public MineWalkerEnumerator(Penguin self_)
             {
                 owner = self_;
             }
@@ -356,22 +356,22 @@ public partial class Penguin : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class btb : GenericGenerator<WaitForSeconds>
+    internal sealed class DivineChannelGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Penguin owner;
 
-        public btb(Penguin self_)
+        public DivineChannelGenerator(Penguin self_)
         {
             owner = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new btb.btc(owner);
+            return new DivineChannelGenerator.DivineChannelEnumerator(owner);
         }
 
         [Serializable]
-        internal sealed class btc : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class DivineChannelEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int level;
 
@@ -389,7 +389,7 @@ public partial class Penguin : MonoBehaviour
 
             internal Penguin owner;
 
-            public btc(Penguin self_)
+            public DivineChannelEnumerator(Penguin self_)
             {
                 owner = self_;
             }
@@ -479,7 +479,7 @@ public partial class Penguin : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed class btd : GenericGenerator<WaitForSeconds>
+    internal sealed class EmotionGenerator : GenericGenerator<WaitForSeconds>
     {
         internal string eType;
 
@@ -489,7 +489,7 @@ public partial class Penguin : MonoBehaviour
 
         internal Penguin owner;
 
-        public btd(string eType, Vector3 mPos, Vector3 tDir, Penguin self_)
+        public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Penguin self_)
         {
             this.eType = eType;
             this.mPos = mPos;
@@ -499,11 +499,11 @@ public partial class Penguin : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new btd.bte(eType, mPos, tDir, owner);
+            return new EmotionGenerator.EmotionEnumerator(eType, mPos, tDir, owner);
         }
 
         [Serializable]
-        internal sealed class bte : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class EmotionEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal AudioClip voice;
 
@@ -521,7 +521,7 @@ public partial class Penguin : MonoBehaviour
 
             internal Penguin owner;
 
-            public bte(string eType, Vector3 mPos, Vector3 tDir, Penguin self_)
+            public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Penguin self_)
             {
                 this.eType = eType;
                 this.mPos = mPos;
@@ -676,7 +676,7 @@ public partial class Penguin : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class btf : GenericGenerator<WaitForSeconds>
+    internal sealed partial class UseItemGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
 
@@ -686,7 +686,7 @@ public partial class Penguin : MonoBehaviour
 
         internal Penguin owner;
 
-        public btf(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
+        public UseItemGenerator(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -696,17 +696,17 @@ public partial class Penguin : MonoBehaviour
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new btf.btg(mPos, tDir, tID, owner);
+            return new UseItemGenerator.UseItemEnumerator(mPos, tDir, tID, owner);
         }
 
         // The steps of this item use are written as PlayItemEffect (Penguin.18); this runs them
         // step by step.
         [Serializable]
-        internal sealed class btg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class UseItemEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal IEnumerator routine;
 
-            public btg(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
+            public UseItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
             {
                 routine = self_.PlayItemEffect(mPos, tDir, tID);
             }

@@ -209,17 +209,17 @@ public partial class Penguin : MonoBehaviour
     /// Snowball sequence: a cast pose and voice, then after 0.4 s the effect on target tID, then a
     /// return to standby after another 0.4 s.
     /// </summary>
-    public virtual IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID) { return new bso(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID) { return new SnowBallCastGenerator(mPos, tDir, tID, this).GetEnumerator(); }
 
     [System.Serializable]
-    internal sealed class bso : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class SnowBallCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal int tID;
         internal Penguin self;
 
-        public bso(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
+        public SnowBallCastGenerator(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -229,11 +229,11 @@ public partial class Penguin : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Penguin.bso.bsp(this.mPos, this.tDir, this.tID, this.self);
+            return new Penguin.SnowBallCastGenerator.SnowBallCastEnumerator(this.mPos, this.tDir, this.tID, this.self);
         }
 
         [System.Serializable]
-        internal sealed class bsp : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class SnowBallCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal GameObject target;
             internal CharacterControl targetControl;
@@ -243,7 +243,7 @@ public partial class Penguin : MonoBehaviour
             internal int tID;
             internal Penguin self;
 
-            public bsp(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
+            public SnowBallCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, Penguin self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;
@@ -362,16 +362,16 @@ public partial class Penguin : MonoBehaviour
     /// Rift sequence: a cast pose, then the ring effect, then the self buff, then standby, each
     /// step 0.2 to 0.4 s apart.
     /// </summary>
-    public virtual IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID) { return new bsq(mPos, tDir, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID) { return new CosmicRiftCastGenerator(mPos, tDir, this).GetEnumerator(); }
 
     [System.Serializable]
-    internal sealed class bsq : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class CosmicRiftCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal Penguin self;
 
-        public bsq(Vector3 mPos, Vector3 tDir, Penguin self_)
+        public CosmicRiftCastGenerator(Vector3 mPos, Vector3 tDir, Penguin self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -380,17 +380,17 @@ public partial class Penguin : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new bsr(this.mPos, this.tDir, this.self);
+            return new CosmicRiftCastEnumerator(this.mPos, this.tDir, this.self);
         }
 
         [System.Serializable]
-        internal sealed class bsr : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class CosmicRiftCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal Vector3 mPos;
             internal Vector3 tDir;
             internal Penguin self;
 
-            public bsr(Vector3 mPos, Vector3 tDir, Penguin self_)
+            public CosmicRiftCastEnumerator(Vector3 mPos, Vector3 tDir, Penguin self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;
@@ -478,16 +478,16 @@ public partial class Penguin : MonoBehaviour
     /// Channelled field: after the cast it runs every fixed update until cancelled or interrupted,
     /// draining mana every 2 s.
     /// </summary>
-    public virtual IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID) { return new bss(mPos, tDir, this).GetEnumerator(); }
+    public virtual IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID) { return new CosmicFridayCastGenerator(mPos, tDir, this).GetEnumerator(); }
 
     [System.Serializable]
-    internal sealed class bss : Boo.Lang.GenericGenerator<YieldInstruction>
+    internal sealed class CosmicFridayCastGenerator : Boo.Lang.GenericGenerator<YieldInstruction>
     {
         internal Vector3 mPos;
         internal Vector3 tDir;
         internal Penguin self;
 
-        public bss(Vector3 mPos, Vector3 tDir, Penguin self_)
+        public CosmicFridayCastGenerator(Vector3 mPos, Vector3 tDir, Penguin self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -496,11 +496,11 @@ public partial class Penguin : MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<YieldInstruction> GetEnumerator()
         {
-            return new bsu(this.mPos, this.tDir, this.self);
+            return new CosmicFridayCastEnumerator(this.mPos, this.tDir, this.self);
         }
 
         [System.Serializable]
-        internal sealed class bsu : Boo.Lang.GenericGeneratorEnumerator<YieldInstruction>, System.Collections.IEnumerator
+        internal sealed class CosmicFridayCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<YieldInstruction>, System.Collections.IEnumerator
         {
             internal GameObject fieldEffect;
             internal float nextTickTime;
@@ -513,7 +513,7 @@ public partial class Penguin : MonoBehaviour
             internal Vector3 tDir;
             internal Penguin self;
 
-            public bsu(Vector3 mPos, Vector3 tDir, Penguin self_)
+            public CosmicFridayCastEnumerator(Vector3 mPos, Vector3 tDir, Penguin self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;

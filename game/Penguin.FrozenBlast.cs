@@ -134,10 +134,10 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 	/// Generator for the frozen blast cast. It stores the arguments and creates a fresh enumerator
 	/// for each iteration, so the same object can be started more than once.
 	/// </summary>
-	public virtual System.Collections.IEnumerator RPC_frozenBlast_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new bre(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_frozenBlast_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new FrozenBlastCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
 	[System.Serializable]
-	internal sealed class bre : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class FrozenBlastCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 
@@ -149,7 +149,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
 		internal Penguin owner;
 
-		public bre(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+		public FrozenBlastCastGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -160,7 +160,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new brf(position, direction, targetId, skillLevel, owner);
+			return new FrozenBlastCastEnumerator(position, direction, targetId, skillLevel, owner);
 		}
 
 		/// <summary>
@@ -168,7 +168,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 		/// chain a multiCast at 0.5s, and return to standby at 0.8s.
 		/// </summary>
 		[System.Serializable]
-		internal sealed class brf : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class FrozenBlastCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.GameObject target;
 
@@ -182,7 +182,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
 			internal Penguin owner;
 
-			public brf(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+			public FrozenBlastCastEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -551,10 +551,10 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public virtual System.Collections.IEnumerator RPC_arcticWind_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new bri(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_arcticWind_cast(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new ArcticWindCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
 	[System.Serializable]
-	internal sealed class bri : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class ArcticWindCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 position;
 
@@ -566,7 +566,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
 		internal Penguin owner;
 
-		public bri(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+		public ArcticWindCastGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -577,7 +577,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new brj(position, direction, targetId, skillLevel, owner);
+			return new ArcticWindCastEnumerator(position, direction, targetId, skillLevel, owner);
 		}
 
 		/// <summary>
@@ -585,7 +585,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 		/// without checking for a target, and uses shorter waits: 0.4s, 0.2s and 0.2s.
 		/// </summary>
 		[System.Serializable]
-		internal sealed class brj : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class ArcticWindCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal UnityEngine.Vector3 position;
 
@@ -597,7 +597,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
 			internal Penguin owner;
 
-			public brj(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+			public ArcticWindCastEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
 			{
 				position = mPos;
 				direction = tDir;

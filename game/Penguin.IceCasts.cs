@@ -132,14 +132,14 @@ public partial class Penguin : MonoBehaviour {
 			}
 		}
 	}
-	public virtual IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new brm(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-	[Serializable] internal sealed class brm : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	public virtual IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new IceShieldCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	[Serializable] internal sealed class IceShieldCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal int sLv;
 		internal Penguin self_;
-		public brm(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
+		public IceShieldCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
 			this.mPos = mPos;
 			this.tDir = tDir;
 			this.tID = tID;
@@ -147,9 +147,9 @@ public partial class Penguin : MonoBehaviour {
 			this.self_ = self_;
 		}
 		public override IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new brn(mPos, tDir, tID, sLv, self_);
+			return new IceShieldCastEnumerator(mPos, tDir, tID, sLv, self_);
 		}
-		[Serializable] internal sealed class brn : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds> {
+		[Serializable] internal sealed class IceShieldCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds> {
 			internal int focusIntellect;
 			internal GameObject target;
 			internal CharacterControl targetControl;
@@ -160,7 +160,7 @@ public partial class Penguin : MonoBehaviour {
 			internal int tID;
 			internal int sLv;
 			internal Penguin self_;
-			public brn(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
+			public IceShieldCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
 				this.mPos = mPos;
 				this.tDir = tDir;
 				this.tID = tID;
@@ -269,14 +269,14 @@ public partial class Penguin : MonoBehaviour {
 			}
 		}
 	}
-	public virtual IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bro(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-	[Serializable] internal sealed class bro : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	public virtual IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new IceBlockCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	[Serializable] internal sealed class IceBlockCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal int sLv;
 		internal Penguin self_;
-		public bro(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
+		public IceBlockCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
 			this.mPos = mPos;
 			this.tDir = tDir;
 			this.tID = tID;
@@ -284,9 +284,9 @@ public partial class Penguin : MonoBehaviour {
 			this.self_ = self_;
 		}
 		public override IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new brp(mPos, tDir, tID, sLv, self_);
+			return new IceBlockCastEnumerator(mPos, tDir, tID, sLv, self_);
 		}
-		[Serializable] internal sealed class brp : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds> {
+		[Serializable] internal sealed class IceBlockCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds> {
 			internal int multiCast;
 			internal int blockCount;
 			internal int blockIndex;
@@ -296,7 +296,7 @@ public partial class Penguin : MonoBehaviour {
 			internal int tID;
 			internal int sLv;
 			internal Penguin self_;
-			public brp(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
+			public IceBlockCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
 				this.mPos = mPos;
 				this.tDir = tDir;
 				this.tID = tID;
@@ -437,14 +437,14 @@ public partial class Penguin : MonoBehaviour {
 			}
 		}
 	}
-	public virtual IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new brq(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-	[Serializable] internal sealed class brq : Boo.Lang.GenericGenerator<WaitForSeconds> {
+	public virtual IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new SnowManCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	[Serializable] internal sealed class SnowManCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal int sLv;
 		internal Penguin self_;
-		public brq(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
+		public SnowManCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
 			this.mPos = mPos;
 			this.tDir = tDir;
 			this.tID = tID;
@@ -452,9 +452,9 @@ public partial class Penguin : MonoBehaviour {
 			this.self_ = self_;
 		}
 		public override IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new brr(mPos, tDir, tID, sLv, self_);
+			return new SnowManCastEnumerator(mPos, tDir, tID, sLv, self_);
 		}
-		[Serializable] internal sealed class brr : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds> {
+		[Serializable] internal sealed class SnowManCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds> {
 			internal GameObject target;
 			internal CharacterControl targetControl;
 			internal int duration;
@@ -463,7 +463,7 @@ public partial class Penguin : MonoBehaviour {
 			internal int tID;
 			internal int sLv;
 			internal Penguin self_;
-			public brr(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
+			public SnowManCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Penguin self_) {
 				this.mPos = mPos;
 				this.tDir = tDir;
 				this.tID = tID;

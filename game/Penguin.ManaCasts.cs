@@ -2,9 +2,9 @@ using System;
 
 public partial class Penguin : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class bpy : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class bpz
+        internal sealed partial class Cast1Enumerator
             : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>,
             System.Collections.IEnumerator
         {
@@ -779,7 +779,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
             internal Penguin yut;
 
-            public bpz(string sName, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+            public Cast1Enumerator(string sName, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
             {
                 this.yuo = sName;
                 this.yup = mPos;
@@ -802,7 +802,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
         internal Penguin yuz;
 
-        public bpy(string sName, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+        public Cast1Generator(string sName, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
         {
             this.yuu = sName;
             this.yuv = mPos;
@@ -814,15 +814,15 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new bpz(this.yuu, this.yuv, this.yuw, this.yux, this.yuy, this.yuz);
+            return new Cast1Enumerator(this.yuu, this.yuv, this.yuw, this.yux, this.yuy, this.yuz);
         }
     }
 
     [System.Serializable]
-    internal sealed class bqa : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class ManaMissileCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         [System.Serializable]
-        internal sealed class bqb
+        internal sealed class ManaMissileCastEnumerator
             : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>,
             System.Collections.IEnumerator
         {
@@ -842,7 +842,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
             internal Penguin self_;
 
-            public bqb(
+            public ManaMissileCastEnumerator(
                     UnityEngine.Vector3 mPos,
                     UnityEngine.Vector3 tDir,
                     int tID,
@@ -1051,7 +1051,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
         internal Penguin self_;
 
-        public bqa(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
+        public ManaMissileCastGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Penguin self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -1062,17 +1062,17 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Penguin.bqa.bqb(this.mPos, this.tDir, this.tID, this.sLv, this.self_);
+            return new Penguin.ManaMissileCastGenerator.ManaMissileCastEnumerator(this.mPos, this.tDir, this.tID, this.sLv, this.self_);
         }
     }
 
-    public virtual System.Collections.IEnumerator RPC_manaArc(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new bqc(sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_manaArc(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) { return new ManaArcGenerator(sLv, this).GetEnumerator(); }
 
     [System.Serializable]
-    internal sealed class bqc : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class ManaArcGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         [System.Serializable]
-        internal sealed class bqd
+        internal sealed class ManaArcEnumerator
             : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>,
             System.Collections.IEnumerator
         {
@@ -1092,7 +1092,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
             internal Penguin self_;
 
-            public bqd(int sLv, Penguin self_)
+            public ManaArcEnumerator(int sLv, Penguin self_)
             {
                 this.sLv = sLv;
                 this.self_ = self_;
@@ -1263,7 +1263,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
         internal Penguin self_;
 
-        public bqc(int sLv, Penguin self_)
+        public ManaArcGenerator(int sLv, Penguin self_)
         {
             this.sLv = sLv;
             this.self_ = self_;
@@ -1271,12 +1271,12 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Penguin.bqc.bqd(this.sLv, this.self_);
+            return new Penguin.ManaArcGenerator.ManaArcEnumerator(this.sLv, this.self_);
         }
     }
 
     [System.Serializable]
-    internal sealed partial class bqe : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class DispellGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 yvr;
 

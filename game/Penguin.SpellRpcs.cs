@@ -84,7 +84,7 @@ public partial class Penguin : MonoBehaviour
     }
 
 
-#if false // a form of bqc (Penguin.8.cs) without its cooldown; RPC_manaArc there starts bqc
+#if false // a form of ManaArcGenerator (Penguin.8.cs) without its cooldown; RPC_manaArc there starts ManaArcGenerator
     public virtual IEnumerator RPC_manaArc(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // The cast effect coroutine runs to completion before damage is applied, so the hit is
@@ -109,7 +109,7 @@ public partial class Penguin : MonoBehaviour
     }
 #endif
 
-#if false // a form of bqe (Penguin.9.cs) without its cooldown; RPC_dispell there starts bqe
+#if false // a form of DispellGenerator (Penguin.9.cs) without its cooldown; RPC_dispell there starts DispellGenerator
     public virtual IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -156,7 +156,7 @@ public partial class Penguin : MonoBehaviour
     }
 #endif
 
-#if false // a form of bqg (Penguin.9.cs) without its action and cooldown, standing on a terrain no level holds; RPC_blink there starts bqg
+#if false // a form of BlinkGenerator (Penguin.9.cs) without its action and cooldown, standing on a terrain no level holds; RPC_blink there starts BlinkGenerator
     public virtual IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -200,7 +200,7 @@ public partial class Penguin : MonoBehaviour
         StartCoroutine_Auto(RPC_blink(mPos, tDir, tID, sLv));
     }
 
-#if false // a form of bqi (Penguin.9.cs) without its action and cooldown; RPC_mpTransfer there starts bqi
+#if false // a form of MpTransferGenerator (Penguin.9.cs) without its action and cooldown; RPC_mpTransfer there starts MpTransferGenerator
     public virtual IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -529,7 +529,7 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find meteora Effect");
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_frozenBlast_cast (Penguin.12.cs) starts bre
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_frozenBlast_cast (Penguin.12.cs) starts FrozenBlastCastGenerator
     public virtual IEnumerator RPC_frozenBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -587,7 +587,7 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find fallingFrozen Effect");
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_arcticWind_cast (Penguin.12.cs) starts bri
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_arcticWind_cast (Penguin.12.cs) starts ArcticWindCastGenerator
     public virtual IEnumerator RPC_arcticWind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -637,14 +637,14 @@ public partial class Penguin : MonoBehaviour
         return(gArct>0 && Random.Range(0,100)<mChar.lckAdjust(20))?true:false;
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceShield_cast (Penguin.13.cs) starts brm
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceShield_cast (Penguin.13.cs) starts IceShieldCastGenerator
     public virtual IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceBlock_cast (Penguin.13.cs) starts bro
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceBlock_cast (Penguin.13.cs) starts IceBlockCastGenerator
     public virtual IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx_2(this.gameObject));
@@ -678,7 +678,7 @@ public partial class Penguin : MonoBehaviour
         StartCoroutine_Auto(RPC_iceBlock_cast(mPos, tDir, tID, sLv));
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowMan_cast (Penguin.13.cs) starts brq
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowMan_cast (Penguin.13.cs) starts SnowManCastGenerator
     public virtual IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -907,14 +907,14 @@ public partial class Penguin : MonoBehaviour
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-#if false // a form that only plays its effect; RPC_arcticEmperor (Penguin.15.cs) starts bsa
+#if false // a form that only plays its effect; RPC_arcticEmperor (Penguin.15.cs) starts ArcticEmperorGenerator
     public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a form that only plays its effect; arcticEmperor_hit (Penguin.15.cs) starts bsc
+#if false // a form that only plays its effect; arcticEmperor_hit (Penguin.15.cs) starts ArcticEmperorHitGenerator
     public virtual IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -954,14 +954,14 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find spreadShot_fire Effect");
     }
 
-#if false // a form that only plays its effect; RPC_focusIntellect (Penguin.15.cs) starts bse
+#if false // a form that only plays its effect; RPC_focusIntellect (Penguin.15.cs) starts FocusIntellectGenerator
     public virtual IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a form that only plays its effect; RPC_parallelShift (Penguin.15.cs) starts bsg
+#if false // a form that only plays its effect; RPC_parallelShift (Penguin.15.cs) starts ParallelShiftGenerator
     public virtual IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -988,21 +988,21 @@ public partial class Penguin : MonoBehaviour
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowBall_cast (Penguin.16.cs) starts bso
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowBall_cast (Penguin.16.cs) starts SnowBallCastGenerator
     public virtual IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicRift_cast (Penguin.16.cs) starts bsq
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicRift_cast (Penguin.16.cs) starts CosmicRiftCastGenerator
     public virtual IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicFriday_cast (Penguin.16.cs) starts bss
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicFriday_cast (Penguin.16.cs) starts CosmicFridayCastGenerator
     public virtual IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));

@@ -509,7 +509,7 @@ public partial class Penguin : MonoBehaviour
     private Vector3 vector3_0;
     private Vector3 vector3_1;
     // Penguin.10.cs keeps the falling stars' damage in dmg; penguin.11.cs names the hero's transform myTransform, the
-    // comets' and meteora's aim that the cast (bpy) sets cometTarget and meteoraTarget, the vortex manaVortex and the
+    // comets' and meteora's aim that the cast (Cast1Generator) sets cometTarget and meteoraTarget, the vortex manaVortex and the
     // multicast voice multiCastVoice, and keeps the comets' damage, their voice time and its own voices (the mana vortex's too).
     private int dmg;
     private Transform myTransform { get { return transform_0; } }
@@ -602,25 +602,25 @@ public partial class Penguin : MonoBehaviour
 
     // Coroutine entry points called by onActionEvent, useItem, useMount, useCoin and doEmotion;
     // each starts the body written for it in the other pieces.
-    public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new btf(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new UseItemGenerator(mPos, tDir, tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) { return new MountRoutine(mPos, tDir, tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) { return new CoinRoutine(mPos, tDir, tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { return new bsx(tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { return new bsz(this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) { return new btb(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { return new AssassinateGenerator(tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { return new MineWalkerGenerator(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) { return new DivineChannelGenerator(this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID) { return PA_nAttack1(mPos, tDir); }
     public virtual System.Collections.IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID) { return PA_nAttack2(mPos, tDir); }
     public virtual System.Collections.IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID) { return PA_nAttack3(mPos, tDir); }
     public virtual System.Collections.IEnumerator RPC_cAttack1(Vector3 mPos, Vector3 tDir, int tID) { return PA_cAttack1(mPos, tDir); }
     public virtual System.Collections.IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tPos, int tID) { return PA_cAttack0(mPos); }
-    public virtual System.Collections.IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bpy(sType, mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_manaMissile_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bqa(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_cast1(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new Cast1Generator(sType, mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_manaMissile_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ManaMissileCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) { return new PetSkillRoutine(mPos, tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_ko(UnityScript.Lang.Array nArray) { return new KnockOutRoutine(nArray, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_dead(UnityScript.Lang.Array nArray) { return onDeath(nArray); }
     public virtual System.Collections.IEnumerator RPC_revive(UnityScript.Lang.Array nArray) { return onRevive(nArray); }
     public virtual System.Collections.IEnumerator onNormalAttackHit(GameObject hitObject) { return onAttackOnce(hitObject); }
-    public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new btd(eType, mPos, tDir, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new EmotionGenerator(eType, mPos, tDir, this).GetEnumerator(); }
 
     public virtual void Awake()
     {
