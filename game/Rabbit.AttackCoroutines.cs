@@ -94,8 +94,8 @@ public partial class Rabbit
 	}
 
 	public virtual System.Collections.IEnumerator RPC_nAttack(Vector3 mPos, Vector3 tDir, int tID) { return new NormalAttackCoroutine(mPos, tDir, this).GetEnumerator(); }
-	public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new bxf(eType, mPos, tDir, this).GetEnumerator(); }
-	public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new bxh(mPos, tDir, tID, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new EmotionGenerator(eType, mPos, tDir, this).GetEnumerator(); }
+	public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new UseItemGenerator(mPos, tDir, tID, this).GetEnumerator(); }
 	public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) { return mountEvent(mPos, tDir, tID); }
 	public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) { return summonEvent(mPos, tDir, tID); }
 	public virtual System.Collections.IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID) { return mountActionEvent(mPos, tID); }

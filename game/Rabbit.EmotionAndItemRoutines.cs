@@ -4,13 +4,13 @@ using System.Collections;
 
 public partial class Rabbit : MonoBehaviour
 {
-    internal sealed partial class bxf : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class EmotionGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal string aatd;
         internal Vector3 aate, aatf;
         internal Rabbit aatg;
 
-        public bxf(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
+        public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
         {
             aatd = eType;
             aate = mPos;
@@ -18,16 +18,16 @@ public partial class Rabbit : MonoBehaviour
             aatg = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new bxg(aatd, aate, aatf, aatg);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new EmotionEnumerator(aatd, aate, aatf, aatg);
 
-        internal sealed partial class bxg : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class EmotionEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal AudioClip aath;
             internal string aati, aatj, aatk, aatl;
             internal Vector3 aatm, aatn;
             internal Rabbit aato;
 
-            public bxg(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
+            public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
             {
                 aatl = eType;
                 aatm = mPos;
@@ -194,7 +194,7 @@ public partial class Rabbit : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed partial class bxh : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 aatp;
         internal Vector3 aatq;
@@ -205,7 +205,7 @@ public partial class Rabbit : MonoBehaviour
         /// This stores the emote's start position, facing direction and id, along with the owning
         /// rabbit, for each enumerator made from it.
         /// </summary>
-        public bxh(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
+        public UseItemGenerator(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
         {
             aatp = mPos;
             aatq = tDir;
@@ -217,10 +217,10 @@ public partial class Rabbit : MonoBehaviour
         /// Each enumeration gets a new enumerator built from the stored arguments, so the sequence
         /// can be run more than once.
         /// </summary>
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new bxi(aatp, aatq, aatr, aats);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new UseItemEnumerator(aatp, aatq, aatr, aats);
 
         [System.Serializable]
-        internal sealed partial class bxi : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int aatt;
             internal UnityScript.Lang.Array aatu;
@@ -315,7 +315,7 @@ public partial class Rabbit : MonoBehaviour
                 return aawm.MoveNext() && Yield(2, aawm.Current as WaitForSeconds);
             }
 
-            public bxi(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
+            public UseItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
             {
                 aaww = mPos;
                 aawx = tDir;

@@ -7,11 +7,11 @@ using UnityEngine;
 
 public partial class Rabbit : MonoBehaviour
 {
-	public virtual IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bvj(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new MedicalShotGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
-	internal sealed partial class bvj : GenericGenerator<YieldInstruction>
+	internal sealed partial class MedicalShotGenerator : GenericGenerator<YieldInstruction>
 	{
-		internal sealed partial class bvk : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
+		internal sealed partial class MedicalShotEnumerator : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
 		{
 			/// <summary>
 			/// Shared state machine for the medical shot: state 2 after the 0.3 s wind-up, 3 for
@@ -484,9 +484,9 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 
-	// The other half of bvj, which no piece holds: the shot's place, direction, target and buff (1 immune, 2 boost, 3 heat,
+	// The other half of MedicalShotGenerator, which no piece holds: the shot's place, direction, target and buff (1 immune, 2 boost, 3 heat,
 	// 4 life) as doSkill starts it, and the steps' fields.
-	internal sealed partial class bvj
+	internal sealed partial class MedicalShotGenerator
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
@@ -494,7 +494,7 @@ public partial class Rabbit : MonoBehaviour
 		internal int skillLevel;
 		internal Rabbit self;
 
-		public bvj(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+		public MedicalShotGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -505,10 +505,10 @@ public partial class Rabbit : MonoBehaviour
 
 		public override IEnumerator<YieldInstruction> GetEnumerator()
 		{
-			return new bvk(position, direction, targetId, skillLevel, self);
+			return new MedicalShotEnumerator(position, direction, targetId, skillLevel, self);
 		}
 
-		internal sealed partial class bvk
+		internal sealed partial class MedicalShotEnumerator
 		{
 			internal GameObject aafi;
 			internal int aafj;
@@ -534,7 +534,7 @@ public partial class Rabbit : MonoBehaviour
 			internal int aagd;
 			internal Rabbit aage;
 
-			public bvk(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+			public MedicalShotEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 			{
 				aaga = mPos;
 				aagb = tDir;
@@ -545,10 +545,10 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bvl(mPos, tDir, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new RapidTranceGenerator(mPos, tDir, this).GetEnumerator(); }
 
 	[Serializable]
-	internal sealed class bvl : GenericGenerator<WaitForSeconds>
+	internal sealed class RapidTranceGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 
@@ -556,7 +556,7 @@ public partial class Rabbit : MonoBehaviour
 
 		internal Rabbit self;
 
-		public bvl(Vector3 mPos, Vector3 tDir, Rabbit self_)
+		public RapidTranceGenerator(Vector3 mPos, Vector3 tDir, Rabbit self_)
 		{
 			position = mPos;
 			direction = tDir;

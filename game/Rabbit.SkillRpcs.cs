@@ -555,7 +555,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // medicalShot
-#if false // a form of bvj (Rabbit.13.cs) that never ends the action; RPC_medicalShot there starts bvj
+#if false // a form of MedicalShotGenerator (Rabbit.13.cs) that never ends the action; RPC_medicalShot there starts MedicalShotGenerator
     public virtual System.Collections.IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -622,7 +622,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // Rabbit RPC_rapidTrance
-#if false // a form of bvl (Rabbit.13.cs) that never ends the action; bvl is built
+#if false // a form of RapidTranceGenerator (Rabbit.13.cs) that never ends the action; RapidTranceGenerator is built
     public virtual System.Collections.IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -907,7 +907,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-#if false // forms of bwb and bwd (Rabbit.16.cs) that never end the action; RPC_truceTrading1 and RPC_truceTrading2 there start them
+#if false // forms of TruceTrading1Generator and TruceTrading2Generator (Rabbit.16.cs) that never end the action; RPC_truceTrading1 and RPC_truceTrading2 there start them
     public virtual System.Collections.IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -957,7 +957,7 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     //Shooting Array
-#if false // a form of bwf (Rabbit.16.cs) that never ends the action; bwf is built
+#if false // a form of ShootingArrayGenerator (Rabbit.16.cs) that never ends the action; ShootingArrayGenerator is built
     public virtual System.Collections.IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;

@@ -8,11 +8,11 @@ using UnityEngine;
 
 public partial class Rabbit : MonoBehaviour
 {
-	public virtual IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bwb(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new TruceTrading1Generator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
-	internal sealed partial class bwb : GenericGenerator<WaitForFixedUpdate>
+	internal sealed partial class TruceTrading1Generator : GenericGenerator<WaitForFixedUpdate>
 	{
-		internal sealed partial class bwc : GenericGeneratorEnumerator<WaitForFixedUpdate>, IEnumerator
+		internal sealed partial class TruceTrading1Enumerator : GenericGeneratorEnumerator<WaitForFixedUpdate>, IEnumerator
 		{
 			/// <summary>
 			/// Truce-trade cast loop: plays the cast pose, then each fixed update turns toward the
@@ -190,9 +190,9 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 
-	// The other half of bwb, which no piece holds: the trade's place, direction, target and level (its outcome's name
+	// The other half of TruceTrading1Generator, which no piece holds: the trade's place, direction, target and level (its outcome's name
 	// RPC_truceTrading_fire1 or 2) as doSkill starts it, and the steps' fields.
-	internal sealed partial class bwb
+	internal sealed partial class TruceTrading1Generator
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
@@ -200,7 +200,7 @@ public partial class Rabbit : MonoBehaviour
 		internal int skillLevel;
 		internal Rabbit owner;
 
-		public bwb(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+		public TruceTrading1Generator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -211,10 +211,10 @@ public partial class Rabbit : MonoBehaviour
 
 		public override IEnumerator<WaitForFixedUpdate> GetEnumerator()
 		{
-			return new bwc(position, direction, targetId, skillLevel, owner);
+			return new TruceTrading1Enumerator(position, direction, targetId, skillLevel, owner);
 		}
 
-		internal sealed partial class bwc
+		internal sealed partial class TruceTrading1Enumerator
 		{
 			internal GameObject aals;
 			internal GameObject aalt;
@@ -227,7 +227,7 @@ public partial class Rabbit : MonoBehaviour
 			internal int aama;
 			internal Rabbit aamb;
 
-			public bwc(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+			public TruceTrading1Enumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 			{
 				aalx = mPos;
 				aaly = tDir;
@@ -238,13 +238,13 @@ public partial class Rabbit : MonoBehaviour
 		}
 	}
 
-	public virtual IEnumerator RPC_truceTrading2(Vector3 mPos, Vector3 tDir, int tID) { return new bwd(mPos, tDir, tID, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_truceTrading2(Vector3 mPos, Vector3 tDir, int tID) { return new TruceTrading2Generator(mPos, tDir, tID, this).GetEnumerator(); }
 
 	[Serializable]
-	internal sealed class bwd : GenericGenerator<WaitForSeconds>
+	internal sealed class TruceTrading2Generator : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed class bwe : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class TruceTrading2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal GameGui gameGui;
 
@@ -256,7 +256,7 @@ public partial class Rabbit : MonoBehaviour
 
 			internal Rabbit owner;
 
-			public bwe(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
+			public TruceTrading2Enumerator(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -389,7 +389,7 @@ public partial class Rabbit : MonoBehaviour
 
 		internal Rabbit owner;
 
-		public bwd(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
+		public TruceTrading2Generator(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -399,17 +399,17 @@ public partial class Rabbit : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bwe(position, direction, targetId, owner);
+			return new TruceTrading2Enumerator(position, direction, targetId, owner);
 		}
 	}
 
-	public virtual IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new bwf(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+	public virtual IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ShootingArrayGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
 
 	[Serializable]
-	internal sealed class bwf : GenericGenerator<WaitForSeconds>
+	internal sealed class ShootingArrayGenerator : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed class bwg : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class ShootingArrayEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal GameObject target;
 
@@ -447,7 +447,7 @@ public partial class Rabbit : MonoBehaviour
 
 			internal Rabbit owner;
 
-			public bwg(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+			public ShootingArrayEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 			{
 				position = mPos;
 				direction = tDir;
@@ -734,7 +734,7 @@ public partial class Rabbit : MonoBehaviour
 
 		internal Rabbit owner;
 
-		public bwf(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
+		public ShootingArrayGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -745,7 +745,7 @@ public partial class Rabbit : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new bwg(position, direction, targetId, skillLevel, owner);
+			return new ShootingArrayEnumerator(position, direction, targetId, skillLevel, owner);
 		}
 	}
 

@@ -6,7 +6,7 @@ public partial class Whale : MonoBehaviour
 {
 	internal sealed partial class HonorRoutine : GenericGenerator< WaitForSeconds >
 	{
-		internal sealed partial class cde : GenericGeneratorEnumerator< WaitForSeconds >, System.Collections.IEnumerator
+		internal sealed partial class HonorEnumerator : GenericGeneratorEnumerator< WaitForSeconds >, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Each resume re-checks that the hero is still in the "attack" state with command
@@ -432,11 +432,11 @@ public partial class Whale : MonoBehaviour
 		
 		public override System.Collections.Generic.IEnumerator< WaitForSeconds > GetEnumerator()
 		{
-			return new cdk( mPos, tDir, tID, sLv, self_ );
+			return new SwallowEnumerator( mPos, tDir, tID, sLv, self_ );
 		}
 		
 		[ System.Serializable ]
-		internal sealed partial class cdk : GenericGeneratorEnumerator< WaitForSeconds >, System.Collections.IEnumerator
+		internal sealed partial class SwallowEnumerator : GenericGeneratorEnumerator< WaitForSeconds >, System.Collections.IEnumerator
 		{
 			internal GameObject ackw;
 			internal CharacterControl ackx;
@@ -452,7 +452,7 @@ public partial class Whale : MonoBehaviour
 			internal int aclh;
 			internal int acli;
 			internal Whale aclj;
-			public cdk( Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_ )
+			public SwallowEnumerator( Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_ )
 			{
 				aclf = mPos;
 				aclg = tDir;
@@ -480,10 +480,10 @@ public partial class Whale : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator< WaitForSeconds > GetEnumerator()
 		{
-			return new cde( aciq, acir, acis, acit );
+			return new HonorEnumerator( aciq, acir, acis, acit );
 		}
 
-		internal sealed partial class cde
+		internal sealed partial class HonorEnumerator
 		{
 			internal CameraEffect aciu;
 			internal int aciv;
@@ -501,7 +501,7 @@ public partial class Whale : MonoBehaviour
 			internal int acjh;
 			internal Whale acji;
 
-			public cde( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
+			public HonorEnumerator( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
 			{
 				acjf = mPos;
 				acjg = tDir;

@@ -9,9 +9,9 @@ using Array = UnityScript.Lang.Array;
 
 public partial class Whale : MonoBehaviour
 {
-	internal sealed partial class ccj : GenericGenerator<WaitForSeconds>
+	internal sealed partial class NAttack1Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class cck : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class NAttack1Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			/// <summary>
 			/// Coroutine for the first normal attack. It faces and animates, plays the voice line,
@@ -210,7 +210,7 @@ public partial class Whale : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class ccl : GenericGenerator<WaitForSeconds>
+	internal sealed class NAttack2Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal int targetId;
 		internal Whale self;
@@ -219,7 +219,7 @@ public partial class Whale : MonoBehaviour
 		/// Holds the locked actor number, where 0 means no lock, and the hero. Each enumeration
 		/// starts a fresh sequence with them.
 		/// </summary>
-		public ccl(int tID, Whale self_)
+		public NAttack2Generator(int tID, Whale self_)
 		{
 			targetId = tID;
 			self = self_;
@@ -229,10 +229,10 @@ public partial class Whale : MonoBehaviour
 		/// Each call returns a new enumerator, so the same generator can be started more than once
 		/// without shared state.
 		/// </summary>
-		public override IEnumerator<WaitForSeconds> GetEnumerator() => new ccm(targetId, self);
+		public override IEnumerator<WaitForSeconds> GetEnumerator() => new NAttack2Enumerator(targetId, self);
 
 		[Serializable]
-		internal sealed class ccm : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class NAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int targetMask;
 			internal Array targets;
@@ -254,7 +254,7 @@ public partial class Whale : MonoBehaviour
 			internal int targetId;
 			internal Whale self;
 
-			public ccm(int tID, Whale self_)
+			public NAttack2Enumerator(int tID, Whale self_)
 			{
 				targetId = tID;
 				self = self_;
@@ -517,21 +517,21 @@ public partial class Whale : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class ccn : GenericGenerator<WaitForSeconds>
+	internal sealed partial class NAttack3Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal int acdv;
 		internal Whale acdw;
 
-		public ccn(int tID, Whale self_)
+		public NAttack3Generator(int tID, Whale self_)
 		{
 			acdv = tID;
 			acdw = self_;
 		}
 
-		public override IEnumerator<WaitForSeconds> GetEnumerator() => new cco(acdv, acdw);
+		public override IEnumerator<WaitForSeconds> GetEnumerator() => new NAttack3Enumerator(acdv, acdw);
 
 		[Serializable]
-		internal sealed partial class cco : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class NAttack3Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int acdx;
 			internal Array acdy;
@@ -549,7 +549,7 @@ public partial class Whale : MonoBehaviour
 			internal int acek;
 			internal Whale acel;
 
-			public cco(int tID, Whale self_)
+			public NAttack3Enumerator(int tID, Whale self_)
 			{
 				acek = tID;
 				acel = self_;
@@ -567,14 +567,14 @@ public partial class Whale : MonoBehaviour
 		}
 	}
 
-	internal sealed partial class ccj
+	internal sealed partial class NAttack1Generator
 	{
 		internal Vector3 accf;
 		internal Vector3 accg;
 		internal int acch;
 		internal Whale acci;
 
-		public ccj(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
+		public NAttack1Generator(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
 		{
 			accf = mPos;
 			accg = tDir;
@@ -582,9 +582,9 @@ public partial class Whale : MonoBehaviour
 			acci = self_;
 		}
 
-		public override IEnumerator<WaitForSeconds> GetEnumerator() => new cck(accf, accg, acch, acci);
+		public override IEnumerator<WaitForSeconds> GetEnumerator() => new NAttack1Enumerator(accf, accg, acch, acci);
 
-		internal sealed partial class cck
+		internal sealed partial class NAttack1Enumerator
 		{
 			internal int accj;
 			internal Array acck;
@@ -604,7 +604,7 @@ public partial class Whale : MonoBehaviour
 			internal int accy;
 			internal Whale accz;
 
-			public cck(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
+			public NAttack1Enumerator(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
 			{
 				accw = mPos;
 				accx = tDir;

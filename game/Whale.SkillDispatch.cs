@@ -404,15 +404,15 @@ public partial class Whale
 	/// </summary>
 	public virtual System.Collections.IEnumerator RPC_nAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.ccj(mPos,tDir,tID,this).GetEnumerator();
+		return new Whale.NAttack1Generator(mPos,tDir,tID,this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_nAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.ccl(tID,this).GetEnumerator();
+		return new Whale.NAttack2Generator(tID,this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_nAttack3 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.ccn(tID,this).GetEnumerator();
+		return new Whale.NAttack3Generator(tID,this).GetEnumerator();
 	}
 	public virtual void  RPC_nAttack_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
@@ -507,19 +507,19 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_cAttack1 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.ccp(mPos,tDir,this).GetEnumerator();
+		return new Whale.CAttack1Routine(mPos,tDir,this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_cAttack2 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.ccr(this).GetEnumerator();
+		return new Whale.CAttack2Routine(this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_cAttack0 (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) 
 	{
-		return new Whale.cct(mPos,this).GetEnumerator();
+		return new Whale.CAttack0Routine(mPos,this).GetEnumerator();
 	}
 	public virtual System.Collections.IEnumerator RPC_shieldBash (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.ccv(mPos,tDir,sLv,this).GetEnumerator();
+		return new Whale.ShieldBashRoutine(mPos,tDir,sLv,this).GetEnumerator();
 	}
 	public virtual void  RPC_shieldBash_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
@@ -530,7 +530,7 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_cast1 (string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.ccx(sType,mPos,tDir,tID,sLv,this).GetEnumerator();
+		return new Whale.Cast1Routine(sType,mPos,tDir,tID,sLv,this).GetEnumerator();
 	}
 	/// <summary>
 	/// Returns the hero to standby, restarts actionTime and clears the command, so timing windows
@@ -549,20 +549,20 @@ public partial class Whale
 	
 	public virtual System.Collections.IEnumerator RPC_sweep (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.ccz(mPos,tDir,sLv,this).GetEnumerator();
+		return new Whale.SweepRoutine(mPos,tDir,sLv,this).GetEnumerator();
 	}
 	
 	public virtual System.Collections.IEnumerator RPC_javelin (UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv) 
 	{
-		return new Whale.cdb(mPos,tDir,tID,sLv,this).GetEnumerator();
+		return new Whale.JavelinRoutine(mPos,tDir,tID,sLv,this).GetEnumerator();
 	}
 	
 	// The coroutine classes named above, each running the method that holds its body.
-	internal sealed class ccp : Routine { public ccp(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Whale self_) : base(self_.cAttack1(mPos, tDir)) {} }
-	internal sealed class ccr : Routine { public ccr(Whale self_) : base(self_.cAttack2()) {} }
-	internal sealed class cct : Routine { public cct(UnityEngine.Vector3 mPos, Whale self_) : base(self_.cAttack0(mPos)) {} }
-	internal sealed class ccv : Routine { public ccv(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Whale self_) : base(self_.shieldBash(mPos, tDir, sLv)) {} }
-	internal sealed class ccx : Routine { public ccx(string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Whale self_) : base(self_.RPC_cast(sType, mPos, tDir, tID, sLv)) {} }
-	internal sealed class ccz : Routine { public ccz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Whale self_) : base(self_.usePSweep(mPos, tDir, sLv)) {} }
-	internal sealed class cdb : Routine { public cdb(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Whale self_) : base(self_.usePJavelin(mPos, tDir, tID, sLv)) {} }
+	internal sealed class CAttack1Routine : Routine { public CAttack1Routine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Whale self_) : base(self_.cAttack1(mPos, tDir)) {} }
+	internal sealed class CAttack2Routine : Routine { public CAttack2Routine(Whale self_) : base(self_.cAttack2()) {} }
+	internal sealed class CAttack0Routine : Routine { public CAttack0Routine(UnityEngine.Vector3 mPos, Whale self_) : base(self_.cAttack0(mPos)) {} }
+	internal sealed class ShieldBashRoutine : Routine { public ShieldBashRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Whale self_) : base(self_.shieldBash(mPos, tDir, sLv)) {} }
+	internal sealed class Cast1Routine : Routine { public Cast1Routine(string sType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Whale self_) : base(self_.RPC_cast(sType, mPos, tDir, tID, sLv)) {} }
+	internal sealed class SweepRoutine : Routine { public SweepRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Whale self_) : base(self_.usePSweep(mPos, tDir, sLv)) {} }
+	internal sealed class JavelinRoutine : Routine { public JavelinRoutine(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Whale self_) : base(self_.usePJavelin(mPos, tDir, tID, sLv)) {} }
 }

@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 public partial class Whale : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class cff : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class AssassinateGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class cfg : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class AssassinateEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Resumable body of a Boo generator: _state 1 means finished, 2 resumes after the 0.2
@@ -93,19 +93,19 @@ public partial class Whale : UnityEngine.MonoBehaviour
     }
 
     /// <summary>
-    /// Generator for the ring skill; each enumeration starts a new cfi with its own tick count.
+    /// Generator for the ring skill; each enumeration starts a new MineWalkerEnumerator with its own tick count.
     /// </summary>
     [System.Serializable]
-    internal sealed class cfh : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class MineWalkerGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Whale owner;
 
-        public cfh(Whale self_) => owner = self_;
+        public MineWalkerGenerator(Whale self_) => owner = self_;
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.cfh.cfi(owner);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.MineWalkerGenerator.MineWalkerEnumerator(owner);
 
         [System.Serializable]
-        internal sealed class cfi : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class MineWalkerEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
 
             internal int skillLevel;
@@ -117,7 +117,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
             internal System.Collections.IEnumerator targetEnumerator;
             internal Whale owner;
 
-            public cfi(Whale self_) => owner = self_;
+            public MineWalkerEnumerator(Whale self_) => owner = self_;
 
             /// <summary>
             /// The first call sets up the ring. Each state-2 resume deals one damage tick every 0.5
@@ -197,16 +197,16 @@ public partial class Whale : UnityEngine.MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class cfj : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class DivineChannelGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Whale owner;
 
-        public cfj(Whale self_) => owner = self_;
+        public DivineChannelGenerator(Whale self_) => owner = self_;
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.cfj.cfk(owner);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.DivineChannelGenerator.DivineChannelEnumerator(owner);
 
         [System.Serializable]
-        internal sealed class cfk : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class DivineChannelEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
 
             internal int skillLevel;
@@ -218,7 +218,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
             internal System.Collections.IEnumerator allyEnumerator;
             internal Whale owner;
 
-            public cfk(Whale self_) => owner = self_;
+            public DivineChannelEnumerator(Whale self_) => owner = self_;
 
             /// <summary>
             /// The first call shows the effect and the voice on all peers; only the owner resumes
@@ -290,14 +290,14 @@ public partial class Whale : UnityEngine.MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class cfl : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class EmotionGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal string emotionType;
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal Whale owner;
 
-        public cfl(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Whale self_)
+        public EmotionGenerator(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Whale self_)
         {
             emotionType = eType;
             position = mPos;
@@ -305,10 +305,10 @@ public partial class Whale : UnityEngine.MonoBehaviour
             owner = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.cfl.cfm(emotionType, position, direction, owner);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.EmotionGenerator.EmotionEnumerator(emotionType, position, direction, owner);
 
         [System.Serializable]
-        internal sealed class cfm : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class EmotionEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
 
             internal UnityEngine.AudioClip voice;
@@ -320,7 +320,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
             internal UnityEngine.Vector3 direction;
             internal Whale owner;
 
-            public cfm(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Whale self_)
+            public EmotionEnumerator(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Whale self_)
             {
                 emotionType = eType;
                 position = mPos;
@@ -447,14 +447,14 @@ public partial class Whale : UnityEngine.MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed partial class cfn : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 acxm;
         internal UnityEngine.Vector3 acxn;
         internal int acxo;
         internal Whale acxp;
 
-        public cfn(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Whale self_)
+        public UseItemGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Whale self_)
         {
             acxm = mPos;
             acxn = tDir;
@@ -462,10 +462,10 @@ public partial class Whale : UnityEngine.MonoBehaviour
             acxp = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.cfn.cfo(acxm, acxn, acxo, acxp);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.UseItemGenerator.UseItemEnumerator(acxm, acxn, acxo, acxp);
 
         [System.Serializable]
-        internal sealed partial class cfo : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
 
             internal int acxq;
@@ -554,7 +554,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
             internal int adav;
             internal Whale adaw;
 
-            public cfo(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Whale self_)
+            public UseItemEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Whale self_)
             {
                 adat = mPos;
                 adau = tDir;
@@ -575,20 +575,20 @@ public partial class Whale : UnityEngine.MonoBehaviour
 
     }
 
-    internal sealed partial class cff
+    internal sealed partial class AssassinateGenerator
     {
         internal int acvy;
         internal Whale acvz;
 
-        public cff(int tID, Whale self_)
+        public AssassinateGenerator(int tID, Whale self_)
         {
             acvy = tID;
             acvz = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new cfg(acvy, acvz);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new AssassinateEnumerator(acvy, acvz);
 
-        internal sealed partial class cfg
+        internal sealed partial class AssassinateEnumerator
         {
             internal UnityEngine.GameObject acwa;
             internal CameraEffect acwb;
@@ -598,7 +598,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
             internal int acwf;
             internal Whale acwg;
 
-            public cfg(int tID, Whale self_)
+            public AssassinateEnumerator(int tID, Whale self_)
             {
                 acwf = tID;
                 acwg = self_;

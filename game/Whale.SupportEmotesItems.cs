@@ -90,8 +90,8 @@ public virtual void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	return new cff(tID, this).GetEnumerator();
-#if WHALE_REPEAT // repeat of RPC_assassinate, a shorter form without the hit; built from cff in Whale.18.cs
+	return new AssassinateGenerator(tID, this).GetEnumerator();
+#if WHALE_REPEAT // repeat of RPC_assassinate, a shorter form without the hit; built from AssassinateGenerator in Whale.18.cs
 	
 		
         // Timeline: 0.3 s windup, then the attack state for 0.5 s, then back to standby.
@@ -137,8 +137,8 @@ public virtual void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_mineWalker (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is cfh (Whale.18.cs); the lines kept below call members that no file holds.
-	return new cfh(this).GetEnumerator();
+	// The race's body of this action is MineWalkerGenerator (Whale.18.cs); the lines kept below call members that no file holds.
+	return new MineWalkerGenerator(this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
 		
@@ -239,8 +239,8 @@ public virtual void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_divineChannel (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is cfj (Whale.18.cs); the lines kept below call members that no file holds.
-	return new cfj(this).GetEnumerator();
+	// The race's body of this action is DivineChannelGenerator (Whale.18.cs); the lines kept below call members that no file holds.
+	return new DivineChannelGenerator(this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
 		
@@ -382,8 +382,8 @@ public virtual void doEmotion (Array emotionArray)
 public virtual IEnumerator RPC_emotion (string eType, Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is cfl (Whale.18.cs); the lines kept below call members that no file holds.
-	return new cfl(eType, mPos, tDir, this).GetEnumerator();
+	// The race's body of this action is EmotionGenerator (Whale.18.cs); the lines kept below call members that no file holds.
+	return new EmotionGenerator(eType, mPos, tDir, this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
 		
@@ -667,8 +667,8 @@ if(mChar.isMine && idx!=0)
 public virtual IEnumerator RPC_useItem (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is cfn (Whale.18.cs), which runs SpecialEffect (Whale.19.cs); the lines kept below call members that no file holds.
-	return new cfn(mPos, tDir, tID, this).GetEnumerator();
+	// The race's body of this action is UseItemGenerator (Whale.18.cs), which runs SpecialEffect (Whale.19.cs); the lines kept below call members that no file holds.
+	return new UseItemGenerator(mPos, tDir, tID, this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
 		// The object's lifetime is 10 s. The three animation frames are 1 s apart, and standby

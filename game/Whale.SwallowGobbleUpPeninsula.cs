@@ -8,7 +8,7 @@ public partial class Whale : MonoBehaviour
 {
 	internal sealed partial class SwallowRoutine : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class cdk : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class SwallowEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -227,11 +227,11 @@ public partial class Whale : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Whale.GobbleUpRoutine.cdm(this.mPos, this.tDir, this.self);
+			return new Whale.GobbleUpRoutine.GobbleUpEnumerator(this.mPos, this.tDir, this.self);
 		}
 
 		[Serializable]
-		internal sealed class cdm : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class GobbleUpEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal GameObject swallowed;
 
@@ -261,7 +261,7 @@ public partial class Whale : MonoBehaviour
 
 			internal Whale self;
 
-			public cdm(Vector3 mPos, Vector3 tDir, Whale self_)
+			public GobbleUpEnumerator(Vector3 mPos, Vector3 tDir, Whale self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -411,11 +411,11 @@ public partial class Whale : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Whale.PeninsulaImpaleRoutine.cdo(this.mPos, this.tDir, this.tID, this.sLv, this.self);
+			return new Whale.PeninsulaImpaleRoutine.PeninsulaImpaleEnumerator(this.mPos, this.tDir, this.tID, this.sLv, this.self);
 		}
 
 		[Serializable]
-		internal sealed class cdo : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class PeninsulaImpaleEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int layerMask;
 
@@ -453,7 +453,7 @@ public partial class Whale : MonoBehaviour
 
 			internal Whale self;
 
-			public cdo(Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_)
+			public PeninsulaImpaleEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_)
 			{
 				this.mPos = mPos;
 				this.tDir = tDir;
@@ -717,17 +717,17 @@ public partial class Whale : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Whale.PeninsulaRoundRoutine.cdq(this.mPos, this.tDir, this.sLv, this.self);
+			return new Whale.PeninsulaRoundRoutine.PeninsulaRoundEnumerator(this.mPos, this.tDir, this.sLv, this.self);
 		}
 
 		// The steps of Peninsula Round are written out in peninsulaRound_made (Whale.13.cs); this
 		// runs them.
 		[Serializable]
-		internal sealed class cdq : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class PeninsulaRoundEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal IEnumerator body;
 
-			public cdq(Vector3 mPos, Vector3 tDir, int sLv, Whale self_)
+			public PeninsulaRoundEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Whale self_)
 			{
 				body = self_.peninsulaRound_made(mPos, tDir, sLv);
 			}
