@@ -4,7 +4,7 @@ using Boo.Lang;
 
 /// <summary>
 /// The in-game window on the main camera: game messages, the notice bar, the command bar and
-/// item menu (each press runs the command coroutine ebp of GameGui.cs), the cast bar, the summon
+/// item menu (each press runs the command coroutine UseCommandGenerator of GameGui.cs), the cast bar, the summon
 /// icon, the team bar and the dead menu. Other scripts reach it through GetComponent or by
 /// SendMessage to the main camera.
 /// </summary>
@@ -26,7 +26,7 @@ public partial class GameGui : MonoBehaviour
 
 	public InventoryClass[] inventoryClass_0;
 
-	// Time of the last command, for the debounce in ebq.
+	// Time of the last command, for the debounce in UseCommandEnumerator.
 	public float float_10;
 
 	// Skills may be used once the window is initialised.
@@ -343,7 +343,7 @@ public partial class GameGui : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator useCommand(int nCommand)
 	{
-		return new ebp(nCommand, this).GetEnumerator();
+		return new UseCommandGenerator(nCommand, this).GetEnumerator();
 	}
 
 	public virtual void ResetCommandBar()
@@ -582,13 +582,13 @@ public partial class GameGui : MonoBehaviour
 		noticeTime = Time.time;
 	}
 
-	internal sealed partial class ebp : GenericGenerator<object>
+	internal sealed partial class UseCommandGenerator : GenericGenerator<object>
 	{
 		internal int amuf;
 
 		internal GameGui amug;
 
-		public ebp(int amuf, GameGui amug)
+		public UseCommandGenerator(int amuf, GameGui amug)
 		{
 			this.amuf = amuf;
 			this.amug = amug;
@@ -596,10 +596,10 @@ public partial class GameGui : MonoBehaviour
 
 		public override System.Collections.Generic.IEnumerator<object> GetEnumerator()
 		{
-			return new ebq(amuf, amug);
+			return new UseCommandEnumerator(amuf, amug);
 		}
 
-		internal sealed partial class ebq : GenericGeneratorEnumerator<object>, IEnumerator
+		internal sealed partial class UseCommandEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
 		{
 			internal int amsa;
 
@@ -619,7 +619,7 @@ public partial class GameGui : MonoBehaviour
 
 			internal GameGui amug;
 
-			public ebq(int amuf, GameGui amug)
+			public UseCommandEnumerator(int amuf, GameGui amug)
 			{
 				this.amuf = amuf;
 				this.amug = amug;

@@ -5,9 +5,9 @@ using UnityScript.Lang;
 
 	public partial class GameGui : MonoBehaviour
 	{
-		internal sealed partial class ebp : GenericGenerator<object>
+		internal sealed partial class UseCommandGenerator : GenericGenerator<object>
 		{
-			internal sealed partial class ebq : GenericGeneratorEnumerator<object>, IEnumerator
+			internal sealed partial class UseCommandEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
 			{
 				/// <summary>
 				/// Resumable coroutine body for one command-bar action. A zero state runs the item

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using UnityEngine;
 
 public partial class Wolf : MonoBehaviour {
-    internal sealed partial class cim : Boo.Lang.GenericGenerator<WaitForSeconds> {
-        internal sealed partial class cin : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+    internal sealed partial class HolyArmorGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
+        internal sealed partial class HolyArmorEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
             /// <summary>
             /// Runs the holy armor skill as a state machine: the default state starts the cast,
             /// state 2 applies the buff after 0.2s, state 3 returns to standby after another 0.6s,
@@ -139,12 +139,12 @@ public partial class Wolf : MonoBehaviour {
     /// actor number, and each enumeration gets its own Enumerator with a copy of them.
     /// </summary>
     [Serializable]
-    internal sealed class cio : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed class ArtBreakerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal int targetID;
         internal Wolf self;
-        public cio(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
+        public ArtBreakerGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
             position = mPos;
             direction = tDir;
             targetID = tID;
@@ -295,12 +295,12 @@ public partial class Wolf : MonoBehaviour {
     /// Coroutine data for the mirror blade counter, with the same fields as ArtBreakerRoutine.
     /// </summary>
     [Serializable]
-    internal sealed class ciq : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed class MirrorBladeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal int targetID;
         internal Wolf self;
-        public ciq(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
+        public MirrorBladeGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) {
             position = mPos;
             direction = tDir;
             targetID = tID;
@@ -459,7 +459,7 @@ public partial class Wolf : MonoBehaviour {
         }
     }
     [Serializable]
-    internal sealed partial class cis : Boo.Lang.GenericGenerator<WaitForSeconds> {
+    internal sealed partial class FeralAssaultGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
         /// <summary>
         /// Constructor arguments are the cast position, the direction and the Wolf instance, in
         /// that order.
@@ -467,16 +467,16 @@ public partial class Wolf : MonoBehaviour {
         internal Vector3 aduh;
         internal Vector3 adui;
         internal Wolf aduj;
-        public cis(Vector3 mPos, Vector3 tDir, Wolf self_) {
+        public FeralAssaultGenerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
             aduh = mPos;
             adui = tDir;
             aduj = self_;
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator() {
-            return new cit(aduh, adui, aduj);
+            return new FeralAssaultEnumerator(aduh, adui, aduj);
         }
         [Serializable]
-        internal sealed partial class cit : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
+        internal sealed partial class FeralAssaultEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
             /// <summary>
             /// Per-run state for the stealer routine. The fields hold intermediate values that stay
             /// alive between yields.
@@ -498,7 +498,7 @@ public partial class Wolf : MonoBehaviour {
             internal Vector3 aduy;
             internal Vector3 aduz;
             internal Wolf adva;
-            public cit(Vector3 mPos, Vector3 tDir, Wolf self_) {
+            public FeralAssaultEnumerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
                 aduy = mPos;
                 aduz = tDir;
                 adva = self_;

@@ -9,9 +9,9 @@ using UnityScript.Lang;
 public partial class Wolf : MonoBehaviour
 {
 #if WOLF_REPEAT // repeat of RPC_nAttack4; built from Wolf.4.cs
-	internal sealed partial class cgl : GenericGenerator<WaitForSeconds>
+	internal sealed partial class NAttack4Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class cgm : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class NAttack4Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -348,7 +348,7 @@ public partial class Wolf : MonoBehaviour
 #endif
 
 	[Serializable]
-	internal sealed class cgn : GenericGenerator<WaitForSeconds>
+	internal sealed class NAttack5Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 dir;
 
@@ -356,7 +356,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf wolf;
 
-		public cgn(Vector3 tDir, int tID, Wolf self_)
+		public NAttack5Generator(Vector3 tDir, int tID, Wolf self_)
 		{
 			dir = tDir;
 			id = tID;
@@ -365,11 +365,11 @@ public partial class Wolf : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new cgo(dir, id, wolf);
+			return new NAttack5Enumerator(dir, id, wolf);
 		}
 
 		[Serializable]
-		internal sealed class cgo : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class NAttack5Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal Vector3 dir;
 
@@ -377,7 +377,7 @@ public partial class Wolf : MonoBehaviour
 
 			internal Wolf wolf;
 
-			public cgo(Vector3 tDir, int tID, Wolf self_)
+			public NAttack5Enumerator(Vector3 tDir, int tID, Wolf self_)
 			{
 				dir = tDir;
 				id = tID;
@@ -418,26 +418,26 @@ public partial class Wolf : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cgp : GenericGenerator<object>
+	internal sealed class DoubleArtGenerator : GenericGenerator<object>
 	{
 		internal Wolf wolf;
 
-		public cgp(Wolf self_)
+		public DoubleArtGenerator(Wolf self_)
 		{
 			wolf = self_;
 		}
 
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new cgq(wolf);
+			return new DoubleArtEnumerator(wolf);
 		}
 
 		[Serializable]
-		internal sealed class cgq : GenericGeneratorEnumerator<object>, IEnumerator
+		internal sealed class DoubleArtEnumerator : GenericGeneratorEnumerator<object>, IEnumerator
 		{
 			internal Wolf wolf;
 
-			public cgq(Wolf self_)
+			public DoubleArtEnumerator(Wolf self_)
 			{
 				wolf = self_;
 			}
@@ -499,7 +499,7 @@ public partial class Wolf : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cgr : GenericGenerator<WaitForSeconds>
+	internal sealed class CAttack1Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 
@@ -507,7 +507,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf wolf;
 
-		public cgr(Vector3 mPos, Vector3 tDir, Wolf self_)
+		public CAttack1Generator(Vector3 mPos, Vector3 tDir, Wolf self_)
 		{
 			position = mPos;
 			dir = tDir;
@@ -516,11 +516,11 @@ public partial class Wolf : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new cgs(position, dir, wolf);
+			return new CAttack1Enumerator(position, dir, wolf);
 		}
 
 		[Serializable]
-		internal sealed class cgs : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed class CAttack1Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int chargeCount;
 
@@ -532,7 +532,7 @@ public partial class Wolf : MonoBehaviour
 
 			internal Wolf wolf;
 
-			public cgs(Vector3 mPos, Vector3 tDir, Wolf self_)
+			public CAttack1Enumerator(Vector3 mPos, Vector3 tDir, Wolf self_)
 			{
 				position = mPos;
 				dir = tDir;
@@ -762,10 +762,10 @@ public partial class Wolf : MonoBehaviour
 
 #if WOLF_REPEAT // generator half of RPC_cAttack2; its body is built from cAttack2 in Wolf.10.cs
 	[Serializable]
-	internal sealed partial class cgt : GenericGenerator<WaitForSeconds>
+	internal sealed partial class CAttack2Routine : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
-		internal sealed partial class cgu : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class CAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int adhp;
 
@@ -803,7 +803,7 @@ public partial class Wolf : MonoBehaviour
 
 			internal Wolf adig;
 
-			public cgu(Vector3 mPos, Vector3 tDir, Wolf self_)
+			public CAttack2Enumerator(Vector3 mPos, Vector3 tDir, Wolf self_)
 			{
 				adie = mPos;
 				adif = tDir;
@@ -820,7 +820,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf adho;
 
-		public cgt(Vector3 mPos, Vector3 tDir, Wolf self_)
+		public CAttack2Routine(Vector3 mPos, Vector3 tDir, Wolf self_)
 		{
 			adhm = mPos;
 			adhn = tDir;
@@ -829,7 +829,7 @@ public partial class Wolf : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new cgu(adhm, adhn, adho);
+			return new CAttack2Enumerator(adhm, adhn, adho);
 		}
 	}
 #endif

@@ -5,9 +5,9 @@ using UnityEngine;
 
 public partial class Wolf : MonoBehaviour
 {
-    internal sealed partial class chy : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class FeralStrikeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal sealed partial class chz : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class FeralStrikeEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             public override bool MoveNext()
             {
@@ -215,7 +215,7 @@ public partial class Wolf : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class cia : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class BladeSongGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
@@ -229,7 +229,7 @@ public partial class Wolf : MonoBehaviour
         /// Holds the command's position, direction and skill level. GetEnumerator makes a new
         /// enumerator each time, so every run of the sequence starts again from state 0.
         /// </summary>
-        public cia(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public BladeSongGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             position = mPos;
             direction = tDir;
@@ -501,7 +501,7 @@ public partial class Wolf : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class cic : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed class DarkEdgeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
@@ -511,7 +511,7 @@ public partial class Wolf : MonoBehaviour
 
         internal Wolf owner;
 
-        public cic(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public DarkEdgeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             position = mPos;
             direction = tDir;
@@ -649,7 +649,7 @@ public partial class Wolf : MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed partial class cie : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class LunarEclipseGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
 
@@ -663,7 +663,7 @@ public partial class Wolf : MonoBehaviour
         /// Same command arguments as the other abilities. Its MoveNext is declared with the other
         /// half of this partial class.
         /// </summary>
-        public cie(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public LunarEclipseGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             position = mPos;
             direction = tDir;
@@ -671,10 +671,10 @@ public partial class Wolf : MonoBehaviour
             owner = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new cif(position, direction, skillLevel, owner);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new LunarEclipseEnumerator(position, direction, skillLevel, owner);
 
         [System.Serializable]
-        internal sealed partial class cif : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class LunarEclipseEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             internal CameraEffect adrj;
 
@@ -686,7 +686,7 @@ public partial class Wolf : MonoBehaviour
 
             internal Wolf adrn;
 
-            public cif(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+            public LunarEclipseEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
                 adrk = mPos;
                 adrl = tDir;

@@ -7,13 +7,13 @@ using UnityEngine;
 
 public partial class Wolf : MonoBehaviour
 {
-    internal sealed partial class chs : GenericGenerator<WaitForSeconds>
+    internal sealed partial class ArtCancelGenerator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 adns;
         internal Vector3 adnt;
         internal int adnu;
         internal Wolf adnv;
-        public chs(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public ArtCancelGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             this.adns = mPos;
             this.adnt = tDir;
@@ -22,9 +22,9 @@ public partial class Wolf : MonoBehaviour
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.chs.cht(this.adns, this.adnt, this.adnu, this.adnv);
+            return new Wolf.ArtCancelGenerator.ArtCancelEnumerator(this.adns, this.adnt, this.adnu, this.adnv);
         }
-        internal sealed partial class cht : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class ArtCancelEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal CameraEffect adnw;
             internal int adnx;
@@ -37,7 +37,7 @@ public partial class Wolf : MonoBehaviour
             internal Vector3 adoe;
             internal int adof;
             internal Wolf adog;
-            public cht(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+            public ArtCancelEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
                 this.adod = mPos;
                 this.adoe = tDir;
@@ -240,13 +240,13 @@ public partial class Wolf : MonoBehaviour
     /// each run gets a fresh enumerator.
     /// </summary>
     [Serializable]
-    internal sealed class chu : GenericGenerator<WaitForSeconds>
+    internal sealed class Counter1Generator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
         internal Vector3 direction;
         internal int skillLevel;
         internal Wolf wolf;
-        public chu(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public Counter1Generator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -255,18 +255,18 @@ public partial class Wolf : MonoBehaviour
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.chu.chv(this.position, this.direction, this.skillLevel, this.wolf);
+            return new Wolf.Counter1Generator.Counter1Enumerator(this.position, this.direction, this.skillLevel, this.wolf);
         }
 
         [Serializable]
-        internal sealed class chv : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class Counter1Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int startHp;
             internal Vector3 position;
             internal Vector3 direction;
             internal int skillLevel;
             internal Wolf wolf;
-            public chv(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+            public Counter1Enumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
                 this.position = mPos;
                 this.direction = tDir;
@@ -365,13 +365,13 @@ public partial class Wolf : MonoBehaviour
     /// Factory for the counter lunge (counter2) coroutine.
     /// </summary>
     [Serializable]
-    internal sealed class chw : GenericGenerator<WaitForSeconds>
+    internal sealed class Counter2Generator : GenericGenerator<WaitForSeconds>
     {
         internal Vector3 position;
         internal Vector3 direction;
         internal int skillLevel;
         internal Wolf wolf;
-        public chw(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public Counter2Generator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             this.position = mPos;
             this.direction = tDir;
@@ -380,11 +380,11 @@ public partial class Wolf : MonoBehaviour
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.chw.chx(this.position, this.direction, this.skillLevel, this.wolf);
+            return new Wolf.Counter2Generator.Counter2Enumerator(this.position, this.direction, this.skillLevel, this.wolf);
         }
 
         [Serializable]
-        internal sealed class chx : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed class Counter2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int passMask;
             internal UnityScript.Lang.Array passedTargets;
@@ -402,7 +402,7 @@ public partial class Wolf : MonoBehaviour
             internal Vector3 direction;
             internal int skillLevel;
             internal Wolf wolf;
-            public chx(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+            public Counter2Enumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
                 this.position = mPos;
                 this.direction = tDir;
@@ -581,16 +581,16 @@ public partial class Wolf : MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class chy : GenericGenerator<WaitForSeconds>
+    internal sealed partial class FeralStrikeGenerator : GenericGenerator<WaitForSeconds>
     {
         /// <summary>
-        /// Holds the arguments for the chz enumerator.
+        /// Holds the arguments for the FeralStrikeEnumerator enumerator.
         /// </summary>
         internal Vector3 adpk;
         internal Vector3 adpl;
         internal int adpm;
         internal Wolf adpn;
-        public chy(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+        public FeralStrikeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
             this.adpk = mPos;
             this.adpl = tDir;
@@ -599,11 +599,11 @@ public partial class Wolf : MonoBehaviour
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.chy.chz(this.adpk, this.adpl, this.adpm, this.adpn);
+            return new Wolf.FeralStrikeGenerator.FeralStrikeEnumerator(this.adpk, this.adpl, this.adpm, this.adpn);
         }
 
         [Serializable]
-        internal sealed partial class chz : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+        internal sealed partial class FeralStrikeEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
             internal int adpo;
             internal UnityScript.Lang.Array adpp;
@@ -621,7 +621,7 @@ public partial class Wolf : MonoBehaviour
             internal Vector3 adqb;
             internal int adqc;
             internal Wolf adqd;
-            public chz(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
+            public FeralStrikeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
                 this.adqa = mPos;
                 this.adqb = tDir;

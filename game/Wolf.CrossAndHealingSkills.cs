@@ -1,20 +1,20 @@
 using UnityEngine;
 public partial class Wolf : MonoBehaviour{
-    internal sealed partial class chg : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed partial class SecondWindGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Vector3 adkt;
         internal Vector3 adku;
         internal Wolf adkv;
-        public chg(Vector3 mPos, Vector3 tDir, Wolf self_) {
+        public SecondWindGenerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
             adkt = mPos;
             adku = tDir;
             adkv = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new chh(adkt, adku, adkv);
-        internal sealed partial class chh : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new SecondWindEnumerator(adkt, adku, adkv);
+        internal sealed partial class SecondWindEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
             internal Vector3 adkw;
             internal Vector3 adkx;
             internal Wolf adky;
-            public chh(Vector3 mPos, Vector3 tDir, Wolf self_) {
+            public SecondWindEnumerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
                 adkw = mPos;
                 adkx = tDir;
                 adky = self_;
@@ -97,7 +97,7 @@ public partial class Wolf : MonoBehaviour{
         }
     }
     [System.Serializable]
-    internal sealed class chi : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class CrossBreakGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal int skillLevel;
@@ -106,7 +106,7 @@ public partial class Wolf : MonoBehaviour{
         /// The generator holds the cast arguments and builds a fresh enumerator for each run, so
         /// one instance can be iterated again.
         /// </summary>
-        public chi(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+        public CrossBreakGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
             position = mPos;
             direction = tDir;
             skillLevel = sLv;
@@ -235,11 +235,11 @@ public partial class Wolf : MonoBehaviour{
         }
     }
     [System.Serializable]
-    internal sealed class chk : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class GrandCrossGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal Wolf owner;
-        public chk(Vector3 mPos, Vector3 tDir, Wolf self_) {
+        public GrandCrossGenerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
             position = mPos;
             direction = tDir;
             owner = self_;
@@ -342,12 +342,12 @@ public partial class Wolf : MonoBehaviour{
         }
     }
     [System.Serializable]
-    internal sealed class chm : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed class MassResurrectionGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal int skillLevel;
         internal Wolf owner;
-        public chm(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+        public MassResurrectionGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
             position = mPos;
             direction = tDir;
             skillLevel = sLv;
@@ -459,18 +459,18 @@ public partial class Wolf : MonoBehaviour{
     }
 #if WOLF_REPEAT // generator half of RPC_bladeFang; its body is built from bladeFang in Wolf.13.cs
     [System.Serializable]
-    internal sealed partial class cho : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
+    internal sealed partial class BladeFangRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Vector3 position;
         internal Vector3 direction;
         internal int skillLevel;
         internal Wolf owner;
-        public cho(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
+        public BladeFangRoutine(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) {
             position = mPos;
             direction = tDir;
             skillLevel = sLv;
             owner = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new chp(position, direction, skillLevel, owner);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new BladeFangEnumerator(position, direction, skillLevel, owner);
     }
 #endif
 }

@@ -8,14 +8,14 @@ using Boo.Lang.Runtime;
 
 public partial class Wolf : UnityEngine.MonoBehaviour
 {
-	internal sealed partial class cji : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class EmotionGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal string adya;
 		internal Vector3 adyb;
 		internal Vector3 adyc;
 		internal Wolf adyl;
 
-		public cji(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
+		public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
 		{
 			this.adya = eType;
 			this.adyb = mPos;
@@ -25,10 +25,10 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new cjj(adya, adyb, adyc, adyl);
+			return new EmotionEnumerator(adya, adyb, adyc, adyl);
 		}
 
-		internal sealed partial class cjj : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class EmotionEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal AudioClip adyd;
 			internal string adye;
@@ -39,7 +39,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 			internal Vector3 adyj;
 			internal Wolf adyk;
 
-			public cjj(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
+			public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
 			{
 				this.adyh = eType;
 				this.adyi = mPos;
@@ -213,14 +213,14 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 #if WOLF_REPEAT // generator half of RPC_useItem; its body is built from bomb in Wolf.20.cs
 	[Serializable]
-	internal sealed partial class cjk : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class UseItemRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 mPos;
 		internal Vector3 tDir;
 		internal int tID;
 		internal Wolf self_;
 
-		public cjk(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+		public UseItemRoutine(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -230,11 +230,11 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator ()
 		{
-			return new cjl(mPos, tDir, tID, self_);
+			return new UseItemEnumerator(mPos, tDir, tID, self_);
 		}
 
 		[Serializable]
-		internal sealed partial class cjl : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
+		internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
 			internal int adyp;
 			internal UnityScript.Lang.Array adyq;
@@ -326,7 +326,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 			/// Captures the spawn position, direction, id and owning Wolf for the area attack; the
 			/// remaining fields hold its per-step state.
 			/// </summary>
-			public cjl(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+			public UseItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 			{
 				aebs = mPos;
 				aebt = tDir;

@@ -2,9 +2,9 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 {
     private UnityEngine.GameObject feralAssault_effect1, feralAssault_effect2, feralAssault_effect3, dualBrand_effect, dualBrand_effect1, dualBrand_effect2, dualBrand_effect3, dualBrand_effect4, twinResonance_effect;
     private UnityEngine.AudioClip dualBrand_voice1, dualBrand_voice2, twinResonance_voice1, twinResonance_voice2;
-    internal sealed partial class cis : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class FeralAssaultGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal sealed partial class cit : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class FeralAssaultEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             /// <summary>
             /// Each state runs one phase and yields a wait. The state number it passes to Yield
@@ -294,10 +294,10 @@ public partial class Wolf : UnityEngine.MonoBehaviour
     /// the combo has its own state.
     /// </summary>
     [System.Serializable]
-    internal sealed class ciu : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class DualBrandGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 mPos; internal UnityEngine.Vector3 tDir; internal Wolf self_;
-        public ciu(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+        public DualBrandGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -306,7 +306,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.ciu.DualBrandEnumerator(this.mPos, this.tDir, this.self_);
+            return new Wolf.DualBrandGenerator.DualBrandEnumerator(this.mPos, this.tDir, this.self_);
         }
 
         [System.Serializable]
@@ -618,10 +618,10 @@ public partial class Wolf : UnityEngine.MonoBehaviour
     /// Builds a fresh enumerator for each cast, carrying the cast position and direction.
     /// </summary>
     [System.Serializable]
-    internal sealed class ciw : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class TwinResonanceGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 mPos; internal UnityEngine.Vector3 tDir; internal Wolf self_;
-        public ciw(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+        public TwinResonanceGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -630,7 +630,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.ciw.TwinResonanceEnumerator(this.mPos, this.tDir, this.self_);
+            return new Wolf.TwinResonanceGenerator.TwinResonanceEnumerator(this.mPos, this.tDir, this.self_);
         }
 
         [System.Serializable]
@@ -766,13 +766,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 #if WOLF_REPEAT // generator half of RPC_twinResonance_fire; its body is built from twinResonance in Wolf.18.cs
     [System.Serializable]
-    internal sealed partial class ciy : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class TwinResonanceFireRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         /// <summary>
         /// Holds the fire position and direction. Each enumeration starts a new ciz with them.
         /// </summary>
         internal UnityEngine.Vector3 firePos; internal UnityEngine.Vector3 fireDir; internal Wolf self_;
-        public ciy(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, Wolf self_)
+        public TwinResonanceFireRoutine(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, Wolf self_)
         {
             this.firePos = firePos;
             this.fireDir = fireDir;
@@ -781,7 +781,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.ciy.ciz(this.firePos, this.fireDir, this.self_);
+            return new Wolf.TwinResonanceFireRoutine.ciz(this.firePos, this.fireDir, this.self_);
         }
     }
 #endif

@@ -12,7 +12,7 @@ public partial class Wolf : MonoBehaviour
 	/// of the position, direction and id.
 	/// </summary>
 	[Serializable]
-	internal sealed class cjm : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
+	internal sealed class MountGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
 	{
 		internal Vector3 mPos;
 
@@ -22,7 +22,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public cjm(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+		public MountGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -178,7 +178,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class cjo : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
+	internal sealed class CoinGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
 	{
 		internal Vector3 mPos;
 
@@ -188,7 +188,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public cjo(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+		public CoinGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -289,7 +289,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class cjq : Boo.Lang.GenericGenerator<UnityEngine.YieldInstruction>
+	internal sealed class PetEffectGenerator : Boo.Lang.GenericGenerator<UnityEngine.YieldInstruction>
 	{
 		internal Vector3 mPos;
 
@@ -297,7 +297,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public cjq(Vector3 mPos, int tID, Wolf self_)
+		public PetEffectGenerator(Vector3 mPos, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tID = tID;
@@ -622,7 +622,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class cjs : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
+	internal sealed class ActivateIconGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForFixedUpdate>
 	{
 		internal Vector3 mPos;
 
@@ -632,7 +632,7 @@ public partial class Wolf : MonoBehaviour
 
 		internal Wolf self;
 
-		public cjs(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
+		public ActivateIconGenerator(Vector3 mPos, Vector3 tDir, int tID, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -737,13 +737,13 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 	[Serializable]
-	internal sealed class cju : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class KnockOutGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityScript.Lang.Array args;
 
 		internal Wolf self;
 
-		public cju(UnityScript.Lang.Array nArray, Wolf self_)
+		public KnockOutGenerator(UnityScript.Lang.Array nArray, Wolf self_)
 		{
 			this.args = nArray;
 			this.self = self_;

@@ -550,7 +550,7 @@ public partial class Wolf : MonoBehaviour
     {
         // The effect coroutine uses only the position and the ID; the direction argument is not
         // passed on.
-        return new cjq(mPos, tID, this).GetEnumerator();
+        return new PetEffectGenerator(mPos, tID, this).GetEnumerator();
     }
 
     public virtual void activateIcon(int nID)
@@ -569,7 +569,7 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new cjs(mPos, tDir, tID, this).GetEnumerator();
+        return new ActivateIconGenerator(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual void RPC_activateIcon2(Vector3 mPos, Vector3 tDir, int tID)
@@ -596,17 +596,17 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        return new cju(nArray, this).GetEnumerator();
+        return new KnockOutGenerator(nArray, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        return new cjw(nArray, this).GetEnumerator();
+        return new DeadRoutine(nArray, this).GetEnumerator();
     }
 	
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        return new cjy(nArray, this).GetEnumerator();
+        return new ReviveRoutine(nArray, this).GetEnumerator();
     }
 
     /// <summary>
@@ -674,7 +674,7 @@ public partial class Wolf : MonoBehaviour
 
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        return new cka(hitObject, this).GetEnumerator();
+        return new OnNormalAttackHitRoutine(hitObject, this).GetEnumerator();
     }
 
     public virtual void Main()
@@ -683,13 +683,13 @@ public partial class Wolf : MonoBehaviour
 
 #if WOLF_REPEAT // generator half of nAttack1; its body is built from nAttack1 in Wolf.8.cs
     [System.Serializable]
-    internal sealed partial class cgf : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class NAttack1Generator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 mPos;
         internal UnityEngine.Vector3 tDir;
         internal Wolf self;
 
-        public cgf(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+        public NAttack1Generator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
         {
             this.mPos = mPos;
             this.tDir = tDir;
@@ -700,11 +700,11 @@ public partial class Wolf : MonoBehaviour
         {
             // Each call returns a fresh enumerator, so the same generator can be run more than
             // once without shared progress.
-            return new cgg(this.mPos, this.tDir, this.self);
+            return new NAttack1Enumerator(this.mPos, this.tDir, this.self);
         }
 
         [System.Serializable]
-        internal sealed partial class cgg : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class NAttack1Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int count;
             internal int index;
@@ -721,7 +721,7 @@ public partial class Wolf : MonoBehaviour
             internal UnityEngine.Vector3 tDir;
             internal Wolf self;
 
-            public cgg(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+            public NAttack1Enumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
             {
                 this.mPos = mPos;
                 this.tDir = tDir;
@@ -731,7 +731,7 @@ public partial class Wolf : MonoBehaviour
     }
 #endif
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class cjw : Routine { public cjw(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.death(nArray)) {} }
-    internal sealed class cjy : Routine { public cjy(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.revive(nArray)) {} }
-    internal sealed class cka : Routine { public cka(GameObject hitObject, Wolf self_) : base(self_.combatComboHit(hitObject)) {} }
+    internal sealed class DeadRoutine : Routine { public DeadRoutine(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.death(nArray)) {} }
+    internal sealed class ReviveRoutine : Routine { public ReviveRoutine(UnityScript.Lang.Array nArray, Wolf self_) : base(self_.revive(nArray)) {} }
+    internal sealed class OnNormalAttackHitRoutine : Routine { public OnNormalAttackHitRoutine(GameObject hitObject, Wolf self_) : base(self_.combatComboHit(hitObject)) {} }
 }

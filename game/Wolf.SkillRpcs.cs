@@ -16,17 +16,17 @@ public partial class Wolf
     {
         // Each attack RPC returns a fresh coroutine object built from the call arguments. The
         // arguments a constructor does not take are ignored.
-        return new global::Wolf.cgr(mPos, tDir, this).GetEnumerator();
+        return new global::Wolf.CAttack1Generator(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_cAttack2(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new cgt(mPos, tDir, this).GetEnumerator();
+        return new CAttack2Routine(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
     {
-        return new cgv(mPos, this).GetEnumerator();
+        return new CAttack0Routine(mPos, this).GetEnumerator();
     }
     
     /// <summary>
@@ -42,12 +42,12 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_braveSpirit(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new cgx(mPos, tDir, sLv, this).GetEnumerator();
+	    return new BraveSpiritRoutine(mPos, tDir, sLv, this).GetEnumerator();
     }
     
     public virtual IEnumerator RPC_crusader(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new cgz(mPos, tDir, sLv, this).GetEnumerator();
+        return new CrusaderRoutine(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_crusader_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -79,7 +79,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_powerBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new chc(mPos, tDir, sLv, this).GetEnumerator();
+        return new PowerBreakRoutine(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_powerBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -90,7 +90,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_armorBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new che(mPos, tDir, sLv, this).GetEnumerator();
+	    return new ArmorBreakRoutine(mPos, tDir, sLv, this).GetEnumerator();
     }
     
     public virtual void RPC_armorBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -101,17 +101,17 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_secondWind(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new chg(mPos, tDir, this).GetEnumerator();
+    	return new SecondWindGenerator(mPos, tDir, this).GetEnumerator();
     }
 	
 	public virtual IEnumerator RPC_crossBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new chi(mPos, tDir, sLv, this).GetEnumerator();
+    	return new CrossBreakGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_grandCross(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new chk(mPos, tDir, this).GetEnumerator();
+	    return new GrandCrossGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     /// <summary>
@@ -136,12 +136,12 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_massResurrection(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new chm(mPos, tDir, sLv, this).GetEnumerator();
+	    return new MassResurrectionGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_bladeFang(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new cho(mPos, tDir, sLv, this).GetEnumerator();
+        return new BladeFangRoutine(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_bladeFang_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -158,12 +158,12 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_provoke(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new chq(mPos, tDir, tID, sLv, this).GetEnumerator();
+        return new ProvokeRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_artCancel(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        return new chs(mPos, tDir, sLv, this).GetEnumerator();
+        return new ArtCancelGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_artCancel_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -181,12 +181,12 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_counter1(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new chu(mPos, tDir, sLv, this).GetEnumerator();
+    	return new Counter1Generator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_counter2(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new chw(mPos, tDir, sLv, this).GetEnumerator();
+	    return new Counter2Generator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_counter_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -209,7 +209,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_feralStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new chy(mPos, tDir, sLv, this).GetEnumerator();
+    	return new FeralStrikeGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_feralStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -229,7 +229,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_bladeSong(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new cia(mPos, tDir, sLv, this).GetEnumerator();
+    	return new BladeSongGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_bladeSong_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -253,7 +253,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_darkEdge(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-	    return new cic(mPos, tDir, sLv, this).GetEnumerator();
+	    return new DarkEdgeGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 
     public virtual void RPC_darkEdge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -270,7 +270,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_lunarEclipse(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-    	return new cie(mPos, tDir, sLv, this).GetEnumerator();
+    	return new LunarEclipseGenerator(mPos, tDir, sLv, this).GetEnumerator();
     }
 	
 	public virtual int getSkySlasherLv()
@@ -282,7 +282,7 @@ public partial class Wolf
 	
 	public virtual IEnumerator RPC_skySlasher(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cig(mPos, tDir, this).GetEnumerator();
+    	return new SkySlasherGenerator(mPos, tDir, this).GetEnumerator();
     }
     
     public virtual int getLawBringerLv()
@@ -299,22 +299,22 @@ public partial class Wolf
 	
 	public virtual IEnumerator RPC_thirdRend(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cii(mPos, tDir, this).GetEnumerator();
+    	return new ThirdRendGenerator(mPos, tDir, this).GetEnumerator();
     }
 	
 	public virtual IEnumerator RPC_holySword(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cik(mPos, tDir, this).GetEnumerator();
+    	return new HolySwordGenerator(mPos, tDir, this).GetEnumerator();
     }
 	
 	public virtual IEnumerator RPC_holyArmor(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cim(mPos, tDir, this).GetEnumerator();
+    	return new HolyArmorGenerator(mPos, tDir, this).GetEnumerator();
     }
 	
 	public virtual IEnumerator RPC_artBreaker(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cio(mPos, tDir, tID, this).GetEnumerator();
+    	return new ArtBreakerGenerator(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual void RPC_artBreaker_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -326,7 +326,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_mirrorBlade(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ciq(mPos, tDir, tID, this).GetEnumerator();
+    	return new MirrorBladeGenerator(mPos, tDir, tID, this).GetEnumerator();
     }
 
     public virtual void RPC_mirrorBlade_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -338,7 +338,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_feralAssault(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cis(mPos, tDir, this).GetEnumerator();
+    	return new FeralAssaultGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_feralAssault_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -350,7 +350,7 @@ public partial class Wolf
 
     public virtual IEnumerator RPC_dualBrand(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ciu(mPos, tDir, this).GetEnumerator();
+    	return new DualBrandGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual void RPC_dualBrand_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -371,12 +371,12 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_twinResonance(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new ciw(mPos, tDir, this).GetEnumerator();
+    	return new TwinResonanceGenerator(mPos, tDir, this).GetEnumerator();
     }
 
     public virtual IEnumerator RPC_twinResonance_fire(Vector3 firePos, Vector3 fireDir, int tID)
     {
-        return new ciy(firePos, fireDir, this).GetEnumerator();
+        return new TwinResonanceFireRoutine(firePos, fireDir, this).GetEnumerator();
     }
 
     public virtual void RPC_twinResonance_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
@@ -411,7 +411,7 @@ public partial class Wolf
 	
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cja(this).GetEnumerator();
+    	return new ObsidianFangRoutine(this).GetEnumerator();
     }
 
     public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
@@ -572,7 +572,7 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID)
     {
-    	return new cjc(tID, this).GetEnumerator();
+    	return new AssassinateRoutine(tID, this).GetEnumerator();
     }
     
     public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID)
@@ -600,19 +600,19 @@ public partial class Wolf
     
     public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID)
     {
-	    return new cje(this).GetEnumerator();
+	    return new MineWalkerRoutine(this).GetEnumerator();
     }
     // The coroutine classes named above, each running the method that holds its body.
-    internal sealed class cgt : Routine { public cgt(Vector3 mPos, Vector3 tDir, Wolf self_) : base(self_.cAttack2(mPos, tDir)) {} }
-    internal sealed class cgv : Routine { public cgv(Vector3 mPos, Wolf self_) : base(self_.cAttack0(mPos)) {} }
-    internal sealed class cgx : Routine { public cgx(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.nAction0(mPos, tDir, sLv)) {} }
-    internal sealed class cgz : Routine { public cgz(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.crusader(mPos, tDir, sLv)) {} }
-    internal sealed class chc : Routine { public chc(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.powerBreak(mPos, tDir, sLv)) {} }
-    internal sealed class che : Routine { public che(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.armorBreak(mPos, tDir, sLv)) {} }
-    internal sealed class cho : Routine { public cho(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.bladeFang(mPos, tDir, sLv)) {} }
-    internal sealed class chq : Routine { public chq(Vector3 mPos, Vector3 tDir, int tID, int sLv, Wolf self_) : base(self_.provoke(mPos, tDir, tID, sLv)) {} }
-    internal sealed class ciy : Routine { public ciy(Vector3 firePos, Vector3 fireDir, Wolf self_) : base(self_.twinResonance(firePos, fireDir)) {} }
-    internal sealed class cja : Routine { public cja(Wolf self_) : base(self_.obsidianFang()) {} }
-    internal sealed class cjc : Routine { public cjc(int tID, Wolf self_) : base(self_.assassinate(tID)) {} }
-    internal sealed class cje : Routine { public cje(Wolf self_) : base(self_.mineWalker()) {} }
+    internal sealed class CAttack2Routine : Routine { public CAttack2Routine(Vector3 mPos, Vector3 tDir, Wolf self_) : base(self_.cAttack2(mPos, tDir)) {} }
+    internal sealed class CAttack0Routine : Routine { public CAttack0Routine(Vector3 mPos, Wolf self_) : base(self_.cAttack0(mPos)) {} }
+    internal sealed class BraveSpiritRoutine : Routine { public BraveSpiritRoutine(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.nAction0(mPos, tDir, sLv)) {} }
+    internal sealed class CrusaderRoutine : Routine { public CrusaderRoutine(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.crusader(mPos, tDir, sLv)) {} }
+    internal sealed class PowerBreakRoutine : Routine { public PowerBreakRoutine(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.powerBreak(mPos, tDir, sLv)) {} }
+    internal sealed class ArmorBreakRoutine : Routine { public ArmorBreakRoutine(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.armorBreak(mPos, tDir, sLv)) {} }
+    internal sealed class BladeFangRoutine : Routine { public BladeFangRoutine(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_) : base(self_.bladeFang(mPos, tDir, sLv)) {} }
+    internal sealed class ProvokeRoutine : Routine { public ProvokeRoutine(Vector3 mPos, Vector3 tDir, int tID, int sLv, Wolf self_) : base(self_.provoke(mPos, tDir, tID, sLv)) {} }
+    internal sealed class TwinResonanceFireRoutine : Routine { public TwinResonanceFireRoutine(Vector3 firePos, Vector3 fireDir, Wolf self_) : base(self_.twinResonance(firePos, fireDir)) {} }
+    internal sealed class ObsidianFangRoutine : Routine { public ObsidianFangRoutine(Wolf self_) : base(self_.obsidianFang()) {} }
+    internal sealed class AssassinateRoutine : Routine { public AssassinateRoutine(int tID, Wolf self_) : base(self_.assassinate(tID)) {} }
+    internal sealed class MineWalkerRoutine : Routine { public MineWalkerRoutine(Wolf self_) : base(self_.mineWalker()) {} }
 }

@@ -128,7 +128,7 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjg(this).GetEnumerator();
+		return new Wolf.DivineChannelRoutine(this).GetEnumerator();
 	}
 
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
@@ -352,7 +352,7 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cji(eType, mPos, tDir, this).GetEnumerator();
+		return new Wolf.EmotionGenerator(eType, mPos, tDir, this).GetEnumerator();
 	}
 
 	/// <summary>
@@ -594,7 +594,7 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjk(mPos, tDir, tID, this).GetEnumerator();
+		return new Wolf.UseItemRoutine(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual void useMount(string nMount)
@@ -615,7 +615,7 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjm(mPos, tDir, tID, this).GetEnumerator();
+		return new Wolf.MountGenerator(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	public virtual void useCoin(string nCoin)
@@ -634,7 +634,7 @@ public partial class Wolf
 
 	public virtual IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		return new Wolf.cjo(mPos, tDir, tID, this).GetEnumerator();
+		return new Wolf.CoinGenerator(mPos, tDir, tID, this).GetEnumerator();
 	}
 
 	/// <summary>
@@ -721,6 +721,6 @@ public partial class Wolf
 		}
 	}
 	// The coroutine classes named above, each running the method that holds its body.
-	internal sealed class cjg : Routine { public cjg(Wolf self_) : base(self_.divineChannel()) {} }
-	internal sealed class cjk : Routine { public cjk(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) : base(self_.bomb(mPos, tDir, tID)) {} }
+	internal sealed class DivineChannelRoutine : Routine { public DivineChannelRoutine(Wolf self_) : base(self_.divineChannel()) {} }
+	internal sealed class UseItemRoutine : Routine { public UseItemRoutine(Vector3 mPos, Vector3 tDir, int tID, Wolf self_) : base(self_.bomb(mPos, tDir, tID)) {} }
 }

@@ -6,9 +6,9 @@ using UnityScript.Lang;
 
 public partial class Wolf : UnityEngine.MonoBehaviour
 {
-	internal sealed partial class cie : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class LunarEclipseGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal sealed partial class cif : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
+		internal sealed partial class LunarEclipseEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
 		{
 			public override bool MoveNext()
 			{
@@ -143,7 +143,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cig : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class SkySlasherGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -151,7 +151,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		internal Wolf self_;
 
-		public cig(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+		public SkySlasherGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -341,7 +341,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cii : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class ThirdRendGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -349,7 +349,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		internal Wolf self_;
 
-		public cii(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+		public ThirdRendGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -560,7 +560,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class cik : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed class HolySwordGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -568,7 +568,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		internal Wolf self_;
 
-		public cik(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+		public HolySwordGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -726,7 +726,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class cim : GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class HolyArmorGenerator : GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 mPos;
 
@@ -734,7 +734,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		internal Wolf self_;
 
-		public cim(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+		public HolyArmorGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 		{
 			this.mPos = mPos;
 			this.tDir = tDir;
@@ -743,11 +743,11 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 		public override IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new cin(mPos, tDir, self_);
+			return new HolyArmorEnumerator(mPos, tDir, self_);
 		}
 
 		[Serializable]
-		internal sealed partial class cin : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
+		internal sealed partial class HolyArmorEnumerator : GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, IEnumerator
 		{
 			/// <summary>
 			/// These hold the camera effect, the weapon item, its attack value, the cast position,
@@ -765,7 +765,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 
 			internal Wolf adtg;
 
-			public cin(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
+			public HolyArmorEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 			{
 				adte = mPos;
 				adtf = tDir;
