@@ -899,7 +899,7 @@ public partial class Bat
 
 			internal IEnumerator body;
 
-			// The steps of this cast are written as t3_guardianOfTheNight (Bat.13); each of its
+			// The steps of this cast are written as t3_guardianOfTheNight (Bat.Tier3Casts); each of its
 			// waits is yielded from here.
 			public override bool MoveNext()
 			{

@@ -190,7 +190,7 @@ public partial class Bat : MonoBehaviour
     private AudioClip audioClip_95;
     private AudioClip castVoice1;
     private AudioClip castVoice2;
-    // Bat.10 names the cast voices cast1Voice and cast2Voice.
+    // Bat.SpellCast names the cast voices cast1Voice and cast2Voice.
     private AudioClip cast1Voice { get { return castVoice1; } set { castVoice1 = value; } }
     private AudioClip cast2Voice { get { return castVoice2; } set { castVoice2 = value; } }
     private AudioClip blindVoice1;

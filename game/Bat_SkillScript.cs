@@ -826,7 +826,7 @@ public partial class Bat : MonoBehaviour
 			return new ami.amj(targetPosition, targetId, netId, self);
 		}
 
-		// The copy itself is made by mimicCopy (Bat.15); each of its frames is yielded from here.
+		// The copy itself is made by mimicCopy (Bat.MimicShameStalker); each of its frames is yielded from here.
 		[Serializable]
 		internal sealed class amj : GenericGeneratorEnumerator<Type>, IEnumerator
 		{

@@ -530,7 +530,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
             internal System.Collections.IEnumerator body;
 
-            // The effect of each item is written as Fire (Bat.18); its waits are yielded from here.
+            // The effect of each item is written as Fire (Bat.ItemEffects); its waits are yielded from here.
             public override bool MoveNext()
             {
                 if (_state == 1) return false;

@@ -51,7 +51,7 @@ public class Bat_illusion : Creature
 	}
 
 	/// <summary>
-	/// Made by the Bat's illusion cast (Bat.6): the illusion deals ratio of the Bat's damage and,
+	/// Made by the Bat's illusion cast (Bat.IllusionAndCharmRpcs): the illusion deals ratio of the Bat's damage and,
 	/// with Dream Burst (an interval under 2 s), bursts every interval seconds around itself for
 	/// power scaled by ratio, on the owner's client.
 	/// </summary>
@@ -93,7 +93,7 @@ public class Bat_illusion : Creature
 	}
 
 	/// <summary>
-	/// The Bat's nightmare and mind control channel (Bat.12, Bat_SkillScript): the illusion channels at
+	/// The Bat's nightmare and mind control channel (Bat.ChannelCasts, Bat_SkillScript): the illusion channels at
 	/// the target with it, its command "channel" (the Bat's rings are drawn from an illusion that
 	/// channels), until channel0.
 	/// </summary>

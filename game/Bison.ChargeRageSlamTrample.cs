@@ -821,7 +821,7 @@ public partial class Bison : MonoBehaviour
 				sab = self_;
 			}
 
-			// The body of this coroutine is Bison.trample (Bison.11.cs); this runs it step by step.
+			// The body of this coroutine is Bison.trample (Bison.TrampleAndStuns.cs); this runs it step by step.
 			public override bool MoveNext()
 			{
 				if (rzx == null)

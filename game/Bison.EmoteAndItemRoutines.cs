@@ -354,7 +354,7 @@ public partial class Bison : MonoBehaviour
                 this.owner = self_;
             }
 
-            // The body of this coroutine is Bison.SpecialEffect (Bison.17.cs); this runs it step by
+            // The body of this coroutine is Bison.SpecialEffect (Bison.ItemEffects.cs); this runs it step by
             // step.
             public override bool MoveNext()
             {

@@ -229,8 +229,8 @@ public partial class Bison : MonoBehaviour
 	}
 	
 #if BISON_HELD_CHARGE_VARIANT
-	// Left out of the build: a second form of the cAttack2 coroutine. RPC_cAttack2 (Bison.3.cs) runs
-	// the spinning form, CAttack2Generator in Bison.10.cs; this held form reads members that no piece holds
+	// Left out of the build: a second form of the cAttack2 coroutine. RPC_cAttack2 (Bison.SkillCommands.cs) runs
+	// the spinning form, CAttack2Generator in Bison.ChargeRageSlamTrample.cs; this held form reads members that no piece holds
 	// (chargeCount, actionStep, rTime, maxHp, curseList, Status, getHammerMasteryLv, ...).
 	/// <summary>
 	/// Held charge attack. mChargeCount is this charge's id; each stage stops as soon as

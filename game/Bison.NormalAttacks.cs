@@ -859,7 +859,7 @@ public partial class Bison : MonoBehaviour
 			return new NAttack4Enumerator(rur);
 		}
 
-		// The body of this coroutine is Bison.onSp2 (Bison.8.cs); this runs it step by step.
+		// The body of this coroutine is Bison.onSp2 (Bison.NormalAttack4.cs); this runs it step by step.
 		[System.Serializable]
 		internal sealed class NAttack4Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{

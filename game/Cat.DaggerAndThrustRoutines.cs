@@ -622,7 +622,7 @@ public partial class Cat : MonoBehaviour
                 tec = sLv;
                 ted = self_;
             }
-            // The body of this coroutine is Cat.reverseThrust (Cat.15.cs); this runs it step by step.
+            // The body of this coroutine is Cat.reverseThrust (Cat.HeartRipperAndThrust.cs); this runs it step by step.
             private System.Collections.IEnumerator routine;
             public override bool MoveNext()
             {

@@ -865,7 +865,7 @@ public partial class Cat : MonoBehaviour
                 this.tiq = self_;
             }
 
-            // The body of this coroutine is Cat.castMoonBlade (Cat.17.cs); this runs it step by step.
+            // The body of this coroutine is Cat.castMoonBlade (Cat.MoonBlades.cs); this runs it step by step.
             private IEnumerator routine;
 
             public override bool MoveNext()

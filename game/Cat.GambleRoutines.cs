@@ -825,7 +825,7 @@ public partial class Cat : UnityEngine.MonoBehaviour
 			return new Cat.DoubleDownGenerator.DoubleDownEnumerator(mPos, tDir, sLv, self_);
 		}
 
-		// The body of this coroutine is Cat.doubleDown (Cat.12.cs); this runs it step by step.
+		// The body of this coroutine is Cat.doubleDown (Cat.DoubleDownTwoPairCopycat.cs); this runs it step by step.
 		internal sealed class DoubleDownEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
 			internal System.Collections.IEnumerator routine;

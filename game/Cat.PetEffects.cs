@@ -611,7 +611,7 @@ public partial class Cat : MonoBehaviour {
                 tvf = nArray;
                 tvg = self_;
             }
-            // The body of this coroutine is Cat.playDieAnim (Cat.23.cs); this runs it step by step.
+            // The body of this coroutine is Cat.playDieAnim (Cat.DeathAndHitEffects.cs); this runs it step by step.
             private System.Collections.IEnumerator routine;
             public override bool MoveNext() {
                 if (routine == null) routine = tvg.playDieAnim(tvf);

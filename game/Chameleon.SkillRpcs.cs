@@ -47,7 +47,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_finalEntrapment_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un hechizo de captura final.
 		return new FinalEntrapmentRoutine(tID, sLv, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_finalEntrapment_cast; built from FinalEntrapmentRoutine in Chameleon.11.cs
+#if CHAMELEON_REPEAT // repeat of RPC_finalEntrapment_cast; built from FinalEntrapmentRoutine in Chameleon.VenomAndTormentRoutines.cs
 		int Point = mChar.getStatusLv("vanish"); // Obtiene el nivel del estado "vanish".
 		// The caster's actor number stays in BindingList for one second, and is then removed on
 		// every client that ran this cast.
@@ -88,7 +88,7 @@ public partial class Chameleon : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator RPC_tormentRain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una lluvia de tormenta.
 		return new TormentRainRoutine(mPos, tDir, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_tormentRain; built from TormentRainRoutine in Chameleon.11.cs
+#if CHAMELEON_REPEAT // repeat of RPC_tormentRain; built from TormentRainRoutine in Chameleon.VenomAndTormentRoutines.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "tormentRain_fire")); // Lanza la habilidad "tormentRain_fire".
 		}
@@ -98,7 +98,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_tormentRain_fire(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para disparar la lluvia de tormenta.
 		return new TormentRainFireRoutine(hitPos, hitDir, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_tormentRain_fire; built from TormentRainFireRoutine in Chameleon.11.cs
+#if CHAMELEON_REPEAT // repeat of RPC_tormentRain_fire; built from TormentRainFireRoutine in Chameleon.VenomAndTormentRoutines.cs
 		if(!tormentRain_fire) tormentRain_fire = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tormentRain_fire"); // Carga el efecto de la lluvia.
 		if(tormentRain_fire){ // Verifica si el efecto fue cargado.
 			GameObject nObject = (GameObject)Instantiate(tormentRain_fire, hitPos, Quaternion.identity); // Instancia el efecto en la posición del impacto.
@@ -111,7 +111,7 @@ public partial class Chameleon : MonoBehaviour {
 
 	public virtual IEnumerator RPC_fatalStrike(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un golpe fatal.
 		return new FatalStrikeGenerator(mPos, tDir, sLv, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_fatalStrike; built from FatalStrikeGenerator (Chameleon.11.cs), fatalStrike in Chameleon.12.cs
+#if CHAMELEON_REPEAT // repeat of RPC_fatalStrike; built from FatalStrikeGenerator (Chameleon.VenomAndTormentRoutines.cs), fatalStrike in Chameleon.Strides.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillPoison(tDir, "fatalStrike")); // Lanza la habilidad "fatalStrike".
 		}
@@ -133,7 +133,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_leftStride(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para avanzar lateralmente hacia la izquierda.
 		return leftStride(mPos, tDir, tID, sLv);
-#if CHAMELEON_REPEAT // repeat of RPC_leftStride; built from leftStride in Chameleon.12.cs
+#if CHAMELEON_REPEAT // repeat of RPC_leftStride; built from leftStride in Chameleon.Strides.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(Teleport(mPos, tDir, "strideLeft", "doubleStrideLeft", sLv)); // Lanza la habilidad "leftStride".
 		}
@@ -141,7 +141,7 @@ public partial class Chameleon : MonoBehaviour {
 #endif
 	}
 	
-#if CHAMELEON_REPEAT // repeats of strideLeft and doubleStrideLeft; built from Chameleon.12.cs
+#if CHAMELEON_REPEAT // repeats of strideLeft and doubleStrideLeft; built from Chameleon.Strides.cs
 	public override IEnumerator strideLeft(Vector3 tPos) { // Método para avanzar lateralmente a la izquierda.
 		mChar.SendMessage("collision_In", "tpFloor_Left"); // Envía el mensaje de colisión interna.
 		yield return StartCoroutine(mChar.collision_out(tPos)); // Lleva al personaje a una posición específica.
@@ -238,7 +238,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_slayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador.
 		return Start_slayer(mPos, tDir, tID, sLv);
-#if CHAMELEON_REPEAT // repeat of RPC_slayer; built from Start_slayer in Chameleon-4.cs
+#if CHAMELEON_REPEAT // repeat of RPC_slayer; built from Start_slayer in Chameleon.Slayer.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "slayer_fire")); // Lanza la habilidad "slayer_fire".
 		}
@@ -248,7 +248,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_slayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador.
 		return Instantiate_Slayer_Spread(mPos, tDir, tID, sLv);
-#if CHAMELEON_REPEAT // repeat of RPC_slayer_fire; built from Instantiate_Slayer_Spread in Chameleon-4.cs
+#if CHAMELEON_REPEAT // repeat of RPC_slayer_fire; built from Instantiate_Slayer_Spread in Chameleon.Slayer.cs
 		if(!Slayer) Slayer = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/Slayer"); // Carga el efecto de cazador.
 		if(Slayer){ // Verifica si el efecto fue cargado.
 			GameObject nObject = (GameObject)Instantiate(Slayer, mPos, Quaternion.identity); // Instancia el efecto de cazador en la posición del personaje.
@@ -267,7 +267,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_allSlayer(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar un ataque de cazador total.
 		return Start_allSlayer(mPos, tDir, sLv);
-#if CHAMELEON_REPEAT // repeat of RPC_allSlayer; built from Start_allSlayer in Chameleon-4.cs
+#if CHAMELEON_REPEAT // repeat of RPC_allSlayer; built from Start_allSlayer in Chameleon.Slayer.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "allSlayer_fire", 3.0f, "", "multiCast|17|" + sLv)); // Lanza la habilidad "allSlayer_fire".
 		}
@@ -277,7 +277,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_allSlayer_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para disparar un ataque de cazador total.
 		return new AllSlayerFireGenerator(mPos, tDir, sLv, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_allSlayer_fire; built from AllSlayerFireGenerator in Chameleon.13.cs
+#if CHAMELEON_REPEAT // repeat of RPC_allSlayer_fire; built from AllSlayerFireGenerator in Chameleon.AllSlayerRoutines.cs
 		// Only levels 1 to 4 spawn anything. Any other sLv passes through without an effect or an
 		// error.
 		if(sLv == 1){ // Verifica el nivel del ataque.
@@ -353,7 +353,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_allSlain(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para lanzar una ataque de cazador total final.
 		return new AllSlainGenerator(mPos, tDir, sLv, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_allSlain; built from AllSlainGenerator in Chameleon.13.cs
+#if CHAMELEON_REPEAT // repeat of RPC_allSlain; built from AllSlainGenerator in Chameleon.AllSlayerRoutines.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "allSlain_fire", 3.0f, "", "multiCast|18|" + sLv)); // Lanza la habilidad "allSlain_fire".
 		}
@@ -392,7 +392,7 @@ public partial class Chameleon : MonoBehaviour {
 
 	public virtual IEnumerator RPC_skinShift(Vector3 mPos, Vector3 tDir, int tID) { // Método para cambiar de piel.
 		return new SkinShiftGenerator(mPos, tDir, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_skinShift; built from SkinShiftGenerator in Chameleon.13.cs and chameleon.14.cs
+#if CHAMELEON_REPEAT // repeat of RPC_skinShift; built from SkinShiftGenerator in Chameleon.AllSlayerRoutines.cs and Chameleon.DecayTentMarkRoutines.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "skinShift_change", 3.0f, "multiCast|19|0", "equipCast|YYMALDNDQN")); // Lanza la habilidad "skinShift_change".
 		}
@@ -402,7 +402,7 @@ public partial class Chameleon : MonoBehaviour {
 
 	public virtual IEnumerator RPC_rustyDecay(Vector3 mPos, Vector3 tDir, int tID) { // Método para aplicar una disminución oxidada.
 		return new RustyDecayGenerator(mPos, tDir, tID, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_rustyDecay; built from RustyDecayGenerator in chameleon.14.cs
+#if CHAMELEON_REPEAT // repeat of RPC_rustyDecay; built from RustyDecayGenerator in Chameleon.DecayTentMarkRoutines.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "rustyDecay_hit")); // Lanza la habilidad "rustyDecay_hit".
 		}
@@ -412,7 +412,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_tent_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una tienda médica.
 		return new TentGenerator(this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_tent_cast; built from TentGenerator in chameleon.14.cs
+#if CHAMELEON_REPEAT // repeat of RPC_tent_cast; built from TentGenerator in Chameleon.DecayTentMarkRoutines.cs
 		// The supply depot is created on every client, with no owner check.
 		yield return StartCoroutine(CreateSupplyDepot("mBranch")); // Crea un depósito de suministros.
 #endif
@@ -420,7 +420,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_markOfSlayer_cast(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar una marca de cazador.
 		return new MarkOfSlayerGenerator(tID, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_markOfSlayer_cast; built from MarkOfSlayerGenerator in chameleon.14.cs
+#if CHAMELEON_REPEAT // repeat of RPC_markOfSlayer_cast; built from MarkOfSlayerGenerator in Chameleon.DecayTentMarkRoutines.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(SummonWaitTime("wolf")); // Espera a que se invoque a un lobo.
 		}
@@ -430,7 +430,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_zeroShot(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un zero shot.
 		return new ZeroShotGenerator(mPos, tDir, this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_zeroShot; built from ZeroShotGenerator (chameleon.14.cs), zeroShot in Chameleon.15.cs
+#if CHAMELEON_REPEAT // repeat of RPC_zeroShot; built from ZeroShotGenerator (Chameleon.DecayTentMarkRoutines.cs), zeroShot in Chameleon.SupportSkills.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			// The 0.1 argument is passed to CastSkillPoison along with the ready step's name.
 			yield return StartCoroutine(CastSkillPoison(tDir, "zeroShot_ready", 0.1f)); // Lanza la habilidad "zeroShot_ready".
@@ -441,7 +441,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_thunderDragon(Vector3 mPos, Vector3 tDir, int tID) { // Método para preparar un ataque de dragón del trueno.
 		return thunderDragon(mPos, tDir);
-#if CHAMELEON_REPEAT // repeat of RPC_thunderDragon; built from thunderDragon in Chameleon.15.cs
+#if CHAMELEON_REPEAT // repeat of RPC_thunderDragon; built from thunderDragon in Chameleon.SupportSkills.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillPoison(tDir, "thunderDragon_ready", 0.1f)); // Lanza la habilidad "thunderDragon_ready".
 		}
@@ -467,7 +467,7 @@ public partial class Chameleon : MonoBehaviour {
 
 	public virtual IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { // Método para lanzar un colmillo de obsidiana.
 		return obsidianFang();
-#if CHAMELEON_REPEAT // repeat of RPC_obsidianFang; built from obsidianFang in Chameleon.15.cs
+#if CHAMELEON_REPEAT // repeat of RPC_obsidianFang; built from obsidianFang in Chameleon.SupportSkills.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "obsidianFang_hit", 3.0f, "", "equipCast|FGOEJBNDKC")); // Lanza la habilidad "obsidianFang_hit".
 		}
@@ -608,7 +608,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de asesinato.
 		return assassinate(tID);
-#if CHAMELEON_REPEAT // repeat of RPC_assassinate; built from assassinate in Chameleon.15.cs
+#if CHAMELEON_REPEAT // repeat of RPC_assassinate; built from assassinate in Chameleon.SupportSkills.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "assassinate_hit", 3.0f, "", "multiCast|23|0")); // Lanza la habilidad "assassinate_hit".
 		}
@@ -637,7 +637,7 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de mina walker.
 		return new MineWalkerGenerator(this).GetEnumerator();
-#if CHAMELEON_REPEAT // repeat of RPC_mineWalker; built from MineWalkerGenerator in Chameleon.16.cs
+#if CHAMELEON_REPEAT // repeat of RPC_mineWalker; built from MineWalkerGenerator in Chameleon.ChannelEmoteItemRoutines.cs
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			yield return StartCoroutine(CastSkillOnCursor(mPos, tDir, "multiCast|21|0", 3.0f, "equipCast|BOIABPJKLO")); // Lanza la habilidad de mina walker.
 		}

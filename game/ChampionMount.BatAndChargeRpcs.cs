@@ -32,7 +32,7 @@ public partial class ChampionMount : MonoBehaviour
 		}
 	}
 
-	// The wolf's run attack, named RPC_rAttack_penguin in the file: RAttackWolfRoutine (ChampionMount.4.cs) runs it;
+	// The wolf's run attack, named RPC_rAttack_penguin in the file: RAttackWolfRoutine (ChampionMount.WolfBisonPandaWhaleRoutines.cs) runs it;
 	// the penguin's run attack is RAttackPenguinGenerator.
 	public virtual IEnumerator rAttack_wolf(Vector3 mPos, Vector3 tDir, int tID)
 	{
@@ -134,7 +134,7 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual IEnumerator RPC_nAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		// The mount's body of this attack is NAttackBatGenerator (ChampionMount.8.cs); the lines kept below are a
+		// The mount's body of this attack is NAttackBatGenerator (ChampionMount.SheepPenguinBatRoutines.cs); the lines kept below are a
 		// shorter form of it without the shot.
 		return new NAttackBatGenerator(mPos, tDir, this).GetEnumerator();
 #if CHAMPIONMOUNT_REPEAT
@@ -208,7 +208,7 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual IEnumerator RPC_rAttack_bat(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		// The mount's body of this attack is RAttackBatGenerator (ChampionMount.8.cs); the lines kept below are a
+		// The mount's body of this attack is RAttackBatGenerator (ChampionMount.SheepPenguinBatRoutines.cs); the lines kept below are a
 		// shorter form of it without the curse.
 		return new RAttackBatGenerator(mPos, this).GetEnumerator();
 #if CHAMPIONMOUNT_REPEAT

@@ -127,7 +127,7 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
 
     /// <summary>
     /// The compiled coroutine classes whose body stands in a written method of the mount: enumerating
-    /// one runs that body (ChampionMount.3.cs, .6.cs, .7.cs).
+    /// one runs that body (ChampionMount.BatAndChargeRpcs.cs, .6.cs, .7.cs).
     /// </summary>
     internal abstract class Written
     {

@@ -1,13 +1,13 @@
 using System.Collections;
 using UnityEngine;
 
-// The states the Chameleon's camp fire puts its character in (Chameleon.4.cs).
+// The states the Chameleon's camp fire puts its character in (Chameleon.SkillRpcs.cs).
 public enum eMyState { Idle }
 
 public enum eMoveState { Idle }
 
 // The members the Chameleon's pieces call on its CharacterControl: the camp fire's return to idle
-// and the strides' side steps (Chameleon.4.cs).
+// and the strides' side steps (Chameleon.SkillRpcs.cs).
 public partial class CharacterControl : MonoBehaviour
 {
 	// Idle: standing by from now.

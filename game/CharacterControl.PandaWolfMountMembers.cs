@@ -7,14 +7,14 @@ using UnityEngine;
 /// </summary>
 public partial class CharacterControl : MonoBehaviour
 {
-	// The last hit's information, handed on to the target (Panda.5: setHitInformation).
+	// The last hit's information, handed on to the target (Panda.BorrowedSkillsAndItems: setHitInformation).
 	public object hitInformation;
 
 	// Network velocity of a remote copy on the ground plane; cleared to pin the copy in place.
 	public float nvx;
 	public float nvz;
 
-	// Facing along the side axis, -1 or 1 (Panda.5 turns a target toward the caster with it).
+	// Facing along the side axis, -1 or 1 (Panda.BorrowedSkillsAndItems turns a target toward the caster with it).
 	public int direction = 1;
 
 	// An extra offset the turbo moves add to the character's motion; cleared when they end.
@@ -25,13 +25,13 @@ public partial class CharacterControl : MonoBehaviour
 	public int aniLayer;
 	public float aniWeight;
 
-	// Effect of the Wolf's double art (Wolf.4), shown where the Wolf stands.
+	// Effect of the Wolf's double art (Wolf.CommandHandlers), shown where the Wolf stands.
 	public GameObject doubleArt_fx;
 
-	// The side-view axis a mount's run attack faces away from (PvpMount.2).
+	// The side-view axis a mount's run attack faces away from (PvpMount.RaceAttackRpcs).
 	public Vector3 yAxis2d = Vector3.forward;
 
-	// The character's own controller (Panda.5 reads its transform).
+	// The character's own controller (Panda.BorrowedSkillsAndItems reads its transform).
 	public CharacterController cc
 	{
 		get { return (CharacterController)GetComponent(typeof(CharacterController)); }
@@ -43,7 +43,7 @@ public partial class CharacterControl : MonoBehaviour
 		get { return this; }
 	}
 
-	/// <summary>Puts the character in the action state after delay seconds (Panda.5).</summary>
+	/// <summary>Puts the character in the action state after delay seconds (Panda.BorrowedSkillsAndItems).</summary>
 	public virtual IEnumerator actionDelayed(string action, float delay, bool[] flags)
 	{
 		yield return new WaitForSeconds(delay);
@@ -67,7 +67,7 @@ public partial class CharacterControl : MonoBehaviour
 		}
 	}
 
-	/// <summary>Uses an item at a place: the race script's RPC_useItem runs it (Panda.5).</summary>
+	/// <summary>Uses an item at a place: the race script's RPC_useItem runs it (Panda.BorrowedSkillsAndItems).</summary>
 	public virtual void RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		foreach (Component component in GetComponents(typeof(MonoBehaviour)))

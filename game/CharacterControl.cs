@@ -149,7 +149,7 @@ public partial class CharacterControl : MonoBehaviour
     private int bonusLck;
     private float bonusWeight;
     private float bonusRunSpeed;
-    // The status pieces (CharacterControl.11) name the bonuses hpBonus, vitBonus, mpBonus, magBonus and weightMod.
+    // The status pieces (CharacterControl.ApplyStatus) name the bonuses hpBonus, vitBonus, mpBonus, magBonus and weightMod.
     private int hpBonus { get { return bonusHp; } }
     private int vitBonus { get { return bonusVit; } }
     private int mpBonus { get { return bonusMp; } }

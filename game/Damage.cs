@@ -323,7 +323,7 @@ public class damageWordDisplay : MonoBehaviour
 	}
 }
 
-/// <summary>An area search's characters: an Array that also reads as a built-in GameObject array (Bison.17.cs takes it so).</summary>
+/// <summary>An area search's characters: an Array that also reads as a built-in GameObject array (Bison.ItemEffects.cs takes it so).</summary>
 public class AreaTargets : UnityScript.Lang.Array
 {
 	public static implicit operator GameObject[](AreaTargets targets)

@@ -521,7 +521,7 @@ public partial class GameGui : MonoBehaviour
 	private UnityScript.Lang.Array treasureList;
 	private float treasureEndTime;
 
-	/// <summary>Marks the treasure boxes a skill found (Cat.5) on screen for the given seconds.</summary>
+	/// <summary>Marks the treasure boxes a skill found (Cat.SkillRpcs) on screen for the given seconds.</summary>
 	public virtual void displayTreasure(UnityScript.Lang.Array boxes, int seconds)
 	{
 		treasureList = boxes;
@@ -545,7 +545,7 @@ public partial class GameGui : MonoBehaviour
 		}
 	}
 
-	/// <summary>The hits of the player's current combo (Panda.3 scales a finisher by it).</summary>
+	/// <summary>The hits of the player's current combo (Panda.SkillDispatch scales a finisher by it).</summary>
 	public virtual int getCurrentComboHit()
 	{
 		return (bool)mChar ? mChar.mComboCount : 0;

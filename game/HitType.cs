@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// Action codes passed to CharacterControl.hit for hits that the Bison coroutines name instead of
 /// numbering. Codes below 10 are normal and charge attacks; CHARGE is 6, the code the other form of
-/// cAttack2 (Bison.9.cs) hits with, and PASS9 is code 9.
+/// cAttack2 (Bison.NormalAttack5AndCharge.cs) hits with, and PASS9 is code 9.
 /// </summary>
 public static class HitType
 {

@@ -8,7 +8,7 @@ using System.Collections;
 public partial class Monkey : MonoBehaviour {
 	
 	private CharacterControl characterControl;
-	// Monkey.8 names it ctrl.
+	// Monkey.AttackRoutines names it ctrl.
 	private CharacterControl ctrl { get { return characterControl; } }
 	
 	private Transform  myTransform;

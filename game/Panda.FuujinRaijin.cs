@@ -652,7 +652,7 @@ public partial class Panda : MonoBehaviour
 
             internal System.Collections.IEnumerator yiw;
 
-            // The body of this coroutine is Panda.Support_X (Panda.20.cs), which does not use its
+            // The body of this coroutine is Panda.Support_X (Panda.Support.cs), which does not use its
             // tID; this runs it step by step.
             public override bool MoveNext()
             {

@@ -617,7 +617,7 @@ public partial class Panda : UnityEngine.MonoBehaviour
 
 			internal System.Collections.IEnumerator xoh;
 
-			// The body of this coroutine is Panda.nAttack3 (Panda.8.cs); this runs it step by step.
+			// The body of this coroutine is Panda.nAttack3 (Panda.NormalAttack3To5.cs); this runs it step by step.
 			public override bool MoveNext()
 			{
 				if (this.xoh == null)

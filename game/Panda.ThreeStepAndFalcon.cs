@@ -422,7 +422,7 @@ public partial class Panda : MonoBehaviour {
                 xsm = self_;
             }
             internal IEnumerator xsn;
-            // The body of this coroutine is Panda.qiStrike1 (Panda.11.cs); this runs it step by step.
+            // The body of this coroutine is Panda.qiStrike1 (Panda.QiStrike.cs); this runs it step by step.
             public override bool MoveNext() {
                 if (xsn == null) xsn = xsm.qiStrike1(xsi, xsj, xsk, xsl);
                 return xsn.MoveNext() && Yield(1, xsn.Current);

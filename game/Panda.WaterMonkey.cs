@@ -782,7 +782,7 @@ public partial class Panda : MonoBehaviour
 
             internal System.Collections.IEnumerator yba;
 
-            // The body of this coroutine is Panda.waterCrane (Panda.16.cs); this runs it step by step.
+            // The body of this coroutine is Panda.waterCrane (Panda.DeathBlow.cs); this runs it step by step.
             public override bool MoveNext()
             {
                 if (yba == null) yba = yaz.waterCrane(yaw, yax, yay);

@@ -699,7 +699,7 @@ public partial class Penguin : MonoBehaviour
             return new UseItemGenerator.UseItemEnumerator(mPos, tDir, tID, owner);
         }
 
-        // The steps of this item use are written as PlayItemEffect (Penguin.18); this runs them
+        // The steps of this item use are written as PlayItemEffect (Penguin.ItemEffect); this runs them
         // step by step.
         [Serializable]
         internal sealed class UseItemEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator

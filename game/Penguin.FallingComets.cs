@@ -146,7 +146,7 @@ IEnumerator RPC_fallingComets_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 		}
 	yield break;
 }
-#if false // a form of RPC_fallingComets_fire (Penguin.5.cs), which is built
+#if false // a form of RPC_fallingComets_fire (Penguin.SpellRpcs.cs), which is built
 /// <summary>
 /// This shows the comet effect right away and applies damage 0.6 s later, timed to the impact.
 /// </summary>
@@ -182,7 +182,7 @@ IEnumerator RPC_fallingComets_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	yield return null;
 }
 #endif
-// the mana vortex's cast, written under the name of its creation (Penguin.5.cs's RPC_manaVortex_create, which the event -251 runs); joined to the name the cast step starts (Penguin.8.cs)
+// the mana vortex's cast, written under the name of its creation (Penguin.SpellRpcs.cs's RPC_manaVortex_create, which the event -251 runs); joined to the name the cast step starts (Penguin.ManaCasts.cs)
 IEnumerator RPC_manaVortex_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 	mChar.actionState = "attack";
 	mChar.actionTime = Time.time;

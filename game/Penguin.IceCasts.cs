@@ -605,7 +605,7 @@ public partial class Penguin : MonoBehaviour {
 				this.zgk = self_;
 			}
 			internal IEnumerator routine;
-			// The steps of this cast are written as TornadoCast (Penguin.14); this runs them step
+			// The steps of this cast are written as TornadoCast (Penguin.Storms); this runs them step
 			// by step.
 			public override bool MoveNext() {
 				if (routine == null) routine = zgk.TornadoCast(zgg, zgh, zgi, zgj);

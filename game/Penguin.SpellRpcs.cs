@@ -84,7 +84,7 @@ public partial class Penguin : MonoBehaviour
     }
 
 
-#if false // a form of ManaArcGenerator (Penguin.8.cs) without its cooldown; RPC_manaArc there starts ManaArcGenerator
+#if false // a form of ManaArcGenerator (Penguin.ManaCasts.cs) without its cooldown; RPC_manaArc there starts ManaArcGenerator
     public virtual IEnumerator RPC_manaArc(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         // The cast effect coroutine runs to completion before damage is applied, so the hit is
@@ -109,7 +109,7 @@ public partial class Penguin : MonoBehaviour
     }
 #endif
 
-#if false // a form of DispellGenerator (Penguin.9.cs) without its cooldown; RPC_dispell there starts DispellGenerator
+#if false // a form of DispellGenerator (Penguin.Blink.cs) without its cooldown; RPC_dispell there starts DispellGenerator
     public virtual IEnumerator RPC_dispell(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -156,7 +156,7 @@ public partial class Penguin : MonoBehaviour
     }
 #endif
 
-#if false // a form of BlinkGenerator (Penguin.9.cs) without its action and cooldown, standing on a terrain no level holds; RPC_blink there starts BlinkGenerator
+#if false // a form of BlinkGenerator (Penguin.Blink.cs) without its action and cooldown, standing on a terrain no level holds; RPC_blink there starts BlinkGenerator
     public virtual IEnumerator RPC_blink(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -200,7 +200,7 @@ public partial class Penguin : MonoBehaviour
         StartCoroutine_Auto(RPC_blink(mPos, tDir, tID, sLv));
     }
 
-#if false // a form of MpTransferGenerator (Penguin.9.cs) without its action and cooldown; RPC_mpTransfer there starts MpTransferGenerator
+#if false // a form of MpTransferGenerator (Penguin.Blink.cs) without its action and cooldown; RPC_mpTransfer there starts MpTransferGenerator
     public virtual IEnumerator RPC_mpTransfer(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -223,7 +223,7 @@ public partial class Penguin : MonoBehaviour
     }
 #endif
     
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_manaBurn_cast (Penguin.10.cs) starts RPC_manaBurn
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_manaBurn_cast (Penguin.FallingStars.cs) starts RPC_manaBurn
     public virtual IEnumerator RPC_manaBurn_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -255,7 +255,7 @@ public partial class Penguin : MonoBehaviour
         StartCoroutine_Auto(RPC_manaBurn_cast(mPos, tDir, tID, sLv));
     }
     
-#if false // a form of RPC_fallingStars (Penguin.10.cs) that only plays its effect; that one is built
+#if false // a form of RPC_fallingStars (Penguin.FallingStars.cs) that only plays its effect; that one is built
     public virtual IEnumerator RPC_fallingStars(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -328,7 +328,7 @@ public partial class Penguin : MonoBehaviour
     }
 
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_fallingComets_cast (penguin.11.cs) is built
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_fallingComets_cast (Penguin.FallingComets.cs) is built
     public virtual IEnumerator RPC_fallingComets_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -385,7 +385,7 @@ public partial class Penguin : MonoBehaviour
         yield break;
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_manaVortex_cast (penguin.11.cs) is built
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_manaVortex_cast (Penguin.FallingComets.cs) is built
     public virtual IEnumerator RPC_manaVortex_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -454,7 +454,7 @@ public partial class Penguin : MonoBehaviour
         }
     }
 
-#if false // a form that only plays its effect; RPC_novaFlare (penguin.11.cs) starts its two-argument form
+#if false // a form that only plays its effect; RPC_novaFlare (Penguin.FallingComets.cs) starts its two-argument form
     public virtual IEnumerator RPC_novaFlare(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -473,7 +473,7 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find manaPool_hit Effect");
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_meteora_cast (penguin.11.cs) is built
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_meteora_cast (Penguin.FallingComets.cs) is built
     public virtual IEnumerator RPC_meteora_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -485,7 +485,7 @@ public partial class Penguin : MonoBehaviour
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
-        // The meteora prefab has its own cache, gameObject_18, which the meteor of brc (Penguin.12.cs) shares;
+        // The meteora prefab has its own cache, gameObject_18, which the meteor of brc (Penguin.FrozenBlast.cs) shares;
         // fallingStars and frozenBlast keep theirs in gameObject_14 and gameObject_33.
         if (gameObject_18 == null)
             gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora");
@@ -529,7 +529,7 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find meteora Effect");
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_frozenBlast_cast (Penguin.12.cs) starts FrozenBlastCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_frozenBlast_cast (Penguin.FrozenBlast.cs) starts FrozenBlastCastGenerator
     public virtual IEnumerator RPC_frozenBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -587,7 +587,7 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find fallingFrozen Effect");
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_arcticWind_cast (Penguin.12.cs) starts ArcticWindCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_arcticWind_cast (Penguin.FrozenBlast.cs) starts ArcticWindCastGenerator
     public virtual IEnumerator RPC_arcticWind_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -637,14 +637,14 @@ public partial class Penguin : MonoBehaviour
         return(gArct>0 && Random.Range(0,100)<mChar.lckAdjust(20))?true:false;
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceShield_cast (Penguin.13.cs) starts IceShieldCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceShield_cast (Penguin.IceCasts.cs) starts IceShieldCastGenerator
     public virtual IEnumerator RPC_iceShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceBlock_cast (Penguin.13.cs) starts IceBlockCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_iceBlock_cast (Penguin.IceCasts.cs) starts IceBlockCastGenerator
     public virtual IEnumerator RPC_iceBlock_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx_2(this.gameObject));
@@ -678,7 +678,7 @@ public partial class Penguin : MonoBehaviour
         StartCoroutine_Auto(RPC_iceBlock_cast(mPos, tDir, tID, sLv));
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowMan_cast (Penguin.13.cs) starts SnowManCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowMan_cast (Penguin.IceCasts.cs) starts SnowManCastGenerator
     public virtual IEnumerator RPC_snowMan_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -907,14 +907,14 @@ public partial class Penguin : MonoBehaviour
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-#if false // a form that only plays its effect; RPC_arcticEmperor (Penguin.15.cs) starts ArcticEmperorGenerator
+#if false // a form that only plays its effect; RPC_arcticEmperor (Penguin.ArcticEmperor.cs) starts ArcticEmperorGenerator
     public virtual IEnumerator RPC_arcticEmperor(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a form that only plays its effect; arcticEmperor_hit (Penguin.15.cs) starts ArcticEmperorHitGenerator
+#if false // a form that only plays its effect; arcticEmperor_hit (Penguin.ArcticEmperor.cs) starts ArcticEmperorHitGenerator
     public virtual IEnumerator arcticEmperor_hit(Vector3 hitPos, int sLv)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -954,14 +954,14 @@ public partial class Penguin : MonoBehaviour
             Debug.LogError("Cannot find spreadShot_fire Effect");
     }
 
-#if false // a form that only plays its effect; RPC_focusIntellect (Penguin.15.cs) starts FocusIntellectGenerator
+#if false // a form that only plays its effect; RPC_focusIntellect (Penguin.ArcticEmperor.cs) starts FocusIntellectGenerator
     public virtual IEnumerator RPC_focusIntellect(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a form that only plays its effect; RPC_parallelShift (Penguin.15.cs) starts ParallelShiftGenerator
+#if false // a form that only plays its effect; RPC_parallelShift (Penguin.ArcticEmperor.cs) starts ParallelShiftGenerator
     public virtual IEnumerator RPC_parallelShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
@@ -988,21 +988,21 @@ public partial class Penguin : MonoBehaviour
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowBall_cast (Penguin.16.cs) starts SnowBallCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_snowBall_cast (Penguin.CosmicRift.cs) starts SnowBallCastGenerator
     public virtual IEnumerator RPC_snowBall_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicRift_cast (Penguin.16.cs) starts CosmicRiftCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicRift_cast (Penguin.CosmicRift.cs) starts CosmicRiftCastGenerator
     public virtual IEnumerator RPC_cosmicRift_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));
     }
 #endif
 
-#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicFriday_cast (Penguin.16.cs) starts CosmicFridayCastGenerator
+#if false // a cast step that only plays its effect, so the cast never ends; RPC_cosmicFriday_cast (Penguin.CosmicRift.cs) starts CosmicFridayCastGenerator
     public virtual IEnumerator RPC_cosmicFriday_cast(Vector3 mPos, Vector3 tDir, int tID)
     {
         yield return StartCoroutine_Auto(mChar.souTraFx(this.gameObject));

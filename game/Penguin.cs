@@ -508,7 +508,7 @@ public partial class Penguin : MonoBehaviour
     private float voiceTime;
     private Vector3 vector3_0;
     private Vector3 vector3_1;
-    // Penguin.10.cs keeps the falling stars' damage in dmg; penguin.11.cs names the hero's transform myTransform, the
+    // Penguin.FallingStars.cs keeps the falling stars' damage in dmg; Penguin.FallingComets.cs names the hero's transform myTransform, the
     // comets' and meteora's aim that the cast (Cast1Generator) sets cometTarget and meteoraTarget, the vortex manaVortex and the
     // multicast voice multiCastVoice, and keeps the comets' damage, their voice time and its own voices (the mana vortex's too).
     private int dmg;

@@ -80,7 +80,7 @@ public class Penguin_manaMissile : MonoBehaviour
 				ownerScript.ActionEvent("RPC_manaMissile_hit", spot, transform.forward, 0);
 			}
 		}
-		// The action code is the manaMissile code of the Penguin's action table (Penguin.2).
+		// The action code is the manaMissile code of the Penguin's action table (Penguin.ActionEvent).
 		ownerControl.hit(201, hitObject, damage, 0, 0, 0.3f * transform.forward);
 	}
 }

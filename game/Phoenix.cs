@@ -85,7 +85,7 @@ public class Phoenix : MonkeySummon
 		}
 	}
 
-	/// <summary>Sky Crimson (Monkey.10): the Phoenix casts and rains a fan of fire bolts ahead.</summary>
+	/// <summary>Sky Crimson (Monkey.FireSkillRoutines): the Phoenix casts and rains a fan of fire bolts ahead.</summary>
 	public virtual IEnumerator RPC_skyCrimson(Vector3 nPos, Vector3 tDir, int tID)
 	{
 		face(nPos, tDir);

@@ -64,7 +64,7 @@ public partial class PvpMount: MonoBehaviour
 	}
 
 	/// <summary>
-	/// Returns a fresh enumerator from BatRangeAttackRoutine (PvpMount.8) each time, so every call runs its own routine. Only mPos
+	/// Returns a fresh enumerator from BatRangeAttackRoutine (PvpMount.PenguinBatRoutines) each time, so every call runs its own routine. Only mPos
 	/// and this are passed on; tDir and tID are dropped.
 	/// </summary>
 	public virtual IEnumerator RPC_rAttack_bat(Vector3 mPos, Vector3 tDir, int tID)

@@ -756,7 +756,7 @@ public partial class PvpMount : MonoBehaviour
             return new Enumerator(mPos, tDir, self_);
         }
 
-        // The body is nAttack1_effect (PvpMount.5).
+        // The body is nAttack1_effect (PvpMount.AttackEffects).
         internal sealed class Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
             private System.Collections.IEnumerator body;

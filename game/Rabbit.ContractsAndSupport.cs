@@ -14,7 +14,7 @@ public partial class Rabbit : MonoBehaviour {
 		if (gameObject_83) Instantiate(gameObject_83, hitPos, mTransform.rotation); else Debug.LogError("Cannot find snipeShot_hit Effect");
 	}
 	
-#if false // a form of Action_tenShot (Rabbit.18.cs) that takes no action and starts no cooldown; Action_tenShot is built
+#if false // a form of Action_tenShot (Rabbit.DiamondTenShotExtravagance.cs) that takes no action and starts no cooldown; Action_tenShot is built
 	public virtual IEnumerator RPC_tenShot(Vector3 mPos, Vector3 tDir, int tID) {
 		// mLeft and mRight only tilt the trail effect slightly toward one side.
 		var mForward = Quaternion.LookRotation(tDir) * Vector3.forward;
@@ -166,7 +166,7 @@ public partial class Rabbit : MonoBehaviour {
 		if (wYfSaZtYdw) Instantiate(wYfSaZtYdw, hitPos, Quaternion.identity); else Debug.LogError("Cannot find tenShot_hit Effect");
 	}
 	
-#if false // a form of Action_extravagance (Rabbit.18.cs) that takes no action and starts no cooldown; Action_extravagance is built
+#if false // a form of Action_extravagance (Rabbit.DiamondTenShotExtravagance.cs) that takes no action and starts no cooldown; Action_extravagance is built
 	public virtual IEnumerator RPC_extravagance(Vector3 mPos, Vector3 tDir, int tID) {
 		var mForward = Quaternion.LookRotation(tDir) * Vector3.forward;
 		var mRight = Quaternion.LookRotation(tDir) * Vector3.right;
@@ -268,7 +268,7 @@ public partial class Rabbit : MonoBehaviour {
 	}
 #endif
 	
-#if false // a form of contract (Rabbit.19.cs) that places contracts without end; contract is built
+#if false // a form of contract (Rabbit.ContractAndSupportRoutines.cs) that places contracts without end; contract is built
 	public virtual IEnumerator RPC_contract(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		// This loop never exits by itself. It spawns one contract every 0.2 s until the coroutine
 		// is stopped from outside.

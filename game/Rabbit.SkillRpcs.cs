@@ -148,7 +148,7 @@ public partial class Rabbit : MonoBehaviour {
         return hypershotLv;
     }
 
-#if false // a form of mix (Rabbit.9.cs) whose cast never ends; mix is built
+#if false // a form of mix (Rabbit.ChargeAttackMixBounce.cs) whose cast never ends; mix is built
     /// <summary>
     /// Casting state is written before the wait so other systems see the cast immediately; only the
     /// owner raises the "Casting" event and clears its particles.
@@ -221,7 +221,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
 
-#if false // a form of bounce0 (Rabbit.9.cs) that never ends the action; bounce0 is built
+#if false // a form of bounce0 (Rabbit.ChargeAttackMixBounce.cs) that never ends the action; bounce0 is built
     public virtual System.Collections.IEnumerator RPC_bounce(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -251,7 +251,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 #endif
 
-#if false // a form of PlaybounceAnimation (Rabbit.10.cs) that never ends the action; PlaybounceAnimation is built
+#if false // a form of PlaybounceAnimation (Rabbit.BounceStatScanMaimShot.cs) that never ends the action; PlaybounceAnimation is built
     public virtual System.Collections.IEnumerator RPC_bounce0(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -316,7 +316,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
     }
 
-#if false // a form of PlaystatScanAnimation (Rabbit.10.cs) that never ends the action; PlaystatScanAnimation is built
+#if false // a form of PlaystatScanAnimation (Rabbit.BounceStatScanMaimShot.cs) that never ends the action; PlaystatScanAnimation is built
     public virtual System.Collections.IEnumerator RPC_statScan(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -335,7 +335,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 #endif
 
-#if false // a form of PlaymaimShotAnimation (Rabbit.10.cs) that never ends the action; PlaymaimShotAnimation is built
+#if false // a form of PlaymaimShotAnimation (Rabbit.BounceStatScanMaimShot.cs) that never ends the action; PlaymaimShotAnimation is built
     public virtual System.Collections.IEnumerator RPC_maimShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -381,7 +381,7 @@ public partial class Rabbit : MonoBehaviour {
         else Debug.LogError("Cannot find kneeShot_hit Effect");
     }
 
-#if false // a form of RPC_mix (Rabbit.11.cs) that does nothing; RPC_mix is built
+#if false // a form of RPC_mix (Rabbit.PotionMixing.cs) that does nothing; RPC_mix is built
     public virtual System.Collections.IEnumerator RPC_mix_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         yield return null;
     }
@@ -393,7 +393,7 @@ public partial class Rabbit : MonoBehaviour {
 
     }
 
-#if false // a form of RPC_shake (Rabbit.11.cs) that never ends the action; RPC_shake is built
+#if false // a form of RPC_shake (Rabbit.PotionMixing.cs) that never ends the action; RPC_shake is built
     public virtual System.Collections.IEnumerator RPC_shake_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -421,7 +421,7 @@ public partial class Rabbit : MonoBehaviour {
         yield return null;
     }
 
-#if false // a form of RPC_miracleBlend (Rabbit.11.cs) that never ends the action; RPC_miracleBlend is built
+#if false // a form of RPC_miracleBlend (Rabbit.PotionMixing.cs) that never ends the action; RPC_miracleBlend is built
     public virtual System.Collections.IEnumerator RPC_miracleBlend_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -487,7 +487,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
 
-#if false // a form of Usc_StickyGum (Rabbit.12.cs) that never ends the action; Usc_StickyGum is built
+#if false // a form of Usc_StickyGum (Rabbit.StickyGumAcidicField.cs) that never ends the action; Usc_StickyGum is built
     public virtual System.Collections.IEnumerator RPC_stickyGum_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -519,7 +519,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-#if false // a form of Usc_AcidicField (Rabbit.12.cs) that never ends the action; Usc_AcidicField is built
+#if false // a form of Usc_AcidicField (Rabbit.StickyGumAcidicField.cs) that never ends the action; Usc_AcidicField is built
     public virtual System.Collections.IEnumerator RPC_acidicField_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -555,7 +555,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // medicalShot
-#if false // a form of MedicalShotGenerator (Rabbit.13.cs) that never ends the action; RPC_medicalShot there starts MedicalShotGenerator
+#if false // a form of MedicalShotGenerator (Rabbit.MedicalShotRapidTrance.cs) that never ends the action; RPC_medicalShot there starts MedicalShotGenerator
     public virtual System.Collections.IEnumerator RPC_medicalShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -622,7 +622,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // Rabbit RPC_rapidTrance
-#if false // a form of RapidTranceGenerator (Rabbit.13.cs) that never ends the action; RapidTranceGenerator is built
+#if false // a form of RapidTranceGenerator (Rabbit.MedicalShotRapidTrance.cs) that never ends the action; RapidTranceGenerator is built
     public virtual System.Collections.IEnumerator RPC_rapidTrance(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -640,7 +640,7 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     // gorgonShot
-#if false // a form of gorgonShot_2 (Rabbit.14.cs) that never ends the action; gorgonShot_2 is built
+#if false // a form of gorgonShot_2 (Rabbit.GorgonGilShotBackpack.cs) that never ends the action; gorgonShot_2 is built
     public virtual System.Collections.IEnumerator RPC_gorgonShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -680,7 +680,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // gilShot
-#if false // a form of gilShot_3 (Rabbit.14.cs) that never ends the action; gilShot_3 is built
+#if false // a form of gilShot_3 (Rabbit.GorgonGilShotBackpack.cs) that never ends the action; gilShot_3 is built
     public virtual System.Collections.IEnumerator RPC_gilShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -754,7 +754,7 @@ public partial class Rabbit : MonoBehaviour {
         else return false;
     }
 
-#if false // a form of backpack_4 (Rabbit.14.cs) that never ends the action; backpack_4 is built
+#if false // a form of backpack_4 (Rabbit.GorgonGilShotBackpack.cs) that never ends the action; backpack_4 is built
     public virtual System.Collections.IEnumerator RPC_backpack(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -791,7 +791,7 @@ public partial class Rabbit : MonoBehaviour {
         else Debug.LogError("Cannot find backpack_hit Effect");
     }
 
-#if false // a form of fourShot (Rabbit.15.cs) that never ends the action; fourShot is built
+#if false // a form of fourShot (Rabbit.FourCircleShotMall.cs) that never ends the action; fourShot is built
     public virtual System.Collections.IEnumerator RPC_fourShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -827,7 +827,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // circleShot
-#if false // a form of circleShot (Rabbit.15.cs) that never ends the action; circleShot is built
+#if false // a form of circleShot (Rabbit.FourCircleShotMall.cs) that never ends the action; circleShot is built
     public virtual System.Collections.IEnumerator RPC_circleShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -852,7 +852,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // mall
-#if false // a form of mall1 (Rabbit.15.cs) that only plays the animation; mall1 is built
+#if false // a form of mall1 (Rabbit.FourCircleShotMall.cs) that only plays the animation; mall1 is built
     public virtual System.Collections.IEnumerator RPC_mall(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -907,7 +907,7 @@ public partial class Rabbit : MonoBehaviour {
         }
     }
 
-#if false // forms of TruceTrading1Generator and TruceTrading2Generator (Rabbit.16.cs) that never end the action; RPC_truceTrading1 and RPC_truceTrading2 there start them
+#if false // forms of TruceTrading1Generator and TruceTrading2Generator (Rabbit.TruceTradingShootingArray.cs) that never end the action; RPC_truceTrading1 and RPC_truceTrading2 there start them
     public virtual System.Collections.IEnumerator RPC_truceTrading1(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -957,7 +957,7 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     //Shooting Array
-#if false // a form of ShootingArrayGenerator (Rabbit.16.cs) that never ends the action; ShootingArrayGenerator is built
+#if false // a form of ShootingArrayGenerator (Rabbit.TruceTradingShootingArray.cs) that never ends the action; ShootingArrayGenerator is built
     public virtual System.Collections.IEnumerator RPC_shootingArray(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
@@ -1054,7 +1054,7 @@ public partial class Rabbit : MonoBehaviour {
         return false;
     }
 
-#if false // a form of attack_millionaire (Rabbit.17.cs) that never ends the action; attack_millionaire is built
+#if false // a form of attack_millionaire (Rabbit.MillionaireHealingField.cs) that never ends the action; attack_millionaire is built
     public virtual System.Collections.IEnumerator RPC_millionaire(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -1074,7 +1074,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 #endif
 
-#if false // repeat of millionaire_createPeppon; the copy in Rabbit.17.cs is built
+#if false // repeat of millionaire_createPeppon; the copy in Rabbit.MillionaireHealingField.cs is built
     public virtual System.Collections.IEnumerator millionaire_createPeppon() {
         GameObject pepponPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Avatars/pickupPeppon");
         // The pickup is spawned before this object is destroyed, so it keeps the rabbit's final
@@ -1094,7 +1094,7 @@ public partial class Rabbit : MonoBehaviour {
 
 #endif
 
-#if false // a form of attack_healingField (Rabbit.17.cs) that never ends the action; attack_healingField is built
+#if false // a form of attack_healingField (Rabbit.MillionaireHealingField.cs) that never ends the action; attack_healingField is built
     public virtual System.Collections.IEnumerator RPC_healingField_cast(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.nPosition = transform.position + mChar.CCenter;
 
@@ -1130,7 +1130,7 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     // diamondShot
-#if false // a form of Action_diamondShot (Rabbit.18.cs) that never ends the action; Action_diamondShot is built
+#if false // a form of Action_diamondShot (Rabbit.DiamondTenShotExtravagance.cs) that never ends the action; Action_diamondShot is built
     public virtual System.Collections.IEnumerator RPC_diamondShot(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;

@@ -13,7 +13,7 @@ public partial class Rabbit : MonoBehaviour
 	bool isMine { get { return mChar.isMine; } }						//Whether this client owns the character.
 	public Transform mTransform;								//Cache Transform component.
 	private GameGui gameGui;									//Reference to the GUI,
-	private GameGui gameGui_0 { get { return gameGui; } } // the name TruceTrading1Enumerator (Rabbit.16.cs) reads it by
+	private GameGui gameGui_0 { get { return gameGui; } } // the name TruceTrading1Enumerator (Rabbit.TruceTradingShootingArray.cs) reads it by
 	public GameObject deadEffect;								//The dead effect object.
 
 	private GameObject effectObject0;

@@ -10,7 +10,7 @@ public partial class Sheep : MonoBehaviour
 	public CharacterControl mChar;
 	private Transform transform_0;
 	private GameGui mGameGui;
-	// The game window under the names Sheep.15 (skillBar) and Sheep.12 (playerControl) give it.
+	// The game window under the names Sheep.Tier5Routines (skillBar) and Sheep.LightRoutines (playerControl) give it.
 	private GameGui skillBar { get { return mGameGui; } }
 	private GameGui playerControl { get { return mGameGui; } }
 	public GameObject castRing;

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// The Sheep's eden sanctuary (Sheep/Effects/edenSanctuary), written from its callers: Sheep.15.cs places it on the
+/// The Sheep's eden sanctuary (Sheep/Effects/edenSanctuary), written from its callers: Sheep.Tier5Routines.cs places it on the
 /// seal and sends it InitEdenSanctuary with the caster's ActorNr. Its texts (SheepSkill_eng, SheepSkill_thai): it
 /// halves the damage the caster's team takes in its area, for 12 s; the "sanctuary" status halves a character's
 /// damage (CharacterControl). Like the Rabbit's healing field it pulses over its caster's side within its radius,

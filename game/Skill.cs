@@ -2,7 +2,7 @@ using System;
 
 /// <summary>
 /// Skill numbers the Mole pieces name instead of writing the number.
-/// FlameCarnival is the number its action is sent under (RPC_flameCarnival = 442 in Mole.2.cs);
+/// FlameCarnival is the number its action is sent under (RPC_flameCarnival = 442 in Mole.ActionSend.cs);
 /// Prodigy spares the hero's own layer, the rule the other pieces read from skill 264
 /// (getSmartShellLv).
 /// </summary>

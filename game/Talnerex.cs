@@ -12,7 +12,7 @@ public class Talnerex : Creature
 {
 	public static bool __spear931;
 
-	/// <summary>Forwards an attack to the object that holds the spear (Bat.4: while it exists the attack goes to it).</summary>
+	/// <summary>Forwards an attack to the object that holds the spear (Bat.SkillCommands: while it exists the attack goes to it).</summary>
 	public static void __fireSpear931(GameObject holder, string message, object value)
 	{
 		holder.SendMessage(message, value, SendMessageOptions.DontRequireReceiver);

@@ -555,7 +555,7 @@ public partial class Whale : MonoBehaviour
 				acel = self_;
 			}
 
-			// The third attack's steps are written out in nAttack3 (Whale.8.cs); this runs them.
+			// The third attack's steps are written out in nAttack3 (Whale.ChargeAttacksShieldBash.cs); this runs them.
 			public override bool MoveNext()
 			{
 				if (acej == null)

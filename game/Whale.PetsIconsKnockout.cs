@@ -506,7 +506,7 @@ public partial class Whale : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_petEffect(Vector3 mPos, Vector3 tDir, int tID)
     {
-        // The race's body of this action is skillHit (Whale.20.cs); the lines kept below call members that no file holds.
+        // The race's body of this action is skillHit (Whale.MountCoinIconKoEvents.cs); the lines kept below call members that no file holds.
         return skillHit(mPos, tID);
 #if WHALE_UNJOINED_BODIES
         UnityScript.Lang.Array list;
@@ -581,7 +581,7 @@ public partial class Whale : MonoBehaviour
     }
     public virtual IEnumerator RPC_activateIcon1(Vector3 mPos, Vector3 tDir, int tID)
     {
-        // The race's body of this action is activateIcon (Whale.20.cs); the lines kept below call members that no file holds.
+        // The race's body of this action is activateIcon (Whale.MountCoinIconKoEvents.cs); the lines kept below call members that no file holds.
         return activateIcon(mPos, tDir, tID);
 #if WHALE_UNJOINED_BODIES
         Projector mTargetProjector;
@@ -649,7 +649,7 @@ public partial class Whale : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_ko(UnityScript.Lang.Array nArray)
     {
-        // The race's body of this action is koOverride (Whale.20.cs); the lines kept below call members that no file holds.
+        // The race's body of this action is koOverride (Whale.MountCoinIconKoEvents.cs); the lines kept below call members that no file holds.
         return koOverride(nArray);
 #if WHALE_UNJOINED_BODIES
         string sID;
@@ -711,7 +711,7 @@ public partial class Whale : MonoBehaviour
     /// </summary>
     public virtual IEnumerator RPC_dead(UnityScript.Lang.Array nArray)
     {
-        // The race's body of this action is deadState (Whale.21.cs); the lines kept below call members that no file holds.
+        // The race's body of this action is deadState (Whale.HitEffectsDeadRevive.cs); the lines kept below call members that no file holds.
         return deadState(nArray);
 #if WHALE_UNJOINED_BODIES
         string sID;
@@ -834,7 +834,7 @@ public partial class Whale : MonoBehaviour
     }
     public virtual IEnumerator RPC_revive(UnityScript.Lang.Array nArray)
     {
-        // The race's body of this action is revive (Whale.21.cs); the lines kept below call members that no file holds.
+        // The race's body of this action is revive (Whale.HitEffectsDeadRevive.cs); the lines kept below call members that no file holds.
         return revive(nArray);
 #if WHALE_UNJOINED_BODIES
         AudioSource tAudio;
@@ -902,7 +902,7 @@ public partial class Whale : MonoBehaviour
     }
     public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
     {
-        // The race's body of this action is big (Whale.21.cs); the lines kept below call members that no file holds.
+        // The race's body of this action is big (Whale.HitEffectsDeadRevive.cs); the lines kept below call members that no file holds.
         return big(hitObject);
 #if WHALE_UNJOINED_BODIES
         bool bFirst;

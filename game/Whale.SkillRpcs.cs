@@ -446,7 +446,7 @@ public partial class Whale : MonoBehaviour {
 		IEnumerator enumerableRpcGrandTide = new GrandTideRoutine(mPos, tDir, this).GetEnumerator();
 		return (IEnumerator) enumerableRpcGrandTide;
 	}
-	// RPC_grandTide0 is built from Whale.17.cs, which holds its body; this repeat stays out.
+	// RPC_grandTide0 is built from Whale.BowlingWhaleGrandTide.cs, which holds its body; this repeat stays out.
 #if WHALE_GRANDTIDE0_REPEAT
 	public virtual IEnumerator RPC_grandTide0(Vector3 mPos, Vector3 tDir, int tID) {
 		IEnumerator enumerableRpcGrandTide0 = new GrandTide0Routine(this).GetEnumerator();

@@ -562,7 +562,7 @@ public partial class Whale : UnityEngine.MonoBehaviour
                 adaw = self_;
             }
 
-            // The item's steps are written out in SpecialEffect (Whale.19.cs); this runs them.
+            // The item's steps are written out in SpecialEffect (Whale.ItemEffects.cs); this runs them.
             public override bool MoveNext()
             {
                 if (adas == null)

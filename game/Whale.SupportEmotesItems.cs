@@ -91,7 +91,7 @@ public virtual IEnumerator RPC_assassinate (Vector3 mPos, Vector3 tDir, int tID)
 
 {
 	return new AssassinateGenerator(tID, this).GetEnumerator();
-#if WHALE_REPEAT // repeat of RPC_assassinate, a shorter form without the hit; built from AssassinateGenerator in Whale.18.cs
+#if WHALE_REPEAT // repeat of RPC_assassinate, a shorter form without the hit; built from AssassinateGenerator in Whale.SupportAndEmotionRoutines.cs
 	
 		
         // Timeline: 0.3 s windup, then the attack state for 0.5 s, then back to standby.
@@ -137,7 +137,7 @@ public virtual void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_mineWalker (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is MineWalkerGenerator (Whale.18.cs); the lines kept below call members that no file holds.
+	// The race's body of this action is MineWalkerGenerator (Whale.SupportAndEmotionRoutines.cs); the lines kept below call members that no file holds.
 	return new MineWalkerGenerator(this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
@@ -239,7 +239,7 @@ public virtual void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
 public virtual IEnumerator RPC_divineChannel (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is DivineChannelGenerator (Whale.18.cs); the lines kept below call members that no file holds.
+	// The race's body of this action is DivineChannelGenerator (Whale.SupportAndEmotionRoutines.cs); the lines kept below call members that no file holds.
 	return new DivineChannelGenerator(this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
@@ -382,7 +382,7 @@ public virtual void doEmotion (Array emotionArray)
 public virtual IEnumerator RPC_emotion (string eType, Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is EmotionGenerator (Whale.18.cs); the lines kept below call members that no file holds.
+	// The race's body of this action is EmotionGenerator (Whale.SupportAndEmotionRoutines.cs); the lines kept below call members that no file holds.
 	return new EmotionGenerator(eType, mPos, tDir, this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
@@ -667,7 +667,7 @@ if(mChar.isMine && idx!=0)
 public virtual IEnumerator RPC_useItem (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is UseItemGenerator (Whale.18.cs), which runs SpecialEffect (Whale.19.cs); the lines kept below call members that no file holds.
+	// The race's body of this action is UseItemGenerator (Whale.SupportAndEmotionRoutines.cs), which runs SpecialEffect (Whale.ItemEffects.cs); the lines kept below call members that no file holds.
 	return new UseItemGenerator(mPos, tDir, tID, this).GetEnumerator();
 #if WHALE_UNJOINED_BODIES
 	
@@ -712,7 +712,7 @@ if(mChar.isMine && idx!=0)
 public virtual IEnumerator RPC_useMount (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is mountEvent (Whale.20.cs); the lines kept below call members that no file holds.
+	// The race's body of this action is mountEvent (Whale.MountCoinIconKoEvents.cs); the lines kept below call members that no file holds.
 	return mountEvent(mPos, tDir, tID);
 #if WHALE_UNJOINED_BODIES
 	
@@ -753,7 +753,7 @@ if(mChar.isMine && idx!=0)
 public virtual IEnumerator RPC_useCoin (Vector3 mPos, Vector3 tDir, int tID)
 
 {
-	// The race's body of this action is coinEvent (Whale.20.cs); the lines kept below call members that no file holds.
+	// The race's body of this action is coinEvent (Whale.MountCoinIconKoEvents.cs); the lines kept below call members that no file holds.
 	return coinEvent(mPos, tDir, tID);
 #if WHALE_UNJOINED_BODIES
 	

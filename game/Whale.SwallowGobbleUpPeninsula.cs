@@ -720,7 +720,7 @@ public partial class Whale : MonoBehaviour
 			return new Whale.PeninsulaRoundRoutine.PeninsulaRoundEnumerator(this.mPos, this.tDir, this.sLv, this.self);
 		}
 
-		// The steps of Peninsula Round are written out in peninsulaRound_made (Whale.13.cs); this
+		// The steps of Peninsula Round are written out in peninsulaRound_made (Whale.KingdomKnightRoundTable.cs); this
 		// runs them.
 		[Serializable]
 		internal sealed class PeninsulaRoundEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator

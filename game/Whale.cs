@@ -39,7 +39,7 @@ public partial class Whale : MonoBehaviour
     private GameObject castRingPrefab;
     private AudioClip audioClip_12;
     private AudioClip castVoiceClip;
-    // Whale.20 names the cast voice castClip.
+    // Whale.MountCoinIconKoEvents names the cast voice castClip.
     private AudioClip castClip { get { return castVoiceClip; } set { castVoiceClip = value; } }
     private GameObject gameObject_7;
     private AudioClip audioClip_14;

@@ -8,7 +8,7 @@ using UnityEngine;
 using UnityScript.Lang;
 public partial class Wolf : MonoBehaviour
 {
-#if WOLF_REPEAT // repeat of RPC_nAttack4; built from Wolf.4.cs
+#if WOLF_REPEAT // repeat of RPC_nAttack4; built from Wolf.CommandHandlers.cs
 	internal sealed partial class NAttack4Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class NAttack4Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -760,7 +760,7 @@ public partial class Wolf : MonoBehaviour
 		}
 	}
 
-#if WOLF_REPEAT // generator half of RPC_cAttack2; its body is built from cAttack2 in Wolf.10.cs
+#if WOLF_REPEAT // generator half of RPC_cAttack2; its body is built from cAttack2 in Wolf.ChargeAttacks.cs
 	[Serializable]
 	internal sealed partial class CAttack2Routine : GenericGenerator<WaitForSeconds>
 	{

@@ -560,7 +560,7 @@ public partial class Wolf
 	}
 	
 	
-#if WOLF_REPEAT // a form of nAttack1 (Wolf.8.cs) that only plays the motion and the hit effect; nAttack1 is built
+#if WOLF_REPEAT // a form of nAttack1 (Wolf.NormalAttacks.cs) that only plays the motion and the hit effect; nAttack1 is built
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		// Only the first hit snaps the position to the sender's mPos. Later hits use the local
@@ -581,7 +581,7 @@ public partial class Wolf
 	}
 #endif
 	
-#if WOLF_REPEAT // forms of nAttack2, nAttack3 (Wolf.8.cs) that only play the motion and the hit effect; those are built
+#if WOLF_REPEAT // forms of nAttack2, nAttack3 (Wolf.NormalAttacks.cs) that only play the motion and the hit effect; those are built
 	public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mTransform.forward = tDir;

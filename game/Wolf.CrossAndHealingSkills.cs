@@ -457,7 +457,7 @@ public partial class Wolf : MonoBehaviour{
             }
         }
     }
-#if WOLF_REPEAT // generator half of RPC_bladeFang; its body is built from bladeFang in Wolf.13.cs
+#if WOLF_REPEAT // generator half of RPC_bladeFang; its body is built from bladeFang in Wolf.BladeFangAndProvoke.cs
     [System.Serializable]
     internal sealed partial class BladeFangRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
         internal Vector3 position;

@@ -211,7 +211,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 		}
 	}
 
-#if WOLF_REPEAT // generator half of RPC_useItem; its body is built from bomb in Wolf.20.cs
+#if WOLF_REPEAT // generator half of RPC_useItem; its body is built from bomb in Wolf.ItemEffects.cs
 	[Serializable]
 	internal sealed partial class UseItemRoutine : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{

@@ -764,7 +764,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
         }
     }
 
-#if WOLF_REPEAT // generator half of RPC_twinResonance_fire; its body is built from twinResonance in Wolf.18.cs
+#if WOLF_REPEAT // generator half of RPC_twinResonance_fire; its body is built from twinResonance in Wolf.ObsidianFangAndAssassinate.cs
     [System.Serializable]
     internal sealed partial class TwinResonanceFireRoutine : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {

@@ -853,7 +853,7 @@ public partial class Wolf : MonoBehaviour
 			}
 		}
 	}
-#if WOLF_REPEAT // generator half of RPC_dead; its body is built from death in Wolf.22.cs
+#if WOLF_REPEAT // generator half of RPC_dead; its body is built from death in Wolf.DeathAndSecretSong.cs
 	[Serializable]
 	internal sealed partial class HitReactionGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{

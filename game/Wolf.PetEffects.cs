@@ -681,7 +681,7 @@ public partial class Wolf : MonoBehaviour
     {
     }
 
-#if WOLF_REPEAT // generator half of nAttack1; its body is built from nAttack1 in Wolf.8.cs
+#if WOLF_REPEAT // generator half of nAttack1; its body is built from nAttack1 in Wolf.NormalAttacks.cs
     [System.Serializable]
     internal sealed partial class NAttack1Generator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {

@@ -49,7 +49,7 @@ class ListenerCopyClient : IPhotonPeerListener
 [Collection("engine")]
 public class MoleTests : ForestSkills
 {
-	// The skills whose bodies other pieces hold (Mole.11 to .16) and whose effects carry their scripts (the player's
+	// The skills whose bodies other pieces hold (Mole.MortarMinesAssemble to .16) and whose effects carry their scripts (the player's
 	// Effects), each run from the command bar, SP through the record's talent (the time nuke detonated after it is set).
 	[Theory]
 	[InlineData(201)] [InlineData(211)] [InlineData(213)] [InlineData(231)] [InlineData(241)] [InlineData(252)]

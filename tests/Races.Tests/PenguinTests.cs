@@ -54,7 +54,7 @@ public abstract class ForestSkills : IDisposable
 [Collection("engine")]
 public class PenguinTests : ForestSkills
 {
-	// The skills whose casts or bodies other pieces hold (Penguin.8 to .16, Penguin.10, penguin.11) and whose effects
+	// The skills whose casts or bodies other pieces hold (Penguin.ManaCasts to .16, Penguin.FallingStars, Penguin.FallingComets) and whose effects
 	// carry their scripts (the player's Effects), each run from the command bar (the snowball on the fungus that the
 	// snowman, on key 1, turned into a snowman; the nova flare on the mana vortex cast on key 1; the frozen blast after the
 	// meteora, each with its own prefab); not the cosmic rift

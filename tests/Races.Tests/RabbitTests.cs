@@ -112,7 +112,7 @@ public class RabbitCommandBarTests : System.IDisposable
 		for (int k = 0; k < slots.Length; k++) ForestBar.AssertRunsAndComesBack(me, k + 1, SkillData.getSkillFromTree("Rabbit", slots[k]));
 	}
 
-	// The medical shots (bvj, Rabbit.13.cs) on an ally: the second of the panthers the contract (key 1) places, the
+	// The medical shots (MedicalShotGenerator, Rabbit.MedicalShotRapidTrance.cs) on an ally: the second of the panthers the contract (key 1) places, the
 	// nearer after a step right, picked by X twice (the Rabbit, then the nearest ally); the first keeps actor number 0,
 	// which doSkill takes for no target.
 	[Theory]
