@@ -5,8 +5,8 @@ using System.Collections;
 [RequireComponent (typeof (CharacterControl))]
 
 public partial class Bat : MonoBehaviour {	
-	internal sealed partial class anr { internal sealed partial class ans {
-	// RPC_useItem's run (anr): Fire reads this run's own item id, direction and Bat.
+	internal sealed partial class UseItemGenerator { internal sealed partial class UseItemEnumerator {
+	// RPC_useItem's run (UseItemGenerator): Fire reads this run's own item id, direction and Bat.
 	int mode => rhd; Vector3 dir => rhc; Bat owner => rhe; Transform transform => rhe.transform; Transform transform_0 => rhe.transform_0;
 	/// <summary>
 	/// Coroutine that plays the effect for the item id in mode; each case spawns its prefab on

@@ -943,7 +943,7 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[System.Serializable]
-	internal sealed partial class aly : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+	internal sealed partial class PhantasmBlastCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
 		internal UnityEngine.Vector3 qso;
 		

@@ -976,18 +976,18 @@ public partial class Bat : UnityEngine.MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class anl : GenericGenerator<WaitForSeconds>
+	internal sealed partial class MineWalkerGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Bat self_;
 
-		public anl(Bat self_)
+		public MineWalkerGenerator(Bat self_)
 		{
 			this.self_ = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new Bat.anl.anm(self_);
+			return new Bat.MineWalkerGenerator.MineWalkerEnumerator(self_);
 		}
 	}
 }

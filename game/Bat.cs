@@ -244,12 +244,12 @@ public partial class Bat : MonoBehaviour
     public virtual System.Collections.IEnumerator RPC_swap_cast(Vector3 mPos, Vector3 tDir, int tID) { return new SwapCastGenerator(mPos, tDir, tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_dreamDazzle_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DreamDazzleCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_dreamDazzle_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new DreamDazzleHitGenerator(tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_phantasmBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new aly(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_phantasmBlast_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ama(tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_charm_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new amc(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_mindControl_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new ame(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_mimic_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new amg(mPos, tDir, tID, sLv, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_mimic_create(Vector3 mPos, Vector3 tDir, int tID, int nID) { return new ami(mPos, tID, nID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_phantasmBlast_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new PhantasmBlastCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_phantasmBlast_hit(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new PhantasmBlastHitGenerator(tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_charm_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new CharmCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mindControl_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new MindControlCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mimic_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) { return new MimicCastGenerator(mPos, tDir, tID, sLv, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mimic_create(Vector3 mPos, Vector3 tDir, int tID, int nID) { return new MimicCreateGenerator(mPos, tID, nID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_shame_cast(Vector3 mPos, Vector3 tDir, int tID) { return shame(mPos, tDir, tID); }
     public virtual System.Collections.IEnumerator RPC_darkStalker_cast(Vector3 mPos, Vector3 tDir, int tID) { return darkStalker(mPos, tDir, tID); }
     public virtual System.Collections.IEnumerator RPC_soulEater(Vector3 mPos, Vector3 tDir, int tID) { return soulEater(mPos, tDir, tID); }
@@ -258,10 +258,10 @@ public partial class Bat : MonoBehaviour
     public virtual System.Collections.IEnumerator RPC_nefariousWhip_hit(Vector3 mPos, Vector3 tDir, int tID) { return new NefariousWhipHitGenerator(tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_obsidianFang(Vector3 mPos, Vector3 tDir, int tID) { return new ObsidianFangGenerator(this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_assassinate(Vector3 mPos, Vector3 tDir, int tID) { return new AssassinateGenerator(tID, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { return new anl(this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) { return new ann(this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new anp(eType, mPos, tDir, this).GetEnumerator(); }
-    public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new anr(mPos, tDir, tID, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_mineWalker(Vector3 mPos, Vector3 tDir, int tID) { return new MineWalkerGenerator(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID) { return new DivineChannelGenerator(this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID) { return new EmotionGenerator(eType, mPos, tDir, this).GetEnumerator(); }
+    public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID) { return new UseItemGenerator(mPos, tDir, tID, this).GetEnumerator(); }
     public virtual System.Collections.IEnumerator RPC_useMount(Vector3 mPos, Vector3 tDir, int tID) { return mountEffect(mPos, tDir, tID); }
     public virtual System.Collections.IEnumerator RPC_useCoin(Vector3 mPos, Vector3 tDir, int tID) { return coinEffect(mPos, tDir, tID); }
 

@@ -8,9 +8,9 @@ using Boo.Lang;
 public partial class Bat : MonoBehaviour
 {
 
-	internal sealed partial class aly : GenericGenerator<WaitForSeconds>
+	internal sealed partial class PhantasmBlastCastGenerator : GenericGenerator<WaitForSeconds>
 	{
-		public aly(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		public PhantasmBlastCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
 		{
 			qso = mPos;
 			qsp = tDir;
@@ -21,7 +21,7 @@ public partial class Bat : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new aly.PhantasmBlastEnumerator(qso, qsp, qsq, qsr, qss);
+			return new PhantasmBlastCastGenerator.PhantasmBlastEnumerator(qso, qsp, qsq, qsr, qss);
 		}
 
 		[Serializable]
@@ -188,12 +188,12 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class ama : GenericGenerator<WaitForSeconds>
+	internal sealed class PhantasmBlastHitGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal int targetId;
 		internal int skillLv;
 		internal Bat self;
-		public ama(int tID, int sLv, Bat self_)
+		public PhantasmBlastHitGenerator(int tID, int sLv, Bat self_)
 		{
 			targetId = tID;
 			skillLv = sLv;
@@ -202,7 +202,7 @@ public partial class Bat : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new ama.PhantasmBlastHitEnumerator(targetId, skillLv, self);
+			return new PhantasmBlastHitGenerator.PhantasmBlastHitEnumerator(targetId, skillLv, self);
 		}
 
 		[Serializable]
@@ -300,7 +300,7 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class amc : GenericGenerator<WaitForSeconds>
+	internal sealed class CharmCastGenerator : GenericGenerator<WaitForSeconds>
 	{
 
 		internal Vector3 position;
@@ -308,7 +308,7 @@ public partial class Bat : MonoBehaviour
 		internal int targetId;
 		internal int skillLv;
 		internal Bat self;
-		public amc(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		public CharmCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -319,7 +319,7 @@ public partial class Bat : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new amc.CharmEnumerator(position, direction, targetId, skillLv, self);
+			return new CharmCastGenerator.CharmEnumerator(position, direction, targetId, skillLv, self);
 		}
 
 		[Serializable]
@@ -472,14 +472,14 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed class ame : GenericGenerator<object>
+	internal sealed class MindControlCastGenerator : GenericGenerator<object>
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal int targetId;
 		internal int skillLv;
 		internal Bat self;
-		public ame(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		public MindControlCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -490,7 +490,7 @@ public partial class Bat : MonoBehaviour
 
 		public override IEnumerator<object> GetEnumerator()
 		{
-			return new ame.MindControlEnumerator(position, direction, targetId, skillLv, self);
+			return new MindControlCastGenerator.MindControlEnumerator(position, direction, targetId, skillLv, self);
 		}
 
 		[Serializable]
@@ -708,7 +708,7 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class amg : GenericGenerator<WaitForSeconds>
+	internal sealed partial class MimicCastGenerator : GenericGenerator<WaitForSeconds>
 	{
 
 		internal Vector3 position;
@@ -716,7 +716,7 @@ public partial class Bat : MonoBehaviour
 		internal int targetId;
 		internal int skillLv;
 		internal Bat self;
-		public amg(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
+		public MimicCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -727,7 +727,7 @@ public partial class Bat : MonoBehaviour
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new amg.TargetCastEnumerator(position, direction, targetId, skillLv, self);
+			return new MimicCastGenerator.TargetCastEnumerator(position, direction, targetId, skillLv, self);
 		}
 
 		[Serializable]
@@ -806,14 +806,14 @@ public partial class Bat : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class ami : GenericGenerator<Type>
+	internal sealed partial class MimicCreateGenerator : GenericGenerator<Type>
 	{
 
 		internal Vector3 targetPosition;
 		internal int targetId;
 		internal int netId;
 		internal Bat self;
-		public ami(Vector3 tPos, int tID, int nID, Bat self_)
+		public MimicCreateGenerator(Vector3 tPos, int tID, int nID, Bat self_)
 		{
 			targetPosition = tPos;
 			targetId = tID;
@@ -823,16 +823,16 @@ public partial class Bat : MonoBehaviour
 
 		public override IEnumerator<Type> GetEnumerator()
 		{
-			return new ami.amj(targetPosition, targetId, netId, self);
+			return new MimicCreateGenerator.MimicCreateEnumerator(targetPosition, targetId, netId, self);
 		}
 
 		// The copy itself is made by mimicCopy (Bat.MimicShameStalker); each of its frames is yielded from here.
 		[Serializable]
-		internal sealed class amj : GenericGeneratorEnumerator<Type>, IEnumerator
+		internal sealed class MimicCreateEnumerator : GenericGeneratorEnumerator<Type>, IEnumerator
 		{
 			internal IEnumerator body;
 
-			public amj(Vector3 tPos, int tID, int nID, Bat self_)
+			public MimicCreateEnumerator(Vector3 tPos, int tID, int nID, Bat self_)
 			{
 				body = self_.mimicCopy(tPos, tID, nID);
 			}

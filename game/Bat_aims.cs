@@ -2,10 +2,10 @@ using RuntimeServices = Boo.Lang.Runtime.RuntimeServices;
 
 public partial class Bat : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class anl : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class MineWalkerGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         [System.Serializable]
-        internal sealed class anm : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed class MineWalkerEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int level;
             internal int tick;
@@ -17,7 +17,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
             internal System.Collections.IEnumerator targetEnumerator;
             internal Bat self;
 
-            public anm(Bat self_) => self = self_;
+            public MineWalkerEnumerator(Bat self_) => self = self_;
 
             public override bool MoveNext()
             {
@@ -107,11 +107,11 @@ public partial class Bat : UnityEngine.MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class ann : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class DivineChannelGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal Bat self;
 
-        public ann(Bat self_) => self = self_;
+        public DivineChannelGenerator(Bat self_) => self = self_;
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new DivineChannelEnumerator(self);
         [System.Serializable]
@@ -210,14 +210,14 @@ public partial class Bat : UnityEngine.MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed class anp : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed class EmotionGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal string emotionType;
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal Bat self;
 
-        public anp(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bat self_)
+        public EmotionGenerator(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bat self_)
         {
             emotionType = eType;
             position = mPos;
@@ -415,14 +415,14 @@ public partial class Bat : UnityEngine.MonoBehaviour
     }
 
     [System.Serializable]
-    internal sealed partial class anr : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal UnityEngine.Vector3 position;
         internal UnityEngine.Vector3 direction;
         internal int targetId;
         internal Bat self;
 
-        public anr(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
+        public UseItemGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
         {
             position = mPos;
             direction = tDir;
@@ -430,9 +430,9 @@ public partial class Bat : UnityEngine.MonoBehaviour
             self = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new ans(position, direction, targetId, self);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new UseItemEnumerator(position, direction, targetId, self);
         [System.Serializable]
-        internal sealed partial class ans : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
+        internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
             internal int rdw;
             internal UnityScript.Lang.Array rdx;
@@ -520,7 +520,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
             internal int rhd;
             internal Bat rhe;
 
-            public ans(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
+            public UseItemEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
             {
                 rhb = mPos;
                 rhc = tDir;

@@ -790,7 +790,7 @@ public partial class Monkey : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class bjl : GenericGenerator<WaitForSeconds>
+	internal sealed partial class GadinaArmorNAttack2Generator : GenericGenerator<WaitForSeconds>
 	{
 		[Serializable]
 		internal sealed partial class GadinaArmorNAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -821,7 +821,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey owner;
 
-		public bjl(Monkey self_)
+		public GadinaArmorNAttack2Generator(Monkey self_)
 		{
 			owner = self_;
 		}

@@ -2,7 +2,7 @@ using System;
 
 public partial class Monkey : UnityEngine.MonoBehaviour
 {
-    internal sealed partial class bhw : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class EarthPulseGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal sealed partial class EarthPulseEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
@@ -726,12 +726,12 @@ public partial class Monkey : UnityEngine.MonoBehaviour
     }
 
     [Serializable]
-    internal sealed partial class bij : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
+    internal sealed partial class LavuCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
         internal int wwq;
         internal Monkey wwr;
 
-        public bij(int sLv, Monkey self_)
+        public LavuCastGenerator(int sLv, Monkey self_)
         {
             this.wwq = sLv;
             this.wwr = self_;

@@ -16,7 +16,7 @@ using Boo.Lang.Runtime;
 
 public partial class Monkey : MonoBehaviour
 {
-	internal sealed partial class bjl : GenericGenerator<WaitForSeconds>
+	internal sealed partial class GadinaArmorNAttack2Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class GadinaArmorNAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
@@ -172,10 +172,10 @@ public partial class Monkey : MonoBehaviour
 	/// centred 3 units in front of the caster for double attack.
 	/// </summary>
 	[Serializable]
-	internal sealed class bjn : GenericGenerator<WaitForSeconds>
+	internal sealed class GadinaArmorNAttack3Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Monkey owner;
-		public bjn(Monkey self_)
+		public GadinaArmorNAttack3Generator(Monkey self_)
 		{
 			owner = self_;
 		}
@@ -324,12 +324,12 @@ public partial class Monkey : MonoBehaviour
 	/// changes. A 6 s timeout is registered when the stance starts.
 	/// </summary>
 	[Serializable]
-	internal sealed class bjp : GenericGenerator<WaitForSeconds>
+	internal sealed class GadinaArmorSentinalGuardGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Vector3 direction;
 		internal Monkey owner;
-		public bjp(Vector3 mPos, Vector3 tDir, Monkey self_)
+		public GadinaArmorSentinalGuardGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 		{
 			position = mPos;
 			direction = tDir;
@@ -467,11 +467,11 @@ public partial class Monkey : MonoBehaviour
 	/// only if sentinalGuard0 still owns the action.
 	/// </summary>
 	[Serializable]
-	internal sealed class bjr : GenericGenerator<WaitForSeconds>
+	internal sealed class GadinaArmorSentinalGuard0Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Monkey owner;
-		public bjr(Vector3 mPos, Monkey self_)
+		public GadinaArmorSentinalGuard0Generator(Vector3 mPos, Monkey self_)
 		{
 			position = mPos;
 			owner = self_;
@@ -530,11 +530,11 @@ public partial class Monkey : MonoBehaviour
 	/// 0.5 s apart, plus a final 0.7 s wait, last about 11.7 s after the 0.3 s windup.
 	/// </summary>
 	[Serializable]
-	internal sealed class bjt : GenericGenerator<WaitForSeconds>
+	internal sealed class VolcanicEruptionCastGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 		internal Monkey owner;
-		public bjt(Vector3 mPos, Monkey self_)
+		public VolcanicEruptionCastGenerator(Vector3 mPos, Monkey self_)
 		{
 			position = mPos;
 			owner = self_;
@@ -709,10 +709,10 @@ public partial class Monkey : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class bjv : GenericGenerator<WaitForSeconds>
+	internal sealed partial class SummonGaosCastGenerator : GenericGenerator<WaitForSeconds>
 	{
 		internal Monkey xdu;
-		public bjv(Monkey self_)
+		public SummonGaosCastGenerator(Monkey self_)
 		{
 			xdu = self_;
 		}

@@ -791,7 +791,7 @@ public partial class Monkey : MonoBehaviour
 	}
 
 	[Serializable]
-	internal sealed partial class bhw : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class EarthPulseGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		internal Vector3 position;
 
@@ -799,7 +799,7 @@ public partial class Monkey : MonoBehaviour
 
 		internal Monkey monkey;
 
-		public bhw(Vector3 mPos, Vector3 tDir, Monkey self_)
+		public EarthPulseGenerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 		{
 			position = mPos;
 			direction = tDir;

@@ -4,7 +4,7 @@ using UnityScript.Lang;
 
 public partial class Monkey : MonoBehaviour
 {
-    internal sealed partial class bjv : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class SummonGaosCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class SummonGaosCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {

@@ -5,7 +5,7 @@ using UnityEngine;
 
 public partial class Monkey : MonoBehaviour
 {
-    internal sealed partial class bij : Boo.Lang.GenericGenerator<WaitForSeconds>
+    internal sealed partial class LavuCastGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
         internal sealed partial class LavuCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {

@@ -17,7 +17,7 @@ using UnityEngine;
 public partial class Monkey : MonoBehaviour {
  // The earth pulse's cast under the name RPC_earthPulse gives it; the global Monkey_earthPulse is the pulse it
  // fires (its Awake makes its object a flying projectile), which the Monkey's object cannot hold.
- public class Monkey_earthPulse : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, Vector3 tDir){ return new bhw(mPos, tDir, GetComponent<Monkey>()).GetEnumerator(); } }
+ public class Monkey_earthPulse : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, Vector3 tDir){ return new EarthPulseGenerator(mPos, tDir, GetComponent<Monkey>()).GetEnumerator(); } }
 }
 public class Monkey_worldIgnition_cast : MonoBehaviour { virtual public IEnumerator start(int tID, int sLv){ return new Monkey.WorldIgnitionRoutine(tID, sLv, GetComponent<Monkey>()).GetEnumerator(); } }
 public class Monkey_worldIgnition_hit : MonoBehaviour { virtual public IEnumerator start(int tID, int sLv){ return new Monkey.WorldIgnitionEffectRoutine(tID, sLv, GetComponent<Monkey>()).GetEnumerator(); } }
@@ -29,7 +29,7 @@ public class Monkey_earthPulse_hit : MonoBehaviour { virtual public IEnumerator 
 public class Monkey_stoneHammer_cast : MonoBehaviour { virtual public IEnumerator start(int tID, int sLv){ return new Monkey.StoneHammerCastGenerator(tID, sLv, GetComponent<Monkey>()).GetEnumerator(); } }
 public class Monkey_stoneHammer_fire : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, int sLv){ return new Monkey.StoneHammerFireGenerator(mPos, sLv, GetComponent<Monkey>()).GetEnumerator(); } }
 public class Monkey_buiten_cast : MonoBehaviour { virtual public IEnumerator start(int sLv){ return new Monkey.BuitenGenerator(sLv, GetComponent<Monkey>()).GetEnumerator(); } }
-public class Monkey_lavu_cast : MonoBehaviour { virtual public IEnumerator start(int sLv){ return new Monkey.bij(sLv, GetComponent<Monkey>()).GetEnumerator(); } }
+public class Monkey_lavu_cast : MonoBehaviour { virtual public IEnumerator start(int sLv){ return new Monkey.LavuCastGenerator(sLv, GetComponent<Monkey>()).GetEnumerator(); } }
 public class Monkey_upheaval : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, Vector3 tDir){ return new Monkey.UpheavalGenerator(mPos, tDir, GetComponent<Monkey>()).GetEnumerator(); } }
 public class Monkey_upheaval0 : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos){ return new Monkey.Upheaval0Generator(mPos, GetComponent<Monkey>()).GetEnumerator(); } }
 public class Monkey_mikeBlink1 : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, Vector3 tDir){ return new Monkey.MikeBlink1Generator(mPos, tDir, GetComponent<Monkey>()).GetEnumerator(); } }
@@ -43,9 +43,9 @@ public class MonkeyPhoenixArmorBlazingForm : MonoBehaviour { virtual public IEnu
 public class MonkeyPhoenixArmorBlazingForm0 : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos){ return new Monkey.BlazingForm0Generator(mPos, GetComponent<Monkey>()).GetEnumerator(); } }
 public class MonkeyGadinaArmorCast : MonoBehaviour { virtual public IEnumerator start(){ return new Monkey.EarthFormGenerator(GetComponent<Monkey>()).GetEnumerator(); } }
 public class MonkeyGadinaArmorNAttack1 : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, Vector3 tDir){ return new Monkey.GadinaAttackGenerator(mPos, tDir, GetComponent<Monkey>()).GetEnumerator(); } }
-public class MonkeyGadinaArmorNAttack2 : MonoBehaviour { virtual public IEnumerator start(){ return new Monkey.bjl(GetComponent<Monkey>()).GetEnumerator(); } }
-public class MonkeyGadinaArmorNAttack3 : MonoBehaviour { virtual public IEnumerator start(){ return new Monkey.bjn(GetComponent<Monkey>()).GetEnumerator(); } }
-public class MonkeyGadinaArmorSentinalGuard : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, Vector3 tDir){ return new Monkey.bjp(mPos, tDir, GetComponent<Monkey>()).GetEnumerator(); } }
-public class MonkeyGadinaArmorSentinalGuard0 : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos){ return new Monkey.bjr(mPos, GetComponent<Monkey>()).GetEnumerator(); } }
-public class MonkeyVolcanicEruptionCast : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos){ return new Monkey.bjt(mPos, GetComponent<Monkey>()).GetEnumerator(); } }
-public class MonkeySummonGaosCast : MonoBehaviour { virtual public IEnumerator start(){ return new Monkey.bjv(GetComponent<Monkey>()).GetEnumerator(); } }
+public class MonkeyGadinaArmorNAttack2 : MonoBehaviour { virtual public IEnumerator start(){ return new Monkey.GadinaArmorNAttack2Generator(GetComponent<Monkey>()).GetEnumerator(); } }
+public class MonkeyGadinaArmorNAttack3 : MonoBehaviour { virtual public IEnumerator start(){ return new Monkey.GadinaArmorNAttack3Generator(GetComponent<Monkey>()).GetEnumerator(); } }
+public class MonkeyGadinaArmorSentinalGuard : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos, Vector3 tDir){ return new Monkey.GadinaArmorSentinalGuardGenerator(mPos, tDir, GetComponent<Monkey>()).GetEnumerator(); } }
+public class MonkeyGadinaArmorSentinalGuard0 : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos){ return new Monkey.GadinaArmorSentinalGuard0Generator(mPos, GetComponent<Monkey>()).GetEnumerator(); } }
+public class MonkeyVolcanicEruptionCast : MonoBehaviour { virtual public IEnumerator start(Vector3 mPos){ return new Monkey.VolcanicEruptionCastGenerator(mPos, GetComponent<Monkey>()).GetEnumerator(); } }
+public class MonkeySummonGaosCast : MonoBehaviour { virtual public IEnumerator start(){ return new Monkey.SummonGaosCastGenerator(GetComponent<Monkey>()).GetEnumerator(); } }
