@@ -17,29 +17,29 @@ public partial class Wolf : MonoBehaviour {
                     case 2:
                         // Stops early if another action or command replaced this cast during the
                         // wait, so the buff is only applied when the skill was not interrupted.
-                        if (adtg.mChar.actionState != "attack" || adtg.mChar.myCommand != "holyArmor") {
+                        if (self.mChar.actionState != "attack" || self.mChar.myCommand != "holyArmor") {
                             return false;
                         }
                         // The motion blur is added only on the screen of the local player's own
                         // character.
-                        if (adtg.gameObject == Game.mPlayer) {
-                            adtb = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-                            adtb.AddMotionBlur(1.0f, 2.0f, 2.0f, new Vector4(0.5f, 0.5f, 0.0f, 0.0f), "burstMask", new Vector4(0.0f, 0.2f, 0.0f, 0.2f));
+                        if (self.gameObject == Game.mPlayer) {
+                            cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                            cameraEffect.AddMotionBlur(1.0f, 2.0f, 2.0f, new Vector4(0.5f, 0.5f, 0.0f, 0.0f), "burstMask", new Vector4(0.0f, 0.2f, 0.0f, 0.2f));
                         }
                         // Only the owning client sends the status RPC, so the buff is applied once
                         // across the network and not once per client.
-                        if (adtg.mChar.isMine) {
+                        if (self.mChar.isMine) {
                             if (CharacterData.current.Type == "Wolf") {
                                 // The armor value comes from the item in equipment slot 1: its
                                 // base att[1] plus the instance's own att[1]. For example, a base
                                 // of 30 and an instance bonus of 12 give 42.
-                                adtc = ItemData.getItemData(CharacterData.current.equipment[1].name);
-                                if (adtc != null) {
-                                    adtd = adtc.att[1] + CharacterData.current.equipment[1].att[1];
+                                weaponItem = ItemData.getItemData(CharacterData.current.equipment[1].name);
+                                if (weaponItem != null) {
+                                    weaponAttack = weaponItem.att[1] + CharacterData.current.equipment[1].att[1];
                                     // Zero or negative totals add no status, so an item without
                                     // that attribute gives no buff.
-                                    if (!(adtd <= 0f)) {
-                                        adtg.mChar.RPC_AddStatus("holyArmor", 5, adtg.mChar.chaAdjust(24), (int)adtd, adtg.mChar.ActorNr);
+                                    if (!(weaponAttack <= 0f)) {
+                                        self.mChar.RPC_AddStatus("holyArmor", 5, self.mChar.chaAdjust(24), (int)weaponAttack, self.mChar.ActorNr);
                                     }
                                 }
                             }
@@ -48,17 +48,17 @@ public partial class Wolf : MonoBehaviour {
                     case 3:
                         // Resets to standby only if this skill still owns the action; a newer
                         // command that took over is left untouched.
-                        if ((adtg.mChar.actionState == "attack") && (adtg.mChar.myCommand == "holyArmor")) {
-                            adtg.mChar.actionState = "standby";
-                            adtg.mChar.actionTime = Time.time;
-                            adtg.mChar.myCommand = "none";
+                        if ((self.mChar.actionState == "attack") && (self.mChar.myCommand == "holyArmor")) {
+                            self.mChar.actionState = "standby";
+                            self.mChar.actionTime = Time.time;
+                            self.mChar.myCommand = "none";
                             // On remote copies the network interpolation targets are set to the
                             // current transform, so the character does not snap back toward stale
                             // positions after the skill.
-                            if (!adtg.mChar.isMine) {
-                                adtg.mChar.nPosition = adtg.mTransform.position;
-                                adtg.mChar.oPosition = adtg.mTransform.position;
-                                adtg.mChar.nDirection = adtg.mTransform.forward;
+                            if (!self.mChar.isMine) {
+                                self.mChar.nPosition = self.mTransform.position;
+                                self.mChar.oPosition = self.mTransform.position;
+                                self.mChar.nDirection = self.mTransform.forward;
                             }
                         }
                         // Marks the routine as finished, so later calls land in case 1 and return
@@ -66,28 +66,28 @@ public partial class Wolf : MonoBehaviour {
                         YieldDefault(1);
                         return false;
                     default:
-                        adtg.mChar.actionState = "attack";
-                        adtg.mChar.actionTime = Time.time;
-                        adtg.mChar.myCommand = "holyArmor";
+                        self.mChar.actionState = "attack";
+                        self.mChar.actionTime = Time.time;
+                        self.mChar.myCommand = "holyArmor";
                         // The cooldown is skipped only when the character has skill 0x1af and
                         // getDoubleArt() returns false.
-                        if (adtg.getDoubleArt() || !adtg.mChar.hasSkill(0x1af)) {
-                            adtg.mChar.addTimeOut("holyArmor", adtg.mChar.agiAdjust(240f));
+                        if (self.getDoubleArt() || !self.mChar.hasSkill(0x1af)) {
+                            self.mChar.addTimeOut("holyArmor", self.mChar.agiAdjust(240f));
                         }
                         // Snaps to the position and facing sent with the cast, so every client
                         // starts the skill from the same pose. vFlat keeps the look target level.
-                        adtg.mTransform.position = adte;
-                        adtg.mTransform.LookAt(adte + Math.vFlat(adtf));
-                        adtg.animation.Rewind();
-                        adtg.PlayAnimation("darkEdge", 0.2f);
-                        adtg.animation.wrapMode = WrapMode.Once;
-                        adtg.mChar.vMovement = adtg.mTransform.forward;
+                        self.mTransform.position = position;
+                        self.mTransform.LookAt(position + Math.vFlat(direction));
+                        self.animation.Rewind();
+                        self.PlayAnimation("darkEdge", 0.2f);
+                        self.animation.wrapMode = WrapMode.Once;
+                        self.mChar.vMovement = self.mTransform.forward;
                         // Zero move speed keeps the character in place for the whole skill.
-                        adtg.mChar.moveSpeed = 0.0f;
+                        self.mChar.moveSpeed = 0.0f;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
                             // Voices play for the own character, or, in game types above 4, for
                             // characters whose original layer minus 7 equals the local team.
-                            if (adtg.mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == (adtg.mChar.mOriginalLayer - 7))) {
+                            if (self.mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == (self.mChar.mOriginalLayer - 7))) {
                                 if (UnityEngine.Random.Range(0, 2) == 0) {
                                     PlayFirstVoice();
                                 } else {
@@ -97,11 +97,11 @@ public partial class Wolf : MonoBehaviour {
                         }
                         // The effect prefab is loaded on first use and cached on the Wolf instance
                         // for later casts.
-                        if (!adtg.gameObject_50) {
-                            adtg.gameObject_50 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/holyArmor_ring", typeof(GameObject));
+                        if (!self.holyArmorRingEffect) {
+                            self.holyArmorRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/holyArmor_ring", typeof(GameObject));
                         }
-                        if (adtg.gameObject_50) {
-                            adtg.mChar.createEffect(adtg.gameObject_50, adtg.mTransform.position, adtg.mTransform.rotation);
+                        if (self.holyArmorRingEffect) {
+                            self.mChar.createEffect(self.holyArmorRingEffect, self.mTransform.position, self.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find holyArmor_ring effect");
                         }
@@ -113,21 +113,21 @@ public partial class Wolf : MonoBehaviour {
             /// and logs an error if the clip is missing.
             /// </summary>
             private void PlayFirstVoice() {
-                if (!adtg.audioClip_61) {
-                    adtg.audioClip_61 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holyArmor1", typeof(AudioClip));
+                if (!self.holyArmorVoice1) {
+                    self.holyArmorVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holyArmor1", typeof(AudioClip));
                 }
-                if (adtg.audioClip_61) {
-                    adtg.audio.PlayOneShot(adtg.audioClip_61, adtg.mChar.isMine ? 1f : 0.75f);
+                if (self.holyArmorVoice1) {
+                    self.audio.PlayOneShot(self.holyArmorVoice1, self.mChar.isMine ? 1f : 0.75f);
                 } else {
                     Debug.LogError("Cannot find holyArmor1 voice");
                 }
             }
             private void PlaySecondVoice() {
-                if (!adtg.audioClip_62) {
-                    adtg.audioClip_62 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holyArmor2", typeof(AudioClip));
+                if (!self.holyArmorVoice2) {
+                    self.holyArmorVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holyArmor2", typeof(AudioClip));
                 }
-                if (adtg.audioClip_62) {
-                    adtg.audio.PlayOneShot(adtg.audioClip_62, adtg.mChar.isMine ? 1f : 0.75f);
+                if (self.holyArmorVoice2) {
+                    self.audio.PlayOneShot(self.holyArmorVoice2, self.mChar.isMine ? 1f : 0.75f);
                 } else {
                     Debug.LogError("Cannot find holyArmor2 voice");
                 }
@@ -252,11 +252,11 @@ public partial class Wolf : MonoBehaviour {
                                 }
                             }
                         }
-                        if (!self.gameObject_51) {
-                            self.gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artBreaker_ring", typeof(GameObject));
+                        if (!self.artBreakerRingEffect) {
+                            self.artBreakerRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artBreaker_ring", typeof(GameObject));
                         }
-                        if (self.gameObject_51) {
-                            self.mChar.createEffect(self.gameObject_51, self.mTransform.position, self.mTransform.rotation);
+                        if (self.artBreakerRingEffect) {
+                            self.mChar.createEffect(self.artBreakerRingEffect, self.mTransform.position, self.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find artBreaker_ring Effect");
                         }
@@ -270,21 +270,21 @@ public partial class Wolf : MonoBehaviour {
                 }
             }
             private void PlayFirstVoice() {
-                if (!self.audioClip_63) {
-                    self.audioClip_63 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artBreaker1", typeof(AudioClip));
+                if (!self.artBreakerVoice1) {
+                    self.artBreakerVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artBreaker1", typeof(AudioClip));
                 }
-                if (self.audioClip_63) {
-                    self.audio.PlayOneShot(self.audioClip_63, self.mChar.isMine ? 1f : 0.75f);
+                if (self.artBreakerVoice1) {
+                    self.audio.PlayOneShot(self.artBreakerVoice1, self.mChar.isMine ? 1f : 0.75f);
                 } else {
                     Debug.LogError("Cannot find artBreaker1 voice");
                 }
             }
             private void PlaySecondVoice() {
-                if (!self.audioClip_64) {
-                    self.audioClip_64 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artBreaker2", typeof(AudioClip));
+                if (!self.artBreakerVoice2) {
+                    self.artBreakerVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artBreaker2", typeof(AudioClip));
                 }
-                if (self.audioClip_64) {
-                    self.audio.PlayOneShot(self.audioClip_64, self.mChar.isMine ? 1f : 0.75f);
+                if (self.artBreakerVoice2) {
+                    self.audio.PlayOneShot(self.artBreakerVoice2, self.mChar.isMine ? 1f : 0.75f);
                 } else {
                     Debug.LogError("Cannot find artBreaker2 voice");
                 }
@@ -340,11 +340,11 @@ public partial class Wolf : MonoBehaviour {
                         if (self.mChar.actionState != "attack" || self.mChar.myCommand != "mirrorBlade") {
                             return false;
                         }
-                        if (!self.gameObject_54) {
-                            self.gameObject_54 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_mirror", typeof(GameObject));
+                        if (!self.mirrorBladeMirrorEffect) {
+                            self.mirrorBladeMirrorEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_mirror", typeof(GameObject));
                         }
-                        if (self.gameObject_54) {
-                            self.mChar.createEffect(self.gameObject_54, self.mTransform.position, self.mTransform.rotation);
+                        if (self.mirrorBladeMirrorEffect) {
+                            self.mChar.createEffect(self.mirrorBladeMirrorEffect, self.mTransform.position, self.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find mirrorBlade_mirror effect");
                         }
@@ -425,11 +425,11 @@ public partial class Wolf : MonoBehaviour {
                                 }
                             }
                         }
-                        if (!self.gameObject_53) {
-                            self.gameObject_53 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_ring", typeof(GameObject));
+                        if (!self.mirrorBladeRingEffect) {
+                            self.mirrorBladeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_ring", typeof(GameObject));
                         }
-                        if (self.gameObject_53) {
-                            self.mChar.createEffect(self.gameObject_53, self.mTransform.position, self.mTransform.rotation);
+                        if (self.mirrorBladeRingEffect) {
+                            self.mChar.createEffect(self.mirrorBladeRingEffect, self.mTransform.position, self.mTransform.rotation);
                         } else {
                             Debug.LogError("Cannot find mirrorBlade_ring effect");
                         }
@@ -437,21 +437,21 @@ public partial class Wolf : MonoBehaviour {
                 }
             }
             private void PlayFirstVoice() {
-                if (!self.audioClip_65) {
-                    self.audioClip_65 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mirrorBlade1", typeof(AudioClip));
+                if (!self.mirrorBladeVoice1) {
+                    self.mirrorBladeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mirrorBlade1", typeof(AudioClip));
                 }
-                if (self.audioClip_65) {
-                    self.audio.PlayOneShot(self.audioClip_65, self.mChar.isMine ? 1f : 0.75f);
+                if (self.mirrorBladeVoice1) {
+                    self.audio.PlayOneShot(self.mirrorBladeVoice1, self.mChar.isMine ? 1f : 0.75f);
                 } else {
                     Debug.LogError("Cannot find mirrorBlade1 voice");
                 }
             }
             private void PlaySecondVoice() {
-                if (!self.audioClip_66) {
-                    self.audioClip_66 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mirrorBlade2", typeof(AudioClip));
+                if (!self.mirrorBladeVoice2) {
+                    self.mirrorBladeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mirrorBlade2", typeof(AudioClip));
                 }
-                if (self.audioClip_66) {
-                    self.audio.PlayOneShot(self.audioClip_66, self.mChar.isMine ? 1f : 0.75f);
+                if (self.mirrorBladeVoice2) {
+                    self.audio.PlayOneShot(self.mirrorBladeVoice2, self.mChar.isMine ? 1f : 0.75f);
                 } else {
                     Debug.LogError("Cannot find mirrorBlade2 voice");
                 }
@@ -464,16 +464,16 @@ public partial class Wolf : MonoBehaviour {
         /// Constructor arguments are the cast position, the direction and the Wolf instance, in
         /// that order.
         /// </summary>
-        internal Vector3 aduh;
-        internal Vector3 adui;
-        internal Wolf aduj;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal Wolf self;
         public FeralAssaultGenerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
-            aduh = mPos;
-            adui = tDir;
-            aduj = self_;
+            position = mPos;
+            direction = tDir;
+            self = self_;
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator() {
-            return new FeralAssaultEnumerator(aduh, adui, aduj);
+            return new FeralAssaultEnumerator(position, direction, self);
         }
         [Serializable]
         internal sealed partial class FeralAssaultEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
@@ -481,27 +481,27 @@ public partial class Wolf : MonoBehaviour {
             /// Per-run state for the stealer routine. The fields hold intermediate values that stay
             /// alive between yields.
             /// </summary>
-            internal int aduk;
-            internal UnityScript.Lang.Array adul;
-            internal CameraEffect adum;
-            internal UnityScript.Lang.Array adun;
-            internal int aduo;
-            internal int adup;
-            internal UnityScript.Lang.Array aduq;
-            internal GameObject adur;
-            internal Vector3 adus;
-            internal System.Collections.IEnumerator adut;
-            internal GameObject aduu;
-            internal Vector3 aduv;
-            internal CameraEffect aduw;
-            internal System.Collections.IEnumerator adux;
-            internal Vector3 aduy;
-            internal Vector3 aduz;
-            internal Wolf adva;
+            internal int passMask;
+            internal UnityScript.Lang.Array passedTargets;
+            internal CameraEffect cameraEffect;
+            internal UnityScript.Lang.Array struckTargets;
+            internal int tickCount;
+            internal int hitMask;
+            internal UnityScript.Lang.Array tickTargets;
+            internal GameObject tickTarget;
+            internal Vector3 tickHitPoint;
+            internal System.Collections.IEnumerator tickEnumerator;
+            internal GameObject blowTarget;
+            internal Vector3 blowHitPoint;
+            internal CameraEffect blowCameraEffect;
+            internal System.Collections.IEnumerator blowEnumerator;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal Wolf self;
             public FeralAssaultEnumerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
-                aduy = mPos;
-                aduz = tDir;
-                adva = self_;
+                position = mPos;
+                direction = tDir;
+                self = self_;
             }
         }
     }

@@ -52,13 +52,13 @@ public partial class Wolf : MonoBehaviour
 					// matching the local team value. Remote voices play at 75% volume.
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (adgv.mChar.isMine || ((Game.mGameType > 4 && Game.mTeam == adgv.mChar.mOriginalLayer - 7) ? true : false)))
 					{
-						if (!adgv.audioClip_6)
+						if (!adgv.nAttack4Voice)
 						{
-							adgv.audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack4", typeof(AudioClip));
+							adgv.nAttack4Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack4", typeof(AudioClip));
 						}
-						if ((bool)adgv.audioClip_6)
+						if ((bool)adgv.nAttack4Voice)
 						{
-							adgv.GetComponent<AudioSource>().PlayOneShot(adgv.audioClip_6, adgv.mChar.isMine ? 1f : 0.75f);
+							adgv.GetComponent<AudioSource>().PlayOneShot(adgv.nAttack4Voice, adgv.mChar.isMine ? 1f : 0.75f);
 						}
 						else
 						{
@@ -79,13 +79,13 @@ public partial class Wolf : MonoBehaviour
 					// Swing sounds are played only for the local player's own object.
 					if (adgv.gameObject == Game.mPlayer)
 					{
-						if (!adgv.audioClip_0)
+						if (!adgv.nAttack1Sound)
 						{
-							adgv.audioClip_0 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/nAttack1");
+							adgv.nAttack1Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/nAttack1");
 						}
-						if ((bool)adgv.audioClip_0)
+						if ((bool)adgv.nAttack1Sound)
 						{
-							adgv.GetComponent<AudioSource>().PlayOneShot(adgv.audioClip_0, 0.5f);
+							adgv.GetComponent<AudioSource>().PlayOneShot(adgv.nAttack1Sound, 0.5f);
 						}
 						else
 						{
@@ -109,13 +109,13 @@ public partial class Wolf : MonoBehaviour
 					// it, and a failed load is retried on the next swing.
 					if (adgj > 0)
 					{
-						if (!adgv.gameObject_0)
+						if (!adgv.darkEdge1Effect)
 						{
-							adgv.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/darkEdge1", typeof(GameObject));
+							adgv.darkEdge1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/darkEdge1", typeof(GameObject));
 						}
-						if ((bool)adgv.gameObject_0)
+						if ((bool)adgv.darkEdge1Effect)
 						{
-							UnityEngine.Object.Instantiate(adgv.gameObject_0, adgv.mTransform.position + adgv.mTransform.TransformDirection(0f, 1f, 1f), adgv.mTransform.rotation);
+							UnityEngine.Object.Instantiate(adgv.darkEdge1Effect, adgv.mTransform.position + adgv.mTransform.TransformDirection(0f, 1f, 1f), adgv.mTransform.rotation);
 						}
 						else
 						{
@@ -219,13 +219,13 @@ public partial class Wolf : MonoBehaviour
 					}
 					if (adgv.gameObject == Game.mPlayer)
 					{
-						if (!adgv.audioClip_2)
+						if (!adgv.nAttack3Sound)
 						{
-							adgv.audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/nAttack3", typeof(AudioClip));
+							adgv.nAttack3Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/nAttack3", typeof(AudioClip));
 						}
-						if ((bool)adgv.audioClip_2)
+						if ((bool)adgv.nAttack3Sound)
 						{
-							adgv.GetComponent<AudioSource>().PlayOneShot(adgv.audioClip_2, 0.5f);
+							adgv.GetComponent<AudioSource>().PlayOneShot(adgv.nAttack3Sound, 0.5f);
 						}
 						else
 						{
@@ -245,13 +245,13 @@ public partial class Wolf : MonoBehaviour
 					adgv.mChar.moveSpeed = 0f;
 					if (adgj > 0)
 					{
-						if (!adgv.gameObject_1)
+						if (!adgv.darkEdge2Effect)
 						{
-							adgv.gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/darkEdge2", typeof(GameObject));
+							adgv.darkEdge2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/darkEdge2", typeof(GameObject));
 						}
-						if ((bool)adgv.gameObject_1)
+						if ((bool)adgv.darkEdge2Effect)
 						{
-							UnityEngine.Object.Instantiate(adgv.gameObject_1, adgv.mTransform.position + adgv.mTransform.TransformDirection(0f, 1f, 1f), adgv.mTransform.rotation);
+							UnityEngine.Object.Instantiate(adgv.darkEdge2Effect, adgv.mTransform.position + adgv.mTransform.TransformDirection(0f, 1f, 1f), adgv.mTransform.rotation);
 						}
 						else
 						{
@@ -449,13 +449,13 @@ public partial class Wolf : MonoBehaviour
 				case 1:
 					return false;
 				default:
-					if (!wolf.gameObject_2)
+					if (!wolf.doubleArtEffect)
 					{
-						wolf.gameObject_2 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/doubleArt", typeof(GameObject));
+						wolf.doubleArtEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/doubleArt", typeof(GameObject));
 					}
-					if ((bool)wolf.gameObject_2)
+					if ((bool)wolf.doubleArtEffect)
 					{
-						UnityEngine.Object.Instantiate(wolf.gameObject_2, wolf.mTransform.position, wolf.mTransform.rotation);
+						UnityEngine.Object.Instantiate(wolf.doubleArtEffect, wolf.mTransform.position, wolf.mTransform.rotation);
 					}
 					else
 					{
@@ -465,13 +465,13 @@ public partial class Wolf : MonoBehaviour
 					// Without the skill the routine ends after the doubleArt effect.
 					if (wolf.mChar.hasSkill(431))
 					{
-						if (!wolf.gameObject_3)
+						if (!wolf.sublimeArtRingEffect)
 						{
-							wolf.gameObject_3 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/sublimeArt_ring", typeof(GameObject));
+							wolf.sublimeArtRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/sublimeArt_ring", typeof(GameObject));
 						}
-						if ((bool)wolf.gameObject_3)
+						if ((bool)wolf.sublimeArtRingEffect)
 						{
-							UnityEngine.Object.Instantiate(wolf.gameObject_3, wolf.mTransform.position, wolf.mTransform.rotation);
+							UnityEngine.Object.Instantiate(wolf.sublimeArtRingEffect, wolf.mTransform.position, wolf.mTransform.rotation);
 						}
 						else
 						{
@@ -562,13 +562,13 @@ public partial class Wolf : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!wolf.audioClip_10)
+							if (!wolf.chargeVoice1)
 							{
-								wolf.audioClip_10 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/charge1", typeof(AudioClip));
+								wolf.chargeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/charge1", typeof(AudioClip));
 							}
-							if ((bool)wolf.audioClip_10)
+							if ((bool)wolf.chargeVoice1)
 							{
-								wolf.GetComponent<AudioSource>().PlayOneShot(wolf.audioClip_10, wolf.mChar.isMine ? 1f : 0.75f);
+								wolf.GetComponent<AudioSource>().PlayOneShot(wolf.chargeVoice1, wolf.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -577,13 +577,13 @@ public partial class Wolf : MonoBehaviour
 						}
 						else
 						{
-							if (!wolf.audioClip_11)
+							if (!wolf.chargeVoice2)
 							{
-								wolf.audioClip_11 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/charge2", typeof(AudioClip));
+								wolf.chargeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/charge2", typeof(AudioClip));
 							}
-							if ((bool)wolf.audioClip_11)
+							if ((bool)wolf.chargeVoice2)
 							{
-								wolf.GetComponent<AudioSource>().PlayOneShot(wolf.audioClip_11, wolf.mChar.isMine ? 1f : 0.75f);
+								wolf.GetComponent<AudioSource>().PlayOneShot(wolf.chargeVoice2, wolf.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -612,13 +612,13 @@ public partial class Wolf : MonoBehaviour
 						// Charge sounds and rings are shown only in game types above 4.
 						if (Game.mGameType > 4)
 						{
-							if (!wolf.audioClip_7)
+							if (!wolf.cAttack1Sound)
 							{
-								wolf.audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/cAttack1", typeof(AudioClip));
+								wolf.cAttack1Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/cAttack1", typeof(AudioClip));
 							}
-							if ((bool)wolf.audioClip_7)
+							if ((bool)wolf.cAttack1Sound)
 							{
-								wolf.GetComponent<AudioSource>().PlayOneShot(wolf.audioClip_7);
+								wolf.GetComponent<AudioSource>().PlayOneShot(wolf.cAttack1Sound);
 							}
 							else
 							{
@@ -640,13 +640,13 @@ public partial class Wolf : MonoBehaviour
 							// it stays silent.
 							if (chargeCount < 2)
 							{
-								if (!wolf.audioClip_8)
+								if (!wolf.cAttack2Sound)
 								{
-									wolf.audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/cAttack2", typeof(AudioClip));
+									wolf.cAttack2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/cAttack2", typeof(AudioClip));
 								}
-								if ((bool)wolf.audioClip_8)
+								if ((bool)wolf.cAttack2Sound)
 								{
-									wolf.GetComponent<AudioSource>().PlayOneShot(wolf.audioClip_8);
+									wolf.GetComponent<AudioSource>().PlayOneShot(wolf.cAttack2Sound);
 								}
 								else
 								{
@@ -655,26 +655,26 @@ public partial class Wolf : MonoBehaviour
 							}
 							else if (chargeCount < 12 || chargeLv < 4)
 							{
-								if (!wolf.audioClip_9)
+								if (!wolf.cAttack3Sound)
 								{
-									wolf.audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/cAttack3", typeof(AudioClip));
+									wolf.cAttack3Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/cAttack3", typeof(AudioClip));
 								}
-								if ((bool)wolf.audioClip_9)
+								if ((bool)wolf.cAttack3Sound)
 								{
-									wolf.GetComponent<AudioSource>().PlayOneShot(wolf.audioClip_9);
+									wolf.GetComponent<AudioSource>().PlayOneShot(wolf.cAttack3Sound);
 								}
 								else
 								{
 									Debug.LogError("Cannot find cAttack3_Fx Sound");
 								}
 							}
-							if (!wolf.gameObject_4)
+							if (!wolf.cAttack1RingEffect)
 							{
-								wolf.gameObject_4 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring", typeof(GameObject));
+								wolf.cAttack1RingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring", typeof(GameObject));
 							}
-							if ((bool)wolf.gameObject_4)
+							if ((bool)wolf.cAttack1RingEffect)
 							{
-								UnityEngine.Object.Instantiate(wolf.gameObject_4, wolf.mTransform.position, Quaternion.identity);
+								UnityEngine.Object.Instantiate(wolf.cAttack1RingEffect, wolf.mTransform.position, Quaternion.identity);
 							}
 							else
 							{
@@ -685,13 +685,13 @@ public partial class Wolf : MonoBehaviour
 							// 7 ticks at level 2 shows ring2, not ring3.
 							if (chargeCount >= 12 && chargeLv >= 4)
 							{
-								if (!wolf.gameObject_47)
+								if (!wolf.skySlasherRingEffect)
 								{
-									wolf.gameObject_47 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/skySlasher_ring", typeof(GameObject));
+									wolf.skySlasherRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/skySlasher_ring", typeof(GameObject));
 								}
-								if ((bool)wolf.gameObject_47)
+								if ((bool)wolf.skySlasherRingEffect)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_47, wolf.mTransform.position, Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.skySlasherRingEffect, wolf.mTransform.position, Quaternion.identity);
 								}
 								else
 								{
@@ -700,13 +700,13 @@ public partial class Wolf : MonoBehaviour
 							}
 							else if (chargeCount >= 6 && chargeLv >= 3)
 							{
-								if (!wolf.gameObject_7)
+								if (!wolf.cAttack1Ring3Effect)
 								{
-									wolf.gameObject_7 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring3", typeof(GameObject));
+									wolf.cAttack1Ring3Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring3", typeof(GameObject));
 								}
-								if ((bool)wolf.gameObject_7)
+								if ((bool)wolf.cAttack1Ring3Effect)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_7, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.cAttack1Ring3Effect, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
 								}
 								else
 								{
@@ -715,13 +715,13 @@ public partial class Wolf : MonoBehaviour
 							}
 							else if (chargeCount >= 4 && chargeLv >= 2)
 							{
-								if (!wolf.gameObject_6)
+								if (!wolf.cAttack1Ring2Effect)
 								{
-									wolf.gameObject_6 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring2", typeof(GameObject));
+									wolf.cAttack1Ring2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring2", typeof(GameObject));
 								}
-								if ((bool)wolf.gameObject_6)
+								if ((bool)wolf.cAttack1Ring2Effect)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_6, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.cAttack1Ring2Effect, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
 								}
 								else
 								{
@@ -730,13 +730,13 @@ public partial class Wolf : MonoBehaviour
 							}
 							else if (chargeCount >= 2)
 							{
-								if (!wolf.gameObject_5)
+								if (!wolf.cAttack1Ring1Effect)
 								{
-									wolf.gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring1", typeof(GameObject));
+									wolf.cAttack1Ring1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/cAttack1_ring1", typeof(GameObject));
 								}
-								if ((bool)wolf.gameObject_5)
+								if ((bool)wolf.cAttack1Ring1Effect)
 								{
-									UnityEngine.Object.Instantiate(wolf.gameObject_5, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
+									UnityEngine.Object.Instantiate(wolf.cAttack1Ring1Effect, wolf.mTransform.position + new Vector3(0f, 0.15f, 0f), Quaternion.identity);
 								}
 								else
 								{

@@ -29,32 +29,32 @@ public partial class Wolf : MonoBehaviour
 		if(mChar.hasSkill(403))
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!audioClip_37)	audioClip_37 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bloodFang1", typeof(AudioClip)) as AudioClip;
-			if(audioClip_37)	audio.PlayOneShot(audioClip_37, mChar.isMine ? 1 : 0.75f);
+			if(!bloodFangVoice1)	bloodFangVoice1 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bloodFang1", typeof(AudioClip)) as AudioClip;
+			if(bloodFangVoice1)	audio.PlayOneShot(bloodFangVoice1, mChar.isMine ? 1 : 0.75f);
 			else	Debug.LogError("Cannot find bloodFang1 voice");
 		}
 		else
 		{
-			if(!audioClip_38)	audioClip_38 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bloodFang2", typeof(AudioClip)) as AudioClip;
-			if(audioClip_38)	audio.PlayOneShot(audioClip_38, mChar.isMine ? 1 : 0.75f);
+			if(!bloodFangVoice2)	bloodFangVoice2 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bloodFang2", typeof(AudioClip)) as AudioClip;
+			if(bloodFangVoice2)	audio.PlayOneShot(bloodFangVoice2, mChar.isMine ? 1 : 0.75f);
 			else	Debug.LogError("Cannot find bloodFang2 voice");
 		}
 		else
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!audioClip_35)	audioClip_35 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeFang1", typeof(AudioClip)) as AudioClip;
-			if(audioClip_35)	audio.PlayOneShot(audioClip_35, mChar.isMine ? 1 : 0.75f);
+			if(!bladeFangVoice1)	bladeFangVoice1 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeFang1", typeof(AudioClip)) as AudioClip;
+			if(bladeFangVoice1)	audio.PlayOneShot(bladeFangVoice1, mChar.isMine ? 1 : 0.75f);
 			else	Debug.LogError("Cannot find bladeFang1 voice");
 		}
 		else
 		{
-			if(!audioClip_36)	audioClip_36 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeFang2", typeof(AudioClip)) as AudioClip;
-			if(audioClip_36)	audio.PlayOneShot(audioClip_36, mChar.isMine ? 1 : 0.75f);
+			if(!bladeFangVoice2)	bladeFangVoice2 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeFang2", typeof(AudioClip)) as AudioClip;
+			if(bladeFangVoice2)	audio.PlayOneShot(bladeFangVoice2, mChar.isMine ? 1 : 0.75f);
 			else	Debug.LogError("Cannot find bladeFang2 voice");
 		}
 
-		if(!gameObject_32)	gameObject_32 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_ring", typeof(GameObject)) as GameObject;
-		if(gameObject_32)	mChar.createEffect(gameObject_32, transform.position, transform.rotation);
+		if(!bladeFangRingEffect)	bladeFangRingEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_ring", typeof(GameObject)) as GameObject;
+		if(bladeFangRingEffect)	mChar.createEffect(bladeFangRingEffect, transform.position, transform.rotation);
 		else	Debug.LogError("Cannot find grandCross Effect");
 
 		yield return new WaitForSeconds(0.5f);
@@ -67,14 +67,14 @@ public partial class Wolf : MonoBehaviour
 		Instantiate(dust_forward, transform.position, transform.rotation);
 		if(!mChar.hasSkill(403))
 		{
-			if(!gameObject_33)	gameObject_33 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_underSlash", typeof(GameObject)) as GameObject;
-			if(gameObject_33)	mChar.createEffect(gameObject_33, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
+			if(!bladeFangUnderSlashEffect)	bladeFangUnderSlashEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_underSlash", typeof(GameObject)) as GameObject;
+			if(bladeFangUnderSlashEffect)	mChar.createEffect(bladeFangUnderSlashEffect, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
 			else	Debug.LogError("Cannot find bladeFang_underSlash Effect");
 		}
 		else
 		{
-			if(!gameObject_35)	gameObject_35 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bloodFang_underSlash", typeof(GameObject)) as GameObject;
-			if(gameObject_35)	mChar.createEffect(gameObject_35, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
+			if(!bloodFangUnderSlashEffect)	bloodFangUnderSlashEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bloodFang_underSlash", typeof(GameObject)) as GameObject;
+			if(bloodFangUnderSlashEffect)	mChar.createEffect(bloodFangUnderSlashEffect, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
 			else	Debug.LogError("Cannot find bloodFang_underSlash Effect");
 		}
 		yield return new WaitForSeconds(0.2f);
@@ -123,14 +123,14 @@ public partial class Wolf : MonoBehaviour
 			Instantiate(dust_forward, transform.position, transform.rotation);
 			if(!mChar.hasSkill(403))
 			{
-				if(!gameObject_34)	gameObject_34 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_upperSlash", typeof(GameObject)) as GameObject;
-				if(gameObject_34)	mChar.createEffect(gameObject_34, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
+				if(!bladeFangUpperSlashEffect)	bladeFangUpperSlashEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_upperSlash", typeof(GameObject)) as GameObject;
+				if(bladeFangUpperSlashEffect)	mChar.createEffect(bladeFangUpperSlashEffect, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
 				else	Debug.LogError("Cannot find bladeFang_upperSlash Effect");
 			}
 			else
 			{
-				if(!gameObject_36)	gameObject_36 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bloodFang_upperSlash", typeof(GameObject)) as GameObject;
-				if(gameObject_36)	mChar.createEffect(gameObject_36, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
+				if(!bloodFangUpperSlashEffect)	bloodFangUpperSlashEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bloodFang_upperSlash", typeof(GameObject)) as GameObject;
+				if(bloodFangUpperSlashEffect)	mChar.createEffect(bloodFangUpperSlashEffect, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
 				else	Debug.LogError("Cannot find bloodFang_upperSlash Effect");
 			}
 			wave ++;
@@ -164,14 +164,14 @@ public partial class Wolf : MonoBehaviour
 			if(mChar.actionState != "attack" || mChar.myCommand != "bladeFang")	yield break;
 			if(!mChar.hasSkill(403))
 			{
-				if(!gameObject_33)	gameObject_33 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_underSlash", typeof(GameObject)) as GameObject;
-				if(gameObject_33)	mChar.createEffect(gameObject_33, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
+				if(!bladeFangUnderSlashEffect)	bladeFangUnderSlashEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeFang_underSlash", typeof(GameObject)) as GameObject;
+				if(bladeFangUnderSlashEffect)	mChar.createEffect(bladeFangUnderSlashEffect, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
 				else	Debug.LogError("Cannot find bladeFang_underSlash Effect");
 			}
 			else
 			{
-				if(!gameObject_35)	gameObject_35 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bloodFang_underSlash", typeof(GameObject)) as GameObject;
-				if(gameObject_35)	mChar.createEffect(gameObject_35, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
+				if(!bloodFangUnderSlashEffect)	bloodFangUnderSlashEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bloodFang_underSlash", typeof(GameObject)) as GameObject;
+				if(bloodFangUnderSlashEffect)	mChar.createEffect(bloodFangUnderSlashEffect, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
 				else	Debug.LogError("Cannot find bloodFang_underSlash Effect");
 			}
 			wave ++;
@@ -238,14 +238,14 @@ public partial class Wolf : MonoBehaviour
 		if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7))
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!audioClip_39)	audioClip_39 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/provoke1", typeof(AudioClip)) as AudioClip;
-			if(audioClip_39)	audio.PlayOneShot(audioClip_39, mChar.isMine ? 1 : 0.75f);
+			if(!provokeVoice1)	provokeVoice1 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/provoke1", typeof(AudioClip)) as AudioClip;
+			if(provokeVoice1)	audio.PlayOneShot(provokeVoice1, mChar.isMine ? 1 : 0.75f);
 			else	Debug.LogError("Cannot find provoke1 voice");
 		}
 		else
 		{
-			if(!audioClip_40)	audioClip_40 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/provoke2", typeof(AudioClip)) as AudioClip;
-			if(audioClip_40)	audio.PlayOneShot(audioClip_40, mChar.isMine ? 1 : 0.75f);
+			if(!provokeVoice2)	provokeVoice2 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/provoke2", typeof(AudioClip)) as AudioClip;
+			if(provokeVoice2)	audio.PlayOneShot(provokeVoice2, mChar.isMine ? 1 : 0.75f);
 			else	Debug.LogError("Cannot find provoke2 voice");
 		}
 

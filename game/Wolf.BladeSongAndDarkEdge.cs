@@ -15,64 +15,64 @@ public partial class Wolf : MonoBehaviour
                 {
                     case 0:
                     default:
-                        adqd.mChar.actionState = "attack";
-                        adqd.mChar.actionTime = Time.time;
-                        adqd.mChar.myCommand = "feralStrike";
+                        wolf.mChar.actionState = "attack";
+                        wolf.mChar.actionTime = Time.time;
+                        wolf.mChar.myCommand = "feralStrike";
                         // getDoubleArt adds an extra timeout for this ability, scaled by agility,
                         // on top of whatever cooldown handling happens elsewhere.
-                        if (adqd.getDoubleArt())
+                        if (wolf.getDoubleArt())
                         {
-                            adqd.mChar.addTimeOut("feralStrike", adqd.mChar.agiAdjust(30.0f));
+                            wolf.mChar.addTimeOut("feralStrike", wolf.mChar.agiAdjust(30.0f));
                         }
 
                         // The hero snaps to the position given with the command and turns to face
                         // the flattened direction, so every client starts the attack from the same
                         // pose.
-                        adqd.mTransform.position = adqa;
-                        adqd.mTransform.LookAt((adqa + Math.vFlat(adqb)));
-                        adqd.animation.Rewind();
-                        adqd.PlayAnimation("feralStrike", 0.0f);
-                        adqd.animation.wrapMode = WrapMode.Once;
-                        adqd.mChar.vMovement = adqd.mTransform.forward;
-                        adqd.mChar.moveSpeed = 0.0f;
+                        wolf.mTransform.position = position;
+                        wolf.mTransform.LookAt((position + Math.vFlat(direction)));
+                        wolf.animation.Rewind();
+                        wolf.PlayAnimation("feralStrike", 0.0f);
+                        wolf.animation.wrapMode = WrapMode.Once;
+                        wolf.mChar.vMovement = wolf.mTransform.forward;
+                        wolf.mChar.moveSpeed = 0.0f;
                         // Clears the lock status for this level before the dash begins.
-                        adqd.mChar.removeLockStatus(adqc);
+                        wolf.mChar.removeLockStatus(skillLevel);
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                         {
                             // Voices play for the owner, and in game types above 4 also for allies
                             // on the same team, compared through mOriginalLayer - 7. Others don't
                             // hear them. Voices are played quieter, at 0.75, when the hero is not
                             // the local player's own.
-                            if (adqd.mChar.isMine || Game.mGameType > 4 && Game.mTeam == adqd.mChar.mOriginalLayer - 7)
+                            if (wolf.mChar.isMine || Game.mGameType > 4 && Game.mTeam == wolf.mChar.mOriginalLayer - 7)
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
                                     // Each clip or effect is loaded from Resources the first time
                                     // it is needed and cached on the Wolf. A missing asset is only
                                     // logged, and the ability goes on without it.
-                                    if (!(bool)adqd.audioClip_46)
-                                        adqd.audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/feralStrike1", typeof(AudioClip));
-                                    if ((bool)adqd.audioClip_46)
-                                        adqd.audio.PlayOneShot(adqd.audioClip_46, (!adqd.mChar.isMine) ? 0.75f : 1.0f);
+                                    if (!(bool)wolf.feralStrikeVoice1)
+                                        wolf.feralStrikeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/feralStrike1", typeof(AudioClip));
+                                    if ((bool)wolf.feralStrikeVoice1)
+                                        wolf.audio.PlayOneShot(wolf.feralStrikeVoice1, (!wolf.mChar.isMine) ? 0.75f : 1.0f);
                                     else
                                         Debug.LogError("Cannot find feralStrike1 voice");
                                 }
                                 else
                                 {
-                                    if (!(bool)adqd.audioClip_47)
-                                        adqd.audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/feralStrike2", typeof(AudioClip));
-                                    if ((bool)adqd.audioClip_47)
-                                        adqd.audio.PlayOneShot(adqd.audioClip_47, (!adqd.mChar.isMine) ? 0.75f : 1.0f);
+                                    if (!(bool)wolf.feralStrikeVoice2)
+                                        wolf.feralStrikeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/feralStrike2", typeof(AudioClip));
+                                    if ((bool)wolf.feralStrikeVoice2)
+                                        wolf.audio.PlayOneShot(wolf.feralStrikeVoice2, (!wolf.mChar.isMine) ? 0.75f : 1.0f);
                                     else
                                         Debug.LogError("Cannot find feralStrike2 voice");
                                 }
                             }
                         }
 
-                        if (!(bool)adqd.gameObject_40)
-                            adqd.gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike_ring", typeof(GameObject));
-                        if ((bool)adqd.gameObject_40)
-                            UnityEngine.Object.Instantiate(adqd.gameObject_40, adqd.mTransform.position, adqd.mTransform.rotation);
+                        if (!(bool)wolf.feralStrikeRingEffect)
+                            wolf.feralStrikeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike_ring", typeof(GameObject));
+                        if ((bool)wolf.feralStrikeRingEffect)
+                            UnityEngine.Object.Instantiate(wolf.feralStrikeRingEffect, wolf.mTransform.position, wolf.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find feralStrike_ring effect");
                         // Wind-up timing: 0.30 s, then the dash at speed 16 for 0.30 s, slowing to
@@ -85,121 +85,121 @@ public partial class Wolf : MonoBehaviour
                         // action's speed or state. In this ability, unlike the other two, the
                         // remaining states still run after an interruption; they just skip the
                         // guarded writes.
-                        if (adqd.mChar.actionState == "attack" && adqd.mChar.myCommand == "feralStrike")
-                            adqd.mChar.moveSpeed = 16.0f;
-                        if (!(bool)adqd.gameObject_39)
-                            adqd.gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike", typeof(GameObject));
-                        if ((bool)adqd.gameObject_39)
-                            adqd.mChar.createEffect(adqd.gameObject_39, adqd.mTransform.position, adqd.mTransform.rotation);
+                        if (wolf.mChar.actionState == "attack" && wolf.mChar.myCommand == "feralStrike")
+                            wolf.mChar.moveSpeed = 16.0f;
+                        if (!(bool)wolf.feralStrikeEffect)
+                            wolf.feralStrikeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike", typeof(GameObject));
+                        if ((bool)wolf.feralStrikeEffect)
+                            wolf.mChar.createEffect(wolf.feralStrikeEffect, wolf.mTransform.position, wolf.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find feralStrike effect");
-                        adpo = 130818;
+                        passMask = 130818;
                         // The targets in the dash path are found only once, on every client,
                         // without rangeMod, so collision toggling is the same for everyone. Damage
                         // is dealt only by the owner in state 3.
-                        adpp = Damage.FindRecTarget(adqd.mTransform.position, adqd.mTransform.forward, 2.0f, 2.0f, 10.0f, 2.0f, adpo);
-                        adpr = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(adpp);
-                        while (adpr.MoveNext())
+                        passedTargets = Damage.FindRecTarget(wolf.mTransform.position, wolf.mTransform.forward, 2.0f, 2.0f, 10.0f, 2.0f, passMask);
+                        passEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(passedTargets);
+                        while (passEnumerator.MoveNext())
                         {
-                            object current = adpr.Current;
+                            object current = passEnumerator.Current;
                             if (!(current is GameObject))
                                 current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
-                            adpq = (GameObject)current;
-                            if ((bool)adpq)
+                            passedTarget = (GameObject)current;
+                            if ((bool)passedTarget)
                             {
-                                if (adqd.gameObject != adpq)
+                                if (wolf.gameObject != passedTarget)
                                 {
                                     // Turns off collision between the hero and everything in the
                                     // dash path, so the 16-speed dash passes through them. State 3
                                     // turns collision back on for the same list.
-                                    Physics.IgnoreCollision(adqd.gameObject.collider, adpq.collider, true);
-                                    UnityScript.Lang.UnityRuntimeServices.Update(adpr, adpq);
+                                    Physics.IgnoreCollision(wolf.gameObject.collider, passedTarget.collider, true);
+                                    UnityScript.Lang.UnityRuntimeServices.Update(passEnumerator, passedTarget);
                                 }
                             }
                         }
 
                         // Motion blur is applied only on the machine whose player is this hero.
-                        if (adqd.gameObject == Game.mPlayer)
+                        if (wolf.gameObject == Game.mPlayer)
                         {
-                            adps = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-                            adps.AddMotionBlur(1.0f, 4.0f, -4.0f, new Vector4(0.5f, 0.5f, 0.0f, 0.0f), "zoomMask", new Vector4(0.0f, 0.3f, 0.0f, 0.2f));
+                            cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                            cameraEffect.AddMotionBlur(1.0f, 4.0f, -4.0f, new Vector4(0.5f, 0.5f, 0.0f, 0.0f), "zoomMask", new Vector4(0.0f, 0.3f, 0.0f, 0.2f));
                         }
 
                         return Yield(3, new WaitForSeconds(0.30f));
                     case 3:
-                        if (adqd.mChar.actionState == "attack" && adqd.mChar.myCommand == "feralStrike")
-                            adqd.mChar.moveSpeed = 5.0f;
-                        // adpp is kept from state 2 on purpose. Collision has to be restored on
+                        if (wolf.mChar.actionState == "attack" && wolf.mChar.myCommand == "feralStrike")
+                            wolf.mChar.moveSpeed = 5.0f;
+                        // passedTargets is kept from state 2 on purpose. Collision has to be restored on
                         // exactly the objects it was turned off for, even if they have moved
                         // since.
-                        adpu = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(adpp);
-                        while (adpu.MoveNext())
+                        releaseEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(passedTargets);
+                        while (releaseEnumerator.MoveNext())
                         {
-                            object current = adpu.Current;
+                            object current = releaseEnumerator.Current;
                             if (!(current is GameObject))
                                 current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
-                            adpt = (GameObject)current;
-                            if ((bool)adpt)
+                            releasedTarget = (GameObject)current;
+                            if ((bool)releasedTarget)
                             {
-                                if (adqd.gameObject != adpt)
+                                if (wolf.gameObject != releasedTarget)
                                 {
-                                    Physics.IgnoreCollision(adqd.gameObject.collider, adpt.collider, false);
-                                    UnityScript.Lang.UnityRuntimeServices.Update(adpu, adpt);
+                                    Physics.IgnoreCollision(wolf.gameObject.collider, releasedTarget.collider, false);
+                                    UnityScript.Lang.UnityRuntimeServices.Update(releaseEnumerator, releasedTarget);
                                 }
                             }
                         }
 
-                        if (adqd.mChar.isMine)
+                        if (wolf.mChar.isMine)
                         {
                             // The same layer set minus this hero's own layer bit. The search box
                             // starts 6 units behind the hero, scaled by rangeMod, so the area
                             // covers the ground dashed over during the last 0.30 s.
-                            adpv = 130816 - (1 << adqd.gameObject.layer);
-                            adpw = Damage.FindRecTarget(adqd.mTransform.position - 6.0f * adqd.mChar.rangeMod * adqd.transform.forward, adqd.mTransform.forward, 2.0f * adqd.mChar.rangeMod, 2.0f * adqd.mChar.rangeMod, 8.0f * adqd.mChar.rangeMod, 3.0f * adqd.mChar.rangeMod, adpv);
-                            adpz = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(adpw);
-                            while (adpz.MoveNext())
+                            hitMask = 130816 - (1 << wolf.gameObject.layer);
+                            hitTargets = Damage.FindRecTarget(wolf.mTransform.position - 6.0f * wolf.mChar.rangeMod * wolf.transform.forward, wolf.mTransform.forward, 2.0f * wolf.mChar.rangeMod, 2.0f * wolf.mChar.rangeMod, 8.0f * wolf.mChar.rangeMod, 3.0f * wolf.mChar.rangeMod, hitMask);
+                            hitEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(hitTargets);
+                            while (hitEnumerator.MoveNext())
                             {
-                                object current = adpz.Current;
+                                object current = hitEnumerator.Current;
                                 if (!(current is GameObject))
                                     current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
-                                adpx = (GameObject)current;
+                                hitTarget = (GameObject)current;
                                 // hit returns nonzero only when the blow lands. Only then does it
                                 // play the hit effect locally, send it to others through
                                 // ActionEvent, and add one sp. Damage is 0.5 * atk plus the talent
-                                // bonus for 15 * adqc, so adqc 2 gives talAdjust(30).
-                                if ((adqd.mChar.hit(340 + adqc, adpx, (int)(0.5f * adqd.mChar.atk + adqd.mChar.talAdjust(15 * adqc)), 0, 0, 0.5f * adqd.mTransform.forward)) != 0)
+                                // bonus for 15 * skillLevel, so skillLevel 2 gives talAdjust(30).
+                                if ((wolf.mChar.hit(340 + skillLevel, hitTarget, (int)(0.5f * wolf.mChar.atk + wolf.mChar.talAdjust(15 * skillLevel)), 0, 0, 0.5f * wolf.mTransform.forward)) != 0)
                                 {
-                                    adpy = adpx.collider.ClosestPointOnBounds(adqd.mTransform.position + 1.50f * Vector3.up);
-                                    UnityScript.Lang.UnityRuntimeServices.Update(adpz, adpx);
+                                    hitPoint = hitTarget.collider.ClosestPointOnBounds(wolf.mTransform.position + 1.50f * Vector3.up);
+                                    UnityScript.Lang.UnityRuntimeServices.Update(hitEnumerator, hitTarget);
                                     // The hit effect runs directly on this client and is sent as
                                     // an action event for the others. Calling only one of the two
                                     // would leave the other side without the effect.
-                                    adqd.RPC_feralStrike_hit(adpy, adqd.mTransform.forward, 0);
-                                    adqd.ActionEvent("RPC_feralStrike_hit", adpy, adqd.mTransform.forward, 0);
-                                    adqd.mChar.sp = (adqd.mChar.sp + 1);
+                                    wolf.RPC_feralStrike_hit(hitPoint, wolf.mTransform.forward, 0);
+                                    wolf.ActionEvent("RPC_feralStrike_hit", hitPoint, wolf.mTransform.forward, 0);
+                                    wolf.mChar.sp = (wolf.mChar.sp + 1);
                                 }
                             }
                         }
 
                         return Yield(4, new WaitForSeconds(0.20f));
                     case 4:
-                        if (adqd.mChar.actionState == "attack" && adqd.mChar.myCommand == "feralStrike")
-                            adqd.mChar.moveSpeed = 0.0f;
+                        if (wolf.mChar.actionState == "attack" && wolf.mChar.myCommand == "feralStrike")
+                            wolf.mChar.moveSpeed = 0.0f;
                         return Yield(5, new WaitForSeconds(0.20f));
                     case 5:
-                        if (adqd.mChar.actionState == "attack" && adqd.mChar.myCommand == "feralStrike")
+                        if (wolf.mChar.actionState == "attack" && wolf.mChar.myCommand == "feralStrike")
                         {
-                            adqd.mChar.actionState = "standby";
-                            adqd.mChar.actionTime = Time.time;
-                            adqd.mChar.myCommand = "none";
+                            wolf.mChar.actionState = "standby";
+                            wolf.mChar.actionTime = Time.time;
+                            wolf.mChar.myCommand = "none";
                             // A remote copy moves toward network positions. Snapping its target
                             // and previous positions, and its direction, to where the attack ended
                             // stops it sliding back toward a stale point.
-                            if (!adqd.mChar.isMine)
+                            if (!wolf.mChar.isMine)
                             {
-                                adqd.mChar.nPosition = adqd.mTransform.position;
-                                adqd.mChar.oPosition = adqd.mTransform.position;
-                                adqd.mChar.nDirection = adqd.mTransform.forward;
+                                wolf.mChar.nPosition = wolf.mTransform.position;
+                                wolf.mChar.oPosition = wolf.mTransform.position;
+                                wolf.mChar.nDirection = wolf.mTransform.forward;
                             }
                         }
 
@@ -314,19 +314,19 @@ public partial class Wolf : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!(bool)owner.audioClip_49)
-                                        owner.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip));
-                                    if ((bool)owner.audioClip_49)
-                                        owner.audio.PlayOneShot(owner.audioClip_49, (!owner.mChar.isMine) ? 0.75f : 1.0f);
+                                    if (!(bool)owner.bladeSongVoice1)
+                                        owner.bladeSongVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip));
+                                    if ((bool)owner.bladeSongVoice1)
+                                        owner.audio.PlayOneShot(owner.bladeSongVoice1, (!owner.mChar.isMine) ? 0.75f : 1.0f);
                                     else
                                         Debug.LogError("Cannot find bladeSong1 voice");
                                 }
                                 else
                                 {
-                                    if (!(bool)owner.audioClip_50)
-                                        owner.audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip));
-                                    if ((bool)owner.audioClip_50)
-                                        owner.audio.PlayOneShot(owner.audioClip_50, (!owner.mChar.isMine) ? 0.75f : 1.0f);
+                                    if (!(bool)owner.bladeSongVoice2)
+                                        owner.bladeSongVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip));
+                                    if ((bool)owner.bladeSongVoice2)
+                                        owner.audio.PlayOneShot(owner.bladeSongVoice2, (!owner.mChar.isMine) ? 0.75f : 1.0f);
                                     else
                                         Debug.LogError("Cannot find bladeSong2 voice");
                                 }
@@ -343,10 +343,10 @@ public partial class Wolf : MonoBehaviour
                             return false;
                         }
 
-                        if (!(bool)owner.gameObject_44)
-                            owner.gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject));
-                        if ((bool)owner.gameObject_44)
-                            owner.mChar.createEffect(owner.gameObject_44, owner.mTransform.position, owner.mTransform.rotation);
+                        if (!(bool)owner.bladeSongRingEffect)
+                            owner.bladeSongRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject));
+                        if ((bool)owner.bladeSongRingEffect)
+                            owner.mChar.createEffect(owner.bladeSongRingEffect, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find bladeSong_ring effect");
                         return Yield(3, new WaitForSeconds(0.40f));
@@ -376,10 +376,10 @@ public partial class Wolf : MonoBehaviour
                         }
 
                         owner.mChar.moveSpeed = 0.0f;
-                        if (!(bool)owner.gameObject_42)
-                            owner.gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong", typeof(GameObject));
-                        if ((bool)owner.gameObject_42)
-                            owner.mChar.createEffect(owner.gameObject_42, owner.mTransform.position, owner.mTransform.rotation);
+                        if (!(bool)owner.bladeSongEffect)
+                            owner.bladeSongEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong", typeof(GameObject));
+                        if ((bool)owner.bladeSongEffect)
+                            owner.mChar.createEffect(owner.bladeSongEffect, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find bladeSong effect");
                         if (owner.mChar.isMine)
@@ -419,10 +419,10 @@ public partial class Wolf : MonoBehaviour
                             cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
                             cameraEffect.AddMotionBlur(4.0f, 2.0f, 2.0f, new Vector4(0.5f, 0.5f, 0.0f, 0.0f), "speedMask", new Vector4(0.0f, 0.1f, 0.1f, 0.2f));
                         }
-                        if (!(bool)owner.gameObject_43)
-                            owner.gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject));
-                        if ((bool)owner.gameObject_43)
-                            owner.mChar.createEffect(owner.gameObject_43, owner.mTransform.position, owner.mTransform.rotation);
+                        if (!(bool)owner.bladeSongFinalBladeEffect)
+                            owner.bladeSongFinalBladeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject));
+                        if ((bool)owner.bladeSongFinalBladeEffect)
+                            owner.mChar.createEffect(owner.bladeSongFinalBladeEffect, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find bladeSong_finalBlade effect");
                         if (owner.mChar.isMine)
@@ -570,19 +570,19 @@ public partial class Wolf : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!(bool)owner.audioClip_51)
-                                        owner.audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/darkEdge1", typeof(AudioClip));
-                                    if ((bool)owner.audioClip_51)
-                                        owner.audio.PlayOneShot(owner.audioClip_51, (!owner.mChar.isMine) ? 0.75f : 1.0f);
+                                    if (!(bool)owner.darkEdgeVoice1)
+                                        owner.darkEdgeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/darkEdge1", typeof(AudioClip));
+                                    if ((bool)owner.darkEdgeVoice1)
+                                        owner.audio.PlayOneShot(owner.darkEdgeVoice1, (!owner.mChar.isMine) ? 0.75f : 1.0f);
                                     else
                                         Debug.LogError("Cannot find darkEdge1 voice");
                                 }
                                 else
                                 {
-                                    if (!(bool)owner.audioClip_52)
-                                        owner.audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/darkEdge2", typeof(AudioClip));
-                                    if ((bool)owner.audioClip_52)
-                                        owner.audio.PlayOneShot(owner.audioClip_52, (!owner.mChar.isMine) ? 0.75f : 1.0f);
+                                    if (!(bool)owner.darkEdgeVoice2)
+                                        owner.darkEdgeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/darkEdge2", typeof(AudioClip));
+                                    if ((bool)owner.darkEdgeVoice2)
+                                        owner.audio.PlayOneShot(owner.darkEdgeVoice2, (!owner.mChar.isMine) ? 0.75f : 1.0f);
                                     else
                                         Debug.LogError("Cannot find darkEdge2 voice");
                                 }
@@ -598,10 +598,10 @@ public partial class Wolf : MonoBehaviour
                             return false;
                         }
 
-                        if (!(bool)owner.gameObject_45)
-                            owner.gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/darkEdge_ring", typeof(GameObject));
-                        if ((bool)owner.gameObject_45)
-                            owner.mChar.createEffect(owner.gameObject_45, owner.mTransform.position, owner.mTransform.rotation);
+                        if (!(bool)owner.darkEdgeRingEffect)
+                            owner.darkEdgeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/darkEdge_ring", typeof(GameObject));
+                        if ((bool)owner.darkEdgeRingEffect)
+                            owner.mChar.createEffect(owner.darkEdgeRingEffect, owner.mTransform.position, owner.mTransform.rotation);
                         else
                             Debug.LogError("Cannot find darkEdge_ring effect");
                         if (owner.gameObject == Game.mPlayer)
@@ -676,22 +676,22 @@ public partial class Wolf : MonoBehaviour
         [System.Serializable]
         internal sealed partial class LunarEclipseEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal CameraEffect adrj;
+            internal CameraEffect cameraEffect;
 
-            internal Vector3 adrk;
+            internal Vector3 position;
 
-            internal Vector3 adrl;
+            internal Vector3 direction;
 
-            internal int adrm;
+            internal int skillLevel;
 
-            internal Wolf adrn;
+            internal Wolf owner;
 
             public LunarEclipseEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
-                adrk = mPos;
-                adrl = tDir;
-                adrm = sLv;
-                adrn = self_;
+                position = mPos;
+                direction = tDir;
+                skillLevel = sLv;
+                owner = self_;
             }
         }
     }

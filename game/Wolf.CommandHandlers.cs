@@ -123,7 +123,7 @@ public partial class Wolf
 							}
 							// A sqrMagnitude over 900 means more than 30 units away, so the square
 							// root is never taken.
-							if((vector3_0 - mTransform.position).sqrMagnitude > 900) 
+							if((grandMarkPosition - mTransform.position).sqrMagnitude > 900) 
 							{
 								Camera.main.SendMessage("newGameMessage","Too far away from grandCrossMark ");
 								returnMPSP(skillName);
@@ -131,7 +131,7 @@ public partial class Wolf
 							}
 							// The skill is aimed at the mark, flattened to the ground plane, not
 							// at the clicked point.
-							skillTarget = Math.vFlat(vector3_0 - mTransform.position).normalized;
+							skillTarget = Math.vFlat(grandMarkPosition - mTransform.position).normalized;
 							StartCoroutine(RPC_grandCross(mTransform.position, skillTarget, 0, skillLv));
 							if(PhotonClient.IsInitialized()) ActionEvent("RPC_grandCross"+skillLv, mTransform.position, skillTarget);
 						break;
@@ -639,9 +639,9 @@ public partial class Wolf
 		
 		// The hit sound is limited to once every 0.2 s, so several hits landing together give one
 		// sound, while the effect still spawns for each hit.
-		if(float_0 < Time.time)
+		if(hitSoundTime < Time.time)
 		{
-			float_0 = Time.time + 0.2f;
+			hitSoundTime = Time.time + 0.2f;
 			if(nAttack_hitFx) audio.PlayOneShot(nAttack_hitFx);
 			else Debug.LogError("Missing nAttack_hitFx sounds");
 		}

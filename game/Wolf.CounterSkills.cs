@@ -9,40 +9,40 @@ public partial class Wolf : MonoBehaviour
 {
     internal sealed partial class ArtCancelGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 adns;
-        internal Vector3 adnt;
-        internal int adnu;
-        internal Wolf adnv;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int skillLevel;
+        internal Wolf wolf;
         public ArtCancelGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
-            this.adns = mPos;
-            this.adnt = tDir;
-            this.adnu = sLv;
-            this.adnv = self_;
+            this.position = mPos;
+            this.direction = tDir;
+            this.skillLevel = sLv;
+            this.wolf = self_;
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.ArtCancelGenerator.ArtCancelEnumerator(this.adns, this.adnt, this.adnu, this.adnv);
+            return new Wolf.ArtCancelGenerator.ArtCancelEnumerator(this.position, this.direction, this.skillLevel, this.wolf);
         }
         internal sealed partial class ArtCancelEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal CameraEffect adnw;
-            internal int adnx;
-            internal UnityScript.Lang.Array adny;
-            internal GameObject adnz;
-            internal Vector3 adoa;
-            internal CharacterControl adob;
-            internal IEnumerator adoc;
-            internal Vector3 adod;
-            internal Vector3 adoe;
-            internal int adof;
-            internal Wolf adog;
+            internal CameraEffect cameraEffect;
+            internal int targetMask;
+            internal UnityScript.Lang.Array targets;
+            internal GameObject target;
+            internal Vector3 hitPoint;
+            internal CharacterControl targetControl;
+            internal IEnumerator targetEnumerator;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int skillLevel;
+            internal Wolf wolf;
             public ArtCancelEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
-                this.adod = mPos;
-                this.adoe = tDir;
-                this.adof = sLv;
-                this.adog = self_;
+                this.position = mPos;
+                this.direction = tDir;
+                this.skillLevel = sLv;
+                this.wolf = self_;
             }
             /// <summary>
             /// Coroutine body for the sliding strike, run as a state machine over _state. Entry
@@ -59,26 +59,26 @@ public partial class Wolf : MonoBehaviour
                         // The hit phase runs only if nothing replaced this action during the 0.6s
                         // wait. Another command or state ends the coroutine without damage and
                         // without resetting to standby.
-                        if (this.adog.mChar.actionState != "attack" || this.adog.mChar.myCommand != "artCancel")
+                        if (this.wolf.mChar.actionState != "attack" || this.wolf.mChar.myCommand != "artCancel")
                         {
                             return false;
                         }
-                        this.adog.mChar.moveSpeed = 0f;
-                        if (this.adog.mChar.isMine)
+                        this.wolf.mChar.moveSpeed = 0f;
+                        if (this.wolf.mChar.isMine)
                         {
                             // Mask covers layers 8 through 16 (130816 is bits 8..16) minus the
                             // wolf's own layer, so allies on the same layer are never hit. If the
                             // wolf's layer is outside 8..16, subtracting its bit would corrupt the
                             // mask.
-                            this.adnx = 130816 - (1 << this.adog.gameObject.layer);
+                            this.targetMask = 130816 - (1 << this.wolf.gameObject.layer);
                             // The box origin is pulled back one rangeMod behind the wolf so
                             // targets it slid past are still caught. All extents scale with
                             // rangeMod, so a rangeMod of 1 gives a 3/3/3/2 box.
-                            this.adny = Damage.FindRecTarget(this.adog.mTransform.position - this.adog.mChar.rangeMod * this.adog.mTransform.forward, this.adog.mTransform.forward, 3f * this.adog.mChar.rangeMod, 3f * this.adog.mChar.rangeMod, 3f * this.adog.mChar.rangeMod, 2f * this.adog.mChar.rangeMod, this.adnx);
-                            this.adoc = this.adny.GetEnumerator();
-                            while (this.adoc.MoveNext())
+                            this.targets = Damage.FindRecTarget(this.wolf.mTransform.position - this.wolf.mChar.rangeMod * this.wolf.mTransform.forward, this.wolf.mTransform.forward, 3f * this.wolf.mChar.rangeMod, 3f * this.wolf.mChar.rangeMod, 3f * this.wolf.mChar.rangeMod, 2f * this.wolf.mChar.rangeMod, this.targetMask);
+                            this.targetEnumerator = this.targets.GetEnumerator();
+                            while (this.targetEnumerator.MoveNext())
                             {
-                                object obj = this.adoc.Current;
+                                object obj = this.targetEnumerator.Current;
                                 // FindRecTarget returns an untyped UnityScript array. Elements are
                                 // coerced to GameObject before the cast so the cast cannot throw
                                 // on boxed values.
@@ -86,30 +86,30 @@ public partial class Wolf : MonoBehaviour
                                 {
                                     obj = RuntimeServices.Coerce(obj, typeof(GameObject));
                                 }
-                                this.adnz = (GameObject)obj;
-                                // Damage is 0.4*atk plus talAdjust(20 + 5*(adof + skill bonus)).
-                                // For example, with adof 2 and skill 0x1a7 learned, talAdjust gets
-                                // 20 + 5*3 = 35. The effect id 321+adof is per skill level.
+                                this.target = (GameObject)obj;
+                                // Damage is 0.4*atk plus talAdjust(20 + 5*(skillLevel + skill bonus)).
+                                // For example, with skillLevel 2 and skill 0x1a7 learned, talAdjust gets
+                                // 20 + 5*3 = 35. The effect id 321+skillLevel is per skill level.
                                 // Follow-up runs only when hit reports nonzero.
-                                if (this.adog.mChar.hit(321 + this.adof, this.adnz, (int)(0.4f * this.adog.mChar.atk + this.adog.mChar.talAdjust(20 + 5 * (this.adof + ((!this.adog.mChar.hasSkill(0x1a7)) ? 0 : 1)))), 0, 0, 0.5f * this.adog.mTransform.forward) != 0)
+                                if (this.wolf.mChar.hit(321 + this.skillLevel, this.target, (int)(0.4f * this.wolf.mChar.atk + this.wolf.mChar.talAdjust(20 + 5 * (this.skillLevel + ((!this.wolf.mChar.hasSkill(0x1a7)) ? 0 : 1)))), 0, 0, 0.5f * this.wolf.mTransform.forward) != 0)
                                 {
                                     // The impact point is the target bounds point nearest 1.5
                                     // units above the wolf, which puts hit effects near body
                                     // height rather than at the feet.
-                                    this.adoa = this.adnz.collider.ClosestPointOnBounds(this.adog.mTransform.position + 1.5f * Vector3.up);
+                                    this.hitPoint = this.target.collider.ClosestPointOnBounds(this.wolf.mTransform.position + 1.5f * Vector3.up);
                                     // Plays the hit locally, then ActionEvent relays the same call
                                     // to other clients. Both are needed, or the effect shows only
                                     // on one side.
-                                    this.adog.RPC_artCancel_hit(this.adoa, this.adog.mTransform.forward, 0);
-                                    this.adog.ActionEvent("RPC_artCancel_hit", this.adoa, this.adog.mTransform.forward, 0);
+                                    this.wolf.RPC_artCancel_hit(this.hitPoint, this.wolf.mTransform.forward, 0);
+                                    this.wolf.ActionEvent("RPC_artCancel_hit", this.hitPoint, this.wolf.mTransform.forward, 0);
                                     // Each successful hit grants one sp, so hitting several
                                     // targets in one slide grants several.
-                                    this.adog.mChar.sp++;
-                                    this.adob = (CharacterControl)this.adnz.GetComponent(typeof(CharacterControl));
+                                    this.wolf.mChar.sp++;
+                                    this.targetControl = (CharacterControl)this.target.GetComponent(typeof(CharacterControl));
                                     // The artCancel mark is applied through the target's RPC with
                                     // the wolf's ActorNr so the status is attributed to this
                                     // player.
-                                    this.adob.RPC_AddStatus("artCancel", 1, 1, 0, this.adog.mChar.ActorNr);
+                                    this.targetControl.RPC_AddStatus("artCancel", 1, 1, 0, this.wolf.mChar.ActorNr);
                                 }
                             }
                         }
@@ -117,18 +117,18 @@ public partial class Wolf : MonoBehaviour
                     case 3:
                         // Reset to standby only if this slide still owns the character state.
                         // Otherwise a newer action would be clobbered.
-                        if (this.adog.mChar.actionState == "attack" && this.adog.mChar.myCommand == "artCancel")
+                        if (this.wolf.mChar.actionState == "attack" && this.wolf.mChar.myCommand == "artCancel")
                         {
-                            this.adog.mChar.actionState = "standby";
-                            this.adog.mChar.actionTime = Time.time;
-                            this.adog.mChar.myCommand = "none";
+                            this.wolf.mChar.actionState = "standby";
+                            this.wolf.mChar.actionTime = Time.time;
+                            this.wolf.mChar.myCommand = "none";
                             // Remote copies snap their network interpolation targets to the
                             // current pose so they don't drift back toward stale positions.
-                            if (!this.adog.mChar.isMine)
+                            if (!this.wolf.mChar.isMine)
                             {
-                                this.adog.mChar.nPosition = this.adog.mTransform.position;
-                                this.adog.mChar.oPosition = this.adog.mTransform.position;
-                                this.adog.mChar.nDirection = this.adog.mTransform.forward;
+                                this.wolf.mChar.nPosition = this.wolf.mTransform.position;
+                                this.wolf.mChar.oPosition = this.wolf.mTransform.position;
+                                this.wolf.mChar.nDirection = this.wolf.mTransform.forward;
                             }
                         }
                         YieldDefault(1);
@@ -136,44 +136,44 @@ public partial class Wolf : MonoBehaviour
                 }
                 // Entry step. It claims the action state first, so the later state checks can
                 // detect interruption.
-                this.adog.mChar.actionState = "attack";
-                this.adog.mChar.actionTime = Time.time;
-                this.adog.mChar.myCommand = "artCancel";
+                this.wolf.mChar.actionState = "attack";
+                this.wolf.mChar.actionTime = Time.time;
+                this.wolf.mChar.myCommand = "artCancel";
                 // With the double-art condition, the artCancel timeout is set to agiAdjust(60).
-                if (this.adog.getDoubleArt())
+                if (this.wolf.getDoubleArt())
                 {
-                    this.adog.mChar.addTimeOut("artCancel", this.adog.mChar.agiAdjust(60f));
+                    this.wolf.mChar.addTimeOut("artCancel", this.wolf.mChar.agiAdjust(60f));
                 }
                 // Snaps to the position and direction sent with the action so every client starts
                 // the slide from the same pose. vFlat keeps the facing horizontal.
-                this.adog.mTransform.position = this.adod;
-                this.adog.mTransform.LookAt(this.adod + Math.vFlat(this.adoe));
-                this.adog.animation.Rewind();
-                this.adog.PlayAnimation("artCancel", 0.2f);
-                this.adog.animation.wrapMode = WrapMode.Once;
-                this.adog.mChar.vMovement = this.adog.mTransform.forward;
-                // Clears lock statuses indexed by 2*adof plus 1 if skill 0x1a7 is learned, so
+                this.wolf.mTransform.position = this.position;
+                this.wolf.mTransform.LookAt(this.position + Math.vFlat(this.direction));
+                this.wolf.animation.Rewind();
+                this.wolf.PlayAnimation("artCancel", 0.2f);
+                this.wolf.animation.wrapMode = WrapMode.Once;
+                this.wolf.mChar.vMovement = this.wolf.mTransform.forward;
+                // Clears lock statuses indexed by 2*skillLevel plus 1 if skill 0x1a7 is learned, so
                 // higher levels and the skill free more locks.
-                this.adog.mChar.removeLockStatus(this.adof * 2 + ((!this.adog.mChar.hasSkill(0x1a7)) ? 0 : 1));
-                this.adog.mChar.moveSpeed = 10f;
+                this.wolf.mChar.removeLockStatus(this.skillLevel * 2 + ((!this.wolf.mChar.hasSkill(0x1a7)) ? 0 : 1));
+                this.wolf.mChar.moveSpeed = 10f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                 {
                     // Voices play for the owner, or for teammates in game types above 4.
                     // mOriginalLayer-7 maps the layer to a team number. Remote voices play at 0.75
                     // volume.
-                    if (this.adog.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.adog.mChar.mOriginalLayer - 7)
+                    if (this.wolf.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.wolf.mChar.mOriginalLayer - 7)
                     {
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
                             // Each clip is loaded lazily once and cached on the Wolf instance. A
                             // missing asset logs an error but does not stop the move.
-                            if (!this.adog.audioClip_41)
+                            if (!this.wolf.artCancelVoice1)
                             {
-                                this.adog.audioClip_41 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artCancel1", typeof(AudioClip));
+                                this.wolf.artCancelVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artCancel1", typeof(AudioClip));
                             }
-                            if (this.adog.audioClip_41)
+                            if (this.wolf.artCancelVoice1)
                             {
-                                this.adog.audio.PlayOneShot(this.adog.audioClip_41, (!this.adog.mChar.isMine) ? 0.75f : 1f);
+                                this.wolf.audio.PlayOneShot(this.wolf.artCancelVoice1, (!this.wolf.mChar.isMine) ? 0.75f : 1f);
                             }
                             else
                             {
@@ -182,13 +182,13 @@ public partial class Wolf : MonoBehaviour
                         }
                         else
                         {
-                            if (!this.adog.audioClip_42)
+                            if (!this.wolf.artCancelVoice2)
                             {
-                                this.adog.audioClip_42 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artCancel2", typeof(AudioClip));
+                                this.wolf.artCancelVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/artCancel2", typeof(AudioClip));
                             }
-                            if (this.adog.audioClip_42)
+                            if (this.wolf.artCancelVoice2)
                             {
-                                this.adog.audio.PlayOneShot(this.adog.audioClip_42, (!this.adog.mChar.isMine) ? 0.75f : 1f);
+                                this.wolf.audio.PlayOneShot(this.wolf.artCancelVoice2, (!this.wolf.mChar.isMine) ? 0.75f : 1f);
                             }
                             else
                             {
@@ -197,36 +197,36 @@ public partial class Wolf : MonoBehaviour
                         }
                     }
                 }
-                UnityEngine.Object.Instantiate(this.adog.dust_forward, this.adog.mTransform.position, this.adog.mTransform.rotation);
-                if (!this.adog.gameObject_37)
+                UnityEngine.Object.Instantiate(this.wolf.dust_forward, this.wolf.mTransform.position, this.wolf.mTransform.rotation);
+                if (!this.wolf.artCancelSlideEffect)
                 {
-                    this.adog.gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artCancel_slide", typeof(GameObject));
+                    this.wolf.artCancelSlideEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artCancel_slide", typeof(GameObject));
                 }
-                if (this.adog.gameObject_37)
+                if (this.wolf.artCancelSlideEffect)
                 {
-                    this.adog.mChar.createEffect(this.adog.gameObject_37, this.adog.mTransform.position, this.adog.mTransform.rotation);
+                    this.wolf.mChar.createEffect(this.wolf.artCancelSlideEffect, this.wolf.mTransform.position, this.wolf.mTransform.rotation);
                 }
                 else
                 {
                     Debug.LogError("Cannot find artCancel_slide effect");
                 }
-                if (!this.adog.gameObject_38)
+                if (!this.wolf.artCancelRingEffect)
                 {
-                    this.adog.gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artCancel_ring", typeof(GameObject));
+                    this.wolf.artCancelRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artCancel_ring", typeof(GameObject));
                 }
-                if (this.adog.gameObject_38)
+                if (this.wolf.artCancelRingEffect)
                 {
-                    UnityEngine.Object.Instantiate(this.adog.gameObject_38, this.adog.mTransform.position, this.adog.mTransform.rotation);
+                    UnityEngine.Object.Instantiate(this.wolf.artCancelRingEffect, this.wolf.mTransform.position, this.wolf.mTransform.rotation);
                 }
                 else
                 {
                     Debug.LogError("Cannot find artCancel_ring effect");
                 }
                 // The speed blur is applied only on the local player's own camera.
-                if (this.adog.gameObject == Game.mPlayer)
+                if (this.wolf.gameObject == Game.mPlayer)
                 {
-                    this.adnw = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-                    this.adnw.AddMotionBlur(5f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0f, 0.4f));
+                    this.cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                    this.cameraEffect.AddMotionBlur(5f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0f, 0.4f));
                 }
                 // Hits are resolved 0.6s into the slide, after the wolf has moved forward at speed
                 // 10.
@@ -522,13 +522,13 @@ public partial class Wolf : MonoBehaviour
                     {
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!this.wolf.audioClip_44)
+                            if (!this.wolf.counterVoice1)
                             {
-                                this.wolf.audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/counter1", typeof(AudioClip));
+                                this.wolf.counterVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/counter1", typeof(AudioClip));
                             }
-                            if (this.wolf.audioClip_44)
+                            if (this.wolf.counterVoice1)
                             {
-                                this.wolf.audio.PlayOneShot(this.wolf.audioClip_44, (!this.wolf.mChar.isMine) ? 0.75f : 1f);
+                                this.wolf.audio.PlayOneShot(this.wolf.counterVoice1, (!this.wolf.mChar.isMine) ? 0.75f : 1f);
                             }
                             else
                             {
@@ -537,13 +537,13 @@ public partial class Wolf : MonoBehaviour
                         }
                         else
                         {
-                            if (!this.wolf.audioClip_45)
+                            if (!this.wolf.counterVoice2)
                             {
-                                this.wolf.audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/counter2", typeof(AudioClip));
+                                this.wolf.counterVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/counter2", typeof(AudioClip));
                             }
-                            if (this.wolf.audioClip_45)
+                            if (this.wolf.counterVoice2)
                             {
-                                this.wolf.audio.PlayOneShot(this.wolf.audioClip_45, (!this.wolf.mChar.isMine) ? 0.75f : 1f);
+                                this.wolf.audio.PlayOneShot(this.wolf.counterVoice2, (!this.wolf.mChar.isMine) ? 0.75f : 1f);
                             }
                             else
                             {
@@ -586,47 +586,47 @@ public partial class Wolf : MonoBehaviour
         /// <summary>
         /// Holds the arguments for the FeralStrikeEnumerator enumerator.
         /// </summary>
-        internal Vector3 adpk;
-        internal Vector3 adpl;
-        internal int adpm;
-        internal Wolf adpn;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int skillLevel;
+        internal Wolf wolf;
         public FeralStrikeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
         {
-            this.adpk = mPos;
-            this.adpl = tDir;
-            this.adpm = sLv;
-            this.adpn = self_;
+            this.position = mPos;
+            this.direction = tDir;
+            this.skillLevel = sLv;
+            this.wolf = self_;
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Wolf.FeralStrikeGenerator.FeralStrikeEnumerator(this.adpk, this.adpl, this.adpm, this.adpn);
+            return new Wolf.FeralStrikeGenerator.FeralStrikeEnumerator(this.position, this.direction, this.skillLevel, this.wolf);
         }
 
         [Serializable]
         internal sealed partial class FeralStrikeEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal int adpo;
-            internal UnityScript.Lang.Array adpp;
-            internal GameObject adpq;
-            internal IEnumerator adpr;
-            internal CameraEffect adps;
-            internal GameObject adpt;
-            internal IEnumerator adpu;
-            internal int adpv;
-            internal UnityScript.Lang.Array adpw;
-            internal GameObject adpx;
-            internal Vector3 adpy;
-            internal IEnumerator adpz;
-            internal Vector3 adqa;
-            internal Vector3 adqb;
-            internal int adqc;
-            internal Wolf adqd;
+            internal int passMask;
+            internal UnityScript.Lang.Array passedTargets;
+            internal GameObject passedTarget;
+            internal IEnumerator passEnumerator;
+            internal CameraEffect cameraEffect;
+            internal GameObject releasedTarget;
+            internal IEnumerator releaseEnumerator;
+            internal int hitMask;
+            internal UnityScript.Lang.Array hitTargets;
+            internal GameObject hitTarget;
+            internal Vector3 hitPoint;
+            internal IEnumerator hitEnumerator;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int skillLevel;
+            internal Wolf wolf;
             public FeralStrikeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Wolf self_)
             {
-                this.adqa = mPos;
-                this.adqb = tDir;
-                this.adqc = sLv;
-                this.adqd = self_;
+                this.position = mPos;
+                this.direction = tDir;
+                this.skillLevel = sLv;
+                this.wolf = self_;
             }
         }
     }

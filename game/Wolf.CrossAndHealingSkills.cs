@@ -1,23 +1,23 @@
 using UnityEngine;
 public partial class Wolf : MonoBehaviour{
     internal sealed partial class SecondWindGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
-        internal Vector3 adkt;
-        internal Vector3 adku;
-        internal Wolf adkv;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal Wolf owner;
         public SecondWindGenerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
-            adkt = mPos;
-            adku = tDir;
-            adkv = self_;
+            position = mPos;
+            direction = tDir;
+            owner = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new SecondWindEnumerator(adkt, adku, adkv);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new SecondWindEnumerator(position, direction, owner);
         internal sealed partial class SecondWindEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
-            internal Vector3 adkw;
-            internal Vector3 adkx;
-            internal Wolf adky;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal Wolf owner;
             public SecondWindEnumerator(Vector3 mPos, Vector3 tDir, Wolf self_) {
-                adkw = mPos;
-                adkx = tDir;
-                adky = self_;
+                position = mPos;
+                direction = tDir;
+                owner = self_;
             }
             /// <summary>
             /// Second wind timeline: cast at 0s, effect at 0.6s, heal at 0.8s, back to standby at
@@ -26,67 +26,67 @@ public partial class Wolf : MonoBehaviour{
             public override bool MoveNext() {
                 switch (_state) {
                 case 0:
-                    adky.mChar.actionState = "attack";
-                    adky.mChar.actionTime = Time.time;
-                    adky.mChar.myCommand = "secondWind";
+                    owner.mChar.actionState = "attack";
+                    owner.mChar.actionTime = Time.time;
+                    owner.mChar.myCommand = "secondWind";
                     // With the double-art state active, the skill gets a cooldown entry of 300
                     // scaled by agiAdjust.
-                    if (adky.getDoubleArt()) adky.mChar.addTimeOut("secondWind", adky.mChar.agiAdjust((float) 300));
-                    adky.mTransform.position = adkw;
+                    if (owner.getDoubleArt()) owner.mChar.addTimeOut("secondWind", owner.mChar.agiAdjust((float) 300));
+                    owner.mTransform.position = position;
                     // The body faces the flattened cast direction, so a tilted aim does not pitch
                     // the model.
-                    adky.mTransform.LookAt(adkw + Math.vFlat(adkx));
+                    owner.mTransform.LookAt(position + Math.vFlat(direction));
                     // Rewind restarts the clip in case the same animation is still playing from a
                     // previous cast.
-                    adky.animation.Rewind();
-                    adky.PlayAnimation("instantCast", .2f);
-                    adky.animation.wrapMode = WrapMode.Once;
-                    adky.mChar.vMovement = adky.mTransform.forward;
+                    owner.animation.Rewind();
+                    owner.PlayAnimation("instantCast", .2f);
+                    owner.animation.wrapMode = WrapMode.Once;
+                    owner.mChar.vMovement = owner.mTransform.forward;
                     // The caster is rooted during the cast. Cross break later changes this speed
                     // for its lunge.
-                    adky.mChar.moveSpeed = 0;
+                    owner.mChar.moveSpeed = 0;
                     // Voice plays only if enabled, and only for the owner or, when Game.mGameType
                     // is above 4, for a viewer whose Game.mTeam matches the caster's original
                     // layer minus 7. Other players' voices play at 0.75 volume.
-                    if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (adky.mChar.isMine || Game.mGameType > 4 && Game.mTeam == adky.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
+                    if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
                         // Clips and effect prefabs are loaded once on first use and cached on the
                         // Wolf. A missing asset only logs an error and the skill continues.
-                        if (!(bool) (Object) adky.audioClip_28) adky.audioClip_28 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/secondWind1", typeof(AudioClip));
-                        if ((bool) (Object) adky.audioClip_28) adky.audio.PlayOneShot(adky.audioClip_28, !adky.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find secondWind1 voice");
+                        if (!(bool) (Object) owner.secondWindVoice1) owner.secondWindVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/secondWind1", typeof(AudioClip));
+                        if ((bool) (Object) owner.secondWindVoice1) owner.audio.PlayOneShot(owner.secondWindVoice1, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find secondWind1 voice");
                     } else {
-                        if (!(bool) (Object) adky.audioClip_29) adky.audioClip_29 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/secondWind2", typeof(AudioClip));
-                        if ((bool) (Object) adky.audioClip_29) adky.audio.PlayOneShot(adky.audioClip_29, !adky.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find secondWind2 voice");
+                        if (!(bool) (Object) owner.secondWindVoice2) owner.secondWindVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/secondWind2", typeof(AudioClip));
+                        if ((bool) (Object) owner.secondWindVoice2) owner.audio.PlayOneShot(owner.secondWindVoice2, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find secondWind2 voice");
                     }
-                    if (!(bool) (Object) adky.audioClip_27) adky.audioClip_27 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/secondWind", typeof(AudioClip));
-                    if ((bool) (Object) adky.audioClip_27) adky.audio.PlayOneShot(adky.audioClip_27); else Debug.LogError("Cannot find secondWind_Fx Sound");
+                    if (!(bool) (Object) owner.secondWindSound) owner.secondWindSound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/secondWind", typeof(AudioClip));
+                    if ((bool) (Object) owner.secondWindSound) owner.audio.PlayOneShot(owner.secondWindSound); else Debug.LogError("Cannot find secondWind_Fx Sound");
                     return Yield(2, new WaitForSeconds((float) .6));
                 case 2:
                     // Each stage after a wait aborts if another action has replaced this one. The
                     // cast is cancelled when actionState or myCommand changed during the delay.
-                    if (adky.mChar.actionState != "attack" || adky.mChar.myCommand != "secondWind") return false;
-                    if (!(bool) (Object) adky.gameObject_24) adky.gameObject_24 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/secondWind", typeof(GameObject));
-                    if ((bool) (Object) adky.gameObject_24) adky.mChar.createEffect(adky.gameObject_24, adky.mTransform.position + .2f * adky.transform.forward, adky.mTransform.rotation); else Debug.LogError("Cannot find secondWind Effect");
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "secondWind") return false;
+                    if (!(bool) (Object) owner.secondWindEffect) owner.secondWindEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/secondWind", typeof(GameObject));
+                    if ((bool) (Object) owner.secondWindEffect) owner.mChar.createEffect(owner.secondWindEffect, owner.mTransform.position + .2f * owner.transform.forward, owner.mTransform.rotation); else Debug.LogError("Cannot find secondWind Effect");
                     return Yield(3, new WaitForSeconds((float) .2));
                 case 3:
-                    if (adky.mChar.actionState != "attack" || adky.mChar.myCommand != "secondWind") return false;
+                    if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "secondWind") return false;
                     // Heal is half of max HP, capped at ten per level: mhp 900 at Lv 30 gives
                     // min(450, 300) = 300. The second resource gets half of mko rounded up, so 101
                     // gives 51. Only the owning client sends it, so the heal is applied once.
-                    if (adky.mChar.isMine) adky.mChar.RPC_AddHeal(254, Mathf.Min(Mathf.CeilToInt(.5f * adky.mChar.mhp), adky.mChar.Lv * 10), 0, 0, Mathf.CeilToInt(.5f * adky.mChar.mko), 0, adky.mChar.ActorNr);
+                    if (owner.mChar.isMine) owner.mChar.RPC_AddHeal(254, Mathf.Min(Mathf.CeilToInt(.5f * owner.mChar.mhp), owner.mChar.Lv * 10), 0, 0, Mathf.CeilToInt(.5f * owner.mChar.mko), 0, owner.mChar.ActorNr);
                     return Yield(4, new WaitForSeconds((float) .5));
                 case 4:
                     // The state is reset only if this skill still owns it, so a newer action
                     // started meanwhile is not cut off.
-                    if (adky.mChar.actionState == "attack" && adky.mChar.myCommand == "secondWind") {
-                        adky.mChar.actionState = "standby";
-                        adky.mChar.actionTime = Time.time;
-                        adky.mChar.myCommand = "none";
+                    if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "secondWind") {
+                        owner.mChar.actionState = "standby";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "none";
                         // On remote copies the network targets are snapped to the final pose, so
                         // interpolation does not pull the model back to the pre-cast position.
-                        if (!adky.mChar.isMine) {
-                            adky.mChar.nPosition = adky.mTransform.position;
-                            adky.mChar.oPosition = adky.mTransform.position;
-                            adky.mChar.nDirection = adky.mTransform.forward;
+                        if (!owner.mChar.isMine) {
+                            owner.mChar.nPosition = owner.mTransform.position;
+                            owner.mChar.oPosition = owner.mTransform.position;
+                            owner.mChar.nDirection = owner.mTransform.forward;
                         }
                     }
                     YieldDefault(1);
@@ -149,17 +149,17 @@ public partial class Wolf : MonoBehaviour{
                     owner.mChar.vMovement = owner.mTransform.forward;
                     owner.mChar.moveSpeed = 0;
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
-                        if (!(bool) (Object) owner.audioClip_30) owner.audioClip_30 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crossBreak1", typeof(AudioClip));
-                        if ((bool) (Object) owner.audioClip_30) owner.audio.PlayOneShot(owner.audioClip_30, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find crossBreak1 voice");
+                        if (!(bool) (Object) owner.crossBreakVoice1) owner.crossBreakVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crossBreak1", typeof(AudioClip));
+                        if ((bool) (Object) owner.crossBreakVoice1) owner.audio.PlayOneShot(owner.crossBreakVoice1, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find crossBreak1 voice");
                     } else {
-                        if (!(bool) (Object) owner.audioClip_31) owner.audioClip_31 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crossBreak2", typeof(AudioClip));
-                        if ((bool) (Object) owner.audioClip_31) owner.audio.PlayOneShot(owner.audioClip_31, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find crossBreak2 voice");
+                        if (!(bool) (Object) owner.crossBreakVoice2) owner.crossBreakVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crossBreak2", typeof(AudioClip));
+                        if ((bool) (Object) owner.crossBreakVoice2) owner.audio.PlayOneShot(owner.crossBreakVoice2, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find crossBreak2 voice");
                     }
                     return Yield(2, new WaitForSeconds((float) .1));
                 case 2:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
-                    if (!(bool) (Object) owner.gameObject_26) owner.gameObject_26 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak_ring", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_26) owner.mChar.createEffect(owner.gameObject_26, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find crossBreak_ring Effect");
+                    if (!(bool) (Object) owner.crossBreakRingEffect) owner.crossBreakRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak_ring", typeof(GameObject));
+                    if ((bool) (Object) owner.crossBreakRingEffect) owner.mChar.createEffect(owner.crossBreakRingEffect, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find crossBreak_ring Effect");
                     return Yield(3, new WaitForSeconds((float) .3));
                 case 3:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "crossBreak") return false;
@@ -179,13 +179,13 @@ public partial class Wolf : MonoBehaviour{
                     if (owner.mChar.isMine && owner.mChar.hasSkill(264)) {
                         // The mark sits 0.6 ahead of the caster, the same point where the strike
                         // effect spawns.
-                        owner.vector3_0 = owner.mTransform.position + .6f * owner.transform.forward;
+                        owner.grandMarkPosition = owner.mTransform.position + .6f * owner.transform.forward;
                         owner.mStepCount = skillLevel;
-                        owner.RPC_grandMark(owner.vector3_0, owner.mTransform.forward, owner.mStepCount);
-                        owner.ActionEvent("RPC_grandMark", owner.vector3_0, owner.mTransform.forward, owner.mStepCount);
+                        owner.RPC_grandMark(owner.grandMarkPosition, owner.mTransform.forward, owner.mStepCount);
+                        owner.ActionEvent("RPC_grandMark", owner.grandMarkPosition, owner.mTransform.forward, owner.mStepCount);
                     }
-                    if (!(bool) (Object) owner.gameObject_25) owner.gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_25) Object.Instantiate((Object) owner.gameObject_25, owner.mTransform.position + .6f * owner.transform.forward, owner.mTransform.rotation); else Debug.LogError("Cannot find crossBreak Effect");
+                    if (!(bool) (Object) owner.crossBreakEffect) owner.crossBreakEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crossBreak", typeof(GameObject));
+                    if ((bool) (Object) owner.crossBreakEffect) Object.Instantiate((Object) owner.crossBreakEffect, owner.mTransform.position + .6f * owner.transform.forward, owner.mTransform.rotation); else Debug.LogError("Cannot find crossBreak Effect");
                     // Screen shake and blur apply only when this Wolf is the local player's
                     // character.
                     if ((Object) owner.gameObject == (Object) Game.mPlayer) {
@@ -270,7 +270,7 @@ public partial class Wolf : MonoBehaviour{
                     owner.mChar.actionTime = Time.time;
                     owner.mChar.myCommand = "grandCross";
                     // In the double-art state, the blast first places a level-0 mark at the cast
-                    // position. This overwrites vector3_0 and mStepCount before the blast reads
+                    // position. This overwrites grandMarkPosition and mStepCount before the blast reads
                     // them.
                     if (owner.getDoubleArt()) {
                         // The double-art cooldown entry is 120, scaled by agiAdjust.
@@ -290,11 +290,11 @@ public partial class Wolf : MonoBehaviour{
                         if (!(bool) (Object) owner.mSkillClipA) owner.mSkillClipA = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross1", typeof(AudioClip));
                         if ((bool) (Object) owner.mSkillClipA) owner.audio.PlayOneShot(owner.mSkillClipA, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross1 voice");
                     } else {
-                        if (!(bool) (Object) owner.audioClip_32) owner.audioClip_32 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross2", typeof(AudioClip));
-                        if ((bool) (Object) owner.audioClip_32) owner.audio.PlayOneShot(owner.audioClip_32, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross2 voice");
+                        if (!(bool) (Object) owner.grandCrossVoice2) owner.grandCrossVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/grandCross2", typeof(AudioClip));
+                        if ((bool) (Object) owner.grandCrossVoice2) owner.audio.PlayOneShot(owner.grandCrossVoice2, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find grandCross2 voice");
                     }
-                    if (!(bool) (Object) owner.gameObject_28) owner.gameObject_28 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross_ring", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_28) owner.mChar.createEffect(owner.gameObject_28, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find grandCross_ring Effect");
+                    if (!(bool) (Object) owner.grandCrossRingEffect) owner.grandCrossRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross_ring", typeof(GameObject));
+                    if ((bool) (Object) owner.grandCrossRingEffect) owner.mChar.createEffect(owner.grandCrossRingEffect, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find grandCross_ring Effect");
                     return Yield(2, new WaitForSeconds((float) .6));
                 case 2:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "grandCross") return false;
@@ -303,16 +303,16 @@ public partial class Wolf : MonoBehaviour{
                         cameraEffect = (CameraEffect) Camera.main.gameObject.GetComponent(typeof(CameraEffect));
                         cameraEffect.AddMotionBlur(6f, 4f, 4f, new Vector4((float) .5, (float) .5, (float) 0, (float) 0), "speedMask", new Vector4((float) 0, (float) .1, (float) .2, (float) .2));
                     }
-                    if (!(bool) (Object) owner.gameObject_27) owner.gameObject_27 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross", typeof(GameObject));
-                    // The blast is centred on the stored mark vector3_0, not on the caster or the
+                    if (!(bool) (Object) owner.grandCrossEffect) owner.grandCrossEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross", typeof(GameObject));
+                    // The blast is centred on the stored mark grandMarkPosition, not on the caster or the
                     // position argument.
-                    if ((bool) (Object) owner.gameObject_27) Object.Instantiate((Object) owner.gameObject_27, owner.vector3_0, owner.mTransform.rotation); else Debug.LogError("Cannot find grandCross Effect");
+                    if ((bool) (Object) owner.grandCrossEffect) Object.Instantiate((Object) owner.grandCrossEffect, owner.grandMarkPosition, owner.mTransform.rotation); else Debug.LogError("Cannot find grandCross Effect");
                     if (owner.mChar.isMine) {
                         targetMask = 130816 - (1 << owner.gameObject.layer);
                         // Fixed radii 6 and 8 around the mark. Damage is talAdjust(60 + 60 per
                         // mark level): a level 3 mark gives talAdjust(240), and a level 0 mark
                         // gives talAdjust(60).
-                        targets = Damage.FindAreaTarget(owner.vector3_0, 6, 8, targetMask);
+                        targets = Damage.FindAreaTarget(owner.grandMarkPosition, 6, 8, targetMask);
                         targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                         while (targetEnumerator.MoveNext()) {
                             object m = targetEnumerator.Current;
@@ -392,14 +392,14 @@ public partial class Wolf : MonoBehaviour{
                     owner.mChar.vMovement = owner.mTransform.forward;
                     owner.mChar.moveSpeed = 0;
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
-                        if (!(bool) (Object) owner.audioClip_33) owner.audioClip_33 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/resurrection1", typeof(AudioClip));
-                        if ((bool) (Object) owner.audioClip_33) owner.audio.PlayOneShot(owner.audioClip_33, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find resurrection1 voice");
+                        if (!(bool) (Object) owner.resurrectionVoice1) owner.resurrectionVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/resurrection1", typeof(AudioClip));
+                        if ((bool) (Object) owner.resurrectionVoice1) owner.audio.PlayOneShot(owner.resurrectionVoice1, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find resurrection1 voice");
                     } else {
-                        if (!(bool) (Object) owner.audioClip_34) owner.audioClip_34 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/resurrection2", typeof(AudioClip));
-                        if ((bool) (Object) owner.audioClip_34) owner.audio.PlayOneShot(owner.audioClip_34, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find resurrection2 voice");
+                        if (!(bool) (Object) owner.resurrectionVoice2) owner.resurrectionVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/resurrection2", typeof(AudioClip));
+                        if ((bool) (Object) owner.resurrectionVoice2) owner.audio.PlayOneShot(owner.resurrectionVoice2, !owner.mChar.isMine ? .75f : 1); else Debug.LogError("Cannot find resurrection2 voice");
                     }
-                    if (!(bool) (Object) owner.gameObject_30) owner.gameObject_30 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/resurrection_ring", typeof(GameObject));
-                    if ((bool) (Object) owner.gameObject_30) owner.mChar.createEffect(owner.gameObject_30, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find resurrection_ring Effect");
+                    if (!(bool) (Object) owner.resurrectionRingEffect) owner.resurrectionRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/resurrection_ring", typeof(GameObject));
+                    if ((bool) (Object) owner.resurrectionRingEffect) owner.mChar.createEffect(owner.resurrectionRingEffect, owner.mTransform.position, owner.mTransform.rotation); else Debug.LogError("Cannot find resurrection_ring Effect");
                     return Yield(2, new WaitForSeconds((float) .8));
                 case 2:
                     if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "massResurrection") return false;
@@ -427,9 +427,9 @@ public partial class Wolf : MonoBehaviour{
                         // than 5 seconds and is on the caster's original layer. Transformed,
                         // summoned and child characters are excluded.
                         if ((bool) (Object) targetControl && targetControl.isPlayer && targetControl.actionState == "dead" && !(Time.time <= targetControl.actionTime + 5) && targetControl.mOriginalLayer == owner.mChar.mOriginalLayer && !targetControl.isTransform && !targetControl.isSummon && !targetControl.isChild) {
-                            if (!(bool) (Object) owner.gameObject_31) owner.gameObject_31 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/resurrection_hit", typeof(GameObject));
-                            if ((bool) (Object) owner.gameObject_31) {
-                                targetControl.createEffect(owner.gameObject_31, target.transform.position, target.transform.rotation);
+                            if (!(bool) (Object) owner.resurrectionHitEffect) owner.resurrectionHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/resurrection_hit", typeof(GameObject));
+                            if ((bool) (Object) owner.resurrectionHitEffect) {
+                                targetControl.createEffect(owner.resurrectionHitEffect, target.transform.position, target.transform.rotation);
                                 UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, (object) target);
                             } else Debug.LogError("Cannot find resurrection_hit Effect");
                             // The revive chance is lckAdjust(25 per level) out of 100: level 2

@@ -29,34 +29,34 @@ public partial class Wolf: MonoBehaviour {
 		{
 			// Assets load once on first use and are cached in fields; a missing asset is logged
 			// and the effect is skipped, the skill still runs.
-			if (!gameObject_14) gameObject_14 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/lawBringer_ring", typeof(GameObject));
-			if (gameObject_14) mChar.createEffect (gameObject_14, transform.position, transform.rotation); else Debug.LogError("Cannot find lawBringer_ring Effect");
+			if (!lawBringerRingEffect) lawBringerRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/lawBringer_ring", typeof(GameObject));
+			if (lawBringerRingEffect) mChar.createEffect (lawBringerRingEffect, transform.position, transform.rotation); else Debug.LogError("Cannot find lawBringer_ring Effect");
 			
 			// Voice lines play for the owner, and in game types above 4 also for teammates, judged
 			// by the original layer minus 7 matching the local team; other players' voices are
 			// quieter at 0.75.
 			if (PlayerPrefs.GetInt("pvoice",1)!=0 && (mChar.isMine || ((Game.mGameType>4)&&(Game.mTeam==mChar.mOriginalLayer-7)))) {
 				if (UnityEngine.Random.Range(0,2)==0) {
-					if (!audioClip_21) audioClip_21 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lawBringer1", typeof(AudioClip));
-					if (audioClip_21) audio.PlayOneShot(audioClip_21, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find lawBringer1 voice");
+					if (!lawBringerVoice1) lawBringerVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lawBringer1", typeof(AudioClip));
+					if (lawBringerVoice1) audio.PlayOneShot(lawBringerVoice1, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find lawBringer1 voice");
 				} else {
-					if (!audioClip_22) audioClip_22 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lawBringer2", typeof(AudioClip));
-					if (audioClip_22) audio.PlayOneShot(audioClip_22, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find lawBringer2 voice");
+					if (!lawBringerVoice2) lawBringerVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lawBringer2", typeof(AudioClip));
+					if (lawBringerVoice2) audio.PlayOneShot(lawBringerVoice2, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find lawBringer2 voice");
 				}
 			}
 		}
 		else
 		{
-			if (!gameObject_12) gameObject_12 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crusader_ring", typeof(GameObject));
-			if (gameObject_12) mChar.createEffect (gameObject_12, transform.position, transform.rotation); else Debug.LogError("Cannot find crusader_ring Effect");
+			if (!crusaderRingEffect) crusaderRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crusader_ring", typeof(GameObject));
+			if (crusaderRingEffect) mChar.createEffect (crusaderRingEffect, transform.position, transform.rotation); else Debug.LogError("Cannot find crusader_ring Effect");
 			
 			if (PlayerPrefs.GetInt("pvoice",1)!=0) if (mChar.isMine || ((Game.mGameType>4)&&(Game.mTeam==mChar.mOriginalLayer-7))) {
 				if (UnityEngine.Random.Range(0,2)==0) {
-					if (!audioClip_19) audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crusader1", typeof(AudioClip));
-					if (audioClip_19) audio.PlayOneShot(audioClip_19, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find crusader1 voice");
+					if (!crusaderVoice1) crusaderVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crusader1", typeof(AudioClip));
+					if (crusaderVoice1) audio.PlayOneShot(crusaderVoice1, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find crusader1 voice");
 				} else {
-					if (!audioClip_20) audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crusader2", typeof(AudioClip));
-					if (audioClip_20) audio.PlayOneShot(audioClip_20, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find crusader2 voice");
+					if (!crusaderVoice2) crusaderVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/crusader2", typeof(AudioClip));
+					if (crusaderVoice2) audio.PlayOneShot(crusaderVoice2, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find crusader2 voice");
 				}
 			}
 		}
@@ -69,13 +69,13 @@ public partial class Wolf: MonoBehaviour {
 		{
 			if (getLawBringerLv() > 0)
 			{
-				if (!gameObject_13) gameObject_13 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/lawBringer", typeof(GameObject));
-				if (gameObject_13) mChar.createEffect (gameObject_13, transform.position, transform.rotation*Quaternion.Euler(270,90,0)); else Debug.LogError("Cannot find lawBringer Effect");
+				if (!lawBringerEffect) lawBringerEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/lawBringer", typeof(GameObject));
+				if (lawBringerEffect) mChar.createEffect (lawBringerEffect, transform.position, transform.rotation*Quaternion.Euler(270,90,0)); else Debug.LogError("Cannot find lawBringer Effect");
 			}
 			else
 			{
-				if (!gameObject_11) gameObject_11 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crusader", typeof(GameObject));
-				if (gameObject_11) mChar.createEffect (gameObject_11, transform.position, transform.rotation*Quaternion.Euler(270,90,0)); else Debug.LogError("Cannot find crusader Effect");
+				if (!crusaderEffect) crusaderEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crusader", typeof(GameObject));
+				if (crusaderEffect) mChar.createEffect (crusaderEffect, transform.position, transform.rotation*Quaternion.Euler(270,90,0)); else Debug.LogError("Cannot find crusader Effect");
 			}
 
 			yield return new WaitForSeconds(0.4f);
@@ -162,23 +162,23 @@ public partial class Wolf: MonoBehaviour {
 		
 		if (PlayerPrefs.GetInt("pvoice",1)!=0) if (mChar.isMine || ((Game.mGameType>4)&&(Game.mTeam==mChar.mOriginalLayer-7))) {
 			if (UnityEngine.Random.Range(0,2)==0) {
-				if (!audioClip_23) audioClip_23 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/powerBreak1", typeof(AudioClip));
-				if (audioClip_23) audio.PlayOneShot(audioClip_23, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find powerBreak1 voice");
+				if (!powerBreakVoice1) powerBreakVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/powerBreak1", typeof(AudioClip));
+				if (powerBreakVoice1) audio.PlayOneShot(powerBreakVoice1, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find powerBreak1 voice");
 			} else {
-				if (!audioClip_24) audioClip_24 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/powerBreak2", typeof(AudioClip));
-				if (audioClip_24) audio.PlayOneShot(audioClip_24, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find powerBreak2 voice");
+				if (!powerBreakVoice2) powerBreakVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/powerBreak2", typeof(AudioClip));
+				if (powerBreakVoice2) audio.PlayOneShot(powerBreakVoice2, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find powerBreak2 voice");
 			}
 		}
 		
 		if (sLv==1)
 		{
-			if (!gameObject_17) gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/powerBreak1", typeof(GameObject));
-			if (gameObject_17) mChar.createEffect (gameObject_17, transform.position, transform.rotation); else Debug.LogError("Cannot find powerBreak1 Effect");
+			if (!powerBreak1Effect) powerBreak1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/powerBreak1", typeof(GameObject));
+			if (powerBreak1Effect) mChar.createEffect (powerBreak1Effect, transform.position, transform.rotation); else Debug.LogError("Cannot find powerBreak1 Effect");
 		}
 		else
 		{
-			if (!gameObject_18) gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/powerBreak2", typeof(GameObject));
-			if (gameObject_18) mChar.createEffect (gameObject_18, transform.position, transform.rotation); else Debug.LogError("Cannot find powerBreak2 Effect");
+			if (!powerBreak2Effect) powerBreak2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/powerBreak2", typeof(GameObject));
+			if (powerBreak2Effect) mChar.createEffect (powerBreak2Effect, transform.position, transform.rotation); else Debug.LogError("Cannot find powerBreak2 Effect");
 		}
 		
 		yield return new WaitForSeconds(0.5f);
@@ -252,16 +252,16 @@ public partial class Wolf: MonoBehaviour {
 		
 		if (PlayerPrefs.GetInt("pvoice",1)!=0) if (mChar.isMine || ((Game.mGameType>4)&&(Game.mTeam==mChar.mOriginalLayer-7))) {
 			if (UnityEngine.Random.Range(0,2)==0) {
-				if (!audioClip_25) audioClip_25 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/armorBreak1", typeof(AudioClip));
-				if (audioClip_25) audio.PlayOneShot(audioClip_25, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find armorBreak1 voice");
+				if (!armorBreakVoice1) armorBreakVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/armorBreak1", typeof(AudioClip));
+				if (armorBreakVoice1) audio.PlayOneShot(armorBreakVoice1, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find armorBreak1 voice");
 			} else {
-				if (!audioClip_26) audioClip_26 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/armorBreak2", typeof(AudioClip));
-				if (audioClip_26) audio.PlayOneShot(audioClip_26, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find armorBreak2 voice");
+				if (!armorBreakVoice2) armorBreakVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/armorBreak2", typeof(AudioClip));
+				if (armorBreakVoice2) audio.PlayOneShot(armorBreakVoice2, (!mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find armorBreak2 voice");
 			}
 		}
 		
-		if (!gameObject_22) gameObject_22 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/armorBreak_ring", typeof(GameObject));
-		if (gameObject_22) mChar.createEffect (gameObject_22, transform.position, transform.rotation); else Debug.LogError("Cannot find armorBreak_ring Effect");
+		if (!armorBreakRingEffect) armorBreakRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/armorBreak_ring", typeof(GameObject));
+		if (armorBreakRingEffect) mChar.createEffect (armorBreakRingEffect, transform.position, transform.rotation); else Debug.LogError("Cannot find armorBreak_ring Effect");
 		
 		yield return new WaitForSeconds(0.3f);
 		if ((mChar.actionState=="attack")&&(mChar.myCommand=="armorBreak"))
@@ -278,13 +278,13 @@ public partial class Wolf: MonoBehaviour {
 				{
 					if (sLv==1) 
 					{
-						if (!gameObject_20) gameObject_20 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/armorBreak1", typeof(GameObject));
-						if (gameObject_20) mChar.createEffect (gameObject_20, transform.position, transform.rotation); else Debug.LogError("Cannot find armorBreak1 Effect");
+						if (!armorBreak1Effect) armorBreak1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/armorBreak1", typeof(GameObject));
+						if (armorBreak1Effect) mChar.createEffect (armorBreak1Effect, transform.position, transform.rotation); else Debug.LogError("Cannot find armorBreak1 Effect");
 					}
 					else 
 					{
-						if (!gameObject_21) gameObject_21 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/armorBreak2", typeof(GameObject));
-						if (gameObject_21) mChar.createEffect (gameObject_21, transform.position, transform.rotation); else Debug.LogError("Cannot find armorBreak2 Effect");
+						if (!armorBreak2Effect) armorBreak2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/armorBreak2", typeof(GameObject));
+						if (armorBreak2Effect) mChar.createEffect (armorBreak2Effect, transform.position, transform.rotation); else Debug.LogError("Cannot find armorBreak2 Effect");
 					}
 					if (mChar.isMine)			
 					{

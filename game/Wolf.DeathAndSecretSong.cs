@@ -36,13 +36,13 @@ public partial class Wolf : MonoBehaviour
                         // Voice clips and effect prefabs are loaded on first use and cached in
                         // fields. If the load fails, an error is logged and playback is skipped,
                         // and the next call tries again.
-                        if (!audioClip_94)
+                        if (!deadVoice1)
                         {
-                            audioClip_94 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/dead1", typeof(AudioClip)));
+                            deadVoice1 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/dead1", typeof(AudioClip)));
                         }
-                        if (audioClip_94)
+                        if (deadVoice1)
                         {
-                            audio.PlayOneShot(audioClip_94, !mChar.isMine ? 0.75f : 1f);
+                            audio.PlayOneShot(deadVoice1, !mChar.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -51,13 +51,13 @@ public partial class Wolf : MonoBehaviour
                     }
                     else
                     {
-                        if (!audioClip_95)
+                        if (!deadVoice2)
                         {
-                            audioClip_95 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/dead2", typeof(AudioClip)));
+                            deadVoice2 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/dead2", typeof(AudioClip)));
                         }
-                        if (audioClip_95)
+                        if (deadVoice2)
                         {
-                            audio.PlayOneShot(audioClip_95, !mChar.isMine ? 0.75f : 1f);
+                            audio.PlayOneShot(deadVoice2, !mChar.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -66,13 +66,13 @@ public partial class Wolf : MonoBehaviour
                     }
                 }
             }
-            if (!gameObject_82)
+            if (!deadEffect)
             {
-                gameObject_82 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/deadEffect", typeof(GameObject)));
+                deadEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/deadEffect", typeof(GameObject)));
             }
-            if (gameObject_82)
+            if (deadEffect)
             {
-                Instantiate(gameObject_82, transform.position, transform.rotation);
+                Instantiate(deadEffect, transform.position, transform.rotation);
             }
             else
             {
@@ -119,13 +119,13 @@ public partial class Wolf : MonoBehaviour
         {
             if (mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))
             {
-                if (!audioClip_96)
+                if (!reviveVoice)
                 {
-                    audioClip_96 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/revive", typeof(AudioClip)));
+                    reviveVoice = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/revive", typeof(AudioClip)));
                 }
-                if (audioClip_96)
+                if (reviveVoice)
                 {
-                    audio.PlayOneShot(audioClip_96, !mChar.isMine ? 0.75f : 1f);
+                    audio.PlayOneShot(reviveVoice, !mChar.isMine ? 0.75f : 1f);
                 }
                 else
                 {
@@ -340,13 +340,13 @@ public partial class Wolf : MonoBehaviour
             {
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_49)
+                    if (!bladeSongVoice1)
                     {
-                        audioClip_49 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip)));
+                        bladeSongVoice1 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip)));
                     }
-                    if (audioClip_49)
+                    if (bladeSongVoice1)
                     {
-                        audio.PlayOneShot(audioClip_49, !mChar.isMine ? 0.75f : 1f);
+                        audio.PlayOneShot(bladeSongVoice1, !mChar.isMine ? 0.75f : 1f);
                     }
                     else
                     {
@@ -355,13 +355,13 @@ public partial class Wolf : MonoBehaviour
                 }
                 else
                 {
-                    if (!audioClip_50)
+                    if (!bladeSongVoice2)
                     {
-                        audioClip_50 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip)));
+                        bladeSongVoice2 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip)));
                     }
-                    if (audioClip_50)
+                    if (bladeSongVoice2)
                     {
-                        audio.PlayOneShot(audioClip_50, !mChar.isMine ? 0.75f : 1f);
+                        audio.PlayOneShot(bladeSongVoice2, !mChar.isMine ? 0.75f : 1f);
                     }
                     else
                     {
@@ -375,13 +375,13 @@ public partial class Wolf : MonoBehaviour
         // command during the wait changes them, and then the ring effect is skipped.
         if ((mChar.actionState == "attack") && (mChar.myCommand == "secretSong"))
         {
-            if (!gameObject_44)
+            if (!bladeSongRingEffect)
             {
-                gameObject_44 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)));
+                bladeSongRingEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)));
             }
-            if (gameObject_44)
+            if (bladeSongRingEffect)
             {
-                mChar.createEffect(gameObject_44, transform.position, transform.rotation);
+                mChar.createEffect(bladeSongRingEffect, transform.position, transform.rotation);
             }
             else
             {
@@ -407,13 +407,13 @@ public partial class Wolf : MonoBehaviour
             {
                 ((CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect))).AddMotionBlur(4f, 2f, 2f, new Vector4(0.5f, 0.5f, 0, 0), "speedMask", new Vector4(0, 0.1f, 0.1f, 0.2f));
             }
-            if (!gameObject_43)
+            if (!bladeSongFinalBladeEffect)
             {
-                gameObject_43 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)));
+                bladeSongFinalBladeEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)));
             }
-            if (gameObject_43)
+            if (bladeSongFinalBladeEffect)
             {
-                mChar.createEffect(gameObject_43, transform.position, transform.rotation);
+                mChar.createEffect(bladeSongFinalBladeEffect, transform.position, transform.rotation);
             }
             else
             {
@@ -480,13 +480,13 @@ public partial class Wolf : MonoBehaviour
             {
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_49)
+                    if (!bladeSongVoice1)
                     {
-                        audioClip_49 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip)));
+                        bladeSongVoice1 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip)));
                     }
-                    if (audioClip_49)
+                    if (bladeSongVoice1)
                     {
-                        audio.PlayOneShot(audioClip_49, !mChar.isMine ? 0.75f : 1f);
+                        audio.PlayOneShot(bladeSongVoice1, !mChar.isMine ? 0.75f : 1f);
                     }
                     else
                     {
@@ -495,13 +495,13 @@ public partial class Wolf : MonoBehaviour
                 }
                 else
                 {
-                    if (!audioClip_50)
+                    if (!bladeSongVoice2)
                     {
-                        audioClip_50 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip)));
+                        bladeSongVoice2 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip)));
                     }
-                    if (audioClip_50)
+                    if (bladeSongVoice2)
                     {
-                        audio.PlayOneShot(audioClip_50, !mChar.isMine ? 0.75f : 1f);
+                        audio.PlayOneShot(bladeSongVoice2, !mChar.isMine ? 0.75f : 1f);
                     }
                     else
                     {
@@ -513,13 +513,13 @@ public partial class Wolf : MonoBehaviour
         yield return new WaitForSeconds(0.3f);
         if ((mChar.actionState == "attack") && (mChar.myCommand == "secretSong"))
         {
-            if (!gameObject_44)
+            if (!bladeSongRingEffect)
             {
-                gameObject_44 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)));
+                bladeSongRingEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)));
             }
-            if (gameObject_44)
+            if (bladeSongRingEffect)
             {
-                mChar.createEffect(gameObject_44, transform.position, transform.rotation);
+                mChar.createEffect(bladeSongRingEffect, transform.position, transform.rotation);
             }
             else
             {
@@ -536,13 +536,13 @@ public partial class Wolf : MonoBehaviour
             {
                 ((CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect))).AddMotionBlur(4f, 2f, 2f, new Vector4(0.5f, 0.5f, 0, 0), "speedMask", new Vector4(0, 0.1f, 0.1f, 0.2f));
             }
-            if (!gameObject_43)
+            if (!bladeSongFinalBladeEffect)
             {
-                gameObject_43 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)));
+                bladeSongFinalBladeEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)));
             }
-            if (gameObject_43)
+            if (bladeSongFinalBladeEffect)
             {
-                mChar.createEffect(gameObject_43, transform.position, transform.rotation);
+                mChar.createEffect(bladeSongFinalBladeEffect, transform.position, transform.rotation);
             }
             else
             {

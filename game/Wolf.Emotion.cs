@@ -10,41 +10,41 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 {
 	internal sealed partial class EmotionGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal string adya;
-		internal Vector3 adyb;
-		internal Vector3 adyc;
-		internal Wolf adyl;
+		internal string emotionType;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal Wolf self;
 
 		public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
 		{
-			this.adya = eType;
-			this.adyb = mPos;
-			this.adyc = tDir;
-			this.adyl = self_;
+			this.emotionType = eType;
+			this.position = mPos;
+			this.direction = tDir;
+			this.self = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new EmotionEnumerator(adya, adyb, adyc, adyl);
+			return new EmotionEnumerator(emotionType, position, direction, self);
 		}
 
 		internal sealed partial class EmotionEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal AudioClip adyd;
+			internal AudioClip emotionVoice;
 			internal string adye;
 			internal string adyf;
 			internal string adyg;
-			internal string adyh;
-			internal Vector3 adyi;
-			internal Vector3 adyj;
-			internal Wolf adyk;
+			internal string emotionType;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal Wolf self;
 
 			public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Wolf self_)
 			{
-				this.adyh = eType;
-				this.adyi = mPos;
-				this.adyj = tDir;
-				this.adyk = self_;
+				this.emotionType = eType;
+				this.position = mPos;
+				this.direction = tDir;
+				this.self = self_;
 			}
 
 			/// <summary>
@@ -67,107 +67,107 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 				// seconds have passed since the character's last action, and the character is
 				// local, the game code is 31, or the game type is above 4 and the local team
 				// equals the original layer minus 7.
-				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > adyk.mChar.actionTime + 2f && (adyk.mChar.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == adyk.mChar.mOriginalLayer - 7))) {
-								adyd = null;
-								adye = adyh;
+				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > self.mChar.actionTime + 2f && (self.mChar.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))) {
+								emotionVoice = null;
+								adye = emotionType;
 								if (adye == "emo_chat") {
 												// Range(1, 6) on ints excludes 6, so one of chat1 to
 												// chat5 is picked.
-												adyd = ((AudioClip) (Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Wolf/Voices/chat", UnityEngine.Random.Range(1, 6)), typeof(AudioClip))));
+												emotionVoice = ((AudioClip) (Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Wolf/Voices/chat", UnityEngine.Random.Range(1, 6)), typeof(AudioClip))));
 								} else {
 												// Strips the first four characters, so "emo_laugh"
 												// loads "Voices/laugh"; assumes every command starts
 												// with a four-character prefix, or Substring throws.
-												adyd = ((AudioClip) (Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Wolf/Voices/", adyh.Substring(4, adyh.Length - 4)), typeof(AudioClip))));
+												emotionVoice = ((AudioClip) (Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Wolf/Voices/", emotionType.Substring(4, emotionType.Length - 4)), typeof(AudioClip))));
 								}
 								// A missing voice asset leaves the clip null and the emote
 								// continues silently.
-								if (adyd != null) {
-												adyk.audio.PlayOneShot(adyd);
+								if (emotionVoice != null) {
+												self.audio.PlayOneShot(emotionVoice);
 								}
 				}
 
 				// Snaps to the sent position and faces the flattened direction before the state
 				// changes, so every client starts the emote from the same pose.
-				adyk.transform.position = adyi;
-				adyk.transform.LookAt(adyi + Math.vFlat(adyj));
-				adyk.mChar.actionState = "emotion";
-				adyk.mChar.actionTime = Time.time;
-				adyk.mChar.myCommand = adyh;
+				self.transform.position = position;
+				self.transform.LookAt(position + Math.vFlat(direction));
+				self.mChar.actionState = "emotion";
+				self.mChar.actionTime = Time.time;
+				self.mChar.myCommand = emotionType;
 				// Blocks the same command from firing again for 0.3 seconds.
-				adyk.mChar.addTimeOut(adyh, 0.3f);
-				adyk.mChar.vMovement = adyk.transform.forward;
-				adyk.mChar.moveSpeed = 0f;
-				adyf = adyh;
+				self.mChar.addTimeOut(emotionType, 0.3f);
+				self.mChar.vMovement = self.transform.forward;
+				self.mChar.moveSpeed = 0f;
+				adyf = emotionType;
 				// One-shot emotes end after 1.2 seconds in EndTimedEmotion; anything else falls
 				// through to the looping set.
 				if (adyf == "emo_hi" || adyf == "emo_wave") {
-								adyk.PlayAnimation("wave", 0.2f);
+								self.PlayAnimation("wave", 0.2f);
 				} else if (adyf == "emo_ty" || adyf == "emo_bow") {
-								adyk.PlayAnimation("bow", 0.2f);
+								self.PlayAnimation("bow", 0.2f);
 				} else if (adyf == "emo_laugh") {
-								adyk.PlayAnimation("laugh", 0.2f);
+								self.PlayAnimation("laugh", 0.2f);
 				} else {
 								// Unknown commands also take this path and keep the current
 								// animation but still switch to loop mode.
 								return PlayLoopingEmotion();
 				}
-				adyk.animation.wrapMode = WrapMode.Once;
+				self.animation.wrapMode = WrapMode.Once;
 				return Yield(4, new WaitForSeconds(1.2f));
 			}
 
 			private bool PlayLoopingEmotion ()
 			{
-				adyg = adyh;
+				adyg = emotionType;
 				if (adyg == "emo_sit") {
-								adyk.PlayAnimation("sit", 0.2f);
+								self.PlayAnimation("sit", 0.2f);
 				} else if (adyg == "emo_sleep") {
-								adyk.PlayAnimation("sleep", 0.2f);
+								self.PlayAnimation("sleep", 0.2f);
 				} else if (adyg == "emo_cheer") {
-								adyk.PlayAnimation("cheer", 0.2f);
+								self.PlayAnimation("cheer", 0.2f);
 				} else if (adyg == "emo_beg") {
-								adyk.PlayAnimation("beg", 0.2f);
+								self.PlayAnimation("beg", 0.2f);
 				} else if (adyg == "emo_cry") {
-								adyk.PlayAnimation("cry", 0.2f);
+								self.PlayAnimation("cry", 0.2f);
 				} else if (adyg == "emo_talk" || adyg == "emo_chat") {
-								adyk.PlayAnimation("talk", 0.2f);
+								self.PlayAnimation("talk", 0.2f);
 				} else if (adyg == "emo_pose") {
 								// Outfit checks run in order and the first match wins; the "15"
 								// set ignores the weapon, and the "46", "56" and "66" sets ignore
 								// the armor.
-								if (adyk.mChar.weapon == "w_wlf5" && adyk.mChar.armor == "a_wlf5" && adyk.mChar.accessory == "c_wlf5") {
-									adyk.PlayAnimation("pose5", 0.2f);
-								} else if (adyk.mChar.armor == "a_wlf15" && adyk.mChar.accessory == "c_wlf15") {
-									adyk.PlayAnimation("pose15", 0.2f);
-								} else if (adyk.mChar.weapon == "w_wlf25" && adyk.mChar.armor == "a_wlf25" && adyk.mChar.accessory == "c_wlf25") {
-									adyk.PlayAnimation("pose25", 0.2f);
-								} else if (adyk.mChar.weapon == "w_wlf35" && adyk.mChar.armor == "a_wlf35" && adyk.mChar.accessory == "c_wlf35") {
-									adyk.PlayAnimation("pose35", 0.2f);
-								} else if (adyk.mChar.weapon == "w_wlf45" && adyk.mChar.armor == "a_wlf45" && adyk.mChar.accessory == "c_wlf45") {
-									adyk.PlayAnimation("pose45", 0.2f);
-								} else if (adyk.mChar.weapon == "w_wlf58" && adyk.mChar.armor == "a_all58" && adyk.mChar.accessory == "c_all58") {
-									adyk.PlayAnimation("pose58", 0.2f);
-								} else if (adyk.mChar.weapon == "w_wlf65" && adyk.mChar.armor == "a_wlf65" && adyk.mChar.accessory == "c_wlf65") {
-									adyk.PlayAnimation("pose65", 0.2f);
-								} else if (adyk.mChar.weapon == "w_wlf46" && adyk.mChar.accessory == "c_all46") {
-									adyk.PlayAnimation("pose46", 0.2f);
-								} else if (adyk.mChar.weapon == "w_wlf56" && adyk.mChar.accessory == "c_all56") {
+								if (self.mChar.weapon == "w_wlf5" && self.mChar.armor == "a_wlf5" && self.mChar.accessory == "c_wlf5") {
+									self.PlayAnimation("pose5", 0.2f);
+								} else if (self.mChar.armor == "a_wlf15" && self.mChar.accessory == "c_wlf15") {
+									self.PlayAnimation("pose15", 0.2f);
+								} else if (self.mChar.weapon == "w_wlf25" && self.mChar.armor == "a_wlf25" && self.mChar.accessory == "c_wlf25") {
+									self.PlayAnimation("pose25", 0.2f);
+								} else if (self.mChar.weapon == "w_wlf35" && self.mChar.armor == "a_wlf35" && self.mChar.accessory == "c_wlf35") {
+									self.PlayAnimation("pose35", 0.2f);
+								} else if (self.mChar.weapon == "w_wlf45" && self.mChar.armor == "a_wlf45" && self.mChar.accessory == "c_wlf45") {
+									self.PlayAnimation("pose45", 0.2f);
+								} else if (self.mChar.weapon == "w_wlf58" && self.mChar.armor == "a_all58" && self.mChar.accessory == "c_all58") {
+									self.PlayAnimation("pose58", 0.2f);
+								} else if (self.mChar.weapon == "w_wlf65" && self.mChar.armor == "a_wlf65" && self.mChar.accessory == "c_wlf65") {
+									self.PlayAnimation("pose65", 0.2f);
+								} else if (self.mChar.weapon == "w_wlf46" && self.mChar.accessory == "c_all46") {
+									self.PlayAnimation("pose46", 0.2f);
+								} else if (self.mChar.weapon == "w_wlf56" && self.mChar.accessory == "c_all56") {
 									// This outfit stops all animation rather than playing a pose.
-									adyk.animation.Stop();
-								} else if (adyk.mChar.weapon == "w_wlf66" && adyk.mChar.accessory == "c_all66") {
-									adyk.PlayAnimation("pose66", 0.2f);
+									self.animation.Stop();
+								} else if (self.mChar.weapon == "w_wlf66" && self.mChar.accessory == "c_all66") {
+									self.PlayAnimation("pose66", 0.2f);
 								} else {
-									adyk.PlayAnimation("pose", 0.2f);
+									self.PlayAnimation("pose", 0.2f);
 								}
 				} else if (adyg == "emo_battle") {
-								adyk.PlayAnimation("battle", 0.2f);
+								self.PlayAnimation("battle", 0.2f);
 				} else if (adyg == "emo_dance") {
-								adyk.PlayAnimation("dance", 0.2f);
+								self.PlayAnimation("dance", 0.2f);
 				}
-				adyk.animation.wrapMode = WrapMode.Loop;
+				self.animation.wrapMode = WrapMode.Loop;
 				// Only the owning client watches input; remote copies stop here and keep looping
 				// until a later command ends them.
-				if (!adyk.mChar.isMine) {
+				if (!self.mChar.isMine) {
 					return false;
 				}
 				// Polls movement every 0.5 seconds at first, then every frame via state 3.
@@ -178,7 +178,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 			{
 				// Stops watching once another command has replaced this emote, so a stale
 				// coroutine never cancels a newer action.
-				if (adyk.mChar.actionState != "emotion" || adyk.mChar.myCommand != adyh) {
+				if (self.mChar.actionState != "emotion" || self.mChar.myCommand != emotionType) {
 					return false;
 				}
 				// Inputs are summed, so opposite axes such as up plus left cancel to zero and do
@@ -186,8 +186,8 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 				if (!Chat.ChatActive && (Input.GetAxisRaw("Vertical") + Input.GetAxisRaw("Horizontal")) != 0f) {
 					// Ends the emote locally, then sends the same call to the other clients with
 					// the current position and facing.
-					adyk.RPC_emotion0(adyk.transform.position, adyk.transform.forward, 0);
-					adyk.ActionEvent("RPC_emotion0", adyk.transform.position, adyk.transform.forward, 0);
+					self.RPC_emotion0(self.transform.position, self.transform.forward, 0);
+					self.ActionEvent("RPC_emotion0", self.transform.position, self.transform.forward, 0);
 					return false;
 				}
 				return YieldDefault(3);
@@ -197,11 +197,11 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 			{
 				// Resets to standby only if this emote is still the active command; otherwise a
 				// newer action is left untouched.
-				if ((adyk.mChar.actionState == "emotion") && (adyk.mChar.myCommand == adyh)) {
-					adyk.mChar.actionState = "standby";
-					adyk.mChar.actionTime = Time.time;
-					adyk.mChar.myCommand = "none";
-					adyk.mChar.nPosition = adyk.transform.position;
+				if ((self.mChar.actionState == "emotion") && (self.mChar.myCommand == emotionType)) {
+					self.mChar.actionState = "standby";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "none";
+					self.mChar.nPosition = self.transform.position;
 					// Parks the enumerator in state 1 so any further MoveNext returns false at
 					// once.
 					YieldDefault(1);

@@ -34,7 +34,7 @@ public partial class Wolf : UnityEngine.MonoBehaviour
             /// </summary>
             private bool IsAssaulting()
             {
-                return adva.mChar.actionState == "attack" && adva.mChar.myCommand == "feralAssault";
+                return self.mChar.actionState == "attack" && self.mChar.myCommand == "feralAssault";
             }
 
             /// <summary>
@@ -43,40 +43,40 @@ public partial class Wolf : UnityEngine.MonoBehaviour
             /// </summary>
             private bool BeginAssault()
             {
-                adva.mChar.actionState = "attack";
-                adva.mChar.actionTime = UnityEngine.Time.time;
-                adva.mChar.myCommand = "feralAssault";
+                self.mChar.actionState = "attack";
+                self.mChar.actionTime = UnityEngine.Time.time;
+                self.mChar.myCommand = "feralAssault";
                 // The cooldown is only registered in this branch. When getDoubleArt() is false and
                 // the skill check passes, no timeout is added here.
-                if (adva.getDoubleArt() || !adva.mChar.hasSkill(431))
+                if (self.getDoubleArt() || !self.mChar.hasSkill(431))
                 {
-                    adva.mChar.addTimeOut("feralAssault", adva.mChar.agiAdjust(180F));
+                    self.mChar.addTimeOut("feralAssault", self.mChar.agiAdjust(180F));
                 }
                 // Position and facing are set from the stored values, so every client starts the
                 // charge from the same spot. vFlat keeps the facing level.
-                adva.transform.position = aduy;
-                adva.transform.LookAt((aduy + Math.vFlat(aduz)));
+                self.transform.position = position;
+                self.transform.LookAt((position + Math.vFlat(direction)));
                 // Rewind restarts the clip even if it was already playing. Without it, a recast
                 // could pick up mid-animation.
-                adva.animation.Rewind();
-                adva.PlayAnimation("feralAssault", 0);
-                adva.animation.wrapMode = UnityEngine.WrapMode.Once;
-                adva.mChar.vMovement = adva.transform.forward;
+                self.animation.Rewind();
+                self.PlayAnimation("feralAssault", 0);
+                self.animation.wrapMode = UnityEngine.WrapMode.Once;
+                self.mChar.vMovement = self.transform.forward;
                 // The hero stands still through the wind-up. Speed is only given once the charge
                 // starts.
-                adva.mChar.moveSpeed = 0;
+                self.mChar.moveSpeed = 0;
                 // This runs after the command is taken, so the lock on status 5 is lifted while
                 // the assault is already marked active.
-                adva.mChar.removeLockStatus(5);
+                self.mChar.removeLockStatus(5);
                 // Effect prefabs are loaded once and cached on the Wolf. Later casts reuse them,
                 // and a missing asset only logs an error.
-                if (!adva.feralAssault_effect1)
+                if (!self.feralAssault_effect1)
                 {
-                    adva.feralAssault_effect1 = ((UnityEngine.GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_ring1", typeof(UnityEngine.GameObject))));
+                    self.feralAssault_effect1 = ((UnityEngine.GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_ring1", typeof(UnityEngine.GameObject))));
                 }
-                if (adva.feralAssault_effect1)
+                if (self.feralAssault_effect1)
                 {
-                    UnityEngine.Object.Instantiate(adva.feralAssault_effect1, adva.transform.position, adva.transform.rotation);
+                    UnityEngine.Object.Instantiate(self.feralAssault_effect1, self.transform.position, self.transform.rotation);
                 }
                 else
                 {
@@ -99,37 +99,37 @@ public partial class Wolf : UnityEngine.MonoBehaviour
                 // movement is modified. The clamp keeps the divisor within 0.1..2, so a zero or
                 // negative mod cannot divide by zero. Example: moveMod 1 gives 14, 2 gives 7, 1.5
                 // gives 9.33 floored to 9, and 0 is clamped to 0.1, giving 140.
-                adva.mChar.moveSpeed = UnityEngine.Mathf.FloorToInt(14 / UnityEngine.Mathf.Clamp(adva.mChar.moveMod, 0.1F, 2));
-                if (!adva.feralAssault_effect2)
+                self.mChar.moveSpeed = UnityEngine.Mathf.FloorToInt(14 / UnityEngine.Mathf.Clamp(self.mChar.moveMod, 0.1F, 2));
+                if (!self.feralAssault_effect2)
                 {
-                    adva.feralAssault_effect2 = ((UnityEngine.GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_ring2", typeof(UnityEngine.GameObject))));
+                    self.feralAssault_effect2 = ((UnityEngine.GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_ring2", typeof(UnityEngine.GameObject))));
                 }
-                if (adva.feralAssault_effect2)
+                if (self.feralAssault_effect2)
                 {
-                    adva.mChar.createEffect(adva.feralAssault_effect2, adva.transform.position, adva.transform.rotation);
+                    self.mChar.createEffect(self.feralAssault_effect2, self.transform.position, self.transform.rotation);
                 }
                 else
                 {
                     UnityEngine.Debug.LogError("Cannot find feralAssault_ring2 effect");
                 }
-                aduk = 130818;
+                passMask = 130818;
                 // Collision is switched off for everything in this wide area, so the charge runs
                 // through bodies instead of stopping at the first one.
-                adul = Damage.FindAreaTarget(adva.transform.position, 400F, 3F, aduk);
+                passedTargets = Damage.FindAreaTarget(self.transform.position, 400F, 3F, passMask);
                 // Every path out of the charge must undo this. ContinueCharge restores it on
                 // interruption and EndCharge restores it on the normal finish. A new exit that
                 // skips the restore would leave the hero passing through those objects.
-                adva.mChar.SetIgnoreCollision(adul, true);
+                self.mChar.SetIgnoreCollision(passedTargets, true);
                 // The motion blur is applied only on the machine whose local player is this hero.
-                if (adva.gameObject == Game.mPlayer)
+                if (self.gameObject == Game.mPlayer)
                 {
-                    adum = ((UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect))) as CameraEffect);
-                    adum.AddMotionBlur(1, 4, -4, new UnityEngine.Vector4(0.5F, 0.5F, 0, 0), "speedMask", new UnityEngine.Vector4(0, 0.3F, 0.9F, 0.2F));
+                    cameraEffect = ((UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect))) as CameraEffect);
+                    cameraEffect.AddMotionBlur(1, 4, -4, new UnityEngine.Vector4(0.5F, 0.5F, 0, 0), "speedMask", new UnityEngine.Vector4(0, 0.3F, 0.9F, 0.2F));
                 }
                 // Collects every target struck during the charge, so the closing blow in EndCharge
                 // can hit them again even after they are left behind.
-                adun = new UnityScript.Lang.Array();
-                aduo = 0;
+                struckTargets = new UnityScript.Lang.Array();
+                tickCount = 0;
                 return ChargeStep();
             }
 
@@ -142,62 +142,62 @@ public partial class Wolf : UnityEngine.MonoBehaviour
                 {
                     // The charge was interrupted, so collision is restored before the coroutine
                     // ends.
-                    adva.mChar.SetIgnoreCollision(adul, false);
+                    self.mChar.SetIgnoreCollision(passedTargets, false);
                     return false;
                 }
-                aduo++;
+                tickCount++;
                 return ChargeStep();
             }
 
             /// <summary>
-            /// Hit tick of the charge. aduo goes 0, 1, 2, 3, giving four ticks 0.3 s apart (about
+            /// Hit tick of the charge. tickCount goes 0, 1, 2, 3, giving four ticks 0.3 s apart (about
             /// 1.2 s of charging). At 4, the run moves to EndCharge.
             /// </summary>
             private bool ChargeStep()
             {
                 // This check comes before any hit, so a fifth tick never deals damage.
-                if (aduo >= 4)
+                if (tickCount >= 4)
                 {
                     return EndCharge();
                 }
                 // Only the owning client finds and damages targets. Other clients see the hits
                 // through the RPC and action event below.
-                if (adva.mChar.isMine)
+                if (self.mChar.isMine)
                 {
                     // Drops the hero's own layer bit from the mask, so the search skips objects on
                     // that layer.
-                    adup = 130816 - (1 << adva.gameObject.layer);
+                    hitMask = 130816 - (1 << self.gameObject.layer);
                     // The rectangle starts 2 units ahead and is searched toward the back, so it
                     // covers the ground the hero just passed over during this tick.
-                    aduq = Damage.FindRecTarget((adva.transform.position + 2 * adva.transform.forward), -adva.transform.forward, 3, 6, 8, 3, adup);
-                    adut = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(aduq);
-                    while (adut.MoveNext())
+                    tickTargets = Damage.FindRecTarget((self.transform.position + 2 * self.transform.forward), -self.transform.forward, 3, 6, 8, 3, hitMask);
+                    tickEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tickTargets);
+                    while (tickEnumerator.MoveNext())
                     {
-                        object current = adut.Current;
+                        object current = tickEnumerator.Current;
                         if (!(current is UnityEngine.GameObject))
                         {
                             current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(UnityEngine.GameObject));
                         }
-                        adur = (UnityEngine.GameObject)current;
+                        tickTarget = (UnityEngine.GameObject)current;
                         // Tick damage is half of atk plus the talent bonus, cut to an int.
                         // Example: atk 101 and a bonus of 10 give 60.5 + 10 = 70.5, which becomes
                         // 70. A zero result from hit means no hit landed, and then no effect or
                         // event is sent.
-                        if (adva.mChar.hit(443, adur, (int)(0.5f * adva.mChar.atk + adva.mChar.talAdjust(60)), 6, 0, (0.5f * adva.transform.forward)) != 0)
+                        if (self.mChar.hit(443, tickTarget, (int)(0.5f * self.mChar.atk + self.mChar.talAdjust(60)), 6, 0, (0.5f * self.transform.forward)) != 0)
                         {
                             // The hit effect is placed on the target's bounds at the point nearest
                             // to chest height above the hero.
-                            adus = adur.collider.ClosestPointOnBounds((adva.transform.position + (1.5f * UnityEngine.Vector3.up)));
-                            UnityScript.Lang.UnityRuntimeServices.Update(adut, adur);
+                            tickHitPoint = tickTarget.collider.ClosestPointOnBounds((self.transform.position + (1.5f * UnityEngine.Vector3.up)));
+                            UnityScript.Lang.UnityRuntimeServices.Update(tickEnumerator, tickTarget);
                             // The hit effect is played locally right away and also sent as an
                             // action event, so the owner does not wait for a round trip to see it.
-                            adva.RPC_feralStrike_hit(adus, adva.transform.forward, 0);
-                            adva.ActionEvent("RPC_feralStrike_hit", adus, adva.transform.forward, 0);
+                            self.RPC_feralStrike_hit(tickHitPoint, self.transform.forward, 0);
+                            self.ActionEvent("RPC_feralStrike_hit", tickHitPoint, self.transform.forward, 0);
                         }
                     }
                     // The targets of this tick are added to the running list even if hit()
                     // rejected them. The closing blow then retries them.
-                    adun = Math.combineArray(adun, aduq);
+                    struckTargets = Math.combineArray(struckTargets, tickTargets);
                 }
                 return Yield(3, new UnityEngine.WaitForSeconds(0.3F));
             }
@@ -209,49 +209,49 @@ public partial class Wolf : UnityEngine.MonoBehaviour
             private bool EndCharge()
             {
                 // Speed goes to 0 before the final hit, so the blow lands where the charge ended.
-                adva.mChar.moveSpeed = 0;
-                adva.mChar.SetIgnoreCollision(adul, false);
-                if (!adva.feralAssault_effect3)
+                self.mChar.moveSpeed = 0;
+                self.mChar.SetIgnoreCollision(passedTargets, false);
+                if (!self.feralAssault_effect3)
                 {
-                    adva.feralAssault_effect3 = ((UnityEngine.GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_ring3", typeof(UnityEngine.GameObject))));
+                    self.feralAssault_effect3 = ((UnityEngine.GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_ring3", typeof(UnityEngine.GameObject))));
                 }
-                if (adva.feralAssault_effect3)
+                if (self.feralAssault_effect3)
                 {
-                    UnityEngine.Object.Instantiate(adva.feralAssault_effect3, adva.transform.position, adva.transform.rotation);
+                    UnityEngine.Object.Instantiate(self.feralAssault_effect3, self.transform.position, self.transform.rotation);
                 }
                 else
                 {
                     UnityEngine.Debug.LogError("Cannot find feralAssault_ring3 effect");
                 }
-                if (adva.mChar.isMine)
+                if (self.mChar.isMine)
                 {
-                    // This uses adup, which is set only inside ChargeStep's isMine branch. Since
+                    // This uses hitMask, which is set only inside ChargeStep's isMine branch. Since
                     // this block also runs only when isMine, the mask is always set by the time it
                     // is used.
-                    adun = Math.combineArray(adun, Damage.FindAreaTarget(adva.transform.position, 6, 3, adup));
-                    adux = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(adun);
-                    while (adux.MoveNext())
+                    struckTargets = Math.combineArray(struckTargets, Damage.FindAreaTarget(self.transform.position, 6, 3, hitMask));
+                    blowEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(struckTargets);
+                    while (blowEnumerator.MoveNext())
                     {
-                        object current = adux.Current;
+                        object current = blowEnumerator.Current;
                         if (!(current is UnityEngine.GameObject))
                         {
                             current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(UnityEngine.GameObject));
                         }
-                        aduu = (UnityEngine.GameObject)current;
+                        blowTarget = (UnityEngine.GameObject)current;
                         // The closing blow deals full atk plus a larger talent bonus than the
                         // ticks, with no halving.
-                        if (adva.mChar.hit(443, aduu, adva.mChar.atk + adva.mChar.talAdjust(90), 6, 0, (0.5f * adva.transform.forward)) != 0)
+                        if (self.mChar.hit(443, blowTarget, self.mChar.atk + self.mChar.talAdjust(90), 6, 0, (0.5f * self.transform.forward)) != 0)
                         {
-                            aduv = aduu.collider.ClosestPointOnBounds((adva.transform.position + (1.5f * UnityEngine.Vector3.up)));
-                            UnityScript.Lang.UnityRuntimeServices.Update(adux, aduu);
-                            adva.RPC_feralAssault_hit(aduv, adva.transform.forward, 0);
-                            adva.ActionEvent("RPC_feralAssault_hit", aduv, adva.transform.forward, 0);
+                            blowHitPoint = blowTarget.collider.ClosestPointOnBounds((self.transform.position + (1.5f * UnityEngine.Vector3.up)));
+                            UnityScript.Lang.UnityRuntimeServices.Update(blowEnumerator, blowTarget);
+                            self.RPC_feralAssault_hit(blowHitPoint, self.transform.forward, 0);
+                            self.ActionEvent("RPC_feralAssault_hit", blowHitPoint, self.transform.forward, 0);
                             // The camera flash runs on every successful final hit, not once per
                             // cast. With several targets, several ramps are added.
-                            aduw = ((UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect))) as CameraEffect);
-                            if (aduw)
+                            blowCameraEffect = ((UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect))) as CameraEffect);
+                            if (blowCameraEffect)
                             {
-                                aduw.AddColorRamp("whiteRamp", "zoomMask", 1, new UnityEngine.Vector4(0, 0, 0.1F, 0.1F));
+                                blowCameraEffect.AddColorRamp("whiteRamp", "zoomMask", 1, new UnityEngine.Vector4(0, 0, 0.1F, 0.1F));
                             }
                         }
                     }
@@ -268,17 +268,17 @@ public partial class Wolf : UnityEngine.MonoBehaviour
             {
                 if (IsAssaulting())
                 {
-                    adva.mChar.actionState = "standby";
-                    adva.mChar.actionTime = UnityEngine.Time.time;
-                    adva.mChar.myCommand = "none";
+                    self.mChar.actionState = "standby";
+                    self.mChar.actionTime = UnityEngine.Time.time;
+                    self.mChar.myCommand = "none";
                     // On remote copies, the network target and previous position are set to where
                     // the charge ended. Otherwise interpolation would pull the hero back toward
                     // the stale position.
-                    if (!adva.mChar.isMine)
+                    if (!self.mChar.isMine)
                     {
-                        adva.mChar.nPosition = adva.transform.position;
-                        adva.mChar.oPosition = adva.transform.position;
-                        adva.mChar.nDirection = adva.transform.forward;
+                        self.mChar.nPosition = self.transform.position;
+                        self.mChar.oPosition = self.transform.position;
+                        self.mChar.nDirection = self.transform.forward;
                     }
                 }
                 // Marks the enumerator finished, so a later MoveNext falls to the default case and

@@ -89,13 +89,13 @@ public partial class Wolf : MonoBehaviour
 					{
 						// The clip loads on first use and is cached on the hero. A failed load
 						// leaves it null, so the load is tried again next time.
-						if (!this.self.audioClip_87)
+						if (!this.self.castVoice)
 						{
-							this.self.audioClip_87 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/cast", typeof(AudioClip));
+							this.self.castVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/cast", typeof(AudioClip));
 						}
-						if (this.self.audioClip_87)
+						if (this.self.castVoice)
 						{
-							this.self.audio.PlayOneShot(this.self.audioClip_87, (!this.self.mChar.isMine) ? 0.75f : 1f);
+							this.self.audio.PlayOneShot(this.self.castVoice, (!this.self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -127,13 +127,13 @@ public partial class Wolf : MonoBehaviour
 						{
 							if (Random.Range(0, 2) == 0)
 							{
-								if (!this.self.audioClip_88)
+								if (!this.self.mountVoice1)
 								{
-									this.self.audioClip_88 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mount1", typeof(AudioClip));
+									this.self.mountVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mount1", typeof(AudioClip));
 								}
-								if (this.self.audioClip_88)
+								if (this.self.mountVoice1)
 								{
-									this.self.audio.PlayOneShot(this.self.audioClip_88, (!this.self.mChar.isMine) ? 0.75f : 1f);
+									this.self.audio.PlayOneShot(this.self.mountVoice1, (!this.self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -142,13 +142,13 @@ public partial class Wolf : MonoBehaviour
 							}
 							else
 							{
-								if (!this.self.audioClip_89)
+								if (!this.self.mountVoice2)
 								{
-									this.self.audioClip_89 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mount2", typeof(AudioClip));
+									this.self.mountVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/mount2", typeof(AudioClip));
 								}
-								if (this.self.audioClip_89)
+								if (this.self.mountVoice2)
 								{
-									this.self.audio.PlayOneShot(this.self.audioClip_89, (!this.self.mChar.isMine) ? 0.75f : 1f);
+									this.self.audio.PlayOneShot(this.self.mountVoice2, (!this.self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -406,8 +406,8 @@ public partial class Wolf : MonoBehaviour
 							if (this.targetControl)
 							{
 								// Owner-side area damage, sent once after the 1 s wait. For
-								// example, int_0 = 3 gives 40 + 60 = 100.
-								this.targetControl.RPC_AddDamage(644, 40 + 20 * this.self.int_0, 0, 0, Vector3.zero, this.self.mChar.ActorNr);
+								// example, petLevel = 3 gives 40 + 60 = 100.
+								this.targetControl.RPC_AddDamage(644, 40 + 20 * this.self.petLevel, 0, 0, Vector3.zero, this.self.mChar.ActorNr);
 							}
 						}
 					}
@@ -601,7 +601,7 @@ public partial class Wolf : MonoBehaviour
 				{
 					this.chaosRay.transform.position = this.self.mChar.mPet.transform.position + Vector3.up;
 					// Ticks come every 0.4 s. Every client moves the ray, but only the owner sends
-					// damage; for example, int_0 = 2 gives 15 + 10 = 25 per tick.
+					// damage; for example, petLevel = 2 gives 15 + 10 = 25 per tick.
 					if (Time.time > this.nextTick)
 					{
 						this.nextTick = Time.time + 0.4f;
@@ -610,7 +610,7 @@ public partial class Wolf : MonoBehaviour
 							this.targetControl = (CharacterControl)this.rayTarget.GetComponent(typeof(CharacterControl));
 							if (this.targetControl)
 							{
-								this.targetControl.RPC_AddDamage(647, 15 + 5 * this.self.int_0, 0, 0, Vector3.zero, this.self.mChar.ActorNr);
+								this.targetControl.RPC_AddDamage(647, 15 + 5 * this.self.petLevel, 0, 0, Vector3.zero, this.self.mChar.ActorNr);
 							}
 						}
 					}
@@ -686,13 +686,13 @@ public partial class Wolf : MonoBehaviour
 					this.self.mChar.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (this.self.mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == this.self.mChar.mOriginalLayer - 7)))
 					{
-						if (!this.self.audioClip_90)
+						if (!this.self.activateVoice1)
 						{
-							this.self.audioClip_90 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/activate1", typeof(AudioClip));
+							this.self.activateVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/activate1", typeof(AudioClip));
 						}
-						if (this.self.audioClip_90)
+						if (this.self.activateVoice1)
 						{
-							this.self.audio.PlayOneShot(this.self.audioClip_90, (!this.self.mChar.isMine) ? 0.75f : 1f);
+							this.self.audio.PlayOneShot(this.self.activateVoice1, (!this.self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -820,13 +820,13 @@ public partial class Wolf : MonoBehaviour
 				{
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!this.self.audioClip_92)
+						if (!this.self.koVoice1)
 						{
-							this.self.audioClip_92 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/ko1", typeof(AudioClip));
+							this.self.koVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/ko1", typeof(AudioClip));
 						}
-						if (this.self.audioClip_92)
+						if (this.self.koVoice1)
 						{
-							this.self.audio.PlayOneShot(this.self.audioClip_92, (!this.self.mChar.isMine) ? 0.75f : 1f);
+							this.self.audio.PlayOneShot(this.self.koVoice1, (!this.self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -835,13 +835,13 @@ public partial class Wolf : MonoBehaviour
 					}
 					else
 					{
-						if (!this.self.audioClip_93)
+						if (!this.self.koVoice2)
 						{
-							this.self.audioClip_93 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/ko2", typeof(AudioClip));
+							this.self.koVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/ko2", typeof(AudioClip));
 						}
-						if (this.self.audioClip_93)
+						if (this.self.koVoice2)
 						{
-							this.self.audio.PlayOneShot(this.self.audioClip_93, (!this.self.mChar.isMine) ? 0.75f : 1f);
+							this.self.audio.PlayOneShot(this.self.koVoice2, (!this.self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{

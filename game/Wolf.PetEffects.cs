@@ -4,7 +4,7 @@ using System.Collections;
 
 public partial class Wolf : MonoBehaviour
 {
-    private float float_8;
+    private float petTimer;
     public virtual void PetUpdate()
     {
         // The valor status is re-added whenever it is missing, so it is kept on for as long as
@@ -20,35 +20,35 @@ public partial class Wolf : MonoBehaviour
             // A change of pet resets the timer and reloads the level digits, so a new pet never
             // inherits the time built up by the previous one. The first frame after a change only
             // does this setup and runs no ability.
-            if (string_0 != mChar.pet)
+            if (currentPet != mChar.pet)
             {
-                string_0 = mChar.pet;
-                // int_0 is the integer read from the pet name and acts as the pet level in every
+                currentPet = mChar.pet;
+                // petLevel is the integer read from the pet name and acts as the pet level in every
                 // formula below.
-                int_0 = Stringf.getInteger(string_0);
-                float_8 = 0;
+                petLevel = Stringf.getInteger(currentPet);
+                petTimer = 0;
             }
             else
             {
                 // Time.fixedDeltaTime is added rather than the frame time, so the timers count
                 // correctly only when this runs once per physics step.
-                float_8 += Time.fixedDeltaTime;
+                petTimer += Time.fixedDeltaTime;
                 int n = 0;
                 int num2 = 0;
                 UnityScript.Lang.Array array = null;
                 Vector3 position = new Vector3();
                 GameObject gameObject = null;
                 CharacterControl target = null;
-                string key = string_0;
+                string key = currentPet;
                 switch (key)
                 {
                     case "p_all1":
                     {
                         // Each trigger also adds one to the shared game mana counter besides
                         // posting the chat line.
-                        if ((float_8 >= 60))
+                        if ((petTimer >= 60))
                         {
-                            float_8 = 0;
+                            petTimer = 0;
                             Game.mGameMana++;
                             Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
                         }
@@ -63,52 +63,52 @@ public partial class Wolf : MonoBehaviour
                         // Pets are matched on the first five characters, so every level of one pet
                         // kind shares a branch and only the digits after the prefix change the
                         // numbers.
-                        string str4 = Stringf.getString(string_0, 0, 5);
+                        string str4 = Stringf.getString(currentPet, 0, 5);
                         if (str4 == "p_lcr")
                         {
-                            if (float_8 >= 240f)
+                            if (petTimer >= 240f)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_lmp")
                         {
-                            if (float_8 >= 210f)
+                            if (petTimer >= 210f)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_lpp")
                         {
-                            if (float_8 >= 300f)
+                            if (petTimer >= 300f)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_lct")
                         {
-                            if (float_8 >= 360f)
+                            if (petTimer >= 360f)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_lcc")
                         {
-                            if (float_8 >= 300f)
+                            if (petTimer >= 300f)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_lpk")
                         {
-                            if (float_8 >= 360f)
+                            if (petTimer >= 360f)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
                             }
                         }
@@ -117,10 +117,10 @@ public partial class Wolf : MonoBehaviour
                             // Interval and chance both scale with the pet level from the name's
                             // digits: at level 3 the check runs every 32 - 6 = 26 seconds and
                             // succeeds when the roll is below 4 + 6 = 10, so a 10% chance.
-                            if ((float_8 >= (0x20 - (2 * int_0))))
+                            if ((petTimer >= (0x20 - (2 * petLevel))))
                             {
-                                float_8 = 0;
-                                if (Random.Range(0, 100) < (4 + (2 * int_0)))
+                                petTimer = 0;
+                                if (Random.Range(0, 100) < (4 + (2 * petLevel)))
                                 {
                                     mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
                                 }
@@ -128,13 +128,13 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_lmc")
                         {
-                            if (((float_8 >= 6f)) && (bool)mChar.mPet)
+                            if (((petTimer >= 6f)) && (bool)mChar.mPet)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816;
                                 // Radius grows by half a unit per level: level 2 gives 0.5 + 1.0 =
                                 // 1.5.
-                                array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + (0.5f * int_0), 3f * mChar.rangeMod, n);
+                                array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + (0.5f * petLevel), 3f * mChar.rangeMod, n);
                                 foreach (object obj0 in array)
                                 {
                                     GameObject target3 = (GameObject) obj0;
@@ -146,7 +146,7 @@ public partial class Wolf : MonoBehaviour
                                         if ((bool)target)
                                         {
                                             num2++;
-                                            target.RPC_AddDamage(311, 31 + (4 * int_0), 0, 0, Vector3.zero, mChar.ActorNr);
+                                            target.RPC_AddDamage(311, 31 + (4 * petLevel), 0, 0, Vector3.zero, mChar.ActorNr);
                                             // The effect is started locally and also sent as an
                                             // event when the network client is up, so other
                                             // players see it; offline only the local copy plays.
@@ -162,11 +162,11 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_lmn")
                         {
-                            if (((float_8 >= 3f)) && (bool)mChar.mPet)
+                            if (((petTimer >= 3f)) && (bool)mChar.mPet)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816;
-                                array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + (0.5f * int_0), 3f * mChar.rangeMod, n);
+                                array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + (0.5f * petLevel), 3f * mChar.rangeMod, n);
                                 foreach (object obj1 in array)
                                 {
                                     GameObject target4 = (GameObject) obj1;
@@ -176,7 +176,7 @@ public partial class Wolf : MonoBehaviour
                                         if ((bool)target)
                                         {
                                             num2++;
-                                            target.RPC_AddDamage(312, 11 + (4 * int_0), 0, 0, Vector3.zero, mChar.ActorNr);
+                                            target.RPC_AddDamage(312, 11 + (4 * petLevel), 0, 0, Vector3.zero, mChar.ActorNr);
                                             base.StartCoroutine(RPC_petEffect(target4.transform.position, this.mTransform.forward, 312));
                                             if (PhotonClient.IsInitialized())
                                             {
@@ -189,11 +189,11 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_lmo")
                         {
-                            if (!(float_8 < 9f) && (bool)mChar.mPet)
+                            if (!(petTimer < 9f) && (bool)mChar.mPet)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816;
-                                array = Damage.FindAreaTarget(mChar.mPet.transform.position, (3 + int_0), (mChar.rangeMod * 3f), n);
+                                array = Damage.FindAreaTarget(mChar.mPet.transform.position, (3 + petLevel), (mChar.rangeMod * 3f), n);
                                 foreach (object obj2 in array)
                                 {
                                     GameObject target5 = (GameObject) obj2;
@@ -208,7 +208,7 @@ public partial class Wolf : MonoBehaviour
                                             num2++;
                                             // Damage at level 2 is 6 + 6 = 12, applied as effect
                                             // damage instead of normal damage.
-                                            target.RPC_AddEffectDamage(0x139, (6 + (3 * int_0)), 0, 0, Vector3.zero, mChar.ActorNr);
+                                            target.RPC_AddEffectDamage(0x139, (6 + (3 * petLevel)), 0, 0, Vector3.zero, mChar.ActorNr);
                                             base.StartCoroutine(RPC_petEffect(target5.transform.position, this.mTransform.forward, 0x139));
                                             if (PhotonClient.IsInitialized())
                                             {
@@ -221,17 +221,17 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_srp")
                         {
-                            if ((float_8 >= 240f))
+                            if ((petTimer >= 240f))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_skr" || str4 == "p_skg" || str4 == "p_sky" || str4 == "p_skb" || str4 == "p_skk")
                         {
-                            if ((float_8 >= (45 - (2 * int_0))))
+                            if ((petTimer >= (45 - (2 * petLevel))))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 if ((bool)mChar.mPet)
                                 {
                                     Transform kite = mChar.mPet.transform.Find("SmallNinjaKite_tri/kite");
@@ -270,9 +270,9 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_skm")
                         {
-                            if ((float_8 >= 15f))
+                            if ((petTimer >= 15f))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 if (Random.Range(0, 100) < 30)
                                 {
                                     mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
@@ -281,18 +281,18 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_sfb")
                         {
-                            if ((float_8 >= 60))
+                            if ((petTimer >= 60))
                             {
-                                float_8 = 0;
-                                mChar.RPC_AddStatus("bless", 1, 11 + int_0, 0, mChar.ActorNr);
+                                petTimer = 0;
+                                mChar.RPC_AddStatus("bless", 1, 11 + petLevel, 0, mChar.ActorNr);
                                 Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_sim")
                         {
-                            if ((float_8 >= 45f) && (bool)mChar.mPet)
+                            if ((petTimer >= 45f) && (bool)mChar.mPet)
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
                                 array = Damage.FindAreaTarget(mChar.mPet.transform.position, 5f, (3f * mChar.rangeMod), n);
                                 foreach (object obj6 in array)
@@ -303,7 +303,7 @@ public partial class Wolf : MonoBehaviour
                                         target = (CharacterControl) gameObject3.GetComponent(typeof(CharacterControl));
                                         if ((bool)target)
                                         {
-                                            target.RPC_AddStatus("ice", 2, int_0 + 1, 0, mChar.ActorNr);
+                                            target.RPC_AddStatus("ice", 2, petLevel + 1, 0, mChar.ActorNr);
                                         }
                                     }
                                 }
@@ -316,14 +316,14 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_sam")
                         {
-                            if ((float_8 >= 120))
+                            if ((petTimer >= 120))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 // The shield value and the chat text use the same formula, 15 *
                                 // level + 15, so at level 2 both say 45 hp; keep them in step when
                                 // changing one.
-                                mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_0, (15 * int_0) + 15, mChar.ActorNr);
-                                Chat.SubmitChat("none", ("Small Ammonite shields you with bubble (" + ((15 * int_0) + 15)) + "hp)", eChatType.system, eChatMode.system);
+                                mChar.RPC_AddStatus("bubbleShield", 2, 11 + petLevel, (15 * petLevel) + 15, mChar.ActorNr);
+                                Chat.SubmitChat("none", ("Small Ammonite shields you with bubble (" + ((15 * petLevel) + 15)) + "hp)", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_spg")
@@ -332,22 +332,22 @@ public partial class Wolf : MonoBehaviour
                             // timer keeps running while health is high, so the shield can come up
                             // at once when health drops after the first 60 seconds. At level 4 the
                             // threshold is 0.15 of max hp.
-                            if ((mChar.hp < (((0.01f * int_0) + 0.11f) * mChar.mhp)) && (float_8 >= 60))
+                            if ((mChar.hp < (((0.01f * petLevel) + 0.11f) * mChar.mhp)) && (petTimer >= 60))
                             {
-                                float_8 = 0;
-                                mChar.RPC_AddStatus("iceShield", 2, 11 + int_0, 30 + (10 * int_0), mChar.ActorNr);
+                                petTimer = 0;
+                                mChar.RPC_AddStatus("iceShield", 2, 11 + petLevel, 30 + (10 * petLevel), mChar.ActorNr);
                                 // At level 3 this gives a 60 hp shield, and the message shows the
                                 // same figure.
-                                Chat.SubmitChat("none", ("IcePenguin shields you with ice (" + (30 + (10 * int_0))) + "hp)", eChatType.system, eChatMode.system);
+                                Chat.SubmitChat("none", ("IcePenguin shields you with ice (" + (30 + (10 * petLevel))) + "hp)", eChatType.system, eChatMode.system);
                             }
                         }
                         else if (str4 == "p_msb")
                         {
                             // Cooldown shortens by one second per level: level 5 fires every 16
                             // seconds.
-                            if ((float_8 >= (((float) 0x15) - int_0)))
+                            if ((petTimer >= (((float) 0x15) - petLevel)))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
                                 array = Damage.FindAreaTarget(this.mTransform.position, 12f, 3f * mChar.rangeMod, n);
                                 foreach (object obj7 in array)
@@ -359,7 +359,7 @@ public partial class Wolf : MonoBehaviour
                                         target = (CharacterControl) gameObject4.GetComponent(typeof(CharacterControl));
                                         if ((bool)target)
                                         {
-                                            target.RPC_AddEffectDamage(0x281, 12 + (2 * int_0), 0, 0, Vector3.zero, mChar.ActorNr);
+                                            target.RPC_AddEffectDamage(0x281, 12 + (2 * petLevel), 0, 0, Vector3.zero, mChar.ActorNr);
                                             num2++;
                                             base.StartCoroutine(RPC_petEffect(gameObject4.transform.position, this.mTransform.forward, 0x281));
                                             if (PhotonClient.IsInitialized())
@@ -373,9 +373,9 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_mcb")
                         {
-                            if ((float_8 >= (((float) 0x15) - int_0)))
+                            if ((petTimer >= (((float) 0x15) - petLevel)))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
                                 array = Damage.FindAreaTarget(this.mTransform.position, 8f, 3f * mChar.rangeMod, n);
                                 foreach (object obj8 in array)
@@ -387,7 +387,7 @@ public partial class Wolf : MonoBehaviour
                                         target = (CharacterControl) gameObject5.GetComponent(typeof(CharacterControl));
                                         if ((bool)target)
                                         {
-                                            target.RPC_AddDamage(0x282, 20 + (4 * int_0), 2, 0, Vector3.zero, mChar.ActorNr);
+                                            target.RPC_AddDamage(0x282, 20 + (4 * petLevel), 2, 0, Vector3.zero, mChar.ActorNr);
                                             num2++;
                                             base.StartCoroutine(RPC_petEffect(gameObject5.transform.position, this.mTransform.forward, 0x282));
                                             if (PhotonClient.IsInitialized())
@@ -401,9 +401,9 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_mab")
                         {
-                            if (((float_8 >= (21f - int_0))))
+                            if (((petTimer >= (21f - petLevel))))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
                                 array = Damage.FindAreaTarget(this.mTransform.position, 24f, (mChar.rangeMod * 3f), n);
                                 foreach (object obj4 in array)
@@ -417,7 +417,7 @@ public partial class Wolf : MonoBehaviour
                                             // The effect ID sent for display is 643 while the
                                             // damage ID is 642, so the two are not interchangeable
                                             // here.
-                                            target.RPC_AddDamage(642, (24 + (4 * int_0)), 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
+                                            target.RPC_AddDamage(642, (24 + (4 * petLevel)), 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                             num2++;
                                             base.StartCoroutine(RPC_petEffect(target6.transform.position, this.mTransform.forward, 643));
                                             if (PhotonClient.IsInitialized())
@@ -431,9 +431,9 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_mrb")
                         {
-                            if ((float_8 >= 60f))
+                            if ((petTimer >= 60f))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
                                 // This search uses a fixed 4 instead of scaling with the wolf's
                                 // range modifier, unlike most branches above.
@@ -456,9 +456,9 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_mmb")
                         {
-                            if ((float_8 >= (21f - int_0)))
+                            if ((petTimer >= (21f - petLevel)))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
                                 array = Damage.FindAreaTarget(this.mTransform.position, 6f, 3f * this.mChar.rangeMod, n);
                                 foreach (object obj3 in array)
@@ -471,7 +471,7 @@ public partial class Wolf : MonoBehaviour
                                         {
                                             // Every target in range is hit, with no cap on the
                                             // count; both damage values equal level + 4.
-                                            target.RPC_AddDamage(645, int_0 + 4, int_0 + 4, 0, 0.3f * Vector3.up, this.mChar.ActorNr);
+                                            target.RPC_AddDamage(645, petLevel + 4, petLevel + 4, 0, 0.3f * Vector3.up, this.mChar.ActorNr);
                                         }
                                     }
                                 }
@@ -487,9 +487,9 @@ public partial class Wolf : MonoBehaviour
                         }
                         else if (str4 == "p_mgb")
                         {
-                            if ((float_8 >= (21f - int_0)))
+                            if ((petTimer >= (21f - petLevel)))
                             {
-                                float_8 = 0;
+                                petTimer = 0;
                                 n = 130816 - (1 << this.gameObject.layer);
                                 array = Damage.FindAreaTarget(this.mTransform.position, 18f, 4f, n);
                                 foreach (object obj11 in array)
@@ -508,7 +508,7 @@ public partial class Wolf : MonoBehaviour
                                             // incremented before the call: at level 2 the first
                                             // target takes 12 + 8 + 4 = 24 and the fourth takes 12
                                             // + 8 + 16 = 36.
-                                            target.RPC_AddDamage(646, 12 + (4 * int_0) + (4 * num2), 2, 0, Vector3.zero, mChar.ActorNr);
+                                            target.RPC_AddDamage(646, 12 + (4 * petLevel) + (4 * num2), 2, 0, Vector3.zero, mChar.ActorNr);
                                         }
                                         position = gameObject7.transform.position;
                                         base.StartCoroutine(RPC_petEffect(position, this.mTransform.forward, 646));
@@ -520,9 +520,9 @@ public partial class Wolf : MonoBehaviour
                                 }
                             }
                         }
-                        else if ((str4 == "p_mnb") && (float_8 >= (60 - int_0)))
+                        else if ((str4 == "p_mnb") && (petTimer >= (60 - petLevel)))
                         {
-                            float_8 = 0;
+                            petTimer = 0;
                             n = 130816 - (1 << this.gameObject.layer);
                             // Only the single closest non-dead target within 9 units is chosen.
                             gameObject = Damage.FindClosestNonDeadTarget(this.mTransform.position, 9f, n);
@@ -588,9 +588,9 @@ public partial class Wolf : MonoBehaviour
         if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
             // The clip is loaded on first use and cached in the field, so later activations skip
             // the resource lookup.
-            if (!audioClip_91) audioClip_91 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/activate2", typeof(AudioClip));
+            if (!activateVoice2) activateVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/activate2", typeof(AudioClip));
             // The owner hears the voice at full volume and teammates at 0.75.
-            if (audioClip_91) audio.PlayOneShot(audioClip_91, (mChar.isMine)? 1f: 0.75f); else Debug.LogError("Cannot find activate2 voice");
+            if (activateVoice2) audio.PlayOneShot(activateVoice2, (mChar.isMine)? 1f: 0.75f); else Debug.LogError("Cannot find activate2 voice");
         }
     }
 

@@ -38,21 +38,21 @@ public partial class Wolf : MonoBehaviour
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
                     // Clips and prefabs load once and are kept in fields. Special4 fills the same
-                    // audioClip_49 and audioClip_50 fields with lastBlade clips, so whichever
+                    // bladeSongVoice1 and bladeSongVoice2 fields with lastBlade clips, so whichever
                     // routine runs first decides which clips both will play.
-                    if (!audioClip_49)
-                        audioClip_49 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_49)
-                        audio.PlayOneShot(audioClip_49, (!mChar.isMine ? 0.75f : 1));
+                    if (!bladeSongVoice1)
+                        bladeSongVoice1 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong1", typeof(AudioClip)) as AudioClip;
+                    if (bladeSongVoice1)
+                        audio.PlayOneShot(bladeSongVoice1, (!mChar.isMine ? 0.75f : 1));
                     else
                         Debug.LogError("Cannot find bladeSong1 voice");
                 }
                 else
                 {
-                    if (!audioClip_50)
-                        audioClip_50 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_50)
-                        audio.PlayOneShot(audioClip_50, (!mChar.isMine ? 0.75f : 1));
+                    if (!bladeSongVoice2)
+                        bladeSongVoice2 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/bladeSong2", typeof(AudioClip)) as AudioClip;
+                    if (bladeSongVoice2)
+                        audio.PlayOneShot(bladeSongVoice2, (!mChar.isMine ? 0.75f : 1));
                     else
                         Debug.LogError("Cannot find bladeSong2 voice");
                 }
@@ -63,10 +63,10 @@ public partial class Wolf : MonoBehaviour
         // if this cast is still running.
         if (mChar.actionState == "attack" && mChar.myCommand == "secretSong")
         {
-            if (!gameObject_44)
-                gameObject_44 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
-            if (gameObject_44)
-                mChar.createEffect(gameObject_44, transform.position, transform.rotation);
+            if (!bladeSongRingEffect)
+                bladeSongRingEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
+            if (bladeSongRingEffect)
+                mChar.createEffect(bladeSongRingEffect, transform.position, transform.rotation);
             else
                 Debug.LogError("Cannot find bladeSong_ring effect");
         }
@@ -80,10 +80,10 @@ public partial class Wolf : MonoBehaviour
         {
             if (this.gameObject == Game.mPlayer)
                 Camera.main.gameObject.GetComponent<CameraEffect>().AddMotionBlur(4.0f, 2.0f, 2.0f, new Vector4(0.5f, 0.5f, 0.0f, 0.0f), "speedMask", new Vector4(0.0f, 0.1f, 0.1f, 0.2f));
-            if (!gameObject_43)
-                gameObject_43 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
-            if (gameObject_43)
-                mChar.createEffect(gameObject_43, transform.position, transform.rotation);
+            if (!bladeSongFinalBladeEffect)
+                bladeSongFinalBladeEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
+            if (bladeSongFinalBladeEffect)
+                mChar.createEffect(bladeSongFinalBladeEffect, transform.position, transform.rotation);
             else
                 Debug.LogError("Cannot find bladeSong_finalBlade effect");
             // Only the owning client finds targets and applies damage and statuses, so each hit is
@@ -154,19 +154,19 @@ public partial class Wolf : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_49)
-                        audioClip_49 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lastBlade1", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_49)
-                        audio.PlayOneShot(audioClip_49, (!mChar.isMine ? 0.75f : 1));
+                    if (!bladeSongVoice1)
+                        bladeSongVoice1 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lastBlade1", typeof(AudioClip)) as AudioClip;
+                    if (bladeSongVoice1)
+                        audio.PlayOneShot(bladeSongVoice1, (!mChar.isMine ? 0.75f : 1));
                     else
                         Debug.LogError("Cannot find lastBlade1 voice");
                 }
                 else
                 {
-                    if (!audioClip_50)
-                        audioClip_50 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lastBlade2", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_50)
-                        audio.PlayOneShot(audioClip_50, (!mChar.isMine ? 0.75f : 1));
+                    if (!bladeSongVoice2)
+                        bladeSongVoice2 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lastBlade2", typeof(AudioClip)) as AudioClip;
+                    if (bladeSongVoice2)
+                        audio.PlayOneShot(bladeSongVoice2, (!mChar.isMine ? 0.75f : 1));
                     else
                         Debug.LogError("Cannot find lastBlade2 voice");
                 }
@@ -175,10 +175,10 @@ public partial class Wolf : MonoBehaviour
         yield return (object)new WaitForSeconds(0.3f);
         if (mChar.actionState == "attack" && mChar.myCommand == "secretSong")
         {
-            if (!gameObject_44)
-                gameObject_44 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
-            if (gameObject_44)
-                mChar.createEffect(gameObject_44, transform.position, transform.rotation);
+            if (!bladeSongRingEffect)
+                bladeSongRingEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_ring", typeof(GameObject)) as GameObject;
+            if (bladeSongRingEffect)
+                mChar.createEffect(bladeSongRingEffect, transform.position, transform.rotation);
             else
                 Debug.LogError("Cannot find bladeSong_ring effect");
         }
@@ -188,10 +188,10 @@ public partial class Wolf : MonoBehaviour
         {
             if (this.gameObject == Game.mPlayer)
                 Camera.main.gameObject.GetComponent<CameraEffect>().AddMotionBlur(4.0f, 2.0f, 2.0f, new Vector4(0.5f, 0.5f, 0.0f, 0.0f), "speedMask", new Vector4(0.0f, 0.1f, 0.1f, 0.2f));
-            if (!gameObject_43)
-                gameObject_43 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
-            if (gameObject_43)
-                mChar.createEffect(gameObject_43, transform.position, transform.rotation);
+            if (!bladeSongFinalBladeEffect)
+                bladeSongFinalBladeEffect = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/bladeSong_finalBlade", typeof(GameObject)) as GameObject;
+            if (bladeSongFinalBladeEffect)
+                mChar.createEffect(bladeSongFinalBladeEffect, transform.position, transform.rotation);
             else
                 Debug.LogError("Cannot find bladeSong_finalBlade effect");
             if (mChar.isMine)

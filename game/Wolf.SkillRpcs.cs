@@ -57,21 +57,21 @@ public partial class Wolf
         {
             // Prefabs are loaded from Resources on first use and cached in the field. A failed
             // load is retried on the next hit.
-            if (!(bool)(UnityEngine.Object)this.gameObject_16)
-                this.gameObject_16 = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/lawBringer_hit", typeof(GameObject));
+            if (!(bool)(UnityEngine.Object)this.lawBringerHitEffect)
+                this.lawBringerHitEffect = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/lawBringer_hit", typeof(GameObject));
 
-            if ((bool)(UnityEngine.Object)this.gameObject_16)
-                UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_16, hitPos, this.mTransform.rotation);
+            if ((bool)(UnityEngine.Object)this.lawBringerHitEffect)
+                UnityEngine.Object.Instantiate((UnityEngine.Object)this.lawBringerHitEffect, hitPos, this.mTransform.rotation);
             else
                 Debug.LogError((object) "Cannot find lawBringer_hit Effect");
         }
         else
         {
-            if (!(bool)(UnityEngine.Object)this.gameObject_15)
-                this.gameObject_15 = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crusader_hit", typeof(GameObject));
+            if (!(bool)(UnityEngine.Object)this.crusaderHitEffect)
+                this.crusaderHitEffect = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/crusader_hit", typeof(GameObject));
 
-            if ((bool)(UnityEngine.Object)this.gameObject_15)
-                UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_15, hitPos, this.mTransform.rotation);
+            if ((bool)(UnityEngine.Object)this.crusaderHitEffect)
+                UnityEngine.Object.Instantiate((UnityEngine.Object)this.crusaderHitEffect, hitPos, this.mTransform.rotation);
             else
                 Debug.LogError((object) "Cannot find crusader_hit Effect");
         }
@@ -84,8 +84,8 @@ public partial class Wolf
 
     public virtual void RPC_powerBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if ((bool) (UnityEngine.Object) this.gameObject_19)
-            UnityEngine.Object.Instantiate((UnityEngine.Object) this.gameObject_19, hitPos, this.mTransform.rotation);
+        if ((bool) (UnityEngine.Object) this.powerBreakHitEffect)
+            UnityEngine.Object.Instantiate((UnityEngine.Object) this.powerBreakHitEffect, hitPos, this.mTransform.rotation);
     }
     
     public virtual IEnumerator RPC_armorBreak(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -95,8 +95,8 @@ public partial class Wolf
     
     public virtual void RPC_armorBreak_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if ((bool) (UnityEngine.Object) this.gameObject_23)
-            UnityEngine.Object.Instantiate((UnityEngine.Object) this.gameObject_23, hitPos, this.mTransform.rotation);
+        if ((bool) (UnityEngine.Object) this.armorBreakHitEffect)
+            UnityEngine.Object.Instantiate((UnityEngine.Object) this.armorBreakHitEffect, hitPos, this.mTransform.rotation);
     }
     
     public virtual IEnumerator RPC_secondWind(Vector3 mPos, Vector3 tDir, int tID, int sLv)
@@ -125,11 +125,11 @@ public partial class Wolf
         if (tID <= 0)
             return;
         // The position and target id are stored only when a new mark is placed.
-        this.vector3_0 = mPos;
+        this.grandMarkPosition = mPos;
         this.mStepCount = tID;
 
-	    if (!(bool)(UnityEngine.Object)this.gameObject_29) this.gameObject_29 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross_mark", typeof (GameObject));
-	    if ((bool)(UnityEngine.Object)this.gameObject_29) this.mGrandMark = (UnityEngine.GameObject) (UnityEngine.GameObject) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_29, mPos, UnityEngine.Quaternion.identity);
+	    if (!(bool)(UnityEngine.Object)this.grandCrossMarkEffect) this.grandCrossMarkEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/grandCross_mark", typeof (GameObject));
+	    if ((bool)(UnityEngine.Object)this.grandCrossMarkEffect) this.mGrandMark = (UnityEngine.GameObject) (UnityEngine.GameObject) UnityEngine.Object.Instantiate((UnityEngine.Object)this.grandCrossMarkEffect, mPos, UnityEngine.Quaternion.identity);
 	    else Debug.LogError((object) "Cannot find grandCross_mark Effect");
 
     }
@@ -171,11 +171,11 @@ public partial class Wolf
         UnityEngine.Object.Instantiate((UnityEngine.Object) this.artCancel_hit, hitPos, this.mTransform.rotation);
         // Sound throttle: after a hit sound, further hits within 0.2 seconds still spawn the
         // effect but play no sound.
-        if ((double) this.float_1 >= (double) Time.time)
+        if ((double) this.artCancelHitSoundTime >= (double) Time.time)
             return;
-        this.float_1 = Time.time + 0.2f;
-        if (!(bool)(UnityEngine.Object)this.audioClip_43) this.audioClip_43 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/nAttack_hit", typeof (AudioClip));
-        if ((bool)(UnityEngine.Object)this.audioClip_43) this.audio.PlayOneShot(this.audioClip_43, 2f);
+        this.artCancelHitSoundTime = Time.time + 0.2f;
+        if (!(bool)(UnityEngine.Object)this.nAttackHitSound) this.nAttackHitSound = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/nAttack_hit", typeof (AudioClip));
+        if ((bool)(UnityEngine.Object)this.nAttackHitSound) this.audio.PlayOneShot(this.nAttackHitSound, 2f);
         else Debug.LogError((object) "Cannot find artCancel_hitFx Sound");
     }
     
@@ -214,16 +214,16 @@ public partial class Wolf
 
     public virtual void RPC_feralStrike_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!(bool)(UnityEngine.Object)this.gameObject_41) this.gameObject_41 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_41) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_41, hitPos, this.mTransform.rotation);
+        if (!(bool)(UnityEngine.Object)this.feralStrikeHitEffect) this.feralStrikeHitEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralStrike_hit", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.feralStrikeHitEffect) UnityEngine.Object.Instantiate((UnityEngine.Object)this.feralStrikeHitEffect, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find feralStrike_hit effect");
         // This uses the same 0.2 second sound throttle, with its own timer, so different skills do
         // not block each other's sounds.
-        if ((double) this.float_2 >= (double) Time.time)
+        if ((double) this.feralStrikeHitSoundTime >= (double) Time.time)
             return;
-        this.float_2 = Time.time + 0.2f;
-        if (!(bool)(UnityEngine.Object)this.audioClip_48) this.audioClip_48 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/feralStrike_hit", typeof (AudioClip));
-        if ((bool)(UnityEngine.Object)this.audioClip_48) this.audio.PlayOneShot(this.audioClip_48, 2f);
+        this.feralStrikeHitSoundTime = Time.time + 0.2f;
+        if (!(bool)(UnityEngine.Object)this.feralStrikeHitSound) this.feralStrikeHitSound = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/feralStrike_hit", typeof (AudioClip));
+        if ((bool)(UnityEngine.Object)this.feralStrikeHitSound) this.audio.PlayOneShot(this.feralStrikeHitSound, 2f);
         else Debug.LogError((object) "Cannot find feralStrike_hitFx Sound");
     }
     
@@ -262,9 +262,9 @@ public partial class Wolf
         else Debug.LogError((object) "Missiing darkEdge_hit effect");
         // This uses the same 0.2 second throttle, but plays at default volume from a preassigned
         // clip with no lazy load.
-        if ((double)this.float_0 >= (double)Time.time)
+        if ((double)this.hitSoundTime >= (double)Time.time)
             return;
-        this.float_0 = Time.time + 0.2f;
+        this.hitSoundTime = Time.time + 0.2f;
         if ((bool)(UnityEngine.Object)this.darkEdge_hitFx) audio.PlayOneShot(this.darkEdge_hitFx);
     }
 
@@ -319,8 +319,8 @@ public partial class Wolf
 
     public virtual void RPC_artBreaker_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!(bool)(UnityEngine.Object)this.gameObject_52) this.gameObject_52 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artBreaker_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_52) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_52, hitPos, this.mTransform.rotation);
+        if (!(bool)(UnityEngine.Object)this.artBreakerHitEffect) this.artBreakerHitEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/artBreaker_hit", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.artBreakerHitEffect) UnityEngine.Object.Instantiate((UnityEngine.Object)this.artBreakerHitEffect, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find artBreaker_hit effect");
     }
 
@@ -331,8 +331,8 @@ public partial class Wolf
 
     public virtual void RPC_mirrorBlade_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!(bool)(UnityEngine.Object)this.gameObject_55) this.gameObject_55 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_55) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_55, hitPos, this.mTransform.rotation);
+        if (!(bool)(UnityEngine.Object)this.mirrorBladeHitEffect) this.mirrorBladeHitEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/mirrorBlade_hit", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.mirrorBladeHitEffect) UnityEngine.Object.Instantiate((UnityEngine.Object)this.mirrorBladeHitEffect, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find mirrorBlade_hit effect");
     }
 
@@ -343,8 +343,8 @@ public partial class Wolf
 
     public virtual void RPC_feralAssault_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!(bool)(UnityEngine.Object)this.gameObject_59) this.gameObject_59 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_59) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_59, hitPos, this.mTransform.rotation);
+        if (!(bool)(UnityEngine.Object)this.feralAssaultHitEffect) this.feralAssaultHitEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/feralAssault_hit", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.feralAssaultHitEffect) UnityEngine.Object.Instantiate((UnityEngine.Object)this.feralAssaultHitEffect, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find feralAssault_hit effect");
     }
 
@@ -355,17 +355,17 @@ public partial class Wolf
 
     public virtual void RPC_dualBrand_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!(bool)(UnityEngine.Object)this.gameObject_64)
-            this.gameObject_64 = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/dualBrand_hit", typeof(GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_64)
-            UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_64, hitPos,Quaternion.LookRotation(hitDir));
+        if (!(bool)(UnityEngine.Object)this.dualBrandHitEffect)
+            this.dualBrandHitEffect = (GameObject)(UnityEngine.Object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/dualBrand_hit", typeof(GameObject));
+        if ((bool)(UnityEngine.Object)this.dualBrandHitEffect)
+            UnityEngine.Object.Instantiate((UnityEngine.Object)this.dualBrandHitEffect, hitPos,Quaternion.LookRotation(hitDir));
         else Debug.LogError((object) "Cannot find dualBrand_hit effect");
         // The 0.2 second throttle uses a timer separate from the other hit sounds.
-        if ((double)this.float_3 >= (double)Time.time)
+        if ((double)this.dualBrandHitSoundTime >= (double)Time.time)
             return;
-        this.float_3 = Time.time + 0.2f;
-        if (!(bool)(UnityEngine.Object)this.audioClip_69) this.audioClip_69 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/dualBrand_hit", typeof (AudioClip));
-        if ((bool)(UnityEngine.Object)this.audioClip_69) this.audio.PlayOneShot(this.audioClip_69, 2f);
+        this.dualBrandHitSoundTime = Time.time + 0.2f;
+        if (!(bool)(UnityEngine.Object)this.dualBrandHitSound) this.dualBrandHitSound = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/dualBrand_hit", typeof (AudioClip));
+        if ((bool)(UnityEngine.Object)this.dualBrandHitSound) this.audio.PlayOneShot(this.dualBrandHitSound, 2f);
         else Debug.LogError((object) "Cannot find dualBrand_hitFx Sound");
     }
     
@@ -381,15 +381,15 @@ public partial class Wolf
 
     public virtual void RPC_twinResonance_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!(bool)(UnityEngine.Object)this.gameObject_67) this.gameObject_67 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/twinResonance_hit", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_67) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_67, hitPos, this.mTransform.rotation);
+        if (!(bool)(UnityEngine.Object)this.twinResonanceHitEffect) this.twinResonanceHitEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/twinResonance_hit", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.twinResonanceHitEffect) UnityEngine.Object.Instantiate((UnityEngine.Object)this.twinResonanceHitEffect, hitPos, this.mTransform.rotation);
         else Debug.LogError((object) "Cannot find twinResonance_hit effect");
         // The 0.2 second throttle uses a timer separate from the other hit sounds.
-        if ((double)this.float_4 >= (double)Time.time)
+        if ((double)this.twinResonanceHitSoundTime >= (double)Time.time)
             return;
-        this.float_4 = Time.time + 0.2f;
-        if (!(bool)(UnityEngine.Object)this.audioClip_72) this.audioClip_72 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/twinResonance_hit", typeof (AudioClip));
-        if ((bool)(UnityEngine.Object)this.audioClip_72) this.audio.PlayOneShot(this.audioClip_72, 2f);
+        this.twinResonanceHitSoundTime = Time.time + 0.2f;
+        if (!(bool)(UnityEngine.Object)this.twinResonanceHitSound) this.twinResonanceHitSound = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/twinResonance_hit", typeof (AudioClip));
+        if ((bool)(UnityEngine.Object)this.twinResonanceHitSound) this.audio.PlayOneShot(this.twinResonanceHitSound, 2f);
         else Debug.LogError((object) "Cannot find twinResonance_hitFx Sound");
     }
     
@@ -403,8 +403,8 @@ public partial class Wolf
         // Unlike the other support voices, the owner does not get a separate pass here.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == this.mChar.mOriginalLayer - 7)
         {
-            if (!(bool)(UnityEngine.Object)this.audioClip_73) this.audioClip_73 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/support", typeof (AudioClip));
-            if ((bool)(UnityEngine.Object)this.audioClip_73) this.audio.PlayOneShot(this.audioClip_73, this.mChar.isMine ? 1f : 0.75f);
+            if (!(bool)(UnityEngine.Object)this.supportVoice) this.supportVoice = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/support", typeof (AudioClip));
+            if ((bool)(UnityEngine.Object)this.supportVoice) this.audio.PlayOneShot(this.supportVoice, this.mChar.isMine ? 1f : 0.75f);
             else Debug.LogError((object) "Cannot find support voice");
         }
     }
@@ -416,10 +416,10 @@ public partial class Wolf
 
     public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if (!(bool)(UnityEngine.Object)this.gameObject_69) this.gameObject_69 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof (GameObject));
+        if (!(bool)(UnityEngine.Object)this.obsidianFangHitEffect) this.obsidianFangHitEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof (GameObject));
         // This effect is rotated along the hit direction. LookRotation of a zero vector yields
         // identity.
-        if ((bool)(UnityEngine.Object)this.gameObject_69) UnityEngine.Object.Instantiate((UnityEngine.Object)this.gameObject_69, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+        if ((bool)(UnityEngine.Object)this.obsidianFangHitEffect) UnityEngine.Object.Instantiate((UnityEngine.Object)this.obsidianFangHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
         else Debug.LogError((object) "Cannot find obsidianFang_hit Effect");
     }
     
@@ -428,8 +428,8 @@ public partial class Wolf
         // The cooldown is registered before anything else, so it is set on every client even when
         // the effect or level lookup fails.
         mChar.addTimeOut("stunningGround", 600f);
-        if (!(bool)(UnityEngine.Object)this.gameObject_70) this.gameObject_70 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_70) mChar.createEffect(this.gameObject_70, mTransform.position, Quaternion.identity);
+        if (!(bool)(UnityEngine.Object)this.stunningGroundRingEffect) this.stunningGroundRingEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.stunningGroundRingEffect) mChar.createEffect(this.stunningGroundRingEffect, mTransform.position, Quaternion.identity);
         else Debug.LogError((object) "Cannot find stunningGround_ring Effect");
         // The camera shakes only within 20 units, because 400 is the squared distance.
         if (((Camera.main).transform.position - mTransform.position).sqrMagnitude < 400.0) (Camera.main).SendMessage("AddCamereShake", (object) 0.3f);
@@ -441,14 +441,14 @@ public partial class Wolf
             // equal chance.
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!(bool)(UnityEngine.Object)this.audioClip_76) this.audioClip_76 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof (AudioClip));
-                if ((bool)(UnityEngine.Object)this.audioClip_76) this.audio.PlayOneShot(this.audioClip_76, this.mChar.isMine ? 1f : 0.75f);
+                if (!(bool)(UnityEngine.Object)this.stunningGroundVoice1) this.stunningGroundVoice1 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof (AudioClip));
+                if ((bool)(UnityEngine.Object)this.stunningGroundVoice1) this.audio.PlayOneShot(this.stunningGroundVoice1, this.mChar.isMine ? 1f : 0.75f);
                 else Debug.LogError((object) "Cannot find stunningGround1 voice");
             }
             else
             {
-                if (!(bool)(UnityEngine.Object)this.audioClip_77) this.audioClip_77 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof (AudioClip));
-                if ((bool)(UnityEngine.Object)this.audioClip_77) this.audio.PlayOneShot(this.audioClip_77, this.mChar.isMine ? 1f : 0.75f);
+                if (!(bool)(UnityEngine.Object)this.stunningGroundVoice2) this.stunningGroundVoice2 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof (AudioClip));
+                if ((bool)(UnityEngine.Object)this.stunningGroundVoice2) this.audio.PlayOneShot(this.stunningGroundVoice2, this.mChar.isMine ? 1f : 0.75f);
                 else Debug.LogError((object) "Cannot find stunningGround2 voice");
             }
         }
@@ -491,8 +491,8 @@ public partial class Wolf
         // The cooldown is registered before the voice, the effect and the owner check.
         this.mChar.addTimeOut("psalmOfEnergy", 600f);
         onSupport();
-        if (!(bool)(UnityEngine.Object)this.gameObject_71) this.gameObject_71 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_71) this.mChar.createEffect(this.gameObject_71, mTransform.position, Quaternion.identity);
+        if (!(bool)(UnityEngine.Object)this.psalmOfEnergyRingEffect) this.psalmOfEnergyRingEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.psalmOfEnergyRingEffect) this.mChar.createEffect(this.psalmOfEnergyRingEffect, mTransform.position, Quaternion.identity);
         else Debug.LogError((object) "Cannot find psalmOfEnergy_ring Effect");
         if (!this.mChar.isMine)
             return;
@@ -539,21 +539,21 @@ public partial class Wolf
         // The cooldown is registered first. This skill uses its own voice lines instead of
         // onSupport.
         this.mChar.addTimeOut("seaAegis", 600f);
-        if (!(bool)(UnityEngine.Object)this.gameObject_72) this.gameObject_72 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_72) this.mChar.createEffect(this.gameObject_72, mTransform.position, mTransform.rotation);
+        if (!(bool)(UnityEngine.Object)this.seaAegisRingEffect) this.seaAegisRingEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.seaAegisRingEffect) this.mChar.createEffect(this.seaAegisRingEffect, mTransform.position, mTransform.rotation);
         else Debug.LogError((object) "Cannot find assassinate_hit Effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!(bool)(UnityEngine.Object)this.audioClip_78) this.audioClip_78 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof (AudioClip));
-                if ((bool)(UnityEngine.Object)this.audioClip_78) this.audio.PlayOneShot(this.audioClip_78, this.mChar.isMine ? 1f : 0.75f);
+                if (!(bool)(UnityEngine.Object)this.seaAegisVoice1) this.seaAegisVoice1 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof (AudioClip));
+                if ((bool)(UnityEngine.Object)this.seaAegisVoice1) this.audio.PlayOneShot(this.seaAegisVoice1, this.mChar.isMine ? 1f : 0.75f);
                 else Debug.LogError((object) "Cannot find seaAegis1 voice");
             }
             else
             {
-                if (!(bool)(UnityEngine.Object)this.audioClip_79) this.audioClip_79 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof (AudioClip));
-                if ((bool)(UnityEngine.Object)this.audioClip_79) this.audio.PlayOneShot(this.audioClip_79, this.mChar.isMine ? 1f : 0.75f);
+                if (!(bool)(UnityEngine.Object)this.seaAegisVoice2) this.seaAegisVoice2 = (AudioClip) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof (AudioClip));
+                if ((bool)(UnityEngine.Object)this.seaAegisVoice2) this.audio.PlayOneShot(this.seaAegisVoice2, this.mChar.isMine ? 1f : 0.75f);
                 else Debug.LogError((object) "Cannot find seaAegis2 voice");
             }
         }
@@ -581,8 +581,8 @@ public partial class Wolf
         // voice.
         this.mChar.addTimeOut("zephyrLore", 600f);
         onSupport();
-        if (!(bool)(UnityEngine.Object)this.gameObject_75) this.gameObject_75 = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof (GameObject));
-        if ((bool)(UnityEngine.Object)this.gameObject_75) this.mChar.createEffect(this.gameObject_75, mTransform.position, Quaternion.identity);
+        if (!(bool)(UnityEngine.Object)this.zephyrLoreRingEffect) this.zephyrLoreRingEffect = (GameObject) (UnityEngine.Object) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof (GameObject));
+        if ((bool)(UnityEngine.Object)this.zephyrLoreRingEffect) this.mChar.createEffect(this.zephyrLoreRingEffect, mTransform.position, Quaternion.identity);
         else Debug.LogError((object) "Cannot find zephyrLore_ring Effect");
         if (!this.mChar.isMine)
             return;

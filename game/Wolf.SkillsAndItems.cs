@@ -27,13 +27,13 @@ public partial class Wolf
 			{
 				// The effect prefab is loaded once and cached in the field; a failed load is
 				// retried on the next cast.
-				if (!gameObject_77)
+				if (!replenishmentRingEffect)
 				{
-					gameObject_77 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
+					replenishmentRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
 				}
-				if ((bool)gameObject_77)
+				if ((bool)replenishmentRingEffect)
 				{
-					mChar.createEffect(gameObject_77, mTransform.position, Quaternion.identity);
+					mChar.createEffect(replenishmentRingEffect, mTransform.position, Quaternion.identity);
 				}
 				else
 				{
@@ -71,13 +71,13 @@ public partial class Wolf
 		Wolf wolf = this;
 		mChar.addTimeOut("elementalBound", 600f);
 		wolf.onSupport();
-		if (!gameObject_78)
+		if (!elementalBoundRingEffect)
 		{
-			gameObject_78 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
+			elementalBoundRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_78)
+		if ((bool)elementalBoundRingEffect)
 		{
-			mChar.createEffect(gameObject_78, mTransform.position, Quaternion.identity);
+			mChar.createEffect(elementalBoundRingEffect, mTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -134,13 +134,13 @@ public partial class Wolf
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("astralShift", 600f);
-		if (!gameObject_80)
+		if (!astralShiftRingEffect)
 		{
-			gameObject_80 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
+			astralShiftRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_80)
+		if ((bool)astralShiftRingEffect)
 		{
-			mChar.createEffect(gameObject_80, mTransform.position, Quaternion.identity);
+			mChar.createEffect(astralShiftRingEffect, mTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -155,15 +155,15 @@ public partial class Wolf
 			// lines has a 1 in 2 chance.
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_84)
+				if (!astralShiftVoice1)
 				{
-					audioClip_84 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
+					astralShiftVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
 				}
-				if ((bool)audioClip_84)
+				if ((bool)astralShiftVoice1)
 				{
 					// Other heroes' voices play at 0.75 volume so the local player's own lines
 					// stand out.
-					this.audio.PlayOneShot(audioClip_84, mChar.isMine ? 1f : 0.75f);
+					this.audio.PlayOneShot(astralShiftVoice1, mChar.isMine ? 1f : 0.75f);
 				}
 				else
 				{
@@ -210,13 +210,13 @@ public partial class Wolf
 	public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("bloodCarnage", 600f);
-		if (!gameObject_81)
+		if (!bloodCarnageRingEffect)
 		{
-			gameObject_81 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
+			bloodCarnageRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_81)
+		if ((bool)bloodCarnageRingEffect)
 		{
-			mChar.createEffect(gameObject_81, mTransform.position, Quaternion.identity);
+			mChar.createEffect(bloodCarnageRingEffect, mTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -226,13 +226,13 @@ public partial class Wolf
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_85)
+				if (!bloodCarnageVoice1)
 				{
-					audioClip_85 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
+					bloodCarnageVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
 				}
-				if ((bool)audioClip_85)
+				if ((bool)bloodCarnageVoice1)
 				{
-					this.audio.PlayOneShot(audioClip_85, mChar.isMine ? 1f : 0.75f);
+					this.audio.PlayOneShot(bloodCarnageVoice1, mChar.isMine ? 1f : 0.75f);
 				}
 				else
 				{
@@ -241,13 +241,13 @@ public partial class Wolf
 			}
 			else
 			{
-				if (!audioClip_86)
+				if (!bloodCarnageVoice2)
 				{
-					audioClip_86 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
+					bloodCarnageVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
 				}
-				if ((bool)audioClip_86)
+				if ((bool)bloodCarnageVoice2)
 				{
-					this.audio.PlayOneShot(audioClip_86, mChar.isMine ? 1f : 0.75f);
+					this.audio.PlayOneShot(bloodCarnageVoice2, mChar.isMine ? 1f : 0.75f);
 				}
 				else
 				{
@@ -653,13 +653,13 @@ public partial class Wolf
 			{
 				string text = mChar.weapon;
 				int integer = Stringf.getInteger(text);
-				float_5 += Time.fixedDeltaTime;
+				weaponTimer += Time.fixedDeltaTime;
 				// Weapons whose integer is 81 to 84 trigger every 4 seconds and over. The effect
 				// id is 1500 plus the weapon number, e.g. weapon 82 gives 1582. Other weapons keep
 				// the timer growing but never reset it.
-				if (integer >= 81 && integer < 85 && !(float_5 <= 4f))
+				if (integer >= 81 && integer < 85 && !(weaponTimer <= 4f))
 				{
-					float_5 = 0f;
+					weaponTimer = 0f;
 					mChar.RPC_AddEffectDamage(1500 + integer, 39, 0, 0, Vector3.zero, mChar.ActorNr);
 				}
 			}
@@ -678,21 +678,21 @@ public partial class Wolf
 			{
 				// The timer advances for any trinket but resets only when one of the two below
 				// fires, every 13 seconds and over.
-				float_6 += Time.fixedDeltaTime;
+				trinketTimer += Time.fixedDeltaTime;
 				string text = mChar.trinket;
 				if (!(text == "t_all68"))
 				{
-					if (text == "t_all69" && !(float_6 <= 13f))
+					if (text == "t_all69" && !(trinketTimer <= 13f))
 					{
 						// t_all69 restores 70 mp and t_all68 restores 270 hp.
 						mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, mChar.ActorNr);
-						float_6 = 0f;
+						trinketTimer = 0f;
 					}
 				}
-				else if (!(float_6 <= 13f))
+				else if (!(trinketTimer <= 13f))
 				{
 					mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, mChar.ActorNr);
-					float_6 = 0f;
+					trinketTimer = 0f;
 				}
 			}
 		}
@@ -710,12 +710,12 @@ public partial class Wolf
 			{
 				// b_all66 restores 13 sp every 13 seconds and over. Dead heroes, or none equipped,
 				// pause the timer rather than reset it.
-				float_7 += Time.fixedDeltaTime;
+				bootTimer += Time.fixedDeltaTime;
 				string text = mChar.boot;
-				if (text == "b_all66" && !(float_7 <= 13f))
+				if (text == "b_all66" && !(bootTimer <= 13f))
 				{
 					mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, mChar.ActorNr);
-					float_7 = 0f;
+					bootTimer = 0f;
 				}
 			}
 		}

@@ -22,78 +22,78 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						// Every resumed state first checks that this skill is still the current
 						// action. If another command or a hit replaced it, the routine stops
 						// without touching the newer state.
-						if (adrn.mChar.actionState != "attack" || adrn.mChar.myCommand != "lunarEclipse")
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "lunarEclipse")
 						{
 							return false;
 						}
-						if (adrn.mChar.isMine)
+						if (owner.mChar.isMine)
 						{
-							// The status strength comes from chaAdjust(9 + 3 * adrm). For example,
-							// adrm 2 gives chaAdjust(15). Only the owning client adds the status,
+							// The status strength comes from chaAdjust(9 + 3 * skillLevel). For example,
+							// skillLevel 2 gives chaAdjust(15). Only the owning client adds the status,
 							// so each client does not apply it again.
-							adrn.mChar.RPC_AddStatus("lunarEclipse", adrm, adrn.mChar.chaAdjust(9 + 3 * adrm), 0, adrn.mChar.ActorNr);
+							owner.mChar.RPC_AddStatus("lunarEclipse", skillLevel, owner.mChar.chaAdjust(9 + 3 * skillLevel), 0, owner.mChar.ActorNr);
 						}
 						return Yield(3, new UnityEngine.WaitForSeconds(0.6f));
 					case 3:
-						if (adrn.mChar.actionState == "attack" && adrn.mChar.myCommand == "lunarEclipse")
+						if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "lunarEclipse")
 						{
-							adrn.mChar.actionState = "standby";
-							adrn.mChar.actionTime = UnityEngine.Time.time;
-							adrn.mChar.myCommand = "none";
+							owner.mChar.actionState = "standby";
+							owner.mChar.actionTime = UnityEngine.Time.time;
+							owner.mChar.myCommand = "none";
 							// Clients that do not own the hero reset their interpolation targets
 							// to the current transform. Without this, the next sync would pull the
 							// model back toward stale positions.
-							if (!adrn.mChar.isMine)
+							if (!owner.mChar.isMine)
 							{
-								adrn.mChar.nPosition = adrn.mTransform.position;
-								adrn.mChar.oPosition = adrn.mTransform.position;
-								adrn.mChar.nDirection = adrn.mTransform.forward;
+								owner.mChar.nPosition = owner.mTransform.position;
+								owner.mChar.oPosition = owner.mTransform.position;
+								owner.mChar.nDirection = owner.mTransform.forward;
 							}
 						}
 						YieldDefault(1);
 						return false;
 					default:
-						adrn.mChar.actionState = "attack";
-						adrn.mChar.actionTime = UnityEngine.Time.time;
-						adrn.mChar.myCommand = "lunarEclipse";
-						if (adrn.getDoubleArt())
+						owner.mChar.actionState = "attack";
+						owner.mChar.actionTime = UnityEngine.Time.time;
+						owner.mChar.myCommand = "lunarEclipse";
+						if (owner.getDoubleArt())
 						{
 							// When getDoubleArt() is true, a cooldown of agiAdjust(300) goes on
 							// the skill. Otherwise no timeout is added here.
-							adrn.mChar.addTimeOut("lunarEclipse", adrn.mChar.agiAdjust(300f));
+							owner.mChar.addTimeOut("lunarEclipse", owner.mChar.agiAdjust(300f));
 						}
-						adrn.mTransform.position = adrk;
+						owner.mTransform.position = position;
 						// Only the flattened direction is looked at, so the hero keeps an upright
 						// facing even if the aim vector tilts.
-						adrn.mTransform.LookAt(adrk + Math.vFlat(adrl));
+						owner.mTransform.LookAt(position + Math.vFlat(direction));
 						// The animation is rewound so a repeated cast restarts the clip from its
 						// first frame.
-						adrn.animation.Rewind();
-						adrn.PlayAnimation("instantCast", 0.2f);
-						adrn.animation.wrapMode = UnityEngine.WrapMode.Once;
-						adrn.mChar.vMovement = adrn.mTransform.forward;
-						adrn.mChar.moveSpeed = 0f;
+						owner.animation.Rewind();
+						owner.PlayAnimation("instantCast", 0.2f);
+						owner.animation.wrapMode = UnityEngine.WrapMode.Once;
+						owner.mChar.vMovement = owner.mTransform.forward;
+						owner.mChar.moveSpeed = 0f;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
 							// A voice plays for the owner, or in game types above 4 for the
 							// listener whose team matches the hero's original layer minus 7. The
 							// two clips are picked with equal chance.
-							if (adrn.mChar.isMine || Game.mGameType > 4 && Game.mTeam == adrn.mChar.mOriginalLayer - 7)
+							if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
 									// Clips and effect prefabs are loaded lazily and cached on the
 									// Wolf fields. A missing asset only logs an error, and the
 									// skill goes on without it.
-									if (!adrn.audioClip_53)
+									if (!owner.lunarEclipseVoice1)
 									{
-										adrn.audioClip_53 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lunarEclipse1", typeof(UnityEngine.AudioClip));
+										owner.lunarEclipseVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lunarEclipse1", typeof(UnityEngine.AudioClip));
 									}
-									if (adrn.audioClip_53)
+									if (owner.lunarEclipseVoice1)
 									{
 										// A voice from someone else's hero plays at 0.75 volume,
 										// and the local owner's plays at full volume.
-										adrn.audio.PlayOneShot(adrn.audioClip_53, !adrn.mChar.isMine ? 0.75f : 1f);
+										owner.audio.PlayOneShot(owner.lunarEclipseVoice1, !owner.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -102,13 +102,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								}
 								else
 								{
-									if (!adrn.audioClip_54)
+									if (!owner.lunarEclipseVoice2)
 									{
-										adrn.audioClip_54 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lunarEclipse2", typeof(UnityEngine.AudioClip));
+										owner.lunarEclipseVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/lunarEclipse2", typeof(UnityEngine.AudioClip));
 									}
-									if (adrn.audioClip_54)
+									if (owner.lunarEclipseVoice2)
 									{
-										adrn.audio.PlayOneShot(adrn.audioClip_54, !adrn.mChar.isMine ? 0.75f : 1f);
+										owner.audio.PlayOneShot(owner.lunarEclipseVoice2, !owner.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -117,13 +117,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								}
 							}
 						}
-						if (!adrn.audioClip_14)
+						if (!owner.braveSpiritSound)
 						{
-							adrn.audioClip_14 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/braveSpirit", typeof(UnityEngine.AudioClip));
+							owner.braveSpiritSound = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Sounds/braveSpirit", typeof(UnityEngine.AudioClip));
 						}
-						if (adrn.audioClip_14)
+						if (owner.braveSpiritSound)
 						{
-							adrn.audio.PlayOneShot(adrn.audioClip_14);
+							owner.audio.PlayOneShot(owner.braveSpiritSound);
 						}
 						else
 						{
@@ -131,10 +131,10 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						}
 						// The camera color ramp is applied only when this hero is the local
 						// player's object. Other players' casts do not tint this screen.
-						if (adrn.gameObject == Game.mPlayer)
+						if (owner.gameObject == Game.mPlayer)
 						{
-							adrj = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-							adrj.AddColorRamp("lunarRamp", "centerMask", 10f, new UnityEngine.Vector4(0.5f, 0.3f, 0.2f, 0.1f));
+							cameraEffect = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+							cameraEffect.AddColorRamp("lunarRamp", "centerMask", 10f, new UnityEngine.Vector4(0.5f, 0.3f, 0.2f, 0.1f));
 						}
 						return Yield(2, new UnityEngine.WaitForSeconds(0.7f));
 				}
@@ -210,15 +210,15 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 						{
 							return false;
 						}
-						if (!self_.gameObject_46)
+						if (!self_.skySlasherEffect)
 						{
-							self_.gameObject_46 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/skySlasher", typeof(UnityEngine.GameObject));
+							self_.skySlasherEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/skySlasher", typeof(UnityEngine.GameObject));
 						}
-						if (self_.gameObject_46)
+						if (self_.skySlasherEffect)
 						{
 							// The slash effect is spawned with Instantiate on every client, not
 							// through createEffect.
-							UnityEngine.Object.Instantiate(self_.gameObject_46, self_.mTransform.position, self_.mTransform.rotation);
+							UnityEngine.Object.Instantiate(self_.skySlasherEffect, self_.mTransform.position, self_.mTransform.rotation);
 						}
 						else
 						{
@@ -298,13 +298,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!self_.audioClip_55)
+									if (!self_.skySlasherVoice1)
 									{
-										self_.audioClip_55 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/skySlasher1", typeof(UnityEngine.AudioClip));
+										self_.skySlasherVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/skySlasher1", typeof(UnityEngine.AudioClip));
 									}
-									if (self_.audioClip_55)
+									if (self_.skySlasherVoice1)
 									{
-										self_.audio.PlayOneShot(self_.audioClip_55, !self_.mChar.isMine ? 0.75f : 1f);
+										self_.audio.PlayOneShot(self_.skySlasherVoice1, !self_.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -313,13 +313,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								}
 								else
 								{
-									if (!self_.audioClip_56)
+									if (!self_.skySlasherVoice2)
 									{
-										self_.audioClip_56 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/skySlasher2", typeof(UnityEngine.AudioClip));
+										self_.skySlasherVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/skySlasher2", typeof(UnityEngine.AudioClip));
 									}
-									if (self_.audioClip_56)
+									if (self_.skySlasherVoice2)
 									{
-										self_.audio.PlayOneShot(self_.audioClip_56, !self_.mChar.isMine ? 0.75f : 1f);
+										self_.audio.PlayOneShot(self_.skySlasherVoice2, !self_.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -511,13 +511,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!self_.audioClip_57)
+									if (!self_.thirdRendVoice1)
 									{
-										self_.audioClip_57 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/thirdRend1", typeof(UnityEngine.AudioClip));
+										self_.thirdRendVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/thirdRend1", typeof(UnityEngine.AudioClip));
 									}
-									if (self_.audioClip_57)
+									if (self_.thirdRendVoice1)
 									{
-										self_.audio.PlayOneShot(self_.audioClip_57, !self_.mChar.isMine ? 0.75f : 1f);
+										self_.audio.PlayOneShot(self_.thirdRendVoice1, !self_.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -526,13 +526,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								}
 								else
 								{
-									if (!self_.audioClip_58)
+									if (!self_.thirdRendVoice2)
 									{
-										self_.audioClip_58 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/thirdRend2", typeof(UnityEngine.AudioClip));
+										self_.thirdRendVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/thirdRend2", typeof(UnityEngine.AudioClip));
 									}
-									if (self_.audioClip_58)
+									if (self_.thirdRendVoice2)
 									{
-										self_.audio.PlayOneShot(self_.audioClip_58, !self_.mChar.isMine ? 0.75f : 1f);
+										self_.audio.PlayOneShot(self_.thirdRendVoice2, !self_.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -541,13 +541,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								}
 							}
 						}
-						if (!self_.gameObject_48)
+						if (!self_.thirdRendRingEffect)
 						{
-							self_.gameObject_48 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/thirdRend_ring", typeof(UnityEngine.GameObject));
+							self_.thirdRendRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/thirdRend_ring", typeof(UnityEngine.GameObject));
 						}
-						if (self_.gameObject_48)
+						if (self_.thirdRendRingEffect)
 						{
-							self_.mChar.createEffect(self_.gameObject_48, self_.mTransform.position, self_.mTransform.rotation);
+							self_.mChar.createEffect(self_.thirdRendRingEffect, self_.mTransform.position, self_.mTransform.rotation);
 						}
 						else
 						{
@@ -677,13 +677,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!self_.audioClip_59)
+									if (!self_.holySwordVoice1)
 									{
-										self_.audioClip_59 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holySword1", typeof(UnityEngine.AudioClip));
+										self_.holySwordVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holySword1", typeof(UnityEngine.AudioClip));
 									}
-									if (self_.audioClip_59)
+									if (self_.holySwordVoice1)
 									{
-										self_.audio.PlayOneShot(self_.audioClip_59, !self_.mChar.isMine ? 0.75f : 1f);
+										self_.audio.PlayOneShot(self_.holySwordVoice1, !self_.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -692,13 +692,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								}
 								else
 								{
-									if (!self_.audioClip_60)
+									if (!self_.holySwordVoice2)
 									{
-										self_.audioClip_60 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holySword2", typeof(UnityEngine.AudioClip));
+										self_.holySwordVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/holySword2", typeof(UnityEngine.AudioClip));
 									}
-									if (self_.audioClip_60)
+									if (self_.holySwordVoice2)
 									{
-										self_.audio.PlayOneShot(self_.audioClip_60, !self_.mChar.isMine ? 0.75f : 1f);
+										self_.audio.PlayOneShot(self_.holySwordVoice2, !self_.mChar.isMine ? 0.75f : 1f);
 									}
 									else
 									{
@@ -707,13 +707,13 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 								}
 							}
 						}
-						if (!self_.gameObject_49)
+						if (!self_.holySwordRingEffect)
 						{
-							self_.gameObject_49 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/holySword_ring", typeof(UnityEngine.GameObject));
+							self_.holySwordRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/holySword_ring", typeof(UnityEngine.GameObject));
 						}
-						if (self_.gameObject_49)
+						if (self_.holySwordRingEffect)
 						{
-							self_.mChar.createEffect(self_.gameObject_49, self_.mTransform.position, self_.mTransform.rotation);
+							self_.mChar.createEffect(self_.holySwordRingEffect, self_.mTransform.position, self_.mTransform.rotation);
 						}
 						else
 						{
@@ -753,23 +753,23 @@ public partial class Wolf : UnityEngine.MonoBehaviour
 			/// These hold the camera effect, the weapon item, its attack value, the cast position,
 			/// the direction and the owner. The constructor stores the last three.
 			/// </summary>
-			internal CameraEffect adtb;
+			internal CameraEffect cameraEffect;
 
-			internal ItemClass adtc;
+			internal ItemClass weaponItem;
 
-			internal float adtd;
+			internal float weaponAttack;
 
-			internal UnityEngine.Vector3 adte;
+			internal UnityEngine.Vector3 position;
 
-			internal UnityEngine.Vector3 adtf;
+			internal UnityEngine.Vector3 direction;
 
-			internal Wolf adtg;
+			internal Wolf self;
 
 			public HolyArmorEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Wolf self_)
 			{
-				adte = mPos;
-				adtf = tDir;
-				adtg = self_;
+				position = mPos;
+				direction = tDir;
+				self = self_;
 			}
 		}
 	}
