@@ -9,10 +9,10 @@ public partial class Cat : MonoBehaviour
 		// The cooldown is set at once, before the delay, so the ability can't be triggered twice
 		// during the wait.
 		mChar.addTimeOut("damageRoulette", mChar.agiAdjust(60.0f));
-		if (!gameObject_28)
-			gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/damageRoulette_ring", typeof(GameObject));
-		if (gameObject_28)
-			mChar.createEffect(gameObject_28, this.transform_0.position, Quaternion.identity);
+		if (!damageRouletteRingEffect)
+			damageRouletteRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/damageRoulette_ring", typeof(GameObject));
+		if (damageRouletteRingEffect)
+			mChar.createEffect(damageRouletteRingEffect, this.transform_0.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find damageRoulette_ring effect");
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -23,19 +23,19 @@ public partial class Cat : MonoBehaviour
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_34)
-						audioClip_34 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/damageRoulette1", typeof(AudioClip));
-					if (audioClip_34)
-						audio.PlayOneShot(audioClip_34, (!mChar.isMine) ? 0.75f : 1f);
+					if (!damageRouletteVoice1)
+						damageRouletteVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/damageRoulette1", typeof(AudioClip));
+					if (damageRouletteVoice1)
+						audio.PlayOneShot(damageRouletteVoice1, (!mChar.isMine) ? 0.75f : 1f);
 					else
 						Debug.LogError("Cannot find damageRoulette1 voice");
 				}
 				else
 				{
-					if (!audioClip_35)
-						audioClip_35 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/damageRoulette2", typeof(AudioClip));
-					if (audioClip_35)
-						audio.PlayOneShot(audioClip_35, (!mChar.isMine) ? 0.75f : 1f);
+					if (!damageRouletteVoice2)
+						damageRouletteVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/damageRoulette2", typeof(AudioClip));
+					if (damageRouletteVoice2)
+						audio.PlayOneShot(damageRouletteVoice2, (!mChar.isMine) ? 0.75f : 1f);
 					else
 						Debug.LogError("Cannot find damageRoulette2 voice");
 				}
@@ -88,19 +88,19 @@ public partial class Cat : MonoBehaviour
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_36)
-						audioClip_36 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nineLives1", typeof(AudioClip));
-					if (audioClip_36)
-						audio.PlayOneShot(audioClip_36, (!mChar.isMine) ? 0.75f : 1f);
+					if (!nineLivesVoice1)
+						nineLivesVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nineLives1", typeof(AudioClip));
+					if (nineLivesVoice1)
+						audio.PlayOneShot(nineLivesVoice1, (!mChar.isMine) ? 0.75f : 1f);
 					else
 						Debug.LogError("Cannot find nineLives1 voice");
 				}
 				else
 				{
-					if (!audioClip_37)
-						audioClip_37 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nineLives2", typeof(AudioClip));
-					if (audioClip_37)
-						audio.PlayOneShot(audioClip_37, (!mChar.isMine) ? 0.75f : 1f);
+					if (!nineLivesVoice2)
+						nineLivesVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nineLives2", typeof(AudioClip));
+					if (nineLivesVoice2)
+						audio.PlayOneShot(nineLivesVoice2, (!mChar.isMine) ? 0.75f : 1f);
 					else
 						Debug.LogError("Cannot find nineLives2 voice");
 				}
@@ -143,10 +143,10 @@ public partial class Cat : MonoBehaviour
 		// + ~2.7-per-spin run.
 		mChar.StartCoroutine_Auto(mChar.addStatus("noDamage", 1, (sLv * 5) + 7, 0, mChar.ActorNr));
 		mChar.StartCoroutine_Auto(mChar.addStatus("noForce", 1, (sLv * 5) + 7, 0, mChar.ActorNr));
-		if (!gameObject_30)
-			gameObject_30 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_ring1", typeof(GameObject));
-		if (gameObject_30)
-			Instantiate((Object)gameObject_30, this.transform_0.position, this.transform_0.rotation);
+		if (!grandCasinoArcadeRing1Effect)
+			grandCasinoArcadeRing1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_ring1", typeof(GameObject));
+		if (grandCasinoArcadeRing1Effect)
+			Instantiate((Object)grandCasinoArcadeRing1Effect, this.transform_0.position, this.transform_0.rotation);
 		else
 			Debug.LogError("Cannot find grandCasinoArcade_ring1 Effect");
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -155,19 +155,19 @@ public partial class Cat : MonoBehaviour
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_39)
-						audioClip_39 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/grandCasinoArcade1", typeof(AudioClip));
-					if (audioClip_39)
-						audio.PlayOneShot(audioClip_39, (!mChar.isMine) ? 0.75f : 1f);
+					if (!grandCasinoArcadeVoice1)
+						grandCasinoArcadeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/grandCasinoArcade1", typeof(AudioClip));
+					if (grandCasinoArcadeVoice1)
+						audio.PlayOneShot(grandCasinoArcadeVoice1, (!mChar.isMine) ? 0.75f : 1f);
 					else
 						Debug.LogError("Cannot find grandCasinoArcade1 voice");
 				}
 				else
 				{
-					if (!VburpAeoCu)
-						VburpAeoCu = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/grandCasinoArcade2", typeof(AudioClip));
-					if (VburpAeoCu)
-						audio.PlayOneShot(VburpAeoCu, (!mChar.isMine) ? 0.75f : 1f);
+					if (!grandCasinoArcadeVoice2)
+						grandCasinoArcadeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/grandCasinoArcade2", typeof(AudioClip));
+					if (grandCasinoArcadeVoice2)
+						audio.PlayOneShot(grandCasinoArcadeVoice2, (!mChar.isMine) ? 0.75f : 1f);
 					else
 						Debug.LogError("Cannot find grandCasinoArcade2 voice");
 				}
@@ -179,10 +179,10 @@ public partial class Cat : MonoBehaviour
 		{
 			GameObject effectObject = null;
 			Transform effectTransform = null;
-			if (!gameObject_29)
-				gameObject_29 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade", typeof(GameObject));
-			if (gameObject_29)
-				effectObject = mChar.createEffect(gameObject_29, this.transform_0.position, this.transform_0.rotation);
+			if (!grandCasinoArcadeEffect)
+				grandCasinoArcadeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade", typeof(GameObject));
+			if (grandCasinoArcadeEffect)
+				effectObject = mChar.createEffect(grandCasinoArcadeEffect, this.transform_0.position, this.transform_0.rotation);
 			else
 				Debug.LogError("Cannot find grandCasinoArcade Effect");
 			if (effectObject)
@@ -215,10 +215,10 @@ public partial class Cat : MonoBehaviour
 					{
 						if (effectTransform)
 							effectTransform.animation.Play("fire");
-						if (!audioClip_38)
-							audioClip_38 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/grandCasino2", typeof(AudioClip));
-						if (audioClip_38)
-							audio.PlayOneShot(audioClip_38, 2f);
+						if (!grandCasino2Sound)
+							grandCasino2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/grandCasino2", typeof(AudioClip));
+						if (grandCasino2Sound)
+							audio.PlayOneShot(grandCasino2Sound, 2f);
 						else
 							Debug.LogError("Cannot find grandCasinoArcade2 sound");
 					}
@@ -337,10 +337,10 @@ public partial class Cat : MonoBehaviour
 						if (originalDistance < 12 && (bool)cameraControl)
 							cameraControl.StartCoroutine_Auto(cameraControl.AutoZoom((float)originalDistance, 1f));
 					}
-					if (!gameObject_31)
-						gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_ring2", typeof(GameObject));
-					if (gameObject_31)
-						Instantiate((Object)gameObject_31, this.transform_0.position, this.transform_0.rotation);
+					if (!grandCasinoArcadeRing2Effect)
+						grandCasinoArcadeRing2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_ring2", typeof(GameObject));
+					if (grandCasinoArcadeRing2Effect)
+						Instantiate((Object)grandCasinoArcadeRing2Effect, this.transform_0.position, this.transform_0.rotation);
 					else
 						Debug.LogError("Cannot find grandCasinoArcade_ring1 Effect");
 					yield return new WaitForSeconds(0.7f);

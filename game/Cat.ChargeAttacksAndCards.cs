@@ -24,25 +24,25 @@ public partial class Cat : MonoBehaviour
 				{
 					// After the 0.5 s wind-up, the charge loop starts only if no other command has
 					// replaced this attack.
-					if (stz.mChar.actionState == "attack" && stz.mChar.myCommand == "cAttack1")
+					if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "cAttack1")
 					{
-						stz.PlayAnimation("cAttack2", 0f);
-						stz.animation.wrapMode = WrapMode.Loop;
+						self_.PlayAnimation("cAttack2", 0f);
+						self_.animation.wrapMode = WrapMode.Loop;
 					}
 					// Status strength is computed once per charge and reused on every tick.
-					str = stz.mChar.chaAdjust(12);
+					statusTime = self_.mChar.chaAdjust(12);
 					// The first stack tick is due one second after the attack began, since
 					// actionTime was set when the routine started.
-					sts = stz.mChar.actionTime + 1f;
+					nextStackTime = self_.mChar.actionTime + 1f;
 					// Stack cap: charge level, plus 2 with skill 411. Each tick may raise the
-					// count to stt + 1.
-					stt = stz.getChargeLv() + (!stz.mChar.hasSkill(411) ? 0 : 2);
-					stu = 0;
-					if (!stz.gameObject_2)
+					// count to chargeLevel + 1.
+					chargeLevel = self_.getChargeLv() + (!self_.mChar.hasSkill(411) ? 0 : 2);
+					stackCount = 0;
+					if (!self_.damagePlusEffect)
 					{
-						stz.gameObject_2 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/damagePlus", typeof(GameObject)));
+						self_.damagePlusEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/damagePlus", typeof(GameObject)));
 					}
-					if (!stz.gameObject_2)
+					if (!self_.damagePlusEffect)
 					{
 						Debug.LogError("Cannot find damagePlus effect");
 					}
@@ -51,36 +51,36 @@ public partial class Cat : MonoBehaviour
 				case 3:
 					return UpdateCharge();
 				}
-				stz.mChar.actionState = "attack";
-				stz.mChar.actionTime = Time.time;
-				stz.mChar.myCommand = "cAttack1";
-				stz.mChar.addTimeOut("cAttack", 1f);
-				stz.transform_0.position = stx;
-				stz.transform_0.LookAt(stx + Math.vFlat(sty));
-				stz.PlayAnimation("cAttack1", 0f);
-				stz.animation.wrapMode = WrapMode.Once;
-				stz.mChar.vMovement = stz.transform_0.forward;
-				stz.mChar.moveSpeed = 0f;
+				self_.mChar.actionState = "attack";
+				self_.mChar.actionTime = Time.time;
+				self_.mChar.myCommand = "cAttack1";
+				self_.mChar.addTimeOut("cAttack", 1f);
+				self_.transform_0.position = mPos;
+				self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+				self_.PlayAnimation("cAttack1", 0f);
+				self_.animation.wrapMode = WrapMode.Once;
+				self_.mChar.vMovement = self_.transform_0.forward;
+				self_.mChar.moveSpeed = 0f;
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 				{
 					// Voices play for the owner, and in game types above 4 also for allies, where
 					// team = original layer - 7.
-					if (stz.mChar.isMine || Game.mGameType > 4 && Game.mTeam == stz.mChar.mOriginalLayer - 7)
+					if (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7)
 					{
 						// Voice cooldown: at most one line every 2 seconds.
-						if (Time.time > stz.float_1)
+						if (Time.time > self_.cAttackVoiceTime)
 						{
-							stz.float_1 = Time.time + 2f;
+							self_.cAttackVoiceTime = Time.time + 2f;
 							if (Random.Range(0, 2) == 0)
 							{
-								if (!stz.audioClip_9)
+								if (!self_.cAttackVoice1)
 								{
-									stz.audioClip_9 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/cAttack1", typeof(AudioClip)));
+									self_.cAttackVoice1 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/cAttack1", typeof(AudioClip)));
 								}
-								if ((bool)stz.audioClip_9)
+								if ((bool)self_.cAttackVoice1)
 								{
 									// Other players' voices play at 75% volume.
-									stz.audio.PlayOneShot(stz.audioClip_9, stz.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.cAttackVoice1, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -89,13 +89,13 @@ public partial class Cat : MonoBehaviour
 							}
 							else
 							{
-								if (!stz.audioClip_10)
+								if (!self_.cAttackVoice2)
 								{
-									stz.audioClip_10 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/cAttack2", typeof(AudioClip)));
+									self_.cAttackVoice2 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/cAttack2", typeof(AudioClip)));
 								}
-								if ((bool)stz.audioClip_10)
+								if ((bool)self_.cAttackVoice2)
 								{
-									stz.audio.PlayOneShot(stz.audioClip_10, stz.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.cAttackVoice2, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -110,60 +110,60 @@ public partial class Cat : MonoBehaviour
 
 			private bool UpdateCharge()
 			{
-				if (stz.mChar.actionState == "attack" && stz.mChar.myCommand == "cAttack1")
+				if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "cAttack1")
 				{
-					// Stacks build only in game types above 4, and at most once per second; sts
+					// Stacks build only in game types above 4, and at most once per second; nextStackTime
 					// holds the next allowed tick time.
-					if (Game.mGameType > 4 && Time.time > sts)
+					if (Game.mGameType > 4 && Time.time > nextStackTime)
 					{
-						sts = Time.time + 1f;
+						nextStackTime = Time.time + 1f;
 						// Stack count = current damagePlus value + 1 (+1 more with skill 411),
-						// clamped to 0..stt+1. With stt = 3, no skill and a current value of 2,
-						// stu becomes 3; from a value of 4 it stays capped at 4.
-						stu = (int)Mathf.Clamp(stz.mChar.getStatusValue("damagePlus") + 1f + (!stz.mChar.hasSkill(411) ? 0 : 1), 0f, (float)(stt + 1));
-						// The clamp keeps stu at or below stt + 1, so this check always passes and
+						// clamped to 0..chargeLevel+1. With chargeLevel = 3, no skill and a current value of 2,
+						// stackCount becomes 3; from a value of 4 it stays capped at 4.
+						stackCount = (int)Mathf.Clamp(self_.mChar.getStatusValue("damagePlus") + 1f + (!self_.mChar.hasSkill(411) ? 0 : 1), 0f, (float)(chargeLevel + 1));
+						// The clamp keeps stackCount at or below chargeLevel + 1, so this check always passes and
 						// the ring and message play on every one-second tick.
-						if (stu <= stt + 1)
+						if (stackCount <= chargeLevel + 1)
 						{
-							stv = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/damagePlus_ring");
-							if ((bool)stv)
+							damagePlusRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/damagePlus_ring");
+							if ((bool)damagePlusRingEffect)
 							{
-								stz.mChar.createEffect(stv, stz.transform_0.position, stz.transform_0.rotation);
+								self_.mChar.createEffect(damagePlusRingEffect, self_.transform_0.position, self_.transform_0.rotation);
 							}
 							else
 							{
 								Debug.LogError("Cannot find damagePlus_ring effect");
 							}
-							if (stz.mChar.isMine)
+							if (self_.mChar.isMine)
 							{
-								Camera.main.SendMessage("newGameMessage", "DamagePlus" + stt + ": " + stu + "/" + (stt + 1));
+								Camera.main.SendMessage("newGameMessage", "DamagePlus" + chargeLevel + ": " + stackCount + "/" + (chargeLevel + 1));
 							}
 						}
-						if (stz.mChar.isMine)
+						if (self_.mChar.isMine)
 						{
 							// Only the owning client sends the status, so other clients do not
 							// apply the stack twice.
-							stz.mChar.RPC_AddStatus("damagePlus", stt, str, 1 + (!stz.mChar.hasSkill(411) ? 0 : 1), stz.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("damagePlus", chargeLevel, statusTime, 1 + (!self_.mChar.hasSkill(411) ? 0 : 1), self_.mChar.ActorNr);
 						}
-						// Only one hand effect is kept; gameObject_4 stays set until the effect
+						// Only one hand effect is kept; damagePlusHandEffect stays set until the effect
 						// object is destroyed.
-						if ((bool)stz.gameObject_2 && !stz.gameObject_4)
+						if ((bool)self_.damagePlusEffect && !self_.damagePlusHandEffect)
 						{
-							stz.gameObject_4 = ((GameObject)Instantiate(stz.gameObject_2, stz.transform_0.position, Quaternion.identity));
-							if ((bool)stz.gameObject_4)
+							self_.damagePlusHandEffect = ((GameObject)Instantiate(self_.damagePlusEffect, self_.transform_0.position, Quaternion.identity));
+							if ((bool)self_.damagePlusHandEffect)
 							{
-								stw = (StatusControl)stz.gameObject_4.GetComponent(typeof(StatusControl));
-								if ((bool)stw)
+								statusControl = (StatusControl)self_.damagePlusHandEffect.GetComponent(typeof(StatusControl));
+								if ((bool)statusControl)
 								{
-									stz.gameObject_4.transform.parent = Math.findChildObject(stz.transform_0, "mount_Hand_R");
-									stz.gameObject_4.transform.localPosition = Vector3.zero;
-									stw.Init(stz.mChar, "damagePlus");
+									self_.damagePlusHandEffect.transform.parent = Math.findChildObject(self_.transform_0, "mount_Hand_R");
+									self_.damagePlusHandEffect.transform.localPosition = Vector3.zero;
+									statusControl.Init(self_.mChar, "damagePlus");
 								}
 								else
 								{
 									// An effect without a StatusControl would never be tied to the
 									// status, so it is destroyed at once.
-									Destroy(stz.gameObject_4);
+									Destroy(self_.damagePlusHandEffect);
 								}
 							}
 						}
@@ -328,13 +328,13 @@ public partial class Cat : MonoBehaviour
 						direction = target.collider.bounds.center - mPos - 1.2f * Vector3.up;
 					}
 					rotation = Quaternion.FromToRotation(Vector3.forward, direction);
-					if (!self.gameObject_8)
+					if (!self.luckyCardFireEffect)
 					{
-						self.gameObject_8 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/luckyCard_fire", typeof(GameObject)));
+						self.luckyCardFireEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/luckyCard_fire", typeof(GameObject)));
 					}
-					if ((bool)self.gameObject_8)
+					if ((bool)self.luckyCardFireEffect)
 					{
-						Instantiate(self.gameObject_8, origin, rotation);
+						Instantiate(self.luckyCardFireEffect, origin, rotation);
 					}
 					else
 					{
@@ -346,13 +346,13 @@ public partial class Cat : MonoBehaviour
 						{
 							if (Random.Range(0, 2) == 0)
 							{
-								if (!self.audioClip_13)
+								if (!self.luckyCardVoice1)
 								{
-									self.audioClip_13 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyCard1", typeof(AudioClip)));
+									self.luckyCardVoice1 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyCard1", typeof(AudioClip)));
 								}
-								if ((bool)self.audioClip_13)
+								if ((bool)self.luckyCardVoice1)
 								{
-									self.audio.PlayOneShot(self.audioClip_13, self.mChar.isMine ? 1f : 0.75f);
+									self.audio.PlayOneShot(self.luckyCardVoice1, self.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -361,13 +361,13 @@ public partial class Cat : MonoBehaviour
 							}
 							else
 							{
-								if (!self.audioClip_14)
+								if (!self.luckyCardVoice2)
 								{
-									self.audioClip_14 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyCard2", typeof(AudioClip)));
+									self.luckyCardVoice2 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyCard2", typeof(AudioClip)));
 								}
-								if ((bool)self.audioClip_14)
+								if ((bool)self.luckyCardVoice2)
 								{
-									self.audio.PlayOneShot(self.audioClip_14, self.mChar.isMine ? 1f : 0.75f);
+									self.audio.PlayOneShot(self.luckyCardVoice2, self.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -598,13 +598,13 @@ public partial class Cat : MonoBehaviour
 				self.mChar.moveSpeed = 0f;
 				if (self.mChar.hasSkill(412))
 				{
-					if (!self.gameObject_10)
+					if (!self.ladyLuckRingEffect)
 					{
-						self.gameObject_10 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/ladyLuck_ring", typeof(GameObject)));
+						self.ladyLuckRingEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/ladyLuck_ring", typeof(GameObject)));
 					}
-					if ((bool)self.gameObject_10)
+					if ((bool)self.ladyLuckRingEffect)
 					{
-						self.mChar.createEffect(self.gameObject_10, self.transform_0.position, self.transform_0.rotation);
+						self.mChar.createEffect(self.ladyLuckRingEffect, self.transform_0.position, self.transform_0.rotation);
 					}
 					else
 					{
@@ -616,13 +616,13 @@ public partial class Cat : MonoBehaviour
 						{
 							if (Random.Range(0, 2) == 0)
 							{
-								if (!self.audioClip_17)
+								if (!self.ladyLuckVoice1)
 								{
-									self.audioClip_17 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ladyLuck1", typeof(AudioClip)));
+									self.ladyLuckVoice1 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ladyLuck1", typeof(AudioClip)));
 								}
-								if ((bool)self.audioClip_17)
+								if ((bool)self.ladyLuckVoice1)
 								{
-									self.audio.PlayOneShot(self.audioClip_17, self.mChar.isMine ? 1f : 0.75f);
+									self.audio.PlayOneShot(self.ladyLuckVoice1, self.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -631,13 +631,13 @@ public partial class Cat : MonoBehaviour
 							}
 							else
 							{
-								if (!self.audioClip_18)
+								if (!self.ladyLuckVoice2)
 								{
-									self.audioClip_18 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ladyLuck2", typeof(AudioClip)));
+									self.ladyLuckVoice2 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ladyLuck2", typeof(AudioClip)));
 								}
-								if ((bool)self.audioClip_18)
+								if ((bool)self.ladyLuckVoice2)
 								{
-									self.audio.PlayOneShot(self.audioClip_18, self.mChar.isMine ? 1f : 0.75f);
+									self.audio.PlayOneShot(self.ladyLuckVoice2, self.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -649,13 +649,13 @@ public partial class Cat : MonoBehaviour
 				}
 				else
 				{
-					if (!self.gameObject_9)
+					if (!self.fateDrawRingEffect)
 					{
-						self.gameObject_9 = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/fateDraw_ring", typeof(GameObject)));
+						self.fateDrawRingEffect = ((GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/fateDraw_ring", typeof(GameObject)));
 					}
-					if ((bool)self.gameObject_9)
+					if ((bool)self.fateDrawRingEffect)
 					{
-						self.mChar.createEffect(self.gameObject_9, self.transform_0.position, self.transform_0.rotation);
+						self.mChar.createEffect(self.fateDrawRingEffect, self.transform_0.position, self.transform_0.rotation);
 					}
 					else
 					{
@@ -667,13 +667,13 @@ public partial class Cat : MonoBehaviour
 						{
 							if (Random.Range(0, 2) == 0)
 							{
-								if (!self.audioClip_15)
+								if (!self.fateDrawVoice1)
 								{
-									self.audioClip_15 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/fateDraw1", typeof(AudioClip)));
+									self.fateDrawVoice1 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/fateDraw1", typeof(AudioClip)));
 								}
-								if ((bool)self.audioClip_15)
+								if ((bool)self.fateDrawVoice1)
 								{
-									self.audio.PlayOneShot(self.audioClip_15, self.mChar.isMine ? 1f : 0.75f);
+									self.audio.PlayOneShot(self.fateDrawVoice1, self.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -682,13 +682,13 @@ public partial class Cat : MonoBehaviour
 							}
 							else
 							{
-								if (!self.audioClip_16)
+								if (!self.fateDrawVoice2)
 								{
-									self.audioClip_16 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/fateDraw2", typeof(AudioClip)));
+									self.fateDrawVoice2 = ((AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/fateDraw2", typeof(AudioClip)));
 								}
-								if ((bool)self.audioClip_16)
+								if ((bool)self.fateDrawVoice2)
 								{
-									self.audio.PlayOneShot(self.audioClip_16, self.mChar.isMine ? 1f : 0.75f);
+									self.audio.PlayOneShot(self.fateDrawVoice2, self.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{

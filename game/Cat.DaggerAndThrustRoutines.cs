@@ -4,52 +4,52 @@ public partial class Cat : MonoBehaviour
 {
     internal sealed partial class FlyingDaggerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 tbs;
-        internal Vector3 tbt;
-        internal int tbu;
-        internal int tbv;
-        internal Cat tbw;
+        internal Vector3 mPos;
+        internal Vector3 tDir;
+        internal int tID;
+        internal int sLv;
+        internal Cat self_;
         public FlyingDaggerGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
         {
-            tbs = mPos;
-            tbt = tDir;
-            tbu = tID;
-            tbv = sLv;
-            tbw = self_;
+            this.mPos = mPos;
+            this.tDir = tDir;
+            this.tID = tID;
+            this.sLv = sLv;
+            this.self_ = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new FlyingDaggerEnumerator(tbs, tbt, tbu, tbv, tbw);
+            return new FlyingDaggerEnumerator(mPos, tDir, tID, sLv, self_);
         }
         internal sealed partial class FlyingDaggerEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal GameObject tbx;
-            internal Vector3 tby;
-            internal Component[] tbz;
-            internal Vector3 tcb;
-            internal Vector3 tcc;
-            internal Quaternion tcd;
-            internal int tce;
-            internal RaycastHit tcf;
-            internal GameObject tcg;
-            internal int tci;
-            internal Component[] tcj;
-            internal int tck;
-            internal int tcl;
-            internal Component[] tcm;
-            internal int tcn;
-            internal Vector3 tco;
-            internal Vector3 tcp;
-            internal int tcq;
-            internal int tcr;
-            internal Cat tcs;
+            internal GameObject target;
+            internal Vector3 targetPoint;
+            internal Component[] weaponRenderers;
+            internal Vector3 origin;
+            internal Vector3 direction;
+            internal Quaternion rotation;
+            internal int layerMask;
+            internal RaycastHit rayHit;
+            internal GameObject hitObject;
+            internal int hideIndex;
+            internal Component[] hideList;
+            internal int hideCount;
+            internal int showIndex;
+            internal Component[] showList;
+            internal int showCount;
+            internal Vector3 mPos;
+            internal Vector3 tDir;
+            internal int tID;
+            internal int sLv;
+            internal Cat self_;
             public FlyingDaggerEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
             {
-                tco = mPos;
-                tcp = tDir;
-                tcq = tID;
-                tcr = sLv;
-                tcs = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.tID = tID;
+                this.sLv = sLv;
+                this.self_ = self_;
             }
             /// <summary>
             /// Each step is a timed state: 2 runs 0.2 s after start, 3 runs 0.3 s later, 4 after
@@ -66,91 +66,91 @@ public partial class Cat : MonoBehaviour
                         // The throw aborts if anything has changed the action state or command
                         // since it began. Every later step repeats this check, so an interrupted
                         // throw stops before doing more damage or movement.
-                        if (tcs.mChar.actionState != "attack" || tcs.mChar.myCommand != "flyingDagger")
+                        if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "flyingDagger")
                             return false;
-                        tcs.mChar.moveSpeed = 6f;
+                        self_.mChar.moveSpeed = 6f;
                         return Yield(3, new WaitForSeconds(0.3f));
                     case 3:
-                        if (tcs.mChar.actionState != "attack" || tcs.mChar.myCommand != "flyingDagger")
+                        if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "flyingDagger")
                             return false;
                         // The weapon meshes are hidden while the dagger is in flight. They are
-                        // stored in tbz so that step 6 can show the same renderers again.
-                        tbz = tcs.mChar.mWep1.GetComponentsInChildren(typeof(MeshRenderer));
-                        tci = 0;
-                        tcj = tbz;
-                        tck = tcj.Length;
-                        for (; tci < tck; tci++)
-                            ((MeshRenderer)tcj[tci]).enabled = false;
-                        // Daggers start 1.2 units above the given position and aim along tcp
-                        // lowered by the same 1.2 units. An example: a flat tcp of (0,0,5) gives
+                        // stored in weaponRenderers so that step 6 can show the same renderers again.
+                        weaponRenderers = self_.mChar.mWep1.GetComponentsInChildren(typeof(MeshRenderer));
+                        hideIndex = 0;
+                        hideList = weaponRenderers;
+                        hideCount = hideList.Length;
+                        for (; hideIndex < hideCount; hideIndex++)
+                            ((MeshRenderer)hideList[hideIndex]).enabled = false;
+                        // Daggers start 1.2 units above the given position and aim along tDir
+                        // lowered by the same 1.2 units. An example: a flat tDir of (0,0,5) gives
                         // an aim of (0,-1.2,5).
-                        tcb = tco + 1.2f * Vector3.up;
-                        tcc = tcp - 1.2f * Vector3.up;
+                        origin = mPos + 1.2f * Vector3.up;
+                        direction = tDir - 1.2f * Vector3.up;
                         // When a target object exists, the aim is replaced by the vector from the
                         // raised start point toward the centre of that target's collider bounds.
                         // This makes the dagger track the target's real height.
-                        if (tbx != null)
-                            tcc = tbx.collider.bounds.center - tco - 1.2f * Vector3.up;
+                        if (target != null)
+                            direction = target.collider.bounds.center - mPos - 1.2f * Vector3.up;
                         // Effects are rotated so that their forward axis points along the aim
                         // vector. The hit raycasts in step 4 use the same vector, so visuals and
                         // hits agree.
-                        tcd = Quaternion.FromToRotation(Vector3.forward, tcc);
+                        rotation = Quaternion.FromToRotation(Vector3.forward, direction);
                         // The effect prefab is loaded once and cached on the Cat instance. Later
                         // throws reuse it.
-                        if (tcs.gameObject_36 == null)
-                            tcs.gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/flyingDagger_fire", typeof(GameObject));
-                        if (tcs.gameObject_36 != null)
-                            if (tcs.mChar.hasSkill(403))
+                        if (self_.flyingDaggerFireEffect == null)
+                            self_.flyingDaggerFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/flyingDagger_fire", typeof(GameObject));
+                        if (self_.flyingDaggerFireEffect != null)
+                            if (self_.mChar.hasSkill(403))
                             {
                                 // With skill 403, three daggers are spawned: one in the centre and
                                 // two offset 0.6 units to the sides and 0.3 units back, in the
                                 // hero's local space. Step 4 raycasts from the same three offsets.
-                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb, tcd);
-                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb + tcs.transform_0.TransformDirection(-0.6f, 0f, -0.3f), tcd);
-                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb + tcs.transform_0.TransformDirection(0.6f, 0f, -0.3f), tcd);
+                                UnityEngine.Object.Instantiate(self_.flyingDaggerFireEffect, origin, rotation);
+                                UnityEngine.Object.Instantiate(self_.flyingDaggerFireEffect, origin + self_.transform_0.TransformDirection(-0.6f, 0f, -0.3f), rotation);
+                                UnityEngine.Object.Instantiate(self_.flyingDaggerFireEffect, origin + self_.transform_0.TransformDirection(0.6f, 0f, -0.3f), rotation);
                                 // The voice plays only if the player's voice setting is on
                                 // (default 1). It also requires that this is the local hero, or,
                                 // in game types above 4, a hero whose original layer minus 7
                                 // equals the local team.
-                                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (tcs.mChar.isMine || Game.mGameType > 4 && Game.mTeam == tcs.mChar.mOriginalLayer - 7))
+                                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                                     if (UnityEngine.Random.Range(0, 2) == 0)
                                     {
-                                        if (tcs.audioClip_42 == null)
-                                            tcs.audioClip_42 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/threeKnives1", typeof(AudioClip));
-                                        if (tcs.audioClip_42 != null)
-                                            tcs.audio.PlayOneShot(tcs.audioClip_42, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        if (self_.threeKnivesVoice1 == null)
+                                            self_.threeKnivesVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/threeKnives1", typeof(AudioClip));
+                                        if (self_.threeKnivesVoice1 != null)
+                                            self_.audio.PlayOneShot(self_.threeKnivesVoice1, !self_.mChar.isMine ? 0.75f : 1f);
                                         else
                                             Debug.LogError("Cannot find threeKnives1 voice");
                                     }
                                     else
                                     {
-                                        if (tcs.audioClip_43 == null)
-                                            tcs.audioClip_43 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/threeKnives2", typeof(AudioClip));
-                                        if (tcs.audioClip_43 != null)
-                                            tcs.audio.PlayOneShot(tcs.audioClip_43, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        if (self_.threeKnivesVoice2 == null)
+                                            self_.threeKnivesVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/threeKnives2", typeof(AudioClip));
+                                        if (self_.threeKnivesVoice2 != null)
+                                            self_.audio.PlayOneShot(self_.threeKnivesVoice2, !self_.mChar.isMine ? 0.75f : 1f);
                                         else
                                             Debug.LogError("Cannot find threeKnives2 voice");
                                     }
                             }
                             else
                             {
-                                UnityEngine.Object.Instantiate(tcs.gameObject_36, tcb, tcd);
-                                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (tcs.mChar.isMine || Game.mGameType > 4 && Game.mTeam == tcs.mChar.mOriginalLayer - 7))
+                                UnityEngine.Object.Instantiate(self_.flyingDaggerFireEffect, origin, rotation);
+                                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                                     if (UnityEngine.Random.Range(0, 2) == 0)
                                     {
-                                        if (tcs.audioClip_40 == null)
-                                            tcs.audioClip_40 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/flyingDagger1", typeof(AudioClip));
-                                        if (tcs.audioClip_40 != null)
-                                            tcs.audio.PlayOneShot(tcs.audioClip_40, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        if (self_.flyingDaggerVoice1 == null)
+                                            self_.flyingDaggerVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/flyingDagger1", typeof(AudioClip));
+                                        if (self_.flyingDaggerVoice1 != null)
+                                            self_.audio.PlayOneShot(self_.flyingDaggerVoice1, !self_.mChar.isMine ? 0.75f : 1f);
                                         else
                                             Debug.LogError("Cannot find flyingDagger1 voice");
                                     }
                                     else
                                     {
-                                        if (tcs.audioClip_41 == null)
-                                            tcs.audioClip_41 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/flyingDagger2", typeof(AudioClip));
-                                        if (tcs.audioClip_41 != null)
-                                            tcs.audio.PlayOneShot(tcs.audioClip_41, !tcs.mChar.isMine ? 0.75f : 1f);
+                                        if (self_.flyingDaggerVoice2 == null)
+                                            self_.flyingDaggerVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/flyingDagger2", typeof(AudioClip));
+                                        if (self_.flyingDaggerVoice2 != null)
+                                            self_.audio.PlayOneShot(self_.flyingDaggerVoice2, !self_.mChar.isMine ? 0.75f : 1f);
                                         else
                                             Debug.LogError("Cannot find flyingDagger2 voice");
                                     }
@@ -160,68 +160,68 @@ public partial class Cat : MonoBehaviour
                         // This is a short delay between the throw visuals and the hit test.
                         return Yield(4, new WaitForSeconds(0.1f));
                     case 4:
-                        if (tcs.mChar.actionState != "attack" || tcs.mChar.myCommand != "flyingDagger")
+                        if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "flyingDagger")
                             return Yield(6, new WaitForSeconds(0.15f));
                         // The hero stops moving when the daggers land.
-                        tcs.mChar.moveSpeed = 0f;
+                        self_.mChar.moveSpeed = 0f;
                         // Only the owning client raycasts and applies damage. Other clients learn
                         // of hits through the ActionEvent RPCs.
-                        if (tcs.mChar.isMine)
+                        if (self_.mChar.isMine)
                         {
                             // The mask excludes the hero's own layer and layers 1 and 2, so a
                             // dagger cannot hit the thrower. The sum keeps the same bits only
                             // while the own layer is not 1 or 2.
-                            tce = ~((1 << tcs.gameObject.layer) + 2 + 4);
-                            tcf = default(RaycastHit);
-                            tcg = null;
+                            layerMask = ~((1 << self_.gameObject.layer) + 2 + 4);
+                            rayHit = default(RaycastHit);
+                            hitObject = null;
                             // Each dagger reaches at most 20 units along the aim vector. A miss
                             // produces no RPC, no damage and no sp.
-                            if (Physics.Raycast(tcb, tcc, out tcf, 20f, tce))
+                            if (Physics.Raycast(origin, direction, out rayHit, 20f, layerMask))
                             {
                                 // The hit effect runs locally first, then goes out over the
                                 // network only when the Photon client is set up. Offline play
                                 // still shows the effect.
-                                tcs.RPC_flyingDagger_hit(tcf.point, tcs.transform_0.forward, 0);
+                                self_.RPC_flyingDagger_hit(rayHit.point, self_.transform_0.forward, 0);
                                 if (PhotonClient.IsInitialized())
-                                    tcs.ActionEvent("RPC_flyingDagger_hit", tcf.point, tcs.transform_0.forward, 0);
-                                tcg = tcf.collider.gameObject;
+                                    self_.ActionEvent("RPC_flyingDagger_hit", rayHit.point, self_.transform_0.forward, 0);
+                                hitObject = rayHit.collider.gameObject;
                                 // Damage is half of atk plus the talent adjustment of 6 per level.
                                 // The centre dagger gets a further +6 when skill 403 is learned.
                                 // An example: atk 40 at level 2 gives 20 + talAdjust(18).
-                                if (tcs.mChar.hit(300 + tcr, tcg, (int)(0.5f * tcs.mChar.atk + tcs.mChar.talAdjust(6 * tcr + (!tcs.mChar.hasSkill(403) ? 0 : 6))), 1, 0, tcs.transform_0.forward) != 0)
+                                if (self_.mChar.hit(300 + sLv, hitObject, (int)(0.5f * self_.mChar.atk + self_.mChar.talAdjust(6 * sLv + (!self_.mChar.hasSkill(403) ? 0 : 6))), 1, 0, self_.transform_0.forward) != 0)
                                 {
                                     // Each dagger that lands adds 1 sp, so with skill 403 a single
                                     // throw can add up to 3.
-                                    tcs.mChar.sp = tcs.mChar.sp + 1;
-                                    tcs.OpenWound(tcg);
+                                    self_.mChar.sp = self_.mChar.sp + 1;
+                                    self_.OpenWound(hitObject);
                                 }
                             }
-                            if (tcs.mChar.hasSkill(403))
+                            if (self_.mChar.hasSkill(403))
                             {
-                                if (Physics.Raycast(tcb + tcs.transform_0.TransformDirection(-0.6f, 0f, -0.3f), tcc, out tcf, 20f, tce))
+                                if (Physics.Raycast(origin + self_.transform_0.TransformDirection(-0.6f, 0f, -0.3f), direction, out rayHit, 20f, layerMask))
                                 {
-                                    tcs.RPC_flyingDagger_hit(tcf.point, tcs.transform_0.forward, 0);
+                                    self_.RPC_flyingDagger_hit(rayHit.point, self_.transform_0.forward, 0);
                                     if (PhotonClient.IsInitialized())
-                                        tcs.ActionEvent("RPC_flyingDagger_hit", tcf.point, tcs.transform_0.forward, 0);
-                                    tcg = tcf.collider.gameObject;
+                                        self_.ActionEvent("RPC_flyingDagger_hit", rayHit.point, self_.transform_0.forward, 0);
+                                    hitObject = rayHit.collider.gameObject;
                                     // The side daggers do not get the +6 from skill 403; only the
                                     // centre dagger does.
-                                    if (tcs.mChar.hit(300 + tcr, tcg, (int)(0.5f * tcs.mChar.atk + tcs.mChar.talAdjust(6 * tcr)), 1, 0, tcs.transform_0.forward) != 0)
+                                    if (self_.mChar.hit(300 + sLv, hitObject, (int)(0.5f * self_.mChar.atk + self_.mChar.talAdjust(6 * sLv)), 1, 0, self_.transform_0.forward) != 0)
                                     {
-                                        tcs.mChar.sp = tcs.mChar.sp + 1;
-                                        tcs.OpenWound(tcg);
+                                        self_.mChar.sp = self_.mChar.sp + 1;
+                                        self_.OpenWound(hitObject);
                                     }
                                 }
-                                if (Physics.Raycast(tcb + tcs.transform_0.TransformDirection(0.6f, 0f, -0.3f), tcc, out tcf, 20f, tce))
+                                if (Physics.Raycast(origin + self_.transform_0.TransformDirection(0.6f, 0f, -0.3f), direction, out rayHit, 20f, layerMask))
                                 {
-                                    tcs.RPC_flyingDagger_hit(tcf.point, tcs.transform_0.forward, 0);
+                                    self_.RPC_flyingDagger_hit(rayHit.point, self_.transform_0.forward, 0);
                                     if (PhotonClient.IsInitialized())
-                                        tcs.ActionEvent("RPC_flyingDagger_hit", tcf.point, tcs.transform_0.forward, 0);
-                                    tcg = tcf.collider.gameObject;
-                                    if (tcs.mChar.hit(300 + tcr, tcg, (int)(0.5f * tcs.mChar.atk + tcs.mChar.talAdjust(6 * tcr)), 1, 0, tcs.transform_0.forward) != 0)
+                                        self_.ActionEvent("RPC_flyingDagger_hit", rayHit.point, self_.transform_0.forward, 0);
+                                    hitObject = rayHit.collider.gameObject;
+                                    if (self_.mChar.hit(300 + sLv, hitObject, (int)(0.5f * self_.mChar.atk + self_.mChar.talAdjust(6 * sLv)), 1, 0, self_.transform_0.forward) != 0)
                                     {
-                                        tcs.mChar.sp = tcs.mChar.sp + 1;
-                                        tcs.OpenWound(tcg);
+                                        self_.mChar.sp = self_.mChar.sp + 1;
+                                        self_.OpenWound(hitObject);
                                     }
                                 }
                             }
@@ -230,20 +230,20 @@ public partial class Cat : MonoBehaviour
                     case 5:
                         // The hero is returned to standby only if it is still in this throw. If
                         // another action has replaced it, that action's state is left alone.
-                        if (tcs.mChar.actionState == "attack" && tcs.mChar.myCommand == "flyingDagger")
+                        if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "flyingDagger")
                         {
-                            tcs.mChar.moveSpeed = 0f;
-                            tcs.mChar.actionState = "standby";
-                            tcs.mChar.actionTime = Time.time;
-                            tcs.mChar.myCommand = "none";
+                            self_.mChar.moveSpeed = 0f;
+                            self_.mChar.actionState = "standby";
+                            self_.mChar.actionTime = Time.time;
+                            self_.mChar.myCommand = "none";
                             // For heroes that are not local, the network interpolation targets are
                             // set to the current transform. This stops the hero from snapping back
                             // to a stale position.
-                            if (!tcs.mChar.isMine)
+                            if (!self_.mChar.isMine)
                             {
-                                tcs.mChar.nPosition = tcs.transform_0.position;
-                                tcs.mChar.oPosition = tcs.transform_0.position;
-                                tcs.mChar.nDirection = tcs.transform_0.forward;
+                                self_.mChar.nPosition = self_.transform_0.position;
+                                self_.mChar.oPosition = self_.transform_0.position;
+                                self_.mChar.nDirection = self_.transform_0.forward;
                             }
                         }
                         // The weapon is restored 0.15 s after the action ends, even if the throw
@@ -252,41 +252,41 @@ public partial class Cat : MonoBehaviour
                     case 6:
                         // An invisible hero keeps its weapon hidden. Otherwise the weapon would
                         // reveal it.
-                        if (tcs.mChar.getStatus("invisible") == null)
+                        if (self_.mChar.getStatus("invisible") == null)
                         {
-                            tcl = 0;
-                            tcm = tbz;
-                            tcn = tcm.Length;
-                            for (; tcl < tcn; tcl++)
-                                ((MeshRenderer)tcm[tcl]).enabled = true;
+                            showIndex = 0;
+                            showList = weaponRenderers;
+                            showCount = showList.Length;
+                            for (; showIndex < showCount; showIndex++)
+                                ((MeshRenderer)showList[showIndex]).enabled = true;
                         }
                         YieldDefault(1);
                         return false;
                     default:
                         // The target is looked up by actor number. If it cannot be found, the
                         // throw never starts and no state or cooldown is set.
-                        object actor = PhotonClient.ActorNrList[tcq];
+                        object actor = PhotonClient.ActorNrList[tID];
                         if (!(actor is GameObject))
                             actor = Boo.Lang.Runtime.RuntimeServices.Coerce(actor, typeof(GameObject));
-                        tbx = (GameObject)actor;
-                        if (tbx == null)
+                        target = (GameObject)actor;
+                        if (target == null)
                             return false;
-                        tby = default(Vector3);
-                        tcs.mChar.actionState = "attack";
-                        tcs.mChar.actionTime = Time.time;
-                        tcs.mChar.myCommand = "flyingDagger";
+                        targetPoint = default(Vector3);
+                        self_.mChar.actionState = "attack";
+                        self_.mChar.actionTime = Time.time;
+                        self_.mChar.myCommand = "flyingDagger";
                         // The cooldown is 12 s plus 3 s per level, scaled by agility. An example:
                         // level 2 gives agiAdjust(18).
-                        tcs.mChar.addTimeOut("flyingDagger", tcs.mChar.agiAdjust(12f + tcr * 3));
+                        self_.mChar.addTimeOut("flyingDagger", self_.mChar.agiAdjust(12f + sLv * 3));
                         // The position and facing are snapped to the values sent with the action,
                         // so every client starts from the same pose. vFlat keeps the facing level.
-                        tcs.transform_0.position = tco;
-                        tcs.transform_0.LookAt(tco + Math.vFlat(tcp));
-                        tcs.animation.Rewind();
-                        tcs.PlayAnimation("throw2", 0f);
-                        tcs.animation.wrapMode = WrapMode.Once;
-                        tcs.mChar.vMovement = tcs.transform_0.forward;
-                        tcs.mChar.moveSpeed = 2f;
+                        self_.transform_0.position = mPos;
+                        self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self_.animation.Rewind();
+                        self_.PlayAnimation("throw2", 0f);
+                        self_.animation.wrapMode = WrapMode.Once;
+                        self_.mChar.vMovement = self_.transform_0.forward;
+                        self_.mChar.moveSpeed = 2f;
                         return Yield(2, new WaitForSeconds(0.2f));
                 }
             }
@@ -414,19 +414,19 @@ public partial class Cat : MonoBehaviour
                             if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (owner.audioClip_44 == null)
-                                        owner.audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/forwardLunge1", typeof(AudioClip));
-                                    if (owner.audioClip_44 != null)
-                                        owner.audio.PlayOneShot(owner.audioClip_44, !owner.mChar.isMine ? 0.75f : 1f);
+                                    if (owner.forwardLungeVoice1 == null)
+                                        owner.forwardLungeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/forwardLunge1", typeof(AudioClip));
+                                    if (owner.forwardLungeVoice1 != null)
+                                        owner.audio.PlayOneShot(owner.forwardLungeVoice1, !owner.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find  forwardLunge1 voice");
                                 }
                                 else
                                 {
-                                    if (owner.audioClip_45 == null)
-                                        owner.audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/forwardLunge2", typeof(AudioClip));
-                                    if (owner.audioClip_45 != null)
-                                        owner.audio.PlayOneShot(owner.audioClip_45, !owner.mChar.isMine ? 0.75f : 1f);
+                                    if (owner.forwardLungeVoice2 == null)
+                                        owner.forwardLungeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/forwardLunge2", typeof(AudioClip));
+                                    if (owner.forwardLungeVoice2 != null)
+                                        owner.audio.PlayOneShot(owner.forwardLungeVoice2, !owner.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find  forwardLunge2 voice");
                                 }
@@ -507,10 +507,10 @@ public partial class Cat : MonoBehaviour
                         }
                     }
                     // Dust is spawned on every client, whether or not anything was hit.
-                    if (owner.gameObject_0 == null)
-                        owner.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
-                    if (owner.gameObject_0 != null)
-                        UnityEngine.Object.Instantiate(owner.gameObject_0, owner.transform_0.position, owner.transform_0.rotation);
+                    if (owner.nAttackDustEffect == null)
+                        owner.nAttackDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
+                    if (owner.nAttackDustEffect != null)
+                        UnityEngine.Object.Instantiate(owner.nAttackDustEffect, owner.transform_0.position, owner.transform_0.rotation);
                     else
                         Debug.LogError("Cannot find nAttack_dust Effect");
                     return Yield(4, new WaitForSeconds(0.1f));
@@ -565,15 +565,15 @@ public partial class Cat : MonoBehaviour
                     }
                 }
                 UnityEngine.Object.Instantiate(owner.forwardLunge_dust, owner.transform_0.position, owner.transform_0.rotation);
-                if (owner.gameObject_0 == null)
-                    owner.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
+                if (owner.nAttackDustEffect == null)
+                    owner.nAttackDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
                 // The dust alternates 0.2 units left and right with each step, which gives a
                 // footstep pattern.
-                if (owner.gameObject_0 != null)
+                if (owner.nAttackDustEffect != null)
                     if (Math.isOdd(step))
-                        UnityEngine.Object.Instantiate(owner.gameObject_0, owner.transform_0.position + owner.transform_0.TransformDirection(0.2f, 0f, 0f), owner.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(owner.nAttackDustEffect, owner.transform_0.position + owner.transform_0.TransformDirection(0.2f, 0f, 0f), owner.transform_0.rotation);
                     else
-                        UnityEngine.Object.Instantiate(owner.gameObject_0, owner.transform_0.position + owner.transform_0.TransformDirection(-0.2f, 0f, 0f), owner.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(owner.nAttackDustEffect, owner.transform_0.position + owner.transform_0.TransformDirection(-0.2f, 0f, 0f), owner.transform_0.rotation);
                 else
                     Debug.LogError("Cannot find nAttack_dust Effect");
                 return Yield(3, new WaitForSeconds(0.1f));
@@ -611,22 +611,22 @@ public partial class Cat : MonoBehaviour
             internal System.Collections.IEnumerator tdx;
             internal GameObject tdy;
             internal System.Collections.IEnumerator tdz;
-            internal Vector3 tea;
-            internal Vector3 teb;
-            internal int tec;
-            internal Cat ted;
+            internal Vector3 mPos;
+            internal Vector3 tDir;
+            internal int sLv;
+            internal Cat self_;
             public ReverseThrustEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
             {
-                tea = mPos;
-                teb = tDir;
-                tec = sLv;
-                ted = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.sLv = sLv;
+                this.self_ = self_;
             }
             // The body of this coroutine is Cat.reverseThrust (Cat.HeartRipperAndThrust.cs); this runs it step by step.
             private System.Collections.IEnumerator routine;
             public override bool MoveNext()
             {
-                if (routine == null) routine = ted.reverseThrust(tea, teb, tec);
+                if (routine == null) routine = self_.reverseThrust(mPos, tDir, sLv);
                 return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
             }
         }

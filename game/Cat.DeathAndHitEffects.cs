@@ -37,13 +37,13 @@ public partial class Cat : MonoBehaviour
 					if(UnityEngine.Random.Range(0,2) == 0)
 					{
 						// The clip is loaded once and cached in the field; later deaths reuse it.
-						if(!audioClip_92)audioClip_92 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/dead1",typeof(AudioClip));
+						if(!deadVoice1)deadVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/dead1",typeof(AudioClip));
 						// The owner hears the voice at full volume and teammates at 0.75.
-						if(audioClip_92) audio.PlayOneShot(audioClip_92,(mChar.isMine)?1.0f:0.75f);
+						if(deadVoice1) audio.PlayOneShot(deadVoice1,(mChar.isMine)?1.0f:0.75f);
 						else Debug.LogError("Cannot find dead1 voice");
 					}else{
-						if(!audioClip_93)audioClip_93 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/dead2",typeof(AudioClip));
-						if(audioClip_93) audio.PlayOneShot(audioClip_93,(mChar.isMine)?1.0f:0.75f);
+						if(!deadVoice2)deadVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/dead2",typeof(AudioClip));
+						if(deadVoice2) audio.PlayOneShot(deadVoice2,(mChar.isMine)?1.0f:0.75f);
 						else Debug.LogError("Cannot find dead2 voice");
 					}
 				}
@@ -79,8 +79,8 @@ public partial class Cat : MonoBehaviour
 		{
 			if(mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7)
 			{
-				if(!audioClip_94)audioClip_94 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/revive",typeof(AudioClip));
-				if(audioClip_94) audio.PlayOneShot(audioClip_94,(mChar.isMine)?1.0f:0.75f);
+				if(!reviveVoice)reviveVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/revive",typeof(AudioClip));
+				if(reviveVoice) audio.PlayOneShot(reviveVoice,(mChar.isMine)?1.0f:0.75f);
 				else Debug.LogError("Cannot find revive voice");
 			}
 		}

@@ -12,24 +12,24 @@ public partial class Cat : MonoBehaviour
     /// </summary>
     internal sealed partial class HeartRipper2Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 tfd;
-        internal Vector3 tfe;
-        internal int tff;
-        internal int tfg;
-        internal Cat tfh;
+        internal Vector3 mPos;
+        internal Vector3 tDir;
+        internal int tID;
+        internal int sLv;
+        internal Cat self_;
 
         public HeartRipper2Generator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
         {
-            tfd = mPos;
-            tfe = tDir;
-            tff = tID;
-            tfg = sLv;
-            tfh = self_;
+            this.mPos = mPos;
+            this.tDir = tDir;
+            this.tID = tID;
+            this.sLv = sLv;
+            this.self_ = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.HeartRipper2Generator.HeartRipper2Enumerator(tfd, tfe, tff, tfg, tfh);
+            return new Cat.HeartRipper2Generator.HeartRipper2Enumerator(mPos, tDir, tID, sLv, self_);
         }
 
         /// <summary>
@@ -37,27 +37,27 @@ public partial class Cat : MonoBehaviour
         /// </summary>
         internal sealed partial class HeartRipper2Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal GameObject tfi;
-            internal int tfj;
-            internal UnityScript.Lang.Array tfk;
-            internal Vector3 tfl;
-            internal GameObject tfm;
-            internal IEnumerator tfn;
-            internal GameObject tfo;
-            internal IEnumerator tfp;
-            internal Vector3 tfq;
-            internal Vector3 tfr;
-            internal int tfs;
-            internal int tft;
-            internal Cat tfu;
+            internal GameObject target;
+            internal int layerMask;
+            internal UnityScript.Lang.Array targets;
+            internal Vector3 hitPoint;
+            internal GameObject firstTarget;
+            internal IEnumerator firstEnumerator;
+            internal GameObject secondTarget;
+            internal IEnumerator secondEnumerator;
+            internal Vector3 mPos;
+            internal Vector3 tDir;
+            internal int tID;
+            internal int sLv;
+            internal Cat self_;
 
             public HeartRipper2Enumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Cat self_)
             {
-                tfq = mPos;
-                tfr = tDir;
-                tfs = tID;
-                tft = sLv;
-                tfu = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.tID = tID;
+                this.sLv = sLv;
+                this.self_ = self_;
             }
 
             public override bool MoveNext()
@@ -65,31 +65,31 @@ public partial class Cat : MonoBehaviour
                 switch (_state)
                 {
                     case 0:
-                        this.tfu.mChar.actionState = "attack";
-                        this.tfu.mChar.actionTime = Time.time;
-                        this.tfu.mChar.myCommand = "heartRipper2";
-                        this.tfu.transform_0.position = this.tfq;
-                        this.tfu.transform_0.LookAt(this.tfq + Math.vFlat(this.tfr));
-                        this.tfu.PlayAnimation("heartRipper2", 0f);
-                        this.tfu.animation.wrapMode = WrapMode.Once;
-                        this.tfu.mChar.vMovement = this.tfu.transform_0.forward;
-                        this.tfu.mChar.moveSpeed = 2f;
+                        this.self_.mChar.actionState = "attack";
+                        this.self_.mChar.actionTime = Time.time;
+                        this.self_.mChar.myCommand = "heartRipper2";
+                        this.self_.transform_0.position = this.mPos;
+                        this.self_.transform_0.LookAt(this.mPos + Math.vFlat(this.tDir));
+                        this.self_.PlayAnimation("heartRipper2", 0f);
+                        this.self_.animation.wrapMode = WrapMode.Once;
+                        this.self_.mChar.vMovement = this.self_.transform_0.forward;
+                        this.self_.mChar.moveSpeed = 2f;
                         // The actor is looked up by network actor number and coerced because the
-                        // list holds untyped objects. A missing or destroyed entry leaves tfi
+                        // list holds untyped objects. A missing or destroyed entry leaves target
                         // false under Unity's object test, and the collision toggles are then
                         // skipped.
-                        object actor = PhotonClient.ActorNrList[this.tfs];
+                        object actor = PhotonClient.ActorNrList[this.tID];
                         if (!(actor is GameObject))
                             actor = RuntimeServices.Coerce(actor, typeof(GameObject));
-                        this.tfi = (GameObject)actor;
+                        this.target = (GameObject)actor;
                         // Collision with the chosen actor is switched off so the dash can pass
                         // through it. Step 4 turns it back on. If the sequence stops early through
                         // one of the state checks, the ignore is lifted there instead. Skipped
                         // when the actor is missing or is the hero itself, because
                         // IgnoreCollision on its own collider has no use.
-                        if (this.tfi && this.tfu.gameObject != this.tfi)
+                        if (this.target && this.self_.gameObject != this.target)
                         {
-                            Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>());
+                            Physics.IgnoreCollision(this.self_.gameObject.GetComponent<Collider>(), this.target.GetComponent<Collider>());
                         }
                         return Yield(2, new WaitForSeconds(0.2f));
 
@@ -102,128 +102,128 @@ public partial class Cat : MonoBehaviour
                         // If another action, a stun or a death has replaced actionState or
                         // myCommand, the sequence stops quietly. The later steps never reset
                         // speed or state on top of the new action; only the collision ignore is lifted.
-                        if (this.tfu.mChar.actionState != "attack" || this.tfu.mChar.myCommand != "heartRipper2")
+                        if (this.self_.mChar.actionState != "attack" || this.self_.mChar.myCommand != "heartRipper2")
                         {
-                            if (this.tfi && this.tfu.gameObject != this.tfi)
-                                Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>(), false);
+                            if (this.target && this.self_.gameObject != this.target)
+                                Physics.IgnoreCollision(this.self_.gameObject.GetComponent<Collider>(), this.target.GetComponent<Collider>(), false);
                             return false;
                         }
-                        this.tfu.mChar.moveSpeed = 0f;
+                        this.self_.mChar.moveSpeed = 0f;
                         // Mask for the area search: the caster's own layer bit is subtracted from
                         // the fixed mask so the hero's own side is not collected. This only works
                         // when that bit is already set in the constant. Otherwise the subtraction
                         // borrows into other bits.
-                        this.tfj = 130816 - (1 << this.tfu.gameObject.layer);
-                        this.tfk = null;
-                        this.tfl = default(Vector3);
+                        this.layerMask = 130816 - (1 << this.self_.gameObject.layer);
+                        this.targets = null;
+                        this.hitPoint = default(Vector3);
                         // Only the owning client searches for targets and applies damage. The
                         // other clients replay movement and animation only and get the hit through
                         // the RPC event, so damage is counted once.
-                        if (this.tfu.mChar.isMine)
+                        if (this.self_.mChar.isMine)
                         {
-                            this.tfk = Damage.FindAreaTarget(this.tfu.transform_0.position, 1f * this.tfu.mChar.rangeMod, 5f, this.tfj);
-                            this.tfn = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.tfk);
-                            while (this.tfn.MoveNext())
+                            this.targets = Damage.FindAreaTarget(this.self_.transform_0.position, 1f * this.self_.mChar.rangeMod, 5f, this.layerMask);
+                            this.firstEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.targets);
+                            while (this.firstEnumerator.MoveNext())
                             {
-                                object current = this.tfn.Current;
+                                object current = this.firstEnumerator.Current;
                                 if (!(current is GameObject))
                                     current = RuntimeServices.Coerce(current, typeof(GameObject));
-                                this.tfm = (GameObject)current;
+                                this.firstTarget = (GameObject)current;
                                 // A non-zero result from hit means damage landed. Only then do the
                                 // effect, the shared hit event, the +1 sp and the wound follow.
-                                // Skill id is 322 offset by the level in tft. Damage is half of
-                                // atk plus talAdjust(20*tft+10); with tft 2 the argument is 50.
-                                // The second sweep at step 3 uses 10*tft+10, which is 30 for the
+                                // Skill id is 322 offset by the level in sLv. Damage is half of
+                                // atk plus talAdjust(20*sLv+10); with sLv 2 the argument is 50.
+                                // The second sweep at step 3 uses 10*sLv+10, which is 30 for the
                                 // same level.
-                                if (this.tfu.mChar.hit(322 + this.tft, this.tfm, (int)(0.5f * this.tfu.mChar.atk + this.tfu.mChar.talAdjust(20 * this.tft + 10)), 0, 0, Vector3.zero) != 0)
+                                if (this.self_.mChar.hit(322 + this.sLv, this.firstTarget, (int)(0.5f * this.self_.mChar.atk + this.self_.mChar.talAdjust(20 * this.sLv + 10)), 0, 0, Vector3.zero) != 0)
                                 {
                                     // The effect point is the spot on the target's bounds nearest
                                     // to a point one unit above the hero, so the spark sits on the
                                     // body facing the hero and not at its feet.
-                                    this.tfl = this.tfm.GetComponent<Collider>().ClosestPointOnBounds(this.tfu.transform_0.position + Vector3.up);
+                                    this.hitPoint = this.firstTarget.GetComponent<Collider>().ClosestPointOnBounds(this.self_.transform_0.position + Vector3.up);
                                     // Writes the current element back into the enumerated
                                     // collection, as UnityScript foreach does. It is done around
                                     // OpenWound in case that call changes the reference.
-                                    UnityScript.Lang.UnityRuntimeServices.Update(this.tfn, this.tfm);
+                                    UnityScript.Lang.UnityRuntimeServices.Update(this.firstEnumerator, this.firstTarget);
                                     // Plays the hit locally first, then sends the same event to
                                     // the others only when the network client is up. This keeps
                                     // offline play working.
-                                    this.tfu.RPC_nAttack_hit(this.tfl, this.tfu.transform_0.forward, 0);
+                                    this.self_.RPC_nAttack_hit(this.hitPoint, this.self_.transform_0.forward, 0);
                                     if (PhotonClient.IsInitialized())
-                                        this.tfu.ActionEvent("RPC_nAttack_hit", this.tfl, this.tfu.transform_0.forward, 0);
-                                    this.tfu.mChar.sp = this.tfu.mChar.sp + 1;
-                                    this.tfu.OpenWound(this.tfm);
-                                    UnityScript.Lang.UnityRuntimeServices.Update(this.tfn, this.tfm);
+                                        this.self_.ActionEvent("RPC_nAttack_hit", this.hitPoint, this.self_.transform_0.forward, 0);
+                                    this.self_.mChar.sp = this.self_.mChar.sp + 1;
+                                    this.self_.OpenWound(this.firstTarget);
+                                    UnityScript.Lang.UnityRuntimeServices.Update(this.firstEnumerator, this.firstTarget);
                                 }
                             }
                         }
                         return Yield(3, new WaitForSeconds(0.4f));
 
                     case 3:
-                        if (this.tfu.mChar.actionState != "attack" || this.tfu.mChar.myCommand != "heartRipper2")
+                        if (this.self_.mChar.actionState != "attack" || this.self_.mChar.myCommand != "heartRipper2")
                         {
-                            if (this.tfi && this.tfu.gameObject != this.tfi)
-                                Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>(), false);
+                            if (this.target && this.self_.gameObject != this.target)
+                                Physics.IgnoreCollision(this.self_.gameObject.GetComponent<Collider>(), this.target.GetComponent<Collider>(), false);
                             return false;
                         }
                         // Negative speed moves the hero backwards along vMovement for the second
                         // sweep, pulling it out after the strike.
-                        this.tfu.mChar.moveSpeed = -8f;
-                        if (this.tfu.mChar.isMine)
+                        this.self_.mChar.moveSpeed = -8f;
+                        if (this.self_.mChar.isMine)
                         {
-                            this.tfk = Damage.FindAreaTarget(this.tfu.transform_0.position, 1f * this.tfu.mChar.rangeMod, 5f, this.tfj);
-                            this.tfp = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.tfk);
-                            while (this.tfp.MoveNext())
+                            this.targets = Damage.FindAreaTarget(this.self_.transform_0.position, 1f * this.self_.mChar.rangeMod, 5f, this.layerMask);
+                            this.secondEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.targets);
+                            while (this.secondEnumerator.MoveNext())
                             {
-                                object current = this.tfp.Current;
+                                object current = this.secondEnumerator.Current;
                                 if (!(current is GameObject))
                                     current = RuntimeServices.Coerce(current, typeof(GameObject));
-                                this.tfo = (GameObject)current;
-                                if (this.tfu.mChar.hit(322 + this.tft, this.tfo, (int)(0.5f * this.tfu.mChar.atk + this.tfu.mChar.talAdjust(10 * this.tft + 10)), 0, 0, Vector3.zero) != 0)
+                                this.secondTarget = (GameObject)current;
+                                if (this.self_.mChar.hit(322 + this.sLv, this.secondTarget, (int)(0.5f * this.self_.mChar.atk + this.self_.mChar.talAdjust(10 * this.sLv + 10)), 0, 0, Vector3.zero) != 0)
                                 {
-                                    this.tfl = this.tfo.GetComponent<Collider>().ClosestPointOnBounds(this.tfu.transform_0.position + Vector3.up);
-                                    UnityScript.Lang.UnityRuntimeServices.Update(this.tfp, this.tfo);
-                                    this.tfu.RPC_nAttack_hit(this.tfl, this.tfu.transform_0.forward, 0);
+                                    this.hitPoint = this.secondTarget.GetComponent<Collider>().ClosestPointOnBounds(this.self_.transform_0.position + Vector3.up);
+                                    UnityScript.Lang.UnityRuntimeServices.Update(this.secondEnumerator, this.secondTarget);
+                                    this.self_.RPC_nAttack_hit(this.hitPoint, this.self_.transform_0.forward, 0);
                                     if (PhotonClient.IsInitialized())
-                                        this.tfu.ActionEvent("RPC_nAttack_hit", this.tfl, this.tfu.transform_0.forward, 0);
-                                    this.tfu.mChar.sp = this.tfu.mChar.sp + 1;
-                                    this.tfu.OpenWound(this.tfo);
-                                    UnityScript.Lang.UnityRuntimeServices.Update(this.tfp, this.tfo);
+                                        this.self_.ActionEvent("RPC_nAttack_hit", this.hitPoint, this.self_.transform_0.forward, 0);
+                                    this.self_.mChar.sp = this.self_.mChar.sp + 1;
+                                    this.self_.OpenWound(this.secondTarget);
+                                    UnityScript.Lang.UnityRuntimeServices.Update(this.secondEnumerator, this.secondTarget);
                                 }
                             }
                         }
                         return Yield(4, new WaitForSeconds(0.2f));
 
                     case 4:
-                        if (this.tfu.mChar.actionState != "attack" || this.tfu.mChar.myCommand != "heartRipper2")
+                        if (this.self_.mChar.actionState != "attack" || this.self_.mChar.myCommand != "heartRipper2")
                         {
-                            if (this.tfi && this.tfu.gameObject != this.tfi)
-                                Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>(), false);
+                            if (this.target && this.self_.gameObject != this.target)
+                                Physics.IgnoreCollision(this.self_.gameObject.GetComponent<Collider>(), this.target.GetComponent<Collider>(), false);
                             return false;
                         }
-                        this.tfu.mChar.moveSpeed = 0f;
-                        if (this.tfi && this.tfu.gameObject != this.tfi)
+                        this.self_.mChar.moveSpeed = 0f;
+                        if (this.target && this.self_.gameObject != this.target)
                         {
-                            Physics.IgnoreCollision(this.tfu.gameObject.GetComponent<Collider>(), this.tfi.GetComponent<Collider>(), false);
+                            Physics.IgnoreCollision(this.self_.gameObject.GetComponent<Collider>(), this.target.GetComponent<Collider>(), false);
                         }
                         return Yield(5, new WaitForSeconds(0.2f));
 
                     case 5:
                         // The final step only returns the hero to standby if it still owns the
                         // action. A newer action that took over is left untouched.
-                        if (this.tfu.mChar.actionState == "attack" && this.tfu.mChar.myCommand == "heartRipper2")
+                        if (this.self_.mChar.actionState == "attack" && this.self_.mChar.myCommand == "heartRipper2")
                         {
-                            this.tfu.mChar.actionState = "standby";
-                            this.tfu.mChar.actionTime = Time.time;
-                            this.tfu.mChar.myCommand = "none";
+                            this.self_.mChar.actionState = "standby";
+                            this.self_.mChar.actionTime = Time.time;
+                            this.self_.mChar.myCommand = "none";
                             // On remote copies the network target position and direction are reset
                             // to where the hero now stands, so interpolation does not pull it back
                             // to a stale spot after the dash.
-                            if (!this.tfu.mChar.isMine)
+                            if (!this.self_.mChar.isMine)
                             {
-                                this.tfu.mChar.nPosition = this.tfu.transform_0.position;
-                                this.tfu.mChar.oPosition = this.tfu.transform_0.position;
-                                this.tfu.mChar.nDirection = this.tfu.transform_0.forward;
+                                this.self_.mChar.nPosition = this.self_.transform_0.position;
+                                this.self_.mChar.oPosition = this.self_.transform_0.position;
+                                this.self_.mChar.nDirection = this.self_.transform_0.forward;
                             }
                         }
                         // Marks the generator finished at state 1. Any further MoveNext lands in
@@ -365,10 +365,10 @@ public partial class Cat : MonoBehaviour
                         // Prefabs and clips are loaded on first use and cached on the hero, so
                         // later casts skip Resources.Load. A failed load is logged and the cast
                         // goes on without the effect.
-                        if (!this.self_.gameObject_43)
-                            this.self_.gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/disarm_ring", typeof(GameObject));
-                        if (this.self_.gameObject_43)
-                            this.self_.mChar.createEffect(this.self_.gameObject_43, this.self_.transform_0.position, Quaternion.identity);
+                        if (!this.self_.disarmRingEffect)
+                            this.self_.disarmRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/disarm_ring", typeof(GameObject));
+                        if (this.self_.disarmRingEffect)
+                            this.self_.mChar.createEffect(this.self_.disarmRingEffect, this.self_.transform_0.position, Quaternion.identity);
                         else
                             Debug.LogError("Cannot find disarm_ring Effect");
                         // Voice lines play only when the player preference allows them (the
@@ -384,19 +384,19 @@ public partial class Cat : MonoBehaviour
                                 // bounds excludes the upper value 2.
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!this.self_.audioClip_55)
-                                        this.self_.audioClip_55 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/disarm1", typeof(AudioClip));
-                                    if (this.self_.audioClip_55)
-                                        this.self_.audio.PlayOneShot(this.self_.audioClip_55, !this.self_.mChar.isMine ? 0.75f : 1f);
+                                    if (!this.self_.disarmVoice1)
+                                        this.self_.disarmVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/disarm1", typeof(AudioClip));
+                                    if (this.self_.disarmVoice1)
+                                        this.self_.audio.PlayOneShot(this.self_.disarmVoice1, !this.self_.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find  disarm1 voice");
                                 }
                                 else
                                 {
-                                    if (!this.self_.audioClip_56)
-                                        this.self_.audioClip_56 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/disarm2", typeof(AudioClip));
-                                    if (this.self_.audioClip_56)
-                                        this.self_.audio.PlayOneShot(this.self_.audioClip_56, !this.self_.mChar.isMine ? 0.75f : 1f);
+                                    if (!this.self_.disarmVoice2)
+                                        this.self_.disarmVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/disarm2", typeof(AudioClip));
+                                    if (this.self_.disarmVoice2)
+                                        this.self_.audio.PlayOneShot(this.self_.disarmVoice2, !this.self_.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find  disarm2 voice");
                                 }
@@ -444,10 +444,10 @@ public partial class Cat : MonoBehaviour
                         // Rotates the effect's forward axis onto the throw direction. A zero
                         // direction gives no useful rotation.
                         this.rotation = Quaternion.FromToRotation(Vector3.forward, this.direction);
-                        if (!this.self_.gameObject_42)
-                            this.self_.gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/disarm", typeof(GameObject));
-                        if (this.self_.gameObject_42)
-                            UnityEngine.Object.Instantiate(this.self_.gameObject_42, this.origin, this.rotation);
+                        if (!this.self_.disarmEffect)
+                            this.self_.disarmEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/disarm", typeof(GameObject));
+                        if (this.self_.disarmEffect)
+                            UnityEngine.Object.Instantiate(this.self_.disarmEffect, this.origin, this.rotation);
                         else
                             Debug.LogError("Cannot find disarm Effect");
                         return Yield(4, new WaitForSeconds(0.1f));
@@ -656,10 +656,10 @@ public partial class Cat : MonoBehaviour
                         this.self_.animation.wrapMode = WrapMode.Once;
                         this.self_.mChar.vMovement = this.self_.transform_0.forward;
                         this.self_.mChar.moveSpeed = 2f;
-                        if (!this.self_.gameObject_46)
-                            this.self_.gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed_ring", typeof(GameObject));
-                        if (this.self_.gameObject_46)
-                            this.self_.mChar.createEffect(this.self_.gameObject_46, this.self_.transform_0.position, Quaternion.identity);
+                        if (!this.self_.bleedRingEffect)
+                            this.self_.bleedRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed_ring", typeof(GameObject));
+                        if (this.self_.bleedRingEffect)
+                            this.self_.mChar.createEffect(this.self_.bleedRingEffect, this.self_.transform_0.position, Quaternion.identity);
                         else
                             Debug.LogError("Cannot find bleed_ring Effect");
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -668,19 +668,19 @@ public partial class Cat : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!this.self_.audioClip_57)
-                                        this.self_.audioClip_57 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/bleed1", typeof(AudioClip));
-                                    if (this.self_.audioClip_57)
-                                        this.self_.audio.PlayOneShot(this.self_.audioClip_57, !this.self_.mChar.isMine ? 0.75f : 1f);
+                                    if (!this.self_.bleedVoice1)
+                                        this.self_.bleedVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/bleed1", typeof(AudioClip));
+                                    if (this.self_.bleedVoice1)
+                                        this.self_.audio.PlayOneShot(this.self_.bleedVoice1, !this.self_.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find  bleed1 voice");
                                 }
                                 else
                                 {
-                                    if (!this.self_.audioClip_58)
-                                        this.self_.audioClip_58 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/bleed2", typeof(AudioClip));
-                                    if (this.self_.audioClip_58)
-                                        this.self_.audio.PlayOneShot(this.self_.audioClip_58, !this.self_.mChar.isMine ? 0.75f : 1f);
+                                    if (!this.self_.bleedVoice2)
+                                        this.self_.bleedVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/bleed2", typeof(AudioClip));
+                                    if (this.self_.bleedVoice2)
+                                        this.self_.audio.PlayOneShot(this.self_.bleedVoice2, !this.self_.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find  bleed2 voice");
                                 }
@@ -717,10 +717,10 @@ public partial class Cat : MonoBehaviour
                             this.direction = this.target.GetComponent<Collider>().bounds.center - this.mPos - 1.2f * Vector3.up;
                         }
                         this.rotation = Quaternion.FromToRotation(Vector3.forward, this.direction);
-                        if (!this.self_.gameObject_45)
-                            this.self_.gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed_fire", typeof(GameObject));
-                        if (this.self_.gameObject_45)
-                            UnityEngine.Object.Instantiate(this.self_.gameObject_45, this.origin, this.rotation);
+                        if (!this.self_.bleedFireEffect)
+                            this.self_.bleedFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed_fire", typeof(GameObject));
+                        if (this.self_.bleedFireEffect)
+                            UnityEngine.Object.Instantiate(this.self_.bleedFireEffect, this.origin, this.rotation);
                         else
                             Debug.LogError("Cannot find bleed_fire Effect");
                         return Yield(4, new WaitForSeconds(0.1f));
@@ -802,13 +802,13 @@ public partial class Cat : MonoBehaviour
     [Serializable]
     internal sealed partial class MoonBladeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 tib;
+        internal Vector3 mPos;
 
-        internal Vector3 tic;
+        internal Vector3 tDir;
 
-        internal int tid;
+        internal int sLv;
 
-        internal Cat tie;
+        internal Cat self_;
 
         /// <summary>
         /// Arguments are stored under the short field names and passed in the same order to the
@@ -816,15 +816,15 @@ public partial class Cat : MonoBehaviour
         /// </summary>
         public MoonBladeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
         {
-            this.tib = mPos;
-            this.tic = tDir;
-            this.tid = sLv;
-            this.tie = self_;
+            this.mPos = mPos;
+            this.tDir = tDir;
+            this.sLv = sLv;
+            this.self_ = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Cat.MoonBladeGenerator.MoonBladeEnumerator(tib, tic, tid, tie);
+            return new Cat.MoonBladeGenerator.MoonBladeEnumerator(mPos, tDir, sLv, self_);
         }
 
         /// <summary>
@@ -849,20 +849,20 @@ public partial class Cat : MonoBehaviour
 
             internal IEnumerator tim;
 
-            internal Vector3 tin;
+            internal Vector3 mPos;
 
-            internal Vector3 tio;
+            internal Vector3 tDir;
 
-            internal int tip;
+            internal int sLv;
 
-            internal Cat tiq;
+            internal Cat self_;
 
             public MoonBladeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_)
             {
-                this.tin = mPos;
-                this.tio = tDir;
-                this.tip = sLv;
-                this.tiq = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.sLv = sLv;
+                this.self_ = self_;
             }
 
             // The body of this coroutine is Cat.castMoonBlade (Cat.MoonBlades.cs); this runs it step by step.
@@ -870,7 +870,7 @@ public partial class Cat : MonoBehaviour
 
             public override bool MoveNext()
             {
-                if (routine == null) routine = tiq.castMoonBlade(tin, tio, tip);
+                if (routine == null) routine = self_.castMoonBlade(mPos, tDir, sLv);
                 return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
             }
         }

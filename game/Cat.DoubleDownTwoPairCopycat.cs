@@ -18,8 +18,8 @@ public partial class Cat : MonoBehaviour {
 		mChar.vMovement = transform.forward;
 		mChar.moveSpeed = 0;
 
-		if (!gameObject_21) gameObject_21 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/doubleDown_ring") as GameObject;
-		if (gameObject_21) mChar.createEffect(gameObject_21, transform.position, transform.rotation);
+		if (!doubleDownRingEffect) doubleDownRingEffect = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/doubleDown_ring") as GameObject;
+		if (doubleDownRingEffect) mChar.createEffect(doubleDownRingEffect, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find doubleDown_ring Effect");
 
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
@@ -27,12 +27,12 @@ public partial class Cat : MonoBehaviour {
 			// hero's original layer; teammates hear them at 0.75 volume.
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
 				if (Random.Range(0, 2) == 0) {
-					if (!audioClip_28) audioClip_28 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/doubleDown1") as AudioClip;
-					if (audioClip_28) audio.PlayOneShot(audioClip_28, mChar.isMine ? 1f : 0.75f);
+					if (!doubleDownVoice1) doubleDownVoice1 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/doubleDown1") as AudioClip;
+					if (doubleDownVoice1) audio.PlayOneShot(doubleDownVoice1, mChar.isMine ? 1f : 0.75f);
 					else Debug.LogError("Cannot find doubleDown1 voice");
 				} else {
-					if (!audioClip_29) audioClip_29 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/doubleDown2") as AudioClip;
-					if (audioClip_29) audio.PlayOneShot(audioClip_29, mChar.isMine ? 1f : 0.75f);
+					if (!doubleDownVoice2) doubleDownVoice2 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/doubleDown2") as AudioClip;
+					if (doubleDownVoice2) audio.PlayOneShot(doubleDownVoice2, mChar.isMine ? 1f : 0.75f);
 					else Debug.LogError("Cannot find doubleDown2 voice");
 				}
 			}
@@ -102,12 +102,12 @@ public partial class Cat : MonoBehaviour {
 		// swaps the effect.
 		if (mChar.hasSkill(432)) {
 			range = 2;
-			if (!gameObject_23) gameObject_23 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/doubleDown2_hit") as GameObject;
-			if (gameObject_23) Instantiate(gameObject_23, hitPos, Quaternion.identity);
+			if (!doubleDown2HitEffect) doubleDown2HitEffect = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/doubleDown2_hit") as GameObject;
+			if (doubleDown2HitEffect) Instantiate(doubleDown2HitEffect, hitPos, Quaternion.identity);
 			else Debug.LogError("Cannot find doubleDown2_hit Effect");
 		} else {
-			if (!gameObject_22) gameObject_22 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/doubleDown1_hit") as GameObject;
-			if (gameObject_22) Instantiate(gameObject_22, hitPos, Quaternion.identity);
+			if (!doubleDown1HitEffect) doubleDown1HitEffect = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/doubleDown1_hit") as GameObject;
+			if (doubleDown1HitEffect) Instantiate(doubleDown1HitEffect, hitPos, Quaternion.identity);
 			else Debug.LogError("Cannot find doubleDown1_hit Effect");
 		}
 		yield return new WaitForSeconds(0.4f);
@@ -138,19 +138,19 @@ public partial class Cat : MonoBehaviour {
 		mChar.vMovement = transform.forward;
 		mChar.moveSpeed = 0;
 
-		if (!gameObject_24) gameObject_24 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/twoPair_ring") as GameObject;
-		if (gameObject_24) mChar.createEffect(gameObject_24, transform.position, transform.rotation);
+		if (!twoPairRingEffect) twoPairRingEffect = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/twoPair_ring") as GameObject;
+		if (twoPairRingEffect) mChar.createEffect(twoPairRingEffect, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find twoPair_ring Effect");
 
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
 				if (Random.Range(0, 2) == 0) {
-					if (!audioClip_30) audioClip_30 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/twoPair1") as AudioClip;
-					if (audioClip_30) audio.PlayOneShot(audioClip_30, mChar.isMine ? 1f : 0.75f);
+					if (!twoPairVoice1) twoPairVoice1 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/twoPair1") as AudioClip;
+					if (twoPairVoice1) audio.PlayOneShot(twoPairVoice1, mChar.isMine ? 1f : 0.75f);
 					else Debug.LogError("Cannot find twoPair1 voice");
 				} else {
-					if (!audioClip_31) audioClip_31 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/twoPair2") as AudioClip;
-					if (audioClip_31) audio.PlayOneShot(audioClip_31, mChar.isMine ? 1f : 0.75f);
+					if (!twoPairVoice2) twoPairVoice2 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/twoPair2") as AudioClip;
+					if (twoPairVoice2) audio.PlayOneShot(twoPairVoice2, mChar.isMine ? 1f : 0.75f);
 					else Debug.LogError("Cannot find twoPair2 voice");
 				}
 			}
@@ -227,19 +227,19 @@ public partial class Cat : MonoBehaviour {
 		mChar.vMovement = transform.forward;
 		mChar.moveSpeed = 0;
 
-		if (!gameObject_26) gameObject_26 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/copycat_ring") as GameObject;
-		if (gameObject_26) mChar.createEffect(gameObject_26, transform.position, transform.rotation);
+		if (!copycatRingEffect) copycatRingEffect = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/copycat_ring") as GameObject;
+		if (copycatRingEffect) mChar.createEffect(copycatRingEffect, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find copycat_ring Effect");
 
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
 				if (Random.Range(0, 2) == 0) {
-					if (!audioClip_32) audioClip_32 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/copycat1") as AudioClip;
-					if (audioClip_32) audio.PlayOneShot(audioClip_32, mChar.isMine ? 1f : 0.75f);
+					if (!copycatVoice1) copycatVoice1 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/copycat1") as AudioClip;
+					if (copycatVoice1) audio.PlayOneShot(copycatVoice1, mChar.isMine ? 1f : 0.75f);
 					else Debug.LogError("Cannot find copycat1 voice");
 				} else {
-					if (!audioClip_33) audioClip_33 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/copycat2") as AudioClip;
-					if (audioClip_33) audio.PlayOneShot(audioClip_33, mChar.isMine ? 1f : 0.75f);
+					if (!copycatVoice2) copycatVoice2 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/copycat2") as AudioClip;
+					if (copycatVoice2) audio.PlayOneShot(copycatVoice2, mChar.isMine ? 1f : 0.75f);
 					else Debug.LogError("Cannot find copycat2 voice");
 				}
 			}

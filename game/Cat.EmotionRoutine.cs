@@ -21,7 +21,7 @@ public partial class Cat : MonoBehaviour
                     case 3:
                         // When another action or command has replaced this emote, polling stops
                         // without touching the new state.
-                        if (toy.mChar.actionState != "emotion" || toy.mChar.myCommand != tov)
+                        if (self_.mChar.actionState != "emotion" || self_.mChar.myCommand != eType)
                         {
                             return false;
                         }
@@ -31,8 +31,8 @@ public partial class Cat : MonoBehaviour
                         {
                             // The local call cancels the emote at once, and ActionEvent sends the
                             // same call with the same position and facing to the other clients.
-                            toy.RPC_emotion0(toy.transform_0.position, toy.transform_0.forward, 0);
-                            toy.ActionEvent("RPC_emotion0", toy.transform_0.position, toy.transform_0.forward, 0);
+                            self_.RPC_emotion0(self_.transform_0.position, self_.transform_0.forward, 0);
+                            self_.ActionEvent("RPC_emotion0", self_.transform_0.position, self_.transform_0.forward, 0);
                             return false;
                         }
                         // Stays in state 3 and checks again next frame.
@@ -40,14 +40,14 @@ public partial class Cat : MonoBehaviour
                     case 4:
                         // After a one-shot emote, the character drops to standby only if it is
                         // still running this same emote. Otherwise a newer action is left alone.
-                        if (toy.mChar.actionState == "emotion" && toy.mChar.myCommand == tov)
+                        if (self_.mChar.actionState == "emotion" && self_.mChar.myCommand == eType)
                         {
-                            toy.mChar.actionState = "standby";
-                            toy.mChar.actionTime = Time.time;
-                            toy.mChar.myCommand = "none";
+                            self_.mChar.actionState = "standby";
+                            self_.mChar.actionTime = Time.time;
+                            self_.mChar.myCommand = "none";
                             // nPosition is reset to the current spot so the character stays in
                             // place after standby and does not move back toward an older target.
-                            toy.mChar.nPosition = toy.transform_0.position;
+                            self_.mChar.nPosition = self_.transform_0.position;
                             YieldDefault(1);
                         }
                         return false;
@@ -56,140 +56,140 @@ public partial class Cat : MonoBehaviour
                 // than 2 s have passed since the last action. It also needs the character to be
                 // local, the game code to be 31, or, for game types above 4, the character's
                 // original layer minus 7 to equal the viewer's team.
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && !(Time.time <= toy.mChar.actionTime + 2f) && (toy.mChar.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == toy.mChar.mOriginalLayer - 7)))
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && !(Time.time <= self_.mChar.actionTime + 2f) && (self_.mChar.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7)))
                 {
-                    tor = null;
-                    tos = tov;
+                    emotionVoice = null;
+                    tos = eType;
                     // For any command but "emo_chat", the clip name is the command with its first
                     // four characters dropped, so "emo_laugh" loads Voices/laugh. "emo_chat" picks
                     // chat1 to chat5 at random, because Random.Range excludes its upper bound of
                     // 6.
-                    tor = ((!(tos == "emo_chat")) ? ((AudioClip)Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Cat/Voices/", tov.Substring(4, Extensions.get_length(tov) - 4)), typeof(AudioClip))) : ((AudioClip)Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Cat/Voices/chat", UnityEngine.Random.Range(1, 6)), typeof(AudioClip))));
+                    emotionVoice = ((!(tos == "emo_chat")) ? ((AudioClip)Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Cat/Voices/", eType.Substring(4, Extensions.get_length(eType) - 4)), typeof(AudioClip))) : ((AudioClip)Resources.Load(RuntimeServices.op_Addition("GameAssets/Characters/Heroes/Cat/Voices/chat", UnityEngine.Random.Range(1, 6)), typeof(AudioClip))));
                     // Resources.Load yields null when no clip exists at the path, so emotes
                     // without a voice play silently.
-                    if ((bool)tor)
+                    if ((bool)emotionVoice)
                     {
-                        toy.audio.PlayOneShot(tor);
+                        self_.audio.PlayOneShot(emotionVoice);
                     }
                 }
                 // The character is snapped to the sent position and turned along the sent
                 // direction flattened by vFlat, so every client shows the emote from the same spot
                 // and facing.
-                toy.transform_0.position = tow;
-                toy.transform_0.LookAt(tow + Math.vFlat(tox));
-                toy.mChar.actionState = "emotion";
-                toy.mChar.actionTime = Time.time;
-                toy.mChar.myCommand = tov;
+                self_.transform_0.position = mPos;
+                self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                self_.mChar.actionState = "emotion";
+                self_.mChar.actionTime = Time.time;
+                self_.mChar.myCommand = eType;
                 // The character state is set before any animation starts; case 2/3 and case 4
                 // later compare against this actionState and myCommand to detect whether another
                 // action has replaced the emote.
-                toy.mChar.addTimeOut(tov, 0.3f);
-                toy.mChar.vMovement = toy.transform_0.forward;
-                toy.mChar.moveSpeed = 0f;
-                tot = tov;
+                self_.mChar.addTimeOut(eType, 0.3f);
+                self_.mChar.vMovement = self_.transform_0.forward;
+                self_.mChar.moveSpeed = 0f;
+                tot = eType;
                 // Wave, bow and laugh are one-shot emotes: they skip the inner chain and fall
                 // through to WrapMode.Once and the 1.2 s wait. Every other command, including
                 // unmatched ones, takes the looping path.
                 if (tot == "emo_hi" || tot == "emo_wave")
                 {
-                    toy.PlayAnimation("wave", 0.2f);
+                    self_.PlayAnimation("wave", 0.2f);
                 }
                 else if (tot == "emo_ty" || tot == "emo_bow")
                 {
-                    toy.PlayAnimation("bow", 0.2f);
+                    self_.PlayAnimation("bow", 0.2f);
                 }
                 else if (tot == "emo_laugh")
                 {
-                    toy.PlayAnimation("laugh", 0.2f);
+                    self_.PlayAnimation("laugh", 0.2f);
                 }
                 else
                 {
-                    tou = tov;
+                    tou = eType;
                     if (tou == "emo_sit")
                     {
-                        toy.PlayAnimation("sit", 0.2f);
+                        self_.PlayAnimation("sit", 0.2f);
                     }
                     else if (tou == "emo_sleep")
                     {
-                        toy.PlayAnimation("sleep", 0.2f);
+                        self_.PlayAnimation("sleep", 0.2f);
                     }
                     else if (tou == "emo_cheer")
                     {
-                        toy.PlayAnimation("cheer", 0.2f);
+                        self_.PlayAnimation("cheer", 0.2f);
                     }
                     else if (tou == "emo_beg")
                     {
-                        toy.PlayAnimation("beg", 0.2f);
+                        self_.PlayAnimation("beg", 0.2f);
                     }
                     else if (tou == "emo_cry")
                     {
-                        toy.PlayAnimation("cry", 0.2f);
+                        self_.PlayAnimation("cry", 0.2f);
                     }
                     else if (tou == "emo_talk" || tou == "emo_chat")
                     {
-                        toy.PlayAnimation("talk", 0.2f);
+                        self_.PlayAnimation("talk", 0.2f);
                     }
                     else if (tou == "emo_pose")
                     {
-                        if (toy.mChar.weapon == "w_cat5" && toy.mChar.armor == "a_cat5" && toy.mChar.accessory == "c_cat5")
+                        if (self_.mChar.weapon == "w_cat5" && self_.mChar.armor == "a_cat5" && self_.mChar.accessory == "c_cat5")
                         {
-                            toy.PlayAnimation("pose5", 0.2f);
+                            self_.PlayAnimation("pose5", 0.2f);
                         }
-                        else if (toy.mChar.armor == "a_cat15" && toy.mChar.accessory == "c_cat15")
+                        else if (self_.mChar.armor == "a_cat15" && self_.mChar.accessory == "c_cat15")
                         {
-                            toy.PlayAnimation("pose15", 0.2f);
+                            self_.PlayAnimation("pose15", 0.2f);
                         }
-                        else if (toy.mChar.weapon == "w_cat25" && toy.mChar.armor == "a_cat25" && toy.mChar.accessory == "c_cat25")
+                        else if (self_.mChar.weapon == "w_cat25" && self_.mChar.armor == "a_cat25" && self_.mChar.accessory == "c_cat25")
                         {
-                            toy.PlayAnimation("pose25", 0.2f);
+                            self_.PlayAnimation("pose25", 0.2f);
                         }
-                        else if (toy.mChar.weapon == "w_cat35" && toy.mChar.armor == "a_cat35" && toy.mChar.accessory == "c_cat35")
+                        else if (self_.mChar.weapon == "w_cat35" && self_.mChar.armor == "a_cat35" && self_.mChar.accessory == "c_cat35")
                         {
-                            toy.PlayAnimation("pose35", 0.2f);
+                            self_.PlayAnimation("pose35", 0.2f);
                         }
-                        else if (toy.mChar.weapon == "w_cat45" && toy.mChar.armor == "a_cat45" && toy.mChar.accessory == "c_cat45")
+                        else if (self_.mChar.weapon == "w_cat45" && self_.mChar.armor == "a_cat45" && self_.mChar.accessory == "c_cat45")
                         {
-                            toy.PlayAnimation("pose45", 0.2f);
+                            self_.PlayAnimation("pose45", 0.2f);
                         }
-                        else if (toy.mChar.weapon == "w_cat58" && toy.mChar.armor == "a_all58" && toy.mChar.accessory == "c_all58")
+                        else if (self_.mChar.weapon == "w_cat58" && self_.mChar.armor == "a_all58" && self_.mChar.accessory == "c_all58")
                         {
-                            toy.PlayAnimation("pose58", 0.2f);
+                            self_.PlayAnimation("pose58", 0.2f);
                         }
-                        else if (toy.mChar.weapon == "w_cat65" && toy.mChar.armor == "a_cat65" && toy.mChar.accessory == "c_cat65")
+                        else if (self_.mChar.weapon == "w_cat65" && self_.mChar.armor == "a_cat65" && self_.mChar.accessory == "c_cat65")
                         {
-                            toy.PlayAnimation("pose65", 0.2f);
+                            self_.PlayAnimation("pose65", 0.2f);
                         }
-                        else if (toy.mChar.weapon == "w_cat46" && toy.mChar.accessory == "c_all46")
+                        else if (self_.mChar.weapon == "w_cat46" && self_.mChar.accessory == "c_all46")
                         {
-                            toy.PlayAnimation("pose46", 0.2f);
+                            self_.PlayAnimation("pose46", 0.2f);
                         }
-                        else if (toy.mChar.weapon == "w_cat56" && toy.mChar.accessory == "c_all56")
+                        else if (self_.mChar.weapon == "w_cat56" && self_.mChar.accessory == "c_all56")
                         {
                             // This set stops all animation instead of playing a pose clip.
-                            toy.animation.Stop();
+                            self_.animation.Stop();
                         }
-                        else if (toy.mChar.weapon == "w_cat66" && toy.mChar.accessory == "c_all66")
+                        else if (self_.mChar.weapon == "w_cat66" && self_.mChar.accessory == "c_all66")
                         {
-                            toy.PlayAnimation("pose66", 0.2f);
+                            self_.PlayAnimation("pose66", 0.2f);
                         }
                         else
                         {
-                            toy.PlayAnimation("pose", 0.2f);
+                            self_.PlayAnimation("pose", 0.2f);
                         }
                     }
                     else if (tou == "emo_battle")
                     {
-                        toy.PlayAnimation("battle", 0.2f);
+                        self_.PlayAnimation("battle", 0.2f);
                     }
                     else if (tou == "emo_dance")
                     {
-                        toy.PlayAnimation("dance", 0.2f);
+                        self_.PlayAnimation("dance", 0.2f);
                     }
                     // Looping emotes hold until something else changes the state.
-                    toy.animation.wrapMode = WrapMode.Loop;
+                    self_.animation.wrapMode = WrapMode.Loop;
                     // Remote copies stop here. Only the owning client watches for movement input,
                     // and its RPC_emotion0 call ends the emote for the others.
-                    if (!toy.mChar.isMine)
+                    if (!self_.mChar.isMine)
                     {
                         return false;
                     }
@@ -198,7 +198,7 @@ public partial class Cat : MonoBehaviour
                     _current = new WaitForSeconds(0.5f);
                     return Yield(2, _current);
                 }
-                toy.animation.wrapMode = WrapMode.Once;
+                self_.animation.wrapMode = WrapMode.Once;
                 _current = new WaitForSeconds(1.2f);
                 return Yield(4, _current);
             }
@@ -208,13 +208,13 @@ public partial class Cat : MonoBehaviour
     [Serializable]
     internal sealed partial class UseItemGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 toz;
+        internal Vector3 mPos;
 
-        internal Vector3 tpa;
+        internal Vector3 tDir;
 
-        internal int tpb;
+        internal int tID;
 
-        internal Cat tpc;
+        internal Cat self_;
 
         /// <summary>
         /// Stores the emote's position, facing and id so that each GetEnumerator call builds a
@@ -222,15 +222,15 @@ public partial class Cat : MonoBehaviour
         /// </summary>
         public UseItemGenerator(Vector3 mPos, Vector3 tDir, int tID, Cat self_)
         {
-            toz = mPos;
-            tpa = tDir;
-            tpb = tID;
-            tpc = self_;
+            this.mPos = mPos;
+            this.tDir = tDir;
+            this.tID = tID;
+            this.self_ = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new UseItemEnumerator(toz, tpa, tpb, tpc);
+            return new UseItemEnumerator(mPos, tDir, tID, self_);
         }
 
         [Serializable]
@@ -322,7 +322,7 @@ public partial class Cat : MonoBehaviour
 
             internal GameObject tqt;
 
-            internal float tqu;
+            internal float yellowFlagEndTime;
 
             internal GameObject tqv;
 
@@ -330,7 +330,7 @@ public partial class Cat : MonoBehaviour
 
             internal GameObject tqx;
 
-            internal float tqy;
+            internal float blueFlagEndTime;
 
             internal GameObject tqz;
 
@@ -338,7 +338,7 @@ public partial class Cat : MonoBehaviour
 
             internal GameObject trb;
 
-            internal float trc;
+            internal float redFlagEndTime;
 
             internal GameObject trd;
 
@@ -346,7 +346,7 @@ public partial class Cat : MonoBehaviour
 
             internal GameObject trf;
 
-            internal float trg;
+            internal float whiteFlagEndTime;
 
             internal GameObject trh;
 
@@ -398,13 +398,13 @@ public partial class Cat : MonoBehaviour
 
             internal System.Collections.IEnumerator tsg;
 
-            internal Vector3 tsh;
+            internal Vector3 mPos;
 
-            internal Vector3 tsi;
+            internal Vector3 tDir;
 
-            internal int tsj;
+            internal int tID;
 
-            internal Cat tsk;
+            internal Cat self_;
 
             /// <summary>
             /// Constructor arguments are copied into fields so the enumerator keeps its inputs
@@ -412,10 +412,10 @@ public partial class Cat : MonoBehaviour
             /// </summary>
             public UseItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Cat self_)
             {
-                tsh = mPos;
-                tsi = tDir;
-                tsj = tID;
-                tsk = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.tID = tID;
+                this.self_ = self_;
             }
         }
     }

@@ -4,50 +4,50 @@ using System.Collections;
 public partial class Cat : MonoBehaviour
 {
 	internal sealed partial class DeltaStrikeGenerator : Boo.Lang.GenericGenerator<WaitForSeconds> {
-		internal Vector3 tjj;
-		internal Vector3 tjk;
-		internal int tjl;
-		internal Cat tjm;
+		internal Vector3 mPos;
+		internal Vector3 tDir;
+		internal int sLv;
+		internal Cat self_;
 		public DeltaStrikeGenerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) {
-			tjj = mPos;
-			tjk = tDir;
-			tjl = sLv;
-			tjm = self_;
+			this.mPos = mPos;
+			this.tDir = tDir;
+			this.sLv = sLv;
+			this.self_ = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() {
-			return new DeltaStrikeEnumerator(tjj, tjk, tjl, tjm);
+			return new DeltaStrikeEnumerator(mPos, tDir, sLv, self_);
 		}
 		internal sealed partial class DeltaStrikeEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator {
-			internal CameraEffect tjn;
-			internal int tjo;
-			internal UnityScript.Lang.Array tjp;
-			internal CharacterControl tjq;
-			internal GameObject tjr;
-			internal System.Collections.IEnumerator tjs;
-			internal GameObject tjt;
-			internal System.Collections.IEnumerator tju;
-			internal RaycastHit tjv;
-			internal Vector3 tjw;
-			internal Quaternion tjx;
-			internal Vector3 tjy;
-			internal Quaternion tjz;
-			internal GameObject tka;
-			internal System.Collections.IEnumerator tkb;
-			internal GameObject tkc;
-			internal int tkd;
-			internal GameObject tke;
-			internal System.Collections.IEnumerator tkf;
-			internal GameObject tkg;
-			internal System.Collections.IEnumerator tkh;
-			internal Vector3 tki;
-			internal Vector3 tkj;
-			internal int tkk;
-			internal Cat tkl;
+			internal CameraEffect cameraEffect;
+			internal int layerMask;
+			internal UnityScript.Lang.Array targets;
+			internal CharacterControl targetControl;
+			internal GameObject lockTarget1;
+			internal System.Collections.IEnumerator lockEnumerator1;
+			internal GameObject lockTarget2;
+			internal System.Collections.IEnumerator lockEnumerator2;
+			internal RaycastHit groundHit;
+			internal Vector3 rightCatPosition;
+			internal Quaternion rightCatRotation;
+			internal Vector3 leftCatPosition;
+			internal Quaternion leftCatRotation;
+			internal GameObject lockTarget3;
+			internal System.Collections.IEnumerator lockEnumerator3;
+			internal GameObject strikeEffect;
+			internal int i;
+			internal GameObject flurryTarget;
+			internal System.Collections.IEnumerator flurryEnumerator;
+			internal GameObject finalTarget;
+			internal System.Collections.IEnumerator finalEnumerator;
+			internal Vector3 mPos;
+			internal Vector3 tDir;
+			internal int sLv;
+			internal Cat self_;
 			public DeltaStrikeEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Cat self_) {
-				tki = mPos;
-				tkj = tDir;
-				tkk = sLv;
-				tkl = self_;
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.sLv = sLv;
+				this.self_ = self_;
 			}
 			private System.Collections.Generic.IEnumerator<WaitForSeconds> routine;
 			public override bool MoveNext() {
@@ -58,173 +58,173 @@ public partial class Cat : MonoBehaviour
 				return false;
 			}
 			private System.Collections.Generic.IEnumerator<WaitForSeconds> Run() {
-				tkl.mChar.actionState = "attack";
-				tkl.mChar.actionTime = Time.time;
-				tkl.mChar.myCommand = "deltaStrike";
-				// With tkk = 1 this asks agiAdjust for 120 before agility scaling.
-				tkl.mChar.addTimeOut("deltaStrike", tkl.mChar.agiAdjust((float)(60 + tkk * 60)));
-				tkl.transform_0.position = tki;
-				tkl.transform_0.LookAt(tki + Math.vFlat(tkj));
-				tkl.PlayAnimation("deltaStrike", 0f);
-				tkl.animation.wrapMode = WrapMode.Once;
-				tkl.mChar.vMovement = tkl.transform_0.forward;
-				tkl.mChar.moveSpeed = 0f;
-				tkl.mChar.StartCoroutine_Auto(tkl.mChar.addStatus("noForce", 1, 3, 0, tkl.mChar.ActorNr));
-				tjn = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-				if (tkl.gameObject == Game.mPlayer) tjn.AddColorRamp("deltaRamp", "none", 10f, new Vector4(0f, 0.3f, 1.3f, 0.3f));
+				self_.mChar.actionState = "attack";
+				self_.mChar.actionTime = Time.time;
+				self_.mChar.myCommand = "deltaStrike";
+				// With sLv = 1 this asks agiAdjust for 120 before agility scaling.
+				self_.mChar.addTimeOut("deltaStrike", self_.mChar.agiAdjust((float)(60 + sLv * 60)));
+				self_.transform_0.position = mPos;
+				self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+				self_.PlayAnimation("deltaStrike", 0f);
+				self_.animation.wrapMode = WrapMode.Once;
+				self_.mChar.vMovement = self_.transform_0.forward;
+				self_.mChar.moveSpeed = 0f;
+				self_.mChar.StartCoroutine_Auto(self_.mChar.addStatus("noForce", 1, 3, 0, self_.mChar.ActorNr));
+				cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+				if (self_.gameObject == Game.mPlayer) cameraEffect.AddColorRamp("deltaRamp", "none", 10f, new Vector4(0f, 0.3f, 1.3f, 0.3f));
 				// Voice plays for the owner, or for a teammate when Game.mGameType is above 4; one
 				// of two clips is picked at random.
-				if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (tkl.mChar.isMine || Game.mGameType > 4 && Game.mTeam == tkl.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
+				if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
 					// The clip is loaded on first use and cached on the Cat; a missing asset only
 					// logs an error and the strike continues.
-					if (!tkl.deltaStrikeVoice1) tkl.deltaStrikeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/deltaStrike1", typeof(AudioClip));
-					if (tkl.deltaStrikeVoice1) tkl.audio.PlayOneShot(tkl.deltaStrikeVoice1, !tkl.mChar.isMine ? 0.75f : 1f); else Debug.LogError("Cannot find  deltaStrike1 voice");
+					if (!self_.deltaStrikeVoice1) self_.deltaStrikeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/deltaStrike1", typeof(AudioClip));
+					if (self_.deltaStrikeVoice1) self_.audio.PlayOneShot(self_.deltaStrikeVoice1, !self_.mChar.isMine ? 0.75f : 1f); else Debug.LogError("Cannot find  deltaStrike1 voice");
 				} else {
-					if (!tkl.deltaStrikeVoice2) tkl.deltaStrikeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/deltaStrike2", typeof(AudioClip));
-					if (tkl.deltaStrikeVoice2) tkl.audio.PlayOneShot(tkl.deltaStrikeVoice2, !tkl.mChar.isMine ? 0.75f : 1f); else Debug.LogError("Cannot find  deltaStrike2 voice");
+					if (!self_.deltaStrikeVoice2) self_.deltaStrikeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/deltaStrike2", typeof(AudioClip));
+					if (self_.deltaStrikeVoice2) self_.audio.PlayOneShot(self_.deltaStrikeVoice2, !self_.mChar.isMine ? 0.75f : 1f); else Debug.LogError("Cannot find  deltaStrike2 voice");
 				}
 				yield return new WaitForSeconds(0.3f);
 				// After every wait, give up if another action has replaced this one; the state
 				// fields act as the cancellation token.
-				if (tkl.mChar.actionState != "attack" || tkl.mChar.myCommand != "deltaStrike") {
+				if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "deltaStrike") {
 					yield break;
 				}
-				if (!tkl.deltaStrikeRingEffect) tkl.deltaStrikeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike_ring", typeof(GameObject));
-				if (tkl.deltaStrikeRingEffect) tkl.mChar.createEffect(tkl.deltaStrikeRingEffect, tkl.transform_0.position, tkl.transform_0.rotation); else Debug.LogError("Cannot find deltaStrike_ring Effect");
+				if (!self_.deltaStrikeRingEffect) self_.deltaStrikeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike_ring", typeof(GameObject));
+				if (self_.deltaStrikeRingEffect) self_.mChar.createEffect(self_.deltaStrikeRingEffect, self_.transform_0.position, self_.transform_0.rotation); else Debug.LogError("Cannot find deltaStrike_ring Effect");
 				// The mask drops the caster's own layer bit, so the caster's own layer is never
 				// searched; every later search in this routine reuses this mask.
-				tjo = 130816 - (1 << tkl.gameObject.layer);
-				// Box ahead of the caster, its size scaling with tkk: with tkk = 1 it is 6 by 6,
-				// with tkk = 2 it is 9 by 8. The same arguments are used in every search below, so
+				layerMask = 130816 - (1 << self_.gameObject.layer);
+				// Box ahead of the caster, its size scaling with sLv: with sLv = 1 it is 6 by 6,
+				// with sLv = 2 it is 9 by 8. The same arguments are used in every search below, so
 				// keep them in step.
-				tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
-				tjq = null;
-				tjs = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
-				while (tjs.MoveNext()) {
-					object m = tjs.Current;
+				targets = Damage.FindRecTarget(self_.transform_0.position, self_.transform_0.forward, 1f, 3 * sLv + 3, 2 * sLv + 4, 6f, layerMask);
+				targetControl = null;
+				lockEnumerator1 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+				while (lockEnumerator1.MoveNext()) {
+					object m = lockEnumerator1.Current;
 					if (!(m is GameObject)) m = Boo.Lang.Runtime.RuntimeServices.Coerce(m, typeof(GameObject));
-					tjr = (GameObject)m;
-					tjq = (CharacterControl)tjr.GetComponent(typeof(CharacterControl));
-					UnityScript.Lang.UnityRuntimeServices.Update(tjs, tjr);
+					lockTarget1 = (GameObject)m;
+					targetControl = (CharacterControl)lockTarget1.GetComponent(typeof(CharacterControl));
+					UnityScript.Lang.UnityRuntimeServices.Update(lockEnumerator1, lockTarget1);
 					// The lock status is applied only by the client that owns the target, so each
 					// enemy gets it once rather than once per viewer.
-					if (tjq && tjq.isMine) tjq.RPC_AddStatus("lock", 1, 3, 0, tkl.mChar.ActorNr);
+					if (targetControl && targetControl.isMine) targetControl.RPC_AddStatus("lock", 1, 3, 0, self_.mChar.ActorNr);
 				}
 				yield return new WaitForSeconds(0.5f);
-				if (tkl.mChar.actionState != "attack" || tkl.mChar.myCommand != "deltaStrike") {
+				if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "deltaStrike") {
 					yield break;
 				}
-				tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
-				tju = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
-				while (tju.MoveNext()) {
-					object o = tju.Current;
+				targets = Damage.FindRecTarget(self_.transform_0.position, self_.transform_0.forward, 1f, 3 * sLv + 3, 2 * sLv + 4, 6f, layerMask);
+				lockEnumerator2 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+				while (lockEnumerator2.MoveNext()) {
+					object o = lockEnumerator2.Current;
 					if (!(o is GameObject)) o = Boo.Lang.Runtime.RuntimeServices.Coerce(o, typeof(GameObject));
-					tjt = (GameObject)o;
-					tjq = (CharacterControl)tjt.GetComponent(typeof(CharacterControl));
-					UnityScript.Lang.UnityRuntimeServices.Update(tju, tjt);
-					if (tjq && tjq.isMine) tjq.RPC_AddStatus("lock", 1, 3, 0, tkl.mChar.ActorNr);
+					lockTarget2 = (GameObject)o;
+					targetControl = (CharacterControl)lockTarget2.GetComponent(typeof(CharacterControl));
+					UnityScript.Lang.UnityRuntimeServices.Update(lockEnumerator2, lockTarget2);
+					if (targetControl && targetControl.isMine) targetControl.RPC_AddStatus("lock", 1, 3, 0, self_.mChar.ActorNr);
 				}
 				yield return new WaitForSeconds(0.5f);
-				if (tkl.mChar.actionState != "attack" || tkl.mChar.myCommand != "deltaStrike") {
+				if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "deltaStrike") {
 					yield break;
 				}
-				if (!tkl.deltaStrikeCatEffect) tkl.deltaStrikeCatEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike_cat", typeof(GameObject));
-				if (tkl.deltaStrikeCatEffect) {
-					tjv = default(RaycastHit);
+				if (!self_.deltaStrikeCatEffect) self_.deltaStrikeCatEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike_cat", typeof(GameObject));
+				if (self_.deltaStrikeCatEffect) {
+					groundHit = default(RaycastHit);
 					// Two effects are placed on either side of the box's far edge, each at x =
-					// ±(1.5 × tkk + 1.5) and z = 2 × tkk + 4, for example ±3 and 6 with tkk = 1.
-					tjw = tki + tkl.transform_0.TransformDirection(1.5f * tkk + 1.5f, 0f, (float)(2 * tkk + 4));
+					// ±(1.5 × sLv + 1.5) and z = 2 × sLv + 4, for example ±3 and 6 with sLv = 1.
+					rightCatPosition = mPos + self_.transform_0.TransformDirection(1.5f * sLv + 1.5f, 0f, (float)(2 * sLv + 4));
 					// Drop the point onto ground under layer mask 1 if any lies within 4 units
 					// below a point 2 units above; otherwise the flat position is kept.
-					if (Physics.Raycast(tjw + 2f * Vector3.up, -Vector3.up, out tjv, 4f, 1)) tjw = tjv.point;
-					// Each effect faces from a point ahead of tki toward its own spot.
-					tjx = Quaternion.LookRotation(tjw - (tki + (1.5f * tkk + 1.5f) * tkl.transform.forward));
-					Object.Instantiate(tkl.deltaStrikeCatEffect, tjw, tjx);
-					tjy = tki + tkl.transform_0.TransformDirection(-1.5f * tkk - 1.5f, 0f, (float)(2 * tkk + 4));
-					if (Physics.Raycast(tjy + 2f * Vector3.up, -Vector3.up, out tjv, 4f, 1)) tjy = tjv.point;
-					tjz = Quaternion.LookRotation(tjy - (tki + (1.5f * tkk + 1.5f) * tkl.transform.forward));
-					Object.Instantiate(tkl.deltaStrikeCatEffect, tjy, tjz);
+					if (Physics.Raycast(rightCatPosition + 2f * Vector3.up, -Vector3.up, out groundHit, 4f, 1)) rightCatPosition = groundHit.point;
+					// Each effect faces from a point ahead of mPos toward its own spot.
+					rightCatRotation = Quaternion.LookRotation(rightCatPosition - (mPos + (1.5f * sLv + 1.5f) * self_.transform.forward));
+					Object.Instantiate(self_.deltaStrikeCatEffect, rightCatPosition, rightCatRotation);
+					leftCatPosition = mPos + self_.transform_0.TransformDirection(-1.5f * sLv - 1.5f, 0f, (float)(2 * sLv + 4));
+					if (Physics.Raycast(leftCatPosition + 2f * Vector3.up, -Vector3.up, out groundHit, 4f, 1)) leftCatPosition = groundHit.point;
+					leftCatRotation = Quaternion.LookRotation(leftCatPosition - (mPos + (1.5f * sLv + 1.5f) * self_.transform.forward));
+					Object.Instantiate(self_.deltaStrikeCatEffect, leftCatPosition, leftCatRotation);
 				} else Debug.LogError("Cannot find deltaStrike_cat Effect");
-				tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
-				tkb = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
-				while (tkb.MoveNext()) {
-					object r = tkb.Current;
+				targets = Damage.FindRecTarget(self_.transform_0.position, self_.transform_0.forward, 1f, 3 * sLv + 3, 2 * sLv + 4, 6f, layerMask);
+				lockEnumerator3 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+				while (lockEnumerator3.MoveNext()) {
+					object r = lockEnumerator3.Current;
 					if (!(r is GameObject)) r = Boo.Lang.Runtime.RuntimeServices.Coerce(r, typeof(GameObject));
-					tka = (GameObject)r;
-					tjq = (CharacterControl)tka.GetComponent(typeof(CharacterControl));
-					UnityScript.Lang.UnityRuntimeServices.Update(tkb, tka);
-					if (tjq && tjq.isMine) tjq.RPC_AddStatus("lock", 1, 3, 0, tkl.mChar.ActorNr);
+					lockTarget3 = (GameObject)r;
+					targetControl = (CharacterControl)lockTarget3.GetComponent(typeof(CharacterControl));
+					UnityScript.Lang.UnityRuntimeServices.Update(lockEnumerator3, lockTarget3);
+					if (targetControl && targetControl.isMine) targetControl.RPC_AddStatus("lock", 1, 3, 0, self_.mChar.ActorNr);
 				}
 				yield return new WaitForSeconds(0.2f);
-				if (tkl.mChar.actionState != "attack" || tkl.mChar.myCommand != "deltaStrike") {
+				if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "deltaStrike") {
 					yield break;
 				}
-				if (!tkl.deltaStrikeEffect) tkl.deltaStrikeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike", typeof(GameObject));
-				if (tkl.deltaStrikeEffect) {
-					tkc = (GameObject)Object.Instantiate(tkl.deltaStrikeEffect, tkl.transform_0.position + 0.5f * tkl.transform.forward, tkl.transform_0.rotation);
-					// The effect is enlarged only at tkk == 2 to roughly match the larger box.
-					if (tkk == 2) tkc.transform.localScale = 1.5f * Vector3.one;
+				if (!self_.deltaStrikeEffect) self_.deltaStrikeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/deltaStrike", typeof(GameObject));
+				if (self_.deltaStrikeEffect) {
+					strikeEffect = (GameObject)Object.Instantiate(self_.deltaStrikeEffect, self_.transform_0.position + 0.5f * self_.transform.forward, self_.transform_0.rotation);
+					// The effect is enlarged only at sLv == 2 to roughly match the larger box.
+					if (sLv == 2) strikeEffect.transform.localScale = 1.5f * Vector3.one;
 				} else Debug.LogError("Cannot find deltaStrike Effect");
 				yield return new WaitForSeconds(0.6f);
 				// Six ticks 0.1 s apart, each taking 0.5 × atk; the box is searched again every
 				// tick, so targets that leave mid-flurry stop being hit.
-				for (tkd = 0; tkd < 6; tkd++) {
-					if (tkl.mChar.actionState != "attack" || tkl.mChar.myCommand != "deltaStrike") {
+				for (i = 0; i < 6; i++) {
+					if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "deltaStrike") {
 						yield break;
 					}
 					// Only the owning client searches and deals damage; other clients only replay
 					// the motion and effects, so hits are not counted twice.
-					if (tkl.mChar.isMine) {
-						tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
-						tkf = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
-						while (tkf.MoveNext()) {
-							object t = tkf.Current;
+					if (self_.mChar.isMine) {
+						targets = Damage.FindRecTarget(self_.transform_0.position, self_.transform_0.forward, 1f, 3 * sLv + 3, 2 * sLv + 4, 6f, layerMask);
+						flurryEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+						while (flurryEnumerator.MoveNext()) {
+							object t = flurryEnumerator.Current;
 							if (!(t is GameObject)) t = Boo.Lang.Runtime.RuntimeServices.Coerce(t, typeof(GameObject));
-							tke = (GameObject)t;
+							flurryTarget = (GameObject)t;
 							// A nonzero return from hit means the hit landed; only then is a wound
 							// opened.
-							if (tkl.mChar.hit(370 + tkk, tke, (int)(0.5f * tkl.mChar.atk), 1, 0, Vector3.up) != 0) {
-								tkl.OpenWound(tke);
-								UnityScript.Lang.UnityRuntimeServices.Update(tkf, tke);
+							if (self_.mChar.hit(370 + sLv, flurryTarget, (int)(0.5f * self_.mChar.atk), 1, 0, Vector3.up) != 0) {
+								self_.OpenWound(flurryTarget);
+								UnityScript.Lang.UnityRuntimeServices.Update(flurryEnumerator, flurryTarget);
 							}
 						}
 					}
 					yield return new WaitForSeconds(0.1f);
 				}
 				yield return new WaitForSeconds(0.2f);
-				if (tkl.mChar.actionState != "attack" || tkl.mChar.myCommand != "deltaStrike") {
+				if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "deltaStrike") {
 					yield break;
 				}
-				if (tkl.mChar.isMine) {
-					tjp = Damage.FindRecTarget(tkl.transform_0.position, tkl.transform_0.forward, 1f, 3 * tkk + 3, 2 * tkk + 4, 6f, tjo);
-					tkh = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(tjp);
-					while (tkh.MoveNext()) {
-						object w = tkh.Current;
+				if (self_.mChar.isMine) {
+					targets = Damage.FindRecTarget(self_.transform_0.position, self_.transform_0.forward, 1f, 3 * sLv + 3, 2 * sLv + 4, 6f, layerMask);
+					finalEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+					while (finalEnumerator.MoveNext()) {
+						object w = finalEnumerator.Current;
 						if (!(w is GameObject)) w = Boo.Lang.Runtime.RuntimeServices.Coerce(w, typeof(GameObject));
-						tkg = (GameObject)w;
-						// The final blow adds the talent-scaled bonus talAdjust(90 × tkk + 90) to
-						// half of atk, for example talAdjust(180) when tkk = 1.
-						if (tkl.mChar.hit(372 + tkk, tkg, (int)(0.5f * tkl.mChar.atk + tkl.mChar.talAdjust(90 * tkk + 90)), 1, 0, Vector3.up) != 0) {
-							tkl.OpenWound(tkg);
-							UnityScript.Lang.UnityRuntimeServices.Update(tkh, tkg);
+						finalTarget = (GameObject)w;
+						// The final blow adds the talent-scaled bonus talAdjust(90 × sLv + 90) to
+						// half of atk, for example talAdjust(180) when sLv = 1.
+						if (self_.mChar.hit(372 + sLv, finalTarget, (int)(0.5f * self_.mChar.atk + self_.mChar.talAdjust(90 * sLv + 90)), 1, 0, Vector3.up) != 0) {
+							self_.OpenWound(finalTarget);
+							UnityScript.Lang.UnityRuntimeServices.Update(finalEnumerator, finalTarget);
 						}
 					}
 					// The camera blur is shown only on the local player's screen.
-					if (tkl.gameObject == Game.mPlayer) tjn.AddMotionBlur(4f, 4f, 4f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.2f, 0.2f, 0.2f));
+					if (self_.gameObject == Game.mPlayer) cameraEffect.AddMotionBlur(4f, 4f, 4f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.2f, 0.2f, 0.2f));
 				}
 				yield return new WaitForSeconds(0.1f);
 				// Reset to standby only if this strike still owns the state, so a newer action
 				// started meanwhile is left alone.
-				if (tkl.mChar.actionState == "attack" && tkl.mChar.myCommand == "deltaStrike") {
-					tkl.mChar.actionState = "standby";
-					tkl.mChar.actionTime = Time.time;
-					tkl.mChar.myCommand = "none";
+				if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "deltaStrike") {
+					self_.mChar.actionState = "standby";
+					self_.mChar.actionTime = Time.time;
+					self_.mChar.myCommand = "none";
 					// Non-owned copies have their network targets synced to where the strike left
 					// them, so they do not slide back to an older position.
-					if (!tkl.mChar.isMine) {
-						tkl.mChar.nPosition = tkl.transform_0.position;
-						tkl.mChar.oPosition = tkl.transform_0.position;
-						tkl.mChar.nDirection = tkl.transform_0.forward;
+					if (!self_.mChar.isMine) {
+						self_.mChar.nPosition = self_.transform_0.position;
+						self_.mChar.oPosition = self_.transform_0.position;
+						self_.mChar.nDirection = self_.transform_0.forward;
 					}
 				}
 			}

@@ -6,42 +6,42 @@ public partial class Cat : UnityEngine.MonoBehaviour
 {
 	internal sealed partial class PowerShuffleGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal UnityEngine.Vector3 svz;
-		internal UnityEngine.Vector3 swa;
-		internal int swb;
-		internal Cat swc;
+		internal UnityEngine.Vector3 mPos;
+		internal UnityEngine.Vector3 tDir;
+		internal int sLv;
+		internal Cat self_;
 
 		public PowerShuffleGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 		{
-			svz = mPos;
-			swa = tDir;
-			swb = sLv;
-			swc = self_;
+			this.mPos = mPos;
+			this.tDir = tDir;
+			this.sLv = sLv;
+			this.self_ = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new Cat.PowerShuffleGenerator.PowerShuffleEnumerator(svz, swa, swb, swc);
+			return new Cat.PowerShuffleGenerator.PowerShuffleEnumerator(mPos, tDir, sLv, self_);
 		}
 
 		internal sealed partial class PowerShuffleEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal int swd;
-			internal int swe;
-			internal int swf;
+			internal int buffStat;
+			internal int debuffStat;
+			internal int statusTime;
 			internal int swg;
 			internal int swh;
-			internal UnityEngine.Vector3 swi;
-			internal UnityEngine.Vector3 swj;
-			internal int swk;
-			internal Cat swl;
+			internal UnityEngine.Vector3 mPos;
+			internal UnityEngine.Vector3 tDir;
+			internal int sLv;
+			internal Cat self_;
 
 			public PowerShuffleEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Cat self_)
 			{
-				swi = mPos;
-				swj = tDir;
-				swk = sLv;
-				swl = self_;
+				this.mPos = mPos;
+				this.tDir = tDir;
+				this.sLv = sLv;
+				this.self_ = self_;
 			}
 
 			public override bool MoveNext()
@@ -49,30 +49,30 @@ public partial class Cat : UnityEngine.MonoBehaviour
 				switch (_state)
 				{
 				case 0:
-					swl.mChar.actionState = "attack";
-					swl.mChar.actionTime = UnityEngine.Time.time;
-					swl.mChar.myCommand = "powerShuffle";
+					self_.mChar.actionState = "attack";
+					self_.mChar.actionTime = UnityEngine.Time.time;
+					self_.mChar.myCommand = "powerShuffle";
 					// The cooldown is 45 seconds before the agility adjustment. Life and skill
 					// gamble use 30 and lucky dice uses 60.
-					swl.mChar.addTimeOut("powerShuffle", swl.mChar.agiAdjust(45f));
-					swl.transform_0.position = swi;
-					swl.transform_0.LookAt(swi + Math.vFlat(swj));
-					swl.PlayAnimation("gamble", 0f);
-					swl.animation.wrapMode = UnityEngine.WrapMode.Once;
-					swl.mChar.vMovement = swl.transform_0.forward;
-					swl.mChar.moveSpeed = 0f;
+					self_.mChar.addTimeOut("powerShuffle", self_.mChar.agiAdjust(45f));
+					self_.transform_0.position = mPos;
+					self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+					self_.PlayAnimation("gamble", 0f);
+					self_.animation.wrapMode = UnityEngine.WrapMode.Once;
+					self_.mChar.vMovement = self_.transform_0.forward;
+					self_.mChar.moveSpeed = 0f;
 					// Any current power status is cleared before the new buff and debuff are
 					// rolled.
-					swl.mChar.removePowerStatus();
+					self_.mChar.removePowerStatus();
 					// Assets are loaded on first use and cached on the Cat. A missing asset only
 					// logs an error and does not stop the skill.
-					if (!swl.gameObject_11)
+					if (!self_.powerShuffleRingEffect)
 					{
-						swl.gameObject_11 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/powerShuffle_ring", typeof(UnityEngine.GameObject));
+						self_.powerShuffleRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/powerShuffle_ring", typeof(UnityEngine.GameObject));
 					}
-					if (swl.gameObject_11)
+					if (self_.powerShuffleRingEffect)
 					{
-						swl.mChar.createEffect(swl.gameObject_11, swl.transform_0.position, swl.transform_0.rotation);
+						self_.mChar.createEffect(self_.powerShuffleRingEffect, self_.transform_0.position, self_.transform_0.rotation);
 					}
 					else
 					{
@@ -83,17 +83,17 @@ public partial class Cat : UnityEngine.MonoBehaviour
 						// Voices play for the hero's owner and, in game types above 4, for
 						// teammates. The team is taken from the original layer minus 7. Teammates
 						// hear the clip at 0.75 volume.
-						if (swl.mChar.isMine || Game.mGameType > 4 && Game.mTeam == swl.mChar.mOriginalLayer - 7)
+						if (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7)
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!swl.audioClip_19)
+								if (!self_.powerShuffleVoice1)
 								{
-									swl.audioClip_19 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/powerShuffle1", typeof(UnityEngine.AudioClip));
+									self_.powerShuffleVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/powerShuffle1", typeof(UnityEngine.AudioClip));
 								}
-								if (swl.audioClip_19)
+								if (self_.powerShuffleVoice1)
 								{
-									swl.audio.PlayOneShot(swl.audioClip_19, swl.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.powerShuffleVoice1, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -102,13 +102,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 							}
 							else
 							{
-								if (!swl.audioClip_20)
+								if (!self_.powerShuffleVoice2)
 								{
-									swl.audioClip_20 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/powerShuffle2", typeof(UnityEngine.AudioClip));
+									self_.powerShuffleVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/powerShuffle2", typeof(UnityEngine.AudioClip));
 								}
-								if (swl.audioClip_20)
+								if (self_.powerShuffleVoice2)
 								{
-									swl.audio.PlayOneShot(swl.audioClip_20, swl.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.powerShuffleVoice2, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -124,84 +124,84 @@ public partial class Cat : UnityEngine.MonoBehaviour
 					// Every later state first checks that the action is still this skill. If
 					// another command or an interrupt has replaced it, the coroutine stops without
 					// applying any effects.
-					if (swl.mChar.actionState != "attack" || swl.mChar.myCommand != "powerShuffle")
+					if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "powerShuffle")
 					{
 						return false;
 					}
-					if (swl.mChar.isMine)
+					if (self_.mChar.isMine)
 					{
-						swd = UnityEngine.Random.Range(1, 9);
-						// Picks a second stat index from 1 to 8 that always differs from swd:
+						buffStat = UnityEngine.Random.Range(1, 9);
+						// Picks a second stat index from 1 to 8 that always differs from buffStat:
 						// adding 0..6 and wrapping mod 8 never returns to the same slot. Example:
-						// swd=8, offset 3 gives (8+3)%8+1 = 4.
-						swe = (swd + UnityEngine.Random.Range(0, 7)) % 8 + 1;
-						swf = swl.mChar.chaAdjust(30);
+						// buffStat=8, offset 3 gives (8+3)%8+1 = 4.
+						debuffStat = (buffStat + UnityEngine.Random.Range(0, 7)) % 8 + 1;
+						statusTime = self_.mChar.chaAdjust(30);
 						// Skill 422 raises the multiplier by one step, so each buff and debuff
 						// grows by another 20% of the base stat.
-						if (swl.mChar.hasSkill(422))
+						if (self_.mChar.hasSkill(422))
 						{
-							swk++;
+							sLv++;
 						}
-						swg = swd;
+						swg = buffStat;
 						switch (swg)
 						{
 						case 1:
 							// The stat slot is the shuffle index plus 8, so index 1 reads base
-							// stat 9 and index 8 reads base stat 16. The amount is swk × 0.2 of
-							// that base stat, floored; with swk=2 and a base of 37 this gives
+							// stat 9 and index 8 reads base stat 16. The amount is sLv × 0.2 of
+							// that base stat, floored; with sLv=2 and a base of 37 this gives
 							// floor(14.8) = 14.
-							swl.mChar.RPC_AddStatus("atkUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("atkUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 2:
-							swl.mChar.RPC_AddStatus("defUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("defUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 3:
-							swl.mChar.RPC_AddStatus("agiUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("agiUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 4:
-							swl.mChar.RPC_AddStatus("vitUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("vitUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 5:
-							swl.mChar.RPC_AddStatus("magUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("magUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 6:
-							swl.mChar.RPC_AddStatus("chaUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("chaUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 7:
-							swl.mChar.RPC_AddStatus("talUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("talUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 8:
-							swl.mChar.RPC_AddStatus("lckUp", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swd + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("lckUp", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(buffStat + 8)), self_.mChar.ActorNr);
 							break;
 						}
-						swh = swe;
+						swh = debuffStat;
 						switch (swh)
 						{
 						case 1:
-							// The penalty mirrors the boost: it uses the same duration swf and the
-							// same swk × 0.2 scale, applied to the base stat of the second index.
-							swl.mChar.RPC_AddStatus("atkDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							// The penalty mirrors the boost: it uses the same duration statusTime and the
+							// same sLv × 0.2 scale, applied to the base stat of the second index.
+							self_.mChar.RPC_AddStatus("atkDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 2:
-							swl.mChar.RPC_AddStatus("defDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("defDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 3:
-							swl.mChar.RPC_AddStatus("agiDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("agiDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 4:
-							swl.mChar.RPC_AddStatus("vitDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("vitDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 5:
-							swl.mChar.RPC_AddStatus("magDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("magDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 6:
-							swl.mChar.RPC_AddStatus("chaDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("chaDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 7:
-							swl.mChar.RPC_AddStatus("talDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("talDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						case 8:
-							swl.mChar.RPC_AddStatus("lckDown", 1, swf, UnityEngine.Mathf.FloorToInt(swk * 0.2f * swl.mChar.getBaseStat(swe + 8)), swl.mChar.ActorNr);
+							self_.mChar.RPC_AddStatus("lckDown", 1, statusTime, UnityEngine.Mathf.FloorToInt(sLv * 0.2f * self_.mChar.getBaseStat(debuffStat + 8)), self_.mChar.ActorNr);
 							break;
 						}
 					}
@@ -209,19 +209,19 @@ public partial class Cat : UnityEngine.MonoBehaviour
 				case 3:
 					// The hero is returned to standby only when this skill is still the current
 					// action, so a newer action is never overwritten.
-					if (swl.mChar.actionState == "attack" && swl.mChar.myCommand == "powerShuffle")
+					if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "powerShuffle")
 					{
-						swl.mChar.moveSpeed = 0f;
-						swl.mChar.actionState = "standby";
-						swl.mChar.actionTime = UnityEngine.Time.time;
-						swl.mChar.myCommand = "none";
+						self_.mChar.moveSpeed = 0f;
+						self_.mChar.actionState = "standby";
+						self_.mChar.actionTime = UnityEngine.Time.time;
+						self_.mChar.myCommand = "none";
 						// On remote copies the network interpolation targets are reset to the
 						// final pose, which stops the hero from sliding back toward stale data.
-						if (!swl.mChar.isMine)
+						if (!self_.mChar.isMine)
 						{
-							swl.mChar.nPosition = swl.transform_0.position;
-							swl.mChar.oPosition = swl.transform_0.position;
-							swl.mChar.nDirection = swl.transform_0.forward;
+							self_.mChar.nPosition = self_.transform_0.position;
+							self_.mChar.oPosition = self_.transform_0.position;
+							self_.mChar.nDirection = self_.transform_0.forward;
 						}
 					}
 					YieldDefault(1);
@@ -280,13 +280,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 					self_.animation.wrapMode = UnityEngine.WrapMode.Once;
 					self_.mChar.vMovement = self_.transform_0.forward;
 					self_.mChar.moveSpeed = 0f;
-					if (!self_.gameObject_12)
+					if (!self_.lifeGambleRingEffect)
 					{
-						self_.gameObject_12 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_ring", typeof(UnityEngine.GameObject));
+						self_.lifeGambleRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_ring", typeof(UnityEngine.GameObject));
 					}
-					if (self_.gameObject_12)
+					if (self_.lifeGambleRingEffect)
 					{
-						self_.mChar.createEffect(self_.gameObject_12, self_.transform_0.position, self_.transform_0.rotation);
+						self_.mChar.createEffect(self_.lifeGambleRingEffect, self_.transform_0.position, self_.transform_0.rotation);
 					}
 					else
 					{
@@ -298,13 +298,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_21)
+								if (!self_.lifeGambleVoice1)
 								{
-									self_.audioClip_21 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/lifeGamble1", typeof(UnityEngine.AudioClip));
+									self_.lifeGambleVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/lifeGamble1", typeof(UnityEngine.AudioClip));
 								}
-								if (self_.audioClip_21)
+								if (self_.lifeGambleVoice1)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_21, self_.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.lifeGambleVoice1, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -313,13 +313,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 							}
 							else
 							{
-								if (!self_.audioClip_22)
+								if (!self_.lifeGambleVoice2)
 								{
-									self_.audioClip_22 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/lifeGamble2", typeof(UnityEngine.AudioClip));
+									self_.lifeGambleVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/lifeGamble2", typeof(UnityEngine.AudioClip));
 								}
-								if (self_.audioClip_22)
+								if (self_.lifeGambleVoice2)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_22, self_.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.lifeGambleVoice2, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -442,13 +442,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 					self_.animation.wrapMode = UnityEngine.WrapMode.Once;
 					self_.mChar.vMovement = self_.transform_0.forward;
 					self_.mChar.moveSpeed = 0f;
-					if (!self_.gameObject_15)
+					if (!self_.skillGambleRingEffect)
 					{
-						self_.gameObject_15 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_ring", typeof(UnityEngine.GameObject));
+						self_.skillGambleRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_ring", typeof(UnityEngine.GameObject));
 					}
-					if (self_.gameObject_15)
+					if (self_.skillGambleRingEffect)
 					{
-						self_.mChar.createEffect(self_.gameObject_15, self_.transform_0.position, self_.transform_0.rotation);
+						self_.mChar.createEffect(self_.skillGambleRingEffect, self_.transform_0.position, self_.transform_0.rotation);
 					}
 					else
 					{
@@ -460,13 +460,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_23)
+								if (!self_.skillGambleVoice1)
 								{
-									self_.audioClip_23 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/skillGamble1", typeof(UnityEngine.AudioClip));
+									self_.skillGambleVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/skillGamble1", typeof(UnityEngine.AudioClip));
 								}
-								if (self_.audioClip_23)
+								if (self_.skillGambleVoice1)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_23, self_.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.skillGambleVoice1, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -475,13 +475,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 							}
 							else
 							{
-								if (!self_.audioClip_24)
+								if (!self_.skillGambleVoice2)
 								{
-									self_.audioClip_24 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/skillGamble2", typeof(UnityEngine.AudioClip));
+									self_.skillGambleVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/skillGamble2", typeof(UnityEngine.AudioClip));
 								}
-								if (self_.audioClip_24)
+								if (self_.skillGambleVoice2)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_24, self_.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.skillGambleVoice2, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -626,13 +626,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 					self_.animation.wrapMode = UnityEngine.WrapMode.Once;
 					self_.mChar.vMovement = self_.transform_0.forward;
 					self_.mChar.moveSpeed = 0f;
-					if (!self_.audioClip_25)
+					if (!self_.luckyDiceSound)
 					{
-						self_.audioClip_25 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/luckyDice", typeof(UnityEngine.AudioClip));
+						self_.luckyDiceSound = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/luckyDice", typeof(UnityEngine.AudioClip));
 					}
-					if (self_.audioClip_25)
+					if (self_.luckyDiceSound)
 					{
-						self_.audio.PlayOneShot(self_.audioClip_25);
+						self_.audio.PlayOneShot(self_.luckyDiceSound);
 					}
 					else
 					{
@@ -644,13 +644,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_26)
+								if (!self_.luckyDiceVoice1)
 								{
-									self_.audioClip_26 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyDice1", typeof(UnityEngine.AudioClip));
+									self_.luckyDiceVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyDice1", typeof(UnityEngine.AudioClip));
 								}
-								if (self_.audioClip_26)
+								if (self_.luckyDiceVoice1)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_26, self_.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.luckyDiceVoice1, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -659,13 +659,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 							}
 							else
 							{
-								if (!self_.audioClip_27)
+								if (!self_.luckyDiceVoice2)
 								{
-									self_.audioClip_27 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyDice2", typeof(UnityEngine.AudioClip));
+									self_.luckyDiceVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/luckyDice2", typeof(UnityEngine.AudioClip));
 								}
-								if (self_.audioClip_27)
+								if (self_.luckyDiceVoice2)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_27, self_.mChar.isMine ? 1f : 0.75f);
+									self_.audio.PlayOneShot(self_.luckyDiceVoice2, self_.mChar.isMine ? 1f : 0.75f);
 								}
 								else
 								{
@@ -690,13 +690,13 @@ public partial class Cat : UnityEngine.MonoBehaviour
 						partRenderer = (UnityEngine.MeshRenderer)hideParts[hideIndex];
 						partRenderer.enabled = false;
 					}
-					if (!self_.gameObject_19)
+					if (!self_.luckyDiceEffect)
 					{
-						self_.gameObject_19 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/luckyDice", typeof(UnityEngine.GameObject));
+						self_.luckyDiceEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/luckyDice", typeof(UnityEngine.GameObject));
 					}
-					if (self_.gameObject_19)
+					if (self_.luckyDiceEffect)
 					{
-						UnityEngine.Object.Instantiate(self_.gameObject_19, self_.transform_0.position, UnityEngine.Quaternion.identity);
+						UnityEngine.Object.Instantiate(self_.luckyDiceEffect, self_.transform_0.position, UnityEngine.Quaternion.identity);
 					}
 					else
 					{

@@ -22,19 +22,19 @@ public partial class Cat : MonoBehaviour
             if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_51)
-                        audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/heartRipper1", typeof(AudioClip));
-                    if (audioClip_51)
-                        audio.PlayOneShot(audioClip_51, mChar.isMine ? 1.0f : 0.75f);
+                    if (!heartRipperVoice1)
+                        heartRipperVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/heartRipper1", typeof(AudioClip));
+                    if (heartRipperVoice1)
+                        audio.PlayOneShot(heartRipperVoice1, mChar.isMine ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find  heartRipper1 voice");
                 }
                 else
                 {
-                    if (!audioClip_52)
-                        audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/heartRipper2", typeof(AudioClip));
-                    if (audioClip_52)
-                        audio.PlayOneShot(audioClip_52, mChar.isMine ? 1.0f : 0.75f);
+                    if (!heartRipperVoice2)
+                        heartRipperVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/heartRipper2", typeof(AudioClip));
+                    if (heartRipperVoice2)
+                        audio.PlayOneShot(heartRipperVoice2, mChar.isMine ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find  heartRipper2 voice");
                 }
@@ -118,10 +118,10 @@ public partial class Cat : MonoBehaviour
 
         // Negative speed moves the hero backward along vMovement while it keeps facing away.
         mChar.moveSpeed = -10;
-        if (!gameObject_39)
-            gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/reverseThrust", typeof(GameObject));
-        if (gameObject_39)
-            mChar.createEffect(gameObject_39, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
+        if (!reverseThrustEffect)
+            reverseThrustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/reverseThrust", typeof(GameObject));
+        if (reverseThrustEffect)
+            mChar.createEffect(reverseThrustEffect, transform.position, transform.rotation * Quaternion.Euler(270, 90, 0));
         else
             Debug.LogError("Cannot find reverseThrust Effect");
 
@@ -129,19 +129,19 @@ public partial class Cat : MonoBehaviour
             if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_46)
-                        audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/reverseThrust1", typeof(AudioClip));
-                    if (audioClip_46)
-                        audio.PlayOneShot(audioClip_46, mChar.isMine ? 1.0f : 0.75f);
+                    if (!reverseThrustVoice1)
+                        reverseThrustVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/reverseThrust1", typeof(AudioClip));
+                    if (reverseThrustVoice1)
+                        audio.PlayOneShot(reverseThrustVoice1, mChar.isMine ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find  reverseThrust1 voice");
                 }
                 else
                 {
-                    if (!audioClip_47)
-                        audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/reverseThrust2", typeof(AudioClip));
-                    if (audioClip_47)
-                        audio.PlayOneShot(audioClip_47, mChar.isMine ? 1.0f : 0.75f);
+                    if (!reverseThrustVoice2)
+                        reverseThrustVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/reverseThrust2", typeof(AudioClip));
+                    if (reverseThrustVoice2)
+                        audio.PlayOneShot(reverseThrustVoice2, mChar.isMine ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find  reverseThrust2 voice");
                 }
@@ -305,10 +305,10 @@ public partial class Cat : MonoBehaviour
         // teammates.
         if (mChar.isMine)
         {
-            if (!audioClip_48)
-                audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/backflip", typeof(AudioClip));
-            if (audioClip_48)
-                audio.PlayOneShot(audioClip_48);
+            if (!backflipSound)
+                backflipSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/backflip", typeof(AudioClip));
+            if (backflipSound)
+                audio.PlayOneShot(backflipSound);
             else
                 Debug.LogError("Cannot find backflip_fx sound");
         }
@@ -317,19 +317,19 @@ public partial class Cat : MonoBehaviour
             if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_49)
-                        audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/backflip1", typeof(AudioClip));
-                    if (audioClip_49)
-                        audio.PlayOneShot(audioClip_49, mChar.isMine ? 1.0f : 0.75f);
+                    if (!backflipVoice1)
+                        backflipVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/backflip1", typeof(AudioClip));
+                    if (backflipVoice1)
+                        audio.PlayOneShot(backflipVoice1, mChar.isMine ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find  backflip1 voice");
                 }
                 else
                 {
-                    if (!audioClip_50)
-                        audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/backflip2", typeof(AudioClip));
-                    if (audioClip_50)
-                        audio.PlayOneShot(audioClip_50, mChar.isMine ? 1.0f : 0.75f);
+                    if (!backflipVoice2)
+                        backflipVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/backflip2", typeof(AudioClip));
+                    if (backflipVoice2)
+                        audio.PlayOneShot(backflipVoice2, mChar.isMine ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find  backflip2 voice");
                 }

@@ -19,10 +19,10 @@ public partial class Cat : MonoBehaviour
         mChar.moveSpeed = 0.5f;
         // The effect is loaded once and then cached in the field. A missing asset is logged, and
         // the cast still goes on.
-        if (!(bool)gameObject_48)
-            gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/moonBlade", typeof(GameObject));
-        if ((bool)gameObject_48)
-            mChar.createEffect(gameObject_48, transform.position, transform.rotation);
+        if (!(bool)moonBladeEffect)
+            moonBladeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/moonBlade", typeof(GameObject));
+        if ((bool)moonBladeEffect)
+            mChar.createEffect(moonBladeEffect, transform.position, transform.rotation);
         else
             Debug.LogError("Cannot find moonBlade Effect");
         // A voice line plays for the owner. In game types above 4, it also plays for teammates
@@ -32,19 +32,19 @@ public partial class Cat : MonoBehaviour
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!(bool)audioClip_59)
-                    audioClip_59 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonBlade1", typeof(AudioClip));
-                if ((bool)audioClip_59)
-                    audio.PlayOneShot(audioClip_59, mChar.isMine ? 1.0f : 0.75f);
+                if (!(bool)moonBladeVoice1)
+                    moonBladeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonBlade1", typeof(AudioClip));
+                if ((bool)moonBladeVoice1)
+                    audio.PlayOneShot(moonBladeVoice1, mChar.isMine ? 1.0f : 0.75f);
                 else
                     Debug.LogError("Cannot find  moonBlade1 voice");
             }
             else
             {
-                if (!(bool)audioClip_60)
-                    audioClip_60 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonBlade2", typeof(AudioClip));
-                if ((bool)audioClip_60)
-                    audio.PlayOneShot(audioClip_60, mChar.isMine ? 1.0f : 0.75f);
+                if (!(bool)moonBladeVoice2)
+                    moonBladeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonBlade2", typeof(AudioClip));
+                if ((bool)moonBladeVoice2)
+                    audio.PlayOneShot(moonBladeVoice2, mChar.isMine ? 1.0f : 0.75f);
                 else
                     Debug.LogError("Cannot find  moonBlade2 voice");
             }
@@ -150,29 +150,29 @@ public partial class Cat : MonoBehaviour
         animation.wrapMode = WrapMode.Once;
         mChar.vMovement = transform.forward;
         mChar.moveSpeed = 0.5f;
-        if (!(bool)gameObject_49)
-            gameObject_49 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/moonStorm", typeof(GameObject));
-        if ((bool)gameObject_49)
-            mChar.createEffect(gameObject_49, transform.position, transform.rotation);
+        if (!(bool)moonStormEffect)
+            moonStormEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/moonStorm", typeof(GameObject));
+        if ((bool)moonStormEffect)
+            mChar.createEffect(moonStormEffect, transform.position, transform.rotation);
         else
             Debug.LogError("Cannot find moonStorm Effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!(bool)ifYrhtNcpa)
-                    ifYrhtNcpa = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonStorm1", typeof(AudioClip));
-                if ((bool)ifYrhtNcpa)
-                    audio.PlayOneShot(ifYrhtNcpa, mChar.isMine ? 1.0f : 0.75f);
+                if (!(bool)moonStormVoice1)
+                    moonStormVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonStorm1", typeof(AudioClip));
+                if ((bool)moonStormVoice1)
+                    audio.PlayOneShot(moonStormVoice1, mChar.isMine ? 1.0f : 0.75f);
                 else
                     Debug.LogError("Cannot find  moonStorm1 voice");
             }
             else
             {
-                if (!(bool)audioClip_61)
-                    audioClip_61 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonStorm2", typeof(AudioClip));
-                if ((bool)audioClip_61)
-                    audio.PlayOneShot(audioClip_61, mChar.isMine ? 1.0f : 0.75f);
+                if (!(bool)moonStormVoice2)
+                    moonStormVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/moonStorm2", typeof(AudioClip));
+                if ((bool)moonStormVoice2)
+                    audio.PlayOneShot(moonStormVoice2, mChar.isMine ? 1.0f : 0.75f);
                 else
                     Debug.LogError("Cannot find  moonStorm2 voice");
             }

@@ -7,41 +7,41 @@ public partial class Cat : MonoBehaviour
 {
     internal sealed partial class NAttack1Coroutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 srm;
-        internal Vector3 srn;
-        internal Cat sro;
+        internal Vector3 mPos;
+        internal Vector3 tDir;
+        internal Cat self_;
 
         public NAttack1Coroutine(Vector3 mPos, Vector3 tDir, Cat self_)
         {
-            srm = mPos;
-            srn = tDir;
-            sro = self_;
+            this.mPos = mPos;
+            this.tDir = tDir;
+            this.self_ = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new NAttack1Enumerator(srm, srn, sro);
+            return new NAttack1Enumerator(mPos, tDir, self_);
         }
 
         internal sealed partial class NAttack1Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal int srp;
-            internal UnityScript.Lang.Array srq;
-            internal int srr;
-            internal Vector3 srs;
-            internal int srt;
-            internal GameObject sru;
-            internal CharacterControl srv;
-            internal System.Collections.IEnumerator srw;
-            internal Vector3 srx;
-            internal Vector3 sry;
-            internal Cat srz;
+            internal int layerMask;
+            internal UnityScript.Lang.Array targets;
+            internal int damage;
+            internal Vector3 hitPoint;
+            internal int hiddenBladeDamage;
+            internal GameObject target;
+            internal CharacterControl targetControl;
+            internal System.Collections.IEnumerator targetEnumerator;
+            internal Vector3 mPos;
+            internal Vector3 tDir;
+            internal Cat self_;
 
             public NAttack1Enumerator(Vector3 mPos, Vector3 tDir, Cat self_)
             {
-                srx = mPos;
-                sry = tDir;
-                srz = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.self_ = self_;
             }
 
             public override bool MoveNext()
@@ -54,27 +54,27 @@ public partial class Cat : MonoBehaviour
                         // Every step after a wait checks the action state again, so if the attack
                         // is cancelled during a wait (by a stun or another command) the rest of
                         // the combo stops without dealing damage.
-                        if (srz.mChar.actionState != "attack")
+                        if (self_.mChar.actionState != "attack")
                             return false;
-                        if (!srz.gameObject_0)
-                            srz.gameObject_0 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
-                        if (srz.gameObject_0)
-                            Object.Instantiate(srz.gameObject_0, srz.transform_0.position + srz.transform_0.TransformDirection(-0.1f, 0f, -0.25f), srz.transform_0.rotation);
+                        if (!self_.nAttackDustEffect)
+                            self_.nAttackDustEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
+                        if (self_.nAttackDustEffect)
+                            Object.Instantiate(self_.nAttackDustEffect, self_.transform_0.position + self_.transform_0.TransformDirection(-0.1f, 0f, -0.25f), self_.transform_0.rotation);
                         else
                             Debug.LogError("Cannot find nAttack_dust Effect");
                         return Yield(3, new WaitForSeconds(0.1f));
                     case 3:
-                        if (srz.mChar.actionState != "attack")
+                        if (self_.mChar.actionState != "attack")
                             return false;
-                        srz.mChar.moveSpeed = 9f;
+                        self_.mChar.moveSpeed = 9f;
                         // The swing sound is heard by the owner always, and by everyone only in
                         // game types above eDuel.
-                        if (srz.mChar.isMine || Game.mGameType > EnumPVP.eDuel)
+                        if (self_.mChar.isMine || Game.mGameType > EnumPVP.eDuel)
                         {
-                            if (!srz.audioClip_0)
-                                srz.audioClip_0 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack1", typeof(AudioClip));
-                            if (srz.audioClip_0)
-                                srz.audio.PlayOneShot(srz.audioClip_0);
+                            if (!self_.nAttack1Sound)
+                                self_.nAttack1Sound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack1", typeof(AudioClip));
+                            if (self_.nAttack1Sound)
+                                self_.audio.PlayOneShot(self_.nAttack1Sound);
                             else
                                 Debug.LogError("Cannot find nAttack1_fx sound");
                         }
@@ -83,101 +83,101 @@ public partial class Cat : MonoBehaviour
                         // are taken as the original layer minus 7. Other players hear it at 0.75
                         // volume.
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
-                            if (srz.mChar.isMine || Game.mGameType > EnumPVP.eDuel && Game.mTeam == srz.mChar.mOriginalLayer - 7)
+                            if (self_.mChar.isMine || Game.mGameType > EnumPVP.eDuel && Game.mTeam == self_.mChar.mOriginalLayer - 7)
                             {
-                                if (!srz.audioClip_1)
-                                    srz.audioClip_1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack1", typeof(AudioClip));
-                                if (srz.audioClip_1)
-                                    srz.audio.PlayOneShot(srz.audioClip_1, !srz.mChar.isMine ? 0.75f : 1f);
+                                if (!self_.nAttack1Voice)
+                                    self_.nAttack1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack1", typeof(AudioClip));
+                                if (self_.nAttack1Voice)
+                                    self_.audio.PlayOneShot(self_.nAttack1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                 else
                                     Debug.LogError("Cannot find  nAttack1 voice");
                             }
                         return Yield(4, new WaitForSeconds(0.2f));
                     case 4:
-                        if (srz.mChar.actionState != "attack")
+                        if (self_.mChar.actionState != "attack")
                             return false;
-                        srz.mChar.moveSpeed = 0f;
+                        self_.mChar.moveSpeed = 0f;
                         // The mask takes 130816 (bits 8 to 16 set) and removes only this
                         // character's own layer bit, so targets on the other team layers stay in
                         // while allies on the same layer are skipped. This assumes the own layer
                         // lies within bits 8 to 16; otherwise the subtraction would clear or
                         // borrow unrelated bits.
-                        srp = 130816 - (1 << srz.gameObject.layer);
-                        srq = null;
+                        layerMask = 130816 - (1 << self_.gameObject.layer);
+                        targets = null;
                         // The base strike deals half of atk, truncated toward zero, so atk 41
                         // gives 20.
-                        srr = (int) (0.5f * srz.mChar.atk);
-                        srs = new Vector3();
+                        damage = (int) (0.5f * self_.mChar.atk);
+                        hitPoint = new Vector3();
                         // Only the owning client searches for targets and deals damage. Other
                         // clients run the same timing for animation and sound only and learn about
                         // hits through the ActionEvent calls.
-                        if (srz.mChar.isMine)
+                        if (self_.mChar.isMine)
                         {
                             // The box starts one rangeMod behind the character and points forward,
                             // so targets overlapping the cat's back are still caught. Every size
                             // scales with rangeMod.
-                            srq = Damage.FindRecTarget(srz.transform_0.position - srz.mChar.rangeMod * srz.transform_0.forward, srz.transform_0.forward, 1f * srz.mChar.rangeMod, 1f * srz.mChar.rangeMod, 3f * srz.mChar.rangeMod, 2f * srz.mChar.rangeMod, srp);
+                            targets = Damage.FindRecTarget(self_.transform_0.position - self_.mChar.rangeMod * self_.transform_0.forward, self_.transform_0.forward, 1f * self_.mChar.rangeMod, 1f * self_.mChar.rangeMod, 3f * self_.mChar.rangeMod, 2f * self_.mChar.rangeMod, layerMask);
                             // With weapon w_cat59 the base damage is cut to three quarters, for
                             // example atk 40 gives 20 and then floor(15.0) = 15, but each normal
                             // hit below grants one extra skill point to make up for it.
-                            if (srz.mChar.weapon == "w_cat59")
-                                srr = Mathf.FloorToInt(0.75f * (srr));
-                            srt = srz.getHiddenBladeDmg();
-                            srw = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(srq);
-                            while (srw.MoveNext())
+                            if (self_.mChar.weapon == "w_cat59")
+                                damage = Mathf.FloorToInt(0.75f * (damage));
+                            hiddenBladeDamage = self_.getHiddenBladeDmg();
+                            targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+                            while (targetEnumerator.MoveNext())
                             {
-                                sru = (GameObject) Boo.Lang.Runtime.RuntimeServices.Coerce(srw.Current, typeof(GameObject));
-                                srv = (CharacterControl) sru.GetComponent(typeof(CharacterControl));
-                                UnityScript.Lang.UnityRuntimeServices.Update(srw, sru);
-                                if (srv)
+                                target = (GameObject) Boo.Lang.Runtime.RuntimeServices.Coerce(targetEnumerator.Current, typeof(GameObject));
+                                targetControl = (CharacterControl) target.GetComponent(typeof(CharacterControl));
+                                UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
+                                if (targetControl)
                                 {
                                     // Structures, the Buiten1 to Buiten4 types and ManaVortex
                                     // never take hidden-blade damage, and neither does anything
                                     // when getHiddenBladeDmg returns 0. Those targets fall through
                                     // to the normal hit below instead.
-                                    if (srv.Race != eRace.Structure && srt != 0 && srv.Type != "Buiten1" && srv.Type != "Buiten2" && srv.Type != "Buiten3" && srv.Type != "Buiten4" && srv.Type != "ManaVortex")
-                                        if (!(Quaternion.Angle(srz.transform_0.rotation, sru.transform.rotation) >= 45 + (!srz.mChar.hasSkill(SkillID.HiddenFocus) ? 0 : 30)))
+                                    if (targetControl.Race != eRace.Structure && hiddenBladeDamage != 0 && targetControl.Type != "Buiten1" && targetControl.Type != "Buiten2" && targetControl.Type != "Buiten3" && targetControl.Type != "Buiten4" && targetControl.Type != "ManaVortex")
+                                        if (!(Quaternion.Angle(self_.transform_0.rotation, target.transform.rotation) >= 45 + (!self_.mChar.hasSkill(SkillID.HiddenFocus) ? 0 : 30)))
                                         {
                                             // When hit returns 0 the target was not damaged, so
                                             // the loop skips the effects, skill point and wound
                                             // and also skips the normal-attack fallback for that
                                             // target.
-                                            if (srz.mChar.hit(SkillID.HiddenBlade, sru, srr + srt, 1, 0, 0.5f * srz.transform_0.forward) == 0)
+                                            if (self_.mChar.hit(SkillID.HiddenBlade, target, damage + hiddenBladeDamage, 1, 0, 0.5f * self_.transform_0.forward) == 0)
                                             {
                                                 continue;
                                             }
                                             // The effect position uses the target's flattened
                                             // bounds centre, raised to one unit above the
                                             // attacker's own height instead of the target's.
-                                            srs = Math.vFlat(sru.collider.bounds.center) + new Vector3(0f, srz.transform.position.y + 1f, 0f);
-                                            UnityScript.Lang.UnityRuntimeServices.Update(srw, sru);
+                                            hitPoint = Math.vFlat(target.collider.bounds.center) + new Vector3(0f, self_.transform.position.y + 1f, 0f);
+                                            UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                                             // The hit effect is played locally right away and then
                                             // sent to other players only when a Photon client
                                             // exists, so offline play still shows it.
-                                            srz.RPC_hiddenBlade_hit(srs, srz.transform_0.forward, 0);
+                                            self_.RPC_hiddenBlade_hit(hitPoint, self_.transform_0.forward, 0);
                                             if (PhotonClient.IsInitialized())
-                                                srz.ActionEvent("RPC_hiddenBlade_hit", srs, srz.transform_0.forward, 0);
-                                            srz.mChar.sp += 1;
-                                            if (srz.gameObject == Game.mPlayer)
+                                                self_.ActionEvent("RPC_hiddenBlade_hit", hitPoint, self_.transform_0.forward, 0);
+                                            self_.mChar.sp += 1;
+                                            if (self_.gameObject == Game.mPlayer)
                                                 ((Component) Camera.main).SendMessage("newGameMessage", "HiddenBlade!");
-                                            srz.OpenWound(sru);
-                                            UnityScript.Lang.UnityRuntimeServices.Update(srw, sru);
+                                            self_.OpenWound(target);
+                                            UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                                             continue;
                                         }
-                                    if (srz.mChar.hit(SkillID.NormalAttack, sru, srz.getCritPlus(srr), 1, 0, 0.5f * srz.transform_0.forward) != 0)
+                                    if (self_.mChar.hit(SkillID.NormalAttack, target, self_.getCritPlus(damage), 1, 0, 0.5f * self_.transform_0.forward) != 0)
                                     {
-                                        srs = Math.vFlat(sru.collider.bounds.center) + new Vector3(0f, srz.transform.position.y + 1f, 0f);
-                                        UnityScript.Lang.UnityRuntimeServices.Update(srw, sru);
-                                        srz.RPC_nAttack_hit(srs, srz.transform_0.forward, 0);
+                                        hitPoint = Math.vFlat(target.collider.bounds.center) + new Vector3(0f, self_.transform.position.y + 1f, 0f);
+                                        UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
+                                        self_.RPC_nAttack_hit(hitPoint, self_.transform_0.forward, 0);
                                         if (PhotonClient.IsInitialized())
-                                            srz.ActionEvent("RPC_nAttack_hit", srs, srz.transform_0.forward, 0);
-                                        srz.StartCoroutine_Auto(srz.onNormalAttackHit(sru));
-                                        UnityScript.Lang.UnityRuntimeServices.Update(srw, sru);
-                                        srz.mChar.sp += 1;
-                                        if (srz.mChar.weapon == "w_cat59")
-                                            srz.mChar.sp += 1;
-                                        srz.OpenWound(sru);
-                                        UnityScript.Lang.UnityRuntimeServices.Update(srw, sru);
+                                            self_.ActionEvent("RPC_nAttack_hit", hitPoint, self_.transform_0.forward, 0);
+                                        self_.StartCoroutine_Auto(self_.onNormalAttackHit(target));
+                                        UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
+                                        self_.mChar.sp += 1;
+                                        if (self_.mChar.weapon == "w_cat59")
+                                            self_.mChar.sp += 1;
+                                        self_.OpenWound(target);
+                                        UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                                     }
                                 }
                             }
@@ -187,19 +187,19 @@ public partial class Cat : MonoBehaviour
                         // The state is only reset if this same attack still owns it. A follow-up
                         // command such as nAttack2 may already have taken over the attack state,
                         // and it must not be cleared here.
-                        if (srz.mChar.actionState == "attack" && srz.mChar.myCommand == "nAttack1")
+                        if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "nAttack1")
                         {
-                            srz.mChar.actionState = "standby";
-                            srz.mChar.actionTime = Time.time;
-                            srz.mChar.myCommand = "none";
+                            self_.mChar.actionState = "standby";
+                            self_.mChar.actionTime = Time.time;
+                            self_.mChar.myCommand = "none";
                             // Remote copies take their current pose as the new network target so
                             // that interpolation does not pull them back to where the attack
                             // started.
-                            if (!srz.mChar.isMine)
+                            if (!self_.mChar.isMine)
                             {
-                                srz.mChar.nPosition = srz.transform_0.position;
-                                srz.mChar.oPosition = srz.transform_0.position;
-                                srz.mChar.nDirection = srz.transform_0.forward;
+                                self_.mChar.nPosition = self_.transform_0.position;
+                                self_.mChar.oPosition = self_.transform_0.position;
+                                self_.mChar.nDirection = self_.transform_0.forward;
                             }
                         }
                         // The generator is marked finished at state 1, so any later MoveNext
@@ -210,18 +210,18 @@ public partial class Cat : MonoBehaviour
                         // Entry step: the attack state is claimed, the character snaps to the sent
                         // position, turns along the flattened direction and starts a slow lunge.
                         // The 1.5 s timeout bounds how long the attack can hold the state.
-                        srz.mChar.actionState = "attack";
-                        srz.mChar.actionTime = Time.time;
-                        srz.mChar.myCommand = "nAttack1";
+                        self_.mChar.actionState = "attack";
+                        self_.mChar.actionTime = Time.time;
+                        self_.mChar.myCommand = "nAttack1";
                         // The position is overwritten with the given value so remote copies start
                         // the strike from the same spot as the owner.
-                        srz.mChar.addTimeOut("nAttack", 1.5f);
-                        srz.transform_0.position = srx;
-                        srz.transform_0.LookAt(srx + Math.vFlat(sry));
-                        srz.PlayAnimation("nAttack1", 0f);
-                        srz.animation.wrapMode = WrapMode.Once;
-                        srz.mChar.vMovement = srz.transform_0.forward;
-                        srz.mChar.moveSpeed = 3f;
+                        self_.mChar.addTimeOut("nAttack", 1.5f);
+                        self_.transform_0.position = mPos;
+                        self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self_.PlayAnimation("nAttack1", 0f);
+                        self_.animation.wrapMode = WrapMode.Once;
+                        self_.mChar.vMovement = self_.transform_0.forward;
+                        self_.mChar.moveSpeed = 3f;
                         return Yield(2, new WaitForSeconds(0.1f));
                 }
             }
@@ -288,10 +288,10 @@ public partial class Cat : MonoBehaviour
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                             if (owner.mChar.isMine || Game.mGameType > EnumPVP.eDuel && Game.mTeam == owner.mChar.mOriginalLayer - 7)
                             {
-                                if (!owner.audioClip_3)
-                                    owner.audioClip_3 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack2", typeof(AudioClip));
-                                if (owner.audioClip_3)
-                                    owner.audio.PlayOneShot(owner.audioClip_3, !owner.mChar.isMine ? 0.75f : 1f);
+                                if (!owner.nAttack2Voice)
+                                    owner.nAttack2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack2", typeof(AudioClip));
+                                if (owner.nAttack2Voice)
+                                    owner.audio.PlayOneShot(owner.nAttack2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                 else
                                     Debug.LogError("Cannot find nAttack2 voice");
                             }
@@ -300,18 +300,18 @@ public partial class Cat : MonoBehaviour
                         if (owner.mChar.actionState != "attack")
                             return false;
                         owner.mChar.moveSpeed = 7f;
-                        if (!owner.gameObject_0)
-                            owner.gameObject_0 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
-                        if (owner.gameObject_0)
-                            Object.Instantiate(owner.gameObject_0, owner.transform_0.position + owner.transform_0.TransformDirection(-0.4f, 0f, 0f), owner.transform_0.rotation);
+                        if (!owner.nAttackDustEffect)
+                            owner.nAttackDustEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
+                        if (owner.nAttackDustEffect)
+                            Object.Instantiate(owner.nAttackDustEffect, owner.transform_0.position + owner.transform_0.TransformDirection(-0.4f, 0f, 0f), owner.transform_0.rotation);
                         else
                             Debug.LogError("Cannot find nAttack_dust Effect");
                         if (owner.mChar.isMine || Game.mGameType > EnumPVP.eDuel)
                         {
-                            if (!owner.audioClip_2)
-                                owner.audioClip_2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack2", typeof(AudioClip));
-                            if (owner.audioClip_2)
-                                owner.audio.PlayOneShot(owner.audioClip_2);
+                            if (!owner.nAttack2Sound)
+                                owner.nAttack2Sound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack2", typeof(AudioClip));
+                            if (owner.nAttack2Sound)
+                                owner.audio.PlayOneShot(owner.nAttack2Sound);
                             else
                                 Debug.LogError("Cannot find nAttack2_fx sound");
                         }
@@ -412,40 +412,40 @@ public partial class Cat : MonoBehaviour
     [Serializable]
     internal sealed partial class NAttack3Coroutine : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 ssm;
-        internal Cat ssn;
+        internal Vector3 tDir;
+        internal Cat self_;
 
         public NAttack3Coroutine(Vector3 tDir, Cat self_)
         {
-            ssm = tDir;
-            ssn = self_;
+            this.tDir = tDir;
+            this.self_ = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new NAttack3Enumerator(ssm, ssn);
+            return new NAttack3Enumerator(tDir, self_);
         }
 
         [Serializable]
         internal sealed partial class NAttack3Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal int sso;
-            internal UnityScript.Lang.Array ssp;
-            internal CharacterControl ssq;
-            internal int ssr;
-            internal Vector3 sss;
-            internal int sst;
-            internal GameObject ssu;
-            internal System.Collections.IEnumerator ssv;
-            internal GameObject ssw;
-            internal System.Collections.IEnumerator ssx;
-            internal Vector3 ssy;
-            internal Cat ssz;
+            internal int layerMask;
+            internal UnityScript.Lang.Array targets;
+            internal CharacterControl targetControl;
+            internal int damage;
+            internal Vector3 hitPoint;
+            internal int hiddenBladeDamage;
+            internal GameObject firstTarget;
+            internal System.Collections.IEnumerator firstEnumerator;
+            internal GameObject secondTarget;
+            internal System.Collections.IEnumerator secondEnumerator;
+            internal Vector3 tDir;
+            internal Cat self_;
 
             public NAttack3Enumerator(Vector3 tDir, Cat self_)
             {
-                ssy = tDir;
-                ssz = self_;
+                this.tDir = tDir;
+                this.self_ = self_;
             }
         }
     }

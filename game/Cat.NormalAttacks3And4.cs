@@ -23,48 +23,48 @@ public partial class Cat : MonoBehaviour
                         // These fields are set before the first wait so the character counts as
                         // attacking while the start is delayed. The closing step uses myCommand to
                         // tell whether a newer command replaced this one.
-                        ssz.mChar.actionState = "attack";
-                        ssz.mChar.myCommand = "nAttack3";
+                        self_.mChar.actionState = "attack";
+                        self_.mChar.myCommand = "nAttack3";
                         // The wait lasts until 1.2 s after actionTime, not 1.2 s from now. For
                         // example, with actionTime 10.0 and Time.time 10.5 the wait is 0.7 s. A
                         // result of zero or less resumes on the next frame.
-                        return Yield(2, new WaitForSeconds(ssz.mChar.actionTime - Time.time + 1.2f));
+                        return Yield(2, new WaitForSeconds(self_.mChar.actionTime - Time.time + 1.2f));
                     }
                     case 2:
                     {
-                        if (ssz.mChar.actionState != "attack")
+                        if (self_.mChar.actionState != "attack")
                         {
                             return false;
                         }
-                        ssz.PlayAnimation("nAttack3", 0f);
-                        ssz.GetComponent<Animation>().wrapMode = WrapMode.Once;
+                        self_.PlayAnimation("nAttack3", 0f);
+                        self_.GetComponent<Animation>().wrapMode = WrapMode.Once;
                         // The 1.5 s "nAttack" timeout is registered when the animation starts, not
                         // when the hits land.
-                        ssz.mChar.addTimeOut("nAttack", 1.5f);
+                        self_.mChar.addTimeOut("nAttack", 1.5f);
                         // A zero vector means no direction was given, so the current facing is
                         // kept. LookAt with a zero offset would have no target point to face.
-                        if (ssy != Vector3.zero)
+                        if (tDir != Vector3.zero)
                         {
-                            ssz.transform_0.LookAt(ssz.transform_0.position + ssy);
-                            ssz.mChar.vMovement = ssz.transform_0.forward;
+                            self_.transform_0.LookAt(self_.transform_0.position + tDir);
+                            self_.mChar.vMovement = self_.transform_0.forward;
                         }
                         // The voice plays only when the "pvoice" preference is nonzero, and it
                         // defaults to on when unset. It is then heard by the owner and, when the
                         // game type is above 4, by players whose team equals mOriginalLayer - 7.
-                        if ((PlayerPrefs.GetInt("pvoice", 1) != 0) && (ssz.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (ssz.mChar.mOriginalLayer - 7)))))
+                        if ((PlayerPrefs.GetInt("pvoice", 1) != 0) && (self_.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (self_.mChar.mOriginalLayer - 7)))))
                         {
                             // The clip is loaded once and cached in the field. A failed load
                             // leaves the field empty, so the load is tried again on the next
                             // swing.
-                            if (!(bool)ssz.audioClip_5)
+                            if (!(bool)self_.nAttack3Voice)
                             {
-                                ssz.audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack3", typeof(AudioClip));
+                                self_.nAttack3Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack3", typeof(AudioClip));
                             }
-                            if ((bool)ssz.audioClip_5)
+                            if ((bool)self_.nAttack3Voice)
                             {
                                 // Other players' voices play at 0.75 volume, and the owner's own
                                 // voice plays at full volume.
-                                ssz.GetComponent<AudioSource>().PlayOneShot(ssz.audioClip_5, !ssz.mChar.isMine ? 0.75f : 1f);
+                                self_.GetComponent<AudioSource>().PlayOneShot(self_.nAttack3Voice, !self_.mChar.isMine ? 0.75f : 1f);
                             }
                             else
                             {
@@ -75,25 +75,25 @@ public partial class Cat : MonoBehaviour
                     }
                     case 3:
                     {
-                        if (ssz.mChar.actionState != "attack")
+                        if (self_.mChar.actionState != "attack")
                         {
                             return false;
                         }
                         // Lunge speed during the strike. It is set back to 0 at the second hit
                         // step.
-                        ssz.mChar.moveSpeed = 4f;
+                        self_.mChar.moveSpeed = 4f;
                         // The strike sound has a looser rule than the voice: it plays for the
                         // owner, or for everyone when the game type is above 4, with no team or
                         // preference check.
-                        if (ssz.mChar.isMine || (Game.mGameType > 4))
+                        if (self_.mChar.isMine || (Game.mGameType > 4))
                         {
-                            if (!(bool)ssz.audioClip_4)
+                            if (!(bool)self_.nAttack3Sound)
                             {
-                                ssz.audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack3", typeof(AudioClip));
+                                self_.nAttack3Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack3", typeof(AudioClip));
                             }
-                            if ((bool)ssz.audioClip_4)
+                            if ((bool)self_.nAttack3Sound)
                             {
-                                ssz.GetComponent<AudioSource>().PlayOneShot(ssz.audioClip_4);
+                                self_.GetComponent<AudioSource>().PlayOneShot(self_.nAttack3Sound);
                             }
                             else
                             {
@@ -104,71 +104,71 @@ public partial class Cat : MonoBehaviour
                     }
                     case 4:
                     {
-                        if (ssz.mChar.actionState != "attack")
+                        if (self_.mChar.actionState != "attack")
                         {
                             return false;
                         }
                         // Subtracting the caster's own layer bit removes that layer from the
                         // search. This is only the same as clearing the bit while that bit is one
                         // of the mask's bits.
-                        sso = 130816 - (1 << ssz.gameObject.layer);
-                        ssp = null;
-                        ssq = null;
+                        layerMask = 130816 - (1 << self_.gameObject.layer);
+                        targets = null;
+                        targetControl = null;
                         // First hit damage. For example, atk 100 gives (int)30, and with weapon
                         // "w_cat59" it becomes FloorToInt(22.5) = 22.
-                        ssr = (int)(0.3f * ssz.mChar.atk);
-                        sss = new Vector3();
+                        damage = (int)(0.3f * self_.mChar.atk);
+                        hitPoint = new Vector3();
                         // Taken once here and reused by the later hit step. Zero turns off the
                         // from-behind bonus for the whole swing.
-                        sst = ssz.getHiddenBladeDmg();
+                        hiddenBladeDamage = self_.getHiddenBladeDmg();
                         // Only the owning client searches for targets and deals damage. Other
                         // clients only play the animation and sounds and receive the hit effects
                         // through ActionEvent.
-                        if (ssz.mChar.isMine)
+                        if (self_.mChar.isMine)
                         {
                             // The box search starts one rangeMod behind the caster along its
                             // forward axis, so targets very close behind or overlapping the caster
                             // can still be found. Every size scales with rangeMod.
-                            ssp = Damage.FindRecTarget(ssz.transform_0.position - (ssz.mChar.rangeMod * ssz.transform_0.forward), ssz.transform_0.forward, (1f * ssz.mChar.rangeMod), (1f * ssz.mChar.rangeMod), (3f * ssz.mChar.rangeMod), (2f * ssz.mChar.rangeMod), sso);
-                            if (ssz.mChar.weapon == "w_cat59")
+                            targets = Damage.FindRecTarget(self_.transform_0.position - (self_.mChar.rangeMod * self_.transform_0.forward), self_.transform_0.forward, (1f * self_.mChar.rangeMod), (1f * self_.mChar.rangeMod), (3f * self_.mChar.rangeMod), (2f * self_.mChar.rangeMod), layerMask);
+                            if (self_.mChar.weapon == "w_cat59")
                             {
-                                ssr = Mathf.FloorToInt(0.75f * ssr);
+                                damage = Mathf.FloorToInt(0.75f * damage);
                             }
-                            ssv = UnityRuntimeServices.GetEnumerator(ssp);
-                            while (ssv.MoveNext())
+                            firstEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+                            while (firstEnumerator.MoveNext())
                             {
-                                object current = ssv.Current;
+                                object current = firstEnumerator.Current;
                                 // The search result is untyped, so each element is coerced to
                                 // GameObject before the cast.
                                 if (!(current is GameObject))
                                 {
                                     current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
                                 }
-                                ssu = (GameObject)current;
-                                ssq = (CharacterControl)ssu.GetComponent(typeof(CharacterControl));
+                                firstTarget = (GameObject)current;
+                                targetControl = (CharacterControl)firstTarget.GetComponent(typeof(CharacterControl));
                                 // Writes the loop variable back into the enumerator, as the
                                 // UnityScript runtime expects. Each of these calls follows a use
                                 // of the current element and is kept in step with it.
-                                UnityRuntimeServices.Update(ssv, ssu);
+                                UnityRuntimeServices.Update(firstEnumerator, firstTarget);
                                 // Objects without a CharacterControl are skipped. They take no
                                 // damage, give no skill points and get no wound.
-                                if ((bool)ssq)
+                                if ((bool)targetControl)
                                 {
                                     // Structures never get the from-behind bonus, and neither does
                                     // anything when the bonus damage is zero.
-                                    if (ssq.Race != eRace.Structure && sst != 0)
+                                    if (targetControl.Race != eRace.Structure && hiddenBladeDamage != 0)
                                     {
                                         // When the two rotations differ by less than 45 degrees
                                         // (75 with skill 433), the caster and the target face
                                         // almost the same way, so the caster is striking from
                                         // behind.
-                                        if (Quaternion.Angle(ssz.transform_0.rotation, ssu.transform.rotation) < (45 + (!ssz.mChar.hasSkill(433) ? 0 : 30)))
+                                        if (Quaternion.Angle(self_.transform_0.rotation, firstTarget.transform.rotation) < (45 + (!self_.mChar.hasSkill(433) ? 0 : 30)))
                                         {
                                             // The from-behind hit adds the bonus to the base
                                             // damage and skips getCritPlus. If hit returns 0, the
                                             // target gets neither this hit nor the normal hit,
                                             // because the loop continues.
-                                            if (ssz.mChar.hit(333, ssu, ssr + sst, 1, 0, 0.3f * ssz.transform_0.forward) == 0)
+                                            if (self_.mChar.hit(333, firstTarget, damage + hiddenBladeDamage, 1, 0, 0.3f * self_.transform_0.forward) == 0)
                                             {
                                                 continue;
                                             }
@@ -176,27 +176,27 @@ public partial class Cat : MonoBehaviour
                                             // collider centre, lifted to the caster's height plus
                                             // 1.2. The second hit uses 0.8, so the two effects
                                             // appear at different heights.
-                                            sss = (Math.vFlat(ssu.GetComponent<Collider>().bounds.center) + new Vector3(0f, ssz.transform.position.y + 1.2f, 0f));
-                                            UnityRuntimeServices.Update(ssv, ssu);
+                                            hitPoint = (Math.vFlat(firstTarget.GetComponent<Collider>().bounds.center) + new Vector3(0f, self_.transform.position.y + 1.2f, 0f));
+                                            UnityRuntimeServices.Update(firstEnumerator, firstTarget);
                                             // The effect is played locally first and then sent to
                                             // the other clients only when Photon is initialized,
                                             // so offline play still shows it.
-                                            ssz.RPC_hiddenBlade_hit(sss, ssz.transform_0.forward, 0);
+                                            self_.RPC_hiddenBlade_hit(hitPoint, self_.transform_0.forward, 0);
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ssz.ActionEvent("RPC_hiddenBlade_hit", sss, ssz.transform_0.forward, 0);
+                                                self_.ActionEvent("RPC_hiddenBlade_hit", hitPoint, self_.transform_0.forward, 0);
                                             }
                                             // A from-behind hit gives 1 skill point whatever the
                                             // weapon. A normal hit gives 2 with "w_cat59".
-                                            ssz.mChar.sp = ssz.mChar.sp + 1;
-                                            if (ssz.gameObject == Game.mPlayer)
+                                            self_.mChar.sp = self_.mChar.sp + 1;
+                                            if (self_.gameObject == Game.mPlayer)
                                             {
                                                 // The on-screen message is shown only on the local
                                                 // player's own hero.
                                                 Camera.main.SendMessage("newGameMessage", "HiddenBlade!");
                                             }
-                                            ssz.OpenWound(ssu);
-                                            UnityRuntimeServices.Update(ssv, ssu);
+                                            self_.OpenWound(firstTarget);
+                                            UnityRuntimeServices.Update(firstEnumerator, firstTarget);
                                             // Skips the normal hit so one target is never struck
                                             // twice in the same step.
                                             continue;
@@ -204,26 +204,26 @@ public partial class Cat : MonoBehaviour
                                     }
                                     // A normal hit goes through getCritPlus. Effects, skill points
                                     // and the wound come only when hit returns nonzero.
-                                    if (ssz.mChar.hit(3, ssu, ssz.getCritPlus(ssr), 1, 0, 0.3f * ssz.transform_0.forward) != 0)
+                                    if (self_.mChar.hit(3, firstTarget, self_.getCritPlus(damage), 1, 0, 0.3f * self_.transform_0.forward) != 0)
                                     {
-                                        sss = (Math.vFlat(ssu.GetComponent<Collider>().bounds.center) + new Vector3(0f, ssz.transform.position.y + 1.2f, 0f));
-                                        UnityRuntimeServices.Update(ssv, ssu);
-                                        ssz.RPC_nAttack_hit(sss, ssz.transform_0.forward, 0);
+                                        hitPoint = (Math.vFlat(firstTarget.GetComponent<Collider>().bounds.center) + new Vector3(0f, self_.transform.position.y + 1.2f, 0f));
+                                        UnityRuntimeServices.Update(firstEnumerator, firstTarget);
+                                        self_.RPC_nAttack_hit(hitPoint, self_.transform_0.forward, 0);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ssz.ActionEvent("RPC_nAttack_hit", sss, ssz.transform_0.forward, 0);
+                                            self_.ActionEvent("RPC_nAttack_hit", hitPoint, self_.transform_0.forward, 0);
                                         }
                                         // The follow-up coroutine runs on the Cat component, so it
                                         // can outlive this attack coroutine.
-                                        ssz.StartCoroutine_Auto(ssz.onNormalAttackHit(ssu));
-                                        UnityRuntimeServices.Update(ssv, ssu);
-                                        ssz.mChar.sp = ssz.mChar.sp + 1;
-                                        if (ssz.mChar.weapon == "w_cat59")
+                                        self_.StartCoroutine_Auto(self_.onNormalAttackHit(firstTarget));
+                                        UnityRuntimeServices.Update(firstEnumerator, firstTarget);
+                                        self_.mChar.sp = self_.mChar.sp + 1;
+                                        if (self_.mChar.weapon == "w_cat59")
                                         {
-                                            ssz.mChar.sp = ssz.mChar.sp + 1;
+                                            self_.mChar.sp = self_.mChar.sp + 1;
                                         }
-                                        ssz.OpenWound(ssu);
-                                        UnityRuntimeServices.Update(ssv, ssu);
+                                        self_.OpenWound(firstTarget);
+                                        UnityRuntimeServices.Update(firstEnumerator, firstTarget);
                                     }
                                 }
                             }
@@ -233,81 +233,81 @@ public partial class Cat : MonoBehaviour
                     }
                     case 5:
                     {
-                        if (ssz.mChar.actionState != "attack")
+                        if (self_.mChar.actionState != "attack")
                         {
                             return false;
                         }
                         // Stopping here ends the lunge before the second hit.
-                        ssz.mChar.moveSpeed = 0f;
-                        if (ssz.mChar.isMine)
+                        self_.mChar.moveSpeed = 0f;
+                        if (self_.mChar.isMine)
                         {
                             // Second hit damage, reusing the mask and bonus from the first step.
                             // For example, atk 100 gives 40, and with "w_cat59" it becomes 30.
-                            ssr = (int)(0.4f * ssz.mChar.atk);
+                            damage = (int)(0.4f * self_.mChar.atk);
                             // The area is searched again, so a target can be struck by both hits,
                             // and targets that moved in or out between the steps are counted
                             // again.
-                            ssp = Damage.FindRecTarget(ssz.transform_0.position - (ssz.mChar.rangeMod * ssz.transform_0.forward), ssz.transform_0.forward, (1f * ssz.mChar.rangeMod), (1f * ssz.mChar.rangeMod), (3f * ssz.mChar.rangeMod), (2f * ssz.mChar.rangeMod), sso);
-                            if (ssz.mChar.weapon == "w_cat59")
+                            targets = Damage.FindRecTarget(self_.transform_0.position - (self_.mChar.rangeMod * self_.transform_0.forward), self_.transform_0.forward, (1f * self_.mChar.rangeMod), (1f * self_.mChar.rangeMod), (3f * self_.mChar.rangeMod), (2f * self_.mChar.rangeMod), layerMask);
+                            if (self_.mChar.weapon == "w_cat59")
                             {
-                                ssr = Mathf.FloorToInt(0.75f * ssr);
+                                damage = Mathf.FloorToInt(0.75f * damage);
                             }
-                            ssx = UnityRuntimeServices.GetEnumerator(ssp);
-                            while (ssx.MoveNext())
+                            secondEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+                            while (secondEnumerator.MoveNext())
                             {
-                                object current = ssx.Current;
+                                object current = secondEnumerator.Current;
                                 if (!(current is GameObject))
                                 {
                                     current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
                                 }
-                                ssw = (GameObject)current;
-                                ssq = (CharacterControl)ssw.GetComponent(typeof(CharacterControl));
-                                UnityRuntimeServices.Update(ssx, ssw);
-                                if ((bool)ssq)
+                                secondTarget = (GameObject)current;
+                                targetControl = (CharacterControl)secondTarget.GetComponent(typeof(CharacterControl));
+                                UnityRuntimeServices.Update(secondEnumerator, secondTarget);
+                                if ((bool)targetControl)
                                 {
-                                    if (ssq.Race != eRace.Structure && sst != 0)
+                                    if (targetControl.Race != eRace.Structure && hiddenBladeDamage != 0)
                                     {
-                                        if (Quaternion.Angle(ssz.transform_0.rotation, ssw.transform.rotation) < (45 + (!ssz.mChar.hasSkill(433) ? 0 : 30)))
+                                        if (Quaternion.Angle(self_.transform_0.rotation, secondTarget.transform.rotation) < (45 + (!self_.mChar.hasSkill(433) ? 0 : 30)))
                                         {
-                                            if (ssz.mChar.hit(333, ssw, ssr + sst, 1, 0, 0.3f * ssz.transform_0.forward) == 0)
+                                            if (self_.mChar.hit(333, secondTarget, damage + hiddenBladeDamage, 1, 0, 0.3f * self_.transform_0.forward) == 0)
                                             {
                                                 continue;
                                             }
-                                            sss = (Math.vFlat(ssw.GetComponent<Collider>().bounds.center) + new Vector3(0f, ssz.transform.position.y + 0.8f, 0f));
-                                            UnityRuntimeServices.Update(ssx, ssw);
-                                            ssz.RPC_hiddenBlade_hit(sss, ssz.transform_0.forward, 0);
+                                            hitPoint = (Math.vFlat(secondTarget.GetComponent<Collider>().bounds.center) + new Vector3(0f, self_.transform.position.y + 0.8f, 0f));
+                                            UnityRuntimeServices.Update(secondEnumerator, secondTarget);
+                                            self_.RPC_hiddenBlade_hit(hitPoint, self_.transform_0.forward, 0);
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ssz.ActionEvent("RPC_hiddenBlade_hit", sss, ssz.transform_0.forward, 0);
+                                                self_.ActionEvent("RPC_hiddenBlade_hit", hitPoint, self_.transform_0.forward, 0);
                                             }
-                                            ssz.mChar.sp = ssz.mChar.sp + 1;
-                                            if (ssz.gameObject == Game.mPlayer)
+                                            self_.mChar.sp = self_.mChar.sp + 1;
+                                            if (self_.gameObject == Game.mPlayer)
                                             {
                                                 Camera.main.SendMessage("newGameMessage", "HiddenBlade!");
                                             }
-                                            ssz.OpenWound(ssw);
-                                            UnityRuntimeServices.Update(ssx, ssw);
+                                            self_.OpenWound(secondTarget);
+                                            UnityRuntimeServices.Update(secondEnumerator, secondTarget);
                                             continue;
                                         }
                                     }
-                                    if (ssz.mChar.hit(3, ssw, ssz.getCritPlus(ssr), 1, 0, 0.3f * ssz.transform_0.forward) != 0)
+                                    if (self_.mChar.hit(3, secondTarget, self_.getCritPlus(damage), 1, 0, 0.3f * self_.transform_0.forward) != 0)
                                     {
-                                        sss = (Math.vFlat(ssw.GetComponent<Collider>().bounds.center) + new Vector3(0f, ssz.transform.position.y + 0.8f, 0f));
-                                        UnityRuntimeServices.Update(ssx, ssw);
-                                        ssz.RPC_nAttack_hit(sss, ssz.transform_0.forward, 0);
+                                        hitPoint = (Math.vFlat(secondTarget.GetComponent<Collider>().bounds.center) + new Vector3(0f, self_.transform.position.y + 0.8f, 0f));
+                                        UnityRuntimeServices.Update(secondEnumerator, secondTarget);
+                                        self_.RPC_nAttack_hit(hitPoint, self_.transform_0.forward, 0);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ssz.ActionEvent("RPC_nAttack_hit", sss, ssz.transform_0.forward, 0);
+                                            self_.ActionEvent("RPC_nAttack_hit", hitPoint, self_.transform_0.forward, 0);
                                         }
-                                        ssz.StartCoroutine_Auto(ssz.onNormalAttackHit(ssw));
-                                        UnityRuntimeServices.Update(ssx, ssw);
-                                        ssz.mChar.sp = ssz.mChar.sp + 1;
-                                        if (ssz.mChar.weapon == "w_cat59")
+                                        self_.StartCoroutine_Auto(self_.onNormalAttackHit(secondTarget));
+                                        UnityRuntimeServices.Update(secondEnumerator, secondTarget);
+                                        self_.mChar.sp = self_.mChar.sp + 1;
+                                        if (self_.mChar.weapon == "w_cat59")
                                         {
-                                            ssz.mChar.sp = ssz.mChar.sp + 1;
+                                            self_.mChar.sp = self_.mChar.sp + 1;
                                         }
-                                        ssz.OpenWound(ssw);
-                                        UnityRuntimeServices.Update(ssx, ssw);
+                                        self_.OpenWound(secondTarget);
+                                        UnityRuntimeServices.Update(secondEnumerator, secondTarget);
                                     }
                                 }
                             }
@@ -318,20 +318,20 @@ public partial class Cat : MonoBehaviour
                     {
                         // State is reset only if this attack's command is still current. A newer
                         // command keeps its own state and is not overwritten.
-                        if (ssz.mChar.actionState == "attack" && ssz.mChar.myCommand == "nAttack3")
+                        if (self_.mChar.actionState == "attack" && self_.mChar.myCommand == "nAttack3")
                         {
-                            ssz.mChar.actionState = "standby";
+                            self_.mChar.actionState = "standby";
                             // The next attack measures its start delay from this time.
-                            ssz.mChar.actionTime = Time.time;
-                            ssz.mChar.myCommand = "none";
+                            self_.mChar.actionTime = Time.time;
+                            self_.mChar.myCommand = "none";
                             // On clients that don't own the hero, the network target position and
                             // direction are set to where the swing ended. This stops interpolation
                             // from pulling the model back to where it was before the lunge.
-                            if (!ssz.mChar.isMine)
+                            if (!self_.mChar.isMine)
                             {
-                                ssz.mChar.nPosition = ssz.transform_0.position;
-                                ssz.mChar.oPosition = ssz.transform_0.position;
-                                ssz.mChar.nDirection = ssz.transform_0.forward;
+                                self_.mChar.nPosition = self_.transform_0.position;
+                                self_.mChar.oPosition = self_.transform_0.position;
+                                self_.mChar.nDirection = self_.transform_0.forward;
                             }
                         }
                         YieldDefault(1);
@@ -415,14 +415,14 @@ public partial class Cat : MonoBehaviour
                             self.transform_0.LookAt(self.transform_0.position + Math.vFlat(direction));
                             self.mChar.vMovement = self.transform_0.forward;
                         }
-                        if (!(bool)self.gameObject_0)
+                        if (!(bool)self.nAttackDustEffect)
                         {
-                            self.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
+                            self.nAttackDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_dust", typeof(GameObject));
                         }
-                        if ((bool)self.gameObject_0)
+                        if ((bool)self.nAttackDustEffect)
                         {
                             // The dust spawns each time the swing starts, whoever owns the hero.
-                            Object.Instantiate(self.gameObject_0, self.transform_0.position, self.transform_0.rotation);
+                            Object.Instantiate(self.nAttackDustEffect, self.transform_0.position, self.transform_0.rotation);
                         }
                         else
                         {
@@ -430,13 +430,13 @@ public partial class Cat : MonoBehaviour
                         }
                         if ((PlayerPrefs.GetInt("pvoice", 1) != 0) && (self.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (self.mChar.mOriginalLayer - 7)))))
                         {
-                            if (!(bool)self.audioClip_7)
+                            if (!(bool)self.nAttack4Voice)
                             {
-                                self.audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack4", typeof(AudioClip));
+                                self.nAttack4Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack4", typeof(AudioClip));
                             }
-                            if ((bool)self.audioClip_7)
+                            if ((bool)self.nAttack4Voice)
                             {
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_7, !self.mChar.isMine ? 0.75f : 1f);
+                                self.GetComponent<AudioSource>().PlayOneShot(self.nAttack4Voice, !self.mChar.isMine ? 0.75f : 1f);
                             }
                             else
                             {
@@ -455,13 +455,13 @@ public partial class Cat : MonoBehaviour
                         self.mChar.moveSpeed = 6f;
                         if (self.mChar.isMine || (Game.mGameType > 4))
                         {
-                            if (!(bool)self.audioClip_6)
+                            if (!(bool)self.nAttack4Sound)
                             {
-                                self.audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack4", typeof(AudioClip));
+                                self.nAttack4Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack4", typeof(AudioClip));
                             }
-                            if ((bool)self.audioClip_6)
+                            if ((bool)self.nAttack4Sound)
                             {
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_6);
+                                self.GetComponent<AudioSource>().PlayOneShot(self.nAttack4Sound);
                             }
                             else
                             {
@@ -659,39 +659,39 @@ public partial class Cat : MonoBehaviour
     [System.Serializable]
     internal sealed partial class CAttack1Coroutine : GenericGenerator<YieldInstruction>
     {
-        internal Vector3 sto;
-        internal Vector3 stp;
-        internal Cat stq;
+        internal Vector3 mPos;
+        internal Vector3 tDir;
+        internal Cat self_;
         /// <summary>
         /// Stores the position, direction and owner that its enumerator receives.
         /// </summary>
         public CAttack1Coroutine(Vector3 mPos, Vector3 tDir, Cat self_)
         {
-            sto = mPos;
-            stp = tDir;
-            stq = self_;
+            this.mPos = mPos;
+            this.tDir = tDir;
+            this.self_ = self_;
         }
         public override System.Collections.Generic.IEnumerator<YieldInstruction> GetEnumerator()
         {
-            return new Cat.CAttack1Coroutine.CAttack1Enumerator(sto, stp, stq);
+            return new Cat.CAttack1Coroutine.CAttack1Enumerator(mPos, tDir, self_);
         }
         [System.Serializable]
         internal sealed partial class CAttack1Enumerator : GenericGeneratorEnumerator<YieldInstruction>, System.Collections.IEnumerator
         {
-            internal int str;
-            internal float sts;
-            internal int stt;
-            internal int stu;
-            internal GameObject stv;
-            internal StatusControl stw;
-            internal Vector3 stx;
-            internal Vector3 sty;
-            internal Cat stz;
+            internal int statusTime;
+            internal float nextStackTime;
+            internal int chargeLevel;
+            internal int stackCount;
+            internal GameObject damagePlusRingEffect;
+            internal StatusControl statusControl;
+            internal Vector3 mPos;
+            internal Vector3 tDir;
+            internal Cat self_;
             public CAttack1Enumerator(Vector3 mPos, Vector3 tDir, Cat self_)
             {
-                stx = mPos;
-                sty = tDir;
-                stz = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.self_ = self_;
             }
         }
     }

@@ -55,7 +55,7 @@ public partial class Cat : MonoBehaviour {
                     castTime = self.mChar.magAdjust(castTime);
                     endTime = UnityEngine.Time.time + castTime;
                     if (self.gameObject == Game.mPlayer) {
-                        self.gameGui_0.DisplayCastBar(castTime);
+                        self.gameGui.DisplayCastBar(castTime);
                     }
                 }
                 // The cast loop goes on only while both the state and the command still say mount.
@@ -75,20 +75,20 @@ public partial class Cat : MonoBehaviour {
                             // teammate hears it at 0.75 volume.
                             if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) {
                                 if (UnityEngine.Random.Range(0, 2) == 0) {
-                                    if (self.audioClip_86 == null) {
-                                        self.audioClip_86 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/mount1", typeof(UnityEngine.AudioClip));
+                                    if (self.mountVoice1 == null) {
+                                        self.mountVoice1 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/mount1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (self.audioClip_86 != null) {
-                                        self.audio.PlayOneShot(self.audioClip_86, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (self.mountVoice1 != null) {
+                                        self.audio.PlayOneShot(self.mountVoice1, !self.mChar.isMine ? 0.75f : 1f);
                                     } else {
                                         UnityEngine.Debug.LogError("Cannot find mount1 voice");
                                     }
                                 } else {
-                                    if (self.audioClip_87 == null) {
-                                        self.audioClip_87 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/mount2", typeof(UnityEngine.AudioClip));
+                                    if (self.mountVoice2 == null) {
+                                        self.mountVoice2 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/mount2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (self.audioClip_87 != null) {
-                                        self.audio.PlayOneShot(self.audioClip_87, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (self.mountVoice2 != null) {
+                                        self.audio.PlayOneShot(self.mountVoice2, !self.mChar.isMine ? 0.75f : 1f);
                                     } else {
                                         UnityEngine.Debug.LogError("Cannot find mount2 voice");
                                     }
@@ -164,7 +164,7 @@ public partial class Cat : MonoBehaviour {
                     }
                     endTime = UnityEngine.Time.time + 3f;
                     if (self.gameObject == Game.mPlayer) {
-                        self.gameGui_0.DisplayCastBar(3f);
+                        self.gameGui.DisplayCastBar(3f);
                     }
                 }
                 if (self.mChar.actionState == "attack" && self.mChar.myCommand == "coin") {
@@ -261,10 +261,10 @@ public partial class Cat : MonoBehaviour {
                             targetControl = (CharacterControl) target.GetComponent(typeof(CharacterControl));
                             UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                             if (targetControl != null) {
-                                // Damage grows by 20 per point of int_0, for example 40 at 0, 60
+                                // Damage grows by 20 per point of petNumber, for example 40 at 0, 60
                                 // at 1 and 100 at 3. The effect id 644 is passed so the receiver
                                 // can tell which pet attack hit it.
-                                targetControl.RPC_AddDamage(644, 40 + 20 * self.int_0, 0, 0, UnityEngine.Vector3.zero, self.mChar.ActorNr);
+                                targetControl.RPC_AddDamage(644, 40 + 20 * self.petNumber, 0, 0, UnityEngine.Vector3.zero, self.mChar.ActorNr);
                             }
                         }
                     }
@@ -405,10 +405,10 @@ public partial class Cat : MonoBehaviour {
                         if (self.mChar.isMine) {
                             targetControl = (CharacterControl) chaosTarget.GetComponent(typeof(CharacterControl));
                             if (targetControl != null) {
-                                // Each tick deals 15 plus 5 per point of int_0, so 25 damage at 2.
+                                // Each tick deals 15 plus 5 per point of petNumber, so 25 damage at 2.
                                 // Only the owning client sends it, so the effect shown on other
                                 // clients never adds a second hit.
-                                targetControl.RPC_AddDamage(647, 15 + 5 * self.int_0, 0, 0, UnityEngine.Vector3.zero, self.mChar.ActorNr);
+                                targetControl.RPC_AddDamage(647, 15 + 5 * self.petNumber, 0, 0, UnityEngine.Vector3.zero, self.mChar.ActorNr);
                             }
                         }
                     }
@@ -462,11 +462,11 @@ public partial class Cat : MonoBehaviour {
                     self.mChar.moveSpeed = 0f;
                     if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) {
                         if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) {
-                            if (self.audioClip_88 == null) {
-                                self.audioClip_88 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/activate1", typeof(UnityEngine.AudioClip));
+                            if (self.activateVoice1 == null) {
+                                self.activateVoice1 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/activate1", typeof(UnityEngine.AudioClip));
                             }
-                            if (self.audioClip_88 != null) {
-                                self.audio.PlayOneShot(self.audioClip_88, !self.mChar.isMine ? 0.75f : 1f);
+                            if (self.activateVoice1 != null) {
+                                self.audio.PlayOneShot(self.activateVoice1, !self.mChar.isMine ? 0.75f : 1f);
                             } else {
                                 UnityEngine.Debug.LogError("Cannot find activate1 voice");
                             }
@@ -483,7 +483,7 @@ public partial class Cat : MonoBehaviour {
                     castTime = self.mChar.magAdjust(castTime);
                     endTime = UnityEngine.Time.time + castTime;
                     if (self.gameObject == Game.mPlayer) {
-                        self.gameGui_0.DisplayCastBar(castTime);
+                        self.gameGui.DisplayCastBar(castTime);
                     }
                 }
                 if (self.mChar.actionState == "attack" && self.mChar.myCommand == "activateIcon") {
@@ -568,20 +568,20 @@ public partial class Cat : MonoBehaviour {
                 if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) {
                     if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) {
                         if (UnityEngine.Random.Range(0, 2) == 0) {
-                            if (self.audioClip_90 == null) {
-                                self.audioClip_90 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ko1", typeof(UnityEngine.AudioClip));
+                            if (self.koVoice1 == null) {
+                                self.koVoice1 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ko1", typeof(UnityEngine.AudioClip));
                             }
-                            if (self.audioClip_90 != null) {
-                                self.audio.PlayOneShot(self.audioClip_90, !self.mChar.isMine ? 0.75f : 1f);
+                            if (self.koVoice1 != null) {
+                                self.audio.PlayOneShot(self.koVoice1, !self.mChar.isMine ? 0.75f : 1f);
                             } else {
                                 UnityEngine.Debug.LogError("Cannot find ko1 voice");
                             }
                         } else {
-                            if (self.audioClip_91 == null) {
-                                self.audioClip_91 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ko2", typeof(UnityEngine.AudioClip));
+                            if (self.koVoice2 == null) {
+                                self.koVoice2 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/ko2", typeof(UnityEngine.AudioClip));
                             }
-                            if (self.audioClip_91 != null) {
-                                self.audio.PlayOneShot(self.audioClip_91, !self.mChar.isMine ? 0.75f : 1f);
+                            if (self.koVoice2 != null) {
+                                self.audio.PlayOneShot(self.koVoice2, !self.mChar.isMine ? 0.75f : 1f);
                             } else {
                                 UnityEngine.Debug.LogError("Cannot find ko2 voice");
                             }
@@ -594,27 +594,27 @@ public partial class Cat : MonoBehaviour {
     }
     [System.Serializable]
     internal sealed partial class DeadGenerator : GenericGenerator<UnityEngine.WaitForSeconds> {
-        internal UnityScript.Lang.Array tvb;
-        internal Cat tvc;
+        internal UnityScript.Lang.Array nArray;
+        internal Cat self_;
         public DeadGenerator(UnityScript.Lang.Array nArray, Cat self_) {
-            tvb = nArray;
-            tvc = self_;
+            this.nArray = nArray;
+            this.self_ = self_;
         }
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new Cat.DeadGenerator.DeadEnumerator(tvb, tvc); }
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new Cat.DeadGenerator.DeadEnumerator(nArray, self_); }
         [System.Serializable]
         internal sealed partial class DeadEnumerator : GenericGeneratorEnumerator<WaitForSeconds> {
             internal UnityEngine.Vector3 tvd;
             internal UnityEngine.Vector3 tve;
-            internal UnityScript.Lang.Array tvf;
-            internal Cat tvg;
+            internal UnityScript.Lang.Array nArray;
+            internal Cat self_;
             public DeadEnumerator(UnityScript.Lang.Array nArray, Cat self_) {
-                tvf = nArray;
-                tvg = self_;
+                this.nArray = nArray;
+                this.self_ = self_;
             }
             // The body of this coroutine is Cat.playDieAnim (Cat.DeathAndHitEffects.cs); this runs it step by step.
             private System.Collections.IEnumerator routine;
             public override bool MoveNext() {
-                if (routine == null) routine = tvg.playDieAnim(tvf);
+                if (routine == null) routine = self_.playDieAnim(nArray);
                 return routine.MoveNext() && Yield(2, routine.Current as WaitForSeconds);
             }
         }

@@ -47,13 +47,13 @@ public partial class Cat : MonoBehaviour
 			int @int = Stringf.getInteger(weapon);
 			// Timers accumulate fixedDeltaTime, so these update methods assume one call per fixed
 			// step. Calling them from Update would make them fire at a different real-time rate.
-			float_5 += Time.fixedDeltaTime;
+			weaponTimer += Time.fixedDeltaTime;
 			// Only weapons numbered 81 to 84 trigger here, every 4 seconds. The effect id is 1500
 			// plus the weapon number, so weapon 82 gives 1582, and it is applied to the hero
 			// itself.
-			if(@int >= 81 && @int < 85 && float_5 > 4f)
+			if(@int >= 81 && @int < 85 && weaponTimer > 4f)
 			{
-				float_5 = 0f;
+				weaponTimer = 0f;
 				mChar.RPC_AddEffectDamage(1500 + @int, 39, 0, 0, Vector3.zero, mChar.ActorNr);
 			}
 		}
@@ -65,24 +65,24 @@ public partial class Cat : MonoBehaviour
 		{
 			// The timer is reset only when a heal fires. A trinket without a case keeps
 			// accumulating time, but nothing ever reads it.
-			float_6 += Time.fixedDeltaTime;
+			trinketTimer += Time.fixedDeltaTime;
 			string trinket = mChar.trinket;
 			switch(trinket)
 			{
 				case "t_all68":
 				// The check is strictly greater than 13 seconds, so at exactly 13 the heal waits
 				// one more step.
-				if(!(float_6 <= 13f))
+				if(!(trinketTimer <= 13f))
 				{
 					mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, mChar.ActorNr);
-					float_6 = 0f;
+					trinketTimer = 0f;
 				}
 				return;
 				case "t_all69":
-				if(!(float_6 <= 13f))
+				if(!(trinketTimer <= 13f))
 				{
 					mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, mChar.ActorNr);
-					float_6 = 0f;
+					trinketTimer = 0f;
 				}
 				return;
 				default:
@@ -95,16 +95,16 @@ public partial class Cat : MonoBehaviour
 	{
 		if(Game.mGameType > 4 && Game.mGameState == eGameState.Normal && mChar.hp > 0 && !(mChar.boot == "none"))
 		{
-			float_7 += Time.fixedDeltaTime;
+			bootTimer += Time.fixedDeltaTime;
 			string boot = mChar.boot;
 			if(boot == "b_all66")
 			{
 				// This works the same way as the trinket timer: it heals every 13 seconds while
 				// b_all66 is worn, and other boots only advance the timer.
-				if(!(float_7 <= 13f))
+				if(!(bootTimer <= 13f))
 				{
 					mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, mChar.ActorNr);
-					float_7 = 0f;
+					bootTimer = 0f;
 				}
 			}
 		}
@@ -122,25 +122,25 @@ public partial class Cat : MonoBehaviour
 		{
 			// A pet change caches the new pet's number and restarts its timer. It returns
 			// immediately, so the new pet gets no effect on the same step.
-			if(string_0 != mChar.pet)
+			if(currentPet != mChar.pet)
 			{
-				string_0 = mChar.pet;
-				int_0 = Stringf.getInteger(string_0);
-				float_8 = 0f;
+				currentPet = mChar.pet;
+				petNumber = Stringf.getInteger(currentPet);
+				petTimer = 0f;
 				return;
 			}
-			float_8 += Time.fixedDeltaTime;
+			petTimer += Time.fixedDeltaTime;
 			int num2 = 0;
 			Array array = null;
 			Vector3 vector;
 			GameObject obj = null;
 			CharacterControl characterControl = null;
-			string arg_73_0 = string_0;
+			string arg_73_0 = currentPet;
 			if(arg_73_0 == "p_all1")
 			{
-				if(!(float_8 < 60f))
+				if(!(petTimer < 60f))
 				{
-					float_8 = 0f;
+					petTimer = 0f;
 					// This p_all1 branch adds one game mana every 60 seconds.
 					Game.mGameMana++;
 					Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
@@ -149,81 +149,81 @@ public partial class Cat : MonoBehaviour
 			}
 			else if(!(arg_73_0 == "p_all2"))
 			{
-				if(Stringf.getString(string_0, 0, 5) == "p_lcr")
+				if(Stringf.getString(currentPet, 0, 5) == "p_lcr")
 				{
-					if(!(float_8 < 240f))
+					if(!(petTimer < 240f))
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
 						return;
 					}
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lmp")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lmp")
 				{
-					if(!(float_8 < 210f))
+					if(!(petTimer < 210f))
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
 						return;
 					}
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lpp")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lpp")
 				{
-					if(!(float_8 < 300f))
+					if(!(petTimer < 300f))
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
 						return;
 					}
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lct")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lct")
 				{
-					if(!(float_8 < 360f))
+					if(!(petTimer < 360f))
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
 						return;
 					}
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lcc")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lcc")
 				{
-					if(!(float_8 < 300f))
+					if(!(petTimer < 300f))
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
 						return;
 					}
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lpk")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lpk")
 				{
-					if(!(float_8 < 360f))
+					if(!(petTimer < 360f))
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
 						return;
 					}
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lcs"
-					|| Stringf.getString(string_0, 0, 5) == "p_lms" || Stringf.getString(string_0, 0, 5) == "p_lps")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lcs"
+					|| Stringf.getString(currentPet, 0, 5) == "p_lms" || Stringf.getString(currentPet, 0, 5) == "p_lps")
 				{
 					// The interval and the chance both scale with the pet number. For pet number
 					// 3, the check runs every 26 seconds with a 10 percent chance to float.
-					if(!(float_8 < (float)(32 - 2 * int_0)))
+					if(!(petTimer < (float)(32 - 2 * petNumber)))
 					{
-						float_8 = 0f;
-						if(Random.Range(0, 100) < 4 + 2 * int_0)
+						petTimer = 0f;
+						if(Random.Range(0, 100) < 4 + 2 * petNumber)
 						{
 							mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
 						}
 					}
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lmc")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lmc")
 				{
-					if(!(float_8 < 6f) && mChar.mPet)
+					if(!(petTimer < 6f) && mChar.mPet)
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						int layerMask = 130816;
-						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)int_0, 3f * mChar.rangeMod, layerMask);
+						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)petNumber, 3f * mChar.rangeMod, layerMask);
 						IEnumerator enumerator = array.GetEnumerator();
 						while(enumerator.MoveNext())
 						{
@@ -239,7 +239,7 @@ public partial class Cat : MonoBehaviour
 									num2++;
 									// Damage is 31 + 4n, so pet number 2 deals 39. The search
 									// radius is 0.5 + 0.5n around the pet, not around the hero.
-									characterControl.RPC_AddDamage(311, 31 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+									characterControl.RPC_AddDamage(311, 31 + 4 * petNumber, 0, 0, Vector3.zero, mChar.ActorNr);
 									StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, transform_0.forward, 311));
 									if(PhotonClient.IsInitialized())
 									{
@@ -250,13 +250,13 @@ public partial class Cat : MonoBehaviour
 						}
 				   }
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lmn")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lmn")
 				{
-					if(!(float_8 < 3f) && mChar.mPet)
+					if(!(petTimer < 3f) && mChar.mPet)
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						int layerMask2 = 130816;
-						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)int_0, 3f * mChar.rangeMod, layerMask2);
+						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)petNumber, 3f * mChar.rangeMod, layerMask2);
 						IEnumerator enumerator2 = array.GetEnumerator();
 						while(enumerator2.MoveNext())
 						{
@@ -269,7 +269,7 @@ public partial class Cat : MonoBehaviour
 									num2++;
 									// This follows the same single-target rule as p_lmc, on a 3
 									// second interval, with damage 11 + 4n.
-									characterControl.RPC_AddDamage(312, 11 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+									characterControl.RPC_AddDamage(312, 11 + 4 * petNumber, 0, 0, Vector3.zero, mChar.ActorNr);
 									StartCoroutine_Auto(RPC_petEffect(gameObject2.transform.position, transform_0.forward, 312));
 									if(PhotonClient.IsInitialized())
 									{
@@ -280,14 +280,14 @@ public partial class Cat : MonoBehaviour
 						}
 				   }
 				}
-				else if(Stringf.getString(string_0, 0, 5) == "p_lmo")
+				else if(Stringf.getString(currentPet, 0, 5) == "p_lmo")
 				{
-					if(!(float_8 < 9f) && mChar.mPet)
+					if(!(petTimer < 9f) && mChar.mPet)
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						int layerMask3 = 130816;
 						// The radius here is 3 + n. The hit is dealt as effect damage, 6 + 3n.
-						array = Damage.FindAreaTarget(mChar.mPet.transform.position, (float)(3 + int_0), 3f * mChar.rangeMod, layerMask3);
+						array = Damage.FindAreaTarget(mChar.mPet.transform.position, (float)(3 + petNumber), 3f * mChar.rangeMod, layerMask3);
 						IEnumerator enumerator3 = array.GetEnumerator();
 						while(enumerator3.MoveNext())
 						{
@@ -298,7 +298,7 @@ public partial class Cat : MonoBehaviour
 								if(characterControl != null)
 								{
 									num2++;
-									characterControl.RPC_AddEffectDamage(313, 6 + 3 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+									characterControl.RPC_AddEffectDamage(313, 6 + 3 * petNumber, 0, 0, Vector3.zero, mChar.ActorNr);
 									StartCoroutine_Auto(RPC_petEffect(gameObject3.transform.position, transform_0.forward, 313));
 									if(PhotonClient.IsInitialized())
 									{
@@ -311,25 +311,25 @@ public partial class Cat : MonoBehaviour
 				}
 				else
 				{
-					if(Stringf.getString(string_0, 0, 5) == "p_srp")
+					if(Stringf.getString(currentPet, 0, 5) == "p_srp")
 					{
-						if(!(float_8 < 240f))
+						if(!(petTimer < 240f))
 						{
-							float_8 = 0f;
+							petTimer = 0f;
 							Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
 							return;
 						}
 						return;
 					}
-					if(!(Stringf.getString(string_0, 0, 5) == "p_skr") && !(Stringf.getString(string_0, 0, 5) == "p_skg")
-				        && !(Stringf.getString(string_0, 0, 5) == "p_sky") && !(Stringf.getString(string_0, 0, 5) == "p_skb")
-				        && !(Stringf.getString(string_0, 0, 5) == "p_skk"))
+					if(!(Stringf.getString(currentPet, 0, 5) == "p_skr") && !(Stringf.getString(currentPet, 0, 5) == "p_skg")
+				        && !(Stringf.getString(currentPet, 0, 5) == "p_sky") && !(Stringf.getString(currentPet, 0, 5) == "p_skb")
+				        && !(Stringf.getString(currentPet, 0, 5) == "p_skk"))
 					{
-						if(Stringf.getString(string_0, 0, 5) == "p_skm")
+						if(Stringf.getString(currentPet, 0, 5) == "p_skm")
 						{
-							if(!(float_8 < 15f))
+							if(!(petTimer < 15f))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								// The wash status has a 30 percent chance each 15 seconds.
 								if(Random.Range(0, 100) < 30)
 								{
@@ -338,22 +338,22 @@ public partial class Cat : MonoBehaviour
 								}
 							}
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_sfb")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_sfb")
 						{
-							if(!(float_8 < 60f))
+							if(!(petTimer < 60f))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								// The bless value is 11 + n.
-								mChar.RPC_AddStatus("bless", 1, 11 + int_0, 0, mChar.ActorNr);
+								mChar.RPC_AddStatus("bless", 1, 11 + petNumber, 0, mChar.ActorNr);
 								Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
 								return;
 							}
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_sim")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_sim")
 						{
-							if(!(float_8 < 45f) && mChar.mPet)
+							if(!(petTimer < 45f) && mChar.mPet)
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								// Subtracting 1 shifted by the hero's layer removes that layer's
 								// bit from the mask, so the hero's own layer is not searched.
 								int layerMask4 = 130816 - (1 << this.gameObject.layer);
@@ -369,7 +369,7 @@ public partial class Cat : MonoBehaviour
 										{
 											// Every target in range is frozen, with no cap on the
 											// count. The ice duration value is n + 1.
-											characterControl.RPC_AddStatus("ice", 2, int_0 + 1, 0, mChar.ActorNr);
+											characterControl.RPC_AddStatus("ice", 2, petNumber + 1, 0, mChar.ActorNr);
 										}
 									}
 								}
@@ -383,39 +383,39 @@ public partial class Cat : MonoBehaviour
 								}
 							}
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_sam")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_sam")
 						{
-							if(!(float_8 < 120f))
+							if(!(petTimer < 120f))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								// Shield strength is 15n + 15, so pet number 3 gives 60 hp. The
 								// chat text reports the same value.
-								mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_0, 15 * int_0 + 15, mChar.ActorNr);
-								Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * int_0 + 15) + "hp)",
+								mChar.RPC_AddStatus("bubbleShield", 2, 11 + petNumber, 15 * petNumber + 15, mChar.ActorNr);
+								Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * petNumber + 15) + "hp)",
 									eChatType.system, eChatMode.system);
 							}
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_spg")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_spg")
 						{
 							// This fires only when hp drops below (0.11 + 0.01n) of max hp. For
 							// pet number 4 that is below 15 percent, and it also needs 60 seconds
 							// since the last shield.
-							if(!(mChar.hp >= (0.01f * int_0 + 0.11f) * mChar.mhp) && !(float_8 < 60f))
+							if(!(mChar.hp >= (0.01f * petNumber + 0.11f) * mChar.mhp) && !(petTimer < 60f))
 							{
-								float_8 = 0f;
-								mChar.RPC_AddStatus("iceShield", 2, 11 + int_0, 30 + 10 * int_0, mChar.ActorNr);
-								Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_0) + "hp)",
+								petTimer = 0f;
+								mChar.RPC_AddStatus("iceShield", 2, 11 + petNumber, 30 + 10 * petNumber, mChar.ActorNr);
+								Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * petNumber) + "hp)",
 									eChatType.system, eChatMode.system);
 								return;
 							}
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_msb")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_msb")
 						{
 							// The interval is 21 - n seconds, so higher pet numbers strike more
 							// often. It hits up to three targets within 12 units of the hero.
-							if(!(float_8 < (float)(21 - int_0)))
+							if(!(petTimer < (float)(21 - petNumber)))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								int layerMask5 = 130816 - (1 << this.gameObject.layer);
 								array = Damage.FindAreaTarget(transform_0.position, 12f, 3f * mChar.rangeMod, layerMask5);
 								IEnumerator enumerator5 = array.GetEnumerator();
@@ -427,7 +427,7 @@ public partial class Cat : MonoBehaviour
 										characterControl = gameObject5.GetComponent<CharacterControl>();
 										if(characterControl != null)
 										{
-											characterControl.RPC_AddEffectDamage(641, 12 + 2 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+											characterControl.RPC_AddEffectDamage(641, 12 + 2 * petNumber, 0, 0, Vector3.zero, mChar.ActorNr);
 											num2++;
 											StartCoroutine_Auto(RPC_petEffect(gameObject5.transform.position, transform_0.forward, 641));
 											if(PhotonClient.IsInitialized())
@@ -439,11 +439,11 @@ public partial class Cat : MonoBehaviour
 								}
 						   }
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_mcb")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_mcb")
 						{
-							if(!(float_8 < (float)(21 - int_0)))
+							if(!(petTimer < (float)(21 - petNumber)))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								int layerMask6 = 130816 - (1 << this.gameObject.layer);
 								// This hits up to two targets within 8 units.
 								array = Damage.FindAreaTarget(transform_0.position, 8f, 3f * mChar.rangeMod, layerMask6);
@@ -456,7 +456,7 @@ public partial class Cat : MonoBehaviour
 										characterControl = gameObject6.GetComponent<CharacterControl>();
 										if(characterControl != null)
 										{
-											characterControl.RPC_AddDamage(642, 20 + 4 * int_0, 2, 0, Vector3.zero, mChar.ActorNr);
+											characterControl.RPC_AddDamage(642, 20 + 4 * petNumber, 2, 0, Vector3.zero, mChar.ActorNr);
 											num2++;
 											StartCoroutine_Auto(RPC_petEffect(gameObject6.transform.position, transform_0.forward, 642));
 											if(PhotonClient.IsInitialized())
@@ -468,11 +468,11 @@ public partial class Cat : MonoBehaviour
 								}
 						   }
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_mab")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_mab")
 						{
-							if(!(float_8 < (float)(21 - int_0)))
+							if(!(petTimer < (float)(21 - petNumber)))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								int layerMask7 = 130816 - (1 << this.gameObject.layer);
 								array = Damage.FindAreaTarget(transform_0.position, 24f, 3f * mChar.rangeMod, layerMask7);
 								IEnumerator enumerator7 = array.GetEnumerator();
@@ -487,7 +487,7 @@ public partial class Cat : MonoBehaviour
 											// Up to one target within 24 units takes damage with
 											// an upward push. The damage id is 642, but the visual
 											// id is 643.
-											characterControl.RPC_AddDamage(642, 24 + 4 * int_0, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
+											characterControl.RPC_AddDamage(642, 24 + 4 * petNumber, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
 											num2++;
 											StartCoroutine_Auto(RPC_petEffect(gameObject7.transform.position, transform_0.forward, 643));
 											if(PhotonClient.IsInitialized())
@@ -499,11 +499,11 @@ public partial class Cat : MonoBehaviour
 								}
 						   }
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_mrb")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_mrb")
 						{
-							if(!(float_8 < 60f))
+							if(!(petTimer < 60f))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								int layerMask8 = 130816 - (1 << this.gameObject.layer);
 								// The range is a fixed 4 here rather than scaled by rangeMod. Only
 								// the visual is sent to the first target found, and no damage is
@@ -526,11 +526,11 @@ public partial class Cat : MonoBehaviour
 								}
 							}
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_mmb")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_mmb")
 						{
-							if(!(float_8 < (float)(21 - int_0)))
+							if(!(petTimer < (float)(21 - petNumber)))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								int layerMask9 = 130816 - (1 << this.gameObject.layer);
 								array = Damage.FindAreaTarget(transform_0.position, 6f, 3f * mChar.rangeMod, layerMask9);
 								IEnumerator enumerator9 = array.GetEnumerator();
@@ -544,7 +544,7 @@ public partial class Cat : MonoBehaviour
 										{
 											// Every target within 6 units is hit, uncapped. Both
 											// numeric arguments are n + 4.
-											characterControl.RPC_AddDamage(645, int_0 + 4, int_0 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
+											characterControl.RPC_AddDamage(645, petNumber + 4, petNumber + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
 										}
 									}
 								}
@@ -559,11 +559,11 @@ public partial class Cat : MonoBehaviour
 								}
 							}
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_mgb")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_mgb")
 						{
-							if(!(float_8 < (float)(21 - int_0)))
+							if(!(petTimer < (float)(21 - petNumber)))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								int layerMask10 = 130816 - (1 << this.gameObject.layer);
 								array = Damage.FindAreaTarget(transform_0.position, 18f, 4f, layerMask10);
 								IEnumerator enumerator10 = array.GetEnumerator();
@@ -582,7 +582,7 @@ public partial class Cat : MonoBehaviour
 										characterControl = gameObject10.GetComponent<CharacterControl>();
 										if(characterControl != null)
 										{
-											characterControl.RPC_AddDamage(646, 12 + 4 * int_0 + 4 * num2, 2, 0, Vector3.zero, mChar.ActorNr);
+											characterControl.RPC_AddDamage(646, 12 + 4 * petNumber + 4 * num2, 2, 0, Vector3.zero, mChar.ActorNr);
 										}
 										vector = gameObject10.transform.position;
 										StartCoroutine_Auto(RPC_petEffect(vector, transform_0.forward, 646));
@@ -594,13 +594,13 @@ public partial class Cat : MonoBehaviour
 								}
 						   }
 						}
-						else if(Stringf.getString(string_0, 0, 5) == "p_mnb")
+						else if(Stringf.getString(currentPet, 0, 5) == "p_mnb")
 						{
 							// The interval is 60 - n seconds. Only the closest non-dead target
 							// within 9 units is chosen, and this branch sends a visual only.
-							if(!(float_8 < (float)(60 - int_0)))
+							if(!(petTimer < (float)(60 - petNumber)))
 							{
-								float_8 = 0f;
+								petTimer = 0f;
 								int layerMask11 = 130816 - (1 << this.gameObject.layer);
 								obj = Damage.FindClosestNonDeadTarget(transform_0.position, 9f, layerMask11);
 								if(obj != null)
@@ -618,9 +618,9 @@ public partial class Cat : MonoBehaviour
 							}
 						}
 					}
-					else if(!(float_8 < (float)(45 - 2 * int_0)))
+					else if(!(petTimer < (float)(45 - 2 * petNumber)))
 					{
-						float_8 = 0f;
+						petTimer = 0f;
 						if(mChar.mPet)
 						{
 							// The area is centred on the kite's x and z at the hero's height. If
@@ -691,15 +691,15 @@ public partial class Cat : MonoBehaviour
 		{
 			// The clip is loaded lazily on first use and cached. A failed load is tried again on
 			// the next activation.
-			if(!audioClip_89)
+			if(!activateVoice2)
 			{
-				audioClip_89 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/activate2", typeof(AudioClip));
+				activateVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/activate2", typeof(AudioClip));
 			}
-			if(audioClip_89)
+			if(activateVoice2)
 			{
 				// Other players hear the voice at 0.75 volume, and the owner hears it at full
 				// volume.
-				audio.PlayOneShot(audioClip_89, (!mChar.isMine) ? 0.75f : 1f);
+				audio.PlayOneShot(activateVoice2, (!mChar.isMine) ? 0.75f : 1f);
 				return;
 			}
 			Debug.LogError("Cannot find activate2 voice");

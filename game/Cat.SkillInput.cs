@@ -702,14 +702,14 @@ public partial class Cat
 	
 	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!gameObject_1)
+		if (!nAttackHitEffect)
 		{
 			// Prefab and clip are loaded on first use and cached in fields.
-			gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_hit", typeof(GameObject));
+			nAttackHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/nAttack_hit", typeof(GameObject));
 		}
-		if (gameObject_1)
+		if (nAttackHitEffect)
 		{
-			UnityEngine.Object.Instantiate(gameObject_1, hitPos, base.transform.rotation);
+			UnityEngine.Object.Instantiate(nAttackHitEffect, hitPos, base.transform.rotation);
 		}
 		else
 		{
@@ -717,16 +717,16 @@ public partial class Cat
 		}
 		// The hit sound is limited to once every 0.1 seconds, so several hits in the same moment
 		// do not stack the sound. The visual effect still plays on every hit.
-		if (!(Time.time <= float_0))
+		if (!(Time.time <= nAttackHitSoundTime))
 		{
-			float_0 = Time.time + 0.1f;
-			if (!audioClip_8)
+			nAttackHitSoundTime = Time.time + 0.1f;
+			if (!nAttackHitSound)
 			{
-				audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack_hit", typeof(AudioClip));
+				nAttackHitSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Sounds/nAttack_hit", typeof(AudioClip));
 			}
-			if (audioClip_8)
+			if (nAttackHitSound)
 			{
-				base.audio.PlayOneShot(audioClip_8);
+				base.audio.PlayOneShot(nAttackHitSound);
 			}
 			else
 			{

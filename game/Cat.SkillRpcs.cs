@@ -15,15 +15,15 @@ public partial class Cat : MonoBehaviour
         switch (num)
         {
             case 1:
-                if (!gameObject_5) gameObject_5 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/awareness1", typeof(GameObject));
-                if (gameObject_5)
-                    Instantiate(gameObject_5, transform_0.position, Quaternion.identity);
+                if (!awareness1Effect) awareness1Effect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/awareness1", typeof(GameObject));
+                if (awareness1Effect)
+                    Instantiate(awareness1Effect, transform_0.position, Quaternion.identity);
                 else Debug.LogError("Cannot find awareness1 Effect");
                 break;
             case 2:
-                if (!gameObject_6) gameObject_6 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/awareness2", typeof(GameObject));
-                if (gameObject_6)
-                    Instantiate(gameObject_6, transform_0.position, Quaternion.identity);
+                if (!awareness2Effect) awareness2Effect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/awareness2", typeof(GameObject));
+                if (awareness2Effect)
+                    Instantiate(awareness2Effect, transform_0.position, Quaternion.identity);
                 else Debug.LogError("Cannot find awareness2 Effect");
                 break;
         }
@@ -39,23 +39,23 @@ public partial class Cat : MonoBehaviour
         // sqrMagnitude < 576.
         int num2 = 12 * sLv;
         // Voice plays only if voice is enabled in preferences, the hero is local or a teammate in
-        // game types above 4, and the 3-second cooldown in float_2 has passed.
+        // game types above 4, and the 3-second cooldown in awarenessVoiceTime has passed.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && 
-            (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) && !(float_2 >= Time.time))
+            (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) && !(awarenessVoiceTime >= Time.time))
         {
-            float_2 = Time.time + 3f;
+            awarenessVoiceTime = Time.time + 3f;
             if (Random.Range(0, 2) == 0)
             {
-                if (!audioClip_11) audioClip_11 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/awareness1", typeof(AudioClip));
-                if (audioClip_11)
-                    audio.PlayOneShot(audioClip_11, !mChar.isMine ? 0.75f : 1f);
+                if (!awarenessVoice1) awarenessVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/awareness1", typeof(AudioClip));
+                if (awarenessVoice1)
+                    audio.PlayOneShot(awarenessVoice1, !mChar.isMine ? 0.75f : 1f);
                 else Debug.LogError("Cannot find awareness1 voice");
             }
             else
             {
-                if (!audioClip_12) audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/awareness2", typeof(AudioClip));
-                if (audioClip_12)
-                    audio.PlayOneShot(audioClip_12, !mChar.isMine ? 0.75f : 1f);
+                if (!awarenessVoice2) awarenessVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/awareness2", typeof(AudioClip));
+                if (awarenessVoice2)
+                    audio.PlayOneShot(awarenessVoice2, !mChar.isMine ? 0.75f : 1f);
                 else Debug.LogError("Cannot find awareness2 voice");
             }
         }
@@ -112,7 +112,7 @@ public partial class Cat : MonoBehaviour
                 // the list holds a box. The list only ever grows, and it stays empty unless this
                 // client owns the hero and has skill 0x7b.
                 if (array3.length > 0)
-                    gameGui_0.displayTreasure(array3, mChar.chaAdjust(5));
+                    gameGui.displayTreasure(array3, mChar.chaAdjust(5));
                 var vector = Math.vFlat(mPos - array4[num4].transform.position);
                 // Reveal only items strictly closer than num2, measured in the horizontal plane
                 // from the cast position mPos, not from the current transform.
@@ -158,9 +158,9 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_treasureHunt(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
     {
-        if (!gameObject_7) gameObject_7 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/treasureHunt", typeof(GameObject));
-        if (gameObject_7)
-            Instantiate(gameObject_7, firePos, Quaternion.identity);
+        if (!treasureHuntEffect) treasureHuntEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/treasureHunt", typeof(GameObject));
+        if (treasureHuntEffect)
+            Instantiate(treasureHuntEffect, firePos, Quaternion.identity);
         else Debug.LogError("Cannot find treasureHunt Effect");
     }
 
@@ -185,17 +185,17 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_lifeGamble_heal(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if (!gameObject_13) gameObject_13 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_heal", typeof(GameObject));
-        if (gameObject_13)
-            mChar.createEffect(gameObject_13, transform_0.position, transform_0.rotation);
+        if (!lifeGambleHealEffect) lifeGambleHealEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_heal", typeof(GameObject));
+        if (lifeGambleHealEffect)
+            mChar.createEffect(lifeGambleHealEffect, transform_0.position, transform_0.rotation);
         else Debug.LogError("Cannot find lifeGamble_heal Effect");
     }
 
     public virtual void RPC_lifeGamble_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if (!gameObject_14) gameObject_14 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_hit", typeof(GameObject));
-        if (gameObject_14)
-            mChar.createEffect(gameObject_14, transform_0.position, transform_0.rotation);
+        if (!lifeGambleHitEffect) lifeGambleHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/lifeGamble_hit", typeof(GameObject));
+        if (lifeGambleHitEffect)
+            mChar.createEffect(lifeGambleHitEffect, transform_0.position, transform_0.rotation);
         else Debug.LogError("Cannot find lifeGamble_hit Effect");
     }
 
@@ -204,17 +204,17 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_skillGamble_heal(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if (!gameObject_16) gameObject_16 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_heal", typeof(GameObject));
-        if (gameObject_16)
-            mChar.createEffect(gameObject_16, transform_0.position, transform_0.rotation);
+        if (!skillGambleHealEffect) skillGambleHealEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_heal", typeof(GameObject));
+        if (skillGambleHealEffect)
+            mChar.createEffect(skillGambleHealEffect, transform_0.position, transform_0.rotation);
         else Debug.LogError("Cannot find skillGamble_heal Effect");
     }
 
     public virtual void RPC_skillGamble_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if (!gameObject_17) gameObject_17 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_hit", typeof(GameObject));
-        if (gameObject_17)
-            mChar.createEffect(gameObject_17, transform_0.position, transform_0.rotation);
+        if (!skillGambleHitEffect) skillGambleHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/skillGamble_hit", typeof(GameObject));
+        if (skillGambleHitEffect)
+            mChar.createEffect(skillGambleHitEffect, transform_0.position, transform_0.rotation);
         else Debug.LogError("Cannot find skillGamble_hit Effect");
     }
 
@@ -223,9 +223,9 @@ public partial class Cat : MonoBehaviour
         // The evenOdds timeout scales with agility via agiAdjust(90).
         mChar.addTimeOut("evenOdds",
             mChar.agiAdjust(90f));
-        if (!gameObject_18) gameObject_18 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/evenOdds_hit", typeof(GameObject));
-        if (gameObject_18)
-            mChar.createEffect(gameObject_18, transform_0.position, transform_0.rotation);
+        if (!evenOddsHitEffect) evenOddsHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/evenOdds_hit", typeof(GameObject));
+        if (evenOddsHitEffect)
+            mChar.createEffect(evenOddsHitEffect, transform_0.position, transform_0.rotation);
         else Debug.LogError("Cannot find evenOdds_hit Effect");
     }
 
@@ -236,9 +236,9 @@ public partial class Cat : MonoBehaviour
     {
         // This effect is loaded from the Panda hero's pummel_hit asset, but the error message
         // names luckyDice_hit.
-        if (!gameObject_20) gameObject_20 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
-        if (gameObject_20)
-            Instantiate(gameObject_20, hitPos, transform_0.rotation);
+        if (!pummelHitEffect) pummelHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
+        if (pummelHitEffect)
+            Instantiate(pummelHitEffect, hitPos, transform_0.rotation);
         else Debug.LogError("Cannot find luckyDice_hit effect");
     }
 
@@ -251,11 +251,11 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_twoPair_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
-        if (!gameObject_25) gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/twoPair_hit", typeof(GameObject));
-        if (gameObject_25)
+        if (!twoPairHitEffect) twoPairHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/twoPair_hit", typeof(GameObject));
+        if (twoPairHitEffect)
         {
             // The effect on the caster is raised half a unit off the ground.
-            Instantiate(gameObject_25, transform_0.position + 0.5f * Vector3.up, Quaternion.identity);
+            Instantiate(twoPairHitEffect, transform_0.position + 0.5f * Vector3.up, Quaternion.identity);
             // tID indexes the Photon actor list. The second effect plays on that actor's object,
             // if it resolves to a live GameObject.
             var data = PhotonClient.ActorNrList[tID];
@@ -265,7 +265,7 @@ public partial class Cat : MonoBehaviour
             // block.
             var gameObject = (GameObject) data;
             if (gameObject)
-                Instantiate(gameObject_25,
+                Instantiate(twoPairHitEffect,
                     gameObject.transform.position + 0.5f * Vector3.up,
                     Quaternion.identity);
         }
@@ -276,18 +276,18 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_copycat_hit(Vector3 hitPos, Vector3 tDir, int tID)
     {
-        if (!gameObject_27) gameObject_27 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/copycat_hit", typeof(GameObject));
-        if (gameObject_27)
+        if (!copycatHitEffect) copycatHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/copycat_hit", typeof(GameObject));
+        if (copycatHitEffect)
         {
             // This one is offset by a full unit up, unlike twoPair's half unit.
-            Instantiate(gameObject_27, transform_0.position + Vector3.up,
+            Instantiate(copycatHitEffect, transform_0.position + Vector3.up,
                 Quaternion.identity);
             var data = PhotonClient.ActorNrList[tID];
             if (!(data is GameObject))
                 data = RuntimeServices.Coerce(data, typeof(GameObject));
             var gameObject = (GameObject) data;
             if (gameObject)
-                Instantiate(gameObject_27, gameObject.transform.position + Vector3.up,
+                Instantiate(copycatHitEffect, gameObject.transform.position + Vector3.up,
                     Quaternion.identity);
         }
     }
@@ -319,30 +319,30 @@ public partial class Cat : MonoBehaviour
         switch (hitLv)
         {
             case 1:
-                if (!gameObject_33) gameObject_33 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit1", typeof(GameObject));
-                if (gameObject_33)
-                    Instantiate(gameObject_33, transform_0.position + 4.5f * Vector3.up,
+                if (!grandCasinoArcadeHit1Effect) grandCasinoArcadeHit1Effect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit1", typeof(GameObject));
+                if (grandCasinoArcadeHit1Effect)
+                    Instantiate(grandCasinoArcadeHit1Effect, transform_0.position + 4.5f * Vector3.up,
                         transform_0.rotation);
                 else Debug.LogError("Cannot find grandCasinoArcade_hit1 Effect");
                 break;
             case 2:
-                if (!gameObject_34) gameObject_34 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit2", typeof(GameObject));
-                if (gameObject_34)
-                    Instantiate(gameObject_34, transform_0.position + 4.5f * Vector3.up,
+                if (!grandCasinoArcadeHit2Effect) grandCasinoArcadeHit2Effect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit2", typeof(GameObject));
+                if (grandCasinoArcadeHit2Effect)
+                    Instantiate(grandCasinoArcadeHit2Effect, transform_0.position + 4.5f * Vector3.up,
                         transform_0.rotation);
                 else Debug.LogError("Cannot find grandCasinoArcade_hit2 Effect");
                 break;
             case 3:
-                if (!asmrTddtwF) asmrTddtwF = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit3", typeof(GameObject));
-                if (asmrTddtwF)
-                    Instantiate(asmrTddtwF, transform_0.position + 4.5f * Vector3.up,
+                if (!grandCasinoArcadeHit3Effect) grandCasinoArcadeHit3Effect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit3", typeof(GameObject));
+                if (grandCasinoArcadeHit3Effect)
+                    Instantiate(grandCasinoArcadeHit3Effect, transform_0.position + 4.5f * Vector3.up,
                         transform_0.rotation);
                 else Debug.LogError("Cannot find grandCasinoArcade_hit3 Effect");
                 break;
             case 7:
-                if (!gameObject_35) gameObject_35 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit7", typeof(GameObject));
-                if (gameObject_35)
-                    Instantiate(gameObject_35, transform_0.position + 4.5f * Vector3.up,
+                if (!grandCasinoArcadeHit7Effect) grandCasinoArcadeHit7Effect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/grandCasinoArcade_hit7", typeof(GameObject));
+                if (grandCasinoArcadeHit7Effect)
+                    Instantiate(grandCasinoArcadeHit7Effect, transform_0.position + 4.5f * Vector3.up,
                         transform_0.rotation);
                 else Debug.LogError("Cannot find grandCasinoArcade_hit7 Effect");
                 break;
@@ -354,9 +354,9 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_flyingDagger_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_37) gameObject_37 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/flyingDagger_hit", typeof(GameObject));
-        if (gameObject_37)
-            Instantiate(gameObject_37, hitPos, transform_0.rotation);
+        if (!flyingDaggerHitEffect) flyingDaggerHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/flyingDagger_hit", typeof(GameObject));
+        if (flyingDaggerHitEffect)
+            Instantiate(flyingDaggerHitEffect, hitPos, transform_0.rotation);
         else Debug.LogError("Cannot find flyingDagger_hit gameObject");
     }
 
@@ -365,9 +365,9 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_forwardLunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_38) gameObject_38 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/forwardLunge_hit", typeof(GameObject));
-        if (gameObject_38)
-            Instantiate(gameObject_38, hitPos, Quaternion.identity);
+        if (!forwardLungeHitEffect) forwardLungeHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/forwardLunge_hit", typeof(GameObject));
+        if (forwardLungeHitEffect)
+            Instantiate(forwardLungeHitEffect, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find forwardLunge_hit Effect");
     }
 
@@ -376,9 +376,9 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_reverseThrust_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_40) gameObject_40 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/reverseThrust_hit", typeof(GameObject));
-        if (gameObject_40)
-            Instantiate(gameObject_40, hitPos, Quaternion.identity);
+        if (!reverseThrustHitEffect) reverseThrustHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/reverseThrust_hit", typeof(GameObject));
+        if (reverseThrustHitEffect)
+            Instantiate(reverseThrustHitEffect, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find reverseThrust_hit Effect");
     }
 
@@ -409,30 +409,30 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_hiddenBlade_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_41) gameObject_41 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/hiddenBlade_hit", typeof(GameObject));
-        if (gameObject_41)
-            Instantiate(gameObject_41, hitPos, Quaternion.identity);
+        if (!hiddenBladeHitEffect) hiddenBladeHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/hiddenBlade_hit", typeof(GameObject));
+        if (hiddenBladeHitEffect)
+            Instantiate(hiddenBladeHitEffect, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find hiddenBlade_hit Effect");
-        // The voice cooldown in float_3 is 3 seconds. It is reset even if voices are disabled, so
+        // The voice cooldown in hiddenBladeVoiceTime is 3 seconds. It is reset even if voices are disabled, so
         // that case consumes the window as well.
-        if (!(Time.time <= float_3))
+        if (!(Time.time <= hiddenBladeVoiceTime))
         {
-            float_3 = Time.time + 3f;
+            hiddenBladeVoiceTime = Time.time + 3f;
             if (PlayerPrefs.GetInt("pvoice", 1) != 0 &&
                 (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)))
             {
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_53) audioClip_53 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/hiddenBlade1", typeof(AudioClip));
-                    if (audioClip_53)
-                        audio.PlayOneShot(audioClip_53, !mChar.isMine ? 0.75f : 1f);
+                    if (!hiddenBladeVoice1) hiddenBladeVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/hiddenBlade1", typeof(AudioClip));
+                    if (hiddenBladeVoice1)
+                        audio.PlayOneShot(hiddenBladeVoice1, !mChar.isMine ? 0.75f : 1f);
                     else Debug.LogError("Cannot find  hiddenBlade1 voice");
                 }
                 else
                 {
-                    if (!audioClip_54) audioClip_54 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/hiddenBlade2", typeof(AudioClip));
-                    if (audioClip_54)
-                        audio.PlayOneShot(audioClip_54, !mChar.isMine ? 0.75f : 1f);
+                    if (!hiddenBladeVoice2) hiddenBladeVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/hiddenBlade2", typeof(AudioClip));
+                    if (hiddenBladeVoice2)
+                        audio.PlayOneShot(hiddenBladeVoice2, !mChar.isMine ? 0.75f : 1f);
                     else Debug.LogError("Cannot find  hiddenBlade2 voice");
                 }
             }
@@ -444,9 +444,9 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_disarm_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_44) gameObject_44 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/disarm_hit", typeof(GameObject));
-        if (gameObject_44)
-            Instantiate(gameObject_44, hitPos, Quaternion.identity);
+        if (!disarmHitEffect) disarmHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/disarm_hit", typeof(GameObject));
+        if (disarmHitEffect)
+            Instantiate(disarmHitEffect, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find disarm_hit Effect");
     }
 
@@ -455,9 +455,9 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_bleed_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_47) gameObject_47 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed_hit", typeof(GameObject));
-        if (gameObject_47)
-            Instantiate(gameObject_47, hitPos, Quaternion.identity);
+        if (!bleedHitEffect) bleedHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/bleed_hit", typeof(GameObject));
+        if (bleedHitEffect)
+            Instantiate(bleedHitEffect, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find bleed_hit Effect");
     }
 
@@ -475,9 +475,9 @@ public partial class Cat : MonoBehaviour
     
     public virtual void RPC_backStab_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_53) gameObject_53 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/backStab_hit", typeof(GameObject));
-        if (gameObject_53)
-            Instantiate(gameObject_53, hitPos, Quaternion.identity);
+        if (!backStabHitEffect) backStabHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/backStab_hit", typeof(GameObject));
+        if (backStabHitEffect)
+            Instantiate(backStabHitEffect, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find backStab_hit Effect");
     }
 
@@ -512,9 +512,9 @@ public partial class Cat : MonoBehaviour
                         mChar.ActorNr);
                     // The camera flash and message are throttled to once every 0.1 seconds, so
                     // multi-hits don't stack screen effects.
-                    if (!(Time.time <= float_4))
+                    if (!(Time.time <= openWoundFlashTime))
                     {
-                        float_4 = Time.time + 0.1f;
+                        openWoundFlashTime = Time.time + 0.1f;
                         var cameraEffect = (CameraEffect) Camera.main.
                             gameObject.GetComponent(typeof(CameraEffect));
                         cameraEffect.AddColorRamp("redRamp", "burstMask",

@@ -10,41 +10,41 @@ public partial class Cat : MonoBehaviour
 {
     internal sealed partial class SupportFireGenerator : GenericGenerator<YieldInstruction>
     {
-        internal Vector3 tmm;
-        internal Vector3 tmn;
-        internal Cat tmo;
+        internal Vector3 mPos;
+        internal Vector3 tDir;
+        internal Cat self_;
 
         public SupportFireGenerator(Vector3 mPos, Vector3 tDir, Cat self_)
         {
-            tmm = mPos;
-            tmn = tDir;
-            tmo = self_;
+            this.mPos = mPos;
+            this.tDir = tDir;
+            this.self_ = self_;
         }
 
         public override IEnumerator<YieldInstruction> GetEnumerator()
         {
-            return new Cat.SupportFireGenerator.SupportFireEnumerator(tmm, tmn, tmo);
+            return new Cat.SupportFireGenerator.SupportFireEnumerator(mPos, tDir, self_);
         }
 
         internal sealed partial class SupportFireEnumerator : GenericGeneratorEnumerator<YieldInstruction>, IEnumerator
         {
-            internal int tmp;
-            internal RaycastHit tmq;
-            internal float tmr;
-            internal int tms;
-            internal int tmt;
-            internal GameObject tmu;
-            internal Vector3 tmv;
-            internal Vector3 tmw;
-            internal Vector3 tmx;
-            internal Vector3 tmy;
-            internal Cat tmz;
+            internal int i;
+            internal RaycastHit groundHit;
+            internal float nextShotTime;
+            internal int shotCount;
+            internal int cannonIndex;
+            internal GameObject cannon;
+            internal Vector3 firePos;
+            internal Vector3 fireDir;
+            internal Vector3 mPos;
+            internal Vector3 tDir;
+            internal Cat self_;
 
             public SupportFireEnumerator(Vector3 mPos, Vector3 tDir, Cat self_)
             {
-                tmx = mPos;
-                tmy = tDir;
-                tmz = self_;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.self_ = self_;
             }
 
             public override bool MoveNext()
@@ -56,74 +56,74 @@ public partial class Cat : MonoBehaviour
                     case 2:
                         // Re-checked after the one-second wind-up: if another command replaced the
                         // barrage during the wait, the coroutine ends without looping or firing.
-                        if (tmz.mChar.actionState != "attack" || tmz.mChar.myCommand != "supportFire")
+                        if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "supportFire")
                             return false;
-                        tmz.PlayAnimation("supportFire2", 0f);
-                        tmz.animation.wrapMode = WrapMode.Loop;
-                        tmr = Time.time + 0.25f;
-                        tms = 0;
+                        self_.PlayAnimation("supportFire2", 0f);
+                        self_.animation.wrapMode = WrapMode.Loop;
+                        nextShotTime = Time.time + 0.25f;
+                        shotCount = 0;
                         return FireTick();
                     case 3:
                         return FireTick();
                     default:
                         return false;
                 }
-                tmz.mChar.actionState = "attack";
-                tmz.mChar.myCommand = "supportFire";
-                tmz.mChar.actionTime = Time.time;
+                self_.mChar.actionState = "attack";
+                self_.mChar.myCommand = "supportFire";
+                self_.mChar.actionTime = Time.time;
                 // The timeout length goes through agiAdjust, so agility changes it.
-                tmz.mChar.addTimeOut("supportFire", tmz.mChar.agiAdjust(240f));
-                tmz.transform_0.position = tmx;
-                tmz.transform_0.LookAt(tmx + Math.vFlat(tmy));
-                tmz.PlayAnimation("supportFire1", 0f);
-                tmz.animation.wrapMode = WrapMode.Once;
-                tmz.mChar.vMovement = tmz.transform_0.forward;
-                tmz.mChar.moveSpeed = 0f;
-                if (!(bool)tmz.gameObject_62)
-                    tmz.gameObject_62 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_ring", typeof(GameObject));
-                if ((bool)tmz.gameObject_62)
-                    tmz.mChar.createEffect(tmz.gameObject_62, tmz.transform_0.position, tmz.transform_0.rotation);
+                self_.mChar.addTimeOut("supportFire", self_.mChar.agiAdjust(240f));
+                self_.transform_0.position = mPos;
+                self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                self_.PlayAnimation("supportFire1", 0f);
+                self_.animation.wrapMode = WrapMode.Once;
+                self_.mChar.vMovement = self_.transform_0.forward;
+                self_.mChar.moveSpeed = 0f;
+                if (!(bool)self_.supportFireRingEffect)
+                    self_.supportFireRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_ring", typeof(GameObject));
+                if ((bool)self_.supportFireRingEffect)
+                    self_.mChar.createEffect(self_.supportFireRingEffect, self_.transform_0.position, self_.transform_0.rotation);
                 else
                     Debug.LogError("Cannot find supportFire_ring effect");
                 // Voices play only when the pvoice preference is on, and only for the owner or, in
                 // game types above 4, for members of the local team; remote heroes play at
                 // three-quarters volume.
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
-                    if (tmz.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == tmz.mChar.mOriginalLayer - 7))
+                    if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)tmz.audioClip_69)
-                                tmz.audioClip_69 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/supportFire1", typeof(AudioClip));
-                            if ((bool)tmz.audioClip_69)
-                                tmz.audio.PlayOneShot(tmz.audioClip_69, (!tmz.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self_.audioClip_69)
+                                self_.audioClip_69 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/supportFire1", typeof(AudioClip));
+                            if ((bool)self_.audioClip_69)
+                                self_.audio.PlayOneShot(self_.audioClip_69, (!self_.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find  supportFire1 voice");
                         }
                         else
                         {
-                            if (!(bool)tmz.audioClip_70)
-                                tmz.audioClip_70 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/supportFire2", typeof(AudioClip));
-                            if ((bool)tmz.audioClip_70)
-                                tmz.audio.PlayOneShot(tmz.audioClip_70, (!tmz.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self_.supportFireVoice2)
+                                self_.supportFireVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/supportFire2", typeof(AudioClip));
+                            if ((bool)self_.supportFireVoice2)
+                                self_.audio.PlayOneShot(self_.supportFireVoice2, (!self_.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find  supportFire2 voice");
                         }
                 // The cannon list is rebuilt each cast; FireTick picks from it by index, and an
                 // empty list just skips firing while sp is still charged.
-                tmz.array_0 = new UnityScript.Lang.Array();
-                for (tmp = 1; tmp <= 6; tmp++)
+                self_.supportFireCannons = new UnityScript.Lang.Array();
+                for (i = 1; i <= 6; i++)
                 {
-                    tmq = default(RaycastHit);
+                    groundHit = default(RaycastHit);
                     // Six probes sit 3 units apart across the hero, at local x = -7.5, -4.5, -1.5,
                     // 1.5, 4.5, 7.5, two units up and two behind, each casting down 4 units
                     // against layer mask 5. A cannon is placed only where the ground is hit, so
                     // the array can hold fewer than six, or none.
-                    if (Physics.Raycast(tmz.transform.position + tmz.transform.TransformDirection(tmp * 3 - 10.5f, 2f, -2f), -1f * Vector3.up, out tmq, 4f, 5))
+                    if (Physics.Raycast(self_.transform.position + self_.transform.TransformDirection(i * 3 - 10.5f, 2f, -2f), -1f * Vector3.up, out groundHit, 4f, 5))
                     {
-                        if (!(bool)tmz.gameObject_63)
-                            tmz.gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_cannon", typeof(GameObject));
-                        if ((bool)tmz.gameObject_63)
-                            tmz.array_0.Add(tmz.mChar.createEffect(tmz.gameObject_63, tmq.point, tmz.transform.rotation));
+                        if (!(bool)self_.supportFireCannonEffect)
+                            self_.supportFireCannonEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_cannon", typeof(GameObject));
+                        if ((bool)self_.supportFireCannonEffect)
+                            self_.supportFireCannons.Add(self_.mChar.createEffect(self_.supportFireCannonEffect, groundHit.point, self_.transform.rotation));
                         else
                             Debug.LogError("Cannot find supportFire_cannon effect");
                     }
@@ -134,63 +134,63 @@ public partial class Cat : MonoBehaviour
 
             private bool FireTick()
             {
-                if (tmz.mChar.actionState != "attack" || tmz.mChar.myCommand != "supportFire")
+                if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "supportFire")
                     return false;
-                if (tmz.mChar.isMine)
+                if (self_.mChar.isMine)
                 {
                     // The barrage continues only while the owner gives no movement input (chat
                     // being open counts as no input) and has at least 6 sp; otherwise it ends on
                     // every client through RPC_supportFire0.
-                    if ((Chat.ChatActive || (Input.GetAxisRaw("Vertical") == 0f && Input.GetAxisRaw("Horizontal") == 0f)) && tmz.mChar.sp >= 6)
+                    if ((Chat.ChatActive || (Input.GetAxisRaw("Vertical") == 0f && Input.GetAxisRaw("Horizontal") == 0f)) && self_.mChar.sp >= 6)
                     {
                         // Shots wait for the timer; until it passes, each fixed-update tick only
                         // re-yields, so firing rate does not depend on frame rate.
-                        if (!(tmr > Time.time))
+                        if (!(nextShotTime > Time.time))
                         {
                             // The next shot is due 0.24 to 0.35 seconds from now, since
                             // Random.Range with ints excludes the upper bound of 36.
-                            tmr = Time.time + 0.01f * (float)UnityEngine.Random.Range(24, 36);
-                            if (tmz.array_0.length > 0)
+                            nextShotTime = Time.time + 0.01f * (float)UnityEngine.Random.Range(24, 36);
+                            if (self_.supportFireCannons.length > 0)
                             {
                                 // A random cannon of those placed at start fires; the index
                                 // travels with the RPC so remote clients pick the same cannon.
-                                tmt = UnityEngine.Random.Range(0, tmz.array_0.length);
-                                object obj = tmz.array_0[tmt];
+                                cannonIndex = UnityEngine.Random.Range(0, self_.supportFireCannons.length);
+                                object obj = self_.supportFireCannons[cannonIndex];
                                 if (!(obj is GameObject))
                                     obj = (GameObject)Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
-                                tmu = (GameObject)obj;
-                                if ((bool)tmu)
+                                cannon = (GameObject)obj;
+                                if ((bool)cannon)
                                 {
                                     // The muzzle point is one unit up and three units forward in
                                     // the cannon's own space.
-                                    tmv = tmu.transform.position + tmu.transform.TransformDirection(0f, 1f, 3f);
+                                    firePos = cannon.transform.position + cannon.transform.TransformDirection(0f, 1f, 3f);
                                     // Aim lands 24 to 47 units ahead of the hero along its facing,
                                     // with 30 given to getTrajectoryVector as the third argument.
-                                    tmw = Math.getTrajectoryVector(tmv, tmv + (float)(24 + UnityEngine.Random.Range(0, 24)) * tmz.transform.forward, 30f);
+                                    fireDir = Math.getTrajectoryVector(firePos, firePos + (float)(24 + UnityEngine.Random.Range(0, 24)) * self_.transform.forward, 30f);
                                     // The shot runs locally first and is then sent to the others
                                     // through ActionEvent, only when the Photon client exists, so
                                     // offline play still fires.
-                                    tmz.RPC_supportFire_fire(tmv, tmw, tmt);
+                                    self_.RPC_supportFire_fire(firePos, fireDir, cannonIndex);
                                     if (PhotonClient.IsInitialized())
-                                        tmz.ActionEvent("RPC_supportFire_fire", tmv, tmw, tmt);
+                                        self_.ActionEvent("RPC_supportFire_fire", firePos, fireDir, cannonIndex);
                                 }
                                 else
-                                    Debug.LogError(Boo.Lang.Runtime.RuntimeServices.op_Addition("Missing Cannon", tmt));
+                                    Debug.LogError(Boo.Lang.Runtime.RuntimeServices.op_Addition("Missing Cannon", cannonIndex));
                             }
-                            tms++;
+                            shotCount++;
                             // Skill points are charged once per six shots rather than per shot: 12
                             // each time, or 6 when skill 404 is held, so 36 sp lasts eighteen
                             // shots without it.
-                            if (tms % 6 == 0)
-                                tmz.mChar.sp = tmz.mChar.sp - ((!tmz.mChar.hasSkill(404)) ? 12 : 6);
+                            if (shotCount % 6 == 0)
+                                self_.mChar.sp = self_.mChar.sp - ((!self_.mChar.hasSkill(404)) ? 12 : 6);
                             Camera.main.SendMessage("AddCamereShake", 0.1f);
                         }
                     }
                     else
                     {
-                        tmz.RPC_supportFire0(tmz.transform_0.position, tmz.transform_0.forward, 0);
+                        self_.RPC_supportFire0(self_.transform_0.position, self_.transform_0.forward, 0);
                         if (PhotonClient.IsInitialized())
-                            tmz.ActionEvent("RPC_supportFire0", tmz.transform_0.position, tmz.transform_0.forward, 0);
+                            self_.ActionEvent("RPC_supportFire0", self_.transform_0.position, self_.transform_0.forward, 0);
                         return false;
                     }
                 }
@@ -262,19 +262,19 @@ public partial class Cat : MonoBehaviour
                     if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)self.audioClip_72)
-                                self.audioClip_72 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip));
-                            if ((bool)self.audioClip_72)
-                                self.audio.PlayOneShot(self.audioClip_72, (!self.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self.obsidianFangVoice1)
+                                self.obsidianFangVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip));
+                            if ((bool)self.obsidianFangVoice1)
+                                self.audio.PlayOneShot(self.obsidianFangVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find obsidianFang1 voice");
                         }
                         else
                         {
-                            if (!(bool)self.audioClip_73)
-                                self.audioClip_73 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip));
-                            if ((bool)self.audioClip_73)
-                                self.audio.PlayOneShot(self.audioClip_73, (!self.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self.obsidianFangVoice2)
+                                self.obsidianFangVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip));
+                            if ((bool)self.obsidianFangVoice2)
+                                self.audio.PlayOneShot(self.obsidianFangVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find obsidianFang2 voice");
                         }
@@ -409,19 +409,19 @@ public partial class Cat : MonoBehaviour
                     if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)self.audioClip_78)
-                                self.audioClip_78 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip));
-                            if ((bool)self.audioClip_78)
-                                self.audio.PlayOneShot(self.audioClip_78, (!self.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self.assassinateVoice1)
+                                self.assassinateVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip));
+                            if ((bool)self.assassinateVoice1)
+                                self.audio.PlayOneShot(self.assassinateVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find assassinate1 voice");
                         }
                         else
                         {
-                            if (!(bool)self.audioClip_79)
-                                self.audioClip_79 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip));
-                            if ((bool)self.audioClip_79)
-                                self.audio.PlayOneShot(self.audioClip_79, (!self.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self.assassinateVoice2)
+                                self.assassinateVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip));
+                            if ((bool)self.assassinateVoice2)
+                                self.audio.PlayOneShot(self.assassinateVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find assassinate2 voice");
                         }
@@ -452,12 +452,12 @@ public partial class Cat : MonoBehaviour
             {
                 if ((bool)target)
                 {
-                    if (!(bool)self.gameObject_71)
-                        self.gameObject_71 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject));
+                    if (!(bool)self.assassinateHitEffect)
+                        self.assassinateHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject));
                     // Uses target.collider without a null check, so a target needs a collider
                     // here.
-                    if ((bool)self.gameObject_71)
-                        UnityEngine.Object.Instantiate(self.gameObject_71, target.collider.bounds.center, Quaternion.identity);
+                    if ((bool)self.assassinateHitEffect)
+                        UnityEngine.Object.Instantiate(self.assassinateHitEffect, target.collider.bounds.center, Quaternion.identity);
                     else
                         Debug.LogError("Cannot find assassinate_hit Effect");
                 }
@@ -536,10 +536,10 @@ public partial class Cat : MonoBehaviour
                 }
                 self.mChar.addTimeOut("mineWalker", 600f);
                 self.onSupport();
-                if (!(bool)self.gameObject_73)
-                    self.gameObject_73 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject));
-                if ((bool)self.gameObject_73)
-                    self.mChar.createEffect(self.gameObject_73, self.transform_0.position, Quaternion.identity);
+                if (!(bool)self.mineWalkerRingEffect)
+                    self.mineWalkerRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject));
+                if ((bool)self.mineWalkerRingEffect)
+                    self.mChar.createEffect(self.mineWalkerRingEffect, self.transform_0.position, Quaternion.identity);
                 else
                     Debug.LogError("Cannot find mineWalker_ring Effect");
                 if (self.mChar.isMine)
@@ -652,29 +652,29 @@ public partial class Cat : MonoBehaviour
                         return false;
                 }
                 self.mChar.addTimeOut("divineChannel", 600f);
-                if (!(bool)self.jeOxjdegKY)
-                    self.jeOxjdegKY = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject));
-                if ((bool)self.jeOxjdegKY)
-                    self.mChar.createEffect(self.jeOxjdegKY, self.transform_0.position, Quaternion.identity);
+                if (!(bool)self.divineChannelRingEffect)
+                    self.divineChannelRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject));
+                if ((bool)self.divineChannelRingEffect)
+                    self.mChar.createEffect(self.divineChannelRingEffect, self.transform_0.position, Quaternion.identity);
                 else
                     Debug.LogError("Cannot find divineChannel_ring Effect");
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                     if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)self.audioClip_80)
-                                self.audioClip_80 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip));
-                            if ((bool)self.audioClip_80)
-                                self.audio.PlayOneShot(self.audioClip_80, (!self.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self.divineChannelVoice1)
+                                self.divineChannelVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip));
+                            if ((bool)self.divineChannelVoice1)
+                                self.audio.PlayOneShot(self.divineChannelVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find divineChannel1 voice");
                         }
                         else
                         {
-                            if (!(bool)self.audioClip_81)
-                                self.audioClip_81 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip));
-                            if ((bool)self.audioClip_81)
-                                self.audio.PlayOneShot(self.audioClip_81, (!self.mChar.isMine) ? 0.75f : 1f);
+                            if (!(bool)self.divineChannelVoice2)
+                                self.divineChannelVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip));
+                            if ((bool)self.divineChannelVoice2)
+                                self.audio.PlayOneShot(self.divineChannelVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find divineChannel2 voice");
                         }
@@ -751,7 +751,7 @@ public partial class Cat : MonoBehaviour
         [Serializable]
         internal sealed partial class EmotionEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal AudioClip tor;
+            internal AudioClip emotionVoice;
 
             internal string tos;
 
@@ -759,20 +759,20 @@ public partial class Cat : MonoBehaviour
 
             internal string tou;
 
-            internal string tov;
+            internal string eType;
 
-            internal Vector3 tow;
+            internal Vector3 mPos;
 
-            internal Vector3 tox;
+            internal Vector3 tDir;
 
-            internal Cat toy;
+            internal Cat self_;
 
             public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Cat self_)
             {
-                tov = eType;
-                tow = mPos;
-                tox = tDir;
-                toy = self_;
+                this.eType = eType;
+                this.mPos = mPos;
+                this.tDir = tDir;
+                this.self_ = self_;
             }
         }
     }

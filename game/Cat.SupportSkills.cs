@@ -12,13 +12,13 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_pillagePlunge_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if ((Object) gameObject_61 == (Object) null)
-            gameObject_61 =
+        if ((Object) pillagePlungeHitEffect == (Object) null)
+            pillagePlungeHitEffect =
                 (GameObject)
                     Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/pillagePlunge_hit", typeof(GameObject));
 
-        if (gameObject_61)
-            Instantiate(gameObject_61, hitPos, Quaternion.identity);
+        if (pillagePlungeHitEffect)
+            Instantiate(pillagePlungeHitEffect, hitPos, Quaternion.identity);
         else
             Debug.LogError("Cannot find pillagePlunge_hit Effect");
     }
@@ -39,9 +39,9 @@ public partial class Cat : MonoBehaviour
             mChar.myCommand = "none";
             mChar.nPosition = transform_0.position;
 
-            if (array_0 != null)
+            if (supportFireCannons != null)
             {
-                foreach (GameObject i in array_0)
+                foreach (GameObject i in supportFireCannons)
                 {
                     // Each cannon fades over half a second. The list is then cleared, so the
                     // cannons are no longer reachable from this list and a later fire call cannot
@@ -49,7 +49,7 @@ public partial class Cat : MonoBehaviour
                     i.BroadcastMessage("AlphaTimerFadeOut", 0.50f, SendMessageOptions.DontRequireReceiver);
                 }
 
-                array_0.clear();
+                supportFireCannons.clear();
             }
         }
     }
@@ -58,9 +58,9 @@ public partial class Cat : MonoBehaviour
     {
         // The index is bounds-checked against the cannon list before indexing. A null list, or a
         // tID past its end, skips the cannon animation but still spawns the smoke and fire.
-        if ((object) array_0 != null && tID < array_0.length)
+        if ((object) supportFireCannons != null && tID < supportFireCannons.length)
         {
-            GameObject gameObject = (GameObject) array_0[tID];
+            GameObject gameObject = (GameObject) supportFireCannons[tID];
             if (gameObject)
             {
                 // Rewind lets the fire animation restart from the beginning even if it is still
@@ -72,16 +72,16 @@ public partial class Cat : MonoBehaviour
                 Debug.LogError("Cannot find supportCannon" + tID);
         }
 
-        if ((Object) gameObject_64 == (Object) null) gameObject_64 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_smoke", typeof(GameObject));
-        if (gameObject_64)
-            Instantiate(gameObject_64, firePos, Quaternion.LookRotation(fireDir));
+        if ((Object) supportFireSmokeEffect == (Object) null) supportFireSmokeEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_smoke", typeof(GameObject));
+        if (supportFireSmokeEffect)
+            Instantiate(supportFireSmokeEffect, firePos, Quaternion.LookRotation(fireDir));
         else
             Debug.LogError("Cannot find supportFire_smoke gameObject");
-        if ((Object) EiAxggoaAX == (Object) null)
-            EiAxggoaAX = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_fire", typeof(GameObject));
-        if (EiAxggoaAX)
+        if ((Object) supportFireFireEffect == (Object) null)
+            supportFireFireEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_fire", typeof(GameObject));
+        if (supportFireFireEffect)
         {
-            GameObject gameObject2 = (GameObject) Instantiate(EiAxggoaAX, firePos, Quaternion.LookRotation(fireDir));
+            GameObject gameObject2 = (GameObject) Instantiate(supportFireFireEffect, firePos, Quaternion.LookRotation(fireDir));
             Cat_supportFire component = (Cat_supportFire) gameObject2.GetComponent(typeof(Cat_supportFire));
             if ((Object) component)
                 component.Init(mChar.ActorNr);
@@ -92,10 +92,10 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_supportFire_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if ((Object) gameObject_65 == (Object) null)
-            gameObject_65 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_hit", typeof(GameObject));
-        if (gameObject_65)
-            Instantiate(gameObject_65, hitPos, Quaternion.identity);
+        if ((Object) supportFireHitEffect == (Object) null)
+            supportFireHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/supportFire_hit", typeof(GameObject));
+        if (supportFireHitEffect)
+            Instantiate(supportFireHitEffect, hitPos, Quaternion.identity);
         else
             Debug.LogError("Cannot find supportFire_hit Effect");
 
@@ -122,12 +122,12 @@ public partial class Cat : MonoBehaviour
         // the local team matches this character's original layer minus 7.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
         {
-            if ((Object) audioClip_71 == (Object) null)
-                audioClip_71 =
+            if ((Object) supportVoice == (Object) null)
+                supportVoice =
                     (AudioClip)
                         Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/support", typeof(AudioClip));
-            if (audioClip_71)
-                this.audio.PlayOneShot(audioClip_71, !mChar.isMine ? 0.75f : 1f);
+            if (supportVoice)
+                this.audio.PlayOneShot(supportVoice, !mChar.isMine ? 0.75f : 1f);
             else
                 Debug.LogError("Cannot find support voice");
         }
@@ -140,12 +140,12 @@ public partial class Cat : MonoBehaviour
 
     public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if ((Object) gameObject_67 == (Object) null)
-            gameObject_67 =
+        if ((Object) obsidianFangHitEffect == (Object) null)
+            obsidianFangHitEffect =
                 (GameObject)
                     Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
-        if (gameObject_67)
-            Instantiate(gameObject_67, hitPos, Quaternion.LookRotation(hitDir));
+        if (obsidianFangHitEffect)
+            Instantiate(obsidianFangHitEffect, hitPos, Quaternion.LookRotation(hitDir));
         else
             Debug.LogError("Cannot find obsidianFang_hit Effect");
     }
@@ -155,12 +155,12 @@ public partial class Cat : MonoBehaviour
         // The skill's own timeout is recorded before any effect or voice runs. It is set even if
         // the ring prefab is missing.
         mChar.addTimeOut("stunningGround", 600f);
-        if ((Object) gameObject_68 == (Object) null)
-            gameObject_68 =
+        if ((Object) stunningGroundRingEffect == (Object) null)
+            stunningGroundRingEffect =
                 (GameObject)
                     Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
-        if (gameObject_68)
-            mChar.createEffect(gameObject_68, transform_0.position, Quaternion.identity);
+        if (stunningGroundRingEffect)
+            mChar.createEffect(stunningGroundRingEffect, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find stunningGround_ring Effect");
 
@@ -178,25 +178,25 @@ public partial class Cat : MonoBehaviour
                 // and each voice plays about half the time.
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if ((Object) audioClip_74 == (Object) null)
-                        audioClip_74 =
+                    if ((Object) stunningGroundVoice1 == (Object) null)
+                        stunningGroundVoice1 =
                             (AudioClip)
                                 Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1",
                                     typeof(AudioClip));
-                    if (audioClip_74)
-                        this.audio.PlayOneShot(audioClip_74, !mChar.isMine ? 0.75f : 1f);
+                    if (stunningGroundVoice1)
+                        this.audio.PlayOneShot(stunningGroundVoice1, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find stunningGround1 voice");
                 }
                 else
                 {
-                    if ((Object) audioClip_75 == (Object) null)
-                        audioClip_75 =
+                    if ((Object) stunningGroundVoice2 == (Object) null)
+                        stunningGroundVoice2 =
                             (AudioClip)
                                 Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2",
                                     typeof(AudioClip));
-                    if (audioClip_75)
-                        this.audio.PlayOneShot(audioClip_75, !mChar.isMine ? 0.75f : 1f);
+                    if (stunningGroundVoice2)
+                        this.audio.PlayOneShot(stunningGroundVoice2, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find stunningGround2 voice");
                 }
@@ -234,12 +234,12 @@ public partial class Cat : MonoBehaviour
     {
         mChar.addTimeOut("psalmOfEnergy", 600f);
         onSupport();
-        if ((Object) gameObject_69 == (Object) null)
-            gameObject_69 =
+        if ((Object) psalmOfEnergyRingEffect == (Object) null)
+            psalmOfEnergyRingEffect =
                 (GameObject)
                     Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
-        if (gameObject_69)
-            mChar.createEffect(gameObject_69, transform_0.position, Quaternion.identity);
+        if (psalmOfEnergyRingEffect)
+            mChar.createEffect(psalmOfEnergyRingEffect, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
 
@@ -280,10 +280,10 @@ public partial class Cat : MonoBehaviour
     public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("seaAegis", 600f);
-        if ((Object) gameObject_70 == (Object) null)
-            gameObject_70 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
-        if (gameObject_70)
-            mChar.createEffect(gameObject_70, transform_0.position, transform_0.rotation);
+        if ((Object) seaAegisRingEffect == (Object) null)
+            seaAegisRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
+        if (seaAegisRingEffect)
+            mChar.createEffect(seaAegisRingEffect, transform_0.position, transform_0.rotation);
         else
             Debug.LogError("Cannot find assassinate_hit Effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -292,25 +292,25 @@ public partial class Cat : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if ((Object) audioClip_76 == (Object) null)
-                        audioClip_76 =
+                    if ((Object) seaAegisVoice1 == (Object) null)
+                        seaAegisVoice1 =
                             (AudioClip)
                                 Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1",
                                     typeof(AudioClip));
-                    if (audioClip_76)
-                        this.audio.PlayOneShot(audioClip_76, !mChar.isMine ? 0.75f : 1f);
+                    if (seaAegisVoice1)
+                        this.audio.PlayOneShot(seaAegisVoice1, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find seaAegis1 voice");
                 }
                 else
                 {
-                    if ((Object) audioClip_77 == (Object) null)
-                        audioClip_77 =
+                    if ((Object) seaAegisVoice2 == (Object) null)
+                        seaAegisVoice2 =
                             (AudioClip)
                                 Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2",
                                     typeof(AudioClip));
-                    if (audioClip_77)
-                        this.audio.PlayOneShot(audioClip_77, !mChar.isMine ? 0.75f : 1f);
+                    if (seaAegisVoice2)
+                        this.audio.PlayOneShot(seaAegisVoice2, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find seaAegis2 voice");
                 }
@@ -337,10 +337,10 @@ public partial class Cat : MonoBehaviour
     {
         mChar.addTimeOut("zephyrLore", 600f);
         onSupport();
-        if ((Object) gameObject_72 == (Object) null)
-            gameObject_72 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
-        if (gameObject_72)
-            mChar.createEffect(gameObject_72, transform_0.position, Quaternion.identity);
+        if ((Object) zephyrLoreRingEffect == (Object) null)
+            zephyrLoreRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
+        if (zephyrLoreRingEffect)
+            mChar.createEffect(zephyrLoreRingEffect, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find zephyrLore_ring Effect");
         if (mChar.isMine)
@@ -371,13 +371,13 @@ public partial class Cat : MonoBehaviour
             CharacterControl component = (CharacterControl) gameObject.GetComponent(typeof(CharacterControl));
             if (component)
             {
-                if ((Object) gameObject_74 == (Object) null)
-                    gameObject_74 =
+                if ((Object) replenishmentRingEffect == (Object) null)
+                    replenishmentRingEffect =
                         (GameObject)
                             Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring",
                                 typeof(GameObject));
-                if (gameObject_74)
-                    mChar.createEffect(gameObject_74, transform_0.position, Quaternion.identity);
+                if (replenishmentRingEffect)
+                    mChar.createEffect(replenishmentRingEffect, transform_0.position, Quaternion.identity);
                 else
                     Debug.LogError("Cannot find replenishment_ring Effect");
                 if (mChar.isMine)
@@ -403,12 +403,12 @@ public partial class Cat : MonoBehaviour
     {
         mChar.addTimeOut("elementalBound", 600f);
         onSupport();
-        if ((Object) gameObject_75 == (Object) null)
-            gameObject_75 =
+        if ((Object) elementalBoundRingEffect == (Object) null)
+            elementalBoundRingEffect =
                 (GameObject)
                     Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
-        if (gameObject_75)
-            mChar.createEffect(gameObject_75, transform_0.position, Quaternion.identity);
+        if (elementalBoundRingEffect)
+            mChar.createEffect(elementalBoundRingEffect, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find elementalBound_ring Effect");
         if (mChar.isMine)
@@ -442,12 +442,12 @@ public partial class Cat : MonoBehaviour
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
-        if ((Object) gameObject_76 == (Object) null)
-            gameObject_76 =
+        if ((Object) astralShiftRingEffect == (Object) null)
+            astralShiftRingEffect =
                 (GameObject)
                     Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
-        if (gameObject_76)
-            mChar.createEffect(gameObject_76, transform_0.position, Quaternion.identity);
+        if (astralShiftRingEffect)
+            mChar.createEffect(astralShiftRingEffect, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find astralShift_ring Effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -456,25 +456,25 @@ public partial class Cat : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if ((Object) audioClip_82 == (Object) null)
-                        audioClip_82 =
+                    if ((Object) astralShiftVoice1 == (Object) null)
+                        astralShiftVoice1 =
                             (AudioClip)
                                 Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1",
                                     typeof(AudioClip));
-                    if (audioClip_82)
-                        this.audio.PlayOneShot(audioClip_82, !mChar.isMine ? 0.75f : 1f);
+                    if (astralShiftVoice1)
+                        this.audio.PlayOneShot(astralShiftVoice1, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find astralShift1 voice");
                 }
                 else
                 {
-                    if ((Object) audioClip_83 == (Object) null)
-                        audioClip_83 =
+                    if ((Object) astralShiftVoice2 == (Object) null)
+                        astralShiftVoice2 =
                             (AudioClip)
                                 Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2",
                                     typeof(AudioClip));
-                    if (audioClip_83)
-                        this.audio.PlayOneShot(audioClip_83, !mChar.isMine ? 0.75f : 1f);
+                    if (astralShiftVoice2)
+                        this.audio.PlayOneShot(astralShiftVoice2, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find astralShift2 voice");
                 }
@@ -501,10 +501,10 @@ public partial class Cat : MonoBehaviour
     public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("bloodCarnage", 600f);
-        if ((Object) gameObject_77 == (Object) null)
-            gameObject_77 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
-        if (gameObject_77)
-            mChar.createEffect(gameObject_77, transform_0.position, Quaternion.identity);
+        if ((Object) bloodCarnageRingEffect == (Object) null)
+            bloodCarnageRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
+        if (bloodCarnageRingEffect)
+            mChar.createEffect(bloodCarnageRingEffect, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find bloodCarnage_ring Effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -513,19 +513,19 @@ public partial class Cat : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if ((Object) audioClip_84 == (Object) null)
-                        audioClip_84 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
-                    if (audioClip_84)
-                        this.audio.PlayOneShot(audioClip_84, !mChar.isMine ? 0.75f : 1f);
+                    if ((Object) bloodCarnageVoice1 == (Object) null)
+                        bloodCarnageVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
+                    if (bloodCarnageVoice1)
+                        this.audio.PlayOneShot(bloodCarnageVoice1, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find bloodCarnage1 voice");
                 }
                 else
                 {
-                    if ((Object) audioClip_85 == (Object) null)
-                        audioClip_85 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
-                    if (audioClip_85)
-                        this.audio.PlayOneShot(audioClip_85, !mChar.isMine ? 0.75f : 1f);
+                    if ((Object) bloodCarnageVoice2 == (Object) null)
+                        bloodCarnageVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
+                    if (bloodCarnageVoice2)
+                        this.audio.PlayOneShot(bloodCarnageVoice2, !mChar.isMine ? 0.75f : 1f);
                     else
                         Debug.LogError("Cannot find bloodCarnage2 voice");
                 }
