@@ -98,16 +98,16 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                             // The prefab is loaded once and cached on the Chameleon, so later
                             // casts reuse it. A failed load is retried on the next cast after the
                             // error is logged.
-                            if (!((bool)(UnityEngine.Object)self.gameObject_39))
+                            if (!((bool)(UnityEngine.Object)self.allBugSlayerFirePrefab))
                             {
-                                self.gameObject_39 =
+                                self.allBugSlayerFirePrefab =
                                     (GameObject)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_fire");
                             }
 
-                            if ((bool)(UnityEngine.Object)self.gameObject_39)
+                            if ((bool)(UnityEngine.Object)self.allBugSlayerFirePrefab)
                             {
-                                self.mChar.createEffect(self.gameObject_39, ((Component)self).transform.position,
+                                self.mChar.createEffect(self.allBugSlayerFirePrefab, ((Component)self).transform.position,
                                     ((Component)self).transform.rotation);
                             }
                             else
@@ -117,16 +117,16 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         else if (effectType == 2)
                         {
-                            if (!((bool)(UnityEngine.Object)self.gameObject_40))
+                            if (!((bool)(UnityEngine.Object)self.allTailSlayerFirePrefab))
                             {
-                                self.gameObject_40 =
+                                self.allTailSlayerFirePrefab =
                                     (GameObject)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Effects/allTailSlayer_fire");
                             }
 
-                            if ((bool)(UnityEngine.Object)self.gameObject_40)
+                            if ((bool)(UnityEngine.Object)self.allTailSlayerFirePrefab)
                             {
-                                self.mChar.createEffect(self.gameObject_40, ((Component)self).transform.position,
+                                self.mChar.createEffect(self.allTailSlayerFirePrefab, ((Component)self).transform.position,
                                     ((Component)self).transform.rotation);
                             }
                             else
@@ -136,16 +136,16 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         else if (effectType == 3)
                         {
-                            if (!((bool)(UnityEngine.Object)self.gameObject_41))
+                            if (!((bool)(UnityEngine.Object)self.allElementalSlayerFirePrefab))
                             {
-                                self.gameObject_41 =
+                                self.allElementalSlayerFirePrefab =
                                     (GameObject)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Effects/allElementalSlayer_fire");
                             }
 
-                            if ((bool)(UnityEngine.Object)self.gameObject_41)
+                            if ((bool)(UnityEngine.Object)self.allElementalSlayerFirePrefab)
                             {
-                                self.mChar.createEffect(self.gameObject_41, ((Component)self).transform.position,
+                                self.mChar.createEffect(self.allElementalSlayerFirePrefab, ((Component)self).transform.position,
                                     ((Component)self).transform.rotation);
                             }
                             else
@@ -155,16 +155,16 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         else if (effectType == 4)
                         {
-                            if (!((bool)(UnityEngine.Object)self.gameObject_42))
+                            if (!((bool)(UnityEngine.Object)self.allMachineSlayerFirePrefab))
                             {
-                                self.gameObject_42 =
+                                self.allMachineSlayerFirePrefab =
                                     (GameObject)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Effects/allMachineSlayer_fire");
                             }
 
-                            if ((bool)(UnityEngine.Object)self.gameObject_42)
+                            if ((bool)(UnityEngine.Object)self.allMachineSlayerFirePrefab)
                             {
-                                self.mChar.createEffect(self.gameObject_42, ((Component)self).transform.position,
+                                self.mChar.createEffect(self.allMachineSlayerFirePrefab, ((Component)self).transform.position,
                                     ((Component)self).transform.rotation);
                             }
                             else
@@ -329,17 +329,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     {
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_51))
+                            if (!((bool)(UnityEngine.Object)self.allBugSlayer1Voice))
                             {
-                                self.audioClip_51 =
+                                self.allBugSlayer1Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allBugSlayer1",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_51)
+                            if ((bool)(UnityEngine.Object)self.allBugSlayer1Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_51, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allBugSlayer1Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -348,17 +348,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         else
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_52))
+                            if (!((bool)(UnityEngine.Object)self.allBugSlayer2Voice))
                             {
-                                self.audioClip_52 =
+                                self.allBugSlayer2Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allBugSlayer2",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_52)
+                            if ((bool)(UnityEngine.Object)self.allBugSlayer2Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_52, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allBugSlayer2Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -370,17 +370,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     {
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_53))
+                            if (!((bool)(UnityEngine.Object)self.allTailSlayer1Voice))
                             {
-                                self.audioClip_53 =
+                                self.allTailSlayer1Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allTailSlayer1",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_53)
+                            if ((bool)(UnityEngine.Object)self.allTailSlayer1Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_53, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allTailSlayer1Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -389,17 +389,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         else
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_54))
+                            if (!((bool)(UnityEngine.Object)self.allTailSlayer2Voice))
                             {
-                                self.audioClip_54 =
+                                self.allTailSlayer2Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allTailSlayer2",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_54)
+                            if ((bool)(UnityEngine.Object)self.allTailSlayer2Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_54, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allTailSlayer2Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -411,17 +411,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     {
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_55))
+                            if (!((bool)(UnityEngine.Object)self.allElementalSlayer1Voice))
                             {
-                                self.audioClip_55 =
+                                self.allElementalSlayer1Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allElementalSlayer1",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_55)
+                            if ((bool)(UnityEngine.Object)self.allElementalSlayer1Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_55, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allElementalSlayer1Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -430,17 +430,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         else
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_56))
+                            if (!((bool)(UnityEngine.Object)self.allElementalSlayer2Voice))
                             {
-                                self.audioClip_56 =
+                                self.allElementalSlayer2Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allElementalSlayer2",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_56)
+                            if ((bool)(UnityEngine.Object)self.allElementalSlayer2Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_56, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allElementalSlayer2Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -452,17 +452,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     {
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_57))
+                            if (!((bool)(UnityEngine.Object)self.allMachineSlayer1Voice))
                             {
-                                self.audioClip_57 =
+                                self.allMachineSlayer1Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allMachineSlayer1",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_57)
+                            if ((bool)(UnityEngine.Object)self.allMachineSlayer1Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_57, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allMachineSlayer1Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -471,17 +471,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         else
                         {
-                            if (!((bool)(UnityEngine.Object)self.audioClip_58))
+                            if (!((bool)(UnityEngine.Object)self.allMachineSlayer2Voice))
                             {
-                                self.audioClip_58 =
+                                self.allMachineSlayer2Voice =
                                     (AudioClip)(UnityEngine.Object) Resources.Load(
                                         "GameAssets/Characters/Heroes/Chameleon/Voices/allMachineSlayer2",
                                         typeof(AudioClip));
                             }
 
-                            if ((bool)(UnityEngine.Object)self.audioClip_58)
+                            if ((bool)(UnityEngine.Object)self.allMachineSlayer2Voice)
                             {
-                                ((Component)self).audio.PlayOneShot(self.audioClip_58, (!self.mChar.isMine ? 0.75f : 1f));
+                                ((Component)self).audio.PlayOneShot(self.allMachineSlayer2Voice, (!self.mChar.isMine ? 0.75f : 1f));
                             }
                             else
                             {
@@ -572,10 +572,10 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
                         // Only the owner walks the slain list. A null list means no slayer strike
                         // has recorded a kill yet, so no work is done.
-                        if (self.mChar.isMine && (object)self.array_0 != null)
+                        if (self.mChar.isMine && (object)self.allSlainList != null)
                         {
                             slainEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(
-                                (object)self.array_0);
+                                (object)self.allSlainList);
                             while (slainEnumerator.MoveNext())
                             {
                                 object current = slainEnumerator.Current;
@@ -632,10 +632,10 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
                         // If the action was interrupted before this step, the list is not cleared,
                         // and its entries carry over to the next finisher.
-                        if (self.mChar.isMine && (object)self.array_0 != null)
+                        if (self.mChar.isMine && (object)self.allSlainList != null)
                         {
                             hitEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(
-                                (object)self.array_0);
+                                (object)self.allSlainList);
                             while (hitEnumerator.MoveNext())
                             {
                                 object current = hitEnumerator.Current;
@@ -654,7 +654,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                                 }
                             }
 
-                            ((System.Collections.CollectionBase)self.array_0).Clear();
+                            ((System.Collections.CollectionBase)self.allSlainList).Clear();
                         }
 
                         return Yield(5, new WaitForSeconds(0.5f));
@@ -693,15 +693,15 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                 {
                     if (UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!((bool)(UnityEngine.Object)self.audioClip_59))
+                        if (!((bool)(UnityEngine.Object)self.allSlain1Voice))
                         {
-                            self.audioClip_59 = (AudioClip)(UnityEngine.Object) Resources.Load(
+                            self.allSlain1Voice = (AudioClip)(UnityEngine.Object) Resources.Load(
                                 "GameAssets/Characters/Heroes/Chameleon/Voices/allSlain1", typeof(AudioClip));
                         }
 
-                        if ((bool)(UnityEngine.Object)self.audioClip_59)
+                        if ((bool)(UnityEngine.Object)self.allSlain1Voice)
                         {
-                            ((Component)self).audio.PlayOneShot(self.audioClip_59,
+                            ((Component)self).audio.PlayOneShot(self.allSlain1Voice,
                                 (!self.mChar.isMine ? 0.75f : 1f));
                         }
                         else
@@ -711,16 +711,16 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (!((bool)(UnityEngine.Object)self.audioClip_60))
+                        if (!((bool)(UnityEngine.Object)self.allSlain2Voice))
                         {
-                            self.audioClip_60 =
+                            self.allSlain2Voice =
                                 (AudioClip)(UnityEngine.Object) Resources.Load(
                                     "GameAssets/Characters/Heroes/Chameleon/Voices/allSlain2", typeof(AudioClip));
                         }
 
-                        if ((bool)(UnityEngine.Object)self.audioClip_60)
+                        if ((bool)(UnityEngine.Object)self.allSlain2Voice)
                         {
-                            ((Component)self).audio.PlayOneShot(self.audioClip_60,
+                            ((Component)self).audio.PlayOneShot(self.allSlain2Voice,
                                 (!self.mChar.isMine ? 0.75f : 1f));
                         }
                         else
@@ -732,15 +732,15 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 
                 // The ring effect spawns on every client, unlike the hits, which only the owner
                 // sends.
-                if (!((bool)(UnityEngine.Object)self.gameObject_47))
+                if (!((bool)(UnityEngine.Object)self.allSlainRingPrefab))
                 {
-                    self.gameObject_47 = (GameObject)(UnityEngine.Object) Resources.Load(
+                    self.allSlainRingPrefab = (GameObject)(UnityEngine.Object) Resources.Load(
                         "GameAssets/Characters/Heroes/Chameleon/Effects/allSlain_ring");
                 }
 
-                if ((bool)(UnityEngine.Object)self.gameObject_47)
+                if ((bool)(UnityEngine.Object)self.allSlainRingPrefab)
                 {
-                    self.mChar.createEffect(self.gameObject_47, ((Component)self).transform.position,
+                    self.mChar.createEffect(self.allSlainRingPrefab, ((Component)self).transform.position,
                         ((Component)self).transform.rotation);
                 }
                 else
@@ -779,47 +779,47 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
         [Serializable]
         internal sealed partial class SkinShiftEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal Component[] upt;
+            internal Component[] weaponRenderers;
 
             internal Renderer upu;
 
-            internal UnityScript.Lang.Array upv;
+            internal UnityScript.Lang.Array removableTypes;
 
-            internal statusClass upw;
+            internal statusClass currentStatus;
 
-            internal IEnumerator upx;
+            internal IEnumerator statusEnumerator;
 
-            internal string upy;
+            internal string removableType;
 
-            internal IEnumerator upz;
+            internal IEnumerator removableEnumerator;
 
             internal Renderer uqa;
 
-            internal int uqb;
+            internal int hideIndex;
 
-            internal Component[] uqc;
+            internal Component[] hideRenderers;
 
-            internal int uqd;
+            internal int hideCount;
 
-            internal int uqe;
+            internal int showIndex;
 
-            internal Component[] uqf;
+            internal Component[] showRenderers;
 
-            internal int uqg;
+            internal int showCount;
 
-            internal Vector3 uqh;
+            internal Vector3 position;
 
-            internal Vector3 uqi;
+            internal Vector3 direction;
 
-            internal Chameleon uqj;
+            internal Chameleon self;
             /// <summary>
             /// Stores the cast position, direction and owning Chameleon for the steps that follow.
             /// </summary>
             public SkinShiftEnumerator(Vector3 mPos, Vector3 tDir, Chameleon self_)
             {
-                uqh = mPos;
-                uqi = tDir;
-                uqj = self_;
+                position = mPos;
+                direction = tDir;
+                self = self_;
             }
         }
     }

@@ -12,8 +12,8 @@ public partial class Chameleon : MonoBehaviour
             // An interrupted burst shows the hidden weapon again, unless the hero is invisible.
             private bool ShowWeapon()
             {
-                if (uax.mChar.getStatus("invisible") == null)
-                    for (int i = 0; i < uab.Length; i++) if ((bool)(Renderer)uab[i]) ((Renderer)uab[i]).enabled = true;
+                if (owner.mChar.getStatus("invisible") == null)
+                    for (int i = 0; i < weaponRenderers.Length; i++) if ((bool)(Renderer)weaponRenderers[i]) ((Renderer)weaponRenderers[i]).enabled = true;
                 return false;
             }
 
@@ -28,43 +28,43 @@ public partial class Chameleon : MonoBehaviour
                     {
                         // The target is looked up by actor number in the Photon actor list and
                         // coerced to a GameObject. If the entry is missing or not a live object,
-                        // tzz fails its bool checks and shots fire forward.
-                        object obj = PhotonClient.ActorNrList[uav];
+                        // target fails its bool checks and shots fire forward.
+                        object obj = PhotonClient.ActorNrList[targetId];
                         if (!(obj is GameObject)) obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
-                        tzz = (GameObject)obj;
-                        uax.mChar.actionState = "attack";
-                        uax.mChar.actionTime = Time.time;
-                        uax.mChar.myCommand = "quickFire";
-                        // Timeout grows with level: 20 + 10 * uaw before agility scaling, e.g.
+                        target = (GameObject)obj;
+                        owner.mChar.actionState = "attack";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "quickFire";
+                        // Timeout grows with level: 20 + 10 * skillLevel before agility scaling, e.g.
                         // level 2 gives 40.
-                        uax.mChar.addTimeOut("quickFire", uax.mChar.agiAdjust((float)(20 + uaw * 10)));
-                        uax.transform.position = uat;
-                        uax.transform.LookAt(uat + Math.vFlat(uau));
-                        uax.PlayAnimation("quickFire1", 0f);
-                        uax.animation.wrapMode = WrapMode.Once;
-                        uax.mChar.vMovement = uax.transform.forward;
-                        uax.mChar.moveSpeed = 0f;
+                        owner.mChar.addTimeOut("quickFire", owner.mChar.agiAdjust((float)(20 + skillLevel * 10)));
+                        owner.transform.position = position;
+                        owner.transform.LookAt(position + Math.vFlat(direction));
+                        owner.PlayAnimation("quickFire1", 0f);
+                        owner.animation.wrapMode = WrapMode.Once;
+                        owner.mChar.vMovement = owner.transform.forward;
+                        owner.mChar.moveSpeed = 0f;
                         // Voices play only when enabled in prefs, for the owner or for teammates
                         // in game types above 4. One of two lines is picked at random, and other
                         // players hear it at 0.75 volume.
-                        if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (uax.mChar.isMine || Game.mGameType > 4 && Game.mTeam == uax.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!(bool)uax.audioClip_11) uax.audioClip_11 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/quickFire1", typeof(AudioClip));
-                                if ((bool)uax.audioClip_11) uax.audio.PlayOneShot(uax.audioClip_11, !uax.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)owner.quickFire1Voice) owner.quickFire1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/quickFire1", typeof(AudioClip));
+                                if ((bool)owner.quickFire1Voice) owner.audio.PlayOneShot(owner.quickFire1Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                 else Debug.LogError((object)"Cannot find quickFire1 voice");
                             }
                           else
                             {
-                                if (!(bool)uax.audioClip_12) uax.audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/quickFire2", typeof(AudioClip));
-                                if ((bool)uax.audioClip_12) uax.audio.PlayOneShot(uax.audioClip_12, !uax.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)owner.quickFire2Voice) owner.quickFire2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/quickFire2", typeof(AudioClip));
+                                if ((bool)owner.quickFire2Voice) owner.audio.PlayOneShot(owner.quickFire2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                 else Debug.LogError((object)"Cannot find quickFire2 voice");
                             }
                         // Motion blur is applied only on the local player's own camera. The last
                         // component grows with level, e.g. 0.4 at level 2.
-                        if ((UnityEngine.Object)uax.gameObject == (UnityEngine.Object)Game.mPlayer)
+                        if ((UnityEngine.Object)owner.gameObject == (UnityEngine.Object)Game.mPlayer)
                         {
-                            uaa = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-                            uaa.AddMotionBlur(3f, 0f, 0f, new Vector4(0.5f, 0.5f, 0f, 0f), "none", new Vector4(0f, 0.4f, 0.2f + 0.1f * uaw, 0.1f));
+                            cameraEffect = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                            cameraEffect.AddMotionBlur(3f, 0f, 0f, new Vector4(0.5f, 0.5f, 0f, 0f), "none", new Vector4(0f, 0.4f, 0.2f + 0.1f * skillLevel, 0.1f));
                         }
 
                         return Yield(2, new WaitForSeconds(0.4f));
@@ -75,65 +75,65 @@ public partial class Chameleon : MonoBehaviour
                         // Every resumed step first checks that the action was not interrupted. Any
                         // other command or state ends the routine; the later exits show the weapon
                         // renderers hidden in state 2 again.
-                        if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "quickFire")
                         {
                             return false;
                         }
 
                         // The secondary weapon's renderers are hidden for the whole burst. They
-                        // are kept in uab so state 9 can show the same renderers again.
-                        uab = uax.mChar.mWep2.GetComponentsInChildren(typeof(Renderer));
-                        uan = 0;
-                        uao = uab;
-                        for (uap = uao.Length; uan < uap; uan++) ((Renderer)uao[uan]).enabled = false;
-                        uad = uax.transform.position + uax.transform.TransformDirection(0f, 1.5f, 1f);
-                        uae = uax.transform.forward;
+                        // are kept in weaponRenderers so state 9 can show the same renderers again.
+                        weaponRenderers = owner.mChar.mWep2.GetComponentsInChildren(typeof(Renderer));
+                        hideIndex = 0;
+                        hideRenderers = weaponRenderers;
+                        for (hideCount = hideRenderers.Length; hideIndex < hideCount; hideIndex++) ((Renderer)hideRenderers[hideIndex]).enabled = false;
+                        muzzlePosition = owner.transform.position + owner.transform.TransformDirection(0f, 1.5f, 1f);
+                        aimDirection = owner.transform.forward;
                         // Aim at the centre of the target's collider bounds, not its pivot, so the
                         // ray heads for the body. Without a target, it fires straight ahead.
-                        if ((bool)tzz) uae = (tzz.collider.bounds.center - uad).normalized;
+                        if ((bool)target) aimDirection = (target.collider.bounds.center - muzzlePosition).normalized;
                         // Layer mask for the shot raycast: every layer except the shooter's own
                         // layer and layers 1 and 2 (the +2 and +4 bits), so the ray never stops on
                         // the hero itself. This relies on the shooter's layer not being 1 or 2; if
                         // it were, the addition would carry into another bit and mask the wrong
                         // layer.
-                        uaf = ~((1 << uax.gameObject.layer) + 2 + 4);
-                        uag = new RaycastHit();
+                        layerMask = ~((1 << owner.gameObject.layer) + 2 + 4);
+                        rayHit = new RaycastHit();
                         // Range is 20 plus 4 per far-reach level, e.g. level 3 gives 32.
-                        uah = 20 + 4 * uax.getFarReachLv();
-                        if (!(bool)uax.gameObject_8) uax.gameObject_8 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/quickFire_fire");
-                        if ((bool)uax.gameObject_8) UnityEngine.Object.Instantiate((UnityEngine.Object)uax.gameObject_8, uad, Quaternion.LookRotation(uae));
+                        range = 20 + 4 * owner.getFarReachLv();
+                        if (!(bool)owner.quickFireFirePrefab) owner.quickFireFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/quickFire_fire");
+                        if ((bool)owner.quickFireFirePrefab) UnityEngine.Object.Instantiate((UnityEngine.Object)owner.quickFireFirePrefab, muzzlePosition, Quaternion.LookRotation(aimDirection));
                         else Debug.LogError((object)"Cannot find quickFire_fire effect");
-                        if (!(bool)uax.audioClip_10) uax.audioClip_10 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/quickFire");
-                        if ((bool)uax.audioClip_10) uax.audio.PlayOneShot(uax.audioClip_10);
+                        if (!(bool)owner.quickFireSound) owner.quickFireSound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/quickFire");
+                        if ((bool)owner.quickFireSound) owner.audio.PlayOneShot(owner.quickFireSound);
                         else Debug.LogError((object)"Cannot find quickFireFx Sound");
                         return Yield(3, new WaitForSeconds(0.1f));
                     }
 
                     case 3:
                     {
-                        if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "quickFire")
                         {
                             return ShowWeapon();
                         }
 
-                        uai = null;
-                        uaj = null;
+                        hitObject = null;
+                        hitControl = null;
                         // Only the owning client resolves the hit. It applies the hit locally and,
                         // when Photon is up, sends the same event to others, so remote copies only
                         // show the shot effects.
-                        if (uax.mChar.isMine && UnityEngine.Physics.Raycast(uad, uae, out uag, (float)uah, uaf))
+                        if (owner.mChar.isMine && UnityEngine.Physics.Raycast(muzzlePosition, aimDirection, out rayHit, (float)range, layerMask))
                         {
-                            uai = uag.collider.gameObject;
-                            uax.RPC_nAttack_hit(uag.point, uax.transform.forward, 0);
-                            if (PhotonClient.IsInitialized()) uax.ActionEvent("RPC_nAttack_hit", uag.point, uax.transform.forward, 0);
-                            uaj = (CharacterControl)uai.GetComponent(typeof(CharacterControl));
-                            // Hit id 200 + uaw and a quarter of attack, e.g. atk 120 gives 30
+                            hitObject = rayHit.collider.gameObject;
+                            owner.RPC_nAttack_hit(rayHit.point, owner.transform.forward, 0);
+                            if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_nAttack_hit", rayHit.point, owner.transform.forward, 0);
+                            hitControl = (CharacterControl)hitObject.GetComponent(typeof(CharacterControl));
+                            // Hit id 200 + skillLevel and a quarter of attack, e.g. atk 120 gives 30
                             // damage. A nonzero result from hit() adds the target to the slain
                             // list and grants one sp.
-                            if ((bool)uaj && uax.mChar.hit(200 + uaw, uai, (int)(0.25f * uax.mChar.atk), 0, 0, 0.2f * uax.transform.forward) != 0)
+                            if ((bool)hitControl && owner.mChar.hit(200 + skillLevel, hitObject, (int)(0.25f * owner.mChar.atk), 0, 0, 0.2f * owner.transform.forward) != 0)
                             {
-                                uax.addAllSlainList(uai);
-                                uax.mChar.sp = uax.mChar.sp + 1;
+                                owner.addAllSlainList(hitObject);
+                                owner.mChar.sp = owner.mChar.sp + 1;
                             }
                         }
 
@@ -143,7 +143,7 @@ public partial class Chameleon : MonoBehaviour
                     case 4:
                     case 5:
                     {
-                        if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "quickFire")
                         {
                             return ShowWeapon();
                         }
@@ -154,94 +154,94 @@ public partial class Chameleon : MonoBehaviour
                         // counts it.
                         if (_state == 4)
                         {
-                            uax.PlayAnimation("quickFire2", 0f);
-                            uax.animation.wrapMode = WrapMode.Loop;
-                            uak = 0;
+                            owner.PlayAnimation("quickFire2", 0f);
+                            owner.animation.wrapMode = WrapMode.Loop;
+                            shotCount = 0;
                         }
                         else
                         {
-                            if (uax.mChar.isMine && UnityEngine.Physics.Raycast(uad, uae, out uag, (float)uah, uaf))
+                            if (owner.mChar.isMine && UnityEngine.Physics.Raycast(muzzlePosition, aimDirection, out rayHit, (float)range, layerMask))
                             {
-                                uai = uag.collider.gameObject;
-                                uax.RPC_nAttack_hit(uag.point, uax.transform.forward, 0);
-                                if (PhotonClient.IsInitialized()) uax.ActionEvent("RPC_nAttack_hit", uag.point, uax.transform.forward, 0);
-                                uaj = (CharacterControl)uai.GetComponent(typeof(CharacterControl));
+                                hitObject = rayHit.collider.gameObject;
+                                owner.RPC_nAttack_hit(rayHit.point, owner.transform.forward, 0);
+                                if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_nAttack_hit", rayHit.point, owner.transform.forward, 0);
+                                hitControl = (CharacterControl)hitObject.GetComponent(typeof(CharacterControl));
                                 // During the loop, skill 402 raises the ratio from 0.25 to 0.35 of
                                 // attack, e.g. atk 120 gives 42 instead of 30. The opening and
                                 // closing shots always stay at 0.25.
-                                if ((bool)uaj) if (uax.mChar.hit(200 + uaw, uai, (int)((0.25f + (!uax.mChar.hasSkill(402) ? 0f : 0.1f)) * uax.mChar.atk), 0, 0, 0.2f * uax.transform.forward) != 0)
+                                if ((bool)hitControl) if (owner.mChar.hit(200 + skillLevel, hitObject, (int)((0.25f + (!owner.mChar.hasSkill(402) ? 0f : 0.1f)) * owner.mChar.atk), 0, 0, 0.2f * owner.transform.forward) != 0)
                                     {
-                                        uax.addAllSlainList(uai);
-                                        uax.mChar.sp = uax.mChar.sp + 1;
+                                        owner.addAllSlainList(hitObject);
+                                        owner.mChar.sp = owner.mChar.sp + 1;
                                     }
                             }
 
-                            uak++;
+                            shotCount++;
                         }
 
-                        // The loop ends after 2 * uaw shots, or 4 * uaw with skill 402. For
-                        // example, uaw = 3 gives 6 looped shots, or 12 with the skill, on top of
-                        // the opening shot and the closing shot. If uaw is 0, the first check
+                        // The loop ends after 2 * skillLevel shots, or 4 * skillLevel with skill 402. For
+                        // example, skillLevel = 3 gives 6 looped shots, or 12 with the skill, on top of
+                        // the opening shot and the closing shot. If skillLevel is 0, the first check
                         // already passes, so the loop is skipped and only those two shots fire.
-                        if (uak >= (!uax.mChar.hasSkill(402) ? 2 * uaw : 4 * uaw))
+                        if (shotCount >= (!owner.mChar.hasSkill(402) ? 2 * skillLevel : 4 * skillLevel))
                         {
                             return Yield(6, new WaitForSeconds(0.1f));
                         }
 
-                        ual = new Vector3();
-                        if ((bool)tzz)
+                        lookPosition = new Vector3();
+                        if ((bool)target)
                         {
-                            ual = tzz.transform.position;
+                            lookPosition = target.transform.position;
                             // The target's height is replaced with the cast position's height so
                             // LookAt only turns the hero horizontally and never tilts it.
-                            ual.y = uat.y;
-                            uax.transform.LookAt(ual);
+                            lookPosition.y = position.y;
+                            owner.transform.LookAt(lookPosition);
                         }
 
                         // The muzzle point and aim direction are recomputed every shot after
                         // turning toward the target, so the ray and the spawned effect follow a
                         // moving target. Without a live target, the aim stays at the last
                         // direction.
-                        uad = uax.transform.position + uax.transform.TransformDirection(0f, 1.5f, 1f);
-                        if ((bool)tzz) uae = (tzz.collider.bounds.center - uad).normalized;
-                        if ((bool)uax.gameObject_8) UnityEngine.Object.Instantiate((UnityEngine.Object)uax.gameObject_8, uad, Quaternion.LookRotation(uae));
-                        if ((bool)uax.audioClip_10) uax.audio.PlayOneShot(uax.audioClip_10);
+                        muzzlePosition = owner.transform.position + owner.transform.TransformDirection(0f, 1.5f, 1f);
+                        if ((bool)target) aimDirection = (target.collider.bounds.center - muzzlePosition).normalized;
+                        if ((bool)owner.quickFireFirePrefab) UnityEngine.Object.Instantiate((UnityEngine.Object)owner.quickFireFirePrefab, muzzlePosition, Quaternion.LookRotation(aimDirection));
+                        if ((bool)owner.quickFireSound) owner.audio.PlayOneShot(owner.quickFireSound);
                         return Yield(5, new WaitForSeconds(0.1f));
                     }
 
                     case 6:
                     {
-                        if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "quickFire")
                         {
                             return ShowWeapon();
                         }
 
-                        uax.PlayAnimation("quickFire3", 0f);
-                        uax.animation.wrapMode = WrapMode.Once;
-                        uad = uax.transform.position + uax.transform.TransformDirection(0f, 1.5f, 1f);
-                        if ((bool)tzz) uae = (tzz.collider.bounds.center - uad).normalized;
-                        if ((bool)uax.gameObject_8) UnityEngine.Object.Instantiate((UnityEngine.Object)uax.gameObject_8, uad, Quaternion.LookRotation(uae));
-                        if ((bool)uax.audioClip_10) uax.audio.PlayOneShot(uax.audioClip_10);
+                        owner.PlayAnimation("quickFire3", 0f);
+                        owner.animation.wrapMode = WrapMode.Once;
+                        muzzlePosition = owner.transform.position + owner.transform.TransformDirection(0f, 1.5f, 1f);
+                        if ((bool)target) aimDirection = (target.collider.bounds.center - muzzlePosition).normalized;
+                        if ((bool)owner.quickFireFirePrefab) UnityEngine.Object.Instantiate((UnityEngine.Object)owner.quickFireFirePrefab, muzzlePosition, Quaternion.LookRotation(aimDirection));
+                        if ((bool)owner.quickFireSound) owner.audio.PlayOneShot(owner.quickFireSound);
                         return Yield(7, new WaitForSeconds(0.1f));
                     }
 
                     case 7:
                     {
-                        if (uax.mChar.actionState != "attack" || uax.mChar.myCommand != "quickFire")
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "quickFire")
                         {
                             return ShowWeapon();
                         }
 
-                        if (uax.mChar.isMine && UnityEngine.Physics.Raycast(uad, uae, out uag, (float)uah, uaf))
+                        if (owner.mChar.isMine && UnityEngine.Physics.Raycast(muzzlePosition, aimDirection, out rayHit, (float)range, layerMask))
                         {
-                            uai = uag.collider.gameObject;
-                            uax.RPC_nAttack_hit(uag.point, uax.transform.forward, 0);
-                            if (PhotonClient.IsInitialized()) uax.ActionEvent("RPC_nAttack_hit", uag.point, uax.transform.forward, 0);
-                            uaj = (CharacterControl)uai.GetComponent(typeof(CharacterControl));
-                            if ((bool)uaj && uax.mChar.hit(200 + uaw, uai, (int)(0.25f * uax.mChar.atk), 0, 0, 0.2f * uax.transform.forward) != 0)
+                            hitObject = rayHit.collider.gameObject;
+                            owner.RPC_nAttack_hit(rayHit.point, owner.transform.forward, 0);
+                            if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_nAttack_hit", rayHit.point, owner.transform.forward, 0);
+                            hitControl = (CharacterControl)hitObject.GetComponent(typeof(CharacterControl));
+                            if ((bool)hitControl && owner.mChar.hit(200 + skillLevel, hitObject, (int)(0.25f * owner.mChar.atk), 0, 0, 0.2f * owner.transform.forward) != 0)
                             {
-                                uax.addAllSlainList(uai);
-                                uax.mChar.sp = uax.mChar.sp + 1;
+                                owner.addAllSlainList(hitObject);
+                                owner.mChar.sp = owner.mChar.sp + 1;
                             }
                         }
 
@@ -250,8 +250,8 @@ public partial class Chameleon : MonoBehaviour
 
                     case 8:
                     {
-                        uax.animation.CrossFade("root", 0.2f);
-                        uax.animation.wrapMode = WrapMode.Once;
+                        owner.animation.CrossFade("root", 0.2f);
+                        owner.animation.wrapMode = WrapMode.Once;
                         return Yield(9, new WaitForSeconds(0.2f));
                     }
 
@@ -260,29 +260,29 @@ public partial class Chameleon : MonoBehaviour
                         // The weapon is shown again only if the hero is not invisible, so it does
                         // not reveal a hero that was made invisible during the burst. Destroyed
                         // renderers are skipped.
-                        if (uax.mChar.getStatus("invisible") == null)
+                        if (owner.mChar.getStatus("invisible") == null)
                         {
-                            uaq = 0;
-                            uar = uab;
-                            for (uas = uar.Length; uaq < uas; uaq++) if ((bool)(Renderer)uar[uaq]) ((Renderer)uar[uaq]).enabled = true;
+                            showIndex = 0;
+                            showRenderers = weaponRenderers;
+                            for (showCount = showRenderers.Length; showIndex < showCount; showIndex++) if ((bool)(Renderer)showRenderers[showIndex]) ((Renderer)showRenderers[showIndex]).enabled = true;
                         }
 
                         // Reset to standby only if this action still owns the state. If another
                         // command took over, its state is left alone.
-                        if (uax.mChar.actionState == "attack" && uax.mChar.myCommand == "quickFire")
+                        if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "quickFire")
                         {
-                            uax.mChar.moveSpeed = 0f;
-                            uax.mChar.actionState = "standby";
-                            uax.mChar.actionTime = Time.time;
-                            uax.mChar.myCommand = "none";
+                            owner.mChar.moveSpeed = 0f;
+                            owner.mChar.actionState = "standby";
+                            owner.mChar.actionTime = Time.time;
+                            owner.mChar.myCommand = "none";
                             // On remote copies, the network position and direction targets are set
                             // to where the burst ended, so interpolation does not pull the model
                             // back.
-                            if (!uax.mChar.isMine)
+                            if (!owner.mChar.isMine)
                             {
-                                uax.mChar.nPosition = uax.transform.position;
-                                uax.mChar.oPosition = uax.transform.position;
-                                uax.mChar.nDirection = uax.transform.forward;
+                                owner.mChar.nPosition = owner.transform.position;
+                                owner.mChar.oPosition = owner.transform.position;
+                                owner.mChar.nDirection = owner.transform.forward;
                             }
                         }
 
@@ -355,14 +355,14 @@ public partial class Chameleon : MonoBehaviour
                         owner.mChar.moveSpeed = 0f;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!(bool)owner.audioClip_13) owner.audioClip_13 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/perfectBlend1", typeof(AudioClip));
-                                if ((bool)owner.audioClip_13) owner.audio.PlayOneShot(owner.audioClip_13, !owner.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)owner.perfectBlend1Voice) owner.perfectBlend1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/perfectBlend1", typeof(AudioClip));
+                                if ((bool)owner.perfectBlend1Voice) owner.audio.PlayOneShot(owner.perfectBlend1Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                 else Debug.LogError((object)"Cannot find perfectBlend1 voice");
                             }
                           else
                             {
-                                if (!(bool)owner.audioClip_14) owner.audioClip_14 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/perfectBlend2", typeof(AudioClip));
-                                if ((bool)owner.audioClip_14) owner.audio.PlayOneShot(owner.audioClip_14, !owner.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)owner.perfectBlend2Voice) owner.perfectBlend2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/perfectBlend2", typeof(AudioClip));
+                                if ((bool)owner.perfectBlend2Voice) owner.audio.PlayOneShot(owner.perfectBlend2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                 else Debug.LogError((object)"Cannot find perfectBlend2_vc voice");
                             }
 
@@ -379,8 +379,8 @@ public partial class Chameleon : MonoBehaviour
                         // A negative move speed slides the hero backward for the 0.2 s until state
                         // 3 stops it, which makes up the backstep.
                         owner.mChar.moveSpeed = -8f;
-                        if (!(bool)owner.gameObject_10) owner.gameObject_10 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/perfectBlend_ring");
-                        if ((bool)owner.gameObject_10) owner.mChar.createEffect(owner.gameObject_10, owner.transform.position, owner.transform.rotation);
+                        if (!(bool)owner.perfectBlendRingPrefab) owner.perfectBlendRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/perfectBlend_ring");
+                        if ((bool)owner.perfectBlendRingPrefab) owner.mChar.createEffect(owner.perfectBlendRingPrefab, owner.transform.position, owner.transform.rotation);
                         else Debug.LogError((object)"Cannot find perfectBlend_ring Effect");
                         return Yield(3, new WaitForSeconds(0.2f));
                     }
@@ -393,8 +393,8 @@ public partial class Chameleon : MonoBehaviour
                         }
 
                         owner.mChar.moveSpeed = 0f;
-                        if (!(bool)owner.gameObject_9) owner.gameObject_9 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/blend");
-                        if ((bool)owner.gameObject_9) owner.mChar.createEffect(owner.gameObject_9, owner.transform.position + 1.2f * Vector3.up, owner.transform.rotation);
+                        if (!(bool)owner.blendPrefab) owner.blendPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/blend");
+                        if ((bool)owner.blendPrefab) owner.mChar.createEffect(owner.blendPrefab, owner.transform.position + 1.2f * Vector3.up, owner.transform.rotation);
                         else Debug.LogError((object)"Cannot find blend Effect");
                         // Only the owner applies the blend status so it is added once. Duration is
                         // 2 per level, plus 4 with skill 412, before scaling, e.g. level 3 gives
@@ -484,14 +484,14 @@ public partial class Chameleon : MonoBehaviour
                         owner.animation.wrapMode = WrapMode.Once;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!(bool)owner.audioClip_15) owner.audioClip_15 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/trueInvisibility1", typeof(AudioClip));
-                                if ((bool)owner.audioClip_15) owner.audio.PlayOneShot(owner.audioClip_15, !owner.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)owner.trueInvisibility1Voice) owner.trueInvisibility1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/trueInvisibility1", typeof(AudioClip));
+                                if ((bool)owner.trueInvisibility1Voice) owner.audio.PlayOneShot(owner.trueInvisibility1Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                 else Debug.LogError((object)"Cannot find trueInvisibility1 voice");
                             }
                           else
                             {
-                                if (!(bool)owner.audioClip_16) owner.audioClip_16 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/trueInvisibility2", typeof(AudioClip));
-                                if ((bool)owner.audioClip_16) owner.audio.PlayOneShot(owner.audioClip_16, !owner.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)owner.trueInvisibility2Voice) owner.trueInvisibility2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/trueInvisibility2", typeof(AudioClip));
+                                if ((bool)owner.trueInvisibility2Voice) owner.audio.PlayOneShot(owner.trueInvisibility2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                 else Debug.LogError((object)"Cannot find trueInvisibility2 voice");
                             }
 
@@ -547,21 +547,21 @@ public partial class Chameleon : MonoBehaviour
     [Serializable]
     internal sealed partial class NeedlePrisonGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 ubo;
-        internal Vector3 ubp;
-        internal int ubq;
-        internal int ubr;
-        internal Chameleon ubs;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int targetId;
+        internal int skillLevel;
+        internal Chameleon owner;
         public NeedlePrisonGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
         {
-            ubo = mPos;
-            ubp = tDir;
-            ubq = tID;
-            ubr = sLv;
-            ubs = self_;
+            position = mPos;
+            direction = tDir;
+            targetId = tID;
+            skillLevel = sLv;
+            owner = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new NeedlePrisonEnumerator(ubo, ubp, ubq, ubr, ubs);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new NeedlePrisonEnumerator(position, direction, targetId, skillLevel, owner);
 
         [Serializable]
         internal sealed partial class NeedlePrisonEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
@@ -583,19 +583,19 @@ public partial class Chameleon : MonoBehaviour
             internal int uch;
             internal Component[] uci;
             internal int ucj;
-            internal Vector3 uck;
-            internal Vector3 ucl;
-            internal int ucm;
-            internal int ucn;
-            internal Chameleon uco;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int targetId;
+            internal int skillLevel;
+            internal Chameleon owner;
 
             public NeedlePrisonEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
             {
-                uck = mPos;
-                ucl = tDir;
-                ucm = tID;
-                ucn = sLv;
-                uco = self_;
+                position = mPos;
+                direction = tDir;
+                targetId = tID;
+                skillLevel = sLv;
+                owner = self_;
             }
         }
     }

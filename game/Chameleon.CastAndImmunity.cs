@@ -15,70 +15,70 @@ public partial class Chameleon : MonoBehaviour
                 {
                     case 0:
                         // Default channel time is 3 seconds with a 15 timeout for names not listed
-                        // below. Level-scaled skills grow with tzb; for example, massInvisibility
+                        // below. Level-scaled skills grow with skillLevel; for example, massInvisibility
                         // at level 3 channels 4 + 2*3 = 10 seconds before the magic adjustment.
-                        tyj = 3f;
-                        tyk = 15;
-                        tyl = tyx;
+                        castTime = 3f;
+                        timeout = 15;
+                        tyl = skillName;
                         if (tyl == "campFire")
                         {
-                            tyj = 3 + tzb;
-                            tyk = 60;
+                            castTime = 3 + skillLevel;
+                            timeout = 60;
                         }
                         else if (tyl == "trueInvisibility")
                         {
-                            tyj = 3 + tzb;
-                            tyk = 90;
+                            castTime = 3 + skillLevel;
+                            timeout = 90;
                         }
                         else if (tyl == "massInvisibility")
                         {
-                            tyj = 4 + 2 * tzb;
-                            tyk = 300;
+                            castTime = 4 + 2 * skillLevel;
+                            timeout = 300;
                         }
                         else if (tyl == "finalEntrapment")
                         {
-                            tyj = 6f;
-                            tyk = 300;
+                            castTime = 6f;
+                            timeout = 300;
                         }
                         else if (tyl == "tent")
                         {
-                            tyj = 6f;
-                            tyk = 240;
+                            castTime = 6f;
+                            timeout = 240;
                         }
                         else if (tyl == "markOfSlayer")
                         {
-                            tyj = 7f;
-                            tyk = 150;
+                            castTime = 7f;
+                            timeout = 150;
                         }
                         // The channel time goes through magAdjust, and the timeout goes through
                         // agiAdjust below, so the numbers above are base values before the
                         // character's stats are applied.
-                        tyj = tzc.mChar.magAdjust(tyj);
-                        tzc.mChar.actionState = "attack";
-                        tzc.mChar.actionTime = Time.time;
-                        tzc.mChar.myCommand = "cast";
+                        castTime = owner.mChar.magAdjust(castTime);
+                        owner.mChar.actionState = "attack";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "cast";
                         // The timeout is registered as soon as the cast starts, so an interrupted
                         // cast still counts against its timeout.
-                        tzc.mChar.addTimeOut(tyx, tzc.mChar.agiAdjust(tyk));
+                        owner.mChar.addTimeOut(skillName, owner.mChar.agiAdjust(timeout));
                         // The hero is snapped to the given cast position and turned to face along
                         // the flattened direction, so every client starts from the same pose.
-                        tzc.transform.position = tyy;
-                        tzc.transform.LookAt(tyy + Math.vFlat(tyz));
-                        tzc.PlayAnimation("cast1", 0.2f);
-                        tzc.animation.wrapMode = WrapMode.Once;
-                        tzc.mChar.vMovement = tzc.transform.forward;
-                        tzc.mChar.moveSpeed = 0f;
-                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (tzc.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == tzc.mChar.mOriginalLayer - 7)))
+                        owner.transform.position = position;
+                        owner.transform.LookAt(position + Math.vFlat(direction));
+                        owner.PlayAnimation("cast1", 0.2f);
+                        owner.animation.wrapMode = WrapMode.Once;
+                        owner.mChar.vMovement = owner.transform.forward;
+                        owner.mChar.moveSpeed = 0f;
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)))
                         {
                             if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!tzc.audioClip_6)
+                                if (!owner.cast1Voice)
                                 {
-                                    tzc.audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cast1", typeof(AudioClip));
+                                    owner.cast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cast1", typeof(AudioClip));
                                 }
-                                if (tzc.audioClip_6)
+                                if (owner.cast1Voice)
                                 {
-                                    tzc.audio.PlayOneShot(tzc.audioClip_6, (!tzc.mChar.isMine) ? 0.75f : 1f);
+                                    owner.audio.PlayOneShot(owner.cast1Voice, (!owner.mChar.isMine) ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -87,13 +87,13 @@ public partial class Chameleon : MonoBehaviour
                             }
                             else
                             {
-                                if (!tzc.audioClip_7)
+                                if (!owner.cast2Voice)
                                 {
-                                    tzc.audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cast2", typeof(AudioClip));
+                                    owner.cast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cast2", typeof(AudioClip));
                                 }
-                                if (tzc.audioClip_7)
+                                if (owner.cast2Voice)
                                 {
-                                    tzc.audio.PlayOneShot(tzc.audioClip_7, (!tzc.mChar.isMine) ? 0.75f : 1f);
+                                    owner.audio.PlayOneShot(owner.cast2Voice, (!owner.mChar.isMine) ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -102,24 +102,24 @@ public partial class Chameleon : MonoBehaviour
                             }
                         }
                         // Weapon renderers are hidden for the whole cast.
-                        tym = tzc.mChar.mWep2.GetComponentsInChildren(typeof(Renderer));
-                        tyu = 0;
-                        tyv = tym;
-                        tyw = ((Array)tyv).Length;
-                        for (; tyu < tyw; tyu++)
+                        weaponRenderers = owner.mChar.mWep2.GetComponentsInChildren(typeof(Renderer));
+                        hideIndex = 0;
+                        hideRenderers = weaponRenderers;
+                        hideCount = ((Array)hideRenderers).Length;
+                        for (; hideIndex < hideCount; hideIndex++)
                         {
-                            ((Renderer)tyv[tyu]).enabled = false;
+                            ((Renderer)hideRenderers[hideIndex]).enabled = false;
                         }
-                        // tyo stays null when the effect asset is missing; the later loop start
+                        // castRingObject stays null when the effect asset is missing; the later loop start
                         // checks for this.
-                        tyo = null;
-                        if (!tzc.gameObject_5)
+                        castRingObject = null;
+                        if (!owner.castRingPrefab)
                         {
-                            tzc.gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/castRing");
+                            owner.castRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/castRing");
                         }
-                        if (tzc.gameObject_5)
+                        if (owner.castRingPrefab)
                         {
-                            tyo = tzc.mChar.createEffect(tzc.gameObject_5, tzc.transform.position, Quaternion.Euler(270f, 90f, 0f));
+                            castRingObject = owner.mChar.createEffect(owner.castRingPrefab, owner.transform.position, Quaternion.Euler(270f, 90f, 0f));
                         }
                         else
                         {
@@ -130,43 +130,43 @@ public partial class Chameleon : MonoBehaviour
                         // A separate action may have replaced "attack"/"cast" during the wait. In
                         // that case the cast is dropped without firing, and the animation and
                         // effect are left to whatever interrupted it.
-                        if (!(tzc.mChar.actionState == ("attack") && tzc.mChar.myCommand == ("cast")))
+                        if (!(owner.mChar.actionState == ("attack") && owner.mChar.myCommand == ("cast")))
                         {
                             return false;
                         }
-                        tzc.PlayAnimation("cast2", 0f);
-                        tzc.animation.wrapMode = WrapMode.Loop;
+                        owner.PlayAnimation("cast2", 0f);
+                        owner.animation.wrapMode = WrapMode.Loop;
                         return Yield(3, new WaitForSeconds(0.1f));
                     case 3:
-                        if (!(tzc.mChar.actionState == ("attack") && tzc.mChar.myCommand == ("cast")))
+                        if (!(owner.mChar.actionState == ("attack") && owner.mChar.myCommand == ("cast")))
                         {
                             return false;
                         }
-                        if (tyo)
+                        if (castRingObject)
                         {
-                            tyo.animation.Play("root");
-                            tyo.animation.wrapMode = WrapMode.Loop;
+                            castRingObject.animation.Play("root");
+                            castRingObject.animation.wrapMode = WrapMode.Loop;
                         }
-                        // typ is the time at which the spell fires. It is set only after the 0.4 +
-                        // 0.1 second wind-up, so the total cast time is 0.5 seconds plus tyj.
-                        typ = Time.time + tyj;
-                        if (tzc.gameObject == Game.mPlayer)
+                        // fireTime is the time at which the spell fires. It is set only after the 0.4 +
+                        // 0.1 second wind-up, so the total cast time is 0.5 seconds plus castTime.
+                        fireTime = Time.time + castTime;
+                        if (owner.gameObject == Game.mPlayer)
                         {
                             // Only the local player's own hero shows the cast bar.
-                            tzc.gameGui_0.DisplayCastBar(tyj);
+                            owner.gameGui.DisplayCastBar(castTime);
                         }
-                        tyq = null;
-                        tyr = null;
-                        tys = default(Vector3);
-                        // A tza of zero means there is no target, and the hero keeps its initial
+                        targetObject = null;
+                        targetControl = null;
+                        lookPosition = default(Vector3);
+                        // A targetId of zero means there is no target, and the hero keeps its initial
                         // facing.
-                        if (tza != 0)
+                        if (targetId != 0)
                         {
-                            this.tyq = (GameObject)PhotonClient.ActorNrList[tza];
+                            this.targetObject = (GameObject)PhotonClient.ActorNrList[targetId];
                         }
-                        if (tyq)
+                        if (targetObject)
                         {
-                            tyr = (CharacterControl)tyq.GetComponent(typeof(CharacterControl));
+                            targetControl = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
                         }
                         return ChannelCast();
                     case 4:
@@ -181,86 +181,86 @@ public partial class Chameleon : MonoBehaviour
                 // Every channel tick first checks that the cast is still the current action.
                 // Moving, being stunned or starting another command ends the cast here, before the
                 // spell fires.
-                if (!(tzc.mChar.actionState == ("attack") && tzc.mChar.myCommand == ("cast")))
+                if (!(owner.mChar.actionState == ("attack") && owner.mChar.myCommand == ("cast")))
                 {
                     YieldDefault(1);
                     return false;
                 }
                 // The hero keeps turning toward a live target, other than itself, at its own cast
                 // height, so the facing stays level.
-                if (tyq && tyq != tzc.gameObject)
+                if (targetObject && targetObject != owner.gameObject)
                 {
-                    tys = tyq.transform.position;
-                    tys.y = tyy.y;
-                    tzc.transform.LookAt(tys);
+                    lookPosition = targetObject.transform.position;
+                    lookPosition.y = position.y;
+                    owner.transform.LookAt(lookPosition);
                 }
                 // Only the owning client fires the spell when the channel time has passed. It runs
                 // the effect locally and then broadcasts it, so remote copies of the hero never
                 // fire it themselves.
-                if (tzc.mChar.isMine && !(Time.time < typ))
+                if (owner.mChar.isMine && !(Time.time < fireTime))
                 {
-                    tyt = tyx;
+                    tyt = skillName;
                     if (tyt == ("trueInvisibility"))
                     {
-                        tzc.StartCoroutine_Auto(tzc.RPC_trueInvisibility_cast(tzc.transform.position, tzc.transform.forward, tza, tzb));
+                        owner.StartCoroutine_Auto(owner.RPC_trueInvisibility_cast(owner.transform.position, owner.transform.forward, targetId, skillLevel));
                         if (PhotonClient.IsInitialized())
                         {
                             // The skill level is added to the end of the event name, so each level
                             // goes out as its own event. For example, level 2 sends
                             // "RPC_trueInvisibility_cast2".
-                            tzc.ActionEvent("RPC_trueInvisibility_cast" + tzb, tzc.transform.position, tzc.transform.forward, tza);
+                            owner.ActionEvent("RPC_trueInvisibility_cast" + skillLevel, owner.transform.position, owner.transform.forward, targetId);
                         }
                     }
                     else
                     {
                         if (tyt == ("massInvisibility"))
                         {
-                            tzc.StartCoroutine_Auto(tzc.RPC_massInvisibility_cast(tzc.transform.position, tzc.transform.forward, tza, tzb));
+                            owner.StartCoroutine_Auto(owner.RPC_massInvisibility_cast(owner.transform.position, owner.transform.forward, targetId, skillLevel));
                             if (PhotonClient.IsInitialized())
                             {
-                                tzc.ActionEvent("RPC_massInvisibility_cast" + tzb, tzc.transform.position, tzc.transform.forward, tza);
+                                owner.ActionEvent("RPC_massInvisibility_cast" + skillLevel, owner.transform.position, owner.transform.forward, targetId);
                             }
                         }
                         else
                         {
                             if (tyt == ("campFire"))
                             {
-                                tzc.StartCoroutine_Auto(tzc.RPC_campFire_cast(tzc.transform.position, tzc.transform.forward, tza, tzb));
+                                owner.StartCoroutine_Auto(owner.RPC_campFire_cast(owner.transform.position, owner.transform.forward, targetId, skillLevel));
                                 if (PhotonClient.IsInitialized())
                                 {
-                                    tzc.ActionEvent("RPC_campFire_cast" + tzb, tzc.transform.position, tzc.transform.forward, tza);
+                                    owner.ActionEvent("RPC_campFire_cast" + skillLevel, owner.transform.position, owner.transform.forward, targetId);
                                 }
                             }
                             else
                             {
                                 if (tyt == ("finalEntrapment"))
                                 {
-                                    tzc.StartCoroutine_Auto(tzc.RPC_finalEntrapment_cast(tzc.transform.position, tzc.transform.forward, tza, tzb));
+                                    owner.StartCoroutine_Auto(owner.RPC_finalEntrapment_cast(owner.transform.position, owner.transform.forward, targetId, skillLevel));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        tzc.ActionEvent("RPC_finalEntrapment_cast" + tzb, tzc.transform.position, tzc.transform.forward, tza);
+                                        owner.ActionEvent("RPC_finalEntrapment_cast" + skillLevel, owner.transform.position, owner.transform.forward, targetId);
                                     }
                                 }
                                 else
                                 {
                                     if (tyt == ("tent"))
                                     {
-                                        tzc.StartCoroutine_Auto(tzc.RPC_tent_cast(tzc.transform.position, tzc.transform.forward, tza));
+                                        owner.StartCoroutine_Auto(owner.RPC_tent_cast(owner.transform.position, owner.transform.forward, targetId));
                                         if (PhotonClient.IsInitialized())
                                         {
                                             // Tent and mark of slayer send no level suffix, and
                                             // their local coroutines take no level argument.
-                                            tzc.ActionEvent("RPC_tent_cast", tzc.transform.position, tzc.transform.forward, tza);
+                                            owner.ActionEvent("RPC_tent_cast", owner.transform.position, owner.transform.forward, targetId);
                                         }
                                     }
                                     else
                                     {
                                         if (tyt == ("markOfSlayer"))
                                         {
-                                            tzc.StartCoroutine_Auto(tzc.RPC_markOfSlayer_cast(tzc.transform.position, tzc.transform.forward, tza));
+                                            owner.StartCoroutine_Auto(owner.RPC_markOfSlayer_cast(owner.transform.position, owner.transform.forward, targetId));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                tzc.ActionEvent("RPC_markOfSlayer_cast", tzc.transform.position, tzc.transform.forward, tza);
+                                                owner.ActionEvent("RPC_markOfSlayer_cast", owner.transform.position, owner.transform.forward, targetId);
                                             }
                                         }
                                     }
@@ -343,13 +343,13 @@ public partial class Chameleon : MonoBehaviour
                         {
                             if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!self_.audioClip_8)
+                                if (!self_.immunity1Voice)
                                 {
-                                    self_.audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/immunity1", typeof(AudioClip));
+                                    self_.immunity1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/immunity1", typeof(AudioClip));
                                 }
-                                if (self_.audioClip_8)
+                                if (self_.immunity1Voice)
                                 {
-                                    self_.audio.PlayOneShot(self_.audioClip_8, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                    self_.audio.PlayOneShot(self_.immunity1Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -358,13 +358,13 @@ public partial class Chameleon : MonoBehaviour
                             }
                             else
                             {
-                                if (!self_.audioClip_9)
+                                if (!self_.immunity2Voice)
                                 {
-                                    self_.audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/immunity2", typeof(AudioClip));
+                                    self_.immunity2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/immunity2", typeof(AudioClip));
                                 }
-                                if (self_.audioClip_9)
+                                if (self_.immunity2Voice)
                                 {
-                                    self_.audio.PlayOneShot(self_.audioClip_9, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                    self_.audio.PlayOneShot(self_.immunity2Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -391,13 +391,13 @@ public partial class Chameleon : MonoBehaviour
                             }
                             return false;
                         }
-                        if (!self_.gameObject_6)
+                        if (!self_.immunityRingPrefab)
                         {
-                            self_.gameObject_6 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/immunity_ring");
+                            self_.immunityRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/immunity_ring");
                         }
-                        if (self_.gameObject_6)
+                        if (self_.immunityRingPrefab)
                         {
-                            self_.mChar.createEffect(self_.gameObject_6, self_.transform.position, self_.transform.rotation);
+                            self_.mChar.createEffect(self_.immunityRingPrefab, self_.transform.position, self_.transform.rotation);
                         }
                         else
                         {
@@ -460,59 +460,59 @@ public partial class Chameleon : MonoBehaviour
     [Serializable]
     internal sealed partial class QuickFireGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 tzu;
-        internal Vector3 tzv;
-        internal int tzw;
-        internal int tzx;
-        internal Chameleon tzy;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int targetId;
+        internal int skillLevel;
+        internal Chameleon owner;
         public QuickFireGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
         {
-            tzu = mPos;
-            tzv = tDir;
-            tzw = tID;
-            tzx = sLv;
-            tzy = self_;
+            position = mPos;
+            direction = tDir;
+            targetId = tID;
+            skillLevel = sLv;
+            owner = self_;
         }
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new QuickFireGenerator.QuickFireEnumerator(tzu, tzv, tzw, tzx, tzy);
+            return new QuickFireGenerator.QuickFireEnumerator(position, direction, targetId, skillLevel, owner);
         }
 
         [Serializable]
         internal sealed partial class QuickFireEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal GameObject tzz;
-            internal CameraEffect uaa;
-            internal Component[] uab;
+            internal GameObject target;
+            internal CameraEffect cameraEffect;
+            internal Component[] weaponRenderers;
             internal Renderer uac;
-            internal Vector3 uad;
-            internal Vector3 uae;
-            internal int uaf;
-            internal RaycastHit uag;
-            internal int uah;
-            internal GameObject uai;
-            internal CharacterControl uaj;
-            internal int uak;
-            internal Vector3 ual;
+            internal Vector3 muzzlePosition;
+            internal Vector3 aimDirection;
+            internal int layerMask;
+            internal RaycastHit rayHit;
+            internal int range;
+            internal GameObject hitObject;
+            internal CharacterControl hitControl;
+            internal int shotCount;
+            internal Vector3 lookPosition;
             internal Renderer uam;
-            internal int uan;
-            internal Component[] uao;
-            internal int uap;
-            internal int uaq;
-            internal Component[] uar;
-            internal int uas;
-            internal Vector3 uat;
-            internal Vector3 uau;
-            internal int uav;
-            internal int uaw;
-            internal Chameleon uax;
+            internal int hideIndex;
+            internal Component[] hideRenderers;
+            internal int hideCount;
+            internal int showIndex;
+            internal Component[] showRenderers;
+            internal int showCount;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int targetId;
+            internal int skillLevel;
+            internal Chameleon owner;
             public QuickFireEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
             {
-                uat = mPos;
-                uau = tDir;
-                uav = tID;
-                uaw = sLv;
-                uax = self_;
+                position = mPos;
+                direction = tDir;
+                targetId = tID;
+                skillLevel = sLv;
+                owner = self_;
             }
         }
     }

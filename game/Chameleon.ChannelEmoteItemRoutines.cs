@@ -16,36 +16,36 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 					case 2:
 						// A dead hero skips the damage for this tick, but the tick still counts
 						// toward the 24.
-						if (uuv.mChar.hp > 0)
+						if (owner.mChar.hp > 0)
 						{
 							// Subtracting the hero's own layer bit from the target mask leaves
 							// that bit out, so the ring skips its own side. This relies on the bit
 							// already being set in the constant.
-							uup = 130816 - (1 << ((UnityEngine.Component)uuv).gameObject.layer);
-							uuq = Damage.FindAreaTarget(uuv.transform_0.position, 4f, 4f, uup);
+							targetMask = 130816 - (1 << ((UnityEngine.Component)owner).gameObject.layer);
+							targets = Damage.FindAreaTarget(owner.myTransform.position, 4f, 4f, targetMask);
 							uur = 0;
-							uuu = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(uuq);
-							while (uuu.MoveNext())
+							targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+							while (targetEnumerator.MoveNext())
 							{
-								object item = uuu.Current;
+								object item = targetEnumerator.Current;
 								if (!(item is UnityEngine.GameObject))
 								{
 									item = Boo.Lang.Runtime.RuntimeServices.Coerce(item, typeof(UnityEngine.GameObject));
 								}
-								uus = (UnityEngine.GameObject)item;
+								target = (UnityEngine.GameObject)item;
 								// Damage falls off with squared distance. For example, at level 60
 								// a target at the centre takes floor(60*0.04*40) = 96, and one 4
 								// units away (sqr 16) takes floor(60*0.04*24) = 57.
-								uut = UnityEngine.Mathf.FloorToInt(uun * 0.04f * (40f - (uus.transform.position - uuv.transform_0.position).sqrMagnitude));
-								UnityScript.Lang.UnityRuntimeServices.Update(uuu, uus);
-								uuv.mChar.hit(177, uus, uut, 1, 0, UnityEngine.Vector3.zero);
-								UnityScript.Lang.UnityRuntimeServices.Update(uuu, uus);
+								damage = UnityEngine.Mathf.FloorToInt(skillLevel * 0.04f * (40f - (target.transform.position - owner.myTransform.position).sqrMagnitude));
+								UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
+								owner.mChar.hit(177, target, damage, 1, 0, UnityEngine.Vector3.zero);
+								UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
 							}
 						}
-						// uuo counts the ticks already done. With 24 ticks at 0.5 s apart, the
+						// tickCount counts the ticks already done. With 24 ticks at 0.5 s apart, the
 						// ring pulses for about 12 seconds.
-						uuo++;
-						if (uuo < 24)
+						tickCount++;
+						if (tickCount < 24)
 						{
 							// State 2 re-enters this case, so every later tick repeats the hp
 							// check and the area search.
@@ -56,16 +56,16 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 				}
 				// This runs only on the first MoveNext call (state 0). The effect and timeout
 				// apply on every client, and only the owner goes on to deal damage.
-				uuv.mChar.addTimeOut("mineWalker", 600f);
-				uuv.onSupport();
+				owner.mChar.addTimeOut("mineWalker", 600f);
+				owner.onSupport();
 				// The ring prefab is loaded once and cached on the owner, so later casts reuse it.
-				if (!uuv.gameObject_67)
+				if (!owner.mineWalkerRingPrefab)
 				{
-					uuv.gameObject_67 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
+					owner.mineWalkerRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
 				}
-				if (uuv.gameObject_67)
+				if (owner.mineWalkerRingPrefab)
 				{
-					uuv.mChar.createEffect(uuv.gameObject_67, uuv.transform_0.position, UnityEngine.Quaternion.identity);
+					owner.mChar.createEffect(owner.mineWalkerRingPrefab, owner.myTransform.position, UnityEngine.Quaternion.identity);
 				}
 				else
 				{
@@ -73,7 +73,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 				}
 				// Other clients stop here after the visual. Damage is only applied by the client
 				// that owns the hero, so it is not applied twice.
-				if (!uuv.mChar.isMine)
+				if (!owner.mChar.isMine)
 				{
 					YieldDefault(1);
 					return false;
@@ -81,13 +81,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 				// The borrowed skill level comes from the Mole type level, clamped to 0..60. If it
 				// is above the hero's own level, it is averaged down. For example, type 50 with
 				// hero 20 gives floor(0.5*70) = 35.
-				uun = UnityEngine.Mathf.Clamp(CharacterData.getTypeLv("Mole"), 0, 60);
-				if (uun > uuv.mChar.Lv)
+				skillLevel = UnityEngine.Mathf.Clamp(CharacterData.getTypeLv("Mole"), 0, 60);
+				if (skillLevel > owner.mChar.Lv)
 				{
-					uun = UnityEngine.Mathf.FloorToInt(0.5f * (uun + uuv.mChar.Lv));
+					skillLevel = UnityEngine.Mathf.FloorToInt(0.5f * (skillLevel + owner.mChar.Lv));
 				}
 				// A level of 0 means the skill cannot scale. It logs and ends without any ticks.
-				if (uun <= 0)
+				if (skillLevel <= 0)
 				{
 					UnityEngine.Debug.LogError("Support Skill Error");
 					YieldDefault(1);
@@ -95,7 +95,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 				}
 				// The tick counter is reset before the first wait, so the first pulse lands 0.5 s
 				// after the cast.
-				uuo = 0;
+				tickCount = 0;
 				return Yield(2, new UnityEngine.WaitForSeconds(0.5f));
 			}
 		}
@@ -163,7 +163,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 							// The mask holds only the caster's own layer, so only same-side
 							// characters are found.
 							allyMask = 1 << ((UnityEngine.Component)owner).gameObject.layer;
-							targets = Damage.FindAreaTarget(owner.transform_0.position, 12f, 4f, allyMask);
+							targets = Damage.FindAreaTarget(owner.myTransform.position, 12f, 4f, allyMask);
 							healedCount = 0;
 							targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
 							while (targetEnumerator.MoveNext())
@@ -201,13 +201,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 				// These steps run once, on the first step, on every client. The heal itself waits
 				// for state 2, which only the owner reaches.
 				owner.mChar.addTimeOut("divineChannel", 600f);
-				if (!owner.gameObject_70)
+				if (!owner.divineChannelRingPrefab)
 				{
-					owner.gameObject_70 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
+					owner.divineChannelRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
 				}
-				if (owner.gameObject_70)
+				if (owner.divineChannelRingPrefab)
 				{
-					owner.mChar.createEffect(owner.gameObject_70, owner.transform_0.position, UnityEngine.Quaternion.identity);
+					owner.mChar.createEffect(owner.divineChannelRingPrefab, owner.myTransform.position, UnityEngine.Quaternion.identity);
 				}
 				else
 				{
@@ -223,13 +223,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 						// the two lines with even odds.
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!owner.audioClip_78)
+							if (!owner.divineChannel1Voice)
 							{
-								owner.audioClip_78 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
+								owner.divineChannel1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_78)
+							if (owner.divineChannel1Voice)
 							{
-								((UnityEngine.Component)owner).audio.PlayOneShot(owner.audioClip_78, !owner.mChar.isMine ? 0.75f : 1f);
+								((UnityEngine.Component)owner).audio.PlayOneShot(owner.divineChannel1Voice, !owner.mChar.isMine ? 0.75f : 1f);
 							}
 							else
 							{
@@ -238,13 +238,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 						}
 						else
 						{
-							if (!owner.audioClip_79)
+							if (!owner.divineChannel2Voice)
 							{
-								owner.audioClip_79 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
+								owner.divineChannel2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_79)
+							if (owner.divineChannel2Voice)
 							{
-								((UnityEngine.Component)owner).audio.PlayOneShot(owner.audioClip_79, !owner.mChar.isMine ? 0.75f : 1f);
+								((UnityEngine.Component)owner).audio.PlayOneShot(owner.divineChannel2Voice, !owner.mChar.isMine ? 0.75f : 1f);
 							}
 							else
 							{
@@ -509,25 +509,25 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 	[Serializable]
 	internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal UnityEngine.Vector3 uvr;
+		internal UnityEngine.Vector3 position;
 
-		internal UnityEngine.Vector3 uvs;
+		internal UnityEngine.Vector3 direction;
 
-		internal int uvt;
+		internal int skillID;
 
-		internal Chameleon uvu;
+		internal Chameleon owner;
 
 		public UseItemGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Chameleon self_)
 		{
-			uvr = mPos;
-			uvs = tDir;
-			uvt = tID;
-			uvu = self_;
+			position = mPos;
+			direction = tDir;
+			skillID = tID;
+			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
 		{
-			return new global::Chameleon.UseItemGenerator.UseItemEnumerator(uvr, uvs, uvt, uvu);
+			return new global::Chameleon.UseItemGenerator.UseItemEnumerator(position, direction, skillID, owner);
 		}
 
 		[Serializable]
@@ -703,11 +703,11 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 			
 			internal float endTime;
 			
-			internal float endTime_2;
+			internal float blueFlagEndTime;
 			
-			internal float endTime_3;
+			internal float redFlagEndTime;
 			
-			internal float endTime_4;
+			internal float whiteFlagEndTime;
 
 			internal Chameleon owner;
 

@@ -17,45 +17,45 @@ public partial class Chameleon : MonoBehaviour
                     case 2:
                         // After 0.2 s the shot goes ahead only if nAttack1 is still current. The
                         // bow is hidden to show the arrow has left.
-                        if (two.mChar.actionState != "attack" || two.mChar.myCommand != "nAttack1")
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "nAttack1")
                             return false;
-                        twb = two.mChar.mWep2.GetComponentsInChildren(typeof(Renderer));
-                        for (twg = 0, twh = twb, twi = twh.Length; twg < twi; ++twg)
-                            ((Renderer)twh[twg]).enabled = false;
-                        if (two.mChar.isMine || Game.mGameType > 4)
+                        weaponRenderers = owner.mChar.mWep2.GetComponentsInChildren(typeof(Renderer));
+                        for (hideIndex = 0, hideRenderers = weaponRenderers, hideCount = hideRenderers.Length; hideIndex < hideCount; ++hideIndex)
+                            ((Renderer)hideRenderers[hideIndex]).enabled = false;
+                        if (owner.mChar.isMine || Game.mGameType > 4)
                         {
-                            if (two.mChar.weapon == "w_chm15")
+                            if (owner.mChar.weapon == "w_chm15")
                             {
-                                if (!two.audioClip_0)
-                                    two.audioClip_0 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/plunger", typeof(AudioClip));
-                                if (two.audioClip_0)
-                                    ((Component)two).audio.PlayOneShot(two.audioClip_0);
+                                if (!owner.plungerSound)
+                                    owner.plungerSound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/plunger", typeof(AudioClip));
+                                if (owner.plungerSound)
+                                    ((Component)owner).audio.PlayOneShot(owner.plungerSound);
                                 else
                                     Debug.LogError("Cannot find plunger sound effect");
                             }
-                            else if ((bool)two.nAttack_bowFx1)
-                                ((Component)two).audio.PlayOneShot(two.nAttack_bowFx1);
+                            else if ((bool)owner.nAttack_bowFx1)
+                                ((Component)owner).audio.PlayOneShot(owner.nAttack_bowFx1);
                         }
                         // Only the owning client fires, locally and then over the network when
                         // Photon is running, so every client spawns the arrow once.
-                        if (two.mChar.isMine && Game.mGameType > 4)
+                        if (owner.mChar.isMine && Game.mGameType > 4)
                         {
                             // Start and end points are pushed 1.5 up and 1.5 down and one unit
                             // along facing, so the shot leaves from chest height ahead of the
                             // hero.
-                            twd = twm + new Vector3(0f, 1.5f, 0f) + ((Component)two).transform.forward;
-                            twe = twn - new Vector3(0f, 1.5f, 0f) - ((Component)two).transform.forward;
-                            if (two.getClearArrow())
+                            firePosition = position + new Vector3(0f, 1.5f, 0f) + ((Component)owner).transform.forward;
+                            fireDirection = direction - new Vector3(0f, 1.5f, 0f) - ((Component)owner).transform.forward;
+                            if (owner.getClearArrow())
                             {
-                                two.RPC_clearArrow_fire(twd, twe, 0);
+                                owner.RPC_clearArrow_fire(firePosition, fireDirection, 0);
                                 if (PhotonClient.IsInitialized())
-                                    two.ActionEvent("RPC_clearArrow_fire", twd, twe, 0);
+                                    owner.ActionEvent("RPC_clearArrow_fire", firePosition, fireDirection, 0);
                             }
                             else
                             {
-                                two.RPC_nAttack_fire(twd, twe, 0);
+                                owner.RPC_nAttack_fire(firePosition, fireDirection, 0);
                                 if (PhotonClient.IsInitialized())
-                                    two.ActionEvent("RPC_nAttack_fire", twd, twe, 0);
+                                    owner.ActionEvent("RPC_nAttack_fire", firePosition, fireDirection, 0);
                             }
                         }
                         return Yield(3, new WaitForSeconds(0.1f));
@@ -63,28 +63,28 @@ public partial class Chameleon : MonoBehaviour
                         // Returns to standby only if nothing else took over during the shot.
                         // Non-owners snap their network targets to the current pose to stop
                         // drifting.
-                        if (two.mChar.actionState == "attack" && two.mChar.myCommand == "nAttack1")
+                        if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "nAttack1")
                         {
-                            two.mChar.actionState = "standby";
-                            two.mChar.actionTime = Time.time;
-                            two.mChar.myCommand = "none";
-                            if (!two.mChar.isMine)
+                            owner.mChar.actionState = "standby";
+                            owner.mChar.actionTime = Time.time;
+                            owner.mChar.myCommand = "none";
+                            if (!owner.mChar.isMine)
                             {
-                                two.mChar.nPosition = ((Component)two).transform.position;
-                                two.mChar.oPosition = ((Component)two).transform.position;
-                                two.mChar.nDirection = ((Component)two).transform.forward;
+                                owner.mChar.nPosition = ((Component)owner).transform.position;
+                                owner.mChar.oPosition = ((Component)owner).transform.position;
+                                owner.mChar.nDirection = ((Component)owner).transform.forward;
                             }
                         }
                         return Yield(4, new WaitForSeconds(1.5f));
                     case 4:
                         // The bow reappears after 1.5 s, but only if no new attack started and the
                         // hero is not invisible. Renderers destroyed meanwhile are skipped.
-                        if (two.mChar.actionState != "attack" && two.mChar.myCommand != "nAttack1" && two.mChar.getStatus("invisible") == null)
+                        if (owner.mChar.actionState != "attack" && owner.mChar.myCommand != "nAttack1" && owner.mChar.getStatus("invisible") == null)
                         {
-                            for (twj = 0, twk = twb, twl = twk.Length; twj < twl; ++twj)
+                            for (showIndex = 0, showRenderers = weaponRenderers, showCount = showRenderers.Length; showIndex < showCount; ++showIndex)
                             {
-                                if ((UnityEngine.Object)twk[twj] != null)
-                                    ((Renderer)twk[twj]).enabled = true;
+                                if ((UnityEngine.Object)showRenderers[showIndex] != null)
+                                    ((Renderer)showRenderers[showIndex]).enabled = true;
                             }
                         }
                         YieldDefault(1);
@@ -92,60 +92,60 @@ public partial class Chameleon : MonoBehaviour
                     default:
                         // Voice plays for the owner, or in modes above game type 4 for teammates,
                         // where team equals the original layer minus 7.
-                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (two.mChar.isMine || Game.mGameType > 4 && Game.mTeam == two.mChar.mOriginalLayer - 7))
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                         {
                             // A shot more than 0.5 s after the last action plays the first voice.
                             // Quick follow-ups play the second voice half the time, and are silent
                             // otherwise.
-                            if (Time.time > two.mChar.actionTime + 0.5f)
+                            if (Time.time > owner.mChar.actionTime + 0.5f)
                             {
-                                if (!two.audioClip_1)
-                                    two.audioClip_1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/nAttack1", typeof(AudioClip));
-                                if (two.audioClip_1)
+                                if (!owner.nAttack1Voice)
+                                    owner.nAttack1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/nAttack1", typeof(AudioClip));
+                                if (owner.nAttack1Voice)
                                 {
                                     // Voices of other players play at 75% volume.
-                                    float volume = !two.mChar.isMine ? 0.75f : 1.0f;
-                                    ((Component)two).audio.PlayOneShot(two.audioClip_1, volume);
+                                    float volume = !owner.mChar.isMine ? 0.75f : 1.0f;
+                                    ((Component)owner).audio.PlayOneShot(owner.nAttack1Voice, volume);
                                 }
                                 else
                                     Debug.LogError("Cannot find nAttack1 voice");
                             }
                             else if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!two.audioClip_2)
-                                    two.audioClip_2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/nAttack2", typeof(AudioClip));
-                                if (two.audioClip_2)
+                                if (!owner.nAttack2Voice)
+                                    owner.nAttack2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/nAttack2", typeof(AudioClip));
+                                if (owner.nAttack2Voice)
                                 {
-                                    float volume = !two.mChar.isMine ? 0.75f : 1.0f;
-                                    ((Component)two).audio.PlayOneShot(two.audioClip_2, volume);
+                                    float volume = !owner.mChar.isMine ? 0.75f : 1.0f;
+                                    ((Component)owner).audio.PlayOneShot(owner.nAttack2Voice, volume);
                                 }
                                 else
                                     Debug.LogError("Cannot find nAttack2 voice");
                             }
                         }
-                        two.mChar.actionState = "attack";
-                        two.mChar.actionTime = Time.time;
-                        two.mChar.myCommand = "nAttack1";
+                        owner.mChar.actionState = "attack";
+                        owner.mChar.actionTime = Time.time;
+                        owner.mChar.myCommand = "nAttack1";
                         // Cooldown shrinks with the highest skill held: 1.5 s by default, then 0.3
                         // s less for each skill from 101 to 104, down to 0.3 s.
-                        if (two.mChar.hasSkill(104))
-                            two.mChar.addTimeOut("nAttack", 0.3f);
-                        else if (two.mChar.hasSkill(103))
-                            two.mChar.addTimeOut("nAttack", 0.6f);
-                        else if (two.mChar.hasSkill(102))
-                            two.mChar.addTimeOut("nAttack", 0.9f);
-                        else if (two.mChar.hasSkill(101))
-                            two.mChar.addTimeOut("nAttack", 1.2f);
+                        if (owner.mChar.hasSkill(104))
+                            owner.mChar.addTimeOut("nAttack", 0.3f);
+                        else if (owner.mChar.hasSkill(103))
+                            owner.mChar.addTimeOut("nAttack", 0.6f);
+                        else if (owner.mChar.hasSkill(102))
+                            owner.mChar.addTimeOut("nAttack", 0.9f);
+                        else if (owner.mChar.hasSkill(101))
+                            owner.mChar.addTimeOut("nAttack", 1.2f);
                         else
-                            two.mChar.addTimeOut("nAttack", 1.5f);
-                        ((Component)two).transform.position = twm;
-                        ((Component)two).transform.LookAt(twm + Math.vFlat(twn));
-                        ((Component)two).animation.Rewind();
-                        ((Component)two).animation.Play("nAttack1");
-                        ((Component)two).animation.wrapMode = WrapMode.Once;
+                            owner.mChar.addTimeOut("nAttack", 1.5f);
+                        ((Component)owner).transform.position = position;
+                        ((Component)owner).transform.LookAt(position + Math.vFlat(direction));
+                        ((Component)owner).animation.Rewind();
+                        ((Component)owner).animation.Play("nAttack1");
+                        ((Component)owner).animation.wrapMode = WrapMode.Once;
                         // The hero is rooted while the shot animation plays.
-                        two.mChar.vMovement = Vector3.zero;
-                        two.mChar.moveSpeed = 0f;
+                        owner.mChar.vMovement = Vector3.zero;
+                        owner.mChar.moveSpeed = 0f;
                         return Yield(2, new WaitForSeconds(0.2f));
                 }
             }
@@ -195,10 +195,10 @@ public partial class Chameleon : MonoBehaviour
                         // action cancels the rest of the sequence.
                         if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "cAttack1")
                             return false;
-                        if (!owner.audioClip_3)
-                            owner.audioClip_3 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/cAttack_bow", typeof(AudioClip));
-                        if (owner.audioClip_3)
-                            ((Component)owner).audio.PlayOneShot(owner.audioClip_3);
+                        if (!owner.cAttackBowSound)
+                            owner.cAttackBowSound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/cAttack_bow", typeof(AudioClip));
+                        if (owner.cAttackBowSound)
+                            ((Component)owner).audio.PlayOneShot(owner.cAttackBowSound);
                         else
                             Debug.LogError("Cannot find cAttack bow sound Effect");
                         return Yield(3, new WaitForSeconds(0.6f));
@@ -214,10 +214,10 @@ public partial class Chameleon : MonoBehaviour
                             // and isBlend stays set afterwards.
                             if (!owner.isBlend)
                             {
-                                if (!owner.gameObject_9)
-                                    owner.gameObject_9 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/blend");
-                                if (owner.gameObject_9)
-                                    owner.mChar.createEffect(owner.gameObject_9, ((Component)owner).transform.position + 0.6f * Vector3.up, ((Component)owner).transform.rotation);
+                                if (!owner.blendPrefab)
+                                    owner.blendPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/blend");
+                                if (owner.blendPrefab)
+                                    owner.mChar.createEffect(owner.blendPrefab, ((Component)owner).transform.position + 0.6f * Vector3.up, ((Component)owner).transform.rotation);
                                 else
                                     Debug.LogError("Cannot find blend Effect");
                             }
@@ -258,12 +258,12 @@ public partial class Chameleon : MonoBehaviour
                         owner.mChar.moveSpeed = 0f;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                         {
-                            if (!owner.audioClip_4)
-                                owner.audioClip_4 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cAttack1", typeof(AudioClip));
-                            if (owner.audioClip_4)
+                            if (!owner.cAttack1Voice)
+                                owner.cAttack1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cAttack1", typeof(AudioClip));
+                            if (owner.cAttack1Voice)
                             {
                                 float volume = !owner.mChar.isMine ? 0.75f : 1.0f;
-                                ((Component)owner).audio.PlayOneShot(owner.audioClip_4, volume);
+                                ((Component)owner).audio.PlayOneShot(owner.cAttack1Voice, volume);
                             }
                             else
                                 Debug.LogError("Cannot find cAttack1 voice");
@@ -292,19 +292,19 @@ public partial class Chameleon : MonoBehaviour
                         // players on the hero's own layer.
                         if (tick < chargeLv * 3)
                         {
-                            if (!owner.gameObject_2)
-                                owner.gameObject_2 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/cAttack_ring1");
-                            if (owner.gameObject_2)
-                                owner.mChar.createEffect(owner.gameObject_2, ((Component)owner).transform.position, ((Component)owner).transform.rotation);
+                            if (!owner.cAttackRing1Prefab)
+                                owner.cAttackRing1Prefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/cAttack_ring1");
+                            if (owner.cAttackRing1Prefab)
+                                owner.mChar.createEffect(owner.cAttackRing1Prefab, ((Component)owner).transform.position, ((Component)owner).transform.rotation);
                             else
                                 Debug.LogError("Cannot find cAttack_ring1 effect");
                         }
                         else if (tick == chargeLv * 3)
                         {
-                            if (!owner.gameObject_3)
-                                owner.gameObject_3 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/cAttack_ring2");
-                            if (owner.gameObject_3)
-                                owner.mChar.createEffect(owner.gameObject_3, ((Component)owner).transform.position, ((Component)owner).transform.rotation);
+                            if (!owner.cAttackRing2Prefab)
+                                owner.cAttackRing2Prefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/cAttack_ring2");
+                            if (owner.cAttackRing2Prefab)
+                                owner.mChar.createEffect(owner.cAttackRing2Prefab, ((Component)owner).transform.position, ((Component)owner).transform.rotation);
                             else
                                 Debug.LogError("Cannot find cAttack_ring2 effect");
                         }
@@ -479,12 +479,12 @@ public partial class Chameleon : MonoBehaviour
                         owner.mChar.myForce = owner.mChar.myForce - 0.5f * ((Component)owner).transform.forward;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                         {
-                            if (!owner.audioClip_5)
-                                owner.audioClip_5 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cAttack2", typeof(AudioClip));
-                            if (owner.audioClip_5)
+                            if (!owner.cAttack2Voice)
+                                owner.cAttack2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/cAttack2", typeof(AudioClip));
+                            if (owner.cAttack2Voice)
                             {
                                 float volume = !owner.mChar.isMine ? 0.75f : 1.0f;
-                                ((Component)owner).audio.PlayOneShot(owner.audioClip_5, volume);
+                                ((Component)owner).audio.PlayOneShot(owner.cAttack2Voice, volume);
                             }
                             else
                                 Debug.LogError("Cannot find cAttack2 voice");
@@ -537,10 +537,10 @@ public partial class Chameleon : MonoBehaviour
                 // renderers are shown again.
                 if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "cAttack2")
                     return ShowWeapon();
-                if (!owner.gameObject_4)
-                    owner.gameObject_4 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/cAttack_fire");
-                if (owner.gameObject_4)
-                    owner.mChar.createEffect(owner.gameObject_4, ((Component)owner).transform.position, ((Component)owner).transform.rotation);
+                if (!owner.cAttackFirePrefab)
+                    owner.cAttackFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/cAttack_fire");
+                if (owner.cAttackFirePrefab)
+                    owner.mChar.createEffect(owner.cAttackFirePrefab, ((Component)owner).transform.position, ((Component)owner).transform.rotation);
                 else
                     Debug.LogError("Cannot find cAttack_fire effect");
                 return Yield(2, new WaitForSeconds(0.2f));
@@ -607,57 +607,57 @@ public partial class Chameleon : MonoBehaviour
     [Serializable]
     internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal string tyd;
-        internal Vector3 tye;
-        internal Vector3 tyf;
-        internal int tyg;
-        internal int tyh;
-        internal Chameleon tyi;
+        internal string skillName;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int targetId;
+        internal int skillLevel;
+        internal Chameleon owner;
 
         public Cast1Generator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
         {
-            tyd = sType;
-            tye = mPos;
-            tyf = tDir;
-            tyg = tID;
-            tyh = sLv;
-            tyi = self_;
+            skillName = sType;
+            position = mPos;
+            direction = tDir;
+            targetId = tID;
+            skillLevel = sLv;
+            owner = self_;
         }
 
-        public override IEnumerator<WaitForSeconds> GetEnumerator() => new Cast1Enumerator(tyd, tye, tyf, tyg, tyh, tyi);
+        public override IEnumerator<WaitForSeconds> GetEnumerator() => new Cast1Enumerator(skillName, position, direction, targetId, skillLevel, owner);
 
         [Serializable]
         internal sealed partial class Cast1Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal float tyj;
-            internal int tyk;
+            internal float castTime;
+            internal int timeout;
             internal string tyl;
-            internal Component[] tym;
+            internal Component[] weaponRenderers;
             internal Renderer tyn;
-            internal GameObject tyo;
-            internal float typ;
-            internal GameObject tyq;
-            internal CharacterControl tyr;
-            internal Vector3 tys;
+            internal GameObject castRingObject;
+            internal float fireTime;
+            internal GameObject targetObject;
+            internal CharacterControl targetControl;
+            internal Vector3 lookPosition;
             internal string tyt;
-            internal int tyu;
-            internal Component[] tyv;
-            internal int tyw;
-            internal string tyx;
-            internal Vector3 tyy;
-            internal Vector3 tyz;
-            internal int tza;
-            internal int tzb;
-            internal Chameleon tzc;
+            internal int hideIndex;
+            internal Component[] hideRenderers;
+            internal int hideCount;
+            internal string skillName;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int targetId;
+            internal int skillLevel;
+            internal Chameleon owner;
 
             public Cast1Enumerator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
             {
-                tyx = sType;
-                tyy = mPos;
-                tyz = tDir;
-                tza = tID;
-                tzb = sLv;
-                tzc = self_;
+                skillName = sType;
+                position = mPos;
+                direction = tDir;
+                targetId = tID;
+                skillLevel = sLv;
+                owner = self_;
             }
         }
     }

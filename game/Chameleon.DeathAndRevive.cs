@@ -23,37 +23,37 @@ public partial class Chameleon : MonoBehaviour
 							// Only a hero that is not already dead runs the sequence, so a
 							// repeated death notice neither replays the pose, voice and effect nor
 							// restarts the wait.
-							if (!(vby.mChar.actionState != "dead"))
+							if (!(owner.mChar.actionState != "dead"))
 							{
 								return false;
 							}
-							// vbx holds the death position at index 0 and the facing direction at
+							// mArray holds the death position at index 0 and the facing direction at
 							// index 1; both are cast to Vector3, so other element types fail the
 							// cast.
-							vbv = (Vector3)vbx[0];
-							vbw = (Vector3)vbx[1];
-							vby.transform.position = vbv;
+							position = (Vector3)mArray[0];
+							direction = (Vector3)mArray[1];
+							owner.transform.position = position;
 							// Looking at position plus direction turns the hero to face along the
 							// given direction from where it dies.
-							vby.transform.LookAt(vbv + vbw);
-							vby.mChar.hp = 0;
-							vby.mChar.actionState = "dead";
-							vby.mChar.actionTime = Time.time;
-							vby.mChar.myCommand = "none";
-							vby.mChar.vMovement = Vector3.zero;
-							vby.mChar.moveSpeed = 0f;
+							owner.transform.LookAt(position + direction);
+							owner.mChar.hp = 0;
+							owner.mChar.actionState = "dead";
+							owner.mChar.actionTime = Time.time;
+							owner.mChar.myCommand = "none";
+							owner.mChar.vMovement = Vector3.zero;
+							owner.mChar.moveSpeed = 0f;
 							// Rewinding first makes the "ko" pose start from its first frame even
 							// if it played earlier, and WrapMode.Once leaves it ending on the last
 							// frame instead of looping.
-							vby.animation.Rewind();
-							vby.PlayAnimation("ko", 0f);
-							vby.animation.wrapMode = WrapMode.Once;
+							owner.animation.Rewind();
+							owner.PlayAnimation("ko", 0f);
+							owner.animation.wrapMode = WrapMode.Once;
 							// Voice is on unless the "pvoice" preference is stored as 0. It plays
 							// only for the local hero or, when the game type is above 4, for a
 							// hero whose original layer minus 7 equals the local team.
 							if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 							{
-								if (vby.mChar.isMine || Game.mGameType > 4 && Game.mTeam == vby.mChar.mOriginalLayer - 7)
+								if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
 								{
 									// Random.Range with int bounds excludes the upper bound, so
 									// this picks one of two death lines with equal chance.
@@ -63,18 +63,18 @@ public partial class Chameleon : MonoBehaviour
 										// the owner; if loading fails the field stays empty, the
 										// error is logged and the load is retried on the next
 										// death.
-										if ((bool)vby.audioClip_90)
+										if ((bool)owner.dead1Voice)
 										{
 										}
 										else
 										{
-											vby.audioClip_90 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/dead1", typeof(AudioClip));
+											owner.dead1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/dead1", typeof(AudioClip));
 										}
-										if ((bool)vby.audioClip_90)
+										if ((bool)owner.dead1Voice)
 										{
 											// Heroes other than the local one are voiced at three
 											// quarters volume.
-											vby.audio.PlayOneShot(vby.audioClip_90, (!vby.mChar.isMine ? 0.75f : 1f));
+											owner.audio.PlayOneShot(owner.dead1Voice, (!owner.mChar.isMine ? 0.75f : 1f));
 										}
 										else
 										{
@@ -83,16 +83,16 @@ public partial class Chameleon : MonoBehaviour
 									}
 									else
 									{
-										if ((bool)vby.audioClip_91)
+										if ((bool)owner.dead2Voice)
 										{
 										}
 										else
 										{
-											vby.audioClip_91 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/dead2", typeof(AudioClip));
+											owner.dead2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/dead2", typeof(AudioClip));
 										}
-										if ((bool)vby.audioClip_91)
+										if ((bool)owner.dead2Voice)
 										{
-											vby.audio.PlayOneShot(vby.audioClip_91, (!vby.mChar.isMine ? 0.75f : 1f));
+											owner.audio.PlayOneShot(owner.dead2Voice, (!owner.mChar.isMine ? 0.75f : 1f));
 										}
 										else
 										{
@@ -101,16 +101,16 @@ public partial class Chameleon : MonoBehaviour
 									}
 								}
 							}
-							if ((bool)vby.gameObject_73)
+							if ((bool)owner.deadEffectPrefab)
 							{
 							}
 							else
 							{
-								vby.gameObject_73 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/deadEffect", typeof(GameObject));
+								owner.deadEffectPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/deadEffect", typeof(GameObject));
 							}
-							if ((bool)vby.gameObject_73)
+							if ((bool)owner.deadEffectPrefab)
 							{
-								Instantiate(vby.gameObject_73, vby.transform.position, vby.transform.rotation);
+								Instantiate(owner.deadEffectPrefab, owner.transform.position, owner.transform.rotation);
 							}
 							else
 							{
@@ -128,15 +128,15 @@ public partial class Chameleon : MonoBehaviour
 							// hero is still dead; a revive during those 3 seconds changes the
 							// state and skips this step. Non-player heroes are destroyed, and only
 							// the local player's hero notifies the camera.
-							if (!(vby.mChar.actionState != "dead"))
+							if (!(owner.mChar.actionState != "dead"))
 							{
-								if (!vby.mChar.isPlayer)
+								if (!owner.mChar.isPlayer)
 								{
-									Destroy(vby.gameObject);
+									Destroy(owner.gameObject);
 								}
-								else if (vby.mChar.isMine)
+								else if (owner.mChar.isMine)
 								{
-									Camera.main.SendMessage("onDeadPlayer", vby.gameObject);
+									Camera.main.SendMessage("onDeadPlayer", owner.gameObject);
 								}
 								YieldDefault(1);
 							}
@@ -196,16 +196,16 @@ public partial class Chameleon : MonoBehaviour
 							{
 								if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
 								{
-									if ((bool)owner.audioClip_92)
+									if ((bool)owner.reviveVoice)
 									{
 									}
 									else
 									{
-										owner.audioClip_92 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/revive", typeof(AudioClip));
+										owner.reviveVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/revive", typeof(AudioClip));
 									}
-									if ((bool)owner.audioClip_92)
+									if ((bool)owner.reviveVoice)
 									{
-										owner.audio.PlayOneShot(owner.audioClip_92, (!owner.mChar.isMine ? 0.75f : 1f));
+										owner.audio.PlayOneShot(owner.reviveVoice, (!owner.mChar.isMine ? 0.75f : 1f));
 									}
 									else
 									{

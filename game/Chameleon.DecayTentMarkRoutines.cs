@@ -23,73 +23,73 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 						// Each resumed step checks that the hero is still in this ability. If
 						// another command took over, the routine shows the hidden weapon again
 						// and stops, leaving the new action alone.
-						if (this.uqj.mChar.actionState != "attack" || this.uqj.mChar.myCommand != "skinShift")
+						if (this.self.mChar.actionState != "attack" || this.self.mChar.myCommand != "skinShift")
 						{
-							if (this.uqj.mChar.getStatus("invisible") == null)
+							if (this.self.mChar.getStatus("invisible") == null)
 							{
-								for (int i = 0; i < upt.Length; i++) ((UnityEngine.Renderer) upt[i]).enabled = true;
+								for (int i = 0; i < weaponRenderers.Length; i++) ((UnityEngine.Renderer) weaponRenderers[i]).enabled = true;
 							}
 							return false;
 						}
-						this.uqj.mChar.moveSpeed = 0f;
+						this.self.mChar.moveSpeed = 0f;
 						return Yield(3, new UnityEngine.WaitForSeconds(0.1f));
 					case 3:
 						// Weapon renderers are shown again only if the hero is not invisible, so
 						// an invisible hero is not revealed. Null entries are skipped because
 						// weapon children may have been destroyed during the wait.
-						if (this.uqj.mChar.getStatus("invisible") == null)
+						if (this.self.mChar.getStatus("invisible") == null)
 						{
-							this.uqe = 0;
-							this.uqf = upt;
-							for (this.uqg = this.uqf.Length; this.uqe < this.uqg; this.uqe++)
+							this.showIndex = 0;
+							this.showRenderers = weaponRenderers;
+							for (this.showCount = this.showRenderers.Length; this.showIndex < this.showCount; this.showIndex++)
 							{
-								if (this.uqf[this.uqe])
+								if (this.showRenderers[this.showIndex])
 								{
-									((UnityEngine.Renderer) this.uqf[this.uqe]).enabled = true;
+									((UnityEngine.Renderer) this.showRenderers[this.showIndex]).enabled = true;
 								}
 							}
 						}
 						// Returning to standby happens only if this ability is still the active
 						// one, so a newer action is not overwritten.
-						if (this.uqj.mChar.actionState == "attack" && this.uqj.mChar.myCommand == "skinShift")
+						if (this.self.mChar.actionState == "attack" && this.self.mChar.myCommand == "skinShift")
 						{
-							this.uqj.mChar.moveSpeed = 0f;
-							this.uqj.mChar.actionState = "standby";
-							this.uqj.mChar.actionTime = UnityEngine.Time.time;
-							this.uqj.mChar.myCommand = "none";
+							this.self.mChar.moveSpeed = 0f;
+							this.self.mChar.actionState = "standby";
+							this.self.mChar.actionTime = UnityEngine.Time.time;
+							this.self.mChar.myCommand = "none";
 							// Remote copies snap their network target position and direction to
 							// the current transform, so interpolation does not pull them back
 							// toward a stale point.
-							if (!this.uqj.mChar.isMine)
+							if (!this.self.mChar.isMine)
 							{
-								this.uqj.mChar.nPosition = this.uqj.transform.position;
-								this.uqj.mChar.oPosition = this.uqj.transform.position;
-								this.uqj.mChar.nDirection = this.uqj.transform.forward;
+								this.self.mChar.nPosition = this.self.transform.position;
+								this.self.mChar.oPosition = this.self.transform.position;
+								this.self.mChar.nDirection = this.self.transform.forward;
 							}
 						}
 						YieldDefault(1);
 						return false;
 					default:
-						this.uqj.mChar.actionState = "attack";
-						this.uqj.mChar.actionTime = UnityEngine.Time.time;
-						this.uqj.mChar.myCommand = "skinShift";
+						this.self.mChar.actionState = "attack";
+						this.self.mChar.actionTime = UnityEngine.Time.time;
+						this.self.mChar.myCommand = "skinShift";
 						// The timeout key and the agiAdjust base time differ per ability: 120 for
 						// this one, 90 for rustyDecay.
-						this.uqj.mChar.addTimeOut("immunity", this.uqj.mChar.agiAdjust(120f));
-						this.uqj.transform.position = this.uqh;
-						this.uqj.transform.LookAt(this.uqh + Math.vFlat(this.uqi));
-						this.uqj.PlayAnimation("skinShift", 0f);
-						this.uqj.animation.wrapMode = UnityEngine.WrapMode.Once;
-						this.uqj.mChar.vMovement = this.uqj.transform.forward;
+						this.self.mChar.addTimeOut("immunity", this.self.mChar.agiAdjust(120f));
+						this.self.transform.position = this.position;
+						this.self.transform.LookAt(this.position + Math.vFlat(this.direction));
+						this.self.PlayAnimation("skinShift", 0f);
+						this.self.animation.wrapMode = UnityEngine.WrapMode.Once;
+						this.self.mChar.vMovement = this.self.transform.forward;
 						// A negative speed along forward pushes the hero backward during the
 						// shift.
-						this.uqj.mChar.moveSpeed = -3f;
+						this.self.mChar.moveSpeed = -3f;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
 							// Voices play for the owner, or in game types above 4 for teammates,
 							// where team is mOriginalLayer minus 7. Other players' voices play at
 							// 75% volume.
-							if (this.uqj.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == this.uqj.mChar.mOriginalLayer - 7))
+							if (this.self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == this.self.mChar.mOriginalLayer - 7))
 							{
 								// Random.Range with ints excludes the max, so 0 or 1 picks one of
 								// two voice lines with equal odds.
@@ -98,13 +98,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 									// Clips and effects are loaded lazily and cached on the
 									// Chameleon, so Resources.Load runs only until it first
 									// succeeds.
-									if (!this.uqj.audioClip_61)
+									if (!this.self.skinShift1Voice)
 									{
-										this.uqj.audioClip_61 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/skinShift1", typeof(UnityEngine.AudioClip));
+										this.self.skinShift1Voice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/skinShift1", typeof(UnityEngine.AudioClip));
 									}
-									if (this.uqj.audioClip_61)
+									if (this.self.skinShift1Voice)
 									{
-										this.uqj.audio.PlayOneShot(this.uqj.audioClip_61, (!this.uqj.mChar.isMine) ? 0.75f : 1f);
+										this.self.audio.PlayOneShot(this.self.skinShift1Voice, (!this.self.mChar.isMine) ? 0.75f : 1f);
 									}
 									else
 									{
@@ -113,13 +113,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 								}
 								else
 								{
-									if (!this.uqj.audioClip_62)
+									if (!this.self.skinShift2Voice)
 									{
-										this.uqj.audioClip_62 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/skinShift2", typeof(UnityEngine.AudioClip));
+										this.self.skinShift2Voice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/skinShift2", typeof(UnityEngine.AudioClip));
 									}
-									if (this.uqj.audioClip_62)
+									if (this.self.skinShift2Voice)
 									{
-										this.uqj.audio.PlayOneShot(this.uqj.audioClip_62, (!this.uqj.mChar.isMine) ? 0.75f : 1f);
+										this.self.audio.PlayOneShot(this.self.skinShift2Voice, (!this.self.mChar.isMine) ? 0.75f : 1f);
 									}
 									else
 									{
@@ -128,65 +128,65 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 								}
 							}
 						}
-						if (!this.uqj.gameObject_49)
+						if (!this.self.skinShiftRingPrefab)
 						{
-							this.uqj.gameObject_49 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/skinShift_ring");
+							this.self.skinShiftRingPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/skinShift_ring");
 						}
-						if (this.uqj.gameObject_49)
+						if (this.self.skinShiftRingPrefab)
 						{
-							UnityEngine.Object.Instantiate(this.uqj.gameObject_49, this.uqj.transform.position, this.uqj.transform.rotation);
+							UnityEngine.Object.Instantiate(this.self.skinShiftRingPrefab, this.self.transform.position, this.self.transform.rotation);
 						}
 						else
 						{
 							UnityEngine.Debug.LogError("Cannot find skinShift_ring Effect");
 						}
 						// The second weapon is hidden for the duration and shown again in state 3.
-						// upt is stored outside the step because state 3 reads it after the wait.
-						upt = this.uqj.mChar.mWep2.GetComponentsInChildren(typeof(UnityEngine.Renderer));
-						this.uqb = 0;
-						this.uqc = upt;
-						for (this.uqd = this.uqc.Length; this.uqb < this.uqd; this.uqb++)
+						// weaponRenderers is stored outside the step because state 3 reads it after the wait.
+						weaponRenderers = this.self.mChar.mWep2.GetComponentsInChildren(typeof(UnityEngine.Renderer));
+						this.hideIndex = 0;
+						this.hideRenderers = weaponRenderers;
+						for (this.hideCount = this.hideRenderers.Length; this.hideIndex < this.hideCount; this.hideIndex++)
 						{
-							((UnityEngine.Renderer) this.uqc[this.uqb]).enabled = false;
+							((UnityEngine.Renderer) this.hideRenderers[this.hideIndex]).enabled = false;
 						}
 						// Status types are gathered first and removed in a second pass, so
 						// mStatusList is never changed while it is being enumerated.
-						upv = new UnityScript.Lang.Array();
-						upx = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.uqj.mChar.mStatusList);
-						while (upx.MoveNext())
+						removableTypes = new UnityScript.Lang.Array();
+						statusEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.self.mChar.mStatusList);
+						while (statusEnumerator.MoveNext())
 						{
-							object status = upx.Current;
+							object status = statusEnumerator.Current;
 							if (!(status is statusClass))
 							{
 								status = RuntimeServices.Coerce(status, typeof(statusClass));
 							}
-							upw = (statusClass) status;
+							currentStatus = (statusClass) status;
 							// System statuses are kept; every other status on the hero, helpful or
 							// harmful, is stripped.
-							if (!StatusData.isSystemStatus(upw.sType))
+							if (!StatusData.isSystemStatus(currentStatus.sType))
 							{
-								upv.Add(upw.sType);
-								UnityScript.Lang.UnityRuntimeServices.Update(upx, upw);
+								removableTypes.Add(currentStatus.sType);
+								UnityScript.Lang.UnityRuntimeServices.Update(statusEnumerator, currentStatus);
 							}
 						}
-						upz = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(upv);
-						while (upz.MoveNext())
+						removableEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(removableTypes);
+						while (removableEnumerator.MoveNext())
 						{
-							object statusType = upz.Current;
+							object statusType = removableEnumerator.Current;
 							if (!(statusType is string))
 							{
 								statusType = RuntimeServices.Coerce(statusType, typeof(string));
 							}
-							upy = (string) statusType;
-							this.uqj.mChar.removeStatus(upy);
-							UnityScript.Lang.UnityRuntimeServices.Update(upz, upy);
+							removableType = (string) statusType;
+							this.self.mChar.removeStatus(removableType);
+							UnityScript.Lang.UnityRuntimeServices.Update(removableEnumerator, removableType);
 						}
-						if (this.uqj.mChar.isMine)
+						if (this.self.mChar.isMine)
 						{
 							// Self-cost of the cleanse, applied only by the owning client so the
 							// damage is sent once: ceil of 10% of current hp, so 95 hp costs 10
 							// and 1 hp still costs 1.
-							this.uqj.mChar.RPC_AddDamage(1, UnityEngine.Mathf.CeilToInt(0.1f * this.uqj.mChar.hp), 0, 0, UnityEngine.Vector3.zero, this.uqj.mChar.ActorNr);
+							this.self.mChar.RPC_AddDamage(1, UnityEngine.Mathf.CeilToInt(0.1f * this.self.mChar.hp), 0, 0, UnityEngine.Vector3.zero, this.self.mChar.ActorNr);
 						}
 						return Yield(2, new UnityEngine.WaitForSeconds(0.6f));
 				}
@@ -327,13 +327,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!this.owner.audioClip_63)
+									if (!this.owner.rustyDecay1Voice)
 									{
-										this.owner.audioClip_63 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rustyDecay1", typeof(UnityEngine.AudioClip));
+										this.owner.rustyDecay1Voice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rustyDecay1", typeof(UnityEngine.AudioClip));
 									}
-									if (this.owner.audioClip_63)
+									if (this.owner.rustyDecay1Voice)
 									{
-										this.owner.audio.PlayOneShot(this.owner.audioClip_63, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+										this.owner.audio.PlayOneShot(this.owner.rustyDecay1Voice, (!this.owner.mChar.isMine) ? 0.75f : 1f);
 									}
 									else
 									{
@@ -342,13 +342,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 								}
 								else
 								{
-									if (!this.owner.audioClip_64)
+									if (!this.owner.rustyDecay2Voice)
 									{
-										this.owner.audioClip_64 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rustyDecay2", typeof(UnityEngine.AudioClip));
+										this.owner.rustyDecay2Voice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/rustyDecay2", typeof(UnityEngine.AudioClip));
 									}
-									if (this.owner.audioClip_64)
+									if (this.owner.rustyDecay2Voice)
 									{
-										this.owner.audio.PlayOneShot(this.owner.audioClip_64, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+										this.owner.audio.PlayOneShot(this.owner.rustyDecay2Voice, (!this.owner.mChar.isMine) ? 0.75f : 1f);
 									}
 									else
 									{
@@ -357,13 +357,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 								}
 							}
 						}
-						if (!this.owner.gameObject_50)
+						if (!this.owner.rustyDecayRingPrefab)
 						{
-							this.owner.gameObject_50 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/rustyDecay_ring");
+							this.owner.rustyDecayRingPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/rustyDecay_ring");
 						}
-						if (this.owner.gameObject_50)
+						if (this.owner.rustyDecayRingPrefab)
 						{
-							this.owner.mChar.createEffect(this.owner.gameObject_50, this.owner.transform.position, this.owner.transform.rotation);
+							this.owner.mChar.createEffect(this.owner.rustyDecayRingPrefab, this.owner.transform.position, this.owner.transform.rotation);
 						}
 						else
 						{
@@ -428,13 +428,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 						// WrapMode.Loop keeps it running until the routine ends.
 						this.owner.PlayAnimation("sleep", 0.5f);
 						this.owner.animation.wrapMode = UnityEngine.WrapMode.Loop;
-						if (!this.owner.gameObject_51)
+						if (!this.owner.tentRingPrefab)
 						{
-							this.owner.gameObject_51 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_ring", typeof(UnityEngine.GameObject));
+							this.owner.tentRingPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_ring", typeof(UnityEngine.GameObject));
 						}
-						if (this.owner.gameObject_51)
+						if (this.owner.tentRingPrefab)
 						{
-							this.owner.mChar.createEffect(this.owner.gameObject_51, this.owner.transform.position, this.owner.transform.rotation);
+							this.owner.mChar.createEffect(this.owner.tentRingPrefab, this.owner.transform.position, this.owner.transform.rotation);
 						}
 						else
 						{
@@ -457,7 +457,7 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 						}
 						if (this.owner.gameObject == Game.mPlayer)
 						{
-							this.owner.gameGui_0.DisplayCastBar(this.castTime);
+							this.owner.gameGui.DisplayCastBar(this.castTime);
 						}
 						break;
 					// If the command is dropped or replaced during the rest, the tent_destroy
@@ -465,13 +465,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 					case 4:
 						if (this.owner.mChar.actionState != "attack" || this.owner.mChar.myCommand != "tent")
 						{
-							if (!this.owner.gameObject_53)
+							if (!this.owner.tentDestroyPrefab)
 							{
-								this.owner.gameObject_53 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_destroy", typeof(UnityEngine.GameObject));
+								this.owner.tentDestroyPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_destroy", typeof(UnityEngine.GameObject));
 							}
-							if (this.owner.gameObject_53)
+							if (this.owner.tentDestroyPrefab)
 							{
-								this.owner.mChar.createEffect(this.owner.gameObject_53, this.owner.transform.position, this.owner.transform.rotation);
+								this.owner.mChar.createEffect(this.owner.tentDestroyPrefab, this.owner.transform.position, this.owner.transform.rotation);
 							}
 							else
 							{
@@ -516,13 +516,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!this.owner.audioClip_65)
+									if (!this.owner.tent1Voice)
 									{
-										this.owner.audioClip_65 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tent1", typeof(UnityEngine.AudioClip));
+										this.owner.tent1Voice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tent1", typeof(UnityEngine.AudioClip));
 									}
-									if (this.owner.audioClip_65)
+									if (this.owner.tent1Voice)
 									{
-										this.owner.audio.PlayOneShot(this.owner.audioClip_65, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+										this.owner.audio.PlayOneShot(this.owner.tent1Voice, (!this.owner.mChar.isMine) ? 0.75f : 1f);
 									}
 									else
 									{
@@ -531,13 +531,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 								}
 								else
 								{
-									if (!this.owner.audioClip_66)
+									if (!this.owner.tent2Voice)
 									{
-										this.owner.audioClip_66 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tent2", typeof(UnityEngine.AudioClip));
+										this.owner.tent2Voice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tent2", typeof(UnityEngine.AudioClip));
 									}
-									if (this.owner.audioClip_66)
+									if (this.owner.tent2Voice)
 									{
-										this.owner.audio.PlayOneShot(this.owner.audioClip_66, (!this.owner.mChar.isMine) ? 0.75f : 1f);
+										this.owner.audio.PlayOneShot(this.owner.tent2Voice, (!this.owner.mChar.isMine) ? 0.75f : 1f);
 									}
 									else
 									{
@@ -552,9 +552,9 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 							// player's own instance, so the inventory is not debited once per
 							// client.
 							CharacterData.current.removeInventory("m_fab14", 1);
-							if (this.owner.gameGui_0)
+							if (this.owner.gameGui)
 							{
-								this.owner.gameGui_0.ResetItemMenu();
+								this.owner.gameGui.ResetItemMenu();
 							}
 						}
 						return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
@@ -565,13 +565,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 				// cast animation delay counts toward the wait.
 				if (this.owner.mChar.actionTime + (this.castTime + 0.5f) <= UnityEngine.Time.time)
 				{
-					if (!this.owner.gameObject_52)
+					if (!this.owner.tentHealPrefab)
 					{
-						this.owner.gameObject_52 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_heal", typeof(UnityEngine.GameObject));
+						this.owner.tentHealPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tent_heal", typeof(UnityEngine.GameObject));
 					}
-					if (this.owner.gameObject_52)
+					if (this.owner.tentHealPrefab)
 					{
-						this.owner.mChar.createEffect(this.owner.gameObject_52, this.owner.transform.position, this.owner.transform.rotation);
+						this.owner.mChar.createEffect(this.owner.tentHealPrefab, this.owner.transform.position, this.owner.transform.rotation);
 					}
 					else
 					{
@@ -666,13 +666,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 							this.targetControl = (CharacterControl) this.target.GetComponent(typeof(CharacterControl));
 							if (this.targetControl)
 							{
-								if (!this.owner.gameObject_55)
+								if (!this.owner.markOfSlayerHitPrefab)
 								{
-									this.owner.gameObject_55 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/markOfSlayer_hit", typeof(UnityEngine.GameObject));
+									this.owner.markOfSlayerHitPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/markOfSlayer_hit", typeof(UnityEngine.GameObject));
 								}
-								if (this.owner.gameObject_55)
+								if (this.owner.markOfSlayerHitPrefab)
 								{
-									this.targetControl.createEffect(this.owner.gameObject_55, this.targetControl.collider.bounds.center, this.owner.transform.rotation);
+									this.targetControl.createEffect(this.owner.markOfSlayerHitPrefab, this.targetControl.collider.bounds.center, this.owner.transform.rotation);
 								}
 								else
 								{
@@ -710,13 +710,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 						this.owner.mChar.myCommand = "markOfSlayer";
 						this.owner.PlayAnimation("cast3", 0.2f);
 						this.owner.animation.wrapMode = UnityEngine.WrapMode.Once;
-						if (!this.owner.gameObject_54)
+						if (!this.owner.markOfSlayerRingPrefab)
 						{
-							this.owner.gameObject_54 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/markOfSlayer_ring", typeof(UnityEngine.GameObject));
+							this.owner.markOfSlayerRingPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/markOfSlayer_ring", typeof(UnityEngine.GameObject));
 						}
-						if (this.owner.gameObject_54)
+						if (this.owner.markOfSlayerRingPrefab)
 						{
-							this.owner.mChar.createEffect(this.owner.gameObject_54, this.owner.transform.position, this.owner.transform.rotation);
+							this.owner.mChar.createEffect(this.owner.markOfSlayerRingPrefab, this.owner.transform.position, this.owner.transform.rotation);
 						}
 						else
 						{
@@ -792,17 +792,17 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
 			
 			internal int usk;
 			
-			internal UnityEngine.Vector3 usl;
+			internal UnityEngine.Vector3 position;
 			
-			internal UnityEngine.Vector3 usm;
+			internal UnityEngine.Vector3 direction;
 			
-			internal Chameleon usn;
+			internal Chameleon owner;
 			
 			public ZeroShotEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 			{
-				this.usl = mPos;
-				this.usm = tDir;
-				this.usn = self_;
+				this.position = mPos;
+				this.direction = tDir;
+				this.owner = self_;
 			}
 		}
 	}

@@ -13,11 +13,11 @@ public partial class Chameleon : MonoBehaviour {
         chameleon.onSupport();
         // The effect prefab is loaded on first use and cached in the field; a failed load is tried
         // again on every cast.
-        if (!chameleon.gameObject_69) {
-            chameleon.gameObject_69 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
+        if (!chameleon.elementalBoundRingPrefab) {
+            chameleon.elementalBoundRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
         }
-        if (chameleon.gameObject_69) {
-            chameleon.mChar.createEffect(chameleon.gameObject_69, chameleon.transform_0.position, Quaternion.identity);
+        if (chameleon.elementalBoundRingPrefab) {
+            chameleon.mChar.createEffect(chameleon.elementalBoundRingPrefab, chameleon.myTransform.position, Quaternion.identity);
         } else {
             Debug.LogError("Cannot find elementalBound_ring Effect");
         }
@@ -43,7 +43,7 @@ public partial class Chameleon : MonoBehaviour {
                 // This only works while the caster's layer lies within that range; outside it the
                 // subtraction corrupts the mask.
                 int num3 = 0x1FF00 - (1 << this.gameObject.layer);
-                Array array = Damage.FindAreaTarget(chameleon.transform_0.position, 12.0f, 4.0f, num3);
+                Array array = Damage.FindAreaTarget(chameleon.myTransform.position, 12.0f, 4.0f, num3);
                 IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
                 while (enumerator.MoveNext()) {
                     object obj = enumerator.Current;
@@ -68,11 +68,11 @@ public partial class Chameleon : MonoBehaviour {
     
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
         this.mChar.addTimeOut("astralShift", 600.0f);
-        if (!this.gameObject_71) {
-            this.gameObject_71 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
+        if (!this.astralShiftRingPrefab) {
+            this.astralShiftRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
         }
-        if (this.gameObject_71) {
-            this.mChar.createEffect(this.gameObject_71, this.transform_0.position, Quaternion.identity);
+        if (this.astralShiftRingPrefab) {
+            this.mChar.createEffect(this.astralShiftRingPrefab, this.myTransform.position, Quaternion.identity);
         } else {
             Debug.LogError("Cannot find astralShift_ring Effect");
         }
@@ -83,21 +83,21 @@ public partial class Chameleon : MonoBehaviour {
                 // Random.Range with int bounds excludes the upper bound, so each of the two voice
                 // lines is picked half the time.
                 if (Random.Range(0, 2) == 0) {
-                    if (!this.audioClip_80) {
-                        this.audioClip_80 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
+                    if (!this.astralShift1Voice) {
+                        this.astralShift1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
                     }
-                    if (this.audioClip_80) {
+                    if (this.astralShift1Voice) {
                         // Other players hear the voice at 0.75 volume, the owner at full volume.
-                        this.audio.PlayOneShot(this.audioClip_80, (this.mChar.isMine) ? 1.0f : 0.75f);
+                        this.audio.PlayOneShot(this.astralShift1Voice, (this.mChar.isMine) ? 1.0f : 0.75f);
                     } else {
                         Debug.LogError("Cannot find astralShift1 voice");
                     }
                 } else {
-                    if (!this.audioClip_81) {
-                        this.audioClip_81 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
+                    if (!this.astralShift2Voice) {
+                        this.astralShift2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
                     }
-                    if (this.audioClip_81) {
-                        this.audio.PlayOneShot(this.audioClip_81, (this.mChar.isMine) ? 1.0f : 0.75f);
+                    if (this.astralShift2Voice) {
+                        this.audio.PlayOneShot(this.astralShift2Voice, (this.mChar.isMine) ? 1.0f : 0.75f);
                     } else {
                         Debug.LogError("Cannot find astralShift2 voice");
                     }
@@ -125,31 +125,31 @@ public partial class Chameleon : MonoBehaviour {
     
     public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID) {
         this.mChar.addTimeOut("bloodCarnage", 600.0f);
-        if (!this.gameObject_72) {
-            this.gameObject_72 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
+        if (!this.bloodCarnageRingPrefab) {
+            this.bloodCarnageRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
         }
-        if (this.gameObject_72) {
-            this.mChar.createEffect(this.gameObject_72, this.transform_0.position, Quaternion.identity);
+        if (this.bloodCarnageRingPrefab) {
+            this.mChar.createEffect(this.bloodCarnageRingPrefab, this.myTransform.position, Quaternion.identity);
         } else {
             Debug.LogError("Cannot find bloodCarnage_ring Effect");
         }
         if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
             if (this.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.mChar.mOriginalLayer - 7) {
                 if (Random.Range(0, 2) == 0) {
-                    if (!this.audioClip_82) {
-                        this.audioClip_82 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
+                    if (!this.bloodCarnage1Voice) {
+                        this.bloodCarnage1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
                     }
-                    if (this.audioClip_82) {
-                        this.audio.PlayOneShot(this.audioClip_82, (this.mChar.isMine) ? 1.0f : 0.75f);
+                    if (this.bloodCarnage1Voice) {
+                        this.audio.PlayOneShot(this.bloodCarnage1Voice, (this.mChar.isMine) ? 1.0f : 0.75f);
                     } else {
                         Debug.LogError("Cannot find bloodCarnage1 voice");
                     }
                 } else {
-                    if (!this.audioClip_83) {
-                        this.audioClip_83 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
+                    if (!this.bloodCarnage2Voice) {
+                        this.bloodCarnage2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
                     }
-                    if (this.audioClip_83) {
-                        this.audio.PlayOneShot(this.audioClip_83, (this.mChar.isMine) ? 1.0f : 0.75f);
+                    if (this.bloodCarnage2Voice) {
+                        this.audio.PlayOneShot(this.bloodCarnage2Voice, (this.mChar.isMine) ? 1.0f : 0.75f);
                     } else {
                         Debug.LogError("Cannot find bloodCarnage2 voice");
                     }
@@ -301,11 +301,11 @@ public partial class Chameleon : MonoBehaviour {
             Debug.LogError(Boo.Lang.Runtime.RuntimeServices.op_Addition("Unknown used item command :", nItem));
         }
         if (this.mChar.isMine && num1 != 0) {
-            this.StartCoroutine_Auto(this.RPC_useItem(this.transform_0.position, this.transform_0.forward, num1));
+            this.StartCoroutine_Auto(this.RPC_useItem(this.myTransform.position, this.myTransform.forward, num1));
             // The item is always used locally; the network event is only sent once Photon is
             // initialized, so offline play still works.
             if (PhotonClient.IsInitialized()) {
-                this.ActionEvent("RPC_useItem", this.transform_0.position, this.transform_0.forward, num1);
+                this.ActionEvent("RPC_useItem", this.myTransform.position, this.myTransform.forward, num1);
             }
         }
     }
@@ -357,12 +357,12 @@ public partial class Chameleon : MonoBehaviour {
             if (this.mChar.hp > 0 && !(this.mChar.weapon == "none")) {
                 text1 = this.mChar.weapon;
                 num1 = Stringf.getInteger(text1);
-                this.float_0 = this.float_0 + Time.fixedDeltaTime;
+                this.weaponTimer = this.weaponTimer + Time.fixedDeltaTime;
                 // Only weapons with IDs 0x51 to 0x54 trigger effect damage, every 4 seconds, with
                 // an effect ID of 1500 plus the weapon ID. The timer keeps growing for other
                 // weapons but is never reset for them.
-                if (num1 >= 0x51 && num1 < 0x55 && (this.float_0 > 4.0f)) {
-                    this.float_0 = 0.0f;
+                if (num1 >= 0x51 && num1 < 0x55 && (this.weaponTimer > 4.0f)) {
+                    this.weaponTimer = 0.0f;
                     this.mChar.RPC_AddEffectDamage(0x5DC + num1, 0x27, 0, 0, Vector3.zero, this.mChar.ActorNr);
                 }
             }
@@ -396,11 +396,11 @@ public partial class Chameleon : MonoBehaviour {
             if (this.mChar.hp > 0 && !(this.mChar.boot == "none")) {
                 // The boot timer accumulates while alive with boots equipped and resets only after
                 // the b_all66 heal fires, every 13 seconds.
-                this.float_1 = this.float_1 + Time.fixedDeltaTime;
+                this.bootTimer = this.bootTimer + Time.fixedDeltaTime;
                 string text1 = this.mChar.boot;
-                if (text1 == "b_all66" && (this.float_1 > 13.0f)) {
+                if (text1 == "b_all66" && (this.bootTimer > 13.0f)) {
                     this.mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, this.mChar.ActorNr);
-                    this.float_1 = 0.0f;
+                    this.bootTimer = 0.0f;
                 }
             }
         }

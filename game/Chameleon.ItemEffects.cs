@@ -270,7 +270,7 @@ public partial class Chameleon : MonoBehaviour
                         {
                             return Finish();
                         }
-                        endTime_2 = Time.time + 60f;
+                        blueFlagEndTime = Time.time + 60f;
                         return BlueFlagTick();
                     case 103:
                         SpawnEffect(LoadEffect("GameAssets/Effects/Special/warFlag3"), "Cannot find warFlag3 effect");
@@ -278,7 +278,7 @@ public partial class Chameleon : MonoBehaviour
                         {
                             return Finish();
                         }
-                        endTime_3 = Time.time + 60f;
+                        redFlagEndTime = Time.time + 60f;
                         return RedFlagTick();
                     case 104:
                         SpawnEffect(LoadEffect("GameAssets/Effects/Special/warFlag4"), "Cannot find warFlag4 effect");
@@ -286,7 +286,7 @@ public partial class Chameleon : MonoBehaviour
                         {
                             return Finish();
                         }
-                        endTime_4 = Time.time + 60f;
+                        whiteFlagEndTime = Time.time + 60f;
                         return WhiteFlagTick();
                     case 111:
                     case 112:
@@ -414,7 +414,7 @@ public partial class Chameleon : MonoBehaviour
 
             private bool BlueFlagTick()
             {
-                return FlagTick(endTime_2, AllyLayer(), 14, (target, cc) =>
+                return FlagTick(blueFlagEndTime, AllyLayer(), 14, (target, cc) =>
                 {
                     if (cc.isPlayer)
                     {
@@ -426,7 +426,7 @@ public partial class Chameleon : MonoBehaviour
 
             private bool RedFlagTick()
             {
-                return FlagTick(endTime_3, EnemyLayers(), 15, (target, cc) =>
+                return FlagTick(redFlagEndTime, EnemyLayers(), 15, (target, cc) =>
                 {
                     // Only the red flag hits enemies, and non-player characters are included.
                     // Damage is 2% of mhp, floored and clamped to 1..99. For example, mhp 3000
@@ -438,7 +438,7 @@ public partial class Chameleon : MonoBehaviour
 
             private bool WhiteFlagTick()
             {
-                return FlagTick(endTime_4, AllyLayer(), 16, (target, cc) =>
+                return FlagTick(whiteFlagEndTime, AllyLayer(), 16, (target, cc) =>
                 {
                     if (cc.isPlayer)
                     {

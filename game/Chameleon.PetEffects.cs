@@ -73,11 +73,11 @@ public partial class Chameleon : MonoBehaviour
                         self_.mChar.addTimeOut("mount", 12f);
                         // The hero is snapped to the sent position and faces along the flattened
                         // direction, so every client starts the cast from the same pose.
-                        self_.transform_0.position = mPos;
-                        self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self_.myTransform.position = mPos;
+                        self_.myTransform.LookAt(mPos + Math.vFlat(tDir));
                         self_.PlayAnimation("battle", 0.2f);
                         self_.animation.wrapMode = WrapMode.Loop;
-                        self_.mChar.vMovement = self_.transform_0.forward;
+                        self_.mChar.vMovement = self_.myTransform.forward;
                         // Zero move speed keeps the hero in place for the whole cast. vMovement
                         // still records the facing.
                         self_.mChar.moveSpeed = 0f;
@@ -90,7 +90,7 @@ public partial class Chameleon : MonoBehaviour
                         // heroes run the same timer without any UI.
                         if (self_.gameObject == Game.mPlayer)
                         {
-                            self_.gameGui_0.DisplayCastBar(castTime);
+                            self_.gameGui.DisplayCastBar(castTime);
                         }
                         break;
                 }
@@ -120,15 +120,15 @@ public partial class Chameleon : MonoBehaviour
                                 {
                                     // The clip is loaded on first use and cached on the hero.
                                     // After that it only reloads if the load failed.
-                                    if (!self_.audioClip_84)
+                                    if (!self_.mount1Voice)
                                     {
-                                        self_.audioClip_84 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/mount1", typeof(AudioClip)) as AudioClip;
+                                        self_.mount1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/mount1", typeof(AudioClip)) as AudioClip;
                                     }
-                                    if (self_.audioClip_84)
+                                    if (self_.mount1Voice)
                                     {
                                         // Other players' heroes play at 0.75 volume, and the
                                         // owner's own hero plays at full volume.
-                                        self_.audio.PlayOneShot(self_.audioClip_84, !self_.mChar.isMine ? 0.75f : 1f);
+                                        self_.audio.PlayOneShot(self_.mount1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -137,13 +137,13 @@ public partial class Chameleon : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!self_.audioClip_85)
+                                    if (!self_.mount2Voice)
                                     {
-                                        self_.audioClip_85 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/mount2", typeof(AudioClip)) as AudioClip;
+                                        self_.mount2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/mount2", typeof(AudioClip)) as AudioClip;
                                     }
-                                    if (self_.audioClip_85)
+                                    if (self_.mount2Voice)
                                     {
-                                        self_.audio.PlayOneShot(self_.audioClip_85, !self_.mChar.isMine ? 0.75f : 1f);
+                                        self_.audio.PlayOneShot(self_.mount2Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -158,7 +158,7 @@ public partial class Chameleon : MonoBehaviour
                         mountCode = MountData.getCode(tID);
                         if (mountCode != "none")
                         {
-                            self_.mChar.MountEvent(mountCode, self_.transform_0.position, self_.transform_0.forward);
+                            self_.mChar.MountEvent(mountCode, self_.myTransform.position, self_.myTransform.forward);
                         }
                         else
                         {
@@ -233,11 +233,11 @@ public partial class Chameleon : MonoBehaviour
                         self_.mChar.actionState = "attack";
                         self_.mChar.actionTime = Time.time;
                         self_.mChar.myCommand = "coin";
-                        self_.transform_0.position = mPos;
-                        self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self_.myTransform.position = mPos;
+                        self_.myTransform.LookAt(mPos + Math.vFlat(tDir));
                         self_.PlayAnimation("battle", 0.2f);
                         self_.animation.wrapMode = WrapMode.Loop;
-                        self_.mChar.vMovement = self_.transform_0.forward;
+                        self_.mChar.vMovement = self_.myTransform.forward;
                         self_.mChar.moveSpeed = 0f;
                         coinType = CoinData.getType(CoinData.getCommand(tID));
                         // The owner only raises the Game.useCoin flag. Remote copies queue the
@@ -256,7 +256,7 @@ public partial class Chameleon : MonoBehaviour
                         endTime = Time.time + 3f;
                         if (self_.gameObject == Game.mPlayer)
                         {
-                            self_.gameGui_0.DisplayCastBar(3f);
+                            self_.gameGui.DisplayCastBar(3f);
                         }
                         break;
                 }
@@ -393,9 +393,9 @@ public partial class Chameleon : MonoBehaviour
                                 // Hit objects without a CharacterControl take no damage.
                                 if (target)
                                 {
-                                    // Damage scales with int_0 as 40 + 20 × int_0. For example,
-                                    // int_0 = 3 gives 100 damage under skill id 644.
-                                    target.RPC_AddDamage(644, 40 + (20 * self_.int_0), 0, 0, Vector3.zero, self_.mChar.ActorNr);
+                                    // Damage scales with petLevel as 40 + 20 × petLevel. For example,
+                                    // petLevel = 3 gives 100 damage under skill id 644.
+                                    target.RPC_AddDamage(644, 40 + (20 * self_.petLevel), 0, 0, Vector3.zero, self_.mChar.ActorNr);
                                 }
                             }
                         }
@@ -609,9 +609,9 @@ public partial class Chameleon : MonoBehaviour
                             target = chaosTarget.GetComponent(typeof(CharacterControl)) as CharacterControl;
                             if (target)
                             {
-                                // Tick damage is 15 + 5 × int_0. For example, int_0 = 2 gives 25
+                                // Tick damage is 15 + 5 × petLevel. For example, petLevel = 2 gives 25
                                 // damage per tick under skill id 647.
-                                target.RPC_AddDamage(647, 15 + (5 * self_.int_0), 0, 0, Vector3.zero, self_.mChar.ActorNr);
+                                target.RPC_AddDamage(647, 15 + (5 * self_.petLevel), 0, 0, Vector3.zero, self_.mChar.ActorNr);
                             }
                         }
                     }
@@ -694,13 +694,13 @@ public partial class Chameleon : MonoBehaviour
                         {
                             if (self_.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (self_.mChar.mOriginalLayer - 7))))
                             {
-                                if (!self_.audioClip_86)
+                                if (!self_.activate1Voice)
                                 {
-                                    self_.audioClip_86 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/activate1", typeof(AudioClip)) as AudioClip;
+                                    self_.activate1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/activate1", typeof(AudioClip)) as AudioClip;
                                 }
-                                if (self_.audioClip_86)
+                                if (self_.activate1Voice)
                                 {
-                                    self_.audio.PlayOneShot(self_.audioClip_86, !self_.mChar.isMine ? 0.75f : 1f);
+                                    self_.audio.PlayOneShot(self_.activate1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -724,7 +724,7 @@ public partial class Chameleon : MonoBehaviour
                         endTime = Time.time + castTime;
                         if (self_.gameObject == Game.mPlayer)
                         {
-                            self_.gameGui_0.DisplayCastBar(castTime);
+                            self_.gameGui.DisplayCastBar(castTime);
                         }
                         break;
                 }
@@ -855,13 +855,13 @@ public partial class Chameleon : MonoBehaviour
                         // Either of the two knockout lines is chosen with equal chance.
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!self_.audioClip_88)
+                            if (!self_.ko1Voice)
                             {
-                                self_.audioClip_88 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/ko1", typeof(AudioClip)) as AudioClip;
+                                self_.ko1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/ko1", typeof(AudioClip)) as AudioClip;
                             }
-                            if (self_.audioClip_88)
+                            if (self_.ko1Voice)
                             {
-                                self_.audio.PlayOneShot(self_.audioClip_88, !self_.mChar.isMine ? 0.75f : 1f);
+                                self_.audio.PlayOneShot(self_.ko1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                             }
                             else
                             {
@@ -870,13 +870,13 @@ public partial class Chameleon : MonoBehaviour
                         }
                         else
                         {
-                            if (!self_.audioClip_89)
+                            if (!self_.ko2Voice)
                             {
-                                self_.audioClip_89 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/ko2", typeof(AudioClip)) as AudioClip;
+                                self_.ko2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/ko2", typeof(AudioClip)) as AudioClip;
                             }
-                            if (self_.audioClip_89)
+                            if (self_.ko2Voice)
                             {
-                                self_.audio.PlayOneShot(self_.audioClip_89, !self_.mChar.isMine ? 0.75f : 1f);
+                                self_.audio.PlayOneShot(self_.ko2Voice, !self_.mChar.isMine ? 0.75f : 1f);
                             }
                             else
                             {
@@ -893,32 +893,32 @@ public partial class Chameleon : MonoBehaviour
     [System.Serializable]
     internal sealed partial class RPC_deadRoutine : GenericGenerator<WaitForSeconds>
     {
-        internal Array vbt;
-        internal Chameleon vbu;
+        internal Array mArray;
+        internal Chameleon owner;
 
         public RPC_deadRoutine(Array nArray, Chameleon self_)
         {
-            vbt = nArray;
-            vbu = self_;
+            mArray = nArray;
+            owner = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new DeadEnumerator(vbt, vbu);
+            return new DeadEnumerator(mArray, owner);
         }
 
         [System.Serializable]
         internal sealed partial class DeadEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
         {
-            internal Vector3 vbv;
-            internal Vector3 vbw;
-            internal Array vbx;
-            internal Chameleon vby;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal Array mArray;
+            internal Chameleon owner;
 
             public DeadEnumerator(Array nArray, Chameleon self_)
             {
-                vbx = nArray;
-                vby = self_;
+                mArray = nArray;
+                owner = self_;
             }
         }
     }

@@ -28,19 +28,19 @@ public partial class Chameleon : MonoBehaviour
 		{
 			return;
 		}
-		// On a pet change the timer restarts at zero and int_0 is re-read from the new id. That
+		// On a pet change the timer restarts at zero and petLevel is re-read from the new id. That
 		// call spends no time on the timer, so the first interval starts on the next call.
-		if (string_0 != mChar.pet)
+		if (currentPet != mChar.pet)
 		{
-			string_0 = mChar.pet;
-			int_0 = Stringf.getInteger(string_0);
-			float_2 = 0f;
+			currentPet = mChar.pet;
+			petLevel = Stringf.getInteger(currentPet);
+			petTimer = 0f;
 		}
 		else
 		{
 			// The timer grows by Time.fixedDeltaTime on each call. Every interval below is in
 			// seconds only if this method runs once per fixed step.
-			float_2 += Time.fixedDeltaTime;
+			petTimer += Time.fixedDeltaTime;
 			int layerMask = 0;
 			int num = 0;
 			UnityScript.Lang.Array array = null;
@@ -49,76 +49,76 @@ public partial class Chameleon : MonoBehaviour
 			CharacterControl characterControl = null;
 			// "p_all1" and "p_all2" are matched on the whole id. Every other pet is matched on its
 			// first five characters, so the suffix is free to vary per pet.
-			string text = string_0;
+			string text = currentPet;
 			if (text == "p_all1")
 			{
-				if (!(float_2 < 60f))
+				if (!(petTimer < 60f))
 				{
-					float_2 = 0f;
+					petTimer = 0f;
 					Game.mGameMana++;
 					Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
 				}
 			}
 			else if (!(text == "p_all2"))
 			{
-				string text2 = Stringf.getString(string_0, 0, 5);
+				string text2 = Stringf.getString(currentPet, 0, 5);
 				if (text2 == "p_lcr")
 				{
-					if (!(float_2 < 240f))
+					if (!(petTimer < 240f))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
 					}
 				}
 				else if (text2 == "p_lmp")
 				{
-					if (!(float_2 < 210f))
+					if (!(petTimer < 210f))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
 					}
 				}
 				else if (text2 == "p_lpp")
 				{
-					if (!(float_2 < 300f))
+					if (!(petTimer < 300f))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
 					}
 				}
 				else if (text2 == "p_lct")
 				{
-					if (!(float_2 < 360f))
+					if (!(petTimer < 360f))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
 					}
 				}
 				else if (text2 == "p_lcc")
 				{
-					if (!(float_2 < 300f))
+					if (!(petTimer < 300f))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
 					}
 				}
 				else if (text2 == "p_lpk")
 				{
-					if (!(float_2 < 360f))
+					if (!(petTimer < 360f))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
 					}
 				}
 				else if (text2 == "p_lcs" || text2 == "p_lms" || text2 == "p_lps")
 				{
-					// The interval is 32 - 2*int_0 seconds and the chance is 4 + 2*int_0 percent.
-					// For example, int_0 = 3 gives one roll every 26 s at 10%. With int_0 of 16 or
+					// The interval is 32 - 2*petLevel seconds and the chance is 4 + 2*petLevel percent.
+					// For example, petLevel = 3 gives one roll every 26 s at 10%. With petLevel of 16 or
 					// more the interval is zero or negative, so it rolls on every call.
-					if (!(float_2 < (float)(32 - 2 * int_0)))
+					if (!(petTimer < (float)(32 - 2 * petLevel)))
 					{
-						float_2 = 0f;
-						if (UnityEngine.Random.Range(0, 100) < 4 + 2 * int_0)
+						petTimer = 0f;
+						if (UnityEngine.Random.Range(0, 100) < 4 + 2 * petLevel)
 						{
 							mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
 						}
@@ -128,11 +128,11 @@ public partial class Chameleon : MonoBehaviour
 				{
 					// The search is centred on the pet's object, so nothing happens until
 					// mChar.mPet exists. The timer is reset only when it does.
-					if (!(float_2 < 6f) && mChar.mPet)
+					if (!(petTimer < 6f) && mChar.mPet)
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						layerMask = 130816;
-						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_0, 3f * mChar.rangeMod, 130816);
+						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3f * mChar.rangeMod, 130816);
 						System.Collections.IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(array);
 						while (enumerator.MoveNext())
 						{
@@ -155,15 +155,15 @@ public partial class Chameleon : MonoBehaviour
 							if (characterControl)
 							{
 								num++;
-								// Damage is 31 + 4*int_0, for example 39 at int_0 = 2. The effect
+								// Damage is 31 + 4*petLevel, for example 39 at petLevel = 2. The effect
 								// always plays locally, and it is sent to others only when Photon
 								// is initialised.
-								characterControl.RPC_AddDamage(311, 31 + 4 * int_0, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
-								StartCoroutine_Auto(RPC_petEffect(gameObject2.transform.position, transform_0.forward, 311));
+								characterControl.RPC_AddDamage(311, 31 + 4 * petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+								StartCoroutine_Auto(RPC_petEffect(gameObject2.transform.position, myTransform.forward, 311));
 								UnityRuntimeServices.Update(enumerator, gameObject2);
 								if (PhotonClient.IsInitialized())
 								{
-									ActionEvent("RPC_petEffect", gameObject2.transform.position, transform_0.forward, 311);
+									ActionEvent("RPC_petEffect", gameObject2.transform.position, myTransform.forward, 311);
 									UnityRuntimeServices.Update(enumerator, gameObject2);
 								}
 							}
@@ -172,11 +172,11 @@ public partial class Chameleon : MonoBehaviour
 				}
 				else if (text2 == "p_lmn")
 				{
-					if (!(float_2 < 3f) && mChar.mPet)
+					if (!(petTimer < 3f) && mChar.mPet)
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						layerMask = 130816;
-						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_0, 3f * mChar.rangeMod, 130816);
+						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3f * mChar.rangeMod, 130816);
 						System.Collections.IEnumerator enumerator2 = UnityRuntimeServices.GetEnumerator(array);
 						while (enumerator2.MoveNext())
 						{
@@ -195,14 +195,14 @@ public partial class Chameleon : MonoBehaviour
 							if (characterControl)
 							{
 								num++;
-								// Same as the branch above with a 3 s interval and 11 + 4*int_0
+								// Same as the branch above with a 3 s interval and 11 + 4*petLevel
 								// damage.
-								characterControl.RPC_AddDamage(312, 11 + 4 * int_0, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
-								StartCoroutine_Auto(RPC_petEffect(gameObject3.transform.position, transform_0.forward, 312));
+								characterControl.RPC_AddDamage(312, 11 + 4 * petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+								StartCoroutine_Auto(RPC_petEffect(gameObject3.transform.position, myTransform.forward, 312));
 								UnityRuntimeServices.Update(enumerator2, gameObject3);
 								if (PhotonClient.IsInitialized())
 								{
-									ActionEvent("RPC_petEffect", gameObject3.transform.position, transform_0.forward, 312);
+									ActionEvent("RPC_petEffect", gameObject3.transform.position, myTransform.forward, 312);
 									UnityRuntimeServices.Update(enumerator2, gameObject3);
 								}
 							}
@@ -211,12 +211,12 @@ public partial class Chameleon : MonoBehaviour
 				}
 				else if (text2 == "p_lmo")
 				{
-					if (!(float_2 < 9f) && mChar.mPet)
+					if (!(petTimer < 9f) && mChar.mPet)
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						layerMask = 130816;
-						// The radius is 3 + int_0 as an int, converted to float.
-						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + int_0, 3f * mChar.rangeMod, 130816);
+						// The radius is 3 + petLevel as an int, converted to float.
+						array = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + petLevel, 3f * mChar.rangeMod, 130816);
 						System.Collections.IEnumerator enumerator3 = UnityRuntimeServices.GetEnumerator(array);
 						while (enumerator3.MoveNext())
 						{
@@ -235,12 +235,12 @@ public partial class Chameleon : MonoBehaviour
 							if (characterControl)
 							{
 								num++;
-								characterControl.RPC_AddEffectDamage(313, 6 + 3 * int_0, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
-								StartCoroutine_Auto(RPC_petEffect(gameObject4.transform.position, transform_0.forward, 313));
+								characterControl.RPC_AddEffectDamage(313, 6 + 3 * petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+								StartCoroutine_Auto(RPC_petEffect(gameObject4.transform.position, myTransform.forward, 313));
 								UnityRuntimeServices.Update(enumerator3, gameObject4);
 								if (PhotonClient.IsInitialized())
 								{
-									ActionEvent("RPC_petEffect", gameObject4.transform.position, transform_0.forward, 313);
+									ActionEvent("RPC_petEffect", gameObject4.transform.position, myTransform.forward, 313);
 									UnityRuntimeServices.Update(enumerator3, gameObject4);
 								}
 							}
@@ -249,9 +249,9 @@ public partial class Chameleon : MonoBehaviour
 				}
 				else if (text2 == "p_srp")
 				{
-					if (!(float_2 < 240f))
+					if (!(petTimer < 240f))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
 					}
 				}
@@ -259,9 +259,9 @@ public partial class Chameleon : MonoBehaviour
 				{
 					if (text2 == "p_skm")
 					{
-						if (!(float_2 < 15f))
+						if (!(petTimer < 15f))
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							if (UnityEngine.Random.Range(0, 100) < 30)
 							{
 								mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
@@ -270,18 +270,18 @@ public partial class Chameleon : MonoBehaviour
 					}
 					else if (text2 == "p_sfb")
 					{
-						if (!(float_2 < 60f))
+						if (!(petTimer < 60f))
 						{
-							float_2 = 0f;
-							mChar.RPC_AddStatus("bless", 1, 11 + int_0, 0, mChar.ActorNr);
+							petTimer = 0f;
+							mChar.RPC_AddStatus("bless", 1, 11 + petLevel, 0, mChar.ActorNr);
 							Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
 						}
 					}
 					else if (text2 == "p_sim")
 					{
-						if (!(float_2 < 45f) && mChar.mPet)
+						if (!(petTimer < 45f) && mChar.mPet)
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							// The hero's own layer bit is removed by subtraction, not masking.
 							// This relies on that bit being set in 130816; otherwise other bits
 							// would change.
@@ -305,50 +305,50 @@ public partial class Chameleon : MonoBehaviour
 								if (characterControl)
 								{
 									// Every CharacterControl found is frozen, with no target
-									// limit, for int_0 + 1.
-									characterControl.RPC_AddStatus("ice", 2, int_0 + 1, 0, mChar.ActorNr);
+									// limit, for petLevel + 1.
+									characterControl.RPC_AddStatus("ice", 2, petLevel + 1, 0, mChar.ActorNr);
 								}
 							}
-							StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 411));
+							StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, myTransform.forward, 411));
 							if (PhotonClient.IsInitialized())
 							{
-								ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 411);
+								ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 411);
 							}
 						}
 					}
 					else if (text2 == "p_sam")
 					{
-						if (!(float_2 < 120f))
+						if (!(petTimer < 120f))
 						{
-							float_2 = 0f;
-							// The shield holds 15*int_0 + 15 hp for 11 + int_0, for example 45 hp
-							// for 13 at int_0 = 2. The chat text repeats the same formula and must
+							petTimer = 0f;
+							// The shield holds 15*petLevel + 15 hp for 11 + petLevel, for example 45 hp
+							// for 13 at petLevel = 2. The chat text repeats the same formula and must
 							// stay in step with it.
-							mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_0, 15 * int_0 + 15, mChar.ActorNr);
-							Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * int_0 + 15) + "hp)", eChatType.system, eChatMode.system);
+							mChar.RPC_AddStatus("bubbleShield", 2, 11 + petLevel, 15 * petLevel + 15, mChar.ActorNr);
+							Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * petLevel + 15) + "hp)", eChatType.system, eChatMode.system);
 						}
 					}
 					else if (text2 == "p_spg")
 					{
-						// This fires below (0.11 + 0.01*int_0) of max hp, for example 15% at int_0
+						// This fires below (0.11 + 0.01*petLevel) of max hp, for example 15% at petLevel
 						// = 4. The timer keeps running while hp is higher, so once 60 s have
 						// passed the shield comes the moment hp drops below the threshold.
-						if (mChar.hp < (0.01f * (float)int_0 + 0.11f) * mChar.mhp && !(float_2 < 60f))
+						if (mChar.hp < (0.01f * (float)petLevel + 0.11f) * mChar.mhp && !(petTimer < 60f))
 						{
-							float_2 = 0f;
-							mChar.RPC_AddStatus("iceShield", 2, 11 + int_0, 30 + 10 * int_0, mChar.ActorNr);
-							Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_0) + "hp)", eChatType.system, eChatMode.system);
+							petTimer = 0f;
+							mChar.RPC_AddStatus("iceShield", 2, 11 + petLevel, 30 + 10 * petLevel, mChar.ActorNr);
+							Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * petLevel) + "hp)", eChatType.system, eChatMode.system);
 						}
 					}
 					else if (text2 == "p_msb")
 					{
-						// The interval is 21 - int_0 seconds. Up to 3 objects carrying a
-						// CharacterControl are damaged, for 12 + 2*int_0 each.
-						if (!(float_2 < (float)(21 - int_0)))
+						// The interval is 21 - petLevel seconds. Up to 3 objects carrying a
+						// CharacterControl are damaged, for 12 + 2*petLevel each.
+						if (!(petTimer < (float)(21 - petLevel)))
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							layerMask = 130816 - (1 << base.gameObject.layer);
-							array = Damage.FindAreaTarget(transform_0.position, 12f, 3f * mChar.rangeMod, layerMask);
+							array = Damage.FindAreaTarget(myTransform.position, 12f, 3f * mChar.rangeMod, layerMask);
 							System.Collections.IEnumerator enumerator5 = UnityRuntimeServices.GetEnumerator(array);
 							while (enumerator5.MoveNext())
 							{
@@ -366,13 +366,13 @@ public partial class Chameleon : MonoBehaviour
 								UnityRuntimeServices.Update(enumerator5, gameObject6);
 								if (characterControl)
 								{
-									characterControl.RPC_AddEffectDamage(641, 12 + 2 * int_0, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+									characterControl.RPC_AddEffectDamage(641, 12 + 2 * petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
 									num++;
-									StartCoroutine_Auto(RPC_petEffect(gameObject6.transform.position, transform_0.forward, 641));
+									StartCoroutine_Auto(RPC_petEffect(gameObject6.transform.position, myTransform.forward, 641));
 									UnityRuntimeServices.Update(enumerator5, gameObject6);
 									if (PhotonClient.IsInitialized())
 									{
-										ActionEvent("RPC_petEffect", gameObject6.transform.position, transform_0.forward, 641);
+										ActionEvent("RPC_petEffect", gameObject6.transform.position, myTransform.forward, 641);
 										UnityRuntimeServices.Update(enumerator5, gameObject6);
 									}
 								}
@@ -381,11 +381,11 @@ public partial class Chameleon : MonoBehaviour
 					}
 					else if (text2 == "p_mcb")
 					{
-						if (!(float_2 < (float)(21 - int_0)))
+						if (!(petTimer < (float)(21 - petLevel)))
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							layerMask = 130816 - (1 << base.gameObject.layer);
-							array = Damage.FindAreaTarget(transform_0.position, 8f, 3f * mChar.rangeMod, layerMask);
+							array = Damage.FindAreaTarget(myTransform.position, 8f, 3f * mChar.rangeMod, layerMask);
 							System.Collections.IEnumerator enumerator6 = UnityRuntimeServices.GetEnumerator(array);
 							while (enumerator6.MoveNext())
 							{
@@ -404,13 +404,13 @@ public partial class Chameleon : MonoBehaviour
 								UnityRuntimeServices.Update(enumerator6, gameObject7);
 								if (characterControl)
 								{
-									characterControl.RPC_AddDamage(642, 20 + 4 * int_0, 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+									characterControl.RPC_AddDamage(642, 20 + 4 * petLevel, 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
 									num++;
-									StartCoroutine_Auto(RPC_petEffect(gameObject7.transform.position, transform_0.forward, 642));
+									StartCoroutine_Auto(RPC_petEffect(gameObject7.transform.position, myTransform.forward, 642));
 									UnityRuntimeServices.Update(enumerator6, gameObject7);
 									if (PhotonClient.IsInitialized())
 									{
-										ActionEvent("RPC_petEffect", gameObject7.transform.position, transform_0.forward, 642);
+										ActionEvent("RPC_petEffect", gameObject7.transform.position, myTransform.forward, 642);
 										UnityRuntimeServices.Update(enumerator6, gameObject7);
 									}
 								}
@@ -419,12 +419,12 @@ public partial class Chameleon : MonoBehaviour
 					}
 					else if (text2 == "p_mab")
 					{
-						if (!(float_2 < (float)(21 - int_0)))
+						if (!(petTimer < (float)(21 - petLevel)))
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							layerMask = 130816 - (1 << base.gameObject.layer);
 							// The radius is 24 and only the first target is hit.
-							array = Damage.FindAreaTarget(transform_0.position, 24f, 3f * mChar.rangeMod, layerMask);
+							array = Damage.FindAreaTarget(myTransform.position, 24f, 3f * mChar.rangeMod, layerMask);
 							System.Collections.IEnumerator enumerator7 = UnityRuntimeServices.GetEnumerator(array);
 							while (enumerator7.MoveNext())
 							{
@@ -442,13 +442,13 @@ public partial class Chameleon : MonoBehaviour
 								UnityRuntimeServices.Update(enumerator7, gameObject8);
 								if (characterControl)
 								{
-									characterControl.RPC_AddDamage(642, 24 + 4 * int_0, 5, 0, 0.3f * UnityEngine.Vector3.up, mChar.ActorNr);
+									characterControl.RPC_AddDamage(642, 24 + 4 * petLevel, 5, 0, 0.3f * UnityEngine.Vector3.up, mChar.ActorNr);
 									num++;
-									StartCoroutine_Auto(RPC_petEffect(gameObject8.transform.position, transform_0.forward, 643));
+									StartCoroutine_Auto(RPC_petEffect(gameObject8.transform.position, myTransform.forward, 643));
 									UnityRuntimeServices.Update(enumerator7, gameObject8);
 									if (PhotonClient.IsInitialized())
 									{
-										ActionEvent("RPC_petEffect", gameObject8.transform.position, transform_0.forward, 643);
+										ActionEvent("RPC_petEffect", gameObject8.transform.position, myTransform.forward, 643);
 										UnityRuntimeServices.Update(enumerator7, gameObject8);
 									}
 								}
@@ -457,13 +457,13 @@ public partial class Chameleon : MonoBehaviour
 					}
 					else if (text2 == "p_mrb")
 					{
-						if (!(float_2 < 60f))
+						if (!(petTimer < 60f))
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							layerMask = 130816 - (1 << base.gameObject.layer);
 							// The range uses a fixed 4 rather than rangeMod. Only the first object
 							// found gets the effect, and no damage is dealt here.
-							array = Damage.FindAreaTarget(transform_0.position, 18f, 4f, layerMask);
+							array = Damage.FindAreaTarget(myTransform.position, 18f, 4f, layerMask);
 							System.Collections.IEnumerator enumerator8 = UnityRuntimeServices.GetEnumerator(array);
 							while (enumerator8.MoveNext())
 							{
@@ -480,21 +480,21 @@ public partial class Chameleon : MonoBehaviour
 								num++;
 								vector = gameObject9.transform.position;
 								UnityRuntimeServices.Update(enumerator8, gameObject9);
-								StartCoroutine_Auto(RPC_petEffect(vector, transform_0.forward, 644));
+								StartCoroutine_Auto(RPC_petEffect(vector, myTransform.forward, 644));
 								if (PhotonClient.IsInitialized())
 								{
-									ActionEvent("RPC_petEffect", vector, transform_0.forward, 644);
+									ActionEvent("RPC_petEffect", vector, myTransform.forward, 644);
 								}
 							}
 						}
 					}
 					else if (text2 == "p_mmb")
 					{
-						if (!(float_2 < (float)(21 - int_0)))
+						if (!(petTimer < (float)(21 - petLevel)))
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							layerMask = 130816 - (1 << base.gameObject.layer);
-							array = Damage.FindAreaTarget(transform_0.position, 6f, 3f * mChar.rangeMod, layerMask);
+							array = Damage.FindAreaTarget(myTransform.position, 6f, 3f * mChar.rangeMod, layerMask);
 							System.Collections.IEnumerator enumerator9 = UnityRuntimeServices.GetEnumerator(array);
 							while (enumerator9.MoveNext())
 							{
@@ -512,27 +512,27 @@ public partial class Chameleon : MonoBehaviour
 									{
 										// Every object carrying a CharacterControl in radius 6 is
 										// hit, with no limit. One effect plays at the pet.
-										characterControl.RPC_AddDamage(645, int_0 + 4, int_0 + 4, 0, 0.3f * UnityEngine.Vector3.up, mChar.ActorNr);
+										characterControl.RPC_AddDamage(645, petLevel + 4, petLevel + 4, 0, 0.3f * UnityEngine.Vector3.up, mChar.ActorNr);
 									}
 								}
 							}
 							if (mChar.mPet)
 							{
-								StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+								StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, myTransform.forward, 645));
 								if (PhotonClient.IsInitialized())
 								{
-									ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+									ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 645);
 								}
 							}
 						}
 					}
 					else if (text2 == "p_mgb")
 					{
-						if (!(float_2 < (float)(21 - int_0)))
+						if (!(petTimer < (float)(21 - petLevel)))
 						{
-							float_2 = 0f;
+							petTimer = 0f;
 							layerMask = 130816 - (1 << base.gameObject.layer);
-							array = Damage.FindAreaTarget(transform_0.position, 18f, 4f, layerMask);
+							array = Damage.FindAreaTarget(myTransform.position, 18f, 4f, layerMask);
 							System.Collections.IEnumerator enumerator10 = UnityRuntimeServices.GetEnumerator(array);
 							while (enumerator10.MoveNext())
 							{
@@ -554,42 +554,42 @@ public partial class Chameleon : MonoBehaviour
 								UnityRuntimeServices.Update(enumerator10, gameObject11);
 								if (characterControl)
 								{
-									// Damage grows with hit order. At int_0 = 1 the four hits deal
+									// Damage grows with hit order. At petLevel = 1 the four hits deal
 									// 20, 24, 28 and 32.
-									characterControl.RPC_AddDamage(646, 12 + 4 * int_0 + 4 * num, 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+									characterControl.RPC_AddDamage(646, 12 + 4 * petLevel + 4 * num, 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
 								}
 								vector = gameObject11.transform.position;
 								UnityRuntimeServices.Update(enumerator10, gameObject11);
-								StartCoroutine_Auto(RPC_petEffect(vector, transform_0.forward, 646));
+								StartCoroutine_Auto(RPC_petEffect(vector, myTransform.forward, 646));
 								if (PhotonClient.IsInitialized())
 								{
-									ActionEvent("RPC_petEffect", vector, transform_0.forward, 646);
+									ActionEvent("RPC_petEffect", vector, myTransform.forward, 646);
 								}
 							}
 						}
 					}
-					else if (text2 == "p_mnb" && !(float_2 < (float)(60 - int_0)))
+					else if (text2 == "p_mnb" && !(petTimer < (float)(60 - petLevel)))
 					{
-						float_2 = 0f;
+						petTimer = 0f;
 						layerMask = 130816 - (1 << base.gameObject.layer);
-						closest = Damage.FindClosestNonDeadTarget(transform_0.position, 9f, layerMask);
+						closest = Damage.FindClosestNonDeadTarget(myTransform.position, 9f, layerMask);
 						if (closest)
 						{
 							characterControl = (CharacterControl)closest.GetComponent(typeof(CharacterControl));
 							if (characterControl)
 							{
-								StartCoroutine_Auto(RPC_petEffect(closest.transform.position, transform_0.forward, 647));
+								StartCoroutine_Auto(RPC_petEffect(closest.transform.position, myTransform.forward, 647));
 								if (PhotonClient.IsInitialized())
 								{
-									ActionEvent("RPC_petEffect", closest.transform.position, transform_0.forward, 647);
+									ActionEvent("RPC_petEffect", closest.transform.position, myTransform.forward, 647);
 								}
 							}
 						}
 					}
 				}
-				else if (!(float_2 < (float)(45 - 2 * int_0)))
+				else if (!(petTimer < (float)(45 - 2 * petLevel)))
 				{
-					float_2 = 0f;
+					petTimer = 0f;
 					if (mChar.mPet)
 					{
 						UnityEngine.Transform kite = mChar.mPet.transform.Find("SmallNinjaKite_tri/kite");
@@ -598,7 +598,7 @@ public partial class Chameleon : MonoBehaviour
 							layerMask = 130816 - (1 << base.gameObject.layer);
 							// The search is centred under the kite, using the kite's x and z at
 							// the hero's height.
-							array = Damage.FindAreaTarget(new UnityEngine.Vector3(kite.position.x, transform_0.position.y, kite.position.z), 15f, 3f * mChar.rangeMod, layerMask);
+							array = Damage.FindAreaTarget(new UnityEngine.Vector3(kite.position.x, myTransform.position.y, kite.position.z), 15f, 3f * mChar.rangeMod, layerMask);
 							System.Collections.IEnumerator enumerator11 = UnityRuntimeServices.GetEnumerator(array);
 							while (enumerator11.MoveNext())
 							{
@@ -621,10 +621,10 @@ public partial class Chameleon : MonoBehaviour
 									characterControl.RPC_AddStatus("awareness", 2, 1, 0, mChar.ActorNr);
 								}
 							}
-							StartCoroutine_Auto(RPC_petEffect(kite.position, transform_0.forward, 451));
+							StartCoroutine_Auto(RPC_petEffect(kite.position, myTransform.forward, 451));
 							if (PhotonClient.IsInitialized())
 							{
-								ActionEvent("RPC_petEffect", kite.position, transform_0.forward, 451);
+								ActionEvent("RPC_petEffect", kite.position, myTransform.forward, 451);
 							}
 						}
 					}
@@ -681,14 +681,14 @@ public partial class Chameleon : MonoBehaviour
 		}
 		// The clip is loaded once and cached. If loading fails the field stays null, so every
 		// later call retries and logs the error again.
-		if (!audioClip_87)
+		if (!activate2Voice)
 		{
-			audioClip_87 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/activate2", typeof(AudioClip));
+			activate2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/activate2", typeof(AudioClip));
 		}
-		if (audioClip_87)
+		if (activate2Voice)
 		{
 			// Other players hear the line at 0.75 volume and the owner at full volume.
-			audio.PlayOneShot(audioClip_87, (!mChar.isMine) ? 0.75f : 1f);
+			audio.PlayOneShot(activate2Voice, (!mChar.isMine) ? 0.75f : 1f);
 		}
 		else
 		{
@@ -787,39 +787,39 @@ public partial class Chameleon : MonoBehaviour
 		[System.Serializable]
 		internal sealed partial class NAttack1Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal UnityEngine.Component[] twb;
+			internal UnityEngine.Component[] weaponRenderers;
 
 			internal UnityEngine.Renderer twc;
 
-			internal UnityEngine.Vector3 twd;
+			internal UnityEngine.Vector3 firePosition;
 
-			internal UnityEngine.Vector3 twe;
+			internal UnityEngine.Vector3 fireDirection;
 
 			internal UnityEngine.Renderer twf;
 
-			internal int twg;
+			internal int hideIndex;
 
-			internal UnityEngine.Component[] twh;
+			internal UnityEngine.Component[] hideRenderers;
 
-			internal int twi;
+			internal int hideCount;
 
-			internal int twj;
+			internal int showIndex;
 
-			internal UnityEngine.Component[] twk;
+			internal UnityEngine.Component[] showRenderers;
 
-			internal int twl;
+			internal int showCount;
 
-			internal UnityEngine.Vector3 twm;
+			internal UnityEngine.Vector3 position;
 
-			internal UnityEngine.Vector3 twn;
+			internal UnityEngine.Vector3 direction;
 
-			internal Chameleon two;
+			internal Chameleon owner;
 
 			public NAttack1Enumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Chameleon self_)
 			{
-				this.twm = mPos;
-				this.twn = tDir;
-				this.two = self_;
+				this.position = mPos;
+				this.direction = tDir;
+				this.owner = self_;
 			}
 		}
 	}

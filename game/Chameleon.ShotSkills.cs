@@ -23,18 +23,18 @@ IEnumerator doNeedlePrison(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir , i
 				// 0.75 volume.
 				if(mChar.isMine || Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7){
 					if(Random.Range(0,2)==0){
-						if(!audioClip_17)
-							audioClip_17 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/needlePrison1",typeof(AudioClip)) as AudioClip;
-						if(audioClip_17)
-						audio.PlayOneShot(audioClip_17,!mChar.isMine?0.75f:1f);
+						if(!needlePrison1Voice)
+							needlePrison1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/needlePrison1",typeof(AudioClip)) as AudioClip;
+						if(needlePrison1Voice)
+						audio.PlayOneShot(needlePrison1Voice,!mChar.isMine?0.75f:1f);
 					else
 						Debug.LogError("Cannot find needlePrison1 voice");
 					}
 					else{
-						if(!audioClip_18)
-							audioClip_18 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/needlePrison2",typeof(AudioClip)) as AudioClip;
-						if(audioClip_18)
-						audio.PlayOneShot(audioClip_18,!mChar.isMine?0.75f:1f);
+						if(!needlePrison2Voice)
+							needlePrison2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/needlePrison2",typeof(AudioClip)) as AudioClip;
+						if(needlePrison2Voice)
+						audio.PlayOneShot(needlePrison2Voice,!mChar.isMine?0.75f:1f);
 						else
 						Debug.LogError("Cannot find needlePrison2 voice");
 					}
@@ -44,10 +44,10 @@ IEnumerator doNeedlePrison(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir , i
 			if(mChar.hasSkill(422))
 				needleCap=true;
 			if(needleCap){	
-				if(!gameObject_11)
-					gameObject_11= Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/massLock_ring",typeof(GameObject)) as GameObject;
-				if(gameObject_11)
-					mChar.createEffect(gameObject_11,transform.position,transform.rotation);	
+				if(!massLockRingPrefab)
+					massLockRingPrefab= Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/massLock_ring",typeof(GameObject)) as GameObject;
+				if(massLockRingPrefab)
+					mChar.createEffect(massLockRingPrefab,transform.position,transform.rotation);	
 				else
 				Debug.LogError("Cannot find massLock_ring Effect");
 			}	
@@ -57,10 +57,10 @@ IEnumerator doNeedlePrison(UnityEngine.Vector3 mPos,UnityEngine.Vector3 tDir , i
 			// without hitting anything and without resetting the state, so the newer action keeps
 			// control.
 			if(mChar.actionState=="attack" && mChar.myCommand=="needlePrison"){
-				if(!audioClip_3)
-					audioClip_3= Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/cAttack_bow",typeof(AudioClip)) as AudioClip;
-				if(audioClip_3)
-					audio.PlayOneShot(audioClip_3);
+				if(!cAttackBowSound)
+					cAttackBowSound= Resources.Load("GameAssets/Characters/Heroes/Chameleon/Sounds/cAttack_bow",typeof(AudioClip)) as AudioClip;
+				if(cAttackBowSound)
+					audio.PlayOneShot(cAttackBowSound);
 				else
 				Debug.LogError("Cannot find cAttack bow sound Effect");
 				yield return new WaitForSeconds(0.5f);
@@ -135,18 +135,18 @@ IEnumerator doMassShot(Vector3 mPos,UnityEngine.Vector3 tDir , int sLv){
 		if(PlayerPrefs.GetInt("pvoice",1) != 0){
 			if(mChar.isMine || Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7){
 				if(Random.Range(0,2)==0){
-					if(!audioClip_19)
-						audioClip_19 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massShot1",typeof(AudioClip)) as AudioClip;
-					if(audioClip_19)
-						audio.PlayOneShot(audioClip_19,!mChar.isMine?0.75f:1f);
+					if(!massShot1Voice)
+						massShot1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massShot1",typeof(AudioClip)) as AudioClip;
+					if(massShot1Voice)
+						audio.PlayOneShot(massShot1Voice,!mChar.isMine?0.75f:1f);
 					else
 						Debug.LogError("Cannot find massShot1 voice");
 				}
 				else{
-					if(!audioClip_20)
-						audioClip_20 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massShot2",typeof(AudioClip)) as AudioClip;
-					if(audioClip_20)
-						audio.PlayOneShot(audioClip_20,!mChar.isMine?0.75f:1f);
+					if(!massShot2Voice)
+						massShot2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massShot2",typeof(AudioClip)) as AudioClip;
+					if(massShot2Voice)
+						audio.PlayOneShot(massShot2Voice,!mChar.isMine?0.75f:1f);
 					else
 						Debug.LogError("Cannot find massShot2 voice");
 				}
@@ -171,17 +171,17 @@ IEnumerator doMassShot(Vector3 mPos,UnityEngine.Vector3 tDir , int sLv){
 				// fires.
 				mChar.moveSpeed = -2;
 				if(multiShotCap){
-					if(!gameObject_13)
-						gameObject_13 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/massHouseShot") as GameObject;
-					if(gameObject_13)
-						mChar.createEffect(gameObject_13,transform.position,transform.rotation);					
+					if(!massHouseShotPrefab)
+						massHouseShotPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/massHouseShot") as GameObject;
+					if(massHouseShotPrefab)
+						mChar.createEffect(massHouseShotPrefab,transform.position,transform.rotation);					
 					else
 						Debug.LogError("Cannot find massHouseShot Effect");
 				}else{
-					if(!gameObject_12)
-						gameObject_12 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/massShot") as GameObject;
-					if(gameObject_12)
-						mChar.createEffect(gameObject_12,transform.position,transform.rotation);					
+					if(!massShotPrefab)
+						massShotPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/massShot") as GameObject;
+					if(massShotPrefab)
+						mChar.createEffect(massShotPrefab,transform.position,transform.rotation);					
 					else
 						Debug.LogError("Cannot find massShot Effect");
 				}	
@@ -255,28 +255,28 @@ IEnumerator doPoisonVolley(Vector3 mPos,UnityEngine.Vector3 tDir , int sLv){
 		if(PlayerPrefs.GetInt("pvoice",1) != 0){
 			if(mChar.isMine || Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7){
 				if(Random.Range(0,2)==0){
-					if(!audioClip_21)
-						audioClip_21 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/poisonVolley1",typeof(AudioClip)) as AudioClip;
-				if(audioClip_21)
-					audio.PlayOneShot(audioClip_21,!mChar.isMine?0.75f:1f);
+					if(!poisonVolley1Voice)
+						poisonVolley1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/poisonVolley1",typeof(AudioClip)) as AudioClip;
+				if(poisonVolley1Voice)
+					audio.PlayOneShot(poisonVolley1Voice,!mChar.isMine?0.75f:1f);
 				else
 					Debug.LogError("Cannot find poisonVolley1 voice");
 				}
 				else{
-					if(!audioClip_22)
-						audioClip_22 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/poisonVolley2",typeof(AudioClip)) as AudioClip;
-				if(audioClip_22)
-					audio.PlayOneShot(audioClip_22,!mChar.isMine?0.75f:1f);
+					if(!poisonVolley2Voice)
+						poisonVolley2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/poisonVolley2",typeof(AudioClip)) as AudioClip;
+				if(poisonVolley2Voice)
+					audio.PlayOneShot(poisonVolley2Voice,!mChar.isMine?0.75f:1f);
 				else
 					Debug.LogError("Cannot find poisonVolley2 voice");
 
 				}
 			}
 		}
-		if(!gameObject_14)
-			gameObject_14 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/poisonVolley") as GameObject;
-		if(gameObject_14)
-			mChar.createEffect(gameObject_14,transform.position,transform.rotation);	
+		if(!poisonVolleyPrefab)
+			poisonVolleyPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/poisonVolley") as GameObject;
+		if(poisonVolleyPrefab)
+			mChar.createEffect(poisonVolleyPrefab,transform.position,transform.rotation);	
 		else
 		Debug.LogError("Cannot find poisonVolley Effect");
 

@@ -25,11 +25,11 @@ public partial class Chameleon : MonoBehaviour
 		// rank naming the prey: "slayer1" is RPC_slayer at rank 1.
 		if (skill.EndsWith("Slayer"))
 			skill = SkillData.getSkillCD(text).TrimEnd('0', '1', '2', '3', '4', '5', '6', '7', '8', '9');
-		Vector3 tDir = Math.vFlat((Vector3)skillArray[1] - transform_0.position).normalized;
+		Vector3 tDir = Math.vFlat((Vector3)skillArray[1] - myTransform.position).normalized;
 		GameObject target = skillArray[2] as GameObject;
 		CharacterControl targetControl = target ? (CharacterControl)target.GetComponent(typeof(CharacterControl)) : null;
 		int tID = targetControl ? targetControl.ActorNr : 0;
-		object[] args = sLv < 5 ? new object[] { transform_0.position, tDir, tID, sLv } : new object[] { transform_0.position, tDir, tID };
+		object[] args = sLv < 5 ? new object[] { myTransform.position, tDir, tID, sLv } : new object[] { myTransform.position, tDir, tID };
 		Type[] form = Type.GetTypeArray(args);
 		System.Reflection.MethodInfo method = GetType().GetMethod("RPC_" + skill, form);
 		// A cast skill (one with an RPC_…_cast of that form) channels first: RPC_cast1 fires it,
@@ -37,11 +37,11 @@ public partial class Chameleon : MonoBehaviour
 		bool cast = GetType().GetMethod("RPC_" + skill + "_cast", form) != null;
 		if (method == null && !cast)
 			return;
-		object result = cast ? RPC_cast1(skill, transform_0.position, tDir, tID, sLv) : method.Invoke(this, args);
+		object result = cast ? RPC_cast1(skill, myTransform.position, tDir, tID, sLv) : method.Invoke(this, args);
 		if (result is IEnumerator)
 			StartCoroutine((IEnumerator)result);
 		if (PhotonClient.IsInitialized())
-			ActionEvent("RPC_" + skill + (sLv < 5 ? sLv.ToString() : ""), transform_0.position, tDir, tID);
+			ActionEvent("RPC_" + skill + (sLv < 5 ? sLv.ToString() : ""), myTransform.position, tDir, tID);
 	}
 
 	public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID)
@@ -51,12 +51,12 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if (!gameObject_0)
-			gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack", typeof(GameObject));
-		if (gameObject_0)
+		if (!nAttackPrefab)
+			nAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack", typeof(GameObject));
+		if (nAttackPrefab)
 		{
 			int fatalStrikeLv = 0;
-			GameObject nObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_0, firePos, Quaternion.LookRotation(fireDir));
+			GameObject nObject = (GameObject)UnityEngine.Object.Instantiate(nAttackPrefab, firePos, Quaternion.LookRotation(fireDir));
 			ProjectileControl mProjectile = (ProjectileControl)nObject.GetComponent(typeof(ProjectileControl));
 			mProjectile.Init(mChar.ActorNr);
 			// Far reach adds 4 m per level to the 20 m base, as the quick-fire range does.
@@ -82,9 +82,9 @@ public partial class Chameleon : MonoBehaviour
 
 	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!gameObject_1)
-			gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack_hit", typeof(GameObject));
-		if (gameObject_1) UnityEngine.Object.Instantiate(gameObject_1, hitPos, Quaternion.LookRotation(hitDir));
+		if (!nAttackHitPrefab)
+			nAttackHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/nAttack_hit", typeof(GameObject));
+		if (nAttackHitPrefab) UnityEngine.Object.Instantiate(nAttackHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find nAttack_hit Effect");
 	}
 
@@ -257,7 +257,7 @@ public partial class Chameleon : MonoBehaviour
 
 			public override bool MoveNext()
 			{
-				return StepBody(ref body, () => uco.doNeedlePrison(uck, ucl, ucm, ucn), out _current);
+				return StepBody(ref body, () => owner.doNeedlePrison(position, direction, targetId, skillLevel), out _current);
 			}
 		}
 	}
@@ -270,7 +270,7 @@ public partial class Chameleon : MonoBehaviour
 
 			public override bool MoveNext()
 			{
-				return StepBody(ref body, () => uhj.fatalStrike(uhg, uhh, uhi), out _current);
+				return StepBody(ref body, () => owner.fatalStrike(position, direction, skillLevel), out _current);
 			}
 		}
 	}
@@ -283,7 +283,7 @@ public partial class Chameleon : MonoBehaviour
 
 			public override bool MoveNext()
 			{
-				return StepBody(ref body, () => usn.zeroShot(usl, usm), out _current);
+				return StepBody(ref body, () => owner.zeroShot(position, direction), out _current);
 			}
 		}
 	}
@@ -291,70 +291,70 @@ public partial class Chameleon : MonoBehaviour
 	[Serializable]
 	internal sealed partial class VenomShockGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal Vector3 uep;
+		internal Vector3 position;
 
-		internal Vector3 ueq;
+		internal Vector3 direction;
 
-		internal int uer;
+		internal int targetId;
 
-		internal int ues;
+		internal int skillLevel;
 
-		internal Chameleon uet;
+		internal Chameleon owner;
 
 		public VenomShockGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
 		{
-			uep = mPos;
-			ueq = tDir;
-			uer = tID;
-			ues = sLv;
-			uet = self_;
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new VenomShockEnumerator(uep, ueq, uer, ues, uet);
+			return new VenomShockEnumerator(position, direction, targetId, skillLevel, owner);
 		}
 
 		[Serializable]
 		internal sealed partial class VenomShockEnumerator
 		{
-			internal Component[] ueu;
+			internal Component[] weaponRenderers;
 
-			internal CameraEffect uew;
+			internal CameraEffect cameraEffect;
 
-			internal GameObject uex;
+			internal GameObject targetObject;
 
-			internal CharacterControl uey;
+			internal CharacterControl targetControl;
 
-			internal int ufa;
+			internal int hideIndex;
 
-			internal Component[] ufb;
+			internal Component[] hideRenderers;
 
-			internal int ufc;
+			internal int hideCount;
 
-			internal int ufd;
+			internal int showIndex;
 
-			internal Component[] ufe;
+			internal Component[] showRenderers;
 
-			internal int uff;
+			internal int showCount;
 
-			internal Vector3 ufg;
+			internal Vector3 position;
 
-			internal Vector3 ufh;
+			internal Vector3 direction;
 
-			internal int ufi;
+			internal int targetId;
 
-			internal int ufj;
+			internal int skillLevel;
 
-			internal Chameleon ufk;
+			internal Chameleon owner;
 
 			public VenomShockEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Chameleon self_)
 			{
-				ufg = mPos;
-				ufh = tDir;
-				ufi = tID;
-				ufj = sLv;
-				ufk = self_;
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				owner = self_;
 			}
 		}
 	}
@@ -387,42 +387,42 @@ public partial class Chameleon : MonoBehaviour
 	[Serializable]
 	internal sealed partial class MineWalkerGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal Chameleon uum;
+		internal Chameleon owner;
 
 		public MineWalkerGenerator(Chameleon self_)
 		{
-			uum = self_;
+			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new MineWalkerEnumerator(uum);
+			return new MineWalkerEnumerator(owner);
 		}
 
 		[Serializable]
 		internal sealed partial class MineWalkerEnumerator
 		{
-			internal int uun;
+			internal int skillLevel;
 
-			internal int uuo;
+			internal int tickCount;
 
-			internal int uup;
+			internal int targetMask;
 
-			internal UnityScript.Lang.Array uuq;
+			internal UnityScript.Lang.Array targets;
 
 			internal int uur;
 
-			internal GameObject uus;
+			internal GameObject target;
 
-			internal int uut;
+			internal int damage;
 
-			internal IEnumerator uuu;
+			internal IEnumerator targetEnumerator;
 
-			internal Chameleon uuv;
+			internal Chameleon owner;
 
 			public MineWalkerEnumerator(Chameleon self_)
 			{
-				uuv = self_;
+				owner = self_;
 			}
 		}
 	}

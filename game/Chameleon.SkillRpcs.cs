@@ -13,12 +13,12 @@ public partial class Chameleon : MonoBehaviour {
 	public virtual void RPC_clearArrow_fire(Vector3 firePos, Vector3 fireDir, int tID) { // Método para disparar una flecha de despeje.
 		// The prefab is loaded once and cached in the field. Later calls reuse it unless it is
 		// destroyed.
-		if(!gameObject_16) gameObject_16 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/clearArrow"); // Carga el efecto de la flecha.
-		if(gameObject_16){ // Verifica si el efecto fue cargado.
+		if(!clearArrowPrefab) clearArrowPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/clearArrow"); // Carga el efecto de la flecha.
+		if(clearArrowPrefab){ // Verifica si el efecto fue cargado.
 			statusClass mStatus; // Variable para almacenar el estado del personaje.
 			int fatalStrikeLv = 0; // Nivel del estado de "fatalStrike".
 			int farReachLv = getFarReachLv(); // Obtiene el nivel de alcance.
-			GameObject nObject = (GameObject)Object.Instantiate(gameObject_16, firePos, Quaternion.LookRotation(fireDir)); // Instancia la flecha en la posición y dirección especificadas.
+			GameObject nObject = (GameObject)Object.Instantiate(clearArrowPrefab, firePos, Quaternion.LookRotation(fireDir)); // Instancia la flecha en la posición y dirección especificadas.
 			ProjectileControl mProjectile = (ProjectileControl)nObject.GetComponent(typeof(ProjectileControl)); // Obtiene el componente ProjectileControl de la flecha.
 			mProjectile.Init(mChar.ActorNr); // Inicializa el proyectil con el ID del actor.
 			// The arrow's lifetime grows by 0.1 for each far-reach level and is scaled by
@@ -63,13 +63,13 @@ public partial class Chameleon : MonoBehaviour {
 	public virtual void RPC_finalEntrapment_hit(Vector3 hitPos, Vector3 hitDir, int mDuration, int sLv) { // Método para gestionar el impacto del hechizo de captura final.
 		// Destroying the previous effect first keeps at most one entrapment effect per hero alive
 		// at a time.
-		if(gameObject_17) Destroy(gameObject_17); // Elimina el efecto previo del hechizo.
-		if(!gameObject_18) gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/finalEntrapment"); // Carga el efecto del hechizo.
-		if(gameObject_18){ // Verifica si el efecto fue cargado.
-			gameObject_17 = (GameObject)Instantiate(gameObject_18, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
+		if(finalEntrapmentObject) Destroy(finalEntrapmentObject); // Elimina el efecto previo del hechizo.
+		if(!finalEntrapmentPrefab) finalEntrapmentPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/finalEntrapment"); // Carga el efecto del hechizo.
+		if(finalEntrapmentPrefab){ // Verifica si el efecto fue cargado.
+			finalEntrapmentObject = (GameObject)Instantiate(finalEntrapmentPrefab, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
 			EffectControl tEffect; // Variable para almacenar el control del efecto.
-			if(gameObject_17){ // Verifica si el efecto fue instanciado.
-				tEffect = (EffectControl)gameObject_17.GetComponent(typeof(EffectControl)); // Obtiene el componente EffectControl del efecto.
+			if(finalEntrapmentObject){ // Verifica si el efecto fue instanciado.
+				tEffect = (EffectControl)finalEntrapmentObject.GetComponent(typeof(EffectControl)); // Obtiene el componente EffectControl del efecto.
 				// The duration received over the network becomes the effect's lifetime.
 				if(tEffect) tEffect.life = mDuration; // Configura la duración del efecto.
 			}
@@ -126,8 +126,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual void RPC_criticalPlus_hit(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para gestionar el impacto de críticos adicionales.
-		if(!gameObject_22) gameObject_22 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/criticalPlus_hit"); // Carga el efecto de críticos adicionales.
-		if(gameObject_22) Object.Instantiate(gameObject_22, hitPos, transform.rotation); // Instancia el efecto en la posición del impacto.
+		if(!criticalPlusHitPrefab) criticalPlusHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/criticalPlus_hit"); // Carga el efecto de críticos adicionales.
+		if(criticalPlusHitPrefab) Object.Instantiate(criticalPlusHitPrefab, hitPos, transform.rotation); // Instancia el efecto en la posición del impacto.
 		else Debug.LogError("Cannot find criticalPlus_hit Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
@@ -214,10 +214,10 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual void RPC_campFire_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) { // Método para gestionar la creación de una hoguera.
-		if(!gameObject_28 || gameObject_28.name != "campFire" + sLv) gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/campFire" + sLv); // Carga el efecto de la hoguera.
-		if(gameObject_28){ // Verifica si el efecto fue cargado.
+		if(!campFirePrefab || campFirePrefab.name != "campFire" + sLv) campFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/campFire" + sLv); // Carga el efecto de la hoguera.
+		if(campFirePrefab){ // Verifica si el efecto fue cargado.
 			// A fixed Euler rotation is applied, ignoring the cast direction.
-			GameObject nObject = (GameObject)Instantiate(gameObject_28, mPos, Quaternion.Euler(270, 90, 0)); // Instancia el efecto de la hoguera.
+			GameObject nObject = (GameObject)Instantiate(campFirePrefab, mPos, Quaternion.Euler(270, 90, 0)); // Instancia el efecto de la hoguera.
 			Chameleon_campFire mCampFire = (Chameleon_campFire)nObject.GetComponent(typeof(Chameleon_campFire)); // Obtiene el componente Chameleon_campFire.
 			// tID here carries the cell index sent by the campFire cast.
 			if(mCampFire) mCampFire.Init(this.gameObject, tID); // Inicializa la hoguera con el objeto que la creó.
@@ -311,20 +311,20 @@ public partial class Chameleon : MonoBehaviour {
 				// Each level uses its own cached prefab field, so loading one level's mark does
 				// not affect the others.
 				if(sLv == 1){ // Verifica el nivel del ataque.
-					if(!gameObject_31) gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye"); // Carga el efecto del ojo de cazador de insectos.
-					if(gameObject_31) tChar.createEffect(gameObject_31, target.collider.bounds.center, Quaternion.identity); // Crea el efecto sobre el objetivo.
+					if(!bugSlayerEyePrefab) bugSlayerEyePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye"); // Carga el efecto del ojo de cazador de insectos.
+					if(bugSlayerEyePrefab) tChar.createEffect(bugSlayerEyePrefab, target.collider.bounds.center, Quaternion.identity); // Crea el efecto sobre el objetivo.
 					else Debug.LogError("Cannot find bugSlayer_eye Effect"); // Muestra un error si el efecto no fue cargado.
 				} else if(sLv == 2){ // Verifica el nivel del ataque.
 					if(!auxObject) auxObject = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tailSlayer_eye"); // Carga el efecto del ojo de cazador de colas.
 					if(auxObject) tChar.createEffect(auxObject, target.collider.bounds.center, Quaternion.identity); // Crea el efecto sobre el objetivo.
 					else Debug.LogError("Cannot find tailSlayer_eye Effect"); // Muestra un error si el efecto no fue cargado.
 				} else if(sLv == 3){ // Verifica el nivel del ataque.
-					if(!gameObject_32) gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_eye"); // Carga el efecto del ojo de cazador elemental.
-					if(gameObject_32) tChar.createEffect(gameObject_32, target.collider.bounds.center, Quaternion.identity); // Crea el efecto sobre el objetivo.
+					if(!elementalSlayerEyePrefab) elementalSlayerEyePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_eye"); // Carga el efecto del ojo de cazador elemental.
+					if(elementalSlayerEyePrefab) tChar.createEffect(elementalSlayerEyePrefab, target.collider.bounds.center, Quaternion.identity); // Crea el efecto sobre el objetivo.
 					else Debug.LogError("Cannot find elementalSlayer_eye Effect"); // Muestra un error si el efecto no fue cargado.
 				} else if(sLv == 4){ // Verifica el nivel del ataque.
-					if(!gameObject_33) gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_eye"); // Carga el efecto del ojo de cazador de máquinas.
-					if(gameObject_33) tChar.createEffect(gameObject_33, target.collider.bounds.center, Quaternion.identity); // Crea el efecto sobre el objetivo.
+					if(!machineSlayerEyePrefab) machineSlayerEyePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_eye"); // Carga el efecto del ojo de cazador de máquinas.
+					if(machineSlayerEyePrefab) tChar.createEffect(machineSlayerEyePrefab, target.collider.bounds.center, Quaternion.identity); // Crea el efecto sobre el objetivo.
 					else Debug.LogError("Cannot find machineSlayer_eye Effect"); // Muestra un error si el efecto no fue cargado.
 				}
 			}
@@ -333,20 +333,20 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual void RPC_allSlayer_hit(Vector3 hitPos, Vector3 hitDir, int hitID, int sLv) { // Método para gestionar el impacto de un ataque de cazador total.
 		if(sLv == 1){ // Verifica el nivel del ataque.
-			if(!gameObject_43) gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allBugSlayer_hit"); // Carga el efecto de impacto de cazador de insectos total.
-			if(gameObject_43) Object.Instantiate(gameObject_43, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
+			if(!allBugSlayerHitPrefab) allBugSlayerHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allBugSlayer_hit"); // Carga el efecto de impacto de cazador de insectos total.
+			if(allBugSlayerHitPrefab) Object.Instantiate(allBugSlayerHitPrefab, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
 			else Debug.LogError("Cannot find allBugSlayer_hit Effect"); // Muestra un error si el efecto no fue cargado.
 		} else if(sLv == 2){ // Verifica el nivel del ataque.
-			if(!gameObject_44) gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allTailSlayer_hit"); // Carga el efecto de impacto de cazador de colas total.
-			if(gameObject_44) Object.Instantiate(gameObject_44, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
+			if(!allTailSlayerHitPrefab) allTailSlayerHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allTailSlayer_hit"); // Carga el efecto de impacto de cazador de colas total.
+			if(allTailSlayerHitPrefab) Object.Instantiate(allTailSlayerHitPrefab, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
 			else Debug.LogError("Cannot find allTailSlayer_hit Effect"); // Muestra un error si el efecto no fue cargado.
 		} else if(sLv == 3){ // Verifica el nivel del ataque.
-			if(!gameObject_45) gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allElementalSlayer_hit"); // Carga el efecto de impacto de cazador elemental total.
-			if(gameObject_45) Object.Instantiate(gameObject_45, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
+			if(!allElementalSlayerHitPrefab) allElementalSlayerHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allElementalSlayer_hit"); // Carga el efecto de impacto de cazador elemental total.
+			if(allElementalSlayerHitPrefab) Object.Instantiate(allElementalSlayerHitPrefab, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
 			else Debug.LogError("Cannot find allElementalSlayer_hit Effect"); // Muestra un error si el efecto no fue cargado.
 		} else if(sLv == 4){ // Verifica el nivel del ataque.
-			if(!gameObject_46) gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allMachineSlayer_hit"); // Carga el efecto de impacto de cazador de máquinas total.
-			if(gameObject_46) Object.Instantiate(gameObject_46, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
+			if(!allMachineSlayerHitPrefab) allMachineSlayerHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allMachineSlayer_hit"); // Carga el efecto de impacto de cazador de máquinas total.
+			if(allMachineSlayerHitPrefab) Object.Instantiate(allMachineSlayerHitPrefab, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
 			else Debug.LogError("Cannot find allMachineSlayer_hit Effect"); // Muestra un error si el efecto no fue cargado.
 		}
 	}
@@ -362,8 +362,8 @@ public partial class Chameleon : MonoBehaviour {
 	}
 	
 	public virtual void RPC_allSlain_hit(Vector3 hitPos, Vector3 hitDir, int hitID) { // Método para gestionar el impacto de un ataque de cazador total final.
-		if(!gameObject_48) gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allSlain_hit"); // Carga el efecto de impacto.
-		if(gameObject_48) Object.Instantiate(gameObject_48, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
+		if(!allSlainHitPrefab) allSlainHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allSlain_hit"); // Carga el efecto de impacto.
+		if(allSlainHitPrefab) Object.Instantiate(allSlainHitPrefab, hitPos, Quaternion.identity); // Instancia el efecto en la posición de impacto.
 		else Debug.LogError("Cannot find allSlain_hit Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
@@ -371,20 +371,20 @@ public partial class Chameleon : MonoBehaviour {
 		if(nObject){ // Verifica si el objeto existe.
 			// The first object starts the list without the structure and duplicate checks. Only
 			// later additions are filtered.
-			if(array_0 == null) array_0 = new Array() {nObject}; // Inicializa la lista si es nula.
+			if(allSlainList == null) allSlainList = new Array() {nObject}; // Inicializa la lista si es nula.
 			else {
 				CharacterControl mChar = (CharacterControl)nObject.GetComponent(typeof(CharacterControl)); // Obtiene el control del personaje.
 				// Structures and objects without a CharacterControl are never added after the
 				// first entry.
 				if(mChar && mChar.Race != eRace.Structure){ // Verifica si el personaje no es una estructura.
-					foreach(GameObject tempObject in array_0){ // Itera a través de la lista de objetos.
+					foreach(GameObject tempObject in allSlainList){ // Itera a través de la lista de objetos.
 						// Duplicates are rejected by reference, so each object appears at most
 						// once among the later additions.
 						if(tempObject == nObject){ // Verifica si el objeto ya está en la lista.
 							return; // Sale del método si el objeto ya está en la lista.
 						}
 					}
-					array_0.Add(nObject); // Añade el objeto a la lista.
+					allSlainList.Add(nObject); // Añade el objeto a la lista.
 				}
 			}
 		}
@@ -458,9 +458,9 @@ public partial class Chameleon : MonoBehaviour {
 			if(!(Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)){ // Sale si el juego no es por equipos o el equipo no es el del jugador.
 				return; // Sale del método.
 			}
-			if(!audioClip_69) audioClip_69 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/support", typeof(AudioClip)); // Carga el sonido de apoyo.
+			if(!supportVoice) supportVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/support", typeof(AudioClip)); // Carga el sonido de apoyo.
 			// The owner hears the line at full volume, and everyone else hears it at 0.75.
-			if(audioClip_69) audio.PlayOneShot(audioClip_69, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido de apoyo.
+			if(supportVoice) audio.PlayOneShot(supportVoice, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido de apoyo.
 			else Debug.LogError("Cannot find support voice"); // Muestra un error si el sonido no fue cargado.
 		}
 	}
@@ -478,8 +478,8 @@ public partial class Chameleon : MonoBehaviour {
 	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID) { // Método para gestionar el impacto del colmillo de obsidiana.
 		// This effect is loaded from another hero's folder. The same is true for the stunning
 		// ground, psalm of energy, sea aegis and replenishment assets below.
-		if(!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)); // Carga el efecto de impacto.
-		if(gameObject_60) Object.Instantiate(gameObject_60, hitPos, Quaternion.LookRotation(hitDir)); // Instancia el efecto en la posición de impacto.
+		if(!obsidianFangHitPrefab) obsidianFangHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)); // Carga el efecto de impacto.
+		if(obsidianFangHitPrefab) Object.Instantiate(obsidianFangHitPrefab, hitPos, Quaternion.LookRotation(hitDir)); // Instancia el efecto en la posición de impacto.
 		else Debug.LogError("Cannot find obsidianFang_hit Effect"); // Muestra un error si el efecto no fue cargado.
 	}
 	
@@ -487,24 +487,24 @@ public partial class Chameleon : MonoBehaviour {
 		// The timeout is added on every client before any owner check, so the lockout is recorded
 		// everywhere the RPC arrives.
 		mChar.addTimeOut("stunningGround", 600.0f); // Añade el efecto de tiempo fuera.
-		if(!gameObject_61) gameObject_61 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject)); // Carga el efecto del anillo de stunning ground.
-		if(gameObject_61) mChar.createEffect(gameObject_61, transform_0.position, Quaternion.identity); // Crea el efecto del anillo.
+		if(!stunningGroundRingPrefab) stunningGroundRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject)); // Carga el efecto del anillo de stunning ground.
+		if(stunningGroundRingPrefab) mChar.createEffect(stunningGroundRingPrefab, myTransform.position, Quaternion.identity); // Crea el efecto del anillo.
 		else Debug.LogError("Cannot find stunningGround_ring Effect"); // Muestra un error si el efecto no fue cargado.
 		// A squared distance under 400 means the camera is within 20 units. Using sqrMagnitude
 		// avoids a square root.
-		if((Camera.main.transform.position - transform_0.position).sqrMagnitude < 400.0f) Camera.main.SendMessage("AddCamereShake", 0.3f); // Hace vibrar la cámara si el jugador está cerca.
+		if((Camera.main.transform.position - myTransform.position).sqrMagnitude < 400.0f) Camera.main.SendMessage("AddCamereShake", 0.3f); // Hace vibrar la cámara si el jugador está cerca.
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0){ // Verifica si el jugador tiene habilitada la voz.
 			if(mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7){ // Verifica si el personaje es el jugador o es del mismo equipo.
 				// Random.Range with ints excludes the upper bound, so this returns 0 or 1 with
 				// equal chance.
 				int stunningGround_sound = Random.Range(0, 2); // Genera un número aleatorio para elegir un sonido.
 				if(stunningGround_sound == 0){ // Verifica si el sonido es el primero.
-					if(!audioClip_72) audioClip_72 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip)); // Carga el primer sonido.
-					if(audioClip_72) audio.PlayOneShot(audioClip_72, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
+					if(!stunningGround1Voice) stunningGround1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip)); // Carga el primer sonido.
+					if(stunningGround1Voice) audio.PlayOneShot(stunningGround1Voice, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
 					else Debug.LogError("Cannot find stunningGround1 voice"); // Muestra un error si el sonido no fue cargado.
 				} else { // Verifica el segundo sonido.
-					if(!audioClip_73) audioClip_73 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip)); // Carga el segundo sonido.
-					if(audioClip_73) audio.PlayOneShot(audioClip_73, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
+					if(!stunningGround2Voice) stunningGround2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip)); // Carga el segundo sonido.
+					if(stunningGround2Voice) audio.PlayOneShot(stunningGround2Voice, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
 					else Debug.LogError("Cannot find stunningGround2 voice"); // Muestra un error si el sonido no fue cargado.
 				}
 			}
@@ -523,7 +523,7 @@ public partial class Chameleon : MonoBehaviour {
 				// This takes the shared layer mask and clears this hero's own layer bit, so the
 				// area search below only returns characters on other layers.
 				int cLayer = 130816 - (1 << this.gameObject.layer); // Calcula la máscara de capas enemigas.
-				Array tArray = Damage.FindAreaTarget(transform_0.position, 6.0f, 4.0f, cLayer); // Busca objetivos en un área determinada.
+				Array tArray = Damage.FindAreaTarget(myTransform.position, 6.0f, 4.0f, cLayer); // Busca objetivos en un área determinada.
 				foreach(GameObject target in tArray){ // Itera a través de los objetivos encontrados.
 					// Damage is applied only by the owning client, so each target is hit once
 					// across the network.
@@ -537,8 +537,8 @@ public partial class Chameleon : MonoBehaviour {
 		// The timeout and the voice line run on every client, but healing only runs on the owner.
 		mChar.addTimeOut("psalmOfEnergy", 600.0f); // Añade un timeout al efecto.
 		onSupport(); // Llama al método onSupport.
-		if(!gameObject_62) gameObject_62 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject)); // Carga el efecto del anillo de psalm of energy.
-		if(gameObject_62) mChar.createEffect(gameObject_62, transform_0.position, Quaternion.identity); // Crea el efecto del anillo.
+		if(!psalmOfEnergyRingPrefab) psalmOfEnergyRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject)); // Carga el efecto del anillo de psalm of energy.
+		if(psalmOfEnergyRingPrefab) mChar.createEffect(psalmOfEnergyRingPrefab, myTransform.position, Quaternion.identity); // Crea el efecto del anillo.
 		else Debug.LogError("Cannot find psalmOfEnergy_ring Effect"); // Muestra un error si el efecto no fue cargado.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			// The heal uses the same clamp-and-average rule as the other support skills. For
@@ -553,7 +553,7 @@ public partial class Chameleon : MonoBehaviour {
 				// The mask holds only the caster's own layer, so only characters on that layer can
 				// be healed.
 				int cLayer = 1 << this.gameObject.layer; // Calcula la capa del personaje.
-				Array tArray = Damage.FindAreaTarget(transform_0.position, 12.0f, 4.0f, cLayer); // Busca objetivos en un área determinada.
+				Array tArray = Damage.FindAreaTarget(myTransform.position, 12.0f, 4.0f, cLayer); // Busca objetivos en un área determinada.
 				int count = 0; // Inicializa un contador.
 				// The caster is skipped in this loop, since it was already healed above. The
 				// counter only rises for other characters, so at most 5 of them are healed.
@@ -575,19 +575,19 @@ public partial class Chameleon : MonoBehaviour {
 	
 	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de escudo marino.
 		mChar.addTimeOut("seaAegis", 600.0f); // Añade un timeout al efecto.
-		if(!gameObject_63) gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject)); // Carga el efecto del anillo de escudo marino.
-		if(gameObject_63) mChar.createEffect(gameObject_63, transform_0.position, transform_0.rotation); // Crea el efecto del anillo.
+		if(!seaAegisRingPrefab) seaAegisRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject)); // Carga el efecto del anillo de escudo marino.
+		if(seaAegisRingPrefab) mChar.createEffect(seaAegisRingPrefab, myTransform.position, myTransform.rotation); // Crea el efecto del anillo.
 		else Debug.LogError("Cannot find seaAegis_ring Effect"); // Muestra un error si el efecto no fue cargado.
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0){ // Verifica si el jugador tiene habilitada la voz.
 			if(mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7){ // Verifica si el personaje es el jugador o es del mismo equipo.
 				int seaAegis_sound = Random.Range(0, 2); // Genera un número aleatorio para elegir un sonido.
 				if(seaAegis_sound == 0){ // Verifica si el sonido es el primero.
-					if(!audioClip_74) audioClip_74 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip)); // Carga el primer sonido.
-					if(audioClip_74) audio.PlayOneShot(audioClip_74, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
+					if(!seaAegis1Voice) seaAegis1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip)); // Carga el primer sonido.
+					if(seaAegis1Voice) audio.PlayOneShot(seaAegis1Voice, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
 					else Debug.LogError("Cannot find seaAegis1 voice"); // Muestra un error si el sonido no fue cargado.
 				} else { // Verifica el segundo sonido.
-					if(!audioClip_75) audioClip_75 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip)); // Carga el segundo sonido.
-					if(audioClip_75) audio.PlayOneShot(audioClip_75, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
+					if(!seaAegis2Voice) seaAegis2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip)); // Carga el segundo sonido.
+					if(seaAegis2Voice) audio.PlayOneShot(seaAegis2Voice, mChar.isMine ? 1.0f : 0.75f); // Reproduce el sonido.
 					else Debug.LogError("Cannot find seaAegis2 voice"); // Muestra un error si el sonido no fue cargado.
 				}
 			}
@@ -619,8 +619,8 @@ public partial class Chameleon : MonoBehaviour {
 	public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) { // Método para gestionar el efecto de zephyr lore.
 		mChar.addTimeOut("zephyrLore", 600.0f); // Añade un timeout al efecto.
 		onSupport(); // Llama al método onSupport.
-		if(!gameObject_66) gameObject_66 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject)); // Carga el efecto del anillo de zephyr lore.
-		if(gameObject_66) mChar.createEffect(gameObject_66, transform_0.position, Quaternion.identity); // Crea el efecto del anillo.
+		if(!zephyrLoreRingPrefab) zephyrLoreRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject)); // Carga el efecto del anillo de zephyr lore.
+		if(zephyrLoreRingPrefab) mChar.createEffect(zephyrLoreRingPrefab, myTransform.position, Quaternion.identity); // Crea el efecto del anillo.
 		else Debug.LogError("Cannot find zephyrLore_ring Effect"); // Muestra un error si el efecto no fue cargado.
 		if(mChar.isMine){ // Verifica si el personaje es el jugador.
 			// The value is clamped and averaged in the same way, but it reads this hero's own type
@@ -654,8 +654,8 @@ public partial class Chameleon : MonoBehaviour {
 		if(target && tID != 0){ // Verifica si el objetivo existe y su ID no es 0.
 			CharacterControl tChar = (CharacterControl)target.GetComponent(typeof(CharacterControl)); // Obtiene el control del personaje objetivo.
 			if(tChar){ // Verifica si el personaje fue encontrado.
-				if(!gameObject_68) gameObject_68 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject)); // Carga el efecto del anillo de reabastecimiento.
-				if(gameObject_68) mChar.createEffect(gameObject_68, transform_0.position, Quaternion.identity); // Crea el efecto del anillo.
+				if(!replenishmentRingPrefab) replenishmentRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject)); // Carga el efecto del anillo de reabastecimiento.
+				if(replenishmentRingPrefab) mChar.createEffect(replenishmentRingPrefab, myTransform.position, Quaternion.identity); // Crea el efecto del anillo.
 				else Debug.LogError("Cannot find replenishment_ring Effect"); // Muestra un error si el efecto no fue cargado.
 				if(mChar.isMine){ // Verifica si el personaje es el jugador.
 					int replenishment = Mathf.Clamp(CharacterData.getTypeLv("Rabbit"), 0, 60); // Obtiene el nivel de reabastecimiento.

@@ -44,14 +44,14 @@ public partial class Chameleon : MonoBehaviour
 					// Allies hear it at 75% volume.
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!audioClip_43) { audioClip_43 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer1", typeof(AudioClip)); }
-						if (audioClip_43)  { audio.PlayOneShot(audioClip_43, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!bugSlayer1Voice) { bugSlayer1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer1", typeof(AudioClip)); }
+						if (bugSlayer1Voice)  { audio.PlayOneShot(bugSlayer1Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                  { Debug.LogError("Cannot find bugSlayer1 voice"); }
 					}
 					else
 					{
-						if (!audioClip_44) { audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer2", typeof(AudioClip)); }
-						if (audioClip_44)  { audio.PlayOneShot(audioClip_44, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!bugSlayer2Voice) { bugSlayer2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/bugSlayer2", typeof(AudioClip)); }
+						if (bugSlayer2Voice)  { audio.PlayOneShot(bugSlayer2Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                  { Debug.LogError("Cannot find bugSlayer2 voice"); }
 					}
 				}
@@ -61,14 +61,14 @@ public partial class Chameleon : MonoBehaviour
 				{
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!audioClip_45) { audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer1", typeof(AudioClip)); }
-						if (audioClip_45)  { audio.PlayOneShot(audioClip_45, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!tailSlayer1Voice) { tailSlayer1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer1", typeof(AudioClip)); }
+						if (tailSlayer1Voice)  { audio.PlayOneShot(tailSlayer1Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                   { Debug.LogError("Cannot find tailSlayer1 voice"); }
 					}
 					else
 					{
-						if (!audioClip_46) { audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer2", typeof(AudioClip)); }
-						if (audioClip_46)  { audio.PlayOneShot(audioClip_46, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!tailSlayer2Voice) { tailSlayer2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tailSlayer2", typeof(AudioClip)); }
+						if (tailSlayer2Voice)  { audio.PlayOneShot(tailSlayer2Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                   { Debug.LogError("Cannot find tailSlayer2 voice"); }
 					}
 				}
@@ -78,14 +78,14 @@ public partial class Chameleon : MonoBehaviour
 				{
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!audioClip_47) { audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer1", typeof(AudioClip)); }
-						if (audioClip_47)  { audio.PlayOneShot(audioClip_47, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!elementalSlayer1Voice) { elementalSlayer1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer1", typeof(AudioClip)); }
+						if (elementalSlayer1Voice)  { audio.PlayOneShot(elementalSlayer1Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                        { Debug.LogError("Cannot find elementalSlayer1 voice"); }
 					}
 					else
 					{
-						if (!audioClip_48) { audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer2", typeof(AudioClip)); }
-						if (audioClip_48)  { audio.PlayOneShot(audioClip_48, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!elementalSlayer2Voice) { elementalSlayer2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/elementalSlayer2", typeof(AudioClip)); }
+						if (elementalSlayer2Voice)  { audio.PlayOneShot(elementalSlayer2Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                        { Debug.LogError("Cannot find elementalSlayer2 voice"); }
 					}
 				}
@@ -95,14 +95,14 @@ public partial class Chameleon : MonoBehaviour
 				{
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!audioClip_49) { audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer1", typeof(AudioClip)); }
-						if (audioClip_49)  { audio.PlayOneShot(audioClip_49, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!machineSlayer1Voice) { machineSlayer1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer1", typeof(AudioClip)); }
+						if (machineSlayer1Voice)  { audio.PlayOneShot(machineSlayer1Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                      { Debug.LogError("Cannot find machineSlayer1 voice"); }
 					}
 					else
 					{
-						if (!audioClip_50) { audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer2", typeof(AudioClip)); }
-						if (audioClip_50)  { audio.PlayOneShot(audioClip_50, (!mChar.isMine) ? 0.75f : 1.0f); }
+						if (!machineSlayer2Voice) { machineSlayer2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/machineSlayer2", typeof(AudioClip)); }
+						if (machineSlayer2Voice)  { audio.PlayOneShot(machineSlayer2Voice, (!mChar.isMine) ? 0.75f : 1.0f); }
 						else                      { Debug.LogError("Cannot find machineSlayer2 voice"); }
 					}
 				}
@@ -134,15 +134,15 @@ public partial class Chameleon : MonoBehaviour
 		// seconds.
 		float timeToSlay		= mChar.magAdjust(2.0f + (0.5f * _sLv));
 		float startShootTime	= Time.time + timeToSlay;
-		if (gameObject == Game.mPlayer) { gameGui_0.DisplayCastBar(timeToSlay); }
+		if (gameObject == Game.mPlayer) { gameGui.DisplayCastBar(timeToSlay); }
 
 		// Select effect based on Chameleon's current slayer skill.
 		GameObject effect = null;
 		// An sLv outside 1–4 leaves effect null, so no eye effect plays while aiming.
 		if (sLv == 1)
 		{
-			if (!gameObject_31) { gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye"); }
-			if (gameObject_31)  { effect = gameObject_31; }
+			if (!bugSlayerEyePrefab) { bugSlayerEyePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_eye"); }
+			if (bugSlayerEyePrefab)  { effect = bugSlayerEyePrefab; }
 			else                     { Debug.LogError("Cannot find bugSlayer effect"); }
 		}
 		else if (sLv == 2)
@@ -153,14 +153,14 @@ public partial class Chameleon : MonoBehaviour
 		}
 		else if (sLv == 3)
 		{
-			if (!gameObject_32) { gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_eye"); }
-			if (gameObject_32)  { effect = gameObject_32; }
+			if (!elementalSlayerEyePrefab) { elementalSlayerEyePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_eye"); }
+			if (elementalSlayerEyePrefab)  { effect = elementalSlayerEyePrefab; }
 			else                           { Debug.LogError("Cannot find elementalSlayer effect"); }
 		}
 		else if (sLv == 4)
 		{
-			if (!gameObject_33) { gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_eye"); }
-			if (gameObject_33)  { effect = gameObject_33; }
+			if (!machineSlayerEyePrefab) { machineSlayerEyePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_eye"); }
+			if (machineSlayerEyePrefab)  { effect = machineSlayerEyePrefab; }
 			else                         { Debug.LogError("Cannot find machineSlayer effect"); }
 		}
 
@@ -250,26 +250,26 @@ public partial class Chameleon : MonoBehaviour
 		int fireType = sLv;
 		if (fireType == 1)
 		{
-			if (!gameObject_34) { gameObject_34 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_fire"); }
-			if (gameObject_34)  { fireObject = (GameObject)Instantiate(gameObject_34, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!bugSlayerFirePrefab) { bugSlayerFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/bugSlayer_fire"); }
+			if (bugSlayerFirePrefab)  { fireObject = (GameObject)Instantiate(bugSlayerFirePrefab, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                      { Debug.LogError("Cannot find bugSlayer effect"); }
 		}
 		else if (fireType == 2)
 		{
-			if (!gameObject_35) { gameObject_35 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tailSlayer_fire"); }
-			if (gameObject_35)  { fireObject = (GameObject)Instantiate(gameObject_35, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!tailSlayerFirePrefab) { tailSlayerFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tailSlayer_fire"); }
+			if (tailSlayerFirePrefab)  { fireObject = (GameObject)Instantiate(tailSlayerFirePrefab, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                       { Debug.LogError("Cannot find tailSlayer effect"); }
 		}
 		else if (fireType == 3)
 		{
-			if (!gameObject_36) { gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_fire"); }
-			if (gameObject_36)  { fireObject = (GameObject)Instantiate(gameObject_36, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!elementalSlayerFirePrefab) { elementalSlayerFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/elementalSlayer_fire"); }
+			if (elementalSlayerFirePrefab)  { fireObject = (GameObject)Instantiate(elementalSlayerFirePrefab, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                            { Debug.LogError("Cannot find elementalSlayer effect"); }
 		}
 		else if (fireType == 4)
 		{
-			if (!gameObject_37) { gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_fire"); }
-			if (gameObject_37)  { fireObject = (GameObject)Instantiate(gameObject_37, transform.position + 1.5f * Vector3.up, eDirFix); }
+			if (!machineSlayerFirePrefab) { machineSlayerFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/machineSlayer_fire"); }
+			if (machineSlayerFirePrefab)  { fireObject = (GameObject)Instantiate(machineSlayerFirePrefab, transform.position + 1.5f * Vector3.up, eDirFix); }
 			else                          { Debug.LogError("Cannot find machineSlayer effect"); }
 		}
 
@@ -398,8 +398,8 @@ public partial class Chameleon : MonoBehaviour
 
 		// Create a ring-shaped effect.
 		if (mChar.actionState != "attack" || mChar.myCommand != "allSlayer1") { yield break; }
-		if (!gameObject_38) { gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allSlayer_ring"); }
-		if (gameObject_38)  { mChar.createEffect(gameObject_38, transform.position, transform.rotation); }
+		if (!allSlayerRingPrefab) { allSlayerRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/allSlayer_ring"); }
+		if (allSlayerRingPrefab)  { mChar.createEffect(allSlayerRingPrefab, transform.position, transform.rotation); }
 		else                      { Debug.LogError("Cannot find allSlayer_ring effect"); }
 		yield return new WaitForSeconds(0.2f);
 
@@ -419,7 +419,7 @@ public partial class Chameleon : MonoBehaviour
 
 		// Setup timings.
 		float timeToSlay = mChar.magAdjust(4 + _sLv);
-		if (gameObject == Game.mPlayer) { gameGui_0.DisplayCastBar(timeToSlay); }
+		if (gameObject == Game.mPlayer) { gameGui.DisplayCastBar(timeToSlay); }
 
 		// While we are going to use our skill.
 		while (mChar.actionState == "attack" && mChar.myCommand == "allSlayer1" && Time.time < timeToSlay + mChar.actionTime + 0.7f)

@@ -16,10 +16,10 @@ public partial class Chameleon : MonoBehaviour
 	{
 		// Runs until the mirror object is gone or the command changes; a zero target means no
 		// locked target, so the mirror keeps its facing and only slides right.
-		while(gameObject_25 && mChar.myCommand == "leftStride")
+		while(doubleStriderObject && mChar.myCommand == "leftStride")
 		{
-			if(tPos != Vector3.zero) gameObject_25.transform.LookAt(Math.vFlat(tPos) + Vector3.up * gameObject_25.transform.position.y);
-			gameObject_25.transform.Translate((mChar.runSpeed + 1) * gameObject_25.transform.right * Time.deltaTime, Space.World);
+			if(tPos != Vector3.zero) doubleStriderObject.transform.LookAt(Math.vFlat(tPos) + Vector3.up * doubleStriderObject.transform.position.y);
+			doubleStriderObject.transform.Translate((mChar.runSpeed + 1) * doubleStriderObject.transform.right * Time.deltaTime, Space.World);
 			yield return new WaitForFixedUpdate();
 		}
 	}
@@ -45,9 +45,9 @@ public partial class Chameleon : MonoBehaviour
 		{
 			// Any mirror left from an earlier stride is destroyed so only one copy follows the
 			// hero.
-			if(gameObject_25) Destroy(gameObject_25);
-			if(!gameObject_24) gameObject_24 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/doubleStrider_left") as GameObject;
-			if(gameObject_24) gameObject_25 = mChar.createEffect(gameObject_24, transform.position, transform.rotation) as GameObject;
+			if(doubleStriderObject) Destroy(doubleStriderObject);
+			if(!doubleStriderLeftPrefab) doubleStriderLeftPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/doubleStrider_left") as GameObject;
+			if(doubleStriderLeftPrefab) doubleStriderObject = mChar.createEffect(doubleStriderLeftPrefab, transform.position, transform.rotation) as GameObject;
 			else Debug.LogError("Cannot find doubleStrider_left Effect");
 			if(tID != 0 && mPlayer) StartCoroutine(doubleStrideLeft(mPos + Math.vFlat(tDir)));
 			else								StartCoroutine(doubleStrideLeft(Vector3.zero));
@@ -57,19 +57,19 @@ public partial class Chameleon : MonoBehaviour
 		if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!audioClip_33) audioClip_33 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/leftStride1") as AudioClip;
-			if(audioClip_33) GetComponent<AudioSource>().PlayOneShot(audioClip_33, !mChar.isMine? 0.75f: 1f);
+			if(!leftStride1Voice) leftStride1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/leftStride1") as AudioClip;
+			if(leftStride1Voice) GetComponent<AudioSource>().PlayOneShot(leftStride1Voice, !mChar.isMine? 0.75f: 1f);
 			else Debug.LogError("Cannot find leftStride1 voice");
 		}
 		else
 		{
-			if(!audioClip_34) audioClip_34 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/leftStride2") as AudioClip;
-			if(audioClip_34) GetComponent<AudioSource>().PlayOneShot(audioClip_34, !mChar.isMine? 0.75f: 1f);
+			if(!leftStride2Voice) leftStride2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/leftStride2") as AudioClip;
+			if(leftStride2Voice) GetComponent<AudioSource>().PlayOneShot(leftStride2Voice, !mChar.isMine? 0.75f: 1f);
 			else Debug.LogError("Cannot find leftStride2 voice");
 		}
 
-		if(!gameObject_23) gameObject_23 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/strideShot_dust") as GameObject;
-		if(gameObject_23) mChar.createEffect(gameObject_23, transform.position, transform.rotation);
+		if(!strideShotDustPrefab) strideShotDustPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/strideShot_dust") as GameObject;
+		if(strideShotDustPrefab) mChar.createEffect(strideShotDustPrefab, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find strideShot_dust Effect");
 
 		Renderer[] renderers = null;
@@ -112,12 +112,12 @@ public partial class Chameleon : MonoBehaviour
 				Vector3 mProjPos_2 = default(Vector3), mActualDir_2 = default(Vector3);
 				// The mirror copy fires too only while it still exists; it may have been destroyed
 				// while the volley was running.
-				if(mChar.hasSkill(423) && gameObject_25 != null)
+				if(mChar.hasSkill(423) && doubleStriderObject != null)
 				{
-					mProjPos_2 = gameObject_25.transform.position + gameObject_25.transform.TransformDirection(0.4f, 1.2f, 1f);
-					mActualDir_2 = gameObject_25.transform.forward;
+					mProjPos_2 = doubleStriderObject.transform.position + doubleStriderObject.transform.TransformDirection(0.4f, 1.2f, 1f);
+					mActualDir_2 = doubleStriderObject.transform.forward;
 					if(mPlayer) mActualDir_2 = mPlayer.collider.bounds.center - mProjPos_2;
-					else 	   mActualDir_2 = gameObject_25.transform.forward;
+					else 	   mActualDir_2 = doubleStriderObject.transform.forward;
 					RPC_nAttack_fire(mProjPos_2, mActualDir_2, 0);
 					if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack_fire", mProjPos_2, mActualDir_2, 0);
 				}
@@ -171,19 +171,19 @@ public partial class Chameleon : MonoBehaviour
 		if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!audioClip_31) audioClip_31 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/fatalStrike1") as AudioClip;
-			if(audioClip_31) GetComponent<AudioSource>().PlayOneShot(audioClip_31, !mChar.isMine? 0.75f: 1f);
+			if(!fatalStrike1Voice) fatalStrike1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/fatalStrike1") as AudioClip;
+			if(fatalStrike1Voice) GetComponent<AudioSource>().PlayOneShot(fatalStrike1Voice, !mChar.isMine? 0.75f: 1f);
 			else Debug.LogError("Cannot find fatalStrike1 voice");
 		}
 		else
 		{
-			if(!audioClip_32) audioClip_32 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/fatalStrike2") as AudioClip;
-			if(audioClip_32) GetComponent<AudioSource>().PlayOneShot(audioClip_32, !mChar.isMine? 0.75f: 1f);
+			if(!fatalStrike2Voice) fatalStrike2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/fatalStrike2") as AudioClip;
+			if(fatalStrike2Voice) GetComponent<AudioSource>().PlayOneShot(fatalStrike2Voice, !mChar.isMine? 0.75f: 1f);
 			else Debug.LogError("Cannot find fatalStrike2 voice");
 		}
 
-		if(!gameObject_21) gameObject_21 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/fatalStrike_ring") as GameObject;
-		if(gameObject_21) mChar.createEffect(gameObject_21, transform.position, transform.rotation);
+		if(!fatalStrikeRingPrefab) fatalStrikeRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/fatalStrike_ring") as GameObject;
+		if(fatalStrikeRingPrefab) mChar.createEffect(fatalStrikeRingPrefab, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find fatalStrike_ring Effect");
 
 		yield return new WaitForSeconds(0.3f);

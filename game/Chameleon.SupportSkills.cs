@@ -25,24 +25,24 @@ public partial class Chameleon : MonoBehaviour
 				{
 					// Clips and effects are loaded on first use and then kept in fields for later
 					// casts.
-					if (!audioClip_67)			audioClip_67 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/zeroShot1", typeof(AudioClip)) as AudioClip;
+					if (!zeroShot1Voice)			zeroShot1Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/zeroShot1", typeof(AudioClip)) as AudioClip;
 					
 					// The owner hears the voice at full volume and teammates at 0.75.
-					if (audioClip_67)   audio.PlayOneShot(audioClip_67, mChar.isMine ? 1.0f : 0.75f);
+					if (zeroShot1Voice)   audio.PlayOneShot(zeroShot1Voice, mChar.isMine ? 1.0f : 0.75f);
 					else				Debug.LogError("Cannot find zeroShot1 voice");
 				}
 				else
 				{
-					if (!audioClip_68)			audioClip_68 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/zeroShot2", typeof(AudioClip)) as AudioClip;
+					if (!zeroShot2Voice)			zeroShot2Voice = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/zeroShot2", typeof(AudioClip)) as AudioClip;
 					
-					if (audioClip_68)   audio.PlayOneShot(audioClip_68, mChar.isMine ? 1.0f : 0.75f);
+					if (zeroShot2Voice)   audio.PlayOneShot(zeroShot2Voice, mChar.isMine ? 1.0f : 0.75f);
 					else				Debug.LogError("Cannot find zeroShot2 voice");
 				}
 		
-		if (!gameObject_56)
-			gameObject_56 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zeroShot_ring") as GameObject;
-		if (gameObject_56)
-			mChar.createEffect(gameObject_56, transform.position, transform.rotation);
+		if (!zeroShotRingPrefab)
+			zeroShotRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zeroShot_ring") as GameObject;
+		if (zeroShotRingPrefab)
+			mChar.createEffect(zeroShotRingPrefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find zeroShot_ring Effect");
 		
@@ -67,13 +67,13 @@ public partial class Chameleon : MonoBehaviour
 		{
 			// The mask covers layers 8 to 16 minus this hero's own layer. For example, a hero on
 			// layer 9 searches layers 8 and 10 to 16.
-			UnityScript.Lang.Array allArea = Damage.FindAreaTarget(transform_0.position + 2.0f  * transform_0.forward, 6.0f, 3.0f, (1 << 8 | 1 << 9 | 1 << 10 | 1 << 11 | 1 << 12 | 1 << 13 | 1 << 14 | 1 << 15 | 1 << 16) - (1 << gameObject.layer));
+			UnityScript.Lang.Array allArea = Damage.FindAreaTarget(myTransform.position + 2.0f  * myTransform.forward, 6.0f, 3.0f, (1 << 8 | 1 << 9 | 1 << 10 | 1 << 11 | 1 << 12 | 1 << 13 | 1 << 14 | 1 << 15 | 1 << 16) - (1 << gameObject.layer));
 			foreach (GameObject enemy in allArea)
 			{
 				CharacterControl enemyCtrl = enemy.GetComponent(typeof(CharacterControl)) as CharacterControl;
 				// This vector points from the enemy toward the spot 2 units ahead of the hero, so
 				// the damage direction pulls enemies inward.
-				Vector3 eDir = Math.vFlat(transform_0.position + 2.0f  * transform_0.forward - enemy.transform.position);
+				Vector3 eDir = Math.vFlat(myTransform.position + 2.0f  * myTransform.forward - enemy.transform.position);
 				// Enemies already within 1 unit of the pull point get no tick, so they are not
 				// jittered around it.
 				if (eDir.sqrMagnitude > 1.0f)
@@ -103,7 +103,7 @@ public partial class Chameleon : MonoBehaviour
 		{
 			int layerMask = 1 << 8 | 1 << 9 | 1 << 10 | 1 << 11 | 1 << 12 | 1 << 13 | 1 << 14 | 1 << 15 | 1 << 16;
 			layerMask -= 1 << gameObject.layer;
-			UnityScript.Lang.Array allTarget = Damage.FindRecTarget(transform_0.position + 0.5f * transform_0.forward, transform_0.forward, 2.0f, 2.0f, 3.0f, 3.0f, layerMask);
+			UnityScript.Lang.Array allTarget = Damage.FindRecTarget(myTransform.position + 0.5f * myTransform.forward, myTransform.forward, 2.0f, 2.0f, 3.0f, 3.0f, layerMask);
 			foreach (GameObject target in allTarget)
 				mChar.hit(434, target, 3 * mChar.atk + mChar.talAdjust(100), 10, 0, 6.0f * (target.transform.position - transform.position - 2.0f  * transform.forward).normalized);
 		}
@@ -167,10 +167,10 @@ public partial class Chameleon : MonoBehaviour
 		mChar.removeStatus("blend");
 		mChar.removeStatus("invisible");
 		
-		if (!gameObject_57)
-			gameObject_57 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/thunderDragon_ring1", typeof(GameObject)) as GameObject;
-		if (gameObject_57)
-			mChar.createEffect(gameObject_57, transform.position, transform.rotation);
+		if (!thunderDragonRing1Prefab)
+			thunderDragonRing1Prefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/thunderDragon_ring1", typeof(GameObject)) as GameObject;
+		if (thunderDragonRing1Prefab)
+			mChar.createEffect(thunderDragonRing1Prefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find thunderDragon_ring1 effect");
 		
@@ -197,10 +197,10 @@ public partial class Chameleon : MonoBehaviour
 		// "thunderDragon2".
 		mChar.myCommand = "thunderDragon2";
 
-		if (!gameObject_58)
-			gameObject_58 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/thunderDragon_ring2", typeof(GameObject)) as GameObject;
-		if (gameObject_58)
-			mChar.createEffect(gameObject_58, transform.position, transform.rotation);
+		if (!thunderDragonRing2Prefab)
+			thunderDragonRing2Prefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/thunderDragon_ring2", typeof(GameObject)) as GameObject;
+		if (thunderDragonRing2Prefab)
+			mChar.createEffect(thunderDragonRing2Prefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find thunderDragon_ring2 effect");
 
@@ -222,7 +222,7 @@ public partial class Chameleon : MonoBehaviour
 				{
 					int layerMask = 1 << 8 | 1 << 9 | 1 << 10 | 1 << 11 | 1 << 12 | 1 << 13 | 1 << 14 | 1 << 15 | 1 << 16;
 					layerMask -= 1 << gameObject.layer;
-					UnityScript.Lang.Array allArea = Damage.FindAreaTarget(transform_0.position, 3.0f, 3.0f, layerMask);
+					UnityScript.Lang.Array allArea = Damage.FindAreaTarget(myTransform.position, 3.0f, 3.0f, layerMask);
 					foreach (GameObject enemy in allArea)
 					{
 						CharacterControl enemyCtrl = enemy.GetComponent(typeof(CharacterControl)) as CharacterControl;
@@ -284,16 +284,16 @@ public partial class Chameleon : MonoBehaviour
 			if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_70)			audioClip_70 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
+					if (!obsidianFang1Voice)			obsidianFang1Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
 					
-					if (audioClip_70)   audio.PlayOneShot(audioClip_70, mChar.isMine ? 1.0f : 0.75f);
+					if (obsidianFang1Voice)   audio.PlayOneShot(obsidianFang1Voice, mChar.isMine ? 1.0f : 0.75f);
 					else				Debug.LogError("Cannot find obsidianFang1 voice");
 				}
 				else
 				{
-					if (!audioClip_71)			audioClip_71 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
+					if (!obsidianFang2Voice)			obsidianFang2Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
 					
-					if (audioClip_71)   audio.PlayOneShot(audioClip_71, mChar.isMine ? 1.0f : 0.75f);
+					if (obsidianFang2Voice)   audio.PlayOneShot(obsidianFang2Voice, mChar.isMine ? 1.0f : 0.75f);
 					else				Debug.LogError("Cannot find obsidianFang2 voice");
 				}
 		
@@ -308,7 +308,7 @@ public partial class Chameleon : MonoBehaviour
 				CameraEffect cameraEffect = Camera.main.gameObject.GetComponent(typeof(CameraEffect)) as CameraEffect;
 				int layerMask = 1 << 8 | 1 << 9 | 1 << 10 | 1 << 11 | 1 << 12 | 1 << 13 | 1 << 14 | 1 << 15 | 1 << 16;
 				layerMask -= 1 << gameObject.layer;
-				UnityScript.Lang.Array allArea = Damage.FindAreaTarget(transform_0.position, 24.0f, 4.0f, layerMask);
+				UnityScript.Lang.Array allArea = Damage.FindAreaTarget(myTransform.position, 24.0f, 4.0f, layerMask);
 				int idx = 0;
 				foreach (GameObject target in allArea)
 				{
@@ -362,16 +362,16 @@ public partial class Chameleon : MonoBehaviour
 			if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_76)			audioClip_76 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
+					if (!assassinate1Voice)			assassinate1Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
 					
-					if (audioClip_76)   audio.PlayOneShot(audioClip_76, mChar.isMine ? 1.0f : 0.75f);
+					if (assassinate1Voice)   audio.PlayOneShot(assassinate1Voice, mChar.isMine ? 1.0f : 0.75f);
 					else				Debug.LogError("Cannot find assassinate1 voice");
 				}
 				else
 				{
-					if (!audioClip_77)			audioClip_77 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
+					if (!assassinate2Voice)			assassinate2Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
 					
-					if (audioClip_77)   audio.PlayOneShot(audioClip_77, mChar.isMine ? 1.0f : 0.75f);
+					if (assassinate2Voice)   audio.PlayOneShot(assassinate2Voice, mChar.isMine ? 1.0f : 0.75f);
 					else				Debug.LogError("Cannot find assassinate2 voice");
 				}
 		
@@ -392,9 +392,9 @@ public partial class Chameleon : MonoBehaviour
 			// wait.
 			if (target)
 			{
-				if (!gameObject_64)			gameObject_64 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
+				if (!assassinateHitPrefab)			assassinateHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
 				
-				if (gameObject_64)   Instantiate(gameObject_64, target.collider.bounds.center, Quaternion.identity);
+				if (assassinateHitPrefab)   Instantiate(assassinateHitPrefab, target.collider.bounds.center, Quaternion.identity);
 				else				Debug.LogError("Cannot find assassinate_hit Effect");
 			}
 			
@@ -409,7 +409,7 @@ public partial class Chameleon : MonoBehaviour
 					// Closer targets take more. The rate is 40 minus the distance, kept within 10
 					// to 40. For example, a target 5 units away gives 35, and one 35 or more units
 					// away gives 10.
-					float rate = Mathf.Clamp(40.0f - (target.transform.position - transform_0.position).magnitude, 10.0f, 40.0f);
+					float rate = Mathf.Clamp(40.0f - (target.transform.position - myTransform.position).magnitude, 10.0f, 40.0f);
 					CharacterControl targetCtrl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
 					// Damage is capped at half the target's max hp. With tLv 30 and rate 35, it is
 					// min(525, mhp / 2).

@@ -22,31 +22,31 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         // Setting attack and venomShock here is what the later steps check. Any
                         // other action that overwrites these fields cancels the rest of the
                         // sequence.
-                        ufk.mChar.actionState = "attack";
-                        ufk.mChar.actionTime = UnityEngine.Time.time;
-                        ufk.mChar.myCommand = "venomShock";
+                        owner.mChar.actionState = "attack";
+                        owner.mChar.actionTime = UnityEngine.Time.time;
+                        owner.mChar.myCommand = "venomShock";
                         // Registers a timeout named after the command, scaled by agility from a
                         // base of 90. The remaining steps do not depend on it; they only check
                         // actionState and myCommand.
-                        ufk.mChar.addTimeOut("venomShock", ufk.mChar.agiAdjust(90f));
+                        owner.mChar.addTimeOut("venomShock", owner.mChar.agiAdjust(90f));
                         // Snaps to the position and facing passed in, so every client starts the
                         // cast from the same spot, whatever interpolation had shown.
-                        ufk.transform.position = ufg;
+                        owner.transform.position = position;
                         // Flattening the direction keeps the model upright when the aim vector has
                         // a vertical part.
-                        ufk.transform.LookAt(ufg + Math.vFlat(ufh));
-                        ufk.PlayAnimation("cast3", 0.2f);
-                        ufk.animation.wrapMode = UnityEngine.WrapMode.Once;
+                        owner.transform.LookAt(position + Math.vFlat(direction));
+                        owner.PlayAnimation("cast3", 0.2f);
+                        owner.animation.wrapMode = UnityEngine.WrapMode.Once;
                         // Zero speed with forward as the movement vector keeps the character
                         // rooted but facing the cast direction.
-                        ufk.mChar.vMovement = ufk.transform.forward;
-                        ufk.mChar.moveSpeed = 0f;
+                        owner.mChar.vMovement = owner.transform.forward;
+                        owner.mChar.moveSpeed = 0f;
                         // Voice lines respect the "pvoice" setting, which defaults to on. They
                         // play only for the owning client, or for teammates when the game type is
                         // above 4. Remote listeners hear them at 0.75 volume instead of 1.
                         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
                         {
-                            if (ufk.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == ufk.mChar.mOriginalLayer - 7))
+                            if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                             {
                                 // Picks one of two voice clips with equal odds. Range(0, 2) on
                                 // ints returns 0 or 1.
@@ -54,13 +54,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                                 {
                                     // Loads the clip on first use and caches it on the hero. If
                                     // the load fails, the next cast tries again and logs again.
-                                    if (!ufk.audioClip_23)
+                                    if (!owner.venomShock1Voice)
                                     {
-                                        ufk.audioClip_23 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/venomShock1", typeof(UnityEngine.AudioClip));
+                                        owner.venomShock1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/venomShock1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (ufk.audioClip_23)
+                                    if (owner.venomShock1Voice)
                                     {
-                                        ufk.audio.PlayOneShot(ufk.audioClip_23, !ufk.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.venomShock1Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -69,13 +69,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!ufk.audioClip_24)
+                                    if (!owner.venomShock2Voice)
                                     {
-                                        ufk.audioClip_24 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/venomShock2", typeof(UnityEngine.AudioClip));
+                                        owner.venomShock2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/venomShock2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (ufk.audioClip_24)
+                                    if (owner.venomShock2Voice)
                                     {
-                                        ufk.audio.PlayOneShot(ufk.audioClip_24, !ufk.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.venomShock2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -86,13 +86,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         // The ring effect is spawned on every client, not only the owner, because
                         // it is visual only.
-                        if (!ufk.gameObject_15)
+                        if (!owner.venomShockRingPrefab)
                         {
-                            ufk.gameObject_15 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/venomShock_ring");
+                            owner.venomShockRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/venomShock_ring");
                         }
-                        if (ufk.gameObject_15)
+                        if (owner.venomShockRingPrefab)
                         {
-                            ufk.mChar.createEffect(ufk.gameObject_15, ufk.transform.position, ufk.transform.rotation);
+                            owner.mChar.createEffect(owner.venomShockRingPrefab, owner.transform.position, owner.transform.rotation);
                         }
                         else
                         {
@@ -100,20 +100,20 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         }
                         // Hides the second weapon during the cast. The array is kept so the last
                         // step can re-enable the same renderers.
-                        ueu = ufk.mChar.mWep2.GetComponentsInChildren(typeof(UnityEngine.Renderer));
-                        ufa = 0;
-                        ufb = ueu;
-                        ufc = ufb.Length;
-                        for (; ufa < ufc; ufa++)
+                        weaponRenderers = owner.mChar.mWep2.GetComponentsInChildren(typeof(UnityEngine.Renderer));
+                        hideIndex = 0;
+                        hideRenderers = weaponRenderers;
+                        hideCount = hideRenderers.Length;
+                        for (; hideIndex < hideCount; hideIndex++)
                         {
-                            ((UnityEngine.Renderer)ufb[ufa]).enabled = false;
+                            ((UnityEngine.Renderer)hideRenderers[hideIndex]).enabled = false;
                         }
-                        uew = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                        cameraEffect = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
                         // The colour ramp applies only when this hero is the local player's
                         // object, so other players' screens are not tinted.
-                        if (uew && ufk.gameObject == Game.mPlayer)
+                        if (cameraEffect && owner.gameObject == Game.mPlayer)
                         {
-                            uew.AddColorRamp("venomRamp", "none", 0f, new UnityEngine.Vector4(0.1f, 0.15f, 0.05f, 0f));
+                            cameraEffect.AddColorRamp("venomRamp", "none", 0f, new UnityEngine.Vector4(0.1f, 0.15f, 0.05f, 0f));
                         }
                         return Yield(2, new UnityEngine.WaitForSeconds(0.2f));
                     }
@@ -121,31 +121,31 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     {
                         // Abort if another action replaced this one during the wait. The weapon
                         // renderers are shown again first, unless the hero is invisible.
-                        if (ufk.mChar.actionState != "attack" || ufk.mChar.myCommand != "venomShock")
+                        if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "venomShock")
                         {
-                            if (ufk.mChar.getStatus("invisible") == null)
+                            if (owner.mChar.getStatus("invisible") == null)
                             {
-                                for (int i = 0; i < ueu.Length; i++) ((UnityEngine.Renderer)ueu[i]).enabled = true;
+                                for (int i = 0; i < weaponRenderers.Length; i++) ((UnityEngine.Renderer)weaponRenderers[i]).enabled = true;
                             }
                             return false;
                         }
                         // Only the owning client applies the status, so it is not sent once per
                         // client that plays the animation. Other clients get it through the RPC.
-                        if (ufk.mChar.isMine)
+                        if (owner.mChar.isMine)
                         {
                             // Looks up the target by actor number. A missing or destroyed object
                             // fails the check below, and nothing is applied.
-                            object target = PhotonClient.ActorNrList[ufi];
+                            object target = PhotonClient.ActorNrList[targetId];
                             if (!(target is UnityEngine.GameObject)) target = RuntimeServices.Coerce(target, typeof(UnityEngine.GameObject));
-                            uex = (UnityEngine.GameObject)target;
-                            if (uex)
+                            targetObject = (UnityEngine.GameObject)target;
+                            if (targetObject)
                             {
-                                uey = (CharacterControl)uex.GetComponent(typeof(CharacterControl));
-                                if (uey)
+                                targetControl = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
+                                if (targetControl)
                                 {
-                                    // Adds the status at level ufj with fixed arguments 12 and 0,
+                                    // Adds the status at level skillLevel with fixed arguments 12 and 0,
                                     // credited to this hero's actor number.
-                                    uey.RPC_AddStatus("venomShock", ufj, 12, 0, ufk.mChar.ActorNr);
+                                    targetControl.RPC_AddStatus("venomShock", skillLevel, 12, 0, owner.mChar.ActorNr);
                                 }
                             }
                         }
@@ -155,37 +155,37 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     {
                         // While invisible the weapon stays hidden. Showing it would reveal an
                         // invisible hero.
-                        if (ufk.mChar.getStatus("invisible") == null)
+                        if (owner.mChar.getStatus("invisible") == null)
                         {
-                            ufd = 0;
-                            ufe = ueu;
-                            uff = ufe.Length;
-                            for (; ufd < uff; ufd++)
+                            showIndex = 0;
+                            showRenderers = weaponRenderers;
+                            showCount = showRenderers.Length;
+                            for (; showIndex < showCount; showIndex++)
                             {
                                 // Renderers may have been destroyed during the 0.3 s wait, so each
                                 // one is null-checked before it is touched.
-                                if ((UnityEngine.Renderer)ufe[ufd])
+                                if ((UnityEngine.Renderer)showRenderers[showIndex])
                                 {
-                                    ((UnityEngine.Renderer)ufe[ufd]).enabled = true;
+                                    ((UnityEngine.Renderer)showRenderers[showIndex]).enabled = true;
                                 }
                             }
                         }
                         // Returns to standby only if nothing else took over. Otherwise the newer
                         // action's state is left alone.
-                        if (ufk.mChar.actionState == "attack" && ufk.mChar.myCommand == "venomShock")
+                        if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "venomShock")
                         {
-                            ufk.mChar.moveSpeed = 0f;
-                            ufk.mChar.actionState = "standby";
-                            ufk.mChar.actionTime = UnityEngine.Time.time;
-                            ufk.mChar.myCommand = "none";
+                            owner.mChar.moveSpeed = 0f;
+                            owner.mChar.actionState = "standby";
+                            owner.mChar.actionTime = UnityEngine.Time.time;
+                            owner.mChar.myCommand = "none";
                             // On remote copies, the target and previous positions are reset to
                             // where the cast left the model, so interpolation does not pull it
                             // back to a stale point.
-                            if (!ufk.mChar.isMine)
+                            if (!owner.mChar.isMine)
                             {
-                                ufk.mChar.nPosition = ufk.transform.position;
-                                ufk.mChar.oPosition = ufk.transform.position;
-                                ufk.mChar.nDirection = ufk.transform.forward;
+                                owner.mChar.nPosition = owner.transform.position;
+                                owner.mChar.oPosition = owner.transform.position;
+                                owner.mChar.nDirection = owner.transform.forward;
                             }
                         }
                         // Marks the enumerator finished. The false returned after the switch ends
@@ -268,13 +268,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!owner.audioClip_25)
+                                    if (!owner.massInvisibility1Voice)
                                     {
-                                        owner.audioClip_25 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massInvisibility1", typeof(UnityEngine.AudioClip));
+                                        owner.massInvisibility1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massInvisibility1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (owner.audioClip_25)
+                                    if (owner.massInvisibility1Voice)
                                     {
-                                        owner.audio.PlayOneShot(owner.audioClip_25, !owner.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.massInvisibility1Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -283,13 +283,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!owner.audioClip_26)
+                                    if (!owner.massInvisibility2Voice)
                                     {
-                                        owner.audioClip_26 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massInvisibility2", typeof(UnityEngine.AudioClip));
+                                        owner.massInvisibility2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/massInvisibility2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (owner.audioClip_26)
+                                    if (owner.massInvisibility2Voice)
                                     {
-                                        owner.audio.PlayOneShot(owner.audioClip_26, !owner.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.massInvisibility2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -434,13 +434,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!owner.audioClip_27)
+                                    if (!owner.finalEntrapment1Voice)
                                     {
-                                        owner.audioClip_27 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/finalEntrapment1", typeof(UnityEngine.AudioClip));
+                                        owner.finalEntrapment1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/finalEntrapment1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (owner.audioClip_27)
+                                    if (owner.finalEntrapment1Voice)
                                     {
-                                        owner.audio.PlayOneShot(owner.audioClip_27, !owner.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.finalEntrapment1Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -449,13 +449,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!owner.audioClip_28)
+                                    if (!owner.finalEntrapment2Voice)
                                     {
-                                        owner.audioClip_28 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/finalEntrapment2", typeof(UnityEngine.AudioClip));
+                                        owner.finalEntrapment2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/finalEntrapment2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (owner.audioClip_28)
+                                    if (owner.finalEntrapment2Voice)
                                     {
-                                        owner.audio.PlayOneShot(owner.audioClip_28, !owner.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.finalEntrapment2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -585,12 +585,12 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                 {
                     case 0:
                     {
-                        // The fire point is taken before any movement. If gameObject_17 is
+                        // The fire point is taken before any movement. If finalEntrapmentObject is
                         // missing, it falls back to the world origin.
                         firePosition = default(UnityEngine.Vector3);
-                        if (owner.gameObject_17)
+                        if (owner.finalEntrapmentObject)
                         {
-                            firePosition = owner.gameObject_17.transform.position;
+                            firePosition = owner.finalEntrapmentObject.transform.position;
                         }
                         owner.mChar.actionState = "attack";
                         owner.mChar.actionTime = UnityEngine.Time.time;
@@ -611,13 +611,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!owner.audioClip_29)
+                                    if (!owner.tormentRain1Voice)
                                     {
-                                        owner.audioClip_29 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tormentRain1", typeof(UnityEngine.AudioClip));
+                                        owner.tormentRain1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tormentRain1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (owner.audioClip_29)
+                                    if (owner.tormentRain1Voice)
                                     {
-                                        owner.audio.PlayOneShot(owner.audioClip_29, !owner.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.tormentRain1Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -626,13 +626,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!owner.audioClip_30)
+                                    if (!owner.tormentRain2Voice)
                                     {
-                                        owner.audioClip_30 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tormentRain2", typeof(UnityEngine.AudioClip));
+                                        owner.tormentRain2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Voices/tormentRain2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if (owner.audioClip_30)
+                                    if (owner.tormentRain2Voice)
                                     {
-                                        owner.audio.PlayOneShot(owner.audioClip_30, !owner.mChar.isMine ? 0.75f : 1f);
+                                        owner.audio.PlayOneShot(owner.tormentRain2Voice, !owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -651,13 +651,13 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                         {
                             return false;
                         }
-                        if (!owner.gameObject_19)
+                        if (!owner.tormentRainRingPrefab)
                         {
-                            owner.gameObject_19 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tormentRain_ring", typeof(UnityEngine.GameObject));
+                            owner.tormentRainRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tormentRain_ring", typeof(UnityEngine.GameObject));
                         }
-                        if (owner.gameObject_19)
+                        if (owner.tormentRainRingPrefab)
                         {
-                            owner.mChar.createEffect(owner.gameObject_19, owner.transform.position, owner.transform.rotation);
+                            owner.mChar.createEffect(owner.tormentRainRingPrefab, owner.transform.position, owner.transform.rotation);
                         }
                         else
                         {
@@ -798,15 +798,15 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
                     }
                     case 2:
                     {
-                        if (!owner.gameObject_20)
+                        if (!owner.tormentRainFirePrefab)
                         {
-                            owner.gameObject_20 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tormentRain_fire");
+                            owner.tormentRainFirePrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/tormentRain_fire");
                         }
-                        if (owner.gameObject_20)
+                        if (owner.tormentRainFirePrefab)
                         {
                             // Instantiated directly rather than through createEffect. Every client
                             // that runs this spawns its own copy.
-                            UnityEngine.Object.Instantiate(owner.gameObject_20, hitPosition, UnityEngine.Quaternion.LookRotation(hitDirection));
+                            UnityEngine.Object.Instantiate(owner.tormentRainFirePrefab, hitPosition, UnityEngine.Quaternion.LookRotation(hitDirection));
                         }
                         else
                         {
@@ -856,44 +856,44 @@ public partial class Chameleon : UnityEngine.MonoBehaviour
     [Serializable]
     internal sealed partial class FatalStrikeGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal UnityEngine.Vector3 uhc;
+        internal UnityEngine.Vector3 position;
         
-        internal UnityEngine.Vector3 uhd;
+        internal UnityEngine.Vector3 direction;
         
-        internal int uhe;
+        internal int skillLevel;
         
-        internal Chameleon uhf;
+        internal Chameleon owner;
         
         public FatalStrikeGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Chameleon self_)
         {
-            uhc = mPos;
-            uhd = tDir;
-            uhe = sLv;
-            uhf = self_;
+            position = mPos;
+            direction = tDir;
+            skillLevel = sLv;
+            owner = self_;
         }
         
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new Chameleon.FatalStrikeGenerator.FatalStrikeEnumerator(uhc, uhd, uhe, uhf);
+            return new Chameleon.FatalStrikeGenerator.FatalStrikeEnumerator(position, direction, skillLevel, owner);
         }
         
         [Serializable]
         internal sealed partial class FatalStrikeEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal UnityEngine.Vector3 uhg;
+            internal UnityEngine.Vector3 position;
             
-            internal UnityEngine.Vector3 uhh;
+            internal UnityEngine.Vector3 direction;
             
-            internal int uhi;
+            internal int skillLevel;
             
-            internal Chameleon uhj;
+            internal Chameleon owner;
             
             public FatalStrikeEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int sLv, Chameleon self_)
             {
-                uhg = mPos;
-                uhh = tDir;
-                uhi = sLv;
-                uhj = self_;
+                position = mPos;
+                direction = tDir;
+                skillLevel = sLv;
+                owner = self_;
             }
         }
     }

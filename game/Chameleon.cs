@@ -10,137 +10,137 @@ public partial class Chameleon : MonoBehaviour
 {
 	public CharacterControl mChar;
 	
-	private Transform transform_0;
-	private GameGui gameGui_0;
+	private Transform myTransform;
+	private GameGui gameGui;
 	public AudioClip footStep_left;
 	
 	public AudioClip footStep_right;
 	
 	public AudioClip nAttack_bowFx1;
 	
-	private AudioClip audioClip_0;
+	private AudioClip plungerSound;
 	
-	private AudioClip audioClip_1;
+	private AudioClip nAttack1Voice;
 	
-	private AudioClip audioClip_2;
+	private AudioClip nAttack2Voice;
 	
-	private GameObject gameObject_0;
+	private GameObject nAttackPrefab;
 	
-	private GameObject gameObject_1;
+	private GameObject nAttackHitPrefab;
 	
-	private GameObject gameObject_2;
+	private GameObject cAttackRing1Prefab;
 	
-	private GameObject gameObject_3;
+	private GameObject cAttackRing2Prefab;
 	
-	private AudioClip audioClip_3;
+	private AudioClip cAttackBowSound;
 	
-	private AudioClip audioClip_4;
+	private AudioClip cAttack1Voice;
 	
-	private GameObject gameObject_4;
+	private GameObject cAttackFirePrefab;
 	
-	private AudioClip audioClip_5;
+	private AudioClip cAttack2Voice;
 	
-	private GameObject gameObject_5;
+	private GameObject castRingPrefab;
 	
-	private AudioClip audioClip_6;
+	private AudioClip cast1Voice;
 	
-	private AudioClip audioClip_7;
+	private AudioClip cast2Voice;
 	
-	private GameObject gameObject_6;
+	private GameObject immunityRingPrefab;
 	
-	private AudioClip audioClip_8;
+	private AudioClip immunity1Voice;
 	
-	private AudioClip audioClip_9;
+	private AudioClip immunity2Voice;
 	
 	private GameObject gameObject_7;
 	
-	private GameObject gameObject_8;
+	private GameObject quickFireFirePrefab;
 	
-	private AudioClip audioClip_10;
+	private AudioClip quickFireSound;
 	
-	private AudioClip audioClip_11;
+	private AudioClip quickFire1Voice;
 	
-	private AudioClip audioClip_12;
+	private AudioClip quickFire2Voice;
 	
 	public bool isBlend;
 	
-	private GameObject gameObject_9;
+	private GameObject blendPrefab;
 	
-	private GameObject gameObject_10;
+	private GameObject perfectBlendRingPrefab;
 	
-	private AudioClip audioClip_13;
+	private AudioClip perfectBlend1Voice;
 	
-	private AudioClip audioClip_14;
+	private AudioClip perfectBlend2Voice;
 	
-	private AudioClip audioClip_15;
+	private AudioClip trueInvisibility1Voice;
 	
-	private AudioClip audioClip_16;
+	private AudioClip trueInvisibility2Voice;
 	
-	private GameObject gameObject_11;
+	private GameObject massLockRingPrefab;
 	
-	private AudioClip audioClip_17;
+	private AudioClip needlePrison1Voice;
 	
-	private AudioClip audioClip_18;
+	private AudioClip needlePrison2Voice;
 	
-	private GameObject gameObject_12;
+	private GameObject massShotPrefab;
 	
-	private AudioClip audioClip_19;
+	private AudioClip massShot1Voice;
 	
-	private AudioClip audioClip_20;
+	private AudioClip massShot2Voice;
 	
-	private GameObject gameObject_13;
+	private GameObject massHouseShotPrefab;
 	
-	private GameObject gameObject_14;
+	private GameObject poisonVolleyPrefab;
 	
-	private AudioClip audioClip_21;
+	private AudioClip poisonVolley1Voice;
 	
-	private AudioClip audioClip_22;
+	private AudioClip poisonVolley2Voice;
 	
-	private GameObject gameObject_15;
+	private GameObject venomShockRingPrefab;
 	
-	private AudioClip audioClip_23;
+	private AudioClip venomShock1Voice;
 	
-	private AudioClip audioClip_24;
+	private AudioClip venomShock2Voice;
 	
-	private AudioClip audioClip_25;
+	private AudioClip massInvisibility1Voice;
 	
-	private AudioClip audioClip_26;
+	private AudioClip massInvisibility2Voice;
 	
-	private GameObject gameObject_16;
+	private GameObject clearArrowPrefab;
 	
-	private AudioClip audioClip_27;
+	private AudioClip finalEntrapment1Voice;
 	
-	private AudioClip audioClip_28;
+	private AudioClip finalEntrapment2Voice;
 	
-	private GameObject gameObject_17;
+	private GameObject finalEntrapmentObject;
 	
-	private GameObject gameObject_18;
+	private GameObject finalEntrapmentPrefab;
 	
-	private GameObject gameObject_19;
+	private GameObject tormentRainRingPrefab;
 	
-	private AudioClip audioClip_29;
+	private AudioClip tormentRain1Voice;
 	
-	private AudioClip audioClip_30;
+	private AudioClip tormentRain2Voice;
 	
-	private GameObject gameObject_20;
+	private GameObject tormentRainFirePrefab;
 	
-	private GameObject gameObject_21;
+	private GameObject fatalStrikeRingPrefab;
 	
-	private AudioClip audioClip_31;
+	private AudioClip fatalStrike1Voice;
 	
-	private AudioClip audioClip_32;
+	private AudioClip fatalStrike2Voice;
 	
-	private GameObject gameObject_22;
+	private GameObject criticalPlusHitPrefab;
 	
-	private GameObject gameObject_23;
+	private GameObject strideShotDustPrefab;
 	
-	private GameObject gameObject_24;
+	private GameObject doubleStriderLeftPrefab;
 	
-	private GameObject gameObject_25;
+	private GameObject doubleStriderObject;
 	
-	private AudioClip audioClip_33;
+	private AudioClip leftStride1Voice;
 	
-	private AudioClip audioClip_34;
+	private AudioClip leftStride2Voice;
 	
 	private GameObject gameObject_26;
 	
@@ -158,7 +158,7 @@ public partial class Chameleon : MonoBehaviour
 	
 	private AudioClip audioClip_40;
 	
-	private GameObject gameObject_28;
+	private GameObject campFirePrefab;
 	
 	private GameObject gameObject_29;
 	
@@ -168,210 +168,210 @@ public partial class Chameleon : MonoBehaviour
 	
 	private AudioClip audioClip_42;
 	
-	private GameObject gameObject_31;
+	private GameObject bugSlayerEyePrefab;
 	
 	private GameObject auxObject;
 	
-	private GameObject gameObject_32;
+	private GameObject elementalSlayerEyePrefab;
 	
-	private GameObject gameObject_33;
+	private GameObject machineSlayerEyePrefab;
 	
-	private AudioClip audioClip_43;
+	private AudioClip bugSlayer1Voice;
 	
-	private AudioClip audioClip_44;
+	private AudioClip bugSlayer2Voice;
 	
-	private AudioClip audioClip_45;
+	private AudioClip tailSlayer1Voice;
 	
-	private AudioClip audioClip_46;
+	private AudioClip tailSlayer2Voice;
 	
-	private AudioClip audioClip_47;
+	private AudioClip elementalSlayer1Voice;
 	
-	private AudioClip audioClip_48;
+	private AudioClip elementalSlayer2Voice;
 	
-	private AudioClip audioClip_49;
+	private AudioClip machineSlayer1Voice;
 	
-	private AudioClip audioClip_50;
+	private AudioClip machineSlayer2Voice;
 	
-	private GameObject gameObject_34;
+	private GameObject bugSlayerFirePrefab;
 	
-	private GameObject gameObject_35;
+	private GameObject tailSlayerFirePrefab;
 	
-	private GameObject gameObject_36;
+	private GameObject elementalSlayerFirePrefab;
 	
-	private GameObject gameObject_37;
+	private GameObject machineSlayerFirePrefab;
 	
-	private GameObject gameObject_38;
+	private GameObject allSlayerRingPrefab;
 	
-	private GameObject gameObject_39;
+	private GameObject allBugSlayerFirePrefab;
 	
-	private GameObject gameObject_40;
+	private GameObject allTailSlayerFirePrefab;
 	
-	private GameObject gameObject_41;
+	private GameObject allElementalSlayerFirePrefab;
 	
-	private GameObject gameObject_42;
+	private GameObject allMachineSlayerFirePrefab;
 	
-	private AudioClip audioClip_51;
+	private AudioClip allBugSlayer1Voice;
 	
-	private AudioClip audioClip_52;
+	private AudioClip allBugSlayer2Voice;
 	
-	private AudioClip audioClip_53;
+	private AudioClip allTailSlayer1Voice;
 	
-	private AudioClip audioClip_54;
+	private AudioClip allTailSlayer2Voice;
 	
-	private AudioClip audioClip_55;
+	private AudioClip allElementalSlayer1Voice;
 	
-	private AudioClip audioClip_56;
+	private AudioClip allElementalSlayer2Voice;
 	
-	private AudioClip audioClip_57;
+	private AudioClip allMachineSlayer1Voice;
 	
-	private AudioClip audioClip_58;
+	private AudioClip allMachineSlayer2Voice;
 	
-	private GameObject gameObject_43;
+	private GameObject allBugSlayerHitPrefab;
 	
-	private GameObject gameObject_44;
+	private GameObject allTailSlayerHitPrefab;
 	
-	private GameObject gameObject_45;
+	private GameObject allElementalSlayerHitPrefab;
 	
-	private GameObject gameObject_46;
+	private GameObject allMachineSlayerHitPrefab;
 	
-	private GameObject gameObject_47;
+	private GameObject allSlainRingPrefab;
 	
-	private AudioClip audioClip_59;
+	private AudioClip allSlain1Voice;
 	
-	private AudioClip audioClip_60;
+	private AudioClip allSlain2Voice;
 	
-	private GameObject gameObject_48;
+	private GameObject allSlainHitPrefab;
 	
-	private UnityScript.Lang.Array array_0;
+	private UnityScript.Lang.Array allSlainList;
 	
-	private GameObject gameObject_49;
+	private GameObject skinShiftRingPrefab;
 	
-	private AudioClip audioClip_61;
+	private AudioClip skinShift1Voice;
 	
-	private AudioClip audioClip_62;
+	private AudioClip skinShift2Voice;
 	
-	private GameObject gameObject_50;
+	private GameObject rustyDecayRingPrefab;
 	
-	private AudioClip audioClip_63;
+	private AudioClip rustyDecay1Voice;
 	
-	private AudioClip audioClip_64;
+	private AudioClip rustyDecay2Voice;
 	
-	private GameObject gameObject_51;
+	private GameObject tentRingPrefab;
 	
-	private GameObject gameObject_52;
+	private GameObject tentHealPrefab;
 	
-	private GameObject gameObject_53;
+	private GameObject tentDestroyPrefab;
 	
-	private AudioClip audioClip_65;
+	private AudioClip tent1Voice;
 	
-	private AudioClip audioClip_66;
+	private AudioClip tent2Voice;
 	
-	private GameObject gameObject_54;
+	private GameObject markOfSlayerRingPrefab;
 	
-	private GameObject gameObject_55;
+	private GameObject markOfSlayerHitPrefab;
 	
-	private GameObject gameObject_56;
+	private GameObject zeroShotRingPrefab;
 	
-	private AudioClip audioClip_67;
+	private AudioClip zeroShot1Voice;
 	
-	private AudioClip audioClip_68;
+	private AudioClip zeroShot2Voice;
 	
-	private GameObject gameObject_57;
+	private GameObject thunderDragonRing1Prefab;
 	
-	private GameObject gameObject_58;
+	private GameObject thunderDragonRing2Prefab;
 	
-	private AudioClip audioClip_69;
+	private AudioClip supportVoice;
 	
 	private GameObject gameObject_59;
 	
-	private AudioClip audioClip_70;
+	private AudioClip obsidianFang1Voice;
 	
-	private AudioClip audioClip_71;
+	private AudioClip obsidianFang2Voice;
 	
-	private GameObject gameObject_60;
+	private GameObject obsidianFangHitPrefab;
 	
-	private GameObject gameObject_61;
+	private GameObject stunningGroundRingPrefab;
 	
-	private AudioClip audioClip_72;
+	private AudioClip stunningGround1Voice;
 	
-	private AudioClip audioClip_73;
+	private AudioClip stunningGround2Voice;
 	
-	private GameObject gameObject_62;
+	private GameObject psalmOfEnergyRingPrefab;
 	
-	private GameObject gameObject_63;
+	private GameObject seaAegisRingPrefab;
 	
-	private AudioClip audioClip_74;
+	private AudioClip seaAegis1Voice;
 	
-	private AudioClip audioClip_75;
+	private AudioClip seaAegis2Voice;
 	
-	private GameObject gameObject_64;
+	private GameObject assassinateHitPrefab;
 	
 	private GameObject gameObject_65;
 	
-	private AudioClip audioClip_76;
+	private AudioClip assassinate1Voice;
 	
-	private AudioClip audioClip_77;
+	private AudioClip assassinate2Voice;
 	
-	private GameObject gameObject_66;
+	private GameObject zephyrLoreRingPrefab;
 	
-	private GameObject gameObject_67;
+	private GameObject mineWalkerRingPrefab;
 	
-	private GameObject gameObject_68;
+	private GameObject replenishmentRingPrefab;
 	
-	private GameObject gameObject_69;
+	private GameObject elementalBoundRingPrefab;
 	
-	private GameObject gameObject_70;
+	private GameObject divineChannelRingPrefab;
 	
-	private AudioClip audioClip_78;
+	private AudioClip divineChannel1Voice;
 	
-	private AudioClip audioClip_79;
+	private AudioClip divineChannel2Voice;
 	
-	private GameObject gameObject_71;
+	private GameObject astralShiftRingPrefab;
 	
-	private AudioClip audioClip_80;
+	private AudioClip astralShift1Voice;
 	
-	private AudioClip audioClip_81;
+	private AudioClip astralShift2Voice;
 	
-	private GameObject gameObject_72;
+	private GameObject bloodCarnageRingPrefab;
 	
-	private AudioClip audioClip_82;
+	private AudioClip bloodCarnage1Voice;
 	
-	private AudioClip audioClip_83;
+	private AudioClip bloodCarnage2Voice;
 	
-	private AudioClip audioClip_84;
+	private AudioClip mount1Voice;
 	
-	private AudioClip audioClip_85;
+	private AudioClip mount2Voice;
 	
-	private float float_0;
+	private float weaponTimer;
 	
 	private float auxValue;
 	
-	private float float_1;
+	private float bootTimer;
 	
-	private string string_0;
+	private string currentPet;
 	
-	private int int_0;
+	private int petLevel;
 	
-	private float float_2;
+	private float petTimer;
 	
-	private AudioClip audioClip_86;
+	private AudioClip activate1Voice;
 	
-	private AudioClip audioClip_87;
+	private AudioClip activate2Voice;
 	
-	private AudioClip audioClip_88;
+	private AudioClip ko1Voice;
 	
-	private AudioClip audioClip_89;
+	private AudioClip ko2Voice;
 	
-	private GameObject gameObject_73;
+	private GameObject deadEffectPrefab;
 	
-	private AudioClip audioClip_90;
+	private AudioClip dead1Voice;
 	
-	private AudioClip audioClip_91;
+	private AudioClip dead2Voice;
 	
-	private AudioClip audioClip_92;
+	private AudioClip reviveVoice;
 	public Chameleon()
 	{
-		string_0 = "none";
+		currentPet = "none";
 	}
 
 	public virtual void Awake()
@@ -379,12 +379,12 @@ public partial class Chameleon : MonoBehaviour
 		mChar = (CharacterControl)this.GetComponent(typeof(CharacterControl));
 		// Starting in standby lets PlayerControl run on the first frame.
 		mChar.actionState = "standby";
-		transform_0 = transform;
+		myTransform = transform;
 		// Camera.main must exist and carry a GameGui when Awake runs.
-		gameGui_0 = (GameGui)(Camera.main.GetComponent(typeof(GameGui)));
-		// The int overload returns a whole number from 0 to 11, so float_2 starts below the 12
+		gameGui = (GameGui)(Camera.main.GetComponent(typeof(GameGui)));
+		// The int overload returns a whole number from 0 to 11, so petTimer starts below the 12
 		// that the pet rescue requires.
-		float_2 = UnityEngine.Random.Range(0, 12);
+		petTimer = UnityEngine.Random.Range(0, 12);
 	}
 
 	public virtual void Start()
@@ -480,14 +480,14 @@ public partial class Chameleon : MonoBehaviour
 						mChar.RPC_createEffect("autoLife");
 						mChar.RPC_AddHeal(254, (autoLife.sLv * 100), 0, 0, 0, 0, autoLife.sID);
 					}
-					else if (float_2 >= (float)12 && Stringf.getString(mChar.pet, 0, 5) == "p_sab" && UnityEngine.Random.Range(0, 100) <= mChar.lckAdjust(3 + Stringf.getLastDigit(mChar.pet)) && mChar.getStatus("death") == null)
+					else if (petTimer >= (float)12 && Stringf.getString(mChar.pet, 0, 5) == "p_sab" && UnityEngine.Random.Range(0, 100) <= mChar.lckAdjust(3 + Stringf.getLastDigit(mChar.pet)) && mChar.getStatus("death") == null)
 					{
 						
 						mChar.hp = 1;
 						mChar.RPC_AddHeal(1, 100, 0, 0, 0, 0, mChar.ActorNr);
-						// Resetting float_2 means the rescue cannot fire again until float_2
+						// Resetting petTimer means the rescue cannot fire again until petTimer
 						// climbs back to 12.
-						float_2 = 0;
+						petTimer = 0;
 						Chat.SubmitChat("none", "Small Anubi doesn't want you to die!", eChatType.system, eChatMode.system);
 					}
 					else
