@@ -28,7 +28,7 @@ public partial class Penguin : MonoBehaviour
 					zin.animation.Rewind();
 					zin.PlayAnimation("arcticEmperor", 0.0f);
 					zin.animation.wrapMode = WrapMode.Once;
-					zin.mChar.vMovement = zin.transform_0.forward;
+					zin.mChar.vMovement = zin.cachedTransform.forward;
 					zin.mChar.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 					{
@@ -40,21 +40,21 @@ public partial class Penguin : MonoBehaviour
 							// 50/50 pick between the two voice lines.
 							if (Random.Range(0, 2) == 0)
 							{
-								if (!zin.audioClip_57)
+								if (!zin.arcticEmperorVoice1)
 								{
-									zin.audioClip_57 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticEmperor1", typeof(AudioClip));
+									zin.arcticEmperorVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticEmperor1", typeof(AudioClip));
 								}
-								if (zin.audioClip_57)
+								if (zin.arcticEmperorVoice1)
 								{
 									// Voices from other players play at 0.75 volume; the local
 									// owner's play at full volume.
 									if (!zin.mChar.isMine)
 									{
-										zin.audio.PlayOneShot(zin.audioClip_57, 0.75f);
+										zin.audio.PlayOneShot(zin.arcticEmperorVoice1, 0.75f);
 									}
 									else
 									{
-										zin.audio.PlayOneShot(zin.audioClip_57);
+										zin.audio.PlayOneShot(zin.arcticEmperorVoice1);
 									}
 								}
 								else
@@ -64,19 +64,19 @@ public partial class Penguin : MonoBehaviour
 							}
 							else
 							{
-								if (!zin.audioClip_58)
+								if (!zin.arcticEmperorVoice2)
 								{
-									zin.audioClip_58 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticEmperor2", typeof(AudioClip));
+									zin.arcticEmperorVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticEmperor2", typeof(AudioClip));
 								}
-								if (zin.audioClip_58)
+								if (zin.arcticEmperorVoice2)
 								{
 									if (!zin.mChar.isMine)
 									{
-										zin.audio.PlayOneShot(zin.audioClip_58, 0.75f);
+										zin.audio.PlayOneShot(zin.arcticEmperorVoice2, 0.75f);
 									}
 									else
 									{
-										zin.audio.PlayOneShot(zin.audioClip_58);
+										zin.audio.PlayOneShot(zin.arcticEmperorVoice2);
 									}
 								}
 								else
@@ -104,7 +104,7 @@ public partial class Penguin : MonoBehaviour
 					}
 					if (zin.hnYwzwsaAg)
 					{
-						Object.Instantiate(zin.hnYwzwsaAg, zin.transform_0.position, zin.transform_0.rotation);
+						Object.Instantiate(zin.hnYwzwsaAg, zin.cachedTransform.position, zin.cachedTransform.rotation);
 					}
 					else
 					{
@@ -114,7 +114,7 @@ public partial class Penguin : MonoBehaviour
 					// are issued once rather than by every peer.
 					if (zin.mChar.isMine)
 					{
-						zin.StartCoroutine_Auto(zin.arcticEmperor_hit(zin.transform_0.position, zim));
+						zin.StartCoroutine_Auto(zin.arcticEmperor_hit(zin.cachedTransform.position, zim));
 					}
 					return Yield(3, new WaitForSeconds(0.7f));
 				case 3:
@@ -123,7 +123,7 @@ public partial class Penguin : MonoBehaviour
 						zin.mChar.actionState = "standby";
 						zin.mChar.actionTime = Time.time;
 						zin.mChar.myCommand = "none";
-						zin.mChar.nPosition = zin.transform_0.position;
+						zin.mChar.nPosition = zin.cachedTransform.position;
 						// Only a cast that still owns the action state resets it to standby and
 						// syncs nPosition.
 						YieldDefault(1);
@@ -376,15 +376,15 @@ public partial class Penguin : MonoBehaviour
 					owner.animation.Rewind();
 					owner.PlayAnimation("focusIntellect", 0.0f);
 					owner.animation.wrapMode = WrapMode.Once;
-					owner.mChar.vMovement = owner.transform_0.forward;
+					owner.mChar.vMovement = owner.cachedTransform.forward;
 					owner.mChar.moveSpeed = 0f;
-					if (!owner.gameObject_41)
+					if (!owner.focusIntellectRingEffect)
 					{
-						owner.gameObject_41 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/focusIntellect_ring", typeof(GameObject));
+						owner.focusIntellectRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/focusIntellect_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_41)
+					if (owner.focusIntellectRingEffect)
 					{
-						owner.mChar.createEffect(owner.gameObject_41, owner.transform_0.position, owner.transform_0.rotation);
+						owner.mChar.createEffect(owner.focusIntellectRingEffect, owner.cachedTransform.position, owner.cachedTransform.rotation);
 					}
 					else
 					{
@@ -418,19 +418,19 @@ public partial class Penguin : MonoBehaviour
 							}
 							else
 							{
-								if (!owner.audioClip_59)
+								if (!owner.focusIntellectVoice2)
 								{
-									owner.audioClip_59 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/focusIntellect2", typeof(AudioClip));
+									owner.focusIntellectVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/focusIntellect2", typeof(AudioClip));
 								}
-								if (owner.audioClip_59)
+								if (owner.focusIntellectVoice2)
 								{
 									if (!owner.mChar.isMine)
 									{
-										owner.audio.PlayOneShot(owner.audioClip_59, 0.75f);
+										owner.audio.PlayOneShot(owner.focusIntellectVoice2, 0.75f);
 									}
 									else
 									{
-										owner.audio.PlayOneShot(owner.audioClip_59);
+										owner.audio.PlayOneShot(owner.focusIntellectVoice2);
 									}
 								}
 								else
@@ -470,7 +470,7 @@ public partial class Penguin : MonoBehaviour
 						owner.mChar.actionState = "standby";
 						owner.mChar.actionTime = Time.time;
 						owner.mChar.myCommand = "none";
-						owner.mChar.nPosition = owner.transform_0.position;
+						owner.mChar.nPosition = owner.cachedTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -566,15 +566,15 @@ public partial class Penguin : MonoBehaviour
 					owner.animation.Rewind();
 					owner.PlayAnimation("blink", 0.0f);
 					owner.animation.wrapMode = WrapMode.Once;
-					owner.mChar.vMovement = owner.transform_0.forward;
+					owner.mChar.vMovement = owner.cachedTransform.forward;
 					owner.mChar.moveSpeed = 0f;
-					if (!owner.gameObject_43)
+					if (!owner.parallelShiftRingEffect)
 					{
-						owner.gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/parallelShift_ring", typeof(GameObject));
+						owner.parallelShiftRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/parallelShift_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_43)
+					if (owner.parallelShiftRingEffect)
 					{
-						Object.Instantiate(owner.gameObject_43, position, owner.transform_0.rotation);
+						Object.Instantiate(owner.parallelShiftRingEffect, position, owner.cachedTransform.rotation);
 					}
 					else
 					{
@@ -586,24 +586,24 @@ public partial class Penguin : MonoBehaviour
 						{
 							// Normal voice lines are limited to one per 12 s; during the cooldown
 							// the multiCast line plays instead.
-							if (!(Time.time <= owner.float_10))
+							if (!(Time.time <= owner.parallelShiftVoiceTime))
 							{
-								owner.float_10 = Time.time + 12f;
+								owner.parallelShiftVoiceTime = Time.time + 12f;
 								if (Random.Range(0, 2) == 0)
 								{
-									if (!owner.audioClip_60)
+									if (!owner.parallelShiftVoice1)
 									{
-										owner.audioClip_60 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/parallelShift1", typeof(AudioClip));
+										owner.parallelShiftVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/parallelShift1", typeof(AudioClip));
 									}
-									if (owner.audioClip_60)
+									if (owner.parallelShiftVoice1)
 									{
 										if (!owner.mChar.isMine)
 										{
-											owner.audio.PlayOneShot(owner.audioClip_60, 0.75f);
+											owner.audio.PlayOneShot(owner.parallelShiftVoice1, 0.75f);
 										}
 										else
 										{
-											owner.audio.PlayOneShot(owner.audioClip_60);
+											owner.audio.PlayOneShot(owner.parallelShiftVoice1);
 										}
 									}
 									else
@@ -613,19 +613,19 @@ public partial class Penguin : MonoBehaviour
 								}
 								else
 								{
-									if (!owner.audioClip_61)
+									if (!owner.parallelShiftVoice2)
 									{
-										owner.audioClip_61 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/parallelShift2", typeof(AudioClip));
+										owner.parallelShiftVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/parallelShift2", typeof(AudioClip));
 									}
-									if (owner.audioClip_61)
+									if (owner.parallelShiftVoice2)
 									{
 										if (!owner.mChar.isMine)
 										{
-											owner.audio.PlayOneShot(owner.audioClip_61, 0.75f);
+											owner.audio.PlayOneShot(owner.parallelShiftVoice2, 0.75f);
 										}
 										else
 										{
-											owner.audio.PlayOneShot(owner.audioClip_61);
+											owner.audio.PlayOneShot(owner.parallelShiftVoice2);
 										}
 									}
 									else
@@ -679,7 +679,7 @@ public partial class Penguin : MonoBehaviour
 					// Objects in the forward box are found before anyone moves; this list is used
 					// to switch collisions off during the shift and back on after it.
 					pathMask = 130818;
-					pathTargets = Damage.FindRecTarget(position, owner.transform_0.forward, 3f, 3f, 6f, 2f, pathMask);
+					pathTargets = Damage.FindRecTarget(position, owner.cachedTransform.forward, 3f, 3f, 6f, 2f, pathMask);
 					allyMask = 1 << owner.gameObject.layer;
 					// Allies are searched within radius 6 around the cast position and only on the
 					// caster's own layer.
@@ -784,13 +784,13 @@ public partial class Penguin : MonoBehaviour
 							}
 						}
 					}
-					if (!owner.gameObject_42)
+					if (!owner.parallelShiftEffect)
 					{
-						owner.gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/parallelShift", typeof(GameObject));
+						owner.parallelShiftEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/parallelShift", typeof(GameObject));
 					}
-					if (owner.gameObject_42)
+					if (owner.parallelShiftEffect)
 					{
-						Object.Instantiate(owner.gameObject_42, owner.transform_0.position, owner.transform_0.rotation);
+						Object.Instantiate(owner.parallelShiftEffect, owner.cachedTransform.position, owner.cachedTransform.rotation);
 					}
 					else
 					{
@@ -811,11 +811,11 @@ public partial class Penguin : MonoBehaviour
 						{
 							owner.mChar.RPC_RemoveStatus("multiCast");
 						}
-						owner.RPC_parallelShift_multiCast(owner.transform_0.position, owner.transform_0.forward, targetId);
+						owner.RPC_parallelShift_multiCast(owner.cachedTransform.position, owner.cachedTransform.forward, targetId);
 						// The repeat is sent to other peers only when a Photon client exists.
 						if (PhotonClient.IsInitialized())
 						{
-							owner.ActionEvent("RPC_parallelShift", owner.transform_0.position, owner.transform_0.forward, targetId);
+							owner.ActionEvent("RPC_parallelShift", owner.cachedTransform.position, owner.cachedTransform.forward, targetId);
 						}
 						return false;
 					}
@@ -831,9 +831,9 @@ public partial class Penguin : MonoBehaviour
 						// transform so the character does not slide back to old values.
 						if (!owner.mChar.isMine)
 						{
-							owner.mChar.nPosition = owner.transform_0.position;
-							owner.mChar.oPosition = owner.transform_0.position;
-							owner.mChar.nDirection = owner.transform_0.forward;
+							owner.mChar.nPosition = owner.cachedTransform.position;
+							owner.mChar.oPosition = owner.cachedTransform.position;
+							owner.mChar.nDirection = owner.cachedTransform.forward;
 						}
 					}
 					YieldDefault(1);
@@ -921,13 +921,13 @@ public partial class Penguin : MonoBehaviour
 					YieldDefault(1);
 					return false;
 				default:
-					if (!owner.gameObject_44)
+					if (!owner.giantStarEffect)
 					{
-						owner.gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/giantStar", typeof(GameObject));
+						owner.giantStarEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/giantStar", typeof(GameObject));
 					}
-					if (owner.gameObject_44)
+					if (owner.giantStarEffect)
 					{
-						Object.Instantiate(owner.gameObject_44, position, Quaternion.identity);
+						Object.Instantiate(owner.giantStarEffect, position, Quaternion.identity);
 					}
 					else
 					{

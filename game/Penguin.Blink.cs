@@ -93,7 +93,7 @@ public partial class Penguin : MonoBehaviour
                                 // The area is measured from the hero's current position, not from
                                 // mPos, and both radii scale with rangeMod; for example rangeMod
                                 // 1.2 gives 6 and 3.6.
-                                targets = Damage.FindAreaTarget(self_.transform_0.position, 5 * self_.mChar.rangeMod, 3 * self_.mChar.rangeMod, targetMask);
+                                targets = Damage.FindAreaTarget(self_.cachedTransform.position, 5 * self_.mChar.rangeMod, 3 * self_.mChar.rangeMod, targetMask);
                                 targetControl = null;
                                 targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
                                 // Targets that have no CharacterControl are skipped.
@@ -125,7 +125,7 @@ public partial class Penguin : MonoBehaviour
                             if (!self_.KQBLMCQYBA)
                                 self_.KQBLMCQYBA = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/dispell", typeof(GameObject));
                             if (self_.KQBLMCQYBA)
-                                self_.mChar.createEffect(self_.KQBLMCQYBA, self_.transform_0.position, self_.transform_0.rotation);
+                                self_.mChar.createEffect(self_.KQBLMCQYBA, self_.cachedTransform.position, self_.cachedTransform.rotation);
                             else
                                 Debug.LogError("Cannot find dispell effect");
                             // Voices play only when the "pvoice" preference is on, which is the
@@ -133,24 +133,24 @@ public partial class Penguin : MonoBehaviour
                             // hero on the local team.
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                                 if (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7)
-                                    if (!(Time.time <= self_.float_3))
+                                    if (!(Time.time <= self_.dispellVoiceTime))
                                     {
-                                        self_.float_3 = Time.time + 6f;
+                                        self_.dispellVoiceTime = Time.time + 6f;
                                         if (UnityEngine.Random.Range(0, 2) == 0)
                                         {
-                                            if (!self_.audioClip_16)
-                                                self_.audioClip_16 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dispell1", typeof(AudioClip));
-                                            if (self_.audioClip_16)
-                                                self_.audio.PlayOneShot(self_.audioClip_16, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                            if (!self_.dispellVoice1)
+                                                self_.dispellVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dispell1", typeof(AudioClip));
+                                            if (self_.dispellVoice1)
+                                                self_.audio.PlayOneShot(self_.dispellVoice1, (!self_.mChar.isMine) ? 0.75f : 1f);
                                             else
                                                 Debug.LogError("Cannot find dispell1 voice");
                                         }
                                         else
                                         {
-                                            if (!self_.audioClip_17)
-                                                self_.audioClip_17 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dispell2", typeof(AudioClip));
-                                            if (self_.audioClip_17)
-                                                self_.audio.PlayOneShot(self_.audioClip_17, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                            if (!self_.dispellVoice2)
+                                                self_.dispellVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dispell2", typeof(AudioClip));
+                                            if (self_.dispellVoice2)
+                                                self_.audio.PlayOneShot(self_.dispellVoice2, (!self_.mChar.isMine) ? 0.75f : 1f);
                                             else
                                                 Debug.LogError("Cannot find dispell2 voice");
                                         }
@@ -273,7 +273,7 @@ public partial class Penguin : MonoBehaviour
                             // Targets come from a rectangle ahead of the hero; every one of them
                             // has collision with the hero switched off before the move so the dash
                             // passes through them.
-                            targets = Damage.FindRecTarget(self_.transform_0.position, self_.transform_0.forward, 3f, 3f, 6f, 2f, targetMask);
+                            targets = Damage.FindRecTarget(self_.cachedTransform.position, self_.cachedTransform.forward, 3f, 3f, 6f, 2f, targetMask);
                             targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
                             while (targetEnumerator.MoveNext())
                             {
@@ -309,7 +309,7 @@ public partial class Penguin : MonoBehaviour
                             if (!self_.gameObject_6)
                                 self_.gameObject_6 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/blink", typeof(GameObject));
                             if (self_.gameObject_6)
-                                UnityEngine.Object.Instantiate(self_.gameObject_6, self_.transform_0.position, self_.transform_0.rotation);
+                                UnityEngine.Object.Instantiate(self_.gameObject_6, self_.cachedTransform.position, self_.cachedTransform.rotation);
                             else
                                 Debug.LogError("Cannot find blink effect");
                             return Yield(4, new WaitForSeconds(0.1f));
@@ -329,11 +329,11 @@ public partial class Penguin : MonoBehaviour
                                 // The status is removed once its level drops to zero.
                                 if (self_.mChar.reduceStatusLv("multiCast", 1) == 0)
                                     self_.mChar.RPC_RemoveStatus("multiCast");
-                                self_.RPC_blink_multiCast(self_.transform_0.position, self_.transform_0.forward, tID, sLv);
+                                self_.RPC_blink_multiCast(self_.cachedTransform.position, self_.cachedTransform.forward, tID, sLv);
                                 // The recast goes out to other clients only while the Photon
                                 // client is initialised.
                                 if (PhotonClient.IsInitialized())
-                                    self_.ActionEvent("RPC_blink" + sLv, self_.transform_0.position, self_.transform_0.forward, tID);
+                                    self_.ActionEvent("RPC_blink" + sLv, self_.cachedTransform.position, self_.cachedTransform.forward, tID);
                                 return false;
                             }
                             return Yield(5, new WaitForSeconds(0.2f));
@@ -353,9 +353,9 @@ public partial class Penguin : MonoBehaviour
                                 // the final position so interpolation does not pull the hero back.
                                 if (!self_.mChar.isMine)
                                 {
-                                    self_.mChar.nPosition = self_.transform_0.position;
-                                    self_.mChar.oPosition = self_.transform_0.position;
-                                    self_.mChar.nDirection = self_.transform_0.forward;
+                                    self_.mChar.nPosition = self_.cachedTransform.position;
+                                    self_.mChar.oPosition = self_.cachedTransform.position;
+                                    self_.mChar.nDirection = self_.cachedTransform.forward;
                                 }
                             }
                             YieldDefault(1);
@@ -377,12 +377,12 @@ public partial class Penguin : MonoBehaviour
                             self_.animation.Rewind();
                             self_.PlayAnimation("blink", 0);
                             self_.animation.wrapMode = WrapMode.Once;
-                            self_.mChar.vMovement = self_.transform_0.forward;
+                            self_.mChar.vMovement = self_.cachedTransform.forward;
                             self_.mChar.moveSpeed = 0;
-                            if (!self_.gameObject_7)
-                                self_.gameObject_7 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/blink_ring", typeof(GameObject));
-                            if (self_.gameObject_7)
-                                UnityEngine.Object.Instantiate(self_.gameObject_7, self_.transform_0.position, self_.transform_0.rotation);
+                            if (!self_.blinkRingEffect)
+                                self_.blinkRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/blink_ring", typeof(GameObject));
+                            if (self_.blinkRingEffect)
+                                UnityEngine.Object.Instantiate(self_.blinkRingEffect, self_.cachedTransform.position, self_.cachedTransform.rotation);
                             else
                                 Debug.LogError("Cannot find blink_ring effect");
                             // The blink voice has no cooldown, unlike dispel and mpTransfer.
@@ -390,19 +390,19 @@ public partial class Penguin : MonoBehaviour
                                 if (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7)
                                     if (UnityEngine.Random.Range(0, 2) == 0)
                                     {
-                                        if (!self_.audioClip_18)
-                                            self_.audioClip_18 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blink1", typeof(AudioClip));
-                                        if (self_.audioClip_18)
-                                            self_.audio.PlayOneShot(self_.audioClip_18, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                        if (!self_.blinkVoice1)
+                                            self_.blinkVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blink1", typeof(AudioClip));
+                                        if (self_.blinkVoice1)
+                                            self_.audio.PlayOneShot(self_.blinkVoice1, (!self_.mChar.isMine) ? 0.75f : 1f);
                                         else
                                             Debug.LogError("Cannot find blink1 voice");
                                     }
                                     else
                                     {
-                                        if (!self_.audioClip_19)
-                                            self_.audioClip_19 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blink2", typeof(AudioClip));
-                                        if (self_.audioClip_19)
-                                            self_.audio.PlayOneShot(self_.audioClip_19, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                        if (!self_.blinkVoice2)
+                                            self_.blinkVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blink2", typeof(AudioClip));
+                                        if (self_.blinkVoice2)
+                                            self_.audio.PlayOneShot(self_.blinkVoice2, (!self_.mChar.isMine) ? 0.75f : 1f);
                                         else
                                             Debug.LogError("Cannot find blink2 voice");
                                     }
@@ -411,8 +411,8 @@ public partial class Penguin : MonoBehaviour
                             // status is already active, so charges do not pile up.
                             if (self_.mChar.isMine && self_.mChar.hasSkill(431) && !self_.mChar.hasStatus("multiCast") && UnityEngine.Random.Range(0, 100) < self_.mChar.lckAdjust(12))
                             {
-                                if (self_.gameObject_3)
-                                    self_.mChar.createEffect(self_.gameObject_3, self_.transform_0.position, self_.transform_0.rotation);
+                                if (self_.multiCastEffect)
+                                    self_.mChar.createEffect(self_.multiCastEffect, self_.cachedTransform.position, self_.cachedTransform.rotation);
                                 self_.mChar.RPC_AddStatus("multiCast", 1, 3, 0, self_.mChar.ActorNr);
                             }
                             return Yield(2, new WaitForSeconds(0.1f));
@@ -507,10 +507,10 @@ public partial class Penguin : MonoBehaviour
                                     // sLv 2, mmp 400 and Lv 10 with the skill give 60 + 40 + 5 =
                                     // 105.
                                     targetControl.RPC_AddHeal(1, 0, 30 * sLv + Mathf.FloorToInt(0.1f * self_.mChar.mmp) + (!self_.mChar.hasSkill(432) ? 0 : Mathf.FloorToInt(0.5f * self_.mChar.Lv)), 0, 0, 0, self_.mChar.ActorNr);
-                                    if (!self_.gameObject_8)
-                                        self_.gameObject_8 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/mpTransfer", typeof(GameObject));
-                                    if (self_.gameObject_8)
-                                        targetControl.createEffect(self_.gameObject_8, target.transform.position, target.transform.rotation);
+                                    if (!self_.mpTransferEffect)
+                                        self_.mpTransferEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/mpTransfer", typeof(GameObject));
+                                    if (self_.mpTransferEffect)
+                                        targetControl.createEffect(self_.mpTransferEffect, target.transform.position, target.transform.rotation);
                                     else
                                         Debug.LogError("Cannot find mpTransfer Effect");
                                 }
@@ -528,9 +528,9 @@ public partial class Penguin : MonoBehaviour
                                 self_.mChar.myCommand = "none";
                                 if (!self_.mChar.isMine)
                                 {
-                                    self_.mChar.nPosition = self_.transform_0.position;
-                                    self_.mChar.oPosition = self_.transform_0.position;
-                                    self_.mChar.nDirection = self_.transform_0.forward;
+                                    self_.mChar.nPosition = self_.cachedTransform.position;
+                                    self_.mChar.oPosition = self_.cachedTransform.position;
+                                    self_.mChar.nDirection = self_.cachedTransform.forward;
                                 }
                             }
                             YieldDefault(1);
@@ -560,34 +560,34 @@ public partial class Penguin : MonoBehaviour
                             self_.transform.LookAt(mPos + Math.vFlat(tDir));
                             self_.PlayAnimation("nAttack1", 0);
                             self_.animation.wrapMode = WrapMode.Once;
-                            self_.mChar.vMovement = self_.transform_0.forward;
+                            self_.mChar.vMovement = self_.cachedTransform.forward;
                             self_.mChar.moveSpeed = 0;
                             if (!self_.gameObject_9)
                                 self_.gameObject_9 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/mpTransfer_ring", typeof(GameObject));
                             if (self_.gameObject_9)
-                                self_.mChar.createEffect(self_.gameObject_9, self_.transform_0.position, self_.transform_0.rotation);
+                                self_.mChar.createEffect(self_.gameObject_9, self_.cachedTransform.position, self_.cachedTransform.rotation);
                             else
                                 Debug.LogError("Cannot find mpTransfer_ring Effect");
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                                 if (self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7)
-                                    if (!(Time.time <= self_.float_4))
+                                    if (!(Time.time <= self_.mpTransferVoiceTime))
                                     {
-                                        self_.float_4 = Time.time + 3f;
+                                        self_.mpTransferVoiceTime = Time.time + 3f;
                                         if (UnityEngine.Random.Range(0, 2) == 0)
                                         {
-                                            if (!self_.audioClip_20)
-                                                self_.audioClip_20 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/mpTransfer1", typeof(AudioClip));
-                                            if (self_.audioClip_20)
-                                                self_.audio.PlayOneShot(self_.audioClip_20, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                            if (!self_.mpTransferVoice1)
+                                                self_.mpTransferVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/mpTransfer1", typeof(AudioClip));
+                                            if (self_.mpTransferVoice1)
+                                                self_.audio.PlayOneShot(self_.mpTransferVoice1, (!self_.mChar.isMine) ? 0.75f : 1f);
                                             else
                                                 Debug.LogError("Cannot find mpTransfer1 voice");
                                         }
                                         else
                                         {
-                                            if (!self_.audioClip_21)
-                                                self_.audioClip_21 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/mpTransfer2", typeof(AudioClip));
-                                            if (self_.audioClip_21)
-                                                self_.audio.PlayOneShot(self_.audioClip_21, (!self_.mChar.isMine) ? 0.75f : 1f);
+                                            if (!self_.mpTransferVoice2)
+                                                self_.mpTransferVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/mpTransfer2", typeof(AudioClip));
+                                            if (self_.mpTransferVoice2)
+                                                self_.audio.PlayOneShot(self_.mpTransferVoice2, (!self_.mChar.isMine) ? 0.75f : 1f);
                                             else
                                                 Debug.LogError("Cannot find mpTransfer2 voice");
                                         }

@@ -36,10 +36,10 @@ public partial class Penguin : MonoBehaviour
                     }
                     else
                     {
-                        if (!znb.audioClip_71)
-                        znb.audioClip_71 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof (AudioClip));
-                        if (znb.audioClip_71)
-                        znb.audio.PlayOneShot(znb.audioClip_71, !znb.mChar.isMine ? 0.75f : 1f);
+                        if (!znb.obsidianFangVoice2)
+                        znb.obsidianFangVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof (AudioClip));
+                        if (znb.obsidianFangVoice2)
+                        znb.audio.PlayOneShot(znb.obsidianFangVoice2, !znb.mChar.isMine ? 0.75f : 1f);
                         else
                         Debug.LogError("Cannot find obsidianFang2 voice");
                     }
@@ -68,7 +68,7 @@ public partial class Penguin : MonoBehaviour
                     // Subtracts this hero's own layer bit from the fixed mask so the search skips
                     // its own side; this only holds while that bit is part of the mask.
                     zmu = 130816 - (1 << znb.gameObject.layer);
-                    zmv = Damage.FindAreaTarget(znb.transform_0.position, 24f, 4f, zmu);
+                    zmv = Damage.FindAreaTarget(znb.cachedTransform.position, 24f, 4f, zmu);
                     zmw = 0;
                     zna = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(zmv);
                 }
@@ -174,19 +174,19 @@ public partial class Penguin : MonoBehaviour
                     if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
                     if (UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!owner.audioClip_76)
-                        owner.audioClip_76 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof (AudioClip));
-                        if (owner.audioClip_76)
-                        owner.audio.PlayOneShot(owner.audioClip_76, !owner.mChar.isMine ? 0.75f : 1f);
+                        if (!owner.assassinateVoice1)
+                        owner.assassinateVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof (AudioClip));
+                        if (owner.assassinateVoice1)
+                        owner.audio.PlayOneShot(owner.assassinateVoice1, !owner.mChar.isMine ? 0.75f : 1f);
                         else
                         Debug.LogError("Cannot find assassinate1 voice");
                     }
                     else
                     {
-                        if (!owner.audioClip_77)
-                        owner.audioClip_77 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof (AudioClip));
-                        if (owner.audioClip_77)
-                        owner.audio.PlayOneShot(owner.audioClip_77, !owner.mChar.isMine ? 0.75f : 1f);
+                        if (!owner.assassinateVoice2)
+                        owner.assassinateVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof (AudioClip));
+                        if (owner.assassinateVoice2)
+                        owner.audio.PlayOneShot(owner.assassinateVoice2, !owner.mChar.isMine ? 0.75f : 1f);
                         else
                         Debug.LogError("Cannot find assassinate2 voice");
                     }
@@ -215,10 +215,10 @@ public partial class Penguin : MonoBehaviour
                 // applied only by the owner, and only while it is alive.
                 if (target)
                 {
-                    if (!owner.gameObject_56)
-                    owner.gameObject_56 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof (GameObject));
-                    if (owner.gameObject_56)
-                    UnityEngine.Object.Instantiate(owner.gameObject_56, target.collider.bounds.center, Quaternion.identity);
+                    if (!owner.assassinateHitEffect)
+                    owner.assassinateHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof (GameObject));
+                    if (owner.assassinateHitEffect)
+                    UnityEngine.Object.Instantiate(owner.assassinateHitEffect, target.collider.bounds.center, Quaternion.identity);
                     else
                     Debug.LogError("Cannot find assassinate_hit Effect");
                 }
@@ -233,7 +233,7 @@ public partial class Penguin : MonoBehaviour
                         // Closer targets take more: at 5 units the factor is 35, and it is clamped
                         // to 10..40, so any target 30 or more units away still takes the floor of
                         // 10.
-                        distanceFactor = Mathf.Clamp(40f - (target.transform.position - owner.transform_0.position).magnitude, 10f, 40f);
+                        distanceFactor = Mathf.Clamp(40f - (target.transform.position - owner.cachedTransform.position).magnitude, 10f, 40f);
                         targetControl = (CharacterControl) target.GetComponent(typeof (CharacterControl));
                         if (targetControl)
                         owner.mChar.hit(175, target, (int) Mathf.Min(0.5f * level * distanceFactor, 0.5f * targetControl.mhp), 0, 0, Vector3.zero);
@@ -297,7 +297,7 @@ public partial class Penguin : MonoBehaviour
                     if (owner.mChar.hp > 0)
                     {
                         layerMask = 130816 - (1 << owner.gameObject.layer);
-                        targets = Damage.FindAreaTarget(owner.transform_0.position, 4f, 4f, layerMask);
+                        targets = Damage.FindAreaTarget(owner.cachedTransform.position, 4f, 4f, layerMask);
                         enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                         while (enumerator.MoveNext())
                         {
@@ -309,7 +309,7 @@ public partial class Penguin : MonoBehaviour
                             // level 20 it is floor(20 * 0.04 * 39) = 31, at 6 units it is
                             // floor(0.8 * 4) = 3, and beyond about 6.3 units the result is zero or
                             // negative.
-                            damage = Mathf.FloorToInt(level * 0.04f * (40f - (target.transform.position - owner.transform_0.position).sqrMagnitude));
+                            damage = Mathf.FloorToInt(level * 0.04f * (40f - (target.transform.position - owner.cachedTransform.position).sqrMagnitude));
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target);
                             owner.mChar.hit(177, target, damage, 1, 0, Vector3.zero);
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator, target);
@@ -321,10 +321,10 @@ public partial class Penguin : MonoBehaviour
                 {
                     owner.mChar.addTimeOut("mineWalker", 600f);
                     owner.onSupport();
-                    if (!owner.gameObject_59)
-                    owner.gameObject_59 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof (GameObject));
-                    if (owner.gameObject_59)
-                    owner.mChar.createEffect(owner.gameObject_59, owner.transform_0.position, Quaternion.identity);
+                    if (!owner.mineWalkerRingEffect)
+                    owner.mineWalkerRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof (GameObject));
+                    if (owner.mineWalkerRingEffect)
+                    owner.mChar.createEffect(owner.mineWalkerRingEffect, owner.cachedTransform.position, Quaternion.identity);
                     else
                     Debug.LogError("Cannot find mineWalker_ring Effect");
                     // Remote copies show only the ring; the damage ticks run only on the owner's
@@ -401,29 +401,29 @@ public partial class Penguin : MonoBehaviour
                 if (_state != 2)
                 {
                     owner.mChar.addTimeOut("divineChannel", 600f);
-                    if (!owner.gameObject_62)
-                    owner.gameObject_62 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof (GameObject));
-                    if (owner.gameObject_62)
-                    owner.mChar.createEffect(owner.gameObject_62, owner.transform_0.position, Quaternion.identity);
+                    if (!owner.divineChannelRingEffect)
+                    owner.divineChannelRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof (GameObject));
+                    if (owner.divineChannelRingEffect)
+                    owner.mChar.createEffect(owner.divineChannelRingEffect, owner.cachedTransform.position, Quaternion.identity);
                     else
                     Debug.LogError("Cannot find divineChannel_ring Effect");
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                     if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
                     if (UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!owner.audioClip_78)
-                        owner.audioClip_78 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof (AudioClip));
-                        if (owner.audioClip_78)
-                        owner.audio.PlayOneShot(owner.audioClip_78, !owner.mChar.isMine ? 0.75f : 1f);
+                        if (!owner.divineChannelVoice1)
+                        owner.divineChannelVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof (AudioClip));
+                        if (owner.divineChannelVoice1)
+                        owner.audio.PlayOneShot(owner.divineChannelVoice1, !owner.mChar.isMine ? 0.75f : 1f);
                         else
                         Debug.LogError("Cannot find divineChannel1 voice");
                     }
                     else
                     {
-                        if (!owner.audioClip_79)
-                        owner.audioClip_79 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof (AudioClip));
-                        if (owner.audioClip_79)
-                        owner.audio.PlayOneShot(owner.audioClip_79, !owner.mChar.isMine ? 0.75f : 1f);
+                        if (!owner.divineChannelVoice2)
+                        owner.divineChannelVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof (AudioClip));
+                        if (owner.divineChannelVoice2)
+                        owner.audio.PlayOneShot(owner.divineChannelVoice2, !owner.mChar.isMine ? 0.75f : 1f);
                         else
                         Debug.LogError("Cannot find divineChannel2 voice");
                     }
@@ -446,7 +446,7 @@ public partial class Penguin : MonoBehaviour
                     // The mask holds only this hero's own layer, which is the reverse of the
                     // damage skills.
                     layerMask = 1 << owner.gameObject.layer;
-                    allies = Damage.FindAreaTarget(owner.transform_0.position, 12f, 4f, layerMask);
+                    allies = Damage.FindAreaTarget(owner.cachedTransform.position, 12f, 4f, layerMask);
                     healedCount = 0;
                     enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(allies);
                     while (enumerator.MoveNext())
@@ -543,7 +543,7 @@ public partial class Penguin : MonoBehaviour
                         owner.mChar.actionState = "standby";
                         owner.mChar.actionTime = Time.time;
                         owner.mChar.myCommand = "none";
-                        owner.mChar.nPosition = owner.transform_0.position;
+                        owner.mChar.nPosition = owner.cachedTransform.position;
                         YieldDefault(1);
                     }
                     return false;
@@ -558,8 +558,8 @@ public partial class Penguin : MonoBehaviour
                     if (!Chat.ChatActive)
                     if (Input.GetAxisRaw("Vertical") + Input.GetAxisRaw("Horizontal") != 0f)
                     {
-                        owner.RPC_emotion0(owner.transform_0.position, owner.transform_0.forward, 0);
-                        owner.ActionEvent("RPC_emotion0", owner.transform_0.position, owner.transform_0.forward, 0);
+                        owner.RPC_emotion0(owner.cachedTransform.position, owner.cachedTransform.forward, 0);
+                        owner.ActionEvent("RPC_emotion0", owner.cachedTransform.position, owner.cachedTransform.forward, 0);
                         return false;
                     }
                     return YieldDefault(3);
@@ -587,7 +587,7 @@ public partial class Penguin : MonoBehaviour
                 owner.mChar.myCommand = eType;
                 // The very short timeout on the emote name itself.
                 owner.mChar.addTimeOut(eType, 0.3f);
-                owner.mChar.vMovement = owner.transform_0.forward;
+                owner.mChar.vMovement = owner.cachedTransform.forward;
                 owner.mChar.moveSpeed = 0f;
                 gestureType = eType;
                 bool isGesture = true;

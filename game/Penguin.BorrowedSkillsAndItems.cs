@@ -11,11 +11,11 @@ public partial class Penguin {
         mChar.addTimeOut("stunningGround", 600);
         // Each asset is loaded once, on first use, into its own field. If the load fails it is
         // tried again next time and an error is logged.
-        if (!gameObject_53) gameObject_53 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
-        if (gameObject_53) mChar.createEffect(gameObject_53, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find stunningGround_ring Effect");
+        if (!stunningGroundRingEffect) stunningGroundRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
+        if (stunningGroundRingEffect) mChar.createEffect(stunningGroundRingEffect, cachedTransform.position, Quaternion.identity); else Debug.LogError("Cannot find stunningGround_ring Effect");
         // Squared distance, so 400 means within 20 units of the camera. Players farther away get
         // no shake.
-        if ((Camera.main.transform.position - transform_0.position).sqrMagnitude < 400) {
+        if ((Camera.main.transform.position - cachedTransform.position).sqrMagnitude < 400) {
             Camera.main.SendMessage("AddCamereShake", 0.3f);
         }
         // do/while(false) only scopes the voice block. No break is used inside it.
@@ -29,17 +29,17 @@ public partial class Penguin {
                     // odds.
                     if (UnityEngine.Random.Range(0, 2) == 0) {
                         do {
-                            if (!audioClip_72) audioClip_72 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
-                            if (audioClip_72) audio.PlayOneShot(
-                                audioClip_72, mChar.isMine ? 1 : 0.75f
+                            if (!stunningGroundVoice1) stunningGroundVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
+                            if (stunningGroundVoice1) audio.PlayOneShot(
+                                stunningGroundVoice1, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find stunningGround1 voice");
                         } while (false);
                     } else {
                         do {
-                            if (!audioClip_73) audioClip_73 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
-                            if (audioClip_73) audio.PlayOneShot(
-                                audioClip_73, mChar.isMine ? 1 : 0.75f
+                            if (!stunningGroundVoice2) stunningGroundVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
+                            if (stunningGroundVoice2) audio.PlayOneShot(
+                                stunningGroundVoice2, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find stunningGround2 voice");
                         } while (false);
@@ -60,7 +60,7 @@ public partial class Penguin {
                 // other team layers. This assumes the caster's layer lies in 9..16; any other
                 // layer would borrow across bits and give a different mask.
                 int mask = 130816 - (1 << gameObject.layer);
-                var targetArray = Damage.FindAreaTarget(transform_0.position, 6f, 4f, mask);
+                var targetArray = Damage.FindAreaTarget(cachedTransform.position, 6f, 4f, mask);
                 foreach (GameObject target in targetArray) {
                     // The same Lv is passed for both level arguments of hit code 172.
                     mChar.hit(172, target, Lv, Lv, 0, Vector3.up);
@@ -75,8 +75,8 @@ public partial class Penguin {
     public virtual void RPC_psalmOfEnergy(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("psalmOfEnergy", 600);
         onSupport();
-        if (!gameObject_54) gameObject_54 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
-        if (gameObject_54) mChar.createEffect(gameObject_54, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
+        if (!psalmOfEnergyRingEffect) psalmOfEnergyRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
+        if (psalmOfEnergyRingEffect) mChar.createEffect(psalmOfEnergyRingEffect, cachedTransform.position, Quaternion.identity); else Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
         if (mChar.isMine) {
             int Lv = Mathf.Clamp(CharacterData.getTypeLv("Panda"), 0, 60);
             if (Lv > mChar.Lv) Lv = Mathf.FloorToInt(0.5f * (Lv + mChar.Lv));
@@ -85,7 +85,7 @@ public partial class Penguin {
                 // Only the caster's own layer, so only allies are found. The caster is skipped in
                 // the loop below.
                 int mask = 1 << gameObject.layer;
-                var targetArray = Damage.FindAreaTarget(transform_0.position, 12f, 4f, mask);
+                var targetArray = Damage.FindAreaTarget(cachedTransform.position, 12f, 4f, mask);
                 int target_cnt = 0;
                 foreach (GameObject target in targetArray) {
                     if (target == gameObject) continue;
@@ -104,26 +104,26 @@ public partial class Penguin {
     /// </summary>
     public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("seaAegis", 600);
-        if (!gameObject_55) gameObject_55 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
+        if (!seaAegisRingEffect) seaAegisRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
         // Unlike the other skills, this effect spawns with the caster's rotation rather than
         // identity.
-        if (gameObject_55) mChar.createEffect(gameObject_55, transform_0.position, transform_0.rotation); else Debug.LogError("Cannot find assassinate_hit Effect");
+        if (seaAegisRingEffect) mChar.createEffect(seaAegisRingEffect, cachedTransform.position, cachedTransform.rotation); else Debug.LogError("Cannot find assassinate_hit Effect");
         do {
             if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
                 if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
                     if (UnityEngine.Random.Range(0, 2) == 0) {
                         do {
-                            if (!audioClip_74) audioClip_74 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
-                            if (audioClip_74) audio.PlayOneShot(
-                                audioClip_74, mChar.isMine ? 1 : 0.75f
+                            if (!seaAegisVoice1) seaAegisVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
+                            if (seaAegisVoice1) audio.PlayOneShot(
+                                seaAegisVoice1, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find seaAegis1 voice");
                         } while (false);
                     } else {
                         do {
-                            if (!audioClip_75) audioClip_75 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
-                            if (audioClip_75) audio.PlayOneShot(
-                                audioClip_75, mChar.isMine ? 1 : 0.75f
+                            if (!seaAegisVoice2) seaAegisVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
+                            if (seaAegisVoice2) audio.PlayOneShot(
+                                seaAegisVoice2, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find seaAegis2 voice");
                         } while (false);
@@ -142,8 +142,8 @@ public partial class Penguin {
     public virtual void RPC_zephyrLore(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("zephyrLore", 600);
         onSupport();
-        if (!gameObject_58) gameObject_58 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
-        if (gameObject_58) mChar.createEffect(gameObject_58, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find zephyrLore_ring Effect");
+        if (!zephyrLoreRingEffect) zephyrLoreRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
+        if (zephyrLoreRingEffect) mChar.createEffect(zephyrLoreRingEffect, cachedTransform.position, Quaternion.identity); else Debug.LogError("Cannot find zephyrLore_ring Effect");
         if (mChar.isMine) {
             int Lv = Mathf.Clamp(CharacterData.getTypeLv("Chameleon"), 0, 60);
             if (Lv > mChar.Lv) Lv = Mathf.FloorToInt(0.5f * (Lv + mChar.Lv));
@@ -165,8 +165,8 @@ public partial class Penguin {
         if (targetObject && tID != 0) {
             CharacterControl tChar = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
             if (tChar) {
-                if (!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
-                if (gameObject_60) mChar.createEffect(gameObject_60, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find replenishment_ring Effect");
+                if (!replenishmentRingEffect) replenishmentRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
+                if (replenishmentRingEffect) mChar.createEffect(replenishmentRingEffect, cachedTransform.position, Quaternion.identity); else Debug.LogError("Cannot find replenishment_ring Effect");
                 if (mChar.isMine) {
                     int Lv = Mathf.Clamp(CharacterData.getTypeLv("Rabbit"), 0, 60);
                     if (Lv > mChar.Lv) Lv = Mathf.FloorToInt(0.5f * (Lv + mChar.Lv));
@@ -182,15 +182,15 @@ public partial class Penguin {
     public virtual void RPC_elementalBound(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("elementalBound", 600);
         onSupport();
-        if (!gameObject_61) gameObject_61 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
-        if (gameObject_61) mChar.createEffect(gameObject_61, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find elementalBound_ring Effect");
+        if (!elementalBoundRingEffect) elementalBoundRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
+        if (elementalBoundRingEffect) mChar.createEffect(elementalBoundRingEffect, cachedTransform.position, Quaternion.identity); else Debug.LogError("Cannot find elementalBound_ring Effect");
         if (mChar.isMine) {
             int Lv = Mathf.Clamp(CharacterData.getTypeLv("Monkey"), 0, 60);
             if (Lv > mChar.Lv) Lv = Mathf.FloorToInt(0.5f * (Lv + mChar.Lv));
             if (Lv > 0) {
                 // Enemy layers only, as in stunningGround, with a 12-unit radius.
                 int mask = 130816 - (1 << gameObject.layer);
-                var targetArray = Damage.FindAreaTarget(transform_0.position, 12f, 4f, mask);
+                var targetArray = Damage.FindAreaTarget(cachedTransform.position, 12f, 4f, mask);
                 foreach (GameObject target in targetArray) {
                     CharacterControl tChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                     // The third status argument is floor(0.2*Lv), e.g. Lv 60 gives 12 and Lv 4
@@ -202,24 +202,24 @@ public partial class Penguin {
     }
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("astralShift", 600);
-        if (!gameObject_63) gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
-        if (gameObject_63) mChar.createEffect(gameObject_63, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find astralShift_ring Effect");
+        if (!astralShiftRingEffect) astralShiftRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
+        if (astralShiftRingEffect) mChar.createEffect(astralShiftRingEffect, cachedTransform.position, Quaternion.identity); else Debug.LogError("Cannot find astralShift_ring Effect");
         do {
             if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
                 if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
                     if (UnityEngine.Random.Range(0, 2) == 0) {
                         do {
-                            if (!audioClip_80) audioClip_80 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
-                            if (audioClip_80) audio.PlayOneShot(
-                                audioClip_80, mChar.isMine ? 1 : 0.75f
+                            if (!astralShiftVoice1) astralShiftVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
+                            if (astralShiftVoice1) audio.PlayOneShot(
+                                astralShiftVoice1, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find astralShift1 voice");
                         } while (false);
                     } else {
                         do {
-                            if (!audioClip_81) audioClip_81 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
-                            if (audioClip_81) audio.PlayOneShot(
-                                audioClip_81, mChar.isMine ? 1 : 0.75f
+                            if (!astralShiftVoice2) astralShiftVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
+                            if (astralShiftVoice2) audio.PlayOneShot(
+                                astralShiftVoice2, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find astralShift2 voice");
                         } while (false);
@@ -241,24 +241,24 @@ public partial class Penguin {
     }
     public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID) {
         mChar.addTimeOut("bloodCarnage", 600);
-        if (!gameObject_64) gameObject_64 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
-        if (gameObject_64) mChar.createEffect(gameObject_64, transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find bloodCarnage_ring Effect");
+        if (!bloodCarnageRingEffect) bloodCarnageRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
+        if (bloodCarnageRingEffect) mChar.createEffect(bloodCarnageRingEffect, cachedTransform.position, Quaternion.identity); else Debug.LogError("Cannot find bloodCarnage_ring Effect");
         do {
             if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
                 if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
                     if (UnityEngine.Random.Range(0, 2) == 0) {
                         do {
-                            if (!audioClip_82) audioClip_82 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
-                            if (audioClip_82) audio.PlayOneShot(
-                                audioClip_82, mChar.isMine ? 1 : 0.75f
+                            if (!bloodCarnageVoice1) bloodCarnageVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
+                            if (bloodCarnageVoice1) audio.PlayOneShot(
+                                bloodCarnageVoice1, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find bloodCarnage1 voice");
                         } while (false);
                     } else {
                         do {
-                            if (!audioClip_83) audioClip_83 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
-                            if (audioClip_83) audio.PlayOneShot(
-                                audioClip_83, mChar.isMine ? 1 : 0.75f
+                            if (!bloodCarnageVoice2) bloodCarnageVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
+                            if (bloodCarnageVoice2) audio.PlayOneShot(
+                                bloodCarnageVoice2, mChar.isMine ? 1 : 0.75f
                             );
                             else Debug.LogError("Cannot find bloodCarnage2 voice");
                         } while (false);
@@ -292,7 +292,7 @@ public partial class Penguin {
         if (mChar.isMine) {
             var eType = emotionArray[0];
             tPos = (Vector3)emotionArray[1];
-            tDir = transform_0.forward;
+            tDir = cachedTransform.forward;
             targetObject = (GameObject)emotionArray[2];
             targetID = 0;
             if (targetObject) {
@@ -304,7 +304,7 @@ public partial class Penguin {
                         if (object.Equals(eType, "emo_sit") || object.Equals(eType, "emo_sleep")) break;
                         // The direction is flattened with vFlat so the emote faces the target
                         // horizontally.
-                        tPos = Math.vFlat(targetObject.transform.position - transform_0.position);
+                        tPos = Math.vFlat(targetObject.transform.position - cachedTransform.position);
                         tDir = tPos.normalized;
                     } while (false);
                 }
@@ -312,8 +312,8 @@ public partial class Penguin {
             // Emotes start only from standby, run or another emote. In any other state the request
             // is dropped, locally and over the network.
             if (mChar.actionState == "standby" || mChar.actionState == "run" || mChar.actionState == "emotion") {
-                StartCoroutine_Auto(RPC_emotion((string)eType, transform_0.position, tDir, targetID));
-                ActionEvent((string)eType, transform_0.position, tDir, targetID);
+                StartCoroutine_Auto(RPC_emotion((string)eType, cachedTransform.position, tDir, targetID));
+                ActionEvent((string)eType, cachedTransform.position, tDir, targetID);
             }
         }
     }
@@ -329,9 +329,9 @@ public partial class Penguin {
             // Remote copies take their current transform as both interpolation endpoints, so they
             // don't slide back to an old network position.
             if (!mChar.isMine) {
-                mChar.nPosition = transform_0.position;
-                mChar.oPosition = transform_0.position;
-                mChar.nDirection = transform_0.forward;
+                mChar.nPosition = cachedTransform.position;
+                mChar.oPosition = cachedTransform.position;
+                mChar.nDirection = cachedTransform.forward;
             }
         }
     }
@@ -431,10 +431,10 @@ public partial class Penguin {
             break;
         }
         if (mChar.isMine && nUseItemCode != 0) {
-            StartCoroutine_Auto(RPC_useItem(transform_0.position, transform_0.forward, nUseItemCode));
+            StartCoroutine_Auto(RPC_useItem(cachedTransform.position, cachedTransform.forward, nUseItemCode));
             // The action runs locally first and is broadcast only when the Photon client is set
             // up, so offline use still plays.
-            if (PhotonClient.IsInitialized()) ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, nUseItemCode);
+            if (PhotonClient.IsInitialized()) ActionEvent("RPC_useItem", cachedTransform.position, cachedTransform.forward, nUseItemCode);
         }
     }
     /// <summary>
@@ -474,10 +474,10 @@ public partial class Penguin {
             int mCode = Stringf.getInteger(mWeapon);
             // The timer keeps running for weapons outside 81..84, so it can be well past 4 seconds
             // when such a weapon is equipped.
-            float_12 += Time.fixedDeltaTime;
+            weaponTimer += Time.fixedDeltaTime;
             if (mCode >= 81 && mCode < 85) {
-                if (float_12 > 4) {
-                    float_12 = 0;
+                if (weaponTimer > 4) {
+                    weaponTimer = 0;
                     mChar.RPC_AddEffectDamage(1500 + mCode, 39, 0, 0, Vector3.zero, mChar.ActorNr);
                 }
             }
@@ -494,19 +494,19 @@ public partial class Penguin {
             if (mChar.trinket == "none") return;
             // The timer only advances while alive, equipped and in Normal state, so time dead or
             // between rounds doesn't count.
-            float_13 += Time.fixedDeltaTime;
+            trinketTimer += Time.fixedDeltaTime;
             var tempVar = mChar.trinket;
             do {
                 if (tempVar == "t_all68") {
-                    if (float_13 > 13) {
+                    if (trinketTimer > 13) {
                         mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, mChar.ActorNr);
-                        float_13 = 0;
+                        trinketTimer = 0;
                     }
                     break;
                 } else if (tempVar == "t_all69") {
-                    if (float_13 > 13) {
+                    if (trinketTimer > 13) {
                         mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, mChar.ActorNr);
-                        float_13 = 0;
+                        trinketTimer = 0;
                     }
                     break;
                 }
@@ -521,12 +521,12 @@ public partial class Penguin {
             if (Game.mGameState != eGameState.Normal) return;
             if (mChar.hp <= 0) return;
             if (mChar.boot == "none") return;
-            float_14 += Time.fixedDeltaTime;
+            bootTimer += Time.fixedDeltaTime;
             var tempVar = mChar.boot;
             if (tempVar == "b_all66") {
-                if (float_14 > 13) {
+                if (bootTimer > 13) {
                     mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, mChar.ActorNr);
-                    float_14 = 0f;
+                    bootTimer = 0f;
                 }
             }
         }

@@ -92,10 +92,10 @@ public partial class Penguin : MonoBehaviour
                 }
                 // State 0 shows the comet effect on every client at once, and the area damage
                 // follows 0.6 s later in state 2.
-                if (!(bool)self.gameObject_45)
-                    self.gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/giantComet");
-                if ((bool)self.gameObject_45)
-                    GameObject.Instantiate(self.gameObject_45, this.mPos, Quaternion.LookRotation(this.tDir));
+                if (!(bool)self.giantCometEffect)
+                    self.giantCometEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/giantComet");
+                if ((bool)self.giantCometEffect)
+                    GameObject.Instantiate(self.giantCometEffect, this.mPos, Quaternion.LookRotation(this.tDir));
                 else
                     Debug.LogError("Cannot find giantComet Effect");
                 return this.Yield(2, new WaitForSeconds(0.6f));
@@ -170,32 +170,32 @@ public partial class Penguin : MonoBehaviour
                 }
                 // State 0 spawns the ring effect and voice at once. The chill is applied 0.1 s
                 // later, and only by the owner.
-                if (!(bool)self.gameObject_46)
-                    self.gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/frostSpike_ring", typeof(GameObject));
-                if ((bool)self.gameObject_46)
-                    GameObject.Instantiate(self.gameObject_46, this.mPos, Quaternion.identity);
+                if (!(bool)self.frostSpikeRingEffect)
+                    self.frostSpikeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/frostSpike_ring", typeof(GameObject));
+                if ((bool)self.frostSpikeRingEffect)
+                    GameObject.Instantiate(self.frostSpikeRingEffect, this.mPos, Quaternion.identity);
                 else
                     Debug.LogError("Cannot find frostSpike_ring Effect");
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                     if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
-                        if (!(Time.time <= self.float_11))
+                        if (!(Time.time <= self.frostSpikeVoiceTime))
                         {
-                            self.float_11 = Time.time + 12f;
+                            self.frostSpikeVoiceTime = Time.time + 12f;
                             if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!(bool)self.audioClip_62)
-                                    self.audioClip_62 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frostSpike1", typeof(AudioClip));
-                                if ((bool)self.audioClip_62)
-                                    self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_62, !self.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)self.frostSpikeVoice1)
+                                    self.frostSpikeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frostSpike1", typeof(AudioClip));
+                                if ((bool)self.frostSpikeVoice1)
+                                    self.GetComponent<AudioSource>().PlayOneShot(self.frostSpikeVoice1, !self.mChar.isMine ? 0.75f : 1f);
                                 else
                                     Debug.LogError("Cannot find frostSpike1 voice");
                             }
                             else
                             {
-                                if (!(bool)self.audioClip_63)
-                                    self.audioClip_63 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frostSpike2", typeof(AudioClip));
-                                if ((bool)self.audioClip_63)
-                                    self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_63, !self.mChar.isMine ? 0.75f : 1f);
+                                if (!(bool)self.frostSpikeVoice2)
+                                    self.frostSpikeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frostSpike2", typeof(AudioClip));
+                                if ((bool)self.frostSpikeVoice2)
+                                    self.GetComponent<AudioSource>().PlayOneShot(self.frostSpikeVoice2, !self.mChar.isMine ? 0.75f : 1f);
                                 else
                                     Debug.LogError("Cannot find frostSpike2 voice");
                             }
@@ -264,7 +264,7 @@ public partial class Penguin : MonoBehaviour
                         {
                             return false;
                         }
-                        UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1f, 1f), self.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(self.castEffect, self.cachedTransform.position + self.cachedTransform.TransformDirection(0f, 1f, 1f), self.cachedTransform.rotation);
                         // The target is looked up by actor number in the shared Photon list, so
                         // tID must be an actor number rather than a view id.
                         object c = PhotonClient.ActorNrList[tID];
@@ -276,10 +276,10 @@ public partial class Penguin : MonoBehaviour
                             targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                             if ((bool)targetControl)
                             {
-                                if (!(bool)self.gameObject_47)
-                                    self.gameObject_47 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/snowBall_cast", typeof(GameObject));
-                                if ((bool)self.gameObject_47)
-                                    targetControl.createEffect(self.gameObject_47, target.transform.position, target.transform.rotation);
+                                if (!(bool)self.snowBallCastEffect)
+                                    self.snowBallCastEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/snowBall_cast", typeof(GameObject));
+                                if ((bool)self.snowBallCastEffect)
+                                    targetControl.createEffect(self.snowBallCastEffect, target.transform.position, target.transform.rotation);
                                 else
                                     Debug.LogError("Cannot find snowBall_cast");
                                 if (self.mChar.isMine)
@@ -305,7 +305,7 @@ public partial class Penguin : MonoBehaviour
                             self.mChar.actionState = "standby";
                             self.mChar.actionTime = Time.time;
                             self.mChar.myCommand = "none";
-                            self.mChar.nPosition = self.transform_0.position;
+                            self.mChar.nPosition = self.cachedTransform.position;
                             this.YieldDefault(1);
                         }
                         return false;
@@ -326,7 +326,7 @@ public partial class Penguin : MonoBehaviour
                 self.GetComponent<Animation>().Rewind();
                 self.PlayAnimation("cast3", 0f);
                 self.GetComponent<Animation>().wrapMode = WrapMode.Once;
-                self.mChar.vMovement = self.transform_0.forward;
+                self.mChar.vMovement = self.cachedTransform.forward;
                 // The caster is rooted in place for the cast. Facing is stored as vMovement so the
                 // character keeps its orientation.
                 self.mChar.moveSpeed = 0f;
@@ -337,19 +337,19 @@ public partial class Penguin : MonoBehaviour
                     if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)self.audioClip_64)
-                                self.audioClip_64 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowBall1", typeof(AudioClip));
-                            if ((bool)self.audioClip_64)
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_64, !self.mChar.isMine ? 0.75f : 1f);
+                            if (!(bool)self.snowBallVoice1)
+                                self.snowBallVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowBall1", typeof(AudioClip));
+                            if ((bool)self.snowBallVoice1)
+                                self.GetComponent<AudioSource>().PlayOneShot(self.snowBallVoice1, !self.mChar.isMine ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find snowBall1 voice");
                         }
                         else
                         {
-                            if (!(bool)self.audioClip_65)
-                                self.audioClip_65 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowBall2", typeof(AudioClip));
-                            if ((bool)self.audioClip_65)
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_65, !self.mChar.isMine ? 0.75f : 1f);
+                            if (!(bool)self.snowBallVoice2)
+                                self.snowBallVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowBall2", typeof(AudioClip));
+                            if ((bool)self.snowBallVoice2)
+                                self.GetComponent<AudioSource>().PlayOneShot(self.snowBallVoice2, !self.mChar.isMine ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find snowBall2 voice");
                         }
@@ -408,11 +408,11 @@ public partial class Penguin : MonoBehaviour
                         {
                             return false;
                         }
-                        UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1f, 1f), self.transform_0.rotation);
-                        if (!(bool)self.gameObject_48)
-                            self.gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/cosmicRift_ring", typeof(GameObject));
-                        if ((bool)self.gameObject_48)
-                            self.mChar.createEffect(self.gameObject_48, self.transform_0.position, self.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(self.castEffect, self.cachedTransform.position + self.cachedTransform.TransformDirection(0f, 1f, 1f), self.cachedTransform.rotation);
+                        if (!(bool)self.cosmicRiftRingEffect)
+                            self.cosmicRiftRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/cosmicRift_ring", typeof(GameObject));
+                        if ((bool)self.cosmicRiftRingEffect)
+                            self.mChar.createEffect(self.cosmicRiftRingEffect, self.cachedTransform.position, self.cachedTransform.rotation);
                         else
                             Debug.LogError("Cannot find cosmicRift_ring Effect");
                         return this.Yield(3, new WaitForSeconds(0.2f));
@@ -430,7 +430,7 @@ public partial class Penguin : MonoBehaviour
                             self.mChar.actionState = "standby";
                             self.mChar.actionTime = Time.time;
                             self.mChar.myCommand = "none";
-                            self.mChar.nPosition = self.transform_0.position;
+                            self.mChar.nPosition = self.cachedTransform.position;
                             this.YieldDefault(1);
                         }
                         return false;
@@ -447,25 +447,25 @@ public partial class Penguin : MonoBehaviour
                 self.GetComponent<Animation>().Rewind();
                 self.PlayAnimation("cast3", 0f);
                 self.GetComponent<Animation>().wrapMode = WrapMode.Once;
-                self.mChar.vMovement = self.transform_0.forward;
+                self.mChar.vMovement = self.cachedTransform.forward;
                 self.mChar.moveSpeed = 0f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                     if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)self.audioClip_66)
-                                self.audioClip_66 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicRift1", typeof(AudioClip));
-                            if ((bool)self.audioClip_66)
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_66, !self.mChar.isMine ? 0.75f : 1f);
+                            if (!(bool)self.cosmicRiftVoice1)
+                                self.cosmicRiftVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicRift1", typeof(AudioClip));
+                            if ((bool)self.cosmicRiftVoice1)
+                                self.GetComponent<AudioSource>().PlayOneShot(self.cosmicRiftVoice1, !self.mChar.isMine ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find cosmicRift1 voice");
                         }
                         else
                         {
-                            if (!(bool)self.audioClip_67)
-                                self.audioClip_67 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicRift2", typeof(AudioClip));
-                            if ((bool)self.audioClip_67)
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_67, !self.mChar.isMine ? 0.75f : 1f);
+                            if (!(bool)self.cosmicRiftVoice2)
+                                self.cosmicRiftVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicRift2", typeof(AudioClip));
+                            if ((bool)self.cosmicRiftVoice2)
+                                self.GetComponent<AudioSource>().PlayOneShot(self.cosmicRiftVoice2, !self.mChar.isMine ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find cosmicRift2 voice");
                         }
@@ -531,25 +531,25 @@ public partial class Penguin : MonoBehaviour
                         {
                             return false;
                         }
-                        UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1f, 1f), self.transform_0.rotation);
+                        UnityEngine.Object.Instantiate(self.castEffect, self.cachedTransform.position + self.cachedTransform.TransformDirection(0f, 1f, 1f), self.cachedTransform.rotation);
                         self.PlayAnimation("cosmicFriday", 0f);
                         // The loop mode keeps the channel animation running until the channel
                         // ends, replacing the one-shot cast animation.
                         self.GetComponent<Animation>().wrapMode = WrapMode.Loop;
-                        if (!(bool)self.gameObject_49)
-                            self.gameObject_49 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/cosmicFriday_ring", typeof(GameObject));
-                        if ((bool)self.gameObject_49)
-                            self.mChar.createEffect(self.gameObject_49, self.transform_0.position, self.transform_0.rotation);
+                        if (!(bool)self.cosmicFridayRingEffect)
+                            self.cosmicFridayRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/cosmicFriday_ring", typeof(GameObject));
+                        if ((bool)self.cosmicFridayRingEffect)
+                            self.mChar.createEffect(self.cosmicFridayRingEffect, self.cachedTransform.position, self.cachedTransform.rotation);
                         else
                             Debug.LogError("Cannot find cosmicFriday_ring Effect");
                         // Cleared first so the teardown check later sees null when the effect
                         // asset failed to load.
                         this.fieldEffect = null;
-                        if (!(bool)self.gameObject_50)
-                            self.gameObject_50 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/cosmicFriday", typeof(GameObject));
-                        if ((bool)self.gameObject_50)
+                        if (!(bool)self.cosmicFridayEffect)
+                            self.cosmicFridayEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/cosmicFriday", typeof(GameObject));
+                        if ((bool)self.cosmicFridayEffect)
                         {
-                            this.fieldEffect = (GameObject)UnityEngine.Object.Instantiate(self.gameObject_50, self.transform_0.position, self.transform_0.rotation);
+                            this.fieldEffect = (GameObject)UnityEngine.Object.Instantiate(self.cosmicFridayEffect, self.cachedTransform.position, self.cachedTransform.rotation);
                             if ((bool)this.fieldEffect)
                                 this.fieldEffect.SendMessage("InitCosmicFriday", self.mChar.ActorNr);
                         }
@@ -573,25 +573,25 @@ public partial class Penguin : MonoBehaviour
                 self.GetComponent<Animation>().Rewind();
                 self.PlayAnimation("cast3", 0f);
                 self.GetComponent<Animation>().wrapMode = WrapMode.Once;
-                self.mChar.vMovement = self.transform_0.forward;
+                self.mChar.vMovement = self.cachedTransform.forward;
                 self.mChar.moveSpeed = 0f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                     if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)self.audioClip_68)
-                                self.audioClip_68 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicFriday1", typeof(AudioClip));
-                            if ((bool)self.audioClip_68)
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_68, !self.mChar.isMine ? 0.75f : 1f);
+                            if (!(bool)self.cosmicFridayVoice1)
+                                self.cosmicFridayVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicFriday1", typeof(AudioClip));
+                            if ((bool)self.cosmicFridayVoice1)
+                                self.GetComponent<AudioSource>().PlayOneShot(self.cosmicFridayVoice1, !self.mChar.isMine ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find cosmicFriday1 voice");
                         }
                         else
                         {
-                            if (!(bool)self.audioClip_69)
-                                self.audioClip_69 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicFriday2", typeof(AudioClip));
-                            if ((bool)self.audioClip_69)
-                                self.GetComponent<AudioSource>().PlayOneShot(self.audioClip_69, !self.mChar.isMine ? 0.75f : 1f);
+                            if (!(bool)self.cosmicFridayVoice2)
+                                self.cosmicFridayVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cosmicFriday2", typeof(AudioClip));
+                            if ((bool)self.cosmicFridayVoice2)
+                                self.GetComponent<AudioSource>().PlayOneShot(self.cosmicFridayVoice2, !self.mChar.isMine ? 0.75f : 1f);
                             else
                                 Debug.LogError("Cannot find cosmicFriday2 voice");
                         }
@@ -605,9 +605,9 @@ public partial class Penguin : MonoBehaviour
                     if (self.mChar.isMine)
                         if (!Chat.ChatActive && (Input.GetAxisRaw("Vertical") != 0f || Input.GetAxisRaw("Horizontal") != 0f) || self.mChar.mp < 25)
                         {
-                            self.RPC_cosmicFriday_cancel(self.transform_0.position, self.transform_0.forward, 0);
+                            self.RPC_cosmicFriday_cancel(self.cachedTransform.position, self.cachedTransform.forward, 0);
                             if (PhotonClient.IsInitialized())
-                                self.ActionEvent("RPC_cosmicFriday_cancel", self.transform_0.position, self.transform_0.forward, 0);
+                                self.ActionEvent("RPC_cosmicFriday_cancel", self.cachedTransform.position, self.cachedTransform.forward, 0);
                         }
                         else if (!(this.nextTickTime > Time.time))
                         {
@@ -621,7 +621,7 @@ public partial class Penguin : MonoBehaviour
                             // layer, so the field's status goes to the caster's side rather than
                             // to foes.
                             this.layerMask = 1 << self.gameObject.layer;
-                            this.targets = Damage.FindAreaTarget(self.transform_0.position, 3f, 3f, this.layerMask);
+                            this.targets = Damage.FindAreaTarget(self.cachedTransform.position, 3f, 3f, this.layerMask);
                             this.enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(this.targets);
                             while (this.enumerator.MoveNext())
                             {
@@ -650,7 +650,7 @@ public partial class Penguin : MonoBehaviour
                     self.mChar.actionState = "standby";
                     self.mChar.actionTime = Time.time;
                     self.mChar.myCommand = "none";
-                    self.mChar.nPosition = self.transform_0.position;
+                    self.mChar.nPosition = self.cachedTransform.position;
                     this.YieldDefault(1);
                 }
                 return false;

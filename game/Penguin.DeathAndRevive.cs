@@ -38,26 +38,26 @@ public partial class Penguin : MonoBehaviour
                     {
                         // The clip is loaded once on first use and cached in the field; a failed
                         // load is retried on the next call.
-                        if (audioClip_90 == null)
-                            audioClip_90 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dead1", typeof(AudioClip));
-                        if (audioClip_90 != null)
-                            audio.PlayOneShot(audioClip_90, !mChar.isMine ? 0.75f : 1);
+                        if (deadVoice1 == null)
+                            deadVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dead1", typeof(AudioClip));
+                        if (deadVoice1 != null)
+                            audio.PlayOneShot(deadVoice1, !mChar.isMine ? 0.75f : 1);
                         else
                             Debug.LogError("Cannot find dead1 voice");
                     }
                     else
                     {
-                        if (audioClip_91 == null)
-                            audioClip_91 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dead2", typeof(AudioClip));
-                        if (audioClip_91 != null)
-                            audio.PlayOneShot(audioClip_91, !mChar.isMine ? 0.75f : 1);
+                        if (deadVoice2 == null)
+                            deadVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/dead2", typeof(AudioClip));
+                        if (deadVoice2 != null)
+                            audio.PlayOneShot(deadVoice2, !mChar.isMine ? 0.75f : 1);
                         else
                             Debug.LogError("Cannot find dead2 voice");
                     }
                 }
             }
             if (deadEffect)
-                Instantiate(deadEffect, transform_0.position, transform_0.rotation);
+                Instantiate(deadEffect, cachedTransform.position, cachedTransform.rotation);
             yield return new WaitForSeconds(3);
             // A revive during the 3 second wait changes actionState, which cancels the body
             // removal and the camera message.
@@ -92,10 +92,10 @@ public partial class Penguin : MonoBehaviour
         {
             if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
             {
-                if (audioClip_92 == null)
-                    audioClip_92 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/revive", typeof(AudioClip));
-                if (audioClip_92 != null)
-                    audio.PlayOneShot(audioClip_92, !mChar.isMine ? 0.75f : 1);
+                if (reviveVoice == null)
+                    reviveVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/revive", typeof(AudioClip));
+                if (reviveVoice != null)
+                    audio.PlayOneShot(reviveVoice, !mChar.isMine ? 0.75f : 1);
                 else
                     Debug.LogError("Cannot find revive voice");
             }

@@ -31,27 +31,27 @@ public partial class Penguin : MonoBehaviour
         // casting voice
         if ((PlayerPrefs.GetInt("pvoice", 1) != 0) && (mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == mChar.mOriginalLayer - 7))))
         {
-            // float_5 is the time until which manaBurn's own voice lines are suppressed.
-            if (Time.time > float_5)
+            // manaBurnVoiceTime is the time until which manaBurn's own voice lines are suppressed.
+            if (Time.time > manaBurnVoiceTime)
             {
-                float_5 = Time.time + 3f;
+                manaBurnVoiceTime = Time.time + 3f;
                 if (mChar.hasSkill(432))
                 {
                     if (Random.Range(0, 2) == 0)
                     {
-                        if (audioClip_24 == null)
-                            audioClip_24 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaSurge1", typeof(AudioClip));
-                        if (audioClip_24)
-                            audio.PlayOneShot(audioClip_24, mChar.isMine ? 1f : 0.75f);
+                        if (manaSurgeVoice1 == null)
+                            manaSurgeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaSurge1", typeof(AudioClip));
+                        if (manaSurgeVoice1)
+                            audio.PlayOneShot(manaSurgeVoice1, mChar.isMine ? 1f : 0.75f);
                         else
                             Debug.LogError("Cannot find manaSurge1 voice");
                         }
                     else
                     {
-                        if (audioClip_25 == null)
-                            audioClip_25 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaSurge2", typeof(AudioClip));
-                        if (audioClip_25)
-                            audio.PlayOneShot(audioClip_25, mChar.isMine ? 1f : 0.75f);
+                        if (manaSurgeVoice2 == null)
+                            manaSurgeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaSurge2", typeof(AudioClip));
+                        if (manaSurgeVoice2)
+                            audio.PlayOneShot(manaSurgeVoice2, mChar.isMine ? 1f : 0.75f);
                         else
                             Debug.LogError("Cannot find manaSurge2 voice");
                     }
@@ -60,19 +60,19 @@ public partial class Penguin : MonoBehaviour
                 {                        
                     if (Random.Range(0, 2) == 0)
                     {
-                        if (audioClip_22 == null)
-                            audioClip_22 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaBurn1", typeof(AudioClip));
-                        if (audioClip_22)
-                            audio.PlayOneShot(audioClip_22, mChar.isMine ? 1f : 0.75f);
+                        if (manaBurnVoice1 == null)
+                            manaBurnVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaBurn1", typeof(AudioClip));
+                        if (manaBurnVoice1)
+                            audio.PlayOneShot(manaBurnVoice1, mChar.isMine ? 1f : 0.75f);
                         else
                             Debug.LogError("Cannot find manaBurn1 voice");
                         }
                     else
                     {
-                        if (audioClip_23 == null)
-                            audioClip_23 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaBurn2", typeof(AudioClip));
-                        if (audioClip_23)
-                            audio.PlayOneShot(audioClip_23, mChar.isMine ? 1f : 0.75f);
+                        if (manaBurnVoice2 == null)
+                            manaBurnVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaBurn2", typeof(AudioClip));
+                        if (manaBurnVoice2)
+                            audio.PlayOneShot(manaBurnVoice2, mChar.isMine ? 1f : 0.75f);
                         else
                             Debug.LogError("Cannot find manaBurn2 voice");
                     }
@@ -182,10 +182,10 @@ public partial class Penguin : MonoBehaviour
                 if (mChar.hasSkill(432))
                 {
                     // manaSurge effect
-                    if (gameObject_11 == null)
-                        gameObject_11 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/manaSurge", typeof(GameObject));
-                    if (gameObject_11)
-                        tChar.createEffect(gameObject_11, tPrefab.transform.position, tPrefab.transform.rotation);
+                    if (manaSurgeEffect == null)
+                        manaSurgeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/manaSurge", typeof(GameObject));
+                    if (manaSurgeEffect)
+                        tChar.createEffect(manaSurgeEffect, tPrefab.transform.position, tPrefab.transform.rotation);
                     else
                         Debug.LogError("Cannot find manaSurge Effect");
                 }
@@ -247,24 +247,24 @@ public partial class Penguin : MonoBehaviour
         {
             // The main voice lines are limited to one every 12 s (3 s for manaBurn). Casts that
             // fall inside that window play the multiCast line instead.
-            if (Time.time > float_6)
+            if (Time.time > fallingStarVoiceTime)
             {
-                float_6 = Time.time + 12f;
+                fallingStarVoiceTime = Time.time + 12f;
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (audioClip_26 == null)
-                        audioClip_26 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/fallingStar1", typeof(AudioClip));
-                    if (audioClip_26)
-                        audio.PlayOneShot(audioClip_26, mChar.isMine ? 1f : 0.75f);
+                    if (fallingStarVoice1 == null)
+                        fallingStarVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/fallingStar1", typeof(AudioClip));
+                    if (fallingStarVoice1)
+                        audio.PlayOneShot(fallingStarVoice1, mChar.isMine ? 1f : 0.75f);
                     else
                         Debug.LogError("Cannot find fallingStar1 voice");
                     }
                 else
                 {
-                    if (audioClip_27 == null)
-                        audioClip_27 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/fallingStar2", typeof(AudioClip));
-                    if (audioClip_27)
-                        audio.PlayOneShot(audioClip_27, mChar.isMine ? 1f : 0.75f);
+                    if (fallingStarVoice2 == null)
+                        fallingStarVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/fallingStar2", typeof(AudioClip));
+                    if (fallingStarVoice2)
+                        audio.PlayOneShot(fallingStarVoice2, mChar.isMine ? 1f : 0.75f);
                     else
                         Debug.LogError("Cannot find fallingStar2 voice");
                 }
@@ -283,8 +283,8 @@ public partial class Penguin : MonoBehaviour
         // multiCast ability
         if ((mChar.isMine) && (mChar.hasSkill(431)) && (!mChar.hasStatus("multiCast")) && (Random.Range(0, 100) < mChar.lckAdjust(12)))
         {
-            if (gameObject_3)
-                mChar.createEffect(gameObject_3, transform.position, transform.rotation);
+            if (multiCastEffect)
+                mChar.createEffect(multiCastEffect, transform.position, transform.rotation);
             mChar.RPC_AddStatus("multiCast", 1, 3, 0, mChar.ActorNr);
         }
 

@@ -13,8 +13,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						// Stage 0: load the ring prefab once and cache it on the owner, so later
 						// casts skip Resources.Load; a missing asset only logs an error and the
 						// sequence still runs.
-						if (!zca.gameObject_19) zca.gameObject_19 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora_ring", typeof(UnityEngine.GameObject));
-						if (zca.gameObject_19) UnityEngine.Object.Instantiate(zca.gameObject_19, zby, UnityEngine.Quaternion.identity);
+						if (!zca.meteoraRingEffect) zca.meteoraRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora_ring", typeof(UnityEngine.GameObject));
+						if (zca.meteoraRingEffect) UnityEngine.Object.Instantiate(zca.meteoraRingEffect, zby, UnityEngine.Quaternion.identity);
 						else UnityEngine.Debug.LogError("Cannot find meteora_ring Effect");
 						// The intellect bonus is read before the status is removed; reversing
 						// these two lines would always read zero. Only the owning client removes
@@ -27,10 +27,10 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 					}
 					case 2:
 					{
-						if (!zca.gameObject_18) zca.gameObject_18 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora", typeof(UnityEngine.GameObject));
-						if (zca.gameObject_18)
+						if (!zca.meteoraEffectRef) zca.meteoraEffectRef = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora", typeof(UnityEngine.GameObject));
+						if (zca.meteoraEffectRef)
 						{
-							zbr = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(zca.gameObject_18, zby, UnityEngine.Quaternion.identity);
+							zbr = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(zca.meteoraEffectRef, zby, UnityEngine.Quaternion.identity);
 							// The level 2 meteor is drawn 25% larger; other levels keep the prefab
 							// scale.
 							if (zbz == 2) zbr.transform.localScale = UnityEngine.Vector3.one * 1.25f;
@@ -45,8 +45,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						UnityEngine.Camera.main.SendMessage("AddCamereShake", 1);
 						zbs = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
 						zbs.AddColorRamp("whiteRamp", "none", 10f, new UnityEngine.Vector4(0f, 0.6f, 0.5f, 0.5f));
-						if (!zca.gameObject_20) zca.gameObject_20 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora_hit", typeof(UnityEngine.GameObject));
-						if (zca.gameObject_20) UnityEngine.Object.Instantiate(zca.gameObject_20, zby, UnityEngine.Quaternion.identity);
+						if (!zca.meteoraHitEffect) zca.meteoraHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora_hit", typeof(UnityEngine.GameObject));
+						if (zca.meteoraHitEffect) UnityEngine.Object.Instantiate(zca.meteoraHitEffect, zby, UnityEngine.Quaternion.identity);
 						else UnityEngine.Debug.LogError("Cannot find meteora_hit Effect");
 						// Damage lands 0.4s after the impact flash, with a second, stronger shake.
 						return Yield(4, new UnityEngine.WaitForSeconds(0.4f));
@@ -209,7 +209,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						owner.animation.Rewind();
 						owner.PlayAnimation("cast3", 0f);
 						owner.animation.wrapMode = UnityEngine.WrapMode.Once;
-						owner.mChar.vMovement = owner.transform_0.forward;
+						owner.mChar.vMovement = owner.cachedTransform.forward;
 						// Zero move speed pins the hero in place for the whole cast.
 						owner.mChar.moveSpeed = 0f;
 						// Voices play only when the pvoice preference is on (default on), and only
@@ -220,23 +220,23 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 							{
 								// A 12 second cooldown per hero. Within that window the multiCast
 								// line plays instead of a fresh skill voice.
-								if (!(UnityEngine.Time.time <= owner.float_8))
+								if (!(UnityEngine.Time.time <= owner.frozenBlastVoiceTime))
 								{
-									owner.float_8 = UnityEngine.Time.time + 12f;
+									owner.frozenBlastVoiceTime = UnityEngine.Time.time + 12f;
 									// With skill 403 the frozenBreak lines replace the frozenBlast
 									// lines. Each branch picks one of two clips at random.
 									if (owner.mChar.hasSkill(403))
 									{
 										if (UnityEngine.Random.Range(0, 2) == 0)
 										{
-											if (!owner.audioClip_37)
+											if (!owner.frozenBreakVoice1)
 											{
-												owner.audioClip_37 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBreak1", typeof(UnityEngine.AudioClip));
+												owner.frozenBreakVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBreak1", typeof(UnityEngine.AudioClip));
 											}
-											if (owner.audioClip_37)
+											if (owner.frozenBreakVoice1)
 											{
 												// Other players' voices play at 75% volume.
-												owner.audio.PlayOneShot(owner.audioClip_37, (!owner.mChar.isMine) ? 0.75f : 1f);
+												owner.audio.PlayOneShot(owner.frozenBreakVoice1, (!owner.mChar.isMine) ? 0.75f : 1f);
 											}
 											else
 											{
@@ -245,13 +245,13 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 										}
 										else
 										{
-											if (!owner.audioClip_38)
+											if (!owner.frozenBreakVoice2)
 											{
-												owner.audioClip_38 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBreak2", typeof(UnityEngine.AudioClip));
+												owner.frozenBreakVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBreak2", typeof(UnityEngine.AudioClip));
 											}
-											if (owner.audioClip_38)
+											if (owner.frozenBreakVoice2)
 											{
-												owner.audio.PlayOneShot(owner.audioClip_38, (!owner.mChar.isMine) ? 0.75f : 1f);
+												owner.audio.PlayOneShot(owner.frozenBreakVoice2, (!owner.mChar.isMine) ? 0.75f : 1f);
 											}
 											else
 											{
@@ -261,13 +261,13 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 									}
 									else if (UnityEngine.Random.Range(0, 2) == 0)
 									{
-										if (!owner.audioClip_35)
+										if (!owner.frozenBlastVoice1)
 										{
-											owner.audioClip_35 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBlast1", typeof(UnityEngine.AudioClip));
+											owner.frozenBlastVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBlast1", typeof(UnityEngine.AudioClip));
 										}
-										if (owner.audioClip_35)
+										if (owner.frozenBlastVoice1)
 										{
-											owner.audio.PlayOneShot(owner.audioClip_35, (!owner.mChar.isMine) ? 0.75f : 1f);
+											owner.audio.PlayOneShot(owner.frozenBlastVoice1, (!owner.mChar.isMine) ? 0.75f : 1f);
 										}
 										else
 										{
@@ -276,13 +276,13 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 									}
 									else
 									{
-										if (!owner.audioClip_36)
+										if (!owner.frozenBlastVoice2)
 										{
-											owner.audioClip_36 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBlast2", typeof(UnityEngine.AudioClip));
+											owner.frozenBlastVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/frozenBlast2", typeof(UnityEngine.AudioClip));
 										}
-										if (owner.audioClip_36)
+										if (owner.frozenBlastVoice2)
 										{
-											owner.audio.PlayOneShot(owner.audioClip_36, (!owner.mChar.isMine) ? 0.75f : 1f);
+											owner.audio.PlayOneShot(owner.frozenBlastVoice2, (!owner.mChar.isMine) ? 0.75f : 1f);
 										}
 										else
 										{
@@ -318,7 +318,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						{
 							return false;
 						}
-						UnityEngine.Object.Instantiate(owner.castEffect, owner.transform_0.position + owner.transform_0.TransformDirection(0f, 1f, 1f), owner.transform_0.rotation);
+						UnityEngine.Object.Instantiate(owner.castEffect, owner.cachedTransform.position + owner.cachedTransform.TransformDirection(0f, 1f, 1f), owner.cachedTransform.rotation);
 						// A targetId of 0 means there is no target, so nothing fires and the
 						// multiCast check below also fails, because target stays unset.
 						if (owner.mChar.isMine && targetId != 0)
@@ -332,8 +332,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 							{
 								// The fire effect runs locally and is relayed to peers with the
 								// level added to the event name. The relay is skipped offline.
-								owner.StartCoroutine_Auto(owner.RPC_frozenBlast_fire(target.transform.position, owner.transform_0.forward, targetId, skillLevel));
-								if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_frozenBlast_fire" + skillLevel, target.transform.position, owner.transform_0.forward, targetId);
+								owner.StartCoroutine_Auto(owner.RPC_frozenBlast_fire(target.transform.position, owner.cachedTransform.forward, targetId, skillLevel));
+								if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_frozenBlast_fire" + skillLevel, target.transform.position, owner.cachedTransform.forward, targetId);
 							}
 						}
 						return Yield(3, new UnityEngine.WaitForSeconds(0.1f));
@@ -350,10 +350,10 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						if (owner.mChar.isMine && target && owner.mChar.getStatusLv("multiCast") > 0)
 						{
 							if (owner.mChar.reduceStatusLv("multiCast", 1) == 0) owner.mChar.RPC_RemoveStatus("multiCast");
-							owner.RPC_frozenBlast_multiCast(owner.transform_0.position, Math.vFlat(target.transform.position - owner.transform_0.position), targetId, skillLevel);
+							owner.RPC_frozenBlast_multiCast(owner.cachedTransform.position, Math.vFlat(target.transform.position - owner.cachedTransform.position), targetId, skillLevel);
 							if (PhotonClient.IsInitialized())
 							{
-								owner.ActionEvent("RPC_frozenBlast_cast" + skillLevel, owner.transform_0.position, Math.vFlat(target.transform.position - owner.transform_0.position), targetId);
+								owner.ActionEvent("RPC_frozenBlast_cast" + skillLevel, owner.cachedTransform.position, Math.vFlat(target.transform.position - owner.cachedTransform.position), targetId);
 							}
 							return false;
 						}
@@ -370,7 +370,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 							owner.mChar.myCommand = "none";
 							// nPosition is synced to where the hero ended, which keeps network
 							// interpolation from pulling it back.
-							owner.mChar.nPosition = owner.transform_0.position;
+							owner.mChar.nPosition = owner.cachedTransform.position;
 							YieldDefault(1);
 						}
 						return false;
@@ -470,10 +470,10 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						}
 						else
 						{
-							if (!owner.gameObject_21) owner.gameObject_21 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/frozenBlast", typeof(UnityEngine.GameObject));
-							if (owner.gameObject_21)
+							if (!owner.frozenBlastEffect) owner.frozenBlastEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/frozenBlast", typeof(UnityEngine.GameObject));
+							if (owner.frozenBlastEffect)
 							{
-								blastEffect = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(owner.gameObject_21, position, UnityEngine.Quaternion.identity);
+								blastEffect = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(owner.frozenBlastEffect, position, UnityEngine.Quaternion.identity);
 								if (blastEffect) blastEffect.transform.localScale = UnityEngine.Vector3.one * (skillLevel * 0.4f + 0.2f);
 							}
 							else UnityEngine.Debug.LogError("Cannot find frozenBlast Effect");
@@ -532,8 +532,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 							if (frozenBreak)
 							{
 								UnityEngine.Camera.main.SendMessage("newGameMessage", "Frozen Break!");
-								if (!owner.audioClip_39) owner.audioClip_39 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Sounds/iceBreak", typeof(UnityEngine.AudioClip));
-								if (owner.audioClip_39) owner.audio.PlayOneShot(owner.audioClip_39);
+								if (!owner.iceBreakSFX) owner.iceBreakSFX = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Sounds/iceBreak", typeof(UnityEngine.AudioClip));
+								if (owner.iceBreakSFX) owner.audio.PlayOneShot(owner.iceBreakSFX);
 								else UnityEngine.Debug.LogError("Missing iceBreak_fx");
 								cameraEffect = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
 								cameraEffect.AddColorRamp("whiteRamp", "burstMask", 1f, new UnityEngine.Vector4(0f, 0f, 0.1f, 0.1f));
@@ -620,28 +620,28 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						owner.animation.Rewind();
 						owner.PlayAnimation("cast3", 0f);
 						owner.animation.wrapMode = UnityEngine.WrapMode.Once;
-						owner.mChar.vMovement = owner.transform_0.forward;
+						owner.mChar.vMovement = owner.cachedTransform.forward;
 						owner.mChar.moveSpeed = 0f;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
 							if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
 							{
-								// Uses its own 12s voice cooldown (float_9), separate from frozen
+								// Uses its own 12s voice cooldown (arcticWindVoiceTime), separate from frozen
 								// blast.
-								if (!(UnityEngine.Time.time <= owner.float_9))
+								if (!(UnityEngine.Time.time <= owner.arcticWindVoiceTime))
 								{
-									owner.float_9 = UnityEngine.Time.time + 12f;
+									owner.arcticWindVoiceTime = UnityEngine.Time.time + 12f;
 									if (owner.mChar.hasSkill(413))
 									{
 										if (UnityEngine.Random.Range(0, 2) == 0)
 										{
-											if (!owner.audioClip_42)
+											if (!owner.deadlyFrostVoice1)
 											{
-												owner.audioClip_42 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/deadlyFrost1", typeof(UnityEngine.AudioClip));
+												owner.deadlyFrostVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/deadlyFrost1", typeof(UnityEngine.AudioClip));
 											}
-											if (owner.audioClip_42)
+											if (owner.deadlyFrostVoice1)
 											{
-												owner.audio.PlayOneShot(owner.audioClip_42, (!owner.mChar.isMine) ? 0.75f : 1f);
+												owner.audio.PlayOneShot(owner.deadlyFrostVoice1, (!owner.mChar.isMine) ? 0.75f : 1f);
 											}
 											else
 											{
@@ -650,13 +650,13 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 										}
 										else
 										{
-											if (!owner.audioClip_43)
+											if (!owner.deadlyFrostVoice2)
 											{
-												owner.audioClip_43 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/deadlyFrost2", typeof(UnityEngine.AudioClip));
+												owner.deadlyFrostVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/deadlyFrost2", typeof(UnityEngine.AudioClip));
 											}
-											if (owner.audioClip_43)
+											if (owner.deadlyFrostVoice2)
 											{
-												owner.audio.PlayOneShot(owner.audioClip_43, (!owner.mChar.isMine) ? 0.75f : 1f);
+												owner.audio.PlayOneShot(owner.deadlyFrostVoice2, (!owner.mChar.isMine) ? 0.75f : 1f);
 											}
 											else
 											{
@@ -666,13 +666,13 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 									}
 									else if (UnityEngine.Random.Range(0, 2) == 0)
 									{
-										if (!owner.audioClip_40)
+										if (!owner.arcticWindVoice1)
 										{
-											owner.audioClip_40 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticWind1", typeof(UnityEngine.AudioClip));
+											owner.arcticWindVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticWind1", typeof(UnityEngine.AudioClip));
 										}
-										if (owner.audioClip_40)
+										if (owner.arcticWindVoice1)
 										{
-											owner.audio.PlayOneShot(owner.audioClip_40, (!owner.mChar.isMine) ? 0.75f : 1f);
+											owner.audio.PlayOneShot(owner.arcticWindVoice1, (!owner.mChar.isMine) ? 0.75f : 1f);
 										}
 										else
 										{
@@ -681,13 +681,13 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 									}
 									else
 									{
-										if (!owner.audioClip_41)
+										if (!owner.arcticWindVoice2)
 										{
-											owner.audioClip_41 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticWind2", typeof(UnityEngine.AudioClip));
+											owner.arcticWindVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/arcticWind2", typeof(UnityEngine.AudioClip));
 										}
-										if (owner.audioClip_41)
+										if (owner.arcticWindVoice2)
 										{
-											owner.audio.PlayOneShot(owner.audioClip_41, (!owner.mChar.isMine) ? 0.75f : 1f);
+											owner.audio.PlayOneShot(owner.arcticWindVoice2, (!owner.mChar.isMine) ? 0.75f : 1f);
 										}
 										else
 										{
@@ -720,13 +720,13 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						{
 							return false;
 						}
-						UnityEngine.Object.Instantiate(owner.castEffect, owner.transform_0.position + owner.transform_0.TransformDirection(0f, 1f, 1f), owner.transform_0.rotation);
+						UnityEngine.Object.Instantiate(owner.castEffect, owner.cachedTransform.position + owner.cachedTransform.TransformDirection(0f, 1f, 1f), owner.cachedTransform.rotation);
 						if (owner.mChar.isMine)
 						{
 							// No target lookup here: the wind fires along the hero's facing from
 							// the cast position even when targetId is 0.
-							owner.StartCoroutine_Auto(owner.RPC_arcticWind_fire(position, owner.transform_0.forward, targetId, skillLevel));
-							if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_arcticWind_fire" + skillLevel, position, owner.transform_0.forward, targetId);
+							owner.StartCoroutine_Auto(owner.RPC_arcticWind_fire(position, owner.cachedTransform.forward, targetId, skillLevel));
+							if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_arcticWind_fire" + skillLevel, position, owner.cachedTransform.forward, targetId);
 						}
 						return Yield(3, new UnityEngine.WaitForSeconds(0.2f));
 					}
@@ -741,10 +741,10 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 						if (owner.mChar.isMine && owner.mChar.getStatusLv("multiCast") > 0)
 						{
 							if (owner.mChar.reduceStatusLv("multiCast", 1) == 0) owner.mChar.RPC_RemoveStatus("multiCast");
-							owner.RPC_arcticWind_multiCast(owner.transform_0.position, owner.transform_0.forward, targetId, skillLevel);
+							owner.RPC_arcticWind_multiCast(owner.cachedTransform.position, owner.cachedTransform.forward, targetId, skillLevel);
 							if (PhotonClient.IsInitialized())
 							{
-								owner.ActionEvent("RPC_arcticWind_cast" + skillLevel, owner.transform_0.position, owner.transform_0.forward, targetId);
+								owner.ActionEvent("RPC_arcticWind_cast" + skillLevel, owner.cachedTransform.position, owner.cachedTransform.forward, targetId);
 							}
 							return false;
 						}
@@ -757,7 +757,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
 							owner.mChar.actionState = "standby";
 							owner.mChar.actionTime = UnityEngine.Time.time;
 							owner.mChar.myCommand = "none";
-							owner.mChar.nPosition = owner.transform_0.position;
+							owner.mChar.nPosition = owner.cachedTransform.position;
 							YieldDefault(1);
 						}
 						return false;

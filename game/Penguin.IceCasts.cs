@@ -25,18 +25,18 @@ public partial class Penguin : MonoBehaviour {
 
 			bool Begin() {
 				if (zeh.mChar.hasSkill(413)) {
-					if (zeh.gameObject_24 == null) {
-						zeh.gameObject_24 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/deadlyFrost", typeof(GameObject))) as GameObject);
+					if (zeh.deadlyFrostEffect == null) {
+						zeh.deadlyFrostEffect = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/deadlyFrost", typeof(GameObject))) as GameObject);
 					}
-					if (zeh.gameObject_24 != null) {
-						UnityEngine.Object.Instantiate(zeh.gameObject_24, (zee + zeh.transform_0.TransformDirection(0f, 1f, 1.2f)), zeh.transform_0.rotation);
+					if (zeh.deadlyFrostEffect != null) {
+						UnityEngine.Object.Instantiate(zeh.deadlyFrostEffect, (zee + zeh.cachedTransform.TransformDirection(0f, 1f, 1.2f)), zeh.cachedTransform.rotation);
 					}
 				} else {
 					if (zeh.gameObject_23 == null) {
 						zeh.gameObject_23 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/arcticWind", typeof(GameObject))) as GameObject);
 					}
 					if (zeh.gameObject_23 != null) {
-						UnityEngine.Object.Instantiate(zeh.gameObject_23, (zee + zeh.transform_0.TransformDirection(0f, 1f, 1.2f)), zeh.transform_0.rotation);
+						UnityEngine.Object.Instantiate(zeh.gameObject_23, (zee + zeh.cachedTransform.TransformDirection(0f, 1f, 1.2f)), zeh.cachedTransform.rotation);
 					}
 				}
 				// Remote copies stop after the visual effect; only the owning client computes
@@ -118,11 +118,11 @@ public partial class Penguin : MonoBehaviour {
 				// The break sound, banner and screen ramp play once per wave, however many frosted
 				// targets were broken in it.
 				if (zea) {
-					if (zeh.audioClip_39 == null) {
-						zeh.audioClip_39 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Sounds/iceBreak", typeof(AudioClip))) as AudioClip);
+					if (zeh.iceBreakSFX == null) {
+						zeh.iceBreakSFX = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Sounds/iceBreak", typeof(AudioClip))) as AudioClip);
 					}
-					if (zeh.audioClip_39 != null) {
-						((UnityEngine.Component)(zeh)).audio.PlayOneShot(zeh.audioClip_39);
+					if (zeh.iceBreakSFX != null) {
+						((UnityEngine.Component)(zeh)).audio.PlayOneShot(zeh.iceBreakSFX);
 					} else {
 						Debug.LogError("Missing iceBreak_fx");
 					}
@@ -194,26 +194,26 @@ public partial class Penguin : MonoBehaviour {
 				((UnityEngine.Component)(self_)).animation.Rewind();
 				self_.PlayAnimation("cast3", 0f);
 				((UnityEngine.Component)(self_)).animation.wrapMode = UnityEngine.WrapMode.Once;
-				self_.mChar.vMovement = self_.transform_0.forward;
+				self_.mChar.vMovement = self_.cachedTransform.forward;
 				self_.mChar.moveSpeed = 0f;
 				// Voice plays for the owner, or for teammates in game types above 4 whose team
 				// matches the caster's original layer minus 7; remote voices play at 0.75 volume.
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self_.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (self_.mChar.mOriginalLayer - 7))))) {
 					if (UnityEngine.Random.Range(0, 2) == 0) {
-						if (self_.audioClip_44 == null) {
-							self_.audioClip_44 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/iceShield1", typeof(AudioClip))) as AudioClip);
+						if (self_.iceShieldVoice1 == null) {
+							self_.iceShieldVoice1 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/iceShield1", typeof(AudioClip))) as AudioClip);
 						}
-						if (self_.audioClip_44 != null) {
-							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.audioClip_44, (self_.mChar.isMine ? 1f : 0.75f));
+						if (self_.iceShieldVoice1 != null) {
+							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.iceShieldVoice1, (self_.mChar.isMine ? 1f : 0.75f));
 						} else {
 							Debug.LogError("Cannot find iceShield1 voice");
 						}
 					} else {
-						if (self_.audioClip_45 == null) {
-							self_.audioClip_45 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/iceShield2", typeof(AudioClip))) as AudioClip);
+						if (self_.iceShieldVoice2 == null) {
+							self_.iceShieldVoice2 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/iceShield2", typeof(AudioClip))) as AudioClip);
 						}
-						if (self_.audioClip_45 != null) {
-							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.audioClip_45, (self_.mChar.isMine ? 1f : 0.75f));
+						if (self_.iceShieldVoice2 != null) {
+							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.iceShieldVoice2, (self_.mChar.isMine ? 1f : 0.75f));
 						} else {
 							Debug.LogError("Cannot find iceShield2 voice");
 						}
@@ -228,7 +228,7 @@ public partial class Penguin : MonoBehaviour {
 				if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "iceShield") {
 					return false;
 				}
-				UnityEngine.Object.Instantiate(self_.castEffect, (self_.transform_0.position + self_.transform_0.TransformDirection(0f, 1f, 1f)), self_.transform_0.rotation);
+				UnityEngine.Object.Instantiate(self_.castEffect, (self_.cachedTransform.position + self_.cachedTransform.TransformDirection(0f, 1f, 1f)), self_.cachedTransform.rotation);
 				focusIntellect = ((int)(self_.mChar.getStatusValue("focusIntellect")));
 				if (self_.mChar.isMine) {
 					self_.mChar.RPC_RemoveStatus("focusIntellect");
@@ -262,7 +262,7 @@ public partial class Penguin : MonoBehaviour {
 					self_.mChar.actionState = "standby";
 					self_.mChar.actionTime = Time.time;
 					self_.mChar.myCommand = "none";
-					self_.mChar.nPosition = self_.transform_0.position;
+					self_.mChar.nPosition = self_.cachedTransform.position;
 					YieldDefault(1);
 				}
 				return false;
@@ -337,15 +337,15 @@ public partial class Penguin : MonoBehaviour {
 				((UnityEngine.Component)(self_)).animation.Rewind();
 				self_.PlayAnimation("cast3", 0f);
 				((UnityEngine.Component)(self_)).animation.wrapMode = UnityEngine.WrapMode.Once;
-				self_.mChar.vMovement = self_.transform_0.forward;
+				self_.mChar.vMovement = self_.cachedTransform.forward;
 				self_.mChar.moveSpeed = 0f;
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self_.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (self_.mChar.mOriginalLayer - 7))))) {
 					if (UnityEngine.Random.Range(0, 2) == 0) {
-						if (self_.audioClip_46 == null) {
-							self_.audioClip_46 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/iceBlock1", typeof(AudioClip))) as AudioClip);
+						if (self_.iceBlockVoice1 == null) {
+							self_.iceBlockVoice1 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/iceBlock1", typeof(AudioClip))) as AudioClip);
 						}
-						if (self_.audioClip_46 != null) {
-							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.audioClip_46, (self_.mChar.isMine ? 1f : 0.75f));
+						if (self_.iceBlockVoice1 != null) {
+							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.iceBlockVoice1, (self_.mChar.isMine ? 1f : 0.75f));
 						} else {
 							Debug.LogError("Cannot find iceBlock1 voice");
 						}
@@ -367,7 +367,7 @@ public partial class Penguin : MonoBehaviour {
 				if (!IsCasting()) {
 					return false;
 				}
-				UnityEngine.Object.Instantiate(self_.castEffect, (self_.transform_0.position + self_.transform_0.TransformDirection(0f, 1f, 1f)), self_.transform_0.rotation);
+				UnityEngine.Object.Instantiate(self_.castEffect, (self_.cachedTransform.position + self_.cachedTransform.TransformDirection(0f, 1f, 1f)), self_.cachedTransform.rotation);
 				multiCast = ((int)(self_.mChar.getStatusLv("multiCast")));
 				if (self_.mChar.isMine && (multiCast > 0)) {
 					self_.mChar.RPC_RemoveStatus("multiCast");
@@ -396,7 +396,7 @@ public partial class Penguin : MonoBehaviour {
 						self_.mChar.actionState = "standby";
 						self_.mChar.actionTime = Time.time;
 						self_.mChar.myCommand = "none";
-						self_.mChar.nPosition = self_.transform_0.position;
+						self_.mChar.nPosition = self_.cachedTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -408,10 +408,10 @@ public partial class Penguin : MonoBehaviour {
 				}
 				groundHit = new RaycastHit();
 				if (blockIndex == 0) {
-					FireBlock(((self_.transform_0.position + (1.5f * ((UnityEngine.Component)(self_)).transform.forward)) + (9f * Vector3.up)));
+					FireBlock(((self_.cachedTransform.position + (1.5f * ((UnityEngine.Component)(self_)).transform.forward)) + (9f * Vector3.up)));
 					return Yield(3, new WaitForSeconds(0.1f));
 				}
-				FireBlock((((self_.transform_0.position + (1.5f * ((UnityEngine.Component)(self_)).transform.forward)) + (((float)(blockIndex)) * (1.5f * ((UnityEngine.Component)(self_)).transform.right))) + (9f * Vector3.up)));
+				FireBlock((((self_.cachedTransform.position + (1.5f * ((UnityEngine.Component)(self_)).transform.forward)) + (((float)(blockIndex)) * (1.5f * ((UnityEngine.Component)(self_)).transform.right))) + (9f * Vector3.up)));
 				return Yield(4, new WaitForSeconds(0.05f));
 			}
 
@@ -419,7 +419,7 @@ public partial class Penguin : MonoBehaviour {
 				if (!IsCasting()) {
 					return false;
 				}
-				FireBlock((((self_.transform_0.position + (1.5f * ((UnityEngine.Component)(self_)).transform.forward)) - (((float)(blockIndex)) * (1.5f * ((UnityEngine.Component)(self_)).transform.right))) + (9f * Vector3.up)));
+				FireBlock((((self_.cachedTransform.position + (1.5f * ((UnityEngine.Component)(self_)).transform.forward)) - (((float)(blockIndex)) * (1.5f * ((UnityEngine.Component)(self_)).transform.right))) + (9f * Vector3.up)));
 				return Yield(5, new WaitForSeconds(0.05f));
 			}
 
@@ -429,9 +429,9 @@ public partial class Penguin : MonoBehaviour {
 				if (UnityEngine.Physics.Raycast(origin, -Vector3.up, out groundHit, 12f, 1)) {
 					// The block is placed locally first and then sent to others with the level
 					// appended to the event name.
-					self_.RPC_iceBlock_fire(groundHit.point, self_.transform_0.forward, tID, sLv);
+					self_.RPC_iceBlock_fire(groundHit.point, self_.cachedTransform.forward, tID, sLv);
 					if (PhotonClient.IsInitialized()) {
-						self_.ActionEvent((("RPC_iceBlock_fire" + sLv)), groundHit.point, self_.transform_0.forward, tID);
+						self_.ActionEvent((("RPC_iceBlock_fire" + sLv)), groundHit.point, self_.cachedTransform.forward, tID);
 					}
 				}
 			}
@@ -495,24 +495,24 @@ public partial class Penguin : MonoBehaviour {
 				((UnityEngine.Component)(self_)).animation.Rewind();
 				self_.PlayAnimation("cast3", 0f);
 				((UnityEngine.Component)(self_)).animation.wrapMode = UnityEngine.WrapMode.Once;
-				self_.mChar.vMovement = self_.transform_0.forward;
+				self_.mChar.vMovement = self_.cachedTransform.forward;
 				self_.mChar.moveSpeed = 0f;
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self_.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (self_.mChar.mOriginalLayer - 7))))) {
 					if (UnityEngine.Random.Range(0, 2) == 0) {
-						if (self_.audioClip_47 == null) {
-							self_.audioClip_47 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowMan1", typeof(AudioClip))) as AudioClip);
+						if (self_.snowManVoice1 == null) {
+							self_.snowManVoice1 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowMan1", typeof(AudioClip))) as AudioClip);
 						}
-						if (self_.audioClip_47 != null) {
-							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.audioClip_47, (self_.mChar.isMine ? 1f : 0.75f));
+						if (self_.snowManVoice1 != null) {
+							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.snowManVoice1, (self_.mChar.isMine ? 1f : 0.75f));
 						} else {
 							Debug.LogError("Cannot find snowMan1 voice");
 						}
 					} else {
-						if (self_.audioClip_48 == null) {
-							self_.audioClip_48 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowMan2", typeof(AudioClip))) as AudioClip);
+						if (self_.snowManVoice2 == null) {
+							self_.snowManVoice2 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/snowMan2", typeof(AudioClip))) as AudioClip);
 						}
-						if (self_.audioClip_48 != null) {
-							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.audioClip_48, (self_.mChar.isMine ? 1f : 0.75f));
+						if (self_.snowManVoice2 != null) {
+							((UnityEngine.Component)(self_)).audio.PlayOneShot(self_.snowManVoice2, (self_.mChar.isMine ? 1f : 0.75f));
 						} else {
 							Debug.LogError("Cannot find snowMan2 voice");
 						}
@@ -525,7 +525,7 @@ public partial class Penguin : MonoBehaviour {
 				if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "snowMan") {
 					return false;
 				}
-				UnityEngine.Object.Instantiate(self_.castEffect, (self_.transform_0.position + self_.transform_0.TransformDirection(0f, 1f, 1f)), self_.transform_0.rotation);
+				UnityEngine.Object.Instantiate(self_.castEffect, (self_.cachedTransform.position + self_.cachedTransform.TransformDirection(0f, 1f, 1f)), self_.cachedTransform.rotation);
 				target = null;
 				targetControl = null;
 				if (self_.mChar.isMine) {
@@ -565,7 +565,7 @@ public partial class Penguin : MonoBehaviour {
 					self_.mChar.actionState = "standby";
 					self_.mChar.actionTime = Time.time;
 					self_.mChar.myCommand = "none";
-					self_.mChar.nPosition = self_.transform_0.position;
+					self_.mChar.nPosition = self_.cachedTransform.position;
 					YieldDefault(1);
 				}
 				return false;

@@ -531,9 +531,9 @@ public partial class Penguin : UnityEngine.MonoBehaviour {
 			case 201:
 				effect = (Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject);
 				if ((bool)effect) {
-					// The ring effect is placed at the caster's transform_0, but the heal search
+					// The ring effect is placed at the caster's cachedTransform, but the heal search
 					// below is centred on effpos.
-					mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+					mChar.createEffect(effect, cachedTransform.position, cachedTransform.rotation);
 				}
 				else {
 					Debug.LogError("Cannot find mAllHpDrug1 Effect");
@@ -557,7 +557,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour {
 			case 202:
 				effect = (Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject);
 				if ((bool)effect) {
-					mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+					mChar.createEffect(effect, cachedTransform.position, cachedTransform.rotation);
 				}
 				else {
 					Debug.LogError("Cannot find mAllMpDrug1 Effect");
@@ -579,7 +579,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour {
 			case 203:
 				effect = (Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject);
 				if ((bool)effect) {
-					mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+					mChar.createEffect(effect, cachedTransform.position, cachedTransform.rotation);
 				}
 				else {
 					Debug.LogError("Cannot find mAllSpDrug1 Effect");
@@ -600,7 +600,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour {
 			case 204:
 				effect = (Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject);
 				if ((bool)effect) {
-					mChar.createEffect(effect, transform_0.position, transform_0.rotation);
+					mChar.createEffect(effect, cachedTransform.position, cachedTransform.rotation);
 				}
 				else {
 					Debug.LogError("Cannot find mAllKoDrug1 Effect");

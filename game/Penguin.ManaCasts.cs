@@ -118,7 +118,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         this.yut.animation.wrapMode = UnityEngine.WrapMode.Once;
                         // Movement is zeroed for the whole channel. The forward vector is kept as
                         // the movement direction.
-                        this.yut.mChar.vMovement = this.yut.transform_0.forward;
+                        this.yut.mChar.vMovement = this.yut.cachedTransform.forward;
                         this.yut.mChar.moveSpeed = 0.0f;
                         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) {
                             // The voice plays for the owner, and in game types above 4 also for
@@ -181,7 +181,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 this.yuj = null;
                                 this.yur = 0;
                             } else {
-                                this.yut.vector3_1 = this.yut.transform_0.position + (this.yut.transform_0.forward * 20.0f);
+                                this.yut.vector3_1 = this.yut.cachedTransform.position + (this.yut.cachedTransform.forward * 20.0f);
                             }
                             this.yul = this.yut.vector3_1;
                         }
@@ -195,8 +195,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         }
                         this.yut.gameObject_2 = this.yut.mChar.createEffect(
                             this.yut.castRing,
-                            this.yut.transform_0.position,
-                            this.yut.transform_0.rotation
+                            this.yut.cachedTransform.position,
+                            this.yut.cachedTransform.rotation
                         );
                         return this.Yield(3, new UnityEngine.WaitForSeconds(0.5f));
                     }
@@ -216,7 +216,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         // Only the local player's own hero shows the cast bar. Remote copies
                         // channel without it.
                         if ((UnityEngine.Object) this.yut.gameObject == (UnityEngine.Object) Game.mPlayer) {
-                            this.yut.gameGui_0.DisplayCastBar(this.yuf);
+                            this.yut.gameGui.DisplayCastBar(this.yuf);
                         }
                         break;
                     }
@@ -248,11 +248,11 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                         && ((!(this.yut.mChar.hasStatus("multiCast"))
                                             && ((UnityEngine.Random.Range(0, 100) < this.yut.mChar.lckAdjust(12)))))))
                         {
-                            if (((UnityEngine.Object) this.yut.gameObject_3)) {
+                            if (((UnityEngine.Object) this.yut.multiCastEffect)) {
                                 this.yut.mChar.createEffect(
-                                    this.yut.gameObject_3,
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.rotation
+                                    this.yut.multiCastEffect,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.rotation
                                 );
                             }
                             this.yut.mChar.RPC_AddStatus(
@@ -271,8 +271,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.yuj)) {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_manaMissile_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -283,22 +283,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_manaMissile_cast",
                                             (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -307,8 +307,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.yuj)) {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_manaBurn_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -317,22 +317,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_manaBurn_cast",
                                             (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -342,8 +342,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 this.yut.vector3_0 = this.yuj.transform.position;
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_fallingComets_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -352,22 +352,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_fallingComets_cast",
                                             (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -375,8 +375,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         } else if (this.yun == "manaVortex") {
                             this.yut.StartCoroutine_Auto(
                                 this.yut.RPC_manaVortex_cast(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur,
                                     this.yus
                                 )
@@ -387,8 +387,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                         "RPC_manaVortex_cast",
                                         (System.Object) this.yus
                                     ),
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                             }
@@ -400,8 +400,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_meteora_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -412,22 +412,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                             "RPC_meteora_cast",
                                             (System.Object) this.yus
                                         ),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -435,8 +435,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         } else if (this.yun == "frozenBlast") {
                             this.yut.StartCoroutine_Auto(
                                 this.yut.RPC_frozenBlast_cast(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur,
                                     this.yus
                                 )
@@ -445,16 +445,16 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 this.yut.ActionEvent(
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_frozenBlast_cast",
                                         (System.Object) this.yus),
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                             }
                         } else if (this.yun == "arcticWind") {
                             this.yut.StartCoroutine_Auto(
                                 this.yut.RPC_arcticWind_cast(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur,
                                     this.yus
                                 )
@@ -463,8 +463,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 this.yut.ActionEvent(
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_arcticWind_cast",
                                         (System.Object) this.yus),
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                             }
@@ -472,8 +472,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.yuj)) {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_iceShield_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -482,22 +482,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_iceShield_cast",
                                             (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -505,8 +505,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         } else if (this.yun == "iceBlock") {
                             this.yut.StartCoroutine_Auto(
                                 this.yut.RPC_iceBlock_cast(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur,
                                     this.yus
                                 )
@@ -515,8 +515,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 this.yut.ActionEvent(
                                     Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_iceBlock_cast",
                                         (System.Object) this.yus),
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                             }
@@ -524,8 +524,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.yuj)) {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_snowMan_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -533,22 +533,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_snowMan_cast", (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -567,8 +567,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 );
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_typhoon_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -576,16 +576,16 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_typhoon_cast", (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_tornado_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -596,8 +596,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                             "RPC_tornado_cast",
                                             (System.Object) this.yus
                                         ),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -606,8 +606,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.yuj)) {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_absoluteZero_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -616,22 +616,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_absoluteZero_cast",
                                             (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -640,8 +640,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.yuj)) {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_blizzard_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur,
                                         this.yus
                                     )
@@ -650,22 +650,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                     this.yut.ActionEvent(
                                         Boo.Lang.Runtime.RuntimeServices.op_Addition("RPC_blizzard_cast",
                                             (System.Object) this.yus),
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -676,30 +676,30 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.yuj)) {
                                 this.yut.StartCoroutine_Auto(
                                     this.yut.RPC_snowBall_cast(
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     )
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_snowBall_cast",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
                             } else {
                                 this.yut.RPC_cast0(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                                 if (PhotonClient.IsInitialized()) {
                                     this.yut.ActionEvent(
                                         "RPC_cast0",
-                                        this.yut.transform_0.position,
-                                        this.yut.transform_0.forward,
+                                        this.yut.cachedTransform.position,
+                                        this.yut.cachedTransform.forward,
                                         this.yur
                                     );
                                 }
@@ -707,32 +707,32 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         } else if (this.yun == "cosmicRift") {
                             this.yut.StartCoroutine_Auto(
                                 this.yut.RPC_cosmicRift_cast(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 )
                             );
                             if (PhotonClient.IsInitialized()) {
                                 this.yut.ActionEvent(
                                     "RPC_cosmicRift_cast",
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                             }
                         } else if (this.yun == "cosmicFriday") {
                             this.yut.StartCoroutine_Auto(
                                 this.yut.RPC_cosmicFriday_cast(
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 )
                             );
                             if (PhotonClient.IsInitialized()) {
                                 this.yut.ActionEvent(
                                     "RPC_cosmicFriday_cast",
-                                    this.yut.transform_0.position,
-                                    this.yut.transform_0.forward,
+                                    this.yut.cachedTransform.position,
+                                    this.yut.cachedTransform.forward,
                                     this.yur
                                 );
                             }
@@ -877,7 +877,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         this.self_.animation.Rewind();
                         this.self_.PlayAnimation("cast3", 0.0f);
                         this.self_.animation.wrapMode = UnityEngine.WrapMode.Once;
-                        this.self_.mChar.vMovement = this.self_.transform_0.forward;
+                        this.self_.mChar.vMovement = this.self_.cachedTransform.forward;
                         this.self_.mChar.moveSpeed = 0.0f;
                         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) {
                             if (this.self_.mChar.isMine
@@ -887,31 +887,31 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 // Within 3 s of the last missile voice, the multiCast line plays
                                 // instead of a random missile line. This throttle is kept apart
                                 // from the one used for the arc voices.
-                                if (UnityEngine.Time.time > this.self_.float_1) {
-                                    this.self_.float_1 = UnityEngine.Time.time + 3.0f;
+                                if (UnityEngine.Time.time > this.self_.manaMissileVoiceTime) {
+                                    this.self_.manaMissileVoiceTime = UnityEngine.Time.time + 3.0f;
                                     if (UnityEngine.Random.Range(0, 2) == 0) {
-                                        if (!((UnityEngine.Object) this.self_.audioClip_12)) {
-                                            this.self_.audioClip_12 =
+                                        if (!((UnityEngine.Object) this.self_.manaMissileVoice1)) {
+                                            this.self_.manaMissileVoice1 =
                                                 ((UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaMissile1",
                                                         typeof(UnityEngine.AudioClip))));
                                         }
-                                        if (((UnityEngine.Object) this.self_.audioClip_12)) {
+                                        if (((UnityEngine.Object) this.self_.manaMissileVoice1)) {
                                             this.self_.audio.PlayOneShot(
-                                                this.self_.audioClip_12,
+                                                this.self_.manaMissileVoice1,
                                                 !this.self_.mChar.isMine ? 0.75f : 1.0f
                                             );
                                         } else {
                                             UnityEngine.Debug.LogError("Cannot find manaMissile1 voice");
                                         }
                                     } else {
-                                        if (!((UnityEngine.Object) this.self_.audioClip_13)) {
-                                            this.self_.audioClip_13 =
+                                        if (!((UnityEngine.Object) this.self_.manaMissileVoice2)) {
+                                            this.self_.manaMissileVoice2 =
                                                 ((UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/manaMissile2",
                                                         typeof(UnityEngine.AudioClip))));
                                         }
-                                        if (((UnityEngine.Object) this.self_.audioClip_13)) {
+                                        if (((UnityEngine.Object) this.self_.manaMissileVoice2)) {
                                             this.self_.audio.PlayOneShot(
-                                                this.self_.audioClip_13,
+                                                this.self_.manaMissileVoice2,
                                                 !this.self_.mChar.isMine ? 0.75f : 1.0f
                                             );
                                         } else {
@@ -945,12 +945,12 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         // owner.
                         UnityEngine.Object.Instantiate(
                             this.self_.castEffect,
-                            this.self_.transform_0.position + this.self_.transform_0.TransformDirection(
+                            this.self_.cachedTransform.position + this.self_.cachedTransform.TransformDirection(
                                 0.0f,
                                 1.0f,
                                 1.0f
                             ),
-                            this.self_.transform_0.rotation
+                            this.self_.cachedTransform.rotation
                         );
                         if (this.self_.mChar.isMine) {
                             object actor = PhotonClient.ActorNrList[(System.Object) this.tID];
@@ -967,12 +967,12 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                 // from that start point to the centre of the target's collider.
                                 // Nothing fires when the target is gone, and then the multi-cast
                                 // step also does nothing, because it needs the target.
-                                this.firePos = this.mPos + this.self_.transform_0.TransformDirection(
+                                this.firePos = this.mPos + this.self_.cachedTransform.TransformDirection(
                                     0.0f,
                                     1.0f,
                                     1.0f
                                 );
-                                this.fireDir = (this.target.collider.bounds.center - this.mPos) - this.self_.transform_0.TransformDirection(
+                                this.fireDir = (this.target.collider.bounds.center - this.mPos) - this.self_.cachedTransform.TransformDirection(
                                     0.0f,
                                     1.0f,
                                     1.0f
@@ -1003,8 +1003,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                         if (this.self_.mChar.isMine && ((((UnityEngine.Object) this.target) && ((this.self_.mChar.getStatusLv("multiCast") > 0))))) {
                             this.self_.mChar.reduceStatusLv("multiCast", 1);
                             this.self_.RPC_manaMissile_multiCast(
-                                this.self_.transform_0.position,
-                                Math.vFlat(this.target.transform.position - this.self_.transform_0.position),
+                                this.self_.cachedTransform.position,
+                                Math.vFlat(this.target.transform.position - this.self_.cachedTransform.position),
                                 this.tID,
                                 this.sLv
                             );
@@ -1014,8 +1014,8 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                         "RPC_manaMissile_cast",
                                         (System.Object) this.sLv
                                     ),
-                                    this.self_.transform_0.position,
-                                    Math.vFlat(this.target.transform.position - this.self_.transform_0.position),
+                                    this.self_.cachedTransform.position,
+                                    Math.vFlat(this.target.transform.position - this.self_.cachedTransform.position),
                                     this.tID
                                 );
                             }
@@ -1031,7 +1031,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             this.self_.mChar.actionState = "standby";
                             this.self_.mChar.actionTime = UnityEngine.Time.time;
                             this.self_.mChar.myCommand = "none";
-                            this.self_.mChar.nPosition = this.self_.transform_0.position;
+                            this.self_.mChar.nPosition = this.self_.cachedTransform.position;
                             this.YieldDefault(1);
                         }
                         return false;
@@ -1129,22 +1129,22 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if (((UnityEngine.Object) this.self_.gameObject_5)) {
                                 this.self_.mChar.createEffect(
                                     this.self_.gameObject_5,
-                                    this.self_.transform_0.position + (0.5f * UnityEngine.Vector3.up),
+                                    this.self_.cachedTransform.position + (0.5f * UnityEngine.Vector3.up),
                                     UnityEngine.Random.rotation
                                 );
                             } else {
                                 UnityEngine.Debug.LogError("Cannot find penguinOfArc effect");
                             }
                         } else {
-                            if (!((UnityEngine.Object) this.self_.gameObject_4)) {
-                                this.self_.gameObject_4 =
+                            if (!((UnityEngine.Object) this.self_.manaArcEffect)) {
+                                this.self_.manaArcEffect =
                                     ((UnityEngine.GameObject) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/manaArc",
                                             typeof(UnityEngine.GameObject))));
                             }
-                            if (((UnityEngine.Object) this.self_.gameObject_4)) {
+                            if (((UnityEngine.Object) this.self_.manaArcEffect)) {
                                 this.self_.mChar.createEffect(
-                                    this.self_.gameObject_4,
-                                    this.self_.transform_0.position + (0.5f * UnityEngine.Vector3.up),
+                                    this.self_.manaArcEffect,
+                                    this.self_.cachedTransform.position + (0.5f * UnityEngine.Vector3.up),
                                     UnityEngine.Random.rotation
                                 );
                             } else {
@@ -1155,36 +1155,36 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             if ((this.self_.mChar.isMine
                                                 || ((Game.mGameType > 4)
                                                     && (Game.mTeam == (this.self_.mChar.mOriginalLayer - 7))))
-                                        && ((UnityEngine.Time.time > this.self_.float_2)))
+                                        && ((UnityEngine.Time.time > this.self_.manaArcVoiceTime)))
                             {
                                 // The 2-second throttle is shared by both arc voice lines. A
                                 // second arc within that window plays no voice at all.
-                                this.self_.float_2 = UnityEngine.Time.time + 2.0f;
+                                this.self_.manaArcVoiceTime = UnityEngine.Time.time + 2.0f;
                                 if (UnityEngine.Random.Range(0, 2) == 0) {
-                                    if (!((UnityEngine.Object) this.self_.audioClip_14)) {
-                                        this.self_.audioClip_14 = ((UnityEngine.AudioClip) (UnityEngine.Resources.Load(
+                                    if (!((UnityEngine.Object) this.self_.manaArcVoice1)) {
+                                        this.self_.manaArcVoice1 = ((UnityEngine.AudioClip) (UnityEngine.Resources.Load(
                                                 "GameAssets/Characters/Heroes/Penguin/Voices/manaArc1",
                                                 typeof(UnityEngine.AudioClip)
                                             )));
                                     }
-                                    if (((UnityEngine.Object) this.self_.audioClip_14)) {
+                                    if (((UnityEngine.Object) this.self_.manaArcVoice1)) {
                                         this.self_.audio.PlayOneShot(
-                                            this.self_.audioClip_14,
+                                            this.self_.manaArcVoice1,
                                             !this.self_.mChar.isMine ? 0.75f : 1.0f
                                         );
                                     } else {
                                         UnityEngine.Debug.LogError("Cannot find manaArc1 voice");
                                     }
                                 } else {
-                                    if (!((UnityEngine.Object) this.self_.audioClip_15)) {
-                                        this.self_.audioClip_15 = ((UnityEngine.AudioClip) (UnityEngine.Resources.Load(
+                                    if (!((UnityEngine.Object) this.self_.manaArcVoice2)) {
+                                        this.self_.manaArcVoice2 = ((UnityEngine.AudioClip) (UnityEngine.Resources.Load(
                                                 "GameAssets/Characters/Heroes/Penguin/Voices/manaArc2",
                                                 typeof(UnityEngine.AudioClip)
                                             )));
                                     }
-                                    if (((UnityEngine.Object) this.self_.audioClip_15)) {
+                                    if (((UnityEngine.Object) this.self_.manaArcVoice2)) {
                                         this.self_.audio.PlayOneShot(
-                                            this.self_.audioClip_15,
+                                            this.self_.manaArcVoice2,
                                             !this.self_.mChar.isMine ? 0.75f : 1.0f
                                         );
                                     } else {
@@ -1208,7 +1208,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                             // The area search is centred on the caster and uses 3.0 for both size
                             // arguments.
                             this.targets = Damage.FindAreaTarget(
-                                this.self_.transform_0.position,
+                                this.self_.cachedTransform.position,
                                 3.0f,
                                 3.0f,
                                 this.targetMask
@@ -1240,7 +1240,7 @@ public partial class Penguin : UnityEngine.MonoBehaviour
                                     this.damage,
                                     0,
                                     0,
-                                    0.5f * (this.target.transform.position - this.self_.transform_0.position).normalized
+                                    0.5f * (this.target.transform.position - this.self_.cachedTransform.position).normalized
                                 );
                                 // Each element is written back through the runtime enumerator
                                 // after the coercion so the array keeps the coerced GameObject.

@@ -69,11 +69,11 @@ public partial class Penguin : MonoBehaviour
                         // Registers a 12 second timeout for "mount", longer than the 6 second base
                         // cast, as a limit in case the cast never completes.
                         self.mChar.addTimeOut("mount", 12f);
-                        self.transform_0.position = mPos;
-                        self.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self.cachedTransform.position = mPos;
+                        self.cachedTransform.LookAt(mPos + Math.vFlat(tDir));
                         self.PlayAnimation("battle", 0.2f);
                         self.animation.wrapMode = UnityEngine.WrapMode.Loop;
-                        self.mChar.vMovement = self.transform_0.forward;
+                        self.mChar.vMovement = self.cachedTransform.forward;
                         self.mChar.moveSpeed = 0f;
                         castTime = 6f;
                         // The 6 second base goes through magAdjust before both the end time and
@@ -83,7 +83,7 @@ public partial class Penguin : MonoBehaviour
                         // The cast bar is shown only for the local player's own character.
                         if ((UnityEngine.Object) self.gameObject == (UnityEngine.Object) Game.mPlayer)
                         {
-                            self.gameGui_0.DisplayCastBar(castTime);
+                            self.gameGui.DisplayCastBar(castTime);
                         }
 
                         break;
@@ -112,18 +112,18 @@ public partial class Penguin : MonoBehaviour
                                 {
                                     // Each clip is loaded on first use and then cached on the
                                     // Penguin, shared by all routines.
-                                    if (!(bool) self.audioClip_84)
+                                    if (!(bool) self.mountVoice1)
                                     {
-                                        self.audioClip_84 =
+                                        self.mountVoice1 =
                                             UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/mount1",
                                                 typeof (AudioClip)) as AudioClip;
                                     }
 
-                                    if ((bool) self.audioClip_84)
+                                    if ((bool) self.mountVoice1)
                                     {
                                         // Voices from other heroes play at 0.75 volume, your own
                                         // at full volume.
-                                        self.audio.PlayOneShot(self.audioClip_84, (!self.mChar.isMine) ? 0.75f : 1f);
+                                        self.audio.PlayOneShot(self.mountVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -132,16 +132,16 @@ public partial class Penguin : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!(bool) self.audioClip_85)
+                                    if (!(bool) self.mountVoice2)
                                     {
-                                        self.audioClip_85 =
+                                        self.mountVoice2 =
                                             UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/mount2",
                                                 typeof (AudioClip)) as AudioClip;
                                     }
 
-                                    if ((bool) self.audioClip_85)
+                                    if ((bool) self.mountVoice2)
                                     {
-                                        self.audio.PlayOneShot(self.audioClip_85, (!self.mChar.isMine) ? 0.75f : 1f);
+                                        self.audio.PlayOneShot(self.mountVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -156,7 +156,7 @@ public partial class Penguin : MonoBehaviour
                         mountCode = MountData.getCode(tID);
                         if (mountCode != "none")
                         {
-                            self.mChar.MountEvent(mountCode, self.transform_0.position, self.transform_0.forward);
+                            self.mChar.MountEvent(mountCode, self.cachedTransform.position, self.cachedTransform.forward);
                         }
                         else
                         {
@@ -238,11 +238,11 @@ public partial class Penguin : MonoBehaviour
                         self.mChar.actionState = "attack";
                         self.mChar.actionTime = UnityEngine.Time.time;
                         self.mChar.myCommand = "coin";
-                        self.transform_0.position = mPos;
-                        self.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                        self.cachedTransform.position = mPos;
+                        self.cachedTransform.LookAt(mPos + Math.vFlat(tDir));
                         self.PlayAnimation("battle", 0.2f);
                         self.animation.wrapMode = UnityEngine.WrapMode.Loop;
-                        self.mChar.vMovement = self.transform_0.forward;
+                        self.mChar.vMovement = self.cachedTransform.forward;
                         self.mChar.moveSpeed = 0f;
                         // The coin type is worked out on every client, so a remote player's use
                         // can be recorded in useCoinList.
@@ -261,7 +261,7 @@ public partial class Penguin : MonoBehaviour
                         endTime = UnityEngine.Time.time + 3f;
                         if ((UnityEngine.Object) self.gameObject == (UnityEngine.Object) Game.mPlayer)
                         {
-                            self.gameGui_0.DisplayCastBar(3f);
+                            self.gameGui.DisplayCastBar(3f);
                         }
 
                         break;
@@ -407,7 +407,7 @@ public partial class Penguin : MonoBehaviour
                             // range, or the subtraction would clear other bits.
                             layerMask = 130816 - (1 << self.gameObject.layer);
                             // The area is 6 by 3 * rangeMod around mPos; each target found takes
-                            // 40 + 20 * int_2, for example 80 when int_2 is 2.
+                            // 40 + 20 * petLevel, for example 80 when petLevel is 2.
                             targets = Damage.FindAreaTarget(mPos, 6f, 3f * self.mChar.rangeMod, layerMask);
                             targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                             while (targetEnumerator.MoveNext())
@@ -427,7 +427,7 @@ public partial class Penguin : MonoBehaviour
                                 // raising an error.
                                 if ((bool) targetControl)
                                 {
-                                    targetControl.RPC_AddDamage(644, 40 + 20 * self.int_2, 0, 0, Vector3.zero,
+                                    targetControl.RPC_AddDamage(644, 40 + 20 * self.petLevel, 0, 0, Vector3.zero,
                                         self.mChar.ActorNr);
                                 }
                             }
@@ -639,7 +639,7 @@ public partial class Penguin : MonoBehaviour
                     chaosRay.transform.position = self.mChar.mPet.transform.position + new Vector3(0f, 1f, 0f);
                     // Damage ticks at most once every 0.4 seconds, counted from the previous tick,
                     // so the first tick comes 0.4 seconds after the cast; each tick deals 15 + 5 *
-                    // int_2, for example 25 when int_2 is 2.
+                    // petLevel, for example 25 when petLevel is 2.
                     if (!(UnityEngine.Time.time <= nextTickTime))
                     {
                         nextTickTime = UnityEngine.Time.time + 0.4f;
@@ -650,7 +650,7 @@ public partial class Penguin : MonoBehaviour
                             targetControl = chaosRayTarget.GetComponent(typeof (CharacterControl)) as CharacterControl;
                             if ((bool) targetControl)
                             {
-                                targetControl.RPC_AddDamage(647, 15 + 5 * self.int_2, 0, 0, Vector3.zero, self.mChar.ActorNr);
+                                targetControl.RPC_AddDamage(647, 15 + 5 * self.petLevel, 0, 0, Vector3.zero, self.mChar.ActorNr);
                             }
                         }
                     }
@@ -732,24 +732,24 @@ public partial class Penguin : MonoBehaviour
                         self.transform.LookAt(mPos + Math.vFlat(tDir));
                         self.PlayAnimation("cAttack2", 0.5f);
                         self.animation.wrapMode = UnityEngine.WrapMode.Loop;
-                        self.mChar.vMovement = self.transform_0.forward;
+                        self.mChar.vMovement = self.cachedTransform.forward;
                         self.mChar.moveSpeed = 0f;
                         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
                         {
                             if (self.mChar.isMine ||
                                 Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
                             {
-                                if (!(bool) self.audioClip_86)
+                                if (!(bool) self.activateVoice1)
                                 {
-                                    self.audioClip_86 =
+                                    self.activateVoice1 =
                                         UnityEngine.Resources.Load(
                                             "GameAssets/Characters/Heroes/Penguin/Voices/activate1",
                                             typeof (AudioClip)) as AudioClip;
                                 }
 
-                                if ((bool) self.audioClip_86)
+                                if ((bool) self.activateVoice1)
                                 {
-                                    self.audio.PlayOneShot(self.audioClip_86, (!self.mChar.isMine) ? 0.75f : 1f);
+                                    self.audio.PlayOneShot(self.activateVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -773,7 +773,7 @@ public partial class Penguin : MonoBehaviour
                         endTime = UnityEngine.Time.time + castTime;
                         if ((UnityEngine.Object) self.gameObject == (UnityEngine.Object) Game.mPlayer)
                         {
-                            self.gameGui_0.DisplayCastBar(castTime);
+                            self.gameGui.DisplayCastBar(castTime);
                         }
 
                         break;
@@ -787,11 +787,11 @@ public partial class Penguin : MonoBehaviour
                     {
                         // The routine does not reset the state here; it keeps looping until
                         // RPC_activateIcon2 or another action changes actionState or myCommand.
-                        self.RPC_activateIcon2(self.transform_0.position, self.transform_0.forward, tID);
+                        self.RPC_activateIcon2(self.cachedTransform.position, self.cachedTransform.forward, tID);
                         if (PhotonClient.IsInitialized())
                         {
-                            self.ActionEvent("RPC_activateIcon2", self.transform_0.position,
-                                self.transform_0.forward, tID);
+                            self.ActionEvent("RPC_activateIcon2", self.cachedTransform.position,
+                                self.cachedTransform.forward, tID);
                         }
                     }
 
@@ -900,17 +900,17 @@ public partial class Penguin : MonoBehaviour
                     {
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool) self.audioClip_88)
+                            if (!(bool) self.koVoice1)
                             {
-                                self.audioClip_88 =
+                                self.koVoice1 =
                                     UnityEngine.Resources.Load(
                                         "GameAssets/Characters/Heroes/Penguin/Voices/ko1",
                                         typeof (AudioClip)) as AudioClip;
                             }
 
-                            if ((bool) self.audioClip_88)
+                            if ((bool) self.koVoice1)
                             {
-                                self.audio.PlayOneShot(self.audioClip_88,
+                                self.audio.PlayOneShot(self.koVoice1,
                                     (!self.mChar.isMine) ? 0.75f : 1f);
                             }
                             else
@@ -920,17 +920,17 @@ public partial class Penguin : MonoBehaviour
                         }
                         else
                         {
-                            if (!(bool) self.audioClip_89)
+                            if (!(bool) self.koVoice2)
                             {
-                                self.audioClip_89 =
+                                self.koVoice2 =
                                     UnityEngine.Resources.Load(
                                         "GameAssets/Characters/Heroes/Penguin/Voices/ko2",
                                         typeof (AudioClip)) as AudioClip;
                             }
 
-                            if ((bool) self.audioClip_89)
+                            if ((bool) self.koVoice2)
                             {
-                                self.audio.PlayOneShot(self.audioClip_89,
+                                self.audio.PlayOneShot(self.koVoice2,
                                     (!self.mChar.isMine) ? 0.75f : 1f);
                             }
                             else

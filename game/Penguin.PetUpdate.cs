@@ -8,7 +8,7 @@ using UnityScript.Lang;
 public partial class Penguin : MonoBehaviour
 {
 	/// <summary>
-	/// Runs once per fixed step: float_15 grows by Time.fixedDeltaTime each call, so every
+	/// Runs once per fixed step: petTimer grows by Time.fixedDeltaTime each call, so every
 	/// threshold below is in seconds of fixed-step time. Pet effects only run in game types above
 	/// 4, while the state is Normal and the hero is alive.
 	/// </summary>
@@ -30,18 +30,18 @@ public partial class Penguin : MonoBehaviour
 			{
 				// A pet change only records the new pet and resets the timer; no effect can fire
 				// on the step the pet changes, so the first trigger comes a full interval later.
-				if (string_0 != mChar.pet)
+				if (currentPet != mChar.pet)
 				{
-					string_0 = mChar.pet;
-					// int_2 is the integer Stringf reads from the pet name; it scales intervals,
-					// chances, radii and damage below. With int_2 = 3, p_lcs fires every 32 - 6 =
+					currentPet = mChar.pet;
+					// petLevel is the integer Stringf reads from the pet name; it scales intervals,
+					// chances, radii and damage below. With petLevel = 3, p_lcs fires every 32 - 6 =
 					// 26 s with a 4 + 6 = 10% chance.
-					int_2 = Stringf.getInteger(string_0);
-					float_15 = 0f;
+					petLevel = Stringf.getInteger(currentPet);
+					petTimer = 0f;
 				}
 				else
 				{
-					float_15 += Time.fixedDeltaTime;
+					petTimer += Time.fixedDeltaTime;
 					int _layer = 0;
 					// count caps how many targets one trigger may hit; each case compares it
 					// against its own limit.
@@ -52,13 +52,13 @@ public partial class Penguin : MonoBehaviour
 					CharacterControl _tc = null;
 					// Exact names are matched first; anything else is matched on its first five
 					// characters, so one prefix covers every level of a pet line.
-					switch (string_0)
+					switch (currentPet)
 					{
 						case "p_all1":
 						{
-							if (float_15 >= 60f)
+							if (petTimer >= 60f)
 							{
-								float_15 = 0f;
+								petTimer = 0f;
 								Game.mGameMana++;
 								Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
 							}
@@ -72,59 +72,59 @@ public partial class Penguin : MonoBehaviour
 						default:
 						{
 							string _globalFirstString;
-							_globalFirstString = Stringf.getString(string_0, 0, 5);
+							_globalFirstString = Stringf.getString(currentPet, 0, 5);
 							switch (_globalFirstString)
 							{
 								case "p_lcr":
 								{
-									if (float_15 >= 240f)
+									if (petTimer >= 240f)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
 									}
 									break;
 								}
 								case "p_lmp":
 								{
-									if (float_15 >= 210f)
+									if (petTimer >= 210f)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
 									}
 									break;
 								}
 								case "p_lpp":
 								{
-									if (float_15 >= 300f)
+									if (petTimer >= 300f)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
 									}
 									break;
 								}
 								case "p_lct":
 								{
-									if (float_15 >= 360f)
+									if (petTimer >= 360f)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
 									}
 									break;
 								}
 								case "p_lcc":
 								{
-									if (float_15 >= 300f)
+									if (petTimer >= 300f)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
 									}
 									break;
 								}
 								case "p_lpk":
 								{
-									if (float_15 >= 360f)
+									if (petTimer >= 360f)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
 									}
 									break;
@@ -133,13 +133,13 @@ public partial class Penguin : MonoBehaviour
 								case "p_lms":
 								case "p_lps":
 								{
-									// The interval shortens as int_2 grows; for int_2 of 16 or
+									// The interval shortens as petLevel grows; for petLevel of 16 or
 									// more the threshold is zero or below, so the roll happens
 									// every step.
-									if (float_15 >= 32 - (2 * int_2))
+									if (petTimer >= 32 - (2 * petLevel))
 									{
-										float_15 = 0f;
-										if (UnityEngine.Random.Range(0, 100) < (4 + (2 * int_2)))
+										petTimer = 0f;
+										if (UnityEngine.Random.Range(0, 100) < (4 + (2 * petLevel)))
 										{
 											mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
 										}
@@ -151,17 +151,17 @@ public partial class Penguin : MonoBehaviour
 									// The mPet check keeps the timer running while the pet object
 									// is missing, so the effect fires on the first step the pet
 									// exists again.
-									if (float_15 >= 6f && (bool)mChar.mPet)
+									if (petTimer >= 6f && (bool)mChar.mPet)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										// Layer mask 130816 covers layers 9 through 16. Unlike the
 										// cases further down it does not remove this hero's own
 										// layer, so the gameObject check in the loop is what skips
 										// self.
 										_layer = 130816;
-										// The radius grows with level: with int_2 = 2 it is 0.5 +
+										// The radius grows with level: with petLevel = 2 it is 0.5 +
 										// 1 = 1.5, centred on the pet, not the hero.
-										_list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_2, 3f * mChar.rangeMod, 130816);
+										_list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3f * mChar.rangeMod, 130816);
 										IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 										while (iterator.MoveNext())
 										{
@@ -188,12 +188,12 @@ public partial class Penguin : MonoBehaviour
 													// is sent to others with ActionEvent only when
 													// Photon is initialized, so offline play still shows
 													// it.
-													_tc.RPC_AddDamage(311, 31 + 4 * int_2, 0, 0, Vector3.zero, mChar.ActorNr);
-													StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, transform_0.forward, 311));
+													_tc.RPC_AddDamage(311, 31 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+													StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, cachedTransform.forward, 311));
 													UnityRuntimeServices.Update(iterator, _globalObject);
 													if (PhotonClient.IsInitialized())
 													{
-														ActionEvent("RPC_petEffect", _globalObject.transform.position, transform_0.forward, 311);
+														ActionEvent("RPC_petEffect", _globalObject.transform.position, cachedTransform.forward, 311);
 														UnityRuntimeServices.Update(iterator, _globalObject);
 													}
 												}
@@ -204,11 +204,11 @@ public partial class Penguin : MonoBehaviour
 								}
 								case "p_lmn":
 								{
-									if (float_15 >= 3f && (bool)mChar.mPet)
+									if (petTimer >= 3f && (bool)mChar.mPet)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										_layer = 130816;
-										_list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_2, 3f * mChar.rangeMod, 130816);
+										_list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3f * mChar.rangeMod, 130816);
 										IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 										while (iterator.MoveNext())
 										{
@@ -225,12 +225,12 @@ public partial class Penguin : MonoBehaviour
 												if ((bool)_tc)
 												{
 													count++;
-													_tc.RPC_AddDamage(312, 11 + 4 * int_2, 0, 0, Vector3.zero, mChar.ActorNr);
-													StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, transform_0.forward, 312));
+													_tc.RPC_AddDamage(312, 11 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+													StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, cachedTransform.forward, 312));
 													UnityRuntimeServices.Update(iterator, _globalObject);
 													if (PhotonClient.IsInitialized())
 													{
-														ActionEvent("RPC_petEffect", _globalObject.transform.position, transform_0.forward, 312);
+														ActionEvent("RPC_petEffect", _globalObject.transform.position, cachedTransform.forward, 312);
 														UnityRuntimeServices.Update(iterator, _globalObject);
 													}
 												}
@@ -241,13 +241,13 @@ public partial class Penguin : MonoBehaviour
 								}
 								case "p_lmo":
 								{
-									if (float_15 >= 9f && (bool)mChar.mPet)
+									if (petTimer >= 9f && (bool)mChar.mPet)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										_layer = 130816;
-										// This radius is an integer: 3 + int_2, so int_2 = 2 gives
+										// This radius is an integer: 3 + petLevel, so petLevel = 2 gives
 										// 5.
-										_list = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + int_2, 3f * mChar.rangeMod, 130816);
+										_list = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + petLevel, 3f * mChar.rangeMod, 130816);
 										IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 										while (iterator.MoveNext())
 										{
@@ -266,12 +266,12 @@ public partial class Penguin : MonoBehaviour
 													count++;
 													// This case uses RPC_AddEffectDamage, where 311 and
 													// 312 use RPC_AddDamage.
-													_tc.RPC_AddEffectDamage(313, 6 + 3 * int_2, 0, 0, Vector3.zero, mChar.ActorNr);
-													StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, transform_0.forward, 313));
+													_tc.RPC_AddEffectDamage(313, 6 + 3 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+													StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, cachedTransform.forward, 313));
 													UnityRuntimeServices.Update(iterator, _globalObject);
 													if (PhotonClient.IsInitialized())
 													{
-														ActionEvent("RPC_petEffect", _globalObject.transform.position, transform_0.forward, 313);
+														ActionEvent("RPC_petEffect", _globalObject.transform.position, cachedTransform.forward, 313);
 														UnityRuntimeServices.Update(iterator, _globalObject);
 													}
 												}
@@ -282,9 +282,9 @@ public partial class Penguin : MonoBehaviour
 								}
 								case "p_srp":
 								{
-									if (float_15 >= 240f)
+									if (petTimer >= 240f)
 									{
-										float_15 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
 									}
 									break;
@@ -299,9 +299,9 @@ public partial class Penguin : MonoBehaviour
 										case "p_skb":
 										case "p_skk":
 										{
-											if (float_15 >= 45 - (2 * int_2))
+											if (petTimer >= 45 - (2 * petLevel))
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												// The timer resets even when the pet or kite is
 												// missing, so that trigger is lost instead of
 												// retried.
@@ -318,7 +318,7 @@ public partial class Penguin : MonoBehaviour
 														// The search centres under the kite at the hero's
 														// height, so the kite's altitude does not shrink the
 														// area.
-														_list = Damage.FindAreaTarget(new Vector3(_kite.position.x, transform_0.position.y, _kite.position.z), 15f, 3f * mChar.rangeMod, _layer);
+														_list = Damage.FindAreaTarget(new Vector3(_kite.position.x, cachedTransform.position.y, _kite.position.z), 15f, 3f * mChar.rangeMod, _layer);
 														IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 														while (iterator.MoveNext())
 														{
@@ -340,10 +340,10 @@ public partial class Penguin : MonoBehaviour
 														}
 														// The kite effect plays once at the kite, whether or
 														// not anyone was found.
-														StartCoroutine_Auto(RPC_petEffect(_kite.position, transform_0.forward, 451));
+														StartCoroutine_Auto(RPC_petEffect(_kite.position, cachedTransform.forward, 451));
 														if (PhotonClient.IsInitialized())
 														{
-															ActionEvent("RPC_petEffect", _kite.position, transform_0.forward, 451);
+															ActionEvent("RPC_petEffect", _kite.position, cachedTransform.forward, 451);
 														}
 													}
 												}
@@ -352,9 +352,9 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_skm":
 										{
-											if (float_15 >= 15f)
+											if (petTimer >= 15f)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												if (UnityEngine.Random.Range(0, 100) < 30)
 												{
 													mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
@@ -364,19 +364,19 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_sfb":
 										{
-											if (float_15 >= 60f)
+											if (petTimer >= 60f)
 											{
-												float_15 = 0f;
-												mChar.RPC_AddStatus("bless", 1, 11 + int_2, 0, mChar.ActorNr);
+												petTimer = 0f;
+												mChar.RPC_AddStatus("bless", 1, 11 + petLevel, 0, mChar.ActorNr);
 												Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
 											}
 											break;
 										}
 										case "p_sim":
 										{
-											if (float_15 >= 45f && (bool)mChar.mPet)
+											if (petTimer >= 45f && (bool)mChar.mPet)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
 												// Like p_lmc, this case waits until mChar.mPet
 												// exists before it fires.
@@ -396,59 +396,59 @@ public partial class Penguin : MonoBehaviour
 														UnityRuntimeServices.Update(iterator, _globalObject);
 														if ((bool)_tc)
 														{
-															// The status length is int_2 + 1: int_2 = 2 gives 3.
-															_tc.RPC_AddStatus("ice", 2, int_2 + 1, 0, mChar.ActorNr);
+															// The status length is petLevel + 1: petLevel = 2 gives 3.
+															_tc.RPC_AddStatus("ice", 2, petLevel + 1, 0, mChar.ActorNr);
 														}
 													}
 												}
-												StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 411));
+												StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, cachedTransform.forward, 411));
 												if (PhotonClient.IsInitialized())
 												{
-													ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 411);
+													ActionEvent("RPC_petEffect", mChar.mPet.transform.position, cachedTransform.forward, 411);
 												}
 											}
 											break;
 										}
 										case "p_sam":
 										{
-											if (float_15 >= 120f)
+											if (petTimer >= 120f)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												// The last RPC_AddStatus argument is the shield
 												// amount and the chat repeats the same formula:
-												// int_2 = 2 gives 15 * 2 + 15 = 45 hp for 13.
-												mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_2, 15 * int_2 + 15, mChar.ActorNr);
-												Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * int_2 + 15) + "hp)", eChatType.system, eChatMode.system);
+												// petLevel = 2 gives 15 * 2 + 15 = 45 hp for 13.
+												mChar.RPC_AddStatus("bubbleShield", 2, 11 + petLevel, 15 * petLevel + 15, mChar.ActorNr);
+												Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * petLevel + 15) + "hp)", eChatType.system, eChatMode.system);
 											}
 											break;
 										}
 										case "p_spg":
 										{
 											// Fires only below a health share of 0.11 + 0.01 *
-											// int_2; int_2 = 4 gives 15% of mhp. Above that the
+											// petLevel; petLevel = 4 gives 15% of mhp. Above that the
 											// timer still counts, so a drop in health can trigger
 											// at once after 60 s.
-											if (mChar.hp >= (0.01f * int_2 + 0.11f) * mChar.mhp)
+											if (mChar.hp >= (0.01f * petLevel + 0.11f) * mChar.mhp)
 											{
 												break;
 											}
-											if (float_15 >= 60f)
+											if (petTimer >= 60f)
 											{
-												float_15 = 0f;
-												mChar.RPC_AddStatus("iceShield", 2, 11 + int_2, 30 + 10 * int_2, mChar.ActorNr);
-												Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_2) + "hp)", eChatType.system, eChatMode.system);
+												petTimer = 0f;
+												mChar.RPC_AddStatus("iceShield", 2, 11 + petLevel, 30 + 10 * petLevel, mChar.ActorNr);
+												Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * petLevel) + "hp)", eChatType.system, eChatMode.system);
 											}
 											break;
 										}
 										case "p_msb":
 										{
-											// Interval 21 - int_2: int_2 = 5 gives 16 s. The same
+											// Interval 21 - petLevel: petLevel = 5 gives 16 s. The same
 											// rule is used by p_mcb, p_mab, p_mmb and p_mgb.
-											if (float_15 >= 21 - int_2)
+											if (petTimer >= 21 - petLevel)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
-												_list = Damage.FindAreaTarget(transform_0.position, 12f, 3f * mChar.rangeMod, _layer);
+												_list = Damage.FindAreaTarget(cachedTransform.position, 12f, 3f * mChar.rangeMod, _layer);
 												IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 												while (iterator.MoveNext())
 												{
@@ -458,20 +458,20 @@ public partial class Penguin : MonoBehaviour
 														_loopVar = RuntimeServices.Coerce(_loopVar, typeof(GameObject));
 													}
 													GameObject _globalObject = (GameObject)_loopVar;
-													// Up to three targets each take 12 + 2 * int_2.
+													// Up to three targets each take 12 + 2 * petLevel.
 													if ((bool)_globalObject && count < 3)
 													{
 														_tc = (CharacterControl)(_globalObject.GetComponent(typeof(CharacterControl)));
 														UnityRuntimeServices.Update(iterator, _globalObject);
 														if ((bool)_tc)
 														{
-															_tc.RPC_AddEffectDamage(641, 12 + 2 * int_2, 0, 0, Vector3.zero, mChar.ActorNr);
+															_tc.RPC_AddEffectDamage(641, 12 + 2 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
 															count++;
-															StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, transform_0.forward, 641));
+															StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, cachedTransform.forward, 641));
 															UnityRuntimeServices.Update(iterator, _globalObject);
 															if (PhotonClient.IsInitialized())
 															{
-																ActionEvent("RPC_petEffect", _globalObject.transform.position, transform_0.forward, 641);
+																ActionEvent("RPC_petEffect", _globalObject.transform.position, cachedTransform.forward, 641);
 																UnityRuntimeServices.Update(iterator, _globalObject);
 															}
 														}
@@ -482,11 +482,11 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_mcb":
 										{
-											if (float_15 >= 21 - int_2)
+											if (petTimer >= 21 - petLevel)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
-												_list = Damage.FindAreaTarget(transform_0.position, 8f, 3f * mChar.rangeMod, _layer);
+												_list = Damage.FindAreaTarget(cachedTransform.position, 8f, 3f * mChar.rangeMod, _layer);
 												IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 												while (iterator.MoveNext())
 												{
@@ -502,13 +502,13 @@ public partial class Penguin : MonoBehaviour
 														UnityRuntimeServices.Update(iterator, _globalObject);
 														if ((bool)_tc)
 														{
-															_tc.RPC_AddDamage(642, 20 + 4 * int_2, 2, 0, Vector3.zero, mChar.ActorNr);
+															_tc.RPC_AddDamage(642, 20 + 4 * petLevel, 2, 0, Vector3.zero, mChar.ActorNr);
 															count++;
-															StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, transform_0.forward, 642));
+															StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, cachedTransform.forward, 642));
 															UnityRuntimeServices.Update(iterator, _globalObject);
 															if (PhotonClient.IsInitialized())
 															{
-																ActionEvent("RPC_petEffect", _globalObject.transform.position, transform_0.forward, 642);
+																ActionEvent("RPC_petEffect", _globalObject.transform.position, cachedTransform.forward, 642);
 																UnityRuntimeServices.Update(iterator, _globalObject);
 															}
 														}
@@ -519,11 +519,11 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_mab":
 										{
-											if (float_15 >= 21 - int_2)
+											if (petTimer >= 21 - petLevel)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
-												_list = Damage.FindAreaTarget(transform_0.position, 24f, 3f * mChar.rangeMod, _layer);
+												_list = Damage.FindAreaTarget(cachedTransform.position, 24f, 3f * mChar.rangeMod, _layer);
 												IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 												while (iterator.MoveNext())
 												{
@@ -541,13 +541,13 @@ public partial class Penguin : MonoBehaviour
 														{
 															// This uses damage ID 642 like p_mcb, while the
 															// effect uses 643.
-															_tc.RPC_AddDamage(642, 24 + 4 * int_2, 5, 0, (0.3f * Vector3.up), mChar.ActorNr);
+															_tc.RPC_AddDamage(642, 24 + 4 * petLevel, 5, 0, (0.3f * Vector3.up), mChar.ActorNr);
 															count++;
-															StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, transform_0.forward, 643));
+															StartCoroutine_Auto(RPC_petEffect(_globalObject.transform.position, cachedTransform.forward, 643));
 															UnityRuntimeServices.Update(iterator, _globalObject);
 															if (PhotonClient.IsInitialized())
 															{
-																ActionEvent("RPC_petEffect", _globalObject.transform.position, transform_0.forward, 643);
+																ActionEvent("RPC_petEffect", _globalObject.transform.position, cachedTransform.forward, 643);
 																UnityRuntimeServices.Update(iterator, _globalObject);
 															}
 														}
@@ -558,14 +558,14 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_mrb":
 										{
-											if (float_15 >= 60f)
+											if (petTimer >= 60f)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
 												// This search uses a fixed 4 instead of 3 *
 												// rangeMod. Only the visual effect is played on the
 												// first target; no damage or status is applied here.
-												_list = Damage.FindAreaTarget(transform_0.position, 18f, 4f, _layer);
+												_list = Damage.FindAreaTarget(cachedTransform.position, 18f, 4f, _layer);
 												IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 												while (iterator.MoveNext())
 												{
@@ -580,10 +580,10 @@ public partial class Penguin : MonoBehaviour
 														count++;
 														e = _globalObject.transform.position;
 														UnityRuntimeServices.Update(iterator, _globalObject);
-														StartCoroutine_Auto(RPC_petEffect(e, transform_0.forward, 644));
+														StartCoroutine_Auto(RPC_petEffect(e, cachedTransform.forward, 644));
 														if (PhotonClient.IsInitialized())
 														{
-															ActionEvent("RPC_petEffect", e, transform_0.forward, 644);
+															ActionEvent("RPC_petEffect", e, cachedTransform.forward, 644);
 														}
 													}
 												}
@@ -592,11 +592,11 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_mmb":
 										{
-											if (float_15 >= 21 - int_2)
+											if (petTimer >= 21 - petLevel)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
-												_list = Damage.FindAreaTarget(transform_0.position, 6f, 3f * mChar.rangeMod, _layer);
+												_list = Damage.FindAreaTarget(cachedTransform.position, 6f, 3f * mChar.rangeMod, _layer);
 												IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 												while (iterator.MoveNext())
 												{
@@ -614,16 +614,16 @@ public partial class Penguin : MonoBehaviour
 														{
 															// Every target in radius 6 is hit, with no count
 															// cap; the effect plays once at the pet.
-															_tc.RPC_AddDamage(645, int_2 + 4, int_2 + 4, 0, (0.3f * Vector3.up), mChar.ActorNr);
+															_tc.RPC_AddDamage(645, petLevel + 4, petLevel + 4, 0, (0.3f * Vector3.up), mChar.ActorNr);
 														}
 													}
 												}
 												if ((bool)mChar.mPet)
 												{
-													StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+													StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, cachedTransform.forward, 645));
 													if (PhotonClient.IsInitialized())
 													{
-														ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+														ActionEvent("RPC_petEffect", mChar.mPet.transform.position, cachedTransform.forward, 645);
 													}
 												}
 											}
@@ -631,11 +631,11 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_mgb":
 										{
-											if (float_15 >= 21 - int_2)
+											if (petTimer >= 21 - petLevel)
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
-												_list = Damage.FindAreaTarget(transform_0.position, 18f, 4f, _layer);
+												_list = Damage.FindAreaTarget(cachedTransform.position, 18f, 4f, _layer);
 												IEnumerator iterator = UnityRuntimeServices.GetEnumerator(_list);
 												while (iterator.MoveNext())
 												{
@@ -648,7 +648,7 @@ public partial class Penguin : MonoBehaviour
 													if ((bool)_globalObject && count < 4)
 													{
 														// count is raised before damage, so the bonus rises
-														// per target: with int_2 = 1 the first takes 12 + 4
+														// per target: with petLevel = 1 the first takes 12 + 4
 														// + 4 = 20 and the fourth takes 32. Only objects
 														// with a CharacterControl take damage, but every
 														// counted object gets the effect.
@@ -657,14 +657,14 @@ public partial class Penguin : MonoBehaviour
 														UnityRuntimeServices.Update(iterator, _globalObject);
 														if ((bool)_tc)
 														{
-															_tc.RPC_AddDamage(646, 12 + 4 * int_2 + 4 * count, 2, 0, Vector3.zero, mChar.ActorNr);
+															_tc.RPC_AddDamage(646, 12 + 4 * petLevel + 4 * count, 2, 0, Vector3.zero, mChar.ActorNr);
 														}
 														e = _globalObject.transform.position;
 														UnityRuntimeServices.Update(iterator, _globalObject);
-														StartCoroutine_Auto(RPC_petEffect(e, transform_0.forward, 646));
+														StartCoroutine_Auto(RPC_petEffect(e, cachedTransform.forward, 646));
 														if (PhotonClient.IsInitialized())
 														{
-															ActionEvent("RPC_petEffect", e, transform_0.forward, 646);
+															ActionEvent("RPC_petEffect", e, cachedTransform.forward, 646);
 														}
 													}
 												}
@@ -673,23 +673,23 @@ public partial class Penguin : MonoBehaviour
 										}
 										case "p_mnb":
 										{
-											// Interval 60 - int_2. Only the closest living target
+											// Interval 60 - petLevel. Only the closest living target
 											// in radius 9 gets the falling-stone effect; this case
 											// applies no damage itself.
-											if (!(float_15 < 60 - int_2))
+											if (!(petTimer < 60 - petLevel))
 											{
-												float_15 = 0f;
+												petTimer = 0f;
 												_layer = 130816 - (1 << this.gameObject.layer);
-												_o = Damage.FindClosestNonDeadTarget(transform_0.position, 9f, _layer);
+												_o = Damage.FindClosestNonDeadTarget(cachedTransform.position, 9f, _layer);
 												if ((bool)_o)
 												{
 													_tc = (CharacterControl)(_o.GetComponent(typeof(CharacterControl)));
 													if ((bool)_tc)
 													{
-														StartCoroutine_Auto(RPC_petEffect(_o.transform.position, transform_0.forward, 647));
+														StartCoroutine_Auto(RPC_petEffect(_o.transform.position, cachedTransform.forward, 647));
 														if (PhotonClient.IsInitialized())
 														{
-															ActionEvent("RPC_petEffect", _o.transform.position, transform_0.forward, 647);
+															ActionEvent("RPC_petEffect", _o.transform.position, cachedTransform.forward, 647);
 														}
 													}
 												}
@@ -818,10 +818,10 @@ public partial class Penguin : MonoBehaviour
 	{
 		if (mChar.isMine)
 		{
-			StartCoroutine_Auto(RPC_activateIcon1(transform_0.position, transform_0.forward, nID));
+			StartCoroutine_Auto(RPC_activateIcon1(cachedTransform.position, cachedTransform.forward, nID));
 			if (PhotonClient.IsInitialized())
 			{
-				ActionEvent("RPC_activateIcon1", transform_0.position, transform_0.forward, nID);
+				ActionEvent("RPC_activateIcon1", cachedTransform.position, cachedTransform.forward, nID);
 			}
 		}
 	}
@@ -838,7 +838,7 @@ public partial class Penguin : MonoBehaviour
 		mChar.actionState = "standby";
 		mChar.actionTime = Time.time;
 		mChar.myCommand = "none";
-		mChar.nPosition = transform_0.position;
+		mChar.nPosition = cachedTransform.position;
 		if (mChar.isMine)
 		{
 			Camera.main.SendMessage("ActivateIcon", tID);
@@ -847,16 +847,16 @@ public partial class Penguin : MonoBehaviour
 		// the original layer minus 7. The pvoice setting defaults to on.
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)))
 		{
-			if (!audioClip_87)
+			if (!activateVoice2)
 			{
 				// The clip is loaded on first use and cached; a failed load is retried on every
 				// activation and logged each time.
-				audioClip_87 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/activate2", typeof(AudioClip));
+				activateVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/activate2", typeof(AudioClip));
 			}
-			if ((bool)audioClip_87)
+			if ((bool)activateVoice2)
 			{
 				// Other players hear the line at 0.75 volume.
-				this.audio.PlayOneShot(audioClip_87, mChar.isMine ? 1f : 0.75f);
+				this.audio.PlayOneShot(activateVoice2, mChar.isMine ? 1f : 0.75f);
 			}
 			else
 			{
@@ -955,14 +955,14 @@ public partial class Penguin : MonoBehaviour
 #if UNPORTED_FRAMEWORK
 	public virtual IEnumerator onNormalAttackHit(GameObject hitObject)
 	{
-		Vector3 position = transform_0.position;
-		Vector3 forward = transform_0.TransformDirection(Vector3.forward);
+		Vector3 position = cachedTransform.position;
+		Vector3 forward = cachedTransform.TransformDirection(Vector3.forward);
 		Vector3 globalLeft = Vector3.left;
 		Vector3 right;
-		right = transform_0.TransformDirection(globalLeft);
+		right = cachedTransform.TransformDirection(globalLeft);
 		Vector3 globalBack = Vector3.back;
 		Vector3 backward;
-		backward = transform_0.TransformDirection(globalBack);
+		backward = cachedTransform.TransformDirection(globalBack);
 		// Mask 130816 with this hero's layer and layer 22 removed.
 		int nLayer = (130816 - (1 << this.gameObject.layer)) & ~(1 << 22);
 		int mode = 0;

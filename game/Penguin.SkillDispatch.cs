@@ -1024,9 +1024,9 @@ public partial class Penguin : MonoBehaviour {
 		mChar.addTimeOut("doubleCast", mChar.agiAdjust(240));
 		mChar.addTimeOut("tripleCast", mChar.agiAdjust(240));
 		// Assets load lazily on first use and are cached in the field.
-		if(!gameObject_3) gameObject_3 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/multiCast", typeof(GameObject));
-		if (gameObject_3)
-			mChar.createEffect(gameObject_3, transform.position, transform.rotation);
+		if(!multiCastEffect) multiCastEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/multiCast", typeof(GameObject));
+		if (multiCastEffect)
+			mChar.createEffect(multiCastEffect, transform.position, transform.rotation);
 		
 		// Only the owner applies the status, and it reaches everyone through RPC_AddStatus. Remote
 		// calls only play visuals and voice.
@@ -1040,20 +1040,20 @@ public partial class Penguin : MonoBehaviour {
 				if(Random.Range(0,2) == 0)
 					if(sLv == 1)
                     {
-						if (!audioClip_8) audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/multiCast1", typeof(AudioClip));
-						if (audioClip_8) this.audio.PlayOneShot(audioClip_8, (!mChar.isMine)? 0.75f : 1);
+						if (!multiCastVoice1) multiCastVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/multiCast1", typeof(AudioClip));
+						if (multiCastVoice1) this.audio.PlayOneShot(multiCastVoice1, (!mChar.isMine)? 0.75f : 1);
 						else Debug.LogError("Cannot find multiCast1 voice");
 					}
 					else
                     {
-						if (!audioClip_9) audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/multiCast2", typeof(AudioClip));
-						if (audioClip_9) this.audio.PlayOneShot(audioClip_9, (!mChar.isMine)? 0.75f : 1);
+						if (!multiCastVoice2) multiCastVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/multiCast2", typeof(AudioClip));
+						if (multiCastVoice2) this.audio.PlayOneShot(multiCastVoice2, (!mChar.isMine)? 0.75f : 1);
 						else Debug.LogError("Cannot find multiCast2 voice");
 					}
 				else
                 {
-					if (!audioClip_10) audioClip_10 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/multiCast3", typeof(AudioClip));
-					if (audioClip_10) this.audio.PlayOneShot(audioClip_10, (!mChar.isMine)? 0.75f : 1);
+					if (!multiCastVoice3) multiCastVoice3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/multiCast3", typeof(AudioClip));
+					if (multiCastVoice3) this.audio.PlayOneShot(multiCastVoice3, (!mChar.isMine)? 0.75f : 1);
 					else Debug.LogError("Cannot find multiCast3 voice");
 				}
         }

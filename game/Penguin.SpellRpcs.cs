@@ -80,7 +80,7 @@ public partial class Penguin : MonoBehaviour
     public virtual void RPC_manaMissile_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
         if (manaMissile_hit)
-            Instantiate(manaMissile_hit, hitPos, transform_0.rotation);
+            Instantiate(manaMissile_hit, hitPos, cachedTransform.rotation);
     }
 
 
@@ -273,10 +273,10 @@ public partial class Penguin : MonoBehaviour
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
 
-        if (gameObject_14 == null)
-            gameObject_14 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingStar");
+        if (fallingStarEffect == null)
+            fallingStarEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingStar");
 
-        if (gameObject_14)
+        if (fallingStarEffect)
         {
             // At level 1 without skill 422, one star spawns 5 units up and 4 units toward the
             // target, pointed straight down. If the target does not resolve, it spawns 4 units
@@ -286,7 +286,7 @@ public partial class Penguin : MonoBehaviour
                 Vector3 starDir = Vector3.forward;
                 if (TTOModelLoader.ComputeActor(tID) != null)
                     starDir = TTOModelLoader.ComputeActor(tID).transform.position - mPos;
-                Instantiate(gameObject_14, mChar.getElemPos(2) + 5f * Vector3.up + 4f*starDir.normalized, Quaternion.LookRotation(-Vector3.up));
+                Instantiate(fallingStarEffect, mChar.getElemPos(2) + 5f * Vector3.up + 4f*starDir.normalized, Quaternion.LookRotation(-Vector3.up));
             }
             else
             {
@@ -306,11 +306,11 @@ public partial class Penguin : MonoBehaviour
                 // The first star sits at the element position. The other four are 52 units up,
                 // offset by FstarDelay along right and forward. That offset is 0.1 units at higher
                 // levels, and 0 when reached from level 1, where all five stack in one spot.
-                GameObject[] ss= {Instantiate(gameObject_14,mChar.getElemPos(2),Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_14,mChar.getElemPos(2)+ FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_14,mChar.getElemPos(2)- FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_14,mChar.getElemPos(2)+ FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_14,mChar.getElemPos(2)- FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject};
+                GameObject[] ss= {Instantiate(fallingStarEffect,mChar.getElemPos(2),Quaternion.identity) as GameObject,
+                        Instantiate(fallingStarEffect,mChar.getElemPos(2)+ FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(fallingStarEffect,mChar.getElemPos(2)- FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(fallingStarEffect,mChar.getElemPos(2)+ FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(fallingStarEffect,mChar.getElemPos(2)- FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject};
 
                 foreach (GameObject fStar in ss)
                 {
@@ -463,11 +463,11 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_manaPool_hit(Vector3 mPos, Vector3 tDir, int tID)
     {
-        if (gameObject_17 == null)
-            gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/manaPool_hit", typeof(GameObject));
-        if (gameObject_17)
+        if (manaPoolHitEffect == null)
+            manaPoolHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/manaPool_hit", typeof(GameObject));
+        if (manaPoolHitEffect)
         {
-            mChar.createEffect(gameObject_17, transform_0.position, Quaternion.identity);
+            mChar.createEffect(manaPoolHitEffect, cachedTransform.position, Quaternion.identity);
         }
         else
             Debug.LogError("Cannot find manaPool_hit Effect");
@@ -485,11 +485,11 @@ public partial class Penguin : MonoBehaviour
         int ftIntCount = (int)mChar.getStatusValue("focusIntellect");
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
-        // The meteora prefab has its own cache, gameObject_18, which the meteor of brc (Penguin.FrozenBlast.cs) shares;
-        // fallingStars and frozenBlast keep theirs in gameObject_14 and gameObject_33.
-        if (gameObject_18 == null)
-            gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora");
-        if (gameObject_18)
+        // The meteora prefab has its own cache, meteoraEffectRef, which the meteor of brc (Penguin.FrozenBlast.cs) shares;
+        // fallingStars and frozenBlast keep theirs in fallingStarEffect and fallingFrozenEffect.
+        if (meteoraEffectRef == null)
+            meteoraEffectRef = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/meteora");
+        if (meteoraEffectRef)
         {
             // Meteora level 1 spawns a single downward effect. Higher levels spawn five staggered
             // stars using the falling-star layout, with a base of 300.
@@ -498,7 +498,7 @@ public partial class Penguin : MonoBehaviour
                 Vector3 tDir2 = Vector3.forward;
                 if (TTOModelLoader.ComputeActor(tID) != null)
                     tDir2 = TTOModelLoader.ComputeActor(tID).transform.position - mPos;
-                Instantiate(gameObject_18, mChar.getElemPos(2) + 5f * Vector3.up + 4f * tDir2.normalized, Quaternion.LookRotation(-Vector3.up));
+                Instantiate(meteoraEffectRef, mChar.getElemPos(2) + 5f * Vector3.up + 4f * tDir2.normalized, Quaternion.LookRotation(-Vector3.up));
             }
             else
             {
@@ -510,11 +510,11 @@ public partial class Penguin : MonoBehaviour
                 float[] marginData = { 6f, 14.5f, 34.65f, 71f, 124f, Mathf.Lerp(87.56f, 172.7849f, ((float)mChar.maxHp.baseValue - 6000) / 10000f) };
                 int randomDamage = (int)(mChar.talAdjust(300) * (1f + 0.01f * ftIntCount) * Random.Range(1f, 1.2f));
 
-                GameObject[] ss= {Instantiate(gameObject_18,mChar.getElemPos(2),Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)+ FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)- FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)+ FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject,
-                        Instantiate(gameObject_18,mChar.getElemPos(2)- FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject};
+                GameObject[] ss= {Instantiate(meteoraEffectRef,mChar.getElemPos(2),Quaternion.identity) as GameObject,
+                        Instantiate(meteoraEffectRef,mChar.getElemPos(2)+ FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(meteoraEffectRef,mChar.getElemPos(2)- FstarDelay*transform.right+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(meteoraEffectRef,mChar.getElemPos(2)+ FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject,
+                        Instantiate(meteoraEffectRef,mChar.getElemPos(2)- FstarDelay*transform.forward+52f*transform.up,Quaternion.identity) as GameObject};
 
                 foreach (GameObject fStar in ss)
                 {
@@ -547,9 +547,9 @@ public partial class Penguin : MonoBehaviour
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
 
-        if (gameObject_33 == null)
-            gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingFrozen");
-        if (gameObject_33)
+        if (fallingFrozenEffect == null)
+            fallingFrozenEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/fallingFrozen");
+        if (fallingFrozenEffect)
         {
             if (sLv == 1)
             {
@@ -558,7 +558,7 @@ public partial class Penguin : MonoBehaviour
                 Vector3 blastDir = mChar.mView.forward;
                 if (TTOModelLoader.ComputeActor(tID) != null)
                     blastDir = TTOModelLoader.ComputeActor(tID).transform.position - mChar.nPosition;
-                Instantiate(gameObject_33, mChar.getElemPos(2) + 4f * Vector3.up + 4f * blastDir.normalized, Quaternion.LookRotation(-Vector3.up));
+                Instantiate(fallingFrozenEffect, mChar.getElemPos(2) + 4f * Vector3.up + 4f * blastDir.normalized, Quaternion.LookRotation(-Vector3.up));
             }
             else
             {
@@ -569,11 +569,11 @@ public partial class Penguin : MonoBehaviour
                 int rotOffset = Random.Range(-30, 30);
                 int randomDamage = (int)(mChar.talAdjust(350) * (1f + 0.01f * ftIntCount) * Random.Range(1f, 1.2f));
 
-                GameObject[] ss= {Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset,0))) as GameObject,
-                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-45,0))) as GameObject,
-                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+45,0))) as GameObject,
-                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-90,0))) as GameObject,
-                        Instantiate(gameObject_33,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+90,0))) as GameObject};
+                GameObject[] ss= {Instantiate(fallingFrozenEffect,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset,0))) as GameObject,
+                        Instantiate(fallingFrozenEffect,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-45,0))) as GameObject,
+                        Instantiate(fallingFrozenEffect,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+45,0))) as GameObject,
+                        Instantiate(fallingFrozenEffect,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset-90,0))) as GameObject,
+                        Instantiate(fallingFrozenEffect,fPos,Quaternion.Euler(new Vector3(0,mChar.mView.rotation.eulerAngles.y+rotOffset+90,0))) as GameObject};
 
                 foreach (GameObject fStar in ss)
                 {
@@ -653,11 +653,11 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_iceBlock_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
-        if (gameObject_25 == null)
-            gameObject_25 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/iceBlock", typeof(GameObject));
-        if (gameObject_25)
+        if (iceBlockEffect == null)
+            iceBlockEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/iceBlock", typeof(GameObject));
+        if (iceBlockEffect)
         {
-            GameObject chom = (GameObject)Instantiate(gameObject_25, mPos, Quaternion.LookRotation(tDir));
+            GameObject chom = (GameObject)Instantiate(iceBlockEffect, mPos, Quaternion.LookRotation(tDir));
             if (chom)
             {
                 Penguin_iceBlock cCon = (Penguin_iceBlock)chom.GetComponent(typeof(Penguin_iceBlock));
@@ -695,11 +695,11 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_tornado_hit(Vector3 mPos, Vector3 tDir, int tID)
     {
-        if (gameObject_28 == null)
-            gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado_hit", typeof(GameObject));
-        if (gameObject_28)
+        if (tornadoHitEffect == null)
+            tornadoHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado_hit", typeof(GameObject));
+        if (tornadoHitEffect)
         {
-            Instantiate(gameObject_28, mPos, Quaternion.identity);
+            Instantiate(tornadoHitEffect, mPos, Quaternion.identity);
         }
         else
             Debug.LogError("Cannot find tornado_hit Effect");
@@ -709,49 +709,49 @@ public partial class Penguin : MonoBehaviour
     {
         // Only one tornado exists per hero. Any earlier tornado is destroyed immediately, not
         // through onDestroy.
-        if (gameObject_27)
-            Destroy(gameObject_27);
+        if (activeTornado)
+            Destroy(activeTornado);
 
-        if (gameObject_29 == null)
-            gameObject_29 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado_ring", typeof(GameObject));
-        if (gameObject_29)
+        if (tornadoRingEffect == null)
+            tornadoRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado_ring", typeof(GameObject));
+        if (tornadoRingEffect)
         {
-            Instantiate(gameObject_29, mPos, Quaternion.identity);
+            Instantiate(tornadoRingEffect, mPos, Quaternion.identity);
         }
         else
             Debug.LogError("Cannot find tornado_ring Effect");
 
-        // Only levels 1 to 3 spawn a tornado. Other levels leave gameObject_27 null after the
+        // Only levels 1 to 3 spawn a tornado. Other levels leave activeTornado null after the
         // destroy above, so no damage is set up, yet the focusIntellect stacks below are still
         // consumed.
         switch (sLv)
         {
             case 1:
-                if (gameObject_30 == null)
-                    gameObject_30 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado1", typeof(GameObject));
-                if (gameObject_30)
+                if (tornado1Effect == null)
+                    tornado1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado1", typeof(GameObject));
+                if (tornado1Effect)
                 {
-                    gameObject_27 = (GameObject)Instantiate(gameObject_30, mPos, Quaternion.identity);
+                    activeTornado = (GameObject)Instantiate(tornado1Effect, mPos, Quaternion.identity);
                 }
                 else
                     Debug.LogError("Cannot find tornado1 Effect");
                 break;
             case 2:
-                if (gameObject_31 == null)
-                    gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado2", typeof(GameObject));
-                if (gameObject_31)
+                if (tornado2Effect == null)
+                    tornado2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado2", typeof(GameObject));
+                if (tornado2Effect)
                 {
-                    gameObject_27 = (GameObject)Instantiate(gameObject_31, mPos, Quaternion.identity);
+                    activeTornado = (GameObject)Instantiate(tornado2Effect, mPos, Quaternion.identity);
                 }
                 else
                     Debug.LogError("Cannot find tornado2 Effect");
                 break;
             case 3:
-                if (gameObject_32 == null)
-                    gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado3", typeof(GameObject));
-                if (gameObject_32)
+                if (tornado3Effect == null)
+                    tornado3Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/tornado3", typeof(GameObject));
+                if (tornado3Effect)
                 {
-                    gameObject_27 = (GameObject)Instantiate(gameObject_32, mPos, Quaternion.identity);
+                    activeTornado = (GameObject)Instantiate(tornado3Effect, mPos, Quaternion.identity);
                 }
                 else
                     Debug.LogError("Cannot find tornado3 Effect");
@@ -763,9 +763,9 @@ public partial class Penguin : MonoBehaviour
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
         
-        if (gameObject_27)
+        if (activeTornado)
         {
-            Penguin_tornado tCon = (Penguin_tornado)gameObject_27.GetComponent(typeof(Penguin_tornado));
+            Penguin_tornado tCon = (Penguin_tornado)activeTornado.GetComponent(typeof(Penguin_tornado));
             int tDamage = (int)(mChar.talAdjust(10 * sLv) * (1f + 0.01f * ftIntCount));
             bool fFrost = mChar.hasSkill(443);
             tCon.Init(this.gameObject,tDamage,fFrost);            
@@ -774,9 +774,9 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_tornado_move(Vector3 mPos, Vector3 tDir, int tID)
     {
-        if (gameObject_27)
+        if (activeTornado)
         {
-            Penguin_tornado tCon = (Penguin_tornado)gameObject_27.GetComponent(typeof(Penguin_tornado));
+            Penguin_tornado tCon = (Penguin_tornado)activeTornado.GetComponent(typeof(Penguin_tornado));
             tCon.nMove(mPos, tDir);            
         }
     }
@@ -788,10 +788,10 @@ public partial class Penguin : MonoBehaviour
         mChar.actionState = "standby";
         mChar.actionTime = Time.time;
         mChar.myCommand = "none";
-        mChar.nPosition = transform_0.position;
-        if (gameObject_27)
+        mChar.nPosition = cachedTransform.position;
+        if (activeTornado)
         {
-            Penguin_tornado tCon = (Penguin_tornado)gameObject_27.GetComponent(typeof(Penguin_tornado));
+            Penguin_tornado tCon = (Penguin_tornado)activeTornado.GetComponent(typeof(Penguin_tornado));
             if (tCon)
                 tCon.StartCoroutine_Auto(tCon.onDestroy());
         }
@@ -812,37 +812,37 @@ public partial class Penguin : MonoBehaviour
     {
         // The typhoon is replaced the same way as the tornado. Levels outside 1 to 3 spawn nothing
         // but still consume focusIntellect.
-        if (gameObject_37)
-            Destroy(gameObject_37);
+        if (activeTyphoon)
+            Destroy(activeTyphoon);
 
         switch (sLv)
         {
             case 1:
-                if (gameObject_34 == null)
-                    gameObject_34 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/typhoon1", typeof(GameObject));
-                if (gameObject_34)
+                if (typhoon1Effect == null)
+                    typhoon1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/typhoon1", typeof(GameObject));
+                if (typhoon1Effect)
                 {
-                    gameObject_37 = (GameObject)Instantiate(gameObject_34, mPos, Quaternion.identity);
+                    activeTyphoon = (GameObject)Instantiate(typhoon1Effect, mPos, Quaternion.identity);
                 }
                 else
                     Debug.LogError("Cannot find typhoon1 Effect");
                 break;
             case 2:
-                if (gameObject_35 == null)
-                    gameObject_35 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/typhoon2", typeof(GameObject));
-                if (gameObject_35)
+                if (typhoon2Effect == null)
+                    typhoon2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/typhoon2", typeof(GameObject));
+                if (typhoon2Effect)
                 {
-                    gameObject_37 = (GameObject)Instantiate(gameObject_35, mPos, Quaternion.identity);
+                    activeTyphoon = (GameObject)Instantiate(typhoon2Effect, mPos, Quaternion.identity);
                 }
                 else
                     Debug.LogError("Cannot find typhoon2 Effect");
                 break;
             case 3:
-                if (gameObject_36 == null)
-                    gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/typhoon3", typeof(GameObject));
-                if (gameObject_36)
+                if (typhoon3Effect == null)
+                    typhoon3Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/typhoon3", typeof(GameObject));
+                if (typhoon3Effect)
                 {
-                    gameObject_37 = (GameObject)Instantiate(gameObject_36, mPos, Quaternion.identity);
+                    activeTyphoon = (GameObject)Instantiate(typhoon3Effect, mPos, Quaternion.identity);
                 }
                 else
                     Debug.LogError("Cannot find typhoon3 Effect");
@@ -853,10 +853,10 @@ public partial class Penguin : MonoBehaviour
         if (mChar.isMine)
             mChar.RPC_RemoveStatus("focusIntellect");
         
-        if (gameObject_37)
+        if (activeTyphoon)
         {
             
-            Penguin_typhoon tCon = (Penguin_typhoon)gameObject_37.GetComponent(typeof(Penguin_typhoon));
+            Penguin_typhoon tCon = (Penguin_typhoon)activeTyphoon.GetComponent(typeof(Penguin_typhoon));
             int tDamage = (int)(mChar.talAdjust(sLv * 10) * (1f + 0.01f * ftIntCount));
             // A typhoon carries two damages: 10 per level, and 100 per level as the second value.
             // Both are raised one percent per stack.
@@ -869,9 +869,9 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_typhoon_move(Vector3 mPos, Vector3 tDir, int tID)
     {
-        if (gameObject_37)
+        if (activeTyphoon)
         {
-            Penguin_typhoon tCon = (Penguin_typhoon)gameObject_37.GetComponent(typeof(Penguin_typhoon));
+            Penguin_typhoon tCon = (Penguin_typhoon)activeTyphoon.GetComponent(typeof(Penguin_typhoon));
             if (tCon)
                 tCon.nMove(mPos, tDir);
         }
@@ -879,9 +879,9 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_typhoon_destroy(Vector3 mPos, Vector3 tDir, int tID)
     {
-        if (gameObject_37)
+        if (activeTyphoon)
         {
-            Penguin_typhoon tCon = (Penguin_typhoon)gameObject_37.GetComponent(typeof(Penguin_typhoon));
+            Penguin_typhoon tCon = (Penguin_typhoon)activeTyphoon.GetComponent(typeof(Penguin_typhoon));
             if (tCon)
                 tCon.StartCoroutine_Auto(tCon.onDestroy());
         }
@@ -923,10 +923,10 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_spreadShot_fire(Vector3 firePos,Vector3 fireDir, int targetID)
     {
-        if (!gameObject_40)
-           gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/spreadShot_fire", typeof(GameObject));
+        if (!spreadShotFireEffect)
+           spreadShotFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/spreadShot_fire", typeof(GameObject));
 
-        if(gameObject_40)
+        if(spreadShotFireEffect)
         {
             Quaternion fireRot = Quaternion.FromToRotation(Vector3.forward,fireDir);
             Vector3 rot = fireRot.eulerAngles;
@@ -939,7 +939,7 @@ public partial class Penguin : MonoBehaviour
             {
                 // Three shots are spaced 0.3 units apart along the hero's right and yawed -15, 0
                 // and +15 degrees.
-                GameObject preMissile = (GameObject)Instantiate(gameObject_40,firePos + 0.3f* i * transform.right, fireRot * Quaternion.Euler(0, i * 15, 0));
+                GameObject preMissile = (GameObject)Instantiate(spreadShotFireEffect,firePos + 0.3f* i * transform.right, fireRot * Quaternion.Euler(0, i * 15, 0));
                 ProjectileControl preCon = (ProjectileControl)preMissile.GetComponent(typeof(ProjectileControl));
                 preCon.Init(mChar.ActorNr);
                 preCon.life = 1.4f * mChar.rangeMod;
@@ -1018,7 +1018,7 @@ public partial class Penguin : MonoBehaviour
             mChar.actionState = "standby";
             mChar.actionTime = Time.time;
             mChar.myCommand = "none";
-            mChar.nPosition = transform_0.position;
+            mChar.nPosition = cachedTransform.position;
         }
     }
 
@@ -1029,11 +1029,11 @@ public partial class Penguin : MonoBehaviour
         // volume for others' heroes.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))
         {
-            if (audioClip_70 == null)
-                audioClip_70 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/support", typeof(AudioClip));
-            if (audioClip_70)
+            if (supportVoice == null)
+                supportVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/support", typeof(AudioClip));
+            if (supportVoice)
             {
-                audio.PlayOneShot(audioClip_70, mChar.isMine?1f:0.75f);
+                audio.PlayOneShot(supportVoice, mChar.isMine?1f:0.75f);
             }
             else
                 Debug.LogError("Cannot find support voice");
@@ -1049,11 +1049,11 @@ public partial class Penguin : MonoBehaviour
 
     public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if (gameObject_52 == null)
-            gameObject_52 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
-        if (gameObject_52)
+        if (obsidianFangHitEffect == null)
+            obsidianFangHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
+        if (obsidianFangHitEffect)
         {
-            Instantiate(gameObject_52, hitPos, Quaternion.LookRotation(hitDir));
+            Instantiate(obsidianFangHitEffect, hitPos, Quaternion.LookRotation(hitDir));
         }
         else
             Debug.LogError("Cannot find obsidianFang_hit Effect");

@@ -26,12 +26,12 @@ public partial class Penguin : MonoBehaviour
 			if(PlayerPrefs.GetInt("pvoice", 1)!=0)
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 	        {if(Random.Range(0,2) == 0)
-			{if(!audioClip_49) audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/tornado1", typeof(AudioClip));
-				if(audioClip_49) audio.PlayOneShot(audioClip_49, mChar.isMine ? 1 : 0.75f);
+			{if(!tornadoVoice1) tornadoVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/tornado1", typeof(AudioClip));
+				if(tornadoVoice1) audio.PlayOneShot(tornadoVoice1, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find tornado1 voice");}
 			else
-			{if(!audioClip_50) audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/tornado2", typeof(AudioClip));
-				if(audioClip_50) audio.PlayOneShot(audioClip_50, mChar.isMine ? 1 : 0.75f);
+			{if(!tornadoVoice2) tornadoVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/tornado2", typeof(AudioClip));
+				if(tornadoVoice2) audio.PlayOneShot(tornadoVoice2, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find tornado2 voice");}}
 			
 			// This 0.4s wind-up comes before the effect spawns; the recheck after it cancels the
@@ -78,9 +78,9 @@ public partial class Penguin : MonoBehaviour
 					}
 					// While the tornado object exists the caster keeps turning to face it, on the
 					// horizontal plane only.
-					if (gameObject_27)
+					if (activeTornado)
 					{
-						tPos = gameObject_27.transform.position;
+						tPos = activeTornado.transform.position;
 						transform.LookAt(new Vector3(tPos.x, transform.position.y, tPos.z));
 					}
 					yield return null;
@@ -112,12 +112,12 @@ public partial class Penguin : MonoBehaviour
 			if(PlayerPrefs.GetInt("pvoice", 1)!=0)
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 	        {if(Random.Range(0,2) == 0)
-			{if(!audioClip_51) audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/typhoon1", typeof(AudioClip));
-				if(audioClip_51) audio.PlayOneShot(audioClip_51, mChar.isMine ? 1 : 0.75f);
+			{if(!typhoonVoice1) typhoonVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/typhoon1", typeof(AudioClip));
+				if(typhoonVoice1) audio.PlayOneShot(typhoonVoice1, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find typhoon1 voice");}
 			else
-			{if(!audioClip_52) audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/typhoon2", typeof(AudioClip));
-				if(audioClip_52) audio.PlayOneShot(audioClip_52, mChar.isMine ? 1 : 0.75f);
+			{if(!typhoonVoice2) typhoonVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/typhoon2", typeof(AudioClip));
+				if(typhoonVoice2) audio.PlayOneShot(typhoonVoice2, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find typhoon2 voice");}}
 			yield return new WaitForSeconds(0.4f);
 		}
@@ -168,12 +168,12 @@ public partial class Penguin : MonoBehaviour
 			if(PlayerPrefs.GetInt("pvoice", 1)!=0)
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 	        {if(Random.Range(0,2) == 0)
-			{if(!audioClip_53) audioClip_53 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/absoluteZero1", typeof(AudioClip));
-				if(audioClip_53) audio.PlayOneShot(audioClip_53, mChar.isMine ? 1 : 0.75f);
+			{if(!absoluteZeroVoice1) absoluteZeroVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/absoluteZero1", typeof(AudioClip));
+				if(absoluteZeroVoice1) audio.PlayOneShot(absoluteZeroVoice1, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find absoluteZero1 voice");}
 			else
-			{if(!audioClip_54) audioClip_54 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/absoluteZero2", typeof(AudioClip));
-				if(audioClip_54) audio.PlayOneShot(audioClip_54, mChar.isMine ? 1 : 0.75f);
+			{if(!absoluteZeroVoice2) absoluteZeroVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/absoluteZero2", typeof(AudioClip));
+				if(absoluteZeroVoice2) audio.PlayOneShot(absoluteZeroVoice2, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find absoluteZero2 voice");}}
 			// The focus value is read before the status is removed, so this cast still uses it;
 			// only the owner removes it, keeping the removal to a single sync.
@@ -192,8 +192,8 @@ public partial class Penguin : MonoBehaviour
 			if(tID != 0) target = (GameObject)PhotonClient.ActorNrList[tID];
 			if(target)
 			{
-				if(!gameObject_38) gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/absoluteZero", typeof(GameObject));
-				if(gameObject_38) Instantiate(gameObject_38, target.transform.position, Quaternion.identity);
+				if(!absoluteZeroEffect) absoluteZeroEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/absoluteZero", typeof(GameObject));
+				if(absoluteZeroEffect) Instantiate(absoluteZeroEffect, target.transform.position, Quaternion.identity);
                 else Debug.LogError("Cannot find absoluteZero Effect");
 				
 				if(mChar.isMine)
@@ -253,12 +253,12 @@ public partial class Penguin : MonoBehaviour
 			if(PlayerPrefs.GetInt("pvoice", 1)!=0)
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 	        {if(Random.Range(0,2) == 0)
-			{if(!audioClip_55) audioClip_55 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blizzard1", typeof(AudioClip));
-				if(audioClip_55) audio.PlayOneShot(audioClip_55, mChar.isMine ? 1 : 0.75f);
+			{if(!blizzardVoice1) blizzardVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blizzard1", typeof(AudioClip));
+				if(blizzardVoice1) audio.PlayOneShot(blizzardVoice1, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find blizzard1 voice");}
 			else
-			{if(!audioClip_56) audioClip_56 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blizzard2", typeof(AudioClip));
-				if(audioClip_56) audio.PlayOneShot(audioClip_56, mChar.isMine ? 1 : 0.75f);
+			{if(!blizzardVoice2) blizzardVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/blizzard2", typeof(AudioClip));
+				if(blizzardVoice2) audio.PlayOneShot(blizzardVoice2, mChar.isMine ? 1 : 0.75f);
                 else Debug.LogError("Cannot find blizzard2 voice");}}
 			iceFocus = (int)mChar.getStatusValue("focusIntellect");
 			if(mChar.isMine) mChar.RPC_RemoveStatus("focusIntellect");
@@ -280,10 +280,10 @@ public partial class Penguin : MonoBehaviour
 			if(target)
 			{
 				CharacterControl tChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
-				if(!gameObject_39) gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/blizzard", typeof(GameObject));
-				if(gameObject_39)
+				if(!blizzardEffect) blizzardEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/blizzard", typeof(GameObject));
+				if(blizzardEffect)
 				{
-					GameObject fx = tChar.createEffect(gameObject_39, target.transform.position, transform.rotation);
+					GameObject fx = tChar.createEffect(blizzardEffect, target.transform.position, transform.rotation);
 					// When target or the command is lost, fx is destroyed and the loop keeps
 					// iterating without yielding, so the remaining ticks run out at once. A
 					// missing fx while the cast holds also skips the tick without waiting.

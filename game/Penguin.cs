@@ -8,9 +8,9 @@ public partial class Penguin : MonoBehaviour
 {
     public CharacterControl mChar;
 
-    private Transform transform_0;
+    private Transform cachedTransform;
 
-    private GameGui gameGui_0;
+    private GameGui gameGui;
 
     public AudioClip footStep_left;
 
@@ -413,98 +413,98 @@ public partial class Penguin : MonoBehaviour
     private AudioClip audioClip_5;
     private AudioClip audioClip_6;
     private AudioClip audioClip_7;
-    private AudioClip audioClip_8;
-    private AudioClip audioClip_9;
-    private AudioClip audioClip_10;
+    private AudioClip multiCastVoice1;
+    private AudioClip multiCastVoice2;
+    private AudioClip multiCastVoice3;
     private AudioClip audioClip_11;
-    private AudioClip audioClip_12;
-    private AudioClip audioClip_13;
-    private AudioClip audioClip_14;
-    private AudioClip audioClip_15;
-    private AudioClip audioClip_16;
-    private AudioClip audioClip_17;
-    private AudioClip audioClip_18;
-    private AudioClip audioClip_19;
-    private AudioClip audioClip_20;
-    private AudioClip audioClip_21;
-    private AudioClip audioClip_22;
-    private AudioClip audioClip_23;
-    private AudioClip audioClip_24;
-    private AudioClip audioClip_25;
-    private AudioClip audioClip_26;
-    private AudioClip audioClip_27;
-    private AudioClip audioClip_35;
-    private AudioClip audioClip_36;
-    private AudioClip audioClip_37;
-    private AudioClip audioClip_38;
-    private AudioClip audioClip_39;
-    private AudioClip audioClip_40;
-    private AudioClip audioClip_41;
-    private AudioClip audioClip_42;
-    private AudioClip audioClip_43;
-    private AudioClip audioClip_44;
-    private AudioClip audioClip_45;
-    private AudioClip audioClip_46;
-    private AudioClip audioClip_47;
-    private AudioClip audioClip_48;
-    private AudioClip audioClip_49;
-    private AudioClip audioClip_50;
-    private AudioClip audioClip_51;
-    private AudioClip audioClip_52;
-    private AudioClip audioClip_53;
-    private AudioClip audioClip_54;
-    private AudioClip audioClip_55;
-    private AudioClip audioClip_56;
-    private AudioClip audioClip_57;
-    private AudioClip audioClip_58;
-    private AudioClip audioClip_59;
-    private AudioClip audioClip_60;
-    private AudioClip audioClip_61;
-    private AudioClip audioClip_62;
-    private AudioClip audioClip_63;
-    private AudioClip audioClip_64;
-    private AudioClip audioClip_65;
-    private AudioClip audioClip_66;
-    private AudioClip audioClip_67;
-    private AudioClip audioClip_68;
-    private AudioClip audioClip_69;
-    private AudioClip audioClip_70;
-    private AudioClip audioClip_71;
-    private AudioClip audioClip_72;
-    private AudioClip audioClip_73;
-    private AudioClip audioClip_74;
-    private AudioClip audioClip_75;
-    private AudioClip audioClip_76;
-    private AudioClip audioClip_77;
-    private AudioClip audioClip_78;
-    private AudioClip audioClip_79;
-    private AudioClip audioClip_80;
-    private AudioClip audioClip_81;
-    private AudioClip audioClip_82;
-    private AudioClip audioClip_83;
-    private AudioClip audioClip_84;
-    private AudioClip audioClip_85;
-    private AudioClip audioClip_86;
-    private AudioClip audioClip_87;
-    private AudioClip audioClip_88;
-    private AudioClip audioClip_89;
-    private AudioClip audioClip_90;
-    private AudioClip audioClip_91;
-    private AudioClip audioClip_92;
-    private float float_1;
-    private float float_2;
-    private float float_3;
-    private float float_4;
-    private float float_5;
-    private float float_6;
-    private float float_8;
-    private float float_9;
-    private float float_10;
-    private float float_11;
-    private float float_12;
-    private float float_13;
-    private float float_14;
-    private float float_15;
+    private AudioClip manaMissileVoice1;
+    private AudioClip manaMissileVoice2;
+    private AudioClip manaArcVoice1;
+    private AudioClip manaArcVoice2;
+    private AudioClip dispellVoice1;
+    private AudioClip dispellVoice2;
+    private AudioClip blinkVoice1;
+    private AudioClip blinkVoice2;
+    private AudioClip mpTransferVoice1;
+    private AudioClip mpTransferVoice2;
+    private AudioClip manaBurnVoice1;
+    private AudioClip manaBurnVoice2;
+    private AudioClip manaSurgeVoice1;
+    private AudioClip manaSurgeVoice2;
+    private AudioClip fallingStarVoice1;
+    private AudioClip fallingStarVoice2;
+    private AudioClip frozenBlastVoice1;
+    private AudioClip frozenBlastVoice2;
+    private AudioClip frozenBreakVoice1;
+    private AudioClip frozenBreakVoice2;
+    private AudioClip iceBreakSFX;
+    private AudioClip arcticWindVoice1;
+    private AudioClip arcticWindVoice2;
+    private AudioClip deadlyFrostVoice1;
+    private AudioClip deadlyFrostVoice2;
+    private AudioClip iceShieldVoice1;
+    private AudioClip iceShieldVoice2;
+    private AudioClip iceBlockVoice1;
+    private AudioClip snowManVoice1;
+    private AudioClip snowManVoice2;
+    private AudioClip tornadoVoice1;
+    private AudioClip tornadoVoice2;
+    private AudioClip typhoonVoice1;
+    private AudioClip typhoonVoice2;
+    private AudioClip absoluteZeroVoice1;
+    private AudioClip absoluteZeroVoice2;
+    private AudioClip blizzardVoice1;
+    private AudioClip blizzardVoice2;
+    private AudioClip arcticEmperorVoice1;
+    private AudioClip arcticEmperorVoice2;
+    private AudioClip focusIntellectVoice2;
+    private AudioClip parallelShiftVoice1;
+    private AudioClip parallelShiftVoice2;
+    private AudioClip frostSpikeVoice1;
+    private AudioClip frostSpikeVoice2;
+    private AudioClip snowBallVoice1;
+    private AudioClip snowBallVoice2;
+    private AudioClip cosmicRiftVoice1;
+    private AudioClip cosmicRiftVoice2;
+    private AudioClip cosmicFridayVoice1;
+    private AudioClip cosmicFridayVoice2;
+    private AudioClip supportVoice;
+    private AudioClip obsidianFangVoice2;
+    private AudioClip stunningGroundVoice1;
+    private AudioClip stunningGroundVoice2;
+    private AudioClip seaAegisVoice1;
+    private AudioClip seaAegisVoice2;
+    private AudioClip assassinateVoice1;
+    private AudioClip assassinateVoice2;
+    private AudioClip divineChannelVoice1;
+    private AudioClip divineChannelVoice2;
+    private AudioClip astralShiftVoice1;
+    private AudioClip astralShiftVoice2;
+    private AudioClip bloodCarnageVoice1;
+    private AudioClip bloodCarnageVoice2;
+    private AudioClip mountVoice1;
+    private AudioClip mountVoice2;
+    private AudioClip activateVoice1;
+    private AudioClip activateVoice2;
+    private AudioClip koVoice1;
+    private AudioClip koVoice2;
+    private AudioClip deadVoice1;
+    private AudioClip deadVoice2;
+    private AudioClip reviveVoice;
+    private float manaMissileVoiceTime;
+    private float manaArcVoiceTime;
+    private float dispellVoiceTime;
+    private float mpTransferVoiceTime;
+    private float manaBurnVoiceTime;
+    private float fallingStarVoiceTime;
+    private float frozenBlastVoiceTime;
+    private float arcticWindVoiceTime;
+    private float parallelShiftVoiceTime;
+    private float frostSpikeVoiceTime;
+    private float weaponTimer;
+    private float trinketTimer;
+    private float bootTimer;
+    private float petTimer;
     private float voiceTime;
     private Vector3 vector3_0;
     private Vector3 vector3_1;
@@ -512,7 +512,7 @@ public partial class Penguin : MonoBehaviour
     // comets' and meteora's aim that the cast (Cast1Generator) sets cometTarget and meteoraTarget, the vortex manaVortex and the
     // multicast voice multiCastVoice, and keeps the comets' damage, their voice time and its own voices (the mana vortex's too).
     private int dmg;
-    private Transform myTransform { get { return transform_0; } }
+    private Transform myTransform { get { return cachedTransform; } }
     private Vector3 cometTarget { get { return vector3_0; } set { vector3_0 = value; } }
     private Vector3 meteoraTarget { get { return vector3_1; } set { vector3_1 = value; } }
     private GameObject manaVortex { get { return gameObject_16; } }
@@ -535,70 +535,70 @@ public partial class Penguin : MonoBehaviour
     private GameObject gameObject_0;
     private GameObject gameObject_1;
     private GameObject gameObject_2;
-    private GameObject gameObject_3;
-    private GameObject gameObject_4;
+    private GameObject multiCastEffect;
+    private GameObject manaArcEffect;
     private GameObject gameObject_5;
     private GameObject gameObject_6;
-    private GameObject gameObject_7;
-    private GameObject gameObject_8;
+    private GameObject blinkRingEffect;
+    private GameObject mpTransferEffect;
     private GameObject gameObject_9;
     private GameObject gameObject_10;
-    private GameObject gameObject_11;
+    private GameObject manaSurgeEffect;
     private GameObject gameObject_12;
     private GameObject gameObject_13;
-    private GameObject gameObject_14;
+    private GameObject fallingStarEffect;
     private GameObject gameObject_15;
     private GameObject gameObject_16;
-    private GameObject gameObject_17;
-    private GameObject gameObject_18;
-    private GameObject gameObject_19;
-    private GameObject gameObject_20;
-    private GameObject gameObject_21;
+    private GameObject manaPoolHitEffect;
+    private GameObject meteoraEffectRef;
+    private GameObject meteoraRingEffect;
+    private GameObject meteoraHitEffect;
+    private GameObject frozenBlastEffect;
     private GameObject gameObject_22;
     private GameObject gameObject_23;
-    private GameObject gameObject_24;
-    private GameObject gameObject_25;
+    private GameObject deadlyFrostEffect;
+    private GameObject iceBlockEffect;
     private GameObject gameObject_26;
-    private GameObject gameObject_27;
-    private GameObject gameObject_28;
-    private GameObject gameObject_29;
-    private GameObject gameObject_30;
-    private GameObject gameObject_31;
-    private GameObject gameObject_32;
-    private GameObject gameObject_33;
-    private GameObject gameObject_34;
-    private GameObject gameObject_35;
-    private GameObject gameObject_36;
-    private GameObject gameObject_37;
-    private GameObject gameObject_38;
-    private GameObject gameObject_39;
-    private GameObject gameObject_40;
-    private GameObject gameObject_41;
-    private GameObject gameObject_42;
-    private GameObject gameObject_43;
-    private GameObject gameObject_44;
-    private GameObject gameObject_45;
-    private GameObject gameObject_46;
-    private GameObject gameObject_47;
-    private GameObject gameObject_48;
-    private GameObject gameObject_49;
-    private GameObject gameObject_50;
-    private GameObject gameObject_52;
-    private GameObject gameObject_53;
-    private GameObject gameObject_54;
-    private GameObject gameObject_55;
-    private GameObject gameObject_56;
-    private GameObject gameObject_58;
-    private GameObject gameObject_59;
-    private GameObject gameObject_60;
-    private GameObject gameObject_61;
-    private GameObject gameObject_62;
-    private GameObject gameObject_63;
-    private GameObject gameObject_64;
+    private GameObject activeTornado;
+    private GameObject tornadoHitEffect;
+    private GameObject tornadoRingEffect;
+    private GameObject tornado1Effect;
+    private GameObject tornado2Effect;
+    private GameObject tornado3Effect;
+    private GameObject fallingFrozenEffect;
+    private GameObject typhoon1Effect;
+    private GameObject typhoon2Effect;
+    private GameObject typhoon3Effect;
+    private GameObject activeTyphoon;
+    private GameObject absoluteZeroEffect;
+    private GameObject blizzardEffect;
+    private GameObject spreadShotFireEffect;
+    private GameObject focusIntellectRingEffect;
+    private GameObject parallelShiftEffect;
+    private GameObject parallelShiftRingEffect;
+    private GameObject giantStarEffect;
+    private GameObject giantCometEffect;
+    private GameObject frostSpikeRingEffect;
+    private GameObject snowBallCastEffect;
+    private GameObject cosmicRiftRingEffect;
+    private GameObject cosmicFridayRingEffect;
+    private GameObject cosmicFridayEffect;
+    private GameObject obsidianFangHitEffect;
+    private GameObject stunningGroundRingEffect;
+    private GameObject psalmOfEnergyRingEffect;
+    private GameObject seaAegisRingEffect;
+    private GameObject assassinateHitEffect;
+    private GameObject zephyrLoreRingEffect;
+    private GameObject mineWalkerRingEffect;
+    private GameObject replenishmentRingEffect;
+    private GameObject elementalBoundRingEffect;
+    private GameObject divineChannelRingEffect;
+    private GameObject astralShiftRingEffect;
+    private GameObject bloodCarnageRingEffect;
     private int int_0;
     private int int_1;
-    private int int_2;
-    private string string_0;
+    private int petLevel;
+    private string currentPet;
 
     // Coroutine entry points called by onActionEvent, useItem, useMount, useCoin and doEmotion;
     // each starts the body written for it in the other pieces.
@@ -627,9 +627,9 @@ public partial class Penguin : MonoBehaviour
         this.mChar = (CharacterControl)this.GetComponent(typeof(CharacterControl));
         // Starting in standby lets PlayerControl run from the first frame.
         this.mChar.actionState = "standby";
-        this.transform_0 = this.transform;
+        this.cachedTransform = this.transform;
         // Camera.main must exist and carry a GameGui.
-        this.gameGui_0 = (GameGui)Camera.main.GetComponent(typeof(GameGui));
+        this.gameGui = (GameGui)Camera.main.GetComponent(typeof(GameGui));
         // Random.Range with int arguments returns 0 to 11, so the pet revive, which needs a charge
         // of 12, cannot fire until the charge is raised elsewhere.
         this.petReviveCharge = UnityEngine.Random.Range(0, 12);
@@ -724,8 +724,8 @@ public partial class Penguin : MonoBehaviour
                     {
                         this.StartCoroutine(this.RPC_dead(new UnityScript.Lang.Array(new object[]
                         {
-                            this.transform_0.position,
-                            this.transform_0.forward
+                            this.cachedTransform.position,
+                            this.cachedTransform.forward
                         })));
                         // The local death sequence runs even when the network client is not
                         // initialized. Only the network event is skipped.
@@ -748,8 +748,8 @@ public partial class Penguin : MonoBehaviour
                 {
                     this.StartCoroutine(this.RPC_ko(new UnityScript.Lang.Array(new object[]
                     {
-                        this.transform_0.position,
-                        this.transform_0.forward
+                        this.cachedTransform.position,
+                        this.cachedTransform.forward
                     })));
                     if (PhotonClient.IsInitialized())
                     {
@@ -835,7 +835,7 @@ public partial class Penguin : MonoBehaviour
         }
         else
         {
-            direction = Math.vFlat(this.mChar.nPosition - this.transform_0.position);
+            direction = Math.vFlat(this.mChar.nPosition - this.cachedTransform.position);
             distanceSqr = direction.sqrMagnitude;
             if (this.mChar.nSpeed != 0f)
             {
@@ -845,7 +845,7 @@ public partial class Penguin : MonoBehaviour
                 {
                     // The snap lands slightly behind the network position along the current
                     // facing: 0.1 * speed units back, so 0.8 units at speed 8.
-                    this.transform_0.position = this.mChar.nPosition - 0.1f * speed * ((Component)this.mChar).transform.forward;
+                    this.cachedTransform.position = this.mChar.nPosition - 0.1f * speed * ((Component)this.mChar).transform.forward;
                 }
                 else if (distanceSqr > 0.01f)
                 {
@@ -862,13 +862,13 @@ public partial class Penguin : MonoBehaviour
                     // direction is not normalized, so this test depends on distance as well as
                     // angle. At 1 unit away it passes within 60 degrees, but at 0.5 units or
                     // closer it can never pass, and the facing snaps instead of turning.
-                    if (Vector3.Dot(this.transform_0.forward, direction) > 0.5f)
+                    if (Vector3.Dot(this.cachedTransform.forward, direction) > 0.5f)
                     {
-                        this.transform_0.rotation = Quaternion.LookRotation(Vector3.Slerp(this.transform_0.forward, direction, 10f * Time.deltaTime));
+                        this.cachedTransform.rotation = Quaternion.LookRotation(Vector3.Slerp(this.cachedTransform.forward, direction, 10f * Time.deltaTime));
                     }
                     else
                     {
-                        this.transform_0.rotation = Quaternion.LookRotation(direction);
+                        this.cachedTransform.rotation = Quaternion.LookRotation(direction);
                     }
                     this.animation.Play("run");
                     this.animation.wrapMode = WrapMode.Loop;
@@ -892,12 +892,12 @@ public partial class Penguin : MonoBehaviour
                     // Controlled copies are never teleported here.
                     if (!this.mChar.isControlled)
                     {
-                        this.transform_0.position = this.mChar.nPosition;
+                        this.cachedTransform.position = this.mChar.nPosition;
                     }
                 }
                 else if (distanceSqr > 0.01f)
                 {
-                    this.transform.rotation = Quaternion.LookRotation(Vector3.Slerp(this.transform_0.forward, direction, 10f * Time.deltaTime));
+                    this.transform.rotation = Quaternion.LookRotation(Vector3.Slerp(this.cachedTransform.forward, direction, 10f * Time.deltaTime));
                     // A squared distance of 0.1 is about 0.32 units. Inside that, speed eases
                     // toward 1 so the copy settles rather than overshooting.
                     if (distanceSqr > 0.1f)
