@@ -21,17 +21,17 @@ public partial class Bat
 				case 2:
 					// Each step re-checks the action state, so any other command that replaces
 					// "echoes" cancels the rest of the sequence.
-					if (qlt.mChar.actionState != "attack" || qlt.mChar.myCommand != "echoes")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "echoes")
 					{
 						return false;
 					}
-					if (!qlt.gameObject_5)
+					if (!self.echoesRingEffect)
 					{
-						qlt.gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/echoes_ring", typeof(GameObject));
+						self.echoesRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/echoes_ring", typeof(GameObject));
 					}
-					if ((bool)qlt.gameObject_5)
+					if ((bool)self.echoesRingEffect)
 					{
-						qlt.mChar.createEffect(qlt.gameObject_5, qlt.transform_0.position, qlt.transform_0.rotation);
+						self.mChar.createEffect(self.echoesRingEffect, self.myTransform.position, self.myTransform.rotation);
 					}
 					else
 					{
@@ -39,67 +39,67 @@ public partial class Bat
 					}
 					return Yield(3, new WaitForSeconds(0.5f));
 				case 3:
-					if (qlt.mChar.actionState != "attack" || qlt.mChar.myCommand != "echoes")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "echoes")
 					{
 						return false;
 					}
-					if (qlt.mChar.isMine)
+					if (self.mChar.isMine)
 					{
 						// The layer mask is 130816 minus this character's own layer bit, plus
 						// layers 1 and 2, so the search never picks up the caster's own team; e.g.
 						// on layer 8 the mask is 130816 - 256 + 6 = 130566.
-						qli = 130816 - (1 << qlt.gameObject.layer) + 2 + 4;
-						qlj = Damage.RemoveDeadChar(Damage.FindAreaTarget(qlt.transform_0.position, 20f, 10f, qli));
+						layerMask = 130816 - (1 << self.gameObject.layer) + 2 + 4;
+						targets = Damage.RemoveDeadChar(Damage.FindAreaTarget(self.myTransform.position, 20f, 10f, layerMask));
 						// Three bolts fire 120 degrees apart, each aimed at a random living foe
 						// within range; the same foe can be picked more than once.
-						for (qlk = 0; qlk < 3; qlk++)
+						for (boltIndex = 0; boltIndex < 3; boltIndex++)
 						{
 							// Actor number 0 is sent when no foe is found, so the bolt still fires
 							// in its set direction.
-							qll = 0;
-							if (qlj.length > 0)
+							targetId = 0;
+							if (targets.length > 0)
 							{
 								EchoesGenerator.EchoesEnumerator aky = this;
-								object obj = qlj[UnityEngine.Random.Range(0, qlj.length)];
+								object obj = targets[UnityEngine.Random.Range(0, targets.length)];
 								if (!(obj is GameObject))
 								{
 									obj = RuntimeServices.Coerce(obj, typeof(GameObject));
 								}
-								aky.qlm = (GameObject)obj;
-								if ((bool)qlm)
+								aky.targetObject = (GameObject)obj;
+								if ((bool)targetObject)
 								{
-									qln = (CharacterControl)qlm.GetComponent(typeof(CharacterControl));
+									targetControl = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
 								}
-								if ((bool)qln)
+								if ((bool)targetControl)
 								{
-									qll = qln.ActorNr;
+									targetId = targetControl.ActorNr;
 								}
 							}
-							qlo = qlt.transform_0.position + 2f * Vector3.up;
-							qlp = Math.rotateH(qlt.transform_0.forward, 120 * qlk).normalized;
+							firePos = self.myTransform.position + 2f * Vector3.up;
+							fireDir = Math.rotateH(self.myTransform.forward, 120 * boltIndex).normalized;
 							// Fires locally first, then sends the same call to others with the
 							// caster's state appended to the event name.
-							qlt.RPC_echoes_fire(qlo, qlp, qll, qls);
+							self.RPC_echoes_fire(firePos, fireDir, targetId, skillLevel);
 							if (PhotonClient.IsInitialized())
 							{
-								qlt.ActionEvent(RuntimeServices.op_Addition("RPC_echoes_fire", qls), qlo, qlp, qll);
+								self.ActionEvent(RuntimeServices.op_Addition("RPC_echoes_fire", skillLevel), firePos, fireDir, targetId);
 							}
 						}
 					}
 					return Yield(4, new WaitForSeconds(0.2f));
 				case 4:
-					if (qlt.mChar.actionState == "attack" && qlt.mChar.myCommand == "echoes")
+					if (self.mChar.actionState == "attack" && self.mChar.myCommand == "echoes")
 					{
-						qlt.mChar.actionState = "standby";
-						qlt.mChar.actionTime = Time.time;
-						qlt.mChar.myCommand = "none";
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
 						// Remote copies snap their network-predicted position and direction to
 						// where the animation ended so they do not drift back.
-						if (!qlt.mChar.isMine)
+						if (!self.mChar.isMine)
 						{
-							qlt.mChar.nPosition = qlt.transform_0.position;
-							qlt.mChar.oPosition = qlt.transform_0.position;
-							qlt.mChar.nDirection = qlt.transform_0.forward;
+							self.mChar.nPosition = self.myTransform.position;
+							self.mChar.oPosition = self.myTransform.position;
+							self.mChar.nDirection = self.myTransform.forward;
 						}
 					}
 					YieldDefault(1);
@@ -107,31 +107,31 @@ public partial class Bat
 				default:
 					// Setting state and cooldown before the first wait means the hero is busy from
 					// the first frame; the timeout is scaled by agility.
-					qlt.mChar.actionState = "attack";
-					qlt.mChar.actionTime = Time.time;
-					qlt.mChar.myCommand = "echoes";
-					qlt.mChar.addTimeOut("echoes", qlt.mChar.agiAdjust(60f));
-					qlt.transform_0.position = qlq;
-					qlt.transform_0.LookAt(qlq + Math.vFlat(qlr));
-					qlt.PlayAnimation("echoes", 0f);
-					qlt.animation.wrapMode = WrapMode.Once;
-					qlt.mChar.vMovement = qlt.transform_0.forward;
-					qlt.mChar.moveSpeed = 0f;
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "echoes";
+					self.mChar.addTimeOut("echoes", self.mChar.agiAdjust(60f));
+					self.myTransform.position = position;
+					self.myTransform.LookAt(position + Math.vFlat(direction));
+					self.PlayAnimation("echoes", 0f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.mChar.vMovement = self.myTransform.forward;
+					self.mChar.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 					{
 						// Voices play for the owner, or for teammates in game types above 4; other
 						// players hear them at 75% volume.
-						if (qlt.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == qlt.mChar.mOriginalLayer - 7))
+						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!qlt.audioClip_24)
+								if (!self.echoesVoice1)
 								{
-									qlt.audioClip_24 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/echoes1", typeof(AudioClip));
+									self.echoesVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/echoes1", typeof(AudioClip));
 								}
-								if ((bool)qlt.audioClip_24)
+								if ((bool)self.echoesVoice1)
 								{
-									qlt.audio.PlayOneShot(qlt.audioClip_24, (!qlt.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.echoesVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -140,13 +140,13 @@ public partial class Bat
 							}
 							else
 							{
-								if (!qlt.kMuvrVlwx6)
+								if (!self.echoesVoice2)
 								{
-									qlt.kMuvrVlwx6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/echoes2", typeof(AudioClip));
+									self.echoesVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/echoes2", typeof(AudioClip));
 								}
-								if ((bool)qlt.kMuvrVlwx6)
+								if ((bool)self.echoesVoice2)
 								{
-									qlt.audio.PlayOneShot(qlt.kMuvrVlwx6, (!qlt.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.echoesVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -159,36 +159,36 @@ public partial class Bat
 				}
 			}
 
-			internal int qli;
+			internal int layerMask;
 
-			internal UnityScript.Lang.Array qlj;
+			internal UnityScript.Lang.Array targets;
 
-			internal int qlk;
+			internal int boltIndex;
 
-			internal int qll;
+			internal int targetId;
 
-			internal GameObject qlm;
+			internal GameObject targetObject;
 
-			internal CharacterControl qln;
+			internal CharacterControl targetControl;
 
-			internal Vector3 qlo;
+			internal Vector3 firePos;
 
-			internal Vector3 qlp;
+			internal Vector3 fireDir;
 
-			internal Vector3 qlq;
+			internal Vector3 position;
 
-			internal Vector3 qlr;
+			internal Vector3 direction;
 
-			internal int qls;
+			internal int skillLevel;
 
-			internal Bat qlt;
+			internal Bat self;
 
 			public EchoesEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
 			{
-				qlq = mPos;
-				qlr = tDir;
-				qls = sLv;
-				qlt = self_;
+				position = mPos;
+				direction = tDir;
+				skillLevel = sLv;
+				self = self_;
 			}
 		}
 
@@ -295,15 +295,15 @@ public partial class Bat
 						// the target, and each helper is told to channel as well.
 						self.createNightmareRing(self.gameObject, targetObject);
 					}
-					if ((bool)self.gameObject_18)
+					if ((bool)self.firstIllusion)
 					{
-						self.gameObject_18.SendMessage("channel", targetObject);
-						self.createNightmareRing(self.gameObject_18, targetObject);
+						self.firstIllusion.SendMessage("channel", targetObject);
+						self.createNightmareRing(self.firstIllusion, targetObject);
 					}
-					if ((bool)self.gameObject_19)
+					if ((bool)self.secondIllusion)
 					{
-						self.gameObject_19.SendMessage("channel", targetObject);
-						self.createNightmareRing(self.gameObject_19, targetObject);
+						self.secondIllusion.SendMessage("channel", targetObject);
+						self.createNightmareRing(self.secondIllusion, targetObject);
 					}
 					return Channel();
 				case 4:
@@ -320,9 +320,9 @@ public partial class Bat
 					self.mChar.myCommand = "nightmare";
 					self.PlayAnimation("cast3", 0.2f);
 					self.animation.wrapMode = WrapMode.Once;
-					self.transform_0.position = position;
-					self.transform_0.LookAt(position + Math.vFlat(direction));
-					self.mChar.vMovement = self.transform_0.forward;
+					self.myTransform.position = position;
+					self.myTransform.LookAt(position + Math.vFlat(direction));
+					self.mChar.vMovement = self.myTransform.forward;
 					// A small negative speed gives a slight backward drift during the cast
 					// animation.
 					self.mChar.moveSpeed = -0.5f;
@@ -332,13 +332,13 @@ public partial class Bat
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self.audioClip_25)
+								if (!self.nightmareVoice1)
 								{
-									self.audioClip_25 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nightmare1", typeof(AudioClip));
+									self.nightmareVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nightmare1", typeof(AudioClip));
 								}
-								if ((bool)self.audioClip_25)
+								if ((bool)self.nightmareVoice1)
 								{
-									self.audio.PlayOneShot(self.audioClip_25, (!self.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.nightmareVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -347,13 +347,13 @@ public partial class Bat
 							}
 							else
 							{
-								if (!self.audioClip_26)
+								if (!self.nightmareVoice2)
 								{
-									self.audioClip_26 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nightmare2", typeof(AudioClip));
+									self.nightmareVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nightmare2", typeof(AudioClip));
 								}
-								if ((bool)self.audioClip_26)
+								if ((bool)self.nightmareVoice2)
 								{
-									self.audio.PlayOneShot(self.audioClip_26, (!self.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.nightmareVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -362,7 +362,7 @@ public partial class Bat
 							}
 						}
 					}
-					UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+					UnityEngine.Object.Instantiate(self.castEffect, self.myTransform.position + self.myTransform.TransformDirection(0f, 1.3f, 1f), self.myTransform.rotation);
 					return Yield(2, new WaitForSeconds(0.4f));
 				}
 			}
@@ -384,7 +384,7 @@ public partial class Bat
 					{
 						keepChanneling = false;
 					}
-					else if (!(Math.vFlat(targetObject.transform.position - self.transform_0.position).sqrMagnitude <= 1600f))
+					else if (!(Math.vFlat(targetObject.transform.position - self.myTransform.position).sqrMagnitude <= 1600f))
 					{
 						Camera.main.SendMessage("newGameMessage", "Target is too far");
 						keepChanneling = false;
@@ -393,10 +393,10 @@ public partial class Bat
 					// keep looping until that broadcast changes their action state.
 					if (self.mChar.isMine && !keepChanneling)
 					{
-						self.RPC_nightmare0(self.transform_0.position, self.transform_0.forward, targetId);
+						self.RPC_nightmare0(self.myTransform.position, self.myTransform.forward, targetId);
 						if (PhotonClient.IsInitialized())
 						{
-							self.ActionEvent("RPC_nightmare0", self.transform_0.position, self.transform_0.forward, targetId);
+							self.ActionEvent("RPC_nightmare0", self.myTransform.position, self.myTransform.forward, targetId);
 						}
 						return false;
 					}
@@ -404,7 +404,7 @@ public partial class Bat
 					{
 						// Turns to face the target while keeping the caster's own height, so the
 						// hero never tilts up or down.
-						self.transform_0.LookAt(Math.vFlat(targetObject.transform.position) + Vector3.up * self.transform.position.y);
+						self.myTransform.LookAt(Math.vFlat(targetObject.transform.position) + Vector3.up * self.transform.position.y);
 					}
 					// Re-checks every fixed update until one of the stop conditions is met or the
 					// action state changes.
@@ -416,13 +416,13 @@ public partial class Bat
 				{
 					targetControl.removeStatus("nightmare");
 				}
-				if ((bool)self.gameObject_18)
+				if ((bool)self.firstIllusion)
 				{
-					self.gameObject_18.SendMessage("channel0");
+					self.firstIllusion.SendMessage("channel0");
 				}
-				if ((bool)self.gameObject_19)
+				if ((bool)self.secondIllusion)
 				{
-					self.gameObject_19.SendMessage("channel0");
+					self.secondIllusion.SendMessage("channel0");
 				}
 				YieldDefault(1);
 				return false;
@@ -595,7 +595,7 @@ public partial class Bat
 						self.mChar.actionState = "standby";
 						self.mChar.actionTime = Time.time;
 						self.mChar.myCommand = "none";
-						self.mChar.nPosition = self.transform_0.position;
+						self.mChar.nPosition = self.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -609,9 +609,9 @@ public partial class Bat
 					self.mChar.myCommand = "doom";
 					self.PlayAnimation("cast3", 0.2f);
 					self.animation.wrapMode = WrapMode.Once;
-					self.transform_0.position = position;
-					self.transform_0.LookAt(position + Math.vFlat(direction));
-					self.mChar.vMovement = self.transform_0.forward;
+					self.myTransform.position = position;
+					self.myTransform.LookAt(position + Math.vFlat(direction));
+					self.mChar.vMovement = self.myTransform.forward;
 					self.mChar.moveSpeed = -0.5f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 					{
@@ -619,13 +619,13 @@ public partial class Bat
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self.audioClip_27)
+								if (!self.doomVoice1)
 								{
-									self.audioClip_27 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/doom1", typeof(AudioClip));
+									self.doomVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/doom1", typeof(AudioClip));
 								}
-								if ((bool)self.audioClip_27)
+								if ((bool)self.doomVoice1)
 								{
-									self.audio.PlayOneShot(self.audioClip_27, (!self.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.doomVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -634,13 +634,13 @@ public partial class Bat
 							}
 							else
 							{
-								if (!self.audioClip_28)
+								if (!self.doomVoice2)
 								{
-									self.audioClip_28 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/doom2", typeof(AudioClip));
+									self.doomVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/doom2", typeof(AudioClip));
 								}
-								if ((bool)self.audioClip_28)
+								if ((bool)self.doomVoice2)
 								{
-									self.audio.PlayOneShot(self.audioClip_28, (!self.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.doomVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -649,7 +649,7 @@ public partial class Bat
 							}
 						}
 					}
-					UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+					UnityEngine.Object.Instantiate(self.castEffect, self.myTransform.position + self.myTransform.TransformDirection(0f, 1.3f, 1f), self.myTransform.rotation);
 					return Yield(2, new WaitForSeconds(0.4f));
 				}
 			}
@@ -724,21 +724,21 @@ public partial class Bat
 					{
 						return false;
 					}
-					if ((bool)self.gameObject_0)
+					if ((bool)self.castRingInstance)
 					{
-						UnityEngine.Object.Destroy(self.gameObject_0);
+						UnityEngine.Object.Destroy(self.castRingInstance);
 					}
-					self.gameObject_0 = self.mChar.createEffect(self.castRing, self.transform_0.position + self.transform_0.TransformDirection(0f, 0f, -0.1f), Quaternion.Euler(270f, 90f, 0f));
+					self.castRingInstance = self.mChar.createEffect(self.castRing, self.myTransform.position + self.myTransform.TransformDirection(0f, 0f, -0.1f), Quaternion.Euler(270f, 90f, 0f));
 					return Yield(3, new WaitForSeconds(0.5f));
 				case 3:
 					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "guardianOfTheNight1")
 					{
 						return false;
 					}
-					if ((bool)self.gameObject_0)
+					if ((bool)self.castRingInstance)
 					{
-						self.gameObject_0.animation.Play("root");
-						self.gameObject_0.animation.wrapMode = WrapMode.Loop;
+						self.castRingInstance.animation.Play("root");
+						self.castRingInstance.animation.wrapMode = WrapMode.Loop;
 					}
 					return Yield(4, new WaitForSeconds(0.3f));
 				case 4:
@@ -748,16 +748,16 @@ public partial class Bat
 					}
 					self.PlayAnimation("bigCast2", 0f);
 					self.animation.wrapMode = WrapMode.Loop;
-					// gameObject_0 is used here without the null check used in the earlier step.
-					self.gameObject_0.animation.Play("root");
-					self.gameObject_0.animation.wrapMode = WrapMode.Loop;
-					if (!self.gameObject_10)
+					// castRingInstance is used here without the null check used in the earlier step.
+					self.castRingInstance.animation.Play("root");
+					self.castRingInstance.animation.wrapMode = WrapMode.Loop;
+					if (!self.bigCastRingEffect)
 					{
-						self.gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
+						self.bigCastRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 					}
-					if ((bool)self.gameObject_10)
+					if ((bool)self.bigCastRingEffect)
 					{
-						self.mChar.createEffect(self.gameObject_10, self.transform_0.position, self.transform_0.rotation);
+						self.mChar.createEffect(self.bigCastRingEffect, self.myTransform.position, self.myTransform.rotation);
 					}
 					else
 					{
@@ -769,7 +769,7 @@ public partial class Bat
 					// Only the local player's own hero shows the cast bar.
 					if ((bool)Game.mPlayer && (UnityEngine.Object)self.gameObject == (UnityEngine.Object)Game.mPlayer)
 					{
-						self.gameGui_0.DisplayCastBar(castEndTime - Time.time);
+						self.gameGui.DisplayCastBar(castEndTime - Time.time);
 					}
 					targetObject = null;
 					targetControl = null;
@@ -797,23 +797,23 @@ public partial class Bat
 					self.mChar.actionTime = Time.time;
 					self.mChar.myCommand = "guardianOfTheNight1";
 					self.mChar.addTimeOut("guardianOfTheNight", self.mChar.agiAdjust(600f));
-					self.transform_0.position = position;
-					self.transform_0.LookAt(position + Math.vFlat(direction));
+					self.myTransform.position = position;
+					self.myTransform.LookAt(position + Math.vFlat(direction));
 					self.PlayAnimation("bigCast1", 0.2f);
 					self.animation.wrapMode = WrapMode.Once;
-					self.mChar.vMovement = self.transform_0.forward;
+					self.mChar.vMovement = self.myTransform.forward;
 					self.mChar.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 					{
 						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
-							if (!self.audioClip_29)
+							if (!self.bigCastVoice)
 							{
-								self.audioClip_29 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bigCast", typeof(AudioClip));
+								self.bigCastVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bigCast", typeof(AudioClip));
 							}
-							if ((bool)self.audioClip_29)
+							if ((bool)self.bigCastVoice)
 							{
-								self.audio.PlayOneShot(self.audioClip_29, (!self.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.bigCastVoice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -833,10 +833,10 @@ public partial class Bat
 					// loop keeps yielding every frame until the summon changes the action state.
 					if (self.mChar.isMine && !(Time.time < castEndTime))
 					{
-						self.StartCoroutine_Auto(self.RPC_guardianOfTheNight_cast(self.transform_0.position, self.transform_0.forward, targetId, skillLevel));
+						self.StartCoroutine_Auto(self.RPC_guardianOfTheNight_cast(self.myTransform.position, self.myTransform.forward, targetId, skillLevel));
 						if (PhotonClient.IsInitialized())
 						{
-							self.ActionEvent(RuntimeServices.op_Addition("RPC_guardianOfTheNight_cast", skillLevel), self.transform_0.position, self.transform_0.forward, targetId);
+							self.ActionEvent(RuntimeServices.op_Addition("RPC_guardianOfTheNight_cast", skillLevel), self.myTransform.position, self.myTransform.forward, targetId);
 						}
 					}
 					return YieldDefault(5);
@@ -881,20 +881,20 @@ public partial class Bat
 
 			internal int qnx;
 
-			internal Vector3 qny;
+			internal Vector3 position;
 
-			internal Vector3 qnz;
+			internal Vector3 direction;
 
-			internal int qoa;
+			internal int skillLevel;
 
-			internal Bat qob;
+			internal Bat self;
 
 			public GuardianOfTheNightCastEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
 			{
-				qny = mPos;
-				qnz = tDir;
-				qoa = sLv;
-				qob = self_;
+				position = mPos;
+				direction = tDir;
+				skillLevel = sLv;
+				self = self_;
 			}
 
 			internal IEnumerator body;
@@ -909,7 +909,7 @@ public partial class Bat
 				}
 				if (body == null)
 				{
-					body = qob.t3_guardianOfTheNight(qny, qnz, qoa);
+					body = self.t3_guardianOfTheNight(position, direction, skillLevel);
 				}
 				if (body.MoveNext())
 				{
@@ -920,25 +920,25 @@ public partial class Bat
 			}
 		}
 
-		internal Vector3 qns;
+		internal Vector3 position;
 
-		internal Vector3 qnt;
+		internal Vector3 direction;
 
-		internal int qnu;
+		internal int skillLevel;
 
-		internal Bat qnv;
+		internal Bat self;
 
 		public GuardianOfTheNightCastGenerator(Vector3 mPos, Vector3 tDir, int sLv, Bat self_)
 		{
-			qns = mPos;
-			qnt = tDir;
-			qnu = sLv;
-			qnv = self_;
+			position = mPos;
+			direction = tDir;
+			skillLevel = sLv;
+			self = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new GuardianOfTheNightCastEnumerator(qns, qnt, qnu, qnv);
+			return new GuardianOfTheNightCastEnumerator(position, direction, skillLevel, self);
 		}
 	}
 }

@@ -11,15 +11,15 @@ public partial class Bat : MonoBehaviour
 	{
 		if (((bool)mChar.isMine))
 		{
-			// When gameObject_25 exists, the whole charge input goes to it, and the bat's own
+			// When mindControlTarget exists, the whole charge input goes to it, and the bat's own
 			// attack and illusions are skipped.
-			if (((bool)gameObject_25))
+			if (((bool)mindControlTarget))
 			{
-				gameObject_25.SendMessage("doBeginCharge", (object)targetArray);
+				mindControlTarget.SendMessage("doBeginCharge", (object)targetArray);
 				return;
 			}
 			Vector3 val = (Vector3)targetArray[(int)0];
-			Vector3 normalized = Math.vFlat(val - transform_0.position).normalized;
+			Vector3 normalized = Math.vFlat(val - myTransform.position).normalized;
 			object obj = targetArray[(int)1];
 			if (!(obj is GameObject))
 			{
@@ -36,7 +36,7 @@ public partial class Bat : MonoBehaviour
 					num += (int)12;
 				}
 				num *= num;
-				if ((gameObject.transform.position - transform_0.position).sqrMagnitude > (float)num)
+				if ((gameObject.transform.position - myTransform.position).sqrMagnitude > (float)num)
 				{
 					((Component)Camera.main).SendMessage("newGameMessage", (object)"Target is too far");
 				}
@@ -59,29 +59,29 @@ public partial class Bat : MonoBehaviour
 						// 1 second after the last action.
 						if (((((((bool)(mChar.actionState == (string)"standby")) || ((bool)(mChar.actionState == (string)"run")))) && ((bool)mChar.hasSkill(111))) && ((bool)gameObject)) && !((mChar.actionTime + 1.0f > Time.time)))
 						{
-							StartCoroutine_Auto(RPC_cAttack1(transform_0.position, normalized, characterControl.ActorNr));
+							StartCoroutine_Auto(RPC_cAttack1(myTransform.position, normalized, characterControl.ActorNr));
 							if (((bool)PhotonClient.IsInitialized()))
 							{
-								ActionEvent("RPC_cAttack1", transform_0.position, normalized, characterControl.ActorNr);
+								ActionEvent("RPC_cAttack1", myTransform.position, normalized, characterControl.ActorNr);
 							}
 							// The illusions copy the attack from their own position and facing but
 							// lock onto the same target actor.
-							if (((bool)gameObject_18))
+							if (((bool)firstIllusion))
 							{
-								Bat_illusion bat_illusion = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
-								bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_cAttack1(gameObject_18.transform.position, gameObject_18.transform.forward, characterControl.ActorNr));
+								Bat_illusion bat_illusion = (Bat_illusion)firstIllusion.GetComponent(typeof(Bat_illusion));
+								bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_cAttack1(firstIllusion.transform.position, firstIllusion.transform.forward, characterControl.ActorNr));
 								if (((bool)PhotonClient.IsInitialized()))
 								{
-									bat_illusion.ActionEvent("RPC_cAttack1", gameObject_18.transform.position, gameObject_18.transform.forward, characterControl.ActorNr);
+									bat_illusion.ActionEvent("RPC_cAttack1", firstIllusion.transform.position, firstIllusion.transform.forward, characterControl.ActorNr);
 								}
 							}
-							if (((bool)gameObject_19))
+							if (((bool)secondIllusion))
 							{
-								Bat_illusion bat_illusion2 = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
-								bat_illusion2.StartCoroutine_Auto(bat_illusion2.RPC_cAttack1(gameObject_19.transform.position, gameObject_19.transform.forward, characterControl.ActorNr));
+								Bat_illusion bat_illusion2 = (Bat_illusion)secondIllusion.GetComponent(typeof(Bat_illusion));
+								bat_illusion2.StartCoroutine_Auto(bat_illusion2.RPC_cAttack1(secondIllusion.transform.position, secondIllusion.transform.forward, characterControl.ActorNr));
 								if (((bool)PhotonClient.IsInitialized()))
 								{
-									bat_illusion2.ActionEvent("RPC_cAttack1", gameObject_19.transform.position, gameObject_19.transform.forward, characterControl.ActorNr);
+									bat_illusion2.ActionEvent("RPC_cAttack1", secondIllusion.transform.position, secondIllusion.transform.forward, characterControl.ActorNr);
 								}
 							}
 						}
@@ -95,40 +95,40 @@ public partial class Bat : MonoBehaviour
 	{
 		if (((bool)mChar.isMine))
 		{
-			if (((bool)gameObject_25))
+			if (((bool)mindControlTarget))
 			{
-				gameObject_25.SendMessage("doReleaseCharge", (object)targetArray);
+				mindControlTarget.SendMessage("doReleaseCharge", (object)targetArray);
 				return;
 			}
 			Vector3 val = (Vector3)targetArray[(int)0];
-			Vector3 val2 = Math.vFlat(val - transform_0.position);
+			Vector3 val2 = Math.vFlat(val - myTransform.position);
 			// The release only fires if a cAttack1 charge is in progress. A release without a
 			// prior successful begin does nothing.
 			if ((((bool)(mChar.actionState == (string)"attack")) && ((bool)(mChar.myCommand == (string)"cAttack1"))))
 			{
 				// tID 0 because the release needs no target; cAttack0 is aimed only by position
 				// and direction.
-				StartCoroutine_Auto(RPC_cAttack0(transform_0.position, val2, (int)0));
+				StartCoroutine_Auto(RPC_cAttack0(myTransform.position, val2, (int)0));
 				if (((bool)PhotonClient.IsInitialized()))
 				{
-					ActionEvent("RPC_cAttack0", transform_0.position, val2, (int)0);
+					ActionEvent("RPC_cAttack0", myTransform.position, val2, (int)0);
 				}
-				if (((bool)gameObject_18))
+				if (((bool)firstIllusion))
 				{
-					Bat_illusion bat_illusion = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
-					bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, (int)0));
+					Bat_illusion bat_illusion = (Bat_illusion)firstIllusion.GetComponent(typeof(Bat_illusion));
+					bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_cAttack0(firstIllusion.transform.position, firstIllusion.transform.forward, (int)0));
 					if (((bool)PhotonClient.IsInitialized()))
 					{
-						bat_illusion.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, (int)0);
+						bat_illusion.ActionEvent("RPC_cAttack0", firstIllusion.transform.position, firstIllusion.transform.forward, (int)0);
 					}
 				}
-				if (((bool)gameObject_19))
+				if (((bool)secondIllusion))
 				{
-					Bat_illusion bat_illusion2 = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
-					bat_illusion2.StartCoroutine_Auto(bat_illusion2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, (int)0));
+					Bat_illusion bat_illusion2 = (Bat_illusion)secondIllusion.GetComponent(typeof(Bat_illusion));
+					bat_illusion2.StartCoroutine_Auto(bat_illusion2.RPC_cAttack0(secondIllusion.transform.position, secondIllusion.transform.forward, (int)0));
 					if (((bool)PhotonClient.IsInitialized()))
 					{
-						bat_illusion2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, (int)0);
+						bat_illusion2.ActionEvent("RPC_cAttack0", secondIllusion.transform.position, secondIllusion.transform.forward, (int)0);
 					}
 				}
 			}
@@ -151,13 +151,13 @@ public partial class Bat : MonoBehaviour
 				bat_nAttack.InitHoming((int)tID);
 			}
 		}
-		if (!((bool)audioClip_4))
+		if (!((bool)nAttackSound))
 		{
-			audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/nAttack", typeof(AudioClip));
+			nAttackSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/nAttack", typeof(AudioClip));
 		}
-		if (((bool)audioClip_4))
+		if (((bool)nAttackSound))
 		{
-			audio.PlayOneShot((AudioClip)(object)audioClip_4);
+			audio.PlayOneShot((AudioClip)(object)nAttackSound);
 		}
 		else
 		{
@@ -190,13 +190,13 @@ public partial class Bat : MonoBehaviour
 				}
 			}
 		}
-		if (!((bool)audioClip_4))
+		if (!((bool)nAttackSound))
 		{
-			audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/nAttack", typeof(AudioClip));
+			nAttackSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/nAttack", typeof(AudioClip));
 		}
-		if (((bool)audioClip_4))
+		if (((bool)nAttackSound))
 		{
-			audio.PlayOneShot((AudioClip)(object)audioClip_4);
+			audio.PlayOneShot((AudioClip)(object)nAttackSound);
 		}
 		else
 		{
@@ -206,12 +206,12 @@ public partial class Bat : MonoBehaviour
 
 	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		Object.Instantiate(nAttack_hit, hitPos, transform_0.rotation);
+		Object.Instantiate(nAttack_hit, hitPos, myTransform.rotation);
 	}
 
 	public virtual void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		Object.Instantiate(cAttack_hit, hitPos, transform_0.rotation);
+		Object.Instantiate(cAttack_hit, hitPos, myTransform.rotation);
 	}
 
 	public virtual void RPC_cast0(Vector3 mPos, Vector3 tDir, int tID)
@@ -219,7 +219,7 @@ public partial class Bat : MonoBehaviour
 		mChar.actionState = (string)"standby";
 		mChar.actionTime = Time.time;
 		mChar.myCommand = (string)"none";
-		mChar.nPosition = transform_0.position;
+		mChar.nPosition = myTransform.position;
 	}
 
 	/// <summary>
@@ -278,13 +278,13 @@ public partial class Bat : MonoBehaviour
 		// The 180 second cooldown starts on every client that runs this RPC, so remote copies
 		// track it too.
 		mChar.addTimeOut((string)"massCast", mChar.agiAdjust((float)180));
-		if (!((bool)gameObject_1))
+		if (!((bool)massCastEffect))
 		{
-			gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/massCast", typeof(GameObject));
+			massCastEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/massCast", typeof(GameObject));
 		}
-		if (((bool)gameObject_1))
+		if (((bool)massCastEffect))
 		{
-			mChar.createEffect(gameObject_1, transform_0.position, transform_0.rotation);
+			mChar.createEffect(massCastEffect, myTransform.position, myTransform.rotation);
 		}
 		if (((bool)mChar.isMine))
 		{
@@ -298,13 +298,13 @@ public partial class Bat : MonoBehaviour
 		{
 			if ((int)Random.Range(0, 2) == 0)
 			{
-				if (!((bool)audioClip_9))
+				if (!((bool)massCastVoice1))
 				{
-					audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/massCast1", typeof(AudioClip));
+					massCastVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/massCast1", typeof(AudioClip));
 				}
-				if (((bool)audioClip_9))
+				if (((bool)massCastVoice1))
 				{
-					audio.PlayOneShot((AudioClip)(object)audioClip_9, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
+					audio.PlayOneShot((AudioClip)(object)massCastVoice1, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
 				}
 				else
 				{
@@ -313,13 +313,13 @@ public partial class Bat : MonoBehaviour
 			}
 			else
 			{
-				if (!((bool)audioClip_10))
+				if (!((bool)massCastVoice2))
 				{
-					audioClip_10 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/massCast2", typeof(AudioClip));
+					massCastVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/massCast2", typeof(AudioClip));
 				}
-				if (((bool)audioClip_10))
+				if (((bool)massCastVoice2))
 				{
-					audio.PlayOneShot((AudioClip)(object)audioClip_10, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
+					audio.PlayOneShot((AudioClip)(object)massCastVoice2, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
 				}
 				else
 				{
@@ -357,13 +357,13 @@ public partial class Bat : MonoBehaviour
 				{
 					if ((int)Random.Range(0, 2) == 0)
 					{
-						if (!((bool)audioClip_14))
+						if (!((bool)shadowGazeVoice1))
 						{
-							audioClip_14 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowGaze1", typeof(AudioClip));
+							shadowGazeVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowGaze1", typeof(AudioClip));
 						}
-						if (((bool)audioClip_14))
+						if (((bool)shadowGazeVoice1))
 						{
-							audio.PlayOneShot((AudioClip)(object)audioClip_14, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
+							audio.PlayOneShot((AudioClip)(object)shadowGazeVoice1, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
 						}
 						else
 						{
@@ -372,13 +372,13 @@ public partial class Bat : MonoBehaviour
 					}
 					else
 					{
-						if (!((bool)audioClip_15))
+						if (!((bool)shadowGazeVoice2))
 						{
-							audioClip_15 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowGaze2", typeof(AudioClip));
+							shadowGazeVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowGaze2", typeof(AudioClip));
 						}
-						if (((bool)audioClip_15))
+						if (((bool)shadowGazeVoice2))
 						{
-							audio.PlayOneShot((AudioClip)(object)audioClip_15, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
+							audio.PlayOneShot((AudioClip)(object)shadowGazeVoice2, (float)((!((bool)mChar.isMine)) ? 0.75f : 1.0f));
 						}
 						else
 						{
@@ -433,13 +433,13 @@ public partial class Bat : MonoBehaviour
 							if (((bool)mChar.hasSkill(412)))
 							{
 								((Component)Camera.main).SendMessage("newGameMessage", (object)"Demon Gaze");
-								if (!((bool)gameObject_4))
+								if (!((bool)demonGazeHitEffect))
 								{
-									gameObject_4 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/demonGaze_hit", typeof(GameObject));
+									demonGazeHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/demonGaze_hit", typeof(GameObject));
 								}
-								if (((bool)gameObject_4))
+								if (((bool)demonGazeHitEffect))
 								{
-									Object.Instantiate(gameObject_4, gameObject2.collider.bounds.center, Quaternion.identity);
+									Object.Instantiate(demonGazeHitEffect, gameObject2.collider.bounds.center, Quaternion.identity);
 									UnityRuntimeServices.Update(enumerator, (object)gameObject2);
 								}
 								else
@@ -449,13 +449,13 @@ public partial class Bat : MonoBehaviour
 							}
 							else
 							{
-								if (!((bool)gameObject_3))
+								if (!((bool)shadowGazeHitEffect))
 								{
-									gameObject_3 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/shadowGaze_hit", typeof(GameObject));
+									shadowGazeHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/shadowGaze_hit", typeof(GameObject));
 								}
-								if (((bool)gameObject_3))
+								if (((bool)shadowGazeHitEffect))
 								{
-									Object.Instantiate(gameObject_3, gameObject2.collider.bounds.center, Quaternion.identity);
+									Object.Instantiate(shadowGazeHitEffect, gameObject2.collider.bounds.center, Quaternion.identity);
 									UnityRuntimeServices.Update(enumerator, (object)gameObject2);
 								}
 								else
@@ -480,13 +480,13 @@ public partial class Bat : MonoBehaviour
 				}
 				if (((bool)mChar.hasSkill(412)))
 				{
-					if (!((bool)audioClip_17))
+					if (!((bool)demonGazeHitSound))
 					{
-						audioClip_17 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/demonGaze_hit", typeof(AudioClip));
+						demonGazeHitSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/demonGaze_hit", typeof(AudioClip));
 					}
-					if (((bool)audioClip_17))
+					if (((bool)demonGazeHitSound))
 					{
-						mChar.playAudioAtPoint(audioClip_17, val3);
+						mChar.playAudioAtPoint(demonGazeHitSound, val3);
 					}
 					else
 					{
@@ -495,13 +495,13 @@ public partial class Bat : MonoBehaviour
 				}
 				else
 				{
-					if (!((bool)audioClip_16))
+					if (!((bool)shadowGazeHitSound))
 					{
-						audioClip_16 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/shadowGaze_hit", typeof(AudioClip));
+						shadowGazeHitSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/shadowGaze_hit", typeof(AudioClip));
 					}
-					if (((bool)audioClip_16))
+					if (((bool)shadowGazeHitSound))
 					{
-						mChar.playAudioAtPoint(audioClip_16, val3);
+						mChar.playAudioAtPoint(shadowGazeHitSound, val3);
 					}
 					else
 					{
@@ -521,13 +521,13 @@ public partial class Bat : MonoBehaviour
 
 	public virtual void RPC_echoes_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
 	{
-		if (!((bool)gameObject_6))
+		if (!((bool)echoesEffect))
 		{
-			gameObject_6 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/echoes", typeof(GameObject));
+			echoesEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/echoes", typeof(GameObject));
 		}
-		if (((bool)gameObject_6))
+		if (((bool)echoesEffect))
 		{
-			GameObject gameObject = (GameObject)Object.Instantiate(gameObject_6, firePos, Quaternion.LookRotation(fireDir));
+			GameObject gameObject = (GameObject)Object.Instantiate(echoesEffect, firePos, Quaternion.LookRotation(fireDir));
 			ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
 			projectileControl.Init((int)mChar.ActorNr);
 			projectileControl.life = 5f * mChar.rangeMod;
@@ -558,13 +558,13 @@ public partial class Bat : MonoBehaviour
 
 	public virtual void RPC_echoes_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!((bool)gameObject_7))
+		if (!((bool)echoesHitEffect))
 		{
-			gameObject_7 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/echoes_hit", typeof(GameObject));
+			echoesHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/echoes_hit", typeof(GameObject));
 		}
-		if (((bool)gameObject_7))
+		if (((bool)echoesHitEffect))
 		{
-			Object.Instantiate(gameObject_7, hitPos, transform_0.rotation);
+			Object.Instantiate(echoesHitEffect, hitPos, myTransform.rotation);
 		}
 		else
 		{
@@ -579,13 +579,13 @@ public partial class Bat : MonoBehaviour
 		// channel ends creates nothing.
 		if (((bool)(characterControl.myCommand == (string)"channel")) || ((bool)(characterControl.myCommand == (string)"nightmare")))
 		{
-			if (!((bool)gameObject_8))
+			if (!((bool)nightmareRingEffect))
 			{
-				gameObject_8 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/nightmare_ring", typeof(GameObject));
+				nightmareRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/nightmare_ring", typeof(GameObject));
 			}
-			if (((bool)gameObject_8))
+			if (((bool)nightmareRingEffect))
 			{
-				GameObject gameObject = characterControl.createEffect(gameObject_8, ownerObject.transform.position, ownerObject.transform.rotation);
+				GameObject gameObject = characterControl.createEffect(nightmareRingEffect, ownerObject.transform.position, ownerObject.transform.rotation);
 				if (((bool)gameObject))
 				{
 					GameObject gameObject2 = (GameObject)((Component)gameObject.transform.Find("BoltEmitter")).gameObject;
@@ -627,15 +627,15 @@ public partial class Bat : MonoBehaviour
 		mChar.actionState = (string)"standby";
 		mChar.actionTime = Time.time;
 		mChar.myCommand = (string)"none";
-		mChar.nPosition = transform_0.position;
+		mChar.nPosition = myTransform.position;
 		// Ending the channel also ends it on both illusions.
-		if (((bool)gameObject_18))
+		if (((bool)firstIllusion))
 		{
-			gameObject_18.SendMessage("channel0");
+			firstIllusion.SendMessage("channel0");
 		}
-		if (((bool)gameObject_19))
+		if (((bool)secondIllusion))
 		{
-			gameObject_19.SendMessage("channel0");
+			secondIllusion.SendMessage("channel0");
 		}
 	}
 
@@ -680,28 +680,28 @@ public partial class Bat : MonoBehaviour
 	}
 
 	/// <summary>
-	/// This is polled repeatedly. The guardian stays while float_0 is in the future and the caster
+	/// This is polled repeatedly. The guardian stays while guardianEndTime is in the future and the caster
 	/// is alive; after that it is unsummoned on all clients.
 	/// </summary>
 	public virtual void GuardianOfTheNight()
 	{
-		if (((bool)gameObject_9))
+		if (((bool)guardianObject))
 		{
 			if ((Game.mGameState != eGameState.Normal))
 			{
 				return;
 			}
-			if (!(float_0 < Time.time) && (int)(mChar.hp) > (0))
+			if (!(guardianEndTime < Time.time) && (int)(mChar.hp) > (0))
 			{
 				// The guardian acts at most once every 2.5 seconds. The timer resets even when no
 				// target is found.
-				if (Qypvswnda4 < Time.time)
+				if (guardianNextActTime < Time.time)
 				{
-					Qypvswnda4 = Time.time + 2.5f;
+					guardianNextActTime = Time.time + 2.5f;
 					int num = 130816 - (1 << this.gameObject.layer);
 					// One random enemy within 32 units is picked each time, using the same
 					// ally-excluding mask as shadowGaze.
-					Array val = Damage.FindAreaTarget(transform_0.position, (float)32, (float)12, (int)num);
+					Array val = Damage.FindAreaTarget(myTransform.position, (float)32, (float)12, (int)num);
 					if (((int)val.length) > (0))
 					{
 						object obj = val[Random.Range(0, (int)val.length)];
@@ -715,7 +715,7 @@ public partial class Bat : MonoBehaviour
 							CharacterControl characterControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
 							if (((bool)characterControl) && (int)(characterControl.hp) > (0))
 							{
-								float sqrMagnitude = (gameObject.transform.position - transform_0.position).sqrMagnitude;
+								float sqrMagnitude = (gameObject.transform.position - myTransform.position).sqrMagnitude;
 								// Targets within 16 units (256 squared) are always hit with a
 								// melee attack. Farther targets get a spell only 50% of the time,
 								// otherwise the turn is skipped.
@@ -741,16 +741,16 @@ public partial class Bat : MonoBehaviour
 				return;
 			}
 			mChar.RPC_RemoveStatus((string)"guardianOfTheNight");
-			RPC_guardian_unsummon(transform_0.position, transform_0.forward, (int)0);
-			ActionEvent("RPC_guardian_unsummon", transform_0.position, transform_0.forward, (int)0);
+			RPC_guardian_unsummon(myTransform.position, myTransform.forward, (int)0);
+			ActionEvent("RPC_guardian_unsummon", myTransform.position, myTransform.forward, (int)0);
 		}
 	}
 
 	public virtual void RPC_guardian_attack(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		if (((bool)gameObject_9))
+		if (((bool)guardianObject))
 		{
-			Bat_guardianOfTheNight bat_guardianOfTheNight = (Bat_guardianOfTheNight)gameObject_9.GetComponent(typeof(Bat_guardianOfTheNight));
+			Bat_guardianOfTheNight bat_guardianOfTheNight = (Bat_guardianOfTheNight)guardianObject.GetComponent(typeof(Bat_guardianOfTheNight));
 			if (((bool)bat_guardianOfTheNight))
 			{
 				bat_guardianOfTheNight.StartCoroutine_Auto(bat_guardianOfTheNight.attack(mPos, tDir));
@@ -760,7 +760,7 @@ public partial class Bat : MonoBehaviour
 
 	public virtual void RPC_guardian_cast(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		if (((bool)gameObject_9))
+		if (((bool)guardianObject))
 		{
 			if (((int)(tID) != (0)))
 			{
@@ -772,7 +772,7 @@ public partial class Bat : MonoBehaviour
 				GameObject gameObject = (GameObject)obj;
 				if (((bool)gameObject))
 				{
-					Bat_guardianOfTheNight bat_guardianOfTheNight = (Bat_guardianOfTheNight)gameObject_9.GetComponent(typeof(Bat_guardianOfTheNight));
+					Bat_guardianOfTheNight bat_guardianOfTheNight = (Bat_guardianOfTheNight)guardianObject.GetComponent(typeof(Bat_guardianOfTheNight));
 					if (((bool)bat_guardianOfTheNight))
 					{
 						bat_guardianOfTheNight.StartCoroutine_Auto(bat_guardianOfTheNight.castSpell(gameObject));
@@ -784,18 +784,18 @@ public partial class Bat : MonoBehaviour
 
 	public virtual void RPC_guardian_unsummon(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		if (((bool)gameObject_9))
+		if (((bool)guardianObject))
 		{
-			Bat_guardianOfTheNight bat_guardianOfTheNight = (Bat_guardianOfTheNight)gameObject_9.GetComponent(typeof(Bat_guardianOfTheNight));
+			Bat_guardianOfTheNight bat_guardianOfTheNight = (Bat_guardianOfTheNight)guardianObject.GetComponent(typeof(Bat_guardianOfTheNight));
 			if (((bool)bat_guardianOfTheNight))
 			{
 				bat_guardianOfTheNight.StartCoroutine_Auto(bat_guardianOfTheNight.unsummon());
 			}
 			// Clearing the reference and both timers makes GuardianOfTheNight and the other
 			// guardian RPCs do nothing until a new guardian is assigned.
-			gameObject_9 = null;
-			float_0 = (float)0;
-			Qypvswnda4 = (float)0;
+			guardianObject = null;
+			guardianEndTime = (float)0;
+			guardianNextActTime = (float)0;
 		}
 	}
 }

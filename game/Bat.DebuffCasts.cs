@@ -21,9 +21,9 @@ public partial class Bat : MonoBehaviour
 		mChar.myCommand = "phantomBane";
 		PlayAnimation("cast3", 0.2f);
 		animation.wrapMode = WrapMode.Once;
-		transform_0.position = mPos;
-		transform_0.LookAt(mPos + Math.vFlat(tDir));
-		mChar.vMovement = transform_0.forward;
+		myTransform.position = mPos;
+		myTransform.LookAt(mPos + Math.vFlat(tDir));
+		mChar.vMovement = myTransform.forward;
 		// Negative speed along the facing slides the hero slightly backwards during the cast until
 		// it is zeroed later.
 		mChar.moveSpeed = -0.5f;
@@ -39,14 +39,14 @@ public partial class Bat : MonoBehaviour
 				{
 					// Clips are loaded lazily once and cached in the field; a failed load is
 					// retried on the next cast.
-					if (!(bool)audioClip_12)
+					if (!(bool)phantomBaneVoice1)
 					{
-						audioClip_12 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantomBane1", typeof(AudioClip));
+						phantomBaneVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantomBane1", typeof(AudioClip));
 					}
-					if ((bool)audioClip_12)
+					if ((bool)phantomBaneVoice1)
 					{
 						// Teammates hear the voice at 0.75 volume, the owner at full volume.
-						this.audio.PlayOneShot(audioClip_12, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(phantomBaneVoice1, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -55,13 +55,13 @@ public partial class Bat : MonoBehaviour
 				}
 				else
 				{
-					if (!(bool)audioClip_13)
+					if (!(bool)phantomBaneVoice2)
 					{
-						audioClip_13 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantomBane2", typeof(AudioClip));
+						phantomBaneVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantomBane2", typeof(AudioClip));
 					}
-					if ((bool)audioClip_13)
+					if ((bool)phantomBaneVoice2)
 					{
-						this.audio.PlayOneShot(audioClip_13, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(phantomBaneVoice2, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -70,7 +70,7 @@ public partial class Bat : MonoBehaviour
 				}
 			}
 		}
-		UnityEngine.Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0f, 1.3f, 1f), transform_0.rotation);
+		UnityEngine.Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0f, 1.3f, 1f), myTransform.rotation);
 		yield return new WaitForSeconds(0.4f);
 
 		// Rechecked after every yield: if the hero was interrupted during the wait, nothing more
@@ -83,13 +83,13 @@ public partial class Bat : MonoBehaviour
 		// hero.
 		if ((bool)Game.mPlayer && gameObject == Game.mPlayer)
 		{
-			if (!(bool)audioClip_11)
+			if (!(bool)phantomBaneSound)
 			{
-				audioClip_11 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/phantomBane", typeof(AudioClip));
+				phantomBaneSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/phantomBane", typeof(AudioClip));
 			}
-			if ((bool)audioClip_11)
+			if ((bool)phantomBaneSound)
 			{
-				this.audio.PlayOneShot(audioClip_11);
+				this.audio.PlayOneShot(phantomBaneSound);
 			}
 			else
 			{
@@ -176,7 +176,7 @@ public partial class Bat : MonoBehaviour
 			mChar.actionState = "standby";
 			mChar.actionTime = Time.time;
 			mChar.myCommand = "none";
-			mChar.nPosition = transform_0.position;
+			mChar.nPosition = myTransform.position;
 			yield return null;
 		}
 	}
@@ -196,24 +196,24 @@ public partial class Bat : MonoBehaviour
 		mChar.myCommand = "dissolute";
 		PlayAnimation("cast3", 0.2f);
 		animation.wrapMode = WrapMode.Once;
-		transform_0.position = mPos;
-		transform_0.LookAt(mPos + Math.vFlat(tDir));
-		mChar.vMovement = transform_0.forward;
+		myTransform.position = mPos;
+		myTransform.LookAt(mPos + Math.vFlat(tDir));
+		mChar.vMovement = myTransform.forward;
 		mChar.moveSpeed = -0.5f;
-		UnityEngine.Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0f, 1.3f, 1f), transform_0.rotation);
+		UnityEngine.Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0f, 1.3f, 1f), myTransform.rotation);
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 		{
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 			{
 				if (UnityEngine.Random.Range(0, 2) == 0)
 				{
-					if (!(bool)audioClip_18)
+					if (!(bool)dissoluteVoice1)
 					{
-						audioClip_18 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dissolute1", typeof(AudioClip));
+						dissoluteVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dissolute1", typeof(AudioClip));
 					}
-					if ((bool)audioClip_18)
+					if ((bool)dissoluteVoice1)
 					{
-						this.audio.PlayOneShot(audioClip_18, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(dissoluteVoice1, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -222,13 +222,13 @@ public partial class Bat : MonoBehaviour
 				}
 				else
 				{
-					if (!(bool)audioClip_19)
+					if (!(bool)dissoluteVoice2)
 					{
-						audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dissolute2", typeof(AudioClip));
+						dissoluteVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dissolute2", typeof(AudioClip));
 					}
-					if ((bool)audioClip_19)
+					if ((bool)dissoluteVoice2)
 					{
-						this.audio.PlayOneShot(audioClip_19, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(dissoluteVoice2, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -299,7 +299,7 @@ public partial class Bat : MonoBehaviour
 			mChar.actionState = "standby";
 			mChar.actionTime = Time.time;
 			mChar.myCommand = "none";
-			mChar.nPosition = transform_0.position;
+			mChar.nPosition = myTransform.position;
 			yield return null;
 		}
 	}
@@ -315,24 +315,24 @@ public partial class Bat : MonoBehaviour
 		mChar.myCommand = "corruption";
 		PlayAnimation("cast3", 0.2f);
 		animation.wrapMode = WrapMode.Once;
-		transform_0.position = mPos;
-		transform_0.LookAt(mPos + Math.vFlat(tDir));
-		mChar.vMovement = transform_0.forward;
+		myTransform.position = mPos;
+		myTransform.LookAt(mPos + Math.vFlat(tDir));
+		mChar.vMovement = myTransform.forward;
 		mChar.moveSpeed = -0.5f;
-		UnityEngine.Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0f, 1.3f, 1f), transform_0.rotation);
+		UnityEngine.Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0f, 1.3f, 1f), myTransform.rotation);
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 		{
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 			{
 				if (UnityEngine.Random.Range(0, 2) == 0)
 				{
-					if (!(bool)audioClip_20)
+					if (!(bool)corruptionVoice1)
 					{
-						audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/corruption1", typeof(AudioClip));
+						corruptionVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/corruption1", typeof(AudioClip));
 					}
-					if ((bool)audioClip_20)
+					if ((bool)corruptionVoice1)
 					{
-						this.audio.PlayOneShot(audioClip_20, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(corruptionVoice1, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -341,13 +341,13 @@ public partial class Bat : MonoBehaviour
 				}
 				else
 				{
-					if (!(bool)audioClip_21)
+					if (!(bool)corruptionVoice2)
 					{
-						audioClip_21 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/corruption2", typeof(AudioClip));
+						corruptionVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/corruption2", typeof(AudioClip));
 					}
-					if ((bool)audioClip_21)
+					if ((bool)corruptionVoice2)
 					{
-						this.audio.PlayOneShot(audioClip_21, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(corruptionVoice2, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -417,7 +417,7 @@ public partial class Bat : MonoBehaviour
 			mChar.actionState = "standby";
 			mChar.actionTime = Time.time;
 			mChar.myCommand = "none";
-			mChar.nPosition = transform_0.position;
+			mChar.nPosition = myTransform.position;
 			yield return null;
 		}
 	}
@@ -436,24 +436,24 @@ public partial class Bat : MonoBehaviour
 		mChar.myCommand = "curse";
 		PlayAnimation("cast3", 0.2f);
 		animation.wrapMode = WrapMode.Once;
-		transform_0.position = mPos;
-		transform_0.LookAt(mPos + Math.vFlat(tDir));
-		mChar.vMovement = transform_0.forward;
+		myTransform.position = mPos;
+		myTransform.LookAt(mPos + Math.vFlat(tDir));
+		mChar.vMovement = myTransform.forward;
 		mChar.moveSpeed = -0.5f;
-		UnityEngine.Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0f, 1.3f, 1f), transform_0.rotation);
+		UnityEngine.Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0f, 1.3f, 1f), myTransform.rotation);
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 		{
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 			{
 				if (UnityEngine.Random.Range(0, 2) == 0)
 				{
-					if (!(bool)audioClip_22)
+					if (!(bool)curseVoice1)
 					{
-						audioClip_22 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/curse1", typeof(AudioClip));
+						curseVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/curse1", typeof(AudioClip));
 					}
-					if ((bool)audioClip_22)
+					if ((bool)curseVoice1)
 					{
-						this.audio.PlayOneShot(audioClip_22, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(curseVoice1, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -462,13 +462,13 @@ public partial class Bat : MonoBehaviour
 				}
 				else
 				{
-					if (!(bool)audioClip_23)
+					if (!(bool)curseVoice2)
 					{
-						audioClip_23 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/curse2", typeof(AudioClip));
+						curseVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/curse2", typeof(AudioClip));
 					}
-					if ((bool)audioClip_23)
+					if ((bool)curseVoice2)
 					{
-						this.audio.PlayOneShot(audioClip_23, (!mChar.isMine) ? 0.75f : 1f);
+						this.audio.PlayOneShot(curseVoice2, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -535,7 +535,7 @@ public partial class Bat : MonoBehaviour
 			mChar.actionState = "standby";
 			mChar.actionTime = Time.time;
 			mChar.myCommand = "none";
-			mChar.nPosition = transform_0.position;
+			mChar.nPosition = myTransform.position;
 			yield return null;
 		}
 	}

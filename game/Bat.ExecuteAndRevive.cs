@@ -13,8 +13,8 @@ public partial class Bat : MonoBehaviour
         Vector3 mDestination = (Vector3)nArray[0];
         Vector3 mDirection = (Vector3)nArray[1];
 
-		transform_0.position = mDestination;
-		transform_0.LookAt( mDestination + mDirection );
+		myTransform.position = mDestination;
+		myTransform.LookAt( mDestination + mDirection );
         	
         mChar.hp = 0;
         mChar.actionState = "dead";
@@ -30,21 +30,21 @@ public partial class Bat : MonoBehaviour
 		{
 			if(Random.Range(0,2) == 0)	
 			{
-				if(!audioClip_93) audioClip_93 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dead1",typeof(AudioClip));
+				if(!deadVoice1) deadVoice1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dead1",typeof(AudioClip));
 				// Voices from other players' heroes play at 0.75 volume instead of full volume.
-				if(audioClip_93) audio.PlayOneShot(audioClip_93, mChar.isMine ? 1 : 0.75f);  
+				if(deadVoice1) audio.PlayOneShot(deadVoice1, mChar.isMine ? 1 : 0.75f);  
 				else Debug.LogError("Cannot find dead1 voice");
 			}	
 			else	
 			{
-				if(!audioClip_94) audioClip_94 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dead2",typeof(AudioClip));
-				if(audioClip_94) audio.PlayOneShot(audioClip_94, mChar.isMine ? 1 : 0.75f);  
+				if(!deadVoice2) deadVoice2 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dead2",typeof(AudioClip));
+				if(deadVoice2) audio.PlayOneShot(deadVoice2, mChar.isMine ? 1 : 0.75f);  
 				else Debug.LogError("Cannot find dead2 voice");
 			}
 		}	
 	    
-	        if(!gameObject_48) gameObject_48 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/deadEffect");
-	        if(gameObject_48) Instantiate(gameObject_48, transform_0.position, transform_0.rotation);
+	        if(!deathEffect) deathEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/deadEffect");
+	        if(deathEffect) Instantiate(deathEffect, myTransform.position, myTransform.rotation);
 	        else Debug.LogError("Effect deadEffect not found");
         yield return new WaitForSeconds(3.0f);
         // After the 3-second wait, the teardown only runs if nothing changed actionState
@@ -74,8 +74,8 @@ public partial class Bat : MonoBehaviour
 		if(PlayerPrefs.GetInt("pvoice",1) != 0)
 		if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer -7))
 		{
-			if(!audioClip_95) audioClip_95 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/revive",typeof(AudioClip));
-			if(audioClip_95) audio.PlayOneShot(audioClip_95, mChar.isMine ? 1 : 0.75f);  
+			if(!reviveVoice) reviveVoice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/revive",typeof(AudioClip));
+			if(reviveVoice) audio.PlayOneShot(reviveVoice, mChar.isMine ? 1 : 0.75f);  
 			else Debug.LogError("Cannot find revive voice");
 		}
 

@@ -8,13 +8,13 @@ public partial class Bat : MonoBehaviour
 {
 	public virtual void RPC_guardian_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!(UnityEngine.Object)gameObject_12)
+		if (!(UnityEngine.Object)guardianHitEffect)
 		{
-			gameObject_12 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Shade4/Effects/nAttack_hit", typeof(GameObject));
+			guardianHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Shade4/Effects/nAttack_hit", typeof(GameObject));
 		}
-		if ((UnityEngine.Object)gameObject_12)
+		if ((UnityEngine.Object)guardianHitEffect)
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)gameObject_12, hitPos, Quaternion.identity);
+			UnityEngine.Object.Instantiate((UnityEngine.Object)guardianHitEffect, hitPos, Quaternion.identity);
 		}
 		else
 		{
@@ -24,57 +24,57 @@ public partial class Bat : MonoBehaviour
 
 	public virtual void RPC_mirageOrb_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
 	{
-		if (!(UnityEngine.Object)gameObject_13)
+		if (!(UnityEngine.Object)mirageOrbPrefab)
 		{
-			gameObject_13 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/mirageOrb", typeof(GameObject));
+			mirageOrbPrefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/mirageOrb", typeof(GameObject));
 		}
-		if ((UnityEngine.Object)gameObject_13)
+		if ((UnityEngine.Object)mirageOrbPrefab)
 		{
-			GameObject orb = (GameObject)(((UnityEngine.Object)UnityEngine.Object.Instantiate((UnityEngine.Object)gameObject_13, firePos, Quaternion.identity)));
+			GameObject orb = (GameObject)(((UnityEngine.Object)UnityEngine.Object.Instantiate((UnityEngine.Object)mirageOrbPrefab, firePos, Quaternion.identity)));
 			orb.transform.localScale = Vector3.one * (1f + 0.5f * (float)sLv);
 			orb.name = "mirageOrb";
 			// Cycles 1, 2, 3, 0, 1 and so on, so the fifth orb fired replaces the oldest of the
 			// four slots. The value passed to Init below is this slot plus one (1 to 4), which is
 			// the tID that RPC_mirageOrb_destroy expects.
-			int_0 = (int_0 + 1) % 4;
-			int slot = int_0;
+			mirageOrbSlot = (mirageOrbSlot + 1) % 4;
+			int slot = mirageOrbSlot;
 			switch (slot)
 			{
 			case 0:
-				if ((UnityEngine.Object)gameObject_14)
+				if ((UnityEngine.Object)mirageOrbObject1)
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_14);
+					UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject1);
 				}
-				gameObject_14 = orb;
+				mirageOrbObject1 = orb;
 				break;
 			case 1:
-				if ((UnityEngine.Object)gameObject_15)
+				if ((UnityEngine.Object)mirageOrbObject2)
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_15);
+					UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject2);
 				}
-				gameObject_15 = orb;
+				mirageOrbObject2 = orb;
 				break;
 			case 2:
-				if ((UnityEngine.Object)gameObject_16)
+				if ((UnityEngine.Object)mirageOrbObject3)
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_16);
+					UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject3);
 				}
-				gameObject_16 = orb;
+				mirageOrbObject3 = orb;
 				break;
 			case 3:
-				if ((UnityEngine.Object)gameObject_17)
+				if ((UnityEngine.Object)mirageOrbObject4)
 				{
-					UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_17);
+					UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject4);
 				}
-				gameObject_17 = orb;
+				mirageOrbObject4 = orb;
 				break;
 			}
 			Bat_mirageOrb bat_mirageOrb = (Bat_mirageOrb)orb.GetComponent(typeof(Bat_mirageOrb));
 			if ((UnityEngine.Object)bat_mirageOrb)
 			{
-				// The orb id is int_0 + 1, read after the increment. It must stay in step with the
+				// The orb id is mirageOrbSlot + 1, read after the increment. It must stay in step with the
 				// cases 1 to 4 in RPC_mirageOrb_destroy, or the wrong orb will be removed.
-				bat_mirageOrb.Init(sLv + (mChar.hasSkill(403) ? 2 : 0), tID, mChar.ActorNr, int_0 + 1);
+				bat_mirageOrb.Init(sLv + (mChar.hasSkill(403) ? 2 : 0), tID, mChar.ActorNr, mirageOrbSlot + 1);
 			}
 		}
 		else
@@ -91,27 +91,27 @@ public partial class Bat : MonoBehaviour
 		switch (tID)
 		{
 		case 1:
-			if ((UnityEngine.Object)gameObject_14)
+			if ((UnityEngine.Object)mirageOrbObject1)
 			{
-				UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_14);
+				UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject1);
 			}
 			break;
 		case 2:
-			if ((UnityEngine.Object)gameObject_15)
+			if ((UnityEngine.Object)mirageOrbObject2)
 			{
-				UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_15);
+				UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject2);
 			}
 			break;
 		case 3:
-			if ((UnityEngine.Object)gameObject_16)
+			if ((UnityEngine.Object)mirageOrbObject3)
 			{
-				UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_16);
+				UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject3);
 			}
 			break;
 		case 4:
-			if ((UnityEngine.Object)gameObject_17)
+			if ((UnityEngine.Object)mirageOrbObject4)
 			{
-				UnityEngine.Object.Destroy((UnityEngine.Object)gameObject_17);
+				UnityEngine.Object.Destroy((UnityEngine.Object)mirageOrbObject4);
 			}
 			break;
 		}
@@ -191,30 +191,30 @@ public partial class Bat : MonoBehaviour
 			// object.
 			if (sLv < 4)
 			{
-				gameObject_18 = illusionObject;
+				firstIllusion = illusionObject;
 			}
 			else
 			{
-				gameObject_19 = illusionObject;
+				secondIllusion = illusionObject;
 			}
 		}
 	}
 
 	/// <summary>
 	/// This runs only for the owning client, only with skill 423, and at most once per second,
-	/// gated by float_1.
+	/// gated by nextChiroptophobiaTime.
 	/// </summary>
 	public virtual void Chiroptophobia()
 	{
-		if (!mChar.isMine || !mChar.hasSkill(423) || !(Time.time > float_1))
+		if (!mChar.isMine || !mChar.hasSkill(423) || !(Time.time > nextChiroptophobiaTime))
 		{
 			return;
 		}
-		float_1 = Time.time + 1f;
+		nextChiroptophobiaTime = Time.time + 1f;
 		// The caster's own layer bit is taken out of the target mask, so the caster's side is
 		// never affected.
 		int mask = 130816 - ((int)1 << base.gameObject.layer);
-		Array targets = Damage.FindAreaTarget(transform_0.position, 12f, 5f, mask);
+		Array targets = Damage.FindAreaTarget(myTransform.position, 12f, 5f, mask);
 		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object)targets);
 		while (enumerator.MoveNext())
 		{
@@ -247,39 +247,39 @@ public partial class Bat : MonoBehaviour
 		CharacterControl characterControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
 		// The caster moves to the target and the target moves to mPos. nPosition is then updated
 		// on both so that network smoothing does not pull them back.
-		transform_0.position = target.transform.position;
+		myTransform.position = target.transform.position;
 		target.transform.position = mPos;
-		mChar.nPosition = transform_0.position;
+		mChar.nPosition = myTransform.position;
 		characterControl.nPosition = mPos;
 		// Skill 433 widens the lock-status removal level from 4 to 5.
 		mChar.removeLockStatus(4 + (mChar.hasSkill(433) ? 1 : 0));
 		mChar.releaseTarget();
-		if ((UnityEngine.Object)gameObject_18)
+		if ((UnityEngine.Object)firstIllusion)
 		{
-			CharacterControl characterControl2 = (CharacterControl)gameObject_18.GetComponent(typeof(CharacterControl));
+			CharacterControl characterControl2 = (CharacterControl)firstIllusion.GetComponent(typeof(CharacterControl));
 			characterControl2.removeLockStatus(4);
 			characterControl2.releaseTarget();
 		}
-		if ((UnityEngine.Object)gameObject_19)
+		if ((UnityEngine.Object)secondIllusion)
 		{
-			CharacterControl characterControl3 = (CharacterControl)gameObject_19.GetComponent(typeof(CharacterControl));
+			CharacterControl characterControl3 = (CharacterControl)secondIllusion.GetComponent(typeof(CharacterControl));
 			characterControl3.removeLockStatus(4);
 			characterControl3.releaseTarget();
 		}
-		if (!(UnityEngine.Object)Ylqvyqpdvd)
+		if (!(UnityEngine.Object)switchHitEffect)
 		{
-			Ylqvyqpdvd = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/switch_hit", typeof(GameObject));
+			switchHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/switch_hit", typeof(GameObject));
 		}
-		if ((UnityEngine.Object)(object)Ylqvyqpdvd != (UnityEngine.Object)null)
+		if ((UnityEngine.Object)(object)switchHitEffect != (UnityEngine.Object)null)
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)Ylqvyqpdvd, transform_0.position, transform_0.rotation);
-			if ((UnityEngine.Object)gameObject_18)
+			UnityEngine.Object.Instantiate((UnityEngine.Object)switchHitEffect, myTransform.position, myTransform.rotation);
+			if ((UnityEngine.Object)firstIllusion)
 			{
-				UnityEngine.Object.Instantiate((UnityEngine.Object)Ylqvyqpdvd, gameObject_18.transform.position, gameObject_18.transform.rotation);
+				UnityEngine.Object.Instantiate((UnityEngine.Object)switchHitEffect, firstIllusion.transform.position, firstIllusion.transform.rotation);
 			}
-			if ((UnityEngine.Object)gameObject_19)
+			if ((UnityEngine.Object)secondIllusion)
 			{
-				UnityEngine.Object.Instantiate((UnityEngine.Object)Ylqvyqpdvd, gameObject_19.transform.position, gameObject_19.transform.rotation);
+				UnityEngine.Object.Instantiate((UnityEngine.Object)switchHitEffect, secondIllusion.transform.position, secondIllusion.transform.rotation);
 			}
 		}
 		else
@@ -298,14 +298,14 @@ public partial class Bat : MonoBehaviour
 		}
 		if (UnityEngine.Random.Range(0, 2) == 0)
 		{
-			if (!(UnityEngine.Object)audioClip_42)
+			if (!(UnityEngine.Object)switchVoice1)
 			{
-				audioClip_42 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/switch1", typeof(AudioClip));
+				switchVoice1 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/switch1", typeof(AudioClip));
 			}
-			if ((UnityEngine.Object)(object)audioClip_42 != (UnityEngine.Object)null)
+			if ((UnityEngine.Object)(object)switchVoice1 != (UnityEngine.Object)null)
 			{
 				// Other players hear the voice at 75% volume.
-				audio.PlayOneShot(audioClip_42, mChar.isMine ? 1f : 0.75f);
+				audio.PlayOneShot(switchVoice1, mChar.isMine ? 1f : 0.75f);
 			}
 			else
 			{
@@ -314,13 +314,13 @@ public partial class Bat : MonoBehaviour
 		}
 		else
 		{
-			if (!(UnityEngine.Object)audioClip_43)
+			if (!(UnityEngine.Object)switchVoice2)
 			{
-				audioClip_43 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/switch2", typeof(AudioClip));
+				switchVoice2 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/switch2", typeof(AudioClip));
 			}
-			if ((UnityEngine.Object)(object)audioClip_43 != (UnityEngine.Object)null)
+			if ((UnityEngine.Object)(object)switchVoice2 != (UnityEngine.Object)null)
 			{
-				audio.PlayOneShot(audioClip_43, mChar.isMine ? 1f : 0.75f);
+				audio.PlayOneShot(switchVoice2, mChar.isMine ? 1f : 0.75f);
 			}
 			else
 			{
@@ -335,13 +335,13 @@ public partial class Bat : MonoBehaviour
 		GameObject target = (GameObject)(entry is GameObject ? entry : RuntimeServices.Coerce(entry, typeof(GameObject)));
 		// Unlike the other hit handlers, this one does not check the looked-up target for null.
 		target.transform.position = hitPos;
-		if (!(UnityEngine.Object)gameObject_21)
+		if (!(UnityEngine.Object)swapHitEffect)
 		{
-			gameObject_21 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/swap_hit", typeof(GameObject));
+			swapHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/swap_hit", typeof(GameObject));
 		}
-		if ((UnityEngine.Object)gameObject_21)
+		if ((UnityEngine.Object)swapHitEffect)
 		{
-			UnityEngine.Object.Instantiate((UnityEngine.Object)gameObject_21, hitPos, transform_0.rotation);
+			UnityEngine.Object.Instantiate((UnityEngine.Object)swapHitEffect, hitPos, myTransform.rotation);
 		}
 		else
 		{
@@ -358,13 +358,13 @@ public partial class Bat : MonoBehaviour
 			CharacterControl characterControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
 			if ((UnityEngine.Object)(object)characterControl != (UnityEngine.Object)null)
 			{
-				if (!(UnityEngine.Object)gameObject_24)
+				if (!(UnityEngine.Object)charmHitEffect)
 				{
-					gameObject_24 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/charm_hit", typeof(GameObject));
+					charmHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/charm_hit", typeof(GameObject));
 				}
-				if ((UnityEngine.Object)gameObject_24)
+				if ((UnityEngine.Object)charmHitEffect)
 				{
-					characterControl.createEffect(gameObject_24, target.transform.position, transform_0.rotation);
+					characterControl.createEffect(charmHitEffect, target.transform.position, myTransform.rotation);
 				}
 				else
 				{
@@ -381,13 +381,13 @@ public partial class Bat : MonoBehaviour
 		// owner's command is "channel" or "mindControl".
 		if (!(characterControl.myCommand != "channel") || !(characterControl.myCommand != "mindControl"))
 		{
-			if (!(UnityEngine.Object)gameObject_26)
+			if (!(UnityEngine.Object)mindControlRingEffect)
 			{
-				gameObject_26 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/mindControl_ring", typeof(GameObject));
+				mindControlRingEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/mindControl_ring", typeof(GameObject));
 			}
-			if ((UnityEngine.Object)gameObject_26)
+			if ((UnityEngine.Object)mindControlRingEffect)
 			{
-				GameObject ring = characterControl.createEffect(gameObject_26, ownerObject.transform.position, ownerObject.transform.rotation);
+				GameObject ring = characterControl.createEffect(mindControlRingEffect, ownerObject.transform.position, ownerObject.transform.rotation);
 				if ((UnityEngine.Object)ring != (UnityEngine.Object)null)
 				{
 					// The ring prefab must have a child named "BoltEmitter". The bolt is aimed at
@@ -429,21 +429,21 @@ public partial class Bat : MonoBehaviour
 			PlayerCameraControl playerCameraControl = (PlayerCameraControl)Camera.main.GetComponent(typeof(PlayerCameraControl));
 			playerCameraControl.lockedTarget = null;
 			playerCameraControl.isLocked = false;
-			gameObject_25 = null;
+			mindControlTarget = null;
 		}
 		mChar.actionState = "standby";
 		mChar.actionTime = Time.time;
 		mChar.myCommand = "none";
 		// The network position snaps to the current position so that remote clients do not
 		// interpolate toward an old goal.
-		mChar.nPosition = transform_0.position;
-		if ((UnityEngine.Object)gameObject_18)
+		mChar.nPosition = myTransform.position;
+		if ((UnityEngine.Object)firstIllusion)
 		{
-			gameObject_18.SendMessage("channel0");
+			firstIllusion.SendMessage("channel0");
 		}
-		if ((UnityEngine.Object)gameObject_19)
+		if ((UnityEngine.Object)secondIllusion)
 		{
-			gameObject_19.SendMessage("channel0");
+			secondIllusion.SendMessage("channel0");
 		}
 	}
 
@@ -464,27 +464,27 @@ public partial class Bat : MonoBehaviour
 			CharacterControl characterControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
 			if ((UnityEngine.Object)(object)characterControl != (UnityEngine.Object)null)
 			{
-				if (!(UnityEngine.Object)gameObject_27)
+				if (!(UnityEngine.Object)dreamBurstHitEffect)
 				{
-					gameObject_27 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/dreamBurst_hit", typeof(GameObject));
+					dreamBurstHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/dreamBurst_hit", typeof(GameObject));
 				}
-				if ((UnityEngine.Object)(object)gameObject_27 != (UnityEngine.Object)null)
+				if ((UnityEngine.Object)(object)dreamBurstHitEffect != (UnityEngine.Object)null)
 				{
 					// The effect is pulled 0.4 units back along hitDir from the collider centre,
 					// toward the attacker.
-					characterControl.createEffect(gameObject_27, target.collider.bounds.center - 0.4f * hitDir, transform_0.rotation);
+					characterControl.createEffect(dreamBurstHitEffect, target.collider.bounds.center - 0.4f * hitDir, myTransform.rotation);
 				}
 				else
 				{
 					Debug.LogError((object)"Cannot find dreamBurst_hit Effect");
 				}
-				if (!(UnityEngine.Object)audioClip_55)
+				if (!(UnityEngine.Object)dreamBurstHitSound)
 				{
-					audioClip_55 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/dreamBurst_hit", typeof(AudioClip));
+					dreamBurstHitSound = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/dreamBurst_hit", typeof(AudioClip));
 				}
-				if ((UnityEngine.Object)audioClip_55)
+				if ((UnityEngine.Object)dreamBurstHitSound)
 				{
-					audio.PlayOneShot(audioClip_55);
+					audio.PlayOneShot(dreamBurstHitSound);
 				}
 				else
 				{
@@ -520,13 +520,13 @@ public partial class Bat : MonoBehaviour
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!(UnityEngine.Object)audioClip_59)
+				if (!(UnityEngine.Object)shadowSacrificeVoice1)
 				{
-					audioClip_59 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowSacrifice1", typeof(AudioClip));
+					shadowSacrificeVoice1 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowSacrifice1", typeof(AudioClip));
 				}
-				if ((UnityEngine.Object)audioClip_59)
+				if ((UnityEngine.Object)shadowSacrificeVoice1)
 				{
-					audio.PlayOneShot(audioClip_59, mChar.isMine ? 1f : 0.75f);
+					audio.PlayOneShot(shadowSacrificeVoice1, mChar.isMine ? 1f : 0.75f);
 				}
 				else
 				{
@@ -535,13 +535,13 @@ public partial class Bat : MonoBehaviour
 			}
 			else
 			{
-				if (!(UnityEngine.Object)audioClip_60)
+				if (!(UnityEngine.Object)shadowSacrificeVoice2)
 				{
-					audioClip_60 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowSacrifice2", typeof(AudioClip));
+					shadowSacrificeVoice2 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/shadowSacrifice2", typeof(AudioClip));
 				}
-				if ((UnityEngine.Object)audioClip_60)
+				if ((UnityEngine.Object)shadowSacrificeVoice2)
 				{
-					audio.PlayOneShot(audioClip_60, mChar.isMine ? 1f : 0.75f);
+					audio.PlayOneShot(shadowSacrificeVoice2, mChar.isMine ? 1f : 0.75f);
 				}
 				else
 				{
@@ -553,39 +553,39 @@ public partial class Bat : MonoBehaviour
 		// with 101 hp adds ceil(20.2) = 21. The hp is read before RPC_disappear is called on that
 		// illusion.
 		int healAmount = 0;
-		if ((UnityEngine.Object)gameObject_18)
+		if ((UnityEngine.Object)firstIllusion)
 		{
-			CharacterControl characterControl = (CharacterControl)gameObject_18.GetComponent(typeof(CharacterControl));
+			CharacterControl characterControl = (CharacterControl)firstIllusion.GetComponent(typeof(CharacterControl));
 			if ((UnityEngine.Object)characterControl != (UnityEngine.Object)null)
 			{
 				healAmount += Mathf.CeilToInt(0.2f * (float)characterControl.hp);
 			}
-			Bat_illusion bat_illusion = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
+			Bat_illusion bat_illusion = (Bat_illusion)firstIllusion.GetComponent(typeof(Bat_illusion));
 			if ((UnityEngine.Object)bat_illusion != (UnityEngine.Object)null)
 			{
-				bat_illusion.RPC_disappear(gameObject_18.transform.position, gameObject_18.transform.forward, 0);
+				bat_illusion.RPC_disappear(firstIllusion.transform.position, firstIllusion.transform.forward, 0);
 			}
 		}
-		if ((UnityEngine.Object)gameObject_19)
+		if ((UnityEngine.Object)secondIllusion)
 		{
-			CharacterControl characterControl2 = (CharacterControl)gameObject_19.GetComponent(typeof(CharacterControl));
+			CharacterControl characterControl2 = (CharacterControl)secondIllusion.GetComponent(typeof(CharacterControl));
 			if ((UnityEngine.Object)characterControl2 != (UnityEngine.Object)null)
 			{
 				healAmount += Mathf.CeilToInt(0.2f * (float)characterControl2.hp);
 			}
-			Bat_illusion bat_illusion2 = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
+			Bat_illusion bat_illusion2 = (Bat_illusion)secondIllusion.GetComponent(typeof(Bat_illusion));
 			if ((UnityEngine.Object)bat_illusion2 != (UnityEngine.Object)null)
 			{
-				bat_illusion2.RPC_disappear(gameObject_19.transform.position, gameObject_19.transform.forward, 0);
+				bat_illusion2.RPC_disappear(secondIllusion.transform.position, secondIllusion.transform.forward, 0);
 			}
 		}
-		if (!(UnityEngine.Object)gameObject_28)
+		if (!(UnityEngine.Object)shadowSacrificeRingEffect)
 		{
-			gameObject_28 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/shadowSacrifice_ring", typeof(GameObject));
+			shadowSacrificeRingEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/shadowSacrifice_ring", typeof(GameObject));
 		}
-		if ((UnityEngine.Object)gameObject_28)
+		if ((UnityEngine.Object)shadowSacrificeRingEffect)
 		{
-			mChar.createEffect(gameObject_28, transform_0.position, transform_0.rotation);
+			mChar.createEffect(shadowSacrificeRingEffect, myTransform.position, myTransform.rotation);
 		}
 		else
 		{
@@ -612,13 +612,13 @@ public partial class Bat : MonoBehaviour
 		{
 			return;
 		}
-		if (!(UnityEngine.Object)gameObject_30)
+		if (!(UnityEngine.Object)soulEaterHitEffect)
 		{
-			gameObject_30 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/soulEater_hit", typeof(GameObject));
+			soulEaterHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/soulEater_hit", typeof(GameObject));
 		}
-		if ((UnityEngine.Object)gameObject_30)
+		if ((UnityEngine.Object)soulEaterHitEffect)
 		{
-			characterControl.createEffect(gameObject_30, target.transform.position, transform_0.rotation);
+			characterControl.createEffect(soulEaterHitEffect, target.transform.position, myTransform.rotation);
 		}
 		else
 		{
@@ -626,16 +626,16 @@ public partial class Bat : MonoBehaviour
 		}
 		// The sound is limited to once every 0.2 seconds, so hits that land close together do not
 		// stack the clip.
-		if (!(float_4 >= Time.time))
+		if (!(soulEaterHitSoundTime >= Time.time))
 		{
-			float_4 = Time.time + 0.2f;
-			if (!(UnityEngine.Object)AkqlfsdKw3)
+			soulEaterHitSoundTime = Time.time + 0.2f;
+			if (!(UnityEngine.Object)soulEaterHitSound)
 			{
-				AkqlfsdKw3 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/soulEater_hit", typeof(AudioClip));
+				soulEaterHitSound = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/soulEater_hit", typeof(AudioClip));
 			}
-			if ((UnityEngine.Object)AkqlfsdKw3)
+			if ((UnityEngine.Object)soulEaterHitSound)
 			{
-				audio.PlayOneShot(AkqlfsdKw3, 1f);
+				audio.PlayOneShot(soulEaterHitSound, 1f);
 			}
 			else
 			{
@@ -682,13 +682,13 @@ public partial class Bat : MonoBehaviour
 		{
 			return;
 		}
-		if (!(UnityEngine.Object)gameObject_31)
+		if (!(UnityEngine.Object)paranoiaHitEffect)
 		{
-			gameObject_31 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/paranoia_hit", typeof(GameObject));
+			paranoiaHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/paranoia_hit", typeof(GameObject));
 		}
-		if ((UnityEngine.Object)gameObject_31)
+		if ((UnityEngine.Object)paranoiaHitEffect)
 		{
-			characterControl.createEffect(gameObject_31, target.transform.position, transform_0.rotation);
+			characterControl.createEffect(paranoiaHitEffect, target.transform.position, myTransform.rotation);
 		}
 		else
 		{

@@ -7,7 +7,7 @@ using System.Collections;
 public partial class Bat : MonoBehaviour {	
 	internal sealed partial class UseItemGenerator { internal sealed partial class UseItemEnumerator {
 	// RPC_useItem's run (UseItemGenerator): Fire reads this run's own item id, direction and Bat.
-	int mode => rhd; Vector3 dir => rhc; Bat owner => rhe; Transform transform => rhe.transform; Transform transform_0 => rhe.transform_0;
+	int mode => targetId; Vector3 dir => direction; Bat owner => self; Transform transform => self.transform; Transform myTransform => self.myTransform;
 	/// <summary>
 	/// Coroutine that plays the effect for the item id in mode; each case spawns its prefab on
 	/// every client, and only the owning client applies hits, heals or statuses, so each effect
@@ -380,7 +380,7 @@ public partial class Bat : MonoBehaviour {
 			Object boostEraserObject = Resources.Load("GameAssets/Effects/Special/boostEraser", typeof(GameObject));
 			if(boostEraserObject){
 				// Spawned at a chest-height offset and aimed slightly upward along dir.
-				GameObject tObject = (GameObject) Object.Instantiate(boostEraserObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
+				GameObject tObject = (GameObject) Object.Instantiate(boostEraserObject, this.myTransform.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
 				if(tObject){
 					BoostEraser scr = (BoostEraser)tObject.GetComponent(typeof(BoostEraser));
 					if(scr) scr.Init(mode, this.owner.mChar.ActorNr); 
@@ -399,7 +399,7 @@ public partial class Bat : MonoBehaviour {
 		case 131: //waterBall
 			Object waterBallObject = Resources.Load("GameAssets/Effects/Special/waterBall", typeof(GameObject));
 			if(waterBallObject){
-				GameObject tObject = (GameObject) Object.Instantiate(waterBallObject, this.transform_0.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
+				GameObject tObject = (GameObject) Object.Instantiate(waterBallObject, this.myTransform.position + Vector3.up, Quaternion.LookRotation(this.dir + 0.2f * Vector3.up));
 				if(tObject){
 					WaterBall scr = (WaterBall)tObject.GetComponent(typeof(WaterBall));
 					if(scr) scr.Init(owner.gameObject, owner.mChar.ActorNr); 
@@ -423,7 +423,7 @@ public partial class Bat : MonoBehaviour {
 		case 151: //whiteDove
 			Object whiteDoveObject = Resources.Load("GameAssets/Effects/Special/whiteDove", typeof(GameObject));
 			if(whiteDoveObject){
-				Object.Instantiate(whiteDoveObject, this.transform_0.position, Quaternion.identity);
+				Object.Instantiate(whiteDoveObject, this.myTransform.position, Quaternion.identity);
 			}
 			break;		
 		// Drug cases run on every client with no isMine guard on the owner; the target.isMine
@@ -431,7 +431,7 @@ public partial class Bat : MonoBehaviour {
 		// is healed exactly once.
 		case 201: //allHPDrug
 			GameObject allHpDrug = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
-			if (allHpDrug) owner.mChar.createEffect (allHpDrug, owner.transform_0.position, owner.transform_0.rotation);
+			if (allHpDrug) owner.mChar.createEffect (allHpDrug, owner.myTransform.position, owner.myTransform.rotation);
 			else Debug.LogError ("Cannot find mAllHpDrug1 Effect");
 			yield return new WaitForSeconds (0.1f);
 			layermask = 1 << owner.gameObject.layer;		
@@ -449,7 +449,7 @@ public partial class Bat : MonoBehaviour {
 			break;
 		case 202: //allMPDrug
 			GameObject allMpDrug = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
-			if (allMpDrug) owner.mChar.createEffect (allMpDrug, owner.transform_0.position, owner.transform_0.rotation);
+			if (allMpDrug) owner.mChar.createEffect (allMpDrug, owner.myTransform.position, owner.myTransform.rotation);
 			else Debug.LogError ("Cannot find mAllMpDrug1 Effect");
 			yield return new WaitForSeconds (0.1f);
 			layermask = 1 << owner.gameObject.layer;		
@@ -463,7 +463,7 @@ public partial class Bat : MonoBehaviour {
 			break;
 		case 203: //allSPDrug
 			GameObject allSpDrug = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
-			if (allSpDrug) owner.mChar.createEffect (allSpDrug, owner.transform_0.position, owner.transform_0.rotation);
+			if (allSpDrug) owner.mChar.createEffect (allSpDrug, owner.myTransform.position, owner.myTransform.rotation);
 			else Debug.LogError ("Cannot find mAllSpDrug1 Effect");
 			yield return new WaitForSeconds (0.1f);
 			layermask = 1 << owner.gameObject.layer;		
@@ -477,7 +477,7 @@ public partial class Bat : MonoBehaviour {
 			break;
 		case 204: //allKoDrug
 			GameObject allKoDrug = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
-			if (allKoDrug) owner.mChar.createEffect (allKoDrug, owner.transform_0.position, owner.transform_0.rotation);
+			if (allKoDrug) owner.mChar.createEffect (allKoDrug, owner.myTransform.position, owner.myTransform.rotation);
 			else Debug.LogError ("Cannot find mAllKoDrug1 Effect");
 			yield return new WaitForSeconds (0.1f);
 			layermask = 1 << owner.gameObject.layer;		

@@ -71,24 +71,24 @@
             // Only the owning client drives the illusions; with skill 373 they mimic the same
             // actor, otherwise they are removed locally and then on the network.
             if(mChar.isMine) {
-                if(gameObject_18) {
+                if(firstIllusion) {
                     Bat_illusion bat1;
-                    bat1 = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
+                    bat1 = (Bat_illusion)firstIllusion.GetComponent(typeof(Bat_illusion));
                     if(bat1) {
                         if(mChar.hasSkill(373)) {
-                            if(PhotonClient.IsInitialized()) bat1.ActionEvent("RPC_allMimic", gameObject_18.transform.position, gameObject_18.transform.forward, nID);
+                            if(PhotonClient.IsInitialized()) bat1.ActionEvent("RPC_allMimic", firstIllusion.transform.position, firstIllusion.transform.forward, nID);
                         } else {
                             bat1.RPC_disappear(transform.position, transform.forward, 0);
                             if(PhotonClient.IsInitialized())bat1.ActionEvent("RPC_disappear", transform.position, transform.forward, 0);
                         }
                     }
                 }
-                if(gameObject_19) {
+                if(secondIllusion) {
                     Bat_illusion bat2;
-                    bat2 = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
+                    bat2 = (Bat_illusion)secondIllusion.GetComponent(typeof(Bat_illusion));
                     if(bat2) {
                         if(mChar.hasSkill(373)) {
-                            if(PhotonClient.IsInitialized()) bat2.ActionEvent("RPC_allMimic", gameObject_19.transform.position, gameObject_19.transform.forward, nID);
+                            if(PhotonClient.IsInitialized()) bat2.ActionEvent("RPC_allMimic", secondIllusion.transform.position, secondIllusion.transform.forward, nID);
                         } else {
                             bat2.RPC_disappear(transform.position, transform.forward, 0);
                             if(PhotonClient.IsInitialized()) bat2.ActionEvent("RPC_disappear", transform.position, transform.forward, 0);

@@ -16,84 +16,84 @@ public partial class Bat : MonoBehaviour
 				case 2:
 					// Each resumed state checks again that the skill is still active, because the
 					// character may have been stunned or given a new command during the wait.
-					if (qqk.mChar.actionState != "attack" || qqk.mChar.myCommand != "confusion")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "confusion")
 					{
 						return false;
 					}
 					// Only the owning client chooses and debuffs targets; other clients run only
 					// the timing and visuals, so status changes are applied once and spread by the
 					// RPC.
-					if (qqk.mChar.isMine)
+					if (self.mChar.isMine)
 					{
-						object obj = PhotonClient.ActorNrList[qqi];
+						object obj = PhotonClient.ActorNrList[targetId];
 						if (!(obj is UnityEngine.GameObject))
 						{
 							obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(UnityEngine.GameObject));
 						}
-						qpx = (UnityEngine.GameObject)obj;
-						if (qpx)
+						target = (UnityEngine.GameObject)obj;
+						if (target)
 						{
-							qpy = null;
+							targets = null;
 							// The mask keeps the layers in 130816 (bits 8 to 16) minus the
 							// caster's own layer, so the area search never picks the caster's own
 							// side.
-							qpz = 130816 - (1 << qqk.gameObject.layer);
-							qqa = 0;
-							qqb = qqk.mChar.getStatusLv("massCast");
+							layerMask = 130816 - (1 << self.gameObject.layer);
+							hitCount = 0;
+							massCastLevel = self.mChar.getStatusLv("massCast");
 							// Without the massCast status only the chosen target is affected; with
 							// it, every match in the area around the target counts, up to the cap
 							// below.
-							if (qqb == 0)
+							if (massCastLevel == 0)
 							{
-								qpy = new UnityScript.Lang.Array(new object[] { qpx });
+								targets = new UnityScript.Lang.Array(new object[] { target });
 							}
 							else
 							{
-								qpy = Damage.FindAreaTarget(qpx.transform.position, 18f, 12f, qpz);
+								targets = Damage.FindAreaTarget(target.transform.position, 18f, 12f, layerMask);
 							}
-							qqf = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(qpy);
-							while (qqf.MoveNext())
+							targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+							while (targetEnumerator.MoveNext())
 							{
-								object obj2 = qqf.Current;
+								object obj2 = targetEnumerator.Current;
 								if (!(obj2 is UnityEngine.GameObject))
 								{
 									obj2 = Boo.Lang.Runtime.RuntimeServices.Coerce(obj2, typeof(UnityEngine.GameObject));
 								}
-								qqc = (UnityEngine.GameObject)obj2;
-								qqd = (CharacterControl)qqc.GetComponent(typeof(CharacterControl));
-								UnityScript.Lang.UnityRuntimeServices.Update(qqf, qqc);
+								current = (UnityEngine.GameObject)obj2;
+								currentChar = (CharacterControl)current.GetComponent(typeof(CharacterControl));
+								UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, current);
 								// At most 6 targets are confused per cast; dead targets and
 								// objects without a CharacterControl are skipped and do not use up
 								// a slot.
-								if (qqd && qqd.hp > 0 && qqa < 6)
+								if (currentChar && currentChar.hp > 0 && hitCount < 6)
 								{
-									qqa++;
-									qqe = Damage.getDebuff(15f, qqk.mChar.cha, qqd.cha);
+									hitCount++;
+									duration = Damage.getDebuff(15f, self.mChar.cha, currentChar.cha);
 									// Targets already under "shame" get one extra confusion level,
 									// e.g. skill level 3 becomes 4.
-									int confuseLevel = qqd.hasStatus("shame") ? qqj + 1 : qqj;
-									qqd.RPC_AddStatus("confuse", confuseLevel, qqe, 0, qqk.mChar.ActorNr);
+									int confuseLevel = currentChar.hasStatus("shame") ? skillLevel + 1 : skillLevel;
+									currentChar.RPC_AddStatus("confuse", confuseLevel, duration, 0, self.mChar.ActorNr);
 								}
 							}
 						}
 					}
 					return Yield(3, new UnityEngine.WaitForSeconds(0.2f));
 				case 3:
-					if (qqk.mChar.actionState != "attack" || qqk.mChar.myCommand != "confusion")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "confusion")
 					{
 						return false;
 					}
-					qqk.mChar.moveSpeed = 0f;
+					self.mChar.moveSpeed = 0f;
 					return Yield(4, new UnityEngine.WaitForSeconds(0.4f));
 				case 4:
-					if (qqk.mChar.actionState == "attack" && qqk.mChar.myCommand == "confusion")
+					if (self.mChar.actionState == "attack" && self.mChar.myCommand == "confusion")
 					{
 						// Returning to standby only happens if nothing else took over, so a newer
 						// action is never reset by this coroutine finishing late.
-						qqk.mChar.actionState = "standby";
-						qqk.mChar.actionTime = UnityEngine.Time.time;
-						qqk.mChar.myCommand = "none";
-						qqk.mChar.nPosition = qqk.transform_0.position;
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = UnityEngine.Time.time;
+						self.mChar.myCommand = "none";
+						self.mChar.nPosition = self.myTransform.position;
 						// Marks the generator as finished so a later MoveNext returns false at
 						// once through case 1.
 						YieldDefault(1);
@@ -103,43 +103,43 @@ public partial class Bat : MonoBehaviour
 				// The first MoveNext call lands here, since no state case matches yet; the skill
 				// only starts if the character is still in the "cast" attack state, so a cast that
 				// was interrupted before the coroutine ran does nothing.
-				if (qqk.mChar.actionState != "attack" || qqk.mChar.myCommand != "cast")
+				if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
 				{
 					return false;
 				}
-				qqk.mChar.actionState = "attack";
-				qqk.mChar.actionTime = UnityEngine.Time.time;
+				self.mChar.actionState = "attack";
+				self.mChar.actionTime = UnityEngine.Time.time;
 				// Switching the command from "cast" to "confusion" is what every later step
 				// checks; any other action that overwrites actionState or myCommand cancels the
 				// remaining steps.
-				qqk.mChar.myCommand = "confusion";
-				qqk.PlayAnimation("cast3", 0.2f);
-				qqk.animation.wrapMode = UnityEngine.WrapMode.Once;
-				qqk.transform_0.position = qqg;
-				qqk.transform_0.LookAt(qqg + Math.vFlat(qqh));
-				qqk.mChar.vMovement = qqk.transform_0.forward;
+				self.mChar.myCommand = "confusion";
+				self.PlayAnimation("cast3", 0.2f);
+				self.animation.wrapMode = UnityEngine.WrapMode.Once;
+				self.myTransform.position = position;
+				self.myTransform.LookAt(position + Math.vFlat(direction));
+				self.mChar.vMovement = self.myTransform.forward;
 				// A small negative speed along the facing direction keeps the character drifting
 				// backward during the cast until state 3 sets it to zero.
-				qqk.mChar.moveSpeed = -0.5f;
+				self.mChar.moveSpeed = -0.5f;
 				if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 				{
 					// The voice plays for the local owner, or for a teammate when the game type is
 					// above 4 and the local team equals the original layer minus 7; other
 					// observers hear nothing.
-					if (qqk.mChar.isMine || Game.mGameType > 4 && Game.mTeam == qqk.mChar.mOriginalLayer - 7)
+					if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
 							// The clip is loaded lazily once and cached on the hero, so later
 							// casts skip Resources.Load.
-							if (!qqk.audioClip_38)
+							if (!self.confusionVoice1)
 							{
-								qqk.audioClip_38 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/confusion1", typeof(UnityEngine.AudioClip));
+								self.confusionVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/confusion1", typeof(UnityEngine.AudioClip));
 							}
-							if (qqk.audioClip_38)
+							if (self.confusionVoice1)
 							{
 								// The owner hears the voice at full volume, teammates at 0.75.
-								qqk.audio.PlayOneShot(qqk.audioClip_38, qqk.mChar.isMine ? 1f : 0.75f);
+								self.audio.PlayOneShot(self.confusionVoice1, self.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -148,13 +148,13 @@ public partial class Bat : MonoBehaviour
 						}
 						else
 						{
-							if (!qqk.audioClip_39)
+							if (!self.confusionVoice2)
 							{
-								qqk.audioClip_39 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/confusion2", typeof(UnityEngine.AudioClip));
+								self.confusionVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/confusion2", typeof(UnityEngine.AudioClip));
 							}
-							if (qqk.audioClip_39)
+							if (self.confusionVoice2)
 							{
-								qqk.audio.PlayOneShot(qqk.audioClip_39, qqk.mChar.isMine ? 1f : 0.75f);
+								self.audio.PlayOneShot(self.confusionVoice2, self.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -163,45 +163,45 @@ public partial class Bat : MonoBehaviour
 						}
 					}
 				}
-				UnityEngine.Object.Instantiate(qqk.castEffect, qqk.transform_0.position + qqk.transform_0.TransformDirection(0f, 1.3f, 1f), qqk.transform_0.rotation);
+				UnityEngine.Object.Instantiate(self.castEffect, self.myTransform.position + self.myTransform.TransformDirection(0f, 1.3f, 1f), self.myTransform.rotation);
 				return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
 			}
 
-			internal UnityEngine.GameObject qpx;
+			internal UnityEngine.GameObject target;
 
-			internal UnityScript.Lang.Array qpy;
+			internal UnityScript.Lang.Array targets;
 
-			internal int qpz;
+			internal int layerMask;
 
-			internal int qqa;
+			internal int hitCount;
 
-			internal int qqb;
+			internal int massCastLevel;
 
-			internal UnityEngine.GameObject qqc;
+			internal UnityEngine.GameObject current;
 
-			internal CharacterControl qqd;
+			internal CharacterControl currentChar;
 
-			internal int qqe;
+			internal int duration;
 
-			internal System.Collections.IEnumerator qqf;
+			internal System.Collections.IEnumerator targetEnumerator;
 
-			internal UnityEngine.Vector3 qqg;
+			internal UnityEngine.Vector3 position;
 
-			internal UnityEngine.Vector3 qqh;
+			internal UnityEngine.Vector3 direction;
 
-			internal int qqi;
+			internal int targetId;
 
-			internal int qqj;
+			internal int skillLevel;
 
-			internal Bat qqk;
+			internal Bat self;
 
 			public ConfusionCastEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, int sLv, Bat self_)
 			{
-				qqg = mPos;
-				qqh = tDir;
-				qqi = tID;
-				qqj = sLv;
-				qqk = self_;
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				self = self_;
 			}
 		}
 
@@ -378,7 +378,7 @@ public partial class Bat : MonoBehaviour
 						owner.mChar.actionState = "standby";
 						owner.mChar.actionTime = UnityEngine.Time.time;
 						owner.mChar.myCommand = "none";
-						owner.mChar.nPosition = owner.transform_0.position;
+						owner.mChar.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -392,9 +392,9 @@ public partial class Bat : MonoBehaviour
 				owner.mChar.myCommand = "hateTransfer";
 				owner.PlayAnimation("cast3", 0.2f);
 				owner.animation.wrapMode = UnityEngine.WrapMode.Once;
-				owner.transform_0.position = position;
-				owner.transform_0.LookAt(position + Math.vFlat(direction));
-				owner.mChar.vMovement = owner.transform_0.forward;
+				owner.myTransform.position = position;
+				owner.myTransform.LookAt(position + Math.vFlat(direction));
+				owner.mChar.vMovement = owner.myTransform.forward;
 				owner.mChar.moveSpeed = -0.5f;
 				if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 				{
@@ -402,13 +402,13 @@ public partial class Bat : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!owner.audioClip_40)
+							if (!owner.hateTransferVoice1)
 							{
-								owner.audioClip_40 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/hateTransfer1", typeof(UnityEngine.AudioClip));
+								owner.hateTransferVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/hateTransfer1", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_40)
+							if (owner.hateTransferVoice1)
 							{
-								owner.audio.PlayOneShot(owner.audioClip_40, owner.mChar.isMine ? 1f : 0.75f);
+								owner.audio.PlayOneShot(owner.hateTransferVoice1, owner.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -417,13 +417,13 @@ public partial class Bat : MonoBehaviour
 						}
 						else
 						{
-							if (!owner.audioClip_41)
+							if (!owner.hateTransferVoice2)
 							{
-								owner.audioClip_41 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/hateTransfer2", typeof(UnityEngine.AudioClip));
+								owner.hateTransferVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/hateTransfer2", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_41)
+							if (owner.hateTransferVoice2)
 							{
-								owner.audio.PlayOneShot(owner.audioClip_41, owner.mChar.isMine ? 1f : 0.75f);
+								owner.audio.PlayOneShot(owner.hateTransferVoice2, owner.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -432,7 +432,7 @@ public partial class Bat : MonoBehaviour
 						}
 					}
 				}
-				UnityEngine.Object.Instantiate(owner.castEffect, owner.transform_0.position + owner.transform_0.TransformDirection(0f, 1.3f, 1f), owner.transform_0.rotation);
+				UnityEngine.Object.Instantiate(owner.castEffect, owner.myTransform.position + owner.myTransform.TransformDirection(0f, 1.3f, 1f), owner.myTransform.rotation);
 				return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
 			}
 		}
@@ -507,7 +507,7 @@ public partial class Bat : MonoBehaviour
 						// The range is measured on the flattened horizontal plane, so height
 						// differences do not count; at 32 or more units the swap fails and the
 						// player is told why.
-						if (Math.vFlat(target.transform.position - owner.transform_0.position).magnitude < 32f)
+						if (Math.vFlat(target.transform.position - owner.myTransform.position).magnitude < 32f)
 						{
 							if (PhotonClient.IsInitialized())
 							{
@@ -521,9 +521,9 @@ public partial class Bat : MonoBehaviour
 							owner.RPC_swap_hit(target.transform.position, target.transform.forward, owner.mChar.ActorNr);
 							if (PhotonClient.IsInitialized())
 							{
-								owner.ActionEvent("RPC_swap_hit", position, owner.transform_0.forward, targetID);
+								owner.ActionEvent("RPC_swap_hit", position, owner.myTransform.forward, targetID);
 							}
-							owner.RPC_swap_hit(position, owner.transform_0.forward, targetID);
+							owner.RPC_swap_hit(position, owner.myTransform.forward, targetID);
 						}
 						else
 						{
@@ -544,7 +544,7 @@ public partial class Bat : MonoBehaviour
 						owner.mChar.actionState = "standby";
 						owner.mChar.actionTime = UnityEngine.Time.time;
 						owner.mChar.myCommand = "none";
-						owner.mChar.nPosition = owner.transform_0.position;
+						owner.mChar.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -558,9 +558,9 @@ public partial class Bat : MonoBehaviour
 				owner.mChar.myCommand = "swap";
 				owner.PlayAnimation("cast3", 0.2f);
 				owner.animation.wrapMode = UnityEngine.WrapMode.Once;
-				owner.transform_0.position = position;
-				owner.transform_0.LookAt(position + Math.vFlat(direction));
-				owner.mChar.vMovement = owner.transform_0.forward;
+				owner.myTransform.position = position;
+				owner.myTransform.LookAt(position + Math.vFlat(direction));
+				owner.mChar.vMovement = owner.myTransform.forward;
 				owner.mChar.moveSpeed = -0.5f;
 				if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 				{
@@ -568,13 +568,13 @@ public partial class Bat : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!owner.audioClip_44)
+							if (!owner.swapVoice1)
 							{
-								owner.audioClip_44 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/swap1", typeof(UnityEngine.AudioClip));
+								owner.swapVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/swap1", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_44)
+							if (owner.swapVoice1)
 							{
-								owner.audio.PlayOneShot(owner.audioClip_44, owner.mChar.isMine ? 1f : 0.75f);
+								owner.audio.PlayOneShot(owner.swapVoice1, owner.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -583,13 +583,13 @@ public partial class Bat : MonoBehaviour
 						}
 						else
 						{
-							if (!owner.audioClip_45)
+							if (!owner.swapVoice2)
 							{
-								owner.audioClip_45 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/swap2", typeof(UnityEngine.AudioClip));
+								owner.swapVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/swap2", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_45)
+							if (owner.swapVoice2)
 							{
-								owner.audio.PlayOneShot(owner.audioClip_45, owner.mChar.isMine ? 1f : 0.75f);
+								owner.audio.PlayOneShot(owner.swapVoice2, owner.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -598,7 +598,7 @@ public partial class Bat : MonoBehaviour
 						}
 					}
 				}
-				UnityEngine.Object.Instantiate(owner.castEffect, owner.transform_0.position + owner.transform_0.TransformDirection(0f, 1.3f, 1f), owner.transform_0.rotation);
+				UnityEngine.Object.Instantiate(owner.castEffect, owner.myTransform.position + owner.myTransform.TransformDirection(0f, 1.3f, 1f), owner.myTransform.rotation);
 				return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
 			}
 		}
@@ -724,10 +724,10 @@ public partial class Bat : MonoBehaviour
 								// The hit runs locally as a coroutine and is also sent to other
 								// clients as an action event carrying the skill level in its name,
 								// so each client runs the same three ticks.
-								owner.StartCoroutine_Auto(owner.RPC_dreamDazzle_hit(owner.transform_0.position, owner.transform_0.forward, currentChar.ActorNr, skillLevel));
+								owner.StartCoroutine_Auto(owner.RPC_dreamDazzle_hit(owner.myTransform.position, owner.myTransform.forward, currentChar.ActorNr, skillLevel));
 								if (PhotonClient.IsInitialized())
 								{
-									owner.ActionEvent("RPC_dreamDazzle_hit" + skillLevel, owner.transform_0.position, owner.transform_0.forward, currentChar.ActorNr);
+									owner.ActionEvent("RPC_dreamDazzle_hit" + skillLevel, owner.myTransform.position, owner.myTransform.forward, currentChar.ActorNr);
 								}
 								hitCount++;
 							}
@@ -747,7 +747,7 @@ public partial class Bat : MonoBehaviour
 						owner.mChar.actionState = "standby";
 						owner.mChar.actionTime = UnityEngine.Time.time;
 						owner.mChar.myCommand = "none";
-						owner.mChar.nPosition = owner.transform_0.position;
+						owner.mChar.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -761,9 +761,9 @@ public partial class Bat : MonoBehaviour
 				owner.mChar.myCommand = "dreamDazzle";
 				owner.PlayAnimation("cast3", 0.2f);
 				owner.animation.wrapMode = UnityEngine.WrapMode.Once;
-				owner.transform_0.position = position;
-				owner.transform_0.LookAt(position + Math.vFlat(direction));
-				owner.mChar.vMovement = owner.transform_0.forward;
+				owner.myTransform.position = position;
+				owner.myTransform.LookAt(position + Math.vFlat(direction));
+				owner.mChar.vMovement = owner.myTransform.forward;
 				owner.mChar.moveSpeed = -0.5f;
 				if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 				{
@@ -771,13 +771,13 @@ public partial class Bat : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!owner.audioClip_46)
+							if (!owner.dreamDazzleVoice1)
 							{
-								owner.audioClip_46 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dreamDazzle1", typeof(UnityEngine.AudioClip));
+								owner.dreamDazzleVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dreamDazzle1", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_46)
+							if (owner.dreamDazzleVoice1)
 							{
-								owner.audio.PlayOneShot(owner.audioClip_46, owner.mChar.isMine ? 1f : 0.75f);
+								owner.audio.PlayOneShot(owner.dreamDazzleVoice1, owner.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -786,13 +786,13 @@ public partial class Bat : MonoBehaviour
 						}
 						else
 						{
-							if (!owner.BdhlnNoswJ)
+							if (!owner.dreamDazzleVoice2)
 							{
-								owner.BdhlnNoswJ = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dreamDazzle2", typeof(UnityEngine.AudioClip));
+								owner.dreamDazzleVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/dreamDazzle2", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.BdhlnNoswJ)
+							if (owner.dreamDazzleVoice2)
 							{
-								owner.audio.PlayOneShot(owner.BdhlnNoswJ, owner.mChar.isMine ? 1f : 0.75f);
+								owner.audio.PlayOneShot(owner.dreamDazzleVoice2, owner.mChar.isMine ? 1f : 0.75f);
 							}
 							else
 							{
@@ -801,7 +801,7 @@ public partial class Bat : MonoBehaviour
 						}
 					}
 				}
-				UnityEngine.Object.Instantiate(owner.castEffect, owner.transform_0.position + owner.transform_0.TransformDirection(0f, 1.3f, 1f), owner.transform_0.rotation);
+				UnityEngine.Object.Instantiate(owner.castEffect, owner.myTransform.position + owner.myTransform.TransformDirection(0f, 1.3f, 1f), owner.myTransform.rotation);
 				return Yield(2, new UnityEngine.WaitForSeconds(0.4f));
 			}
 		}
@@ -900,13 +900,13 @@ public partial class Bat : MonoBehaviour
 					YieldDefault(1);
 					return false;
 				}
-				if (!owner.gameObject_22)
+				if (!owner.dreamDazzleHitEffect)
 				{
-					owner.gameObject_22 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/dreamDazzle_hit", typeof(UnityEngine.GameObject));
+					owner.dreamDazzleHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/dreamDazzle_hit", typeof(UnityEngine.GameObject));
 				}
-				if (owner.gameObject_22)
+				if (owner.dreamDazzleHitEffect)
 				{
-					targetChar.createEffect(owner.gameObject_22, target.transform.position, UnityEngine.Quaternion.identity);
+					targetChar.createEffect(owner.dreamDazzleHitEffect, target.transform.position, UnityEngine.Quaternion.identity);
 				}
 				else
 				{
@@ -914,16 +914,16 @@ public partial class Bat : MonoBehaviour
 				}
 				// The hit sound is limited to once every 0.1 s per hero, so many hits landing
 				// together do not stack the same sound.
-				if (owner.float_2 < UnityEngine.Time.time)
+				if (owner.dreamDazzleHitSoundTime < UnityEngine.Time.time)
 				{
-					owner.float_2 = UnityEngine.Time.time + 0.1f;
-					if (!owner.audioClip_47)
+					owner.dreamDazzleHitSoundTime = UnityEngine.Time.time + 0.1f;
+					if (!owner.dreamDazzleHitSound)
 					{
-						owner.audioClip_47 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/dreamDazzle_hit", typeof(UnityEngine.AudioClip));
+						owner.dreamDazzleHitSound = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/dreamDazzle_hit", typeof(UnityEngine.AudioClip));
 					}
-					if (owner.audioClip_47)
+					if (owner.dreamDazzleHitSound)
 					{
-						owner.mChar.playAudioAtPoint(owner.audioClip_47, target.transform.position);
+						owner.mChar.playAudioAtPoint(owner.dreamDazzleHitSound, target.transform.position);
 					}
 					else
 					{
@@ -945,14 +945,14 @@ public partial class Bat : MonoBehaviour
 	[System.Serializable]
 	internal sealed partial class PhantasmBlastCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
 	{
-		internal UnityEngine.Vector3 qso;
+		internal UnityEngine.Vector3 position;
 		
-		internal UnityEngine.Vector3 qsp;
+		internal UnityEngine.Vector3 direction;
 		
-		internal int qsq;
+		internal int targetId;
 		
-		internal int qsr;
+		internal int skillLevel;
 		
-		internal Bat qss;
+		internal Bat self;
 	}
 }

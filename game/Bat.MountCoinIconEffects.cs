@@ -51,7 +51,7 @@ public partial class  Bat : MonoBehaviour
 		float castTime =  6;
 		castTime = mChar.magAdjust( castTime ) ;
 		float endTime =  Time.time + castTime;
-		if((GameObject)gameObject ==  Game.mPlayer)gameGui_0.DisplayCastBar( castTime );
+		if((GameObject)gameObject ==  Game.mPlayer)gameGui.DisplayCastBar( castTime );
 		// Loop runs until something else changes the action state or command (e.g. a hit or new
 		// order); that interrupts the mount without mounting.
 		while (mChar.actionState == "attack" && mChar.myCommand == "mount"){
@@ -120,7 +120,7 @@ public partial class  Bat : MonoBehaviour
 		if(mChar.isMine) Game.useCoin = true;
 		else Game.useCoinList.Add(mType);
 		float endTime =  Time.time + 3.0f;
-		if((GameObject)gameObject ==  Game.mPlayer)gameGui_0.DisplayCastBar( 3.0f );
+		if((GameObject)gameObject ==  Game.mPlayer)gameGui.DisplayCastBar( 3.0f );
 		while (mChar.actionState == "attack" && mChar.myCommand == "coin"){
 			// Unlike mount, every client leaves the coin state after 3 seconds; only the owner
 			// spawns the helper.
@@ -237,7 +237,7 @@ public partial class  Bat : MonoBehaviour
 				foreach(GameObject enemy in targets){
 					CharacterControl tControl =  (CharacterControl)enemy.GetComponent(typeof(CharacterControl)) ;
 					if (tControl) {
-						tControl.RPC_AddDamage(644 ,  40 + 20 * int_1 , 0,  0, Vector3.zero , mChar.ActorNr );
+						tControl.RPC_AddDamage(644 ,  40 + 20 * petLevel , 0,  0, Vector3.zero , mChar.ActorNr );
 					}
 				}
 			}
@@ -284,7 +284,7 @@ public partial class  Bat : MonoBehaviour
 						if (mChar.isMine) {
 							CharacterControl tControl =  (CharacterControl)tTarget.GetComponent(typeof(CharacterControl)) ;
 							if (tControl) {
-								tControl.RPC_AddDamage(647 , 15+  5 * int_1 , 0,  0, Vector3.zero , mChar.ActorNr );			
+								tControl.RPC_AddDamage(647 , 15+  5 * petLevel , 0,  0, Vector3.zero , mChar.ActorNr );			
 							}
 						}
 					}
@@ -329,7 +329,7 @@ public partial class  Bat : MonoBehaviour
 		float   castTime =  mMagnitude;
 		castTime = mChar.magAdjust( castTime ) ;
 		float endTime =  Time.time + castTime;
-		if((GameObject)gameObject ==  Game.mPlayer)gameGui_0.DisplayCastBar( castTime );
+		if((GameObject)gameObject ==  Game.mPlayer)gameGui.DisplayCastBar( castTime );
 		while (mChar.actionState == "attack" && mChar.myCommand == "activateIcon"){
 			if(mChar.isMine){
 				if(Time.time >= endTime){

@@ -22,8 +22,8 @@ public partial class Bat : MonoBehaviour {
             // The voice plays only for the owner, or for teammates when the game type is above 4.
             // The team is compared against the original layer minus 7.
             if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)){
-			if (!audioClip_1) audioClip_1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack2", typeof(AudioClip));
-			if (audioClip_1) audio.PlayOneShot(audioClip_1, mChar.isMine?1f:0.75f);
+			if (!nAttackVoice2) nAttackVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack2", typeof(AudioClip));
+			if (nAttackVoice2) audio.PlayOneShot(nAttackVoice2, mChar.isMine?1f:0.75f);
 			else Debug.LogError("Cannot find nAttack2 voice");
             }
 			yield return new WaitForSeconds(0.3f);
@@ -72,12 +72,12 @@ public partial class Bat : MonoBehaviour {
             if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)){
 			// Each of the two voice lines has an even chance.
 			if (UnityEngine.Random.Range(0,2) == 0){
-				if (!audioClip_2) audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack3", typeof(AudioClip));
-				if (audioClip_2) audio.PlayOneShot(audioClip_2, mChar.isMine?1f:0.75f);
+				if (!nAttackVoice3) nAttackVoice3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack3", typeof(AudioClip));
+				if (nAttackVoice3) audio.PlayOneShot(nAttackVoice3, mChar.isMine?1f:0.75f);
 				else Debug.LogError("Cannot find nAttack3 voice");
 			} else {
-				if (!audioClip_3) audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack4", typeof(AudioClip));
-				if (audioClip_3) audio.PlayOneShot(audioClip_3, mChar.isMine?1f:0.75f);
+				if (!nAttackVoice4) nAttackVoice4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack4", typeof(AudioClip));
+				if (nAttackVoice4) audio.PlayOneShot(nAttackVoice4, mChar.isMine?1f:0.75f);
 				else Debug.LogError("Cannot find nAttack4 voice");
 			}
             }
@@ -137,12 +137,12 @@ public partial class Bat : MonoBehaviour {
 		animation.wrapMode = WrapMode.Once;
         if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)){
 		if (UnityEngine.Random.Range(0,2) == 0){
-			if (!audioClip_5) audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cAttack1", typeof(AudioClip));
-			if (audioClip_5) audio.PlayOneShot(audioClip_5, mChar.isMine?1f:0.75f);
+			if (!cAttackVoice1) cAttackVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cAttack1", typeof(AudioClip));
+			if (cAttackVoice1) audio.PlayOneShot(cAttackVoice1, mChar.isMine?1f:0.75f);
 			else Debug.LogError("Cannot find cAttack1 voice");
 		} else {
-			if (!audioClip_6) audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cAttack2", typeof(AudioClip));
-			if (audioClip_6) audio.PlayOneShot(audioClip_6, mChar.isMine?1f:0.75f);
+			if (!cAttackVoice2) cAttackVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/cAttack2", typeof(AudioClip));
+			if (cAttackVoice2) audio.PlayOneShot(cAttackVoice2, mChar.isMine?1f:0.75f);
 			else Debug.LogError("Cannot find cAttack2 voice");
 		}
         }
@@ -176,8 +176,8 @@ public partial class Bat : MonoBehaviour {
 		int cAttack_range = (int)Mathf.Pow(16+12*getDarkIntentionLv(), 2);
 		Bat_illusion _illus1 = null;
 		Bat_illusion _illus2 = null;
-		if (gameObject_18) _illus1 = (Bat_illusion) gameObject_18.GetComponent(typeof(Bat_illusion));
-		if (gameObject_19) _illus2 = (Bat_illusion) gameObject_19.GetComponent(typeof(Bat_illusion));
+		if (firstIllusion) _illus1 = (Bat_illusion) firstIllusion.GetComponent(typeof(Bat_illusion));
+		if (secondIllusion) _illus2 = (Bat_illusion) secondIllusion.GetComponent(typeof(Bat_illusion));
 		if (mChar.isMine){
 			if (tObject){
 				tPos = tObject.transform.position;
@@ -191,12 +191,12 @@ public partial class Bat : MonoBehaviour {
 				StartCoroutine(RPC_cAttack0(transform.position, tDir, 0));
             	if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform.position, tDir, 0);
 				if (_illus1){
-					_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
-            		if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
+					_illus1.StartCoroutine(_illus1.RPC_cAttack0(firstIllusion.transform.position, firstIllusion.transform.forward, 0));
+            		if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", firstIllusion.transform.position, firstIllusion.transform.forward, 0);
 				}
 				if (_illus2){
-					_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
-					if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
+					_illus2.StartCoroutine(_illus2.RPC_cAttack0(secondIllusion.transform.position, secondIllusion.transform.forward, 0));
+					if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", secondIllusion.transform.position, secondIllusion.transform.forward, 0);
 				}
 			}
 		}
@@ -232,12 +232,12 @@ public partial class Bat : MonoBehaviour {
 					StartCoroutine(RPC_cAttack0(transform.position, tDir, 0));
             		if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform.position, tDir, 0);
 					if (_illus1){
-						_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
-            			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
+						_illus1.StartCoroutine(_illus1.RPC_cAttack0(firstIllusion.transform.position, firstIllusion.transform.forward, 0));
+            			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", firstIllusion.transform.position, firstIllusion.transform.forward, 0);
 					}
 					if (_illus2){
-						_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
-						if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
+						_illus2.StartCoroutine(_illus2.RPC_cAttack0(secondIllusion.transform.position, secondIllusion.transform.forward, 0));
+						if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", secondIllusion.transform.position, secondIllusion.transform.forward, 0);
 					}
 				}
 			} else {
@@ -253,12 +253,12 @@ public partial class Bat : MonoBehaviour {
 						StartCoroutine(RPC_cAttack0(transform.position, tDir, 0));
 						if (PhotonClient.IsInitialized()) ActionEvent("RPC_cAttack0", transform.position, tDir, 0);
 						if (_illus1){
-							_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
-            				if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
+							_illus1.StartCoroutine(_illus1.RPC_cAttack0(firstIllusion.transform.position, firstIllusion.transform.forward, 0));
+            				if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", firstIllusion.transform.position, firstIllusion.transform.forward, 0);
 						}
 						if (_illus2){
-							_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
-							if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
+							_illus2.StartCoroutine(_illus2.RPC_cAttack0(secondIllusion.transform.position, secondIllusion.transform.forward, 0));
+							if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", secondIllusion.transform.position, secondIllusion.transform.forward, 0);
 						}
 					}
 				}
@@ -314,12 +314,12 @@ public partial class Bat : MonoBehaviour {
 		if (_effect) Destroy(_effect);
 		if (_Effect) Destroy(_Effect);
 		if (_illus1){
-			_illus1.StartCoroutine(_illus1.RPC_cAttack0(gameObject_18.transform.position, gameObject_18.transform.forward, 0));
-			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", gameObject_18.transform.position, gameObject_18.transform.forward, 0);
+			_illus1.StartCoroutine(_illus1.RPC_cAttack0(firstIllusion.transform.position, firstIllusion.transform.forward, 0));
+			if (PhotonClient.IsInitialized()) _illus1.ActionEvent("RPC_cAttack0", firstIllusion.transform.position, firstIllusion.transform.forward, 0);
 		}
 		if (_illus2){
-			_illus2.StartCoroutine(_illus2.RPC_cAttack0(gameObject_19.transform.position, gameObject_19.transform.forward, 0));
-			if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", gameObject_19.transform.position, gameObject_19.transform.forward, 0);
+			_illus2.StartCoroutine(_illus2.RPC_cAttack0(secondIllusion.transform.position, secondIllusion.transform.forward, 0));
+			if (PhotonClient.IsInitialized()) _illus2.ActionEvent("RPC_cAttack0", secondIllusion.transform.position, secondIllusion.transform.forward, 0);
 		}
 	}
 

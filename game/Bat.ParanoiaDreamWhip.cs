@@ -26,18 +26,18 @@ public partial class Bat : MonoBehaviour
             if ((mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))))
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!(audioClip_66))
-                        audioClip_66 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/paranoia1", typeof(AudioClip))));
-                    if ((audioClip_66))
-                        this.audio.PlayOneShot(audioClip_66, (!mChar.isMine) ? 0.75f : 1f);
+                    if (!(paranoiaVoice1))
+                        paranoiaVoice1 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/paranoia1", typeof(AudioClip))));
+                    if ((paranoiaVoice1))
+                        this.audio.PlayOneShot(paranoiaVoice1, (!mChar.isMine) ? 0.75f : 1f);
                     else UnityEngine.Debug.LogError("Cannot find paranoia1 voice");
                 }
                 else
                 {
-                    if (!(audioClip_67))
-                        audioClip_67 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/paranoia2", typeof(AudioClip))));
-                    if ((audioClip_67))
-                        this.audio.PlayOneShot(audioClip_67, (!mChar.isMine) ? 0.75f : 1f);
+                    if (!(paranoiaVoice2))
+                        paranoiaVoice2 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/paranoia2", typeof(AudioClip))));
+                    if ((paranoiaVoice2))
+                        this.audio.PlayOneShot(paranoiaVoice2, (!mChar.isMine) ? 0.75f : 1f);
                     else UnityEngine.Debug.LogError("Cannot find paranoia2 voice");
                 }
 
@@ -226,24 +226,24 @@ public partial class Bat : MonoBehaviour
         if (!(targetChar))
             yield break;
 
-        if (!(gameObject_32))
-            gameObject_32 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/shatteringDream_hit", typeof(GameObject))));
-        if ((gameObject_32))
+        if (!(shatteringDreamHitEffect))
+            shatteringDreamHitEffect = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/shatteringDream_hit", typeof(GameObject))));
+        if ((shatteringDreamHitEffect))
         {
-            targetChar.createEffect(gameObject_32, hitObject.transform.position, Quaternion.identity);
+            targetChar.createEffect(shatteringDreamHitEffect, hitObject.transform.position, Quaternion.identity);
 
         }
         else UnityEngine.Debug.LogError("Cannot find shatteringDream_hit Effect");
 
-        // float_5 limits the hit sound to one per 0.1 seconds, so a mass cast over 6 targets plays
+        // shatteringDreamHitSoundTime limits the hit sound to one per 0.1 seconds, so a mass cast over 6 targets plays
         // it once rather than six times.
-        if (float_5 < Time.time)
+        if (shatteringDreamHitSoundTime < Time.time)
         {
-            float_5 = Time.time + 0.1f;
-            if (!(audioClip_68))
-                audioClip_68 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/shatteringDream_hit", typeof(AudioClip))));
-            if ((audioClip_68))
-                mChar.playAudioAtPoint(audioClip_68, hitObject.transform.position);
+            shatteringDreamHitSoundTime = Time.time + 0.1f;
+            if (!(shatteringDreamHitSound))
+                shatteringDreamHitSound = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/shatteringDream_hit", typeof(AudioClip))));
+            if ((shatteringDreamHitSound))
+                mChar.playAudioAtPoint(shatteringDreamHitSound, hitObject.transform.position);
 
             else UnityEngine.Debug.LogError("Cannot find shatteringDream_hitFX audio");
         }
@@ -293,10 +293,10 @@ public partial class Bat : MonoBehaviour
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             if ((mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))))
             {
-                if (!(audioClip_29))
-                    audioClip_29 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bigCast", typeof(AudioClip))));
-                if ((audioClip_29))
-                    this.audio.PlayOneShot(audioClip_29, (!mChar.isMine) ? (float)0.75f : (float)1f);
+                if (!(bigCastVoice))
+                    bigCastVoice = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bigCast", typeof(AudioClip))));
+                if ((bigCastVoice))
+                    this.audio.PlayOneShot(bigCastVoice, (!mChar.isMine) ? (float)0.75f : (float)1f);
                 else UnityEngine.Debug.LogError("Cannot find bigCast voice");
             }
 
@@ -306,21 +306,21 @@ public partial class Bat : MonoBehaviour
             yield break;
 
         // The old cast ring, if any, is destroyed first so repeated casts do not stack rings.
-        if ((gameObject_0))
+        if ((castRingInstance))
         {
-            Destroy(gameObject_0);
+            Destroy(castRingInstance);
         }
-        gameObject_0 = mChar.createEffect(castRing, transform.position + transform.TransformDirection(0, 0, -0.1f), Quaternion.Euler(270, 90, 0));
+        castRingInstance = mChar.createEffect(castRing, transform.position + transform.TransformDirection(0, 0, -0.1f), Quaternion.Euler(270, 90, 0));
         yield return new WaitForSeconds(0.5f);
 
         //cast ring effect
         if (mChar.actionState != "attack" || mChar.myCommand != "nefariousWhip1")
             yield break;
 
-        if ((gameObject_0))
+        if ((castRingInstance))
         {
-            gameObject_0.animation.Play("root");
-            gameObject_0.animation.wrapMode = WrapMode.Loop;
+            castRingInstance.animation.Play("root");
+            castRingInstance.animation.wrapMode = WrapMode.Loop;
         }
         yield return new WaitForSeconds(0.3f);
 
@@ -330,14 +330,14 @@ public partial class Bat : MonoBehaviour
 
         PlayAnimation("bigCast2", 0);
         gameObject.GetComponent<Animation>().wrapMode = WrapMode.Loop;
-        // gameObject_0 is used with no null check here, unlike just above.
-        gameObject_0.animation.Play("root");
-        gameObject_0.animation.wrapMode = WrapMode.Loop;
-        if (!(gameObject_10))
-            gameObject_10 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject))));
-        if ((gameObject_10))
+        // castRingInstance is used with no null check here, unlike just above.
+        castRingInstance.animation.Play("root");
+        castRingInstance.animation.wrapMode = WrapMode.Loop;
+        if (!(bigCastRingEffect))
+            bigCastRingEffect = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject))));
+        if ((bigCastRingEffect))
         {
-            mChar.createEffect(gameObject_10, transform.position, transform.rotation);
+            mChar.createEffect(bigCastRingEffect, transform.position, transform.rotation);
         }
         else UnityEngine.Debug.LogError("Cannot find Bigcast_ring effect");
 
@@ -347,7 +347,7 @@ public partial class Bat : MonoBehaviour
         GameObject aTarget = null;
 
         if ((Game.mPlayer) && ((gameObject) == Game.mPlayer))
-            gameGui_0.DisplayCastBar(mCastTime - Time.time);
+            gameGui.DisplayCastBar(mCastTime - Time.time);
 
         CharacterControl aChar = null;
         Vector3 tTarget = new Vector3();
@@ -400,18 +400,18 @@ public partial class Bat : MonoBehaviour
             if ((mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))))
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!(audioClip_69))
-                        audioClip_69 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nefariousWhip1", typeof(AudioClip))));
-                    if ((audioClip_69))
-                        this.audio.PlayOneShot(audioClip_69, (!mChar.isMine) ? (float)0.75f : (float)1f);
+                    if (!(nefariousWhipVoice1))
+                        nefariousWhipVoice1 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nefariousWhip1", typeof(AudioClip))));
+                    if ((nefariousWhipVoice1))
+                        this.audio.PlayOneShot(nefariousWhipVoice1, (!mChar.isMine) ? (float)0.75f : (float)1f);
                     else UnityEngine.Debug.LogError("Cannot find nefariousWhip1 voice");
                 }
                 else
                 {
-                    if (!(audioClip_70))
-                        audioClip_70 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nefariousWhip2", typeof(AudioClip))));
-                    if ((audioClip_70))
-                        this.audio.PlayOneShot(audioClip_70, (!mChar.isMine) ? (float)0.75f : (float)1f);
+                    if (!(nefariousWhipVoice2))
+                        nefariousWhipVoice2 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nefariousWhip2", typeof(AudioClip))));
+                    if ((nefariousWhipVoice2))
+                        this.audio.PlayOneShot(nefariousWhipVoice2, (!mChar.isMine) ? (float)0.75f : (float)1f);
                     else UnityEngine.Debug.LogError("Cannot find nefariousWhip2 voice");
                 }
 

@@ -21,15 +21,15 @@ public partial class Bat : MonoBehaviour {
         if (mChar.hp <= 0 || mChar.pet == "none") return;
         // When the pet changes, the level is re-parsed from the pet string and the timer restarts.
         // This tick then returns, so no perk can fire on the same tick as the swap.
-        if (string_0 != mChar.pet) {
-            string_0 = mChar.pet;
-            int_1 = Stringf.getInteger(string_0);
-            float_9 = 0f;
+        if (cachedPet != mChar.pet) {
+            cachedPet = mChar.pet;
+            petLevel = Stringf.getInteger(cachedPet);
+            petTimer = 0f;
             return;
         }
         // The timer grows by the fixed step on each call. Thresholds below count as seconds only
         // if PetUpdate runs once per fixed update.
-        float_9 += Time.fixedDeltaTime;
+        petTimer += Time.fixedDeltaTime;
         int num = 0;
         int num2 = 0;
         UnityScript.Lang.Array array = null;
@@ -37,65 +37,65 @@ public partial class Bat : MonoBehaviour {
         position = default(Vector3);
         GameObject gameObject = null;
         CharacterControl component = null;
-        string text = string_0;
+        string text = cachedPet;
         if (text == "p_all1") {
-            if (float_9 >= 60f) {
-                float_9 = 0f;
+            if (petTimer >= 60f) {
+                petTimer = 0f;
                 Game.mGameMana++;
                 Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
             }
             return;
         }
         if (text == "p_all2") return;
-        string text2 = Stringf.getString(string_0, 0, 5);
+        string text2 = Stringf.getString(cachedPet, 0, 5);
         if (text2 == "p_lcr") {
-            if (float_9 >= 240f) {
-                float_9 = 0f;
+            if (petTimer >= 240f) {
+                petTimer = 0f;
                 Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
             }
             return;
         }
         if (text2 == "p_lmp") {
-            if (float_9 >= 210f) {
-                float_9 = 0f;
+            if (petTimer >= 210f) {
+                petTimer = 0f;
                 Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
             }
             return;
         }
         if (text2 == "p_lpp") {
-            if (float_9 >= 300f) {
-                float_9 = 0f;
+            if (petTimer >= 300f) {
+                petTimer = 0f;
                 Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
             }
             return;
         }
         if (text2 == "p_lct") {
-            if (float_9 >= 360f) {
-                float_9 = 0f;
+            if (petTimer >= 360f) {
+                petTimer = 0f;
                 Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
             }
             return;
         }
         if (text2 == "p_lcc") {
-            if (float_9 >= 300f) {
-                float_9 = 0f;
+            if (petTimer >= 300f) {
+                petTimer = 0f;
                 Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
             }
             return;
         }
         if (text2 == "p_lpk") {
-            if (float_9 >= 360f) {
-                float_9 = 0f;
+            if (petTimer >= 360f) {
+                petTimer = 0f;
                 Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
             }
             return;
         }
         if (text2 == "p_lcs" || text2 == "p_lms" || text2 == "p_lps") {
-            // Higher pet levels fire more often and with better odds. At int_1 = 3 the roll comes
+            // Higher pet levels fire more often and with better odds. At petLevel = 3 the roll comes
             // every 26 s with a 10% chance (4 + 2*3) of adding float.
-            if (float_9 >= 32 - 2 * int_1) {
-                float_9 = 0f;
-                if (UnityEngine.Random.Range(0, 100) < 4 + 2 * int_1) {
+            if (petTimer >= 32 - 2 * petLevel) {
+                petTimer = 0f;
+                if (UnityEngine.Random.Range(0, 100) < 4 + 2 * petLevel) {
                     mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
                 }
             }
@@ -104,12 +104,12 @@ public partial class Bat : MonoBehaviour {
         if (text2 == "p_lmc") {
             // The timer is not reset while the pet object is missing, so the perk fires on the
             // first tick after the pet reappears.
-            if (float_9 < 6f || (bool)mChar.mPet == false) return;
-            float_9 = 0f;
+            if (petTimer < 6f || (bool)mChar.mPet == false) return;
+            petTimer = 0f;
             num = 130816;
-            // The radius grows with level: 0.5 + 0.5*int_1 gives 2.0 at int_1 = 3. The search
+            // The radius grows with level: 0.5 + 0.5*petLevel gives 2.0 at petLevel = 3. The search
             // starts at the pet, not the hero.
-            array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_1, 3f * mChar.rangeMod, 130816);
+            array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3f * mChar.rangeMod, 130816);
             System.Collections.IEnumerator enumerator = array.GetEnumerator();
             while (enumerator.MoveNext()) {
                 object current = enumerator.Current;
@@ -123,13 +123,13 @@ public partial class Bat : MonoBehaviour {
                     UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject2);
                     if ((bool)component) {
                         num2++;
-                        component.RPC_AddDamage(311, 31 + 4 * int_1, 0, 0, Vector3.zero, mChar.ActorNr);
-                        StartCoroutine(RPC_petEffect(gameObject2.transform.position, transform_0.forward, 311));
+                        component.RPC_AddDamage(311, 31 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+                        StartCoroutine(RPC_petEffect(gameObject2.transform.position, myTransform.forward, 311));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject2);
                         // The effect is played locally first and then broadcast, so the caster
                         // sees it without waiting on the network.
                         if (PhotonClient.IsInitialized()) {
-                            ActionEvent("RPC_petEffect", gameObject2.transform.position, transform_0.forward, 311);
+                            ActionEvent("RPC_petEffect", gameObject2.transform.position, myTransform.forward, 311);
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator, gameObject2);
                         }
                     }
@@ -138,10 +138,10 @@ public partial class Bat : MonoBehaviour {
             return;
         }
         if (text2 == "p_lmn") {
-            if (float_9 < 3f || (bool)mChar.mPet == false) return;
-            float_9 = 0f;
+            if (petTimer < 3f || (bool)mChar.mPet == false) return;
+            petTimer = 0f;
             num = 130816;
-            array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_1, 3f * mChar.rangeMod, 130816);
+            array = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3f * mChar.rangeMod, 130816);
             System.Collections.IEnumerator enumerator2 = array.GetEnumerator();
             while (enumerator2.MoveNext()) {
                 object current2 = enumerator2.Current;
@@ -154,12 +154,12 @@ public partial class Bat : MonoBehaviour {
                     if ((bool)component) {
                         num2++;
                         // Same single-target pattern as p_lmc, with a shorter 3 s interval and
-                        // lower base damage: 11 + 4*int_1 gives 23 at int_1 = 3.
-                        component.RPC_AddDamage(312, 11 + 4 * int_1, 0, 0, Vector3.zero, mChar.ActorNr);
-                        StartCoroutine(RPC_petEffect(gameObject2.transform.position, transform_0.forward, 312));
+                        // lower base damage: 11 + 4*petLevel gives 23 at petLevel = 3.
+                        component.RPC_AddDamage(312, 11 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+                        StartCoroutine(RPC_petEffect(gameObject2.transform.position, myTransform.forward, 312));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator2, gameObject2);
                         if (PhotonClient.IsInitialized()) {
-                            ActionEvent("RPC_petEffect", gameObject2.transform.position, transform_0.forward, 312);
+                            ActionEvent("RPC_petEffect", gameObject2.transform.position, myTransform.forward, 312);
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator2, gameObject2);
                         }
                     }
@@ -168,10 +168,10 @@ public partial class Bat : MonoBehaviour {
             return;
         }
         if (text2 == "p_lmo") {
-            if (float_9 < 9f || (bool)mChar.mPet == false) return;
-            float_9 = 0f;
+            if (petTimer < 9f || (bool)mChar.mPet == false) return;
+            petTimer = 0f;
             num = 130816;
-            array = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + int_1, 3f * mChar.rangeMod, 130816);
+            array = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + petLevel, 3f * mChar.rangeMod, 130816);
             System.Collections.IEnumerator enumerator3 = array.GetEnumerator();
             while (enumerator3.MoveNext()) {
                 object current3 = enumerator3.Current;
@@ -184,12 +184,12 @@ public partial class Bat : MonoBehaviour {
                     if ((bool)component) {
                         num2++;
                         // This pet deals effect damage instead of regular damage. The radius is 3
-                        // + int_1, so int_1 = 2 gives 5.
-                        component.RPC_AddEffectDamage(313, 6 + 3 * int_1, 0, 0, Vector3.zero, mChar.ActorNr);
-                        StartCoroutine(RPC_petEffect(gameObject2.transform.position, transform_0.forward, 313));
+                        // + petLevel, so petLevel = 2 gives 5.
+                        component.RPC_AddEffectDamage(313, 6 + 3 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+                        StartCoroutine(RPC_petEffect(gameObject2.transform.position, myTransform.forward, 313));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator3, gameObject2);
                         if (PhotonClient.IsInitialized()) {
-                            ActionEvent("RPC_petEffect", gameObject2.transform.position, transform_0.forward, 313);
+                            ActionEvent("RPC_petEffect", gameObject2.transform.position, myTransform.forward, 313);
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator3, gameObject2);
                         }
                     }
@@ -198,8 +198,8 @@ public partial class Bat : MonoBehaviour {
             return;
         }
         if (text2 == "p_srp") {
-            if (float_9 >= 240f) {
-                float_9 = 0f;
+            if (petTimer >= 240f) {
+                petTimer = 0f;
                 Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
             }
             return;
@@ -212,23 +212,23 @@ public partial class Bat : MonoBehaviour {
             && !(text2 == "p_skb")
             && !(text2 == "p_skk")) {
             if (text2 == "p_skm") {
-                if (float_9 < 15f) return;
-                float_9 = 0f;
+                if (petTimer < 15f) return;
+                petTimer = 0f;
                 // Rolled every 15 s with a fixed 30% chance; the pet level does not change the
                 // odds.
                 if (UnityEngine.Random.Range(0, 100) < 30) {
                     mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
                 }
             } else if (text2 == "p_sfb") {
-                if (float_9 < 60f) return;
-                float_9 = 0f;
-                // The bless duration grows by one per level, 11 + int_1. The chat line is sent
+                if (petTimer < 60f) return;
+                petTimer = 0f;
+                // The bless duration grows by one per level, 11 + petLevel. The chat line is sent
                 // every time, on each 60 s cycle.
-                mChar.RPC_AddStatus("bless", 1, 11 + int_1, 0, mChar.ActorNr);
+                mChar.RPC_AddStatus("bless", 1, 11 + petLevel, 0, mChar.ActorNr);
                 Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
             } else if (text2 == "p_sim") {
-                if (float_9 < 45f || (bool)mChar.mPet == false) return;
-                float_9 = 0f;
+                if (petTimer < 45f || (bool)mChar.mPet == false) return;
+                petTimer = 0f;
                 // The hero's own layer bit is taken out of the mask, so the area search skips
                 // units on the hero's layer.
                 num = 130816 - (1 << this.gameObject.layer);
@@ -243,38 +243,38 @@ public partial class Bat : MonoBehaviour {
                         component = ((CharacterControl)(object)gameObject5.GetComponent(typeof(CharacterControl)));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator4, gameObject5);
                         // Every unit found in the 5-unit radius is frozen, with no target cap. The
-                        // duration is int_1 + 1.
-                        if ((bool)component) component.RPC_AddStatus("ice", 2, int_1 + 1, 0, mChar.ActorNr);
+                        // duration is petLevel + 1.
+                        if ((bool)component) component.RPC_AddStatus("ice", 2, petLevel + 1, 0, mChar.ActorNr);
                     }
                 }
                 // A single effect plays at the pet, not one per target.
-                StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 411));
-                if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 411);
+                StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, myTransform.forward, 411));
+                if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 411);
             } else if (text2 == "p_sam") {
-                if (float_9 < 120f) return;
-                float_9 = 0f;
-                // The shield amount is 15*int_1 + 15. At int_1 = 2 that is a 45 hp shield lasting
+                if (petTimer < 120f) return;
+                petTimer = 0f;
+                // The shield amount is 15*petLevel + 15. At petLevel = 2 that is a 45 hp shield lasting
                 // 13. The chat text repeats the same formula and must stay in step with it.
-                mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_1, 15 * int_1 + 15, mChar.ActorNr);
-                Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * int_1 + 15) + "hp)", eChatType.system, eChatMode.system);
+                mChar.RPC_AddStatus("bubbleShield", 2, 11 + petLevel, 15 * petLevel + 15, mChar.ActorNr);
+                Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * petLevel + 15) + "hp)", eChatType.system, eChatMode.system);
             } else if (text2 == "p_spg") {
                 // Fires only when hp is below a level-scaled fraction of max hp and at least 60 s
-                // have passed. At int_1 = 4 and mhp 1000 the threshold is 150 hp. The timer keeps
+                // have passed. At petLevel = 4 and mhp 1000 the threshold is 150 hp. The timer keeps
                 // running while hp stays high, so the shield fires at once on the next low-hp
                 // tick.
-                if (mChar.hp < (0.01f * int_1 + 0.11f) * mChar.mhp && float_9 >= 60f) {
-                    float_9 = 0f;
-                    // The chat amount, 30 + 10*int_1, must match the shield value passed here.
-                    mChar.RPC_AddStatus("iceShield", 2, 11 + int_1, 30 + 10 * int_1, mChar.ActorNr);
-                    Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_1) + "hp)", eChatType.system, eChatMode.system);
+                if (mChar.hp < (0.01f * petLevel + 0.11f) * mChar.mhp && petTimer >= 60f) {
+                    petTimer = 0f;
+                    // The chat amount, 30 + 10*petLevel, must match the shield value passed here.
+                    mChar.RPC_AddStatus("iceShield", 2, 11 + petLevel, 30 + 10 * petLevel, mChar.ActorNr);
+                    Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * petLevel) + "hp)", eChatType.system, eChatMode.system);
                 }
             } else if (text2 == "p_msb") {
-                // The cooldown drops by one second per level: 21 - int_1 gives 18 s at int_1 = 3.
+                // The cooldown drops by one second per level: 21 - petLevel gives 18 s at petLevel = 3.
                 // This is the same rule as p_mcb, p_mab, p_mmb and p_mgb.
-                if (float_9 < 21 - int_1) return;
-                float_9 = 0f;
+                if (petTimer < 21 - petLevel) return;
+                petTimer = 0f;
                 num = 130816 - (1 << this.gameObject.layer);
-                array = Damage.FindAreaTarget(transform_0.position, 12f, 3f * mChar.rangeMod, num);
+                array = Damage.FindAreaTarget(myTransform.position, 12f, 3f * mChar.rangeMod, num);
                 GameObject gameObject6;
                 System.Collections.IEnumerator enumerator5 = array.GetEnumerator();
                 while (enumerator5.MoveNext()) {
@@ -287,22 +287,22 @@ public partial class Bat : MonoBehaviour {
                         component = ((CharacterControl)(object)gameObject6.GetComponent(typeof(CharacterControl)));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator5, gameObject6);
                         if ((bool)component) {
-                            component.RPC_AddEffectDamage(641, 12 + 2 * int_1, 0, 0, Vector3.zero, mChar.ActorNr);
+                            component.RPC_AddEffectDamage(641, 12 + 2 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                             num2++;
-                            StartCoroutine(RPC_petEffect(gameObject6.transform.position, transform_0.forward, 641));
+                            StartCoroutine(RPC_petEffect(gameObject6.transform.position, myTransform.forward, 641));
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator5, gameObject6);
                             if (PhotonClient.IsInitialized()) {
-                                ActionEvent("RPC_petEffect", gameObject6.transform.position, transform_0.forward, 641);
+                                ActionEvent("RPC_petEffect", gameObject6.transform.position, myTransform.forward, 641);
                                 UnityScript.Lang.UnityRuntimeServices.Update(enumerator5, gameObject6);
                             }
                         }
                     }
                 }
             } else if (text2 == "p_mcb") {
-                if (float_9 < 21 - int_1) return;
-                float_9 = 0f;
+                if (petTimer < 21 - petLevel) return;
+                petTimer = 0f;
                 num = 130816 - (1 << this.gameObject.layer);
-                array = Damage.FindAreaTarget(transform_0.position, 8f, 3f * mChar.rangeMod, num);
+                array = Damage.FindAreaTarget(myTransform.position, 8f, 3f * mChar.rangeMod, num);
                 GameObject gameObject7;
                 System.Collections.IEnumerator enumerator6 = array.GetEnumerator();
                 while (enumerator6.MoveNext()) {
@@ -313,23 +313,23 @@ public partial class Bat : MonoBehaviour {
                         component = ((CharacterControl)(object)gameObject7.GetComponent(typeof(CharacterControl)));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator6, gameObject7);
                         if ((bool)component) {
-                            // Up to two targets within 8 units are hit for 20 + 4*int_1.
-                            component.RPC_AddDamage(642, 20 + 4 * int_1, 2, 0, Vector3.zero, mChar.ActorNr);
+                            // Up to two targets within 8 units are hit for 20 + 4*petLevel.
+                            component.RPC_AddDamage(642, 20 + 4 * petLevel, 2, 0, Vector3.zero, mChar.ActorNr);
                             num2++;
-                            StartCoroutine(RPC_petEffect(gameObject7.transform.position, transform_0.forward, 642));
+                            StartCoroutine(RPC_petEffect(gameObject7.transform.position, myTransform.forward, 642));
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator6, gameObject7);
                             if (PhotonClient.IsInitialized()) {
-                                ActionEvent("RPC_petEffect", gameObject7.transform.position, transform_0.forward, 642);
+                                ActionEvent("RPC_petEffect", gameObject7.transform.position, myTransform.forward, 642);
                                 UnityScript.Lang.UnityRuntimeServices.Update(enumerator6, gameObject7);
                             }
                         }
                     }
                 }
             } else if (text2 == "p_mab") {
-                if (float_9 < 21 - int_1) return;
-                float_9 = 0f;
+                if (petTimer < 21 - petLevel) return;
+                petTimer = 0f;
                 num = 130816 - (1 << this.gameObject.layer);
-                array = Damage.FindAreaTarget(transform_0.position, 24f, 3f * mChar.rangeMod, num);
+                array = Damage.FindAreaTarget(myTransform.position, 24f, 3f * mChar.rangeMod, num);
                 GameObject gameObject8;
                 System.Collections.IEnumerator enumerator7 = array.GetEnumerator();
                 while (enumerator7.MoveNext()) {
@@ -342,23 +342,23 @@ public partial class Bat : MonoBehaviour {
                         if ((bool)component) {
                             // A single target within 24 units is hit. The vector argument is 0.3
                             // up, where other pets pass zero.
-                            component.RPC_AddDamage(642, 24 + 4 * int_1, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
+                            component.RPC_AddDamage(642, 24 + 4 * petLevel, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
                             num2++;
-                            StartCoroutine(RPC_petEffect(gameObject8.transform.position, transform_0.forward, 643));
+                            StartCoroutine(RPC_petEffect(gameObject8.transform.position, myTransform.forward, 643));
                             UnityScript.Lang.UnityRuntimeServices.Update(enumerator7, gameObject8);
                             if (PhotonClient.IsInitialized()) {
-                                ActionEvent("RPC_petEffect", gameObject8.transform.position, transform_0.forward, 643);
+                                ActionEvent("RPC_petEffect", gameObject8.transform.position, myTransform.forward, 643);
                                 UnityScript.Lang.UnityRuntimeServices.Update(enumerator7, gameObject8);
                             }
                         }
                     }
                 }
             } else if (text2 == "p_mrb") {
-                if (float_9 < 60f) return;
-                float_9 = 0f;
+                if (petTimer < 60f) return;
+                petTimer = 0f;
                 num = 130816 - (1 << this.gameObject.layer);
                 // This search uses a fixed depth of 4, not 3 times rangeMod.
-                array = Damage.FindAreaTarget(transform_0.position, 18f, 4f, num);
+                array = Damage.FindAreaTarget(myTransform.position, 18f, 4f, num);
                 GameObject gameObject9;
                 System.Collections.IEnumerator enumerator8 = array.GetEnumerator();
                 while (enumerator8.MoveNext()) {
@@ -371,15 +371,15 @@ public partial class Bat : MonoBehaviour {
                         num2++;
                         position = gameObject9.transform.position;
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator8, gameObject9);
-                        StartCoroutine(RPC_petEffect(position, transform_0.forward, 644));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", position, transform_0.forward, 644);
+                        StartCoroutine(RPC_petEffect(position, myTransform.forward, 644));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", position, myTransform.forward, 644);
                     }
                 }
             } else if (text2 == "p_mmb") {
-                if (float_9 < 21 - int_1) return;
-                float_9 = 0f;
+                if (petTimer < 21 - petLevel) return;
+                petTimer = 0f;
                 num = 130816 - (1 << this.gameObject.layer);
-                array = Damage.FindAreaTarget(transform_0.position, 6f, 3f * mChar.rangeMod, num);
+                array = Damage.FindAreaTarget(myTransform.position, 6f, 3f * mChar.rangeMod, num);
                 GameObject gameObject10;
                 System.Collections.IEnumerator enumerator9 = array.GetEnumerator();
                 while (enumerator9.MoveNext()) {
@@ -390,19 +390,19 @@ public partial class Bat : MonoBehaviour {
                         component = ((CharacterControl)(object)gameObject10.GetComponent(typeof(CharacterControl)));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator9, gameObject10);
                         // Every target within 6 units is hit, with no cap. Both numeric arguments
-                        // are int_1 + 4.
-                        if ((bool)component) component.RPC_AddDamage(645, int_1 + 4, int_1 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
+                        // are petLevel + 4.
+                        if ((bool)component) component.RPC_AddDamage(645, petLevel + 4, petLevel + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
                     }
                 }
                 if ((bool)mChar.mPet) {
-                    StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
-                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                    StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, myTransform.forward, 645));
+                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 645);
                 }
             } else if (text2 == "p_mgb") {
-                if (float_9 < 21 - int_1) return;
-                float_9 = 0f;
+                if (petTimer < 21 - petLevel) return;
+                petTimer = 0f;
                 num = 130816 - (1 << this.gameObject.layer);
-                array = Damage.FindAreaTarget(transform_0.position, 18f, 4f, num);
+                array = Damage.FindAreaTarget(myTransform.position, 18f, 4f, num);
                 GameObject gameObject11;
                 System.Collections.IEnumerator enumerator10 = array.GetEnumerator();
                 while (enumerator10.MoveNext()) {
@@ -410,40 +410,40 @@ public partial class Bat : MonoBehaviour {
                     if (!(current10 is GameObject)) current10 = Boo.Lang.Runtime.RuntimeServices.Coerce(current10, typeof(GameObject));
                     gameObject11 = ((GameObject)current10);
                     // num2 is raised before the damage is computed, so each later target takes 4
-                    // more. At int_1 = 1 the four hits deal 20, 24, 28 and 32.
+                    // more. At petLevel = 1 the four hits deal 20, 24, 28 and 32.
                     if ((bool)gameObject11 && num2 < 4) {
                         num2++;
                         component = ((CharacterControl)(object)gameObject11.GetComponent(typeof(CharacterControl)));
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator10, gameObject11);
                         // A target without a CharacterControl still uses up a slot and still gets
                         // the effect.
-                        if ((bool)component) component.RPC_AddDamage(646, 12 + 4 * int_1 + 4 * num2, 2, 0, Vector3.zero, mChar.ActorNr);
+                        if ((bool)component) component.RPC_AddDamage(646, 12 + 4 * petLevel + 4 * num2, 2, 0, Vector3.zero, mChar.ActorNr);
                         position = gameObject11.transform.position;
                         UnityScript.Lang.UnityRuntimeServices.Update(enumerator10, gameObject11);
-                        StartCoroutine(RPC_petEffect(position, transform_0.forward, 646));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", position, transform_0.forward, 646);
+                        StartCoroutine(RPC_petEffect(position, myTransform.forward, 646));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", position, myTransform.forward, 646);
                     }
                 }
             } else if (text2 == "p_mnb") {
-                // The cooldown is 60 - int_1, so higher levels fire slightly sooner.
-                if (float_9 < 60 - int_1) return;
-                float_9 = 0f;
+                // The cooldown is 60 - petLevel, so higher levels fire slightly sooner.
+                if (petTimer < 60 - petLevel) return;
+                petTimer = 0f;
                 num = 130816 - (1 << this.gameObject.layer);
                 // Only the closest non-dead target within 9 units is considered. It receives only
                 // the visual effect here.
-                gameObject = Damage.FindClosestNonDeadTarget(transform_0.position, 9f, num);
+                gameObject = Damage.FindClosestNonDeadTarget(myTransform.position, 9f, num);
                 if ((bool)gameObject) {
                     component = ((CharacterControl)gameObject.GetComponent(typeof(CharacterControl)));
                     if ((bool)component) {
-                        StartCoroutine(RPC_petEffect(gameObject.transform.position, transform_0.forward, 647));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", gameObject.transform.position, transform_0.forward, 647);
+                        StartCoroutine(RPC_petEffect(gameObject.transform.position, myTransform.forward, 647));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", gameObject.transform.position, myTransform.forward, 647);
                     }
                 }
             }
         } else {
-            // Kite pets share the cooldown 45 - 2*int_1, which gives 39 s at int_1 = 3.
-            if (float_9 < 45 - 2 * int_1) return;
-            float_9 = 0f;
+            // Kite pets share the cooldown 45 - 2*petLevel, which gives 39 s at petLevel = 3.
+            if (petTimer < 45 - 2 * petLevel) return;
+            petTimer = 0f;
             if ((bool)mChar.mPet) {
                 // The search centre comes from this child path in the pet model. If the path is
                 // missing, the timer has already reset and nothing fires.
@@ -452,7 +452,7 @@ public partial class Bat : MonoBehaviour {
                     num = 130816 - (1 << this.gameObject.layer);
                     // The centre takes the kite's x and z but the hero's height, so the search
                     // stays at ground level.
-                    array = Damage.FindAreaTarget(new Vector3(transform.position.x, transform_0.position.y, transform.position.z), 15f, 3f * mChar.rangeMod, num);
+                    array = Damage.FindAreaTarget(new Vector3(transform.position.x, myTransform.position.y, transform.position.z), 15f, 3f * mChar.rangeMod, num);
                     System.Collections.IEnumerator enumerator11 = array.GetEnumerator();
                     while (enumerator11.MoveNext()) {
                         object current11 = enumerator11.Current;
@@ -465,8 +465,8 @@ public partial class Bat : MonoBehaviour {
                             if ((bool)component) component.RPC_AddStatus("awareness", 2, 1, 0, mChar.ActorNr);
                         }
                     }
-                    StartCoroutine(RPC_petEffect(transform.position, transform_0.forward, 451));
-                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", transform.position, transform_0.forward, 451);
+                    StartCoroutine(RPC_petEffect(transform.position, myTransform.forward, 451));
+                    if (PhotonClient.IsInitialized()) ActionEvent("RPC_petEffect", transform.position, myTransform.forward, 451);
                 }
             }
         }
@@ -480,8 +480,8 @@ public partial class Bat : MonoBehaviour {
         // Only the owning client starts the action. It runs locally and is broadcast to the
         // others.
         if (mChar.isMine) {
-            StartCoroutine(RPC_activateIcon1(transform_0.position, transform_0.forward, nID));
-            if (PhotonClient.IsInitialized()) ActionEvent("RPC_activateIcon1", transform_0.position, transform_0.forward, nID);
+            StartCoroutine(RPC_activateIcon1(myTransform.position, myTransform.forward, nID));
+            if (PhotonClient.IsInitialized()) ActionEvent("RPC_activateIcon1", myTransform.position, myTransform.forward, nID);
         }
     }
     
@@ -493,7 +493,7 @@ public partial class Bat : MonoBehaviour {
         mChar.actionState = "standby";
         mChar.actionTime = Time.time;
         mChar.myCommand = "none";
-        mChar.nPosition = transform_0.position;
+        mChar.nPosition = myTransform.position;
         if (mChar.isMine) Camera.main.SendMessage("ActivateIcon", tID);
         if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
             // The voice plays for the owner, and in game types above 4 also for teammates whose
@@ -501,9 +501,9 @@ public partial class Bat : MonoBehaviour {
             if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
                 // The clip is loaded on first use and cached in the field. A failed load is tried
                 // again the next time.
-                if (!(bool)audioClip_90) audioClip_90 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/activate2", typeof(AudioClip)) as AudioClip;
+                if (!(bool)activateVoice2) activateVoice2 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/activate2", typeof(AudioClip)) as AudioClip;
                 // Remote copies play the voice at 0.75 volume and the owner at full volume.
-                if ((bool)audioClip_90) this.audio.PlayOneShot(audioClip_90, mChar.isMine == false ? 0.75f : 1f);
+                if ((bool)activateVoice2) this.audio.PlayOneShot(activateVoice2, mChar.isMine == false ? 0.75f : 1f);
                 else Debug.LogError("Cannot find activate2 voice");
             }
         }
@@ -591,8 +591,8 @@ public partial class Bat : MonoBehaviour {
                         if (self.mChar.isMine && Game.mGameType > 3) {
                             // The muzzle is offset 1.3 up and 1 forward in local space. The same
                             // offset is subtracted from the target to form the direction.
-                            firePos = mPos + self.transform_0.TransformDirection(new Vector3(0f, 1.3f, 1f));
-                            fireDir = tDir - self.transform_0.TransformDirection(new Vector3(0f, 1.3f, 1f));
+                            firePos = mPos + self.myTransform.TransformDirection(new Vector3(0f, 1.3f, 1f));
+                            fireDir = tDir - self.myTransform.TransformDirection(new Vector3(0f, 1.3f, 1f));
                             self.RPC_nAttack_fire1(firePos, fireDir, tID);
                             if (PhotonClient.IsInitialized()) self.ActionEvent("RPC_nAttack_fire1", firePos, fireDir, tID);
                         }
@@ -607,9 +607,9 @@ public partial class Bat : MonoBehaviour {
                             // Remote copies set their network targets to the current transform so
                             // interpolation does not pull them away after the attack.
                             if (!self.mChar.isMine) {
-                                self.mChar.nPosition = self.transform_0.position;
-                                self.mChar.oPosition = self.transform_0.position;
-                                self.mChar.nDirection = self.transform_0.forward;
+                                self.mChar.nPosition = self.myTransform.position;
+                                self.mChar.oPosition = self.myTransform.position;
+                                self.mChar.nDirection = self.myTransform.forward;
                             }
                         }
                         YieldDefault(1);
@@ -620,9 +620,9 @@ public partial class Bat : MonoBehaviour {
                 self.mChar.myCommand = "nAttack1";
                 // This timeout is longer than the 0.6 s the sequence takes.
                 self.mChar.addTimeOut("nAttack", 1.5f);
-                self.transform_0.position = mPos;
+                self.myTransform.position = mPos;
                 // The hero turns to the flattened direction, so the aim ignores height.
-                self.transform_0.LookAt(mPos + Math.vFlat(tDir));
+                self.myTransform.LookAt(mPos + Math.vFlat(tDir));
                 self.PlayAnimation("nAttack1", 0f);
                 self.animation.wrapMode = WrapMode.Once;
                 // Movement is cleared so the hero stays on the attack spot during the wind-up.
@@ -630,8 +630,8 @@ public partial class Bat : MonoBehaviour {
                 self.mChar.moveSpeed = 0f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
                     if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) {
-                        if (!(bool)self.audioClip_0) self.audioClip_0 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
-                        if ((bool)self.audioClip_0) self.audio.PlayOneShot(self.audioClip_0, self.mChar.isMine == false ? 0.75f : 1f);
+                        if (!(bool)self.nAttackVoice1) self.nAttackVoice1 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
+                        if ((bool)self.nAttackVoice1) self.audio.PlayOneShot(self.nAttackVoice1, self.mChar.isMine == false ? 0.75f : 1f);
                         else Debug.LogError("Cannot find nAttack1 voice");
                     }
                 }

@@ -26,31 +26,31 @@ public partial class Bat : UnityEngine.MonoBehaviour
 					{
 						// The target is looked up by actor number. The entry is coerced to a
 						// GameObject because the list holds untyped objects.
-						object obj = PhotonClient.ActorNrList[rau];
+						object obj = PhotonClient.ActorNrList[targetId];
 						if (!(obj is GameObject))
 						{
 							obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
 						}
-						ral = (GameObject)obj;
+						target = (GameObject)obj;
 						// If the target no longer exists, the sequence ends before any strike, on
 						// every client.
-						if (!ral)
+						if (!target)
 						{
 							YieldDefault(1);
 							return false;
 						}
-						ram = (CharacterControl)ral.GetComponent(typeof(CharacterControl));
+						targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
 						// The hit effect plays on every client. Only the owner goes on to deal
 						// damage, so the damage is not applied once per client.
-						if ((bool)ram)
+						if ((bool)targetControl)
 						{
-							if (!rav.gameObject_33)
+							if (!self.nefariousWhipHitEffect)
 							{
-								rav.gameObject_33 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/nefariousWhip_hit", typeof(GameObject));
+								self.nefariousWhipHitEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/nefariousWhip_hit", typeof(GameObject));
 							}
-							if ((bool)rav.gameObject_33)
+							if ((bool)self.nefariousWhipHitEffect)
 							{
-								ram.createEffect(rav.gameObject_33, ral.transform.position, rav.transform_0.rotation);
+								targetControl.createEffect(self.nefariousWhipHitEffect, target.transform.position, self.myTransform.rotation);
 							}
 							else
 							{
@@ -59,55 +59,55 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						}
 						// From here on only the owning client runs the strikes. Other clients stop
 						// after the visual effect.
-						if (!rav.mChar.isMine)
+						if (!self.mChar.isMine)
 						{
 							YieldDefault(1);
 							return false;
 						}
 						// Reset the strike counter. After the first wait of 0.5 s it is raised
 						// once per strike.
-						ran = 0;
+						strikeCount = 0;
 						break;
 					}
 					case 2:
 						// Each strike follows the target's current position. If the target is
-						// gone, rat keeps the last known position, so later strikes land where the
+						// gone, strikePosition keeps the last known position, so later strikes land where the
 						// target was last seen.
-						if ((bool)ral)
+						if ((bool)target)
 						{
-							rat = ral.transform.position;
+							strikePosition = target.transform.position;
 						}
 						// The caster's own layer bit is subtracted from the constant mask. This
 						// only removes the caster's layer if that bit is already set in the
 						// constant.
-						rao = 130816 - (1 << rav.gameObject.layer);
-						rap = Damage.FindAreaTarget(rat, 4f, 6f, rao);
-						ras = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(rap);
-						while (ras.MoveNext())
+						layerMask = 130816 - (1 << self.gameObject.layer);
+						targets = Damage.FindAreaTarget(strikePosition, 4f, 6f, layerMask);
+						targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+						while (targetEnumerator.MoveNext())
 						{
-							object obj = ras.Current;
+							object obj = targetEnumerator.Current;
 							if (!(obj is GameObject))
 							{
 								obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
 							}
-							raq = (GameObject)obj;
-							rar = (CharacterControl)raq.GetComponent(typeof(CharacterControl));
-							UnityScript.Lang.UnityRuntimeServices.Update(ras, raq);
-							if ((bool)rar)
+							current = (GameObject)obj;
+							currentChar = (CharacterControl)current.GetComponent(typeof(CharacterControl));
+							UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, current);
+							if ((bool)currentChar)
 							{
 								// Each strike deals half the caster's cha. For example, cha 300
 								// gives 150 per target per strike.
-								rar.RPC_AddEffectDamage(434, (int)(0.5f * (float)rav.mChar.cha), 0, 0, 0.5f * Vector3.up, rav.mChar.ActorNr);
+								currentChar.RPC_AddEffectDamage(434, (int)(0.5f * (float)self.mChar.cha), 0, 0, 0.5f * Vector3.up, self.mChar.ActorNr);
 							}
 						}
-						ran++;
+						strikeCount++;
 						break;
 					default:
 						return false;
 					}
 					// The counter goes 1 to 8 across the strikes, so there are exactly 8 strikes
 					// spaced 0.5 s apart, the first one 0.5 s after the start.
-					if (ran < 8)
+					if (strikeCount < 8)
 					{
 						return Yield(2, new WaitForSeconds(0.5f));
 					}
@@ -116,32 +116,32 @@ public partial class Bat : UnityEngine.MonoBehaviour
 				}
 			}
 
-			internal GameObject ral;
+			internal GameObject target;
 
-			internal CharacterControl ram;
+			internal CharacterControl targetControl;
 
-			internal int ran;
+			internal int strikeCount;
 
-			internal int rao;
+			internal int layerMask;
 
-			internal UnityScript.Lang.Array rap;
+			internal UnityScript.Lang.Array targets;
 
-			internal GameObject raq;
+			internal GameObject current;
 
-			internal CharacterControl rar;
+			internal CharacterControl currentChar;
 
-			internal System.Collections.IEnumerator ras;
+			internal System.Collections.IEnumerator targetEnumerator;
 
-			internal Vector3 rat;
+			internal Vector3 strikePosition;
 
-			internal int rau;
+			internal int targetId;
 
-			internal Bat rav;
+			internal Bat self;
 
 			public NefariousWhipHitEnumerator(int tID, Bat self_)
 			{
-				rau = tID;
-				rav = self_;
+				targetId = tID;
+				self = self_;
 			}
 		}
 
@@ -234,11 +234,11 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						// The cooldown is set at the start of the wind-up, so an interrupted
 						// channel still spends it.
 						self_.mChar.addTimeOut("blackServant", self_.mChar.agiAdjust(180f));
-						self_.transform_0.position = mPos;
-						self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+						self_.myTransform.position = mPos;
+						self_.myTransform.LookAt(mPos + Math.vFlat(tDir));
 						self_.PlayAnimation("bigCast1", 0.2f);
 						((UnityEngine.Component)self_).animation.wrapMode = WrapMode.Once;
-						self_.mChar.vMovement = self_.transform_0.forward;
+						self_.mChar.vMovement = self_.myTransform.forward;
 						self_.mChar.moveSpeed = 0f;
 						if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
@@ -246,13 +246,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 							// is above 4. Teammates hear it at 0.75 volume.
 							if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
 							{
-								if (!self_.audioClip_29)
+								if (!self_.bigCastVoice)
 								{
-									self_.audioClip_29 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bigCast", typeof(AudioClip));
+									self_.bigCastVoice = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bigCast", typeof(AudioClip));
 								}
-								if ((bool)self_.audioClip_29)
+								if ((bool)self_.bigCastVoice)
 								{
-									((UnityEngine.Component)self_).audio.PlayOneShot(self_.audioClip_29, (!self_.mChar.isMine) ? 0.75f : 1f);
+									((UnityEngine.Component)self_).audio.PlayOneShot(self_.bigCastVoice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -270,21 +270,21 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						}
 						// Destroy the previous cast ring so that repeated casts never leave two
 						// rings.
-						if ((bool)self_.gameObject_0)
+						if ((bool)self_.castRingInstance)
 						{
-							UnityEngine.Object.Destroy(self_.gameObject_0);
+							UnityEngine.Object.Destroy(self_.castRingInstance);
 						}
-						self_.gameObject_0 = self_.mChar.createEffect(self_.castRing, self_.transform_0.position + self_.transform_0.TransformDirection(0f, 0f, -0.1f), Quaternion.Euler(270f, 90f, 0f));
+						self_.castRingInstance = self_.mChar.createEffect(self_.castRing, self_.myTransform.position + self_.myTransform.TransformDirection(0f, 0f, -0.1f), Quaternion.Euler(270f, 90f, 0f));
 						return Yield(3, new WaitForSeconds(0.5f));
 					case 3:
 						if (self_.mChar.actionState != "attack" || self_.mChar.myCommand != "blackServant")
 						{
 							return false;
 						}
-						if ((bool)self_.gameObject_0)
+						if ((bool)self_.castRingInstance)
 						{
-							self_.gameObject_0.animation.Play("root");
-							self_.gameObject_0.animation.wrapMode = WrapMode.Loop;
+							self_.castRingInstance.animation.Play("root");
+							self_.castRingInstance.animation.wrapMode = WrapMode.Loop;
 						}
 						return Yield(4, new WaitForSeconds(0.3f));
 					case 4:
@@ -294,17 +294,17 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						}
 						self_.PlayAnimation("bigCast2", 0f);
 						((UnityEngine.Component)self_).animation.wrapMode = WrapMode.Loop;
-						// gameObject_0 is used here without a null check, although state 3 does
+						// castRingInstance is used here without a null check, although state 3 does
 						// check it.
-						self_.gameObject_0.animation.Play("root");
-						self_.gameObject_0.animation.wrapMode = WrapMode.Loop;
-						if (!self_.gameObject_10)
+						self_.castRingInstance.animation.Play("root");
+						self_.castRingInstance.animation.wrapMode = WrapMode.Loop;
+						if (!self_.bigCastRingEffect)
 						{
-							self_.gameObject_10 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
+							self_.bigCastRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 						}
-						if ((bool)self_.gameObject_10)
+						if ((bool)self_.bigCastRingEffect)
 						{
-							self_.mChar.createEffect(self_.gameObject_10, self_.transform_0.position, self_.transform_0.rotation);
+							self_.mChar.createEffect(self_.bigCastRingEffect, self_.myTransform.position, self_.myTransform.rotation);
 						}
 						else
 						{
@@ -315,7 +315,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						castEndTime = Time.time + self_.mChar.magAdjust(7f);
 						if ((bool)Game.mPlayer && (UnityEngine.Object)((UnityEngine.Component)self_).gameObject == (UnityEngine.Object)Game.mPlayer)
 						{
-							self_.gameGui_0.DisplayCastBar(castEndTime - Time.time);
+							self_.gameGui.DisplayCastBar(castEndTime - Time.time);
 						}
 						targetObject = null;
 						targetChar = null;
@@ -350,16 +350,16 @@ public partial class Bat : UnityEngine.MonoBehaviour
 							// The target is flattened to the caster's height, so LookAt only turns
 							// the caster and never tilts it.
 							lookTarget = Math.vFlat(targetObject.transform.position) + Vector3.up * ((UnityEngine.Component)self_).transform.position.y;
-							self_.transform_0.LookAt(lookTarget);
+							self_.myTransform.LookAt(lookTarget);
 						}
 						// Only the owner fires the cast. It starts locally and, when connected, is
 						// also sent as an action event to the other clients.
 						if (self_.mChar.isMine && !(Time.time < castEndTime))
 						{
-							self_.StartCoroutine_Auto(self_.RPC_blackServant_cast(self_.transform_0.position, self_.transform_0.forward, tID));
+							self_.StartCoroutine_Auto(self_.RPC_blackServant_cast(self_.myTransform.position, self_.myTransform.forward, tID));
 							if (PhotonClient.IsInitialized())
 							{
-								self_.ActionEvent("RPC_blackServant_cast", self_.transform_0.position, self_.transform_0.forward, tID);
+								self_.ActionEvent("RPC_blackServant_cast", self_.myTransform.position, self_.myTransform.forward, tID);
 							}
 						}
 						// If the cast fires in this frame, the loop still yields once more. The
@@ -446,19 +446,19 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						self_.mChar.myCommand = "blackServant2";
 						self_.PlayAnimation("bigCast3", 0.2f);
 						((UnityEngine.Component)self_).animation.wrapMode = WrapMode.Once;
-						self_.transform_0.position = mPos;
-						self_.transform_0.LookAt(mPos + Math.vFlat(tDir));
+						self_.myTransform.position = mPos;
+						self_.myTransform.LookAt(mPos + Math.vFlat(tDir));
 						if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
 							if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
 							{
-								if (!self_.audioClip_71)
+								if (!self_.blackServantVoice)
 								{
-									self_.audioClip_71 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/blackServant", typeof(AudioClip));
+									self_.blackServantVoice = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/blackServant", typeof(AudioClip));
 								}
-								if ((bool)self_.audioClip_71)
+								if ((bool)self_.blackServantVoice)
 								{
-									((UnityEngine.Component)self_).audio.PlayOneShot(self_.audioClip_71, (!self_.mChar.isMine) ? 0.75f : 1f);
+									((UnityEngine.Component)self_).audio.PlayOneShot(self_.blackServantVoice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -472,7 +472,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						{
 							return false;
 						}
-						UnityEngine.Object.Instantiate(self_.castEffect, self_.transform_0.position + self_.transform_0.TransformDirection(0f, 1.8f, 1f), self_.transform_0.rotation);
+						UnityEngine.Object.Instantiate(self_.castEffect, self_.myTransform.position + self_.myTransform.TransformDirection(0f, 1.8f, 1f), self_.myTransform.rotation);
 						{
 							object obj = PhotonClient.ActorNrList[tID];
 							if (!(obj is GameObject))
@@ -489,13 +489,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 							hitChar = (CharacterControl)hitObject.GetComponent(typeof(CharacterControl));
 							if ((bool)hitChar)
 							{
-								if (!self_.gameObject_34)
+								if (!self_.blackServantRingEffect)
 								{
-									self_.gameObject_34 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/blackServant_ring", typeof(GameObject));
+									self_.blackServantRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/blackServant_ring", typeof(GameObject));
 								}
-								if ((bool)self_.gameObject_34)
+								if ((bool)self_.blackServantRingEffect)
 								{
-									hitChar.createEffect(self_.gameObject_34, hitObject.transform.position, hitObject.transform.rotation);
+									hitChar.createEffect(self_.blackServantRingEffect, hitObject.transform.position, hitObject.transform.rotation);
 								}
 								else
 								{
@@ -628,7 +628,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						self_.mChar.actionState = "standby";
 						self_.mChar.actionTime = Time.time;
 						self_.mChar.myCommand = "none";
-						self_.mChar.nPosition = self_.transform_0.position;
+						self_.mChar.nPosition = self_.myTransform.position;
 						YieldDefault(1);
 						return false;
 					default:
@@ -700,13 +700,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_73)
+								if (!self_.obsidianFangVoice1)
 								{
-									self_.audioClip_73 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip));
+									self_.obsidianFangVoice1 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip));
 								}
-								if ((bool)self_.audioClip_73)
+								if ((bool)self_.obsidianFangVoice1)
 								{
-									((UnityEngine.Component)self_).audio.PlayOneShot(self_.audioClip_73, (!self_.mChar.isMine) ? 0.75f : 1f);
+									((UnityEngine.Component)self_).audio.PlayOneShot(self_.obsidianFangVoice1, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -715,13 +715,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 							}
 							else
 							{
-								if (!self_.audioClip_74)
+								if (!self_.obsidianFangVoice2)
 								{
-									self_.audioClip_74 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip));
+									self_.obsidianFangVoice2 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip));
 								}
-								if ((bool)self_.audioClip_74)
+								if ((bool)self_.obsidianFangVoice2)
 								{
-									((UnityEngine.Component)self_).audio.PlayOneShot(self_.audioClip_74, (!self_.mChar.isMine) ? 0.75f : 1f);
+									((UnityEngine.Component)self_).audio.PlayOneShot(self_.obsidianFangVoice2, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -748,7 +748,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						{
 							cameraEffect = (CameraEffect)((UnityEngine.Component)Camera.main).gameObject.GetComponent(typeof(CameraEffect));
 							layerMask = 130816 - (1 << self_.gameObject.layer);
-							targets = Damage.FindAreaTarget(self_.transform_0.position, 24f, 4f, layerMask);
+							targets = Damage.FindAreaTarget(self_.myTransform.position, 24f, 4f, layerMask);
 							hitCount = 0;
 							targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
 							break;
@@ -870,13 +870,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_79)
+								if (!self_.assassinateVoice1)
 								{
-									self_.audioClip_79 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip));
+									self_.assassinateVoice1 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip));
 								}
-								if ((bool)self_.audioClip_79)
+								if ((bool)self_.assassinateVoice1)
 								{
-									((UnityEngine.Component)self_).audio.PlayOneShot(self_.audioClip_79, (!self_.mChar.isMine) ? 0.75f : 1f);
+									((UnityEngine.Component)self_).audio.PlayOneShot(self_.assassinateVoice1, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -885,13 +885,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 							}
 							else
 							{
-								if (!self_.audioClip_80)
+								if (!self_.assassinateVoice2)
 								{
-									self_.audioClip_80 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip));
+									self_.assassinateVoice2 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip));
 								}
-								if ((bool)self_.audioClip_80)
+								if ((bool)self_.assassinateVoice2)
 								{
-									((UnityEngine.Component)self_).audio.PlayOneShot(self_.audioClip_80, (!self_.mChar.isMine) ? 0.75f : 1f);
+									((UnityEngine.Component)self_).audio.PlayOneShot(self_.assassinateVoice2, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -923,13 +923,13 @@ public partial class Bat : UnityEngine.MonoBehaviour
 					case 2:
 						if ((bool)targetObject)
 						{
-							if (!self_.gameObject_39)
+							if (!self_.assassinateHitEffect)
 							{
-								self_.gameObject_39 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject));
+								self_.assassinateHitEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject));
 							}
-							if ((bool)self_.gameObject_39)
+							if ((bool)self_.assassinateHitEffect)
 							{
-								UnityEngine.Object.Instantiate(self_.gameObject_39, targetObject.collider.bounds.center, Quaternion.identity);
+								UnityEngine.Object.Instantiate(self_.assassinateHitEffect, targetObject.collider.bounds.center, Quaternion.identity);
 							}
 							else
 							{
@@ -950,7 +950,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
 								// The scale is 40 minus the distance, clamped to 10..40. For
 								// example, a distance of 10 gives 30, and a distance of 35 or more
 								// gives 10.
-								damageScale = Mathf.Clamp(40f - (targetObject.transform.position - self_.transform_0.position).magnitude, 10f, 40f);
+								damageScale = Mathf.Clamp(40f - (targetObject.transform.position - self_.myTransform.position).magnitude, 10f, 40f);
 								targetChar = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
 								if ((bool)targetChar)
 								{

@@ -37,7 +37,7 @@ public partial class Bat : MonoBehaviour
 			// The aim direction is flattened before normalizing so that height differences do not
 			// tilt the cast. If the aimed point lies straight above or below the caster, the
 			// flattened vector is zero and stays zero.
-			normalized = (Math.vFlat (vector - transform_0.position)).normalized;
+			normalized = (Math.vFlat (vector - myTransform.position)).normalized;
 			GameObject gameObject;
 			gameObject = null;
 			int num;
@@ -62,9 +62,9 @@ public partial class Bat : MonoBehaviour
 				case "bat_massCast2":
 				case "bat_massCast1":
 					myCommand = getCommandLevel (text);
-					RPC_massCast (transform_0.position, normalized, num, myCommand);
+					RPC_massCast (myTransform.position, normalized, num, myCommand);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_massCast" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_massCast" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_phantomBane4":
@@ -75,9 +75,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("phantomBane", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("phantomBane", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_phantomBane" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_phantomBane" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_shadowGaze4":
@@ -88,9 +88,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					RPC_shadowGaze (transform_0.position, normalized, num, myCommand);
+					RPC_shadowGaze (myTransform.position, normalized, num, myCommand);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_shadowGaze" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_shadowGaze" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_dissolute2":
@@ -99,9 +99,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("dissolute", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("dissolute", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_dissolute" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_dissolute" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_corruption2":
@@ -110,12 +110,12 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("corruption", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("corruption", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
 						// Corruption, curse, doom, echoes and guardianOfTheNight broadcast target
 						// 0 even though the local call gets num. Remote copies therefore receive
 						// no target actor.
-						ActionEvent ("RPC_corruption" + myCommand, transform_0.position, normalized, 0);
+						ActionEvent ("RPC_corruption" + myCommand, myTransform.position, normalized, 0);
 					}
 					return;
 				case "bat_curse4":
@@ -126,17 +126,17 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("curse", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("curse", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_curse" + myCommand, transform_0.position, normalized, 0);
+						ActionEvent ("RPC_curse" + myCommand, myTransform.position, normalized, 0);
 					}
 					return;
 				case "bat_echoes2":
 				case "bat_echoes1":
 					myCommand = getCommandLevel (text);
-					StartCoroutine(RPC_echoes (transform_0.position, transform_0.forward, num, myCommand));
+					StartCoroutine(RPC_echoes (myTransform.position, myTransform.forward, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_echoes" + myCommand, transform_0.position, transform_0.forward, 0);
+						ActionEvent ("RPC_echoes" + myCommand, myTransform.position, myTransform.forward, 0);
 					}
 					return;
 				case "bat_nightmare2":
@@ -145,9 +145,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("nightmare", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("nightmare", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_nightmare" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_nightmare" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_doom2":
@@ -156,17 +156,17 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("doom", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("doom", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_doom" + myCommand, transform_0.position, normalized, 0);
+						ActionEvent ("RPC_doom" + myCommand, myTransform.position, normalized, 0);
 					}
 					return;
 				case "bat_guardianOfTheNight2":
 				case "bat_guardianOfTheNight1":
 					myCommand = getCommandLevel (text);
-					StartCoroutine(RPC_guardianOfTheNight (transform_0.position, transform_0.forward, num, myCommand));
+					StartCoroutine(RPC_guardianOfTheNight (myTransform.position, myTransform.forward, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_guardianOfTheNight" + myCommand, transform_0.position, transform_0.forward, 0);
+						ActionEvent ("RPC_guardianOfTheNight" + myCommand, myTransform.position, myTransform.forward, 0);
 					}
 					return;
 				case "bat_mirageOrb4":
@@ -175,16 +175,16 @@ public partial class Bat : MonoBehaviour
 				case "bat_mirageOrb1": {
 						myCommand = getCommandLevel (text);
 						Vector3 position;
-						position = transform_0.position;
+						position = myTransform.position;
 						// With skill 403 the spacing check is measured around the targeted object
-						// instead of the caster, and that position is stored in vector3_0. Without
-						// a target object vector3_0 is reset to zero.
+						// instead of the caster, and that position is stored in mirageOrbOrigin. Without
+						// a target object mirageOrbOrigin is reset to zero.
 						if (mChar.hasSkill (403)) {
 							if ((bool)gameObject) {
 								position = gameObject.transform.position;
-								vector3_0 = position;
+								mirageOrbOrigin = position;
 							} else {
-								vector3_0 = Vector3.zero;
+								mirageOrbOrigin = Vector3.zero;
 							}
 						}
 						GameObject[] array;
@@ -208,15 +208,15 @@ public partial class Bat : MonoBehaviour
 						// With no target object the orb is cast along the caster's facing, because
 						// the aimed direction is only used when a target exists.
 						if (!gameObject) {
-							StartCoroutine(RPC_cast1 ("mirageOrb", transform_0.position, transform_0.forward, num, myCommand));
+							StartCoroutine(RPC_cast1 ("mirageOrb", myTransform.position, myTransform.forward, num, myCommand));
 							if (PhotonClient.IsInitialized ()) {
-								ActionEvent ("RPC_mirageOrb" + myCommand, transform_0.position, transform_0.forward, num);
+								ActionEvent ("RPC_mirageOrb" + myCommand, myTransform.position, myTransform.forward, num);
 							}
 							return;
 						}
-						StartCoroutine(RPC_cast1 ("mirageOrb", transform_0.position, normalized, num, myCommand));
+						StartCoroutine(RPC_cast1 ("mirageOrb", myTransform.position, normalized, num, myCommand));
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_mirageOrb" + myCommand, transform_0.position, normalized, num);
+							ActionEvent ("RPC_mirageOrb" + myCommand, myTransform.position, normalized, num);
 						}
 						return;
 					}
@@ -225,9 +225,9 @@ public partial class Bat : MonoBehaviour
 				case "bat_shadowIllusion2":
 				case "bat_shadowIllusion1":
 					myCommand = getCommandLevel (text);
-					StartCoroutine(RPC_cast1 ("shadowIllusion", transform_0.position, transform_0.forward, 0, myCommand));
+					StartCoroutine(RPC_cast1 ("shadowIllusion", myTransform.position, myTransform.forward, 0, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_shadowIllusion" + myCommand, transform_0.position, transform_0.forward, 0);
+						ActionEvent ("RPC_shadowIllusion" + myCommand, myTransform.position, myTransform.forward, 0);
 					}
 					return;
 				case "bat_blind2":
@@ -236,9 +236,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("blind", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("blind", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_blind" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_blind" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_confusion2":
@@ -247,9 +247,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("confusion", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("confusion", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_confusion" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_confusion" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_hateTransfer2":
@@ -258,32 +258,32 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("hateTransfer", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("hateTransfer", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_hateTransfer" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_hateTransfer" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_switch1":
-					if (!gameObject_18 && !gameObject_19) {
+					if (!firstIllusion && !secondIllusion) {
 						Camera.main.SendMessage ("newGameMessage", "No Illusion to switch place with");
 						returnMPSP (text);
 						return;
 					}
 					// When both illusions exist, one is picked with a 50/50 roll. Otherwise
 					// whichever exists is used.
-					if (gameObject_18 && (!gameObject_19 || Random.Range (0, 2) != 0)) {
-						gameObject = gameObject_18;
+					if (firstIllusion && (!secondIllusion || Random.Range (0, 2) != 0)) {
+						gameObject = firstIllusion;
 					} else {
-						gameObject = gameObject_19;
+						gameObject = secondIllusion;
 					}
 					characterControl = (CharacterControl)gameObject.GetComponent (typeof(CharacterControl));
 					if ((bool)characterControl) {
 						// Here the broadcast goes out before the local switch, unlike the other
 						// skills. The skill name "RPC_switch1" is fixed, with no level suffix.
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_switch1", transform_0.position, transform_0.forward, characterControl.ActorNr);
+							ActionEvent ("RPC_switch1", myTransform.position, myTransform.forward, characterControl.ActorNr);
 						}
-						RPC_switch (transform_0.position, transform_0.forward, characterControl.ActorNr);
+						RPC_switch (myTransform.position, myTransform.forward, characterControl.ActorNr);
 					}
 					return;
 				case "bat_swap1":
@@ -297,15 +297,15 @@ public partial class Bat : MonoBehaviour
 							return;
 						}
 						Vector3 vector2;
-						vector2 = (Math.vFlat (gameObject.transform.position - transform_0.position));
+						vector2 = (Math.vFlat (gameObject.transform.position - myTransform.position));
 						float num4;
 						num4 = vector2.magnitude;
 						if (num4 < 32f) {
 							// Swap keeps the default level of 1, because getCommandLevel is never
 							// called for it.
-							StartCoroutine(RPC_cast1 ("swap", transform_0.position, normalized, num, myCommand));
+							StartCoroutine(RPC_cast1 ("swap", myTransform.position, normalized, num, myCommand));
 							if (PhotonClient.IsInitialized ()) {
-								ActionEvent ("RPC_swap" + myCommand, transform_0.position, normalized, num);
+								ActionEvent ("RPC_swap" + myCommand, myTransform.position, normalized, num);
 							}
 						} else {
 							Camera.main.SendMessage ("newGameMessage", "Target is too far away");
@@ -319,9 +319,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("dreamDazzle", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("dreamDazzle", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_dreamDazzle" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_dreamDazzle" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_phantasmBlast2":
@@ -330,9 +330,9 @@ public partial class Bat : MonoBehaviour
 					if (num == 0) {
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("phantasmBlast", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("phantasmBlast", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_phantasmBlast" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_phantasmBlast" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_charm2":
@@ -348,9 +348,9 @@ public partial class Bat : MonoBehaviour
 						returnMPSP (text);
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("charm", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("charm", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_charm" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_charm" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_mindControl2":
@@ -364,9 +364,9 @@ public partial class Bat : MonoBehaviour
 						returnMPSP (text);
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("mindControl", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("mindControl", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_mindControl" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_mindControl" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_mimic2":
@@ -392,28 +392,28 @@ public partial class Bat : MonoBehaviour
 						returnMPSP (text);
 						return;
 					}
-					StartCoroutine(RPC_cast1 ("mimic", transform_0.position, normalized, num, myCommand));
+					StartCoroutine(RPC_cast1 ("mimic", myTransform.position, normalized, num, myCommand));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_mimic" + myCommand, transform_0.position, normalized, num);
+						ActionEvent ("RPC_mimic" + myCommand, myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_shadowSacrifice5":
-					if (gameObject_18 == null && gameObject_19 == null) {
+					if (firstIllusion == null && secondIllusion == null) {
 						Camera.main.SendMessage ("newGameMessage", "Required shadow illusion");
 						returnMPSP (text);
 						return;
 					}
-					RPC_shadowSacrifice (transform_0.position, normalized, num);
+					RPC_shadowSacrifice (myTransform.position, normalized, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_shadowSacrifice", transform_0.position, normalized, num);
+						ActionEvent ("RPC_shadowSacrifice", myTransform.position, normalized, num);
 					}
 					return;
 				case "bat_shame5":
 					// For these level-5 skills a missing target also returns with no refund.
 					if (num != 0) {
-						StartCoroutine(RPC_cast1 ("shame", transform_0.position, normalized, num, 5));
+						StartCoroutine(RPC_cast1 ("shame", myTransform.position, normalized, num, 5));
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_shame", transform_0.position, normalized, num);
+							ActionEvent ("RPC_shame", myTransform.position, normalized, num);
 						}
 					}
 					return;
@@ -424,39 +424,39 @@ public partial class Bat : MonoBehaviour
 							returnMPSP (text);
 							return;
 						}
-						StartCoroutine(RPC_cast1 ("darkStalker", transform_0.position, normalized, num, 5));
+						StartCoroutine(RPC_cast1 ("darkStalker", myTransform.position, normalized, num, 5));
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_darkStalker", transform_0.position, normalized, num);
+							ActionEvent ("RPC_darkStalker", myTransform.position, normalized, num);
 						}
 					}
 					return;
 				case "bat_soulEater5":
-					StartCoroutine(RPC_soulEater (transform_0.position, transform_0.forward, num));
+					StartCoroutine(RPC_soulEater (myTransform.position, myTransform.forward, num));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_soulEater", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_soulEater", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "bat_paranoia5":
 					if (num != 0) {
-						StartCoroutine(RPC_cast1 ("paranoia", transform_0.position, normalized, num, 5));
+						StartCoroutine(RPC_cast1 ("paranoia", myTransform.position, normalized, num, 5));
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_paranoia", transform_0.position, normalized, num);
+							ActionEvent ("RPC_paranoia", myTransform.position, normalized, num);
 						}
 					}
 					return;
 				case "bat_shatteringDream5":
 					if (num != 0) {
-						StartCoroutine(RPC_cast1 ("shatteringDream", transform_0.position, normalized, num, 5));
+						StartCoroutine(RPC_cast1 ("shatteringDream", myTransform.position, normalized, num, 5));
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_shatteringDream", transform_0.position, normalized, num);
+							ActionEvent ("RPC_shatteringDream", myTransform.position, normalized, num);
 						}
 					}
 					return;
 				case "bat_nefariousWhip5":
 					if (num != 0) {
-						StartCoroutine(RPC_nefariousWhip (transform_0.position, normalized, num));
+						StartCoroutine(RPC_nefariousWhip (myTransform.position, normalized, num));
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_nefariousWhip", transform_0.position, normalized, num);
+							ActionEvent ("RPC_nefariousWhip", myTransform.position, normalized, num);
 						}
 					}
 					return;
@@ -470,82 +470,82 @@ public partial class Bat : MonoBehaviour
 							returnMPSP (text);
 							return;
 						}
-						StartCoroutine(RPC_blackServant (transform_0.position, normalized, num));
+						StartCoroutine(RPC_blackServant (myTransform.position, normalized, num));
 						if (PhotonClient.IsInitialized ()) {
-							ActionEvent ("RPC_blackServant", transform_0.position, normalized, num);
+							ActionEvent ("RPC_blackServant", myTransform.position, normalized, num);
 						}
 					}
 					return;
 				case "sup_obsidianFang":
-					StartCoroutine(RPC_obsidianFang (transform_0.position, transform_0.forward, num));
+					StartCoroutine(RPC_obsidianFang (myTransform.position, myTransform.forward, num));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_obsidianFang", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_obsidianFang", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_stunningGround":
-					RPC_stunningGround (transform_0.position, transform_0.forward, num);
+					RPC_stunningGround (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_stunningGround", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_stunningGround", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_psalmOfEnergy":
-					RPC_psalmOfEnergy (transform_0.position, transform_0.forward, num);
+					RPC_psalmOfEnergy (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_psalmOfEnergy", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_psalmOfEnergy", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_seaAegis":
-					RPC_seaAegis (transform_0.position, transform_0.forward, num);
+					RPC_seaAegis (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_seaAegis", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_seaAegis", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_assassinate":
-					StartCoroutine(RPC_assassinate (transform_0.position, transform_0.forward, num));
+					StartCoroutine(RPC_assassinate (myTransform.position, myTransform.forward, num));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_assassinate", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_assassinate", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_zephyrLore":
-					RPC_zephyrLore (transform_0.position, transform_0.forward, num);
+					RPC_zephyrLore (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_zephyrLore", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_zephyrLore", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_mineWalker":
-					StartCoroutine(RPC_mineWalker (transform_0.position, transform_0.forward, num));
+					StartCoroutine(RPC_mineWalker (myTransform.position, myTransform.forward, num));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_mineWalker", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_mineWalker", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_replenishment":
-					RPC_replenishment (transform_0.position, transform_0.forward, num);
+					RPC_replenishment (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_replenishment", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_replenishment", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_elementalBound":
-					RPC_elementalBound (transform_0.position, transform_0.forward, num);
+					RPC_elementalBound (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_elementalBound", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_elementalBound", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_divineChannel":
-					StartCoroutine(RPC_divineChannel (transform_0.position, transform_0.forward, num));
+					StartCoroutine(RPC_divineChannel (myTransform.position, myTransform.forward, num));
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_divineChannel", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_divineChannel", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_astralShift":
-					RPC_astralShift (transform_0.position, transform_0.forward, num);
+					RPC_astralShift (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_astralShift", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_astralShift", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				case "sup_bloodCarnage":
-					RPC_bloodCarnage (transform_0.position, transform_0.forward, num);
+					RPC_bloodCarnage (myTransform.position, myTransform.forward, num);
 					if (PhotonClient.IsInitialized ()) {
-						ActionEvent ("RPC_bloodCarnage", transform_0.position, transform_0.forward, num);
+						ActionEvent ("RPC_bloodCarnage", myTransform.position, myTransform.forward, num);
 					}
 					return;
 				default:
@@ -597,16 +597,16 @@ public partial class Bat : MonoBehaviour
 			}
 			return;
 		}
-		// While gameObject_25 exists, the attack is forwarded to it and the combo below is
+		// While mindControlTarget exists, the attack is forwarded to it and the combo below is
 		// skipped.
-		if ((bool)gameObject_25) {
-			Talnerex.__fireSpear931 (gameObject_25, "doNormalAttack", targetArray);
+		if ((bool)mindControlTarget) {
+			Talnerex.__fireSpear931 (mindControlTarget, "doNormalAttack", targetArray);
 			return;
 		}
 		Vector3 vector;
 		vector = ((Vector3)(targetArray [0]));
 		Vector3 vector2;
-		vector2 = (vector - transform_0.position);
+		vector2 = (vector - myTransform.position);
 		// For a target within 3 units (squared 9) the direction is replaced by a flat unit vector
 		// scaled to 4 with 1 up. That gives a fixed length of about 4.12, so close targets do not
 		// produce tiny or vertical aim. The same is done for each illusion.
@@ -634,38 +634,38 @@ public partial class Bat : MonoBehaviour
 		illusionControl1 = null;
 		Bat_illusion illusionControl2;
 		illusionControl2 = null;
-		if ((bool)gameObject_18) {
-			tarDir1 = vector - gameObject_18.transform.position;
+		if ((bool)firstIllusion) {
+			tarDir1 = vector - firstIllusion.transform.position;
 			if (tarDir1.sqrMagnitude < 9f) {
 				tarDir1 = ((4f * (Math.vFlat (tarDir1)).normalized + (Vector3.up)));
 			}
-			illusionControl1 = (Bat_illusion)gameObject_18.GetComponent (typeof(Bat_illusion));
+			illusionControl1 = (Bat_illusion)firstIllusion.GetComponent (typeof(Bat_illusion));
 		}
-		if ((bool)gameObject_19) {
-			tarDir2 = vector - gameObject_19.transform.position;
+		if ((bool)secondIllusion) {
+			tarDir2 = vector - secondIllusion.transform.position;
 			if (tarDir2.sqrMagnitude < 9f) {
 				tarDir2 = ((4f * (Math.vFlat (tarDir2)).normalized + (Vector3.up)));
 			}
-			illusionControl2 = (Bat_illusion)gameObject_19.GetComponent (typeof(Bat_illusion));
+			illusionControl2 = (Bat_illusion)secondIllusion.GetComponent (typeof(Bat_illusion));
 		}
 		if ((mChar.actionState == "standby") || (mChar.actionState == "run")) {
 			// The first hit needs the nAttack cooldown to be clear. Each existing illusion repeats
 			// the same hit from its own position, aimed at the same point and target.
 			if (mChar.isTimeOut ("nAttack") == 0f) {
-				StartCoroutine (RPC_nAttack1 (transform_0.position, vector2, num));
+				StartCoroutine (RPC_nAttack1 (myTransform.position, vector2, num));
 				if (PhotonClient.IsInitialized ()) {
-					ActionEvent ("RPC_nAttack1", transform_0.position, vector2, num);
+					ActionEvent ("RPC_nAttack1", myTransform.position, vector2, num);
 				}
 				if ((bool)illusionControl1) {
-					illusionControl1.StartCoroutine (illusionControl1.RPC_nAttack1 (gameObject_18.transform.position, tarDir1, num));
+					illusionControl1.StartCoroutine (illusionControl1.RPC_nAttack1 (firstIllusion.transform.position, tarDir1, num));
 					if (PhotonClient.IsInitialized ()) {
-						illusionControl1.ActionEvent ("RPC_nAttack1", gameObject_18.transform.position, tarDir1, num);
+						illusionControl1.ActionEvent ("RPC_nAttack1", firstIllusion.transform.position, tarDir1, num);
 					}
 				}
 				if ((bool)illusionControl2) {
-					illusionControl2.StartCoroutine (illusionControl2.RPC_nAttack1 (gameObject_19.transform.position, tarDir2, num));
+					illusionControl2.StartCoroutine (illusionControl2.RPC_nAttack1 (secondIllusion.transform.position, tarDir2, num));
 					if (PhotonClient.IsInitialized ()) {
-						illusionControl2.ActionEvent ("RPC_nAttack1", gameObject_19.transform.position, tarDir2, num);
+						illusionControl2.ActionEvent ("RPC_nAttack1", secondIllusion.transform.position, tarDir2, num);
 					}
 				}
 			}
@@ -676,20 +676,20 @@ public partial class Bat : MonoBehaviour
 				if (!mChar.hasSkill (101) || (Time.time <= mChar.actionTime + 0.3f) || (Time.time >= mChar.actionTime + 0.6f)) {
 					return;
 				}
-				StartCoroutine (RPC_nAttack2 (transform_0.position, vector2, num));
+				StartCoroutine (RPC_nAttack2 (myTransform.position, vector2, num));
 				if (PhotonClient.IsInitialized ()) {
-					ActionEvent ("RPC_nAttack2", transform_0.position, vector2, num);
+					ActionEvent ("RPC_nAttack2", myTransform.position, vector2, num);
 				}
 				if ((bool)illusionControl1) {
-					illusionControl1.StartCoroutine (illusionControl1.RPC_nAttack2 (gameObject_18.transform.position, tarDir1, num));
+					illusionControl1.StartCoroutine (illusionControl1.RPC_nAttack2 (firstIllusion.transform.position, tarDir1, num));
 					if (PhotonClient.IsInitialized ()) {
-						illusionControl1.ActionEvent ("RPC_nAttack2", gameObject_18.transform.position, tarDir1, num);
+						illusionControl1.ActionEvent ("RPC_nAttack2", firstIllusion.transform.position, tarDir1, num);
 					}
 				}
 				if ((bool)illusionControl2) {
-					illusionControl2.StartCoroutine (illusionControl2.RPC_nAttack2 (gameObject_19.transform.position, tarDir2, num));
+					illusionControl2.StartCoroutine (illusionControl2.RPC_nAttack2 (secondIllusion.transform.position, tarDir2, num));
 					if (PhotonClient.IsInitialized ()) {
-						illusionControl2.ActionEvent ("RPC_nAttack2", gameObject_19.transform.position, tarDir2, num);
+						illusionControl2.ActionEvent ("RPC_nAttack2", secondIllusion.transform.position, tarDir2, num);
 					}
 				}
 			} else if ((mChar.actionState == "attack") && (mChar.myCommand == "nAttack2")) {
@@ -698,20 +698,20 @@ public partial class Bat : MonoBehaviour
 				if (!mChar.hasSkill (102) || (Time.time <= mChar.actionTime + 0.9f)) {
 					return;
 				}
-				StartCoroutine (RPC_nAttack3 (transform_0.position, vector2, num));
+				StartCoroutine (RPC_nAttack3 (myTransform.position, vector2, num));
 				if (PhotonClient.IsInitialized ()) {
-					ActionEvent ("RPC_nAttack3", transform_0.position, vector2, num);
+					ActionEvent ("RPC_nAttack3", myTransform.position, vector2, num);
 				}
 				if ((bool)illusionControl1) {
-					illusionControl1.StartCoroutine (illusionControl1.RPC_nAttack3 (gameObject_18.transform.position, tarDir1, num));
+					illusionControl1.StartCoroutine (illusionControl1.RPC_nAttack3 (firstIllusion.transform.position, tarDir1, num));
 					if (PhotonClient.IsInitialized ()) {
-						illusionControl1.ActionEvent ("RPC_nAttack3", gameObject_18.transform.position, tarDir1, num);
+						illusionControl1.ActionEvent ("RPC_nAttack3", firstIllusion.transform.position, tarDir1, num);
 					}
 				}
 				if ((bool)illusionControl2) {
-					illusionControl2.StartCoroutine (illusionControl2.RPC_nAttack3 (gameObject_19.transform.position, tarDir2, num));
+					illusionControl2.StartCoroutine (illusionControl2.RPC_nAttack3 (secondIllusion.transform.position, tarDir2, num));
 					if (PhotonClient.IsInitialized ()) {
-						illusionControl2.ActionEvent ("RPC_nAttack3", gameObject_19.transform.position, tarDir2, num);
+						illusionControl2.ActionEvent ("RPC_nAttack3", secondIllusion.transform.position, tarDir2, num);
 					}
 				}
 			}

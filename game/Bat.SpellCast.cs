@@ -125,12 +125,12 @@ public partial class Bat : MonoBehaviour
         // Cooldown is registered at the start, before the cast can be cancelled, so an interrupted
         // cast still costs its cooldown.
         mChar.addTimeOut(sName, mChar.agiAdjust((float)coolDown));
-        transform_0.position = mPos;
+        myTransform.position = mPos;
         // Direction is flattened so the hero only turns about the vertical axis.
-        transform_0.LookAt(mPos + Math.vFlat(tDir));
+        myTransform.LookAt(mPos + Math.vFlat(tDir));
         PlayAnimation("cast1", 0.2f);
         animation.wrapMode = WrapMode.Once;
-        mChar.vMovement = transform_0.forward;
+        mChar.vMovement = myTransform.forward;
         mChar.moveSpeed = 0f;
 
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -161,17 +161,17 @@ public partial class Bat : MonoBehaviour
         // other clients mirror them.
         if (mChar.isMine)
         {
-            if (gameObject_18)
+            if (firstIllusion)
             {
-                illusion1 = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
-                illusion1.StartCoroutine_Auto(illusion1.RPC_cast1(gameObject_18.transform.position, gameObject_18.transform.forward, tID));
-                if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast1", gameObject_18.transform.position, gameObject_18.transform.forward, tID);
+                illusion1 = (Bat_illusion)firstIllusion.GetComponent(typeof(Bat_illusion));
+                illusion1.StartCoroutine_Auto(illusion1.RPC_cast1(firstIllusion.transform.position, firstIllusion.transform.forward, tID));
+                if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast1", firstIllusion.transform.position, firstIllusion.transform.forward, tID);
             }
-            if (gameObject_19)
+            if (secondIllusion)
             {
-                illusion2 = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
-                illusion2.StartCoroutine_Auto(illusion2.RPC_cast1(gameObject_19.transform.position, gameObject_19.transform.forward, tID));
-                if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast1", gameObject_19.transform.position, gameObject_19.transform.forward, tID);
+                illusion2 = (Bat_illusion)secondIllusion.GetComponent(typeof(Bat_illusion));
+                illusion2.StartCoroutine_Auto(illusion2.RPC_cast1(secondIllusion.transform.position, secondIllusion.transform.forward, tID));
+                if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast1", secondIllusion.transform.position, secondIllusion.transform.forward, tID);
             }
         }
 
@@ -183,9 +183,9 @@ public partial class Bat : MonoBehaviour
         mChar.moveSpeed = -1f;
         // Only one cast ring exists at a time; a leftover one from an earlier cast is removed
         // first.
-        if (gameObject_0) Destroy(gameObject_0);
-        gameObject_0 = (GameObject)Instantiate(castRing, transform_0.position, Quaternion.Euler(270f, 90f, 0f));
-        EffectControl ringEffect = (EffectControl)gameObject_0.GetComponent(typeof(EffectControl));
+        if (castRingInstance) Destroy(castRingInstance);
+        castRingInstance = (GameObject)Instantiate(castRing, myTransform.position, Quaternion.Euler(270f, 90f, 0f));
+        EffectControl ringEffect = (EffectControl)castRingInstance.GetComponent(typeof(EffectControl));
         ringEffect.InitEffectControl(gameObject);
 
         yield return new WaitForSeconds(0.3f);
@@ -198,13 +198,13 @@ public partial class Bat : MonoBehaviour
 
         PlayAnimation("cast2", 0f);
         animation.wrapMode = WrapMode.Loop;
-        gameObject_0.animation.Play("root");
-        gameObject_0.animation.wrapMode = WrapMode.Loop;
+        castRingInstance.animation.Play("root");
+        castRingInstance.animation.wrapMode = WrapMode.Loop;
         // The 0.7 seconds of wind-up above are not counted toward the cast time; the channel
         // starts here.
         float castEndTime = Time.time + castTime;
         // The cast bar is shown only on the client whose local player is this hero.
-        if (Game.mPlayer && gameObject == Game.mPlayer) gameGui_0.DisplayCastBar(castTime);
+        if (Game.mPlayer && gameObject == Game.mPlayer) gameGui.DisplayCastBar(castTime);
 
         GameObject target = null;
         CharacterControl targetChar = null;
@@ -225,7 +225,7 @@ public partial class Bat : MonoBehaviour
                 // Target position is taken at the hero's own height so the aim direction stays
                 // horizontal.
                 targetPos = Math.vFlat(target.transform.position) + Vector3.up * transform.position.y;
-                transform_0.LookAt(targetPos);
+                myTransform.LookAt(targetPos);
             }
 
             // Only the owning client decides the release and broadcasts it; other clients just
@@ -241,7 +241,7 @@ public partial class Bat : MonoBehaviour
                 {
                     if (System.Array.IndexOf(massCastSkills, sName) >= 0)
                     {
-                        if (gameObject_1) mChar.createEffect(gameObject_1, transform_0.position, transform_0.rotation);
+                        if (massCastEffect) mChar.createEffect(massCastEffect, myTransform.position, myTransform.rotation);
                         mChar.RPC_AddStatus("massCast", 1, 3, 0, mChar.ActorNr);
                     }
                 }
@@ -253,24 +253,24 @@ public partial class Bat : MonoBehaviour
                         {
                             // Each release runs locally and sends an event named after the spell
                             // plus level, so receivers pick the level from the name.
-                            StartCoroutine_Auto(RPC_phantomBane_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantomBane_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_phantomBane_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantomBane_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "dissolute":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_dissolute_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dissolute_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_dissolute_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dissolute_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "corruption":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_corruption_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_corruption_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_corruption_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_corruption_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
@@ -279,140 +279,140 @@ public partial class Bat : MonoBehaviour
                         {
                             // Curse is sent along the hero's facing rather than the vector toward
                             // the target.
-                            StartCoroutine_Auto(RPC_curse_cast(transform_0.position, transform_0.forward, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_curse_cast" + sLv, transform_0.position, transform_0.forward, tID);
+                            StartCoroutine_Auto(RPC_curse_cast(myTransform.position, myTransform.forward, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_curse_cast" + sLv, myTransform.position, myTransform.forward, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "nightmare":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_nightmare_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_nightmare_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_nightmare_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_nightmare_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "doom":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_doom_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_doom_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_doom_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_doom_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "mirageOrb":
                         // Mirage orb and shadow illusion do not need a target and are always
                         // released along the facing.
-                        StartCoroutine_Auto(RPC_mirageOrb_cast(transform_0.position, transform_0.forward, tID, sLv));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_mirageOrb_cast" + sLv, transform_0.position, transform_0.forward, tID);
+                        StartCoroutine_Auto(RPC_mirageOrb_cast(myTransform.position, myTransform.forward, tID, sLv));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_mirageOrb_cast" + sLv, myTransform.position, myTransform.forward, tID);
                         break;
                     case "shadowIllusion":
-                        StartCoroutine_Auto(RPC_shadowIllusion_cast(transform_0.position, transform_0.forward, tID, sLv));
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_shadowIllusion_cast" + sLv, transform_0.position, transform_0.forward, tID);
+                        StartCoroutine_Auto(RPC_shadowIllusion_cast(myTransform.position, myTransform.forward, tID, sLv));
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_shadowIllusion_cast" + sLv, myTransform.position, myTransform.forward, tID);
                         break;
                     case "blind":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_blind_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_blind_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_blind_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_blind_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "confusion":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_confusion_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_confusion_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_confusion_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_confusion_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "hateTransfer":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_hateTransfer_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_hateTransfer_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_hateTransfer_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_hateTransfer_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "swap":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_swap_cast(transform_0.position, targetPos - transform_0.position, tID));
+                            StartCoroutine_Auto(RPC_swap_cast(myTransform.position, targetPos - myTransform.position, tID));
                             // Swap and the later fixed-cost spells have no level; swap still sends
                             // the suffix 1 in its name.
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_swap_cast1", transform_0.position, targetPos - transform_0.position, tID);
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_swap_cast1", myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "dreamDazzle":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_dreamDazzle_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dreamDazzle_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_dreamDazzle_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_dreamDazzle_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "phantasmBlast":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_phantasmBlast_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantasmBlast_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_phantasmBlast_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_phantasmBlast_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "charm":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_charm_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_charm_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_charm_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_charm_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "mindControl":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_mindControl_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mindControl_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_mindControl_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mindControl_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "mimic":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_mimic_cast(transform_0.position, targetPos - transform_0.position, tID, sLv));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mimic_cast" + sLv, transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_mimic_cast(myTransform.position, targetPos - myTransform.position, tID, sLv));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_mimic_cast" + sLv, myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "shame":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_shame_cast(transform_0.position, targetPos - transform_0.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shame_cast", transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_shame_cast(myTransform.position, targetPos - myTransform.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shame_cast", myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "darkStalker":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_darkStalker_cast(transform_0.position, targetPos - transform_0.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_darkStalker_cast", transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_darkStalker_cast(myTransform.position, targetPos - myTransform.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_darkStalker_cast", myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "paranoia":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_paranoia_cast(transform_0.position, targetPos - transform_0.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_paranoia_cast", transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_paranoia_cast(myTransform.position, targetPos - myTransform.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_paranoia_cast", myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
                     case "shatteringDream":
                         if (target)
                         {
-                            StartCoroutine_Auto(RPC_shatteringDream_cast(transform_0.position, targetPos - transform_0.position, tID));
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shatteringDream_cast", transform_0.position, targetPos - transform_0.position, tID);
+                            StartCoroutine_Auto(RPC_shatteringDream_cast(myTransform.position, targetPos - myTransform.position, tID));
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_shatteringDream_cast", myTransform.position, targetPos - myTransform.position, tID);
                         }
                         else CastWithoutTarget(tID);
                         break;
@@ -422,13 +422,13 @@ public partial class Bat : MonoBehaviour
                 // hero.
                 if (illusion1)
                 {
-                    illusion1.StartCoroutine_Auto(illusion1.RPC_cast2(gameObject_18.transform.position, gameObject_18.transform.forward, tID));
-                    if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast2", gameObject_18.transform.position, gameObject_18.transform.forward, tID);
+                    illusion1.StartCoroutine_Auto(illusion1.RPC_cast2(firstIllusion.transform.position, firstIllusion.transform.forward, tID));
+                    if (PhotonClient.IsInitialized()) illusion1.ActionEvent("RPC_cast2", firstIllusion.transform.position, firstIllusion.transform.forward, tID);
                 }
                 if (illusion2)
                 {
-                    illusion2.StartCoroutine_Auto(illusion2.RPC_cast2(gameObject_19.transform.position, gameObject_19.transform.forward, tID));
-                    if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast2", gameObject_19.transform.position, gameObject_19.transform.forward, tID);
+                    illusion2.StartCoroutine_Auto(illusion2.RPC_cast2(secondIllusion.transform.position, secondIllusion.transform.forward, tID));
+                    if (PhotonClient.IsInitialized()) illusion2.ActionEvent("RPC_cast2", secondIllusion.transform.position, secondIllusion.transform.forward, tID);
                 }
             }
             yield return null;
@@ -440,7 +440,7 @@ public partial class Bat : MonoBehaviour
     {
         // Plays the basic cast locally and mirrors it to other players with the same position,
         // facing and target ID.
-        RPC_cast0(transform_0.position, transform_0.forward, tID);
-        if (PhotonClient.IsInitialized()) ActionEvent("RPC_cast0", transform_0.position, transform_0.forward, tID);
+        RPC_cast0(myTransform.position, myTransform.forward, tID);
+        if (PhotonClient.IsInitialized()) ActionEvent("RPC_cast0", myTransform.position, myTransform.forward, tID);
     }
 }

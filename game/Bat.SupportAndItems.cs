@@ -15,14 +15,14 @@ public partial class Bat
         {
             // Each clip and effect is loaded from Resources on first use and cached in its field.
             // A failed load leaves the field empty, so the load is tried again on the next cast.
-            if (!audioClip_72)
+            if (!supportVoice)
             {
-                audioClip_72 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/support", typeof(AudioClip));
+                supportVoice = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/support", typeof(AudioClip));
             }
-            if (audioClip_72)
+            if (supportVoice)
             {
                 // Other players' voices play at 0.75 so the local player's own lines stand out.
-                audio.PlayOneShot(audioClip_72, mChar.isMine ? 1f : 0.75f);
+                audio.PlayOneShot(supportVoice, mChar.isMine ? 1f : 0.75f);
             }
             else
             {
@@ -33,13 +33,13 @@ public partial class Bat
     
     public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
     {
-        if (!gameObject_36)
+        if (!obsidianFangHitEffect)
         {
-            gameObject_36 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
+            obsidianFangHitEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
         }
-        if (gameObject_36)
+        if (obsidianFangHitEffect)
         {
-            UnityEngine.Object.Instantiate(gameObject_36, hitPos, Quaternion.LookRotation(hitDir));
+            UnityEngine.Object.Instantiate(obsidianFangHitEffect, hitPos, Quaternion.LookRotation(hitDir));
         }
         else
         {
@@ -52,20 +52,20 @@ public partial class Bat
         // Registers the skill's timeout of 600 before any effect or voice, on every client that
         // receives the RPC.
         mChar.addTimeOut("stunningGround", 600f);
-        if (!gameObject_37)
+        if (!stunningGroundRingEffect)
         {
-            gameObject_37 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
+            stunningGroundRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
         }
-        if (gameObject_37)
+        if (stunningGroundRingEffect)
         {
-            mChar.createEffect(gameObject_37, transform_0.position, Quaternion.identity);
+            mChar.createEffect(stunningGroundRingEffect, myTransform.position, Quaternion.identity);
         }
         else
         {
             Debug.LogError("Cannot find stunningGround_ring Effect");
         }
         // Camera shake applies only within 20 units of the caster, because 400 is 20 squared.
-        if (!((Camera.main.transform.position - transform_0.position).sqrMagnitude >= 400f))
+        if (!((Camera.main.transform.position - myTransform.position).sqrMagnitude >= 400f))
         {
             Camera.main.SendMessage("AddCamereShake", 0.3f);
         }
@@ -75,13 +75,13 @@ public partial class Bat
             // because the int upper bound is exclusive.
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!audioClip_75)
+                if (!stunningGroundVoice1)
                 {
-                    audioClip_75 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
+                    stunningGroundVoice1 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
                 }
-                if (audioClip_75)
+                if (stunningGroundVoice1)
                 {
-                    audio.PlayOneShot(audioClip_75, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(stunningGroundVoice1, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -90,13 +90,13 @@ public partial class Bat
             }
             else
             {
-                if (!audioClip_76)
+                if (!stunningGroundVoice2)
                 {
-                    audioClip_76 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
+                    stunningGroundVoice2 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
                 }
-                if (audioClip_76)
+                if (stunningGroundVoice2)
                 {
-                    audio.PlayOneShot(audioClip_76, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(stunningGroundVoice2, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -132,7 +132,7 @@ public partial class Bat
                 // caster's own layer is not searched for targets and only the other layers in
                 // 130816 are hit.
                 num = 130816 - (1 << this.gameObject.layer);
-                array = (Damage.FindAreaTarget(transform_0.position, 6f, 4f, num));
+                array = (Damage.FindAreaTarget(myTransform.position, 6f, 4f, num));
                 enumerator = (UnityRuntimeServices.GetEnumerator(array));
                 while (enumerator.MoveNext())
                 {
@@ -157,13 +157,13 @@ public partial class Bat
     {
         mChar.addTimeOut("psalmOfEnergy", 600f);
         onSupport();
-        if (!gameObject_38)
+        if (!psalmOfEnergyRingEffect)
         {
-            gameObject_38 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
+            psalmOfEnergyRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
         }
-        if (gameObject_38)
+        if (psalmOfEnergyRingEffect)
         {
-            mChar.createEffect(gameObject_38, transform_0.position, Quaternion.identity);
+            mChar.createEffect(psalmOfEnergyRingEffect, myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -189,7 +189,7 @@ public partial class Bat
                 // Only the caster's own layer is searched here, the opposite of the stun and bound
                 // masks, so the heal reaches only characters on the same layer.
                 num = 1 << this.gameObject.layer;
-                array = (Damage.FindAreaTarget(transform_0.position, 12f, 4f, num));
+                array = (Damage.FindAreaTarget(myTransform.position, 12f, 4f, num));
                 for (IEnumerator iEnumerator = UnityRuntimeServices.GetEnumerator(array); iEnumerator.MoveNext(); )
                 {
                     object current = iEnumerator.Current;
@@ -221,13 +221,13 @@ public partial class Bat
     public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("seaAegis", 600f);
-        if (!RiVlypHygn)
+        if (!seaAegisRingEffect)
         {
-            RiVlypHygn = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
+            seaAegisRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
         }
-        if (RiVlypHygn)
+        if (seaAegisRingEffect)
         {
-            mChar.createEffect(RiVlypHygn, transform_0.position, transform_0.rotation);
+            mChar.createEffect(seaAegisRingEffect, myTransform.position, myTransform.rotation);
         }
         else
         {
@@ -237,13 +237,13 @@ public partial class Bat
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!audioClip_77)
+                if (!seaAegisVoice1)
                 {
-                    audioClip_77 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
+                    seaAegisVoice1 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
                 }
-                if (audioClip_77)
+                if (seaAegisVoice1)
                 {
-                    audio.PlayOneShot(audioClip_77, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(seaAegisVoice1, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -252,13 +252,13 @@ public partial class Bat
             }
             else
             {
-                if (!audioClip_78)
+                if (!seaAegisVoice2)
                 {
-                    audioClip_78 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
+                    seaAegisVoice2 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
                 }
-                if (audioClip_78)
+                if (seaAegisVoice2)
                 {
-                    audio.PlayOneShot(audioClip_78, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(seaAegisVoice2, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -288,13 +288,13 @@ public partial class Bat
     {
         mChar.addTimeOut("zephyrLore", 600f);
         onSupport();
-        if (!gameObject_41)
+        if (!zephyrLoreRingEffect)
         {
-            gameObject_41 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
+            zephyrLoreRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
         }
-        if (gameObject_41)
+        if (zephyrLoreRingEffect)
         {
-            mChar.createEffect(gameObject_41, transform_0.position, Quaternion.identity);
+            mChar.createEffect(zephyrLoreRingEffect, myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -333,13 +333,13 @@ public partial class Bat
             CharacterControl characterControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
             if ((bool)characterControl)
             {
-                if (!gameObject_43)
+                if (!replenishmentRingEffect)
                 {
-                    gameObject_43 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
+                    replenishmentRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
                 }
-                if (gameObject_43)
+                if (replenishmentRingEffect)
                 {
-                    mChar.createEffect(gameObject_43, transform_0.position, Quaternion.identity);
+                    mChar.createEffect(replenishmentRingEffect, myTransform.position, Quaternion.identity);
                 }
                 else
                 {
@@ -371,13 +371,13 @@ public partial class Bat
     {
         mChar.addTimeOut("elementalBound", 600f);
         onSupport();
-        if (!gameObject_44)
+        if (!elementalBoundRingEffect)
         {
-            gameObject_44 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
+            elementalBoundRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
         }
-        if (gameObject_44)
+        if (elementalBoundRingEffect)
         {
-            mChar.createEffect(gameObject_44, transform_0.position, Quaternion.identity);
+            mChar.createEffect(elementalBoundRingEffect, myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -400,7 +400,7 @@ public partial class Bat
                 // Same mask as stunningGround: every layer in 130816 except the caster's own, so
                 // the bound status lands on characters outside the caster's layer.
                 num2 = 130816 - (1 << this.gameObject.layer);
-                array = (Damage.FindAreaTarget(transform_0.position, 12f, 4f, num2));
+                array = (Damage.FindAreaTarget(myTransform.position, 12f, 4f, num2));
                 enumerator = (UnityRuntimeServices.GetEnumerator(array));
                 while (enumerator.MoveNext())
                 {
@@ -426,13 +426,13 @@ public partial class Bat
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
-        if (!gameObject_46)
+        if (!astralShiftRingEffect)
         {
-            gameObject_46 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
+            astralShiftRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
         }
-        if (gameObject_46)
+        if (astralShiftRingEffect)
         {
-            mChar.createEffect(gameObject_46, transform_0.position, Quaternion.identity);
+            mChar.createEffect(astralShiftRingEffect, myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -442,13 +442,13 @@ public partial class Bat
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!audioClip_83)
+                if (!astralShiftVoice1)
                 {
-                    audioClip_83 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
+                    astralShiftVoice1 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
                 }
-                if (audioClip_83)
+                if (astralShiftVoice1)
                 {
-                    audio.PlayOneShot(audioClip_83, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(astralShiftVoice1, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -457,13 +457,13 @@ public partial class Bat
             }
             else
             {
-                if (!audioClip_84)
+                if (!astralShiftVoice2)
                 {
-                    audioClip_84 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
+                    astralShiftVoice2 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
                 }
-                if (audioClip_84)
+                if (astralShiftVoice2)
                 {
-                    audio.PlayOneShot(audioClip_84, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(astralShiftVoice2, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -496,13 +496,13 @@ public partial class Bat
     public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("bloodCarnage", 600f);
-        if (!gameObject_47)
+        if (!bloodCarnageRingEffect)
         {
-            gameObject_47 = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
+            bloodCarnageRingEffect = (GameObject)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
         }
-        if (gameObject_47)
+        if (bloodCarnageRingEffect)
         {
-            mChar.createEffect(gameObject_47, transform_0.position, Quaternion.identity);
+            mChar.createEffect(bloodCarnageRingEffect, myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -512,13 +512,13 @@ public partial class Bat
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!audioClip_85)
+                if (!bloodCarnageVoice1)
                 {
-                    audioClip_85 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
+                    bloodCarnageVoice1 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
                 }
-                if (audioClip_85)
+                if (bloodCarnageVoice1)
                 {
-                    audio.PlayOneShot(audioClip_85, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(bloodCarnageVoice1, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -527,13 +527,13 @@ public partial class Bat
             }
             else
             {
-                if (!audioClip_86)
+                if (!bloodCarnageVoice2)
                 {
-                    audioClip_86 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
+                    bloodCarnageVoice2 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
                 }
-                if (audioClip_86)
+                if (bloodCarnageVoice2)
                 {
-                    audio.PlayOneShot(audioClip_86, mChar.isMine ? 1f : 0.75f);
+                    audio.PlayOneShot(bloodCarnageVoice2, mChar.isMine ? 1f : 0.75f);
                 }
                 else
                 {
@@ -578,7 +578,7 @@ public partial class Bat
             // order. The position read here is not used afterwards.
             object emotion = emotionArray[0];
             Vector3 position = (Vector3)emotionArray[1];
-            Vector3 vector = transform_0.forward;
+            Vector3 vector = myTransform.forward;
             object target = emotionArray[2];
             int num = 0;
             GameObject gameObject = (GameObject)RuntimeServices.Coerce(target, typeof(GameObject));
@@ -592,7 +592,7 @@ public partial class Bat
                     // target turn toward it on the flat plane.
                     if (!RuntimeServices.EqualityOperator(emotion, "emo_sit") && !RuntimeServices.EqualityOperator(emotion, "emo_sleep"))
                     {
-                        vector = (Math.vFlat(gameObject.transform.position - transform_0.position)).normalized;
+                        vector = (Math.vFlat(gameObject.transform.position - myTransform.position)).normalized;
                     }
                 }
             }
@@ -601,23 +601,23 @@ public partial class Bat
             if (mChar.actionState == "standby" || mChar.actionState == "run" || mChar.actionState == "emotion")
             {
                 string eType = (string)RuntimeServices.Coerce(emotion, typeof(string));
-                StartCoroutine_Auto(RPC_emotion(eType, transform_0.position, vector, num));
-                ActionEvent(eType, transform_0.position, vector, num);
+                StartCoroutine_Auto(RPC_emotion(eType, myTransform.position, vector, num));
+                ActionEvent(eType, myTransform.position, vector, num);
                 // Each illusion clone that still exists replays the same emotion from its own
                 // position, with the caster's facing and target.
-                if ((bool)gameObject_18)
+                if ((bool)firstIllusion)
                 {
                     Bat_illusion bat_illusion = null;
-                    bat_illusion = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
-                    bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_emotion(eType, gameObject_18.transform.position, vector, num));
-                    bat_illusion.ActionEvent(eType, gameObject_18.transform.position, vector, num);
+                    bat_illusion = (Bat_illusion)firstIllusion.GetComponent(typeof(Bat_illusion));
+                    bat_illusion.StartCoroutine_Auto(bat_illusion.RPC_emotion(eType, firstIllusion.transform.position, vector, num));
+                    bat_illusion.ActionEvent(eType, firstIllusion.transform.position, vector, num);
                 }
-                if ((bool)gameObject_19)
+                if ((bool)secondIllusion)
                 {
                     Bat_illusion bat_illusion2 = null;
-                    bat_illusion2 = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
-                    bat_illusion2.StartCoroutine_Auto(bat_illusion2.RPC_emotion(eType, gameObject_19.transform.position, vector, num));
-                    bat_illusion2.ActionEvent(eType, gameObject_19.transform.position, vector, num);
+                    bat_illusion2 = (Bat_illusion)secondIllusion.GetComponent(typeof(Bat_illusion));
+                    bat_illusion2.StartCoroutine_Auto(bat_illusion2.RPC_emotion(eType, secondIllusion.transform.position, vector, num));
+                    bat_illusion2.ActionEvent(eType, secondIllusion.transform.position, vector, num);
                 }
             }
         }
@@ -635,9 +635,9 @@ public partial class Bat
             // slide toward an outdated network position.
             if (!mChar.isMine)
             {
-                mChar.nPosition = transform_0.position;
-                mChar.oPosition = transform_0.position;
-                mChar.nDirection = transform_0.forward;
+                mChar.nPosition = myTransform.position;
+                mChar.oPosition = myTransform.position;
+                mChar.nDirection = myTransform.forward;
             }
         }
     }
@@ -770,10 +770,10 @@ public partial class Bat
         // has been initialised, so offline play still works.
         if (mChar.isMine && num != 0)
         {
-            StartCoroutine_Auto(RPC_useItem(transform_0.position, transform_0.forward, num));
+            StartCoroutine_Auto(RPC_useItem(myTransform.position, myTransform.forward, num));
             if (PhotonClient.IsInitialized())
             {
-                ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, num);
+                ActionEvent("RPC_useItem", myTransform.position, myTransform.forward, num);
             }
         }
     }
@@ -822,13 +822,13 @@ public partial class Bat
                 {
                     string weapon = mChar.weapon;
                     int integer = Stringf.getInteger(weapon);
-                    float_6 += Time.fixedDeltaTime;
+                    weaponTimer += Time.fixedDeltaTime;
                     // Weapons numbered 81 to 84 trigger an effect every 4 seconds, with id 1500
                     // plus the weapon number: weapon 82 gives 1582. The timer keeps running for
                     // other weapons but is never reset for them.
-                    if (integer >= 81 && integer < 85 && float_6 > 4f)
+                    if (integer >= 81 && integer < 85 && weaponTimer > 4f)
                     {
-                        float_6 = 0f;
+                        weaponTimer = 0f;
                         mChar.RPC_AddEffectDamage(1500 + integer, 39, 0, 0, Vector3.zero, mChar.ActorNr);
                     }
                 }
@@ -846,22 +846,22 @@ public partial class Bat
                 {
                     // One timer is shared by both trinkets. It resets only when a heal fires,
                     // every 13 seconds.
-                    float_7 += Time.fixedDeltaTime;
+                    trinketTimer += Time.fixedDeltaTime;
                     string trinket = mChar.trinket;
                     if (trinket == "t_all68")
                     {
-                        if (float_7 > 13f)
+                        if (trinketTimer > 13f)
                         {
                             // The t_all68 trinket restores 270 in the first heal slot. t_all69
                             // restores 70 in the second.
                             mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, mChar.ActorNr);
-                            float_7 = 0f;
+                            trinketTimer = 0f;
                         }
                     }
-                    else if (trinket == "t_all69" && float_7 > 13f)
+                    else if (trinket == "t_all69" && trinketTimer > 13f)
                     {
                         mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, mChar.ActorNr);
-                        float_7 = 0f;
+                        trinketTimer = 0f;
                     }
                 }
             }
@@ -876,16 +876,16 @@ public partial class Bat
             {
                 if (!(mChar.boot == "none"))
                 {
-                    float_8 += Time.fixedDeltaTime;
+                    bootTimer += Time.fixedDeltaTime;
                     string boot = mChar.boot;
                     if (boot == "b_all66")
                     {
-                        if (float_8 > 13f)
+                        if (bootTimer > 13f)
                         {
                             // The b_all66 boot restores 13 in the third heal slot every 13
                             // seconds. Other boots only advance the timer.
                             mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, mChar.ActorNr);
-                            float_8 = 0f;
+                            bootTimer = 0f;
                         }
                     }
                 }

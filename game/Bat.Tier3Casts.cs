@@ -17,8 +17,8 @@ public partial class Bat : MonoBehaviour
             mChar.myCommand = "guardianOfTheNight2";
             PlayAnimation("bigCast3", 0.2f);
             GetComponent<Animation>().wrapMode = WrapMode.Once;
-            transform_0.position = mPos;
-            transform_0.LookAt(mPos + Math.vFlat(tDir));
+            myTransform.position = mPos;
+            myTransform.LookAt(mPos + Math.vFlat(tDir));
             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             {
                 if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
@@ -61,15 +61,15 @@ public partial class Bat : MonoBehaviour
             yield return new WaitForSeconds(0.5f);
             if (mChar.actionState == "attack" && mChar.myCommand == "guardianOfTheNight2")
             {
-                Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0, 1.8f, 1), transform_0.rotation);
+                Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0, 1.8f, 1), myTransform.rotation);
                 yield return new WaitForSeconds(0.5f);
                 if (mChar.actionState == "attack" && mChar.myCommand == "guardianOfTheNight2")
                 {
                     // Only one guardian is kept per caster. The previous one is destroyed before
                     // the new one is spawned.
-                    if ((bool) gameObject_9)
+                    if ((bool) guardianObject)
                     {
-                        Destroy(gameObject_9);
+                        Destroy(guardianObject);
                     }
                     if (!guardianPrefab)
                     {
@@ -78,19 +78,19 @@ public partial class Bat : MonoBehaviour
                     if (guardianPrefab)
                     {
                         // The guardian is spawned 4 units behind the caster, facing the same way.
-                        gameObject_9 = Object.Instantiate(guardianPrefab, transform_0.position - 4f * transform.forward, transform_0.rotation) as GameObject;
+                        guardianObject = Object.Instantiate(guardianPrefab, myTransform.position - 4f * transform.forward, myTransform.rotation) as GameObject;
                     }
                     else
                     {
                         Debug.LogError("Cannot find guardianOfTheNight effect");
                     }
-                    // This check also runs when the prefab failed to load. A gameObject_9 left
+                    // This check also runs when the prefab failed to load. A guardianObject left
                     // over from before would already be destroyed by then, and Unity's bool
                     // conversion treats a destroyed object as false, so Init is skipped.
-                    if ((bool) gameObject_9)
+                    if ((bool) guardianObject)
                     {
                         Bat_guardianOfTheNight script;
-                        script = (Bat_guardianOfTheNight) gameObject_9.GetComponent(typeof(Bat_guardianOfTheNight));
+                        script = (Bat_guardianOfTheNight) guardianObject.GetComponent(typeof(Bat_guardianOfTheNight));
                         script.StartCoroutine_Auto(script.Init(gameObject, sLv));
                     }
                     int dTime;
@@ -103,17 +103,17 @@ public partial class Bat : MonoBehaviour
                     {
                         mChar.RPC_AddStatus("guardianOfTheNight", sLv, dTime, 0, mChar.ActorNr);
                     }
-                    float_0 = Time.time + dTime;
-                    // Qypvswnda4 is set 4 seconds after the spawn. float_0 tracks
+                    guardianEndTime = Time.time + dTime;
+                    // guardianNextActTime is set 4 seconds after the spawn. guardianEndTime tracks
                     // the adjusted duration.
-                    Qypvswnda4 = Time.time + 4f;
+                    guardianNextActTime = Time.time + 4f;
                     yield return new WaitForSeconds(1f);
                     if (mChar.actionState == "attack" && mChar.myCommand == "guardianOfTheNight2")
                     {
                         mChar.actionState = "standby";
                         mChar.actionTime = Time.time;
                         mChar.myCommand = "none";
-                        mChar.nPosition = transform_0.position;
+                        mChar.nPosition = myTransform.position;
                     }
                 }
             }
@@ -136,11 +136,11 @@ public partial class Bat : MonoBehaviour
             mChar.myCommand = "mirageOrb";
             PlayAnimation("cast3", 0.2f);
             GetComponent<Animation>().wrapMode = WrapMode.Once;
-            transform_0.position = mPos;
-            transform_0.LookAt(mPos + Math.vFlat(tDir));
-            mChar.vMovement = transform_0.forward;
+            myTransform.position = mPos;
+            myTransform.LookAt(mPos + Math.vFlat(tDir));
+            mChar.vMovement = myTransform.forward;
             mChar.moveSpeed = -0.5f;
-            Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0, 1.3f, 1), transform_0.rotation);
+            Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0, 1.3f, 1), myTransform.rotation);
             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             {
                 if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
@@ -182,19 +182,19 @@ public partial class Bat : MonoBehaviour
             // numbers.
             if (mChar.isMine)
             {
-                fPos = mPos + transform_0.TransformDirection(0, 1, 1);
-                fDir = transform_0.forward;
+                fPos = mPos + myTransform.TransformDirection(0, 1, 1);
+                fDir = myTransform.forward;
                 
-                // With skill 403 and a stored vector3_0, the orb starts from that point
+                // With skill 403 and a stored mirageOrbOrigin, the orb starts from that point
                 // instead of in front of the caster. Vector3.zero means no point is stored, so a
                 // real point exactly at the world origin would be ignored.
                 if (mChar.hasSkill(403))
                 {
-                    if (vector3_0 != Vector3.zero)
+                    if (mirageOrbOrigin != Vector3.zero)
                     {
                         
                         Camera.main.SendMessage("newGameMessage", "DistantOrb");
-                        fPos = vector3_0;
+                        fPos = mirageOrbOrigin;
                     }
                 }
                 fDamage = mChar.chaAdjust(30);
@@ -216,7 +216,7 @@ public partial class Bat : MonoBehaviour
                     mChar.actionState = "standby";
                     mChar.actionTime = Time.time;
                     mChar.myCommand = "none";
-                    mChar.nPosition = transform_0.position;
+                    mChar.nPosition = myTransform.position;
                 }
             }
         }
@@ -240,11 +240,11 @@ public partial class Bat : MonoBehaviour
             mChar.myCommand = "shadowIllusion";
             PlayAnimation("cast3", 0.2f);
             GetComponent<Animation>().wrapMode = WrapMode.Once;
-            transform_0.position = mPos;
-            transform_0.LookAt(mPos + Math.vFlat(tDir));
-            mChar.vMovement = transform_0.forward;
+            myTransform.position = mPos;
+            myTransform.LookAt(mPos + Math.vFlat(tDir));
+            mChar.vMovement = myTransform.forward;
             mChar.moveSpeed = -0.5f;
-            Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0, 1.3f, 1), transform_0.rotation);
+            Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0, 1.3f, 1), myTransform.rotation);
             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             {
                 if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
@@ -283,24 +283,24 @@ public partial class Bat : MonoBehaviour
             }
             // Each illusion is dismissed locally and the dismissal is also broadcast, so other
             // clients remove their copies as well.
-            if ((bool) gameObject_18)
+            if ((bool) firstIllusion)
             {
                 eScript = null;
-                eScript = (Bat_illusion) gameObject_18.GetComponent(typeof(Bat_illusion));
-                eScript.RPC_disappear(transform_0.position, transform_0.forward, 0);
+                eScript = (Bat_illusion) firstIllusion.GetComponent(typeof(Bat_illusion));
+                eScript.RPC_disappear(myTransform.position, myTransform.forward, 0);
                 if (PhotonClient.IsInitialized())
                 {
-                    eScript.ActionEvent("RPC_disappear", transform_0.position, transform_0.forward, 0);
+                    eScript.ActionEvent("RPC_disappear", myTransform.position, myTransform.forward, 0);
                 }
             }
-            if ((bool) gameObject_19)
+            if ((bool) secondIllusion)
             {
                 eScript2 = null;
-                eScript2 = (Bat_illusion) gameObject_19.GetComponent(typeof(Bat_illusion));
-                eScript2.RPC_disappear(transform_0.position, transform_0.forward, 0);
+                eScript2 = (Bat_illusion) secondIllusion.GetComponent(typeof(Bat_illusion));
+                eScript2.RPC_disappear(myTransform.position, myTransform.forward, 0);
                 if (PhotonClient.IsInitialized())
                 {
-                    eScript2.ActionEvent("RPC_disappear", transform_0.position, transform_0.forward, 0);
+                    eScript2.ActionEvent("RPC_disappear", myTransform.position, myTransform.forward, 0);
                 }
             }
             yield return new WaitForSeconds(0.4f);
@@ -310,7 +310,7 @@ public partial class Bat : MonoBehaviour
                 {
                     // The first illusion spawns to the caster's front-left. getSpawnVector and
                     // getExpandPos then adjust that point.
-                    fPos = Math.getSpawnVector(transform_0.position + Vector3.up, transform_0.TransformDirection(-1.5f, -1f, 2.6f));
+                    fPos = Math.getSpawnVector(myTransform.position + Vector3.up, myTransform.TransformDirection(-1.5f, -1f, 2.6f));
                     fPos = Math.getExpandPos(fPos, 1f, 0.5f);
                     // Both the local create and the broadcast happen only when PhotonClient is
                     // initialized. Without it, no illusion is created even for the owner.
@@ -319,11 +319,11 @@ public partial class Bat : MonoBehaviour
                         RPC_shadowIllusion_create(fPos, transform.forward, 1, sLv);
                         // The level is encoded in the event name. The first illusion uses max(1,
                         // sLv - 1), so level 1 and level 2 both give suffix 1.
-                        ActionEvent("RPC_shadowIllusion_create" + Mathf.Max(1, sLv - 1), fPos, transform_0.forward, 0);
+                        ActionEvent("RPC_shadowIllusion_create" + Mathf.Max(1, sLv - 1), fPos, myTransform.forward, 0);
                     }
                     if (sLv > 1)
                     {
-                        fPos2 = Math.getSpawnVector(transform_0.position + Vector3.up, transform_0.TransformDirection(1.5f, -1f, 2.6f));
+                        fPos2 = Math.getSpawnVector(myTransform.position + Vector3.up, myTransform.TransformDirection(1.5f, -1f, 2.6f));
                         fPos2 = Math.getExpandPos(fPos2, 1f, 0.5f);
                         if (PhotonClient.IsInitialized())
                         {
@@ -331,7 +331,7 @@ public partial class Bat : MonoBehaviour
                             // The second illusion uses suffix sLv + 2, for example 4 at level 2.
                             // Suffixes from the two create calls therefore differ for the same
                             // level.
-                            ActionEvent("RPC_shadowIllusion_create" + (sLv + 2), fPos2, transform_0.forward, 0);
+                            ActionEvent("RPC_shadowIllusion_create" + (sLv + 2), fPos2, myTransform.forward, 0);
                         }
                     }
                 }
@@ -345,7 +345,7 @@ public partial class Bat : MonoBehaviour
                         mChar.actionState = "standby";
                         mChar.actionTime = Time.time;
                         mChar.myCommand = "none";
-                        mChar.nPosition = transform_0.position;
+                        mChar.nPosition = myTransform.position;
                     }
                 }
             }
@@ -374,9 +374,9 @@ public partial class Bat : MonoBehaviour
             mChar.myCommand = "blind";
             PlayAnimation("cast3", 0.2f);
             GetComponent<Animation>().wrapMode = WrapMode.Once;
-            transform_0.position = mPos;
-            transform_0.LookAt(mPos + Math.vFlat(tDir));
-            mChar.vMovement = transform_0.forward;
+            myTransform.position = mPos;
+            myTransform.LookAt(mPos + Math.vFlat(tDir));
+            mChar.vMovement = myTransform.forward;
             mChar.moveSpeed = -0.5f;
             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             {
@@ -414,7 +414,7 @@ public partial class Bat : MonoBehaviour
                     }
                 }
             }
-            Object.Instantiate(castEffect, transform_0.position + transform_0.TransformDirection(0, 1.3f, 1), transform_0.rotation);
+            Object.Instantiate(castEffect, myTransform.position + myTransform.TransformDirection(0, 1.3f, 1), myTransform.rotation);
             yield return new WaitForSeconds(0.4f);
             if (mChar.actionState == "attack" && mChar.myCommand == "blind")
             {
@@ -471,7 +471,7 @@ public partial class Bat : MonoBehaviour
                         mChar.actionState = "standby";
                         mChar.actionTime = Time.time;
                         mChar.myCommand = "none";
-                        mChar.nPosition = transform_0.position;
+                        mChar.nPosition = myTransform.position;
                     }
                 }
             }

@@ -8,119 +8,119 @@ using Boo.Lang.Runtime;
 public partial class Bat : MonoBehaviour
 {
     public CharacterControl mChar;
-    private Transform transform_0;
-    private GameGui gameGui_0;
+    private Transform myTransform;
+    private GameGui gameGui;
     public AudioClip wingFlap;
-    private AudioClip audioClip_0;
-    private AudioClip audioClip_1;
-    private AudioClip audioClip_2;
-    private AudioClip audioClip_3;
+    private AudioClip nAttackVoice1;
+    private AudioClip nAttackVoice2;
+    private AudioClip nAttackVoice3;
+    private AudioClip nAttackVoice4;
     public GameObject nAttack_fire;
-    private AudioClip audioClip_4;
+    private AudioClip nAttackSound;
     public GameObject nAttack_hit;
     public GameObject Bat_drainLife;
     public GameObject Bat_drainLife_charge;
-    private AudioClip audioClip_5;
-    private AudioClip audioClip_6;
+    private AudioClip cAttackVoice1;
+    private AudioClip cAttackVoice2;
     public GameObject cAttack_hit;
     public GameObject castEffect;
     public GameObject castRing;
     private AudioClip audioClip_7;
     private AudioClip audioClip_8;
-    private GameObject gameObject_0;
-    private GameObject gameObject_1;
+    private GameObject castRingInstance;
+    private GameObject massCastEffect;
     private GameObject gameObject_2;
-    private AudioClip audioClip_9;
-    private AudioClip audioClip_10;
-    private AudioClip audioClip_11;
-    private AudioClip audioClip_12;
-    private AudioClip audioClip_13;
-    private AudioClip audioClip_14;
-    private AudioClip audioClip_15;
-    private GameObject gameObject_3;
-    private AudioClip audioClip_16;
-    private GameObject gameObject_4;
-    private AudioClip audioClip_17;
-    private AudioClip audioClip_18;
-    private AudioClip audioClip_19;
-    private AudioClip audioClip_20;
-    private AudioClip audioClip_21;
-    private AudioClip audioClip_22;
-    private AudioClip audioClip_23;
-    private GameObject gameObject_5;
-    private AudioClip audioClip_24;
-    private AudioClip kMuvrVlwx6;
-    private GameObject gameObject_6;
-    private GameObject gameObject_7;
-    private AudioClip audioClip_25;
-    private AudioClip audioClip_26;
-    private GameObject gameObject_8;
-    private AudioClip audioClip_27;
-    private AudioClip audioClip_28;
-    private GameObject gameObject_9;
-    private float float_0;
-    private float Qypvswnda4;
-    private GameObject gameObject_10;
-    private AudioClip audioClip_29;
+    private AudioClip massCastVoice1;
+    private AudioClip massCastVoice2;
+    private AudioClip phantomBaneSound;
+    private AudioClip phantomBaneVoice1;
+    private AudioClip phantomBaneVoice2;
+    private AudioClip shadowGazeVoice1;
+    private AudioClip shadowGazeVoice2;
+    private GameObject shadowGazeHitEffect;
+    private AudioClip shadowGazeHitSound;
+    private GameObject demonGazeHitEffect;
+    private AudioClip demonGazeHitSound;
+    private AudioClip dissoluteVoice1;
+    private AudioClip dissoluteVoice2;
+    private AudioClip corruptionVoice1;
+    private AudioClip corruptionVoice2;
+    private AudioClip curseVoice1;
+    private AudioClip curseVoice2;
+    private GameObject echoesRingEffect;
+    private AudioClip echoesVoice1;
+    private AudioClip echoesVoice2;
+    private GameObject echoesEffect;
+    private GameObject echoesHitEffect;
+    private AudioClip nightmareVoice1;
+    private AudioClip nightmareVoice2;
+    private GameObject nightmareRingEffect;
+    private AudioClip doomVoice1;
+    private AudioClip doomVoice2;
+    private GameObject guardianObject;
+    private float guardianEndTime;
+    private float guardianNextActTime;
+    private GameObject bigCastRingEffect;
+    private AudioClip bigCastVoice;
     private GameObject gameObject_11;
     private AudioClip audioClip_30;
     private AudioClip audioClip_31;
-    private GameObject gameObject_12;
-    private Vector3 vector3_0;
+    private GameObject guardianHitEffect;
+    private Vector3 mirageOrbOrigin;
     private AudioClip audioClip_32;
     private AudioClip audioClip_33;
-    private GameObject gameObject_13;
-    private int int_0;
-    private GameObject gameObject_14;
-    private GameObject gameObject_15;
-    private GameObject gameObject_16;
-    private GameObject gameObject_17;
-    private GameObject gameObject_18;
-    private GameObject gameObject_19;
+    private GameObject mirageOrbPrefab;
+    private int mirageOrbSlot;
+    private GameObject mirageOrbObject1;
+    private GameObject mirageOrbObject2;
+    private GameObject mirageOrbObject3;
+    private GameObject mirageOrbObject4;
+    private GameObject firstIllusion;
+    private GameObject secondIllusion;
     private AudioClip audioClip_34;
     private AudioClip audioClip_35;
     public GameObject illusion;
     public GameObject illusion_ring;
     private AudioClip audioClip_36;
     private AudioClip audioClip_37;
-    private AudioClip audioClip_38;
-    private AudioClip audioClip_39;
+    private AudioClip confusionVoice1;
+    private AudioClip confusionVoice2;
     private GameObject gameObject_20;
-    private float float_1;
-    private AudioClip audioClip_40;
-    private AudioClip audioClip_41;
-    private GameObject Ylqvyqpdvd;
-    private AudioClip audioClip_42;
-    private AudioClip audioClip_43;
-    private AudioClip audioClip_44;
-    private AudioClip audioClip_45;
-    private GameObject gameObject_21;
-    private AudioClip audioClip_46;
-    private AudioClip BdhlnNoswJ;
-    private GameObject gameObject_22;
-    private AudioClip audioClip_47;
-    private float float_2;
-    private AudioClip audioClip_48;
-    private AudioClip audioClip_49;
-    private GameObject gameObject_23;
-    private AudioClip audioClip_50;
-    private float float_3;
-    private AudioClip audioClip_51;
-    private AudioClip audioClip_52;
-    private GameObject gameObject_24;
-    private GameObject gameObject_25;
-    private AudioClip audioClip_53;
-    private AudioClip audioClip_54;
-    private GameObject gameObject_26;
-    private GameObject gameObject_27;
-    private AudioClip audioClip_55;
+    private float nextChiroptophobiaTime;
+    private AudioClip hateTransferVoice1;
+    private AudioClip hateTransferVoice2;
+    private GameObject switchHitEffect;
+    private AudioClip switchVoice1;
+    private AudioClip switchVoice2;
+    private AudioClip swapVoice1;
+    private AudioClip swapVoice2;
+    private GameObject swapHitEffect;
+    private AudioClip dreamDazzleVoice1;
+    private AudioClip dreamDazzleVoice2;
+    private GameObject dreamDazzleHitEffect;
+    private AudioClip dreamDazzleHitSound;
+    private float dreamDazzleHitSoundTime;
+    private AudioClip phantasmBlastVoice1;
+    private AudioClip phantasmBlastVoice2;
+    private GameObject phantasmBlastHitEffect;
+    private AudioClip phantasmBlastHitSound;
+    private float phantasmBlastHitSoundTime;
+    private AudioClip charmVoice1;
+    private AudioClip charmVoice2;
+    private GameObject charmHitEffect;
+    private GameObject mindControlTarget;
+    private AudioClip mindControlVoice1;
+    private AudioClip mindControlVoice2;
+    private GameObject mindControlRingEffect;
+    private GameObject dreamBurstHitEffect;
+    private AudioClip dreamBurstHitSound;
     private AudioClip audioClip_56;
     private AudioClip IbslTsObdY;
     private AudioClip audioClip_57;
     private AudioClip audioClip_58;
-    private GameObject gameObject_28;
-    private AudioClip audioClip_59;
-    private AudioClip audioClip_60;
+    private GameObject shadowSacrificeRingEffect;
+    private AudioClip shadowSacrificeVoice1;
+    private AudioClip shadowSacrificeVoice2;
     private AudioClip audioClip_61;
     private AudioClip audioClip_62;
     private AudioClip ayclsXuwlJ;
@@ -128,66 +128,66 @@ public partial class Bat : MonoBehaviour
     private GameObject gameObject_29;
     private AudioClip audioClip_64;
     private AudioClip audioClip_65;
-    private GameObject gameObject_30;
-    private AudioClip AkqlfsdKw3;
-    private float float_4;
-    private AudioClip audioClip_66;
-    private AudioClip audioClip_67;
-    private GameObject gameObject_31;
-    private GameObject gameObject_32;
-    private AudioClip audioClip_68;
-    private float float_5;
-    private AudioClip audioClip_69;
-    private AudioClip audioClip_70;
-    private GameObject gameObject_33;
-    private AudioClip audioClip_71;
-    private GameObject gameObject_34;
-    private AudioClip audioClip_72;
+    private GameObject soulEaterHitEffect;
+    private AudioClip soulEaterHitSound;
+    private float soulEaterHitSoundTime;
+    private AudioClip paranoiaVoice1;
+    private AudioClip paranoiaVoice2;
+    private GameObject paranoiaHitEffect;
+    private GameObject shatteringDreamHitEffect;
+    private AudioClip shatteringDreamHitSound;
+    private float shatteringDreamHitSoundTime;
+    private AudioClip nefariousWhipVoice1;
+    private AudioClip nefariousWhipVoice2;
+    private GameObject nefariousWhipHitEffect;
+    private AudioClip blackServantVoice;
+    private GameObject blackServantRingEffect;
+    private AudioClip supportVoice;
     private GameObject gameObject_35;
-    private AudioClip audioClip_73;
-    private AudioClip audioClip_74;
-    private GameObject gameObject_36;
-    private GameObject gameObject_37;
-    private AudioClip audioClip_75;
-    private AudioClip audioClip_76;
-    private GameObject gameObject_38;
-    private GameObject RiVlypHygn;
-    private AudioClip audioClip_77;
-    private AudioClip audioClip_78;
-    private GameObject gameObject_39;
+    private AudioClip obsidianFangVoice1;
+    private AudioClip obsidianFangVoice2;
+    private GameObject obsidianFangHitEffect;
+    private GameObject stunningGroundRingEffect;
+    private AudioClip stunningGroundVoice1;
+    private AudioClip stunningGroundVoice2;
+    private GameObject psalmOfEnergyRingEffect;
+    private GameObject seaAegisRingEffect;
+    private AudioClip seaAegisVoice1;
+    private AudioClip seaAegisVoice2;
+    private GameObject assassinateHitEffect;
     private GameObject gameObject_40;
-    private AudioClip audioClip_79;
-    private AudioClip audioClip_80;
-    private GameObject gameObject_41;
-    private GameObject gameObject_42;
-    private GameObject gameObject_43;
-    private GameObject gameObject_44;
-    private GameObject gameObject_45;
-    private AudioClip audioClip_81;
-    private AudioClip audioClip_82;
-    private GameObject gameObject_46;
-    private AudioClip audioClip_83;
-    private AudioClip audioClip_84;
-    private GameObject gameObject_47;
-    private AudioClip audioClip_85;
-    private AudioClip audioClip_86;
-    private bool bool_0;
+    private AudioClip assassinateVoice1;
+    private AudioClip assassinateVoice2;
+    private GameObject zephyrLoreRingEffect;
+    private GameObject mineWalkerRingEffect;
+    private GameObject replenishmentRingEffect;
+    private GameObject elementalBoundRingEffect;
+    private GameObject divineChannelRingEffect;
+    private AudioClip divineChannelVoice1;
+    private AudioClip divineChannelVoice2;
+    private GameObject astralShiftRingEffect;
+    private AudioClip astralShiftVoice1;
+    private AudioClip astralShiftVoice2;
+    private GameObject bloodCarnageRingEffect;
+    private AudioClip bloodCarnageVoice1;
+    private AudioClip bloodCarnageVoice2;
+    private bool openWeaponNext;
     private AudioClip audioClip_87;
     private AudioClip audioClip_88;
-    private float float_6;
-    private float float_7;
-    private float float_8;
-    private string string_0;
-    private int int_1;
-    private float float_9;
+    private float weaponTimer;
+    private float trinketTimer;
+    private float bootTimer;
+    private string cachedPet;
+    private int petLevel;
+    private float petTimer;
     private AudioClip audioClip_89;
-    private AudioClip audioClip_90;
+    private AudioClip activateVoice2;
     private AudioClip audioClip_91;
     private AudioClip audioClip_92;
-    private GameObject gameObject_48;
-    private AudioClip audioClip_93;
-    private AudioClip audioClip_94;
-    private AudioClip audioClip_95;
+    private GameObject deathEffect;
+    private AudioClip deadVoice1;
+    private AudioClip deadVoice2;
+    private AudioClip reviveVoice;
     private AudioClip castVoice1;
     private AudioClip castVoice2;
     // Bat.SpellCast names the cast voices cast1Voice and cast2Voice.
@@ -217,7 +217,7 @@ public partial class Bat : MonoBehaviour
 
     public Bat()
     {
-        string_0 = "none";
+        cachedPet = "none";
     }
     // Coroutine entry points called by onActionEvent, doSkill and the casts; each starts the body
     // written for it in the other pieces.
@@ -270,12 +270,12 @@ public partial class Bat : MonoBehaviour
         mChar = (CharacterControl)GetComponent(typeof(CharacterControl));
         // Starting in standby lets PlayerControl run from the first Update.
         mChar.actionState = "standby";
-        transform_0 = transform;
+        myTransform = transform;
         // This needs a main camera that carries a GameGui.
-        gameGui_0 = (GameGui)Camera.main.GetComponent(typeof(GameGui));
-        // Range with int arguments returns 0..11. float_9 therefore always starts below 12, and
-        // the pet revive stays blocked until float_9 reaches 12.
-        float_9 = UnityEngine.Random.Range(0, 12);
+        gameGui = (GameGui)Camera.main.GetComponent(typeof(GameGui));
+        // Range with int arguments returns 0..11. petTimer therefore always starts below 12, and
+        // the pet revive stays blocked until petTimer reaches 12.
+        petTimer = UnityEngine.Random.Range(0, 12);
     }
 
     public virtual void Start()
@@ -344,17 +344,17 @@ public partial class Bat : MonoBehaviour
                             // 300.
                             mChar.RPC_AddHeal(254, autoLife.sLv * 100, 0, 0, 0, 0, autoLife.sID);
                         }
-                        else if (!(float_9 < 12f) && Stringf.getString(mChar.pet, 0, 5) == "p_sab" && UnityEngine.Random.Range(0, 100) <= mChar.lckAdjust(3 + Stringf.getLastDigit(mChar.pet)) && mChar.getStatus("death") == null)
+                        else if (!(petTimer < 12f) && Stringf.getString(mChar.pet, 0, 5) == "p_sab" && UnityEngine.Random.Range(0, 100) <= mChar.lckAdjust(3 + Stringf.getLastDigit(mChar.pet)) && mChar.getStatus("death") == null)
                         {
-                            // The pet revive needs float_9 of at least 12, a pet id starting with
+                            // The pet revive needs petTimer of at least 12, a pet id starting with
                             // "p_sab", and no "death" status. The roll is Random.Range(0, 100) in
                             // 0..99 against lckAdjust(3 + last digit). A last digit of 2 gives
                             // lckAdjust(5); if that stays 5, rolls 0..5 pass, a 6 in 100 chance.
                             mChar.hp = 1;
                             mChar.RPC_AddHeal(1, 100, 0, 0, 0, 0, mChar.ActorNr);
-                            // Resetting float_9 to 0 closes the gate above until float_9 is back
+                            // Resetting petTimer to 0 closes the gate above until petTimer is back
                             // at 12.
-                            float_9 = 0f;
+                            petTimer = 0f;
                             Chat.SubmitChat("none", "Small Anubi doesn't want you to die!", eChatType.system, eChatMode.system);
                         }
                         else
@@ -362,7 +362,7 @@ public partial class Bat : MonoBehaviour
                             // Position and facing are captured now so the death plays where the
                             // bat fell. The network event is sent only when Photon is initialized;
                             // offline, the coroutine still runs locally.
-                            var deathInfo = new UnityScript.Lang.Array(new object[] { transform_0.position, transform_0.forward });
+                            var deathInfo = new UnityScript.Lang.Array(new object[] { myTransform.position, myTransform.forward });
                             StartCoroutine(RPC_dead(deathInfo));
                             if (PhotonClient.IsInitialized()) mChar.DeadEvent();
                         }
@@ -374,32 +374,32 @@ public partial class Bat : MonoBehaviour
                     // A knockout starts only when ko has run out while hp is still positive and
                     // the state is not already "ko". Non-owners set ko to 1 so they never start it
                     // themselves.
-                    var koInfo = new UnityScript.Lang.Array(new object[] { transform_0.position, transform_0.forward });
+                    var koInfo = new UnityScript.Lang.Array(new object[] { myTransform.position, myTransform.forward });
                     StartCoroutine(RPC_ko(koInfo));
                     if (PhotonClient.IsInitialized()) mChar.KoEvent();
                     // Both illusions are knocked out together with the bat. Each one is checked
                     // separately, and Unity's null check skips an illusion that has been
                     // destroyed.
-                    if (gameObject_18)
+                    if (firstIllusion)
                     {
-                        var illusionScript = (Bat_illusion)gameObject_18.GetComponent(typeof(Bat_illusion));
-                        var illusionControl = (CharacterControl)gameObject_18.GetComponent(typeof(CharacterControl));
+                        var illusionScript = (Bat_illusion)firstIllusion.GetComponent(typeof(Bat_illusion));
+                        var illusionControl = (CharacterControl)firstIllusion.GetComponent(typeof(CharacterControl));
                         if (illusionScript)
                         {
-                            var illusionInfo = new UnityScript.Lang.Array(new object[] { gameObject_18.transform.position, gameObject_18.transform.forward });
+                            var illusionInfo = new UnityScript.Lang.Array(new object[] { firstIllusion.transform.position, firstIllusion.transform.forward });
                             illusionScript.StartCoroutine(illusionScript.RPC_ko(illusionInfo));
                         }
                         if (PhotonClient.IsInitialized() && illusionControl)
                             illusionControl.KoEvent();
                     }
 
-                    if (gameObject_19)
+                    if (secondIllusion)
                     {
-                        var illusionScript = (Bat_illusion)gameObject_19.GetComponent(typeof(Bat_illusion));
-                        var illusionControl = (CharacterControl)gameObject_19.GetComponent(typeof(CharacterControl));
+                        var illusionScript = (Bat_illusion)secondIllusion.GetComponent(typeof(Bat_illusion));
+                        var illusionControl = (CharacterControl)secondIllusion.GetComponent(typeof(CharacterControl));
                         if (illusionScript)
                         {
-                            var illusionInfo = new UnityScript.Lang.Array(new object[] { gameObject_19.transform.position, gameObject_19.transform.forward });
+                            var illusionInfo = new UnityScript.Lang.Array(new object[] { secondIllusion.transform.position, secondIllusion.transform.forward });
                             illusionScript.StartCoroutine(illusionScript.RPC_ko(illusionInfo));
                         }
                         if (PhotonClient.IsInitialized() && illusionControl)
@@ -456,7 +456,7 @@ public partial class Bat : MonoBehaviour
                         // Speed eases toward run speed, capped at 12. At 60 fps, 4 * dt moves it
                         // about 6.7% of the remaining gap each frame.
                         speed = Mathf.Lerp(speed, Mathf.Clamp(runSpeed, 0f, 12f), 4f * Time.deltaTime);
-                        transform_0.rotation = Quaternion.LookRotation(movement);
+                        myTransform.rotation = Quaternion.LookRotation(movement);
                         animation.Play("run");
                         animation.wrapMode = WrapMode.Loop;
                         running = true;
@@ -486,7 +486,7 @@ public partial class Bat : MonoBehaviour
         {
             // Remote bats steer toward the last network position, flattened so height differences
             // do not drive movement.
-            movement = Math.vFlat(mChar.nPosition - transform_0.position);
+            movement = Math.vFlat(mChar.nPosition - myTransform.position);
             sqrDistance = movement.sqrMagnitude;
             if (mChar.nSpeed != 0f)
             {
@@ -494,7 +494,7 @@ public partial class Bat : MonoBehaviour
                 // bat snaps when more than about 2.45 units away. It is placed just behind the
                 // target along its facing, 0.1 * speed back.
                 if (!(sqrDistance <= runSpeed))
-                    transform_0.position = mChar.nPosition - 0.1f * speed * mChar.transform.forward;
+                    myTransform.position = mChar.nPosition - 0.1f * speed * mChar.transform.forward;
                 else if (!(sqrDistance <= 0.01f))
                 {
                     // More than 1 unit away, the bat catches up at 1.2x run speed. Closer than
@@ -505,10 +505,10 @@ public partial class Bat : MonoBehaviour
                         speed = Mathf.Lerp(speed, mChar.nSpeed, 10f * Time.deltaTime);
                     // The dot product uses the unnormalized offset. Above 0.5 the turn is
                     // smoothed; otherwise the bat faces the target at once.
-                    if (!(Vector3.Dot(transform_0.forward, movement) <= 0.5f))
-                        transform_0.rotation = Quaternion.LookRotation(Vector3.Slerp(transform_0.forward, movement, 10f * Time.deltaTime));
+                    if (!(Vector3.Dot(myTransform.forward, movement) <= 0.5f))
+                        myTransform.rotation = Quaternion.LookRotation(Vector3.Slerp(myTransform.forward, movement, 10f * Time.deltaTime));
                     else
-                        transform_0.rotation = Quaternion.LookRotation(movement);
+                        myTransform.rotation = Quaternion.LookRotation(movement);
                     animation.Play("run");
                     animation.wrapMode = WrapMode.Loop;
                 }
@@ -517,7 +517,7 @@ public partial class Bat : MonoBehaviour
                     speed = Mathf.Lerp(speed, 0f, 4f * Time.deltaTime);
                     if (!(speed >= 0.01f))
                         speed = 0f;
-                    transform_0.rotation = Quaternion.LookRotation(mChar.nDirection);
+                    myTransform.rotation = Quaternion.LookRotation(mChar.nDirection);
                     animation.CrossFade("root", 0.2f);
                     animation.wrapMode = WrapMode.Loop;
                 }
@@ -527,14 +527,14 @@ public partial class Bat : MonoBehaviour
                 {
                     // Uncontrolled remote bats jump straight to the network position when far
                     // behind.
-                    var transform = transform_0;
+                    var transform = myTransform;
                     var position = mChar.nPosition;
                     if (!mChar.isControlled)
                         transform.position = position;
                 }
                 else if (!(sqrDistance <= 0.01f))
                 {
-                    transform_0.rotation = Quaternion.LookRotation(Vector3.Slerp(transform_0.forward, movement, 10f * Time.deltaTime));
+                    myTransform.rotation = Quaternion.LookRotation(Vector3.Slerp(myTransform.forward, movement, 10f * Time.deltaTime));
                     // Within about 0.3 units (squared 0.1), speed eases toward 1 so the bat
                     // settles instead of overshooting.
                     if (!(sqrDistance <= 0.1f))
@@ -546,7 +546,7 @@ public partial class Bat : MonoBehaviour
                 }
                 else
                 {
-                    transform_0.rotation = Quaternion.LookRotation(mChar.nDirection);
+                    myTransform.rotation = Quaternion.LookRotation(mChar.nDirection);
                     speed = 0f;
                     animation.CrossFade("root", 0.2f);
                     animation.wrapMode = WrapMode.Loop;

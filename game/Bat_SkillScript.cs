@@ -12,16 +12,16 @@ public partial class Bat : MonoBehaviour
 	{
 		public PhantasmBlastCastGenerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Bat self_)
 		{
-			qso = mPos;
-			qsp = tDir;
-			qsq = tID;
-			qsr = sLv;
-			qss = self_;
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			skillLevel = sLv;
+			self = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new PhantasmBlastCastGenerator.PhantasmBlastEnumerator(qso, qsp, qsq, qsr, qss);
+			return new PhantasmBlastCastGenerator.PhantasmBlastEnumerator(position, direction, targetId, skillLevel, self);
 		}
 
 		[Serializable]
@@ -104,9 +104,9 @@ public partial class Bat : MonoBehaviour
 											// The hit runs locally at once and is also broadcast.
 											// The RPC name carries the skill level as a suffix, so
 											// a level-2 cast sends "RPC_phantasmBlast_hit2".
-											self.StartCoroutine_Auto(self.RPC_phantasmBlast_hit(self.transform_0.position, self.transform_0.forward, eachControl.ActorNr, skillLv));
+											self.StartCoroutine_Auto(self.RPC_phantasmBlast_hit(self.myTransform.position, self.myTransform.forward, eachControl.ActorNr, skillLv));
 											if (PhotonClient.IsInitialized())
-												self.ActionEvent("RPC_phantasmBlast_hit" + skillLv, self.transform_0.position, self.transform_0.forward, eachControl.ActorNr);
+												self.ActionEvent("RPC_phantasmBlast_hit" + skillLv, self.myTransform.position, self.myTransform.forward, eachControl.ActorNr);
 											hitCount++;
 										}
 									}
@@ -135,7 +135,7 @@ public partial class Bat : MonoBehaviour
 								self.mChar.actionState = "standby";
 								self.mChar.actionTime = Time.time;
 								self.mChar.myCommand = "none";
-								self.mChar.nPosition = self.transform_0.position;
+								self.mChar.nPosition = self.myTransform.position;
 								YieldDefault(1);
 							}
 							return false;
@@ -153,9 +153,9 @@ public partial class Bat : MonoBehaviour
 							((Component)self).animation.wrapMode = WrapMode.Once;
 							// This snaps to the position and direction that came with the cast, so
 							// every client starts the animation from the same pose.
-							self.transform_0.position = position;
-							self.transform_0.LookAt(position + Math.vFlat(direction));
-							self.mChar.vMovement = self.transform_0.forward;
+							self.myTransform.position = position;
+							self.myTransform.LookAt(position + Math.vFlat(direction));
+							self.mChar.vMovement = self.myTransform.forward;
 							self.mChar.moveSpeed = -0.5f;
 							if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 								if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
@@ -163,23 +163,23 @@ public partial class Bat : MonoBehaviour
 									{
 										// Clips are loaded once on first use and then kept on the
 										// Bat instance.
-										if (!self.audioClip_48)
-											self.audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantasmBlast1", typeof(AudioClip));
-										if (self.audioClip_48)
-											((Component)self).audio.PlayOneShot(self.audioClip_48, (!self.mChar.isMine) ? 0.75f : 1f);
+										if (!self.phantasmBlastVoice1)
+											self.phantasmBlastVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantasmBlast1", typeof(AudioClip));
+										if (self.phantasmBlastVoice1)
+											((Component)self).audio.PlayOneShot(self.phantasmBlastVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
 										else
 											Debug.LogError("Cannot find phantasmBlast1 voice");
 									}
 									else
 									{
-										if (!self.audioClip_49)
-											self.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantasmBlast2", typeof(AudioClip));
-										if (self.audioClip_49)
-											((Component)self).audio.PlayOneShot(self.audioClip_49, (!self.mChar.isMine) ? 0.75f : 1f);
+										if (!self.phantasmBlastVoice2)
+											self.phantasmBlastVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/phantasmBlast2", typeof(AudioClip));
+										if (self.phantasmBlastVoice2)
+											((Component)self).audio.PlayOneShot(self.phantasmBlastVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
 										else
 											Debug.LogError("Cannot find phantasmBlast2 voice");
 									}
-							UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+							UnityEngine.Object.Instantiate(self.castEffect, self.myTransform.position + self.myTransform.TransformDirection(0f, 1.3f, 1f), self.myTransform.rotation);
 							return Yield(2, new WaitForSeconds(0.4f));
 						}
 				}
@@ -265,21 +265,21 @@ public partial class Bat : MonoBehaviour
 								YieldDefault(1);
 								return false;
 							}
-							if (!self.gameObject_23)
-								self.gameObject_23 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/phantasmBlast_hit", typeof(GameObject));
-							if (self.gameObject_23)
-								targetControl.createEffect(self.gameObject_23, target.transform.position, Quaternion.identity);
+							if (!self.phantasmBlastHitEffect)
+								self.phantasmBlastHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/phantasmBlast_hit", typeof(GameObject));
+							if (self.phantasmBlastHitEffect)
+								targetControl.createEffect(self.phantasmBlastHitEffect, target.transform.position, Quaternion.identity);
 							else
 								Debug.LogError("Cannot find phantasmBlast_hit Effect");
-							// float_3 is shared by every hit, so when mass cast hits several foes
+							// phantasmBlastHitSoundTime is shared by every hit, so when mass cast hits several foes
 							// at once, the hit sound plays at most once per 0.1s.
-							if (!(self.float_3 >= Time.time))
+							if (!(self.phantasmBlastHitSoundTime >= Time.time))
 							{
-								self.float_3 = Time.time + 0.1f;
-								if (!self.audioClip_50)
-									self.audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/phantasmBlast_hit", typeof(AudioClip));
-								if (self.audioClip_50)
-									self.mChar.playAudioAtPoint(self.audioClip_50, target.transform.position);
+								self.phantasmBlastHitSoundTime = Time.time + 0.1f;
+								if (!self.phantasmBlastHitSound)
+									self.phantasmBlastHitSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Sounds/phantasmBlast_hit", typeof(AudioClip));
+								if (self.phantasmBlastHitSound)
+									self.mChar.playAudioAtPoint(self.phantasmBlastHitSound, target.transform.position);
 								else
 									Debug.LogError("Cannot find phantasmBlast_hitFX audio");
 							}
@@ -390,9 +390,9 @@ public partial class Bat : MonoBehaviour
 									if (eachControl && eachControl.hp > 0 && hitCount < 6)
 									{
 										hitCount++;
-										self.RPC_charm_hit(self.transform_0.position, self.transform_0.forward, eachControl.ActorNr);
+										self.RPC_charm_hit(self.myTransform.position, self.myTransform.forward, eachControl.ActorNr);
 										if (PhotonClient.IsInitialized())
-											self.ActionEvent("RPC_charm_hit", self.transform_0.position, self.transform_0.forward, eachControl.ActorNr);
+											self.ActionEvent("RPC_charm_hit", self.myTransform.position, self.myTransform.forward, eachControl.ActorNr);
 										// A Bat_illusion target always gets the -84 result and is
 										// never charmed.
 										if ((Bat_illusion)each.GetComponent(typeof(Bat_illusion)))
@@ -425,7 +425,7 @@ public partial class Bat : MonoBehaviour
 								self.mChar.actionState = "standby";
 								self.mChar.actionTime = Time.time;
 								self.mChar.myCommand = "none";
-								self.mChar.nPosition = self.transform_0.position;
+								self.mChar.nPosition = self.myTransform.position;
 								YieldDefault(1);
 							}
 							return false;
@@ -439,31 +439,31 @@ public partial class Bat : MonoBehaviour
 							self.mChar.myCommand = "charm";
 							self.PlayAnimation("cast3", 0.2f);
 							((Component)self).animation.wrapMode = WrapMode.Once;
-							self.transform_0.position = position;
-							self.transform_0.LookAt(position + Math.vFlat(direction));
-							self.mChar.vMovement = self.transform_0.forward;
+							self.myTransform.position = position;
+							self.myTransform.LookAt(position + Math.vFlat(direction));
+							self.mChar.vMovement = self.myTransform.forward;
 							self.mChar.moveSpeed = -0.5f;
 							if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 								if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 									if (UnityEngine.Random.Range(0, 2) == 0)
 									{
-										if (!self.audioClip_51)
-											self.audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/charm1", typeof(AudioClip));
-										if (self.audioClip_51)
-											((Component)self).audio.PlayOneShot(self.audioClip_51, (!self.mChar.isMine) ? 0.75f : 1f);
+										if (!self.charmVoice1)
+											self.charmVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/charm1", typeof(AudioClip));
+										if (self.charmVoice1)
+											((Component)self).audio.PlayOneShot(self.charmVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
 										else
 											Debug.LogError("Cannot find charm1 voice");
 									}
 									else
 									{
-										if (!self.audioClip_52)
-											self.audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/charm2", typeof(AudioClip));
-										if (self.audioClip_52)
-											((Component)self).audio.PlayOneShot(self.audioClip_52, (!self.mChar.isMine) ? 0.75f : 1f);
+										if (!self.charmVoice2)
+											self.charmVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/charm2", typeof(AudioClip));
+										if (self.charmVoice2)
+											((Component)self).audio.PlayOneShot(self.charmVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
 										else
 											Debug.LogError("Cannot find charm2 voice");
 									}
-							UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+							UnityEngine.Object.Instantiate(self.castEffect, self.myTransform.position + self.myTransform.TransformDirection(0f, 1.3f, 1f), self.myTransform.rotation);
 							return Yield(2, new WaitForSeconds(0.4f));
 						}
 				}
@@ -585,20 +585,20 @@ public partial class Bat : MonoBehaviour
 							if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "mindControl"))
 								return false;
 							// The channel loops until the hold ends. Each follower in
-							// gameObject_18/19 also channels and gets its own ring.
+							// firstIllusion/19 also channels and gets its own ring.
 							self.PlayAnimation("channel", 0.2f);
 							((Component)self).animation.wrapMode = WrapMode.Loop;
 							if (target)
 								self.createMindControlRing(((Component)self).gameObject, target);
-							if (self.gameObject_18)
+							if (self.firstIllusion)
 							{
-								self.gameObject_18.SendMessage("channel", target);
-								self.createMindControlRing(self.gameObject_18, target);
+								self.firstIllusion.SendMessage("channel", target);
+								self.createMindControlRing(self.firstIllusion, target);
 							}
-							if (self.gameObject_19)
+							if (self.secondIllusion)
 							{
-								self.gameObject_19.SendMessage("channel", target);
-								self.createMindControlRing(self.gameObject_19, target);
+								self.secondIllusion.SendMessage("channel", target);
+								self.createMindControlRing(self.secondIllusion, target);
 							}
 							cameraControl = (PlayerCameraControl)Camera.main.GetComponent(typeof(PlayerCameraControl));
 							// The camera locks only for the local player's own hero, and only once
@@ -607,7 +607,7 @@ public partial class Bat : MonoBehaviour
 							{
 								cameraControl.lockedTarget = target;
 								cameraControl.isLocked = true;
-								self.gameObject_25 = target;
+								self.mindControlTarget = target;
 							}
 							break;
 						}
@@ -623,31 +623,31 @@ public partial class Bat : MonoBehaviour
 							self.mChar.myCommand = "mindControl";
 							self.PlayAnimation("cast3", 0.2f);
 							((Component)self).animation.wrapMode = WrapMode.Once;
-							self.transform_0.position = position;
-							self.transform_0.LookAt(position + Math.vFlat(direction));
-							self.mChar.vMovement = self.transform_0.forward;
+							self.myTransform.position = position;
+							self.myTransform.LookAt(position + Math.vFlat(direction));
+							self.mChar.vMovement = self.myTransform.forward;
 							self.mChar.moveSpeed = -0.5f;
 							if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 								if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 									if (UnityEngine.Random.Range(0, 2) == 0)
 									{
-										if (!self.audioClip_53)
-											self.audioClip_53 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/mindControl1", typeof(AudioClip));
-										if (self.audioClip_53)
-											((Component)self).audio.PlayOneShot(self.audioClip_53, (!self.mChar.isMine) ? 0.75f : 1f);
+										if (!self.mindControlVoice1)
+											self.mindControlVoice1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/mindControl1", typeof(AudioClip));
+										if (self.mindControlVoice1)
+											((Component)self).audio.PlayOneShot(self.mindControlVoice1, (!self.mChar.isMine) ? 0.75f : 1f);
 										else
 											Debug.LogError("Cannot find mindControl1 voice");
 									}
 									else
 									{
-										if (!self.audioClip_54)
-											self.audioClip_54 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/mindControl2", typeof(AudioClip));
-										if (self.audioClip_54)
-											((Component)self).audio.PlayOneShot(self.audioClip_54, (!self.mChar.isMine) ? 0.75f : 1f);
+										if (!self.mindControlVoice2)
+											self.mindControlVoice2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/mindControl2", typeof(AudioClip));
+										if (self.mindControlVoice2)
+											((Component)self).audio.PlayOneShot(self.mindControlVoice2, (!self.mChar.isMine) ? 0.75f : 1f);
 										else
 											Debug.LogError("Cannot find mindControl2 voice");
 									}
-							UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+							UnityEngine.Object.Instantiate(self.castEffect, self.myTransform.position + self.myTransform.TransformDirection(0f, 1.3f, 1f), self.myTransform.rotation);
 							return Yield(2, new WaitForSeconds(0.4f));
 						}
 				}
@@ -663,7 +663,7 @@ public partial class Bat : MonoBehaviour
 					{
 						if (!targetControl.hasStatus("mindControl"))
 							keepControl = false;
-						else if (!(Math.vFlat(target.transform.position - self.transform_0.position).sqrMagnitude <= 1600f))
+						else if (!(Math.vFlat(target.transform.position - self.myTransform.position).sqrMagnitude <= 1600f))
 						{
 							((Component)Camera.main).SendMessage("newGameMessage", "Target too far to controlled");
 							keepControl = false;
@@ -676,14 +676,14 @@ public partial class Bat : MonoBehaviour
 					// command.
 					if (self.mChar.isMine && !keepControl)
 					{
-						self.RPC_mindControl0(self.transform_0.position, self.transform_0.forward, targetId);
+						self.RPC_mindControl0(self.myTransform.position, self.myTransform.forward, targetId);
 						if (PhotonClient.IsInitialized())
-							self.ActionEvent("RPC_mindControl0", self.transform_0.position, self.transform_0.forward, targetId);
+							self.ActionEvent("RPC_mindControl0", self.myTransform.position, self.myTransform.forward, targetId);
 						return false;
 					}
 					// The caster turns to face the target but keeps its own height, so the flying
 					// hero does not tilt.
-					self.transform_0.LookAt(Math.vFlat(target.transform.position) + Vector3.up * ((Component)self).transform.position.y);
+					self.myTransform.LookAt(Math.vFlat(target.transform.position) + Vector3.up * ((Component)self).transform.position.y);
 					return Yield(4, typeof(WaitForFixedUpdate));
 				}
 				// This runs once the command has changed. It removes the status, stops the
@@ -691,15 +691,15 @@ public partial class Bat : MonoBehaviour
 				// controlled.
 				if (targetControl)
 					targetControl.removeStatus("mindControl");
-				if (self.gameObject_18)
-					self.gameObject_18.SendMessage("channel0");
-				if (self.gameObject_19)
-					self.gameObject_19.SendMessage("channel0");
+				if (self.firstIllusion)
+					self.firstIllusion.SendMessage("channel0");
+				if (self.secondIllusion)
+					self.secondIllusion.SendMessage("channel0");
 				if (cameraControl && ((Component)self).gameObject == Game.mPlayer)
 				{
 					cameraControl.lockedTarget = null;
 					cameraControl.isLocked = false;
-					self.gameObject_25 = null;
+					self.mindControlTarget = null;
 				}
 				YieldDefault(1);
 				return false;
@@ -770,9 +770,9 @@ public partial class Bat : MonoBehaviour
 							targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
 						if (targetControl && targetControl.hp > 0)
 						{
-							self.StartCoroutine_Auto(self.RPC_mimic_create(self.transform_0.position, self.transform_0.forward, targetId, self.mChar.ActorNr));
+							self.StartCoroutine_Auto(self.RPC_mimic_create(self.myTransform.position, self.myTransform.forward, targetId, self.mChar.ActorNr));
 							if (PhotonClient.IsInitialized())
-								self.ActionEvent("RPC_mimic_create", self.transform_0.position, self.transform_0.forward, targetId);
+								self.ActionEvent("RPC_mimic_create", self.myTransform.position, self.myTransform.forward, targetId);
 						}
 					}
 					return Yield(3, new WaitForSeconds(0.6f));
@@ -782,7 +782,7 @@ public partial class Bat : MonoBehaviour
 						self.mChar.actionState = "standby";
 						self.mChar.actionTime = Time.time;
 						self.mChar.myCommand = "none";
-						self.mChar.nPosition = self.transform_0.position;
+						self.mChar.nPosition = self.myTransform.position;
 					}
 					YieldDefault(1);
 					return false;
@@ -794,11 +794,11 @@ public partial class Bat : MonoBehaviour
 					self.mChar.myCommand = "mimic";
 					self.PlayAnimation("cast3", 0.2f);
 					self.animation.wrapMode = WrapMode.Once;
-					self.transform_0.position = position;
-					self.transform_0.LookAt(position + Math.vFlat(direction));
-					self.mChar.vMovement = self.transform_0.forward;
+					self.myTransform.position = position;
+					self.myTransform.LookAt(position + Math.vFlat(direction));
+					self.mChar.vMovement = self.myTransform.forward;
 					self.mChar.moveSpeed = 0f;
-					UnityEngine.Object.Instantiate(self.castEffect, self.transform_0.position + self.transform_0.TransformDirection(0f, 1.3f, 1f), self.transform_0.rotation);
+					UnityEngine.Object.Instantiate(self.castEffect, self.myTransform.position + self.myTransform.TransformDirection(0f, 1.3f, 1f), self.myTransform.rotation);
 					return Yield(2, new WaitForSeconds(0.4f));
 				}
 			}

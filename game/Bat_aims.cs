@@ -32,7 +32,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
                         // The mask starts from a fixed layer set and subtracts the bit of this
                         // hero's own layer, so the hero's own team is left out of the search.
                         targetMask = 130816 - (1 << ((UnityEngine.Component)self).gameObject.layer);
-                        targets = Damage.FindAreaTarget(self.transform_0.position, 4f, 4f, targetMask);
+                        targets = Damage.FindAreaTarget(self.myTransform.position, 4f, 4f, targetMask);
                         hitCount = 0;
                         targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
                         while (targetEnumerator.MoveNext())
@@ -43,7 +43,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
                             // Damage falls off with squared distance, not distance. At level 30
                             // with a target 3 units away (sqrMagnitude 9) this gives floor(30 *
                             // 0.04 * (40 - 9)) = floor(37.2) = 37.
-                            damage = UnityEngine.Mathf.FloorToInt(level * 0.04f * (40f - (target.transform.position - self.transform_0.position).sqrMagnitude));
+                            damage = UnityEngine.Mathf.FloorToInt(level * 0.04f * (40f - (target.transform.position - self.myTransform.position).sqrMagnitude));
                             UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                             // Each pass rereads the target list, so enemies that enter or leave
                             // the area between ticks are picked up or dropped.
@@ -63,8 +63,8 @@ public partial class Bat : UnityEngine.MonoBehaviour
                     self.onSupport();
                     // The effect prefab is loaded once and cached on the hero. A failed load is
                     // logged, and the skill still goes on without the visual.
-                    if (!(bool)(UnityEngine.Object)self.gameObject_42) self.gameObject_42 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
-                    if ((bool)(UnityEngine.Object)self.gameObject_42) self.mChar.createEffect(self.gameObject_42, self.transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError("Cannot find mineWalker_ring Effect");
+                    if (!(bool)(UnityEngine.Object)self.mineWalkerRingEffect) self.mineWalkerRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
+                    if ((bool)(UnityEngine.Object)self.mineWalkerRingEffect) self.mChar.createEffect(self.mineWalkerRingEffect, self.myTransform.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError("Cannot find mineWalker_ring Effect");
                     // Only the owning client goes on to compute and deal damage. Other clients
                     // show just the ring effect and then finish.
                     if (!self.mChar.isMine)
@@ -134,8 +134,8 @@ public partial class Bat : UnityEngine.MonoBehaviour
                 if (_state != 2)
                 {
                     self.mChar.addTimeOut("divineChannel", 600f);
-                    if (!(bool)(UnityEngine.Object)self.gameObject_45) self.gameObject_45 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
-                    if ((bool)(UnityEngine.Object)self.gameObject_45) self.mChar.createEffect(self.gameObject_45, self.transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError("Cannot find divineChannel_ring Effect");
+                    if (!(bool)(UnityEngine.Object)self.divineChannelRingEffect) self.divineChannelRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
+                    if ((bool)(UnityEngine.Object)self.divineChannelRingEffect) self.mChar.createEffect(self.divineChannelRingEffect, self.myTransform.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError("Cannot find divineChannel_ring Effect");
                     // The voice plays only when the pvoice setting is on and the listener is the
                     // owner or, in game types above 4, a player on the hero's original team
                     // (original layer minus 7).
@@ -145,15 +145,15 @@ public partial class Bat : UnityEngine.MonoBehaviour
                         // lines has an even chance.
                         if (UnityEngine.Random.Range(0, 2) == 0)
                         {
-                            if (!(bool)(UnityEngine.Object)self.audioClip_81) self.audioClip_81 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
+                            if (!(bool)(UnityEngine.Object)self.divineChannelVoice1) self.divineChannelVoice1 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
                             // Other players hear the line at 0.75 volume. The owner hears it at
                             // full volume.
-                            if ((bool)(UnityEngine.Object)self.audioClip_81) ((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_81, !self.mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError("Cannot find divineChannel1 voice");
+                            if ((bool)(UnityEngine.Object)self.divineChannelVoice1) ((UnityEngine.Component)self).audio.PlayOneShot(self.divineChannelVoice1, !self.mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError("Cannot find divineChannel1 voice");
                         }
                         else
                         {
-                            if (!(bool)(UnityEngine.Object)self.audioClip_82) self.audioClip_82 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
-                            if ((bool)(UnityEngine.Object)self.audioClip_82) ((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_82, !self.mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError("Cannot find divineChannel2 voice");
+                            if (!(bool)(UnityEngine.Object)self.divineChannelVoice2) self.divineChannelVoice2 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
+                            if ((bool)(UnityEngine.Object)self.divineChannelVoice2) ((UnityEngine.Component)self).audio.PlayOneShot(self.divineChannelVoice2, !self.mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError("Cannot find divineChannel2 voice");
                         }
                     }
                     // Only the owner applies the heals, after a 0.2 s delay. Other clients stop
@@ -178,7 +178,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
                     self.mChar.RPC_AddHeal(180, UnityEngine.Mathf.FloorToInt(level * 8), 0, 0, 0, 0, self.mChar.ActorNr);
                     // Only this hero's own layer is searched, so the heal never reaches enemies.
                     allyMask = 1 << ((UnityEngine.Component)self).gameObject.layer;
-                    allies = Damage.FindAreaTarget(self.transform_0.position, 12f, 4f, allyMask);
+                    allies = Damage.FindAreaTarget(self.myTransform.position, 12f, 4f, allyMask);
                     healedCount = 0;
                     allyEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(allies);
                     while (allyEnumerator.MoveNext())
@@ -264,8 +264,8 @@ public partial class Bat : UnityEngine.MonoBehaviour
                     // applied locally first and then sent to the other players.
                     if (!Chat.ChatActive && (UnityEngine.Input.GetAxisRaw("Vertical") + UnityEngine.Input.GetAxisRaw("Horizontal") != 0f))
                     {
-                        self.RPC_emotion0(self.transform_0.position, self.transform_0.forward, 0);
-                        self.ActionEvent("RPC_emotion0", self.transform_0.position, self.transform_0.forward, 0);
+                        self.RPC_emotion0(self.myTransform.position, self.myTransform.forward, 0);
+                        self.ActionEvent("RPC_emotion0", self.myTransform.position, self.myTransform.forward, 0);
                         return false;
                     }
                     // After the first 0.5 s wait the check runs once per frame until the emote is
@@ -279,7 +279,7 @@ public partial class Bat : UnityEngine.MonoBehaviour
                         self.mChar.actionState = "standby";
                         self.mChar.actionTime = UnityEngine.Time.time;
                         self.mChar.myCommand = "none";
-                        self.mChar.nPosition = self.transform_0.position;
+                        self.mChar.nPosition = self.myTransform.position;
                         YieldDefault(1);
                     }
                     return false;
@@ -301,14 +301,14 @@ public partial class Bat : UnityEngine.MonoBehaviour
 
                 // The hero snaps to the sender's position and turns to face the flattened
                 // direction, so every client starts the emote from the same pose.
-                self.transform_0.position = position;
-                self.transform_0.LookAt(position + Math.vFlat(direction));
+                self.myTransform.position = position;
+                self.myTransform.LookAt(position + Math.vFlat(direction));
                 self.mChar.actionState = "emotion";
                 self.mChar.actionTime = UnityEngine.Time.time;
                 self.mChar.myCommand = emotionType;
                 // moveSpeed 0 holds the hero in place for the length of the emote.
                 self.mChar.addTimeOut(emotionType, 0.3f);
-                self.mChar.vMovement = self.transform_0.forward;
+                self.mChar.vMovement = self.myTransform.forward;
                 self.mChar.moveSpeed = 0f;
 
                 // Wave, bow and laugh play once. The emotes in the else branch loop until they are
@@ -390,8 +390,8 @@ public partial class Bat : UnityEngine.MonoBehaviour
                         // and the state is kept on the hero between emotes.
                         if (self.mChar.weapon == "w_bat65" && (UnityEngine.Object)self.mChar.mWep1 != (UnityEngine.Object)null)
                         {
-                            if (self.bool_0) self.mChar.mWep1.animation.CrossFade("open"); else self.mChar.mWep1.animation.CrossFade("close");
-                            self.bool_0 = !self.bool_0;
+                            if (self.openWeaponNext) self.mChar.mWep1.animation.CrossFade("open"); else self.mChar.mWep1.animation.CrossFade("close");
+                            self.openWeaponNext = !self.openWeaponNext;
                         }
                     }
                     else if (longEmotion == "emo_dance") self.PlayAnimation("dance", 0.2f);
@@ -515,17 +515,17 @@ public partial class Bat : UnityEngine.MonoBehaviour
             internal UnityEngine.GameObject rgy;
             internal UnityEngine.GameObject rgz;
             internal System.Collections.IEnumerator rha;
-            internal UnityEngine.Vector3 rhb;
-            internal UnityEngine.Vector3 rhc;
-            internal int rhd;
-            internal Bat rhe;
+            internal UnityEngine.Vector3 position;
+            internal UnityEngine.Vector3 direction;
+            internal int targetId;
+            internal Bat self;
 
             public UseItemEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Bat self_)
             {
-                rhb = mPos;
-                rhc = tDir;
-                rhd = tID;
-                rhe = self_;
+                position = mPos;
+                direction = tDir;
+                targetId = tID;
+                self = self_;
             }
 
             internal System.Collections.IEnumerator body;
