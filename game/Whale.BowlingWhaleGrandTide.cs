@@ -22,23 +22,23 @@ public partial class Whale : MonoBehaviour {
         // layer minus 7 equals the local team. Others hear them at 0.75 volume.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
             if (Random.Range(0, 2) == 0) {
-                if (!audioClip_70) audioClip_70 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bowlingWhale1", typeof(AudioClip));
-                if (audioClip_70) audio.PlayOneShot(audioClip_70, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find bowlingWhale1 voice");
+                if (!bowlingWhale1Voice) bowlingWhale1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bowlingWhale1", typeof(AudioClip));
+                if (bowlingWhale1Voice) audio.PlayOneShot(bowlingWhale1Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find bowlingWhale1 voice");
             } else {
-                if (!audioClip_71) audioClip_71 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bowlingWhale2", typeof(AudioClip));
-                if (audioClip_71) audio.PlayOneShot(audioClip_71, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find bowlingWhale2 voice");
+                if (!bowlingWhale2Voice) bowlingWhale2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bowlingWhale2", typeof(AudioClip));
+                if (bowlingWhale2Voice) audio.PlayOneShot(bowlingWhale2Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find bowlingWhale2 voice");
             }
         }
-        if (!gameObject_49) gameObject_49 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bowlingWhale_ring", typeof(GameObject));
-        if (gameObject_49) mChar.createEffect(gameObject_49, transform.position, transform.rotation); else Debug.Log("Cannot find bowlingWhale_ring effect");
+        if (!bowlingWhaleRingEffect) bowlingWhaleRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bowlingWhale_ring", typeof(GameObject));
+        if (bowlingWhaleRingEffect) mChar.createEffect(bowlingWhaleRingEffect, transform.position, transform.rotation); else Debug.Log("Cannot find bowlingWhale_ring effect");
         if (gameObject == Game.mPlayer) {
             CameraEffect cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
             cameraEffect.AddScreenWarp(0.1f, "ringMask", 2f, new Vector4(0.3f, 0.2f, 0f, 0.2f));
         }
         yield return new WaitForSeconds(0.5f);
         if (mChar.actionState != "attack" || mChar.myCommand != "bowlingWhale") yield break;
-        if (!gameObject_48) gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bowlingWhale", typeof(GameObject));
-        if (gameObject_48) mChar.createEffect(gameObject_48, transform.position, transform.rotation); else Debug.Log("Cannot find bowlingWhale effect");
+        if (!bowlingWhaleEffect) bowlingWhaleEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bowlingWhale", typeof(GameObject));
+        if (bowlingWhaleEffect) mChar.createEffect(bowlingWhaleEffect, transform.position, transform.rotation); else Debug.Log("Cannot find bowlingWhale effect");
         mChar.moveSpeed = 7f;
         yield return new WaitForSeconds(0.5f);
         if (mChar.actionState != "attack" || mChar.myCommand != "bowlingWhale") yield break;
@@ -117,15 +117,15 @@ public partial class Whale : MonoBehaviour {
         mChar.moveSpeed = 0f;
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
             if (Random.Range(0, 2) == 0) {
-                if (!audioClip_72) audioClip_72 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/grandTide1", typeof(AudioClip));
-                if (audioClip_72) audio.PlayOneShot(audioClip_72, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find grandTide1 voice");
+                if (!grandTide1Voice) grandTide1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/grandTide1", typeof(AudioClip));
+                if (grandTide1Voice) audio.PlayOneShot(grandTide1Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find grandTide1 voice");
             } else {
-                if (!audioClip_73) audioClip_73 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/grandTide2", typeof(AudioClip));
-                if (audioClip_73) audio.PlayOneShot(audioClip_73, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find grandTide2 voice");
+                if (!grandTide2Voice) grandTide2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/grandTide2", typeof(AudioClip));
+                if (grandTide2Voice) audio.PlayOneShot(grandTide2Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find grandTide2 voice");
             }
         }
-        if (!gameObject_52) gameObject_52 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/grandTide_ring", typeof(GameObject));
-        if (gameObject_52) mChar.createEffect(gameObject_52, transform.position, transform.rotation); else Debug.Log("Cannot find grandTide_ring effect");
+        if (!grandTideRingEffect) grandTideRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/grandTide_ring", typeof(GameObject));
+        if (grandTideRingEffect) mChar.createEffect(grandTideRingEffect, transform.position, transform.rotation); else Debug.Log("Cannot find grandTide_ring effect");
         yield return new WaitForSeconds(1f);
         if (mChar.actionState != "attack" || mChar.myCommand != "grandTide") yield break;
         mChar.moveSpeed = 2f;
@@ -135,9 +135,9 @@ public partial class Whale : MonoBehaviour {
         Array ignoredTargets = Damage.FindAreaTarget(transform.position, 400f, 3f, ignoreMask);
         mChar.SetIgnoreCollision(ignoredTargets, true);
         GameObject tide = null;
-        if (!gameObject_51) gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/grandTide", typeof(GameObject));
-        if (gameObject_51) {
-            tide = mChar.createEffect(gameObject_51, transform.position, transform.rotation);
+        if (!grandTideEffect) grandTideEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/grandTide", typeof(GameObject));
+        if (grandTideEffect) {
+            tide = mChar.createEffect(grandTideEffect, transform.position, transform.rotation);
             if (tide) {
                 tide.animation.Play("create");
                 tide.animation.wrapMode = WrapMode.Once;
@@ -233,11 +233,11 @@ public partial class Whale : MonoBehaviour {
         mChar.addTimeOut("obsidianFang", 600f);
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
             if (Random.Range(0, 2) == 0) {
-                if (!audioClip_75) audioClip_75 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip));
-                if (audioClip_75) audio.PlayOneShot(audioClip_75, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find obsidianFang1 voice");
+                if (!obsidianFang1Voice) obsidianFang1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip));
+                if (obsidianFang1Voice) audio.PlayOneShot(obsidianFang1Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find obsidianFang1 voice");
             } else {
-                if (!audioClip_76) audioClip_76 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip));
-                if (audioClip_76) audio.PlayOneShot(audioClip_76, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find obsidianFang2 voice");
+                if (!obsidianFang2Voice) obsidianFang2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip));
+                if (obsidianFang2Voice) audio.PlayOneShot(obsidianFang2Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find obsidianFang2 voice");
             }
         }
         if (!mChar.isMine) yield break;

@@ -19,21 +19,21 @@ public partial class Whale : MonoBehaviour
                         // The routine only starts while the character is in "attack" with the
                         // generic "cast" command. It then renames the command so the later steps
                         // can tell this cast apart from any other.
-                        if (acoz.mChar.actionState == "attack" && acoz.mChar.myCommand == "cast")
+                        if (self.mChar.actionState == "attack" && self.mChar.myCommand == "cast")
                         {
-                            acoz.mChar.actionState = "attack";
-                            acoz.mChar.actionTime = Time.time;
-                            acoz.mChar.myCommand = "bubbleShield";
-                            acoz.PlayAnimation("cast3", 0.2f);
-                            acoz.animation.wrapMode = WrapMode.Once;
+                            self.mChar.actionState = "attack";
+                            self.mChar.actionTime = Time.time;
+                            self.mChar.myCommand = "bubbleShield";
+                            self.PlayAnimation("cast3", 0.2f);
+                            self.animation.wrapMode = WrapMode.Once;
 
                             // Voice lines play when the pvoice preference is on (it defaults to
                             // on) and the hero is local, or when the game type is above 4 and the
                             // local team equals the hero's original layer minus 7.
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0
-                                && (acoz.mChar.isMine
+                                && (self.mChar.isMine
                                             || Game.mGameType > 4
-                                            && Game.mTeam == acoz.mChar.mOriginalLayer - 7))
+                                            && Game.mTeam == self.mChar.mOriginalLayer - 7))
                             {
                                 // Range(0, 2) on ints excludes the upper bound, so this picks
                                 // between the two voice variants with even odds.
@@ -41,16 +41,16 @@ public partial class Whale : MonoBehaviour
                                 {
                                     // Clips are loaded lazily on first use and cached on the hero,
                                     // so later casts skip Resources.Load.
-                                    if (!acoz.audioClip_44)
+                                    if (!self.bubbleShield1Voice)
                                     {
-                                        acoz.audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleShield1", typeof(AudioClip));
+                                        self.bubbleShield1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleShield1", typeof(AudioClip));
                                     }
 
-                                    if (acoz.audioClip_44)
+                                    if (self.bubbleShield1Voice)
                                     {
                                         // Heroes that are not local play at 0.75 volume, so remote
                                         // voices sound quieter than the player's own.
-                                        acoz.audio.PlayOneShot(acoz.audioClip_44, !acoz.mChar.isMine ? 0.75f : 1f);
+                                        self.audio.PlayOneShot(self.bubbleShield1Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -59,14 +59,14 @@ public partial class Whale : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!acoz.audioClip_45)
+                                    if (!self.bubbleShield2Voice)
                                     {
-                                        acoz.audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleShield2", typeof(AudioClip));
+                                        self.bubbleShield2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleShield2", typeof(AudioClip));
                                     }
 
-                                    if (acoz.audioClip_45)
+                                    if (self.bubbleShield2Voice)
                                     {
-                                        acoz.audio.PlayOneShot(acoz.audioClip_45, !acoz.mChar.isMine ? 0.75f : 1f);
+                                        self.audio.PlayOneShot(self.bubbleShield2Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -76,20 +76,20 @@ public partial class Whale : MonoBehaviour
                             }
 
                             // The screen warp is shown only on the local player's own camera.
-                            if (acoz.gameObject == Game.mPlayer)
+                            if (self.gameObject == Game.mPlayer)
                             {
-                                acot = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-                                acot.AddScreenWarp(0.1f, "ringMask", 2f, new Vector4(0.4f, 0.1f, 0f, .2f));
+                                cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                                cameraEffect.AddScreenWarp(0.1f, "ringMask", 2f, new Vector4(0.4f, 0.1f, 0f, .2f));
                             }
 
-                            if (!acoz.audioClip_12)
+                            if (!self.cast2Sound)
                             {
-                                acoz.audioClip_12 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
+                                self.cast2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
                             }
 
-                            if (acoz.audioClip_12)
+                            if (self.cast2Sound)
                             {
-                                acoz.audio.PlayOneShot(acoz.audioClip_12);
+                                self.audio.PlayOneShot(self.cast2Sound);
                             }
                             else
                             {
@@ -111,31 +111,31 @@ public partial class Whale : MonoBehaviour
                         // Every resumed step re-checks both actionState and myCommand. If another
                         // action or command replaced this cast during the wait, the routine ends
                         // without touching the new state.
-                        if (acoz.mChar.actionState == "attack" && acoz.mChar.myCommand == "bubbleShield")
+                        if (self.mChar.actionState == "attack" && self.mChar.myCommand == "bubbleShield")
                         {
-                            acou = acoz.mChar.hasSkill(403);
+                            hasSkill403 = self.mChar.hasSkill(403);
 
-                            // acox is the target actor number, and zero means no target. The
+                            // targetId is the target actor number, and zero means no target. The
                             // effect and the status are then skipped, but the timing still runs to
                             // standby.
-                            if (acox != 0)
+                            if (targetId != 0)
                             {
                                 // ActorNrList is indexed by actor number and its entry is cast
                                 // straight to GameObject. A missing entry skips the effect and
                                 // the status but still lets the cast reach standby.
-                                acov = (GameObject)PhotonClient.ActorNrList[acox];
-                                if (acov)
+                                target = (GameObject)PhotonClient.ActorNrList[targetId];
+                                if (target)
                                 {
 
-                                acow = (CharacterControl)acov.GetComponent(typeof(CharacterControl));
-                                if (!acoz.gameObject_31)
+                                targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
+                                if (!self.gameObject_31)
                                 {
-                                    acoz.gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bubbleShield_cast", typeof(GameObject));
+                                    self.gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bubbleShield_cast", typeof(GameObject));
                                 }
 
-                                if (acoz.gameObject_31)
+                                if (self.gameObject_31)
                                 {
-                                    acow.createEffect(acoz.gameObject_31, acov.collider.bounds.center, Quaternion.identity);
+                                    targetControl.createEffect(self.gameObject_31, target.collider.bounds.center, Quaternion.identity);
                                 }
                                 else
                                 {
@@ -144,16 +144,16 @@ public partial class Whale : MonoBehaviour
 
                                 // Every client plays the cast effect, but only the owner sends the
                                 // status RPC, so the status is applied once across the network.
-                                if (acoz.mChar.isMine)
+                                if (self.mChar.isMine)
                                 {
-                                    // Duration is the enclosing acoy plus 1 when the caster has
-                                    // skill 403. The fourth value is talAdjust(acoy * 10 + 20 +
+                                    // Duration is the enclosing skillLevel plus 1 when the caster has
+                                    // skill 403. The fourth value is talAdjust(skillLevel * 10 + 20 +
                                     // bonus), where the bonus is 20 with skill 403. For example,
-                                    // acoy 2 with 403 gives talAdjust(60) and a duration of 3.
-                                    acow.RPC_AddStatus("bubbleShield", acoy + (!acou ? 0 : 1),
-                                                                      acoz.mChar.chaAdjust(12),
-                                                                      acoz.mChar.talAdjust(acoy * 10 + 20 + (!acou ? 0 : 20)),
-                                                                      acoz.mChar.ActorNr);
+                                    // skillLevel 2 with 403 gives talAdjust(60) and a duration of 3.
+                                    targetControl.RPC_AddStatus("bubbleShield", skillLevel + (!hasSkill403 ? 0 : 1),
+                                                                      self.mChar.chaAdjust(12),
+                                                                      self.mChar.talAdjust(skillLevel * 10 + 20 + (!hasSkill403 ? 0 : 20)),
+                                                                      self.mChar.ActorNr);
                                 }
                                 }
                             }
@@ -164,26 +164,26 @@ public partial class Whale : MonoBehaviour
                         return false;
 
                     case 3:
-                        if (acoz.mChar.actionState == "attack" && acoz.mChar.myCommand == "bubbleShield")
+                        if (self.mChar.actionState == "attack" && self.mChar.myCommand == "bubbleShield")
                         {
                             // Movement is zeroed after the effect lands, holding the hero still
                             // for the remaining 0.5 s of the cast.
-                            acoz.mChar.moveSpeed = 0f;
+                            self.mChar.moveSpeed = 0f;
                             return Yield(4, new WaitForSeconds(0.5f));
                         }
 
                         return false;
 
                     case 4:
-                        if (acoz.mChar.actionState == "attack" && acoz.mChar.myCommand == "bubbleShield")
+                        if (self.mChar.actionState == "attack" && self.mChar.myCommand == "bubbleShield")
                         {
                             // Standby is restored only if the cast is still current. nPosition is
                             // reset to where the hero stands so that no stale move target survives
                             // the cast.
-                            acoz.mChar.actionState = "standby";
-                            acoz.mChar.actionTime = Time.time;
-                            acoz.mChar.myCommand = "none";
-                            acoz.mChar.nPosition = acoz.transform.position;
+                            self.mChar.actionState = "standby";
+                            self.mChar.actionTime = Time.time;
+                            self.mChar.myCommand = "none";
+                            self.mChar.nPosition = self.transform.position;
                             // YieldDefault marks the routine finished. The false returned next
                             // ends the iteration with no further wait.
                             YieldDefault(1);
@@ -273,14 +273,14 @@ public partial class Whale : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!self_.audioClip_46)
+                                    if (!self_.heavyWeight1Voice)
                                     {
-                                        self_.audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/heavyWeight1", typeof(AudioClip));
+                                        self_.heavyWeight1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/heavyWeight1", typeof(AudioClip));
                                     }
 
-                                    if (self_.audioClip_46)
+                                    if (self_.heavyWeight1Voice)
                                     {
-                                        self_.audio.PlayOneShot(self_.audioClip_46, !self_.mChar.isMine ? 0.75f : 1f);
+                                        self_.audio.PlayOneShot(self_.heavyWeight1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -289,14 +289,14 @@ public partial class Whale : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!self_.audioClip_47)
+                                    if (!self_.heavyWeight2Voice)
                                     {
-                                        self_.audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/heavyWeight2", typeof(AudioClip));
+                                        self_.heavyWeight2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/heavyWeight2", typeof(AudioClip));
                                     }
 
-                                    if (self_.audioClip_47)
+                                    if (self_.heavyWeight2Voice)
                                     {
-                                        self_.audio.PlayOneShot(self_.audioClip_47, !self_.mChar.isMine ? 0.75f : 1f);
+                                        self_.audio.PlayOneShot(self_.heavyWeight2Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -305,14 +305,14 @@ public partial class Whale : MonoBehaviour
                                 }
                             }
 
-                            if (!self_.audioClip_12)
+                            if (!self_.cast2Sound)
                             {
-                                self_.audioClip_12 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
+                                self_.cast2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
                             }
 
-                            if (self_.audioClip_12)
+                            if (self_.cast2Sound)
                             {
-                                self_.audio.PlayOneShot(self_.audioClip_12);
+                                self_.audio.PlayOneShot(self_.cast2Sound);
                             }
                             else
                             {
@@ -461,14 +461,14 @@ public partial class Whale : MonoBehaviour
                                 {
                                     if (UnityEngine.Random.Range(0, 2) == 0)
                                     {
-                                        if (!self_.audioClip_50)
+                                        if (!self_.spiralBlast1Voice)
                                         {
-                                            self_.audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/spiralBlast1", typeof(AudioClip));
+                                            self_.spiralBlast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/spiralBlast1", typeof(AudioClip));
                                         }
 
-                                        if (self_.audioClip_50)
+                                        if (self_.spiralBlast1Voice)
                                         {
-                                            self_.audio.PlayOneShot(self_.audioClip_50, !self_.mChar.isMine ? 0.75f : 1f);
+                                            self_.audio.PlayOneShot(self_.spiralBlast1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                         }
                                         else
                                         {
@@ -477,14 +477,14 @@ public partial class Whale : MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (!self_.audioClip_51)
+                                        if (!self_.spiralBlast2Voice)
                                         {
-                                            self_.audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/spiralBlast2", typeof(AudioClip));
+                                            self_.spiralBlast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/spiralBlast2", typeof(AudioClip));
                                         }
 
-                                        if (self_.audioClip_51)
+                                        if (self_.spiralBlast2Voice)
                                         {
-                                            self_.audio.PlayOneShot(self_.audioClip_51, !self_.mChar.isMine ? 0.75f : 1f);
+                                            self_.audio.PlayOneShot(self_.spiralBlast2Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                         }
                                         else
                                         {
@@ -501,14 +501,14 @@ public partial class Whale : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!self_.audioClip_48)
+                                    if (!self_.hydroBlast1Voice)
                                     {
-                                        self_.audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/hydroBlast1", typeof(AudioClip));
+                                        self_.hydroBlast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/hydroBlast1", typeof(AudioClip));
                                     }
 
-                                    if (self_.audioClip_48)
+                                    if (self_.hydroBlast1Voice)
                                     {
-                                        self_.audio.PlayOneShot(self_.audioClip_48, !self_.mChar.isMine ? 0.75f : 1f);
+                                        self_.audio.PlayOneShot(self_.hydroBlast1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -517,14 +517,14 @@ public partial class Whale : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!self_.audioClip_49)
+                                    if (!self_.hydroBlast2Voice)
                                     {
-                                        self_.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/hydroBlast2", typeof(AudioClip));
+                                        self_.hydroBlast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/hydroBlast2", typeof(AudioClip));
                                     }
 
-                                    if (self_.audioClip_49)
+                                    if (self_.hydroBlast2Voice)
                                     {
-                                        self_.audio.PlayOneShot(self_.audioClip_49, !self_.mChar.isMine ? 0.75f : 1f); //play another voice
+                                        self_.audio.PlayOneShot(self_.hydroBlast2Voice, !self_.mChar.isMine ? 0.75f : 1f); //play another voice
                                     }
                                     else
                                     {
@@ -533,14 +533,14 @@ public partial class Whale : MonoBehaviour
                                 }
                             }
 
-                            if (!self_.audioClip_12)
+                            if (!self_.cast2Sound)
                             {
-                                self_.audioClip_12 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
+                                self_.cast2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
                             }
 
-                            if (self_.audioClip_12)
+                            if (self_.cast2Sound)
                             {
-                                self_.audio.PlayOneShot(self_.audioClip_12);
+                                self_.audio.PlayOneShot(self_.cast2Sound);
                             }
                             else
                             {
@@ -661,14 +661,14 @@ public partial class Whale : MonoBehaviour
                                 effect.AddScreenWarp(0.1f, "ringMask", 2f, new Vector4(0.4f, 0.1f, 0f, .2f));
                             }
 
-                            if (!self_.audioClip_12)
+                            if (!self_.cast2Sound)
                             {
-                                self_.audioClip_12 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
+                                self_.cast2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
                             }
 
-                            if (self_.audioClip_12)
+                            if (self_.cast2Sound)
                             {
-                                self_.audio.PlayOneShot(self_.audioClip_12);
+                                self_.audio.PlayOneShot(self_.cast2Sound);
                             }
                             else
                             {
@@ -682,14 +682,14 @@ public partial class Whale : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!self_.audioClip_52)
+                                    if (!self_.rejuvenate1Voice)
                                     {
-                                        self_.audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/rejuvenate1", typeof(AudioClip));
+                                        self_.rejuvenate1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/rejuvenate1", typeof(AudioClip));
                                     }
 
-                                    if (self_.audioClip_52)
+                                    if (self_.rejuvenate1Voice)
                                     {
-                                        self_.audio.PlayOneShot(self_.audioClip_52, !self_.mChar.isMine ? 0.75f : 1f);
+                                        self_.audio.PlayOneShot(self_.rejuvenate1Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -698,14 +698,14 @@ public partial class Whale : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!self_.audioClip_53)
+                                    if (!self_.rejuvenate2Voice)
                                     {
-                                        self_.audioClip_53 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/rejuvenate2", typeof(AudioClip));
+                                        self_.rejuvenate2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/rejuvenate2", typeof(AudioClip));
                                     }
 
-                                    if (self_.audioClip_53)
+                                    if (self_.rejuvenate2Voice)
                                     {
-                                        self_.audio.PlayOneShot(self_.audioClip_53, !self_.mChar.isMine ? 0.75f : 1f);
+                                        self_.audio.PlayOneShot(self_.rejuvenate2Voice, !self_.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -734,14 +734,14 @@ public partial class Whale : MonoBehaviour
                                 {
 
                                 otherChar = (CharacterControl)other.GetComponent(typeof(CharacterControl));
-                                if (!self_.gameObject_34)
+                                if (!self_.rejuvenateEffect)
                                 {
-                                    self_.gameObject_34 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/rejuvenate", typeof(GameObject));
+                                    self_.rejuvenateEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/rejuvenate", typeof(GameObject));
                                 }
 
-                                if (self_.gameObject_34)
+                                if (self_.rejuvenateEffect)
                                 {
-                                    otherChar.createEffect(self_.gameObject_34, other.transform.position, Quaternion.identity);
+                                    otherChar.createEffect(self_.rejuvenateEffect, other.transform.position, Quaternion.identity);
                                 }
                                 else
                                 {
@@ -886,25 +886,25 @@ public partial class Whale : MonoBehaviour
 
         internal sealed partial class BubbleShieldSkillEnumerator
         {
-            internal CameraEffect acot;
+            internal CameraEffect cameraEffect;
 
-            internal bool acou;
+            internal bool hasSkill403;
 
-            internal GameObject acov;
+            internal GameObject target;
 
-            internal CharacterControl acow;
+            internal CharacterControl targetControl;
 
-            internal int acox;
+            internal int targetId;
 
-            internal int acoy;
+            internal int skillLevel;
 
-            internal Whale acoz;
+            internal Whale self;
 
             public BubbleShieldSkillEnumerator(int tID, int sLv, Whale self_)
             {
-                acox = tID;
-                acoy = sLv;
-                acoz = self_;
+                targetId = tID;
+                skillLevel = sLv;
+                self = self_;
             }
         }
     }

@@ -156,18 +156,18 @@ public partial class Whale : MonoBehaviour
 					if(r==0){
 						// Clips and the effect are loaded once and kept in fields for later deaths
 						// and revivals.
-						if(!audioClip_93) audioClip_93 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/dead1", typeof(AudioClip)) as AudioClip;
-						if(audioClip_93){
-							audio.PlayOneShot(audioClip_93,mChar.isMine?1f:0.75f);
+						if(!dead1Voice) dead1Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/dead1", typeof(AudioClip)) as AudioClip;
+						if(dead1Voice){
+							audio.PlayOneShot(dead1Voice,mChar.isMine?1f:0.75f);
 						}else{
 							Debug.LogError("Cannot find dead1 voice");
 						}
 					}else{
 							
 						
-						if(!audioClip_94) audioClip_94 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/dead2", typeof(AudioClip)) as AudioClip;
-						if(audioClip_94){
-							audio.PlayOneShot(audioClip_94,mChar.isMine?1f:0.75f);
+						if(!dead2Voice) dead2Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/dead2", typeof(AudioClip)) as AudioClip;
+						if(dead2Voice){
+							audio.PlayOneShot(dead2Voice,mChar.isMine?1f:0.75f);
 						}else{
 							Debug.LogError("Cannot find dead2 voice");
 						}
@@ -175,10 +175,10 @@ public partial class Whale : MonoBehaviour
 					}
 				}
 			}
-			if(!gameObject_66) gameObject_66 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/deadEffect") as GameObject;
+			if(!deadEffect) deadEffect = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/deadEffect") as GameObject;
 			
-			if(gameObject_66){
-				Instantiate(gameObject_66,transform.position,transform.rotation);
+			if(deadEffect){
+				Instantiate(deadEffect,transform.position,transform.rotation);
 				
 			}else{
 				Debug.LogError("Effect deadEffect not found");
@@ -220,9 +220,9 @@ public partial class Whale : MonoBehaviour
 			
 		if(PlayerPrefs.GetInt("pvoice",1)!=0){
 			if(mChar.isMine || (Game.mGameType>4&& Game.mTeam==mChar.mOriginalLayer-7)){
-				if(!audioClip_95) audioClip_95 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/revive", typeof(AudioClip)) as AudioClip;
-				if(audioClip_95){
-					audio.PlayOneShot(audioClip_95,mChar.isMine?1f:0.75f);
+				if(!reviveVoice) reviveVoice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/revive", typeof(AudioClip)) as AudioClip;
+				if(reviveVoice){
+					audio.PlayOneShot(reviveVoice,mChar.isMine?1f:0.75f);
 				}else{
 					Debug.LogError("Cannot find revive voice");
 				}

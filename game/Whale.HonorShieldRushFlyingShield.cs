@@ -20,23 +20,23 @@ public partial class Whale : MonoBehaviour
 					case 1:
 						return false;
 					case 2:
-						if ( acji.mChar.actionState != "attack" || acji.mChar.myCommand != "honor" ) return false;
-						if ( !acji.audioClip_21 ) acji.audioClip_21 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Sounds/honor", typeof( AudioClip ) );
-						if ( acji.audioClip_21 ) acji.audio.PlayOneShot( acji.audioClip_21, 2.0f );
+						if ( self.mChar.actionState != "attack" || self.mChar.myCommand != "honor" ) return false;
+						if ( !self.honorSound ) self.honorSound = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Sounds/honor", typeof( AudioClip ) );
+						if ( self.honorSound ) self.audio.PlayOneShot( self.honorSound, 2.0f );
 						else Debug.LogError( "Cannot find honor_fx sound" );
 						return Yield( 3, new WaitForSeconds( 0.2f ) );
 					case 3:
-						if ( acji.mChar.actionState != "attack" || acji.mChar.myCommand != "honor" ) return false;
+						if ( self.mChar.actionState != "attack" || self.mChar.myCommand != "honor" ) return false;
 						// The hero is stopped here, 0.2 s after the swing sound.
-						acji.mChar.moveSpeed = 0.0f;
+						self.mChar.moveSpeed = 0.0f;
 						return Yield( 4, new WaitForSeconds( 0.5f ) );
 					case 4:
-						if ( acji.mChar.actionState == "attack" && acji.mChar.myCommand == "honor" )
+						if ( self.mChar.actionState == "attack" && self.mChar.myCommand == "honor" )
 						{
-							acji.mChar.actionState = "standby";
-							acji.mChar.actionTime = Time.time;
-							acji.mChar.myCommand = "none";
-							acji.mChar.nPosition = acji.transform.position;
+							self.mChar.actionState = "standby";
+							self.mChar.actionTime = Time.time;
+							self.mChar.myCommand = "none";
+							self.mChar.nPosition = self.transform.position;
 							// Parks the generator in its finished state so any further MoveNext
 							// returns false.
 							YieldDefault( 1 );
@@ -44,81 +44,81 @@ public partial class Whale : MonoBehaviour
 						return false;
 					case 0:
 					default:
-						acji.mChar.actionState = "attack";
-						acji.mChar.actionTime = Time.time;
-						acji.mChar.myCommand = "honor";
+						self.mChar.actionState = "attack";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "honor";
 						// The cooldown is registered when the cast starts, so it runs even if the
 						// action is cut short later.
-						acji.mChar.addTimeOut( "honor", acji.mChar.agiAdjust( 60.0f ) );
-						acji.transform.position = acjf;
+						self.mChar.addTimeOut( "honor", self.mChar.agiAdjust( 60.0f ) );
+						self.transform.position = position;
 						// Facing is flattened so the hero turns only around the vertical axis.
-						acji.transform.LookAt( acjf + Math.vFlat( acjg ) );
-						acji.PlayAnimation( "cast3", 0.2f );
-						acji.animation.wrapMode = WrapMode.Once;
-						acji.mChar.vMovement = acji.transform.forward;
-						acji.mChar.moveSpeed = 0.0f;
+						self.transform.LookAt( position + Math.vFlat( direction ) );
+						self.PlayAnimation( "cast3", 0.2f );
+						self.animation.wrapMode = WrapMode.Once;
+						self.mChar.vMovement = self.transform.forward;
+						self.mChar.moveSpeed = 0.0f;
 						// A voice plays only if the "pvoice" setting is on (default 1) and the
 						// hero is the player's own or on the player's team when the game type is
 						// above 4. Random.Range with ints excludes the upper bound, so 0..1 gives
 						// an even split between the two lines.
-						if ( PlayerPrefs.GetInt( "pvoice", 1 ) != 0 ) if ( acji.mChar.isMine || Game.mGameType > 4 && Game.mTeam == acji.mChar.mOriginalLayer - 7 ) if ( Random.Range( 0, 1 + 1 ) == 0 )
+						if ( PlayerPrefs.GetInt( "pvoice", 1 ) != 0 ) if ( self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7 ) if ( Random.Range( 0, 1 + 1 ) == 0 )
 								{
-									if ( !acji.audioClip_22 ) acji.audioClip_22 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/honor1", typeof( AudioClip ) );
+									if ( !self.honor1Voice ) self.honor1Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/honor1", typeof( AudioClip ) );
 									// Voices from other clients play at 0.75 volume and the
 									// player's own at full volume.
-									if ( acji.audioClip_22 ) acji.audio.PlayOneShot( acji.audioClip_22, !acji.mChar.isMine ? 0.75f : 1.0f );
+									if ( self.honor1Voice ) self.audio.PlayOneShot( self.honor1Voice, !self.mChar.isMine ? 0.75f : 1.0f );
 									else Debug.LogError( "Cannot find honor1 voice" );
 								}
 								else
 								{
-									if ( !acji.audioClip_23 ) acji.audioClip_23 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/honor2", typeof( AudioClip ) );
-									if ( acji.audioClip_23 ) acji.audio.PlayOneShot( acji.audioClip_23, !acji.mChar.isMine ? 0.75f : 1.0f );
+									if ( !self.honor2Voice ) self.honor2Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/honor2", typeof( AudioClip ) );
+									if ( self.honor2Voice ) self.audio.PlayOneShot( self.honor2Voice, !self.mChar.isMine ? 0.75f : 1.0f );
 									else Debug.LogError( "Cannot find honor2 voice" );
 								}
 						// The screen warp is shown only on the local player's own hero.
-						if ( acji.gameObject == Game.mPlayer )
+						if ( self.gameObject == Game.mPlayer )
 						{
-							aciu = (CameraEffect)Camera.main.gameObject.GetComponent( typeof( CameraEffect ) );
-							aciu.AddScreenWarp( 0.1f, "ringMask", 2.0f, new Vector4( 0.4f, 0.1f, 0.0f, 0.2f ) );
+							cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent( typeof( CameraEffect ) );
+							cameraEffect.AddScreenWarp( 0.1f, "ringMask", 2.0f, new Vector4( 0.4f, 0.1f, 0.0f, 0.2f ) );
 						}
 						// Only the owning client picks targets and sends the RPCs, so each hit and
 						// status is applied once and not by every peer.
-						if ( acji.mChar.isMine )
+						if ( self.mChar.isMine )
 						{
 							// Allies are found on the hero's own layer alone, so the buff only
 							// reaches that side.
-							aciv = 1 << acji.gameObject.layer;
-							aciw = Damage.FindAreaTarget( acji.transform.position, 15.0f * acji.mChar.rangeMod, 3.0f * acji.mChar.rangeMod, aciv );
-							aciz = UnityScript.Lang.UnityRuntimeServices.GetEnumerator( aciw );
-							while ( aciz.MoveNext() )
+							allyMask = 1 << self.gameObject.layer;
+							allies = Damage.FindAreaTarget( self.transform.position, 15.0f * self.mChar.rangeMod, 3.0f * self.mChar.rangeMod, allyMask );
+							allyEnum = UnityScript.Lang.UnityRuntimeServices.GetEnumerator( allies );
+							while ( allyEnum.MoveNext() )
 							{
-								object m = aciz.Current;
+								object m = allyEnum.Current;
 								if ( !( m is GameObject ) ) m = Boo.Lang.Runtime.RuntimeServices.Coerce( m, typeof( GameObject ) );
-								acix = (GameObject)m;
-								aciy = (CharacterControl)acix.GetComponent( typeof( CharacterControl ) );
-								UnityScript.Lang.UnityRuntimeServices.Update( aciz, acix );
+								ally = (GameObject)m;
+								allyControl = (CharacterControl)ally.GetComponent( typeof( CharacterControl ) );
+								UnityScript.Lang.UnityRuntimeServices.Update( allyEnum, ally );
 								// No null check on the component here, so every object on the
 								// hero's layer inside the area must carry a CharacterControl.
-								aciy.RPC_AddStatus( "honor", acjh, acji.mChar.chaAdjust( 12 ), 0, acji.mChar.ActorNr );
+								allyControl.RPC_AddStatus( "honor", skillLevel, self.mChar.chaAdjust( 12 ), 0, self.mChar.ActorNr );
 							}
 							// 130816 is the layer mask for layers 8 through 16. Subtracting the
 							// hero's own layer bit leaves only the other layers, so the damage
 							// pass never hits the hero's own side.
-							acja = 130816 - ( 1 << acji.gameObject.layer );
-							acjb = Damage.FindAreaTarget( acji.transform.position, 18 + 6 * acjh, 6.0f, acja );
-							acje = UnityScript.Lang.UnityRuntimeServices.GetEnumerator( acjb );
-							while ( acje.MoveNext() )
+							enemyMask = 130816 - ( 1 << self.gameObject.layer );
+							enemies = Damage.FindAreaTarget( self.transform.position, 18 + 6 * skillLevel, 6.0f, enemyMask );
+							enemyEnum = UnityScript.Lang.UnityRuntimeServices.GetEnumerator( enemies );
+							while ( enemyEnum.MoveNext() )
 							{
-								object o = acje.Current;
+								object o = enemyEnum.Current;
 								if ( !( o is GameObject ) ) o = Boo.Lang.Runtime.RuntimeServices.Coerce( o, typeof( GameObject ) );
-								acjc = (GameObject)o;
-								acjd = (CharacterControl)acjc.GetComponent( typeof( CharacterControl ) );
-								UnityScript.Lang.UnityRuntimeServices.Update( acje, acjc );
+								enemy = (GameObject)o;
+								enemyControl = (CharacterControl)enemy.GetComponent( typeof( CharacterControl ) );
+								UnityScript.Lang.UnityRuntimeServices.Update( enemyEnum, enemy );
 								// Damage grows with skill level: at level 2 and cha 100 it is
 								// floor((1 + 0.5) * 100) = 150, plus 500 more when skill 412 is
 								// present. The null check on the component skips area hits that
 								// have no CharacterControl.
-								if ( acjd ) acjd.RPC_AddDamage( -1, 0, 0, Mathf.FloorToInt( ( acjh * 0.5f + 0.5f ) * acji.mChar.cha ) + ( !acji.mChar.hasSkill( 412 ) ? 0 : 500 ), Vector3.zero, acji.mChar.ActorNr );
+								if ( enemyControl ) enemyControl.RPC_AddDamage( -1, 0, 0, Mathf.FloorToInt( ( skillLevel * 0.5f + 0.5f ) * self.mChar.cha ) + ( !self.mChar.hasSkill( 412 ) ? 0 : 500 ), Vector3.zero, self.mChar.ActorNr );
 							}
 						}
 						return Yield( 2, new WaitForSeconds( 0.3f ) );
@@ -178,8 +178,8 @@ public partial class Whale : MonoBehaviour
 						// The dash speed scales with level, e.g. level 3 gives a speed of 18, and
 						// case 4 sets it back to zero after the hit window.
 						self_.mChar.moveSpeed = sLv * 6;
-						if ( !self_.gameObject_11 ) self_.gameObject_11 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Whale/Effects/shieldRush_ring", typeof( GameObject ) );
-						if ( self_.gameObject_11 ) self_.mChar.createEffect( self_.gameObject_11, self_.collider.bounds.center, self_.transform.rotation );
+						if ( !self_.shieldRushRingEffect ) self_.shieldRushRingEffect = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Whale/Effects/shieldRush_ring", typeof( GameObject ) );
+						if ( self_.shieldRushRingEffect ) self_.mChar.createEffect( self_.shieldRushRingEffect, self_.collider.bounds.center, self_.transform.rotation );
 						else Debug.Log( "Cannot find shieldRush_ring Effect" );
 						return Yield( 3, new WaitForSeconds( 0.1f ) );
 					case 3:
@@ -261,14 +261,14 @@ public partial class Whale : MonoBehaviour
 						self_.mChar.moveSpeed = 0.0f;
 						if ( PlayerPrefs.GetInt( "pvoice", 1 ) != 0 ) if ( self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7 ) if ( Random.Range( 0, 1 + 1 ) == 0 )
 								{
-									if ( !self_.audioClip_24 ) self_.audioClip_24 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/shieldRush1", typeof( AudioClip ) );
-									if ( self_.audioClip_24 ) self_.audio.PlayOneShot( self_.audioClip_24, !self_.mChar.isMine ? 0.75f : 1.0f );
+									if ( !self_.shieldRush1Voice ) self_.shieldRush1Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/shieldRush1", typeof( AudioClip ) );
+									if ( self_.shieldRush1Voice ) self_.audio.PlayOneShot( self_.shieldRush1Voice, !self_.mChar.isMine ? 0.75f : 1.0f );
 									else Debug.LogError( "Cannot find shieldRush1 voice" );
 								}
 								else
 								{
-									if ( !self_.audioClip_25 ) self_.audioClip_25 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/shieldRush2", typeof( AudioClip ) );
-									if ( self_.audioClip_25 ) self_.audio.PlayOneShot( self_.audioClip_25, !self_.mChar.isMine ? 0.75f : 1.0f );
+									if ( !self_.shieldRush2Voice ) self_.shieldRush2Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/shieldRush2", typeof( AudioClip ) );
+									if ( self_.shieldRush2Voice ) self_.audio.PlayOneShot( self_.shieldRush2Voice, !self_.mChar.isMine ? 0.75f : 1.0f );
 									else Debug.LogError( "Cannot find shieldRush2 voice" );
 								}
 						return Yield( 2, new WaitForSeconds( 0.2f ) );
@@ -331,12 +331,12 @@ public partial class Whale : MonoBehaviour
 						return false;
 					case 2:
 						if ( self_.mChar.actionState != "attack" || self_.mChar.myCommand != "flyingShield" ) return false;
-						if ( !self_.gameObject_13 ) self_.gameObject_13 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Whale/Effects/flyingShield", typeof( GameObject ) );
-						if ( self_.gameObject_13 )
+						if ( !self_.flyingShieldEffect ) self_.flyingShieldEffect = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Whale/Effects/flyingShield", typeof( GameObject ) );
+						if ( self_.flyingShieldEffect )
 						{
 							// The effect is rotated by (270, 90, 0) against the hero's facing to
 							// line the thrown shield up with the throw direction.
-							effect = self_.mChar.createEffect( self_.gameObject_13, self_.transform.position, self_.transform.rotation * Quaternion.Euler( 270.0f, 90.0f, 0.0f ) );
+							effect = self_.mChar.createEffect( self_.flyingShieldEffect, self_.transform.position, self_.transform.rotation * Quaternion.Euler( 270.0f, 90.0f, 0.0f ) );
 							if ( effect )
 							{
 								shieldTransform = effect.transform.Find( "flyingShield" );
@@ -398,14 +398,14 @@ public partial class Whale : MonoBehaviour
 						self_.mChar.moveSpeed = 0.0f;
 						if ( PlayerPrefs.GetInt( "pvoice", 1 ) != 0 ) if ( self_.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7 ) if ( Random.Range( 0, 1 + 1 ) == 0 )
 								{
-									if ( !self_.audioClip_26 ) self_.audioClip_26 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/flyingShield1", typeof( AudioClip ) );
-									if ( self_.audioClip_26 ) self_.audio.PlayOneShot( self_.audioClip_26, !self_.mChar.isMine ? 0.75f : 1.0f );
+									if ( !self_.flyingShield1Voice ) self_.flyingShield1Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/flyingShield1", typeof( AudioClip ) );
+									if ( self_.flyingShield1Voice ) self_.audio.PlayOneShot( self_.flyingShield1Voice, !self_.mChar.isMine ? 0.75f : 1.0f );
 									else Debug.LogError( "Cannot find flyingShield1 voice" );
 								}
 								else
 								{
-									if ( !self_.audioClip_27 ) self_.audioClip_27 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/flyingShield2", typeof( AudioClip ) );
-									if ( self_.audioClip_27 ) self_.audio.PlayOneShot( self_.audioClip_27, !self_.mChar.isMine ? 0.75f : 1.0f );
+									if ( !self_.flyingShield2Voice ) self_.flyingShield2Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Whale/Voices/flyingShield2", typeof( AudioClip ) );
+									if ( self_.flyingShield2Voice ) self_.audio.PlayOneShot( self_.flyingShield2Voice, !self_.mChar.isMine ? 0.75f : 1.0f );
 									else Debug.LogError( "Cannot find flyingShield2 voice" );
 								}
 						return Yield( 2, new WaitForSeconds( 0.5f ) );
@@ -438,75 +438,75 @@ public partial class Whale : MonoBehaviour
 		[ System.Serializable ]
 		internal sealed partial class SwallowEnumerator : GenericGeneratorEnumerator< WaitForSeconds >, System.Collections.IEnumerator
 		{
-			internal GameObject ackw;
-			internal CharacterControl ackx;
-			internal int acky;
-			internal Vector3 ackz;
-			internal int acla;
-			internal UnityScript.Lang.Array aclb;
-			internal GameObject aclc;
-			internal int acld;
-			internal System.Collections.IEnumerator acle;
-			internal Vector3 aclf;
-			internal Vector3 aclg;
-			internal int aclh;
-			internal int acli;
-			internal Whale aclj;
+			internal GameObject pulledTarget;
+			internal CharacterControl pulledControl;
+			internal int pullTicks;
+			internal Vector3 pullForce;
+			internal int pulledLayerMask;
+			internal UnityScript.Lang.Array targets;
+			internal GameObject target;
+			internal int swallowDuration;
+			internal System.Collections.IEnumerator targetEnum;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal int skillLevel;
+			internal Whale self;
 			public SwallowEnumerator( Vector3 mPos, Vector3 tDir, int tID, int sLv, Whale self_ )
 			{
-				aclf = mPos;
-				aclg = tDir;
-				aclh = tID;
-				acli = sLv;
-				aclj = self_;
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				self = self_;
 			}
 		}
 	}
 
 	internal sealed partial class HonorRoutine
 	{
-		internal Vector3 aciq;
-		internal Vector3 acir;
-		internal int acis;
-		internal Whale acit;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int skillLevel;
+		internal Whale self;
 
 		public HonorRoutine( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
 		{
-			aciq = mPos;
-			acir = tDir;
-			acis = sLv;
-			acit = self_;
+			position = mPos;
+			direction = tDir;
+			skillLevel = sLv;
+			self = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator< WaitForSeconds > GetEnumerator()
 		{
-			return new HonorEnumerator( aciq, acir, acis, acit );
+			return new HonorEnumerator( position, direction, skillLevel, self );
 		}
 
 		internal sealed partial class HonorEnumerator
 		{
-			internal CameraEffect aciu;
-			internal int aciv;
-			internal UnityScript.Lang.Array aciw;
-			internal GameObject acix;
-			internal CharacterControl aciy;
-			internal System.Collections.IEnumerator aciz;
-			internal int acja;
-			internal UnityScript.Lang.Array acjb;
-			internal GameObject acjc;
-			internal CharacterControl acjd;
-			internal System.Collections.IEnumerator acje;
-			internal Vector3 acjf;
-			internal Vector3 acjg;
-			internal int acjh;
-			internal Whale acji;
+			internal CameraEffect cameraEffect;
+			internal int allyMask;
+			internal UnityScript.Lang.Array allies;
+			internal GameObject ally;
+			internal CharacterControl allyControl;
+			internal System.Collections.IEnumerator allyEnum;
+			internal int enemyMask;
+			internal UnityScript.Lang.Array enemies;
+			internal GameObject enemy;
+			internal CharacterControl enemyControl;
+			internal System.Collections.IEnumerator enemyEnum;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int skillLevel;
+			internal Whale self;
 
 			public HonorEnumerator( Vector3 mPos, Vector3 tDir, int sLv, Whale self_ )
 			{
-				acjf = mPos;
-				acjg = tDir;
-				acjh = sLv;
-				acji = self_;
+				position = mPos;
+				direction = tDir;
+				skillLevel = sLv;
+				self = self_;
 			}
 		}
 	}

@@ -27,20 +27,20 @@ public partial class Whale : MonoBehaviour
 			int voiceType = Random.Range(0,2);
 			if (voiceType == 0)
 			{
-				if (!audioClip_34) audioClip_34 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaRound1", typeof(AudioClip)) as AudioClip;
-				if (audioClip_34) audio.PlayOneShot (audioClip_34 , (mChar.isMine) ? 1.0f : 0.75f );
+				if (!peninsulaRound1Voice) peninsulaRound1Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaRound1", typeof(AudioClip)) as AudioClip;
+				if (peninsulaRound1Voice) audio.PlayOneShot (peninsulaRound1Voice , (mChar.isMine) ? 1.0f : 0.75f );
 				else Debug.LogError("Cannot find peninsulaRound1 voice");
 			}
 			else
 			{
-				if (!audioClip_35) audioClip_35 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaRound2", typeof(AudioClip)) as AudioClip;
-				if (audioClip_35) audio.PlayOneShot (audioClip_35 , (mChar.isMine) ? 1.0f : 0.75f );
+				if (!peninsulaRound2Voice) peninsulaRound2Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaRound2", typeof(AudioClip)) as AudioClip;
+				if (peninsulaRound2Voice) audio.PlayOneShot (peninsulaRound2Voice , (mChar.isMine) ? 1.0f : 0.75f );
 				else Debug.LogError("Cannot find peninsulaRound2 voice");
 			}
 		}
 
-		if (!gameObject_24) gameObject_24 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaRound_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_24) mChar.createEffect( gameObject_24 , transform.position, transform.rotation);
+		if (!peninsulaRoundRingEffect) peninsulaRoundRingEffect = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaRound_ring", typeof(GameObject)) as GameObject;
+		if (peninsulaRoundRingEffect) mChar.createEffect( peninsulaRoundRingEffect , transform.position, transform.rotation);
 		else Debug.Log("Cannot find peninsulaRound_ring effect");
 	
 
@@ -69,14 +69,14 @@ public partial class Whale : MonoBehaviour
 					{
 						if (mChar.hasSkill(442))
 						{
-							if (!gameObject_23) gameObject_23 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/asunderRound", typeof(GameObject)) as GameObject;
-							if (gameObject_23) Instantiate( gameObject_23, mount.transform.position, mount.transform.rotation * Quaternion.Euler(0, 0, Random.Range(-30,30)));
+							if (!asunderRoundEffect) asunderRoundEffect = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/asunderRound", typeof(GameObject)) as GameObject;
+							if (asunderRoundEffect) Instantiate( asunderRoundEffect, mount.transform.position, mount.transform.rotation * Quaternion.Euler(0, 0, Random.Range(-30,30)));
 							else Debug.Log("Cannot find asunderRound effect");
 						}
 						else
 						{
-							if (!gameObject_22) gameObject_22 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaRound", typeof(GameObject)) as GameObject;
-							if (gameObject_22) Instantiate( gameObject_22, mount.transform.position, mount.transform.rotation * Quaternion.Euler(0, 0, Random.Range(-30,30)));
+							if (!peninsulaRoundEffect) peninsulaRoundEffect = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaRound", typeof(GameObject)) as GameObject;
+							if (peninsulaRoundEffect) Instantiate( peninsulaRoundEffect, mount.transform.position, mount.transform.rotation * Quaternion.Euler(0, 0, Random.Range(-30,30)));
 							else Debug.Log("Cannot find peninsulaRound effect");
 						}
 
@@ -154,26 +154,26 @@ public partial class Whale : MonoBehaviour
 			int kikoeVersion = Random.Range(0,2);
 			if (kikoeVersion == 0)
 			{
-				if (!audioClip_39) audioClip_39 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/kingdomKnight1", typeof(AudioClip)) as AudioClip;
-				if (audioClip_39) audio.PlayOneShot (audioClip_39 , (mChar.isMine) ? 1.0f : 0.75f );
+				if (!kingdomKnight1Voice) kingdomKnight1Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/kingdomKnight1", typeof(AudioClip)) as AudioClip;
+				if (kingdomKnight1Voice) audio.PlayOneShot (kingdomKnight1Voice , (mChar.isMine) ? 1.0f : 0.75f );
 				else Debug.LogError("Cannot find kingdomKnight1 voice");
 			}
 			else
 			{
-				if (!audioClip_40) audioClip_40 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/kingdomKnight2", typeof(AudioClip)) as AudioClip;
-				if (audioClip_40) audio.PlayOneShot (audioClip_40 , (mChar.isMine) ? 1.0f : 0.75f );
+				if (!kingdomKnight2Voice) kingdomKnight2Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/kingdomKnight2", typeof(AudioClip)) as AudioClip;
+				if (kingdomKnight2Voice) audio.PlayOneShot (kingdomKnight2Voice , (mChar.isMine) ? 1.0f : 0.75f );
 				else Debug.LogError("Cannot find kingdomKnight2 voice");
 			}
 		}
 		
-		if (!gameObject_28) gameObject_28 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/kingdomKnight_ring1", typeof(GameObject)) as GameObject;
-		if (gameObject_28) mChar.createEffect( gameObject_28 , transform.position, transform.rotation);
+		if (!kingdomKnightRingEffect) kingdomKnightRingEffect = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/kingdomKnight_ring1", typeof(GameObject)) as GameObject;
+		if (kingdomKnightRingEffect) mChar.createEffect( kingdomKnightRingEffect , transform.position, transform.rotation);
 		else Debug.Log("Cannot find kingdomKnight_ring1 effect");
 
 		// Summoned knights from an earlier cast are unsummoned before new ones are added, so the
 		// list never mixes old and new sets.
-		if (array_0 == null) array_0 = new Array();
-		if (array_0.length != 0)
+		if (kingdomKnights == null) kingdomKnights = new Array();
+		if (kingdomKnights.length != 0)
 		{
 			RPC_kingdomKnight_unsummon(transform.position, transform.forward, 0);
 		}
@@ -187,14 +187,14 @@ public partial class Whale : MonoBehaviour
 				GameObject target = null;
 				if (sLv == 1)
 				{
-					if (!gameObject_26) gameObject_26 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/kingdomKnight1", typeof(GameObject)) as GameObject;
-					if (gameObject_26) target = Instantiate( gameObject_26) as GameObject;
+					if (!kingdomKnight1Prefab) kingdomKnight1Prefab = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/kingdomKnight1", typeof(GameObject)) as GameObject;
+					if (kingdomKnight1Prefab) target = Instantiate( kingdomKnight1Prefab) as GameObject;
 					else Debug.Log("Cannot find kingdomKnight effect");
 				}
 				else
 				{
-					if (!gameObject_27) gameObject_27 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/kingdomKnight2", typeof(GameObject)) as GameObject;
-					if (gameObject_27) target = Instantiate( gameObject_27) as GameObject;
+					if (!kingdomKnight2Prefab) kingdomKnight2Prefab = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/kingdomKnight2", typeof(GameObject)) as GameObject;
+					if (kingdomKnight2Prefab) target = Instantiate( kingdomKnight2Prefab) as GameObject;
 					else Debug.Log("Cannot find kingdomKnight effect");
 				}
 				if (target)
@@ -203,16 +203,16 @@ public partial class Whale : MonoBehaviour
 					// The loop index i is passed to each knight so it can tell itself apart from
 					// the others in the group.
 					eff.Init(gameObject,sLv,i);
-					array_0.Add(target);
+					kingdomKnights.Add(target);
 				}
 				
 			}
 			int dur = mChar.chaAdjust(60);
 			if (mChar.isMine) mChar.RPC_AddStatus("kingdomKnight" , sLv , dur , 0 , mChar.ActorNr);
-			// float_5 marks when the summon expires, using the chaAdjust duration. float_6 is set
+			// kingdomKnightEndTime marks when the summon expires, using the chaAdjust duration. nextKnightAttackTime is set
 			// 3s ahead, and roundTable_made pushes it forward again on each tick.
-			float_5 = Time.time + dur;
-			float_6 = Time.time + 3;
+			kingdomKnightEndTime = Time.time + dur;
+			nextKnightAttackTime = Time.time + 3;
 			yield return new WaitForSeconds(0.5f);
 		}
 		if (mChar.actionState == "attack" && mChar.myCommand == "kingdomKnight")
@@ -231,14 +231,14 @@ public partial class Whale : MonoBehaviour
 	
 	IEnumerator kingdomKnight_unsummon (int tID)
 	{
-		if (array_0 != null)
+		if (kingdomKnights != null)
 		{
 			if (tID != 0)
 			{
 				// A tID of 0 means there is no target, and then nothing is dispatched. Otherwise
 				// each knight is sent to attack tObj, staggered by 0.1s.
 				GameObject tObj = (GameObject)PhotonClient.ActorNrList[tID];
-				foreach(GameObject target in array_0)
+				foreach(GameObject target in kingdomKnights)
 				{
 					whale_kingdomKnight eff= (whale_kingdomKnight)target.GetComponent(typeof(whale_kingdomKnight));
 					if (eff) eff.StartCoroutine(eff.knightAttack(tObj));
@@ -252,10 +252,10 @@ public partial class Whale : MonoBehaviour
 	{
 		// Round Table runs only while knights exist. Damage grows by 15 for each living knight;
 		// with atk 200 and 4 knights it is floor(40 + 60) = 100.
-		if (array_0 != null && array_0.length > 0)
+		if (kingdomKnights != null && kingdomKnights.length > 0)
 		{
-			if (!gameObject_30) gameObject_30 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/roundTable_ring", typeof(GameObject)) as GameObject;
-			if (gameObject_30) mChar.createEffect( gameObject_30 , transform.position, transform.rotation);
+			if (!roundTableRingEffect) roundTableRingEffect = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/roundTable_ring", typeof(GameObject)) as GameObject;
+			if (roundTableRingEffect) mChar.createEffect( roundTableRingEffect , transform.position, transform.rotation);
 			else Debug.Log("Cannot find roundTable_ring effect");
 			if (PlayerPrefs.GetInt("pvoice",1) != 0)
 			if (mChar.isMine || ( Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
@@ -263,20 +263,20 @@ public partial class Whale : MonoBehaviour
 				int type = Random.Range(0,2);
 				if (type == 0)
 				{
-					if (!audioClip_42) audioClip_42 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/roundTable1", typeof(AudioClip)) as AudioClip;
-					if (audioClip_42) audio.PlayOneShot (audioClip_42 , (mChar.isMine) ? 1.0f : 0.75f );
+					if (!roundTable1Voice) roundTable1Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/roundTable1", typeof(AudioClip)) as AudioClip;
+					if (roundTable1Voice) audio.PlayOneShot (roundTable1Voice , (mChar.isMine) ? 1.0f : 0.75f );
 					else Debug.LogError("Cannot find roundTable1 voice");
 				}
 				else
 				{
-					if (!audioClip_43) audioClip_43 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/roundTable2", typeof(AudioClip)) as AudioClip;
-					if (audioClip_43) audio.PlayOneShot (audioClip_43 , (mChar.isMine) ? 1.0f : 0.75f );
+					if (!roundTable2Voice) roundTable2Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/roundTable2", typeof(AudioClip)) as AudioClip;
+					if (roundTable2Voice) audio.PlayOneShot (roundTable2Voice , (mChar.isMine) ? 1.0f : 0.75f );
 					else Debug.LogError("Cannot find roundTable2 voice");
 				}
 			}
 			yield return new WaitForSeconds(0.5f);
 
-			while( array_0.length > 0 )
+			while( kingdomKnights.length > 0 )
 			{
 				// The area ticks continue every 0.5s only while the owner stays in the cAttack1
 				// attack. Each tick costs 1 sp, clamped to the range 0 to 100.
@@ -284,12 +284,12 @@ public partial class Whale : MonoBehaviour
 				{
 					int mask = 130816-(1<<this.gameObject.layer);
 					Array gObj = Damage.FindAreaTarget(transform.position, 4.0f, 3.0f, mask);
-					int dmg = Mathf.FloorToInt(0.2f * mChar.atk + array_0.length*15);
+					int dmg = Mathf.FloorToInt(0.2f * mChar.atk + kingdomKnights.length*15);
 					foreach(GameObject target in gObj)
 					{
 						mChar.hit(276, target, dmg , 1, 0 , Vector3.zero);
 					}
-					float_6 = Time.time + 3;
+					nextKnightAttackTime = Time.time + 3;
 					mChar.sp = Mathf.Clamp(mChar.sp - 1 , 0 , 100);
 					yield return new WaitForSeconds(0.5f);
 				}
@@ -348,7 +348,7 @@ public partial class Whale : MonoBehaviour
 			}
 			else if (BWorItem == 2)
 			{
-				foreach(GameObject target in array_0)
+				foreach(GameObject target in kingdomKnights)
 				{
 					target.transform.localScale = Vector3.one * (500 - bwSize) / 500; 
 				}

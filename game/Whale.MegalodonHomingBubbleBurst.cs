@@ -10,10 +10,10 @@ public partial class Whale : MonoBehaviour
 	/// </summary>
 	public IEnumerator RPC_megalodon2(Vector3 tPos, int sLv)
 	{
-		if (gameObject_43 == null)
-			gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/megalodon_ring", typeof(GameObject));
-		if (gameObject_43 != null)
-			Instantiate(gameObject_43, tPos, Quaternion.identity);
+		if (megalodonRingEffect == null)
+			megalodonRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/megalodon_ring", typeof(GameObject));
+		if (megalodonRingEffect != null)
+			Instantiate(megalodonRingEffect, tPos, Quaternion.identity);
 		// The mask is all layers from 8 to 16 with this hero's own layer cleared, so the search
 		// finds every other team's layer but never allies. 130816 is bits 8 through 16 set.
 		int num = 130816 - (1 << gameObject.layer);
@@ -43,11 +43,11 @@ public partial class Whale : MonoBehaviour
 			}
 			yield return new WaitForSeconds(1.0f);
 		}
-		if (gameObject_42 == null)
-			gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/megalodon", typeof(GameObject));
-		if (gameObject_42 != null)
+		if (megalodonEffect == null)
+			megalodonEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/megalodon", typeof(GameObject));
+		if (megalodonEffect != null)
 		{
-			GameObject gameObject1 = (GameObject)Instantiate(gameObject_42, tPos, Quaternion.identity);
+			GameObject gameObject1 = (GameObject)Instantiate(megalodonEffect, tPos, Quaternion.identity);
 			// Level 2 gets a 1.5x larger strike effect, to match its larger hit radius below.
 			if (sLv == 2)
 				gameObject1.transform.localScale = 1.5f * Vector3.one;
@@ -100,19 +100,19 @@ public partial class Whale : MonoBehaviour
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_62)
-						audioClip_62 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/megalodon1", typeof(AudioClip));
-					if (audioClip_62)
-						audio.PlayOneShot(audioClip_62, mChar.isMine ? 1.0f : 0.75f);
+					if (!megalodon1Voice)
+						megalodon1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/megalodon1", typeof(AudioClip));
+					if (megalodon1Voice)
+						audio.PlayOneShot(megalodon1Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find megalodon1 voice");
 				}
 				else
 				{
-					if (!audioClip_63)
-						audioClip_63 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/megalodon2", typeof(AudioClip));
-					if (audioClip_63)
-						audio.PlayOneShot(audioClip_63, mChar.isMine ? 1.0f : 0.75f);
+					if (!megalodon2Voice)
+						megalodon2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/megalodon2", typeof(AudioClip));
+					if (megalodon2Voice)
+						audio.PlayOneShot(megalodon2Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find megalodon2 voice");
 				}
@@ -183,19 +183,19 @@ public partial class Whale : MonoBehaviour
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_64)
-						audioClip_64 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/homingShield1", typeof(AudioClip));
-					if (audioClip_64)
-						audio.PlayOneShot(audioClip_64, mChar.isMine ? 1.0f : 0.75f);
+					if (!homingShield1Voice)
+						homingShield1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/homingShield1", typeof(AudioClip));
+					if (homingShield1Voice)
+						audio.PlayOneShot(homingShield1Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find homingShield1 voice");
 				}
 				else
 				{
-					if (!audioClip_65)
-						audioClip_65 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/homingShield2", typeof(AudioClip));
-					if (audioClip_65)
-						audio.PlayOneShot(audioClip_65, mChar.isMine ? 1.0f : 0.75f);
+					if (!homingShield2Voice)
+						homingShield2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/homingShield2", typeof(AudioClip));
+					if (homingShield2Voice)
+						audio.PlayOneShot(homingShield2Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find homingShield2 voice");
 				}
@@ -249,28 +249,28 @@ public partial class Whale : MonoBehaviour
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_66)
-						audioClip_66 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleBurst1", typeof(AudioClip));
-					if (audioClip_66)
-						audio.PlayOneShot(audioClip_66, mChar.isMine ? 1.0f : 0.75f);
+					if (!bubbleBurst1Voice)
+						bubbleBurst1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleBurst1", typeof(AudioClip));
+					if (bubbleBurst1Voice)
+						audio.PlayOneShot(bubbleBurst1Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find bubbleBurst1 voice");
 				}
 				else
 				{
-					if (!audioClip_67)
-						audioClip_67 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleBurst2", typeof(AudioClip));
-					if (audioClip_67)
-						audio.PlayOneShot(audioClip_67, mChar.isMine ? 1.0f : 0.75f);
+					if (!bubbleBurst2Voice)
+						bubbleBurst2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/bubbleBurst2", typeof(AudioClip));
+					if (bubbleBurst2Voice)
+						audio.PlayOneShot(bubbleBurst2Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find bubbleBurst2 voice");
 				}
 			}
 		}
-		if (gameObject_46 == null)
-			gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bubbleBurst_ring", typeof(GameObject));
-		if (gameObject_46 != null)
-			mChar.createEffect(gameObject_46, transform.position, transform.rotation);
+		if (bubbleBurstRingEffect == null)
+			bubbleBurstRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bubbleBurst_ring", typeof(GameObject));
+		if (bubbleBurstRingEffect != null)
+			mChar.createEffect(bubbleBurstRingEffect, transform.position, transform.rotation);
 		else
 			Debug.Log("Cannot find bubbleBurst_ring effect");
 		if (gameObject == Game.mPlayer)
@@ -311,12 +311,12 @@ public partial class Whale : MonoBehaviour
 				// Removal happens on every client so the visuals stay in sync. Damage stays
 				// owner-only.
 				cChar.removeStatus("bubbleShield");
-				if (gameObject_45 == null)
-					gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bubbleBurst");
+				if (bubbleBurstEffect == null)
+					bubbleBurstEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/bubbleBurst");
 				// Needs a collider to place the burst at the body's centre. Without one, the
 				// effect is skipped.
-				if ((gameObject_45 != null) && (I_Target1.collider != null))
-					Instantiate(gameObject_45, I_Target1.collider.bounds.center, Quaternion.identity);
+				if ((bubbleBurstEffect != null) && (I_Target1.collider != null))
+					Instantiate(bubbleBurstEffect, I_Target1.collider.bounds.center, Quaternion.identity);
 				else
 					Debug.Log("Cannot find bubbleBurst effect");
 			}
@@ -350,28 +350,28 @@ public partial class Whale : MonoBehaviour
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_68)
-						audioClip_68 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/revitalize1", typeof(AudioClip));
-					if (audioClip_68)
-						audio.PlayOneShot(audioClip_68, mChar.isMine ? 1.0f : 0.75f);
+					if (!revitalize1Voice)
+						revitalize1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/revitalize1", typeof(AudioClip));
+					if (revitalize1Voice)
+						audio.PlayOneShot(revitalize1Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find revitalize1 voice");
 				}
 				else
 				{
-					if (!audioClip_69)
-						audioClip_69 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/revitalize2", typeof(AudioClip));
-					if (audioClip_69)
-						audio.PlayOneShot(audioClip_69, mChar.isMine ? 1.0f : 0.75f);
+					if (!revitalize2Voice)
+						revitalize2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/revitalize2", typeof(AudioClip));
+					if (revitalize2Voice)
+						audio.PlayOneShot(revitalize2Voice, mChar.isMine ? 1.0f : 0.75f);
 					else
 						Debug.LogError("Cannot find revitalize2 voice");
 				}
 			}
 		}
-		if (gameObject_47 == null)
-			gameObject_47 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/revitalize_ring", typeof(GameObject));
-		if (gameObject_47 != null)
-			mChar.createEffect(gameObject_47, transform.position, transform.rotation);
+		if (revitalizeRingEffect == null)
+			revitalizeRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/revitalize_ring", typeof(GameObject));
+		if (revitalizeRingEffect != null)
+			mChar.createEffect(revitalizeRingEffect, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find revitalize_ring effect");
 		yield return new WaitForSeconds(0.5f);

@@ -322,7 +322,7 @@ public partial class Whale : MonoBehaviour {
 								CharacterControl otherPlayer = (CharacterControl) target1.GetComponent(typeof(CharacterControl));
 						
 								if (otherPlayer)
-									otherPlayer.RPC_AddDamage(647, 15 + 5 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+									otherPlayer.RPC_AddDamage(647, 15 + 5 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
 							}
 						}		
 					}
@@ -357,7 +357,7 @@ public partial class Whale : MonoBehaviour {
 				CharacterControl otherPlayer = (CharacterControl) target2.GetComponent(typeof(CharacterControl));
 				
 				if (otherPlayer)
-					otherPlayer.RPC_AddDamage(644 , 40 + 20 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+					otherPlayer.RPC_AddDamage(644 , 40 + 20 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
 			}
 				break;
 				

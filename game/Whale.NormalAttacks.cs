@@ -22,25 +22,25 @@ public partial class Whale : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					accz.mChar.actionState = "attack";
-					accz.mChar.actionTime = Time.time;
-					accz.mChar.myCommand = "nAttack1";
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "nAttack1";
 					// Registers a 1.5 s timeout for the normal attack chain.
-					accz.mChar.addTimeOut("nAttack", 1.5f);
+					self.mChar.addTimeOut("nAttack", 1.5f);
 					// The hero snaps to the given position and faces along the flattened
 					// direction, so the attack box below uses this heading.
-					accz.transform.position = accw;
-					accz.transform.LookAt(accw + Math.vFlat(accx));
-					accz.PlayAnimation("nAttack1", 0f);
-					accz.animation.wrapMode = WrapMode.Once;
-					accz.mChar.vMovement = accz.transform.forward;
-					accz.mChar.moveSpeed = 0f;
-					if (accz.mChar.hasSkill(401) && Game.mGameType > 4)
+					self.transform.position = position;
+					self.transform.LookAt(position + Math.vFlat(direction));
+					self.PlayAnimation("nAttack1", 0f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.mChar.vMovement = self.transform.forward;
+					self.mChar.moveSpeed = 0f;
+					if (self.mChar.hasSkill(401) && Game.mGameType > 4)
 					{
-						if (!accz.gameObject_0)
-							accz.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/extendedWave1", typeof(GameObject));
-						if (accz.gameObject_0)
-							UnityEngine.Object.Instantiate(accz.gameObject_0, accz.transform.position, accz.transform.rotation);
+						if (!self.extendedWave1Effect)
+							self.extendedWave1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/extendedWave1", typeof(GameObject));
+						if (self.extendedWave1Effect)
+							UnityEngine.Object.Instantiate(self.extendedWave1Effect, self.transform.position, self.transform.rotation);
 						else
 							Debug.Log("Cannot find extendedWave1 effect");
 					}
@@ -52,139 +52,139 @@ public partial class Whale : MonoBehaviour
 				case 2:
 					// Each timed step first checks actionState. If anything has changed it, for
 					// example a stun or another action, the rest of the sequence is dropped.
-					if (accz.mChar.actionState != "attack")
+					if (self.mChar.actionState != "attack")
 						return false;
 					// Voice lines play only when the player setting allows them. They are heard by
 					// the owner, or by teammates in game types above 4, where the team is the
 					// original layer minus 7. Teammates hear them at 0.75 volume.
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
-						if (accz.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == accz.mChar.mOriginalLayer - 7))
+						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
 							// Clips and effects are loaded once and then cached on the hero. If
 							// loading fails, it is retried on every attack.
-							if (!accz.audioClip_1)
-								accz.audioClip_1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack1", typeof(AudioClip));
-							if (accz.audioClip_1)
-								accz.audio.PlayOneShot(accz.audioClip_1, (!accz.mChar.isMine) ? 0.75f : 1f);
+							if (!self.nAttack1Voice)
+								self.nAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack1", typeof(AudioClip));
+							if (self.nAttack1Voice)
+								self.audio.PlayOneShot(self.nAttack1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							else
 								Debug.LogError("Cannot find nAttack1 voice");
 						}
 					return Yield(3, new WaitForSeconds(0.1f));
 				case 3:
-					if (accz.mChar.actionState != "attack")
+					if (self.mChar.actionState != "attack")
 						return false;
 					// Short forward lunge: speed 4 for 0.2 s, then stopped before the hit
 					// resolves.
-					accz.mChar.moveSpeed = 4f;
+					self.mChar.moveSpeed = 4f;
 					return Yield(4, new WaitForSeconds(0.2f));
 				case 4:
-					if (accz.mChar.actionState != "attack")
+					if (self.mChar.actionState != "attack")
 						return false;
-					accz.mChar.moveSpeed = 0f;
-					if (!accz.audioClip_0)
-						accz.audioClip_0 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack1", typeof(AudioClip));
-					if (accz.audioClip_0)
-						accz.audio.PlayOneShot(accz.audioClip_0);
+					self.mChar.moveSpeed = 0f;
+					if (!self.nAttack1Sound)
+						self.nAttack1Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack1", typeof(AudioClip));
+					if (self.nAttack1Sound)
+						self.audio.PlayOneShot(self.nAttack1Sound);
 					else
 						Debug.LogError("Cannot find nAttack1_fx sound");
 					// Only the owning client resolves hits. Other clients see only the animation,
 					// sounds and the RPC hit effects sent below.
-					if (accz.mChar.isMine)
+					if (self.mChar.isMine)
 					{
 						// 130816 is 0x1FF00, which sets layer bits 8 through 16. Subtracting the
 						// hero's own layer bit leaves the other sides' layers. This holds only if
 						// the hero's layer is one of those bits; otherwise the subtraction changes
 						// unrelated bits.
-						accj = 130816 - (1 << accz.gameObject.layer);
-						acck = null;
+						targetMask = 130816 - (1 << self.gameObject.layer);
+						targets = null;
 						// First-hit damage is half of atk, truncated. For example, atk 100 gives
 						// 50, and the locked-target weapon below reduces it to floor(37.5) = 37.
-						accl = (int)(0.5f * accz.mChar.atk);
-						accm = default(Vector3);
-						accn = default(Vector3);
-						acco = false;
-						if (accz.mChar.weapon == "w_whl59" && accy != 0)
+						damage = (int)(0.5f * self.mChar.atk);
+						hitPoint = default(Vector3);
+						hitDirection = default(Vector3);
+						punctured = false;
+						if (self.mChar.weapon == "w_whl59" && targetId != 0)
 						{
 							// Damage is cut to three quarters when the weapon is aimed at a locked
 							// actor rather than an area.
-							accl = Mathf.FloorToInt(0.75f * (float)accl);
-							acck = new Array();
+							damage = Mathf.FloorToInt(0.75f * (float)damage);
+							targets = new Array();
 							// This indexes the actor list by the locked actor number. The result
 							// may be a missing object, so the truthiness test below guards it. An
 							// empty target list then means no hit at all.
-							object actor = PhotonClient.ActorNrList[accy];
+							object actor = PhotonClient.ActorNrList[targetId];
 							if (!(actor is GameObject))
 								actor = RuntimeServices.Coerce(actor, typeof(GameObject));
-							accp = (GameObject)actor;
-							if (accp)
-								if (!((accp.transform.position - accz.transform.position).sqrMagnitude >= (float)(81 + (accz.mChar.hasSkill(401) ? 63 : 0))))
-									if (accp.layer != accz.gameObject.layer)
-										acck.Add(accp);
+							lockedTarget = (GameObject)actor;
+							if (lockedTarget)
+								if (!((lockedTarget.transform.position - self.transform.position).sqrMagnitude >= (float)(81 + (self.mChar.hasSkill(401) ? 63 : 0))))
+									if (lockedTarget.layer != self.gameObject.layer)
+										targets.Add(lockedTarget);
 						}
 						else
-							acck = Damage.FindRecTarget(accz.transform.position, accz.transform.forward, 1.5f * accz.mChar.rangeMod, 1.5f * accz.mChar.rangeMod, 4 + (accz.mChar.hasSkill(401) ? 3 : 0), 2f * accz.mChar.rangeMod, accj);
-						if (accz.getWallPuncture())
+							targets = Damage.FindRecTarget(self.transform.position, self.transform.forward, 1.5f * self.mChar.rangeMod, 1.5f * self.mChar.rangeMod, 4 + (self.mChar.hasSkill(401) ? 3 : 0), 2f * self.mChar.rangeMod, targetMask);
+						if (self.getWallPuncture())
 						{
-							accs = UnityRuntimeServices.GetEnumerator(acck);
-							while (accs.MoveNext())
+							punctureEnum = UnityRuntimeServices.GetEnumerator(targets);
+							while (punctureEnum.MoveNext())
 							{
-								object current = accs.Current;
+								object current = punctureEnum.Current;
 								if (!(current is GameObject))
 									current = RuntimeServices.Coerce(current, typeof(GameObject));
-								accq = (GameObject)current;
-								accr = (CharacterControl)accq.GetComponent(typeof(CharacterControl));
+								punctureTarget = (GameObject)current;
+								targetControl = (CharacterControl)punctureTarget.GetComponent(typeof(CharacterControl));
 								// This writes the current element back into the list being
 								// enumerated. It keeps the collection in step with the loop
 								// variable, so the call must stay after each assignment.
-								UnityRuntimeServices.Update(accs, accq);
+								UnityRuntimeServices.Update(punctureEnum, punctureTarget);
 								// Targets that are already dead, or that have no CharacterControl,
 								// are skipped. They give no damage, no status and no skill point.
-								if (accr && accr.hp > 0)
+								if (targetControl && targetControl.hp > 0)
 								{
-									accr.RPC_AddEffectDamage(251, accl, 0, 0, Vector3.zero, accz.mChar.ActorNr);
-									accr.RPC_AddStatus("puncture", accz.getWallPunctureLv(), 1, 0, accz.mChar.ActorNr);
-									accm = Math.vFlat(accq.collider.bounds.center) + new Vector3(0f, accz.transform.position.y + 1f, 0f);
-									UnityRuntimeServices.Update(accs, accq);
-									accn = Math.vFlat(accq.transform.position - accz.transform.position);
-									UnityRuntimeServices.Update(accs, accq);
-									accz.RPC_wallPuncture_hit(accm, accn, 0);
-									accz.ActionEvent("RPC_wallPuncture_hit", accm, accn, 0);
+									targetControl.RPC_AddEffectDamage(251, damage, 0, 0, Vector3.zero, self.mChar.ActorNr);
+									targetControl.RPC_AddStatus("puncture", self.getWallPunctureLv(), 1, 0, self.mChar.ActorNr);
+									hitPoint = Math.vFlat(punctureTarget.collider.bounds.center) + new Vector3(0f, self.transform.position.y + 1f, 0f);
+									UnityRuntimeServices.Update(punctureEnum, punctureTarget);
+									hitDirection = Math.vFlat(punctureTarget.transform.position - self.transform.position);
+									UnityRuntimeServices.Update(punctureEnum, punctureTarget);
+									self.RPC_wallPuncture_hit(hitPoint, hitDirection, 0);
+									self.ActionEvent("RPC_wallPuncture_hit", hitPoint, hitDirection, 0);
 									// One skill point is earned per target struck, so a
 									// multi-target hit gives several.
-									accz.mChar.sp = accz.mChar.sp + 1;
-									acco = true;
+									self.mChar.sp = self.mChar.sp + 1;
+									punctured = true;
 								}
 							}
 							// The message and motion blur are shown only on the local player's own
 							// camera, and only if at least one target was struck.
-							if (acco && accz.gameObject == Game.mPlayer)
+							if (punctured && self.gameObject == Game.mPlayer)
 							{
 								Camera.main.SendMessage("newGameMessage", "WallPuncture");
-								acct = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-								acct.AddMotionBlur(5f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0.1f, 0.2f));
+								cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+								cameraEffect.AddMotionBlur(5f, 2f, 2f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.1f, 0.1f, 0.2f));
 							}
 						}
 						else
 						{
-							accv = UnityRuntimeServices.GetEnumerator(acck);
-							while (accv.MoveNext())
+							hitEnum = UnityRuntimeServices.GetEnumerator(targets);
+							while (hitEnum.MoveNext())
 							{
-								object current = accv.Current;
+								object current = hitEnum.Current;
 								if (!(current is GameObject))
 									current = RuntimeServices.Coerce(current, typeof(GameObject));
-								accu = (GameObject)current;
+								hitTarget = (GameObject)current;
 								// hit returns nonzero only when the blow lands. Effects, the
 								// follow-up coroutine and the skill point all depend on that
 								// result.
-								if (accz.mChar.hit(99, accu, accz.getCritPlus(accl), 1, 0, 0.5f * (accu.transform.position - accz.transform.position).normalized) != 0)
+								if (self.mChar.hit(99, hitTarget, self.getCritPlus(damage), 1, 0, 0.5f * (hitTarget.transform.position - self.transform.position).normalized) != 0)
 								{
-									accm = Math.vFlat(accu.collider.bounds.center) + new Vector3(0f, accz.transform.position.y + 1f, 0f);
-									UnityRuntimeServices.Update(accv, accu);
-									accz.RPC_nAttack_hit(accm, accz.transform.forward, 0);
-									accz.ActionEvent("RPC_nAttack_hit", accm, accz.transform.forward, 0);
-									accz.StartCoroutine_Auto(accz.onNormalAttackHit(accu));
-									UnityRuntimeServices.Update(accv, accu);
-									accz.mChar.sp = accz.mChar.sp + 1;
+									hitPoint = Math.vFlat(hitTarget.collider.bounds.center) + new Vector3(0f, self.transform.position.y + 1f, 0f);
+									UnityRuntimeServices.Update(hitEnum, hitTarget);
+									self.RPC_nAttack_hit(hitPoint, self.transform.forward, 0);
+									self.ActionEvent("RPC_nAttack_hit", hitPoint, self.transform.forward, 0);
+									self.StartCoroutine_Auto(self.onNormalAttackHit(hitTarget));
+									UnityRuntimeServices.Update(hitEnum, hitTarget);
+									self.mChar.sp = self.mChar.sp + 1;
 								}
 							}
 						}
@@ -193,12 +193,12 @@ public partial class Whale : MonoBehaviour
 				case 5:
 					// The state is reset only if this attack still owns it. If a queued nAttack2
 					// has already changed myCommand, it must not be sent back to standby.
-					if (accz.mChar.actionState == "attack" && accz.mChar.myCommand == "nAttack1")
+					if (self.mChar.actionState == "attack" && self.mChar.myCommand == "nAttack1")
 					{
-						accz.mChar.actionState = "standby";
-						accz.mChar.actionTime = Time.time;
-						accz.mChar.myCommand = "none";
-						accz.mChar.nPosition = accz.transform.position;
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
+						self.mChar.nPosition = self.transform.position;
 						// Marks the generator finished, so a later MoveNext stays in state 1 and
 						// returns false.
 						YieldDefault(1);
@@ -289,10 +289,10 @@ public partial class Whale : MonoBehaviour
 					self.mChar.addTimeOut("nAttack", 1.5f);
 					if (self.mChar.hasSkill(401) && Game.mGameType > 4)
 					{
-						if (!self.gameObject_1)
-							self.gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/extendedWave2", typeof(GameObject));
-						if (self.gameObject_1)
-							UnityEngine.Object.Instantiate(self.gameObject_1, self.transform.position, self.transform.rotation);
+						if (!self.extendedWave2Effect)
+							self.extendedWave2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/extendedWave2", typeof(GameObject));
+						if (self.extendedWave2Effect)
+							UnityEngine.Object.Instantiate(self.extendedWave2Effect, self.transform.position, self.transform.rotation);
 						else
 							Debug.Log("Cannot find extendedWave2 effect");
 					}
@@ -301,19 +301,19 @@ public partial class Whale : MonoBehaviour
 					if (self.mChar.actionState != "attack")
 						return false;
 					self.mChar.moveSpeed = 4f;
-					if (!self.audioClip_2)
-						self.audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack2", typeof(AudioClip));
-					if (self.audioClip_2)
-						self.audio.PlayOneShot(self.audioClip_2);
+					if (!self.nAttack2Sound)
+						self.nAttack2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack2", typeof(AudioClip));
+					if (self.nAttack2Sound)
+						self.audio.PlayOneShot(self.nAttack2Sound);
 					else
 						Debug.LogError("Cannot find nAttack2_fx sound");
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
-							if (!self.audioClip_3)
-								self.audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack2", typeof(AudioClip));
-							if (self.audioClip_3)
-								self.audio.PlayOneShot(self.audioClip_3, (!self.mChar.isMine) ? 0.75f : 1f);
+							if (!self.nAttack2Voice)
+								self.nAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack2", typeof(AudioClip));
+							if (self.nAttack2Voice)
+								self.audio.PlayOneShot(self.nAttack2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							else
 								Debug.LogError("Cannot find nAttack2 voice");
 						}
@@ -412,10 +412,10 @@ public partial class Whale : MonoBehaviour
 					if (self.mChar.actionState != "attack")
 						return false;
 					self.mChar.moveSpeed = 4f;
-					if (!self.audioClip_2)
-						self.audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack2", typeof(AudioClip));
-					if (self.audioClip_2)
-						self.audio.PlayOneShot(self.audioClip_2);
+					if (!self.nAttack2Sound)
+						self.nAttack2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack2", typeof(AudioClip));
+					if (self.nAttack2Sound)
+						self.audio.PlayOneShot(self.nAttack2Sound);
 					else
 						Debug.LogError("Cannot find nAttack2_fx sound");
 					return Yield(6, new WaitForSeconds(0.2f));
@@ -519,16 +519,16 @@ public partial class Whale : MonoBehaviour
 	[Serializable]
 	internal sealed partial class NAttack3Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal int acdv;
-		internal Whale acdw;
+		internal int targetId;
+		internal Whale self;
 
 		public NAttack3Generator(int tID, Whale self_)
 		{
-			acdv = tID;
-			acdw = self_;
+			targetId = tID;
+			self = self_;
 		}
 
-		public override IEnumerator<WaitForSeconds> GetEnumerator() => new NAttack3Enumerator(acdv, acdw);
+		public override IEnumerator<WaitForSeconds> GetEnumerator() => new NAttack3Enumerator(targetId, self);
 
 		[Serializable]
 		internal sealed partial class NAttack3Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -545,71 +545,71 @@ public partial class Whale : MonoBehaviour
 			internal IEnumerator aceg;
 			internal CameraEffect aceh;
 			internal GameObject acei;
-			internal IEnumerator acej;
-			internal int acek;
-			internal Whale acel;
+			internal IEnumerator body;
+			internal int targetId;
+			internal Whale self;
 
 			public NAttack3Enumerator(int tID, Whale self_)
 			{
-				acek = tID;
-				acel = self_;
+				targetId = tID;
+				self = self_;
 			}
 
 			// The third attack's steps are written out in nAttack3 (Whale.ChargeAttacksShieldBash.cs); this runs them.
 			public override bool MoveNext()
 			{
-				if (acej == null)
-					acej = acel.nAttack3(acek);
-				if (!acej.MoveNext())
+				if (body == null)
+					body = self.nAttack3(targetId);
+				if (!body.MoveNext())
 					return false;
-				return Yield(2, acej.Current as WaitForSeconds);
+				return Yield(2, body.Current as WaitForSeconds);
 			}
 		}
 	}
 
 	internal sealed partial class NAttack1Generator
 	{
-		internal Vector3 accf;
-		internal Vector3 accg;
-		internal int acch;
-		internal Whale acci;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int targetId;
+		internal Whale self;
 
 		public NAttack1Generator(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
 		{
-			accf = mPos;
-			accg = tDir;
-			acch = tID;
-			acci = self_;
+			position = mPos;
+			direction = tDir;
+			targetId = tID;
+			self = self_;
 		}
 
-		public override IEnumerator<WaitForSeconds> GetEnumerator() => new NAttack1Enumerator(accf, accg, acch, acci);
+		public override IEnumerator<WaitForSeconds> GetEnumerator() => new NAttack1Enumerator(position, direction, targetId, self);
 
 		internal sealed partial class NAttack1Enumerator
 		{
-			internal int accj;
-			internal Array acck;
-			internal int accl;
-			internal Vector3 accm;
-			internal Vector3 accn;
-			internal bool acco;
-			internal GameObject accp;
-			internal GameObject accq;
-			internal CharacterControl accr;
-			internal IEnumerator accs;
-			internal CameraEffect acct;
-			internal GameObject accu;
-			internal IEnumerator accv;
-			internal Vector3 accw;
-			internal Vector3 accx;
-			internal int accy;
-			internal Whale accz;
+			internal int targetMask;
+			internal Array targets;
+			internal int damage;
+			internal Vector3 hitPoint;
+			internal Vector3 hitDirection;
+			internal bool punctured;
+			internal GameObject lockedTarget;
+			internal GameObject punctureTarget;
+			internal CharacterControl targetControl;
+			internal IEnumerator punctureEnum;
+			internal CameraEffect cameraEffect;
+			internal GameObject hitTarget;
+			internal IEnumerator hitEnum;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal Whale self;
 
 			public NAttack1Enumerator(Vector3 mPos, Vector3 tDir, int tID, Whale self_)
 			{
-				accw = mPos;
-				accx = tDir;
-				accy = tID;
-				accz = self_;
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				self = self_;
 			}
 		}
 	}

@@ -6,7 +6,7 @@ public partial class Whale : MonoBehaviour
 {
     /// <summary>
     /// Runs once per update for this hero's pet. Statuses, damage and chat lines come from a
-    /// per-pet timer, float_11, which resets each time an effect fires.
+    /// per-pet timer, petTimer, which resets each time an effect fires.
     /// </summary>
     public virtual void PetUpdate()
     {
@@ -24,20 +24,20 @@ public partial class Whale : MonoBehaviour
             if (mChar.hp > 0 && mChar.pet != "none")
             {
                 // When the pet changes, this call only records the new pet, reads its level into
-                // int_0 and restarts the timer at zero. Timing starts on the next call.
-                if (string_0 != mChar.pet)
+                // petLevel and restarts the timer at zero. Timing starts on the next call.
+                if (currentPet != mChar.pet)
                 {
-                    string_0 = mChar.pet;
-                    // int_0 comes from the pet string and scales the intervals, chances, radii and
+                    currentPet = mChar.pet;
+                    // petLevel comes from the pet string and scales the intervals, chances, radii and
                     // amounts below. A higher value gives shorter waits and stronger effects.
-                    int_0 = Stringf.getInteger(string_0);
-                    float_11 = 0f;
+                    petLevel = Stringf.getInteger(currentPet);
+                    petTimer = 0f;
                 }
                 else
                 {
                     // The timer moves on by the fixed timestep each call, so the thresholds below
                     // are in seconds of fixed updates.
-                    float_11 += Time.fixedDeltaTime;
+                    petTimer += Time.fixedDeltaTime;
                     // These locals are shared by every case. cnt starts at zero on each call, so
                     // target caps apply per trigger.
                     int layerMask = 0;
@@ -48,12 +48,12 @@ public partial class Whale : MonoBehaviour
                     CharacterControl targetChar;
                     // Full names are matched first. Other pets are then matched on their first
                     // five characters, so all levels of one pet share a case.
-                    switch (string_0)
+                    switch (currentPet)
                     {
                         case "p_all1":
-                            if (float_11 >= 60)
+                            if (petTimer >= 60)
                             {
-                                float_11 = 0;
+                                petTimer = 0;
                                 // This adds one to the global game mana counter once a minute.
                                 Game.mGameMana++;
                                 Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
@@ -64,73 +64,73 @@ public partial class Whale : MonoBehaviour
                             // match below.
                             break;
                         default:
-                            switch (Stringf.getString(string_0, 0, 5))
+                            switch (Stringf.getString(currentPet, 0, 5))
                             {
                                 case "p_lcr":
-                                    if (float_11 >= 240)
+                                    if (petTimer >= 240)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_lmp":
-                                    if (float_11 >= 210)
+                                    if (petTimer >= 210)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_lpp":
-                                    if (float_11 >= 300)
+                                    if (petTimer >= 300)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_lct":
-                                    if (float_11 >= 360)
+                                    if (petTimer >= 360)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_lcc":
-                                    if (float_11 >= 300)
+                                    if (petTimer >= 300)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_lpk":
-                                    if (float_11 >= 360)
+                                    if (petTimer >= 360)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_lcs":
                                 case "p_lms":
                                 case "p_lps":
-                                    // Interval is 32 - 2*int_0 seconds, and the chance is (4 +
-                                    // 2*int_0)%. For example, int_0 = 3 gives a roll every 26 s
+                                    // Interval is 32 - 2*petLevel seconds, and the chance is (4 +
+                                    // 2*petLevel)%. For example, petLevel = 3 gives a roll every 26 s
                                     // with a 10% chance of "float".
-                                    if (float_11 >= 32 - 2 * int_0)
+                                    if (petTimer >= 32 - 2 * petLevel)
                                     {
-                                        float_11 = 0;
-                                        if (Random.Range(0, 100) < 4 + 2 * int_0)
+                                        petTimer = 0;
+                                        if (Random.Range(0, 100) < 4 + 2 * petLevel)
                                             mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
                                     }
                                     break;
                                 case "p_lmc":
                                     // Needs the pet object to exist. Without it the timer keeps
                                     // growing and fires as soon as the pet appears.
-                                    if (float_11 >= 6.0f && mChar.mPet)
+                                    if (petTimer >= 6.0f && mChar.mPet)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816;
-                                        // Radius is 0.5 + 0.5*int_0 around the pet, so int_0 = 2
+                                        // Radius is 0.5 + 0.5*petLevel around the pet, so petLevel = 2
                                         // searches 1.5 units.
-                                        list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_0, 3 * mChar.rangeMod, layerMask);
+                                        list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // cnt < 1 hits only the first valid character in the
@@ -141,9 +141,9 @@ public partial class Whale : MonoBehaviour
                                                 if (targetChar)
                                                 {
                                                     cnt++;
-                                                    // Damage is 31 + 4*int_0. For example, int_0 = 2
+                                                    // Damage is 31 + 4*petLevel. For example, petLevel = 2
                                                     // gives 39.
-                                                    targetChar.RPC_AddDamage(311, 31 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+                                                    targetChar.RPC_AddDamage(311, 31 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                                                     // The effect is played locally, then sent to other
                                                     // clients when Photon is running. The same pair
                                                     // repeats in each case below.
@@ -156,13 +156,13 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_lmn":
-                                    if (float_11 >= 3.0f && mChar.mPet)
+                                    if (petTimer >= 3.0f && mChar.mPet)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816;
                                         // Same pattern as "p_lmc" but every 3 s, with damage 11 +
-                                        // 4*int_0.
-                                        list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * int_0, 3 * mChar.rangeMod, layerMask);
+                                        // 4*petLevel.
+                                        list = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * petLevel, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             if (target && target != gameObject && cnt < 1)
@@ -171,7 +171,7 @@ public partial class Whale : MonoBehaviour
                                                 if (targetChar)
                                                 {
                                                     cnt++;
-                                                    targetChar.RPC_AddDamage(312, 11 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+                                                    targetChar.RPC_AddDamage(312, 11 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                                                     StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 312));
                                                     if (PhotonClient.IsInitialized())
                                                         ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 312);
@@ -181,13 +181,13 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_lmo":
-                                    if (float_11 >= 9.0f && mChar.mPet)
+                                    if (petTimer >= 9.0f && mChar.mPet)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816;
-                                        // Radius grows faster here, 3 + int_0. Damage uses
-                                        // RPC_AddEffectDamage, 6 + 3*int_0, every 9 s.
-                                        list = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + int_0, 3 * mChar.rangeMod, layerMask);
+                                        // Radius grows faster here, 3 + petLevel. Damage uses
+                                        // RPC_AddEffectDamage, 6 + 3*petLevel, every 9 s.
+                                        list = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + petLevel, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             if (target && target != gameObject && cnt < 1)
@@ -196,7 +196,7 @@ public partial class Whale : MonoBehaviour
                                                 if (targetChar)
                                                 {
                                                     cnt++;
-                                                    targetChar.RPC_AddEffectDamage(313, 6 + 3 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+                                                    targetChar.RPC_AddEffectDamage(313, 6 + 3 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                                                     StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 313));
                                                     if (PhotonClient.IsInitialized())
                                                         ActionEvent("RPC_petEffect", target.transform.position, transform.forward, 313);
@@ -206,9 +206,9 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_srp":
-                                    if (float_11 >= 240)
+                                    if (petTimer >= 240)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
                                     }
                                     break;
@@ -217,11 +217,11 @@ public partial class Whale : MonoBehaviour
                                 case "p_sky":
                                 case "p_skb":
                                 case "p_skk":
-                                    // Interval is 45 - 2*int_0 s. For example, int_0 = 5 gives 35
+                                    // Interval is 45 - 2*petLevel s. For example, petLevel = 5 gives 35
                                     // s.
-                                    if (float_11 >= 45 - 2 * int_0)
+                                    if (petTimer >= 45 - 2 * petLevel)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         if (mChar.mPet)
                                         {
                                             // The effect centres on the kite child of the pet
@@ -255,27 +255,27 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_skm":
-                                    if (float_11 >= 15)
+                                    if (petTimer >= 15)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         // Every 15 s there is a 30% chance of "wash" on the hero.
                                         if (Random.Range(0, 100) < 30)
                                             mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
                                     }
                                     break;
                                 case "p_sfb":
-                                    if (float_11 >= 60.0f)
+                                    if (petTimer >= 60.0f)
                                     {
-                                        float_11 = 0;
-                                        // Duration of "bless" is 11 + int_0.
-                                        mChar.RPC_AddStatus("bless", 1, 11 + int_0, 0, mChar.ActorNr);
+                                        petTimer = 0;
+                                        // Duration of "bless" is 11 + petLevel.
+                                        mChar.RPC_AddStatus("bless", 1, 11 + petLevel, 0, mChar.ActorNr);
                                         Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_sim":
-                                    if (float_11 >= 45.0f && mChar.mPet)
+                                    if (petTimer >= 45.0f && mChar.mPet)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         list = Damage.FindAreaTarget(mChar.mPet.transform.position, 5.0f, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
@@ -284,7 +284,7 @@ public partial class Whale : MonoBehaviour
                                             {
                                                 targetChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                                                 if (targetChar)
-                                                    targetChar.RPC_AddStatus("ice", 2, int_0 + 1, 0, mChar.ActorNr);
+                                                    targetChar.RPC_AddStatus("ice", 2, petLevel + 1, 0, mChar.ActorNr);
                                             }
                                         }
                                         StartCoroutine(RPC_petEffect(mChar.mPet.transform.position, transform.forward, 411));
@@ -293,37 +293,37 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_sam":
-                                    if (float_11 >= 120.0f)
+                                    if (petTimer >= 120.0f)
                                     {
-                                        float_11 = 0;
-                                        // Shield amount is 15*int_0 + 15. For example, int_0 = 2
+                                        petTimer = 0;
+                                        // Shield amount is 15*petLevel + 15. For example, petLevel = 2
                                         // gives 45 hp. The chat line shows the same number.
-                                        mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_0, 15 * int_0 + 15, mChar.ActorNr);
-                                        Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * int_0 + 15) + "hp)", eChatType.system, eChatMode.system);
+                                        mChar.RPC_AddStatus("bubbleShield", 2, 11 + petLevel, 15 * petLevel + 15, mChar.ActorNr);
+                                        Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * petLevel + 15) + "hp)", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_spg":
-                                    // Works only below a health fraction of 0.11 + 0.01*int_0. For
-                                    // example, int_0 = 2 means below 13% of mhp. Above it, this
+                                    // Works only below a health fraction of 0.11 + 0.01*petLevel. For
+                                    // example, petLevel = 2 means below 13% of mhp. Above it, this
                                     // breaks out before the timer check, but the timer still
                                     // counts up, so the shield can fire the moment health drops if
                                     // 60 s have passed.
-                                    if (mChar.hp >= (0.01f * int_0 + 0.11f) * mChar.mhp)
+                                    if (mChar.hp >= (0.01f * petLevel + 0.11f) * mChar.mhp)
                                         break;
-                                    if (float_11 >= 60.0f)
+                                    if (petTimer >= 60.0f)
                                     {
-                                        float_11 = 0;
-                                        // Shield amount is 30 + 10*int_0, matching the chat text.
-                                        mChar.RPC_AddStatus("iceShield", 2, 11 + int_0, 30 + 10 * int_0, mChar.ActorNr);
-                                        Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_0) + "hp)", eChatType.system, eChatMode.system);
+                                        petTimer = 0;
+                                        // Shield amount is 30 + 10*petLevel, matching the chat text.
+                                        mChar.RPC_AddStatus("iceShield", 2, 11 + petLevel, 30 + 10 * petLevel, mChar.ActorNr);
+                                        Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * petLevel) + "hp)", eChatType.system, eChatMode.system);
                                     }
                                     break;
                                 case "p_msb":
-                                    // Interval is 21 - int_0 s. This case hits up to three
+                                    // Interval is 21 - petLevel s. This case hits up to three
                                     // characters within 12 units of the hero.
-                                    if (float_11 >= 21 - int_0)
+                                    if (petTimer >= 21 - petLevel)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         list = Damage.FindAreaTarget(transform.position, 12, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
@@ -336,7 +336,7 @@ public partial class Whale : MonoBehaviour
                                                     // The counter moves only when a CharacterControl was
                                                     // found, so objects without one do not use up the
                                                     // three hits.
-                                                    targetChar.RPC_AddEffectDamage(641, 12 + 2 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+                                                    targetChar.RPC_AddEffectDamage(641, 12 + 2 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                                                     cnt++;
                                                     StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 641));
                                                     if (PhotonClient.IsInitialized())
@@ -347,21 +347,21 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_mcb":
-                                    if (float_11 >= 21 - int_0)
+                                    if (petTimer >= 21 - petLevel)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         list = Damage.FindAreaTarget(transform.position, 8, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // Up to two characters within 8 units. Damage is 20 +
-                                            // 4*int_0, with a third argument of 2.
+                                            // 4*petLevel, with a third argument of 2.
                                             if (target && cnt < 2)
                                             {
                                                 targetChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                                                 if (targetChar)
                                                 {
-                                                    targetChar.RPC_AddDamage(642, 20 + 4 * int_0, 2, 0, Vector3.zero, mChar.ActorNr);
+                                                    targetChar.RPC_AddDamage(642, 20 + 4 * petLevel, 2, 0, Vector3.zero, mChar.ActorNr);
                                                     cnt++;
                                                     StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 642));
                                                     if (PhotonClient.IsInitialized())
@@ -372,22 +372,22 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_mab":
-                                    if (float_11 >= 21 - int_0)
+                                    if (petTimer >= 21 - petLevel)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         list = Damage.FindAreaTarget(transform.position, 24, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
                                             // One character within 24 units. It uses damage id 642
-                                            // but plays effect 643. Damage is 24 + 4*int_0 with an
+                                            // but plays effect 643. Damage is 24 + 4*petLevel with an
                                             // upward vector.
                                             if (target && cnt < 1)
                                             {
                                                 targetChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                                                 if (targetChar)
                                                 {
-                                                    targetChar.RPC_AddDamage(642, 24 + 4 * int_0, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
+                                                    targetChar.RPC_AddDamage(642, 24 + 4 * petLevel, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                                     cnt++;
                                                     StartCoroutine(RPC_petEffect(target.transform.position, transform.forward, 643));
                                                     if (PhotonClient.IsInitialized())
@@ -398,9 +398,9 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_mrb":
-                                    if (float_11 >= 60.0f)
+                                    if (petTimer >= 60.0f)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         // This search uses a fixed 4 instead of the rangeMod value
                                         // used elsewhere.
@@ -422,20 +422,20 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_mmb":
-                                    if (float_11 >= 21f - int_0)
+                                    if (petTimer >= 21f - petLevel)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         list = Damage.FindAreaTarget(transform.position, 6, 3 * mChar.rangeMod, layerMask);
                                         foreach (GameObject target in list)
                                         {
-                                            // Every character within 6 units takes int_0 + 4, with
+                                            // Every character within 6 units takes petLevel + 4, with
                                             // the same value passed as the third argument.
                                             if (target)
                                             {
                                                 targetChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                                                 if (targetChar)
-                                                    targetChar.RPC_AddDamage(645, int_0 + 4, int_0 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
+                                                    targetChar.RPC_AddDamage(645, petLevel + 4, petLevel + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                             }
                                         }
                                         // One effect at the pet position, while the pet exists.
@@ -448,9 +448,9 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_mgb":
-                                    if (float_11 >= 21f - int_0)
+                                    if (petTimer >= 21f - petLevel)
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         list = Damage.FindAreaTarget(transform.position, 18, 4, layerMask);
                                         foreach (GameObject target in list)
@@ -463,7 +463,7 @@ public partial class Whale : MonoBehaviour
                                                 cnt++;
                                                 targetChar = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                                                 if (targetChar)
-                                                    targetChar.RPC_AddDamage(646, 12 + 4 * int_0 + 4 * cnt, 2, 0, Vector3.zero, mChar.ActorNr);
+                                                    targetChar.RPC_AddDamage(646, 12 + 4 * petLevel + 4 * cnt, 2, 0, Vector3.zero, mChar.ActorNr);
                                                 tPos = target.transform.position;
                                                 StartCoroutine(RPC_petEffect(tPos, transform.forward, 646));
                                                 if (PhotonClient.IsInitialized())
@@ -473,12 +473,12 @@ public partial class Whale : MonoBehaviour
                                     }
                                     break;
                                 case "p_mnb":
-                                    // Interval is 60 - int_0 s, and only the closest living target
+                                    // Interval is 60 - petLevel s, and only the closest living target
                                     // within 9 is used. It plays effect 647 there and applies
                                     // nothing here.
-                                    if (float_11 >= (60f - int_0))
+                                    if (petTimer >= (60f - petLevel))
                                     {
-                                        float_11 = 0;
+                                        petTimer = 0;
                                         layerMask = 130816 - (1 << gameObject.layer);
                                         targetObject = Damage.FindClosestNonDeadTarget(transform.position, 9, layerMask);
                                         if (targetObject)

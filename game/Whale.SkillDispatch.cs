@@ -417,15 +417,15 @@ public partial class Whale
 	public virtual void  RPC_nAttack_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
 		// The hit effect is loaded once and cached in the field. Later hits reuse it.
-		if(!this.gameObject_3)	this.gameObject_3 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/nAttack_hit",typeof(UnityEngine.GameObject));
-		if(this.gameObject_3) UnityEngine.Object.Instantiate(this.gameObject_3,hitPos,this.transform.rotation);
+		if(!this.nAttackHitEffect)	this.nAttackHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/nAttack_hit",typeof(UnityEngine.GameObject));
+		if(this.nAttackHitEffect) UnityEngine.Object.Instantiate(this.nAttackHitEffect,hitPos,this.transform.rotation);
 		else	UnityEngine.Debug.Log("Cannot find nAttack_hit effect");
 		//Sound part
-		if(UnityEngine.Time.time > this.float_0)
+		if(UnityEngine.Time.time > this.nextNAttackHitSoundTime)
 		{
-		this.float_0 = UnityEngine.Time.time+0.1f; //0.1 seconds
-		if(!this.audioClip_6)	this.audioClip_6 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack_hit",typeof(UnityEngine.AudioClip));
-		if(this.audioClip_6) this.audio.PlayOneShot(this.audioClip_6);
+		this.nextNAttackHitSoundTime = UnityEngine.Time.time+0.1f; //0.1 seconds
+		if(!this.nAttackHitSound)	this.nAttackHitSound = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/nAttack_hit",typeof(UnityEngine.AudioClip));
+		if(this.nAttackHitSound) this.audio.PlayOneShot(this.nAttackHitSound);
 		else	UnityEngine.Debug.Log("Cannot find nAttack_hit sound");
 		}
 	}
@@ -523,8 +523,8 @@ public partial class Whale
 	}
 	public virtual void  RPC_shieldBash_hit (UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) 
 	{
-		if(!this.gameObject_5)	this.gameObject_5 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/shieldBash_hit",typeof(UnityEngine.GameObject));
-		if(this.gameObject_5) UnityEngine.Object.Instantiate(this.gameObject_5,hitPos,UnityEngine.Quaternion.LookRotation(hitDir));
+		if(!this.shieldBashHitEffect)	this.shieldBashHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/shieldBash_hit",typeof(UnityEngine.GameObject));
+		if(this.shieldBashHitEffect) UnityEngine.Object.Instantiate(this.shieldBashHitEffect,hitPos,UnityEngine.Quaternion.LookRotation(hitDir));
 		else	UnityEngine.Debug.Log("Cannot find Jevalin Hit Effect");
 	}
 	

@@ -15,8 +15,8 @@ public partial class Whale : MonoBehaviour {
 		else Debug.Log("Cannot find Jevalin Effect");
 	}
 	public virtual void RPC_javelin_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-		if (!gameObject_10) gameObject_10 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
-		if (gameObject_10) Instantiate(gameObject_10, hitPos, Quaternion.identity);
+		if (!javelinHitEffect) javelinHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
+		if (javelinHitEffect) Instantiate(javelinHitEffect, hitPos, Quaternion.identity);
 		else Debug.Log("Cannot find Jevalin Hit Effect");
 	}
 	public virtual IEnumerator RPC_honor(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
@@ -31,8 +31,8 @@ public partial class Whale : MonoBehaviour {
 	}
 			public virtual void RPC_shieldRush_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-				if (!gameObject_12) gameObject_12 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/shieldRush_hit", typeof(GameObject));
-		if (gameObject_12) Instantiate(gameObject_12, hitPos, Quaternion.LookRotation(hitDir));
+				if (!shieldRushHitEffect) shieldRushHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/shieldRush_hit", typeof(GameObject));
+		if (shieldRushHitEffect) Instantiate(shieldRushHitEffect, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.Log("Cannot find Jevalin Hit Effect");
 	}
 	public virtual IEnumerator RPC_flyingShield(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
@@ -41,8 +41,8 @@ public partial class Whale : MonoBehaviour {
 	}
 			public virtual void RPC_flyingShield_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-				if (!gameObject_14) gameObject_14 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/flyingShield_hit", typeof(GameObject));
-		if (gameObject_14) Instantiate(gameObject_14, hitPos, Quaternion.LookRotation(hitDir));
+				if (!flyingShieldHitEffect) flyingShieldHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/flyingShield_hit", typeof(GameObject));
+		if (flyingShieldHitEffect) Instantiate(flyingShieldHitEffect, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.Log("Cannot find flyingShield hit Effect");
 	}
 	public virtual IEnumerator RPC_swallow(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
@@ -57,8 +57,8 @@ public partial class Whale : MonoBehaviour {
 		if (!(obj is GameObject)) obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
 		GameObject hitObject = (GameObject) obj;
 		if (hitObject) {
-			if (!gameObject_16) gameObject_16 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/swallow_hit", typeof(GameObject));
-			if (gameObject_16) Instantiate(gameObject_16, hitObject.collider.bounds.center, Quaternion.LookRotation(hitDir));
+			if (!swallowHitEffect) swallowHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/swallow_hit", typeof(GameObject));
+			if (swallowHitEffect) Instantiate(swallowHitEffect, hitObject.collider.bounds.center, Quaternion.LookRotation(hitDir));
 			else Debug.Log("Cannot find swallow_hit Effect");
 		}
 	}
@@ -68,8 +68,8 @@ public partial class Whale : MonoBehaviour {
 	}
 			public virtual void RPC_gobbleUp_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-				if (!gameObject_18) gameObject_18 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/gobbleUp_hit", typeof(GameObject));
-		if (gameObject_18) Instantiate(gameObject_18, hitPos, Quaternion.LookRotation(hitDir));
+				if (!gobbleUpHitEffect) gobbleUpHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/gobbleUp_hit", typeof(GameObject));
+		if (gobbleUpHitEffect) Instantiate(gobbleUpHitEffect, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.Log("Cannot find gobbleUp_hit Effect");
 	}
 			public virtual void GobbleUp()
@@ -112,13 +112,13 @@ public partial class Whale : MonoBehaviour {
 		return result;
 	}
 	public virtual void RPC_wallPuncture_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-		if (!gameObject_25) gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/wallPuncture_hit", typeof(GameObject));
-		if (gameObject_25) Instantiate(gameObject_25, hitPos, Quaternion.LookRotation(hitDir));
+		if (!wallPunctureHitEffect) wallPunctureHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/wallPuncture_hit", typeof(GameObject));
+		if (wallPunctureHitEffect) Instantiate(wallPunctureHitEffect, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.Log("Cannot find wallPuncture_hit effect");
 		// The effect spawns on every hit, but the sound is limited to one play per 0.1 seconds, so
 		// many hits in one burst give one sound.
-		if (!(Time.time > float_3)) return;
-		float_3 = Time.time + 0.1f;
+		if (!(Time.time > nextWallPunctureHitSoundTime)) return;
+		nextWallPunctureHitSoundTime = Time.time + 0.1f;
 		if (!audioClip_36) audioClip_36 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/wallPuncture_hit", typeof(AudioClip));
 		if (audioClip_36) audio.PlayOneShot(audioClip_36);
 		else Debug.Log("Cannot find wallPuncture_hit sound");
@@ -139,8 +139,8 @@ public partial class Whale : MonoBehaviour {
 	{
 				// Fires only in game types 4 and up, while this hero is alive, and at most once
 				// every 6 seconds; the cooldown is taken even when no ally is dead.
-				if (Game.mGameType >= 4 && mChar.hp > 0 && mChar.hasSkill(264) && !(float_4 > Time.time)) {
-			float_4 = Time.time + 6.0f;
+				if (Game.mGameType >= 4 && mChar.hp > 0 && mChar.hasSkill(264) && !(nextLastHopeTime > Time.time)) {
+			nextLastHopeTime = Time.time + 6.0f;
 			int deadAllies = 0;
 			int heal = 0;
 			GameObject[] players = GameObject.FindGameObjectsWithTag("Player");
@@ -177,8 +177,8 @@ public partial class Whale : MonoBehaviour {
 					}
 					else
 					{
-						if (!audioClip_38) audioClip_38 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/lastHope2", typeof(AudioClip));
-						if (audioClip_38) audio.PlayOneShot(audioClip_38, !mChar.isMine ? 0.75f : 1.0f);
+						if (!lastHope2Voice) lastHope2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/lastHope2", typeof(AudioClip));
+						if (lastHope2Voice) audio.PlayOneShot(lastHope2Voice, !mChar.isMine ? 0.75f : 1.0f);
 						else Debug.LogError("Cannot find lastHope2 voice");
 					}
 				}
@@ -192,12 +192,12 @@ public partial class Whale : MonoBehaviour {
 	}
 			public virtual void KingdomKnight()
 	{
-				if (array_0 != null && array_0.length != 0)
+				if (kingdomKnights != null && kingdomKnights.length != 0)
 		{
 			if (Game.mGameState != eGameState.Normal) return;
 			// The knights are dismissed when their timer runs out or this hero dies. Only the
 			// owner sends the dismissal; other clients run it when the event arrives.
-			if (float_5 < Time.time || mChar.hp <= 0)
+			if (kingdomKnightEndTime < Time.time || mChar.hp <= 0)
 			{
 				if (mChar.isMine)
 				{
@@ -207,9 +207,9 @@ public partial class Whale : MonoBehaviour {
 					ActionEvent("RPC_kingdomKnight_unsummon", transform.position, transform.forward, 0);
 				}
 			}
-			else if (mChar.actionState != "attack" && mChar.myCommand != "cAttack1" && !(float_6 >= Time.time))
+			else if (mChar.actionState != "attack" && mChar.myCommand != "cAttack1" && !(nextKnightAttackTime >= Time.time))
 			{
-				float_6 = Time.time + 3.0f;
+				nextKnightAttackTime = Time.time + 3.0f;
 				// The mask removes this hero's own layer, so the search never returns this hero's
 				// side.
 				int collidesWith = 130816 - (1 << gameObject.layer);
@@ -245,7 +245,7 @@ public partial class Whale : MonoBehaviour {
 	{
 				// Each knight gets its own unsummon coroutine. The list is then emptied, so a
 				// second call, or a call on an empty list, does nothing.
-				System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(array_0);
+				System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(kingdomKnights);
 		while (enumerator.MoveNext()) {
 			object obj = enumerator.Current;
 			if (!(obj is GameObject)) obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
@@ -254,7 +254,7 @@ public partial class Whale : MonoBehaviour {
 			UnityScript.Lang.UnityRuntimeServices.Update(enumerator, knight);
 			if (script) script.StartCoroutine_Auto(script.unsummon());
 		}
-		array_0.clear();
+		kingdomKnights.clear();
 	}
 	public virtual IEnumerator RPC_bubbleShield_cast(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
 		IEnumerator enumerableRpcBubbleShieldCast = new BubbleShieldCastRoutine(tID, sLv, this).GetEnumerator();
@@ -286,18 +286,18 @@ public partial class Whale : MonoBehaviour {
 	{
 				bool spiral;
 		if (spiral = mChar.hasSkill(423)) {
-			if (!gameObject_33) gameObject_33 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/spiralBlast", typeof(GameObject));
-			if (gameObject_33) {
-				GameObject effect = (GameObject) Instantiate(gameObject_33, mPos, Quaternion.identity);
+			if (!spiralBlastEffect) spiralBlastEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/spiralBlast", typeof(GameObject));
+			if (spiralBlastEffect) {
+				GameObject effect = (GameObject) Instantiate(spiralBlastEffect, mPos, Quaternion.identity);
 				// Effect size grows 0.1 per level: 1.0 at level 1 and 1.4 at level 5.
 				effect.transform.localScale = Vector3.one * (0.9f + 0.1f * sLv);
 			}
 			else Debug.Log("Cannot find hydroBlast effect");
 		}
 		else {
-			if (!gameObject_32) gameObject_32 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/hydroBlast", typeof(GameObject));
-			if (gameObject_32) {
-				GameObject effect2 = (GameObject) Instantiate(gameObject_32, mPos, Quaternion.identity);
+			if (!hydroBlastEffect) hydroBlastEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/hydroBlast", typeof(GameObject));
+			if (hydroBlastEffect) {
+				GameObject effect2 = (GameObject) Instantiate(hydroBlastEffect, mPos, Quaternion.identity);
 				effect2.transform.localScale = Vector3.one * (0.9f + 0.1f * sLv);
 			}
 			else Debug.Log("Cannot find hydroBlast effect");
@@ -339,16 +339,16 @@ public partial class Whale : MonoBehaviour {
 	}
 			public virtual void createMalstormBolt()
 	{
-				if (!gameObject_39) gameObject_39 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/malStorm", typeof(GameObject));
-		if (gameObject_39) {
+				if (!malStormBoltEffect) malStormBoltEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/malStorm", typeof(GameObject));
+		if (malStormBoltEffect) {
 			// The integer Random.Range excludes its upper bound, so the first bolt lands 3 to 5
 			// units away and the second 5 to 8 units away. Both start 12 units above the hero.
 			Vector3 position = ((float) Random.Range(3, 6)) * Math.rotateH(transform.forward, Random.Range(0, 360));
-			Instantiate(gameObject_39, transform.position + position + 12.0f * Vector3.up, Quaternion.identity);
+			Instantiate(malStormBoltEffect, transform.position + position + 12.0f * Vector3.up, Quaternion.identity);
 			if (mChar.hasSkill(443))
 			{
 				position = ((float) Random.Range(5, 9)) * Math.rotateH(transform.forward, Random.Range(0, 360));
-				Instantiate(gameObject_39, transform.position + position + 12f * Vector3.up, Quaternion.identity);
+				Instantiate(malStormBoltEffect, transform.position + position + 12f * Vector3.up, Quaternion.identity);
 			}
 		}
 	}
@@ -357,8 +357,8 @@ public partial class Whale : MonoBehaviour {
 				// Triggers when the last damage value is -1, at most every 0.5 seconds. The
 				// throttle advances on every client, but only the owner with skill 351 applies the
 				// status.
-				if (mChar.myDamage == -1 && !(float_7 >= Time.time)) {
-			float_7 = Time.time + 0.5f;
+				if (mChar.myDamage == -1 && !(nextHardenSkinTime >= Time.time)) {
+			nextHardenSkinTime = Time.time + 0.5f;
 			if (mChar.isMine && mChar.hasSkill(351)) {
 				int lv = getHardenSkinLv();
 				int duration = mChar.chaAdjust(5);
@@ -399,25 +399,25 @@ public partial class Whale : MonoBehaviour {
 				object obj = PhotonClient.ActorNrList[tID];
 		if (!(obj is GameObject)) obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
 		GameObject target = (GameObject) obj;
-		if (!gameObject_44) gameObject_44 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/homingShield", typeof(GameObject));
-		if (gameObject_44) {
-			GameObject shield = (GameObject) Instantiate(gameObject_44, mPos, Quaternion.LookRotation(tDir));
+		if (!homingShieldEffect) homingShieldEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/homingShield", typeof(GameObject));
+		if (homingShieldEffect) {
+			GameObject shield = (GameObject) Instantiate(homingShieldEffect, mPos, Quaternion.LookRotation(tDir));
 			if (shield) {
 				// The last spawned shield is kept so that later move and destroy events reach it.
 				// A newer shield replaces the reference.
-				whale_homingShield_0 = (Whale_homingShield) shield.GetComponent(typeof(Whale_homingShield));
-				if (whale_homingShield_0) whale_homingShield_0.Init(mChar.chaAdjust(3), gameObject, target);
+				homingShieldScript = (Whale_homingShield) shield.GetComponent(typeof(Whale_homingShield));
+				if (homingShieldScript) homingShieldScript.Init(mChar.chaAdjust(3), gameObject, target);
 			}
 		}
 		else Debug.Log("Cannot find homingShield Effect");
 	}
 			public virtual void RPC_homingShield_move(Vector3 mPos, Vector3 tDir, int tID)
 	{
-				if (whale_homingShield_0) whale_homingShield_0.onMove(mPos, tDir);
+				if (homingShieldScript) homingShieldScript.onMove(mPos, tDir);
 	}
 			public virtual void RPC_homingShield_destroy(Vector3 mPos, Vector3 tDir, int tID)
 	{
-				if (whale_homingShield_0) whale_homingShield_0.onDestroy();
+				if (homingShieldScript) homingShieldScript.onDestroy();
 	}
 	public virtual IEnumerator RPC_bubbleBurst(Vector3 mPos, Vector3 tDir, int tID) {
 		IEnumerator enumerableRpcBubbleBurst = new BubbleBurstRoutine(mPos, tDir, this).GetEnumerator();
@@ -437,8 +437,8 @@ public partial class Whale : MonoBehaviour {
 		if (!(obj is GameObject)) obj = Boo.Lang.Runtime.RuntimeServices.Coerce(obj, typeof(GameObject));
 		GameObject hitObject = (GameObject) obj;
 		if (hitObject) {
-			if (!gameObject_50) gameObject_50 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
-			if (gameObject_50) Instantiate(gameObject_50, hitObject.collider.bounds.center, Quaternion.LookRotation(hitDir));
+			if (!bowlingWhaleHitEffect) bowlingWhaleHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
+			if (bowlingWhaleHitEffect) Instantiate(bowlingWhaleHitEffect, hitObject.collider.bounds.center, Quaternion.LookRotation(hitDir));
 			else Debug.Log("Cannot find bowlingWhale_hit Effect");
 		}
 	}
@@ -456,8 +456,8 @@ public partial class Whale : MonoBehaviour {
 			private void onSupport()
 	{
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
-			if (!audioClip_74) audioClip_74 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/support", typeof(AudioClip));
-			if (audioClip_74) audio.PlayOneShot(audioClip_74, !mChar.isMine ? 0.75f : 1.0f);
+			if (!supportVoice) supportVoice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/support", typeof(AudioClip));
+			if (supportVoice) audio.PlayOneShot(supportVoice, !mChar.isMine ? 0.75f : 1.0f);
 			else Debug.LogError("Cannot find support voice");
 		}
 	}
@@ -467,16 +467,16 @@ public partial class Whale : MonoBehaviour {
 	}
 			public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
 	{
-				if (!gameObject_54) gameObject_54 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
-		if (gameObject_54) Instantiate(gameObject_54, hitPos, Quaternion.LookRotation(hitDir));
+				if (!obsidianFangHitEffect) obsidianFangHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
+		if (obsidianFangHitEffect) Instantiate(obsidianFangHitEffect, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find obsidianFang_hit Effect");
 	}
 			public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID)
 	{
 				// The timeout is applied on every client before any effect plays.
 				mChar.addTimeOut("stunningGround", 600.0f);
-		if (!gameObject_55) gameObject_55 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
-		if (gameObject_55) mChar.createEffect(gameObject_55, transform.position, Quaternion.identity);
+		if (!stunningGroundRingEffect) stunningGroundRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
+		if (stunningGroundRingEffect) mChar.createEffect(stunningGroundRingEffect, transform.position, Quaternion.identity);
 		else Debug.LogError("Cannot find stunningGround_ring Effect");
 		// The camera shakes only when the camera is within 20 units of the ring; 400 is 20
 		// squared.
@@ -485,14 +485,14 @@ public partial class Whale : MonoBehaviour {
 		{
 			if (Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_77) audioClip_77 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
-				if (audioClip_77) audio.PlayOneShot(audioClip_77, (!mChar.isMine ? 0.75f : 1.0f));
+				if (!stunningGround1Voice) stunningGround1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
+				if (stunningGround1Voice) audio.PlayOneShot(stunningGround1Voice, (!mChar.isMine ? 0.75f : 1.0f));
 				else Debug.LogError("Cannot find stunningGround1 voice");
 			}
 			else
 			{
-				if (!audioClip_78) audioClip_78 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
-				if (audioClip_78) audio.PlayOneShot(audioClip_78, !mChar.isMine ? 0.75f : 1.0f);
+				if (!stunningGround2Voice) stunningGround2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
+				if (stunningGround2Voice) audio.PlayOneShot(stunningGround2Voice, !mChar.isMine ? 0.75f : 1.0f);
 				else Debug.LogError("Cannot find stunningGround2 voice");
 			}
 		}

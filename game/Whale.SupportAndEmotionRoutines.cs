@@ -20,33 +20,33 @@ public partial class Whale : UnityEngine.MonoBehaviour
                         return false;
                     case 2:
                         // The hit effect and damage run 0.2 s after the red flash, so the target
-                        // may have been destroyed meanwhile; acwa is checked again here.
-                        if (acwa)
+                        // may have been destroyed meanwhile; victim is checked again here.
+                        if (victim)
                         {
                             // The effect prefab is loaded once and cached on the owner; later
                             // casts reuse it.
-                            if (!acwg.gameObject_58) acwg.gameObject_58 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(UnityEngine.GameObject));
-                            if (acwg.gameObject_58) UnityEngine.Object.Instantiate(acwg.gameObject_58, acwa.collider.bounds.center, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find assassinate_hit Effect");
+                            if (!self.assassinateHitEffect) self.assassinateHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(UnityEngine.GameObject));
+                            if (self.assassinateHitEffect) UnityEngine.Object.Instantiate(self.assassinateHitEffect, victim.collider.bounds.center, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find assassinate_hit Effect");
                         }
                         // Only the owning client deals damage, and only while its character is
                         // alive, so the hit is applied once and not by every peer.
-                        if (acwg.mChar.isMine && acwg.mChar.hp > 0)
+                        if (self.mChar.isMine && self.mChar.hp > 0)
                         {
                             // Skill level is the Cat level clamped to 0..60. If it exceeds the
                             // caster's own level it is averaged down, e.g. 60 against Lv 20 gives
                             // floor(0.5 * 80) = 40.
-                            acwc = UnityEngine.Mathf.Clamp(CharacterData.getTypeLv("Cat"), 0, 60);
-                            if (acwc > acwg.mChar.Lv) acwc = UnityEngine.Mathf.FloorToInt(0.5f * (acwc + acwg.mChar.Lv));
-                            if (acwc > 0 && acwa)
+                            skillLevel = UnityEngine.Mathf.Clamp(CharacterData.getTypeLv("Cat"), 0, 60);
+                            if (skillLevel > self.mChar.Lv) skillLevel = UnityEngine.Mathf.FloorToInt(0.5f * (skillLevel + self.mChar.Lv));
+                            if (skillLevel > 0 && victim)
                             {
                                 // Distance factor falls from 40 at point blank to a floor of 10 at
                                 // 30 units or farther, e.g. 25 units gives 15.
-                                acwd = UnityEngine.Mathf.Clamp(40f - (acwa.transform.position - acwg.transform.position).magnitude, 10f, 40f);
-                                acwe = (CharacterControl)acwa.GetComponent(typeof(CharacterControl));
+                                proximity = UnityEngine.Mathf.Clamp(40f - (victim.transform.position - self.transform.position).magnitude, 10f, 40f);
+                                victimControl = (CharacterControl)victim.GetComponent(typeof(CharacterControl));
                                 // Damage is 0.5 * level * distance factor, capped at half the
                                 // target's max hp, e.g. level 40 with factor 15 gives 300 unless
                                 // mhp is below 600.
-                                if (acwe) acwg.mChar.hit(175, acwa, (int)UnityEngine.Mathf.Min(0.5f * acwc * acwd, 0.5f * acwe.mhp), 0, 0, UnityEngine.Vector3.zero);
+                                if (victimControl) self.mChar.hit(175, victim, (int)UnityEngine.Mathf.Min(0.5f * skillLevel * proximity, 0.5f * victimControl.mhp), 0, 0, UnityEngine.Vector3.zero);
                             }else UnityEngine.Debug.LogError("Support Skill Error");
                         }
                         YieldDefault(1);
@@ -54,36 +54,36 @@ public partial class Whale : UnityEngine.MonoBehaviour
                 }
                 // The cooldown is registered on every peer before the early exit when there is no
                 // target, so the skill still goes on cooldown.
-                acwg.mChar.addTimeOut("assassinate", 600f);
+                self.mChar.addTimeOut("assassinate", 600f);
                 // The voice is played on the owner's client, and in game types above 4 also for
                 // teammates (team matches layer minus 7). One of two lines is picked at random.
-                if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (acwg.mChar.isMine || Game.mGameType > 4 && Game.mTeam == acwg.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
+                if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!acwg.audioClip_81) acwg.audioClip_81 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(UnityEngine.AudioClip));
-                                if (acwg.audioClip_81) acwg.audio.PlayOneShot(acwg.audioClip_81, !acwg.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find assassinate1 voice");
+                                if (!self.assassinate1Voice) self.assassinate1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(UnityEngine.AudioClip));
+                                if (self.assassinate1Voice) self.audio.PlayOneShot(self.assassinate1Voice, !self.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find assassinate1 voice");
                             }else
                             {
-                                if (!acwg.audioClip_82) acwg.audioClip_82 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(UnityEngine.AudioClip));
-                                if (acwg.audioClip_82) acwg.audio.PlayOneShot(acwg.audioClip_82, !acwg.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find assassinate2 voice");
+                                if (!self.assassinate2Voice) self.assassinate2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(UnityEngine.AudioClip));
+                                if (self.assassinate2Voice) self.audio.PlayOneShot(self.assassinate2Voice, !self.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find assassinate2 voice");
                             }
                 // An actor number of 0 means there is no target, so the coroutine ends after the
                 // voice without any flash or damage.
-                if (acwf == 0)
+                if (targetId == 0)
                 {
                     YieldDefault(1);
                     return false;
                 }
-                object target = PhotonClient.ActorNrList[acwf];
+                object target = PhotonClient.ActorNrList[targetId];
                 // ActorNrList holds untyped objects, so the entry is coerced to GameObject before
                 // the cast.
                 if (!(target is UnityEngine.GameObject)) target = Boo.Lang.Runtime.RuntimeServices.Coerce(target, typeof(UnityEngine.GameObject));
-                acwa = (UnityEngine.GameObject)target;
+                victim = (UnityEngine.GameObject)target;
                 // The red flash is only shown on the local player's screen when that player is the
                 // caster or the target.
-                if (acwa) if (acwg.gameObject == Game.mPlayer || acwa == Game.mPlayer)
+                if (victim) if (self.gameObject == Game.mPlayer || victim == Game.mPlayer)
                         {
-                            acwb = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-                            acwb.AddColorRamp("redRamp", "none", 1f, new UnityEngine.Vector4(0.1f, 0.1f, 0f, 0f));
+                            cameraEffect = (CameraEffect)UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                            cameraEffect.AddColorRamp("redRamp", "none", 1f, new UnityEngine.Vector4(0.1f, 0.1f, 0f, 0f));
                         }
                 // State 2 resumes after 0.2 s to apply the hit effect and the damage.
                 return Yield(2, new UnityEngine.WaitForSeconds(0.2f));
@@ -160,8 +160,8 @@ public partial class Whale : UnityEngine.MonoBehaviour
                         // owner continues on to deal damage.
                         owner.mChar.addTimeOut("mineWalker", 600f);
                         owner.onSupport();
-                        if (!owner.gameObject_61) owner.gameObject_61 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
-                        if (owner.gameObject_61) owner.mChar.createEffect(owner.gameObject_61, owner.transform.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find mineWalker_ring Effect");
+                        if (!owner.mineWalkerRingEffect) owner.mineWalkerRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
+                        if (owner.mineWalkerRingEffect) owner.mChar.createEffect(owner.mineWalkerRingEffect, owner.transform.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find mineWalker_ring Effect");
                         if (!owner.mChar.isMine)
                         {
                             YieldDefault(1);
@@ -267,16 +267,16 @@ public partial class Whale : UnityEngine.MonoBehaviour
                         return false;
                 }
                 owner.mChar.addTimeOut("divineChannel", 600f);
-                if (!owner.gameObject_64) owner.gameObject_64 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
-                if (owner.gameObject_64) owner.mChar.createEffect(owner.gameObject_64, owner.transform.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find divineChannel_ring Effect");
+                if (!owner.divineChannelRingEffect) owner.divineChannelRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
+                if (owner.divineChannelRingEffect) owner.mChar.createEffect(owner.divineChannelRingEffect, owner.transform.position, UnityEngine.Quaternion.identity);else UnityEngine.Debug.LogError("Cannot find divineChannel_ring Effect");
                 if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                             {
-                                if (!owner.audioClip_83) owner.audioClip_83 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
-                                if (owner.audioClip_83) owner.audio.PlayOneShot(owner.audioClip_83, !owner.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find divineChannel1 voice");
+                                if (!owner.divineChannel1Voice) owner.divineChannel1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
+                                if (owner.divineChannel1Voice) owner.audio.PlayOneShot(owner.divineChannel1Voice, !owner.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find divineChannel1 voice");
                             }else
                             {
-                                if (!owner.audioClip_84) owner.audioClip_84 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
-                                if (owner.audioClip_84) owner.audio.PlayOneShot(owner.audioClip_84, !owner.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find divineChannel2 voice");
+                                if (!owner.divineChannel2Voice) owner.divineChannel2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
+                                if (owner.divineChannel2Voice) owner.audio.PlayOneShot(owner.divineChannel2Voice, !owner.mChar.isMine ? 0.75f : 1f);else UnityEngine.Debug.LogError("Cannot find divineChannel2 voice");
                             }
                 if (!owner.mChar.isMine)
                 {
@@ -449,20 +449,20 @@ public partial class Whale : UnityEngine.MonoBehaviour
     [System.Serializable]
     internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal UnityEngine.Vector3 acxm;
-        internal UnityEngine.Vector3 acxn;
-        internal int acxo;
-        internal Whale acxp;
+        internal UnityEngine.Vector3 position;
+        internal UnityEngine.Vector3 direction;
+        internal int targetId;
+        internal Whale self;
 
         public UseItemGenerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Whale self_)
         {
-            acxm = mPos;
-            acxn = tDir;
-            acxo = tID;
-            acxp = self_;
+            position = mPos;
+            direction = tDir;
+            targetId = tID;
+            self = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.UseItemGenerator.UseItemEnumerator(acxm, acxn, acxo, acxp);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new Whale.UseItemGenerator.UseItemEnumerator(position, direction, targetId, self);
 
         [System.Serializable]
         internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
@@ -548,28 +548,28 @@ public partial class Whale : UnityEngine.MonoBehaviour
             internal System.Collections.IEnumerator adap;
             internal UnityEngine.GameObject adaq;
             internal UnityEngine.GameObject adar;
-            internal System.Collections.IEnumerator adas;
-            internal UnityEngine.Vector3 adat;
-            internal UnityEngine.Vector3 adau;
-            internal int adav;
-            internal Whale adaw;
+            internal System.Collections.IEnumerator body;
+            internal UnityEngine.Vector3 position;
+            internal UnityEngine.Vector3 direction;
+            internal int targetId;
+            internal Whale self;
 
             public UseItemEnumerator(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, Whale self_)
             {
-                adat = mPos;
-                adau = tDir;
-                adav = tID;
-                adaw = self_;
+                position = mPos;
+                direction = tDir;
+                targetId = tID;
+                self = self_;
             }
 
             // The item's steps are written out in SpecialEffect (Whale.ItemEffects.cs); this runs them.
             public override bool MoveNext()
             {
-                if (adas == null)
-                    adas = adaw.SpecialEffect(adat, adau, adav);
-                if (!adas.MoveNext())
+                if (body == null)
+                    body = self.SpecialEffect(position, direction, targetId);
+                if (!body.MoveNext())
                     return false;
-                return Yield(2, adas.Current as UnityEngine.WaitForSeconds);
+                return Yield(2, body.Current as UnityEngine.WaitForSeconds);
             }
         }
 
@@ -577,31 +577,31 @@ public partial class Whale : UnityEngine.MonoBehaviour
 
     internal sealed partial class AssassinateGenerator
     {
-        internal int acvy;
-        internal Whale acvz;
+        internal int targetId;
+        internal Whale self;
 
         public AssassinateGenerator(int tID, Whale self_)
         {
-            acvy = tID;
-            acvz = self_;
+            targetId = tID;
+            self = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new AssassinateEnumerator(acvy, acvz);
+        public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() => new AssassinateEnumerator(targetId, self);
 
         internal sealed partial class AssassinateEnumerator
         {
-            internal UnityEngine.GameObject acwa;
-            internal CameraEffect acwb;
-            internal int acwc;
-            internal float acwd;
-            internal CharacterControl acwe;
-            internal int acwf;
-            internal Whale acwg;
+            internal UnityEngine.GameObject victim;
+            internal CameraEffect cameraEffect;
+            internal int skillLevel;
+            internal float proximity;
+            internal CharacterControl victimControl;
+            internal int targetId;
+            internal Whale self;
 
             public AssassinateEnumerator(int tID, Whale self_)
             {
-                acwf = tID;
-                acwg = self_;
+                targetId = tID;
+                self = self_;
             }
         }
     }

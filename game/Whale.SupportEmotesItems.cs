@@ -13,9 +13,9 @@ public virtual void RPC_psalmOfEnergy (Vector3 mPos, Vector3 tDir, int tID)
    	// the owning client, so it is applied once.
    	mChar.addTimeOut("psalmOfEnergy",600.0f);
     	onSupport();
-    	if(!gameObject_56) gameObject_56 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
-		if(gameObject_56)
-			mChar.createEffect(gameObject_56,transform.position,Quaternion.identity);
+    	if(!psalmOfEnergyRingEffect) psalmOfEnergyRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
+		if(psalmOfEnergyRingEffect)
+			mChar.createEffect(psalmOfEnergyRingEffect,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
@@ -61,9 +61,9 @@ public virtual void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
 {
    
    	mChar.addTimeOut("seaAegis",600.0f);
-    	if(!gameObject_57) gameObject_57 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
-		if(gameObject_57)
-			mChar.createEffect(gameObject_57,transform.position,transform.rotation);
+    	if(!seaAegisRingEffect) seaAegisRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
+		if(seaAegisRingEffect)
+			mChar.createEffect(seaAegisRingEffect,transform.position,transform.rotation);
          else
 		 {
 		Debug.LogError("Cannot find seaAegis_ring Effect");
@@ -71,7 +71,7 @@ public virtual void RPC_seaAegis (Vector3 mPos, Vector3 tDir, int tID)
     // A voice line plays when voices are enabled (default on), for the owner, and for same-team
     // viewers when the game type is above 4. One of two clips is picked at random. Other players
     // hear it at 0.75 volume.
-    if(PlayerPrefs.GetInt("pvoice",1)!=0) if(mChar.isMine||Game.mGameType>4&&Game.mTeam==mChar.mOriginalLayer-7){if(Random.Range(0,2)==0){if (!audioClip_79) audioClip_79 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));if(audioClip_79)audio.PlayOneShot(audioClip_79,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find seaAegis1 voice");} else {if (!audioClip_80) audioClip_80 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));if(audioClip_80)audio.PlayOneShot(audioClip_80,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find seaAegis2 voice");}}
+    if(PlayerPrefs.GetInt("pvoice",1)!=0) if(mChar.isMine||Game.mGameType>4&&Game.mTeam==mChar.mOriginalLayer-7){if(Random.Range(0,2)==0){if (!seaAegis1Voice) seaAegis1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));if(seaAegis1Voice)audio.PlayOneShot(seaAegis1Voice,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find seaAegis1 voice");} else {if (!seaAegis2Voice) seaAegis2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));if(seaAegis2Voice)audio.PlayOneShot(seaAegis2Voice,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find seaAegis2 voice");}}
     if(mChar.isMine )
     {
     	// Same power rule as the other support skills, using the "Whale" type level: clamp to
@@ -114,9 +114,9 @@ public virtual void RPC_zephyrLore (Vector3 mPos, Vector3 tDir, int tID)
    
    	mChar.addTimeOut("zephyrLore",600.0f);
     	onSupport();
-    	if(!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
-		if(gameObject_60)
-			mChar.createEffect(gameObject_60,transform.position,Quaternion.identity);
+    	if(!zephyrLoreRingEffect) zephyrLoreRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
+		if(zephyrLoreRingEffect)
+			mChar.createEffect(zephyrLoreRingEffect,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find zephyrLore_ring Effect");
@@ -174,9 +174,9 @@ public virtual void RPC_replenishment (Vector3 mPos, Vector3 tDir, int tID)
     		CharacterControl addContl = (CharacterControl)addObj.GetComponent(typeof(CharacterControl));
     		if(addContl)
     		{
-    			if(!gameObject_62) gameObject_62 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
-		if(gameObject_62)
-			mChar.createEffect(gameObject_62,transform.position,Quaternion.identity);
+    			if(!replenishmentRingEffect) replenishmentRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
+		if(replenishmentRingEffect)
+			mChar.createEffect(replenishmentRingEffect,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find replenishment_ring Effect");
@@ -203,9 +203,9 @@ public virtual void RPC_elementalBound (Vector3 mPos, Vector3 tDir, int tID)
    
    	mChar.addTimeOut("elementalBound",600.0f);
     	onSupport();
-    	if(!gameObject_63) gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
-		if(gameObject_63)
-			mChar.createEffect(gameObject_63,transform.position,Quaternion.identity);
+    	if(!elementalBoundRingEffect) elementalBoundRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
+		if(elementalBoundRingEffect)
+			mChar.createEffect(elementalBoundRingEffect,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find elementalBound_ring Effect");
@@ -276,14 +276,14 @@ public virtual void RPC_astralShift (Vector3 mPos, Vector3 tDir, int tID)
    
    	mChar.addTimeOut("astralShift",600.0f);
    	
-   	if(!jiKoebGtxW) jiKoebGtxW = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
-		if(jiKoebGtxW)
-			mChar.createEffect(jiKoebGtxW,transform.position,Quaternion.identity);
+   	if(!astralShiftRingEffect) astralShiftRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
+		if(astralShiftRingEffect)
+			mChar.createEffect(astralShiftRingEffect,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find astralShift_ring Effect");
          }
-    if(PlayerPrefs.GetInt("pvoice",1)!=0) if(mChar.isMine||Game.mGameType>4&&Game.mTeam==mChar.mOriginalLayer-7){if(Random.Range(0,2)==0){if (!audioClip_85) audioClip_85 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));if(audioClip_85)audio.PlayOneShot(audioClip_85,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find astralShift1 voice");} else {if (!audioClip_86) audioClip_86 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));if(audioClip_86)audio.PlayOneShot(audioClip_86,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find astralShift2 voice");}}
+    if(PlayerPrefs.GetInt("pvoice",1)!=0) if(mChar.isMine||Game.mGameType>4&&Game.mTeam==mChar.mOriginalLayer-7){if(Random.Range(0,2)==0){if (!astralShift1Voice) astralShift1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));if(astralShift1Voice)audio.PlayOneShot(astralShift1Voice,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find astralShift1 voice");} else {if (!astralShift2Voice) astralShift2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));if(astralShift2Voice)audio.PlayOneShot(astralShift2Voice,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find astralShift2 voice");}}
     if(mChar.isMine )
     {
     	int statusPt =  Mathf.Clamp(CharacterData.getTypeLv("Penguin"),0,60);
@@ -306,14 +306,14 @@ public virtual void RPC_bloodCarnage (Vector3 mPos, Vector3 tDir, int tID)
    
    	mChar.addTimeOut("bloodCarnage",600.0f);
    	
-    	if(!gameObject_65) gameObject_65 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
-		if(gameObject_65)
-			mChar.createEffect(gameObject_65,transform.position,Quaternion.identity);
+    	if(!bloodCarnageRingEffect) bloodCarnageRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
+		if(bloodCarnageRingEffect)
+			mChar.createEffect(bloodCarnageRingEffect,transform.position,Quaternion.identity);
          else
 		 {
 		Debug.LogError("Cannot find bloodCarnage_ring Effect");
          }
-    if(PlayerPrefs.GetInt("pvoice",1)!=0) if(mChar.isMine||Game.mGameType>4&&Game.mTeam==mChar.mOriginalLayer-7){if(Random.Range(0,2)==0){if (!audioClip_87) audioClip_87 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));if(audioClip_87)audio.PlayOneShot(audioClip_87,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find bloodCarnage1 voice");} else {if (!audioClip_88) audioClip_88 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));if(audioClip_88)audio.PlayOneShot(audioClip_88,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find bloodCarnage2 voice");}}
+    if(PlayerPrefs.GetInt("pvoice",1)!=0) if(mChar.isMine||Game.mGameType>4&&Game.mTeam==mChar.mOriginalLayer-7){if(Random.Range(0,2)==0){if (!bloodCarnage1Voice) bloodCarnage1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));if(bloodCarnage1Voice)audio.PlayOneShot(bloodCarnage1Voice,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find bloodCarnage1 voice");} else {if (!bloodCarnage2Voice) bloodCarnage2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));if(bloodCarnage2Voice)audio.PlayOneShot(bloodCarnage2Voice,mChar.isMine ? 1:0.75f);else Debug.LogError("Cannot find bloodCarnage2 voice");}}
     if(mChar.isMine )
     {
     	int statusPt =  Mathf.Clamp(CharacterData.getTypeLv("Bat"),0,60);
@@ -791,12 +791,12 @@ public virtual void WeaponUpdate()
 	int wItemCode=Stringf.getInteger(nWeapon);
 	// The timer only ticks past the early returns, so time spent dead or outside normal play does
 	// not count. It accumulates fixedDeltaTime, so this assumes it is called once per fixed step.
-	float_8 += Time.fixedDeltaTime;
+	weaponTimer += Time.fixedDeltaTime;
 	
 	if(wItemCode>=81&&wItemCode<85){
-		if(float_8 > 4.0f)
+		if(weaponTimer > 4.0f)
 		{		
-			float_8 = 0.0f;
+			weaponTimer = 0.0f;
 			mChar.RPC_AddEffectDamage(1500+wItemCode,39,0,0,Vector3.zero,mChar.ActorNr);
 		}
 		return;
@@ -814,7 +814,7 @@ public virtual void TrinketUpdate()
 	
 	// The shared trinket timer keeps counting for trinkets without a bonus. After equipping one
 	// that has a bonus, the first tick can come right away.
-	float_9 += Time.fixedDeltaTime;
+	trinketTimer += Time.fixedDeltaTime;
 	
 	string nTrinket = mChar.trinket;
 	
@@ -823,20 +823,20 @@ public virtual void TrinketUpdate()
 	{
 		// Every 13 s, t_all68 restores 270 to the first pool and t_all69 restores 70 to the
 		// second.
-		if(float_9 > 13.0f)
+		if(trinketTimer > 13.0f)
 		{		
 			mChar.RPC_AddHeal(1,270,0,0,0,0,mChar.ActorNr);
-			float_9 = 0.0f;
+			trinketTimer = 0.0f;
 		}
 		return;
 	}
 	
 	if(nTrinket=="t_all69")
 	{
-		if(float_9 > 13.0f)
+		if(trinketTimer > 13.0f)
 		{		
 			mChar.RPC_AddHeal(1,0,70,0,0,0,mChar.ActorNr);
-			float_9 = 0.0f;
+			trinketTimer = 0.0f;
 		}
 		return;
 	}
@@ -851,17 +851,17 @@ public virtual void BootUpdate()
 	if(mChar.hp <= 0) return;
 	if(mChar.boot=="none") return;
 	
-	float_10 += Time.fixedDeltaTime;
+	bootTimer += Time.fixedDeltaTime;
 	
 	string nBoot = mChar.boot;
 	
 	if(nBoot=="b_all66")
 	{
 		// Every 13 s, these boots restore 13 to the third pool.
-		if(float_10 > 13.0f)
+		if(bootTimer > 13.0f)
 		{		
 			mChar.RPC_AddHeal(1,0,0,13,0,0,mChar.ActorNr);
-			float_10 = 0.0f;
+			bootTimer = 0.0f;
 		}
 		return;
 	}

@@ -15,32 +15,32 @@ public partial class Whale : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					aclj.mChar.actionState = "attack";
-					aclj.mChar.actionTime = Time.time;
-					aclj.mChar.myCommand = "swallow";
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "swallow";
 					// The timeout is scaled by agility. The routine still checks the command on
 					// every resume in case the timeout or another action ends it early.
-					aclj.mChar.addTimeOut("swallow", aclj.mChar.agiAdjust(90f));
-					aclj.transform.position = aclf;
-					aclj.transform.LookAt(aclf + Math.vFlat(aclg));
-					aclj.PlayAnimation("swallow", 0.2f);
-					aclj.animation.wrapMode = WrapMode.Once;
-					aclj.mChar.vMovement = aclj.transform.forward;
-					aclj.mChar.moveSpeed = 0f;
+					self.mChar.addTimeOut("swallow", self.mChar.agiAdjust(90f));
+					self.transform.position = position;
+					self.transform.LookAt(position + Math.vFlat(direction));
+					self.PlayAnimation("swallow", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
+					self.mChar.vMovement = self.transform.forward;
+					self.mChar.moveSpeed = 0f;
 					// Voices play for the owner, and also for team-mates in game types above 4,
 					// where team is compared to the original layer minus 7. Team-mates hear them
 					// at 0.75 volume.
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (aclj.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == aclj.mChar.mOriginalLayer - 7)))
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!aclj.audioClip_29)
+							if (!self.swallow1Voice)
 							{
-								aclj.audioClip_29 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/swallow1", typeof(AudioClip));
+								self.swallow1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/swallow1", typeof(AudioClip));
 							}
-							if ((bool)aclj.audioClip_29)
+							if ((bool)self.swallow1Voice)
 							{
-								aclj.audio.PlayOneShot(aclj.audioClip_29, (!aclj.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.swallow1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -49,13 +49,13 @@ public partial class Whale : MonoBehaviour
 						}
 						else
 						{
-							if (!aclj.audioClip_30)
+							if (!self.swallow2Voice)
 							{
-								aclj.audioClip_30 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/swallow2", typeof(AudioClip));
+								self.swallow2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/swallow2", typeof(AudioClip));
 							}
-							if ((bool)aclj.audioClip_30)
+							if ((bool)self.swallow2Voice)
 							{
-								aclj.audio.PlayOneShot(aclj.audioClip_30, (!aclj.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.swallow2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -63,13 +63,13 @@ public partial class Whale : MonoBehaviour
 							}
 						}
 					}
-					if (!aclj.gameObject_15)
+					if (!self.swallowRingEffect)
 					{
-						aclj.gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/swallow_ring", typeof(GameObject));
+						self.swallowRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/swallow_ring", typeof(GameObject));
 					}
-					if ((bool)aclj.gameObject_15)
+					if ((bool)self.swallowRingEffect)
 					{
-						aclj.mChar.createEffect(aclj.gameObject_15, aclj.transform.position, aclj.transform.rotation);
+						self.mChar.createEffect(self.swallowRingEffect, self.transform.position, self.transform.rotation);
 					}
 					else
 					{
@@ -82,126 +82,126 @@ public partial class Whale : MonoBehaviour
 					// Every resumed state first checks that the action is still this attack. If
 					// something else has changed actionState or myCommand, the coroutine stops
 					// quietly and doesn't reset the state.
-					if (aclj.mChar.actionState != "attack" || aclj.mChar.myCommand != "swallow")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "swallow")
 					{
 						return false;
 					}
-					if (!aclj.audioClip_28)
+					if (!self.swallowSound)
 					{
-						aclj.audioClip_28 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/swallow", typeof(AudioClip));
+						self.swallowSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/swallow", typeof(AudioClip));
 					}
-					if ((bool)aclj.audioClip_28)
+					if ((bool)self.swallowSound)
 					{
-						aclj.audio.PlayOneShot(aclj.audioClip_28);
+						self.audio.PlayOneShot(self.swallowSound);
 					}
 					else
 					{
 						UnityEngine.Debug.Log("Cannot find swallow_fx sound");
 					}
-					ackw = (GameObject)PhotonClient.ActorNrList[aclh];
-					ackx = null;
-					acky = 0;
+					pulledTarget = (GameObject)PhotonClient.ActorNrList[targetId];
+					pulledControl = null;
+					pullTicks = 0;
 					break;
 				case 3:
-					if (aclj.mChar.actionState != "attack" || aclj.mChar.myCommand != "swallow")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "swallow")
 					{
 						return false;
 					}
-					acky++;
+					pullTicks++;
 					break;
 				case 4:
 					// The routine returns to standby only if this command still owns the state, so
 					// it never overwrites a newer action.
-					if (!(aclj.mChar.actionState != "attack") && !(aclj.mChar.myCommand != "swallow"))
+					if (!(self.mChar.actionState != "attack") && !(self.mChar.myCommand != "swallow"))
 					{
-						aclj.mChar.actionState = "standby";
-						aclj.mChar.actionTime = Time.time;
-						aclj.mChar.myCommand = "none";
-						aclj.mChar.nPosition = aclj.transform.position;
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
+						self.mChar.nPosition = self.transform.position;
 						YieldDefault(1);
 					}
 					return false;
 				}
-				// The pull loop runs from state 2 through state 3, which adds one to acky every
+				// The pull loop runs from state 2 through state 3, which adds one to pullTicks every
 				// 0.1 s, so after about nine ticks (roughly 0.9 s) the swallow check fires once
 				// and the routine moves on to the closing state 4.
-				if (acky >= 9)
+				if (pullTicks >= 9)
 				{
-					if (aclj.mChar.isMine && aclj.mChar.hasSkill(233) && (bool)ackw && (bool)ackx)
+					if (self.mChar.isMine && self.mChar.hasSkill(233) && (bool)pulledTarget && (bool)pulledControl)
 					{
-						acla = 1 << ackw.layer;
-						aclb = Damage.FindRecTarget(aclj.transform.position, aclj.transform.forward, 1f, 1f, 2f, 3f, acla);
-						if (ackw.CompareTag("Player"))
+						pulledLayerMask = 1 << pulledTarget.layer;
+						targets = Damage.FindRecTarget(self.transform.position, self.transform.forward, 1f, 1f, 2f, 3f, pulledLayerMask);
+						if (pulledTarget.CompareTag("Player"))
 						{
-							aclb.Add(ackw);
+							targets.Add(pulledTarget);
 						}
-						acle = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(aclb);
-						while (acle.MoveNext())
+						targetEnum = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+						while (targetEnum.MoveNext())
 						{
-							aclc = (GameObject)acle.Current;
-							if (aclc != ackw)
+							target = (GameObject)targetEnum.Current;
+							if (target != pulledTarget)
 							{
 								continue;
 							}
-							// Only the pulled object (ackw) is considered. Other bodies in the
+							// Only the pulled object (pulledTarget) is considered. Other bodies in the
 							// rectangle are skipped by the check above, so at most one victim is
 							// swallowed.
-							if (ackx.recieveForce && !(Bat_illusion)ackw.GetComponent(typeof(Bat_illusion)))
+							if (pulledControl.recieveForce && !(Bat_illusion)pulledTarget.GetComponent(typeof(Bat_illusion)))
 							{
 								// A non-player target that is at least as tall as the whale is not
 								// swallowed. It gets an RPC_AddDamage with code -83 instead, and
 								// the loop moves to the next entry.
-								if (!ackw.CompareTag("Player") && aclj.gameObject.collider.bounds.size.y <= ackw.collider.bounds.size.y)
+								if (!pulledTarget.CompareTag("Player") && self.gameObject.collider.bounds.size.y <= pulledTarget.collider.bounds.size.y)
 								{
-									ackx.RPC_AddDamage(-83, 0, 0, 0, Vector3.zero, aclj.mChar.ActorNr);
+									pulledControl.RPC_AddDamage(-83, 0, 0, 0, Vector3.zero, self.mChar.ActorNr);
 									continue;
 								}
-								aclj.RPC_swallow_hit(aclc.transform.position, aclj.transform.forward, ackx.ActorNr);
-								UnityScript.Lang.UnityRuntimeServices.Update(acle, aclc);
-								aclj.ActionEvent("RPC_swallow_hit", aclc.transform.position, aclj.transform.forward, ackx.ActorNr);
-								UnityScript.Lang.UnityRuntimeServices.Update(acle, aclc);
-								acld = Damage.getDebuff(12 + ((!aclj.mChar.hasSkill(432)) ? 0 : 3), aclj.mChar.cha, ackx.cha);
-								ackx.RPC_AddStatus("swallow", acli, acld, 0, aclj.mChar.ActorNr);
+								self.RPC_swallow_hit(target.transform.position, self.transform.forward, pulledControl.ActorNr);
+								UnityScript.Lang.UnityRuntimeServices.Update(targetEnum, target);
+								self.ActionEvent("RPC_swallow_hit", target.transform.position, self.transform.forward, pulledControl.ActorNr);
+								UnityScript.Lang.UnityRuntimeServices.Update(targetEnum, target);
+								swallowDuration = Damage.getDebuff(12 + ((!self.mChar.hasSkill(432)) ? 0 : 3), self.mChar.cha, pulledControl.cha);
+								pulledControl.RPC_AddStatus("swallow", skillLevel, swallowDuration, 0, self.mChar.ActorNr);
 								// Gobble is applied and the victim is remembered only if the
 								// swallow status actually took. This keeps mSwallowObject in step
 								// with the victim's status. The gobble weight is half the victim's
 								// weight, rounded up, so a weight of 5 gives 3.
-								if (ackx.hasStatus("swallow"))
+								if (pulledControl.hasStatus("swallow"))
 								{
-									aclj.mChar.RPC_AddStatus("gobble", acli, acld, Mathf.CeilToInt(0.5f * ackx.weight), ackx.ActorNr);
-									aclj.mSwallowObject = ackw;
-									aclj.mSwallowTimer = Time.time + acld;
+									self.mChar.RPC_AddStatus("gobble", skillLevel, swallowDuration, Mathf.CeilToInt(0.5f * pulledControl.weight), pulledControl.ActorNr);
+									self.mSwallowObject = pulledTarget;
+									self.mSwallowTimer = Time.time + swallowDuration;
 								}
 							}
 							else
 							{
 								// A target that can't receive force, or that carries a
 								// Bat_illusion, gets code -84 instead of being swallowed.
-								ackx.RPC_AddDamage(-84, 0, 0, 0, Vector3.zero, aclj.mChar.ActorNr);
+								pulledControl.RPC_AddDamage(-84, 0, 0, 0, Vector3.zero, self.mChar.ActorNr);
 							}
 						}
 					}
 					return Yield(4, new WaitForSeconds(1f));
 				}
-				if ((bool)ackw)
+				if ((bool)pulledTarget)
 				{
-					ackx = (CharacterControl)ackw.GetComponent(typeof(CharacterControl));
-					if (aclj.mChar.isMine)
+					pulledControl = (CharacterControl)pulledTarget.GetComponent(typeof(CharacterControl));
+					if (self.mChar.isMine)
 					{
-						ackz = aclj.transform.position + aclj.transform.forward - ackw.transform.position;
+						pullForce = self.transform.position + self.transform.forward - pulledTarget.transform.position;
 						// Within 1 unit of the spot in front of the mouth, the raw offset is kept
 						// so the pull doesn't overshoot. Farther out, it is normalised and scaled
-						// by acli, plus 1 with skill 432.
-						if (!(ackz.magnitude <= 1f))
+						// by skillLevel, plus 1 with skill 432.
+						if (!(pullForce.magnitude <= 1f))
 						{
-							ackz = (acli + ((!aclj.mChar.hasSkill(432)) ? 0 : 1)) * ackz.normalized;
+							pullForce = (skillLevel + ((!self.mChar.hasSkill(432)) ? 0 : 1)) * pullForce.normalized;
 						}
-						if (ackx.Type == "SmashBall")
+						if (pulledControl.Type == "SmashBall")
 						{
 							// SmashBall objects take a fifth of the pull force.
-							ackz *= 0.2f;
+							pullForce *= 0.2f;
 						}
-						ackx.RPC_AddDamage(230 + acli, -1, 0, 0, ackz, aclj.mChar.ActorNr);
+						pulledControl.RPC_AddDamage(230 + skillLevel, -1, 0, 0, pullForce, self.mChar.ActorNr);
 					}
 				}
 				return Yield(3, new WaitForSeconds(0.1f));
@@ -285,26 +285,26 @@ public partial class Whale : MonoBehaviour
 					self.mChar.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 					{
-						if (!self.audioClip_31)
+						if (!self.gobbleUpVoice)
 						{
-							self.audioClip_31 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/gobbleUp", typeof(AudioClip));
+							self.gobbleUpVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/gobbleUp", typeof(AudioClip));
 						}
-						if ((bool)self.audioClip_31)
+						if ((bool)self.gobbleUpVoice)
 						{
-							self.audio.PlayOneShot(self.audioClip_31, (!self.mChar.isMine) ? 0.75f : 1f);
+							self.audio.PlayOneShot(self.gobbleUpVoice, (!self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
 							UnityEngine.Debug.LogError("Cannot find gobbleUp1 voice");
 						}
 					}
-					if (!self.gameObject_17)
+					if (!self.gobbleUpRingEffect)
 					{
-						self.gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/gobbleUp_ring", typeof(GameObject));
+						self.gobbleUpRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/gobbleUp_ring", typeof(GameObject));
 					}
-					if ((bool)self.gameObject_17)
+					if ((bool)self.gobbleUpRingEffect)
 					{
-						self.mChar.createEffect(self.gameObject_17, self.transform.position, self.transform.rotation);
+						self.mChar.createEffect(self.gobbleUpRingEffect, self.transform.position, self.transform.rotation);
 					}
 					else
 					{
@@ -483,13 +483,13 @@ public partial class Whale : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!self.audioClip_32)
+							if (!self.peninsulaImpale1Voice)
 							{
-								self.audioClip_32 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaImpale1", typeof(AudioClip));
+								self.peninsulaImpale1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaImpale1", typeof(AudioClip));
 							}
-							if ((bool)self.audioClip_32)
+							if ((bool)self.peninsulaImpale1Voice)
 							{
-								self.audio.PlayOneShot(self.audioClip_32, (!self.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.peninsulaImpale1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -498,13 +498,13 @@ public partial class Whale : MonoBehaviour
 						}
 						else
 						{
-							if (!self.audioClip_33)
+							if (!self.peninsulaImpale2Voice)
 							{
-								self.audioClip_33 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaImpale2", typeof(AudioClip));
+								self.peninsulaImpale2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/peninsulaImpale2", typeof(AudioClip));
 							}
-							if ((bool)self.audioClip_33)
+							if ((bool)self.peninsulaImpale2Voice)
 							{
-								self.audio.PlayOneShot(self.audioClip_33, (!self.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.peninsulaImpale2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -512,13 +512,13 @@ public partial class Whale : MonoBehaviour
 							}
 						}
 					}
-					if (!self.gameObject_21)
+					if (!self.peninsulaImpaleRingEffect)
 					{
-						self.gameObject_21 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaImpale_ring", typeof(GameObject));
+						self.peninsulaImpaleRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaImpale_ring", typeof(GameObject));
 					}
-					if ((bool)self.gameObject_21)
+					if ((bool)self.peninsulaImpaleRingEffect)
 					{
-						self.mChar.createEffect(self.gameObject_21, self.transform.position, self.transform.rotation);
+						self.mChar.createEffect(self.peninsulaImpaleRingEffect, self.transform.position, self.transform.rotation);
 					}
 					else
 					{
@@ -656,13 +656,13 @@ public partial class Whale : MonoBehaviour
 				}
 				if (self.mChar.hasSkill(442))
 				{
-					if (!self.gameObject_20)
+					if (!self.asunderImpaleEffect)
 					{
-						self.gameObject_20 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/asunderImpale", typeof(GameObject));
+						self.asunderImpaleEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/asunderImpale", typeof(GameObject));
 					}
-					if ((bool)self.gameObject_20)
+					if ((bool)self.asunderImpaleEffect)
 					{
-						UnityEngine.Object.Instantiate(self.gameObject_20, self.transform.position, self.transform.rotation);
+						UnityEngine.Object.Instantiate(self.asunderImpaleEffect, self.transform.position, self.transform.rotation);
 					}
 					else
 					{
@@ -678,13 +678,13 @@ public partial class Whale : MonoBehaviour
 				}
 				else
 				{
-					if (!self.gameObject_19)
+					if (!self.peninsulaImpaleEffect)
 					{
-						self.gameObject_19 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaImpale", typeof(GameObject));
+						self.peninsulaImpaleEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/peninsulaImpale", typeof(GameObject));
 					}
-					if ((bool)self.gameObject_19)
+					if ((bool)self.peninsulaImpaleEffect)
 					{
-						UnityEngine.Object.Instantiate(self.gameObject_19, self.transform.position, self.transform.rotation);
+						UnityEngine.Object.Instantiate(self.peninsulaImpaleEffect, self.transform.position, self.transform.rotation);
 					}
 					else
 					{

@@ -22,29 +22,29 @@ public partial class Whale : MonoBehaviour{
 		if(mChar.hasSkill(402)) {
 			// Each asset is loaded from Resources once and then cached in its field. If the load
 			// fails, it is retried on every later use.
-			if (!gameObject_8) gameObject_8 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/tideCutter_ring", typeof(GameObject));
-			if (gameObject_8) mChar.createEffect(gameObject_8, transform.position, transform.rotation);
+			if (!tideCutterRingEffect) tideCutterRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/tideCutter_ring", typeof(GameObject));
+			if (tideCutterRingEffect) mChar.createEffect(tideCutterRingEffect, transform.position, transform.rotation);
 			else Debug.Log("Cannot find tideCutter_ring effect");
 			// Voices play only if the pvoice preference is on. They play for the owner, or for a
 			// teammate when mGameType is above 4. Remote voices are quieter, at 0.75 volume.
 			if (PlayerPrefs.GetInt("pvoice", 1) !=0){ if (mChar.isMine||Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7) { if(Random.Range(0,2)==0) {
-					 if (!audioClip_17) audioClip_17 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/tideCutter1", typeof(AudioClip));
-					 if (audioClip_17) audio.PlayOneShot(audioClip_17, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find tideCutter1 voice");
+					 if (!tideCutter1Voice) tideCutter1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/tideCutter1", typeof(AudioClip));
+					 if (tideCutter1Voice) audio.PlayOneShot(tideCutter1Voice, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find tideCutter1 voice");
 				} else {
-					if (!audioClip_18) audioClip_18 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/tideCutter2", typeof(AudioClip));
-					if (audioClip_18) audio.PlayOneShot(audioClip_18, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find tideCutter2 voice");
+					if (!tideCutter2Voice) tideCutter2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/tideCutter2", typeof(AudioClip));
+					if (tideCutter2Voice) audio.PlayOneShot(tideCutter2Voice, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find tideCutter2 voice");
 				}}}
 		}else{
-		if (!gameObject_7) gameObject_7 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/sweep_ring", typeof(GameObject));
-		if (gameObject_7) mChar.createEffect(gameObject_7, transform.position, transform.rotation);
+		if (!sweepRingEffect) sweepRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/sweep_ring", typeof(GameObject));
+		if (sweepRingEffect) mChar.createEffect(sweepRingEffect, transform.position, transform.rotation);
 		else Debug.Log("Cannot find sweep_ring effect");		
 		if ( PlayerPrefs.GetInt("pvoice", 1)!=0){
 			if (mChar.isMine || Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7) { if(Random.Range(0,2)==0) {
-				if (!audioClip_15) audioClip_15 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/sweep1", typeof(AudioClip));
-				if (audioClip_15) 	audio.PlayOneShot(audioClip_15, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find sweep1 voice");
+				if (!sweep1Voice) sweep1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/sweep1", typeof(AudioClip));
+				if (sweep1Voice) 	audio.PlayOneShot(sweep1Voice, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find sweep1 voice");
 			}else {
-				if (!audioClip_16) audioClip_16 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/sweep2", typeof(AudioClip));
-				if (audioClip_16) 	audio.PlayOneShot(audioClip_16, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find sweep2 voice");
+				if (!sweep2Voice) sweep2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/sweep2", typeof(AudioClip));
+				if (sweep2Voice) 	audio.PlayOneShot(sweep2Voice, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find sweep2 voice");
 			}}}
 		}
 		yield return new WaitForSeconds(0.2f);
@@ -59,8 +59,8 @@ public partial class Whale : MonoBehaviour{
 				yield return new WaitForSeconds(0.5f);
 				if (mChar.actionState=="attack"&& mChar.myCommand=="sweep") {
 					mChar.moveSpeed=9;
-					if (!audioClip_14) audioClip_14 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/sweep", typeof(AudioClip));
-					if (audioClip_14) 	audio.PlayOneShot(audioClip_14);
+					if (!sweepSound) sweepSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/sweep", typeof(AudioClip));
+					if (sweepSound) 	audio.PlayOneShot(sweepSound);
 					else Debug.LogError("Cannot find sweep_fx sound");
 					yield return new WaitForSeconds(0.1f);
 					if (mChar.actionState=="attack"&& mChar.myCommand=="sweep") {					
@@ -197,11 +197,11 @@ public partial class Whale : MonoBehaviour{
 		mChar.moveSpeed=0;
 		if ( PlayerPrefs.GetInt("pvoice", 1)!=0){
 			if (mChar.isMine || Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7) { if(Random.Range(0,2)==0) {
-				if (!audioClip_19) audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/javelin1", typeof(AudioClip));
-				if (audioClip_19) 	audio.PlayOneShot(audioClip_19, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find javelin1 voice");
+				if (!javelin1Voice) javelin1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/javelin1", typeof(AudioClip));
+				if (javelin1Voice) 	audio.PlayOneShot(javelin1Voice, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find javelin1 voice");
 			}else {
-				if (!audioClip_20) audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/javelin2", typeof(AudioClip));
-				if (audioClip_20) 	audio.PlayOneShot(audioClip_20, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find javelin2 voice");
+				if (!javelin2Voice) javelin2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/javelin2", typeof(AudioClip));
+				if (javelin2Voice) 	audio.PlayOneShot(javelin2Voice, mChar.isMine? 1.0f : 0.75f); else Debug.LogError("Cannot find javelin2 voice");
 			}}}
 		yield return  new WaitForSeconds(0.4f);
 		if (mChar.actionState=="attack"&& mChar.myCommand=="javelin"){

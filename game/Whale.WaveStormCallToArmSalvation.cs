@@ -33,14 +33,14 @@ public partial class Whale : MonoBehaviour
     {
       if (UnityEngine.Random.Range(0, 2) == 0)
       {
-        if (!audioClip_54) audioClip_54 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/whaleWave1", typeof(AudioClip));
-        if (audioClip_54) audio.PlayOneShot(audioClip_54, !mChar.isMine ? 0.75f : 1f);
+        if (!whaleWave1Voice) whaleWave1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/whaleWave1", typeof(AudioClip));
+        if (whaleWave1Voice) audio.PlayOneShot(whaleWave1Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find whaleWave1 voice");
       }
       else
       {
-        if (!audioClip_55) audioClip_55 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/whaleWave2", typeof(AudioClip));
-        if (audioClip_55) audio.PlayOneShot(audioClip_55, !mChar.isMine ? 0.75f : 1f);
+        if (!whaleWave2Voice) whaleWave2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/whaleWave2", typeof(AudioClip));
+        if (whaleWave2Voice) audio.PlayOneShot(whaleWave2Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find whaleWave2 voice");
       }
     }
@@ -54,12 +54,12 @@ public partial class Whale : MonoBehaviour
       if (gameObject == Game.mPlayer) Camera.main.SendMessage("AddCamereShake", 1);
 
       if (mChar.hasSkill(443)) {
-        if (!gameObject_36) gameObject_36 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/divingWave", typeof(GameObject));
-        if (gameObject_36) mChar.createEffect(gameObject_36, transform.position, transform.rotation);
+        if (!divingWaveEffect) divingWaveEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/divingWave", typeof(GameObject));
+        if (divingWaveEffect) mChar.createEffect(divingWaveEffect, transform.position, transform.rotation);
         else Debug.Log("Cannot find divingWave Effect");
       } else {
-        if (!gameObject_35) gameObject_35 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/whaleWave", typeof(GameObject));
-        if (gameObject_35) mChar.createEffect(gameObject_35, transform.position, transform.rotation);
+        if (!whaleWaveEffect) whaleWaveEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/whaleWave", typeof(GameObject));
+        if (whaleWaveEffect) mChar.createEffect(whaleWaveEffect, transform.position, transform.rotation);
         else Debug.Log("Cannot find WhaleWave Effect");
       }
 
@@ -142,14 +142,14 @@ public partial class Whale : MonoBehaviour
     {
       if (UnityEngine.Random.Range(0, 2) == 0)
       {
-        if (!audioClip_56) audioClip_56 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/malStorm1", typeof(AudioClip));
-        if (audioClip_56) audio.PlayOneShot(audioClip_56, !mChar.isMine ? 0.75f : 1f);
+        if (!malStorm1Voice) malStorm1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/malStorm1", typeof(AudioClip));
+        if (malStorm1Voice) audio.PlayOneShot(malStorm1Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find malStorm1 voice");
       }
       else
       {
-        if (!audioClip_57) audioClip_57 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/malStorm2", typeof(AudioClip));
-        if (audioClip_57) audio.PlayOneShot(audioClip_57, !mChar.isMine ? 0.75f : 1f);
+        if (!malStorm2Voice) malStorm2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/malStorm2", typeof(AudioClip));
+        if (malStorm2Voice) audio.PlayOneShot(malStorm2Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find malStorm2 voice");
       }
     }
@@ -159,8 +159,8 @@ public partial class Whale : MonoBehaviour
     {
       if (gameObject == Game.mPlayer) Camera.main.SendMessage("AddCamereShake", 1f);
 
-      if (!gameObject_37) gameObject_37 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/malStorm", typeof(GameObject));
-      if (gameObject_37) mChar.createEffect(gameObject_37, transform.position, transform.rotation);
+      if (!malStormEffect) malStormEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/malStorm", typeof(GameObject));
+      if (malStormEffect) mChar.createEffect(malStormEffect, transform.position, transform.rotation);
       else Debug.LogError("Cannot find malStorm effect");
 
       for (int i = 0; i < 4; ++i)
@@ -219,7 +219,7 @@ public partial class Whale : MonoBehaviour
   {
     if (mChar.actionState != "attack" || mChar.myCommand != "cast") yield break;
     // The ring is loaded before the wait so both instantiations after it use the same reference.
-    if (!gameObject_40) gameObject_40 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/callToArm_ring", typeof(GameObject));
+    if (!callToArmRingEffect) callToArmRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/callToArm_ring", typeof(GameObject));
     mChar.actionState = "attack";
     mChar.actionTime = Time.time;
     mChar.myCommand = "callToArm";
@@ -234,21 +234,21 @@ public partial class Whale : MonoBehaviour
     {
       if (UnityEngine.Random.Range(0, 2) == 0)
       {
-        if (!audioClip_58) audioClip_58 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/callToArm1", typeof(AudioClip));
-        if (audioClip_58) audio.PlayOneShot(audioClip_58, !mChar.isMine ? 0.75f : 1f);
+        if (!callToArm1Voice) callToArm1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/callToArm1", typeof(AudioClip));
+        if (callToArm1Voice) audio.PlayOneShot(callToArm1Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find callToArm1 voice");
       }
       else
       {
-        if (!audioClip_59) audioClip_59 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/callToArm2", typeof(AudioClip));
-        if (audioClip_59) audio.PlayOneShot(audioClip_59, !mChar.isMine ? 0.75f : 1f);
+        if (!callToArm2Voice) callToArm2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/callToArm2", typeof(AudioClip));
+        if (callToArm2Voice) audio.PlayOneShot(callToArm2Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find callToArm2 voice");
       }
     }
 
 
-    if (!audioClip_12) audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
-    if (audioClip_12) audio.PlayOneShot(audioClip_12);
+    if (!cast2Sound) cast2Sound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
+    if (cast2Sound) audio.PlayOneShot(cast2Sound);
     else Debug.Log("Cannot find cast_fx sound");
 
     if (gameObject == Game.mPlayer) {
@@ -262,13 +262,13 @@ public partial class Whale : MonoBehaviour
     {
       // Rings here use plain Instantiate rather than createEffect, and they are spawned on every
       // client.
-      if (gameObject_40) Instantiate(gameObject_40, transform.position, transform.rotation);
+      if (callToArmRingEffect) Instantiate(callToArmRingEffect, transform.position, transform.rotation);
       else Debug.LogError("Cannot find callToArm_ring effect");
 
       transform.position = mPos;
       transform.LookAt(mPos + Math.vFlat(tDir));
 
-      if (gameObject_40) Instantiate(gameObject_40, transform.position, transform.rotation);
+      if (callToArmRingEffect) Instantiate(callToArmRingEffect, transform.position, transform.rotation);
       else Debug.LogError("Cannot find callToArm_ring effect");
 
       /* ============= Generate Mechanics ============= */
@@ -319,20 +319,20 @@ public partial class Whale : MonoBehaviour
     {
       if (UnityEngine.Random.Range(0, 2) == 0)
       {
-        if (!audioClip_60) audioClip_60 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/salvation1", typeof(AudioClip));
-        if (audioClip_60) audio.PlayOneShot(audioClip_60, !mChar.isMine ? 0.75f : 1f);
+        if (!salvation1Voice) salvation1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/salvation1", typeof(AudioClip));
+        if (salvation1Voice) audio.PlayOneShot(salvation1Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find salvation1 voice");
       }
       else
       {
-        if (!audioClip_61) audioClip_61 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/salvation2", typeof(AudioClip));
-        if (audioClip_61) audio.PlayOneShot(audioClip_61, !mChar.isMine ? 0.75f : 1f);
+        if (!salvation2Voice) salvation2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/salvation2", typeof(AudioClip));
+        if (salvation2Voice) audio.PlayOneShot(salvation2Voice, !mChar.isMine ? 0.75f : 1f);
         else Debug.LogError("Cannot find salvation2 voice");
       }
     }
 
-    if (!audioClip_12) audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
-    if (audioClip_12) audio.PlayOneShot(audioClip_12);
+    if (!cast2Sound) cast2Sound = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Whale/Sounds/cast2", typeof(AudioClip));
+    if (cast2Sound) audio.PlayOneShot(cast2Sound);
     else Debug.Log("Cannot find cast_fx sound");
 
     yield return new WaitForSeconds(0.5f);
@@ -342,8 +342,8 @@ public partial class Whale : MonoBehaviour
     // moveSpeed.
     mChar.moveSpeed = 0f;
 
-    if (!gameObject_41) gameObject_41 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/salvation_ring", typeof(GameObject));
-    if (gameObject_41) mChar.createEffect(gameObject_41, transform.position, transform.rotation);
+    if (!salvationRingEffect) salvationRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/salvation_ring", typeof(GameObject));
+    if (salvationRingEffect) mChar.createEffect(salvationRingEffect, transform.position, transform.rotation);
     else Debug.LogError("Cannot find salvation_ring effect");
 
     if (mChar.isMine) {
