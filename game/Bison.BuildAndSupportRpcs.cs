@@ -75,24 +75,24 @@ public partial class Bison : MonoBehaviour
 		Camera.main.SendMessage("newGameMessage", "OverPride");
 		// This throttles the voice to at most once per second. The game message above is sent on
 		// every call, regardless of the throttle.
-		if (!(float_3 >= Time.time))
+		if (!(nextOverPrideVoiceTime >= Time.time))
 		{
-			float_3 = Time.time + 1f;
+			nextOverPrideVoiceTime = Time.time + 1f;
 			// Voice plays only when the player has enabled voices, and only for the owner or for
 			// teammates in team modes. The team is derived as the original layer minus 7.
 			if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)))
 			{
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!audioClip_37)
+					if (!overPride1Voice)
 					{
-						audioClip_37 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPride1", typeof(AudioClip));
+						overPride1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPride1", typeof(AudioClip));
 					}
-					if ((bool)audioClip_37)
+					if ((bool)overPride1Voice)
 					{
 						// Remote heroes play at 0.75 volume so the local player's own lines stand
 						// out.
-						audio.PlayOneShot(audioClip_37, (!mChar.isMine) ? 0.75f : 1f);
+						audio.PlayOneShot(overPride1Voice, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -101,13 +101,13 @@ public partial class Bison : MonoBehaviour
 				}
 				else
 				{
-					if (!audioClip_38)
+					if (!overPride2Voice)
 					{
-						audioClip_38 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPride2", typeof(AudioClip));
+						overPride2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPride2", typeof(AudioClip));
 					}
-					if ((bool)audioClip_38)
+					if ((bool)overPride2Voice)
 					{
-						audio.PlayOneShot(audioClip_38, (!mChar.isMine) ? 0.75f : 1f);
+						audio.PlayOneShot(overPride2Voice, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -135,14 +135,14 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_earthRupture_fire1(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
-		if (!gameObject_32)
+		if (!earthRupturePrefab)
 		{
-			gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/earthRupture", typeof(GameObject));
+			earthRupturePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/earthRupture", typeof(GameObject));
 		}
-		if ((bool)gameObject_32)
+		if ((bool)earthRupturePrefab)
 		{
 			Quaternion rotation = Quaternion.LookRotation(fireDir);
-			GameObject gameObject = (GameObject)Instantiate(gameObject_32, firePos, rotation);
+			GameObject gameObject = (GameObject)Instantiate(earthRupturePrefab, firePos, rotation);
 			ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
 			projectileControl.Init(mChar.ActorNr);
 			// Each projectile is given a two-second lifetime.
@@ -158,11 +158,11 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_earthRupture_fire2(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
-		if (!gameObject_32)
+		if (!earthRupturePrefab)
 		{
-			gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/earthRupture", typeof(GameObject));
+			earthRupturePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/earthRupture", typeof(GameObject));
 		}
-		if ((bool)gameObject_32)
+		if ((bool)earthRupturePrefab)
 		{
 			Quaternion quaternion = Quaternion.LookRotation(fireDir);
 			Vector3 eulerAngles = quaternion.eulerAngles;
@@ -172,7 +172,7 @@ public partial class Bison : MonoBehaviour
 			quaternion.eulerAngles = eulerAngles;
 			for (int i = -1; i <= 1; i++)
 			{
-				GameObject gameObject = (GameObject)Instantiate(gameObject_32, firePos, quaternion * Quaternion.Euler(0f, i * 25, 0f));
+				GameObject gameObject = (GameObject)Instantiate(earthRupturePrefab, firePos, quaternion * Quaternion.Euler(0f, i * 25, 0f));
 				ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
 				projectileControl.Init(mChar.ActorNr);
 				projectileControl.life = 2f;
@@ -240,13 +240,13 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_massStun_fire(Vector3 tPos, Vector3 tDir, int tID, int sLv)
 	{
-		if (!gameObject_38)
+		if (!massStunPrefab)
 		{
-			gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/massStun", typeof(GameObject));
+			massStunPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/massStun", typeof(GameObject));
 		}
-		if ((bool)gameObject_38)
+		if ((bool)massStunPrefab)
 		{
-			Instantiate(gameObject_38, tPos, Quaternion.LookRotation(tDir));
+			Instantiate(massStunPrefab, tPos, Quaternion.LookRotation(tDir));
 		}
 		else
 		{
@@ -291,13 +291,13 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_magmaClutter_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!gameObject_40)
+		if (!magmaClutterHitPrefab)
 		{
-			gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
+			magmaClutterHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(GameObject));
 		}
-		if ((bool)gameObject_40)
+		if ((bool)magmaClutterHitPrefab)
 		{
-			mChar.createEffect(gameObject_40, hitPos, Quaternion.identity);
+			mChar.createEffect(magmaClutterHitPrefab, hitPos, Quaternion.identity);
 		}
 		else
 		{
@@ -326,13 +326,13 @@ public partial class Bison : MonoBehaviour
 		// team modes above type 4 and only for the lending hero's own team.
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
 		{
-			if (!audioClip_57)
+			if (!supportVoice)
 			{
-				audioClip_57 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/support", typeof(AudioClip));
+				supportVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/support", typeof(AudioClip));
 			}
-			if ((bool)audioClip_57)
+			if ((bool)supportVoice)
 			{
-				audio.PlayOneShot(audioClip_57, (!mChar.isMine) ? 0.75f : 1f);
+				audio.PlayOneShot(supportVoice, (!mChar.isMine) ? 0.75f : 1f);
 			}
 			else
 			{
@@ -348,13 +348,13 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
 	{
-		if (!gameObject_43)
+		if (!obsidianFangHitPrefab)
 		{
-			gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
+			obsidianFangHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
 		}
-		if ((bool)gameObject_43)
+		if ((bool)obsidianFangHitPrefab)
 		{
-			GameObject.Instantiate(gameObject_43, hitPos, Quaternion.LookRotation(hitDir));
+			GameObject.Instantiate(obsidianFangHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		}
 		else
 		{
@@ -367,13 +367,13 @@ public partial class Bison : MonoBehaviour
 		// Every support skill sets a 600-second timeout under its own name before any checks. This
 		// happens on every client and even when the skill later logs an error.
 		mChar.addTimeOut("stunningGround", 600f);
-		if (!gameObject_44)
+		if (!stunningGroundRingPrefab)
 		{
-			gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
+			stunningGroundRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_44)
+		if ((bool)stunningGroundRingPrefab)
 		{
-			mChar.createEffect(gameObject_44, transform_0.position, Quaternion.identity);
+			mChar.createEffect(stunningGroundRingPrefab, myTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -381,7 +381,7 @@ public partial class Bison : MonoBehaviour
 		}
 		// Shake applies only when the camera is within 20 units, since 400 is the squared
 		// distance.
-		if (!((Camera.main.transform.position - transform_0.position).sqrMagnitude >= 400f))
+		if (!((Camera.main.transform.position - myTransform.position).sqrMagnitude >= 400f))
 		{
 			Camera.main.SendMessage("AddCamereShake", 0.3f);
 		}
@@ -389,13 +389,13 @@ public partial class Bison : MonoBehaviour
 		{
 			if (Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_60)
+				if (!stunningGround1Voice)
 				{
-					audioClip_60 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
+					stunningGround1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
 				}
-				if ((bool)audioClip_60)
+				if ((bool)stunningGround1Voice)
 				{
-					audio.PlayOneShot(audioClip_60, (!mChar.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(stunningGround1Voice, (!mChar.isMine) ? 0.75f : 1f);
 				}
 				else
 				{
@@ -404,13 +404,13 @@ public partial class Bison : MonoBehaviour
 			}
 			else
 			{
-				if (!audioClip_61)
+				if (!stunningGround2Voice)
 				{
-					audioClip_61 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
+					stunningGround2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
 				}
-				if ((bool)audioClip_61)
+				if ((bool)stunningGround2Voice)
 				{
-					audio.PlayOneShot(audioClip_61, (!mChar.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(stunningGround2Voice, (!mChar.isMine) ? 0.75f : 1f);
 				}
 				else
 				{
@@ -438,7 +438,7 @@ public partial class Bison : MonoBehaviour
 		if (num > 0)
 		{
 			int layers = 130816 - (1 << base.gameObject.layer);
-			UnityScript.Lang.Array array = Damage.FindAreaTarget(transform_0.position, 6f, 4f, layers);
+			UnityScript.Lang.Array array = Damage.FindAreaTarget(myTransform.position, 6f, 4f, layers);
 			IEnumerator gEnumerator306 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(array);
 			while (gEnumerator306.MoveNext())
 			{
@@ -462,13 +462,13 @@ public partial class Bison : MonoBehaviour
 	{
 		mChar.addTimeOut("psalmOfEnergy", 600f);
 		onSupport();
-		if (!gameObject_45)
+		if (!psalmOfEnergyRingPrefab)
 		{
-			gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
+			psalmOfEnergyRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_45)
+		if ((bool)psalmOfEnergyRingPrefab)
 		{
-			mChar.createEffect(gameObject_45, transform_0.position, Quaternion.identity);
+			mChar.createEffect(psalmOfEnergyRingPrefab, myTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -489,7 +489,7 @@ public partial class Bison : MonoBehaviour
 			// This mask holds only the caster's own layer, so it targets allies, unlike the enemy
 			// mask used by the damage skills.
 			int layers = 1 << base.gameObject.layer;
-			UnityScript.Lang.Array array = Damage.FindAreaTarget(transform_0.position, 12f, 4f, layers);
+			UnityScript.Lang.Array array = Damage.FindAreaTarget(myTransform.position, 12f, 4f, layers);
 			int num2 = 0;
 			IEnumerator gEnumerator146 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(array);
 			while (gEnumerator146.MoveNext())
@@ -525,13 +525,13 @@ public partial class Bison : MonoBehaviour
 	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("seaAegis", 600f);
-		if (!gameObject_46)
+		if (!seaAegisRingPrefab)
 		{
-			gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
+			seaAegisRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_46)
+		if ((bool)seaAegisRingPrefab)
 		{
-			mChar.createEffect(gameObject_46, transform_0.position, transform_0.rotation);
+			mChar.createEffect(seaAegisRingPrefab, myTransform.position, myTransform.rotation);
 		}
 		else
 		{
@@ -541,13 +541,13 @@ public partial class Bison : MonoBehaviour
 		{
 			if (Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_62)
+				if (!seaAegis1Voice)
 				{
-					audioClip_62 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
+					seaAegis1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
 				}
-				if ((bool)audioClip_62)
+				if ((bool)seaAegis1Voice)
 				{
-					audio.PlayOneShot(audioClip_62, (!mChar.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(seaAegis1Voice, (!mChar.isMine) ? 0.75f : 1f);
 				}
 				else
 				{
@@ -556,13 +556,13 @@ public partial class Bison : MonoBehaviour
 			}
 			else
 			{
-				if (!audioClip_63)
+				if (!seaAegis2Voice)
 				{
-					audioClip_63 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
+					seaAegis2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
 				}
-				if ((bool)audioClip_63)
+				if ((bool)seaAegis2Voice)
 				{
-					audio.PlayOneShot(audioClip_63, (!mChar.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(seaAegis2Voice, (!mChar.isMine) ? 0.75f : 1f);
 				}
 				else
 				{
@@ -598,13 +598,13 @@ public partial class Bison : MonoBehaviour
 	{
 		mChar.addTimeOut("zephyrLore", 600f);
 		onSupport();
-		if (!urLpRgxjcl)
+		if (!zephyrLoreRingPrefab)
 		{
-			urLpRgxjcl = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
+			zephyrLoreRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
 		}
-		if ((bool)urLpRgxjcl)
+		if ((bool)zephyrLoreRingPrefab)
 		{
-			mChar.createEffect(urLpRgxjcl, transform_0.position, Quaternion.identity);
+			mChar.createEffect(zephyrLoreRingPrefab, myTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -653,13 +653,13 @@ public partial class Bison : MonoBehaviour
 		CharacterControl characterControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
 		if ((bool)characterControl)
 		{
-			if (!gameObject_50)
+			if (!replenishmentRingPrefab)
 			{
-				gameObject_50 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
+				replenishmentRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
 			}
-			if ((bool)gameObject_50)
+			if ((bool)replenishmentRingPrefab)
 			{
-				mChar.createEffect(gameObject_50, transform_0.position, Quaternion.identity);
+				mChar.createEffect(replenishmentRingPrefab, myTransform.position, Quaternion.identity);
 			}
 			else
 			{
@@ -693,13 +693,13 @@ public partial class Bison : MonoBehaviour
 	{
 		mChar.addTimeOut("elementalBound", 600f);
 		onSupport();
-		if (!gameObject_51)
+		if (!elementalBoundRingPrefab)
 		{
-			gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
+			elementalBoundRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_51)
+		if ((bool)elementalBoundRingPrefab)
 		{
-			mChar.createEffect(gameObject_51, transform_0.position, Quaternion.identity);
+			mChar.createEffect(elementalBoundRingPrefab, myTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -717,7 +717,7 @@ public partial class Bison : MonoBehaviour
 		if (num > 0)
 		{
 			int layers = 130816 - (1 << base.gameObject.layer);
-			UnityScript.Lang.Array array = Damage.FindAreaTarget(transform_0.position, 12f, 4f, layers);
+			UnityScript.Lang.Array array = Damage.FindAreaTarget(myTransform.position, 12f, 4f, layers);
 			IEnumerator gEnumerator258 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(array);
 			while (gEnumerator258.MoveNext())
 			{
@@ -751,13 +751,13 @@ public partial class Bison : MonoBehaviour
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mChar.addTimeOut("astralShift", 600f);
-		if (!gameObject_53)
+		if (!astralShiftRingPrefab)
 		{
-			gameObject_53 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
+			astralShiftRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
 		}
-		if ((bool)gameObject_53)
+		if ((bool)astralShiftRingPrefab)
 		{
-			mChar.createEffect(gameObject_53, transform_0.position, Quaternion.identity);
+			mChar.createEffect(astralShiftRingPrefab, myTransform.position, Quaternion.identity);
 		}
 		else
 		{
@@ -767,13 +767,13 @@ public partial class Bison : MonoBehaviour
 		{
 			if (Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_68)
+				if (!astralShift1Voice)
 				{
-					audioClip_68 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
+					astralShift1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
 				}
-				if ((bool)audioClip_68)
+				if ((bool)astralShift1Voice)
 				{
-					audio.PlayOneShot(audioClip_68, (!mChar.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(astralShift1Voice, (!mChar.isMine) ? 0.75f : 1f);
 				}
 				else
 				{
@@ -782,13 +782,13 @@ public partial class Bison : MonoBehaviour
 			}
 			else
 			{
-				if (!audioClip_69)
+				if (!astralShift2Voice)
 				{
-					audioClip_69 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
+					astralShift2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
 				}
-				if ((bool)audioClip_69)
+				if ((bool)astralShift2Voice)
 				{
-					audio.PlayOneShot(audioClip_69, (!mChar.isMine) ? 0.75f : 1f);
+					audio.PlayOneShot(astralShift2Voice, (!mChar.isMine) ? 0.75f : 1f);
 				}
 				else
 				{

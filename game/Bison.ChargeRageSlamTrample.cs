@@ -9,53 +9,53 @@ public partial class Bison : MonoBehaviour
 {
 	internal sealed partial class CAttack2Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal Vector3 rxn;
-		internal Vector3 rxo;
-		internal int rxp;
-		internal Bison rxq;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int chargeCount;
+		internal Bison owner;
 
 		public CAttack2Generator(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
 		{
-			rxn = mPos;
-			rxo = tDir;
-			rxp = mChargeCount;
-			rxq = self_;
+			position = mPos;
+			direction = tDir;
+			chargeCount = mChargeCount;
+			owner = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new CAttack2Generator.CAttack2Enumerator(rxn, rxo, rxp, rxq);
+			return new CAttack2Generator.CAttack2Enumerator(position, direction, chargeCount, owner);
 		}
 
 		internal sealed partial class CAttack2Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal int rxr;
-			internal int rxs;
-			internal int rxt;
-			internal int rxu;
+			internal int chargeAttackLv;
+			internal int bruteStrengthLv;
+			internal int controlledSwingLv;
+			internal int improvedSwingLv;
 			internal int rxv;
-			internal int rxw;
-			internal Vector3 rxx;
-			internal Vector3 rxy;
-			internal Vector3 rxz;
-			internal int rya;
-			internal float ryb;
-			internal UnityScript.Lang.Array ryc;
-			internal bool ryd;
-			internal GameObject rye;
+			internal int spinCount;
+			internal Vector3 cameraForward;
+			internal Vector3 cameraRight;
+			internal Vector3 steering;
+			internal int layerMask;
+			internal float searchRadius;
+			internal UnityScript.Lang.Array targets;
+			internal bool anyHit;
+			internal GameObject target;
 			internal Vector3 ryf;
-			internal System.Collections.IEnumerator ryg;
-			internal Vector3 ryh;
-			internal Vector3 ryi;
-			internal int ryj;
-			internal Bison ryk;
+			internal System.Collections.IEnumerator targetEnumerator;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int chargeCount;
+			internal Bison owner;
 
 			public CAttack2Enumerator(Vector3 mPos, Vector3 tDir, int mChargeCount, Bison self_) : base()
 			{
-				ryh = mPos;
-				ryi = tDir;
-				ryj = mChargeCount;
-				ryk = self_;
+				position = mPos;
+				direction = tDir;
+				chargeCount = mChargeCount;
+				owner = self_;
 			}
 
 			/// <summary>
@@ -70,13 +70,13 @@ public partial class Bison : MonoBehaviour
 					case 1:
 						return false;
 					case 2:
-						if (!ryk.audioClip_9)
+						if (!owner.audioClip_9)
 						{
-							ryk.audioClip_9 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Sounds/cAttack2", typeof(AudioClip));
+							owner.audioClip_9 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Sounds/cAttack2", typeof(AudioClip));
 						}
-						if (ryk.audioClip_9)
+						if (owner.audioClip_9)
 						{
-							ryk.audio.PlayOneShot(ryk.audioClip_9);
+							owner.audio.PlayOneShot(owner.audioClip_9);
 						}
 						else
 						{
@@ -85,27 +85,27 @@ public partial class Bison : MonoBehaviour
 						// The wait between spins gets shorter as the ImprovedSwing level rises.
 						// With level 0 it is 0.2 s; with level 3 it is 0.2 - 0.099 = 0.101 s. A
 						// level above 6 would make the wait zero or negative.
-						return Yield(3, new WaitForSeconds(0.2f - 0.033f * rxu));
+						return Yield(3, new WaitForSeconds(0.2f - 0.033f * improvedSwingLv));
 					case 3:
-						rxw++;
+						spinCount++;
 						break;
 					case 4:
 						// Ends the swing only if this swing still owns the action. If another
 						// command took over during the last wait, its state is left alone.
-						if (ryk.mChar.actionState == "attack" && ryk.mChar.myCommand == "cAttack2")
+						if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "cAttack2")
 						{
-							ryk.mChar.moveSpeed = 0;
-							ryk.mChar.actionState = "standby";
-							ryk.mChar.actionTime = Time.time;
-							ryk.mChar.myCommand = "none";
+							owner.mChar.moveSpeed = 0;
+							owner.mChar.actionState = "standby";
+							owner.mChar.actionTime = Time.time;
+							owner.mChar.myCommand = "none";
 							// Remote copies snap their network target position and direction to
 							// where the swing ended, so interpolation does not pull them back to a
 							// stale spot.
-							if (!ryk.mChar.isMine)
+							if (!owner.mChar.isMine)
 							{
-								ryk.mChar.nPosition = ryk.transform.position;
-								ryk.mChar.oPosition = ryk.transform.position;
-								ryk.mChar.nDirection = ryk.transform.forward;
+								owner.mChar.nPosition = owner.transform.position;
+								owner.mChar.oPosition = owner.transform.position;
+								owner.mChar.nDirection = owner.transform.forward;
 							}
 						}
 						YieldDefault(1);
@@ -113,45 +113,45 @@ public partial class Bison : MonoBehaviour
 					default:
 						// Skill levels are read once when the swing starts. Later changes do not
 						// affect a swing already in progress.
-						rxr = ryk.getChargeAttackLv();
-						rxs = ryk.getBruteStrengthLv();
-						rxt = ryk.getControlledSwingLv();
-						rxu = ryk.getImprovedSwingLv();
-						ryk.mChar.actionState = "attack";
-						ryk.mChar.myCommand = "cAttack2";
-						ryk.mChar.actionTime = Time.time;
-						ryk.mChar.vMovement = Vector3.zero;
+						chargeAttackLv = owner.getChargeAttackLv();
+						bruteStrengthLv = owner.getBruteStrengthLv();
+						controlledSwingLv = owner.getControlledSwingLv();
+						improvedSwingLv = owner.getImprovedSwingLv();
+						owner.mChar.actionState = "attack";
+						owner.mChar.myCommand = "cAttack2";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.vMovement = Vector3.zero;
 						if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
 							// The voice plays only for the local hero, or for a teammate when the
 							// game type is above 4. The team is worked out from the original layer
 							// minus 7.
-							if (ryk.mChar.isMine || Game.mGameType > 4 && Game.mTeam == ryk.mChar.mOriginalLayer - 7)
+							if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)
 							{
-								if (ryk.mChar.hasSkill(232))
+								if (owner.mChar.hasSkill(232))
 								{
-									if (!ryk.audioClip_12)
+									if (!owner.audioClip_12)
 									{
-										ryk.audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/improvedSwing", typeof(AudioClip));
+										owner.audioClip_12 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/improvedSwing", typeof(AudioClip));
 									}
-									if (ryk.audioClip_12)
+									if (owner.audioClip_12)
 									{
-										ryk.audio.PlayOneShot(ryk.audioClip_12, ryk.mChar.isMine ? 1.0f : 0.75f);
+										owner.audio.PlayOneShot(owner.audioClip_12, owner.mChar.isMine ? 1.0f : 0.75f);
 									}
 									else
 									{
 										Debug.LogError("Cannot find improvedSwing voice");
 									}
 								}
-								else if (ryk.mChar.hasSkill(231))
+								else if (owner.mChar.hasSkill(231))
 								{
-									if (!ryk.audioClip_11)
+									if (!owner.audioClip_11)
 									{
-										ryk.audioClip_11 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/controlledSwing", typeof(AudioClip));
+										owner.audioClip_11 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/controlledSwing", typeof(AudioClip));
 									}
-									if (ryk.audioClip_11)
+									if (owner.audioClip_11)
 									{
-										ryk.audio.PlayOneShot(ryk.audioClip_11, ryk.mChar.isMine ? 1.0f : 0.75f);
+										owner.audio.PlayOneShot(owner.audioClip_11, owner.mChar.isMine ? 1.0f : 0.75f);
 									}
 									else
 									{
@@ -160,13 +160,13 @@ public partial class Bison : MonoBehaviour
 								}
 								else
 								{
-									if (!ryk.audioClip_10)
+									if (!owner.audioClip_10)
 									{
-										ryk.audioClip_10 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/axelSwing", typeof(AudioClip));
+										owner.audioClip_10 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/axelSwing", typeof(AudioClip));
 									}
-									if (ryk.audioClip_10)
+									if (owner.audioClip_10)
 									{
-										ryk.audio.PlayOneShot(ryk.audioClip_10, ryk.mChar.isMine ? 1.0f : 0.75f);
+										owner.audio.PlayOneShot(owner.audioClip_10, owner.mChar.isMine ? 1.0f : 0.75f);
 									}
 									else
 									{
@@ -175,16 +175,16 @@ public partial class Bison : MonoBehaviour
 								}
 							}
 						}
-						if (ryk.mChar.hasStatus("holdCharge"))
+						if (owner.mChar.hasStatus("holdCharge"))
 						{
-							ryk.mChar.removeStatus("holdCharge");
-							if (!ryk.gameObject_3)
+							owner.mChar.removeStatus("holdCharge");
+							if (!owner.holdChargeFirePrefab)
 							{
-								ryk.gameObject_3 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/holdCharge_fire");
+								owner.holdChargeFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/holdCharge_fire");
 							}
-							if (ryk.gameObject_3)
+							if (owner.holdChargeFirePrefab)
 							{
-								ryk.mChar.createEffect(ryk.gameObject_3, ryk.transform.position, ryk.transform.rotation);
+								owner.mChar.createEffect(owner.holdChargeFirePrefab, owner.transform.position, owner.transform.rotation);
 							}
 							else
 							{
@@ -193,52 +193,52 @@ public partial class Bison : MonoBehaviour
 						}
 						// The hero snaps to the position and facing the caller passed in, so every
 						// client starts the swing from the same pose.
-						ryk.transform.position = ryh;
-						ryk.transform.LookAt(ryh + Math.vFlat(ryi));
+						owner.transform.position = position;
+						owner.transform.LookAt(position + Math.vFlat(direction));
 						// The ImprovedSwing level picks the spin animation, levels 0 to 3. Any
 						// other level keeps whatever animation was already playing, and that
 						// animation still gets the Loop wrap mode.
-						rxv = rxu;
+						rxv = improvedSwingLv;
 						if (rxv == 0)
 						{
-							ryk.PlayAnimation("cAttack3", 0f);
+							owner.PlayAnimation("cAttack3", 0f);
 						}
 						else if (rxv == 1)
 						{
-							ryk.PlayAnimation("cAttack4", 0f);
+							owner.PlayAnimation("cAttack4", 0f);
 						}
 						else if (rxv == 2)
 						{
-							ryk.PlayAnimation("cAttack5", 0f);
+							owner.PlayAnimation("cAttack5", 0f);
 						}
 						else if (rxv == 3)
 						{
-							ryk.PlayAnimation("cAttack6", 0f);
+							owner.PlayAnimation("cAttack6", 0f);
 						}
-						ryk.animation.wrapMode = WrapMode.Loop;
-						ryk.mChar.vMovement = ryk.transform.forward;
-						ryk.mChar.moveSpeed = 3.0f;
-						if (!ryk.gameObject_2)
+						owner.animation.wrapMode = WrapMode.Loop;
+						owner.mChar.vMovement = owner.transform.forward;
+						owner.mChar.moveSpeed = 3.0f;
+						if (!owner.cAttack2DustPrefab)
 						{
-							ryk.gameObject_2 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/cAttack2_dust", typeof(GameObject));
+							owner.cAttack2DustPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/cAttack2_dust", typeof(GameObject));
 						}
-						if (ryk.gameObject_2)
+						if (owner.cAttack2DustPrefab)
 						{
-							ryk.mChar.createEffect(ryk.gameObject_2, ryk.transform.position + new Vector3(0.0f, 0.15f, 0.0f), ryk.transform.rotation);
+							owner.mChar.createEffect(owner.cAttack2DustPrefab, owner.transform.position + new Vector3(0.0f, 0.15f, 0.0f), owner.transform.rotation);
 						}
 						else
 						{
 							Debug.LogError("Cannot find cAttack2_dust");
 						}
-						if (ryk.mChar.hasSkill(432))
+						if (owner.mChar.hasSkill(432))
 						{
-							if (!ryk.gameObject_4)
+							if (!owner.spinHackRingPrefab)
 							{
-								ryk.gameObject_4 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/spinHack_ring", typeof(GameObject));
+								owner.spinHackRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/spinHack_ring", typeof(GameObject));
 							}
-							if (ryk.gameObject_4)
+							if (owner.spinHackRingPrefab)
 							{
-								ryk.mChar.createEffect(ryk.gameObject_4, ryk.transform.position, ryk.transform.rotation);
+								owner.mChar.createEffect(owner.spinHackRingPrefab, owner.transform.position, owner.transform.rotation);
 							}
 							else
 							{
@@ -246,29 +246,29 @@ public partial class Bison : MonoBehaviour
 							}
 						}
 						// Resets the spin counter. The code after the switch runs one spin at a
-						// time until the count reaches ryj.
-						rxw = 0;
+						// time until the count reaches chargeCount.
+						spinCount = 0;
 						break;
 				}
 				// This is reached both at setup and after each counted spin. Once the spin count
-				// reaches ryj, it waits a final 0.2 s and then goes to the end state.
-				if (rxw >= ryj)
+				// reaches chargeCount, it waits a final 0.2 s and then goes to the end state.
+				if (spinCount >= chargeCount)
 				{
 					return Yield(4, new WaitForSeconds(0.2f));
 				}
 				// If something else changed the action state, for example an interrupt, the
 				// routine stops at once and does not restore standby.
-				if (ryk.mChar.actionState != "attack")
+				if (owner.mChar.actionState != "attack")
 				{
 					return false;
 				}
-				if (!ryk.audioClip_9)
+				if (!owner.audioClip_9)
 				{
-					ryk.audioClip_9 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Sounds/cAttack2", typeof(AudioClip));
+					owner.audioClip_9 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Sounds/cAttack2", typeof(AudioClip));
 				}
-				if (ryk.audioClip_9)
+				if (owner.audioClip_9)
 				{
-					ryk.audio.PlayOneShot(ryk.audioClip_9);
+					owner.audio.PlayOneShot(owner.audioClip_9);
 				}
 				else
 				{
@@ -277,68 +277,68 @@ public partial class Bison : MonoBehaviour
 				// With ControlledSwing, the local player steers by adding camera-relative input to
 				// the current heading and then normalizing. Remote copies steer toward their last
 				// networked position. Without the skill, the hero keeps the heading from setup.
-				if (rxt > 0)
+				if (controlledSwingLv > 0)
 				{
-					if (ryk.mChar.isMine)
+					if (owner.mChar.isMine)
 					{
-						rxx = Math.vFlat(Camera.main.transform.forward);
-						rxy = Math.vFlat(Camera.main.transform.right);
-						rxz = Input.GetAxisRaw("Vertical") * rxx + Input.GetAxisRaw("Horizontal") * rxy;
-						ryk.mChar.vMovement = (ryk.mChar.vMovement + rxz).normalized;
-						ryk.mChar.moveSpeed = 3.0f;
+						cameraForward = Math.vFlat(Camera.main.transform.forward);
+						cameraRight = Math.vFlat(Camera.main.transform.right);
+						steering = Input.GetAxisRaw("Vertical") * cameraForward + Input.GetAxisRaw("Horizontal") * cameraRight;
+						owner.mChar.vMovement = (owner.mChar.vMovement + steering).normalized;
+						owner.mChar.moveSpeed = 3.0f;
 					}
 					else
 					{
-						ryk.mChar.vMovement = Math.vFlat(ryk.mChar.nPosition - ryk.transform.position).normalized;
-						ryk.mChar.moveSpeed = 3.0f;
+						owner.mChar.vMovement = Math.vFlat(owner.mChar.nPosition - owner.transform.position).normalized;
+						owner.mChar.moveSpeed = 3.0f;
 					}
 				}
 				else
 				{
-					ryk.mChar.moveSpeed = 3.0f;
+					owner.mChar.moveSpeed = 3.0f;
 				}
 				// Only the owning client looks for targets and applies damage. Other clients see
 				// the hits through the ActionEvent broadcast.
-				if (ryk.mChar.isMine)
+				if (owner.mChar.isMine)
 				{
 					// 130816 is the mask for layers 8 through 16. Subtracting the hero's own layer
 					// bit leaves out allies on that layer. This assumes the hero's layer falls
 					// inside that range; otherwise the subtraction removes a bit that is not set.
-					rya = 130816 - (1 << ryk.gameObject.layer);
-					ryb = 5.0f * ryk.mChar.rangeMod + (!ryk.mChar.hasSkill(432) ? 0 : 2);
-					ryc = Damage.FindAreaTarget(ryk.transform.position, ryb, 3.0f * ryk.mChar.rangeMod, rya);
-					ryd = false;
-					ryg = UnityRuntimeServices.GetEnumerator(ryc);
-					while (ryg.MoveNext())
+					layerMask = 130816 - (1 << owner.gameObject.layer);
+					searchRadius = 5.0f * owner.mChar.rangeMod + (!owner.mChar.hasSkill(432) ? 0 : 2);
+					targets = Damage.FindAreaTarget(owner.transform.position, searchRadius, 3.0f * owner.mChar.rangeMod, layerMask);
+					anyHit = false;
+					targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+					while (targetEnumerator.MoveNext())
 					{
-						object current = ryg.Current;
+						object current = targetEnumerator.Current;
 						if (!(current is GameObject))
 						{
 							current = RuntimeServices.Coerce(current, typeof(GameObject));
 						}
-						rye = (GameObject) current;
+						target = (GameObject) current;
 						ryf = default(Vector3);
 						// Damage is (0.5 + 0.025 * BruteStrength + 0.1 if skill 432) * atk,
 						// truncated to an int. For example, with BruteStrength 4, skill 432 and
 						// atk 100, that is 0.7 * 100 = 70. The knockback is half a unit, pointing
 						// away from the hero.
-						if (ryk.mChar.hit(HitType.CHARGE, rye, (int) ((0.5f + rxs * 0.025f + (!ryk.mChar.hasSkill(432) ? 0.0f : 0.1f)) * ryk.mChar.atk), 1, 0, 0.5f * (rye.transform.position - ryk.transform.position).normalized) != HitResult.NONE)
+						if (owner.mChar.hit(HitType.CHARGE, target, (int) ((0.5f + bruteStrengthLv * 0.025f + (!owner.mChar.hasSkill(432) ? 0.0f : 0.1f)) * owner.mChar.atk), 1, 0, 0.5f * (target.transform.position - owner.transform.position).normalized) != HitResult.NONE)
 						{
 							// The hit effect plays locally and is also sent to other clients.
-							ryk.RPC_nAttack_hit(rye.transform.position + 1.5f * Vector3.up, ryk.transform.forward, 0);
-							UnityRuntimeServices.Update(ryg, rye);
-							ryk.ActionEvent("RPC_nAttack_hit", rye.transform.position + 1.5f * Vector3.up, ryk.transform.forward, 0);
-							UnityRuntimeServices.Update(ryg, rye);
-							ryd = true;
+							owner.RPC_nAttack_hit(target.transform.position + 1.5f * Vector3.up, owner.transform.forward, 0);
+							UnityRuntimeServices.Update(targetEnumerator, target);
+							owner.ActionEvent("RPC_nAttack_hit", target.transform.position + 1.5f * Vector3.up, owner.transform.forward, 0);
+							UnityRuntimeServices.Update(targetEnumerator, target);
+							anyHit = true;
 						}
 					}
 					// At most 1 sp is gained per spin, however many targets were hit.
-					if (ryd)
+					if (anyHit)
 					{
-						ryk.mChar.sp = ryk.mChar.sp + 1;
+						owner.mChar.sp = owner.mChar.sp + 1;
 					}
 				}
-				return Yield(2, new WaitForSeconds(0.2f - 0.033f * rxu));
+				return Yield(2, new WaitForSeconds(0.2f - 0.033f * improvedSwingLv));
 			}
 		}
 	}
@@ -458,13 +458,13 @@ public partial class Bison : MonoBehaviour
 						{
 							return false;
 						}
-						if (!owner.gameObject_5)
+						if (!owner.enrageRingPrefab)
 						{
-							owner.gameObject_5 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/enrage_ring", typeof(GameObject));
+							owner.enrageRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/enrage_ring", typeof(GameObject));
 						}
-						if (owner.gameObject_5)
+						if (owner.enrageRingPrefab)
 						{
-							UnityEngine.Object.Instantiate(owner.gameObject_5, owner.transform.position, owner.transform.rotation);
+							UnityEngine.Object.Instantiate(owner.enrageRingPrefab, owner.transform.position, owner.transform.rotation);
 						}
 						else
 						{
@@ -534,13 +534,13 @@ public partial class Bison : MonoBehaviour
 								}
 								else
 								{
-									if (!owner.audioClip_14)
+									if (!owner.enrage2Voice)
 									{
-										owner.audioClip_14 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/enrage2", typeof(AudioClip));
+										owner.enrage2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/enrage2", typeof(AudioClip));
 									}
-									if (owner.audioClip_14)
+									if (owner.enrage2Voice)
 									{
-										owner.audio.PlayOneShot(owner.audioClip_14, owner.mChar.isMine ? 1.0f : 0.75f);
+										owner.audio.PlayOneShot(owner.enrage2Voice, owner.mChar.isMine ? 1.0f : 0.75f);
 									}
 									else
 									{
@@ -622,13 +622,13 @@ public partial class Bison : MonoBehaviour
 						}
 						// Keeps moving forward at speed 7 while the damage pulses run.
 						owner.mChar.moveSpeed = 7;
-						if (!owner.gameObject_7)
+						if (!owner.slamDustPrefab)
 						{
-							owner.gameObject_7 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/slam_dust", typeof(GameObject));
+							owner.slamDustPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/slam_dust", typeof(GameObject));
 						}
-						if (owner.gameObject_7)
+						if (owner.slamDustPrefab)
 						{
-							UnityEngine.Object.Instantiate(owner.gameObject_7, owner.transform.position, owner.transform.rotation);
+							UnityEngine.Object.Instantiate(owner.slamDustPrefab, owner.transform.position, owner.transform.rotation);
 						}
 						else
 						{
@@ -636,13 +636,13 @@ public partial class Bison : MonoBehaviour
 						}
 						if (owner.getAspectOfTheHordeLv() > 0)
 						{
-							if (!owner.gameObject_8)
+							if (!owner.aspectSlamPrefab)
 							{
-								owner.gameObject_8 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/aspect_slam", typeof(GameObject));
+								owner.aspectSlamPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/aspect_slam", typeof(GameObject));
 							}
-							if (owner.gameObject_8)
+							if (owner.aspectSlamPrefab)
 							{
-								owner.mChar.createEffect(owner.gameObject_8, owner.transform.position, owner.transform.rotation);
+								owner.mChar.createEffect(owner.aspectSlamPrefab, owner.transform.position, owner.transform.rotation);
 							}
 							else
 							{
@@ -678,13 +678,13 @@ public partial class Bison : MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!owner.audioClip_15)
+									if (!owner.slam1Voice)
 									{
-										owner.audioClip_15 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/slam1", typeof(AudioClip));
+										owner.slam1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/slam1", typeof(AudioClip));
 									}
-									if (owner.audioClip_15)
+									if (owner.slam1Voice)
 									{
-										owner.audio.PlayOneShot(owner.audioClip_15, owner.mChar.isMine ? 1.0f : 0.75f);
+										owner.audio.PlayOneShot(owner.slam1Voice, owner.mChar.isMine ? 1.0f : 0.75f);
 									}
 									else
 									{
@@ -693,13 +693,13 @@ public partial class Bison : MonoBehaviour
 								}
 								else
 								{
-									if (!owner.audioClip_16)
+									if (!owner.slam2Voice)
 									{
-										owner.audioClip_16 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/slam2", typeof(AudioClip));
+										owner.slam2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/slam2", typeof(AudioClip));
 									}
-									if (owner.audioClip_16)
+									if (owner.slam2Voice)
 									{
-										owner.audio.PlayOneShot(owner.audioClip_16, owner.mChar.isMine ? 1.0f : 0.75f);
+										owner.audio.PlayOneShot(owner.slam2Voice, owner.mChar.isMine ? 1.0f : 0.75f);
 									}
 									else
 									{
@@ -708,13 +708,13 @@ public partial class Bison : MonoBehaviour
 								}
 							}
 						}
-						if (!owner.gameObject_6)
+						if (!owner.slamRingPrefab)
 						{
-							owner.gameObject_6 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/slam_ring", typeof(GameObject));
+							owner.slamRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/slam_ring", typeof(GameObject));
 						}
-						if (owner.gameObject_6)
+						if (owner.slamRingPrefab)
 						{
-							owner.mChar.createEffect(owner.gameObject_6, owner.transform.position, owner.transform.rotation);
+							owner.mChar.createEffect(owner.slamRingPrefab, owner.transform.position, owner.transform.rotation);
 						}
 						else
 						{
@@ -779,22 +779,22 @@ public partial class Bison : MonoBehaviour
 	[Serializable]
 	internal sealed partial class TrampleGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal Vector3 rzm;
-		internal Vector3 rzn;
-		internal int rzo;
-		internal Bison rzp;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int level;
+		internal Bison owner;
 		
 		public TrampleGenerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 		{
-			rzm = mPos;
-			rzn = tDir;
-			rzo = sLv;
-			rzp = self_;
+			position = mPos;
+			direction = tDir;
+			level = sLv;
+			owner = self_;
 		}
 		
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new TrampleGenerator.TrampleEnumerator(rzm, rzn, rzo, rzp);
+			return new TrampleGenerator.TrampleEnumerator(position, direction, level, owner);
 		}
 		
 		[Serializable]
@@ -807,28 +807,28 @@ public partial class Bison : MonoBehaviour
 			internal GameObject rzu;
 			internal System.Collections.IEnumerator rzv;
 			internal GameObject rzw;
-			internal System.Collections.IEnumerator rzx;
-			internal Vector3 rzy;
-			internal Vector3 rzz;
-			internal int saa;
-			internal Bison sab;
+			internal System.Collections.IEnumerator body;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int level;
+			internal Bison owner;
 			
 			public TrampleEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Bison self_) : base()
 			{
-				rzy = mPos;
-				rzz = tDir;
-				saa = sLv;
-				sab = self_;
+				position = mPos;
+				direction = tDir;
+				level = sLv;
+				owner = self_;
 			}
 
 			// The body of this coroutine is Bison.trample (Bison.TrampleAndStuns.cs); this runs it step by step.
 			public override bool MoveNext()
 			{
-				if (rzx == null)
+				if (body == null)
 				{
-					rzx = sab.trample(rzy, rzz, saa);
+					body = owner.trample(position, direction, level);
 				}
-				return rzx.MoveNext() && Yield(2, rzx.Current as WaitForSeconds);
+				return body.MoveNext() && Yield(2, body.Current as WaitForSeconds);
 			}
 		}
 	}

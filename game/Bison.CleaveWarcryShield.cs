@@ -38,15 +38,15 @@ public partial class Bison : MonoBehaviour
             {
                 if (0 == UnityEngine.Random.Range(0, 2))
                 {
-                    if (!(null != this.audioClip_31))
+                    if (!(null != this.powerCleave1Voice))
                     {
-                        this.audioClip_31 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerCleave1", typeof(UnityEngine.AudioClip));
+                        this.powerCleave1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerCleave1", typeof(UnityEngine.AudioClip));
                     }
-                    if (null != this.audioClip_31)
+                    if (null != this.powerCleave1Voice)
                     {
                         // Remote voices play at 0.75 volume so the local player's own hero stays
                         // the loudest.
-                        this.audio.PlayOneShot(this.audioClip_31, !this.mChar.isMine ? 0.75f : 1f);
+                        this.audio.PlayOneShot(this.powerCleave1Voice, !this.mChar.isMine ? 0.75f : 1f);
                     }
                     else
                     {
@@ -55,13 +55,13 @@ public partial class Bison : MonoBehaviour
                 }
                 else
                 {
-                    if (!(null != this.audioClip_32))
+                    if (!(null != this.powerCleave2Voice))
                     {
-                        this.audioClip_32 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerCleave2", typeof(UnityEngine.AudioClip));
+                        this.powerCleave2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerCleave2", typeof(UnityEngine.AudioClip));
                     }
-                    if (null != this.audioClip_32)
+                    if (null != this.powerCleave2Voice)
                     {
-                        this.audio.PlayOneShot(this.audioClip_32, !this.mChar.isMine ? 0.75f : 1f);
+                        this.audio.PlayOneShot(this.powerCleave2Voice, !this.mChar.isMine ? 0.75f : 1f);
                     }
                     else
                     {
@@ -71,13 +71,13 @@ public partial class Bison : MonoBehaviour
             }
             else if (0 == UnityEngine.Random.Range(0, 2))
             {
-                if (!(null != this.audioClip_33))
+                if (!(null != this.powerHammer1Voice))
                 {
-                    this.audioClip_33 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerHammer1", typeof(UnityEngine.AudioClip));
+                    this.powerHammer1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerHammer1", typeof(UnityEngine.AudioClip));
                 }
-                if (null != this.audioClip_33)
+                if (null != this.powerHammer1Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_33, !this.mChar.isMine ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.powerHammer1Voice, !this.mChar.isMine ? 0.75f : 1f);
                 }
                 else
                 {
@@ -86,13 +86,13 @@ public partial class Bison : MonoBehaviour
             }
             else
             {
-                if (!(null != this.audioClip_34))
+                if (!(null != this.powerHammer2Voice))
                 {
-                    this.audioClip_34 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerHammer2", typeof(UnityEngine.AudioClip));
+                    this.powerHammer2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/powerHammer2", typeof(UnityEngine.AudioClip));
                 }
-                if (null != this.audioClip_34)
+                if (null != this.powerHammer2Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_34, !this.mChar.isMine ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.powerHammer2Voice, !this.mChar.isMine ? 0.75f : 1f);
                 }
                 else
                 {
@@ -100,13 +100,13 @@ public partial class Bison : MonoBehaviour
                 }
             }
         }
-        if (!(null != this.pabqqeErLu))
+        if (!(null != this.powerCleaveRingPrefab))
         {
-            this.pabqqeErLu = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerCleave_ring", typeof(UnityEngine.GameObject));
+            this.powerCleaveRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerCleave_ring", typeof(UnityEngine.GameObject));
         }
-        if (null != this.pabqqeErLu)
+        if (null != this.powerCleaveRingPrefab)
         {
-            this.mChar.createEffect(this.pabqqeErLu, this.transform.position, this.transform.rotation);
+            this.mChar.createEffect(this.powerCleaveRingPrefab, this.transform.position, this.transform.rotation);
         }
         else
         {
@@ -116,13 +116,13 @@ public partial class Bison : MonoBehaviour
         // RPCs; other clients would otherwise send the same pull again.
         if (this.mChar.isMine && this.getPowerReelLv() > 0)
         {
-            if (!(null != this.gameObject_25))
+            if (!(null != this.powerReelRingPrefab))
             {
-                this.gameObject_25 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerReel_ring", typeof(UnityEngine.GameObject));
+                this.powerReelRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerReel_ring", typeof(UnityEngine.GameObject));
             }
-            if (null != this.gameObject_25)
+            if (null != this.powerReelRingPrefab)
             {
-                this.mChar.createEffect(this.gameObject_25, this.transform.position, this.transform.rotation);
+                this.mChar.createEffect(this.powerReelRingPrefab, this.transform.position, this.transform.rotation);
             }
             else
             {
@@ -172,14 +172,14 @@ public partial class Bison : MonoBehaviour
         }
         if (0 == num)
         {
-            if (!(null != this.gameObject_23))
+            if (!(null != this.powerCleavePrefab))
             {
-                this.gameObject_23 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerCleave", typeof(UnityEngine.GameObject));
+                this.powerCleavePrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerCleave", typeof(UnityEngine.GameObject));
             }
-            if (null != this.gameObject_23)
+            if (null != this.powerCleavePrefab)
             {
                 UnityEngine.GameObject cleaveEff;
-                cleaveEff = this.mChar.createEffect(this.gameObject_23, this.transform.position, this.transform.rotation);
+                cleaveEff = this.mChar.createEffect(this.powerCleavePrefab, this.transform.position, this.transform.rotation);
                 if ((bool)cleaveEff)
                 {
                     cleaveEff.transform.localScale = this.gameObject.transform.localScale;
@@ -192,14 +192,14 @@ public partial class Bison : MonoBehaviour
         }
         else
         {
-            if (!(null != this.gameObject_24))
+            if (!(null != this.powerHammerPrefab))
             {
-                this.gameObject_24 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerHammer", typeof(UnityEngine.GameObject));
+                this.powerHammerPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerHammer", typeof(UnityEngine.GameObject));
             }
-            if (null != this.gameObject_24)
+            if (null != this.powerHammerPrefab)
             {
                 UnityEngine.GameObject hammerEff;
-                hammerEff = this.mChar.createEffect(this.gameObject_24, this.transform.position, this.transform.rotation);
+                hammerEff = this.mChar.createEffect(this.powerHammerPrefab, this.transform.position, this.transform.rotation);
                 if ((bool)hammerEff)
                 {
                     hammerEff.transform.localScale = this.gameObject.transform.localScale;
@@ -313,13 +313,13 @@ public partial class Bison : MonoBehaviour
             }
             else if (0 == UnityEngine.Random.Range(0, 2))
             {
-                if (!(null != this.audioClip_35))
+                if (!(null != this.warcry1Voice))
                 {
-                    this.audioClip_35 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/warcry1", typeof(UnityEngine.AudioClip));
+                    this.warcry1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/warcry1", typeof(UnityEngine.AudioClip));
                 }
-                if (null != this.audioClip_35)
+                if (null != this.warcry1Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_35, !this.mChar.isMine ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.warcry1Voice, !this.mChar.isMine ? 0.75f : 1f);
                 }
                 else
                 {
@@ -328,13 +328,13 @@ public partial class Bison : MonoBehaviour
             }
             else
             {
-                if (!(null != this.audioClip_36))
+                if (!(null != this.warcry2Voice))
                 {
-                    this.audioClip_36 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/warcry2", typeof(UnityEngine.AudioClip));
+                    this.warcry2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/warcry2", typeof(UnityEngine.AudioClip));
                 }
-                if (null != this.audioClip_36)
+                if (null != this.warcry2Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_36, !this.mChar.isMine ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.warcry2Voice, !this.mChar.isMine ? 0.75f : 1f);
                 }
                 else
                 {
@@ -347,13 +347,13 @@ public partial class Bison : MonoBehaviour
         {
             yield break;
         }
-        if (!(null != this.gameObject_28))
+        if (!(null != this.warcryRingPrefab))
         {
-            this.gameObject_28 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/warcry_ring", typeof(UnityEngine.GameObject));
+            this.warcryRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/warcry_ring", typeof(UnityEngine.GameObject));
         }
-        if (null != this.gameObject_28)
+        if (null != this.warcryRingPrefab)
         {
-            this.mChar.createEffect(this.gameObject_28, this.transform.position, UnityEngine.Quaternion.identity);
+            this.mChar.createEffect(this.warcryRingPrefab, this.transform.position, UnityEngine.Quaternion.identity);
         }
         else
         {
@@ -469,13 +469,13 @@ public partial class Bison : MonoBehaviour
             }
             else if (0 == UnityEngine.Random.Range(0, 2))
             {
-                if (!(null != this.audioClip_39))
+                if (!(null != this.ironShield1Voice))
                 {
-                    this.audioClip_39 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/ironShield1", typeof(UnityEngine.AudioClip));
+                    this.ironShield1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/ironShield1", typeof(UnityEngine.AudioClip));
                 }
-                if (null != this.audioClip_39)
+                if (null != this.ironShield1Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_39, !this.mChar.isMine ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.ironShield1Voice, !this.mChar.isMine ? 0.75f : 1f);
                 }
                 else
                 {
@@ -484,13 +484,13 @@ public partial class Bison : MonoBehaviour
             }
             else
             {
-                if (!(null != this.audioClip_40))
+                if (!(null != this.ironShield2Voice))
                 {
-                    this.audioClip_40 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/ironShield2", typeof(UnityEngine.AudioClip));
+                    this.ironShield2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/ironShield2", typeof(UnityEngine.AudioClip));
                 }
-                if (null != this.audioClip_40)
+                if (null != this.ironShield2Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_40, !this.mChar.isMine ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.ironShield2Voice, !this.mChar.isMine ? 0.75f : 1f);
                 }
                 else
                 {
@@ -498,13 +498,13 @@ public partial class Bison : MonoBehaviour
                 }
             }
         }
-        if (!(null != this.gameObject_29))
+        if (!(null != this.ironShieldRingPrefab))
         {
-            this.gameObject_29 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/ironShield_ring", typeof(UnityEngine.GameObject));
+            this.ironShieldRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/ironShield_ring", typeof(UnityEngine.GameObject));
         }
-        if (null != this.gameObject_29)
+        if (null != this.ironShieldRingPrefab)
         {
-            this.mChar.createEffect(this.gameObject_29, this.transform.position, this.transform.rotation);
+            this.mChar.createEffect(this.ironShieldRingPrefab, this.transform.position, this.transform.rotation);
         }
         else
         {

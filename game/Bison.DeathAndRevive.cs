@@ -44,19 +44,19 @@ public partial class Bison : MonoBehaviour
                 {
                     if (UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!audioClip_79)
+                        if (!dead1Voice)
                         {
-                            audioClip_79 =
+                            dead1Voice =
                                 (AudioClip)
                                     Resources.Load(
                                         "GameAssets/Characters/Heroes/Bison/Voices/dead1",
                                         typeof(AudioClip));
                         }
-                        if (audioClip_79)
+                        if (dead1Voice)
                         {
                             // Voices of other heroes play at 0.75 volume, the owner's at full
                             // volume.
-                            audio.PlayOneShot(audioClip_79, !mChar.isMine ? 0.75f : 1f);
+                            audio.PlayOneShot(dead1Voice, !mChar.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -65,17 +65,17 @@ public partial class Bison : MonoBehaviour
                     }
                     else
                     {
-                        if (!audioClip_80)
+                        if (!dead2Voice)
                         {
-                            audioClip_80 =
+                            dead2Voice =
                                 (AudioClip)
                                     Resources.Load(
                                         "GameAssets/Characters/Heroes/Bison/Voices/dead2",
                                         typeof(AudioClip));
                         }
-                        if (audioClip_80)
+                        if (dead2Voice)
                         {
-                            audio.PlayOneShot(audioClip_80, !mChar.isMine ? 0.75f : 1f);
+                            audio.PlayOneShot(dead2Voice, !mChar.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -86,17 +86,17 @@ public partial class Bison : MonoBehaviour
             }
             // The clip and effect prefabs are loaded once and kept in fields; a failed load is
             // retried on the next death.
-            if (!gameObject_55)
+            if (!deadEffectPrefab)
             {
-                gameObject_55 =
+                deadEffectPrefab =
                     (GameObject)
                         Resources.Load(
                             "GameAssets/Characters/Heroes/Bison/Effects/deadEffect");
             }
-            if (gameObject_55)
+            if (deadEffectPrefab)
             {
                 // Spawned one unit behind the body, opposite its facing.
-                Instantiate(gameObject_55, transform.position - transform.forward, transform.rotation);
+                Instantiate(deadEffectPrefab, transform.position - transform.forward, transform.rotation);
             }
             else
             {
@@ -153,14 +153,14 @@ public partial class Bison : MonoBehaviour
 
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7)))
         {
-            if (!audioClip_81)
+            if (!reviveVoice)
             {
-                audioClip_81 = (AudioClip)
+                reviveVoice = (AudioClip)
                         Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/revive", typeof(AudioClip));
             }
-            if (audioClip_81)
+            if (reviveVoice)
             {
-                audio.PlayOneShot(audioClip_81, (mChar.isMine) ? 1f : 0.75f);
+                audio.PlayOneShot(reviveVoice, (mChar.isMine) ? 1f : 0.75f);
             }
             else
             {

@@ -24,7 +24,7 @@ public partial class Bison : MonoBehaviour
                     case 3:
                         // Stop polling once the character has left this emote or begun another
                         // command, so a stale loop never cancels a newer action.
-                        if ((skm.mChar.actionState != "emotion") || (skm.mChar.myCommand != skj))
+                        if ((owner.mChar.actionState != "emotion") || (owner.mChar.myCommand != emoteType))
                         {
                             return false;
                         }
@@ -35,8 +35,8 @@ public partial class Bison : MonoBehaviour
                         {
                             // The cancel is applied locally first and then sent to other players,
                             // so every client ends the emote at the same position and facing.
-                            skm.RPC_emotion0(skm.transform.position, skm.transform.forward, 0);
-                            skm.ActionEvent("RPC_emotion0", skm.transform.position, skm.transform.forward, 0);
+                            owner.RPC_emotion0(owner.transform.position, owner.transform.forward, 0);
+                            owner.ActionEvent("RPC_emotion0", owner.transform.position, owner.transform.forward, 0);
                             return false;
                         }
                         // Re-enter this state on the next step and poll again; the 0.5 second wait
@@ -47,14 +47,14 @@ public partial class Bison : MonoBehaviour
                         // Return to standby only if this one-shot emote is still the current
                         // action; if something replaced it during the 1.2 seconds, leave that
                         // state alone.
-                        if ((skm.mChar.actionState == "emotion") && (skm.mChar.myCommand == skj))
+                        if ((owner.mChar.actionState == "emotion") && (owner.mChar.myCommand == emoteType))
                         {
-                            skm.mChar.actionState = "standby";
-                            skm.mChar.actionTime = Time.time;
-                            skm.mChar.myCommand = "none";
+                            owner.mChar.actionState = "standby";
+                            owner.mChar.actionTime = Time.time;
+                            owner.mChar.myCommand = "none";
                             // Resetting the network position to the current spot keeps remote
                             // smoothing from pulling the character back to an older location.
-                            skm.mChar.nPosition = skm.transform.position;
+                            owner.mChar.nPosition = owner.transform.position;
                             this.YieldDefault(1);
                         }
                         return false;
@@ -65,160 +65,160 @@ public partial class Bison : MonoBehaviour
 
                 // A voice line needs voice enabled (on by default) and more than 2 seconds since
                 // the last action, which keeps repeated emotes from stacking voices.
-                if ((PlayerPrefs.GetInt("pvoice", 1) != 0) && (Time.time > (skm.mChar.actionTime + 2f)))
+                if ((PlayerPrefs.GetInt("pvoice", 1) != 0) && (Time.time > (owner.mChar.actionTime + 2f)))
                 {
                     // The voice is heard for the local player's own hero, in game code 31, or in
                     // game types above 4 when the hero's original layer minus 7 equals the local
                     // team.
-                    if (skm.mChar.isMine || (Game.mGameCode == 31) || ((Game.mGameType > 4) && (Game.mTeam == (skm.mChar.mOriginalLayer - 7))))
+                    if (owner.mChar.isMine || (Game.mGameCode == 31) || ((Game.mGameType > 4) && (Game.mTeam == (owner.mChar.mOriginalLayer - 7))))
                     {
-                        skf = null;
-                        skg = skj;
+                        emoteVoice = null;
+                        skg = emoteType;
                         if (skg == "emo_chat")
                         {
                             // Chat picks one of five clips; Random.Range with int bounds excludes
                             // the upper bound, so 1 to 5.
-                            skf = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/chat" + UnityEngine.Random.Range(1, 6), typeof(AudioClip));
+                            emoteVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/chat" + UnityEngine.Random.Range(1, 6), typeof(AudioClip));
                         }
                         else
                         {
                             // Strips the four-character prefix from the command name, so "emo_cry"
                             // loads the clip "cry". A missing clip gives null and is skipped
                             // below.
-                            skf = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/" + skj.Substring(4, skj.Length - 4), typeof(AudioClip));
+                            emoteVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/" + emoteType.Substring(4, emoteType.Length - 4), typeof(AudioClip));
                         }
 
-                        if (skf)
+                        if (emoteVoice)
                         {
-                            skm.audio.PlayOneShot(skf);
+                            owner.audio.PlayOneShot(emoteVoice);
                         }
                     }
                 }
-                skm.transform.position = skk;
+                owner.transform.position = position;
                 // Face along the flattened sent direction from the snapped position, so every
                 // client shows the same facing.
-                skm.transform.LookAt(skk + Math.vFlat(skl));
-                skm.mChar.actionState = "emotion";
-                skm.mChar.actionTime = Time.time;
-                skm.mChar.myCommand = skj;
+                owner.transform.LookAt(position + Math.vFlat(direction));
+                owner.mChar.actionState = "emotion";
+                owner.mChar.actionTime = Time.time;
+                owner.mChar.myCommand = emoteType;
                 // Registers a 0.3 second timeout for this command, keyed by the emote name.
-                skm.mChar.addTimeOut(skj, 0.3f);
-                skm.mChar.vMovement = skm.transform.forward;
+                owner.mChar.addTimeOut(emoteType, 0.3f);
+                owner.mChar.vMovement = owner.transform.forward;
                 // Zero speed with forward as the movement vector holds the hero still but keeps
                 // the facing.
-                skm.mChar.moveSpeed = 0f;
-                skh = skj;
+                owner.mChar.moveSpeed = 0f;
+                skh = emoteType;
                 // These emotes play once and end by themselves after 1.2 seconds in state 4, so
                 // they skip the movement-cancel polling.
                 if ((skh == "emo_hi") || (skh == "emo_wave") || (skh == "emo_ty") || (skh == "emo_bow") || (skh == "emo_laugh"))
                 {
                     if ((skh == "emo_hi") || (skh == "emo_wave"))
                     {
-                        skm.PlayAnimation("wave", 0.2f);
+                        owner.PlayAnimation("wave", 0.2f);
                     }
                     else if ((skh == "emo_ty") || (skh == "emo_bow"))
                     {
-                        skm.PlayAnimation("bow", 0.2f);
+                        owner.PlayAnimation("bow", 0.2f);
                     }
                     else
                     {
-                        skm.PlayAnimation("laugh", 0.2f);
+                        owner.PlayAnimation("laugh", 0.2f);
                     }
-                    skm.animation.wrapMode = WrapMode.Once;
+                    owner.animation.wrapMode = WrapMode.Once;
                     // Ends before the looping branch below, so wrapMode stays Once.
                     return this.Yield(4, new WaitForSeconds(1.2f));
                 }
 
                 // Everything from here on loops until moved or replaced. A name not listed still
                 // gets Loop mode but no new clip.
-                ski = skj;
+                ski = emoteType;
                 if (ski == "emo_sit")
                 {
-                    skm.PlayAnimation("sit", 0.2f);
+                    owner.PlayAnimation("sit", 0.2f);
                 }
                 else if (ski == "emo_sleep")
                 {
-                    skm.PlayAnimation("sleep", 0.2f);
+                    owner.PlayAnimation("sleep", 0.2f);
                 }
                 else if (ski == "emo_cheer")
                 {
-                    skm.PlayAnimation("cheer", 0.2f);
+                    owner.PlayAnimation("cheer", 0.2f);
                 }
                 else if (ski == "emo_beg")
                 {
-                    skm.PlayAnimation("beg", 0.2f);
+                    owner.PlayAnimation("beg", 0.2f);
                 }
                 else if (ski == "emo_cry")
                 {
-                    skm.PlayAnimation("cry", 0.2f);
+                    owner.PlayAnimation("cry", 0.2f);
                 }
                 else if ((ski == "emo_talk") || (ski == "emo_chat"))
                 {
-                    skm.PlayAnimation("talk", 0.2f);
+                    owner.PlayAnimation("talk", 0.2f);
                 }
                 else if (ski == "emo_pose")
                 {
                     // Costume poses need a complete matching set, checked in order; the first
                     // match wins and anything else falls back to "pose".
-                    if ((skm.mChar.weapon == "w_bsn5") && (skm.mChar.armor == "a_bsn5") && (skm.mChar.accessory == "c_bsn5"))
+                    if ((owner.mChar.weapon == "w_bsn5") && (owner.mChar.armor == "a_bsn5") && (owner.mChar.accessory == "c_bsn5"))
                     {
-                        skm.PlayAnimation("pose5", 0.2f);
+                        owner.PlayAnimation("pose5", 0.2f);
                     }
-                    else if ((skm.mChar.armor == "a_bsn15") && (skm.mChar.accessory == "c_bsn15"))
+                    else if ((owner.mChar.armor == "a_bsn15") && (owner.mChar.accessory == "c_bsn15"))
                     {
-                        skm.PlayAnimation("pose15", 0.2f);
+                        owner.PlayAnimation("pose15", 0.2f);
                     }
-                    else if ((skm.mChar.weapon == "w_bsn25") && (skm.mChar.armor == "a_bsn25") && (skm.mChar.accessory == "c_bsn25"))
+                    else if ((owner.mChar.weapon == "w_bsn25") && (owner.mChar.armor == "a_bsn25") && (owner.mChar.accessory == "c_bsn25"))
                     {
-                        skm.PlayAnimation("pose25", 0.2f);
+                        owner.PlayAnimation("pose25", 0.2f);
                     }
-                    else if ((skm.mChar.weapon == "w_bsn35") && (skm.mChar.armor == "a_bsn35") && (skm.mChar.accessory == "c_bsn35"))
+                    else if ((owner.mChar.weapon == "w_bsn35") && (owner.mChar.armor == "a_bsn35") && (owner.mChar.accessory == "c_bsn35"))
                     {
-                        skm.PlayAnimation("pose35", 0.2f);
+                        owner.PlayAnimation("pose35", 0.2f);
                     }
-                    else if ((skm.mChar.weapon == "w_bsn45") && (skm.mChar.armor == "a_bsn45") && (skm.mChar.accessory == "c_bsn45"))
+                    else if ((owner.mChar.weapon == "w_bsn45") && (owner.mChar.armor == "a_bsn45") && (owner.mChar.accessory == "c_bsn45"))
                     {
-                        skm.PlayAnimation("pose45", 0.2f);
+                        owner.PlayAnimation("pose45", 0.2f);
                     }
-                    else if ((skm.mChar.weapon == "w_bsn58") && (skm.mChar.armor == "a_all58") && (skm.mChar.accessory == "c_all58"))
+                    else if ((owner.mChar.weapon == "w_bsn58") && (owner.mChar.armor == "a_all58") && (owner.mChar.accessory == "c_all58"))
                     {
-                        skm.PlayAnimation("pose58", 0.2f);
+                        owner.PlayAnimation("pose58", 0.2f);
                     }
-                    else if ((skm.mChar.weapon == "w_bsn65") && (skm.mChar.armor == "a_bsn65") && (skm.mChar.accessory == "c_bsn65"))
+                    else if ((owner.mChar.weapon == "w_bsn65") && (owner.mChar.armor == "a_bsn65") && (owner.mChar.accessory == "c_bsn65"))
                     {
-                        skm.PlayAnimation("pose65", 0.2f);
+                        owner.PlayAnimation("pose65", 0.2f);
                     }
-                    else if ((skm.mChar.weapon == "w_bsn46") && (skm.mChar.accessory == "c_all46"))
+                    else if ((owner.mChar.weapon == "w_bsn46") && (owner.mChar.accessory == "c_all46"))
                     {
-                        skm.PlayAnimation("pose46", 0.2f);
+                        owner.PlayAnimation("pose46", 0.2f);
                     }
-                    else if ((skm.mChar.weapon == "w_bsn56") && (skm.mChar.accessory == "c_all56"))
+                    else if ((owner.mChar.weapon == "w_bsn56") && (owner.mChar.accessory == "c_all56"))
                     {
                         // This set has no pose clip of its own; the current animation is stopped
                         // instead.
-                        skm.animation.Stop();
+                        owner.animation.Stop();
                     }
-                    else if ((skm.mChar.weapon == "w_bsn66") && (skm.mChar.accessory == "c_all66"))
+                    else if ((owner.mChar.weapon == "w_bsn66") && (owner.mChar.accessory == "c_all66"))
                     {
-                        skm.PlayAnimation("pose66", 0.2f);
+                        owner.PlayAnimation("pose66", 0.2f);
                     }
                     else
                     {
-                        skm.PlayAnimation("pose", 0.2f);
+                        owner.PlayAnimation("pose", 0.2f);
                     }
                 }
                 else if (ski == "emo_battle")
                 {
-                    skm.PlayAnimation("battle", 0.2f);
+                    owner.PlayAnimation("battle", 0.2f);
                 }
                 else if (ski == "emo_dance")
                 {
-                    skm.PlayAnimation("dance", 0.2f);
+                    owner.PlayAnimation("dance", 0.2f);
                 }
-                skm.animation.wrapMode = WrapMode.Loop;
+                owner.animation.wrapMode = WrapMode.Loop;
                 // Only the owning client polls input to cancel. Remote copies end the loop when
                 // the cancel message arrives.
-                if (!skm.mChar.isMine)
+                if (!owner.mChar.isMine)
                 {
                     return false;
                 }

@@ -138,13 +138,13 @@ public partial class Bison : MonoBehaviour
                         // resume, so the impact lands after the delay.
                         return Yield(2, new UnityEngine.WaitForSeconds(0.3f));
                 }
-                if (!(bool)(UnityEngine.Object)this.owner.cgGpcdBvwa)
+                if (!(bool)(UnityEngine.Object)this.owner.calamityHammerFirePrefab)
                 {
-                    this.owner.cgGpcdBvwa = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/calamityHammer_fire", typeof(UnityEngine.GameObject));
+                    this.owner.calamityHammerFirePrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/calamityHammer_fire", typeof(UnityEngine.GameObject));
                 }
-                if ((bool)(UnityEngine.Object)this.owner.cgGpcdBvwa)
+                if ((bool)(UnityEngine.Object)this.owner.calamityHammerFirePrefab)
                 {
-                    UnityEngine.Object.Instantiate((UnityEngine.Object)this.owner.cgGpcdBvwa, this.hitPos, UnityEngine.Quaternion.identity);
+                    UnityEngine.Object.Instantiate((UnityEngine.Object)this.owner.calamityHammerFirePrefab, this.hitPos, UnityEngine.Quaternion.identity);
                 }
                 else
                 {
@@ -243,13 +243,13 @@ public partial class Bison : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!(bool)(UnityEngine.Object)this.owner.audioClip_58)
+                                    if (!(bool)(UnityEngine.Object)this.owner.obsidianFang1Voice)
                                     {
-                                        this.owner.audioClip_58 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(UnityEngine.AudioClip));
+                                        this.owner.obsidianFang1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if ((bool)(UnityEngine.Object)this.owner.audioClip_58)
+                                    if ((bool)(UnityEngine.Object)this.owner.obsidianFang1Voice)
                                     {
-                                        this.owner.audio.PlayOneShot(this.owner.audioClip_58, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                        this.owner.audio.PlayOneShot(this.owner.obsidianFang1Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -258,13 +258,13 @@ public partial class Bison : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!(bool)(UnityEngine.Object)this.owner.audioClip_59)
+                                    if (!(bool)(UnityEngine.Object)this.owner.obsidianFang2Voice)
                                     {
-                                        this.owner.audioClip_59 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(UnityEngine.AudioClip));
+                                        this.owner.obsidianFang2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if ((bool)(UnityEngine.Object)this.owner.audioClip_59)
+                                    if ((bool)(UnityEngine.Object)this.owner.obsidianFang2Voice)
                                     {
-                                        this.owner.audio.PlayOneShot(this.owner.audioClip_59, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                        this.owner.audio.PlayOneShot(this.owner.obsidianFang2Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -299,7 +299,7 @@ public partial class Bison : MonoBehaviour
                         // A wide search, 24 units across, for enemies around the owner. The
                         // targets are collected once, and hits are then spaced out over later
                         // resumes.
-                        this.targets = Damage.FindAreaTarget(this.owner.transform_0.position, 24f, 4f, this.layerMask);
+                        this.targets = Damage.FindAreaTarget(this.owner.myTransform.position, 24f, 4f, this.layerMask);
                         this.hitCount = 0;
                         this.targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator((object)this.targets);
                         break;
@@ -404,13 +404,13 @@ public partial class Bison : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!(bool)(UnityEngine.Object)this.owner.audioClip_64)
+                                    if (!(bool)(UnityEngine.Object)this.owner.assassinate1Voice)
                                     {
-                                        this.owner.audioClip_64 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(UnityEngine.AudioClip));
+                                        this.owner.assassinate1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if ((bool)(UnityEngine.Object)this.owner.audioClip_64)
+                                    if ((bool)(UnityEngine.Object)this.owner.assassinate1Voice)
                                     {
-                                        this.owner.audio.PlayOneShot(this.owner.audioClip_64, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                        this.owner.audio.PlayOneShot(this.owner.assassinate1Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -419,13 +419,13 @@ public partial class Bison : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!(bool)(UnityEngine.Object)this.owner.audioClip_65)
+                                    if (!(bool)(UnityEngine.Object)this.owner.assassinate2Voice)
                                     {
-                                        this.owner.audioClip_65 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(UnityEngine.AudioClip));
+                                        this.owner.assassinate2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if ((bool)(UnityEngine.Object)this.owner.audioClip_65)
+                                    if ((bool)(UnityEngine.Object)this.owner.assassinate2Voice)
                                     {
-                                        this.owner.audio.PlayOneShot(this.owner.audioClip_65, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                        this.owner.audio.PlayOneShot(this.owner.assassinate2Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -459,13 +459,13 @@ public partial class Bison : MonoBehaviour
                 }
                 if ((bool)(UnityEngine.Object)this.target)
                 {
-                    if (!(bool)(UnityEngine.Object)this.owner.gameObject_47)
+                    if (!(bool)(UnityEngine.Object)this.owner.assassinateHitPrefab)
                     {
-                        this.owner.gameObject_47 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(UnityEngine.GameObject));
+                        this.owner.assassinateHitPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(UnityEngine.GameObject));
                     }
-                    if ((bool)(UnityEngine.Object)this.owner.gameObject_47)
+                    if ((bool)(UnityEngine.Object)this.owner.assassinateHitPrefab)
                     {
-                        UnityEngine.Object.Instantiate((UnityEngine.Object)this.owner.gameObject_47, this.target.collider.bounds.center, UnityEngine.Quaternion.identity);
+                        UnityEngine.Object.Instantiate((UnityEngine.Object)this.owner.assassinateHitPrefab, this.target.collider.bounds.center, UnityEngine.Quaternion.identity);
                     }
                     else
                     {
@@ -486,7 +486,7 @@ public partial class Bison : MonoBehaviour
                         // Power shrinks with distance and is clamped to 10..40. A target 5 units
                         // away gives 35, and anything 30 or more away gives 10. The hit is also
                         // capped at half the target's max hp.
-                        this.power = UnityEngine.Mathf.Clamp(40f - (this.target.transform.position - this.owner.transform_0.position).magnitude, 10f, 40f);
+                        this.power = UnityEngine.Mathf.Clamp(40f - (this.target.transform.position - this.owner.myTransform.position).magnitude, 10f, 40f);
                         this.targetControl = (CharacterControl)this.target.GetComponent(typeof(CharacterControl));
                         if ((bool)(UnityEngine.Object)this.targetControl)
                         {
@@ -559,7 +559,7 @@ public partial class Bison : MonoBehaviour
                             // The enemy search runs again every pulse, so targets that enter or
                             // leave the 4-unit area are picked up.
                             this.layerMask = 130816 - (1 << this.owner.gameObject.layer);
-                            this.targets = Damage.FindAreaTarget(this.owner.transform_0.position, 4f, 4f, this.layerMask);
+                            this.targets = Damage.FindAreaTarget(this.owner.myTransform.position, 4f, 4f, this.layerMask);
                             this.targetCount = 0;
                             this.targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator((object)this.targets);
                             while (this.targetEnumerator.MoveNext())
@@ -569,7 +569,7 @@ public partial class Bison : MonoBehaviour
                                 // target 2 units away takes floor(20 * 0.04 * (40 - 4)) = 28.
                                 // Since the search reaches 4 units (squared 16), the factor stays
                                 // at or above 24 for anything it finds at that range.
-                                this.damage = UnityEngine.Mathf.FloorToInt(this.level * 0.04f * (40f - (this.target.transform.position - this.owner.transform_0.position).sqrMagnitude));
+                                this.damage = UnityEngine.Mathf.FloorToInt(this.level * 0.04f * (40f - (this.target.transform.position - this.owner.myTransform.position).sqrMagnitude));
                                 UnityScript.Lang.UnityRuntimeServices.Update(this.targetEnumerator, (object)this.target);
                                 this.owner.mChar.hit(177, this.target, this.damage, 1, 0, UnityEngine.Vector3.zero);
                                 UnityScript.Lang.UnityRuntimeServices.Update(this.targetEnumerator, (object)this.target);
@@ -582,13 +582,13 @@ public partial class Bison : MonoBehaviour
                         // The ring effect and onSupport run on every client. Level checks and
                         // damage happen only for the owner.
                         this.owner.onSupport();
-                        if (!(bool)(UnityEngine.Object)this.owner.gameObject_49)
+                        if (!(bool)(UnityEngine.Object)this.owner.mineWalkerRingPrefab)
                         {
-                            this.owner.gameObject_49 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
+                            this.owner.mineWalkerRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(UnityEngine.GameObject));
                         }
-                        if ((bool)(UnityEngine.Object)this.owner.gameObject_49)
+                        if ((bool)(UnityEngine.Object)this.owner.mineWalkerRingPrefab)
                         {
-                            this.owner.mChar.createEffect(this.owner.gameObject_49, this.owner.transform_0.position, Quaternion.identity);
+                            this.owner.mChar.createEffect(this.owner.mineWalkerRingPrefab, this.owner.myTransform.position, Quaternion.identity);
                         }
                         else
                         {
@@ -675,13 +675,13 @@ public partial class Bison : MonoBehaviour
                         break;
                     default:
                         this.owner.mChar.addTimeOut("divineChannel", 600f);
-                        if (!(bool)(UnityEngine.Object)this.owner.gameObject_52)
+                        if (!(bool)(UnityEngine.Object)this.owner.divineChannelRingPrefab)
                         {
-                            this.owner.gameObject_52 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
+                            this.owner.divineChannelRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(UnityEngine.GameObject));
                         }
-                        if ((bool)(UnityEngine.Object)this.owner.gameObject_52)
+                        if ((bool)(UnityEngine.Object)this.owner.divineChannelRingPrefab)
                         {
-                            this.owner.mChar.createEffect(this.owner.gameObject_52, this.owner.transform_0.position, Quaternion.identity);
+                            this.owner.mChar.createEffect(this.owner.divineChannelRingPrefab, this.owner.myTransform.position, Quaternion.identity);
                         }
                         else
                         {
@@ -693,13 +693,13 @@ public partial class Bison : MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!(bool)(UnityEngine.Object)this.owner.audioClip_66)
+                                    if (!(bool)(UnityEngine.Object)this.owner.divineChannel1Voice)
                                     {
-                                        this.owner.audioClip_66 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
+                                        this.owner.divineChannel1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(UnityEngine.AudioClip));
                                     }
-                                    if ((bool)(UnityEngine.Object)this.owner.audioClip_66)
+                                    if ((bool)(UnityEngine.Object)this.owner.divineChannel1Voice)
                                     {
-                                        this.owner.audio.PlayOneShot(this.owner.audioClip_66, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                        this.owner.audio.PlayOneShot(this.owner.divineChannel1Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -708,13 +708,13 @@ public partial class Bison : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (!(bool)(UnityEngine.Object)this.owner.audioClip_67)
+                                    if (!(bool)(UnityEngine.Object)this.owner.divineChannel2Voice)
                                     {
-                                        this.owner.audioClip_67 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
+                                        this.owner.divineChannel2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(UnityEngine.AudioClip));
                                     }
-                                    if ((bool)(UnityEngine.Object)this.owner.audioClip_67)
+                                    if ((bool)(UnityEngine.Object)this.owner.divineChannel2Voice)
                                     {
-                                        this.owner.audio.PlayOneShot(this.owner.audioClip_67, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                        this.owner.audio.PlayOneShot(this.owner.divineChannel2Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                     }
                                     else
                                     {
@@ -745,7 +745,7 @@ public partial class Bison : MonoBehaviour
                     // The owner is skipped, because the owner was already healed above for double
                     // the amount (level * 8).
                     this.layerMask = 1 << this.owner.gameObject.layer;
-                    this.allies = Damage.FindAreaTarget(this.owner.transform_0.position, 12f, 4f, this.layerMask);
+                    this.allies = Damage.FindAreaTarget(this.owner.myTransform.position, 12f, 4f, this.layerMask);
                     this.healCount = 0;
                     this.allyEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator((object)this.allies);
                     while (this.allyEnumerator.MoveNext())
@@ -778,33 +778,33 @@ public partial class Bison : MonoBehaviour
     [Serializable]
     internal sealed partial class asf : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal string skb;
+        internal string emoteType;
 
-        internal UnityEngine.Vector3 skc;
+        internal UnityEngine.Vector3 position;
 
-        internal UnityEngine.Vector3 skd;
+        internal UnityEngine.Vector3 direction;
 
-        internal Bison ske;
+        internal Bison owner;
 
         public asf(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_)
         {
-            this.skb = eType;
-            this.skc = mPos;
-            this.skd = tDir;
-            this.ske = self_;
+            this.emoteType = eType;
+            this.position = mPos;
+            this.direction = tDir;
+            this.owner = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
             // The enumerator keeps its own copies of the effect type, position and direction, so
             // restarting the generator gives a fresh run with the same inputs.
-            return new asf.asg(this.skb, this.skc, this.skd, this.ske);
+            return new asf.asg(this.emoteType, this.position, this.direction, this.owner);
         }
 
         [Serializable]
         internal sealed partial class asg : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal UnityEngine.AudioClip skf;
+            internal UnityEngine.AudioClip emoteVoice;
 
             internal string skg;
 
@@ -812,20 +812,20 @@ public partial class Bison : MonoBehaviour
 
             internal string ski;
 
-            internal string skj;
+            internal string emoteType;
 
-            internal UnityEngine.Vector3 skk;
+            internal UnityEngine.Vector3 position;
 
-            internal UnityEngine.Vector3 skl;
+            internal UnityEngine.Vector3 direction;
 
-            internal Bison skm;
+            internal Bison owner;
 
             public asg(string eType, UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, Bison self_)
             {
-                this.skj = eType;
-                this.skk = mPos;
-                this.skl = tDir;
-                this.skm = self_;
+                this.emoteType = eType;
+                this.position = mPos;
+                this.direction = tDir;
+                this.owner = self_;
             }
         }
     }

@@ -43,19 +43,19 @@ public partial class Bison : MonoBehaviour
 			}
 			else
 			{
-				if (!audioClip_51)
-					audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/onslaught2", typeof(AudioClip));
-				if (audioClip_51)
-					audio.PlayOneShot(audioClip_51, mChar.isMine ? 1f : 0.75f);
+				if (!onslaught2Voice)
+					onslaught2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/onslaught2", typeof(AudioClip));
+				if (onslaught2Voice)
+					audio.PlayOneShot(onslaught2Voice, mChar.isMine ? 1f : 0.75f);
 				else
 					Debug.LogError("Cannot find onslaught2 voice");
 			}
 		}
 
-		if (!gameObject_36)
-			gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/onslaught_ring", typeof(GameObject));
-		if (gameObject_36)
-			mChar.createEffect(gameObject_36, transform.position, Quaternion.identity);
+		if (!onslaughtRingPrefab)
+			onslaughtRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/onslaught_ring", typeof(GameObject));
+		if (onslaughtRingPrefab)
+			mChar.createEffect(onslaughtRingPrefab, transform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find onslaught_ring effect");
 
@@ -138,28 +138,28 @@ public partial class Bison : MonoBehaviour
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_52)
-					audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/prideCrusher1", typeof(AudioClip));
-				if (audioClip_52)
-					audio.PlayOneShot(audioClip_52, mChar.isMine ? 1f : 0.75f);
+				if (!prideCrusher1Voice)
+					prideCrusher1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/prideCrusher1", typeof(AudioClip));
+				if (prideCrusher1Voice)
+					audio.PlayOneShot(prideCrusher1Voice, mChar.isMine ? 1f : 0.75f);
 				else
 					Debug.LogError("Cannot find prideCrusher1 voice");
 			}
 			else
 			{
-				if (!audioClip_53)
-					audioClip_53 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/prideCrusher2", typeof(AudioClip));
-				if (audioClip_53)
-					audio.PlayOneShot(audioClip_53, mChar.isMine ? 1f : 0.75f);
+				if (!prideCrusher2Voice)
+					prideCrusher2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/prideCrusher2", typeof(AudioClip));
+				if (prideCrusher2Voice)
+					audio.PlayOneShot(prideCrusher2Voice, mChar.isMine ? 1f : 0.75f);
 				else
 					Debug.LogError("Cannot find prideCrusher2 voice");
 			}
 		}
 
-		if (!gameObject_37)
-			gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/prideCrusher_ring", typeof(GameObject));
-		if (gameObject_37)
-			mChar.createEffect(gameObject_37, transform.position, transform.rotation);
+		if (!prideCrusherRingPrefab)
+			prideCrusherRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/prideCrusher_ring", typeof(GameObject));
+		if (prideCrusherRingPrefab)
+			mChar.createEffect(prideCrusherRingPrefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find prideCrusher_ring effect");
 		yield return new WaitForSeconds(0.6f);
@@ -222,28 +222,28 @@ public partial class Bison : MonoBehaviour
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_54)
-					audioClip_54 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/magmaClutter1", typeof(AudioClip));
-				if (audioClip_54)
-					audio.PlayOneShot(audioClip_54, mChar.isMine ? 1f : 0.75f);
+				if (!magmaClutter1Voice)
+					magmaClutter1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/magmaClutter1", typeof(AudioClip));
+				if (magmaClutter1Voice)
+					audio.PlayOneShot(magmaClutter1Voice, mChar.isMine ? 1f : 0.75f);
 				else
 					Debug.LogError("Cannot find magmaClutter1 voice");
 			}
 			else
 			{
-				if (!audioClip_55)
-					audioClip_55 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/magmaClutter2", typeof(AudioClip));
-				if (audioClip_55)
-					audio.PlayOneShot(audioClip_55, mChar.isMine ? 1f : 0.75f);
+				if (!magmaClutter2Voice)
+					magmaClutter2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/magmaClutter2", typeof(AudioClip));
+				if (magmaClutter2Voice)
+					audio.PlayOneShot(magmaClutter2Voice, mChar.isMine ? 1f : 0.75f);
 				else
 					Debug.LogError("Cannot find magmaClutter2 voice");
 			}
 		}
 
-		if (!gameObject_39)
-			gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/magmaClutter_ring1", typeof(GameObject));
-		if (gameObject_39)
-			mChar.createEffect(gameObject_39, transform.position, transform.rotation);
+		if (!magmaClutterRing1Prefab)
+			magmaClutterRing1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/magmaClutter_ring1", typeof(GameObject));
+		if (magmaClutterRing1Prefab)
+			mChar.createEffect(magmaClutterRing1Prefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find magmaClutter_ring1 effect");
 		yield return new WaitForSeconds(0.3f);
@@ -278,10 +278,10 @@ public partial class Bison : MonoBehaviour
 
 		// The hero lunges again between the two stages, then stops before the second hit.
 		mChar.moveSpeed = 5f;
-		if (!laCqyldkyC)
-			laCqyldkyC = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/magmaClutter_ring2", typeof(GameObject));
-		if (laCqyldkyC)
-			mChar.createEffect(laCqyldkyC, transform.position, transform.rotation);
+		if (!magmaClutterRing2Prefab)
+			magmaClutterRing2Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/magmaClutter_ring2", typeof(GameObject));
+		if (magmaClutterRing2Prefab)
+			mChar.createEffect(magmaClutterRing2Prefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find magmaClutter_ring2 effect");
 		yield return new WaitForSeconds(0.2f);
@@ -338,18 +338,18 @@ public partial class Bison : MonoBehaviour
 
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 		{
-			if (!audioClip_56)
-				audioClip_56 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/calamityHammer", typeof(AudioClip));
-			if (audioClip_56)
-				audio.PlayOneShot(audioClip_56, mChar.isMine ? 1f : 0.75f);
+			if (!calamityHammerVoice)
+				calamityHammerVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/calamityHammer", typeof(AudioClip));
+			if (calamityHammerVoice)
+				audio.PlayOneShot(calamityHammerVoice, mChar.isMine ? 1f : 0.75f);
 			else
 				Debug.LogError("Cannot find calamityHammer voice");
 		}
 
-		if (!gameObject_41)
-			gameObject_41 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/calamityHammer_ring", typeof(GameObject));
-		if (gameObject_41)
-			mChar.createEffect(gameObject_41, transform.position, transform.rotation);
+		if (!calamityHammerRingPrefab)
+			calamityHammerRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/calamityHammer_ring", typeof(GameObject));
+		if (calamityHammerRingPrefab)
+			mChar.createEffect(calamityHammerRingPrefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find calamityHammer_ring effect");
 		// The long wind-up delay lets enemies react before the hammer lands 3.5 units in front.

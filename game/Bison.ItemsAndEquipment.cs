@@ -22,10 +22,10 @@ public partial class Bison
         // Both clips and the ring prefab are loaded on first use and cached in their fields, so
         // later casts skip the resource lookup.
         mChar.addTimeOut("bloodCarnage", 600f);
-        if(!gameObject_54)
-            gameObject_54 = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject)) as GameObject;
-        if (gameObject_54)
-            mChar.createEffect(gameObject_54, transform_0.position, Quaternion.identity);
+        if(!bloodCarnageRingPrefab)
+            bloodCarnageRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject)) as GameObject;
+        if (bloodCarnageRingPrefab)
+            mChar.createEffect(bloodCarnageRingPrefab, myTransform.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find bloodCarnage_ring Effect");
 
@@ -36,19 +36,19 @@ public partial class Bison
             if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_70)
-                        audioClip_70 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_70)
-                        this.audio.PlayOneShot(audioClip_70, (mChar.isMine) ? 1.0f : 0.75f);
+                    if (!bloodCarnage1Voice)
+                        bloodCarnage1Voice = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip)) as AudioClip;
+                    if (bloodCarnage1Voice)
+                        this.audio.PlayOneShot(bloodCarnage1Voice, (mChar.isMine) ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find bloodCarnage1 voice");
                 }
                 else
                 {
-                    if (!audioClip_71)
-                        audioClip_71 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_71)
-                        this.audio.PlayOneShot(audioClip_71, (mChar.isMine) ? 1.0f : 0.75f);
+                    if (!bloodCarnage2Voice)
+                        bloodCarnage2Voice = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip)) as AudioClip;
+                    if (bloodCarnage2Voice)
+                        this.audio.PlayOneShot(bloodCarnage2Voice, (mChar.isMine) ? 1.0f : 0.75f);
                     else
                         Debug.LogError("Cannot find bloodCarnage2 voice");
                 }
@@ -193,11 +193,11 @@ public partial class Bison
         // only the owner triggers use.
         if (mChar.isMine && wItem != 0)
         {
-            StartCoroutine(RPC_useItem(transform_0.position, transform_0.forward, wItem));
+            StartCoroutine(RPC_useItem(myTransform.position, myTransform.forward, wItem));
             // The local effect runs even offline; it is broadcast only once the network client is
             // initialised.
             if (PhotonClient.IsInitialized())
-                ActionEvent("RPC_useItem", transform_0.position, transform_0.forward, wItem);
+                ActionEvent("RPC_useItem", myTransform.position, myTransform.forward, wItem);
         }
     }
     public virtual System.Collections.IEnumerator RPC_useItem(Vector3 mPos, Vector3 tDir, int tID)
@@ -255,16 +255,16 @@ public partial class Bison
 
                 // The timers advance by the fixed time step, so these updates are expected to run
                 // once per physics step.
-                float_4 += Time.fixedDeltaTime;
+                weaponTimer += Time.fixedDeltaTime;
                 // Only weapon IDs 81 to 84 add an effect damage every 4 seconds, with code 1500
                 // plus the ID, so ID 82 gives 1582.
                 if (weaponID >= 81 && weaponID < (81 + 4))
                 {
                     // The weapon timer keeps growing for other weapon IDs, so switching to a
                     // matching weapon fires on the next step.
-                    if (float_4 > 4.0f)
+                    if (weaponTimer > 4.0f)
                     {
-                        float_4 = 0.0f;
+                        weaponTimer = 0.0f;
                         mChar.RPC_AddEffectDamage(1500 + weaponID, 39, 0, 0, Vector3.zero, mChar.ActorNr);
                     }
                 }
@@ -281,23 +281,23 @@ public partial class Bison
             {
                 string itemName = mChar.trinket;
 
-                float_5 += Time.fixedDeltaTime;
+                trinketTimer += Time.fixedDeltaTime;
                 switch (itemName)
                 {
                     case "t_all68":
                         // Both trinkets heal every 13 seconds through different fields of the heal
                         // call; other trinkets let the timer grow without ever resetting it.
-                        if (float_5 > 13.0f)
+                        if (trinketTimer > 13.0f)
                         {
                             mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, mChar.ActorNr);
-                            float_5 = 0.0f;
+                            trinketTimer = 0.0f;
                         }
                         break;
                     case "t_all69":
-                        if ((float_5 > 13.0f))
+                        if ((trinketTimer > 13.0f))
                         {
                             mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, mChar.ActorNr);
-                            float_5 = 0.0f;
+                            trinketTimer = 0.0f;
                         }
                         break;
                 }
@@ -313,16 +313,16 @@ public partial class Bison
             if (mChar.hp > 0 && mChar.boot != "none")
             {
                 string itemName = mChar.boot;
-                float_6 += Time.fixedDeltaTime;
+                bootTimer += Time.fixedDeltaTime;
                 switch (itemName)
                 {
                     case "b_all66":
                         // The boot heals every 13 seconds; for any other boot the timer keeps
                         // growing without resetting.
-                        if (float_6 > 13.0f)
+                        if (bootTimer > 13.0f)
                         {
                             mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, mChar.ActorNr);
-                            float_6 = 0.0f;
+                            bootTimer = 0.0f;
                         }
                         break;
                 }

@@ -26,10 +26,10 @@ public partial class Bison : MonoBehaviour
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                     if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
                     {
-                        if (!audioClip_3)
-                            audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack4", typeof(AudioClip));
-                        if (audioClip_3)
-                            audio.PlayOneShot(audioClip_3, ((mChar.isMine)) ? 1f : 0.75f);
+                        if (!nAttack4Voice)
+                            nAttack4Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack4", typeof(AudioClip));
+                        if (nAttack4Voice)
+                            audio.PlayOneShot(nAttack4Voice, ((mChar.isMine)) ? 1f : 0.75f);
                         else Debug.LogError("Cannot find nAttack4 voice");
                     }
 

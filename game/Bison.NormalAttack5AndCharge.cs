@@ -30,8 +30,8 @@ public partial class Bison : MonoBehaviour
 		if (mChar.actionState == "attack") {
 			if (PlayerPrefs.GetInt("pvoice",1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7)) {
-				if(!audioClip_4) { audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack5",typeof(AudioClip)); }
-				if(audioClip_4) { audio.PlayOneShot(audioClip_4,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find nAttack5 voice"); }
+				if(!nAttack5Voice) { nAttack5Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack5",typeof(AudioClip)); }
+				if(nAttack5Voice) { audio.PlayOneShot(nAttack5Voice,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find nAttack5 voice"); }
 			}
 			if (mChar.isMine && mChar.weapon == "w_bsn59") {
 				// Only for weapon w_bsn59. It sends a 1-damage hit whose vector points from the
@@ -193,19 +193,19 @@ public partial class Bison : MonoBehaviour
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7)) {
 				if (mChar.hasSkill(113)) {
 					if (UnityEngine.Random.Range(0,2) == 1) {
-						if(!audioClip_7) { audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/holdCharge1",typeof(AudioClip)); }
-						if(audioClip_7) { audio.PlayOneShot(audioClip_7,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find holdCharge1 voice"); }
+						if(!holdCharge1Voice) { holdCharge1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/holdCharge1",typeof(AudioClip)); }
+						if(holdCharge1Voice) { audio.PlayOneShot(holdCharge1Voice,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find holdCharge1 voice"); }
 					} else {
-						if(!audioClip_8) { audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/holdCharge2",typeof(AudioClip)); }
-						if(audioClip_8) { audio.PlayOneShot(audioClip_8,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find holdCharge2 voice"); }
+						if(!holdCharge2Voice) { holdCharge2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/holdCharge2",typeof(AudioClip)); }
+						if(holdCharge2Voice) { audio.PlayOneShot(holdCharge2Voice,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find holdCharge2 voice"); }
 					}
 				} else {
 					if (UnityEngine.Random.Range(0,2) == 1) {
-						if(!audioClip_5) { audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/cAttack1",typeof(AudioClip)); }
-						if(audioClip_5) { audio.PlayOneShot(audioClip_5,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find cAttack1 voice"); }
+						if(!cAttack1Voice) { cAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/cAttack1",typeof(AudioClip)); }
+						if(cAttack1Voice) { audio.PlayOneShot(cAttack1Voice,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find cAttack1 voice"); }
 					} else {
-						if(!audioClip_6) { audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/cAttack2",typeof(AudioClip)); }
-						if(audioClip_6) { audio.PlayOneShot(audioClip_6,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find cAttack2 voice"); }
+						if(!cAttack2Voice) { cAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/cAttack2",typeof(AudioClip)); }
+						if(cAttack2Voice) { audio.PlayOneShot(cAttack2Voice,mChar.isMine ? 1.0f : 0.75f); } else { Debug.LogError("Cannot find cAttack2 voice"); }
 					}
 				}
 			}
@@ -219,11 +219,11 @@ public partial class Bison : MonoBehaviour
 		// The dust and ring effects spawn only when mGameType is above 4, after a total of 2.0 s
 		// if the charge is still running.
 		if (mChar.actionState == "attack" && mChar.myCommand == "cAttack1" && Game.mGameType > 4) { // rpc effects
-			if(!gameObject_0) { gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/cAttack1_dust",typeof(GameObject)); }
-			if(gameObject_0) { mChar.createEffect(gameObject_0,transform.position+new Vector3(0.0f,0.15f,0.0f),transform.rotation); } else { Debug.LogError("Cannot find cAttack1_dust"); }
+			if(!cAttack1DustPrefab) { cAttack1DustPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/cAttack1_dust",typeof(GameObject)); }
+			if(cAttack1DustPrefab) { mChar.createEffect(cAttack1DustPrefab,transform.position+new Vector3(0.0f,0.15f,0.0f),transform.rotation); } else { Debug.LogError("Cannot find cAttack1_dust"); }
 			if (getSolidChangeLv() > 0) {
-				if(!gameObject_1) {gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/solidCharge_ring",typeof(GameObject));}
-				if(gameObject_1) { mChar.createEffect(gameObject_1,transform.position,transform.rotation); } else { Debug.LogError("Cannot find solidCharge_ring"); }
+				if(!solidChargeRingPrefab) {solidChargeRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/solidCharge_ring",typeof(GameObject));}
+				if(solidChargeRingPrefab) { mChar.createEffect(solidChargeRingPrefab,transform.position,transform.rotation); } else { Debug.LogError("Cannot find solidCharge_ring"); }
 			}
 		}
 	}

@@ -9,57 +9,57 @@ public partial class Bison : MonoBehaviour
 {
 	internal sealed partial class NAttack1Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal Vector3 rrj;
-		internal Vector3 rrk;
-		internal Bison rrl;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal Bison owner;
 
 		public NAttack1Generator(Vector3 mPos, Vector3 tDir, Bison self_)
 		{
-			rrj = mPos;
-			rrk = tDir;
-			rrl = self_;
+			position = mPos;
+			direction = tDir;
+			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new NAttack1Enumerator(rrj, rrk, rrl);
+			return new NAttack1Enumerator(position, direction, owner);
 		}
 
 		internal sealed partial class NAttack1Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal UnityScript.Lang.Array rrm;
-			internal GameObject rrn;
-			internal CharacterControl rro;
-			internal IEnumerator rrp;
-			internal int rrq;
-			internal int rrr;
-			internal int rrs;
-			internal int rrt;
-			internal int rru;
-			internal int rrv;
-			internal UnityScript.Lang.Array rrw;
-			internal Vector3 rrx;
-			internal int rry;
-			internal GameObject rrz;
-			internal int rsa;
-			internal IEnumerator rsb;
-			internal int rsc;
-			internal UnityScript.Lang.Array rsd;
-			internal GameObject rse;
-			internal bool rsf;
-			internal GameObject rsg;
-			internal IEnumerator rsh;
-			internal CharacterControl rsi;
-			internal IEnumerator rsj;
-			internal Vector3 rsk;
-			internal Vector3 rsl;
-			internal Bison rsm;
+			internal UnityScript.Lang.Array areaTargets;
+			internal GameObject areaTarget;
+			internal CharacterControl areaTargetChar;
+			internal IEnumerator areaTargetEnumerator;
+			internal int biggestHit;
+			internal int bruteStrengthLv;
+			internal int overPride;
+			internal int berserkerRushLv;
+			internal int colossalWeaponLv;
+			internal int layerMask;
+			internal UnityScript.Lang.Array targets;
+			internal Vector3 hitPos;
+			internal int damage;
+			internal GameObject target;
+			internal int damageDealt;
+			internal IEnumerator targetEnumerator;
+			internal int healAmount;
+			internal UnityScript.Lang.Array splashTargets;
+			internal GameObject splashTarget;
+			internal bool alreadyHit;
+			internal GameObject hitTarget;
+			internal IEnumerator hitEnumerator;
+			internal CharacterControl splashTargetChar;
+			internal IEnumerator splashEnumerator;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal Bison owner;
 
 			public NAttack1Enumerator(Vector3 mPos, Vector3 tDir, Bison self_)
 			{
-				rsk = mPos;
-				rsl = tDir;
-				rsm = self_;
+				position = mPos;
+				direction = tDir;
+				owner = self_;
 			}
 
 			public override bool MoveNext()
@@ -69,186 +69,186 @@ public partial class Bison : MonoBehaviour
 					case 1:
 						return false;
 					case 2:
-						if (rsm.mChar.actionState != "attack")
+						if (owner.mChar.actionState != "attack")
 						{
 							return false;
 						}
 						// The voice plays for the owner and, in game types above 4, for allies
 						// whose team number equals the original layer minus 7. Remote voices play
 						// at 0.75 volume.
-						if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (rsm.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == rsm.mChar.mOriginalLayer - 7)))
+						if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)))
 						{
 							// The clip is loaded once on first use and cached on the hero for
 							// later swings.
-							if (!rsm.audioClip_0)
+							if (!owner.nAttack1Voice)
 							{
-								rsm.audioClip_0 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip));
+								owner.nAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip));
 							}
-							if (rsm.audioClip_0)
+							if (owner.nAttack1Voice)
 							{
-								rsm.audio.PlayOneShot(rsm.audioClip_0, (!rsm.mChar.isMine) ? 0.75f : 1f);
+								owner.audio.PlayOneShot(owner.nAttack1Voice, (!owner.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
 								Debug.LogError("Cannot find nAttack1 voice");
 							}
 						}
-						if (rsm.mChar.isMine && rsm.mChar.weapon == "w_bsn59")
+						if (owner.mChar.isMine && owner.mChar.weapon == "w_bsn59")
 						{
 							// Layer mask for enemies. 130816 is 2^17 - 2^8, so it sets layers 8 to
 							// 16, and subtracting the caster's own layer bit leaves the other
 							// sides' layers. Example: on layer 9 the result is 130816 - 512 =
 							// 130304.
-							rrm = Damage.FindAreaTarget(rsm.transform.position, 6f, 3f, 130816 - (1 << rsm.gameObject.layer));
-							rrp = UnityRuntimeServices.GetEnumerator(rrm);
-							while (rrp.MoveNext())
+							areaTargets = Damage.FindAreaTarget(owner.transform.position, 6f, 3f, 130816 - (1 << owner.gameObject.layer));
+							areaTargetEnumerator = UnityRuntimeServices.GetEnumerator(areaTargets);
+							while (areaTargetEnumerator.MoveNext())
 							{
-								object current = rrp.Current;
+								object current = areaTargetEnumerator.Current;
 								if (!(current is GameObject))
 								{
 									current = RuntimeServices.Coerce(current, typeof(GameObject));
 								}
-								rrn = (GameObject)current;
-								rro = (CharacterControl)rrn.GetComponent(typeof(CharacterControl));
+								areaTarget = (GameObject)current;
+								areaTargetChar = (CharacterControl)areaTarget.GetComponent(typeof(CharacterControl));
 								// The runtime writes the loop variable back into the enumerator.
 								// Keep these calls paired around any use of the element.
-								UnityRuntimeServices.Update(rrp, rrn);
+								UnityRuntimeServices.Update(areaTargetEnumerator, areaTarget);
 								// The force is 5 units along target-to-caster, so this weapon
 								// drags nearby enemies toward the hero as the swing starts. Only
 								// the owning client runs this, so the pull is sent once and not
 								// once per client.
-								rro.RPC_AddDamage(1, -1, 0, 0, 5f * (rsm.transform.position - rrn.transform.position).normalized, rsm.mChar.ActorNr);
-								UnityRuntimeServices.Update(rrp, rrn);
+								areaTargetChar.RPC_AddDamage(1, -1, 0, 0, 5f * (owner.transform.position - areaTarget.transform.position).normalized, owner.mChar.ActorNr);
+								UnityRuntimeServices.Update(areaTargetEnumerator, areaTarget);
 							}
 						}
 						// Each later state first checks actionState again, so a stun, a skill or a
 						// death during this wait ends the coroutine before any damage is dealt.
 						return Yield(3, new WaitForSeconds(0.2f));
 					case 3:
-						if (rsm.mChar.actionState != "attack")
+						if (owner.mChar.actionState != "attack")
 						{
 							return false;
 						}
-						rsm.mChar.moveSpeed = 0f;
-						rrq = 0;
-						rrr = rsm.getBruteStrengthLv();
-						rrs = rsm.getOverPride();
-						rrt = rsm.mChar.getStatusLv("berserkerRush");
-						rru = rsm.getColossalWeaponLv();
-						rrv = 130816 - (1 << rsm.gameObject.layer);
-						rrw = null;
-						rrx = default(Vector3);
+						owner.mChar.moveSpeed = 0f;
+						biggestHit = 0;
+						bruteStrengthLv = owner.getBruteStrengthLv();
+						overPride = owner.getOverPride();
+						berserkerRushLv = owner.mChar.getStatusLv("berserkerRush");
+						colossalWeaponLv = owner.getColossalWeaponLv();
+						layerMask = 130816 - (1 << owner.gameObject.layer);
+						targets = null;
+						hitPos = default(Vector3);
 						// Base swing damage grows with the brute-strength level, then may crit.
 						// Example: atk 200 at level 4 gives floor((0.5 + 0.1) * 200) = 120 before
 						// the crit.
-						rry = rsm.getCritPlus(Mathf.FloorToInt((0.5f + rrr * 0.025f) * rsm.mChar.atk));
-						if (rsm.mChar.weapon == "w_bsn59")
+						damage = owner.getCritPlus(Mathf.FloorToInt((0.5f + bruteStrengthLv * 0.025f) * owner.mChar.atk));
+						if (owner.mChar.weapon == "w_bsn59")
 						{
 							// The pulling weapon pays for its pull with a quarter less swing
 							// damage. Example: 120 becomes 90.
-							rry = Mathf.FloorToInt(0.75f * rry);
+							damage = Mathf.FloorToInt(0.75f * damage);
 						}
-						if (rsm.mChar.isMine)
+						if (owner.mChar.isMine)
 						{
 							// Only the owner does hit detection. Other clients see the result
 							// through the hit RPC and the action event below.
-							rrw = Damage.FindAngleTarget(rsm.transform.position - 0.5f * rsm.transform.forward, rsm.transform.forward, 5f * rsm.mChar.rangeMod, 35f, 2f * rsm.mChar.rangeMod, rrv);
-							rsb = UnityRuntimeServices.GetEnumerator(rrw);
-							while (rsb.MoveNext())
+							targets = Damage.FindAngleTarget(owner.transform.position - 0.5f * owner.transform.forward, owner.transform.forward, 5f * owner.mChar.rangeMod, 35f, 2f * owner.mChar.rangeMod, layerMask);
+							targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+							while (targetEnumerator.MoveNext())
 							{
-								object current = rsb.Current;
+								object current = targetEnumerator.Current;
 								if (!(current is GameObject))
 								{
 									current = RuntimeServices.Coerce(current, typeof(GameObject));
 								}
-								rrz = (GameObject)current;
+								target = (GameObject)current;
 								// The returned value is the damage actually dealt. Zero or less
 								// means the hit was blocked or missed, so that target gets no
 								// effects.
-								rsa = rsm.mChar.hit(1, rrz, rry, 1 + rrs, rrs * 10, 0.5f * (rrz.transform.position - rsm.transform.position).normalized);
-								UnityRuntimeServices.Update(rsb, rrz);
-								if (rsa > 0)
+								damageDealt = owner.mChar.hit(1, target, damage, 1 + overPride, overPride * 10, 0.5f * (target.transform.position - owner.transform.position).normalized);
+								UnityRuntimeServices.Update(targetEnumerator, target);
+								if (damageDealt > 0)
 								{
 									// The effect spawns at the target's flattened centre, lifted
 									// 1.2 above the caster's height, so it stays at chest level
 									// even on slopes.
-									rrx = Math.vFlat(rrz.collider.bounds.center) + new Vector3(0f, rsm.transform.position.y + 1.2f, 0f);
-									UnityRuntimeServices.Update(rsb, rrz);
+									hitPos = Math.vFlat(target.collider.bounds.center) + new Vector3(0f, owner.transform.position.y + 1.2f, 0f);
+									UnityRuntimeServices.Update(targetEnumerator, target);
 									// Plays the hit effect locally, then broadcasts it so other
 									// clients play it too.
-									rsm.RPC_nAttack_hit(rrx, rsm.transform.forward, 0);
-									rsm.ActionEvent("RPC_nAttack_hit", rrx, rsm.transform.forward, 0);
-									rsm.StartCoroutine_Auto(rsm.onNormalAttackHit(rrz));
-									UnityRuntimeServices.Update(rsb, rrz);
-									// rrq keeps the largest single hit, not the sum. The heal and
+									owner.RPC_nAttack_hit(hitPos, owner.transform.forward, 0);
+									owner.ActionEvent("RPC_nAttack_hit", hitPos, owner.transform.forward, 0);
+									owner.StartCoroutine_Auto(owner.onNormalAttackHit(target));
+									UnityRuntimeServices.Update(targetEnumerator, target);
+									// biggestHit keeps the largest single hit, not the sum. The heal and
 									// the splash below scale from it.
-									if (rsa > rrq)
+									if (damageDealt > biggestHit)
 									{
-										rrq = rsa;
+										biggestHit = damageDealt;
 									}
 								}
 							}
-							if (rrq > 0)
+							if (biggestHit > 0)
 							{
 								// SP goes up once per swing that lands, however many targets were
 								// struck.
-								rsm.mChar.sp++;
-								if (rrs != 0)
+								owner.mChar.sp++;
+								if (overPride != 0)
 								{
-									rsm.onOverPride();
+									owner.onOverPride();
 								}
-								if (rrt > 0)
+								if (berserkerRushLv > 0)
 								{
 									// The heal is a share of the biggest hit, capped per level.
 									// Example: level 2 with a 300 hit gives min(0.12 * 300, 16) =
 									// 16.
-									rsc = Mathf.CeilToInt(Mathf.Min((0.04f * rrt + 0.04f) * rrq, 8 * rrt));
-									rsm.mChar.RPC_AddHeal(250 + rrt, rsc, 0, 0, 0, 0, rsm.mChar.ActorNr);
+									healAmount = Mathf.CeilToInt(Mathf.Min((0.04f * berserkerRushLv + 0.04f) * biggestHit, 8 * berserkerRushLv));
+									owner.mChar.RPC_AddHeal(250 + berserkerRushLv, healAmount, 0, 0, 0, 0, owner.mChar.ActorNr);
 								}
-								if (rru > 0)
+								if (colossalWeaponLv > 0)
 								{
 									// The splash circle sits one unit ahead of the hero and is
 									// wider than the swing.
-									rsd = Damage.FindAreaTarget(rsm.transform.position + rsm.transform.forward, 8f, 4f, rrv);
-									rsj = UnityRuntimeServices.GetEnumerator(rsd);
-									while (rsj.MoveNext())
+									splashTargets = Damage.FindAreaTarget(owner.transform.position + owner.transform.forward, 8f, 4f, layerMask);
+									splashEnumerator = UnityRuntimeServices.GetEnumerator(splashTargets);
+									while (splashEnumerator.MoveNext())
 									{
-										object current = rsj.Current;
+										object current = splashEnumerator.Current;
 										if (!(current is GameObject))
 										{
 											current = RuntimeServices.Coerce(current, typeof(GameObject));
 										}
-										rse = (GameObject)current;
-										rsf = false;
+										splashTarget = (GameObject)current;
+										alreadyHit = false;
 										// Targets already struck by the swing are skipped, so
 										// nobody takes both the hit and the splash.
-										rsh = UnityRuntimeServices.GetEnumerator(rrw);
-										while (rsh.MoveNext())
+										hitEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+										while (hitEnumerator.MoveNext())
 										{
-											object hitObj = rsh.Current;
+											object hitObj = hitEnumerator.Current;
 											if (!(hitObj is GameObject))
 											{
 												hitObj = RuntimeServices.Coerce(hitObj, typeof(GameObject));
 											}
-											rsg = (GameObject)hitObj;
-											if (rsg == rse)
+											hitTarget = (GameObject)hitObj;
+											if (hitTarget == splashTarget)
 											{
-												rsf = true;
+												alreadyHit = true;
 											}
 										}
-										if (!rsf)
+										if (!alreadyHit)
 										{
-											rsi = (CharacterControl)rse.GetComponent(typeof(CharacterControl));
-											UnityRuntimeServices.Update(rsj, rse);
+											splashTargetChar = (CharacterControl)splashTarget.GetComponent(typeof(CharacterControl));
+											UnityRuntimeServices.Update(splashEnumerator, splashTarget);
 											// The null check covers area results with no
 											// CharacterControl. The hp check skips targets killed
 											// by this swing.
-											if (rsi && rsi.hp > 0)
+											if (splashTargetChar && splashTargetChar.hp > 0)
 											{
 												// Splash damage is 20% of the biggest hit per
 												// colossal-weapon level. Example: level 3 with a 150
 												// hit gives ceil(0.6 * 150) = 90.
-												rsi.RPC_AddEffectDamage(1, Mathf.CeilToInt(0.2f * rru * rrq), 0, 0, Vector3.zero, 0);
+												splashTargetChar.RPC_AddEffectDamage(1, Mathf.CeilToInt(0.2f * colossalWeaponLv * biggestHit), 0, 0, Vector3.zero, 0);
 											}
 										}
 									}
@@ -259,40 +259,40 @@ public partial class Bison : MonoBehaviour
 					case 4:
 						// Standby is restored only if this step still owns the action. If the next
 						// combo step has already set its own command, leave the state to it.
-						if (rsm.mChar.actionState == "attack" && rsm.mChar.myCommand == "nAttack1")
+						if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "nAttack1")
 						{
-							rsm.mChar.actionState = "standby";
-							rsm.mChar.actionTime = Time.time;
-							rsm.mChar.myCommand = "none";
+							owner.mChar.actionState = "standby";
+							owner.mChar.actionTime = Time.time;
+							owner.mChar.myCommand = "none";
 							// On remote copies, the network targets are reset to where the swing
 							// ended, so the character does not slide back to a stale position.
-							if (!rsm.mChar.isMine)
+							if (!owner.mChar.isMine)
 							{
-								rsm.mChar.nPosition = rsm.transform.position;
-								rsm.mChar.oPosition = rsm.transform.position;
-								rsm.mChar.nDirection = rsm.transform.forward;
+								owner.mChar.nPosition = owner.transform.position;
+								owner.mChar.oPosition = owner.transform.position;
+								owner.mChar.nDirection = owner.transform.forward;
 							}
 						}
 						// State 1 is terminal, so any later MoveNext returns false at once.
 						YieldDefault(1);
 						return false;
 					default:
-						rsm.mChar.actionState = "attack";
-						rsm.mChar.actionTime = Time.time;
-						rsm.mChar.myCommand = "nAttack1";
+						owner.mChar.actionState = "attack";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "nAttack1";
 						// If the combo stalls, the timeout of 1.5 s gives a fallback exit.
-						rsm.mChar.addTimeOut("nAttack", 1.5f);
+						owner.mChar.addTimeOut("nAttack", 1.5f);
 						// The swing starts from the given position and faces the given direction
 						// with its vertical part removed, so every client begins it from the same
 						// pose.
-						rsm.transform.position = rsk;
-						rsm.transform.LookAt(rsk + Math.vFlat(rsl));
-						rsm.PlayAnimation("nAttack1", 0.2f);
-						rsm.animation.wrapMode = WrapMode.Once;
-						rsm.mChar.vMovement = rsm.transform.forward;
+						owner.transform.position = position;
+						owner.transform.LookAt(position + Math.vFlat(direction));
+						owner.PlayAnimation("nAttack1", 0.2f);
+						owner.animation.wrapMode = WrapMode.Once;
+						owner.mChar.vMovement = owner.transform.forward;
 						// A small forward step during the windup. State 3 sets speed to zero
 						// before the hit lands.
-						rsm.mChar.moveSpeed = 1f;
+						owner.mChar.moveSpeed = 1f;
 						return Yield(2, new WaitForSeconds(0.3f));
 				}
 			}
@@ -405,13 +405,13 @@ public partial class Bison : MonoBehaviour
 						}
 						if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 						{
-							if (!self.audioClip_1)
+							if (!self.nAttack2Voice)
 							{
-								self.audioClip_1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack2", typeof(AudioClip));
+								self.nAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack2", typeof(AudioClip));
 							}
-							if (self.audioClip_1)
+							if (self.nAttack2Voice)
 							{
-								self.audio.PlayOneShot(self.audioClip_1, (!self.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.nAttack2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -676,13 +676,13 @@ public partial class Bison : MonoBehaviour
 						self.mChar.moveSpeed = 4f;
 						if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 						{
-							if (!self.audioClip_2)
+							if (!self.nAttack3Voice)
 							{
-								self.audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack3", typeof(AudioClip));
+								self.nAttack3Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack3", typeof(AudioClip));
 							}
-							if (self.audioClip_2)
+							if (self.nAttack3Voice)
 							{
-								self.audio.PlayOneShot(self.audioClip_2, (!self.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.nAttack3Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -847,37 +847,37 @@ public partial class Bison : MonoBehaviour
 	[System.Serializable]
 	internal sealed partial class NAttack4Generator : GenericGenerator<WaitForSeconds>
 	{
-		internal Bison rur;
+		internal Bison owner;
 
 		public NAttack4Generator(Bison self_)
 		{
-			rur = self_;
+			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new NAttack4Enumerator(rur);
+			return new NAttack4Enumerator(owner);
 		}
 
 		// The body of this coroutine is Bison.onSp2 (Bison.NormalAttack4.cs); this runs it step by step.
 		[System.Serializable]
 		internal sealed class NAttack4Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal IEnumerator rus;
-			internal Bison rut;
+			internal IEnumerator body;
+			internal Bison owner;
 
 			public NAttack4Enumerator(Bison self_)
 			{
-				rut = self_;
+				owner = self_;
 			}
 
 			public override bool MoveNext()
 			{
-				if (rus == null)
+				if (body == null)
 				{
-					rus = rut.onSp2();
+					body = owner.onSp2();
 				}
-				return rus.MoveNext() && Yield(2, rus.Current as WaitForSeconds);
+				return body.MoveNext() && Yield(2, body.Current as WaitForSeconds);
 			}
 		}
 	}

@@ -33,20 +33,20 @@ public partial class Bison : MonoBehaviour
             // revive the effect resumes from where it stopped.
             if (mChar.hp > 0 && mChar.pet != "none")
             {
-                // string_0 caches the pet that was last seen. When the equipped pet changes, the
+                // lastPet caches the pet that was last seen. When the equipped pet changes, the
                 // timer restarts from zero and that frame does no other work, so a swap can never
                 // fire the new pet's effect at once.
-                if (string_0 != mChar.pet)
+                if (lastPet != mChar.pet)
                 {
-                    string_0 = mChar.pet;
+                    lastPet = mChar.pet;
                     // int_0 is the pet's level, taken as an integer from the pet string. Every
                     // interval, damage, duration and shield below scales with it.
-                    int_0 = Stringf.getInteger(string_0);
-                    float_7 = 0f;
+                    int_0 = Stringf.getInteger(lastPet);
+                    petTimer = 0f;
                 }
                 else
                 {
-                    float_7 += Time.fixedDeltaTime;
+                    petTimer += Time.fixedDeltaTime;
                     int layerMask = 0;
                     int hitCount = 0;
                     UnityScript.Lang.Array targets = null;
@@ -54,14 +54,14 @@ public partial class Bison : MonoBehaviour
                     targetPos = default(Vector3);
                     GameObject closestTarget = null;
                     CharacterControl targetChar = null;
-                    string petName = string_0;
+                    string petName = lastPet;
                     // "p_all1" and "p_all2" are matched by full name, before the five-character
                     // prefix switch.
                     if (petName == "p_all1")
                     {
-                        if (float_7 >= 60f)
+                        if (petTimer >= 60f)
                         {
-                            float_7 = 0f;
+                            petTimer = 0f;
                             // Game.mGameMana goes up by one each minute that this pet is equipped
                             // and the hero is alive.
                             Game.mGameMana++;
@@ -76,47 +76,47 @@ public partial class Bison : MonoBehaviour
                         // Every other pet is chosen by its first five characters, so all levels of
                         // one kind share a case. A prefix with no case does nothing, and its timer
                         // just keeps growing.
-                        switch (Stringf.getString(string_0, 0, 5))
+                        switch (Stringf.getString(lastPet, 0, 5))
                         {
                             case "p_lcr":
-                                if (float_7 >= 240f)
+                                if (petTimer >= 240f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
                                 }
                                 break;
                             case "p_lmp":
-                                if (float_7 >= 210f)
+                                if (petTimer >= 210f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
                                 }
                                 break;
                             case "p_lpp":
-                                if (float_7 >= 300f)
+                                if (petTimer >= 300f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
                                 }
                                 break;
                             case "p_lct":
-                                if (float_7 >= 360f)
+                                if (petTimer >= 360f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
                                 }
                                 break;
                             case "p_lcc":
-                                if (float_7 >= 300f)
+                                if (petTimer >= 300f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
                                 }
                                 break;
                             case "p_lpk":
-                                if (float_7 >= 360f)
+                                if (petTimer >= 360f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
                                 }
                                 break;
@@ -127,9 +127,9 @@ public partial class Bison : MonoBehaviour
                                 // "float" rises by 2% per level. At int_0 = 3 that is a 26 s
                                 // interval with a 10% chance. The timer resets even when the roll
                                 // fails.
-                                if (float_7 >= 32 - 2 * int_0)
+                                if (petTimer >= 32 - 2 * int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     if (UnityEngine.Random.Range(0, 100) < 4 + 2 * int_0)
                                     {
                                         mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
@@ -137,13 +137,13 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_lmc":
-                                if(float_7 >= 6f)
+                                if(petTimer >= 6f)
                                 {
                                     // With no spawned pet object the timer is not reset. The
                                     // effect then fires on the first tick after the pet appears.
                                     if (mChar.mPet)
                                     {
-                                        float_7 = 0f;
+                                        petTimer = 0f;
                                         // The same mask is passed as a literal on the next line,
                                         // so this assignment has no effect on the query. It
                                         // includes the hero's own layer, which is why self is
@@ -184,11 +184,11 @@ public partial class Bison : MonoBehaviour
                                                     // replays it on other clients, but only when the
                                                     // Photon client exists, so offline play still shows
                                                     // it.
-                                                    StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, transform_0.forward, 311));
+                                                    StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, myTransform.forward, 311));
                                                     UnityRuntimeServices.Update(enumerator, gameObject);
                                                     if (PhotonClient.IsInitialized())
                                                     {
-                                                        ActionEvent("RPC_petEffect", gameObject.transform.position, transform_0.forward, 311);
+                                                        ActionEvent("RPC_petEffect", gameObject.transform.position, myTransform.forward, 311);
                                                         UnityRuntimeServices.Update(enumerator, gameObject);
                                                     }
                                                 }
@@ -198,11 +198,11 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_lmn":
-                                if(float_7 >= 3f)
+                                if(petTimer >= 3f)
                                 {
                                     if (mChar.mPet)
                                     {
-                                        float_7 = 0f;
+                                        petTimer = 0f;
                                         layerMask = 130816;
                                         targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)int_0, 3f * mChar.rangeMod, 130816);
                                         IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
@@ -225,11 +225,11 @@ public partial class Bison : MonoBehaviour
                                                     // The faster 3 s variant hits for 11 + 4 per level,
                                                     // for example 19 at int_0 = 2.
                                                     targetChar.RPC_AddDamage(312, 11 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
-                                                    StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, transform_0.forward, 312));
+                                                    StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, myTransform.forward, 312));
                                                     UnityRuntimeServices.Update(enumerator, gameObject);
                                                     if (PhotonClient.IsInitialized())
                                                     {
-                                                        ActionEvent("RPC_petEffect", gameObject.transform.position, transform_0.forward, 312);
+                                                        ActionEvent("RPC_petEffect", gameObject.transform.position, myTransform.forward, 312);
                                                         UnityRuntimeServices.Update(enumerator, gameObject);
                                                     }
                                                 }
@@ -239,11 +239,11 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_lmo":
-                                if(float_7 >= 9f)
+                                if(petTimer >= 9f)
                                 {
                                     if (mChar.mPet)
                                     {
-                                        float_7 = 0f;
+                                        petTimer = 0f;
                                         layerMask = 130816;
                                         // The integer radius is 3 + level. This pet uses
                                         // RPC_AddEffectDamage rather than RPC_AddDamage, for 6 + 3
@@ -267,11 +267,11 @@ public partial class Bison : MonoBehaviour
                                                 {
                                                     hitCount++;
                                                     targetChar.RPC_AddEffectDamage(313, 6 + 3 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
-                                                    StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, transform_0.forward, 313));
+                                                    StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, myTransform.forward, 313));
                                                     UnityRuntimeServices.Update(enumerator, gameObject);
                                                     if (PhotonClient.IsInitialized())
                                                     {
-                                                        ActionEvent("RPC_petEffect", gameObject.transform.position, transform_0.forward, 313);
+                                                        ActionEvent("RPC_petEffect", gameObject.transform.position, myTransform.forward, 313);
                                                         UnityRuntimeServices.Update(enumerator, gameObject);
                                                     }
                                                 }
@@ -281,9 +281,9 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_srp":
-                                if (float_7 >= 240f)
+                                if (petTimer >= 240f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
                                 }
                                 break;
@@ -295,9 +295,9 @@ public partial class Bison : MonoBehaviour
                                 // The interval shortens by 2 s per level, for example 39 s at
                                 // int_0 = 3. Unlike the mMupo cases, the timer resets before the
                                 // pet check, so a missing pet or kite skips a whole cycle.
-                                if (float_7 >= 45 - 2 * int_0)
+                                if (petTimer >= 45 - 2 * int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     if (mChar.mPet)
                                     {
                                         // The effect is anchored at the kite bone. If the model
@@ -313,7 +313,7 @@ public partial class Bison : MonoBehaviour
                                             // The search uses the kite's horizontal position at
                                             // the hero's height, so a kite flying high still
                                             // covers the ground around it.
-                                            targets = Damage.FindAreaTarget(new Vector3(transform.position.x, transform_0.position.y, transform.position.z), 15f, 3f * mChar.rangeMod, layerMask);
+                                            targets = Damage.FindAreaTarget(new Vector3(transform.position.x, myTransform.position.y, transform.position.z), 15f, 3f * mChar.rangeMod, layerMask);
                                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                             while (enumerator.MoveNext())
                                             {
@@ -336,19 +336,19 @@ public partial class Bison : MonoBehaviour
                                                     }
                                                 }
                                             }
-                                            StartCoroutine_Auto(RPC_petEffect(transform.position, transform_0.forward, 451));
+                                            StartCoroutine_Auto(RPC_petEffect(transform.position, myTransform.forward, 451));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", transform.position, transform_0.forward, 451);
+                                                ActionEvent("RPC_petEffect", transform.position, myTransform.forward, 451);
                                             }
                                         }
                                     }
                                 }
                                 break;
                             case "p_skm":
-                                if (float_7 >= 15f)
+                                if (petTimer >= 15f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     // Every 15 s there is a flat 30% chance of "wash", independent
                                     // of level.
                                     if (UnityEngine.Random.Range(0, 100) < 30)
@@ -358,18 +358,18 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_sfb":
-                                if (float_7 >= 60f)
+                                if (petTimer >= 60f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     // The bless duration is 11 + level.
                                     mChar.RPC_AddStatus("bless", 1, 11 + int_0, 0, mChar.ActorNr);
                                     Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
                                 }
                                 break;
                             case "p_sim":
-                                if (float_7 >= 45f && mChar.mPet)
+                                if (petTimer >= 45f && mChar.mPet)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
                                     // With no spawned pet object the timer is not reset, as with
                                     // the other area pets.
@@ -396,17 +396,17 @@ public partial class Bison : MonoBehaviour
                                             }
                                         }
                                     }
-                                    StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 411));
+                                    StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, myTransform.forward, 411));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 411);
+                                        ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 411);
                                     }
                                 }
                                 break;
                             case "p_sam":
-                                if (float_7 >= 120f)
+                                if (petTimer >= 120f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     // The shield value is 15 per level + 15, for example 60 at
                                     // int_0 = 3. The same expression is repeated in the chat text
                                     // and must stay in step with it.
@@ -419,10 +419,10 @@ public partial class Bison : MonoBehaviour
                                 // for example 14% at int_0 = 3. While HP stays above that, the
                                 // timer keeps counting, so the shield fires at once when HP drops
                                 // after 60 s.
-                                if (float_7 >= 60f &&
+                                if (petTimer >= 60f &&
                                     !(mChar.hp >= (0.01f * (float)int_0 + 0.11f) * (float)(mChar.mhp)))
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     mChar.RPC_AddStatus("iceShield", 2, 11 + int_0, 30 + 10 * int_0, mChar.ActorNr);
                                     Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_0) + "hp)", eChatType.system, eChatMode.system);
                                 }
@@ -431,11 +431,11 @@ public partial class Bison : MonoBehaviour
                                 // The interval is 21 s minus one per level, shared by the m*b
                                 // pets. A level of 21 or more makes it zero or negative, so the
                                 // effect fires every tick.
-                                if (float_7 >= 21 - int_0)
+                                if (petTimer >= 21 - int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
-                                    targets = Damage.FindAreaTarget(transform_0.position, 12f, 3f * mChar.rangeMod, layerMask);
+                                    targets = Damage.FindAreaTarget(myTransform.position, 12f, 3f * mChar.rangeMod, layerMask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                     while (enumerator.MoveNext())
                                     {
@@ -456,11 +456,11 @@ public partial class Bison : MonoBehaviour
                                             {
                                                 targetChar.RPC_AddEffectDamage(641, 12 + 2 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
                                                 hitCount++;
-                                                StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, transform_0.forward, 641));
+                                                StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, myTransform.forward, 641));
                                                 UnityRuntimeServices.Update(enumerator, gameObject);
                                                 if (PhotonClient.IsInitialized())
                                                 {
-                                                    ActionEvent("RPC_petEffect", gameObject.transform.position, transform_0.forward, 641);
+                                                    ActionEvent("RPC_petEffect", gameObject.transform.position, myTransform.forward, 641);
                                                     UnityRuntimeServices.Update(enumerator, gameObject);
                                                 }
                                             }
@@ -469,11 +469,11 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_mcb":
-                                if (float_7 >= 21 - int_0)
+                                if (petTimer >= 21 - int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
-                                    targets = Damage.FindAreaTarget(transform_0.position, 8f, 3f * (float)mChar.rangeMod, layerMask);
+                                    targets = Damage.FindAreaTarget(myTransform.position, 8f, 3f * (float)mChar.rangeMod, layerMask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                     while (enumerator.MoveNext())
                                     {
@@ -493,11 +493,11 @@ public partial class Bison : MonoBehaviour
                                             {
                                                 targetChar.RPC_AddDamage(642, 20 + 4 * int_0, 2, 0, Vector3.zero, mChar.ActorNr);
                                                 hitCount++;
-                                                StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, transform_0.forward, 642));
+                                                StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, myTransform.forward, 642));
                                                 UnityRuntimeServices.Update(enumerator, gameObject);
                                                 if (PhotonClient.IsInitialized())
                                                 {
-                                                    ActionEvent("RPC_petEffect", gameObject.transform.position, transform_0.forward, 642);
+                                                    ActionEvent("RPC_petEffect", gameObject.transform.position, myTransform.forward, 642);
                                                     UnityRuntimeServices.Update(enumerator, gameObject);
                                                 }
                                             }
@@ -506,11 +506,11 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_mab":
-                                if (float_7 >= 21 - int_0)
+                                if (petTimer >= 21 - int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
-                                    targets = Damage.FindAreaTarget(transform_0.position, 24f, 3f * mChar.rangeMod, layerMask);
+                                    targets = Damage.FindAreaTarget(myTransform.position, 24f, 3f * mChar.rangeMod, layerMask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                     while (enumerator.MoveNext())
                                     {
@@ -531,11 +531,11 @@ public partial class Bison : MonoBehaviour
                                                 // visual id is 643.
                                                 targetChar.RPC_AddDamage(642, 24 + 4 * int_0, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                                 hitCount++;
-                                                StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, transform_0.forward, 643));
+                                                StartCoroutine_Auto(RPC_petEffect(gameObject.transform.position, myTransform.forward, 643));
                                                 UnityRuntimeServices.Update(enumerator, gameObject);
                                                 if (PhotonClient.IsInitialized())
                                                 {
-                                                    ActionEvent("RPC_petEffect", gameObject.transform.position, transform_0.forward, 643);
+                                                    ActionEvent("RPC_petEffect", gameObject.transform.position, myTransform.forward, 643);
                                                     UnityRuntimeServices.Update(enumerator, gameObject);
                                                 }
                                             }
@@ -544,13 +544,13 @@ public partial class Bison : MonoBehaviour
                                 }
                                 break;
                             case "p_mrb":
-                                if (float_7 >= 60f)
+                                if (petTimer >= 60f)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
                                     // Only the visual plays here: the first object within 18 gets
                                     // effect 644 and no damage. The range 4f ignores rangeMod.
-                                    targets = Damage.FindAreaTarget(transform_0.position, 18f, 4f, layerMask);
+                                    targets = Damage.FindAreaTarget(myTransform.position, 18f, 4f, layerMask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                     while (enumerator.MoveNext())
                                     {
@@ -565,21 +565,21 @@ public partial class Bison : MonoBehaviour
                                             hitCount++;
                                             targetPos = gameObject.transform.position;
                                             UnityRuntimeServices.Update(enumerator, gameObject);
-                                            StartCoroutine_Auto(RPC_petEffect(targetPos, transform_0.forward, 644));
+                                            StartCoroutine_Auto(RPC_petEffect(targetPos, myTransform.forward, 644));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", targetPos, transform_0.forward, 644);
+                                                ActionEvent("RPC_petEffect", targetPos, myTransform.forward, 644);
                                             }
                                         }
                                     }
                                 }
                                 break;
                             case "p_mmb":
-                                if (float_7 >= 21 - int_0)
+                                if (petTimer >= 21 - int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
-                                    targets = Damage.FindAreaTarget(transform_0.position, 6f, 3f * mChar.rangeMod, layerMask);
+                                    targets = Damage.FindAreaTarget(myTransform.position, 6f, 3f * mChar.rangeMod, layerMask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                     while (enumerator.MoveNext())
                                     {
@@ -605,20 +605,20 @@ public partial class Bison : MonoBehaviour
                                     }
                                     if (mChar.mPet)
                                     {
-                                        StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, transform_0.forward, 645));
+                                        StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, myTransform.forward, 645));
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                                            ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 645);
                                         }
                                     }
                                 }
                                 break;
                             case "p_mgb":
-                                if (float_7 >= 21 - int_0)
+                                if (petTimer >= 21 - int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
-                                    targets = Damage.FindAreaTarget(transform_0.position, 18f, 4f, layerMask);
+                                    targets = Damage.FindAreaTarget(myTransform.position, 18f, 4f, layerMask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
                                     while (enumerator.MoveNext())
                                     {
@@ -645,10 +645,10 @@ public partial class Bison : MonoBehaviour
                                             }
                                             targetPos = gameObject.transform.position;
                                             UnityRuntimeServices.Update(enumerator, gameObject);
-                                            StartCoroutine_Auto(RPC_petEffect(targetPos, transform_0.forward, 646));
+                                            StartCoroutine_Auto(RPC_petEffect(targetPos, myTransform.forward, 646));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", targetPos, transform_0.forward, 646);
+                                                ActionEvent("RPC_petEffect", targetPos, myTransform.forward, 646);
                                             }
                                         }
                                     }
@@ -658,21 +658,21 @@ public partial class Bison : MonoBehaviour
                                 // The interval is 60 s minus the level. Only the closest living
                                 // target within 9 gets the visual, and no damage or status is
                                 // applied here.
-                                if (float_7 >= 60 - int_0)
+                                if (petTimer >= 60 - int_0)
                                 {
-                                    float_7 = 0f;
+                                    petTimer = 0f;
                                     layerMask = 130816 - (1 << this.gameObject.layer);
-                                    closestTarget = Damage.FindClosestNonDeadTarget(transform_0.position, 9f, layerMask);
+                                    closestTarget = Damage.FindClosestNonDeadTarget(myTransform.position, 9f, layerMask);
                                     if (closestTarget)
                                     {
                                         targetChar = (CharacterControl)(object)closestTarget.GetComponent(typeof(CharacterControl));
 
                                         if (targetChar)
                                         {
-                                            StartCoroutine_Auto(RPC_petEffect(closestTarget.transform.position, transform_0.forward, 647));
+                                            StartCoroutine_Auto(RPC_petEffect(closestTarget.transform.position, myTransform.forward, 647));
                                             if (PhotonClient.IsInitialized())
                                             {
-                                                ActionEvent("RPC_petEffect", closestTarget.transform.position, transform_0.forward, 647);
+                                                ActionEvent("RPC_petEffect", closestTarget.transform.position, myTransform.forward, 647);
                                             }
                                         }
                                     }
@@ -734,16 +734,16 @@ public partial class Bison : MonoBehaviour
         // index is the original layer minus 7.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
         {
-            if (!audioClip_76)
+            if (!activate2Voice)
             {
                 // The clip loads once and is cached. A failed load is retried on each activation
                 // and logs an error every time.
-                audioClip_76 = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/activate2", typeof(AudioClip));
+                activate2Voice = (AudioClip)(object)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/activate2", typeof(AudioClip));
             }
-            if (audioClip_76)
+            if (activate2Voice)
             {
                 // Remote heroes play at 75% volume.
-                this.audio.PlayOneShot(audioClip_76, (!mChar.isMine) ? 0.75f : 1f);
+                this.audio.PlayOneShot(activate2Voice, (!mChar.isMine) ? 0.75f : 1f);
             }
             else
             {

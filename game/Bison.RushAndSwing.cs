@@ -21,32 +21,32 @@ public partial class Bison : MonoBehaviour {
 				if (Random.Range(0, 2) == 0) {
 					// The clip is loaded once and cached in the field; a missing asset only logs
 					// an error and skips the voice.
-					if (!audioClip_23)
-						audioClip_23 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/instantRush1", typeof(AudioClip));
-					if (audioClip_23)
-						audio.PlayOneShot(audioClip_23,(mChar.isMine)?1f:.75f);
+					if (!instantRush1Voice)
+						instantRush1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/instantRush1", typeof(AudioClip));
+					if (instantRush1Voice)
+						audio.PlayOneShot(instantRush1Voice,(mChar.isMine)?1f:.75f);
 					else
 						Debug.LogError("Cannot find instantRush1 voice");
 				} else {
-					if (!audioClip_24)
-						audioClip_24 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/instantRush2", typeof(AudioClip));
-					if (audioClip_24)
-							audio.PlayOneShot(audioClip_24, (mChar.isMine) ? 1f : .75f);
+					if (!instantRush2Voice)
+						instantRush2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/instantRush2", typeof(AudioClip));
+					if (instantRush2Voice)
+							audio.PlayOneShot(instantRush2Voice, (mChar.isMine) ? 1f : .75f);
 					else
 						Debug.LogError("Cannot find instantRush2 voice");
 				}
 			}
 		}
-		if (!gameObject_19)
-			gameObject_19 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/instantRush_ring", typeof(GameObject));
-		if (gameObject_19)
-			mChar.createEffect(gameObject_19, mPos, Quaternion.LookRotation(mDir));
+		if (!instantRushRingPrefab)
+			instantRushRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/instantRush_ring", typeof(GameObject));
+		if (instantRushRingPrefab)
+			mChar.createEffect(instantRushRingPrefab, mPos, Quaternion.LookRotation(mDir));
 		else
 			Debug.LogError("Cannot find instantRush_ring Effect");
-		if (!gameObject_20)
-			gameObject_20 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/instantRush_dust", typeof(GameObject));
-		if (gameObject_20)
-			mChar.createEffect(gameObject_20, mPos, Quaternion.LookRotation(mDir));
+		if (!instantRushDustPrefab)
+			instantRushDustPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/instantRush_dust", typeof(GameObject));
+		if (instantRushDustPrefab)
+			mChar.createEffect(instantRushDustPrefab, mPos, Quaternion.LookRotation(mDir));
 		else
 			Debug.LogError("Cannot find instantRush_dust Effect");
 		
@@ -95,27 +95,27 @@ public partial class Bison : MonoBehaviour {
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
 			if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
 				if (Random.Range(0, 2) == 0) {
-					if (!audioClip_27)
-						audioClip_27 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPower1", typeof(AudioClip));
-					if (audioClip_27)
-						audio.PlayOneShot(audioClip_27, (mChar.isMine) ? 1f : .75f);
+					if (!overPower1Voice)
+						overPower1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPower1", typeof(AudioClip));
+					if (overPower1Voice)
+						audio.PlayOneShot(overPower1Voice, (mChar.isMine) ? 1f : .75f);
 					else
 						Debug.LogError("Cannot find overPower1 voice");
 				} else {
-					if (!audioClip_28)
-						audioClip_28 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPower2", typeof(AudioClip));
-					if (audioClip_28)
-						audio.PlayOneShot(audioClip_28, (mChar.isMine) ? 1f : .75f);
+					if (!overPower2Voice)
+						overPower2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overPower2", typeof(AudioClip));
+					if (overPower2Voice)
+						audio.PlayOneShot(overPower2Voice, (mChar.isMine) ? 1f : .75f);
 					else
 						Debug.LogError("Cannot find overPower2 voice");
 				}
 			}
 		}
 		if (mChar.actionState == "attack" && mChar.myCommand == "overPower") {
-			if (!gameObject_21)
-				gameObject_21 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/overPower", typeof(GameObject));
-			if (gameObject_21)
-				mChar.createEffect(gameObject_21, transform.position, transform.rotation);	
+			if (!overPowerPrefab)
+				overPowerPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/overPower", typeof(GameObject));
+			if (overPowerPrefab)
+				mChar.createEffect(overPowerPrefab, transform.position, transform.rotation);	
 			else
 				Debug.LogError("Cannot find overPower effect");
 			
@@ -157,26 +157,26 @@ public partial class Bison : MonoBehaviour {
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) {
 			if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
 				if (Random.Range(0, 2) == 0) {
-					if (!audioClip_29)
-						audioClip_29 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overSwing1", typeof(AudioClip));
-					if (audioClip_29)
-						audio.PlayOneShot(audioClip_29, (mChar.isMine) ? 1f : .75f);
+					if (!overSwing1Voice)
+						overSwing1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overSwing1", typeof(AudioClip));
+					if (overSwing1Voice)
+						audio.PlayOneShot(overSwing1Voice, (mChar.isMine) ? 1f : .75f);
 					else
 						Debug.LogError("Cannot find overSwing1 voice");
 				} else {
-					if (!audioClip_30)
-						audioClip_30 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overSwing2", typeof(AudioClip));
-					if (audioClip_30)
-						audio.PlayOneShot(audioClip_30, (mChar.isMine) ? 1f : .75f);
+					if (!overSwing2Voice)
+						overSwing2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/overSwing2", typeof(AudioClip));
+					if (overSwing2Voice)
+						audio.PlayOneShot(overSwing2Voice, (mChar.isMine) ? 1f : .75f);
 					else
 						Debug.LogError("Cannot find overSwing2 voice");
 				}
 			}
 		}
-		if (!gameObject_22)
-			gameObject_22 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/overSwing_ring", typeof(GameObject));
-		if (gameObject_22)
-			mChar.createEffect(gameObject_22, transform.position, transform.rotation);
+		if (!overSwingRingPrefab)
+			overSwingRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/overSwing_ring", typeof(GameObject));
+		if (overSwingRingPrefab)
+			mChar.createEffect(overSwingRingPrefab, transform.position, transform.rotation);
 		else
 			Debug.LogError("Cannot find overSwing_ring");
 

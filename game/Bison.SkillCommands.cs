@@ -377,9 +377,9 @@ public partial class Bison : MonoBehaviour
 			UnityEngine.Object.Instantiate(nAttack_hit, hitPos, this.transform.rotation);
 		// The hit effect spawns on every hit, but the impact sound is throttled to once per 0.2
 		// seconds so multi-hits do not stack audio.
-		if (!(float_0 >= UnityEngine.Time.time))
+		if (!(nextHitSoundTime >= UnityEngine.Time.time))
 		{
-			float_0 = UnityEngine.Time.time + 0.2f;
+			nextHitSoundTime = UnityEngine.Time.time + 0.2f;
 			if (isHammer())
 			{
 				if ((bool)hammer_hitFx1)
@@ -401,7 +401,7 @@ public partial class Bison : MonoBehaviour
 		// Runs at most once per second, only for the owned hero, and only when myDamage is -1.
 		// Skill 122 overrides 121 rather than adding to it, so the base chance is 20% or 40%
 		// before lckAdjust.
-		if (!(float_1 > UnityEngine.Time.time) && mChar.isMine && mChar.myDamage == -1)
+		if (!(nextBloodRageTime > UnityEngine.Time.time) && mChar.isMine && mChar.myDamage == -1)
 		{
 			int a = 0;
 			if (mChar.hasSkill(121))
@@ -410,7 +410,7 @@ public partial class Bison : MonoBehaviour
 				a = 2;
 			if (UnityEngine.Random.Range(0, 100) < mChar.lckAdjust(a * 20))
 			{
-				float_1 = UnityEngine.Time.time + 1f;
+				nextBloodRageTime = UnityEngine.Time.time + 1f;
 				// Skill 421 doubles the SP gain (4 per level instead of 2), and SP is capped at
 				// 100.
 				if (mChar.hasSkill(421))
@@ -477,10 +477,10 @@ public partial class Bison : MonoBehaviour
 	{
 		// The effect prefab is loaded once on first use and cached in the field. Later calls reuse
 		// it, and a missing asset is logged on every call.
-		if (!(bool)gameObject_16)
-			gameObject_16 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(UnityEngine.GameObject));
-		if ((bool)gameObject_16)
-			UnityEngine.Object.Instantiate(gameObject_16, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+		if (!(bool)knockDownHitPrefab)
+			knockDownHitPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit", typeof(UnityEngine.GameObject));
+		if ((bool)knockDownHitPrefab)
+			UnityEngine.Object.Instantiate(knockDownHitPrefab, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
 		else
 			UnityEngine.Debug.LogError("Cannot find knockDown_hit Effect");
 	}
@@ -513,10 +513,10 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_farStun_fire(UnityEngine.Vector3 tPos, UnityEngine.Vector3 tDir, int tID, int sLv)
 	{
-		if (!(bool)gameObject_18)
-			gameObject_18 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/farStun", typeof(UnityEngine.GameObject));
-		if ((bool)gameObject_18)
-			UnityEngine.Object.Instantiate(gameObject_18, tPos, UnityEngine.Quaternion.LookRotation(tDir));
+		if (!(bool)farStunPrefab)
+			farStunPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/farStun", typeof(UnityEngine.GameObject));
+		if ((bool)farStunPrefab)
+			UnityEngine.Object.Instantiate(farStunPrefab, tPos, UnityEngine.Quaternion.LookRotation(tDir));
 		else
 			UnityEngine.Debug.LogError("Cannot find farStun Effect");
 		if (mChar.isMine)
@@ -597,7 +597,7 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void getFuryTrance()
 	{
-		if (mChar.hp > 0 && mChar.isMine && !(float_2 >= UnityEngine.Time.time))
+		if (mChar.hp > 0 && mChar.isMine && !(nextFuryTranceTime >= UnityEngine.Time.time))
 		{
 			// Scans trance levels from 3 down to 1 and stops at the first level whose skill (262
 			// to 264) is learned and whose HP threshold is met. Level 3 needs HP below 20% of max,
@@ -621,7 +621,7 @@ public partial class Bison : MonoBehaviour
 			{
 				((UnityEngine.Component)UnityEngine.Camera.main).SendMessage("newGameMessage", (object)Boo.Lang.Runtime.RuntimeServices.op_Addition("FuryTrance Lv.", a));
 				mChar.RPC_AddStatus("furyTrance", a, mChar.chaAdjust(12), 0, mChar.ActorNr);
-				float_2 = UnityEngine.Time.time + 3f;
+				nextFuryTranceTime = UnityEngine.Time.time + 3f;
 				// The voice line plays only if the pvoice preference (default 1) is on and the
 				// hero is owned locally, or the game type is above 4 and the team check on
 				// mOriginalLayer passes. One of two clips is picked at random.
@@ -629,19 +629,19 @@ public partial class Bison : MonoBehaviour
 					if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!(bool)audioClip_25)
-								audioClip_25 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/furyTrance1", typeof(UnityEngine.AudioClip));
-							if ((bool)audioClip_25)
-								this.audio.PlayOneShot(audioClip_25, !mChar.isMine ? 0.75f : 1f);
+							if (!(bool)furyTrance1Voice)
+								furyTrance1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/furyTrance1", typeof(UnityEngine.AudioClip));
+							if ((bool)furyTrance1Voice)
+								this.audio.PlayOneShot(furyTrance1Voice, !mChar.isMine ? 0.75f : 1f);
 							else
 								UnityEngine.Debug.LogError("Cannot find furyTrance1 voice");
 						}
 						else
 						{
-							if (!(bool)audioClip_26)
-								audioClip_26 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/furyTrance2", typeof(UnityEngine.AudioClip));
-							if ((bool)audioClip_26)
-								this.audio.PlayOneShot(audioClip_26, !mChar.isMine ? 0.75f : 1f);
+							if (!(bool)furyTrance2Voice)
+								furyTrance2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/furyTrance2", typeof(UnityEngine.AudioClip));
+							if ((bool)furyTrance2Voice)
+								this.audio.PlayOneShot(furyTrance2Voice, !mChar.isMine ? 0.75f : 1f);
 							else
 								UnityEngine.Debug.LogError("Cannot find furyTrance2 voice");
 						}
@@ -655,10 +655,10 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_powerCleave_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
-		if (!(bool)gameObject_26)
-			gameObject_26 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerCleave_hit", typeof(UnityEngine.GameObject));
-		if ((bool)gameObject_26)
-			mChar.createEffect(gameObject_26, hitPos, UnityEngine.Quaternion.identity);
+		if (!(bool)powerCleaveHitPrefab)
+			powerCleaveHitPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerCleave_hit", typeof(UnityEngine.GameObject));
+		if ((bool)powerCleaveHitPrefab)
+			mChar.createEffect(powerCleaveHitPrefab, hitPos, UnityEngine.Quaternion.identity);
 		else
 			UnityEngine.Debug.LogError("Cannot find powerCleave_hit effect");
 	}
@@ -679,10 +679,10 @@ public partial class Bison : MonoBehaviour
 
 	public virtual void RPC_powerHammer_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
-		if (!(bool)gameObject_27)
-			gameObject_27 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerHammer_hit", typeof(UnityEngine.GameObject));
-		if ((bool)gameObject_27)
-			mChar.createEffect(gameObject_27, hitPos, UnityEngine.Quaternion.identity);
+		if (!(bool)powerHammerHitPrefab)
+			powerHammerHitPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/powerHammer_hit", typeof(UnityEngine.GameObject));
+		if ((bool)powerHammerHitPrefab)
+			mChar.createEffect(powerHammerHitPrefab, hitPos, UnityEngine.Quaternion.identity);
 		else
 			UnityEngine.Debug.LogError("Cannot find powerHammer_hit effect");
 	}

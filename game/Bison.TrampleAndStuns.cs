@@ -29,12 +29,12 @@ public partial class Bison : MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice",1) != 0) {
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
 				if(Random.Range(0,2) == 0) {
-					if(!audioClip_17) audioClip_17 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/trample1", typeof(AudioClip));
-					if(audioClip_17) audio.PlayOneShot(audioClip_17, !mChar.isMine ? 0.75f : 1);
+					if(!trample1Voice) trample1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/trample1", typeof(AudioClip));
+					if(trample1Voice) audio.PlayOneShot(trample1Voice, !mChar.isMine ? 0.75f : 1);
 					else Debug.LogError("Cannot find trample1 voice");
 				} else {
-					if(!audioClip_18) audioClip_18 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/trample2", typeof(AudioClip));
-					if(audioClip_18) audio.PlayOneShot(audioClip_18, !mChar.isMine ? 0.75f : 1);
+					if(!trample2Voice) trample2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/trample2", typeof(AudioClip));
+					if(trample2Voice) audio.PlayOneShot(trample2Voice, !mChar.isMine ? 0.75f : 1);
 					else Debug.LogError("Cannot find trample2 voice");
 				}
 			}
@@ -51,13 +51,13 @@ public partial class Bison : MonoBehaviour {
 			
 			switch(qLv) {
 				case 1:
-					if(!gameObject_9) gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/trample1", typeof(GameObject));
-					if(gameObject_9) mChar.createEffect(gameObject_9, transform.position, transform.rotation);
+					if(!trample1Prefab) trample1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/trample1", typeof(GameObject));
+					if(trample1Prefab) mChar.createEffect(trample1Prefab, transform.position, transform.rotation);
 					else Debug.LogError("Cannot find trample1 effect");
 					break;
 				case 2:
-					if(!gameObject_10) gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/trample2", typeof(GameObject));
-					if(gameObject_10) mChar.createEffect(gameObject_10, transform.position, transform.rotation);
+					if(!trample2Prefab) trample2Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/trample2", typeof(GameObject));
+					if(trample2Prefab) mChar.createEffect(trample2Prefab, transform.position, transform.rotation);
 					else Debug.LogError("Cannot find trample2 effect");
 					break;
 			}
@@ -73,8 +73,8 @@ public partial class Bison : MonoBehaviour {
 					mChar.moveSpeed = 9;
 					
 					if(getAspectOfTheHordeLv() > 0) {
-						if(!gameObject_12) gameObject_12 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/aspect_trample", typeof(GameObject));
-						if(gameObject_12) mChar.createEffect(gameObject_12, transform.position, transform.rotation);
+						if(!aspectTramplePrefab) aspectTramplePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/aspect_trample", typeof(GameObject));
+						if(aspectTramplePrefab) mChar.createEffect(aspectTramplePrefab, transform.position, transform.rotation);
 						else Debug.LogError("Cannot find aspect_trample effect");
 					}
 					
@@ -105,7 +105,7 @@ public partial class Bison : MonoBehaviour {
 						}
 						// Uses the dust effect loaded during the warm-up ticks; nothing is spawned
 						// if that load failed.
-						if(gameObject_11) Instantiate(gameObject_11, transform.position, transform.rotation);
+						if(trampleDustPrefab) Instantiate(trampleDustPrefab, transform.position, transform.rotation);
 						
 						if(mChar.isMine) {
 							// Same mask as the warm-up tick minus the hero's own layer, plus bits
@@ -148,8 +148,8 @@ public partial class Bison : MonoBehaviour {
 					}
 				}
 				
-				if(!gameObject_11) gameObject_11 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/trample_dust", typeof(GameObject));
-				if(gameObject_11) Instantiate(gameObject_11, transform.position, transform.rotation);
+				if(!trampleDustPrefab) trampleDustPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/trample_dust", typeof(GameObject));
+				if(trampleDustPrefab) Instantiate(trampleDustPrefab, transform.position, transform.rotation);
 				else Debug.LogError("Cannot find trample_dust effect");
 				
 				yield return new WaitForSeconds(0.2f);
@@ -177,20 +177,20 @@ public partial class Bison : MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice",1) != 0) {
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
 				if(Random.Range(0,2) == 0) {
-					if(!audioClip_19) audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/knockDown1", typeof(AudioClip));
-					if(audioClip_19) audio.PlayOneShot(audioClip_19, !mChar.isMine ? 0.75f : 1);
+					if(!knockDown1Voice) knockDown1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/knockDown1", typeof(AudioClip));
+					if(knockDown1Voice) audio.PlayOneShot(knockDown1Voice, !mChar.isMine ? 0.75f : 1);
 					else Debug.LogError("Cannot find knockDown1 voice");
 				} else {
-					if(!audioClip_20) audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/knockDown2", typeof(AudioClip));
-					if(audioClip_20) audio.PlayOneShot(audioClip_20, !mChar.isMine ? 0.75f : 1);
+					if(!knockDown2Voice) knockDown2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/knockDown2", typeof(AudioClip));
+					if(knockDown2Voice) audio.PlayOneShot(knockDown2Voice, !mChar.isMine ? 0.75f : 1);
 					else Debug.LogError("Cannot find knockDown2 voice");
 				}
 			}	
 		}
 		
 		// The ring effect is loaded from the Bat hero's effect folder.
-		if(!gameObject_14) gameObject_14 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
-		if(gameObject_14) mChar.createEffect(gameObject_14, transform.position, transform.rotation);
+		if(!bigCastRingPrefab) bigCastRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
+		if(bigCastRingPrefab) mChar.createEffect(bigCastRingPrefab, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find knockDown_ring effect");
 		
 		PlayerCameraControl myCam = null;
@@ -224,12 +224,12 @@ public partial class Bison : MonoBehaviour {
 					bool hasAfterShock = mChar.hasSkill(422);
 					
 					if(hasAfterShock) {
-						if(!gameObject_15) gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/afterShock", typeof(GameObject));
-						if(gameObject_15) Instantiate(gameObject_15, transform.position + 2f * transform.forward, transform.rotation);
+						if(!afterShockPrefab) afterShockPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/afterShock", typeof(GameObject));
+						if(afterShockPrefab) Instantiate(afterShockPrefab, transform.position + 2f * transform.forward, transform.rotation);
 						else Debug.LogError("Cannot find afterShock Effect");
 					} else {
-						if(!gameObject_13) gameObject_13 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/knockDown", typeof(GameObject));
-						if(gameObject_13) Instantiate(gameObject_13, transform.position + 2f * transform.forward, transform.rotation);
+						if(!knockDownPrefab) knockDownPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/knockDown", typeof(GameObject));
+						if(knockDownPrefab) Instantiate(knockDownPrefab, transform.position + 2f * transform.forward, transform.rotation);
 						else Debug.LogError("Cannot find knockDown Effect");
 					}
 					
@@ -310,12 +310,12 @@ public partial class Bison : MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice",1) != 0) {
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
 				if(Random.Range(0,2) == 0) {
-					if(!audioClip_21) audioClip_21 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/farStun1", typeof(AudioClip));
-					if(audioClip_21) audio.PlayOneShot(audioClip_21, !mChar.isMine ? 0.75f : 1);
+					if(!farStun1Voice) farStun1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/farStun1", typeof(AudioClip));
+					if(farStun1Voice) audio.PlayOneShot(farStun1Voice, !mChar.isMine ? 0.75f : 1);
 					else Debug.LogError("Cannot find farStun1 voice");
 				} else {
-					if(!audioClip_22) audioClip_22 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/farStun2", typeof(AudioClip));
-					if(audioClip_22) audio.PlayOneShot(audioClip_22, !mChar.isMine ? 0.75f : 1);
+					if(!farStun2Voice) farStun2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/farStun2", typeof(AudioClip));
+					if(farStun2Voice) audio.PlayOneShot(farStun2Voice, !mChar.isMine ? 0.75f : 1);
 					else Debug.LogError("Cannot find farStun2 voice");
 				}
 			}
@@ -325,10 +325,10 @@ public partial class Bison : MonoBehaviour {
 		
 		if(mChar.actionState == "attack" && mChar.myCommand == "farStun") {
 			
-			if(!gameObject_17) gameObject_17 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/farStun_ring", typeof(GameObject));
+			if(!farStunRingPrefab) farStunRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/farStun_ring", typeof(GameObject));
 			// The ring is offset into the hero's local space, 0.5 right and 0.15 forward, to line
 			// up with the animation.
-			if(gameObject_17) Instantiate(gameObject_17, transform.position + transform.TransformDirection(0.5f, 0f, 0.15f), transform.rotation);
+			if(farStunRingPrefab) Instantiate(farStunRingPrefab, transform.position + transform.TransformDirection(0.5f, 0f, 0.15f), transform.rotation);
 			else Debug.LogError("Cannot find farStun_ring Effect");
 			
 			yield return new WaitForSeconds(0.3f);

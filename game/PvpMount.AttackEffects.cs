@@ -28,17 +28,17 @@ public partial class PvpMount : MonoBehaviour
 			// The voice plays for the owner, and for teammates only in game types above 4, where
 			// the team index is the mount's original layer minus 7.
 			if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
-				if (audioClip_11 == null) audioClip_11 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
+				if (catNAttack1Voice == null) catNAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
 				// Teammates hear it at 0.75 volume and the owner at full volume.
-				if (audioClip_11) audio.PlayOneShot(audioClip_11, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find  cat_nAttack voice");
+				if (catNAttack1Voice) audio.PlayOneShot(catNAttack1Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find  cat_nAttack voice");
 			}
 		}
 
 		yield return new WaitForSeconds (0.1f);
 
 		if (mChar.actionState != "attack") yield break;
-		if (gameObject_10 == null) gameObject_10 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_nAttack", typeof(GameObject)) as GameObject;
-		if (gameObject_10) mChar.createEffect(gameObject_10, transform.position, transform.rotation); else Debug.LogError("Cannot find cat_nAttack effect");
+		if (catNAttackPrefab == null) catNAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_nAttack", typeof(GameObject)) as GameObject;
+		if (catNAttackPrefab) mChar.createEffect(catNAttackPrefab, transform.position, transform.rotation); else Debug.LogError("Cannot find cat_nAttack effect");
 
 		yield return new WaitForSeconds (0.1f);
 
@@ -99,8 +99,8 @@ public partial class PvpMount : MonoBehaviour
 		if (mChar.actionState != "attack") yield break;
 		if (PlayerPrefs.GetInt ("pvoice", 1) != 0) {
 			if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
-				if (audioClip_12 == null) audioClip_12 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack4", typeof(AudioClip)) as AudioClip;
-				if (audioClip_12) audio.PlayOneShot(audioClip_12, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find  cat_rAttack voice");
+				if (catNAttack4Voice == null) catNAttack4Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack4", typeof(AudioClip)) as AudioClip;
+				if (catNAttack4Voice) audio.PlayOneShot(catNAttack4Voice, mChar.isMine ? 1f : 0.75f); else Debug.LogError("Cannot find  cat_rAttack voice");
 			}
 		}
 
@@ -122,8 +122,8 @@ public partial class PvpMount : MonoBehaviour
 
 		var myQuat = Quaternion.FromToRotation(Vector3.forward, tDirection);
 		
-		if (gameObject_11 == null) gameObject_11 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack", typeof(GameObject)) as GameObject;
-		if (gameObject_11) Instantiate (gameObject_11, tPoint, myQuat); else Debug.LogError("Cannot find cat_rAttack effect");
+		if (catRAttackPrefab == null) catRAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack", typeof(GameObject)) as GameObject;
+		if (catRAttackPrefab) Instantiate (catRAttackPrefab, tPoint, myQuat); else Debug.LogError("Cannot find cat_rAttack effect");
 
 	   	if (mChar.isMine) {
 	    	// Inverts a mask of the own layer plus layers 1 and 2, so the ray can hit every other

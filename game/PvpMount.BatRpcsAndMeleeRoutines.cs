@@ -15,9 +15,9 @@ public partial class PvpMount: MonoBehaviour
 	{
 		// The prefab is loaded from Resources only on first use and cached in the field. Later
 		// volleys reuse it, and if the load fails the error is logged again on every call.
-		if (!gameObject_31)
-			gameObject_31 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_fire", typeof(GameObject));
-		if (gameObject_31)
+		if (!batNAttackFirePrefab)
+			batNAttackFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_fire", typeof(GameObject));
+		if (batNAttackFirePrefab)
 		{
 			// Builds a rotation from world forward to the fire direction, then zeroes its roll.
 			// This keeps the fan level, so the per-projectile yaw offsets spread sideways and not
@@ -29,7 +29,7 @@ public partial class PvpMount: MonoBehaviour
 
 			for (int i=-1; i<=1; i++)
 			{
-				GameObject instantBat =(GameObject) Instantiate(gameObject_31, firePos + i*transform.right, fireRot*Quaternion.Euler(0,i*15,0));
+				GameObject instantBat =(GameObject) Instantiate(batNAttackFirePrefab, firePos + i*transform.right, fireRot*Quaternion.Euler(0,i*15,0));
 				ProjectileControl projectileComponent = (ProjectileControl) instantBat.GetComponent(typeof(ProjectileControl));
 				// Init receives the shooter's ActorNr before life is scaled. Each projectile's
 				// life is multiplied by rangeMod, so a rangeMod of 1.5 makes every projectile last
@@ -41,10 +41,10 @@ public partial class PvpMount: MonoBehaviour
 		else
 			Debug.LogError("Cannot find bat_nAttack_fire effect");
 
-		if (!audioClip_23)
-			audioClip_23 = (AudioClip) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bat_nAttack", typeof(AudioClip));
-		if (audioClip_23)
-			audio.PlayOneShot(audioClip_23);
+		if (!batNAttackSound)
+			batNAttackSound = (AudioClip) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bat_nAttack", typeof(AudioClip));
+		if (batNAttackSound)
+			audio.PlayOneShot(batNAttackSound);
 		else
 			Debug.LogError("Cannot find bat_nAttack_fireFx sound");
 	}
@@ -55,10 +55,10 @@ public partial class PvpMount: MonoBehaviour
 	/// </summary>
 	public virtual void RPC_nAttack_bat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!gameObject_32)
-			gameObject_32 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_hit");
-		if (gameObject_32)
-			Instantiate(gameObject_32, hitPos, this.transform.rotation);
+		if (!batNAttackHitPrefab)
+			batNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_hit");
+		if (batNAttackHitPrefab)
+			Instantiate(batNAttackHitPrefab, hitPos, this.transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -196,10 +196,10 @@ public partial class PvpMount: MonoBehaviour
 						if(PlayerPrefs.GetInt("pvoice", 1)!=0)
 							if(mount.mChar.isMine || (Game.mGameType > 4 && Game.mTeam==mount.mChar.mOriginalLayer-7)) 
 							{
-								if(!mount.audioClip_0)
-									mount.audioClip_0 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack2", typeof(AudioClip));
-								if(mount.audioClip_0)
-									mount.audio.PlayOneShot(mount.audioClip_0, mount.mChar.isMine?1f:0.75f);
+								if(!mount.wolfNAttack2Voice)
+									mount.wolfNAttack2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack2", typeof(AudioClip));
+								if(mount.wolfNAttack2Voice)
+									mount.audio.PlayOneShot(mount.wolfNAttack2Voice, mount.mChar.isMine?1f:0.75f);
 								else
 									Debug.LogError("Cannot find wolf_nAttack voice");
 							}
@@ -212,10 +212,10 @@ public partial class PvpMount: MonoBehaviour
 						if (mount.mChar.actionState != "attack")
 							return false;
 						
-						if(!mount.ilxctkHokxc)
-							mount.ilxctkHokxc = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack", typeof(GameObject));
-						if(mount.ilxctkHokxc)
-							mount.mChar.createEffect(mount.ilxctkHokxc, mount.transform.position, mount.transform.rotation);
+						if(!mount.wolfNAttackPrefab)
+							mount.wolfNAttackPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack", typeof(GameObject));
+						if(mount.wolfNAttackPrefab)
+							mount.mChar.createEffect(mount.wolfNAttackPrefab, mount.transform.position, mount.transform.rotation);
 						else
 							Debug.LogError("Cannot find nAttack_wolf effect");
 						// Resets the strike counter just before the first strike, so the loop in
@@ -383,10 +383,10 @@ public partial class PvpMount: MonoBehaviour
 						if(PlayerPrefs.GetInt("pvoice", 1)!=0)
 							if(mount.mChar.isMine || (Game.mGameType > 4 && Game.mTeam==mount.mChar.mOriginalLayer-7)) 
 							{
-								if(!mount.audioClip_1)
-									mount.audioClip_1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack4", typeof(AudioClip));
-								if(mount.audioClip_1)
-									mount.audio.PlayOneShot(mount.audioClip_1, mount.mChar.isMine?1f:0.75f);
+								if(!mount.wolfNAttack4Voice)
+									mount.wolfNAttack4Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack4", typeof(AudioClip));
+								if(mount.wolfNAttack4Voice)
+									mount.audio.PlayOneShot(mount.wolfNAttack4Voice, mount.mChar.isMine?1f:0.75f);
 								else
 									Debug.LogError("Cannot find wolf_rAttack voice");
 							}
@@ -413,10 +413,10 @@ public partial class PvpMount: MonoBehaviour
 							}
 						}
 
-						if(!mount.gameObject_0)
-							mount.gameObject_0 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_rAttack", typeof(GameObject));
-						if(mount.gameObject_0)
-							mount.mChar.createEffect(mount.gameObject_0, mount.transform.position, mount.transform.rotation);
+						if(!mount.wolfRAttackPrefab)
+							mount.wolfRAttackPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_rAttack", typeof(GameObject));
+						if(mount.wolfRAttackPrefab)
+							mount.mChar.createEffect(mount.wolfRAttackPrefab, mount.transform.position, mount.transform.rotation);
 						else
 							Debug.LogError("Cannot find rAttack_wolf effect");
 
@@ -585,10 +585,10 @@ public partial class PvpMount: MonoBehaviour
 						if (mount.mChar.actionState != "attack")
 							return false;
 
-						if(!mount.gameObject_2)
-							mount.gameObject_2 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack", typeof(GameObject));
-						if(mount.gameObject_2)
-							mount.mChar.createEffect(mount.gameObject_2, mount.transform.position, mount.transform.rotation);
+						if(!mount.bisonNAttackPrefab)
+							mount.bisonNAttackPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack", typeof(GameObject));
+						if(mount.bisonNAttackPrefab)
+							mount.mChar.createEffect(mount.bisonNAttackPrefab, mount.transform.position, mount.transform.rotation);
 						else
 							Debug.LogError("Cannot find nAttack_bison effect");
 
@@ -659,40 +659,40 @@ public partial class PvpMount: MonoBehaviour
 	{
 		// Remember these values when generating enumerator
 		//
-		internal Vector3 alfd;
-		internal Vector3 alfe;
-		internal PvpMount alff;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal PvpMount owner;
 
 		public dxd(Vector3 mPos, Vector3 tDir, PvpMount self_)
 		{
-			alfd = mPos;
-			alfe = tDir;
-			alff = self_;
+			position = mPos;
+			direction = tDir;
+			owner = self_;
 		}
 
 		public override IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new dxe(alfd, alfe, alff);
+			return new dxe(position, direction, owner);
 		}
 
 		[Serializable]
 		internal sealed partial class dxe : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
 		{
-			internal int alfg;
-			internal UnityScript.Lang.Array alfh;
-			internal GameObject alfi;
-			internal Vector3 alfj;
-			internal IEnumerator alfk;
-			internal Vector3 alfl;
-			internal Vector3 alfm;
-			internal PvpMount alfn;
+			internal int layerMask;
+			internal UnityScript.Lang.Array targets;
+			internal GameObject target;
+			internal Vector3 hitPoint;
+			internal IEnumerator targetEnumerator;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal PvpMount owner;
 
 			public dxe(Vector3 mPos, Vector3 tDir, PvpMount self_)
 
 			{
-				this.alfl = mPos;
-				this.alfm = tDir;
-				this.alfn = self_;
+				this.position = mPos;
+				this.direction = tDir;
+				this.owner = self_;
 			}
 		}
 	}

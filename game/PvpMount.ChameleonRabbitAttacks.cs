@@ -52,8 +52,8 @@ public partial class PvpMount : MonoBehaviour {
 			Vector3 startP = transform.position + Math.rotateH(transform.TransformDirection(0, 2.5f, 2), tAngle);
 			Vector3 staticP = tDir - transform.TransformDirection(Math.rotateH(new Vector3(0, 2.5f, 2), tAngle));
 			if(tObj) staticP = tObj.collider.bounds.center - startP;
-			if(!this.gameObject_13) this.gameObject_13 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_rAttack");
-			if(this.gameObject_13) 	Instantiate(this.gameObject_13, startP, Quaternion.LookRotation(staticP)); else Debug.LogError("Cannot find chameleon_rAttack effect");
+			if(!this.chameleonRAttackPrefab) this.chameleonRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_rAttack");
+			if(this.chameleonRAttackPrefab) 	Instantiate(this.chameleonRAttackPrefab, startP, Quaternion.LookRotation(staticP)); else Debug.LogError("Cannot find chameleon_rAttack effect");
 			if (mChar.isMine) {
 				// 130816 is bits 8 through 16 (0x1FF00), so the mask keeps layers 8-16 and then
 				// drops this mount's own layer. If the mount's layer is outside 8-16, the
@@ -138,8 +138,8 @@ public partial class PvpMount : MonoBehaviour {
 			// The voice plays for the owner and for teammates in game types above 4. Others hear
 			// it at 0.75 volume.
 			if(mChar.isMine||(Game.mGameType>4&&Game.mTeam==(mChar.mOriginalLayer-7))){
-				if(!this.audioClip_13) this.audioClip_13 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack1", typeof(AudioClip));
-				if(this.audioClip_13) audio.PlayOneShot(this.audioClip_13, !(mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find rabbit_nAttack voice");
+				if(!this.rabbitNAttack1Voice) this.rabbitNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack1", typeof(AudioClip));
+				if(this.rabbitNAttack1Voice) audio.PlayOneShot(this.rabbitNAttack1Voice, !(mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find rabbit_nAttack voice");
 			}
 		}
 		
@@ -184,8 +184,8 @@ public partial class PvpMount : MonoBehaviour {
 		Vector3 staticP = tar_dir - transform.position - 
 								Math.rotateH(transform.TransformDirection(0, 2.2f, 1),tAng);
 		Quaternion tRot = Quaternion.LookRotation(staticP);
-		if(!this.gameObject_16) this.gameObject_16 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire");
-		if(this.gameObject_16) 	Instantiate(this.gameObject_16, startP, tRot); else Debug.LogError("Cannot find rabbit_nAttack Effect");
+		if(!this.rabbitNAttackFirePrefab) this.rabbitNAttackFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire");
+		if(this.rabbitNAttackFirePrefab) 	Instantiate(this.rabbitNAttackFirePrefab, startP, tRot); else Debug.LogError("Cannot find rabbit_nAttack Effect");
 
 		if (mChar.isMine) {
 			// Excludes this mount's layer plus layers 1 and 2 (bit values 2 and 4).
@@ -286,13 +286,13 @@ public partial class PvpMount : MonoBehaviour {
 		Quaternion tRot = Quaternion.LookRotation(staticP);
 		
 		// Reuses the nAttack fire effect and the same hit RPC.
-		if(!this.gameObject_16) this.gameObject_16 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire");
-		if(this.gameObject_16) 	Instantiate(this.gameObject_16, startP, tRot); else Debug.LogError("Cannot find rabbit_nAttack Effect");
+		if(!this.rabbitNAttackFirePrefab) this.rabbitNAttackFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire");
+		if(this.rabbitNAttackFirePrefab) 	Instantiate(this.rabbitNAttackFirePrefab, startP, tRot); else Debug.LogError("Cannot find rabbit_nAttack Effect");
 
 		if(PlayerPrefs.GetInt("pvoice",1)!=0){
 			if(mChar.isMine||(Game.mGameType>4&&Game.mTeam==(mChar.mOriginalLayer-7))){
-				if(!this.audioClip_14) this.audioClip_14 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast1", typeof(AudioClip));
-				if(this.audioClip_14) audio.PlayOneShot(this.audioClip_14, !(mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find rabbit_rAttack voice");
+				if(!this.rabbitCast1Voice) this.rabbitCast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast1", typeof(AudioClip));
+				if(this.rabbitCast1Voice) audio.PlayOneShot(this.rabbitCast1Voice, !(mChar.isMine)?0.75f:1f); else Debug.LogError("Cannot find rabbit_rAttack voice");
 			}
 		}
 		

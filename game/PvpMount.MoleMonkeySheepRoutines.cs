@@ -6,24 +6,24 @@ public partial class PvpMount : MonoBehaviour {
 		public dxz(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, PvpMount self_) { this.mPos = mPos; this.tDir = tDir; this.tID = tID; owner = self_; }
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() { return new dya(mPos, tDir, tID, owner); }
 		internal sealed partial class dya : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
-			internal UnityEngine.GameObject alme; internal UnityEngine.Vector3 almf; internal UnityEngine.Vector3 almg; internal UnityEngine.Transform almh;
-			internal UnityEngine.Vector3 almi; internal UnityEngine.Vector3 almj; internal UnityEngine.Vector3 almk; internal UnityEngine.Vector3 alml; internal int almm; internal PvpMount almn;
-			public dya(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, PvpMount self_) { almk = mPos; alml = tDir; almm = tID; almn = self_; }
+			internal UnityEngine.GameObject target; internal UnityEngine.Vector3 aimPoint; internal UnityEngine.Vector3 muzzleOffset; internal UnityEngine.Transform firePoint;
+			internal UnityEngine.Vector3 firePos; internal UnityEngine.Vector3 fireDir; internal UnityEngine.Vector3 position; internal UnityEngine.Vector3 direction; internal int targetId; internal PvpMount owner;
+			public dya(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID, PvpMount self_) { position = mPos; direction = tDir; targetId = tID; owner = self_; }
 			public override bool MoveNext() {
 				switch (_state) {
 				case 0:
 				default:
-					almn.mChar.actionState = "attack";
-					almn.mChar.actionTime = UnityEngine.Time.time;
-					almn.mChar.myCommand = "nAttack";
+					owner.mChar.actionState = "attack";
+					owner.mChar.actionTime = UnityEngine.Time.time;
+					owner.mChar.myCommand = "nAttack";
 					// The timeout is kept under the "nAttack" key in every routine here, including
 					// the rAttack ones.
-					almn.mChar.addTimeOut("nAttack", 1);
-					almn.transform.position = almk;
-					almn.animation.CrossFade("nAttack", 0.2F);
-					almn.animation.wrapMode = UnityEngine.WrapMode.Once;
-					almn.mChar.vMovement = almn.transform.forward;
-					almn.mChar.moveSpeed = 0;
+					owner.mChar.addTimeOut("nAttack", 1);
+					owner.transform.position = position;
+					owner.animation.CrossFade("nAttack", 0.2F);
+					owner.animation.wrapMode = UnityEngine.WrapMode.Once;
+					owner.mChar.vMovement = owner.transform.forward;
+					owner.mChar.moveSpeed = 0;
 					// State 1 is the finished state; YieldDefault(1) parks each enumerator there
 					// so a later MoveNext returns false.
 					return Yield(2, new UnityEngine.WaitForSeconds(0.4F));
@@ -32,48 +32,48 @@ public partial class PvpMount : MonoBehaviour {
 				case 2:
 					// Any other action started during the wait changes actionState, so the routine
 					// quits without firing or resetting state that now belongs to the new action.
-					if (almn.mChar.actionState != "attack") {
+					if (owner.mChar.actionState != "attack") {
 						return false;
 					}
-					// Aim point falls back to almk + alml when the target entry is missing or
+					// Aim point falls back to position + direction when the target entry is missing or
 					// destroyed; with a live target it becomes the centre of its collider bounds.
-					if (almn.mChar.isMine && Game.mGameType > 4) {
-						object actor = PhotonClient.ActorNrList[almm];
+					if (owner.mChar.isMine && Game.mGameType > 4) {
+						object actor = PhotonClient.ActorNrList[targetId];
 						if (!(actor is UnityEngine.GameObject)) actor = Boo.Lang.Runtime.RuntimeServices.Coerce(actor, typeof(UnityEngine.GameObject));
-						alme = (UnityEngine.GameObject)actor;
-						almf = almk + alml;
-						if (alme) {
-							almf = alme.collider.bounds.center;
+						target = (UnityEngine.GameObject)actor;
+						aimPoint = position + direction;
+						if (target) {
+							aimPoint = target.collider.bounds.center;
 						}
 						// Default muzzle offset in the mount's local space, overridden by the
-						// weapon's "firePoint" child when one exists; almj is then the vector from
+						// weapon's "firePoint" child when one exists; fireDir is then the vector from
 						// that muzzle to the aim point.
-						almg = almn.transform.TransformDirection(new UnityEngine.Vector3(0.2F, 2.7F, 0.32F));
-						almh = Math.findChildObject(almn.mChar.mWep1.transform, "firePoint");
-						if (almh) {
-							almg = almh.position - almn.transform.position;
+						muzzleOffset = owner.transform.TransformDirection(new UnityEngine.Vector3(0.2F, 2.7F, 0.32F));
+						firePoint = Math.findChildObject(owner.mChar.mWep1.transform, "firePoint");
+						if (firePoint) {
+							muzzleOffset = firePoint.position - owner.transform.position;
 						}
-						almi = almn.transform.position + almg;
-						almj = almf - almn.transform.position - almg;
-						almn.RPC_nAttack_mole_fire(almi, almj, 0);
-						if (PhotonClient.IsInitialized()) almn.ActionEvent("RPC_nAttack_mole_fire", almi, almj, 0);
+						firePos = owner.transform.position + muzzleOffset;
+						fireDir = aimPoint - owner.transform.position - muzzleOffset;
+						owner.RPC_nAttack_mole_fire(firePos, fireDir, 0);
+						if (PhotonClient.IsInitialized()) owner.ActionEvent("RPC_nAttack_mole_fire", firePos, fireDir, 0);
 					}
 					return Yield(3, new UnityEngine.WaitForSeconds(0.2F));
 				case 3:
 					// Standby is restored only if this attack still owns the state, so a newer
 					// command is never overwritten.
-					if (!(almn.mChar.actionState != "attack")) {
-						if (almn.mChar.actionState == "attack" && almn.mChar.myCommand == "nAttack") {
-							almn.mChar.actionState = "standby";
-							almn.mChar.actionTime = UnityEngine.Time.time;
-							almn.mChar.myCommand = "none";
+					if (!(owner.mChar.actionState != "attack")) {
+						if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "nAttack") {
+							owner.mChar.actionState = "standby";
+							owner.mChar.actionTime = UnityEngine.Time.time;
+							owner.mChar.myCommand = "none";
 							// Remote copies reset their interpolation targets to the current pose
 							// so they do not drift back toward a stale network position after the
 							// attack.
-							if (!almn.mChar.isMine) {
-								almn.mChar.nPosition = almn.transform.position;
-								almn.mChar.oPosition = almn.transform.position;
-								almn.mChar.nDirection = almn.transform.forward;
+							if (!owner.mChar.isMine) {
+								owner.mChar.nPosition = owner.transform.position;
+								owner.mChar.oPosition = owner.transform.position;
+								owner.mChar.nDirection = owner.transform.forward;
 							}
 						}
 						YieldDefault(1);
@@ -180,11 +180,11 @@ public partial class PvpMount : MonoBehaviour {
 				default:
 					// Prefabs are loaded once and cached on the owner; a missing asset only logs
 					// an error and the damage step still runs.
-					if (!owner.gameObject_20) {
-						owner.gameObject_20 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_fire");
+					if (!owner.moleRAttackFirePrefab) {
+						owner.moleRAttackFirePrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_fire");
 					}
-					if (owner.gameObject_20) {
-						UnityEngine.Object.Instantiate(owner.gameObject_20, hitPos, UnityEngine.Quaternion.Euler(270, 90, 0));
+					if (owner.moleRAttackFirePrefab) {
+						UnityEngine.Object.Instantiate(owner.moleRAttackFirePrefab, hitPos, UnityEngine.Quaternion.Euler(270, 90, 0));
 					}
 					else {
 						UnityEngine.Debug.LogError("Cannot find mole_rAttack_fire effect");
@@ -193,11 +193,11 @@ public partial class PvpMount : MonoBehaviour {
 				case 1:
 					return false;
 				case 2:
-					if (!owner.gameObject_21) {
-						owner.gameObject_21 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_hit");
+					if (!owner.moleRAttackHitPrefab) {
+						owner.moleRAttackHitPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_hit");
 					}
-					if (owner.gameObject_21) {
-						UnityEngine.Object.Instantiate(owner.gameObject_21, hitPos, UnityEngine.Quaternion.identity);
+					if (owner.moleRAttackHitPrefab) {
+						UnityEngine.Object.Instantiate(owner.moleRAttackHitPrefab, hitPos, UnityEngine.Quaternion.identity);
 					}
 					else {
 						UnityEngine.Debug.LogError("Cannot find mole_rAttack_hit effect");
@@ -276,11 +276,11 @@ public partial class PvpMount : MonoBehaviour {
 					if (owner.mChar.actionState != "attack") {
 						return false;
 					}
-					if (!owner.audioClip_15) {
-						owner.audioClip_15 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/monkey_nAttack", typeof(UnityEngine.AudioClip));
+					if (!owner.monkeyNAttackSound) {
+						owner.monkeyNAttackSound = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/monkey_nAttack", typeof(UnityEngine.AudioClip));
 					}
-					if (owner.audioClip_15) {
-						owner.audio.PlayOneShot(owner.audioClip_15, 1);
+					if (owner.monkeyNAttackSound) {
+						owner.audio.PlayOneShot(owner.monkeyNAttackSound, 1);
 					}
 					else {
 						UnityEngine.Debug.LogError("Missing monkey_nAttackFx sounds");
@@ -290,11 +290,11 @@ public partial class PvpMount : MonoBehaviour {
 						// with team number taken as the original layer minus 7; other players'
 						// voices play at 0.75 volume.
 						if (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) {
-							if (!owner.audioClip_16) {
-								owner.audioClip_16 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/nAttack1", typeof(UnityEngine.AudioClip));
+							if (!owner.monkeyNAttack1Voice) {
+								owner.monkeyNAttack1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/nAttack1", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_16) {
-								owner.audio.PlayOneShot(owner.audioClip_16, !owner.mChar.isMine ? 0.75F : 1);
+							if (owner.monkeyNAttack1Voice) {
+								owner.audio.PlayOneShot(owner.monkeyNAttack1Voice, !owner.mChar.isMine ? 0.75F : 1);
 							}
 							else {
 								UnityEngine.Debug.LogError("Cannot find monkey_nAttack voice");
@@ -404,22 +404,22 @@ public partial class PvpMount : MonoBehaviour {
 					if (owner.mChar.actionState != "attack") {
 						return false;
 					}
-					if (!owner.gameObject_23) {
-						owner.gameObject_23 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_rAttack", typeof(UnityEngine.GameObject));
+					if (!owner.monkeyRAttackPrefab) {
+						owner.monkeyRAttackPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_rAttack", typeof(UnityEngine.GameObject));
 					}
-					if (owner.gameObject_23) {
-						owner.mChar.createEffect(owner.gameObject_23, owner.transform.position, owner.transform.rotation);
+					if (owner.monkeyRAttackPrefab) {
+						owner.mChar.createEffect(owner.monkeyRAttackPrefab, owner.transform.position, owner.transform.rotation);
 					}
 					else {
 						UnityEngine.Debug.LogError("Cannot find monkey_rAttack effect");
 					}
 					if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) {
 						if (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) {
-							if (!owner.audioClip_17) {
-								owner.audioClip_17 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/cast", typeof(UnityEngine.AudioClip));
+							if (!owner.monkeyCastVoice) {
+								owner.monkeyCastVoice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/cast", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_17) {
-								owner.audio.PlayOneShot(owner.audioClip_17, !owner.mChar.isMine ? 0.75F : 1);
+							if (owner.monkeyCastVoice) {
+								owner.audio.PlayOneShot(owner.monkeyCastVoice, !owner.mChar.isMine ? 0.75F : 1);
 							}
 							else {
 								UnityEngine.Debug.LogError("Cannot find monkey_rAttack voice");
@@ -532,22 +532,22 @@ public partial class PvpMount : MonoBehaviour {
 						// Unlike the monkey voices, the sheep voice always plays for the local
 						// player, and for others only under the team rule.
 						if (owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7) {
-							if (!owner.audioClip_18) {
-								owner.audioClip_18 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack1", typeof(UnityEngine.AudioClip));
+							if (!owner.sheepNAttack1Voice) {
+								owner.sheepNAttack1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack1", typeof(UnityEngine.AudioClip));
 							}
-							if (owner.audioClip_18) {
-								owner.audio.PlayOneShot(owner.audioClip_18, !owner.mChar.isMine ? 0.75F : 1);
+							if (owner.sheepNAttack1Voice) {
+								owner.audio.PlayOneShot(owner.sheepNAttack1Voice, !owner.mChar.isMine ? 0.75F : 1);
 							}
 							else {
 								UnityEngine.Debug.LogError("Cannot find sheep_nAttack voice");
 							}
 						}
 					}
-					if (!owner.gameObject_24) {
-						owner.gameObject_24 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack", typeof(UnityEngine.GameObject));
+					if (!owner.sheepNAttackPrefab) {
+						owner.sheepNAttackPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack", typeof(UnityEngine.GameObject));
 					}
-					if (owner.gameObject_24) {
-						owner.mChar.createEffect(owner.gameObject_24, owner.transform.position, owner.transform.rotation);
+					if (owner.sheepNAttackPrefab) {
+						owner.mChar.createEffect(owner.sheepNAttackPrefab, owner.transform.position, owner.transform.rotation);
 					}
 					else {
 						UnityEngine.Debug.LogError("Cannot find sheep_nAttack effect");
@@ -588,31 +588,31 @@ public partial class PvpMount : MonoBehaviour {
 	}
 	[System.Serializable]
 	internal sealed partial class dyl : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds> {
-		internal UnityEngine.Vector3 aloe;
-		internal UnityEngine.Vector3 alof;
-		internal PvpMount alog;
+		internal UnityEngine.Vector3 position;
+		internal UnityEngine.Vector3 direction;
+		internal PvpMount owner;
 		public dyl(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, PvpMount self_) {
-			aloe = mPos;
-			alof = tDir;
-			alog = self_;
+			position = mPos;
+			direction = tDir;
+			owner = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator() {
-			return new PvpMount.dyl.dym(aloe, alof, alog);
+			return new PvpMount.dyl.dym(position, direction, owner);
 		}
 		[System.Serializable]
 		internal sealed partial class dym : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator {
-			internal int aloh;
-			internal UnityScript.Lang.Array aloi;
-			internal UnityEngine.GameObject aloj;
-			internal CharacterControl alok;
-			internal System.Collections.IEnumerator alol;
-			internal UnityEngine.Vector3 alom;
-			internal UnityEngine.Vector3 alon;
-			internal PvpMount aloo;
+			internal int layerMask;
+			internal UnityScript.Lang.Array allies;
+			internal UnityEngine.GameObject ally;
+			internal CharacterControl allyChar;
+			internal System.Collections.IEnumerator allyEnumerator;
+			internal UnityEngine.Vector3 position;
+			internal UnityEngine.Vector3 direction;
+			internal PvpMount owner;
 			public dym(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, PvpMount self_) {
-				alom = mPos;
-				alon = tDir;
-				aloo = self_;
+				position = mPos;
+				direction = tDir;
+				owner = self_;
 			}
 		}
 	}

@@ -24,18 +24,18 @@ public partial class PvpMount : MonoBehaviour
                             // The first phase runs on every client. It snaps the mount to the
                             // given position and facing, so each copy starts the attack from the
                             // same spot before the timed phases.
-                            alfn.mChar.actionState = "attack";
-                            alfn.mChar.actionTime = Time.time;
-                            alfn.mChar.myCommand = "rAttack";
-                            alfn.mChar.addTimeOut("nAttack", 1.5f);
-                            alfn.transform.position = alfl;
-                            alfn.transform.LookAt(alfl + Math.vFlat(alfm));
-                            alfn.animation.CrossFade("rAttack", 0.2f);
-                            alfn.animation.wrapMode = WrapMode.Once;
-                            alfn.mChar.vMovement = alfn.transform.forward;
+                            owner.mChar.actionState = "attack";
+                            owner.mChar.actionTime = Time.time;
+                            owner.mChar.myCommand = "rAttack";
+                            owner.mChar.addTimeOut("nAttack", 1.5f);
+                            owner.transform.position = position;
+                            owner.transform.LookAt(position + Math.vFlat(direction));
+                            owner.animation.CrossFade("rAttack", 0.2f);
+                            owner.animation.wrapMode = WrapMode.Once;
+                            owner.mChar.vMovement = owner.transform.forward;
                             // A move speed of 8 keeps the mount moving forward through the attack,
                             // while the panda and whale normal attacks set it to 0.
-                            alfn.mChar.moveSpeed = 8;
+                            owner.mChar.moveSpeed = 8;
                             return Yield(2, new WaitForSeconds(0.4f));
                         }
                     case 1:
@@ -45,7 +45,7 @@ public partial class PvpMount : MonoBehaviour
                             // Every later phase checks the state again. If anything moved the
                             // character out of "attack" during the wait, the rest of the sequence
                             // is dropped, including damage and the return to standby.
-                            if (alfn.mChar.actionState != "attack")
+                            if (owner.mChar.actionState != "attack")
                                 return false;
 
                             // The voice plays only when the "pvoice" preference is not 0, and that
@@ -53,13 +53,13 @@ public partial class PvpMount : MonoBehaviour
                             // types above 4 by players whose team equals the character's original
                             // layer minus 7. The owner hears it at volume 1 and others at 0.75.
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
-                                if (alfn.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == alfn.mChar.mOriginalLayer - 7))
+                                if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                                 {
                                     // The clip is loaded on first use and kept in a field on the
                                     // mount, so later attacks skip Resources.Load. If the load
                                     // fails it is tried again each time and logged.
-                                    if (!alfn.audioClip_4) alfn.audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip));
-                                    if (alfn.audioClip_4) alfn.audio.PlayOneShot(alfn.audioClip_4, alfn.mChar.isMine ? 1 : 0.75f);
+                                    if (!owner.audioClip_4) owner.audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip));
+                                    if (owner.audioClip_4) owner.audio.PlayOneShot(owner.audioClip_4, owner.mChar.isMine ? 1 : 0.75f);
                                     else Debug.LogError("Cannot find bison_rAttack voice");
                                 }
 
@@ -67,51 +67,51 @@ public partial class PvpMount : MonoBehaviour
                         }
                     case 3:
                         {
-                            if (alfn.mChar.actionState != "attack")
+                            if (owner.mChar.actionState != "attack")
                                 return false;
 
-                            if (!alfn.gameObject_3) alfn.gameObject_3 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_rAttack", typeof(GameObject));
-                            if (alfn.gameObject_3) alfn.mChar.createEffect(alfn.gameObject_3, alfn.transform.position, alfn.transform.rotation);
+                            if (!owner.bisonRAttackPrefab) owner.bisonRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_rAttack", typeof(GameObject));
+                            if (owner.bisonRAttackPrefab) owner.mChar.createEffect(owner.bisonRAttackPrefab, owner.transform.position, owner.transform.rotation);
                             else Debug.LogError("Cannot find rAttack_bison effect");
                             return Yield(4, new WaitForSeconds(0.2f));
                         }
                     case 4:
                         {
-                            if (alfn.mChar.actionState != "attack")
+                            if (owner.mChar.actionState != "attack")
                                 return false;
 
                             // Only the owning client looks for targets and deals damage. Other
                             // clients see the hits only through the shared hit event.
-                            if (alfn.mChar.isMine)
+                            if (owner.mChar.isMine)
                             {
                                 // The mount's own layer bit is subtracted from the constant mask
                                 // so objects on that layer are not targeted. Because this uses
                                 // subtraction and not masking, it relies on that bit being set in
                                 // the constant.
-                                alfg = 130816 - (1 << alfn.gameObject.layer);
-                                alfh = Damage.FindAreaTarget(alfn.transform.position, 8f, 3f, alfg);
-                                alfk = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(alfh);
-                                while (alfk.MoveNext())
+                                layerMask = 130816 - (1 << owner.gameObject.layer);
+                                targets = Damage.FindAreaTarget(owner.transform.position, 8f, 3f, layerMask);
+                                targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+                                while (targetEnumerator.MoveNext())
                                 {
-                                    object it = alfk.Current;
+                                    object it = targetEnumerator.Current;
                                     // Entries in the result array are untyped, so anything that is
                                     // not already a GameObject is coerced into one.
-                                    alfi = (GameObject)(it is GameObject ? (GameObject)it : Boo.Lang.Runtime.RuntimeServices.Coerce(it, typeof(GameObject)));
+                                    target = (GameObject)(it is GameObject ? (GameObject)it : Boo.Lang.Runtime.RuntimeServices.Coerce(it, typeof(GameObject)));
                                     // The damage is truncated to an int, for example atk 23 gives
                                     // 1.6 × 23 = 36.8, which becomes 36. Effects and the network
                                     // event follow only when hit returns a nonzero result.
-                                    if (alfn.mChar.hit(22, alfi, (int)(1.6f * alfn.mChar.atk), 1, 0, Vector3.zero) != 0)
+                                    if (owner.mChar.hit(22, target, (int)(1.6f * owner.mChar.atk), 1, 0, Vector3.zero) != 0)
                                     {
                                         // The effect point is the spot on the target's bounds
                                         // closest to a point 2 units above the mount, so it faces
                                         // the attacker.
-                                        alfj = alfi.collider.ClosestPointOnBounds(alfn.transform.position + 2 * Vector3.up);
-                                        UnityScript.Lang.UnityRuntimeServices.Update(alfk, alfi);
+                                        hitPoint = target.collider.ClosestPointOnBounds(owner.transform.position + 2 * Vector3.up);
+                                        UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
                                         // The hit is applied locally first and then sent to the
                                         // other players through ActionEvent with the same
                                         // arguments, so every client plays the same hit.
-                                        alfn.RPC_nAttack_bison_hit(alfj, alfn.transform.forward, 0);
-                                        alfn.ActionEvent("RPC_nAttack_bison_hit", alfj, alfn.transform.forward, 0);
+                                        owner.RPC_nAttack_bison_hit(hitPoint, owner.transform.forward, 0);
+                                        owner.ActionEvent("RPC_nAttack_bison_hit", hitPoint, owner.transform.forward, 0);
                                     }
                                 }
                             }
@@ -123,20 +123,20 @@ public partial class PvpMount : MonoBehaviour
                             // The character returns to standby only if this same command is still
                             // running. If a newer action has already replaced it, that action's
                             // state is left alone.
-                            if (alfn.mChar.actionState == "attack" && alfn.mChar.myCommand == "rAttack")
+                            if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "rAttack")
                             {
-                                alfn.mChar.actionState = "standby";
-                                alfn.mChar.actionTime = Time.time;
-                                alfn.mChar.myCommand = "none";
+                                owner.mChar.actionState = "standby";
+                                owner.mChar.actionTime = Time.time;
+                                owner.mChar.myCommand = "none";
                                 // On clients that do not own the character, the network target and
                                 // previous positions are reset to where the animation left the
                                 // mount. Otherwise later syncing would still work from the
                                 // position held before the attack.
-                                if (!alfn.mChar.isMine)
+                                if (!owner.mChar.isMine)
                                 {
-                                    alfn.mChar.nPosition = alfn.transform.position;
-                                    alfn.mChar.oPosition = alfn.transform.position;
-                                    alfn.mChar.nDirection = alfn.transform.forward;
+                                    owner.mChar.nPosition = owner.transform.position;
+                                    owner.mChar.oPosition = owner.transform.position;
+                                    owner.mChar.nDirection = owner.transform.forward;
                                 }
                             }
 
@@ -225,15 +225,15 @@ public partial class PvpMount : MonoBehaviour
                             if (self_.mChar.actionState != "attack")
                                 return false;
 
-                            if (!self_.audioClip_6) self_.audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/panda_nAttack", typeof(AudioClip));
-                            if (self_.audioClip_6) self_.audio.PlayOneShot(self_.audioClip_6);
+                            if (!self_.pandaNAttackSound) self_.pandaNAttackSound = (AudioClip)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/panda_nAttack", typeof(AudioClip));
+                            if (self_.pandaNAttackSound) self_.audio.PlayOneShot(self_.pandaNAttackSound);
                             else Debug.LogError("Missing panda_nAttackFx sounds");
 
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                                 if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                                 {
-                                    if (!self_.audioClip_7) self_.audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack1", typeof(AudioClip));
-                                    if (self_.audioClip_7) self_.audio.PlayOneShot(self_.audioClip_7, self_.mChar.isMine ? 1 : 0.75f);
+                                    if (!self_.pandaNAttack1Voice) self_.pandaNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack1", typeof(AudioClip));
+                                    if (self_.pandaNAttack1Voice) self_.audio.PlayOneShot(self_.pandaNAttack1Voice, self_.mChar.isMine ? 1 : 0.75f);
                                     else Debug.LogError("Cannot find panda_nAttack_vc voice");
 
                                 }
@@ -374,8 +374,8 @@ public partial class PvpMount : MonoBehaviour
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                                 if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                                 {
-                                    if (!self_.audioClip_8) self_.audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(AudioClip));
-                                    if (self_.audioClip_8) self_.audio.PlayOneShot(self_.audioClip_8, self_.mChar.isMine ? 1 : 0.75f);
+                                    if (!self_.pandaNAttack3Voice) self_.pandaNAttack3Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(AudioClip));
+                                    if (self_.pandaNAttack3Voice) self_.audio.PlayOneShot(self_.pandaNAttack3Voice, self_.mChar.isMine ? 1 : 0.75f);
                                     else Debug.LogError("Cannot find panda_rAttack_vc voice");
                                 }
 
@@ -390,8 +390,8 @@ public partial class PvpMount : MonoBehaviour
 
                             // The effect prefab is cached in a field on the mount after its first
                             // load.
-                            if (!self_.gameObject_6) self_.gameObject_6 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_rAttack", typeof(GameObject));
-                            if (self_.gameObject_6) self_.mChar.createEffect(self_.gameObject_6, self_.transform.position, self_.transform.rotation);
+                            if (!self_.pandaRAttackPrefab) self_.pandaRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_rAttack", typeof(GameObject));
+                            if (self_.pandaRAttackPrefab) self_.mChar.createEffect(self_.pandaRAttackPrefab, self_.transform.position, self_.transform.rotation);
                             else Debug.LogError("Cannot find panda_rAttack effect");
 
                             // The wave counter is reset before the damage phases start.
@@ -525,15 +525,15 @@ public partial class PvpMount : MonoBehaviour
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                                 if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                                 {
-                                    if (!self_.audioClip_9) self_.audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack1", typeof(AudioClip));
-                                    if (self_.audioClip_9) self_.audio.PlayOneShot(self_.audioClip_9, self_.mChar.isMine ? 1 : 0.75f);
+                                    if (!self_.whaleNAttack1Voice) self_.whaleNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack1", typeof(AudioClip));
+                                    if (self_.whaleNAttack1Voice) self_.audio.PlayOneShot(self_.whaleNAttack1Voice, self_.mChar.isMine ? 1 : 0.75f);
                                     else Debug.LogError("Cannot find whale_nAttack voice");
                                 }
 
                             // The effect is created in the same phase as the voice, 0.2 seconds
                             // before damage.
-                            if (!self_.gameObject_7) self_.gameObject_7 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack", typeof(GameObject));
-                            if (self_.gameObject_7) self_.mChar.createEffect(self_.gameObject_7, self_.transform.position, self_.transform.rotation);
+                            if (!self_.whaleNAttackPrefab) self_.whaleNAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack", typeof(GameObject));
+                            if (self_.whaleNAttackPrefab) self_.mChar.createEffect(self_.whaleNAttackPrefab, self_.transform.position, self_.transform.rotation);
                             else Debug.LogError("Cannot find whale_nAttack effect");
 
                             return Yield(3, new WaitForSeconds(0.2f));
@@ -659,8 +659,8 @@ public partial class PvpMount : MonoBehaviour
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                                 if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                                 {
-                                    if (!self_.audioClip_10) self_.audioClip_10 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack3", typeof(AudioClip));
-                                    if (self_.audioClip_10) self_.audio.PlayOneShot(self_.audioClip_10, self_.mChar.isMine ? 1 : 0.75f);
+                                    if (!self_.whaleNAttack3Voice) self_.whaleNAttack3Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack3", typeof(AudioClip));
+                                    if (self_.whaleNAttack3Voice) self_.audio.PlayOneShot(self_.whaleNAttack3Voice, self_.mChar.isMine ? 1 : 0.75f);
                                     else Debug.LogError("Cannot find whale_rAttack voice");
                                 }
 
@@ -673,8 +673,8 @@ public partial class PvpMount : MonoBehaviour
                             if (self_.mChar.actionState != "attack")
                                 return false;
 
-                            if (!self_.gameObject_9) self_.gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_rAttack", typeof(GameObject));
-                            if (self_.gameObject_9) self_.mChar.createEffect(self_.gameObject_9, self_.transform.position, self_.transform.rotation);
+                            if (!self_.whaleRAttackPrefab) self_.whaleRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_rAttack", typeof(GameObject));
+                            if (self_.whaleRAttackPrefab) self_.mChar.createEffect(self_.whaleRAttackPrefab, self_.transform.position, self_.transform.rotation);
                             else Debug.LogError("Cannot find whale_rAttack effect");
 
                             return Yield(3, new WaitForSeconds(0.1f));

@@ -20,38 +20,38 @@ using System.Collections;
 				{
 				default:
 				{
-					aloo.mChar.actionState = "attack";
-					aloo.mChar.actionTime = UnityEngine.Time.time;
-					aloo.mChar.myCommand = "rAttack";
-					aloo.mChar.addTimeOut("nAttack", 2f);
-					aloo.transform.position = alom;
+					owner.mChar.actionState = "attack";
+					owner.mChar.actionTime = UnityEngine.Time.time;
+					owner.mChar.myCommand = "rAttack";
+					owner.mChar.addTimeOut("nAttack", 2f);
+					owner.transform.position = position;
 					// The look target is flattened with vFlat before LookAt, so the mount turns
 					// only around the vertical axis and does not tilt toward a target above or
 					// below it.
-					aloo.transform.LookAt(alom + Math.vFlat(alon));
-					aloo.mChar.vMovement = aloo.transform.forward;
-					aloo.mChar.moveSpeed = 8f;
+					owner.transform.LookAt(position + Math.vFlat(direction));
+					owner.mChar.vMovement = owner.transform.forward;
+					owner.mChar.moveSpeed = 8f;
 						// The voice plays only when the "pvoice" preference is on, which it is by
 						// default. It plays for the local rider, or in game types above 4 for
 						// riders on the local team. The team is the original layer minus 7, so
 						// layer 8 maps to team 1.
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
-							if (aloo.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == aloo.mChar.mOriginalLayer - 7))
+							if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
 								{
 								// The clip is loaded once and then cached in the field. If the
 								// load fails, the field stays null, so every attack retries the
 								// load and logs the error again.
-								if (!aloo.audioClip_19)
-									aloo.audioClip_19 = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack2", typeof(UnityEngine.AudioClip)));
-								if (aloo.audioClip_19)
-									aloo.audio.PlayOneShot(aloo.audioClip_19, aloo.mChar.isMine ? 1f : 0.75f);
+								if (!owner.sheepNAttack2Voice)
+									owner.sheepNAttack2Voice = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack2", typeof(UnityEngine.AudioClip)));
+								if (owner.sheepNAttack2Voice)
+									owner.audio.PlayOneShot(owner.sheepNAttack2Voice, owner.mChar.isMine ? 1f : 0.75f);
 								else
 									UnityEngine.Debug.LogError("Cannot find sheep_rAttack voice");
 								}
-					if (!aloo.gameObject_27)
-						aloo.gameObject_27 = (UnityEngine.GameObject) (UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_rAttack", typeof(UnityEngine.GameObject)));
-					if (aloo.gameObject_27)
-						aloo.mChar.createEffect(aloo.gameObject_27, aloo.transform.position, aloo.transform.rotation);
+					if (!owner.sheepRAttackPrefab)
+						owner.sheepRAttackPrefab = (UnityEngine.GameObject) (UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_rAttack", typeof(UnityEngine.GameObject)));
+					if (owner.sheepRAttackPrefab)
+						owner.mChar.createEffect(owner.sheepRAttackPrefab, owner.transform.position, owner.transform.rotation);
 					else
 						UnityEngine.Debug.LogError("Cannot find sheep_rAttack effect");
 					// The effect spawns at once, and the heal lands 0.2 s later.
@@ -60,35 +60,35 @@ using System.Collections;
 
 				case 2:
 				{
-					if (aloo.mChar.actionState != "attack")
+					if (owner.mChar.actionState != "attack")
 					{
 						break;
 					}
 					// Only the owning client applies heals. Remote copies play effects only, so
 					// each heal is sent once.
-					if (aloo.mChar.isMine)
+					if (owner.mChar.isMine)
 					{
 						// The mask holds only the caster's own layer, so the area search returns
 						// allies and never enemies. Both radii scale with rangeMod, so at rangeMod
 						// 1.5 they become 9 and 4.5.
-						aloh = 1 << aloo.gameObject.layer;
-						aloi = Damage.FindAreaTarget(aloo.transform.position, 6f * aloo.mChar.rangeMod, 3f * aloo.mChar.rangeMod, aloh);
-						alol = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(aloi);
-						while (alol.MoveNext())
+						layerMask = 1 << owner.gameObject.layer;
+						allies = Damage.FindAreaTarget(owner.transform.position, 6f * owner.mChar.rangeMod, 3f * owner.mChar.rangeMod, layerMask);
+						allyEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(allies);
+						while (allyEnumerator.MoveNext())
 						{
 							dym d = this;
-							object g = alol.Current;
+							object g = allyEnumerator.Current;
 							// Items in the UnityScript array are untyped and are coerced to
 							// GameObject before the cast.
 							if (!(g is UnityEngine.GameObject)) g = Boo.Lang.Runtime.RuntimeServices.Coerce(g, typeof(UnityEngine.GameObject));
-							d.aloj = (UnityEngine.GameObject) g;
-							alok = (CharacterControl)aloj.GetComponent(typeof(CharacterControl));
+							d.ally = (UnityEngine.GameObject) g;
+							allyChar = (CharacterControl)ally.GetComponent(typeof(CharacterControl));
 							// This writes the coerced element back into the array through the
 							// enumerator.
-							UnityScript.Lang.UnityRuntimeServices.Update(alol, aloj);
+							UnityScript.Lang.UnityRuntimeServices.Update(allyEnumerator, ally);
 							// This assumes every target found carries a CharacterControl. A target
 							// without one would throw here.
-							alok.RPC_AddHeal(1, aloo.mChar.talAdjust(10), 0, 0, 0, 0, aloo.mChar.ActorNr);
+							allyChar.RPC_AddHeal(1, owner.mChar.talAdjust(10), 0, 0, 0, 0, owner.mChar.ActorNr);
 						}
 					}
 					return Yield(3, new UnityEngine.WaitForSeconds(0.3f));
@@ -98,19 +98,19 @@ using System.Collections;
 				{
 					// The reset to standby happens only while this attack's own command is still
 					// current, so a newer command issued during the wait is not overwritten.
-					if (aloo.mChar.actionState == "attack" && aloo.mChar.myCommand == "rAttack")
+					if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "rAttack")
 					{
-						aloo.mChar.actionState = "standby";
-						aloo.mChar.actionTime = UnityEngine.Time.time;
-						aloo.mChar.myCommand = "none";
+						owner.mChar.actionState = "standby";
+						owner.mChar.actionTime = UnityEngine.Time.time;
+						owner.mChar.myCommand = "none";
 						// On remote copies, the network position and direction targets snap to
 						// where the mount now stands, so interpolation does not pull it back to a
 						// stale position.
-						if (!aloo.mChar.isMine)
+						if (!owner.mChar.isMine)
 						{
-							aloo.mChar.nPosition = aloo.transform.position;
-							aloo.mChar.oPosition = aloo.transform.position;
-							aloo.mChar.nDirection = aloo.transform.forward;
+							owner.mChar.nPosition = owner.transform.position;
+							owner.mChar.oPosition = owner.transform.position;
+							owner.mChar.nDirection = owner.transform.forward;
 						}
 					}
 					// This parks the machine in state 1, and every later MoveNext returns false.
@@ -208,10 +208,10 @@ using System.Collections;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 							if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
 								{
-								if (!owner.audioClip_20)
-									owner.audioClip_20 = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/nAttack1", typeof(UnityEngine.AudioClip)));
-								if (owner.audioClip_20)
-									owner.audio.PlayOneShot(owner.audioClip_20, owner.mChar.isMine ? 1f : 0.75f);
+								if (!owner.penguinNAttack1Voice)
+									owner.penguinNAttack1Voice = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/nAttack1", typeof(UnityEngine.AudioClip)));
+								if (owner.penguinNAttack1Voice)
+									owner.audio.PlayOneShot(owner.penguinNAttack1Voice, owner.mChar.isMine ? 1f : 0.75f);
 								else
 									UnityEngine.Debug.LogError("Cannot find  penguin_nAttack voice");
 								}
@@ -333,19 +333,19 @@ using System.Collections;
 					owner.transform.LookAt(position + Math.vFlat(direction));
 					owner.mChar.vMovement = owner.transform.forward;
 					owner.mChar.moveSpeed = 8f;
-					if (!owner.gameObject_30)
-						owner.gameObject_30 = (UnityEngine.GameObject) (UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_rAttack", typeof(UnityEngine.GameObject)));
-					if (owner.gameObject_30)
-						owner.mChar.createEffect(owner.gameObject_30, owner.transform.position, owner.transform.rotation);
+					if (!owner.penguinRAttackPrefab)
+						owner.penguinRAttackPrefab = (UnityEngine.GameObject) (UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_rAttack", typeof(UnityEngine.GameObject)));
+					if (owner.penguinRAttackPrefab)
+						owner.mChar.createEffect(owner.penguinRAttackPrefab, owner.transform.position, owner.transform.rotation);
 					else
 						UnityEngine.Debug.LogError("Cannot find penguin_rAttack effect");
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 							if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
 								{
-								if (!owner.audioClip_21)
-									owner.audioClip_21 = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cast", typeof(UnityEngine.AudioClip)));
-								if (owner.audioClip_21)
-									owner.audio.PlayOneShot(owner.audioClip_21, owner.mChar.isMine ? 1f : 0.75f);
+								if (!owner.penguinCastVoice)
+									owner.penguinCastVoice = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cast", typeof(UnityEngine.AudioClip)));
+								if (owner.penguinCastVoice)
+									owner.audio.PlayOneShot(owner.penguinCastVoice, owner.mChar.isMine ? 1f : 0.75f);
 								else
 									UnityEngine.Debug.LogError("Cannot find  penguin_rAttack voice");
 								}
@@ -484,10 +484,10 @@ using System.Collections;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 							if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
 								{
-								if (!owner.audioClip_22)
-									owner.audioClip_22 = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack1", typeof(UnityEngine.AudioClip)));
-								if (owner.audioClip_22)
-									owner.audio.PlayOneShot(owner.audioClip_22, owner.mChar.isMine ? 1f : 0.75f);
+								if (!owner.batNAttack1Voice)
+									owner.batNAttack1Voice = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack1", typeof(UnityEngine.AudioClip)));
+								if (owner.batNAttack1Voice)
+									owner.audio.PlayOneShot(owner.batNAttack1Voice, owner.mChar.isMine ? 1f : 0.75f);
 								else
 									UnityEngine.Debug.LogError("Cannot find bat_nAttack voice");
 								}
@@ -614,17 +614,17 @@ using System.Collections;
 						if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 							if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
 								{
-								if (!owner.audioClip_24)
-									owner.audioClip_24 = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack4", typeof(UnityEngine.AudioClip)));
-								if (owner.audioClip_24)
-									owner.audio.PlayOneShot(owner.audioClip_24, owner.mChar.isMine ? 1f : 0.75f);
+								if (!owner.batNAttack4Voice)
+									owner.batNAttack4Voice = (UnityEngine.AudioClip) (UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack4", typeof(UnityEngine.AudioClip)));
+								if (owner.batNAttack4Voice)
+									owner.audio.PlayOneShot(owner.batNAttack4Voice, owner.mChar.isMine ? 1f : 0.75f);
 								else
 									UnityEngine.Debug.LogError("Cannot find bat_rAttack voice");
 								}
-					if (!owner.gameObject_33)
-						owner.gameObject_33 = (UnityEngine.GameObject) (UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_rAttack", typeof(UnityEngine.GameObject)));
-					if (owner.gameObject_33)
-						owner.mChar.createEffect(owner.gameObject_33, owner.transform.position, owner.transform.rotation);
+					if (!owner.batRAttackPrefab)
+						owner.batRAttackPrefab = (UnityEngine.GameObject) (UnityEngine.Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_rAttack", typeof(UnityEngine.GameObject)));
+					if (owner.batRAttackPrefab)
+						owner.mChar.createEffect(owner.batRAttackPrefab, owner.transform.position, owner.transform.rotation);
 					else
 						UnityEngine.Debug.LogError("Cannot find bat_rAttack effect");
 					return Yield(3, new UnityEngine.WaitForSeconds(0.2f));

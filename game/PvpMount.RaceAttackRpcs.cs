@@ -333,22 +333,22 @@ public partial class PvpMount : MonoBehaviour
 	public virtual void RPC_nAttack_wolf_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		// The effect prefab is loaded once and cached in the field. Later hits reuse it.
-		if(!gameObject_1)
-			gameObject_1 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack_hit",typeof(GameObject));
-		if(gameObject_1) 
-			Instantiate(gameObject_1,hitPos,transform.rotation);
+		if(!wolfNAttackHitPrefab)
+			wolfNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack_hit",typeof(GameObject));
+		if(wolfNAttackHitPrefab) 
+			Instantiate(wolfNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 
 		// Sound effect, reduce number of effects
-		if(float_1 < Time.time)			
+		if(nextWolfHitSoundTime < Time.time)			
 		{
 			// The next allowed sound time is set before loading, so a missing clip also logs at
 			// most once per 0.2 s.
-			float_1 = Time.time + 0.2f;
-			if(!audioClip_2)
-				audioClip_2 = (AudioClip) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/wolf_nAttack_hit",typeof(AudioClip));
-			if(audioClip_2) audio.PlayOneShot(audioClip_2,1f);
+			nextWolfHitSoundTime = Time.time + 0.2f;
+			if(!wolfNAttackHitSound)
+				wolfNAttackHitSound = (AudioClip) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/wolf_nAttack_hit",typeof(AudioClip));
+			if(wolfNAttackHitSound) audio.PlayOneShot(wolfNAttackHitSound,1f);
 			else Debug.LogError("Missing wolf_nAttack_hitFx sounds");
 		}
 	}
@@ -414,20 +414,20 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_bison_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_4)
-			gameObject_4 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack_hit",typeof(GameObject));
-		if(gameObject_4) 
-			Instantiate(gameObject_4,hitPos,transform.rotation);
+		if(!bisonNAttackHitPrefab)
+			bisonNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack_hit",typeof(GameObject));
+		if(bisonNAttackHitPrefab) 
+			Instantiate(bisonNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 		
 		// Sound effect, reduce number of effects
-		if(float_2 < Time.time)			
+		if(nextBisonHitSoundTime < Time.time)			
 		{
-			float_2 = Time.time + 0.2f;
-			if(!audioClip_5)
-				audioClip_5 = (AudioClip) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bison_nAttack_hit",typeof(AudioClip));
-			if(audioClip_5) audio.PlayOneShot(audioClip_5,1f);
+			nextBisonHitSoundTime = Time.time + 0.2f;
+			if(!bisonNAttackHitSound)
+				bisonNAttackHitSound = (AudioClip) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bison_nAttack_hit",typeof(AudioClip));
+			if(bisonNAttackHitSound) audio.PlayOneShot(bisonNAttackHitSound,1f);
 			else Debug.LogError("Missing bison_nAttack_hitFx sounds");
 		}
 	}
@@ -508,10 +508,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_panda_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_5)
-			gameObject_5 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_nAttack_hit");
-		if(gameObject_5) 
-			Instantiate(gameObject_5,hitPos,transform.rotation);
+		if(!pandaNAttackHitPrefab)
+			pandaNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_nAttack_hit");
+		if(pandaNAttackHitPrefab) 
+			Instantiate(pandaNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -568,10 +568,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_whale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_8)
-			gameObject_8 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack_hit");
-		if(gameObject_8) 
-			Instantiate(gameObject_8,hitPos,transform.rotation);
+		if(!whaleNAttackHitPrefab)
+			whaleNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack_hit");
+		if(whaleNAttackHitPrefab) 
+			Instantiate(whaleNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -658,10 +658,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_rAttack_cat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_12)
-			gameObject_12 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack_hit");
-		if(gameObject_12) 
-			Instantiate(gameObject_12,hitPos,transform.rotation);
+		if(!catRAttackHitPrefab)
+			catRAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack_hit");
+		if(catRAttackHitPrefab) 
+			Instantiate(catRAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -727,13 +727,13 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_chameleon_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if(!gameObject_14)
-			gameObject_14 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_fire");
-		if(gameObject_14) 
+		if(!chameleonNAttackFirePrefab)
+			chameleonNAttackFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_fire");
+		if(chameleonNAttackFirePrefab) 
 		{
 			// The projectile spawns facing fireDir and is tagged with the owner's ActorNr, so its
 			// hits are credited to this mount.
-			GameObject fx = (GameObject) Instantiate(gameObject_14,firePos,Quaternion.LookRotation(fireDir));
+			GameObject fx = (GameObject) Instantiate(chameleonNAttackFirePrefab,firePos,Quaternion.LookRotation(fireDir));
 			ProjectileControl fxc = (ProjectileControl) fx.GetComponent(typeof(ProjectileControl));
 			fxc.Init(mChar.ActorNr);
 			// The chameleon projectile has a fixed 0.8 s life that rangeMod does not scale.
@@ -749,10 +749,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_chameleon_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_15)
-			gameObject_15 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_hit");
-		if(gameObject_15) 
-			Instantiate(gameObject_15,hitPos,transform.rotation);
+		if(!chameleonNAttackHitPrefab)
+			chameleonNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_hit");
+		if(chameleonNAttackHitPrefab) 
+			Instantiate(chameleonNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -843,10 +843,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_17)
-			gameObject_17 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_hit");
-		if(gameObject_17) 
-			Instantiate(gameObject_17,hitPos,transform.rotation);
+		if(!rabbitNAttackHitPrefab)
+			rabbitNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_hit");
+		if(rabbitNAttackHitPrefab) 
+			Instantiate(rabbitNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -936,14 +936,14 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if(!gameObject_18)
-			gameObject_18 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_fire");
-		if(gameObject_18) 
+		if(!moleNAttackFirePrefab)
+			moleNAttackFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_fire");
+		if(moleNAttackFirePrefab) 
 		{
 			// The projectile is launched along a trajectory computed from firePos to
 			// firePos+fireDir with the value 15, rather than straight along fireDir.
 			Quaternion fireRot = Quaternion.LookRotation(Math.getTrajectoryVector(firePos,firePos+fireDir,15));
-			GameObject fx = (GameObject) Instantiate(gameObject_18,firePos,fireRot);
+			GameObject fx = (GameObject) Instantiate(moleNAttackFirePrefab,firePos,fireRot);
 			ProjectileControl fxc = (ProjectileControl) fx.GetComponent(typeof(ProjectileControl));
 			fxc.Init(mChar.ActorNr);
 			// Projectile life scales with rangeMod. For example, rangeMod 1.2 gives 12 s.
@@ -955,10 +955,10 @@ public partial class PvpMount : MonoBehaviour
 	
 	public virtual void RPC_nAttack_mole_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_19)
-			gameObject_19 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_hit");
-		if(gameObject_19) 
-			Instantiate(gameObject_19,hitPos,transform.rotation);
+		if(!moleNAttackHitPrefab)
+			moleNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_hit");
+		if(moleNAttackHitPrefab) 
+			Instantiate(moleNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -1074,10 +1074,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_22)
-			gameObject_22 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_nAttack_hit");
-		if(gameObject_22) 
-			Instantiate(gameObject_22,hitPos,transform.rotation);
+		if(!monkeyNAttackHitPrefab)
+			monkeyNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_nAttack_hit");
+		if(monkeyNAttackHitPrefab) 
+			Instantiate(monkeyNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -1149,11 +1149,11 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if(!gameObject_25)
-			gameObject_25 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_fire",typeof(GameObject));
-		if(gameObject_25) 
+		if(!sheepNAttackFirePrefab)
+			sheepNAttackFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_fire",typeof(GameObject));
+		if(sheepNAttackFirePrefab) 
 		{
-			GameObject fx = (GameObject) Instantiate(gameObject_25,firePos,Quaternion.LookRotation(fireDir));
+			GameObject fx = (GameObject) Instantiate(sheepNAttackFirePrefab,firePos,Quaternion.LookRotation(fireDir));
 			ProjectileControl fxc = (ProjectileControl) fx.GetComponent(typeof(ProjectileControl));
 			fxc.Init(mChar.ActorNr);
 			fxc.life = 5f * mChar.rangeMod;
@@ -1173,10 +1173,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_sheep_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_26)
-			gameObject_26 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_hit",typeof(GameObject));
-		if(gameObject_26) 
-			Instantiate(gameObject_26,hitPos,transform.rotation);
+		if(!sheepNAttackHitPrefab)
+			sheepNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_hit",typeof(GameObject));
+		if(sheepNAttackHitPrefab) 
+			Instantiate(sheepNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}
@@ -1247,13 +1247,13 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_penguin_fire(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
-		if(!gameObject_28)
-			gameObject_28 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_fire",typeof(GameObject));
-		if(gameObject_28) 
+		if(!penguinNAttackFirePrefab)
+			penguinNAttackFirePrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_fire",typeof(GameObject));
+		if(penguinNAttackFirePrefab) 
 		{    
 			// FromToRotation from forward to fireDir gives the projectile's spawn rotation, using
 			// the full 3D fireDir without flattening.
-			GameObject fx = (GameObject) Instantiate(gameObject_28,firePos,Quaternion.FromToRotation(Vector3.forward,fireDir));
+			GameObject fx = (GameObject) Instantiate(penguinNAttackFirePrefab,firePos,Quaternion.FromToRotation(Vector3.forward,fireDir));
 			ProjectileControl fxc = (ProjectileControl) fx.GetComponent(typeof(ProjectileControl));
 			fxc.Init(mChar.ActorNr);
 			// Life is 1.4 s scaled by rangeMod.
@@ -1265,10 +1265,10 @@ public partial class PvpMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_penguin_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_29)
-			gameObject_29 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_hit",typeof(GameObject));
-		if(gameObject_29) 
-			Instantiate(gameObject_29,hitPos,transform.rotation);
+		if(!penguinNAttackHitPrefab)
+			penguinNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_hit",typeof(GameObject));
+		if(penguinNAttackHitPrefab) 
+			Instantiate(penguinNAttackHitPrefab,hitPos,transform.rotation);
 		else
 			Debug.LogError("Cannot find nAttack_hit effect");
 	}

@@ -30,129 +30,129 @@ public partial class PvpMount : MonoBehaviour
 
 	private GameObject nAttack_hit_fx;
 
-	private GameObject ilxctkHokxc;
+	private GameObject wolfNAttackPrefab;
 
-	private AudioClip audioClip_0;
+	private AudioClip wolfNAttack2Voice;
 
-	private GameObject gameObject_0;
+	private GameObject wolfRAttackPrefab;
 
-	private AudioClip audioClip_1;
+	private AudioClip wolfNAttack4Voice;
 
-	private GameObject gameObject_1;
+	private GameObject wolfNAttackHitPrefab;
 
-	private AudioClip audioClip_2;
+	private AudioClip wolfNAttackHitSound;
 
-	private float float_1;
+	private float nextWolfHitSoundTime;
 
-	private GameObject gameObject_2;
+	private GameObject bisonNAttackPrefab;
 
 	private AudioClip audioClip_3;
 
-	private GameObject gameObject_3;
+	private GameObject bisonRAttackPrefab;
 
 	private AudioClip audioClip_4;
 
-	private GameObject gameObject_4;
+	private GameObject bisonNAttackHitPrefab;
 
-	private AudioClip audioClip_5;
+	private AudioClip bisonNAttackHitSound;
 
-	private float float_2;
+	private float nextBisonHitSoundTime;
 
-	private AudioClip audioClip_6;
+	private AudioClip pandaNAttackSound;
 
-	private AudioClip audioClip_7;
+	private AudioClip pandaNAttack1Voice;
 
-	private GameObject gameObject_5;
+	private GameObject pandaNAttackHitPrefab;
 
-	private GameObject gameObject_6;
+	private GameObject pandaRAttackPrefab;
 
-	private AudioClip audioClip_8;
+	private AudioClip pandaNAttack3Voice;
 
-	private GameObject gameObject_7;
+	private GameObject whaleNAttackPrefab;
 
-	private AudioClip audioClip_9;
+	private AudioClip whaleNAttack1Voice;
 
-	private GameObject gameObject_8;
+	private GameObject whaleNAttackHitPrefab;
 
-	private GameObject gameObject_9;
+	private GameObject whaleRAttackPrefab;
 
-	private AudioClip audioClip_10;
+	private AudioClip whaleNAttack3Voice;
 
-	private GameObject gameObject_10;
+	private GameObject catNAttackPrefab;
 
-	private AudioClip audioClip_11;
+	private AudioClip catNAttack1Voice;
 
-	private GameObject gameObject_11;
+	private GameObject catRAttackPrefab;
 
-	private AudioClip audioClip_12;
+	private AudioClip catNAttack4Voice;
 
-	private GameObject gameObject_12;
+	private GameObject catRAttackHitPrefab;
 
-	private GameObject gameObject_13;
+	private GameObject chameleonRAttackPrefab;
 
-	private GameObject gameObject_14;
+	private GameObject chameleonNAttackFirePrefab;
 
-	private GameObject gameObject_15;
+	private GameObject chameleonNAttackHitPrefab;
 
-	private GameObject gameObject_16;
+	private GameObject rabbitNAttackFirePrefab;
 
-	private AudioClip audioClip_13;
+	private AudioClip rabbitNAttack1Voice;
 
-	private GameObject gameObject_17;
+	private GameObject rabbitNAttackHitPrefab;
 
-	private AudioClip audioClip_14;
+	private AudioClip rabbitCast1Voice;
 
-	private GameObject gameObject_18;
+	private GameObject moleNAttackFirePrefab;
 
-	private GameObject gameObject_19;
+	private GameObject moleNAttackHitPrefab;
 
-	private GameObject gameObject_20;
+	private GameObject moleRAttackFirePrefab;
 
-	private GameObject gameObject_21;
+	private GameObject moleRAttackHitPrefab;
 
-	private AudioClip audioClip_15;
+	private AudioClip monkeyNAttackSound;
 
-	private AudioClip audioClip_16;
+	private AudioClip monkeyNAttack1Voice;
 
-	private GameObject gameObject_22;
+	private GameObject monkeyNAttackHitPrefab;
 
-	private GameObject gameObject_23;
+	private GameObject monkeyRAttackPrefab;
 
-	private AudioClip audioClip_17;
+	private AudioClip monkeyCastVoice;
 
-	private GameObject gameObject_24;
+	private GameObject sheepNAttackPrefab;
 
-	private AudioClip audioClip_18;
+	private AudioClip sheepNAttack1Voice;
 
-	private GameObject gameObject_25;
+	private GameObject sheepNAttackFirePrefab;
 
-	private GameObject gameObject_26;
+	private GameObject sheepNAttackHitPrefab;
 
-	private GameObject gameObject_27;
+	private GameObject sheepRAttackPrefab;
 
-	private AudioClip audioClip_19;
+	private AudioClip sheepNAttack2Voice;
 
-	private AudioClip audioClip_20;
+	private AudioClip penguinNAttack1Voice;
 
-	private GameObject gameObject_28;
+	private GameObject penguinNAttackFirePrefab;
 
-	private GameObject gameObject_29;
+	private GameObject penguinNAttackHitPrefab;
 
-	private GameObject gameObject_30;
+	private GameObject penguinRAttackPrefab;
 
-	private AudioClip audioClip_21;
+	private AudioClip penguinCastVoice;
 
-	private AudioClip audioClip_22;
+	private AudioClip batNAttack1Voice;
 
-	private GameObject gameObject_31;
+	private GameObject batNAttackFirePrefab;
 
-	private AudioClip audioClip_23;
+	private AudioClip batNAttackSound;
 
-	private GameObject gameObject_32;
+	private GameObject batNAttackHitPrefab;
 
-	private GameObject gameObject_33;
+	private GameObject batRAttackPrefab;
 
-	private AudioClip audioClip_24;
+	private AudioClip batNAttack4Voice;
 
 	public virtual void Awake()
 	{
