@@ -7,10 +7,10 @@ public partial class ChampionMount : MonoBehaviour
 	public virtual void RPC_nAttack_penguin_fire(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
 		// Assets are loaded once and cached in the field; later calls reuse the loaded object.
-		if (!gameObject_29) gameObject_29 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_fire", typeof(GameObject)) as GameObject;
-		if (gameObject_29)
+		if (!penguinNAttackFirePrefab) penguinNAttackFirePrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_fire", typeof(GameObject)) as GameObject;
+		if (penguinNAttackFirePrefab)
 		{
-			var penguin_fx = Instantiate(gameObject_29, firePos, Quaternion.FromToRotation(Vector3.forward, fireDir)) as GameObject;
+			var penguin_fx = Instantiate(penguinNAttackFirePrefab, firePos, Quaternion.FromToRotation(Vector3.forward, fireDir)) as GameObject;
 			var penguin_fx_script = penguin_fx.GetComponent(typeof(ProjectileControl)) as ProjectileControl;
 			penguin_fx_script.Init(mChar.ActorNr);
 			// Lifetime scales with range: with rangeMod 1.5 the projectile lives 2.1 s.
@@ -24,8 +24,8 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_penguin_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!gameObject_30) gameObject_30 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_hit", typeof(GameObject)) as GameObject;
-		if (gameObject_30) Instantiate(gameObject_30, hitPos, transform.rotation);
+		if (!penguinNAttackHitPrefab) penguinNAttackHitPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_nAttack_hit", typeof(GameObject)) as GameObject;
+		if (penguinNAttackHitPrefab) Instantiate(penguinNAttackHitPrefab, hitPos, transform.rotation);
 		else
 		{
 			Debug.LogError("Cannot find nAttack_hit effect");
@@ -57,8 +57,8 @@ public partial class ChampionMount : MonoBehaviour
 			// local team matches the original layer minus 7. Teammates hear it at 0.75 volume.
 			if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)
 			{
-				if (!audioClip_1) audioClip_1 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack4", typeof(AudioClip)) as AudioClip;
-				if (audioClip_1) audio.PlayOneShot(audioClip_1, !mChar.isMine ? 0.75f : 1f);
+				if (!wolfNAttack4Voice) wolfNAttack4Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack4", typeof(AudioClip)) as AudioClip;
+				if (wolfNAttack4Voice) audio.PlayOneShot(wolfNAttack4Voice, !mChar.isMine ? 0.75f : 1f);
 				else
 				{
 					Debug.LogError("Cannot find wolf_rAttack voice");
@@ -76,8 +76,8 @@ public partial class ChampionMount : MonoBehaviour
 				Physics.IgnoreCollision(gameObject.collider, rAttackTarget.collider, true);
 			}
 		}
-		if (!gameObject_1) gameObject_1 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_rAttack", typeof(GameObject)) as GameObject;
-		if (gameObject_1) mChar.createEffect(gameObject_1, transform.position, transform.rotation);
+		if (!wolfRAttackPrefab) wolfRAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_rAttack", typeof(GameObject)) as GameObject;
+		if (wolfRAttackPrefab) mChar.createEffect(wolfRAttackPrefab, transform.position, transform.rotation);
 		else
 		{
 			Debug.LogError("Cannot find rAttack_wolf effect");
@@ -166,8 +166,8 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_bat_fire(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
-		if (!gameObject_32) gameObject_32 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_fire", typeof(GameObject)) as GameObject;
-		if (gameObject_32)
+		if (!batNAttackFirePrefab) batNAttackFirePrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_fire", typeof(GameObject)) as GameObject;
+		if (batNAttackFirePrefab)
 		{
 			Quaternion bat_fireRotation = Quaternion.FromToRotation(Vector3.forward, fireDir);
 			Vector3 eulerAngles = bat_fireRotation.eulerAngles;
@@ -178,7 +178,7 @@ public partial class ChampionMount : MonoBehaviour
 			// i = -1, 0, 1 gives three shots, one unit apart sideways, at -15, 0 and +15 degrees.
 			for (int i = -1; i <= 1; i++)
 			{
-				var bat_fx = Instantiate(gameObject_32, firePos + (float)i * transform.right, bat_fireRotation * Quaternion.Euler(0f, (float)(i * 15), 0f)) as GameObject;
+				var bat_fx = Instantiate(batNAttackFirePrefab, firePos + (float)i * transform.right, bat_fireRotation * Quaternion.Euler(0f, (float)(i * 15), 0f)) as GameObject;
 				var bat_fx_script = bat_fx.GetComponent(typeof(ProjectileControl)) as ProjectileControl;
 				bat_fx_script.Init(mChar.ActorNr);
 				bat_fx_script.life = 1.25f * mChar.rangeMod;
@@ -188,8 +188,8 @@ public partial class ChampionMount : MonoBehaviour
 		{
 			Debug.LogError("Cannot find bat_nAttack_fire effect");
 		}
-		if (!audioClip_26) audioClip_26 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bat_nAttack", typeof(AudioClip)) as AudioClip;
-		if (audioClip_26) audio.PlayOneShot(audioClip_26);
+		if (!batNAttackSound) batNAttackSound = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bat_nAttack", typeof(AudioClip)) as AudioClip;
+		if (batNAttackSound) audio.PlayOneShot(batNAttackSound);
 		else
 		{
 			Debug.LogError("Cannot find bat_nAttack_fireFx sound");
@@ -198,8 +198,8 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual void RPC_nAttack_bat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!gameObject_33) gameObject_33 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_hit") as GameObject;
-		if (gameObject_33) Instantiate(gameObject_33, hitPos, transform.rotation);
+		if (!batNAttackHitPrefab) batNAttackHitPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_nAttack_hit") as GameObject;
+		if (batNAttackHitPrefab) Instantiate(batNAttackHitPrefab, hitPos, transform.rotation);
 		else
 		{
 			Debug.LogError("Cannot find nAttack_hit effect");
@@ -242,10 +242,10 @@ public partial class ChampionMount : MonoBehaviour
 	public virtual void RPC_cAttack1(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		// Records when charging began; RPC_cAttack0 clears it back to zero.
-		float_3 = Time.time;
-		if (!VuoctTdgjBr ) VuoctTdgjBr = Resources.Load("GameAssets/Characters/Mounts/ChampionMount/Effects/cAttack1_ring", typeof(GameObject) ) as GameObject;
+		chargeStartTime = Time.time;
+		if (!cAttack1RingPrefab ) cAttack1RingPrefab = Resources.Load("GameAssets/Characters/Mounts/ChampionMount/Effects/cAttack1_ring", typeof(GameObject) ) as GameObject;
 		// The ring is kept so RPC_cAttack0 can destroy it when the charge ends.
-		if (VuoctTdgjBr ) gameObject_35 = mChar.createEffect(VuoctTdgjBr, transform.position, transform.rotation);
+		if (cAttack1RingPrefab ) chargeRing = mChar.createEffect(cAttack1RingPrefab, transform.position, transform.rotation);
 		else
 		{
 			Debug.LogError("Cannot find cAttack1_ring effect");
@@ -297,14 +297,14 @@ public partial class ChampionMount : MonoBehaviour
 
 	public virtual void RPC_cAttack0(Vector3 mPos, Vector3 tDir, int tID)
 	{
-		float_3 = 0f;
-		if ( gameObject_35 ) Destroy(gameObject_35 as UnityEngine.Object);
+		chargeStartTime = 0f;
+		if ( chargeRing ) Destroy(chargeRing as UnityEngine.Object);
 	}
 
 	public virtual void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!gameObject_37) gameObject_37 = Resources.Load("GameAssets/Characters/Mounts/ChampionMount/Effects/cAttack_hit", typeof(GameObject) ) as GameObject;
-		if (gameObject_37) Instantiate(gameObject_37, hitPos, transform.rotation);
+		if (!cAttackHitPrefab) cAttackHitPrefab = Resources.Load("GameAssets/Characters/Mounts/ChampionMount/Effects/cAttack_hit", typeof(GameObject) ) as GameObject;
+		if (cAttackHitPrefab) Instantiate(cAttackHitPrefab, hitPos, transform.rotation);
 		else
 		{
 			Debug.LogError("Cannot find cAttack_hit effect");

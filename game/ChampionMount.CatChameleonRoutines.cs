@@ -58,15 +58,15 @@ public partial class ChampionMount : MonoBehaviour
 					// number is taken as original layer minus 7.
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 					{
-						if (!self.audioClip_11)
+						if (!self.catNAttack1Voice)
 						{
-							self.audioClip_11 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack1", typeof(AudioClip));
+							self.catNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack1", typeof(AudioClip));
 						}
-						if (self.audioClip_11)
+						if (self.catNAttack1Voice)
 						{
 							// Other players' voices are played at 0.75 volume, the local player's
 							// at full volume.
-							self.audio.PlayOneShot(self.audioClip_11, (!self.mChar.isMine) ? 0.75f : 1f);
+							self.audio.PlayOneShot(self.catNAttack1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -79,13 +79,13 @@ public partial class ChampionMount : MonoBehaviour
 					{
 						return false;
 					}
-					if (!self.gameObject_11)
+					if (!self.catNAttackPrefab)
 					{
-						self.gameObject_11 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_nAttack", typeof(GameObject));
+						self.catNAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_nAttack", typeof(GameObject));
 					}
-					if (self.gameObject_11)
+					if (self.catNAttackPrefab)
 					{
-						self.mChar.createEffect(self.gameObject_11, self.transform.position, self.transform.rotation);
+						self.mChar.createEffect(self.catNAttackPrefab, self.transform.position, self.transform.rotation);
 					}
 					else
 					{
@@ -238,13 +238,13 @@ public partial class ChampionMount : MonoBehaviour
 					}
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 					{
-						if (!self.audioClip_12)
+						if (!self.catNAttack4Voice)
 						{
-							self.audioClip_12 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack4", typeof(AudioClip));
+							self.catNAttack4Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/nAttack4", typeof(AudioClip));
 						}
-						if (self.audioClip_12)
+						if (self.catNAttack4Voice)
 						{
-							self.audio.PlayOneShot(self.audioClip_12, (!self.mChar.isMine) ? 0.75f : 1f);
+							self.audio.PlayOneShot(self.catNAttack4Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -281,13 +281,13 @@ public partial class ChampionMount : MonoBehaviour
 						fireDirection = (6f * self.transform.forward - Vector3.up).normalized;
 					}
 					fireRotation = Quaternion.FromToRotation(Vector3.forward, fireDirection);
-					if (!self.gameObject_12)
+					if (!self.catRAttackPrefab)
 					{
-						self.gameObject_12 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack", typeof(GameObject));
+						self.catRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack", typeof(GameObject));
 					}
-					if (self.gameObject_12)
+					if (self.catRAttackPrefab)
 					{
-						UnityEngine.Object.Instantiate(self.gameObject_12, firePoint, fireRotation);
+						UnityEngine.Object.Instantiate(self.catRAttackPrefab, firePoint, fireRotation);
 					}
 					else
 					{

@@ -35,9 +35,9 @@ public partial class ChampionMount : MonoBehaviour {
 			}
 
 			private bool Begin() {
-				albc.float_3 = 0f;
-				if (albc.gameObject_35 != null) {
-					UnityEngine.Object.Destroy(albc.gameObject_35);
+				albc.chargeStartTime = 0f;
+				if (albc.chargeRing != null) {
+					UnityEngine.Object.Destroy(albc.chargeRing);
 				}
 				albc.mChar.actionState = "attack";
 				albc.mChar.actionTime = Time.time;
@@ -49,11 +49,11 @@ public partial class ChampionMount : MonoBehaviour {
 				albc.animation.wrapMode = WrapMode.Loop;
 				albc.mChar.vMovement = albc.transform.forward;
 				albc.mChar.moveSpeed = 10f;
-				if (albc.gameObject_36 == null) {
-					albc.gameObject_36 = ((GameObject)(Resources.Load("GameAssets/Characters/Mounts/ChampionMount/Effects/cAttack2_ring", typeof(GameObject))));
+				if (albc.cAttack2RingPrefab == null) {
+					albc.cAttack2RingPrefab = ((GameObject)(Resources.Load("GameAssets/Characters/Mounts/ChampionMount/Effects/cAttack2_ring", typeof(GameObject))));
 				}
-				if (albc.gameObject_36 != null) {
-					albc.mChar.createEffect(albc.gameObject_36, albc.transform.position, albc.transform.rotation);
+				if (albc.cAttack2RingPrefab != null) {
+					albc.mChar.createEffect(albc.cAttack2RingPrefab, albc.transform.position, albc.transform.rotation);
 				}
 				else {
 					Debug.LogError("Cannot find cAttack2_ring effect");

@@ -20,16 +20,16 @@ public partial class ChampionMount : MonoBehaviour
 		if(PlayerPrefs.GetInt("pvoice",1) != 0)
 			if(mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer -7)
 				if(Random.Range(0,2) == 1){
-					if(!audioClip_15) audioClip_15 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack1",typeof(AudioClip));
-					if(audioClip_15)
-						audio.PlayOneShot(audioClip_15,mChar.isMine? 1 : 0.75f);
+					if(!moleNAttack1Voice) moleNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack1",typeof(AudioClip));
+					if(moleNAttack1Voice)
+						audio.PlayOneShot(moleNAttack1Voice,mChar.isMine? 1 : 0.75f);
 					else
 						Debug.LogError("Cannot find mole_nAttack1 voice");
 				}
 				else{
-					if(!audioClip_16) audioClip_16 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack2",typeof(AudioClip));
-					if(audioClip_16)
-						audio.PlayOneShot(audioClip_16,mChar.isMine? 1 : 0.75f);
+					if(!moleNAttack2Voice) moleNAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack2",typeof(AudioClip));
+					if(moleNAttack2Voice)
+						audio.PlayOneShot(moleNAttack2Voice,mChar.isMine? 1 : 0.75f);
 					else
 						Debug.LogError("Cannot find mole_nAttack2 voice");
 				}
@@ -90,9 +90,9 @@ public partial class ChampionMount : MonoBehaviour
 		mChar.moveSpeed = 9;
 		if(PlayerPrefs.GetInt("pvoice",1) != 0 && ( ( mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer -7 ))))
 		{
-			if(!audioClip_17) audioClip_17 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cast",typeof(AudioClip));
-			if(audioClip_17)
-				audio.PlayOneShot(audioClip_17,mChar.isMine? 1 : 0.75f);
+			if(!moleCastVoice) moleCastVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cast",typeof(AudioClip));
+			if(moleCastVoice)
+				audio.PlayOneShot(moleCastVoice,mChar.isMine? 1 : 0.75f);
 			else
 				Debug.LogError("Cannot find mole_rAttack voice");
 		}
@@ -121,15 +121,15 @@ public partial class ChampionMount : MonoBehaviour
 	
 	public virtual IEnumerator RPC_rAttack_mole_fire(Vector3 hitPos)
 	{
-		if(!gameObject_21) gameObject_21 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_fire");
-		if(gameObject_21)
-			Instantiate(gameObject_21,hitPos,Quaternion.Euler(270,90,0));
+		if(!moleRAttackFirePrefab) moleRAttackFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_fire");
+		if(moleRAttackFirePrefab)
+			Instantiate(moleRAttackFirePrefab,hitPos,Quaternion.Euler(270,90,0));
 		else
 			Debug.LogError("Cannot find mole_rAttack_fire effect");
 		yield return new WaitForSeconds(1);
-		if(!gameObject_22) gameObject_22 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_hit");
-		if(gameObject_22)
-			Instantiate(gameObject_22,hitPos,Quaternion.identity);
+		if(!moleRAttackHitPrefab) moleRAttackHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_rAttack_hit");
+		if(moleRAttackHitPrefab)
+			Instantiate(moleRAttackHitPrefab,hitPos,Quaternion.identity);
 		else
 			Debug.LogError("Cannot find mole_rAttack_hit effect");
 		// Only the owning client applies damage; other clients play the same effects without
@@ -164,16 +164,16 @@ public partial class ChampionMount : MonoBehaviour
 		yield return new WaitForSeconds(0.2f);
 		if(mChar.actionState != "attack") yield break;
 		
-		if(!audioClip_18) audioClip_18 = (AudioClip)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/monkey_nAttack",typeof(AudioClip));
-		if(audioClip_18)
-			audio.PlayOneShot(audioClip_18,1);
+		if(!monkeyNAttackSound) monkeyNAttackSound = (AudioClip)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/monkey_nAttack",typeof(AudioClip));
+		if(monkeyNAttackSound)
+			audio.PlayOneShot(monkeyNAttackSound,1);
 		else
 			Debug.LogError("Missing monkey_nAttackFx sounds");
 		if(PlayerPrefs.GetInt("pvoice",1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer -7)
 		{
-			if(!audioClip_19) audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/nAttack1",typeof(AudioClip));
-			if(audioClip_19)
-				audio.PlayOneShot(audioClip_19,mChar.isMine? 1 : 0.75f);
+			if(!monkeyNAttack1Voice) monkeyNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/nAttack1",typeof(AudioClip));
+			if(monkeyNAttack1Voice)
+				audio.PlayOneShot(monkeyNAttack1Voice,mChar.isMine? 1 : 0.75f);
 			else
 				Debug.LogError("Cannot find monkey_nAttack voice");
 		}
@@ -233,16 +233,16 @@ public partial class ChampionMount : MonoBehaviour
 		yield return new WaitForSeconds(0.3f);
 		
 		if(mChar.actionState != "attack") yield break;
-		if(!gameObject_24) gameObject_24 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_rAttack",typeof(GameObject));
-		if(gameObject_24)
-			mChar.createEffect(gameObject_24,transform.position,transform.rotation);
+		if(!monkeyRAttackPrefab) monkeyRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_rAttack",typeof(GameObject));
+		if(monkeyRAttackPrefab)
+			mChar.createEffect(monkeyRAttackPrefab,transform.position,transform.rotation);
 		else
 			Debug.LogError("Cannot find monkey_rAttack effect");
 		if(PlayerPrefs.GetInt("pvoice",1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer -7)
 		{
-			if(!audioClip_20) audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/cast",typeof(AudioClip));
-			if(audioClip_20)
-				audio.PlayOneShot(audioClip_20,mChar.isMine? 1 : 0.75f);
+			if(!monkeyCastVoice) monkeyCastVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/cast",typeof(AudioClip));
+			if(monkeyCastVoice)
+				audio.PlayOneShot(monkeyCastVoice,mChar.isMine? 1 : 0.75f);
 			else
 				Debug.LogError("Cannot find monkey_rAttack voice");
 		}
@@ -291,16 +291,16 @@ public partial class ChampionMount : MonoBehaviour
 		
 		if(PlayerPrefs.GetInt("pvoice",1) != 0 && ( ( mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer -7 ))))
 		{
-			if(!audioClip_21) audioClip_21 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack1",typeof(AudioClip));
-			if(audioClip_21)
-				audio.PlayOneShot(audioClip_21,mChar.isMine? 1 : 0.75f);
+			if(!sheepNAttack1Voice) sheepNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack1",typeof(AudioClip));
+			if(sheepNAttack1Voice)
+				audio.PlayOneShot(sheepNAttack1Voice,mChar.isMine? 1 : 0.75f);
 			else
 				Debug.LogError("Cannot find sheep_nAttack voice");
 		}
 		
-		if(!gameObject_25) gameObject_25 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack",typeof(GameObject));
-		if(gameObject_25)
-			mChar.createEffect(gameObject_25,transform.position,transform.rotation);
+		if(!sheepNAttackPrefab) sheepNAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack",typeof(GameObject));
+		if(sheepNAttackPrefab)
+			mChar.createEffect(sheepNAttackPrefab,transform.position,transform.rotation);
 		else
 			Debug.LogError("Cannot find sheep_nAttack effect");
 		yield return new WaitForSeconds(0.9f);

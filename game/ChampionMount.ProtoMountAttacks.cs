@@ -58,8 +58,8 @@ public partial class ChampionMount : MonoBehaviour
 			Vector3 startDir = tDir - transform.TransformDirection (Math.rotateH (new Vector3 (0f, 2.5f, 2f), angle));
 			if (actor) startDir = actor.collider.bounds.center - startPos;
 
-			if (!gameObject_14) gameObject_14 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_rAttack") as GameObject;
-			if (gameObject_14) Instantiate (gameObject_14, startPos, Quaternion.LookRotation(startDir));
+			if (!chameleonRAttackPrefab) chameleonRAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_rAttack") as GameObject;
+			if (chameleonRAttackPrefab) Instantiate (chameleonRAttackPrefab, startPos, Quaternion.LookRotation(startDir));
 			else Debug.LogError ("Cannot find chameleon_rAttack effect");
 
 			if (mChar.isMine) {
@@ -123,8 +123,8 @@ public partial class ChampionMount : MonoBehaviour
 		// for a teammate, whose team is the original layer minus 7. Other players hear it at 0.75
 		// volume.
 		if (PlayerPrefs.GetInt ("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == mChar.mOriginalLayer - 7)) {
-			if (audioClip_13 == null) audioClip_13 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack1",typeof(AudioClip)) as AudioClip;
-			if (audioClip_13) this.audio.PlayOneShot (audioClip_13, (!mChar.isMine)? 0.75f:1.0f); 
+			if (rabbitNAttack1Voice == null) rabbitNAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack1",typeof(AudioClip)) as AudioClip;
+			if (rabbitNAttack1Voice) this.audio.PlayOneShot (rabbitNAttack1Voice, (!mChar.isMine)? 0.75f:1.0f); 
 			else Debug.LogError ("Cannot find rabbit_nAttack voice");
 		}
 
@@ -160,8 +160,8 @@ public partial class ChampionMount : MonoBehaviour
 		Vector3 startDir = tPos - transform.position - Math.rotateH (transform.TransformDirection (0f, 2.2f, 1f), angle);
 		Quaternion startRot = Quaternion.LookRotation(startDir);
 
-		if (!gameObject_17) gameObject_17 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire") as GameObject; 
-		if (gameObject_17) Instantiate (gameObject_17, startPos, startRot);
+		if (!rabbitNAttackFirePrefab) rabbitNAttackFirePrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire") as GameObject; 
+		if (rabbitNAttackFirePrefab) Instantiate (rabbitNAttackFirePrefab, startPos, startRot);
 		else Debug.LogError ("Cannot find rabbit_nAttack Effect");
 
 		if (mChar.isMine) {
@@ -240,13 +240,13 @@ public partial class ChampionMount : MonoBehaviour
 		Vector3 startDir = tPos - transform.position - Math.rotateH (transform.TransformDirection (0f, 2.2f, 1f), angle);
 		Quaternion startRot = Quaternion.LookRotation(startDir);
 
-		if (!gameObject_17) gameObject_17 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire") as GameObject; 
-		if (gameObject_17) Instantiate (gameObject_17, startPos, startRot);
+		if (!rabbitNAttackFirePrefab) rabbitNAttackFirePrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_fire") as GameObject; 
+		if (rabbitNAttackFirePrefab) Instantiate (rabbitNAttackFirePrefab, startPos, startRot);
 		else Debug.LogError ("Cannot find rabbit_nAttack Effect");
 
 		if (PlayerPrefs.GetInt ("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4) && (Game.mTeam == mChar.mOriginalLayer - 7)) {
-			if (audioClip_14 == null) audioClip_14 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast1",typeof(AudioClip)) as AudioClip;
-			if (audioClip_14) this.audio.PlayOneShot (audioClip_14, (!mChar.isMine)? 0.75f:1.0f); 
+			if (rabbitCast1Voice == null) rabbitCast1Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast1",typeof(AudioClip)) as AudioClip;
+			if (rabbitCast1Voice) this.audio.PlayOneShot (rabbitCast1Voice, (!mChar.isMine)? 0.75f:1.0f); 
 			else Debug.LogError ("Cannot find rabbit_rAttack voice");
 		}
 

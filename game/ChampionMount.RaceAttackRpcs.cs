@@ -324,7 +324,7 @@ public partial class ChampionMount : MonoBehaviour {
 		
 		// A nonzero value marks a charge already in progress, so a second begin is ignored until
 		// the charge is released or cancelled.
-		if(float_3 != 0f){
+		if(chargeStartTime != 0f){
 			// charging
 			return;
 		}
@@ -390,14 +390,14 @@ public partial class ChampionMount : MonoBehaviour {
 		}
 		
 		// Release does nothing unless a charge was begun, which leaves the value above zero.
-		if(float_3 <= 0){
+		if(chargeStartTime <= 0){
 			return;
 		}
 		
 		// Charged seconds are whole seconds since charging began, clamped to 0..5. Example:
 		// charging started at 10.0 and released at 13.7 gives 3; released after 9 seconds still
 		// gives 5.
-		int cTime = (int)Mathf.Clamp(Mathf.Floor(Time.time-float_3), 0, 5);
+		int cTime = (int)Mathf.Clamp(Mathf.Floor(Time.time-chargeStartTime), 0, 5);
 		
 		// Releasing in under one full second cancels the charge and sends the cancel to other
 		// players, so every client leaves the charging state together.
@@ -440,17 +440,17 @@ public partial class ChampionMount : MonoBehaviour {
 	/// </summary>
 	public virtual void RPC_nAttack_wolf_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_2)
-			gameObject_2 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack_hit", typeof(GameObject));
-		if(gameObject_2){
-			Instantiate(gameObject_2, hitPos, this.transform.rotation);
+		if(!wolfNAttackHitPrefab)
+			wolfNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack_hit", typeof(GameObject));
+		if(wolfNAttackHitPrefab){
+			Instantiate(wolfNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
 		// The sound gate time is per mount kind; the bison uses its own separate field.
-		if (float_1 < Time.time)
+		if (nextWolfHitSoundTime < Time.time)
 		{
-			float_1 = Time.time + 0.2f;
+			nextWolfHitSoundTime = Time.time + 0.2f;
 			if (!audioClip_2)
 			{
 				audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/wolf_nAttack_hit", typeof(AudioClip));
@@ -479,23 +479,23 @@ public partial class ChampionMount : MonoBehaviour {
 
 	public virtual void RPC_nAttack_bison_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_5)
-			gameObject_5 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack_hit", typeof(GameObject));
-		if(gameObject_5){
-			Instantiate(gameObject_5, hitPos, this.transform.rotation);
+		if(!bisonNAttackHitPrefab)
+			bisonNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack_hit", typeof(GameObject));
+		if(bisonNAttackHitPrefab){
+			Instantiate(bisonNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
-		if (float_2 < Time.time)
+		if (nextBisonHitSoundTime < Time.time)
 		{
-			float_2 = Time.time + 0.2f;
-			if (!audioClip_5)
+			nextBisonHitSoundTime = Time.time + 0.2f;
+			if (!bisonNAttackHitSound)
 			{
-				audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bison_nAttack_hit", typeof(AudioClip));
+				bisonNAttackHitSound = (AudioClip)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/bison_nAttack_hit", typeof(AudioClip));
 			}
-			if (audioClip_5)
+			if (bisonNAttackHitSound)
 			{
-				audio.PlayOneShot(audioClip_5, 1f);
+				audio.PlayOneShot(bisonNAttackHitSound, 1f);
 			}
 			else
 			{
@@ -512,10 +512,10 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_panda_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_6)
-			gameObject_6 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_nAttack_hit");
-		if(gameObject_6){
-			Instantiate(gameObject_6, hitPos, this.transform.rotation);
+		if(!pandaNAttackHitPrefab)
+			pandaNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_nAttack_hit");
+		if(pandaNAttackHitPrefab){
+			Instantiate(pandaNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
@@ -535,10 +535,10 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_whale_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_9)
-			gameObject_9 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack_hit");
-		if(gameObject_9){
-			Instantiate(gameObject_9, hitPos, this.transform.rotation);
+		if(!whaleNAttackHitPrefab)
+			whaleNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack_hit");
+		if(whaleNAttackHitPrefab){
+			Instantiate(whaleNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
@@ -562,10 +562,10 @@ public partial class ChampionMount : MonoBehaviour {
 
 	public virtual void RPC_rAttack_cat_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_13)
-			gameObject_13 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack_hit");
-		if(gameObject_13){
-			Instantiate(gameObject_13, hitPos, this.transform.rotation);
+		if(!catRAttackHitPrefab)
+			catRAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/cat_rAttack_hit");
+		if(catRAttackHitPrefab){
+			Instantiate(catRAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
@@ -584,14 +584,14 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_chameleon_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if(!gameObject_15)
-			gameObject_15 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_fire");
+		if(!chameleonNAttackFirePrefab)
+			chameleonNAttackFirePrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_fire");
 		
-		if(gameObject_15)
+		if(chameleonNAttackFirePrefab)
 		{
 			// The projectile faces the fire direction and is tagged with the owner's actor number
 			// so it can tell its owner apart from others.
-			GameObject proj = (GameObject)Instantiate(gameObject_15, firePos, Quaternion.LookRotation(fireDir) );
+			GameObject proj = (GameObject)Instantiate(chameleonNAttackFirePrefab, firePos, Quaternion.LookRotation(fireDir) );
 			ProjectileControl projControl = (ProjectileControl)proj.GetComponent(typeof(ProjectileControl));
 			projControl.Init(mChar.ActorNr);
 			// Life is a fixed 0.8 seconds here, while the mole and sheep projectiles scale with
@@ -610,10 +610,10 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_chameleon_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_16)
-			gameObject_16 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_hit");
-		if(gameObject_16){
-			Instantiate(gameObject_16, hitPos, this.transform.rotation);
+		if(!chameleonNAttackHitPrefab)
+			chameleonNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/chameleon_nAttack_hit");
+		if(chameleonNAttackHitPrefab){
+			Instantiate(chameleonNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
@@ -627,10 +627,10 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_rabbit_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_18)
-			gameObject_18 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_hit");
-		if(gameObject_18){
-			Instantiate(gameObject_18, hitPos, this.transform.rotation);
+		if(!rabbitNAttackHitPrefab)
+			rabbitNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/rabbit_nAttack_hit");
+		if(rabbitNAttackHitPrefab){
+			Instantiate(rabbitNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
@@ -649,16 +649,16 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_mole_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if(!gameObject_19)
-			gameObject_19 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_fire");
+		if(!moleNAttackFirePrefab)
+			moleNAttackFirePrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_fire");
 		
-		if(gameObject_19)
+		if(moleNAttackFirePrefab)
 		{
 			
 			// The projectile is aimed along the trajectory toward firePos plus fireDir at 15, so
 			// it flies in an arc rather than straight.
 			Quaternion projRot = Quaternion.LookRotation(Math.getTrajectoryVector(firePos, firePos+fireDir, 15f));
-			GameObject proj = (GameObject)Instantiate(gameObject_19, firePos, projRot);
+			GameObject proj = (GameObject)Instantiate(moleNAttackFirePrefab, firePos, projRot);
 			ProjectileControl projControl = (ProjectileControl)proj.GetComponent(typeof(ProjectileControl));
 			projControl.Init(mChar.ActorNr);
 			// Life scales with rangeMod. Example: rangeMod 1.5 gives a life of 15.
@@ -672,10 +672,10 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_mole_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_20)
-			gameObject_20 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_hit");
-		if(gameObject_20){
-			Instantiate(gameObject_20, hitPos, this.transform.rotation);
+		if(!moleNAttackHitPrefab)
+			moleNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/mole_nAttack_hit");
+		if(moleNAttackHitPrefab){
+			Instantiate(moleNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
@@ -699,10 +699,10 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_monkey_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_23)
-			gameObject_23 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_nAttack_hit");
-		if(gameObject_23){
-			Instantiate(gameObject_23, hitPos, this.transform.rotation);
+		if(!monkeyNAttackHitPrefab)
+			monkeyNAttackHitPrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/monkey_nAttack_hit");
+		if(monkeyNAttackHitPrefab){
+			Instantiate(monkeyNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}
@@ -721,12 +721,12 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_sheep_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if(!gameObject_26)
-			gameObject_26 =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_fire", typeof(GameObject));
+		if(!sheepNAttackFirePrefab)
+			sheepNAttackFirePrefab =  (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_fire", typeof(GameObject));
 		
-		if(gameObject_26)
+		if(sheepNAttackFirePrefab)
 		{
-			GameObject proj = (GameObject)Instantiate(gameObject_26, firePos, Quaternion.LookRotation(fireDir) );
+			GameObject proj = (GameObject)Instantiate(sheepNAttackFirePrefab, firePos, Quaternion.LookRotation(fireDir) );
 			ProjectileControl projControl = (ProjectileControl)proj.GetComponent(typeof(ProjectileControl));
 			projControl.Init(mChar.ActorNr);
 			projControl.life = 5*mChar.rangeMod;
@@ -752,10 +752,10 @@ public partial class ChampionMount : MonoBehaviour {
 	
 	public virtual void RPC_nAttack_sheep_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_27)
-			gameObject_27 = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_hit", typeof(GameObject));
-		if(gameObject_27){
-			Instantiate(gameObject_27, hitPos, this.transform.rotation);
+		if(!sheepNAttackHitPrefab)
+			sheepNAttackHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_nAttack_hit", typeof(GameObject));
+		if(sheepNAttackHitPrefab){
+			Instantiate(sheepNAttackHitPrefab, hitPos, this.transform.rotation);
 		}else{
 			Debug.LogError("Cannot find nAttack_hit effect");
 		}

@@ -63,13 +63,13 @@ public partial class ChampionMount : MonoBehaviour
                                 // The clip is loaded once and cached on the mount. If it cannot be
                                 // found, the load is retried on each cast and logs an error each
                                 // time.
-                                if (akzd.audioClip_22 == null)
+                                if (akzd.sheepNAttack2Voice == null)
                                 {
-                                    akzd.audioClip_22 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack2", typeof(AudioClip));
+                                    akzd.sheepNAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack2", typeof(AudioClip));
                                 }
-                                if (akzd.audioClip_22)
+                                if (akzd.sheepNAttack2Voice)
                                 {
-                                    akzd.audio.PlayOneShot(akzd.audioClip_22, !akzd.mChar.isMine ? 0.75f : 1f);
+                                    akzd.audio.PlayOneShot(akzd.sheepNAttack2Voice, !akzd.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -79,13 +79,13 @@ public partial class ChampionMount : MonoBehaviour
                         }
                         // The effect prefab is cached the same way. A missing prefab only logs an
                         // error, and the attack still goes on.
-                        if (akzd.gameObject_28 == null)
+                        if (akzd.sheepRAttackPrefab == null)
                         {
-                            akzd.gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_rAttack", typeof(GameObject));
+                            akzd.sheepRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/sheep_rAttack", typeof(GameObject));
                         }
-                        if (akzd.gameObject_28)
+                        if (akzd.sheepRAttackPrefab)
                         {
-                            akzd.mChar.createEffect(akzd.gameObject_28, akzd.transform.position, akzd.transform.rotation);
+                            akzd.mChar.createEffect(akzd.sheepRAttackPrefab, akzd.transform.position, akzd.transform.rotation);
                         }
                         else
                         {
@@ -203,8 +203,8 @@ public partial class ChampionMount : MonoBehaviour
                         {
                             if (owner.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (owner.mChar.mOriginalLayer - 7))))
                             {
-                                if (owner.audioClip_23 == null) { owner.audioClip_23 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/nAttack1", typeof(AudioClip)); }
-                                if (owner.audioClip_23) { owner.audio.PlayOneShot(owner.audioClip_23, !owner.mChar.isMine ? 0.75f : 1f); }
+                                if (owner.penguinNAttack1Voice == null) { owner.penguinNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/nAttack1", typeof(AudioClip)); }
+                                if (owner.penguinNAttack1Voice) { owner.audio.PlayOneShot(owner.penguinNAttack1Voice, !owner.mChar.isMine ? 0.75f : 1f); }
                                 else { Debug.LogError("Cannot find  penguin_nAttack voice"); }
                             }
                         }
@@ -297,13 +297,13 @@ public partial class ChampionMount : MonoBehaviour
                         owner.transform.LookAt(position + Math.vFlat(direction));
                         owner.mChar.vMovement = owner.transform.forward;
                         owner.mChar.moveSpeed = 9f;
-                        if (owner.gameObject_31 == null)
+                        if (owner.penguinRAttackPrefab == null)
                         {
-                            owner.gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_rAttack", typeof(GameObject));
+                            owner.penguinRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/penguin_rAttack", typeof(GameObject));
                         }
-                        if (owner.gameObject_31)
+                        if (owner.penguinRAttackPrefab)
                         {
-                            owner.mChar.createEffect(owner.gameObject_31, owner.transform.position, owner.transform.rotation);
+                            owner.mChar.createEffect(owner.penguinRAttackPrefab, owner.transform.position, owner.transform.rotation);
                         }
                         else
                         {
@@ -313,13 +313,13 @@ public partial class ChampionMount : MonoBehaviour
                         {
                             if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                             {
-                                if (owner.audioClip_24 == null)
+                                if (owner.penguinCastVoice == null)
                                 {
-                                    owner.audioClip_24 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cast", typeof(AudioClip));
+                                    owner.penguinCastVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/cast", typeof(AudioClip));
                                 }
-                                if (owner.audioClip_24)
+                                if (owner.penguinCastVoice)
                                 {
-                                    owner.audio.PlayOneShot(owner.audioClip_24, !owner.mChar.isMine ? 0.75f : 1f);
+                                    owner.audio.PlayOneShot(owner.penguinCastVoice, !owner.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -416,8 +416,8 @@ public partial class ChampionMount : MonoBehaviour
                         {
                             if (owner.mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (owner.mChar.mOriginalLayer - 7))))
                             {
-                                if (owner.audioClip_25 == null) { owner.audioClip_25 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack1", typeof(AudioClip)); }
-                                if (owner.audioClip_25) { owner.audio.PlayOneShot(owner.audioClip_25, !owner.mChar.isMine ? 0.75f : 1f); }
+                                if (owner.batNAttack1Voice == null) { owner.batNAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/nAttack1", typeof(AudioClip)); }
+                                if (owner.batNAttack1Voice) { owner.audio.PlayOneShot(owner.batNAttack1Voice, !owner.mChar.isMine ? 0.75f : 1f); }
                                 else { Debug.LogError("Cannot find bat_nAttack voice"); }
                             }
                         }
@@ -532,13 +532,13 @@ public partial class ChampionMount : MonoBehaviour
                         }
                         // The effect is placed after the 0.2 second wait, so it spawns wherever
                         // the dash has carried the mount by then.
-                        if (owner.gameObject_34 == null)
+                        if (owner.batRAttackPrefab == null)
                         {
-                            owner.gameObject_34 = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_rAttack", typeof(GameObject));
+                            owner.batRAttackPrefab = (GameObject)Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bat_rAttack", typeof(GameObject));
                         }
-                        if (owner.gameObject_34)
+                        if (owner.batRAttackPrefab)
                         {
-                            owner.mChar.createEffect(owner.gameObject_34, owner.transform.position, owner.transform.rotation);
+                            owner.mChar.createEffect(owner.batRAttackPrefab, owner.transform.position, owner.transform.rotation);
                         }
                         else
                         {

@@ -19,14 +19,14 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
             owner.standAndAttack(position, direction);
             if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
             {
-                if (!owner.audioClip_0) owner.audioClip_0 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack2", typeof(AudioClip)) as AudioClip;
-                if (owner.audioClip_0) owner.audio.PlayOneShot(owner.audioClip_0, mChar.isMine ? 1f : 0.75f);
+                if (!owner.wolfNAttack2Voice) owner.wolfNAttack2Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/nAttack2", typeof(AudioClip)) as AudioClip;
+                if (owner.wolfNAttack2Voice) owner.audio.PlayOneShot(owner.wolfNAttack2Voice, mChar.isMine ? 1f : 0.75f);
                 else Debug.LogError("Cannot find wolf_nAttack voice");
             }
             yield return new WaitForSeconds(0.2f);
             if (mChar.actionState != "attack") yield break;
-            if (!owner.gameObject_0) owner.gameObject_0 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack", typeof(GameObject)) as GameObject;
-            if (owner.gameObject_0) mChar.createEffect(owner.gameObject_0, transform.position, transform.rotation);
+            if (!owner.wolfNAttackPrefab) owner.wolfNAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/wolf_nAttack", typeof(GameObject)) as GameObject;
+            if (owner.wolfNAttackPrefab) mChar.createEffect(owner.wolfNAttackPrefab, transform.position, transform.rotation);
             else Debug.LogError("Cannot find nAttack_wolf effect");
             for (int strikeCount = 0; strikeCount < 2; strikeCount++)
             {
@@ -65,14 +65,14 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
             if (mChar.actionState != "attack") yield break;
             if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
             {
-                if (!owner.audioClip_3) owner.audioClip_3 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
-                if (owner.audioClip_3) owner.audio.PlayOneShot(owner.audioClip_3, mChar.isMine ? 1f : 0.75f);
+                if (!owner.bisonNAttack1Voice) owner.bisonNAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
+                if (owner.bisonNAttack1Voice) owner.audio.PlayOneShot(owner.bisonNAttack1Voice, mChar.isMine ? 1f : 0.75f);
                 else Debug.LogError("Cannot find bison_nAttack voice");
             }
             yield return new WaitForSeconds(0.2f);
             if (mChar.actionState != "attack") yield break;
-            if (!owner.gameObject_3) owner.gameObject_3 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack", typeof(GameObject)) as GameObject;
-            if (owner.gameObject_3) mChar.createEffect(owner.gameObject_3, transform.position, transform.rotation);
+            if (!owner.bisonNAttackPrefab) owner.bisonNAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_nAttack", typeof(GameObject)) as GameObject;
+            if (owner.bisonNAttackPrefab) mChar.createEffect(owner.bisonNAttackPrefab, transform.position, transform.rotation);
             else Debug.LogError("Cannot find nAttack_bison effect");
             yield return new WaitForSeconds(0.1f);
             if (mChar.actionState != "attack") yield break;
@@ -204,15 +204,15 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                             {
                                 // The clip is loaded once and cached on the owner, so later
                                 // attacks reuse it. A failed load is retried on every attack.
-                                if (!(bool)this.akqd.audioClip_4)
+                                if (!(bool)this.akqd.bisonRAttackVoice)
                                 {
-                                    this.akqd.audioClip_4 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
+                                    this.akqd.bisonRAttackVoice = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/nAttack1", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
                                 }
-                                if (this.akqd.audioClip_4)
+                                if (this.akqd.bisonRAttackVoice)
                                 {
                                     // Voices of other players' mounts play at 0.75 volume, so the
                                     // local player's own voice stands out.
-                                    this.akqd.audio.PlayOneShot(this.akqd.audioClip_4, !this.akqd.mChar.isMine ? 0.75f : 1f);
+                                    this.akqd.audio.PlayOneShot(this.akqd.bisonRAttackVoice, !this.akqd.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -228,13 +228,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         }
                         // The effect prefab is cached the same way as the voice. If it is missing,
                         // only an error is logged and the attack goes on.
-                        if (!(bool)this.akqd.gameObject_4)
+                        if (!(bool)this.akqd.bisonRAttackPrefab)
                         {
-                            this.akqd.gameObject_4 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_rAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
+                            this.akqd.bisonRAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/bison_rAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
                         }
-                        if (this.akqd.gameObject_4)
+                        if (this.akqd.bisonRAttackPrefab)
                         {
-                            this.akqd.mChar.createEffect(this.akqd.gameObject_4, this.akqd.transform.position, this.akqd.transform.rotation);
+                            this.akqd.mChar.createEffect(this.akqd.bisonRAttackPrefab, this.akqd.transform.position, this.akqd.transform.rotation);
                         }
                         else
                         {
@@ -408,13 +408,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         }
                         // This impact sound plays for everyone and does not depend on the voice
                         // setting. Only the voice further down is filtered.
-                        if (!(bool)this.owner.audioClip_6)
+                        if (!(bool)this.owner.pandaNAttackSound)
                         {
-                            this.owner.audioClip_6 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/panda_nAttack", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
+                            this.owner.pandaNAttackSound = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Sounds/panda_nAttack", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
                         }
-                        if (this.owner.audioClip_6)
+                        if (this.owner.pandaNAttackSound)
                         {
-                            this.owner.audio.PlayOneShot(this.owner.audioClip_6, 1f);
+                            this.owner.audio.PlayOneShot(this.owner.pandaNAttackSound, 1f);
                         }
                         else
                         {
@@ -424,13 +424,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         {
                             if (this.owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.owner.mChar.mOriginalLayer - 7)
                             {
-                                if (!(bool)this.owner.audioClip_7)
+                                if (!(bool)this.owner.pandaNAttack1Voice)
                                 {
-                                    this.owner.audioClip_7 = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack1", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
+                                    this.owner.pandaNAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack1", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
                                 }
-                                if (this.owner.audioClip_7)
+                                if (this.owner.pandaNAttack1Voice)
                                 {
-                                    this.owner.audio.PlayOneShot(this.owner.audioClip_7, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                    this.owner.audio.PlayOneShot(this.owner.pandaNAttack1Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -568,13 +568,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         {
                             return false;
                         }
-                        if (!(bool)this.owner.gameObject_7)
+                        if (!(bool)this.owner.pandaRAttackPrefab)
                         {
-                            this.owner.gameObject_7 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_rAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
+                            this.owner.pandaRAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/panda_rAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
                         }
-                        if (this.owner.gameObject_7)
+                        if (this.owner.pandaRAttackPrefab)
                         {
-                            this.owner.mChar.createEffect(this.owner.gameObject_7, this.owner.transform.position, this.owner.transform.rotation);
+                            this.owner.mChar.createEffect(this.owner.pandaRAttackPrefab, this.owner.transform.position, this.owner.transform.rotation);
                         }
                         else
                         {
@@ -646,13 +646,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         {
                             if (this.owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.owner.mChar.mOriginalLayer - 7)
                             {
-                                if (!(bool)this.owner.audioClip_8)
+                                if (!(bool)this.owner.pandaNAttack3Voice)
                                 {
-                                    this.owner.audioClip_8 = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
+                                    this.owner.pandaNAttack3Voice = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
                                 }
-                                if (this.owner.audioClip_8)
+                                if (this.owner.pandaNAttack3Voice)
                                 {
-                                    this.owner.audio.PlayOneShot(this.owner.audioClip_8, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                    this.owner.audio.PlayOneShot(this.owner.pandaNAttack3Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -722,13 +722,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         {
                             if (this.owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.owner.mChar.mOriginalLayer - 7)
                             {
-                                if (!(bool)this.owner.audioClip_9)
+                                if (!(bool)this.owner.whaleNAttack1Voice)
                                 {
-                                    this.owner.audioClip_9 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack1", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
+                                    this.owner.whaleNAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack1", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
                                 }
-                                if (this.owner.audioClip_9)
+                                if (this.owner.whaleNAttack1Voice)
                                 {
-                                    this.owner.audio.PlayOneShot(this.owner.audioClip_9, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                    this.owner.audio.PlayOneShot(this.owner.whaleNAttack1Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -736,13 +736,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                                 }
                             }
                         }
-                        if (!(bool)this.owner.gameObject_8)
+                        if (!(bool)this.owner.whaleNAttackPrefab)
                         {
-                            this.owner.gameObject_8 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
+                            this.owner.whaleNAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_nAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
                         }
-                        if (this.owner.gameObject_8)
+                        if (this.owner.whaleNAttackPrefab)
                         {
-                            this.owner.mChar.createEffect(this.owner.gameObject_8, this.owner.transform.position, this.owner.transform.rotation);
+                            this.owner.mChar.createEffect(this.owner.whaleNAttackPrefab, this.owner.transform.position, this.owner.transform.rotation);
                         }
                         else
                         {
@@ -868,13 +868,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         {
                             return false;
                         }
-                        if (!(bool)this.owner.gameObject_10)
+                        if (!(bool)this.owner.whaleRAttackPrefab)
                         {
-                            this.owner.gameObject_10 = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_rAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
+                            this.owner.whaleRAttackPrefab = Resources.Load("GameAssets/Characters/Mounts/PvpMount/Effects/whale_rAttack", typeof(UnityEngine.GameObject)) as UnityEngine.GameObject;
                         }
-                        if (this.owner.gameObject_10)
+                        if (this.owner.whaleRAttackPrefab)
                         {
-                            this.owner.mChar.createEffect(this.owner.gameObject_10, this.owner.transform.position, this.owner.transform.rotation);
+                            this.owner.mChar.createEffect(this.owner.whaleRAttackPrefab, this.owner.transform.position, this.owner.transform.rotation);
                         }
                         else
                         {
@@ -947,13 +947,13 @@ public partial class ChampionMount : UnityEngine.MonoBehaviour
                         {
                             if (this.owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.owner.mChar.mOriginalLayer - 7)
                             {
-                                if (!(bool)this.owner.audioClip_10)
+                                if (!(bool)this.owner.whaleNAttack3Voice)
                                 {
-                                    this.owner.audioClip_10 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack3", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
+                                    this.owner.whaleNAttack3Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/nAttack3", typeof(UnityEngine.AudioClip)) as UnityEngine.AudioClip;
                                 }
-                                if (this.owner.audioClip_10)
+                                if (this.owner.whaleNAttack3Voice)
                                 {
-                                    this.owner.audio.PlayOneShot(this.owner.audioClip_10, !this.owner.mChar.isMine ? 0.75f : 1f);
+                                    this.owner.audio.PlayOneShot(this.owner.whaleNAttack3Voice, !this.owner.mChar.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {

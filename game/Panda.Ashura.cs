@@ -79,10 +79,10 @@ public partial class Panda : UnityEngine.MonoBehaviour
                         // command, the move stops here without running its remaining phases.
                         if (xyc.mChar.actionState != "attack" || xyc.mChar.myCommand != "risingDragons")
                             return false;
-                        if (!xyc.gameObject_34)
-                            xyc.gameObject_34 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingDragon_ring");
-                        if (xyc.gameObject_34)
-                            xyc.mChar.createEffect(xyc.gameObject_34, xyc.transform_0.position, xyc.transform_0.rotation);
+                        if (!xyc.risingDragonRingPrefab)
+                            xyc.risingDragonRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingDragon_ring");
+                        if (xyc.risingDragonRingPrefab)
+                            xyc.mChar.createEffect(xyc.risingDragonRingPrefab, xyc.transform_0.position, xyc.transform_0.rotation);
                         else
                             UnityEngine.Debug.LogError("Cannot find risingDragon_ring Effect");
                         if (((UnityEngine.Component)xyc).gameObject == Game.mPlayer)
@@ -126,10 +126,10 @@ public partial class Panda : UnityEngine.MonoBehaviour
                     case 4:
                         if (xyc.mChar.actionState != "attack" || xyc.mChar.myCommand != "risingDragons")
                             return false;
-                        if (!xyc.gameObject_33)
-                            xyc.gameObject_33 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingDragon");
-                        if (xyc.gameObject_33)
-                            xyc.mChar.createEffect(xyc.gameObject_33, xyc.transform_0.position, xyc.transform_0.rotation);
+                        if (!xyc.risingDragonPrefab)
+                            xyc.risingDragonPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingDragon");
+                        if (xyc.risingDragonPrefab)
+                            xyc.mChar.createEffect(xyc.risingDragonPrefab, xyc.transform_0.position, xyc.transform_0.rotation);
                         else
                             UnityEngine.Debug.LogError("Cannot find risingDragon Effect");
                         if (((UnityEngine.Component)xyc).gameObject == Game.mPlayer)
@@ -157,10 +157,10 @@ public partial class Panda : UnityEngine.MonoBehaviour
                         // A negative moveSpeed pushes the character backward along vMovement
                         // during the finishing blow. State 8 resets it to zero.
                         xyc.mChar.moveSpeed = -4f;
-                        if (!xyc.gameObject_37)
-                            xyc.gameObject_37 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/ashuraFist");
-                        if (xyc.gameObject_37)
-                            UnityEngine.Object.Instantiate(xyc.gameObject_37, xyc.transform_0.position, UnityEngine.Quaternion.identity);
+                        if (!xyc.ashuraFistPrefab)
+                            xyc.ashuraFistPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/ashuraFist");
+                        if (xyc.ashuraFistPrefab)
+                            UnityEngine.Object.Instantiate(xyc.ashuraFistPrefab, xyc.transform_0.position, UnityEngine.Quaternion.identity);
                         else
                             UnityEngine.Debug.LogError("Cannot find ashuraFist Effect");
                         if (((UnityEngine.Component)xyc).gameObject == Game.mPlayer)
@@ -251,19 +251,19 @@ public partial class Panda : UnityEngine.MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!xyc.audioClip_37)
-                                        xyc.audioClip_37 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingDragon1", typeof(UnityEngine.AudioClip));
-                                    if (xyc.audioClip_37)
-                                        ((UnityEngine.Component)xyc).audio.PlayOneShot(xyc.audioClip_37, (!xyc.mChar.isMine) ? 0.75f : 1f);
+                                    if (!xyc.risingDragon1Voice)
+                                        xyc.risingDragon1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingDragon1", typeof(UnityEngine.AudioClip));
+                                    if (xyc.risingDragon1Voice)
+                                        ((UnityEngine.Component)xyc).audio.PlayOneShot(xyc.risingDragon1Voice, (!xyc.mChar.isMine) ? 0.75f : 1f);
                                     else
                                         UnityEngine.Debug.LogError("Cannot find risingDragon1 voice");
                                 }
                                 else
                                 {
-                                    if (!xyc.audioClip_38)
-                                        xyc.audioClip_38 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingDragon2", typeof(UnityEngine.AudioClip));
-                                    if (xyc.audioClip_38)
-                                        ((UnityEngine.Component)xyc).audio.PlayOneShot(xyc.audioClip_38, (!xyc.mChar.isMine) ? 0.75f : 1f);
+                                    if (!xyc.risingDragon2Voice)
+                                        xyc.risingDragon2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingDragon2", typeof(UnityEngine.AudioClip));
+                                    if (xyc.risingDragon2Voice)
+                                        ((UnityEngine.Component)xyc).audio.PlayOneShot(xyc.risingDragon2Voice, (!xyc.mChar.isMine) ? 0.75f : 1f);
                                     else
                                         UnityEngine.Debug.LogError("Cannot find risingDragon2 voice");
                                 }
@@ -382,10 +382,10 @@ public partial class Panda : UnityEngine.MonoBehaviour
                     case 2:
                         if (self.mChar.actionState != "attack" || self.mChar.myCommand != "ashura")
                             return false;
-                        if (!self.gameObject_36)
-                            self.gameObject_36 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/ashuraRing");
-                        if (self.gameObject_36)
-                            self.mChar.createEffect(self.gameObject_36, self.transform_0.position, self.transform_0.rotation);
+                        if (!self.ashuraRingPrefab)
+                            self.ashuraRingPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/ashuraRing");
+                        if (self.ashuraRingPrefab)
+                            self.mChar.createEffect(self.ashuraRingPrefab, self.transform_0.position, self.transform_0.rotation);
                         else
                             UnityEngine.Debug.LogError("Cannot find ashuraRing Effect");
                         if (((UnityEngine.Component)self).gameObject == Game.mPlayer)
@@ -439,19 +439,19 @@ public partial class Panda : UnityEngine.MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!self.audioClip_39)
-                                        self.audioClip_39 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraGate1", typeof(UnityEngine.AudioClip));
-                                    if (self.audioClip_39)
-                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_39, (!self.mChar.isMine) ? 0.75f : 1f);
+                                    if (!self.ashuraGate1Voice)
+                                        self.ashuraGate1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraGate1", typeof(UnityEngine.AudioClip));
+                                    if (self.ashuraGate1Voice)
+                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.ashuraGate1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
                                     else
                                         UnityEngine.Debug.LogError("Cannot find ashuraGate1 voice");
                                 }
                                 else
                                 {
-                                    if (!self.audioClip_40)
-                                        self.audioClip_40 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraGate2", typeof(UnityEngine.AudioClip));
-                                    if (self.audioClip_40)
-                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_40, (!self.mChar.isMine) ? 0.75f : 1f);
+                                    if (!self.ashuraGate2Voice)
+                                        self.ashuraGate2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraGate2", typeof(UnityEngine.AudioClip));
+                                    if (self.ashuraGate2Voice)
+                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.ashuraGate2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
                                     else
                                         UnityEngine.Debug.LogError("Cannot find ashuraGate2 voice");
                                 }
@@ -541,10 +541,10 @@ public partial class Panda : UnityEngine.MonoBehaviour
                         if (self.mChar.actionState != "attack" || self.mChar.myCommand != "ashuraFist")
                             return false;
                         self.mChar.moveSpeed = 0f;
-                        if (!self.gameObject_37)
-                            self.gameObject_37 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/ashuraFist");
-                        if (self.gameObject_37)
-                            UnityEngine.Object.Instantiate(self.gameObject_37, self.transform_0.position, UnityEngine.Quaternion.identity);
+                        if (!self.ashuraFistPrefab)
+                            self.ashuraFistPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/ashuraFist");
+                        if (self.ashuraFistPrefab)
+                            UnityEngine.Object.Instantiate(self.ashuraFistPrefab, self.transform_0.position, UnityEngine.Quaternion.identity);
                         else
                             UnityEngine.Debug.LogError("Cannot find ashuraFist Effect");
                         if (((UnityEngine.Component)self).gameObject == Game.mPlayer)
@@ -583,19 +583,19 @@ public partial class Panda : UnityEngine.MonoBehaviour
                             {
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!self.audioClip_41)
-                                        self.audioClip_41 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraFist1", typeof(UnityEngine.AudioClip));
-                                    if (self.audioClip_41)
-                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_41, (!self.mChar.isMine) ? 0.75f : 1f);
+                                    if (!self.ashuraFist1Voice)
+                                        self.ashuraFist1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraFist1", typeof(UnityEngine.AudioClip));
+                                    if (self.ashuraFist1Voice)
+                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.ashuraFist1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
                                     else
                                         UnityEngine.Debug.LogError("Cannot find ashuraFist1 voice");
                                 }
                                 else
                                 {
-                                    if (!self.audioClip_42)
-                                        self.audioClip_42 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraFist2", typeof(UnityEngine.AudioClip));
-                                    if (self.audioClip_42)
-                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_42, (!self.mChar.isMine) ? 0.75f : 1f);
+                                    if (!self.ashuraFist2Voice)
+                                        self.ashuraFist2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/ashuraFist2", typeof(UnityEngine.AudioClip));
+                                    if (self.ashuraFist2Voice)
+                                        ((UnityEngine.Component)self).audio.PlayOneShot(self.ashuraFist2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
                                     else
                                         UnityEngine.Debug.LogError("Cannot find ashuraFist2 voice");
                                 }

@@ -12,10 +12,10 @@ public partial class Panda : MonoBehaviour
         // voice is missing.
         mChar.addTimeOut("seaAegis", 600f);
         // The prefab loads once into this field, and later casts reuse the cached object.
-        if (!gameObject_75)
-            gameObject_75 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring"), typeof(GameObject));
-        if (gameObject_75)
-            mChar.createEffect(gameObject_75, transform_0.position, transform_0.rotation);
+        if (!seaAegisRingPrefab)
+            seaAegisRingPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring"), typeof(GameObject));
+        if (seaAegisRingPrefab)
+            mChar.createEffect(seaAegisRingPrefab, transform_0.position, transform_0.rotation);
         else
             Debug.LogError("Cannot find assassinate_hit Effect");
         // "pvoice" defaults to 1, so voices play unless the player turned them off. Only the owner
@@ -25,19 +25,19 @@ public partial class Panda : MonoBehaviour
             if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_74)
-                        audioClip_74 = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1"), typeof(AudioClip));
-                    if (audioClip_74)
-                        audio.PlayOneShot(audioClip_74, (!mChar.isMine) ? 0.75f : 1);
+                    if (!seaAegis1Voice)
+                        seaAegis1Voice = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1"), typeof(AudioClip));
+                    if (seaAegis1Voice)
+                        audio.PlayOneShot(seaAegis1Voice, (!mChar.isMine) ? 0.75f : 1);
                     else
                         Debug.LogError("Cannot find seaAegis1 voice");
                 }
                 else
                 {
-                    if (!audioClip_75)
-                        audioClip_75 = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2"), typeof(AudioClip));
-                    if (audioClip_75)
-                        audio.PlayOneShot(audioClip_75, (!mChar.isMine) ? 0.75f : 1);
+                    if (!seaAegis2Voice)
+                        seaAegis2Voice = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2"), typeof(AudioClip));
+                    if (seaAegis2Voice)
+                        audio.PlayOneShot(seaAegis2Voice, (!mChar.isMine) ? 0.75f : 1);
                     else
                         Debug.LogError("Cannot find seaAegis2 voice");
                 }
@@ -129,10 +129,10 @@ public partial class Panda : MonoBehaviour
         mChar.addTimeOut("zephyrLore", 600f);
         onSupport();
 
-        if (!gameObject_78)
-            gameObject_78 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring"), typeof(GameObject));
-        if (gameObject_78)
-            mChar.createEffect(gameObject_78, transform_0.position, Quaternion.identity);
+        if (!zephyrLoreRingPrefab)
+            zephyrLoreRingPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring"), typeof(GameObject));
+        if (zephyrLoreRingPrefab)
+            mChar.createEffect(zephyrLoreRingPrefab, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find zephyrLore_ring Effect");
         if (mChar.isMine)
@@ -180,7 +180,7 @@ public partial class Panda : MonoBehaviour
         // The ground probe sits 4 units ahead. If nothing is hit within 5 units upward, the whole
         // skill does nothing.
         idealPos = Math.getIdealPosition(transform_0.position, direction, direction, 4f);
-        grounded = (Physics.SphereCast(idealPos, 0.2f, Vector3.up, out hit_0, 5f, 32896 | (1 << this.gameObject.layer)));
+        grounded = (Physics.SphereCast(idealPos, 0.2f, Vector3.up, out groundProbeHit, 5f, 32896 | (1 << this.gameObject.layer)));
         if (grounded)
         {
             // tID 0 or an entry that is not a GameObject leaves targetControl null, and that
@@ -203,7 +203,7 @@ public partial class Panda : MonoBehaviour
                     gameObject_83 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/FeatherMouse/Effects/mineWalker_ring"), typeof(GameObject));
                 
                 if (gameObject_83)
-                    mChar.createEffect(gameObject_83, hit_0.point, Quaternion.FromToRotation(Vector3.up, hit_0.normal));
+                    mChar.createEffect(gameObject_83, groundProbeHit.point, Quaternion.FromToRotation(Vector3.up, groundProbeHit.normal));
                 else
                     Debug.LogError(("Cannot find mineWalker_ring Effect"));
                 // This reads the "Platipus" type level, not this class's own. The usual clamp and
@@ -319,10 +319,10 @@ public partial class Panda : MonoBehaviour
     {
         mChar.addTimeOut("elementalBound", 600f);
         onSupport();
-        if (!gameObject_81)
-            gameObject_81 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring"), typeof(GameObject));
-        if (gameObject_81)
-            mChar.createEffect(gameObject_81, transform_0.position, Quaternion.identity);
+        if (!elementalBoundRingPrefab)
+            elementalBoundRingPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring"), typeof(GameObject));
+        if (elementalBoundRingPrefab)
+            mChar.createEffect(elementalBoundRingPrefab, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find elementalBound_ring Effect");
         if (mChar.isMine)
@@ -362,14 +362,14 @@ public partial class Panda : MonoBehaviour
     public virtual IEnumerator RPC_divineChannel(Vector3 mPos, Vector3 tDir, int tID)
     {
         UnityScript.Lang.Array targets = Damage.FindAreaTarget(transform_0.position, 12f, 4f, 130816 - (1 << this.gameObject.layer));
-        if (!gameObject_91)
-            gameObject_91 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel_map"), typeof(GameObject));
-        if (!gameObject_90)
-            gameObject_90 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel_ring"), typeof(GameObject));
-        if (!gameObject_93)
-            gameObject_93 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel_snow"), typeof(GameObject));
-        if (!gameObject_92)
-            gameObject_92 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel"), typeof(GameObject));
+        if (!divineChannelMapPrefab)
+            divineChannelMapPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel_map"), typeof(GameObject));
+        if (!snowOwlDivineChannelRingPrefab)
+            snowOwlDivineChannelRingPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel_ring"), typeof(GameObject));
+        if (!divineChannelSnowPrefab)
+            divineChannelSnowPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel_snow"), typeof(GameObject));
+        if (!divineChannelPrefab)
+            divineChannelPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Effects/divineChannel"), typeof(GameObject));
         if (!audioClip_82)
             audioClip_82 = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/SnowOwl/Voices/divineChannel1"), typeof(AudioClip));
         if (!audioClip_83)
@@ -378,10 +378,10 @@ public partial class Panda : MonoBehaviour
         // they roughly line up with the owner.
         if (mChar.isMine)
         {
-            if (!gameObject_91) Debug.LogError("Cannot find divineChannel_map Effect");
-            if (!gameObject_90) Debug.LogError("Cannot find divineChannel_ring Effect");
-            if (!gameObject_93) Debug.LogError("Cannot find divineChannel_snow Effect");
-            if (!gameObject_92) Debug.LogError("Cannot find divineChannel Effect");
+            if (!divineChannelMapPrefab) Debug.LogError("Cannot find divineChannel_map Effect");
+            if (!snowOwlDivineChannelRingPrefab) Debug.LogError("Cannot find divineChannel_ring Effect");
+            if (!divineChannelSnowPrefab) Debug.LogError("Cannot find divineChannel_snow Effect");
+            if (!divineChannelPrefab) Debug.LogError("Cannot find divineChannel Effect");
             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                 if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
                     if (Random.Range(0, 2) == 0)
@@ -407,8 +407,8 @@ public partial class Panda : MonoBehaviour
         // readied.
         if (Game.mGameType > 4 && (Game.mGameState == eGameState.Standby || Game.mGameState == eGameState.Intro))
             StartCoroutine_Auto(offsetTurbo(tDir, 2f));
-        mChar.createEffect(gameObject_91, transform_0.position, transform_0.rotation);
-        mChar.createEffect(gameObject_90, transform_0.position, transform_0.rotation);
+        mChar.createEffect(divineChannelMapPrefab, transform_0.position, transform_0.rotation);
+        mChar.createEffect(snowOwlDivineChannelRingPrefab, transform_0.position, transform_0.rotation);
         // The caster model must have children named "ef_hand.L" and "ef_hand.R" with particle
         // emitters. Otherwise this throws.
         GameObject leftHand = (GameObject)transform_0.Find("ef_hand.L").gameObject;
@@ -422,7 +422,7 @@ public partial class Panda : MonoBehaviour
         // covers the full 360° in 20 frames.
         while (index < 20)
         {
-            GameObject snowObject = (GameObject)Instantiate(gameObject_93, transform_0.position + new Vector3(
+            GameObject snowObject = (GameObject)Instantiate(divineChannelSnowPrefab, transform_0.position + new Vector3(
                 4f * Mathf.Sin(Mathf.Deg2Rad * 18 * index),
                 0.1f,
                 4f * Mathf.Cos(Mathf.Deg2Rad * 18 * index)
@@ -502,19 +502,19 @@ public partial class Panda : MonoBehaviour
             if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_80)
-                        audioClip_80 = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1"), typeof(AudioClip));
-                    if (audioClip_80)
-                        audio.PlayOneShot(audioClip_80, (!mChar.isMine) ? 0.75f : 1);
+                    if (!astralShift1Voice)
+                        astralShift1Voice = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1"), typeof(AudioClip));
+                    if (astralShift1Voice)
+                        audio.PlayOneShot(astralShift1Voice, (!mChar.isMine) ? 0.75f : 1);
                     else
                         Debug.LogError("Cannot find astralShift1 voice");
                 }
                 else
                 {
-                    if (!audioClip_81)
-                        audioClip_81 = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2"), typeof(AudioClip));
-                    if (audioClip_81)
-                        audio.PlayOneShot(audioClip_81, (!mChar.isMine) ? 0.75f : 1);
+                    if (!astralShift2Voice)
+                        astralShift2Voice = (AudioClip)Resources.Load(("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2"), typeof(AudioClip));
+                    if (astralShift2Voice)
+                        audio.PlayOneShot(astralShift2Voice, (!mChar.isMine) ? 0.75f : 1);
                     else
                         Debug.LogError("Cannot find astralShift2 voice");
                 }
@@ -537,10 +537,10 @@ public partial class Panda : MonoBehaviour
     public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         mChar.addTimeOut("bloodCarnage", 600f);
-        if (!gameObject_84)
-            gameObject_84 = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring"), typeof(GameObject));
-        if (gameObject_84)
-            mChar.createEffect(gameObject_84, transform_0.position, Quaternion.identity);
+        if (!bloodCarnageRingPrefab)
+            bloodCarnageRingPrefab = (GameObject)Resources.Load(("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring"), typeof(GameObject));
+        if (bloodCarnageRingPrefab)
+            mChar.createEffect(bloodCarnageRingPrefab, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find bloodCarnage_ring Effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -828,13 +828,13 @@ public partial class Panda : MonoBehaviour
 
             string weaponName = mChar.weapon;
             int weaponCode = Stringf.getInteger(weaponName);
-            float_2 += Time.fixedDeltaTime;
+            weaponTimer += Time.fixedDeltaTime;
             // Weapon codes 81..84 fire effect 1500 + code every time the timer passes 4 s. For
             // example, code 82 gives 1582.
             if (81 <= weaponCode && weaponCode < 85)
-                if (float_2 > 4f)
+                if (weaponTimer > 4f)
                 {
-                    float_2 = 0;
+                    weaponTimer = 0;
                     mChar.RPC_AddEffectDamage(1500 + weaponCode, 39, 0, 0, Vector3.zero, mChar.ActorNr);
                 }
         }
@@ -846,24 +846,24 @@ public partial class Panda : MonoBehaviour
             if (Game.mGameState != eGameState.Normal) return;
             if (mChar.hp <= 0) return;
             if (mChar.trinket == "none") return;
-            float_3 += Time.fixedDeltaTime;
+            trinketTimer += Time.fixedDeltaTime;
             switch (mChar.trinket)
             {
                 case "t_all68":
                     // Every 13 s this heals 270 to the first pool. The timer resets only when the
                     // heal fires.
-                    if (float_3 > 13f)
+                    if (trinketTimer > 13f)
                     {
                         mChar.RPC_AddHeal((1), 270, 0, 0, 0, 0, mChar.ActorNr);
-                        float_3 = 0;
+                        trinketTimer = 0;
                     }
                     break;
                 case "t_all69":
-                    if (float_3 > 13f)
+                    if (trinketTimer > 13f)
                     {
                         // Every 13 s this restores 70 to the second pool.
                         mChar.RPC_AddHeal((1), 0, 70, 0, 0, 0, mChar.ActorNr);
-                        float_3 = 0;
+                        trinketTimer = 0;
                     }
                     break;
             }
@@ -876,15 +876,15 @@ public partial class Panda : MonoBehaviour
             if (Game.mGameState != eGameState.Normal) return;
             if (mChar.hp <= 0) return;
             if (mChar.boot == "none") return;
-            float_4 += Time.fixedDeltaTime;
+            bootTimer += Time.fixedDeltaTime;
             switch (mChar.boot)
             {
                 case "b_all66":
-                    if (float_4 > 13f)
+                    if (bootTimer > 13f)
                     {
                         // Every 13 s this restores 13 to the third pool.
                         mChar.RPC_AddHeal((1), 0, 0, 13, 0, 0, mChar.ActorNr);
-                        float_4 = 0;
+                        bootTimer = 0;
                     }
                     break;
             }

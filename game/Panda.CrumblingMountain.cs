@@ -30,10 +30,10 @@ public partial class Panda : MonoBehaviour
             {
                 // Clips and effects are loaded lazily on first use and cached in fields; a missing
                 // asset only logs an error.
-                if (!audioClip_33)
-                    audioClip_33 = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/climbingCliff", typeof(AudioClip))) as AudioClip;
-                if (audioClip_33)
-                    GetComponent<AudioSource>().PlayOneShot(audioClip_33, (mChar.isMine) ? (1f) : (0.75f));
+                if (!climbingCliffVoice)
+                    climbingCliffVoice = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/climbingCliff", typeof(AudioClip))) as AudioClip;
+                if (climbingCliffVoice)
+                    GetComponent<AudioSource>().PlayOneShot(climbingCliffVoice, (mChar.isMine) ? (1f) : (0.75f));
                 else
                     Debug.LogError("Cannot find climbingCliff voice");
             }
@@ -41,19 +41,19 @@ public partial class Panda : MonoBehaviour
         if (gameObject == Game.mPlayer)
             Camera.main.SendMessage("newGameMessage", "ClimbingCliff!");
 
-        if (!gameObject_28)
-            gameObject_28 = (Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/climbingCliff_ring")) as GameObject;
-        if (gameObject_28)
-            mChar.createEffect(gameObject_28, transform.position, transform.rotation);
+        if (!climbingCliffRingPrefab)
+            climbingCliffRingPrefab = (Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/climbingCliff_ring")) as GameObject;
+        if (climbingCliffRingPrefab)
+            mChar.createEffect(climbingCliffRingPrefab, transform.position, transform.rotation);
         else
             Debug.LogError("Cannot find climbingCliff_ring Effect");
 
         Transform child = Math.findChildObject(gameObject.transform, "Root");
         if (mChar.hasSkill(432))
         {
-            if (!gameObject_30)
-                gameObject_30 = (Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/crushingMonolith")) as GameObject;
-            if (gameObject_30)
+            if (!crushingMonolithPrefab)
+                crushingMonolithPrefab = (Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/crushingMonolith")) as GameObject;
+            if (crushingMonolithPrefab)
             {
                 object obj2 = PhotonClient.ActorNrList[tID];
                 GameObject mTarget2 = (obj2 is GameObject) ? (GameObject)obj2 : (GameObject)RuntimeServices.Coerce(obj2, typeof(GameObject));
@@ -64,11 +64,11 @@ public partial class Panda : MonoBehaviour
                     {
                         // Three monolith effects surround the target just outside its controller
                         // radius: behind it, to its right and to its left, each facing inward.
-                        mChar.createEffect(gameObject_30, mTarget2.transform.position - (cc2.radius + 0.1f) * transform.forward,
+                        mChar.createEffect(crushingMonolithPrefab, mTarget2.transform.position - (cc2.radius + 0.1f) * transform.forward,
                             Quaternion.LookRotation(-1 * transform.forward));
-                        mChar.createEffect(gameObject_30, mTarget2.transform.position + (cc2.radius + 0.1f) * transform.right,
+                        mChar.createEffect(crushingMonolithPrefab, mTarget2.transform.position + (cc2.radius + 0.1f) * transform.right,
                             Quaternion.LookRotation(-1 * transform.right));
-                        mChar.createEffect(gameObject_30, mTarget2.transform.position - (cc2.radius + 0.1f) * transform.right,
+                        mChar.createEffect(crushingMonolithPrefab, mTarget2.transform.position - (cc2.radius + 0.1f) * transform.right,
                             Quaternion.LookRotation(transform.right));
                     }
                 }
@@ -143,10 +143,10 @@ public partial class Panda : MonoBehaviour
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                     if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7)))
                     {
-                        if (!audioClip_34)
-                            audioClip_34 = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/crumblingMountain", typeof(AudioClip))) as AudioClip;
-                        if (audioClip_34)
-                            GetComponent<AudioSource>().PlayOneShot(audioClip_34, (mChar.isMine) ? (1f) : (0.75f));
+                        if (!crumblingMountainVoice)
+                            crumblingMountainVoice = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/crumblingMountain", typeof(AudioClip))) as AudioClip;
+                        if (crumblingMountainVoice)
+                            GetComponent<AudioSource>().PlayOneShot(crumblingMountainVoice, (mChar.isMine) ? (1f) : (0.75f));
                         else
                             Debug.LogError("Cannot find crumblingMountain voice");
                     }
@@ -201,28 +201,28 @@ public partial class Panda : MonoBehaviour
                 // One of two voice lines is picked at random; Range(0, 2) on ints gives 0 or 1.
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_35)
-                        audioClip_35 = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingVortex1", typeof(AudioClip))) as AudioClip;
-                    if (audioClip_35)
-                        GetComponent<AudioSource>().PlayOneShot(audioClip_35, (mChar.isMine) ? (1f) : (0.75f));
+                    if (!risingVortex1Voice)
+                        risingVortex1Voice = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingVortex1", typeof(AudioClip))) as AudioClip;
+                    if (risingVortex1Voice)
+                        GetComponent<AudioSource>().PlayOneShot(risingVortex1Voice, (mChar.isMine) ? (1f) : (0.75f));
                     else
                         Debug.LogError("Cannot find risingVortex1 voice");
                 }
                 else
                 {
-                    if (!audioClip_36)
-                        audioClip_36 = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingVortex2", typeof(AudioClip))) as AudioClip;
-                    if (audioClip_36)
-                        GetComponent<AudioSource>().PlayOneShot(audioClip_36, (mChar.isMine) ? (1f) : (0.75f));
+                    if (!risingVortex2Voice)
+                        risingVortex2Voice = (Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/risingVortex2", typeof(AudioClip))) as AudioClip;
+                    if (risingVortex2Voice)
+                        GetComponent<AudioSource>().PlayOneShot(risingVortex2Voice, (mChar.isMine) ? (1f) : (0.75f));
                     else
                         Debug.LogError("Cannot find risingVortex2 voice");
                 }
             }
 
-        if (!gameObject_31)
-            gameObject_31 = (Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingVortex")) as GameObject;
-        if (gameObject_31)
-            mChar.createEffect(gameObject_31, transform.position, transform.rotation);
+        if (!risingVortexPrefab)
+            risingVortexPrefab = (Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingVortex")) as GameObject;
+        if (risingVortexPrefab)
+            mChar.createEffect(risingVortexPrefab, transform.position, transform.rotation);
         else
             Debug.LogError("Cannot find risingVortex Effect");
 

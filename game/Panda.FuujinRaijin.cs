@@ -63,10 +63,10 @@ public partial class Panda : MonoBehaviour
                         self_.animation.wrapMode = WrapMode.Once;
                         self_.mChar.vMovement = self_.transform_0.forward;
                         self_.mChar.moveSpeed = 0f;
-                        if (!self_.gameObject_64)
-                            self_.gameObject_64 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/comboLink_ring");
-                        if (self_.gameObject_64)
-                            self_.mChar.createEffect(self_.gameObject_64, self_.transform_0.position, self_.transform_0.rotation);
+                        if (!self_.comboLinkRingPrefab)
+                            self_.comboLinkRingPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/comboLink_ring");
+                        if (self_.comboLinkRingPrefab)
+                            self_.mChar.createEffect(self_.comboLinkRingPrefab, self_.transform_0.position, self_.transform_0.rotation);
                         else Debug.LogError("Cannot find comboLink_ring Effect");
                         // Camera effects only for the local player's own hero.
                         if (self_.gameObject == Game.mPlayer)
@@ -148,10 +148,10 @@ public partial class Panda : MonoBehaviour
                         // Stops if the wind-up was interrupted before the spin begins.
                         if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "fuujinKen")
                             return false;
-                        if (!owner.gameObject_65)
-                            owner.gameObject_65 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/fuujinKen_ring2");
-                        if (owner.gameObject_65)
-                            owner.mChar.createEffect(owner.gameObject_65, owner.transform_0.position, owner.transform_0.rotation);
+                        if (!owner.fuujinKenRing2Prefab)
+                            owner.fuujinKenRing2Prefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/fuujinKen_ring2");
+                        if (owner.fuujinKenRing2Prefab)
+                            owner.mChar.createEffect(owner.fuujinKenRing2Prefab, owner.transform_0.position, owner.transform_0.rotation);
                         else Debug.LogError("Cannot find fuujinKen_ring2 Effect");
                         if (owner.gameObject == Game.mPlayer)
                         {
@@ -181,10 +181,10 @@ public partial class Panda : MonoBehaviour
                         {
                             owner.PlayAnimation("fujinKen3", 0f);
                             owner.animation.wrapMode = WrapMode.Once;
-                            if (!owner.gameObject_66)
-                                owner.gameObject_66 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/fuujinKen_ring3");
-                            if (owner.gameObject_66)
-                                owner.mChar.createEffect(owner.gameObject_66, owner.transform_0.position, owner.transform_0.rotation);
+                            if (!owner.fuujinKenRing3Prefab)
+                                owner.fuujinKenRing3Prefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/fuujinKen_ring3");
+                            if (owner.fuujinKenRing3Prefab)
+                                owner.mChar.createEffect(owner.fuujinKenRing3Prefab, owner.transform_0.position, owner.transform_0.rotation);
                             else Debug.LogError("Cannot find fuujinKen_ring3 Effect");
                             return Yield(5, new WaitForSeconds(0.7f));
                         }
@@ -273,18 +273,18 @@ public partial class Panda : MonoBehaviour
                             if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!owner.audioClip_65)
-                                        owner.audioClip_65 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/fuujinKen1", typeof(AudioClip));
-                                    if (owner.audioClip_65)
-                                        owner.audio.PlayOneShot(owner.audioClip_65, owner.mChar.isMine ? 1f : 0.75f);
+                                    if (!owner.fuujinKen1Voice)
+                                        owner.fuujinKen1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/fuujinKen1", typeof(AudioClip));
+                                    if (owner.fuujinKen1Voice)
+                                        owner.audio.PlayOneShot(owner.fuujinKen1Voice, owner.mChar.isMine ? 1f : 0.75f);
                                     else Debug.LogError("Cannot find fuujinKen1 voice");
                                 }
                                 else
                                 {
-                                    if (!owner.audioClip_66)
-                                        owner.audioClip_66 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/fuujinKen2", typeof(AudioClip));
-                                    if (owner.audioClip_66)
-                                        owner.audio.PlayOneShot(owner.audioClip_66, owner.mChar.isMine ? 1f : 0.75f);
+                                    if (!owner.fuujinKen2Voice)
+                                        owner.fuujinKen2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/fuujinKen2", typeof(AudioClip));
+                                    if (owner.fuujinKen2Voice)
+                                        owner.audio.PlayOneShot(owner.fuujinKen2Voice, owner.mChar.isMine ? 1f : 0.75f);
                                     else Debug.LogError("Cannot find fuujinKen2 voice");
                                 }
                         if (!owner.QegMxsdpwb)
@@ -377,18 +377,18 @@ public partial class Panda : MonoBehaviour
                             owner.mChar.moveSpeed = 0f;
                             owner.PlayAnimation("raijinKen1", 0f);
                             owner.animation.wrapMode = WrapMode.Once;
-                            if (!owner.gameObject_69)
-                                owner.gameObject_69 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/raijinKen_ring2", typeof(GameObject));
-                            if (owner.gameObject_69)
-                                owner.mChar.createEffect(owner.gameObject_69, owner.transform_0.position, owner.transform_0.rotation);
+                            if (!owner.raijinKenRing2Prefab)
+                                owner.raijinKenRing2Prefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/raijinKen_ring2", typeof(GameObject));
+                            if (owner.raijinKenRing2Prefab)
+                                owner.mChar.createEffect(owner.raijinKenRing2Prefab, owner.transform_0.position, owner.transform_0.rotation);
                             else Debug.LogError("Cannot find raijinKen_ring2 Effect");
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                                 if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                                 {
-                                    if (!owner.audioClip_1)
-                                        owner.audioClip_1 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(AudioClip));
-                                    if (owner.audioClip_1)
-                                        owner.audio.PlayOneShot(owner.audioClip_1, owner.mChar.isMine ? 1f : 0.75f);
+                                    if (!owner.nAttack3Voice)
+                                        owner.nAttack3Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(AudioClip));
+                                    if (owner.nAttack3Voice)
+                                        owner.audio.PlayOneShot(owner.nAttack3Voice, owner.mChar.isMine ? 1f : 0.75f);
                                     else Debug.LogError("Cannot find nAttack3 voice");
                                 }
                             return Yield(4, new WaitForSeconds(0.5f));
@@ -463,24 +463,24 @@ public partial class Panda : MonoBehaviour
                             if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                                 if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!owner.audioClip_67)
-                                        owner.audioClip_67 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/raijinKen1", typeof(AudioClip));
-                                    if (owner.audioClip_67)
-                                        owner.audio.PlayOneShot(owner.audioClip_67, owner.mChar.isMine ? 1f : 0.75f);
+                                    if (!owner.raijinKen1Voice)
+                                        owner.raijinKen1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/raijinKen1", typeof(AudioClip));
+                                    if (owner.raijinKen1Voice)
+                                        owner.audio.PlayOneShot(owner.raijinKen1Voice, owner.mChar.isMine ? 1f : 0.75f);
                                     else Debug.LogError("Cannot find raijinKen voice");
                                 }
                                 else
                                 {
-                                    if (!owner.audioClip_68)
-                                        owner.audioClip_68 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/raijinKen2", typeof(AudioClip));
-                                    if (owner.audioClip_68)
-                                        owner.audio.PlayOneShot(owner.audioClip_68, owner.mChar.isMine ? 1f : 0.75f);
+                                    if (!owner.raijinKen2Voice)
+                                        owner.raijinKen2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/raijinKen2", typeof(AudioClip));
+                                    if (owner.raijinKen2Voice)
+                                        owner.audio.PlayOneShot(owner.raijinKen2Voice, owner.mChar.isMine ? 1f : 0.75f);
                                     else Debug.LogError("Cannot find raijinKen2 voice");
                                 }
-                        if (!owner.gameObject_68)
-                            owner.gameObject_68 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/raijinKen_ring1", typeof(GameObject));
-                        if (owner.gameObject_68)
-                            owner.mChar.createEffect(owner.gameObject_68, owner.transform_0.position, owner.transform_0.rotation);
+                        if (!owner.raijinKenRing1Prefab)
+                            owner.raijinKenRing1Prefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/raijinKen_ring1", typeof(GameObject));
+                        if (owner.raijinKenRing1Prefab)
+                            owner.mChar.createEffect(owner.raijinKenRing1Prefab, owner.transform_0.position, owner.transform_0.rotation);
                         else Debug.LogError("Cannot find raijinKen_ring1 Effect");
                         return Yield(2, new WaitForSeconds(0.7f));
                 }
@@ -585,11 +585,11 @@ public partial class Panda : MonoBehaviour
                         // Fetched before the effect is made, so state 3 can reset the camera even
                         // if the effect prefab is missing.
                         cameraControl = Camera.main.GetComponent<PlayerCameraControl>();
-                        if (!owner.gameObject_70)
-                            owner.gameObject_70 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/raijinKen_hit");
-                        if (owner.gameObject_70)
+                        if (!owner.raijinKenHitPrefab)
+                            owner.raijinKenHitPrefab = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/raijinKen_hit");
+                        if (owner.raijinKenHitPrefab)
                         {
-                            hitEffect = owner.mChar.createEffect(owner.gameObject_70, hitPosition, Quaternion.LookRotation(-hitDirection));
+                            hitEffect = owner.mChar.createEffect(owner.raijinKenHitPrefab, hitPosition, Quaternion.LookRotation(-hitDirection));
                             if (hitEffect && owner.mChar.isMine && cameraControl)
                             {
                                 // The hit effect carries its own camera, and the local player's

@@ -170,7 +170,7 @@ public partial class Panda : MonoBehaviour
                     {
                         cControl = (CharacterControl)attacker.GetComponent(typeof(CharacterControl));
                         // Damage grows with pet level: level 2 gives 40 + 20 * 2 = 80.
-                        if (cControl) cControl.RPC_AddDamage(644, 40 + 20 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+                        if (cControl) cControl.RPC_AddDamage(644, 40 + 20 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                     }
                 }
                 break;
@@ -216,7 +216,7 @@ public partial class Panda : MonoBehaviour
                             if (mChar.isMine)
                             {
                                 cControl = (CharacterControl)mTarget.GetComponent(typeof(CharacterControl));
-                                if (cControl) cControl.RPC_AddDamage(647, 15 + 5 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+                                if (cControl) cControl.RPC_AddDamage(647, 15 + 5 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                             }
                         }
                         yield return(new WaitForFixedUpdate());

@@ -85,14 +85,14 @@ public partial class Panda : UnityEngine.MonoBehaviour
 						{
 							// The clip is loaded once and cached on the owner. A missing asset is
 							// logged on each attempt.
-							if (!this.xng.audioClip_0)
+							if (!this.xng.nAttack1Voice)
 							{
-								this.xng.audioClip_0 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack1", typeof(UnityEngine.AudioClip));
+								this.xng.nAttack1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack1", typeof(UnityEngine.AudioClip));
 							}
-							if (this.xng.audioClip_0)
+							if (this.xng.nAttack1Voice)
 							{
 								// Voices of other players' characters play at 75% volume.
-								this.xng.audio.PlayOneShot(this.xng.audioClip_0, (!this.xng.mChar.isMine) ? 0.75f : 1f);
+								this.xng.audio.PlayOneShot(this.xng.nAttack1Voice, (!this.xng.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -119,13 +119,13 @@ public partial class Panda : UnityEngine.MonoBehaviour
 						// handled separately and does not depend on this check.
 						if (Game.mGameType > 4)
 						{
-							if (!this.xng.gameObject_0)
+							if (!this.xng.nAttackPunchPrefab)
 							{
-								this.xng.gameObject_0 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
+								this.xng.nAttackPunchPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
 							}
-							if (this.xng.gameObject_0)
+							if (this.xng.nAttackPunchPrefab)
 							{
-								UnityEngine.Object.Instantiate(this.xng.gameObject_0, this.xng.transform_0.position + this.xng.transform_0.TransformDirection(0f, 0.5f, -0.1f), this.xng.transform_0.rotation);
+								UnityEngine.Object.Instantiate(this.xng.nAttackPunchPrefab, this.xng.transform_0.position + this.xng.transform_0.TransformDirection(0f, 0.5f, -0.1f), this.xng.transform_0.rotation);
 							}
 							else
 							{
@@ -210,13 +210,13 @@ public partial class Panda : UnityEngine.MonoBehaviour
 						}
 						if (Game.mGameType > 4)
 						{
-							if (!this.xng.gameObject_0)
+							if (!this.xng.nAttackPunchPrefab)
 							{
-								this.xng.gameObject_0 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
+								this.xng.nAttackPunchPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
 							}
-							if (this.xng.gameObject_0)
+							if (this.xng.nAttackPunchPrefab)
 							{
-								UnityEngine.Object.Instantiate(this.xng.gameObject_0, this.xng.transform_0.position + this.xng.transform_0.TransformDirection(-0.1f, 0.45f, 0f), this.xng.transform_0.rotation);
+								UnityEngine.Object.Instantiate(this.xng.nAttackPunchPrefab, this.xng.transform_0.position + this.xng.transform_0.TransformDirection(-0.1f, 0.45f, 0f), this.xng.transform_0.rotation);
 							}
 							else
 							{
@@ -407,13 +407,13 @@ public partial class Panda : UnityEngine.MonoBehaviour
 						}
 						if (Game.mGameType > 4)
 						{
-							if (!this.owner.gameObject_0)
+							if (!this.owner.nAttackPunchPrefab)
 							{
-								this.owner.gameObject_0 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
+								this.owner.nAttackPunchPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
 							}
-							if (this.owner.gameObject_0)
+							if (this.owner.nAttackPunchPrefab)
 							{
-								UnityEngine.Object.Instantiate(this.owner.gameObject_0, this.owner.transform_0.position + this.owner.transform_0.TransformDirection(0f, 0.5f, -0.1f), this.owner.transform_0.rotation);
+								UnityEngine.Object.Instantiate(this.owner.nAttackPunchPrefab, this.owner.transform_0.position + this.owner.transform_0.TransformDirection(0f, 0.5f, -0.1f), this.owner.transform_0.rotation);
 							}
 							else
 							{
@@ -478,13 +478,13 @@ public partial class Panda : UnityEngine.MonoBehaviour
 						}
 						if (Game.mGameType > 4)
 						{
-							if (!this.owner.gameObject_0)
+							if (!this.owner.nAttackPunchPrefab)
 							{
-								this.owner.gameObject_0 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
+								this.owner.nAttackPunchPrefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_punch");
 							}
-							if (this.owner.gameObject_0)
+							if (this.owner.nAttackPunchPrefab)
 							{
-								UnityEngine.Object.Instantiate(this.owner.gameObject_0, this.owner.transform_0.position + this.owner.transform_0.TransformDirection(0f, 0.5f, -0.1f), this.owner.transform_0.rotation);
+								UnityEngine.Object.Instantiate(this.owner.nAttackPunchPrefab, this.owner.transform_0.position + this.owner.transform_0.TransformDirection(0f, 0.5f, -0.1f), this.owner.transform_0.rotation);
 							}
 							else
 							{

@@ -41,13 +41,13 @@ public partial class Panda : MonoBehaviour
 				// team number is the original layer minus 7. Other players hear it at 75% volume.
 				if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 				{
-					if (null == audioClip_1)
+					if (null == nAttack3Voice)
 					{
-						audioClip_1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(AudioClip));
+						nAttack3Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack3", typeof(AudioClip));
 					}
-					if (null != audioClip_1)
+					if (null != nAttack3Voice)
 					{
-						base.audio.PlayOneShot(audioClip_1, (!mChar.isMine) ? 0.75f : 1f);
+						base.audio.PlayOneShot(nAttack3Voice, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -62,13 +62,13 @@ public partial class Panda : MonoBehaviour
 			mChar.moveSpeed = 5f;
 			if (Game.mGameType > 4)
 			{
-				if (null == gameObject_1)
+				if (null == nAttackWheelPrefab)
 				{
-					gameObject_1 = (UnityEngine.GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_wheel");
+					nAttackWheelPrefab = (UnityEngine.GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_wheel");
 				}
-				if (null != gameObject_1)
+				if (null != nAttackWheelPrefab)
 				{
-					mChar.createEffect(gameObject_1, transform_0.position, transform_0.rotation * UnityEngine.Quaternion.Euler(270f, 90f, 0f));
+					mChar.createEffect(nAttackWheelPrefab, transform_0.position, transform_0.rotation * UnityEngine.Quaternion.Euler(270f, 90f, 0f));
 				}
 				else
 				{
@@ -277,13 +277,13 @@ public partial class Panda : MonoBehaviour
 			{
 				if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 				{
-					if (null == audioClip_2)
+					if (null == nAttack4Voice)
 					{
-						audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack4", typeof(AudioClip));
+						nAttack4Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack4", typeof(AudioClip));
 					}
-					if (null != audioClip_2)
+					if (null != nAttack4Voice)
 					{
-						base.audio.PlayOneShot(audioClip_2, (!mChar.isMine) ? 0.75f : 1f);
+						base.audio.PlayOneShot(nAttack4Voice, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -392,13 +392,13 @@ public partial class Panda : MonoBehaviour
 				{
 					if (UnityEngine.Random.Range(0, 2) == 0)
 					{
-						if (null == audioClip_4)
+						if (null == auraBlast1Voice)
 						{
-							audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/auraBlast1", typeof(AudioClip));
+							auraBlast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/auraBlast1", typeof(AudioClip));
 						}
-						if (null != audioClip_4)
+						if (null != auraBlast1Voice)
 						{
-							base.audio.PlayOneShot(audioClip_4, (!mChar.isMine) ? 0.75f : 1f);
+							base.audio.PlayOneShot(auraBlast1Voice, (!mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -407,13 +407,13 @@ public partial class Panda : MonoBehaviour
 					}
 					else
 					{
-						if (null == audioClip_5)
+						if (null == auraBlast2Voice)
 						{
-							audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/auraBlast2", typeof(AudioClip));
+							auraBlast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/auraBlast2", typeof(AudioClip));
 						}
-						if (null != audioClip_5)
+						if (null != auraBlast2Voice)
 						{
-							base.audio.PlayOneShot(audioClip_5, (!mChar.isMine) ? 0.75f : 1f);
+							base.audio.PlayOneShot(auraBlast2Voice, (!mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -423,13 +423,13 @@ public partial class Panda : MonoBehaviour
 				}
 				else
 				{
-					if (null == audioClip_3)
+					if (null == nAttack5Voice)
 					{
-						audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack5", typeof(AudioClip));
+						nAttack5Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nAttack5", typeof(AudioClip));
 					}
-					if (null != audioClip_3)
+					if (null != nAttack5Voice)
 					{
-						base.audio.PlayOneShot(audioClip_3, (!mChar.isMine) ? 0.75f : 1f);
+						base.audio.PlayOneShot(nAttack5Voice, (!mChar.isMine) ? 0.75f : 1f);
 					}
 					else
 					{
@@ -457,13 +457,13 @@ public partial class Panda : MonoBehaviour
 			{
 				if (Game.mGameType > 4)
 				{
-					if (null == gameObject_2)
+					if (null == auraBlastPrefab)
 					{
-						gameObject_2 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/auraBlast");
+						auraBlastPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/auraBlast");
 					}
-					if (null != gameObject_2)
+					if (null != auraBlastPrefab)
 					{
-						mChar.createEffect(gameObject_2, transform_0.position + 0.5f * Vector3.up, transform_0.rotation * Quaternion.Euler(270f, 90f, 0f));
+						mChar.createEffect(auraBlastPrefab, transform_0.position + 0.5f * Vector3.up, transform_0.rotation * Quaternion.Euler(270f, 90f, 0f));
 					}
 					else
 					{

@@ -18,7 +18,7 @@ public partial class Panda : MonoBehaviour
 			mChar.RPC_AddStatus("valor1", 1, 840, 0, mChar.ActorNr);
 		}
 		// Pet actions run only in game types above 4 and only while the game state is Normal. Each
-		// early return leaves float_5 unchanged, so the timer pauses rather than resets.
+		// early return leaves petTimer unchanged, so the timer pauses rather than resets.
 		if (Game.mGameType <= 4)
 		{
 			return;
@@ -31,27 +31,27 @@ public partial class Panda : MonoBehaviour
 		{
 			return;
 		}
-		// A pet change spends one tick on setup and takes no action. int_0 is the number parsed
+		// A pet change spends one tick on setup and takes no action. petLevel is the number parsed
 		// from the pet string by Stringf.getInteger and scales the cooldowns and effects below.
 		// The timer restarts at zero, so a new pet never fires on its first tick.
-		if (!(string_0 == mChar.pet))
+		if (!(lastPet == mChar.pet))
 		{
-			string_0 = mChar.pet;
-			int_0 = Stringf.getInteger(string_0);
-			float_5 = 0f;
+			lastPet = mChar.pet;
+			petLevel = Stringf.getInteger(lastPet);
+			petTimer = 0f;
 			return;
 		}
 		// The timer advances by the fixed step, not by frame time, so the intervals below assume
-		// this runs on the fixed-update cadence. Every branch sets float_5 back to zero when it
+		// this runs on the fixed-update cadence. Every branch sets petTimer back to zero when it
 		// fires, giving each pet one shared cooldown.
-		float_5 += Time.fixedDeltaTime;
+		petTimer += Time.fixedDeltaTime;
 		int layerMask = 0;
 		int hitCount = 0;
 		UnityScript.Lang.Array targets = null;
 		Vector3 targetPos = default(Vector3);
 		GameObject closestObj = null;
 		CharacterControl target = null;
-		string petName = string_0;
+		string petName = lastPet;
 		// Full names are matched first, then the first five characters. A pet whose prefix matches
 		// no branch still has its timer keep growing. On switching to a matching prefix, the
 		// change check above resets it first.
@@ -59,7 +59,7 @@ public partial class Panda : MonoBehaviour
 		{
 			if (!(petName == "p_all2"))
 			{
-				string petPrefix = Stringf.getString(string_0, 0, 5);
+				string petPrefix = Stringf.getString(lastPet, 0, 5);
 				if (!(petPrefix == "p_lcr"))
 				{
 					if (!(petPrefix == "p_lmp"))
@@ -88,9 +88,9 @@ public partial class Panda : MonoBehaviour
 																{
 																	// Every 15 s there is a 30% roll. A failed roll
 																	// still uses up the interval.
-																	if (!(float_5 < 15f))
+																	if (!(petTimer < 15f))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		if (UnityEngine.Random.Range(0, 100) < 30)
 																		{
 																			mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
@@ -99,18 +99,18 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_sfb")
 																{
-																	if (!(float_5 < 60f))
+																	if (!(petTimer < 60f))
 																	{
-																		float_5 = 0f;
-																		mChar.RPC_AddStatus("bless", 1, 11 + int_0, 0, mChar.ActorNr);
+																		petTimer = 0f;
+																		mChar.RPC_AddStatus("bless", 1, 11 + petLevel, 0, mChar.ActorNr);
 																		Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
 																	}
 																}
 																else if (petPrefix == "p_sim")
 																{
-																	if (!(float_5 < 45f) && (bool)mChar.mPet)
+																	if (!(petTimer < 45f) && (bool)mChar.mPet)
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		// 130816 is bits 8 through 16 (0x1FF00). Subtracting
 																		// the owner's own layer bit leaves it out of the
 																		// search. This assumes the owner's layer is inside
@@ -138,7 +138,7 @@ public partial class Panda : MonoBehaviour
 																				UnityRuntimeServices.Update(enumerator, targetObj);
 																				if ((bool)target)
 																				{
-																					target.RPC_AddStatus("ice", 2, int_0 + 1, 0, mChar.ActorNr);
+																					target.RPC_AddStatus("ice", 2, petLevel + 1, 0, mChar.ActorNr);
 																				}
 																			}
 																		}
@@ -154,39 +154,39 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_sam")
 																{
-																	if (!(float_5 < 120f))
+																	if (!(petTimer < 120f))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		// The shield size and the chat text must use the
-																		// same formula. With int_0 = 2, both give 45 hp for
+																		// same formula. With petLevel = 2, both give 45 hp for
 																		// 13 units.
-																		mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_0, 15 * int_0 + 15, mChar.ActorNr);
-																		Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * int_0 + 15) + "hp)", eChatType.system, eChatMode.system);
+																		mChar.RPC_AddStatus("bubbleShield", 2, 11 + petLevel, 15 * petLevel + 15, mChar.ActorNr);
+																		Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * petLevel + 15) + "hp)", eChatType.system, eChatMode.system);
 																	}
 																}
 																else if (petPrefix == "p_spg")
 																{
 																	// The shield fires only when hp is below (0.11 +
-																	// 0.01·int_0) of max hp and 60 s have passed. With
-																	// int_0 = 4, that means below 15% of mhp. While hp
+																	// 0.01·petLevel) of max hp and 60 s have passed. With
+																	// petLevel = 4, that means below 15% of mhp. While hp
 																	// stays above the threshold, the timer keeps
 																	// running, so the shield fires at once when hp
 																	// drops.
-																	if (!((float)mChar.hp >= (0.01f * (float)int_0 + 0.11f) * (float)mChar.mhp) && !(float_5 < 60f))
+																	if (!((float)mChar.hp >= (0.01f * (float)petLevel + 0.11f) * (float)mChar.mhp) && !(petTimer < 60f))
 																	{
-																		float_5 = 0f;
-																		mChar.RPC_AddStatus("iceShield", 2, 11 + int_0, 30 + 10 * int_0, mChar.ActorNr);
-																		Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_0) + "hp)", eChatType.system, eChatMode.system);
+																		petTimer = 0f;
+																		mChar.RPC_AddStatus("iceShield", 2, 11 + petLevel, 30 + 10 * petLevel, mChar.ActorNr);
+																		Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * petLevel) + "hp)", eChatType.system, eChatMode.system);
 																	}
 																}
 																else if (petPrefix == "p_msb")
 																{
-																	// The cooldown is 21 − int_0 seconds. With int_0 = 5
-																	// it is 16 s. At int_0 = 21 or higher the cooldown
+																	// The cooldown is 21 − petLevel seconds. With petLevel = 5
+																	// it is 16 s. At petLevel = 21 or higher the cooldown
 																	// is zero or negative, and the pet fires every tick.
-																	if (!(float_5 < (float)(21 - int_0)))
+																	if (!(petTimer < (float)(21 - petLevel)))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		layerMask = 130816 - (1 << gameObject.layer);
 																		targets = Damage.FindAreaTarget(transform_0.position, 12f, 3f * mChar.rangeMod, layerMask);
 																		IEnumerator enumerator2 = UnityRuntimeServices.GetEnumerator(targets);
@@ -207,7 +207,7 @@ public partial class Panda : MonoBehaviour
 																				UnityRuntimeServices.Update(enumerator2, targetObj);
 																				if (!((UnityEngine.Object)target == (UnityEngine.Object)null))
 																				{
-																					target.RPC_AddEffectDamage(641, 12 + 2 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+																					target.RPC_AddEffectDamage(641, 12 + 2 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
 																					hitCount++;
 																					StartCoroutine_Auto(RPC_petEffect(targetObj.transform.position, transform_0.forward, 641));
 																					UnityRuntimeServices.Update(enumerator2, targetObj);
@@ -223,9 +223,9 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_mcb")
 																{
-																	if (!(float_5 < (float)(21 - int_0)))
+																	if (!(petTimer < (float)(21 - petLevel)))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		layerMask = 130816 - (1 << gameObject.layer);
 																		targets = Damage.FindAreaTarget(transform_0.position, 8f, 3f * mChar.rangeMod, layerMask);
 																		IEnumerator enumerator3 = UnityRuntimeServices.GetEnumerator(targets);
@@ -245,8 +245,8 @@ public partial class Panda : MonoBehaviour
 																				{
 																					// This branch uses RPC_AddDamage where p_msb uses
 																					// RPC_AddEffectDamage. At most two targets take 20 +
-																					// 4·int_0 each.
-																					target.RPC_AddDamage(642, 20 + 4 * int_0, 2, 0, Vector3.zero, mChar.ActorNr);
+																					// 4·petLevel each.
+																					target.RPC_AddDamage(642, 20 + 4 * petLevel, 2, 0, Vector3.zero, mChar.ActorNr);
 																					hitCount++;
 																					StartCoroutine_Auto(RPC_petEffect(targetObj.transform.position, transform_0.forward, 642));
 																					UnityRuntimeServices.Update(enumerator3, targetObj);
@@ -262,9 +262,9 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_mab")
 																{
-																	if (!(float_5 < (float)(21 - int_0)))
+																	if (!(petTimer < (float)(21 - petLevel)))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		layerMask = 130816 - (1 << gameObject.layer);
 																		targets = Damage.FindAreaTarget(transform_0.position, 24f, 3f * mChar.rangeMod, layerMask);
 																		IEnumerator enumerator4 = UnityRuntimeServices.GetEnumerator(targets);
@@ -284,7 +284,7 @@ public partial class Panda : MonoBehaviour
 																				{
 																					// One target is hit. The effect id sent for it is
 																					// 643, while the damage id is 642.
-																					target.RPC_AddDamage(642, 24 + 4 * int_0, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
+																					target.RPC_AddDamage(642, 24 + 4 * petLevel, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
 																					hitCount++;
 																					StartCoroutine_Auto(RPC_petEffect(targetObj.transform.position, transform_0.forward, 643));
 																					UnityRuntimeServices.Update(enumerator4, targetObj);
@@ -300,9 +300,9 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_mrb")
 																{
-																	if (!(float_5 < 60f))
+																	if (!(petTimer < 60f))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		layerMask = 130816 - (1 << gameObject.layer);
 																		// This range is fixed at 4 and does not scale with
 																		// rangeMod, unlike the other area searches. Only a
@@ -334,9 +334,9 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_mmb")
 																{
-																	if (!(float_5 < (float)(21 - int_0)))
+																	if (!(petTimer < (float)(21 - petLevel)))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		layerMask = 130816 - (1 << gameObject.layer);
 																		targets = Damage.FindAreaTarget(transform_0.position, 6f, 3f * mChar.rangeMod, layerMask);
 																		IEnumerator enumerator6 = UnityRuntimeServices.GetEnumerator(targets);
@@ -354,10 +354,10 @@ public partial class Panda : MonoBehaviour
 																				UnityRuntimeServices.Update(enumerator6, targetObj);
 																				if ((bool)target)
 																				{
-																					// Every target in range takes int_0 + 4 with no hit
+																					// Every target in range takes petLevel + 4 with no hit
 																					// cap. The single effect plays at the pet, not at
 																					// each target.
-																					target.RPC_AddDamage(645, int_0 + 4, int_0 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
+																					target.RPC_AddDamage(645, petLevel + 4, petLevel + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
 																				}
 																			}
 																		}
@@ -373,9 +373,9 @@ public partial class Panda : MonoBehaviour
 																}
 																else if (petPrefix == "p_mgb")
 																{
-																	if (!(float_5 < (float)(21 - int_0)))
+																	if (!(petTimer < (float)(21 - petLevel)))
 																	{
-																		float_5 = 0f;
+																		petTimer = 0f;
 																		layerMask = 130816 - (1 << gameObject.layer);
 																		targets = Damage.FindAreaTarget(transform_0.position, 18f, 4f, layerMask);
 																		IEnumerator enumerator7 = UnityRuntimeServices.GetEnumerator(targets);
@@ -388,7 +388,7 @@ public partial class Panda : MonoBehaviour
 																			}
 																			GameObject targetObj = (GameObject)current7;
 																			// hitCount is raised before the damage call, so the
-																			// chain grows per target. With int_0 = 1, the four
+																			// chain grows per target. With petLevel = 1, the four
 																			// hits deal 20, 24, 28 and 32. A target without
 																			// CharacterControl still uses up a slot and gets the
 																			// effect.
@@ -399,7 +399,7 @@ public partial class Panda : MonoBehaviour
 																				UnityRuntimeServices.Update(enumerator7, targetObj);
 																				if ((bool)target)
 																				{
-																					target.RPC_AddDamage(646, 12 + 4 * int_0 + 4 * hitCount, 2, 0, Vector3.zero, mChar.ActorNr);
+																					target.RPC_AddDamage(646, 12 + 4 * petLevel + 4 * hitCount, 2, 0, Vector3.zero, mChar.ActorNr);
 																				}
 																				targetPos = targetObj.transform.position;
 																				UnityRuntimeServices.Update(enumerator7, targetObj);
@@ -412,9 +412,9 @@ public partial class Panda : MonoBehaviour
 																		}
 																	}
 																}
-																else if (petPrefix == "p_mnb" && !(float_5 < (float)(60 - int_0)))
+																else if (petPrefix == "p_mnb" && !(petTimer < (float)(60 - petLevel)))
 																{
-																	float_5 = 0f;
+																	petTimer = 0f;
 																	layerMask = 130816 - (1 << gameObject.layer);
 																	closestObj = Damage.FindClosestNonDeadTarget(transform_0.position, 9f, layerMask);
 																	if ((bool)closestObj)
@@ -431,9 +431,9 @@ public partial class Panda : MonoBehaviour
 																	}
 																}
 															}
-															else if (!(float_5 < (float)(45 - 2 * int_0)))
+															else if (!(petTimer < (float)(45 - 2 * petLevel)))
 															{
-																float_5 = 0f;
+																petTimer = 0f;
 																if ((bool)mChar.mPet)
 																{
 																	Transform kite = mChar.mPet.transform.Find("SmallNinjaKite_tri/kite");
@@ -472,22 +472,22 @@ public partial class Panda : MonoBehaviour
 																}
 															}
 														}
-														else if (!(float_5 < 240f))
+														else if (!(petTimer < 240f))
 														{
-															float_5 = 0f;
+															petTimer = 0f;
 															Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
 														}
 													}
-													else if (!(float_5 < 9f) && (bool)mChar.mPet)
+													else if (!(petTimer < 9f) && (bool)mChar.mPet)
 													{
-														float_5 = 0f;
+														petTimer = 0f;
 														// This mask does not clear the owner's layer. The
 														// owner's own object is excluded by the equality
 														// check in the loop instead.
 														layerMask = 130816;
-														// The radius grows with int_0: 3 + int_0 units, so
-														// with int_0 = 2 it is 5.
-														targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + int_0, 3f * mChar.rangeMod, layerMask);
+														// The radius grows with petLevel: 3 + petLevel units, so
+														// with petLevel = 2 it is 5.
+														targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + petLevel, 3f * mChar.rangeMod, layerMask);
 														IEnumerator enumerator9 = UnityRuntimeServices.GetEnumerator(targets);
 														while (enumerator9.MoveNext())
 														{
@@ -507,7 +507,7 @@ public partial class Panda : MonoBehaviour
 																if ((bool)target)
 																{
 																	hitCount++;
-																	target.RPC_AddEffectDamage(313, 6 + 3 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+																	target.RPC_AddEffectDamage(313, 6 + 3 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
 																	StartCoroutine_Auto(RPC_petEffect(targetObj.transform.position, transform_0.forward, 313));
 																	UnityRuntimeServices.Update(enumerator9, targetObj);
 																	if (PhotonClient.IsInitialized())
@@ -520,14 +520,14 @@ public partial class Panda : MonoBehaviour
 														}
 													}
 												}
-												else if (!(float_5 < 3f) && (bool)mChar.mPet)
+												else if (!(petTimer < 3f) && (bool)mChar.mPet)
 												{
-													float_5 = 0f;
+													petTimer = 0f;
 													layerMask = 130816;
-													// The radius is 0.5 + 0.5·int_0. With int_0 = 3 it
+													// The radius is 0.5 + 0.5·petLevel. With petLevel = 3 it
 													// is 2 units, which is small because this pet fires
 													// every 3 s.
-													targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)int_0, 3f * mChar.rangeMod, layerMask);
+													targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)petLevel, 3f * mChar.rangeMod, layerMask);
 													IEnumerator enumerator10 = UnityRuntimeServices.GetEnumerator(targets);
 													while (enumerator10.MoveNext())
 													{
@@ -544,7 +544,7 @@ public partial class Panda : MonoBehaviour
 															if ((bool)target)
 															{
 																hitCount++;
-																target.RPC_AddDamage(312, 11 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+																target.RPC_AddDamage(312, 11 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
 																StartCoroutine_Auto(RPC_petEffect(targetObj.transform.position, transform_0.forward, 312));
 																UnityRuntimeServices.Update(enumerator10, targetObj);
 																if (PhotonClient.IsInitialized())
@@ -557,11 +557,11 @@ public partial class Panda : MonoBehaviour
 													}
 												}
 											}
-											else if (!(float_5 < 6f) && (bool)mChar.mPet)
+											else if (!(petTimer < 6f) && (bool)mChar.mPet)
 											{
-												float_5 = 0f;
+												petTimer = 0f;
 												layerMask = 130816;
-												targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)int_0, 3f * mChar.rangeMod, layerMask);
+												targets = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5f + 0.5f * (float)petLevel, 3f * mChar.rangeMod, layerMask);
 												IEnumerator enumerator11 = UnityRuntimeServices.GetEnumerator(targets);
 												while (enumerator11.MoveNext())
 												{
@@ -578,7 +578,7 @@ public partial class Panda : MonoBehaviour
 														if ((bool)target)
 														{
 															hitCount++;
-															target.RPC_AddDamage(311, 31 + 4 * int_0, 0, 0, Vector3.zero, mChar.ActorNr);
+															target.RPC_AddDamage(311, 31 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
 															StartCoroutine_Auto(RPC_petEffect(targetObj.transform.position, transform_0.forward, 311));
 															UnityRuntimeServices.Update(enumerator11, targetObj);
 															if (PhotonClient.IsInitialized())
@@ -591,63 +591,63 @@ public partial class Panda : MonoBehaviour
 												}
 											}
 										}
-										else if (!(float_5 < (float)(32 - 2 * int_0)))
+										else if (!(petTimer < (float)(32 - 2 * petLevel)))
 										{
-											float_5 = 0f;
-											if (UnityEngine.Random.Range(0, 100) < 4 + 2 * int_0)
+											petTimer = 0f;
+											if (UnityEngine.Random.Range(0, 100) < 4 + 2 * petLevel)
 											{
 												mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
 											}
 										}
 									}
-									else if (!(float_5 < 360f))
+									else if (!(petTimer < 360f))
 									{
-										float_5 = 0f;
+										petTimer = 0f;
 										Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
 									}
 								}
-								else if (!(float_5 < 300f))
+								else if (!(petTimer < 300f))
 								{
-									float_5 = 0f;
+									petTimer = 0f;
 									Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
 								}
 							}
-							else if (!(float_5 < 360f))
+							else if (!(petTimer < 360f))
 							{
-								float_5 = 0f;
+								petTimer = 0f;
 								Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
 							}
 						}
-						else if (!(float_5 < 300f))
+						else if (!(petTimer < 300f))
 						{
-							float_5 = 0f;
+							petTimer = 0f;
 							Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
 						}
 					}
-					else if (!(float_5 < 210f))
+					else if (!(petTimer < 210f))
 					{
-						float_5 = 0f;
+						petTimer = 0f;
 						Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
 					}
 				}
-				else if (!(float_5 < 240f))
+				else if (!(petTimer < 240f))
 				{
-					float_5 = 0f;
+					petTimer = 0f;
 					Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
 				}
 			}
-			else if (!(float_5 < 60f))
+			else if (!(petTimer < 60f))
 			{
-				float_5 = 0f;
+				petTimer = 0f;
 				// Each firing grants one unit of global game mana, besides posting the chat
 				// message.
 				Game.mGameMana++;
 				Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
 			}
 		}
-		else if (!(float_5 < 60f))
+		else if (!(petTimer < 60f))
 		{
-			float_5 = 0f;
+			petTimer = 0f;
 			Game.mGameMana++;
 			Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
 		}

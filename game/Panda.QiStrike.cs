@@ -29,19 +29,19 @@ public IEnumerator qiStrike1(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 		if(Random.Range(0,2)==0){
 			// Clips and effects are loaded on first use and cached in the fields, so later casts
 			// skip Resources.Load.
-			if(!audioClip_22) audioClip_22= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/qiStrike1", typeof(AudioClip));
-			if(audioClip_22) audio.PlayOneShot(audioClip_22, (!mChar.isMine) ? 0.75f : 1);
+			if(!qiStrike1Voice) qiStrike1Voice= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/qiStrike1", typeof(AudioClip));
+			if(qiStrike1Voice) audio.PlayOneShot(qiStrike1Voice, (!mChar.isMine) ? 0.75f : 1);
 			else Debug.LogError("Cannot find qiStrike1 voice");
 		}
 		else {
-			if(!audioClip_23) audioClip_23= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/qiStrike2", typeof(AudioClip));
-			if(audioClip_23) audio.PlayOneShot(audioClip_23, (!mChar.isMine) ? 0.75f : 1);
+			if(!qiStrike2Voice) qiStrike2Voice= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/qiStrike2", typeof(AudioClip));
+			if(qiStrike2Voice) audio.PlayOneShot(qiStrike2Voice, (!mChar.isMine) ? 0.75f : 1);
 			else Debug.LogError("Cannot find qiStrike2 voice");
 		}
 	}
 
-	if(!gameObject_11) gameObject_11= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiStrike_ring", typeof(GameObject));
-	if(gameObject_11) mChar.createEffect(gameObject_11, transform.position, transform.rotation);
+	if(!qiStrikeRingPrefab) qiStrikeRingPrefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiStrike_ring", typeof(GameObject));
+	if(qiStrikeRingPrefab) mChar.createEffect(qiStrikeRingPrefab, transform.position, transform.rotation);
 	else Debug.LogError("Cannot find qiStrike_ring Effect");
 
 	// The charge lasts until another action replaces it. Starting qiStrike2 or delayQi below
@@ -80,27 +80,27 @@ public IEnumerator qiStrike2(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	mChar.moveSpeed= 16; 
 
 	if(PlayerPrefs.GetInt("pvoice",1) != 0 && (mChar.isMine || (Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7))) {  
-		if(!audioClip_25) audioClip_25= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/qiStrike3", typeof(AudioClip));
-		if(audioClip_25) audio.PlayOneShot(audioClip_25, (!mChar.isMine) ? 0.75f : 1);
+		if(!qiStrike3Voice) qiStrike3Voice= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/qiStrike3", typeof(AudioClip));
+		if(qiStrike3Voice) audio.PlayOneShot(qiStrike3Voice, (!mChar.isMine) ? 0.75f : 1);
 		else Debug.LogError("Cannot find qiStrike3 voice");
 	}
 
 	// A pending delayQi buff is consumed by this strike, and its fire effect is spawned once.
 	if(mChar.hasStatus("delayQi")) {
 		mChar.removeStatus("delayQi");
-		if(!gameObject_16) gameObject_16= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/delayQi_fire");
-		if(gameObject_16) Instantiate(gameObject_16, transform.position, transform.rotation);
+		if(!delayQiFirePrefab) delayQiFirePrefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/delayQi_fire");
+		if(delayQiFirePrefab) Instantiate(delayQiFirePrefab, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find delayQi_ring Effect"); 
 	}
 
 	if(getQiBurstLv()>0) {
-		if(!gameObject_13) gameObject_13= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiBurst");
-		if(gameObject_13) mChar.createEffect(gameObject_13, transform.position, transform.rotation);
+		if(!qiBurstPrefab) qiBurstPrefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiBurst");
+		if(qiBurstPrefab) mChar.createEffect(qiBurstPrefab, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find qiBurst Effect");	
 	}
 	else { 
-		if(!gameObject_12) gameObject_12= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiStrike");
-		if(gameObject_12) mChar.createEffect(gameObject_12, transform.position, transform.rotation);
+		if(!qiStrikePrefab) qiStrikePrefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiStrike");
+		if(qiStrikePrefab) mChar.createEffect(qiStrikePrefab, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find qiStrike Effect");	
 	}
 
@@ -109,8 +109,8 @@ public IEnumerator qiStrike2(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 		cEffect.AddMotionBlur(4, -4, 4, new Vector4(0.5f, 0.6f, 0, 0), "zoomMask", new Vector4(0, 0.2f, 0, 0.2f));
 	}
 
-	if(!audioClip_24) audioClip_24= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Sounds/qiStrike", typeof(AudioClip));
-	if(audioClip_24) audio.PlayOneShot(audioClip_24);
+	if(!qiStrikeSound) qiStrikeSound= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Sounds/qiStrike", typeof(AudioClip));
+	if(qiStrikeSound) audio.PlayOneShot(qiStrikeSound);
 	else Debug.LogError("Cannot find qiStrike sound");
 
 	yield return new WaitForSeconds(0.2f);
@@ -170,13 +170,13 @@ public IEnumerator delayQi(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 
 
 	if(PlayerPrefs.GetInt("pvoice",1) != 0 && (mChar.isMine || (Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7))) {  
-		if(!audioClip_26) audioClip_26= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/delayQi", typeof(AudioClip));
-		if(audioClip_26) audio.PlayOneShot(audioClip_26, (!mChar.isMine) ? 0.75f : 1);
+		if(!delayQiVoice) delayQiVoice= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/delayQi", typeof(AudioClip));
+		if(delayQiVoice) audio.PlayOneShot(delayQiVoice, (!mChar.isMine) ? 0.75f : 1);
 		else Debug.LogError("Cannot find delayQi voice");
 	}
 
-	if(!gameObject_17) gameObject_17= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/delayQi_ring");
-	if(gameObject_17) mChar.createEffect(gameObject_17, transform.position, transform.rotation);
+	if(!delayQiRingPrefab) delayQiRingPrefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/delayQi_ring");
+	if(delayQiRingPrefab) mChar.createEffect(delayQiRingPrefab, transform.position, transform.rotation);
 	else Debug.LogError("Cannot find delayQi_ring Effect");	
 
 	transform.position=mPos;
@@ -210,19 +210,19 @@ public IEnumerator pummel(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 
 	if(PlayerPrefs.GetInt("pvoice",1) != 0 && (mChar.isMine || (Game.mGameType>4 && Game.mTeam==mChar.mOriginalLayer-7))) {  
 		if(Random.Range(0,2)==0){
-			if(!audioClip_27) audioClip_27= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/pummel1", typeof(AudioClip));
-			if(audioClip_27) audio.PlayOneShot(audioClip_27, (!mChar.isMine) ? 0.75f : 1);
+			if(!pummel1Voice) pummel1Voice= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/pummel1", typeof(AudioClip));
+			if(pummel1Voice) audio.PlayOneShot(pummel1Voice, (!mChar.isMine) ? 0.75f : 1);
 			else Debug.LogError("Cannot find pummel1 voice");		
 		}
 		else {
-			if(!audioClip_28) audioClip_28= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/pummel2", typeof(AudioClip));
-			if(audioClip_28) audio.PlayOneShot(audioClip_28, (!mChar.isMine) ? 0.75f : 1);
+			if(!pummel2Voice) pummel2Voice= (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/pummel2", typeof(AudioClip));
+			if(pummel2Voice) audio.PlayOneShot(pummel2Voice, (!mChar.isMine) ? 0.75f : 1);
 			else Debug.LogError("Cannot find pummel2 voice");		
 		}
 	}
 
-	if(!gameObject_18) gameObject_18= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_dust");
-	if(gameObject_18) Instantiate(gameObject_18, transform.position, transform.rotation);
+	if(!pummelDustPrefab) pummelDustPrefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_dust");
+	if(pummelDustPrefab) Instantiate(pummelDustPrefab, transform.position, transform.rotation);
 	else Debug.LogError("Cannot find pummel_hit Effect");
 
 	yield return new WaitForSeconds(0.1f);
@@ -235,8 +235,8 @@ public IEnumerator pummel(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 	if(mChar.actionState=="attack" && mChar.myCommand=="pummel"){
 		mChar.moveSpeed= 0;
 		if(mChar.hasSkill(422)) {
-			if(!gameObject_19) gameObject_19= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_ogre");
-			if(gameObject_19) mChar.createEffect(gameObject_19, transform.position, transform.rotation);
+			if(!pummelOgrePrefab) pummelOgrePrefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_ogre");
+			if(pummelOgrePrefab) mChar.createEffect(pummelOgrePrefab, transform.position, transform.rotation);
 			else Debug.LogError("Cannot find pummel_ogre Effect");
 		}
 		
@@ -278,13 +278,13 @@ public IEnumerator pummel(Vector3 mPos, Vector3 tDir, int aNo, int sLv) {
 			if(mChar.hasSkill(422)) {
 				yield return new WaitForSeconds(0.05f);
 
-				if(!gameObject_20) gameObject_20= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_ogreArm1");
-				if(gameObject_20) Instantiate(gameObject_20, transform.position+transform.TransformDirection(Random.Range(0.2f,0.6f), Random.Range(0.5f,1.5f), Random.Range(0.5f,0.7f)), transform.rotation);
+				if(!pummelOgreArm1Prefab) pummelOgreArm1Prefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_ogreArm1");
+				if(pummelOgreArm1Prefab) Instantiate(pummelOgreArm1Prefab, transform.position+transform.TransformDirection(Random.Range(0.2f,0.6f), Random.Range(0.5f,1.5f), Random.Range(0.5f,0.7f)), transform.rotation);
 				else Debug.LogError("Cannot find pummel_ogreArm1 Effect");
 				yield return new WaitForSeconds(0.05f);
 
-				if(!gameObject_21) gameObject_21= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_ogreArm2");
-				if(gameObject_21) Instantiate(gameObject_21, transform.position+transform.TransformDirection(Random.Range(-0.6f,-0.2f), Random.Range(0.5f,1.5f), Random.Range(0.5f,0.7f)), transform.rotation);
+				if(!pummelOgreArm2Prefab) pummelOgreArm2Prefab= (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_ogreArm2");
+				if(pummelOgreArm2Prefab) Instantiate(pummelOgreArm2Prefab, transform.position+transform.TransformDirection(Random.Range(-0.6f,-0.2f), Random.Range(0.5f,1.5f), Random.Range(0.5f,0.7f)), transform.rotation);
 				else Debug.LogError("Cannot find pummel_ogreArm2 Effect");
 			}
 			else  yield return new WaitForSeconds(0.1f);

@@ -719,13 +719,13 @@ public partial class Panda : MonoBehaviour
 
 	public virtual void RPC_nAttack1_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (gameObject_3 == null)
+		if (nAttackHit1Prefab == null)
 		{
-			gameObject_3 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_hit1");
+			nAttackHit1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_hit1");
 		}
-		if (gameObject_3 != null)
+		if (nAttackHit1Prefab != null)
 		{
-			UnityEngine.Object.Instantiate(gameObject_3, hitPos, transform_0.rotation);
+			UnityEngine.Object.Instantiate(nAttackHit1Prefab, hitPos, transform_0.rotation);
 		}
 		else
 		{
@@ -733,18 +733,18 @@ public partial class Panda : MonoBehaviour
 		}
 		// The effect always spawns, but the sound is limited to once per 0.1 s, so several hits in
 		// the same frame play one sound.
-		if (!(Time.time > float_0))
+		if (!(Time.time > nextHit1SoundTime))
 		{
 			return;
 		}
-		float_0 = Time.time + 0.1f;
-		if (audioClip_6 == null)
+		nextHit1SoundTime = Time.time + 0.1f;
+		if (nAttackHit1Sound == null)
 		{
-			audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Sounds/nAttack_hit1", typeof(AudioClip));
+			nAttackHit1Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Sounds/nAttack_hit1", typeof(AudioClip));
 		}
-		if (audioClip_6 != null)
+		if (nAttackHit1Sound != null)
 		{
-			audio.PlayOneShot(audioClip_6);
+			audio.PlayOneShot(nAttackHit1Sound);
 		}
 		else
 		{
@@ -754,31 +754,31 @@ public partial class Panda : MonoBehaviour
 
 	public virtual void RPC_nAttack2_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (gameObject_4 == null)
+		if (nAttackHit2Prefab == null)
 		{
-			gameObject_4 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_hit2");
+			nAttackHit2Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/nAttack_hit2");
 		}
-		if (gameObject_4 != null)
+		if (nAttackHit2Prefab != null)
 		{
-			UnityEngine.Object.Instantiate(gameObject_4, hitPos, transform_0.rotation);
+			UnityEngine.Object.Instantiate(nAttackHit2Prefab, hitPos, transform_0.rotation);
 		}
 		else
 		{
 			Debug.LogError("Effect nAttack_hit2 not found");
 		}
-		// Same 0.1 s sound limit as hit 1, using its own timer float_1.
-		if (!(Time.time > float_1))
+		// Same 0.1 s sound limit as hit 1, using its own timer nextHit2SoundTime.
+		if (!(Time.time > nextHit2SoundTime))
 		{
 			return;
 		}
-		float_1 = Time.time + 0.1f;
-		if (audioClip_7 == null)
+		nextHit2SoundTime = Time.time + 0.1f;
+		if (nAttackHit2Sound == null)
 		{
-			audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Sounds/nAttack_hit2", typeof(AudioClip));
+			nAttackHit2Sound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Sounds/nAttack_hit2", typeof(AudioClip));
 		}
-		if (audioClip_7 != null)
+		if (nAttackHit2Sound != null)
 		{
-			audio.PlayOneShot(audioClip_7);
+			audio.PlayOneShot(nAttackHit2Sound);
 		}
 		else
 		{
@@ -872,14 +872,14 @@ public partial class Panda : MonoBehaviour
 
 	public virtual void RPC_threeStep_hit(Vector3 hitPos, Vector3 hitDir, int tID)
 	{
-		if (gameObject_8 == null)
+		if (threeStepHitPrefab == null)
 		{
-			gameObject_8 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/threeStep_hit");
+			threeStepHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/threeStep_hit");
 		}
-		if (gameObject_8 != null)
+		if (threeStepHitPrefab != null)
 		{
 			// The effect faces hitDir. A zero hitDir gives Unity's "look rotation is zero" case.
-			UnityEngine.Object.Instantiate(gameObject_8, hitPos, Quaternion.LookRotation(hitDir));
+			UnityEngine.Object.Instantiate(threeStepHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		}
 		else
 		{

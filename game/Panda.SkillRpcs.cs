@@ -4,10 +4,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	/* rushingFalcon */ public virtual void RPC_rushingFalcon_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
 		// The prefab is loaded once and cached in the field. If loading fails the field stays
 		// null, so the load is retried, and the error logged, on every hit.
-		if(!this.gameObject_10)
-			this.gameObject_10 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/rushingFalcon_hit") as GameObject;
-		if(this.gameObject_10)
-			Instantiate(this.gameObject_10, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.rushingFalconHitPrefab)
+			this.rushingFalconHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/rushingFalcon_hit") as GameObject;
+		if(this.rushingFalconHitPrefab)
+			Instantiate(this.rushingFalconHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find rushingFalcon_hit Effect");
 	}
 	// qiStrike
@@ -21,10 +21,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new QiStrike2Routine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* qiStrike hit */ public virtual void RPC_qiStrike_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_15)
-			this.gameObject_15 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiStrike_hit") as GameObject;
-		if(this.gameObject_15)
-			Instantiate(this.gameObject_15, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.qiStrikeHitPrefab)
+			this.qiStrikeHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/qiStrike_hit") as GameObject;
+		if(this.qiStrikeHitPrefab)
+			Instantiate(this.qiStrikeHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find qiStrike_hit Effect");
 	}
 	// pummel
@@ -35,12 +35,12 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new PummelRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* pummel hit */ public virtual void RPC_pummel_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_22)
-			this.gameObject_22 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
+		if(!this.pummelHitPrefab)
+			this.pummelHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
 		// This goes through createEffect instead of Instantiate, unlike the other hit effects
 		// here.
-		if(this.gameObject_22)
-			this.mChar.createEffect(this.gameObject_22, hitPos, Quaternion.LookRotation(hitDir));
+		if(this.pummelHitPrefab)
+			this.mChar.createEffect(this.pummelHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find pummel_hit Effect");
 	}
 	// towerRush
@@ -48,10 +48,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new TowerRushRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* towerRush hit */ public virtual void RPC_towerRush_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_25)
-			this.gameObject_25 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/towerRush_hit") as GameObject;
-		if(this.gameObject_25)
-			this.mChar.createEffect(this.gameObject_25, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.towerRushHitPrefab)
+			this.towerRushHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/towerRush_hit") as GameObject;
+		if(this.towerRushHitPrefab)
+			this.mChar.createEffect(this.towerRushHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find towerRush_hit Effect");
 	}
 	// tigerToss
@@ -68,10 +68,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return (((!this.mChar.hasSkill((int)232))) ? (0) : (1));
 	}
 	/* tigerPounce - hit */ public virtual void RPC_tigerPounce_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_27)
-			this.gameObject_27 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/tigerPounce_hit") as GameObject;
-		if(this.gameObject_27)
-			Instantiate(this.gameObject_27, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.tigerPounceHitPrefab)
+			this.tigerPounceHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/tigerPounce_hit") as GameObject;
+		if(this.tigerPounceHitPrefab)
+			Instantiate(this.tigerPounceHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find tigerPounce_hit Effect");
 	}
 	// climbingCliff
@@ -82,10 +82,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new ClimbingCliffRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* climbingCliff - hit */ public virtual void RPC_climbingCliff_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_29)
-			this.gameObject_29 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/climbingCliff_hit") as GameObject;
-		if(this.gameObject_29)
-			Instantiate(this.gameObject_29, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.climbingCliffHitPrefab)
+			this.climbingCliffHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/climbingCliff_hit") as GameObject;
+		if(this.climbingCliffHitPrefab)
+			Instantiate(this.climbingCliffHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find climbingCliff_hit Effect");
 	}
 	// crumblingMountain
@@ -118,10 +118,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new RisingVortexRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* risingVortex - hit */ public virtual void RPC_risingVortex_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_32)
-			this.gameObject_32 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingVortex_hit") as GameObject;
-		if(this.gameObject_32)
-			Instantiate(this.gameObject_32, hitPos, UnityEngine.Quaternion.identity);
+		if(!this.risingVortexHitPrefab)
+			this.risingVortexHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingVortex_hit") as GameObject;
+		if(this.risingVortexHitPrefab)
+			Instantiate(this.risingVortexHitPrefab, hitPos, UnityEngine.Quaternion.identity);
 		else Debug.LogError("Cannot find risingVortex_hit Effect");
 	}
 	// risingDragons
@@ -129,10 +129,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new RisingDragonsRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* risingDragons - hit */ public virtual void RPC_risingDragon_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_35)
-			this.gameObject_35 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingDragon_hit") as GameObject;
-		if(this.gameObject_35)
-			Instantiate(this.gameObject_35, hitPos, UnityEngine.Quaternion.identity);
+		if(!this.risingDragonHitPrefab)
+			this.risingDragonHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/risingDragon_hit") as GameObject;
+		if(this.risingDragonHitPrefab)
+			Instantiate(this.risingDragonHitPrefab, hitPos, UnityEngine.Quaternion.identity);
 		else Debug.LogError("Cannot find risingDragon_hit Effect");
 	}
 	// FocusedSpirit
@@ -176,10 +176,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new WaterMonkeyRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* waterMonkey hit */ public virtual void RPC_waterMonkey_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_42)
-			this.gameObject_42 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/waterMonkey_hit") as GameObject;
-		if(this.gameObject_42)
-			Instantiate(this.gameObject_42, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.waterMonkeyHitPrefab)
+			this.waterMonkeyHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/waterMonkey_hit") as GameObject;
+		if(this.waterMonkeyHitPrefab)
+			Instantiate(this.waterMonkeyHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find waterMonkey_hit Effect");
 	}
 	// waterCrane
@@ -187,10 +187,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new WaterCraneRoutine(mPos, tDir, sLv, this).GetEnumerator();
 	}
 	/* waterCrane hit */ public virtual void RPC_waterCrane_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_45)
-			this.gameObject_45 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/waterCrane_hit") as GameObject;
-		if(this.gameObject_45)
-			Instantiate(this.gameObject_45, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.waterCraneHitPrefab)
+			this.waterCraneHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/waterCrane_hit") as GameObject;
+		if(this.waterCraneHitPrefab)
+			Instantiate(this.waterCraneHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find waterCrane_hit Effect");
 	}
 	// stasisBlow
@@ -224,26 +224,26 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if(this.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (this.mChar.mOriginalLayer - 7)))
 			if(UnityEngine.Random.Range((int)0, (int)2) == 0) {
-				if(!this.audioClip_10)
-					this.audioClip_10 = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/sacredSage1", typeof(AudioClip)) as AudioClip;
-				if(this.audioClip_10)
-					this.audio.PlayOneShot(this.audioClip_10, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
+				if(!this.sacredSage1Voice)
+					this.sacredSage1Voice = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/sacredSage1", typeof(AudioClip)) as AudioClip;
+				if(this.sacredSage1Voice)
+					this.audio.PlayOneShot(this.sacredSage1Voice, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
 				else Debug.LogError("Cannot find sacredSage1 voice");
 			} else {
-				if(!this.audioClip_11)
-					this.audioClip_11 = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/sacredSage2", typeof(AudioClip)) as AudioClip;
-				if(this.audioClip_11)
-					this.audio.PlayOneShot(this.audioClip_11, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
+				if(!this.sacredSage2Voice)
+					this.sacredSage2Voice = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/sacredSage2", typeof(AudioClip)) as AudioClip;
+				if(this.sacredSage2Voice)
+					this.audio.PlayOneShot(this.sacredSage2Voice, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
 				else Debug.LogError("Cannot find sacredSage2 voice");
 			}
 		// Spirit points are overwritten, not reduced. They become 50 with skill 404 and 0 without
 		// it, whatever the current value.
 		if(this.mChar.hasSkill((int)404)) this.mChar.sp=(int)50; else this.mChar.sp=(int)0;
 		if(this.mChar.hasSkill((int)443)) {
-			if(!this.gameObject_54)
-				this.gameObject_54 = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
-			if(this.gameObject_54)
-				this.mChar.createEffect(this.gameObject_54, this.transform.position, Quaternion.identity);
+			if(!this.heavenBreathRingPrefab)
+				this.heavenBreathRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
+			if(this.heavenBreathRingPrefab)
+				this.mChar.createEffect(this.heavenBreathRingPrefab, this.transform.position, Quaternion.identity);
 			else Debug.LogError("Cannot find heavenBreath_ring effect");
 			// AddHeal
 			if(this.mChar.isMine) {
@@ -254,10 +254,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 				Camera.main.SendMessage("newGameMessage", "Heaven Breath Technique!");
 			}
 		} else {
-			if(!this.gameObject_53)
-				this.gameObject_53 = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
-			if(this.gameObject_53)
-				this.mChar.createEffect(this.gameObject_53, this.transform.position, Quaternion.identity);
+			if(!this.sacredSageRingPrefab)
+				this.sacredSageRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
+			if(this.sacredSageRingPrefab)
+				this.mChar.createEffect(this.sacredSageRingPrefab, this.transform.position, Quaternion.identity);
 			else Debug.LogError("Cannot find sacredSage_ring effect");
 			// AddHeal
 			if(this.mChar.isMine) {
@@ -280,10 +280,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new LotusPalmRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* lotusPalm hit */ public virtual void RPC_lotusPalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_58)
-			this.gameObject_58 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/lotusPalm") as GameObject;
-		if(this.gameObject_58)
-			Instantiate(this.gameObject_58, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.lotusPalmPrefab)
+			this.lotusPalmPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/lotusPalm") as GameObject;
+		if(this.lotusPalmPrefab)
+			Instantiate(this.lotusPalmPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find lotusPalm Effect");
 	}
 	// heavenPalm
@@ -291,10 +291,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new HeavenPalmRoutine(mPos, tDir, tID, sLv, this).GetEnumerator();
 	}
 	/* heavenPalm hit */ public virtual void RPC_heavenPalm_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID, int sLv) {
-		if(!this.gameObject_60)
-			this.gameObject_60 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/heavenPalm") as GameObject;
-		if(this.gameObject_60) {
-			GameObject temp = Instantiate(this.gameObject_60, hitPos, Quaternion.identity) as GameObject;
+		if(!this.heavenPalmPrefab)
+			this.heavenPalmPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/heavenPalm") as GameObject;
+		if(this.heavenPalmPrefab) {
+			GameObject temp = Instantiate(this.heavenPalmPrefab, hitPos, Quaternion.identity) as GameObject;
 			// Only level 2 enlarges the effect, to 1.5 times. Every other sLv keeps the prefab's
 			// own scale.
 			if(sLv==(int)2) temp.transform.localScale = (float)1.5*Vector3.one;
@@ -303,18 +303,18 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	}
 	// mysticSage
 	/* mysticSage */ public virtual void RPC_mysticSage_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_61)
-			this.gameObject_61 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/mysticSage_hit") as GameObject;
-		if(this.gameObject_61)
-			Instantiate(this.gameObject_61, this.transform_0.position, this.transform_0.rotation);
+		if(!this.mysticSageHitPrefab)
+			this.mysticSageHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/mysticSage_hit") as GameObject;
+		if(this.mysticSageHitPrefab)
+			Instantiate(this.mysticSageHitPrefab, this.transform_0.position, this.transform_0.rotation);
 		else Debug.LogError("Effect mysticSage_hit not found");
 		// Voice
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if(this.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (this.mChar.mOriginalLayer - 7))) {
-				if(!this.audioClip_64)
-					this.audioClip_64 = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/mysticSage", typeof(AudioClip)) as AudioClip;
-				if(this.audioClip_64)
-					this.audio.PlayOneShot(this.audioClip_64, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
+				if(!this.mysticSageVoice)
+					this.mysticSageVoice = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/mysticSage", typeof(AudioClip)) as AudioClip;
+				if(this.mysticSageVoice)
+					this.audio.PlayOneShot(this.mysticSageVoice, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
 				else Debug.LogError("Cannot find mysticSage voice");
 			}
 	}
@@ -351,18 +351,18 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		// addTimeOut
 		this.mChar.addTimeOut("safeGuard", this.mChar.agiAdjust((float)180));
 		// createEffect
-		if(!this.gameObject_62)
-			this.gameObject_62 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/safeGuard_hit") as GameObject;
-		if(this.gameObject_62)
-			this.mChar.createEffect(this.gameObject_62, this.transform_0.position, this.transform_0.rotation);
+		if(!this.safeGuardHitPrefab)
+			this.safeGuardHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/safeGuard_hit") as GameObject;
+		if(this.safeGuardHitPrefab)
+			this.mChar.createEffect(this.safeGuardHitPrefab, this.transform_0.position, this.transform_0.rotation);
 		else Debug.LogError("Cannot find safeGuard_hit Effect");
 	}
 	// crushingMonolith
 	/* crushingMonolith hit */ public virtual void RPC_crushingMonolith_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_63)
-			this.gameObject_63 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/crushingMonolith_hit") as GameObject;
-		if(this.gameObject_63)
-			Instantiate(this.gameObject_63, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.crushingMonolithHitPrefab)
+			this.crushingMonolithHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/crushingMonolith_hit") as GameObject;
+		if(this.crushingMonolithHitPrefab)
+			Instantiate(this.crushingMonolithHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find crushingMonolith_hit Effect");
 	}
 	// comboLink
@@ -374,10 +374,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new FuujinKenRoutine(mPos, tDir, this).GetEnumerator();
 	}
 	/* fuujinKen hit */ public virtual void RPC_fuujinKen_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_67)
-			this.gameObject_67 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/fuujinKen_hit") as GameObject;
-		if(this.gameObject_67)
-			Instantiate(this.gameObject_67, hitPos, UnityEngine.Quaternion.identity);
+		if(!this.fuujinKenHitPrefab)
+			this.fuujinKenHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/fuujinKen_hit") as GameObject;
+		if(this.fuujinKenHitPrefab)
+			Instantiate(this.fuujinKenHitPrefab, hitPos, UnityEngine.Quaternion.identity);
 		else Debug.LogError("Cannot find fuujinKen_hit Effect");
 	}
 	// raijinKen
@@ -394,10 +394,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 	/* onSupport */ private void onSupport() {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if(Game.mGameType > 4 && Game.mTeam == (this.mChar.mOriginalLayer - 7)) {
-				if(!this.audioClip_69)
-					this.audioClip_69 = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/support", typeof(AudioClip)) as AudioClip;
-				if(this.audioClip_69)
-					this.audio.PlayOneShot(this.audioClip_69, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
+				if(!this.supportVoice)
+					this.supportVoice = Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/support", typeof(AudioClip)) as AudioClip;
+				if(this.supportVoice)
+					this.audio.PlayOneShot(this.supportVoice, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
 				else Debug.LogError("Cannot find support voice");
 			}
 	}
@@ -407,10 +407,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		return new ObsidianFangRoutine(this).GetEnumerator();
 	}
 	/* obsidianFang hit */ public virtual void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-		if(!this.gameObject_72)
-			this.gameObject_72 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)) as GameObject;
-		if(this.gameObject_72)
-			Instantiate(this.gameObject_72, hitPos, Quaternion.LookRotation(hitDir));
+		if(!this.obsidianFangHitPrefab)
+			this.obsidianFangHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)) as GameObject;
+		if(this.obsidianFangHitPrefab)
+			Instantiate(this.obsidianFangHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
 		else Debug.LogError("Cannot find obsidianFang_hit Effect");
 	}
 	// stunningGround
@@ -418,10 +418,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		// addTimeOut
 		this.mChar.addTimeOut("stunningGround", (float)600);
 		// createEffect
-		if(!this.gameObject_73)
-			this.gameObject_73 = Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject)) as GameObject;
-		if(this.gameObject_73)
-			this.mChar.createEffect(this.gameObject_73, this.transform_0.position, Quaternion.identity);
+		if(!this.stunningGroundRingPrefab)
+			this.stunningGroundRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject)) as GameObject;
+		if(this.stunningGroundRingPrefab)
+			this.mChar.createEffect(this.stunningGroundRingPrefab, this.transform_0.position, Quaternion.identity);
 		else Debug.LogError("Cannot find stunningGround_ring Effect");
 		// Camera Shake
 		if((Camera.main.transform.position - this.transform_0.position).sqrMagnitude < 20f*20f)
@@ -430,16 +430,16 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if(this.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (this.mChar.mOriginalLayer - 7)))
 			if(UnityEngine.Random.Range((int)0, (int)2) == 0) {
-				if(!this.audioClip_72)
-					this.audioClip_72 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip)) as AudioClip;
-				if(this.audioClip_72)
-					this.audio.PlayOneShot(this.audioClip_72, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
+				if(!this.stunningGround1Voice)
+					this.stunningGround1Voice = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip)) as AudioClip;
+				if(this.stunningGround1Voice)
+					this.audio.PlayOneShot(this.stunningGround1Voice, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
 				else Debug.LogError("Cannot find stunningGround1 voice");
 			} else {
-				if(!this.audioClip_73)
-					this.audioClip_73 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip)) as AudioClip;
-				if(this.audioClip_73)
-					this.audio.PlayOneShot(this.audioClip_73, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
+				if(!this.stunningGround2Voice)
+					this.stunningGround2Voice = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip)) as AudioClip;
+				if(this.stunningGround2Voice)
+					this.audio.PlayOneShot(this.stunningGround2Voice, (((!this.mChar.isMine)) ? ((float)0.75) : ((float)1)));
 				else Debug.LogError("Cannot find stunningGround2 voice");
 			}
 		
@@ -486,10 +486,10 @@ public partial class Panda : UnityEngine.MonoBehaviour {
 		// showsupport
 		this.onSupport();
 		// createRing
-		if(!this.gameObject_74)
-			this.gameObject_74 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject)) as GameObject;
-		if(this.gameObject_74)
-			this.mChar.createEffect(this.gameObject_74, this.transform_0.position, Quaternion.identity);
+		if(!this.psalmOfEnergyRingPrefab)
+			this.psalmOfEnergyRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject)) as GameObject;
+		if(this.psalmOfEnergyRingPrefab)
+			this.mChar.createEffect(this.psalmOfEnergyRingPrefab, this.transform_0.position, Quaternion.identity);
 		else Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
 		// AddHeal
 		if(this.mChar.isMine) {

@@ -14,19 +14,19 @@ public partial class Panda : MonoBehaviour
         {
             // Clips are loaded on first use and then cached in the field, so later casts skip
             // Resources.Load.
-            if (audioClip_70 == null)
-                audioClip_70 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
-            if (audioClip_70)
-                audio.PlayOneShot(audioClip_70, (mChar.isMine) ? 1.0f : 0.75f);
+            if (obsidianFang1Voice == null)
+                obsidianFang1Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
+            if (obsidianFang1Voice)
+                audio.PlayOneShot(obsidianFang1Voice, (mChar.isMine) ? 1.0f : 0.75f);
             else
                 Debug.LogError("Cannot find obsidianFang1 voice");
         }
         else
         {
-            if (audioClip_71 == null)
-                audioClip_71 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
-            if (audioClip_71)
-                audio.PlayOneShot(audioClip_71, (mChar.isMine) ? 1.0f : 0.75f);
+            if (obsidianFang2Voice == null)
+                obsidianFang2Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
+            if (obsidianFang2Voice)
+                audio.PlayOneShot(obsidianFang2Voice, (mChar.isMine) ? 1.0f : 0.75f);
             else
                 Debug.LogError("Cannot find obsidianFang2 voice");
         }
@@ -89,19 +89,19 @@ public partial class Panda : MonoBehaviour
         if (mChar.isMine || Game.mGameType > 4 && Game.mTeam==mChar.mOriginalLayer-7)
         if (Random.Range(0, 2) == 0)
         {
-            if (audioClip_76 == null)
-                audioClip_76 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
-            if (audioClip_76)
-                audio.PlayOneShot(audioClip_76, (mChar.isMine) ? 1.0f : 0.75f);
+            if (assassinate1Voice == null)
+                assassinate1Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
+            if (assassinate1Voice)
+                audio.PlayOneShot(assassinate1Voice, (mChar.isMine) ? 1.0f : 0.75f);
             else
                 Debug.LogError("Cannot find assassinate1 voice");
         }
         else
         {
-            if (audioClip_77 == null)
-                audioClip_77 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
-            if (audioClip_77)
-                audio.PlayOneShot(audioClip_77, (mChar.isMine) ? 1.0f : 0.75f);
+            if (assassinate2Voice == null)
+                assassinate2Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
+            if (assassinate2Voice)
+                audio.PlayOneShot(assassinate2Voice, (mChar.isMine) ? 1.0f : 0.75f);
             else
                 Debug.LogError("Cannot find assassinate2 voice");
         }
@@ -124,10 +124,10 @@ public partial class Panda : MonoBehaviour
 
             if (target)
             {
-                if (gameObject_76 == null)
-                    gameObject_76 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
-                if (gameObject_76)
-                    Instantiate(gameObject_76, target.collider.bounds.center, Quaternion.identity);
+                if (assassinateHitPrefab == null)
+                    assassinateHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
+                if (assassinateHitPrefab)
+                    Instantiate(assassinateHitPrefab, target.collider.bounds.center, Quaternion.identity);
                 else
                     Debug.LogError("Cannot find assassinate_hit Effect");
             }
@@ -156,10 +156,10 @@ public partial class Panda : MonoBehaviour
         mChar.addTimeOut("mineWalker", 600);
 
         onSupport();
-        if (gameObject_79 == null)
-            gameObject_79 = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject)) as GameObject;
-        if (gameObject_79)
-            mChar.createEffect(gameObject_79, transform_0.position, Quaternion.identity);
+        if (mineWalkerRingPrefab == null)
+            mineWalkerRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject)) as GameObject;
+        if (mineWalkerRingPrefab)
+            mChar.createEffect(mineWalkerRingPrefab, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find mineWalker_ring Effect");
 
@@ -199,10 +199,10 @@ public partial class Panda : MonoBehaviour
         mChar.addTimeOut("divineChannel", 600);
 
         // Render Effect
-        if (gameObject_82 == null)
-            gameObject_82 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject)) as GameObject;
-        if (gameObject_82)
-            mChar.createEffect(gameObject_82, transform_0.position, Quaternion.identity);
+        if (sheepDivineChannelRingPrefab == null)
+            sheepDivineChannelRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject)) as GameObject;
+        if (sheepDivineChannelRingPrefab)
+            mChar.createEffect(sheepDivineChannelRingPrefab, transform_0.position, Quaternion.identity);
         else
             Debug.LogError("Cannot find divineChannel_ring Effect");
 
@@ -211,19 +211,19 @@ public partial class Panda : MonoBehaviour
         if (mChar.isMine || Game.mGameType > 4 && Game.mTeam==mChar.mOriginalLayer-7)
         if (Random.Range(0, 2) == 0)
         {
-            if (audioClip_78 == null)
-                audioClip_78 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip)) as AudioClip;
-            if (audioClip_78)
-                audio.PlayOneShot(audioClip_78, (mChar.isMine) ? 1.0f : 0.75f);
+            if (divineChannel1Voice == null)
+                divineChannel1Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip)) as AudioClip;
+            if (divineChannel1Voice)
+                audio.PlayOneShot(divineChannel1Voice, (mChar.isMine) ? 1.0f : 0.75f);
             else
                 Debug.LogError("Cannot find divineChannel1 voice");
         }
         else
         {
-            if (audioClip_79 == null)
-                audioClip_79 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip)) as AudioClip;
-            if (audioClip_79)
-                audio.PlayOneShot(audioClip_79, (mChar.isMine) ? 1.0f : 0.75f);
+            if (divineChannel2Voice == null)
+                divineChannel2Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip)) as AudioClip;
+            if (divineChannel2Voice)
+                audio.PlayOneShot(divineChannel2Voice, (mChar.isMine) ? 1.0f : 0.75f);
             else
                 Debug.LogError("Cannot find divineChannel2 voice");
         }

@@ -138,24 +138,24 @@ public partial class Panda : MonoBehaviour {
                                 if (Random.Range(0, 2) == 0) {
                                     // Clips are loaded lazily and cached on the hero. A failed
                                     // load logs an error instead of playing.
-                                    if (!xrh.audioClip_18) xrh.audioClip_18 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nineStep1", typeof(AudioClip));
-                                    if (xrh.audioClip_18) xrh.audio.PlayOneShot(xrh.audioClip_18, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find nineStep1 voice");
+                                    if (!xrh.nineStep1Voice) xrh.nineStep1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nineStep1", typeof(AudioClip));
+                                    if (xrh.nineStep1Voice) xrh.audio.PlayOneShot(xrh.nineStep1Voice, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find nineStep1 voice");
                                 } else {
-                                    if (!xrh.audioClip_19) xrh.audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nineStep2", typeof(AudioClip));
-                                    if (xrh.audioClip_19) xrh.audio.PlayOneShot(xrh.audioClip_19, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find nineStep2 voice");
+                                    if (!xrh.nineStep2Voice) xrh.nineStep2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/nineStep2", typeof(AudioClip));
+                                    if (xrh.nineStep2Voice) xrh.audio.PlayOneShot(xrh.nineStep2Voice, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find nineStep2 voice");
                                 }
                             } else if (Random.Range(0, 2) == 0) {
-                                if (!xrh.audioClip_16) xrh.audioClip_16 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/threeStep1", typeof(AudioClip));
-                                if (xrh.audioClip_16) xrh.audio.PlayOneShot(xrh.audioClip_16, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find threeStep1 voice");
+                                if (!xrh.threeStep1Voice) xrh.threeStep1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/threeStep1", typeof(AudioClip));
+                                if (xrh.threeStep1Voice) xrh.audio.PlayOneShot(xrh.threeStep1Voice, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find threeStep1 voice");
                             } else {
-                                if (!xrh.audioClip_17) xrh.audioClip_17 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/threeStep2", typeof(AudioClip));
-                                if (xrh.audioClip_17) xrh.audio.PlayOneShot(xrh.audioClip_17, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find threeStep2 voice");
+                                if (!xrh.threeStep2Voice) xrh.threeStep2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/threeStep2", typeof(AudioClip));
+                                if (xrh.threeStep2Voice) xrh.audio.PlayOneShot(xrh.threeStep2Voice, !xrh.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find threeStep2 voice");
                             }
                         }
-                        if (!xrh.gameObject_7) xrh.gameObject_7 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/threeStep");
+                        if (!xrh.threeStepPrefab) xrh.threeStepPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/threeStep");
                         // The effect is rotated by Euler(270, 90, 0) relative to the hero. Its
                         // three child trails are toggled on at set steps below.
-                        if (xrh.gameObject_7) xqo = xrh.mChar.createEffect(xrh.gameObject_7, xrh.transform.position, xrh.transform.rotation * Quaternion.Euler(270, 90, 0)); else Debug.LogError("Cannot find threeStep Effect");
+                        if (xrh.threeStepPrefab) xqo = xrh.mChar.createEffect(xrh.threeStepPrefab, xrh.transform.position, xrh.transform.rotation * Quaternion.Euler(270, 90, 0)); else Debug.LogError("Cannot find threeStep Effect");
                         // The trail lookups depend on the effect prefab having children named
                         // fxNode1 to fxNode3.
                         xqp = (TrailRenderer)xqo.transform.Find("fxNode1").GetComponent(typeof(TrailRenderer));
@@ -337,15 +337,15 @@ public partial class Panda : MonoBehaviour {
                         self_.mChar.moveSpeed = 0;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))) {
                             if (Random.Range(0, 2) == 0) {
-                                if (!self_.audioClip_20) self_.audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/rushingFalcon1", typeof(AudioClip));
-                                if (self_.audioClip_20) self_.audio.PlayOneShot(self_.audioClip_20, !self_.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find rushingFalcon1 voice");
+                                if (!self_.rushingFalcon1Voice) self_.rushingFalcon1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/rushingFalcon1", typeof(AudioClip));
+                                if (self_.rushingFalcon1Voice) self_.audio.PlayOneShot(self_.rushingFalcon1Voice, !self_.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find rushingFalcon1 voice");
                             } else {
-                                if (!self_.audioClip_21) self_.audioClip_21 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/rushingFalcon2", typeof(AudioClip));
-                                if (self_.audioClip_21) self_.audio.PlayOneShot(self_.audioClip_21, !self_.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find rushingFalcon2 voice");
+                                if (!self_.rushingFalcon2Voice) self_.rushingFalcon2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/rushingFalcon2", typeof(AudioClip));
+                                if (self_.rushingFalcon2Voice) self_.audio.PlayOneShot(self_.rushingFalcon2Voice, !self_.mChar.isMine ? 0.75F : 1F); else Debug.LogError("Cannot find rushingFalcon2 voice");
                             }
                         }
-                        if (!self_.gameObject_9) self_.gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/rushingFalcon");
-                        if (self_.gameObject_9) self_.mChar.createEffect(self_.gameObject_9, self_.transform.position, self_.transform.rotation); else Debug.LogError("Cannot find rushingFalcon Effect");
+                        if (!self_.rushingFalconPrefab) self_.rushingFalconPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/rushingFalcon");
+                        if (self_.rushingFalconPrefab) self_.mChar.createEffect(self_.rushingFalconPrefab, self_.transform.position, self_.transform.rotation); else Debug.LogError("Cannot find rushingFalcon Effect");
                         // The speed pattern runs 8, 6, 8, 6 and then stops. Strikes follow 0.1,
                         // 0.3, 0.5 and 0.7 seconds after the start.
                         return Yield(2, new WaitForSeconds(0.1F));

@@ -97,13 +97,13 @@ public partial class Panda : MonoBehaviour
 									// Clips and effect prefabs are loaded on first use and cached
 									// on the hero. A failed load is logged, and the next use tries
 									// to load it again.
-									if (!xuj.audioClip_29)
+									if (!xuj.towerRush1Voice)
 									{
-										xuj.audioClip_29 = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/towerRush1", typeof(AudioClip))));
+										xuj.towerRush1Voice = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/towerRush1", typeof(AudioClip))));
 									}
-									if (xuj.audioClip_29)
+									if (xuj.towerRush1Voice)
 									{
-										((UnityEngine.Component)xuj).audio.PlayOneShot(xuj.audioClip_29, ((!xuj.mChar.isMine) ? 0.75f : 1f));
+										((UnityEngine.Component)xuj).audio.PlayOneShot(xuj.towerRush1Voice, ((!xuj.mChar.isMine) ? 0.75f : 1f));
 									}
 									else
 									{
@@ -112,13 +112,13 @@ public partial class Panda : MonoBehaviour
 								}
 								else
 								{
-									if (!xuj.audioClip_30)
+									if (!xuj.towerRush2Voice)
 									{
-										xuj.audioClip_30 = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/towerRush2", typeof(AudioClip))));
+										xuj.towerRush2Voice = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/towerRush2", typeof(AudioClip))));
 									}
-									if (xuj.audioClip_30)
+									if (xuj.towerRush2Voice)
 									{
-										((UnityEngine.Component)xuj).audio.PlayOneShot(xuj.audioClip_30, ((!xuj.mChar.isMine) ? 0.75f : 1f));
+										((UnityEngine.Component)xuj).audio.PlayOneShot(xuj.towerRush2Voice, ((!xuj.mChar.isMine) ? 0.75f : 1f));
 									}
 									else
 									{
@@ -127,13 +127,13 @@ public partial class Panda : MonoBehaviour
 								}
 							}
 						}
-						if (!xuj.gameObject_23)
+						if (!xuj.towerRushRingPrefab)
 						{
-							xuj.gameObject_23 = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/towerRush_ring")));
+							xuj.towerRushRingPrefab = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/towerRush_ring")));
 						}
-						if (xuj.gameObject_23)
+						if (xuj.towerRushRingPrefab)
 						{
-							UnityEngine.Object.Instantiate(xuj.gameObject_23, xuj.transform_0.position, xuj.transform_0.rotation);
+							UnityEngine.Object.Instantiate(xuj.towerRushRingPrefab, xuj.transform_0.position, xuj.transform_0.rotation);
 						}
 						else
 						{
@@ -178,13 +178,13 @@ public partial class Panda : MonoBehaviour
 						// 30.
 						if (xuj.mChar.hasSkill(422))
 						{
-							if (!xuj.gameObject_24)
+							if (!xuj.towerRushOgrePrefab)
 							{
-								xuj.gameObject_24 = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/towerRush_ogre")));
+								xuj.towerRushOgrePrefab = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/towerRush_ogre")));
 							}
-							if (xuj.gameObject_24)
+							if (xuj.towerRushOgrePrefab)
 							{
-								UnityEngine.Object.Instantiate(xuj.gameObject_24, xuj.transform_0.position, xuj.transform_0.rotation);
+								UnityEngine.Object.Instantiate(xuj.towerRushOgrePrefab, xuj.transform_0.position, xuj.transform_0.rotation);
 							}
 							else
 							{
@@ -558,13 +558,13 @@ public partial class Panda : MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!self.audioClip_31)
+									if (!self.tigerToss1Voice)
 									{
-										self.audioClip_31 = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/tigerToss1", typeof(AudioClip))));
+										self.tigerToss1Voice = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/tigerToss1", typeof(AudioClip))));
 									}
-									if (self.audioClip_31)
+									if (self.tigerToss1Voice)
 									{
-										((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_31, ((!self.mChar.isMine) ? 0.75f : 1f));
+										((UnityEngine.Component)self).audio.PlayOneShot(self.tigerToss1Voice, ((!self.mChar.isMine) ? 0.75f : 1f));
 									}
 									else
 									{
@@ -573,13 +573,13 @@ public partial class Panda : MonoBehaviour
 								}
 								else
 								{
-									if (!self.audioClip_32)
+									if (!self.tigerToss2Voice)
 									{
-										self.audioClip_32 = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/tigerToss2", typeof(AudioClip))));
+										self.tigerToss2Voice = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/tigerToss2", typeof(AudioClip))));
 									}
-									if (self.audioClip_32)
+									if (self.tigerToss2Voice)
 									{
-										((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_32, ((!self.mChar.isMine) ? 0.75f : 1f));
+										((UnityEngine.Component)self).audio.PlayOneShot(self.tigerToss2Voice, ((!self.mChar.isMine) ? 0.75f : 1f));
 									}
 									else
 									{
@@ -622,13 +622,13 @@ public partial class Panda : MonoBehaviour
 							return false;
 						}
 						self.mChar.moveSpeed = 0f;
-						if (!self.gameObject_26)
+						if (!self.tigerTossPrefab)
 						{
-							self.gameObject_26 = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/tigerToss")));
+							self.tigerTossPrefab = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/tigerToss")));
 						}
-						if (self.gameObject_26)
+						if (self.tigerTossPrefab)
 						{
-							UnityEngine.Object.Instantiate(self.gameObject_26, self.transform_0.position + 1.2f * Vector3.up, self.transform_0.rotation);
+							UnityEngine.Object.Instantiate(self.tigerTossPrefab, self.transform_0.position + 1.2f * Vector3.up, self.transform_0.rotation);
 						}
 						else
 						{
@@ -816,13 +816,13 @@ public partial class Panda : MonoBehaviour
 						{
 							if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
 							{
-								if (!self.audioClip_33)
+								if (!self.climbingCliffVoice)
 								{
-									self.audioClip_33 = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/climbingCliff", typeof(AudioClip))));
+									self.climbingCliffVoice = ((AudioClip)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/climbingCliff", typeof(AudioClip))));
 								}
-								if (self.audioClip_33)
+								if (self.climbingCliffVoice)
 								{
-									((UnityEngine.Component)self).audio.PlayOneShot(self.audioClip_33, ((!self.mChar.isMine) ? 0.75f : 1f));
+									((UnityEngine.Component)self).audio.PlayOneShot(self.climbingCliffVoice, ((!self.mChar.isMine) ? 0.75f : 1f));
 								}
 								else
 								{
@@ -834,13 +834,13 @@ public partial class Panda : MonoBehaviour
 						{
 							((UnityEngine.Component)UnityEngine.Camera.main).SendMessage("newGameMessage", "ClimbingCliff!");
 						}
-						if (!self.gameObject_28)
+						if (!self.climbingCliffRingPrefab)
 						{
-							self.gameObject_28 = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/climbingCliff_ring")));
+							self.climbingCliffRingPrefab = ((GameObject)(UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/climbingCliff_ring")));
 						}
-						if (self.gameObject_28)
+						if (self.climbingCliffRingPrefab)
 						{
-							self.mChar.createEffect(self.gameObject_28, self.transform_0.position, self.transform_0.rotation);
+							self.mChar.createEffect(self.climbingCliffRingPrefab, self.transform_0.position, self.transform_0.rotation);
 						}
 						else
 						{

@@ -46,14 +46,14 @@ public partial class Panda : MonoBehaviour
                             {
                                 // Clips are loaded lazily on first use and cached on the hero. A
                                 // missing asset only logs an error, and the skill goes on.
-                                if (!xzv.audioClip_43)
+                                if (!xzv.drunkenFist1Voice)
                                 {
-                                    xzv.audioClip_43 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/drunkenFist1", typeof(AudioClip));
+                                    xzv.drunkenFist1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/drunkenFist1", typeof(AudioClip));
                                 }
 
-                                if (xzv.audioClip_43)
+                                if (xzv.drunkenFist1Voice)
                                 {
-                                    xzv.audio.PlayOneShot(xzv.audioClip_43, (xzv.mChar.isMine ? 1.0F : 0.75F));
+                                    xzv.audio.PlayOneShot(xzv.drunkenFist1Voice, (xzv.mChar.isMine ? 1.0F : 0.75F));
                                 }
 
                                 else
@@ -64,14 +64,14 @@ public partial class Panda : MonoBehaviour
 
                             else
                             {
-                                if (!xzv.audioClip_44)
+                                if (!xzv.drunkenFist2Voice)
                                 {
-                                    xzv.audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/drunkenFist2", typeof(AudioClip));
+                                    xzv.drunkenFist2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/drunkenFist2", typeof(AudioClip));
                                 }
 
-                                if (xzv.audioClip_44)
+                                if (xzv.drunkenFist2Voice)
                                 {
-                                    xzv.audio.PlayOneShot(xzv.audioClip_44, (xzv.mChar.isMine ? 1.0F : 0.75F));
+                                    xzv.audio.PlayOneShot(xzv.drunkenFist2Voice, (xzv.mChar.isMine ? 1.0F : 0.75F));
                                 }
 
                                 else
@@ -105,14 +105,14 @@ public partial class Panda : MonoBehaviour
                         // effect. The same choice repeats in the next stage.
                         if (xzv.getDrunkenSpinLv() > 0)
                         {
-                            if (!xzv.gameObject_39)
+                            if (!xzv.drunkenSpinPrefab)
                             {
-                                xzv.gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenSpin");
+                                xzv.drunkenSpinPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenSpin");
                             }
 
-                            if (xzv.gameObject_39)
+                            if (xzv.drunkenSpinPrefab)
                             {
-                                Instantiate(xzv.gameObject_39, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
+                                Instantiate(xzv.drunkenSpinPrefab, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
                             }
 
                             else
@@ -123,14 +123,14 @@ public partial class Panda : MonoBehaviour
 
                         else
                         {
-                            if (!xzv.gameObject_38)
+                            if (!xzv.drunkenFistPrefab)
                             {
-                                xzv.gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenFist");
+                                xzv.drunkenFistPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenFist");
                             }
 
-                            if (xzv.gameObject_38)
+                            if (xzv.drunkenFistPrefab)
                             {
-                                Instantiate(xzv.gameObject_38, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
+                                Instantiate(xzv.drunkenFistPrefab, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
                             }
 
                             else
@@ -211,14 +211,14 @@ public partial class Panda : MonoBehaviour
                         xzv.mChar.moveSpeed = 0.0F;
                         if (xzv.getDrunkenSpinLv() > 0)
                         {
-                            if (!xzv.gameObject_39)
+                            if (!xzv.drunkenSpinPrefab)
                             {
-                                xzv.gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenSpin");
+                                xzv.drunkenSpinPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenSpin");
                             }
 
-                            if (xzv.gameObject_39)
+                            if (xzv.drunkenSpinPrefab)
                             {
-                                Instantiate(xzv.gameObject_39, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
+                                Instantiate(xzv.drunkenSpinPrefab, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
                             }
 
                             else
@@ -229,14 +229,14 @@ public partial class Panda : MonoBehaviour
 
                         else
                         {
-                            if (!xzv.gameObject_38)
+                            if (!xzv.drunkenFistPrefab)
                             {
-                                xzv.gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenFist");
+                                xzv.drunkenFistPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/drunkenFist");
                             }
 
-                            if (xzv.gameObject_38)
+                            if (xzv.drunkenFistPrefab)
                             {
-                                Instantiate(xzv.gameObject_38, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
+                                Instantiate(xzv.drunkenFistPrefab, xzv.transform_0.position + xzv.transform_0.TransformDirection(0.0F, 0.5F, 0.5F), xzv.transform_0.rotation);
                             }
 
                             else
@@ -522,14 +522,14 @@ public partial class Panda : MonoBehaviour
                         {
                             if (Random.Range(0, 2) == 0)
                             {
-                                if (!self_.audioClip_45)
+                                if (!self_.waterMonkey1Voice)
                                 {
-                                    self_.audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/waterMonkey1", typeof(AudioClip));
+                                    self_.waterMonkey1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/waterMonkey1", typeof(AudioClip));
                                 }
 
-                                if (self_.audioClip_45)
+                                if (self_.waterMonkey1Voice)
                                 {
-                                    self_.audio.PlayOneShot(self_.audioClip_45, (self_.mChar.isMine ? 1.0F : 0.75F));
+                                    self_.audio.PlayOneShot(self_.waterMonkey1Voice, (self_.mChar.isMine ? 1.0F : 0.75F));
                                 }
 
                                 else
@@ -540,14 +540,14 @@ public partial class Panda : MonoBehaviour
 
                             else
                             {
-                                if (!self_.audioClip_46)
+                                if (!self_.waterMonkey2Voice)
                                 {
-                                    self_.audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/waterMonkey2", typeof(AudioClip));
+                                    self_.waterMonkey2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Panda/Voices/waterMonkey2", typeof(AudioClip));
                                 }
 
-                                if (self_.audioClip_46)
+                                if (self_.waterMonkey2Voice)
                                 {
-                                    self_.audio.PlayOneShot(self_.audioClip_46, (self_.mChar.isMine ? 1.0F : 0.75F));
+                                    self_.audio.PlayOneShot(self_.waterMonkey2Voice, (self_.mChar.isMine ? 1.0F : 0.75F));
                                 }
 
                                 else
@@ -561,14 +561,14 @@ public partial class Panda : MonoBehaviour
                         // The same level also raises damage below.
                         if (self_.getTimeAndTideLv() > 0)
                         {
-                            if (!self_.gameObject_41)
+                            if (!self_.timeAndTideMonkeyPrefab)
                             {
-                                self_.gameObject_41 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/timeAndTideMonkey");
+                                self_.timeAndTideMonkeyPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/timeAndTideMonkey");
                             }
 
-                            if (self_.gameObject_41)
+                            if (self_.timeAndTideMonkeyPrefab)
                             {
-                                self_.mChar.createEffect(self_.gameObject_41, self_.transform_0.position, self_.transform_0.rotation);
+                                self_.mChar.createEffect(self_.timeAndTideMonkeyPrefab, self_.transform_0.position, self_.transform_0.rotation);
                             }
 
                             else
@@ -579,14 +579,14 @@ public partial class Panda : MonoBehaviour
 
                         else
                         {
-                            if (!self_.gameObject_40)
+                            if (!self_.waterMonkeyPrefab)
                             {
-                                self_.gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/waterMonkey");
+                                self_.waterMonkeyPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/waterMonkey");
                             }
 
-                            if (self_.gameObject_40)
+                            if (self_.waterMonkeyPrefab)
                             {
-                                self_.mChar.createEffect(self_.gameObject_40, self_.transform_0.position, self_.transform_0.rotation);
+                                self_.mChar.createEffect(self_.waterMonkeyPrefab, self_.transform_0.position, self_.transform_0.rotation);
                             }
 
                             else
