@@ -22,9 +22,9 @@ public partial class Sheep : MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
 				// Clip is loaded once on first use and kept in the field for later calls.
-				if(audioClip_0 == null)
-					audioClip_0 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
-				if(audioClip_0 != null) audio.PlayOneShot(audioClip_0, (mChar.isMine ? 1f : 0.75f));
+				if(nAttack1Voice == null)
+					nAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack1", typeof(AudioClip)) as AudioClip;
+				if(nAttack1Voice != null) audio.PlayOneShot(nAttack1Voice, (mChar.isMine ? 1f : 0.75f));
 				else Debug.LogError("Cannot find nAttack1 voice");
 			}
 		
@@ -85,9 +85,9 @@ public partial class Sheep : MonoBehaviour {
 			
 			if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 				if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
-					if(audioClip_1 == null)
-						audioClip_1 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack2", typeof(AudioClip)) as AudioClip;
-					if(audioClip_1 != null) audio.PlayOneShot(audioClip_1, (mChar.isMine ? 1f : 0.75f));
+					if(nAttack2Voice == null)
+						nAttack2Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack2", typeof(AudioClip)) as AudioClip;
+					if(nAttack2Voice != null) audio.PlayOneShot(nAttack2Voice, (mChar.isMine ? 1f : 0.75f));
 					else Debug.LogError("Cannot find nAttack2 voice");
 				}
 		
@@ -135,9 +135,9 @@ public partial class Sheep : MonoBehaviour {
 			
 			if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 				if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) {
-					if(audioClip_2 == null)
-						audioClip_2 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack3", typeof(AudioClip)) as AudioClip;
-					if(audioClip_2 != null) audio.PlayOneShot(audioClip_2, (mChar.isMine ? 1f : 0.75f));
+					if(nAttack3Voice == null)
+						nAttack3Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/nAttack3", typeof(AudioClip)) as AudioClip;
+					if(nAttack3Voice != null) audio.PlayOneShot(nAttack3Voice, (mChar.isMine ? 1f : 0.75f));
 					else Debug.LogError("Cannot find nAttack3 voice");
 				}
 		
@@ -184,14 +184,14 @@ public partial class Sheep : MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 				if(Random.Range(0, 2) == 0) {
-					if(audioClip_4 == null)
-						audioClip_4 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/charge1", typeof(AudioClip)) as AudioClip;
-					if(audioClip_4 != null) audio.PlayOneShot(audioClip_4, (mChar.isMine ? 1f : 0.75f));
+					if(charge1Voice == null)
+						charge1Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/charge1", typeof(AudioClip)) as AudioClip;
+					if(charge1Voice != null) audio.PlayOneShot(charge1Voice, (mChar.isMine ? 1f : 0.75f));
 					else Debug.LogError("Cannot find charge1 voice");
 				} else {
-					if(audioClip_5 == null)
-						audioClip_5 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/charge2", typeof(AudioClip)) as AudioClip;
-					if(audioClip_5 != null) audio.PlayOneShot(audioClip_5, (mChar.isMine ? 1f : 0.75f));
+					if(charge2Voice == null)
+						charge2Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/charge2", typeof(AudioClip)) as AudioClip;
+					if(charge2Voice != null) audio.PlayOneShot(charge2Voice, (mChar.isMine ? 1f : 0.75f));
 					else Debug.LogError("Cannot find charge2 voice");
 				}
 			
@@ -206,14 +206,14 @@ public partial class Sheep : MonoBehaviour {
 			
 			// Charge and ring effects are created only in game types above 4.
 			if(Game.mGameType > 4) {
-				if(gameObject_2 == null)
-					gameObject_2 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack_charge", typeof(GameObject)) as GameObject;
-				if(gameObject_2 != null) effectObj = mChar.createEffect(gameObject_2, transform.position + 2.7f*Vector3.up, Quaternion.identity);
+				if(cAttackChargeEffect == null)
+					cAttackChargeEffect = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack_charge", typeof(GameObject)) as GameObject;
+				if(cAttackChargeEffect != null) effectObj = mChar.createEffect(cAttackChargeEffect, transform.position + 2.7f*Vector3.up, Quaternion.identity);
 				else Debug.LogError("Cannot find cAttack_charge Effect");
 				
-				if(gameObject_3 == null)
-					gameObject_3 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack_ring", typeof(GameObject)) as GameObject;
-				if(gameObject_3 != null) mChar.createEffect(gameObject_3, transform.position, Quaternion.identity);
+				if(cAttackRingEffect == null)
+					cAttackRingEffect = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack_ring", typeof(GameObject)) as GameObject;
+				if(cAttackRingEffect != null) mChar.createEffect(cAttackRingEffect, transform.position, Quaternion.identity);
 				else Debug.LogError("Cannot find cAttack_ring Effect");
 			}
 		}
@@ -253,14 +253,14 @@ public partial class Sheep : MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 				if(Random.Range(0,2) == 0) {
-					if(audioClip_7 == null)
-						audioClip_7 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cAttack1", typeof(AudioClip)) as AudioClip;
-					if(audioClip_7 != null) audio.PlayOneShot(audioClip_7, (mChar.isMine ? 1f : 0.75f));
+					if(cAttack1Voice == null)
+						cAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cAttack1", typeof(AudioClip)) as AudioClip;
+					if(cAttack1Voice != null) audio.PlayOneShot(cAttack1Voice, (mChar.isMine ? 1f : 0.75f));
 					else Debug.LogError("Cannot find cAttack1 voice");
 				}else {
-					if(audioClip_7 == null)
-						audioClip_7 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cAttack1", typeof(AudioClip)) as AudioClip;
-					if(audioClip_7 != null) audio.PlayOneShot(audioClip_7, (mChar.isMine ? 1f : 0.75f));
+					if(cAttack1Voice == null)
+						cAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cAttack1", typeof(AudioClip)) as AudioClip;
+					if(cAttack1Voice != null) audio.PlayOneShot(cAttack1Voice, (mChar.isMine ? 1f : 0.75f));
 					else Debug.LogError("Cannot find cAttack1 voice");
 				}
 					
@@ -268,9 +268,9 @@ public partial class Sheep : MonoBehaviour {
 		yield return new WaitForSeconds(0.5f);
 		
 		if(mChar.actionState == "attack") {
-			if(audioClip_6 == null)
-				audioClip_6 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/cAttack", typeof(AudioClip)) as AudioClip;
-			if(audioClip_6 != null) audio.PlayOneShot(audioClip_6, 1.0f);
+			if(cAttackSound == null)
+				cAttackSound = Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/cAttack", typeof(AudioClip)) as AudioClip;
+			if(cAttackSound != null) audio.PlayOneShot(cAttackSound, 1.0f);
 			else Debug.LogError("Cannot find cAttack_fx sound");
 			
 			if(mChar.isMine) {

@@ -29,31 +29,31 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
 
     internal sealed partial class Cast1Enumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
     {
-        internal float abcz;
-        internal int abda;
+        internal float castTime;
+        internal int cooldown;
         internal string abdb;
-        internal GameObject abdc;
-        internal EffectControl abdd;
-        internal float abde;
-        internal GameObject abdf;
-        internal CharacterControl abdg;
-        internal Vector3 abdh;
-        internal string abdi;
-        internal string abdj;
-        internal Vector3 abdk;
-        internal Vector3 abdl;
-        internal int abdm;
-        internal int abdn;
-        internal Sheep abdo;
+        internal GameObject castRingObject;
+        internal EffectControl castRingControl;
+        internal float releaseTime;
+        internal GameObject targetObject;
+        internal CharacterControl targetControl;
+        internal Vector3 lookPosition;
+        internal string releasedSpell;
+        internal string spellName;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int targetId;
+        internal int skillLevel;
+        internal Sheep owner;
 
         public Cast1Enumerator(string sType, Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_)
         {
-            this.abdj = sType;
-            this.abdk = mPos;
-            this.abdl = tDir;
-            this.abdm = tID;
-            this.abdn = sLv;
-            this.abdo = self_;
+            this.spellName = sType;
+            this.position = mPos;
+            this.direction = tDir;
+            this.targetId = tID;
+            this.skillLevel = sLv;
+            this.owner = self_;
         }
 
         public override bool MoveNext()
@@ -72,9 +72,9 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
                 }
                 // The cast ring is spawned at the hero's position and rotated to lie flat. It is
                 // tied to the hero through InitEffectControl.
-                this.abdc = (GameObject) Object.Instantiate(this.abdo.castRing, this.abdo.transform_0.position, Quaternion.Euler(270f, 90f, 0f));
-                this.abdd = (EffectControl) this.abdc.GetComponent(typeof(EffectControl));
-                this.abdd.InitEffectControl(this.abdo.gameObject);
+                this.castRingObject = (GameObject) Object.Instantiate(this.owner.castRing, this.owner.transform_0.position, Quaternion.Euler(270f, 90f, 0f));
+                this.castRingControl = (EffectControl) this.castRingObject.GetComponent(typeof(EffectControl));
+                this.castRingControl.InitEffectControl(this.owner.gameObject);
                 return Yield(3, new WaitForSeconds(0.5f));
             case 3:
                 if (!this.IsCasting())
@@ -96,137 +96,137 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
         /// </summary>
         private bool IsCasting()
         {
-            return this.abdo.mChar.actionState == "attack" && this.abdo.mChar.myCommand == "cast";
+            return this.owner.mChar.actionState == "attack" && this.owner.mChar.myCommand == "cast";
         }
 
         private void BeginCast()
         {
             // These defaults, a 3 s cast and a 15 s cooldown, apply to any spell name not listed
             // below.
-            this.abcz = 3f;
-            this.abda = 15;
-            this.abdb = this.abdj;
+            this.castTime = 3f;
+            this.cooldown = 15;
+            this.abdb = this.spellName;
             switch (this.abdb)
             {
             case "heal":
                 // Level scales most spells. For example, heal at level 2 gets a 3 s cast and a 12
                 // + 4 = 16 s cooldown.
-                this.abcz = 1 + this.abdn;
-                this.abda = 12 + (2 * this.abdn);
+                this.castTime = 1 + this.skillLevel;
+                this.cooldown = 12 + (2 * this.skillLevel);
                 break;
             case "allHeal":
-                this.abcz = 3 + this.abdn;
-                this.abda = 30 + (15 * this.abdn);
+                this.castTime = 3 + this.skillLevel;
+                this.cooldown = 30 + (15 * this.skillLevel);
                 break;
             case "bless":
-                this.abcz = 2 + this.abdn;
+                this.castTime = 2 + this.skillLevel;
                 // With skill 412, bless keeps a flat 30 s cooldown at every level. Otherwise it
                 // grows by 15 s per level.
-                this.abda = this.abdo.mChar.hasSkill(412) ? 30 : (30 + (15 * this.abdn));
+                this.cooldown = this.owner.mChar.hasSkill(412) ? 30 : (30 + (15 * this.skillLevel));
                 break;
             case "pacify":
-                this.abcz = 1 + this.abdn;
-                this.abda = 30 + (15 * this.abdn);
+                this.castTime = 1 + this.skillLevel;
+                this.cooldown = 30 + (15 * this.skillLevel);
                 break;
             case "sleep":
-                this.abcz = 4 + (2 * this.abdn);
-                this.abda = 90;
+                this.castTime = 4 + (2 * this.skillLevel);
+                this.cooldown = 90;
                 break;
             case "clear":
-                this.abcz = 1 + this.abdn;
-                this.abda = 6 + (6 * this.abdn);
+                this.castTime = 1 + this.skillLevel;
+                this.cooldown = 6 + (6 * this.skillLevel);
                 break;
             case "cleanse":
-                this.abcz = 4f;
-                this.abda = 30;
+                this.castTime = 4f;
+                this.cooldown = 30;
                 break;
             case "allCleanse":
-                this.abcz = 6f;
-                this.abda = 90;
+                this.castTime = 6f;
+                this.cooldown = 90;
                 break;
             case "overHeal":
-                this.abcz = 2 + (2 * this.abdn);
-                this.abda = 15 + (15 * this.abdn);
+                this.castTime = 2 + (2 * this.skillLevel);
+                this.cooldown = 15 + (15 * this.skillLevel);
                 break;
             case "revive":
-                this.abcz = 3 + this.abdn;
+                this.castTime = 3 + this.skillLevel;
                 // Revive's cooldown falls with level. Level 2 gives 300 - 120 = 180 s, and level 5
                 // gives 0, which the check below treats as no cooldown.
-                this.abda = 300 - (60 * this.abdn);
+                this.cooldown = 300 - (60 * this.skillLevel);
                 break;
             case "revert":
-                this.abcz = 6f;
-                this.abda = 900;
+                this.castTime = 6f;
+                this.cooldown = 900;
                 break;
             case "lightBind":
-                this.abcz = 1.5f + (0.5f * this.abdn);
-                this.abda = 14 + (4 * this.abdn);
+                this.castTime = 1.5f + (0.5f * this.skillLevel);
+                this.cooldown = 14 + (4 * this.skillLevel);
                 break;
             case "illuminate":
-                this.abcz = 1 + this.abdn;
-                this.abda = 12 + (3 * this.abdn);
+                this.castTime = 1 + this.skillLevel;
+                this.cooldown = 12 + (3 * this.skillLevel);
                 break;
             case "feather":
-                this.abcz = 1 + this.abdn;
-                this.abda = 12 + (3 * this.abdn);
+                this.castTime = 1 + this.skillLevel;
+                this.cooldown = 12 + (3 * this.skillLevel);
                 break;
             case "allFeather":
-                this.abcz = 3 + this.abdn;
-                this.abda = 60;
+                this.castTime = 3 + this.skillLevel;
+                this.cooldown = 60;
                 break;
             case "divinitySword":
-                this.abcz = 2 + this.abdn;
-                this.abda = 45;
+                this.castTime = 2 + this.skillLevel;
+                this.cooldown = 45;
                 break;
             case "divinitySpear":
-                this.abcz = 3 + this.abdn;
-                this.abda = 60;
+                this.castTime = 3 + this.skillLevel;
+                this.cooldown = 60;
                 break;
             case "repel":
-                this.abcz = 6 - this.abdn;
-                this.abda = 120;
+                this.castTime = 6 - this.skillLevel;
+                this.cooldown = 120;
                 break;
             case "reverse":
-                this.abcz = 9 - (2 * this.abdn);
-                this.abda = 240;
+                this.castTime = 9 - (2 * this.skillLevel);
+                this.cooldown = 240;
                 break;
             case "soulOfArms":
-                this.abcz = 4 + (2 * this.abdn);
-                this.abda = 300;
+                this.castTime = 4 + (2 * this.skillLevel);
+                this.cooldown = 300;
                 break;
             case "divinityAxe":
-                this.abcz = 7f;
-                this.abda = 150;
+                this.castTime = 7f;
+                this.cooldown = 150;
                 break;
             case "worldEncarta":
-                this.abcz = 7f;
-                this.abda = 150;
+                this.castTime = 7f;
+                this.cooldown = 150;
                 break;
             }
 
             // The cast time is passed through magAdjust and the cooldown through agiAdjust. The
             // table values are therefore base figures, not the times the player sees.
-            this.abcz = this.abdo.mChar.magAdjust(this.abcz);
-            this.abdo.mChar.actionState = "attack";
-            this.abdo.mChar.actionTime = Time.time;
-            this.abdo.mChar.myCommand = "cast";
+            this.castTime = this.owner.mChar.magAdjust(this.castTime);
+            this.owner.mChar.actionState = "attack";
+            this.owner.mChar.actionTime = Time.time;
+            this.owner.mChar.myCommand = "cast";
             // A cooldown of zero or less registers no timeout at all.
-            if (this.abda > 0)
+            if (this.cooldown > 0)
             {
-                this.abdo.mChar.addTimeOut(this.abdj, this.abdo.mChar.agiAdjust((float) this.abda));
+                this.owner.mChar.addTimeOut(this.spellName, this.owner.mChar.agiAdjust((float) this.cooldown));
             }
             // The hero is snapped to the position and facing sent with the command, so every
             // client starts the cast from the same spot.
-            this.abdo.transform_0.position = this.abdk;
-            this.abdo.transform_0.LookAt(this.abdk + Math.vFlat(this.abdl));
-            this.abdo.PlayAnimation("cast1", 0.2f);
-            this.abdo.animation.wrapMode = WrapMode.Once;
-            this.abdo.mChar.vMovement = this.abdo.transform_0.forward;
-            this.abdo.mChar.moveSpeed = 0f;
+            this.owner.transform_0.position = this.position;
+            this.owner.transform_0.LookAt(this.position + Math.vFlat(this.direction));
+            this.owner.PlayAnimation("cast1", 0.2f);
+            this.owner.animation.wrapMode = WrapMode.Once;
+            this.owner.mChar.vMovement = this.owner.transform_0.forward;
+            this.owner.mChar.moveSpeed = 0f;
             // The voice plays only when the pvoice preference is on (the default is on). It also
             // needs the hero to be the local one, or a teammate in game types above 4, where the
             // team is taken as the original layer minus 7.
-            if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (this.abdo.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (this.abdo.mChar.mOriginalLayer - 7))))
+            if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (this.owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (this.owner.mChar.mOriginalLayer - 7))))
             {
                 // The integer overload excludes the upper bound, so this picks cast1 or cast2 with
                 // equal odds.
@@ -234,14 +234,14 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
                 {
                     // Each clip is loaded on first use and cached on the hero. A failed load is
                     // logged, and the load is tried again on the next cast.
-                    if (!this.abdo.audioClip_9)
+                    if (!this.owner.cast1Voice)
                     {
-                        this.abdo.audioClip_9 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast1", typeof(AudioClip));
+                        this.owner.cast1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast1", typeof(AudioClip));
                     }
-                    if (this.abdo.audioClip_9)
+                    if (this.owner.cast1Voice)
                     {
                         // Other players' voices play at reduced volume.
-                        this.abdo.audio.PlayOneShot(this.abdo.audioClip_9, this.abdo.mChar.isMine ? 1f : 0.75f);
+                        this.owner.audio.PlayOneShot(this.owner.cast1Voice, this.owner.mChar.isMine ? 1f : 0.75f);
                     }
                     else
                     {
@@ -250,13 +250,13 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
                 }
                 else
                 {
-                    if (!this.abdo.audioClip_10)
+                    if (!this.owner.cast2Voice)
                     {
-                        this.abdo.audioClip_10 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast2", typeof(AudioClip));
+                        this.owner.cast2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast2", typeof(AudioClip));
                     }
-                    if (this.abdo.audioClip_10)
+                    if (this.owner.cast2Voice)
                     {
-                        this.abdo.audio.PlayOneShot(this.abdo.audioClip_10, this.abdo.mChar.isMine ? 1f : 0.75f);
+                        this.owner.audio.PlayOneShot(this.owner.cast2Voice, this.owner.mChar.isMine ? 1f : 0.75f);
                     }
                     else
                     {
@@ -268,34 +268,34 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
 
         private void StartChannel()
         {
-            this.abdo.PlayAnimation("cast2", 0f);
-            this.abdo.animation.wrapMode = WrapMode.Loop;
+            this.owner.PlayAnimation("cast2", 0f);
+            this.owner.animation.wrapMode = WrapMode.Loop;
             // The ring's root animation loops for as long as the channel lasts, just like the
             // hero's cast2 animation.
-            this.abdc.animation.Play("root");
-            this.abdc.animation.wrapMode = WrapMode.Loop;
-            // abde is the absolute time at which the owner may release the spell.
-            this.abde = Time.time + this.abcz;
+            this.castRingObject.animation.Play("root");
+            this.castRingObject.animation.wrapMode = WrapMode.Loop;
+            // releaseTime is the absolute time at which the owner may release the spell.
+            this.releaseTime = Time.time + this.castTime;
             // Only the locally controlled player sees the cast bar.
-            if (this.abdo.gameObject == Game.mPlayer)
+            if (this.owner.gameObject == Game.mPlayer)
             {
-                this.abdo.mGameGui.DisplayCastBar(this.abcz);
+                this.owner.mGameGui.DisplayCastBar(this.castTime);
             }
             // The target is cleared first, so a missing or zero actor number leaves no target.
             // Release then takes the fallback path.
-            this.abdf = null;
-            this.abdg = null;
-            this.abdh = default(Vector3);
-            if (this.abdm != 0)
+            this.targetObject = null;
+            this.targetControl = null;
+            this.lookPosition = default(Vector3);
+            if (this.targetId != 0)
             {
-                object actor = PhotonClient.ActorNrList[this.abdm];
+                object actor = PhotonClient.ActorNrList[this.targetId];
                 // The actor list holds untyped entries, so a direct cast is tried first and Boo's
                 // coercion is used otherwise.
-                this.abdf = (actor as GameObject) ?? (GameObject) Boo.Lang.Runtime.RuntimeServices.Coerce(actor, typeof(GameObject));
+                this.targetObject = (actor as GameObject) ?? (GameObject) Boo.Lang.Runtime.RuntimeServices.Coerce(actor, typeof(GameObject));
             }
-            if (this.abdf)
+            if (this.targetObject)
             {
-                this.abdg = (CharacterControl) this.abdf.GetComponent(typeof(CharacterControl));
+                this.targetControl = (CharacterControl) this.targetObject.GetComponent(typeof(CharacterControl));
             }
         }
 
@@ -310,33 +310,33 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
             }
             // When the target is someone else, the hero turns toward it each frame. The target
             // point is flattened to the hero's own height so the hero does not tilt.
-            if (this.abdf && this.abdf != this.abdo.gameObject)
+            if (this.targetObject && this.targetObject != this.owner.gameObject)
             {
-                this.abdh = Math.vFlat(this.abdf.transform.position) + (Vector3.up * this.abdo.transform.position.y);
-                this.abdo.transform_0.LookAt(this.abdh);
+                this.lookPosition = Math.vFlat(this.targetObject.transform.position) + (Vector3.up * this.owner.transform.position.y);
+                this.owner.transform_0.LookAt(this.lookPosition);
             }
             // Only the owning client releases the spell, once the channel end time is reached.
             // Other clients just keep the channel loop going and learn of the release through the
             // network event.
-            if (this.abdo.mChar.isMine && !(Time.time < this.abde))
+            if (this.owner.mChar.isMine && !(Time.time < this.releaseTime))
             {
                 // The spell name is copied before release, so ReleaseSpell switches on the value
                 // captured at release time.
-                this.abdi = this.abdj;
+                this.releasedSpell = this.spellName;
                 this.ReleaseSpell();
             }
-            else if ((this.abdj == "overHeal") && !(this.abdo.float_0 >= Time.time))
+            else if ((this.spellName == "overHeal") && !(this.owner.overHealRingTime >= Time.time))
             {
-                this.abdo.float_0 = Time.time + 1f;
-                if (this.abdg)
+                this.owner.overHealRingTime = Time.time + 1f;
+                if (this.targetControl)
                 {
-                    if (!this.abdo.gameObject_16)
+                    if (!this.owner.overHealRingEffect)
                     {
-                        this.abdo.gameObject_16 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/overHeal_ring", typeof(GameObject));
+                        this.owner.overHealRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/overHeal_ring", typeof(GameObject));
                     }
-                    if (this.abdo.gameObject_16)
+                    if (this.owner.overHealRingEffect)
                     {
-                        this.abdg.createEffect(this.abdo.gameObject_16, this.abdf.transform.position, this.abdf.transform.rotation);
+                        this.targetControl.createEffect(this.owner.overHealRingEffect, this.targetObject.transform.position, this.targetObject.transform.rotation);
                     }
                     else
                     {
@@ -350,75 +350,75 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
 
         private void ReleaseSpell()
         {
-            switch (this.abdi)
+            switch (this.releasedSpell)
             {
             case "heal":
-                this.CastOnTarget(() => this.abdo.RPC_heal_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_heal_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_heal_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_heal_cast" + this.skillLevel);
                 break;
             case "allHeal":
-                this.CastFreely(() => this.abdo.RPC_allHeal_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_allHeal_cast" + this.abdn);
+                this.CastFreely(() => this.owner.RPC_allHeal_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_allHeal_cast" + this.skillLevel);
                 break;
             case "bless":
-                this.CastOnTarget(() => this.abdo.RPC_bless_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_bless_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_bless_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_bless_cast" + this.skillLevel);
                 break;
             case "pacify":
-                this.CastOnTarget(() => this.abdo.RPC_pacify_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_pacify_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_pacify_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_pacify_cast" + this.skillLevel);
                 break;
             case "sleep":
-                this.CastOnTarget(() => this.abdo.RPC_sleep_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_sleep_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_sleep_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_sleep_cast" + this.skillLevel);
                 break;
             case "clear":
-                this.CastOnTarget(() => this.abdo.RPC_clear_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_clear_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_clear_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_clear_cast" + this.skillLevel);
                 break;
             case "cleanse":
-                this.CastOnTarget(() => this.abdo.RPC_cleanse_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_cleanse_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_cleanse_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_cleanse_cast" + this.skillLevel);
                 break;
             case "allCleanse":
-                this.CastFreely(() => this.abdo.RPC_allCleanse_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_allCleanse_cast" + this.abdn);
+                this.CastFreely(() => this.owner.RPC_allCleanse_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_allCleanse_cast" + this.skillLevel);
                 break;
             case "overHeal":
-                this.CastOnTarget(() => this.abdo.RPC_overHeal_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_overHeal_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_overHeal_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_overHeal_cast" + this.skillLevel);
                 break;
             case "revive":
-                this.CastOnTarget(() => this.abdo.RPC_revive_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_revive_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_revive_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_revive_cast" + this.skillLevel);
                 break;
             case "revert":
-                this.CastOnTarget(() => this.abdo.RPC_revert_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_revert_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_revert_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_revert_cast" + this.skillLevel);
                 break;
             case "lightBind":
-                this.CastOnTarget(() => this.abdo.RPC_lightBind_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_lightBind_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_lightBind_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_lightBind_cast" + this.skillLevel);
                 break;
             case "illuminate":
-                this.CastOnTarget(() => this.abdo.RPC_illuminate_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_illuminate_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_illuminate_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_illuminate_cast" + this.skillLevel);
                 break;
             case "feather":
-                this.CastOnTarget(() => this.abdo.RPC_feather_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_feather_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_feather_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_feather_cast" + this.skillLevel);
                 break;
             case "allFeather":
-                this.CastFreely(() => this.abdo.RPC_allFeather_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_allFeather_cast" + this.abdn);
+                this.CastFreely(() => this.owner.RPC_allFeather_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_allFeather_cast" + this.skillLevel);
                 break;
             case "divinitySword":
-                this.CastOnTarget(() => this.abdo.RPC_divinitySword_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_divinitySword_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_divinitySword_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_divinitySword_cast" + this.skillLevel);
                 break;
             case "divinitySpear":
-                this.CastOnTarget(() => this.abdo.RPC_divinitySpear_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_divinitySpear_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_divinitySpear_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_divinitySpear_cast" + this.skillLevel);
                 break;
             case "repel":
-                this.CastOnTarget(() => this.abdo.RPC_repel_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_repel_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_repel_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_repel_cast" + this.skillLevel);
                 break;
             case "reverse":
-                this.CastOnTarget(() => this.abdo.RPC_reverse_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_reverse_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_reverse_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_reverse_cast" + this.skillLevel);
                 break;
             case "soulOfArms":
-                this.CastOnTarget(() => this.abdo.RPC_soulOfArms_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm, this.abdn), "RPC_soulOfArms_cast" + this.abdn);
+                this.CastOnTarget(() => this.owner.RPC_soulOfArms_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId, this.skillLevel), "RPC_soulOfArms_cast" + this.skillLevel);
                 break;
             case "divinityAxe":
                 // These two spells are sent without a level, so their event names carry no level
                 // suffix.
-                this.CastOnTarget(() => this.abdo.RPC_divinityAxe_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm), "RPC_divinityAxe_cast");
+                this.CastOnTarget(() => this.owner.RPC_divinityAxe_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId), "RPC_divinityAxe_cast");
                 break;
             case "worldEncarta":
-                this.CastOnTarget(() => this.abdo.RPC_worldEncarta_cast(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm), "RPC_worldEncarta_cast");
+                this.CastOnTarget(() => this.owner.RPC_worldEncarta_cast(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId), "RPC_worldEncarta_cast");
                 break;
             }
         }
@@ -429,18 +429,18 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
         /// </summary>
         private void CastOnTarget(System.Func<IEnumerator> castRoutine, string eventName)
         {
-            if (this.abdf)
+            if (this.targetObject)
             {
                 this.CastFreely(castRoutine, eventName);
             }
             else
             {
-                this.abdo.RPC_cast0(this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm);
+                this.owner.RPC_cast0(this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId);
                 // The event is sent only once Photon is set up. Offline, the cast has only its
                 // local effect.
                 if (PhotonClient.IsInitialized())
                 {
-                    this.abdo.ActionEvent("RPC_cast0", this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm);
+                    this.owner.ActionEvent("RPC_cast0", this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId);
                 }
             }
         }
@@ -451,10 +451,10 @@ internal sealed partial class Cast1Generator : Boo.Lang.GenericGenerator<UnityEn
         /// </summary>
         private void CastFreely(System.Func<IEnumerator> castRoutine, string eventName)
         {
-            this.abdo.StartCoroutine_Auto(castRoutine());
+            this.owner.StartCoroutine_Auto(castRoutine());
             if (PhotonClient.IsInitialized())
             {
-                this.abdo.ActionEvent(eventName, this.abdo.transform_0.position, this.abdo.transform_0.forward, this.abdm);
+                this.owner.ActionEvent(eventName, this.owner.transform_0.position, this.owner.transform_0.forward, this.targetId);
             }
         }
     }
@@ -497,16 +497,16 @@ internal sealed partial class HealCastGenerator : Boo.Lang.GenericGenerator<Unit
         internal UnityScript.Lang.Array abdy;
         internal UnityEngine.GameObject abdz;
         internal CharacterControl abea;
-        internal System.Collections.IEnumerator abeb;
-        internal int abec;
-        internal int abed;
-        internal Sheep abee;
+        internal System.Collections.IEnumerator healRoutine;
+        internal int targetId;
+        internal int skillLevel;
+        internal Sheep owner;
         
         public HealCastEnumerator(int tID, int sLv, Sheep self_)
         {
-            this.abec = tID;
-            this.abed = sLv;
-            this.abee = self_;
+            this.targetId = tID;
+            this.skillLevel = sLv;
+            this.owner = self_;
         }
 
         /// <summary>
@@ -514,15 +514,15 @@ internal sealed partial class HealCastGenerator : Boo.Lang.GenericGenerator<Unit
         /// </summary>
         public override bool MoveNext()
         {
-            if (this.abeb == null)
+            if (this.healRoutine == null)
             {
-                this.abeb = this.abee.heal_CO(this.abec, this.abed);
+                this.healRoutine = this.owner.heal_CO(this.targetId, this.skillLevel);
             }
-            if (!this.abeb.MoveNext())
+            if (!this.healRoutine.MoveNext())
             {
                 return false;
             }
-            return Yield(2, this.abeb.Current as UnityEngine.WaitForSeconds);
+            return Yield(2, this.healRoutine.Current as UnityEngine.WaitForSeconds);
         }
     }
 }

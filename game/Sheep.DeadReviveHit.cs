@@ -77,15 +77,15 @@ public partial class Sheep : MonoBehaviour {
                     {
                         // Clips are loaded on first use and cached on the hero; a failed load
                         // stays null and is retried on the next death.
-                        if (!(bool)acbf.audioClip_100)
+                        if (!(bool)acbf.dead1Voice)
                         {
-                            acbf.audioClip_100 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/dead1", typeof(AudioClip));
+                            acbf.dead1Voice = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/dead1", typeof(AudioClip));
                         }
-                        if ((bool)acbf.audioClip_100)
+                        if ((bool)acbf.dead1Voice)
                         {
                             // Other players' voices play at 0.75 volume so the local hero's lines
                             // stand out.
-                            acbf.audio.PlayOneShot(acbf.audioClip_100, acbf.mChar.isMine ? 1 : 0.75f);
+                            acbf.audio.PlayOneShot(acbf.dead1Voice, acbf.mChar.isMine ? 1 : 0.75f);
                         }
                         else
                         {
@@ -94,13 +94,13 @@ public partial class Sheep : MonoBehaviour {
                     }
                     else
                     {
-                        if (!(bool)acbf.audioClip_101)
+                        if (!(bool)acbf.dead2Voice)
                         {
-                            acbf.audioClip_101 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/dead2", typeof(AudioClip));
+                            acbf.dead2Voice = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/dead2", typeof(AudioClip));
                         }
-                        if ((bool)acbf.audioClip_101)
+                        if ((bool)acbf.dead2Voice)
                         {
-                            acbf.audio.PlayOneShot(acbf.audioClip_101, acbf.mChar.isMine ? 1 : 0.75f);
+                            acbf.audio.PlayOneShot(acbf.dead2Voice, acbf.mChar.isMine ? 1 : 0.75f);
                         }
                         else
                         {
@@ -110,13 +110,13 @@ public partial class Sheep : MonoBehaviour {
                 }
                 // The effect prefab is cached the same way; a missing asset only logs an error and
                 // the knockout still completes.
-                if (!acbf.gameObject_67)
+                if (!acbf.deadEffect)
                 {
-                    acbf.gameObject_67 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/deadEffect", typeof(GameObject));
+                    acbf.deadEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/deadEffect", typeof(GameObject));
                 }
-                if ((bool)acbf.gameObject_67)
+                if ((bool)acbf.deadEffect)
                 {
-                    UnityEngine.Object.Instantiate(acbf.gameObject_67, acbf.transform_0.position, acbf.transform_0.rotation);
+                    UnityEngine.Object.Instantiate(acbf.deadEffect, acbf.transform_0.position, acbf.transform_0.rotation);
                 }
                 else
                 {
@@ -190,13 +190,13 @@ public partial class Sheep : MonoBehaviour {
                 self_.mChar.moveSpeed = 0;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self_.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self_.mChar.mOriginalLayer - 7))
                 {
-                    if (!(bool)self_.audioClip_102)
+                    if (!(bool)self_.reviveVoice)
                     {
-                        self_.audioClip_102 = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/revive", typeof(AudioClip));
+                        self_.reviveVoice = (AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/revive", typeof(AudioClip));
                     }
-                    if ((bool)self_.audioClip_102)
+                    if ((bool)self_.reviveVoice)
                     {
-                        self_.audio.PlayOneShot(self_.audioClip_102, self_.mChar.isMine ? 1 : 0.75f);
+                        self_.audio.PlayOneShot(self_.reviveVoice, self_.mChar.isMine ? 1 : 0.75f);
                     }
                     else
                     {

@@ -7,21 +7,21 @@ public partial class Sheep : MonoBehaviour {
 	IEnumerator divineChannel()
 	{
 		mChar.addTimeOut("divineChannel", 600.0f);
-		if(!gameObject_64) gameObject_64 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject));
-		if(gameObject_64) mChar.createEffect(gameObject_64, transform.position, Quaternion.identity);
+		if(!divineChannelRingEffect) divineChannelRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject));
+		if(divineChannelRingEffect) mChar.createEffect(divineChannelRingEffect, transform.position, Quaternion.identity);
 		else Debug.LogError("Cannot find divineChannel_ring Effect");
 		if(PlayerPrefs.GetInt("pvoice", 1)!=0) if(mChar.isMine||(Game.mGameType>4&&Game.mTeam==(mChar.mOriginalLayer-7)))
 		{
 			if(UnityEngine.Random.Range(0, 2)==0)
 			{
-				if(!audioClip_88) audioClip_88 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip));
-				if(audioClip_88) audio.PlayOneShot(audioClip_88, !mChar.isMine ? 0.75f : 1.0f);
+				if(!divineChannel1Voice) divineChannel1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip));
+				if(divineChannel1Voice) audio.PlayOneShot(divineChannel1Voice, !mChar.isMine ? 0.75f : 1.0f);
 				else Debug.LogError("Cannot find divineChannel1 voice");
 			}
 			else
 			{
-				if(!audioClip_89) audioClip_89 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip));
-				if(audioClip_89) audio.PlayOneShot(audioClip_89, !mChar.isMine ? 0.75f : 1.0f);
+				if(!divineChannel2Voice) divineChannel2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip));
+				if(divineChannel2Voice) audio.PlayOneShot(divineChannel2Voice, !mChar.isMine ? 0.75f : 1.0f);
 				else Debug.LogError("Cannot find divineChannel2 voice");
 			}
 		}
@@ -56,8 +56,8 @@ public partial class Sheep : MonoBehaviour {
 	{
 		mChar.addTimeOut("mineWalker", 600.0f);
 		onSupport();
-		if(!gameObject_61) gameObject_61 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject));
-		if(gameObject_61) mChar.createEffect(gameObject_61, transform.position, Quaternion.identity);
+		if(!mineWalkerRingEffect) mineWalkerRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject));
+		if(mineWalkerRingEffect) mChar.createEffect(mineWalkerRingEffect, transform.position, Quaternion.identity);
 		else Debug.LogError("Cannot find mineWalker_ring Effect");
 		// Only the owner runs the damage ticks, so each hit is dealt once rather than once per
 		// client.

@@ -36,13 +36,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 			[Serializable]
 			internal sealed partial class FeatherCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>
 			{
-				internal GameObject abla;
-				internal CharacterControl ablb;
-				internal Vector3 ablc;
-				internal Vector3 abld;
-				internal int able;
-				internal int ablf;
-				internal Sheep ablg;
+				internal GameObject targetObject;
+				internal CharacterControl targetControl;
+				internal Vector3 position;
+				internal Vector3 direction;
+				internal int targetId;
+				internal int skillLevel;
+				internal Sheep self;
 
 				/// <summary>
 				/// Holds the cast position, facing, target actor number, skill level and owning
@@ -50,11 +50,11 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				/// </summary>
 				public FeatherCastEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
 				{
-					ablc = mPos;
-					abld = tDir;
-					able = tID;
-					ablf = sLv;
-					ablg = self_;
+					position = mPos;
+					direction = tDir;
+					targetId = tID;
+					skillLevel = sLv;
+					self = self_;
 				}
 
 				/// <summary>
@@ -74,12 +74,12 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 							// Returns to standby only if the hero is still in this cast. If
 							// another action has replaced the command meanwhile, that action's
 							// state is left alone.
-							if (ablg.mChar.actionState == "attack" && ablg.mChar.myCommand == "feather")
+							if (self.mChar.actionState == "attack" && self.mChar.myCommand == "feather")
 							{
-								ablg.mChar.actionState = "standby";
-								ablg.mChar.actionTime = Time.time;
-								ablg.mChar.myCommand = "none";
-								ablg.mChar.nPosition = ablg.transform_0.position;
+								self.mChar.actionState = "standby";
+								self.mChar.actionTime = Time.time;
+								self.mChar.myCommand = "none";
+								self.mChar.nPosition = self.transform_0.position;
 								YieldDefault(1);
 							}
 							return false;
@@ -87,37 +87,37 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 					}
 					// The cast starts only from the "attack"/"cast" state set by the caller. From
 					// any other state the sequence ends without doing anything.
-					if (ablg.mChar.actionState != "attack" || ablg.mChar.myCommand != "cast")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "cast")
 					{
 						return false;
 					}
-					ablg.mChar.actionState = "attack";
-					ablg.mChar.actionTime = Time.time;
-					ablg.mChar.myCommand = "feather";
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "feather";
 					// Snapping to the sent position and facing keeps every client's copy of the
 					// hero aligned with the caster's view.
-					ablg.transform_0.position = ablc;
-					ablg.transform_0.LookAt(ablc + Math.vFlat(abld));
-					ablg.PlayAnimation("cast3", 0.2f);
-					ablg.animation.wrapMode = WrapMode.Once;
+					self.transform_0.position = position;
+					self.transform_0.LookAt(position + Math.vFlat(direction));
+					self.PlayAnimation("cast3", 0.2f);
+					self.animation.wrapMode = WrapMode.Once;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 					{
 						// Voice plays for the owner, and also for allies when the game type is
 						// above 4 and the local team matches the hero's original layer minus 7.
 						// Other players hear it at 0.75 volume.
-						if (ablg.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == ablg.mChar.mOriginalLayer - 7))
+						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
 								// The clip is loaded on first use and cached on the hero, so later
 								// casts skip Resources.Load.
-								if (!ablg.audioClip_43)
+								if (!self.feather1Voice)
 								{
-									ablg.audioClip_43 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/feather1", typeof(AudioClip));
+									self.feather1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/feather1", typeof(AudioClip));
 								}
-								if (ablg.audioClip_43)
+								if (self.feather1Voice)
 								{
-									ablg.audio.PlayOneShot(ablg.audioClip_43, (!ablg.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.feather1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -126,13 +126,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 							}
 							else
 							{
-								if (!ablg.audioClip_44)
+								if (!self.feather2Voice)
 								{
-									ablg.audioClip_44 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/feather2", typeof(AudioClip));
+									self.feather2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/feather2", typeof(AudioClip));
 								}
-								if (ablg.audioClip_44)
+								if (self.feather2Voice)
 								{
-									ablg.audio.PlayOneShot(ablg.audioClip_44, (!ablg.mChar.isMine) ? 0.75f : 1f);
+									self.audio.PlayOneShot(self.feather2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -143,36 +143,36 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 					}
 					// Only the owning client calls getFreeCast, so it runs once per cast and not
 					// once per client.
-					if (ablg.mChar.isMine)
+					if (self.mChar.isMine)
 					{
-						ablg.getFreeCast("feather", ablf);
+						self.getFreeCast("feather", skillLevel);
 					}
-					if (ablg.castEffect2)
+					if (self.castEffect2)
 					{
-						ablg.mChar.createEffect(ablg.castEffect2, ablg.transform_0.position + ablg.transform_0.TransformDirection(0f, 1f, 0.7f), ablg.transform_0.rotation);
+						self.mChar.createEffect(self.castEffect2, self.transform_0.position + self.transform_0.TransformDirection(0f, 1f, 0.7f), self.transform_0.rotation);
 					}
-					abla = null;
-					ablb = null;
+					targetObject = null;
+					targetControl = null;
 					// A target id of 0 skips the lookup, so no ally is buffed.
-					if (able != 0)
+					if (targetId != 0)
 					{
-						abla = (GameObject) RuntimeServices.Coerce(PhotonClient.ActorNrList[able], typeof(GameObject));
+						targetObject = (GameObject) RuntimeServices.Coerce(PhotonClient.ActorNrList[targetId], typeof(GameObject));
 					}
-					if (abla)
+					if (targetObject)
 					{
-						ablb = (CharacterControl) abla.GetComponent(typeof(CharacterControl));
+						targetControl = (CharacterControl) targetObject.GetComponent(typeof(CharacterControl));
 					}
 					// Only the owner sends the status RPC, which stops each client from applying
 					// the buff again. With skill 423 the "wing" status replaces "feather".
-					if (ablb && ablg.mChar.isMine)
+					if (targetControl && self.mChar.isMine)
 					{
-						if (ablg.mChar.hasSkill(423))
+						if (self.mChar.hasSkill(423))
 						{
-							ablb.RPC_AddStatus("wing", ablf, ablg.mChar.chaAdjust(15), 0, ablg.mChar.ActorNr);
+							targetControl.RPC_AddStatus("wing", skillLevel, self.mChar.chaAdjust(15), 0, self.mChar.ActorNr);
 						}
 						else
 						{
-							ablb.RPC_AddStatus("feather", ablf, ablg.mChar.chaAdjust(15), 0, ablg.mChar.ActorNr);
+							targetControl.RPC_AddStatus("feather", skillLevel, self.mChar.chaAdjust(15), 0, self.mChar.ActorNr);
 						}
 					}
 					return Yield(2, new WaitForSeconds(0.5f));
@@ -264,13 +264,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_45)
+								if (!self_.allFeather1Voice)
 								{
-									self_.audioClip_45 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allFeather1", typeof(AudioClip));
+									self_.allFeather1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allFeather1", typeof(AudioClip));
 								}
-								if (self_.audioClip_45)
+								if (self_.allFeather1Voice)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_45, (!self_.mChar.isMine) ? 0.75f : 1f);
+									self_.audio.PlayOneShot(self_.allFeather1Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -279,13 +279,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 							}
 							else
 							{
-								if (!self_.audioClip_46)
+								if (!self_.allFeather2Voice)
 								{
-									self_.audioClip_46 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allFeather2", typeof(AudioClip));
+									self_.allFeather2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allFeather2", typeof(AudioClip));
 								}
-								if (self_.audioClip_46)
+								if (self_.allFeather2Voice)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_46, (!self_.mChar.isMine) ? 0.75f : 1f);
+									self_.audio.PlayOneShot(self_.allFeather2Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -442,13 +442,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_47)
+								if (!self_.divinitySword1Voice)
 								{
-									self_.audioClip_47 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySword1", typeof(AudioClip));
+									self_.divinitySword1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySword1", typeof(AudioClip));
 								}
-								if (self_.audioClip_47)
+								if (self_.divinitySword1Voice)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_47, (!self_.mChar.isMine) ? 0.75f : 1f);
+									self_.audio.PlayOneShot(self_.divinitySword1Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -457,13 +457,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 							}
 							else
 							{
-								if (!self_.audioClip_48)
+								if (!self_.divinitySword2Voice)
 								{
-									self_.audioClip_48 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySword2", typeof(AudioClip));
+									self_.divinitySword2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySword2", typeof(AudioClip));
 								}
-								if (self_.audioClip_48)
+								if (self_.divinitySword2Voice)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_48, (!self_.mChar.isMine) ? 0.75f : 1f);
+									self_.audio.PlayOneShot(self_.divinitySword2Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -568,13 +568,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 					}
 					// The effect prefab is loaded once and cached on the hero. If it fails to
 					// load, an error is logged and the damage step still runs.
-					if (!self_.gameObject_22)
+					if (!self_.divinitySwordEffect)
 					{
-						self_.gameObject_22 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySword", typeof(GameObject));
+						self_.divinitySwordEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySword", typeof(GameObject));
 					}
-					if (self_.gameObject_22)
+					if (self_.divinitySwordEffect)
 					{
-						UnityEngine.Object.Instantiate(self_.gameObject_22, mPos, Quaternion.LookRotation(tDir));
+						UnityEngine.Object.Instantiate(self_.divinitySwordEffect, mPos, Quaternion.LookRotation(tDir));
 					}
 					else
 					{
@@ -681,13 +681,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self_.audioClip_49)
+								if (!self_.divinitySpear1Voice)
 								{
-									self_.audioClip_49 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySpear1", typeof(AudioClip));
+									self_.divinitySpear1Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySpear1", typeof(AudioClip));
 								}
-								if (self_.audioClip_49)
+								if (self_.divinitySpear1Voice)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_49, (!self_.mChar.isMine) ? 0.75f : 1f);
+									self_.audio.PlayOneShot(self_.divinitySpear1Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -696,13 +696,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 							}
 							else
 							{
-								if (!self_.audioClip_50)
+								if (!self_.divinitySpear2Voice)
 								{
-									self_.audioClip_50 = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySpear2", typeof(AudioClip));
+									self_.divinitySpear2Voice = (AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinitySpear2", typeof(AudioClip));
 								}
-								if (self_.audioClip_50)
+								if (self_.divinitySpear2Voice)
 								{
-									self_.audio.PlayOneShot(self_.audioClip_50, (!self_.mChar.isMine) ? 0.75f : 1f);
+									self_.audio.PlayOneShot(self_.divinitySpear2Voice, (!self_.mChar.isMine) ? 0.75f : 1f);
 								}
 								else
 								{
@@ -819,13 +819,13 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 							ccc = (CharacterControl) gameObject.GetComponent(typeof(CharacterControl));
 							if (ccc)
 							{
-								if (!self_.gameObject_23)
+								if (!self_.divinitySpearRingEffect)
 								{
-									self_.gameObject_23 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySpear_ring", typeof(GameObject));
+									self_.divinitySpearRingEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySpear_ring", typeof(GameObject));
 								}
-								if (self_.gameObject_23)
+								if (self_.divinitySpearRingEffect)
 								{
-									ccc.createEffect(self_.gameObject_23, gameObject.transform.position, Quaternion.identity);
+									ccc.createEffect(self_.divinitySpearRingEffect, gameObject.transform.position, Quaternion.identity);
 								}
 								else
 								{
@@ -880,25 +880,25 @@ using UnityRuntimeServices = UnityScript.Lang.UnityRuntimeServices;
 				/// Per-run state for the sequence; the values survive between the steps of the
 				/// state machine.
 				/// </summary>
-				internal GameObject abnx;
-				internal Vector3 abny;
-				internal Vector3 abnz;
-				internal RaycastHit aboa;
-				internal EffectControl abob;
-				internal Vector3 aboc;
-				internal Vector3 abod;
-				internal Vector3 aboe;
-				internal int abof;
-				internal int abog;
-				internal Sheep aboh;
+				internal GameObject newSeal;
+				internal Vector3 sealPosition;
+				internal Vector3 sealNormal;
+				internal RaycastHit groundHit;
+				internal EffectControl sealControl;
+				internal Vector3 comboCenter;
+				internal Vector3 position;
+				internal Vector3 direction;
+				internal int targetId;
+				internal int skillLevel;
+				internal Sheep self;
 
 				public SealEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Sheep self_) : base()
 				{
-					this.abod = mPos;
-					this.aboe = tDir;
-					this.abof = tID;
-					this.abog = sLv;
-					this.aboh = self_;
+					this.position = mPos;
+					this.direction = tDir;
+					this.targetId = tID;
+					this.skillLevel = sLv;
+					this.self = self_;
 				}
 			}
 		}

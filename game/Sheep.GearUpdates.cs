@@ -17,20 +17,20 @@ public partial class Sheep : ICharacter
 				// Grows by the fixed step on every call, so this is meant to be called from the
 				// fixed update loop. The timer is only reset when a listed trinket fires, so it
 				// keeps growing for other trinkets.
-				float_4 += Time.fixedDeltaTime;
+				trinketTimer += Time.fixedDeltaTime;
 				switch (mChar.trinket) {
 				case "t_all68":
-					if (float_4 > 13.0f)
+					if (trinketTimer > 13.0f)
 					{
 						mChar.RPC_AddHeal(1,270,0,0,0,0,mChar.ActorNr);
-						float_4 = 0;
+						trinketTimer = 0;
 					}
 					break;
 				case "t_all69":
-					if (float_4 > 13.0f)
+					if (trinketTimer > 13.0f)
 					{
 						mChar.RPC_AddHeal(1,0,70,0,0,0,mChar.ActorNr);
-						float_4 = 0;
+						trinketTimer = 0;
 					}
 					break;
 				}
@@ -46,13 +46,13 @@ public partial class Sheep : ICharacter
 			if (mChar.hp > 0 && mChar.boot!="none") {
 				// Same timing rule as TrinketUpdate, using its own timer so boots and trinkets
 				// cycle on their own.
-				float_5 += Time.fixedDeltaTime;
+				bootTimer += Time.fixedDeltaTime;
 				switch (mChar.boot) {
 				case "b_all66":
-					if (float_5 > 13.0f)
+					if (bootTimer > 13.0f)
 					{
 						mChar.RPC_AddHeal(1,0,0,13,0,0,mChar.ActorNr);
-						float_5 = 0;
+						bootTimer = 0;
 					}
 					break;
 				}
@@ -76,22 +76,22 @@ public partial class Sheep : ICharacter
 				// A new pet resets the timer and re-reads its level from the name, so no effect
 				// fires on the first tick after a swap. The timer only counts up from the next
 				// tick on.
-				if (string_0 != mChar.pet) {
-					string_0 =  mChar.pet;
-					int_0 = Stringf.getInteger(string_0);
-					float_6 = 0;
+				if (currentPet != mChar.pet) {
+					currentPet =  mChar.pet;
+					int_0 = Stringf.getInteger(currentPet);
+					petTimer = 0;
 				} else {
-					float_6 += Time.fixedDeltaTime;
+					petTimer += Time.fixedDeltaTime;
 					int i = 0; int j = 0;
 					UnityScript.Lang.Array cArr = null;
 					GameObject lObj = null;
 					CharacterControl cc = null;
 					Vector3 defPos = new Vector3();
-					switch (string_0) {
+					switch (currentPet) {
 					case "p_all1":
-						if (float_6 >= 60.0f)
+						if (petTimer >= 60.0f)
 						{
-							float_6 = 0;
+							petTimer = 0;
 							Game.mGameMana++;
 							Chat.SubmitChat("none","Go Go AlphaTester!", eChatType.system, eChatMode.system);
 						}
@@ -101,46 +101,46 @@ public partial class Sheep : ICharacter
 					default:
 						// Pets with a numbered name share one behaviour per five-character prefix.
 						// The level comes from the rest of the name.
-						switch (Stringf.getString(string_0, 0, 5)) {
+						switch (Stringf.getString(currentPet, 0, 5)) {
 						case "p_lcr":
-							if (float_6 >= 240.0f)
+							if (petTimer >= 240.0f)
 							{
-								float_6 = 0;
+								petTimer = 0;
 								Chat.SubmitChat("none","Little Carron is happy", eChatType.system, eChatMode.system);
 							}
 							break;
 						case "p_lmp":
-							if (float_6 >= 210.0f)
+							if (petTimer >= 210.0f)
 							{
-								float_6 = 0;
+								petTimer = 0;
 								Chat.SubmitChat("none","Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
 							}
 							break;
 						case "p_lpp":
-							if (float_6 >= 300.0f)
+							if (petTimer >= 300.0f)
 							{
-								float_6 = 0;
+								petTimer = 0;
 								Chat.SubmitChat("none","Little Peppon starts to complain", eChatType.system, eChatMode.system);
 							}
 							break;
 						case "p_lct":
-							if (float_6 >= 360.0f)
+							if (petTimer >= 360.0f)
 							{
-								float_6 = 0;
+								petTimer = 0;
 								Chat.SubmitChat("none","Little Cacton is rolling around", eChatType.system, eChatMode.system);
 							}
 							break;
 						case "p_lcc":
-							if (float_6 >= 300.0f)
+							if (petTimer >= 300.0f)
 							{
-								float_6 = 0;
+								petTimer = 0;
 								Chat.SubmitChat("none","Little Cocon is smiling", eChatType.system, eChatMode.system);
 							}
 							break;
 						case "p_lpk":
-							if (float_6 >= 360.0f)
+							if (petTimer >= 360.0f)
 							{
-								float_6 = 0;
+								petTimer = 0;
 								Chat.SubmitChat("none","Little Pumpkon is hungry", eChatType.system, eChatMode.system);
 							}
 							break;
@@ -150,16 +150,16 @@ public partial class Sheep : ICharacter
 							// Interval shrinks and chance grows with the pet level parsed from its
 							// name: at level 3 this rolls every 26 s with a 10% chance of the
 							// float status.
-							if (float_6 >= (32 - 2 * int_0)) {
-								float_6=0;
+							if (petTimer >= (32 - 2 * int_0)) {
+								petTimer=0;
 								if (UnityEngine.Random.Range(0,100) < (4+ 2* int_0))
 									mChar.RPC_AddStatus("float",4,3,0,mChar.ActorNr);
 							}
 							break;
 						case "p_lmc":
-							if (float_6 >= (6)) {
+							if (petTimer >= (6)) {
 								if (mChar.mPet) {
-									float_6=0;
+									petTimer=0;
 									i = 130816;
 									// Search radius grows by 0.5 per pet level: level 2 gives 1.5.
 									cArr = Damage.FindAreaTarget(mChar.mPet.transform.position,
@@ -192,9 +192,9 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_lmn":
-							if (float_6 >= 3) {
+							if (petTimer >= 3) {
 								if (mChar.mPet) {
-									float_6=0;
+									petTimer=0;
 									i = 130816;
 									cArr = Damage.FindAreaTarget(mChar.mPet.transform.position,
 										0.5f+(0.5f * int_0),
@@ -219,9 +219,9 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_lmo":
-							if (float_6 >= 9) {
+							if (petTimer >= 9) {
 								if (mChar.mPet) {
-									float_6=0;
+									petTimer=0;
 									i = 130816;
 									cArr = Damage.FindAreaTarget(mChar.mPet.transform.position,
 										3 + int_0,
@@ -246,9 +246,9 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_srp":
-							if (float_6 >= 240.0f)
+							if (petTimer >= 240.0f)
 							{
-								float_6 = 0;
+								petTimer = 0;
 								Chat.SubmitChat("none","Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
 							}
 							break;
@@ -258,8 +258,8 @@ public partial class Sheep : ICharacter
 						case "p_sky":
 						case "p_skb":
 						case "p_skk":
-							if (float_6 >= (45 - (2 * int_0))) {
-								float_6 = 0;
+							if (petTimer >= (45 - (2 * int_0))) {
+								petTimer = 0;
 								if (mChar.mPet) {
 									Transform kite = mChar.mPet.transform.Find("SmallNinjaKite_tri/kite");
 									if (kite) {
@@ -290,22 +290,22 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_skm":
-							if (float_6 >= 15) {
-								float_6 = 0;
+							if (petTimer >= 15) {
+								petTimer = 0;
 								if (UnityEngine.Random.Range (0, 100) < 30)
 									mChar.RPC_AddStatus ("wash", 4, 3, 0, mChar.ActorNr);
 							}
 							break;
 						case "p_sfb": // Small FlowerBug
-							if (float_6 >= 60) {
-								float_6 = 0;
+							if (petTimer >= 60) {
+								petTimer = 0;
 								mChar.RPC_AddStatus ("bless", 1, 11 + int_0, 0, mChar.ActorNr);
 								Chat.SubmitChat ("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
 							}
 							break;
 						case "p_sim":
-							if (float_6 >= (45) && mChar.mPet) {
-								float_6=0;
+							if (petTimer >= (45) && mChar.mPet) {
+								petTimer=0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(mChar.mPet.transform.position,
 									5,
@@ -325,8 +325,8 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_sam": // Small Ammonite
-							if (float_6 >= 120) {
-								float_6 = 0;
+							if (petTimer >= 120) {
+								petTimer = 0;
 								// At level 1 the shield absorbs 30 hp and lasts 12. The chat line
 								// is built from the same formula, so the two must be changed
 								// together.
@@ -339,8 +339,8 @@ public partial class Sheep : ICharacter
 							// 60 s timer has run out. At level 2 with 1000 max hp, hp must drop
 							// under 130. The timer keeps counting while hp is high, so the shield
 							// can come up the moment hp falls.
-							if ((mChar.hp < mChar.mhp*(0.01f*int_0+0.11f)) && (float_6 >= (60))) {
-								float_6 = 0;
+							if ((mChar.hp < mChar.mhp*(0.01f*int_0+0.11f)) && (petTimer >= (60))) {
+								petTimer = 0;
 								mChar.RPC_AddStatus ("iceShield", 2, 11 + int_0, 30+10*int_0, mChar.ActorNr);
 								Chat.SubmitChat ("none", "IcePenguin shields you with ice (" + (30+10*int_0) + "hp)", eChatType.system, eChatMode.system);
 							}
@@ -348,8 +348,8 @@ public partial class Sheep : ICharacter
 						case "p_msb":
 							// The cooldown drops one second per level, so level 5 fires every 16
 							// s. Up to three targets are hit.
-							if (float_6 >= (21 - int_0)) {
-								float_6 = 0;
+							if (petTimer >= (21 - int_0)) {
+								petTimer = 0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(transform_0.position,
 									12,
@@ -373,8 +373,8 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_mcb":
-							if (float_6 >= (21 - int_0)) {
-								float_6 = 0;
+							if (petTimer >= (21 - int_0)) {
+								petTimer = 0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(transform_0.position,
 									8,
@@ -398,8 +398,8 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_mab":
-							if (float_6 >= (21 - int_0)) {
-								float_6 = 0;
+							if (petTimer >= (21 - int_0)) {
+								petTimer = 0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(transform_0.position,
 									24,
@@ -423,8 +423,8 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_mrb":
-							if (float_6 >= (60)) {
-								float_6 = 0;
+							if (petTimer >= (60)) {
+								petTimer = 0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(transform_0.position,
 									18,
@@ -445,8 +445,8 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_mmb":
-							if (float_6 >= (21 - int_0)) {
-								float_6 = 0;
+							if (petTimer >= (21 - int_0)) {
+								petTimer = 0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(transform_0.position,
 									6,
@@ -471,8 +471,8 @@ public partial class Sheep : ICharacter
 							}
 							break;
 						case "p_mgb":
-							if (float_6 >= (21 - int_0)) {
-								float_6 = 0;
+							if (petTimer >= (21 - int_0)) {
+								petTimer = 0;
 								i = 130816 - (1 << gameObject.layer);
 								cArr = Damage.FindAreaTarget(transform_0.position,
 									18,
@@ -504,8 +504,8 @@ public partial class Sheep : ICharacter
 							break;
 						case "p_mnb":
 							// Only the closest living target within 9 is taken.
-							if (float_6 >= (60 - int_0)) {
-								float_6 = 0;
+							if (petTimer >= (60 - int_0)) {
+								petTimer = 0;
 								i = 130816 - (1 << gameObject.layer);
 								lObj = Damage.FindClosestNonDeadTarget(transform_0.position,
 									9,
@@ -570,8 +570,8 @@ public partial class Sheep : ICharacter
 			if ((mChar.isMine || 
 				((Game.mGameType > (int)eGameType.CTF) && (Game.mTeam == (mChar.mOriginalLayer - 7))))) {
 				// The clip is loaded once on first use and kept for later calls.
-				if (!audioClip_97) audioClip_97 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/activate2", typeof(AudioClip));
-				if (audioClip_97) audio.PlayOneShot(audioClip_97, mChar.isMine?1.0f:0.75f);
+				if (!activate2Voice) activate2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/activate2", typeof(AudioClip));
+				if (activate2Voice) audio.PlayOneShot(activate2Voice, mChar.isMine?1.0f:0.75f);
 				else Debug.LogError("Cannot find activate2 voice");
 			}
 		}

@@ -38,18 +38,18 @@ public partial class Sheep : MonoBehaviour {
 							// loaded on first use and cached in its field.
 							if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!audioClip_11)
-										audioClip_11 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/heal1", typeof(AudioClip));
-									if (audioClip_11)
-										audio.PlayOneShot(audioClip_11, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!heal1Voice)
+										heal1Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/heal1", typeof(AudioClip));
+									if (heal1Voice)
+										audio.PlayOneShot(heal1Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find heal1 voice");
 								}
 							else
 								{
-									if (!audioClip_12)
-										audioClip_12 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/heal2", typeof(AudioClip));
-									if (audioClip_12)
-										audio.PlayOneShot(audioClip_12, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!heal2Voice)
+										heal2Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/heal2", typeof(AudioClip));
+									if (heal2Voice)
+										audio.PlayOneShot(heal2Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find heal2 voice");
 								}
 						}
@@ -70,24 +70,24 @@ public partial class Sheep : MonoBehaviour {
 				{
 					if (mChar.hasSkill(402))
 						{
-							if (!gameObject_8)
-								gameObject_8 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/radiantHeal", typeof(GameObject));
+							if (!radiantHealEffect)
+								radiantHealEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/radiantHeal", typeof(GameObject));
 							
-							if (gameObject_8)
+							if (radiantHealEffect)
 							{
-								tCtrl.createEffect(gameObject_8, ((Component)(tCtrl)).transform.position, Quaternion.identity);
+								tCtrl.createEffect(radiantHealEffect, ((Component)(tCtrl)).transform.position, Quaternion.identity);
 							}	
 							else Debug.LogError("Cannot find radiantHeal Effect");
 						}
 					
 					else
 						{
-							if (!gameObject_7)
-								gameObject_7 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/heal", typeof(GameObject));
+							if (!healEffect)
+								healEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/heal", typeof(GameObject));
 									
-							if (gameObject_7)
+							if (healEffect)
 							{
-								tCtrl.createEffect(gameObject_7, ((Component)(tCtrl)).transform.position, Quaternion.identity);
+								tCtrl.createEffect(healEffect, ((Component)(tCtrl)).transform.position, Quaternion.identity);
 							}	
 							else Debug.LogError("Cannot find heal Effect");
 						}
@@ -161,18 +161,18 @@ public partial class Sheep : MonoBehaviour {
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!audioClip_13)
-										audioClip_13 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bless1", typeof(AudioClip));
-									if (audioClip_13)
-										audio.PlayOneShot(audioClip_13, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!bless1Voice)
+										bless1Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bless1", typeof(AudioClip));
+									if (bless1Voice)
+										audio.PlayOneShot(bless1Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find bless1 voice");
 								}
 							else
 								{
-									if (!audioClip_14)
-										audioClip_14 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bless2", typeof(AudioClip));
-									if (audioClip_14)
-										audio.PlayOneShot(audioClip_14, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!bless2Voice)
+										bless2Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bless2", typeof(AudioClip));
+									if (bless2Voice)
+										audio.PlayOneShot(bless2Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find bless2 voice");
 								}
 						}
@@ -242,18 +242,18 @@ public partial class Sheep : MonoBehaviour {
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!audioClip_17)
-										audioClip_17 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allHeal1", typeof(AudioClip));
-									if (audioClip_17)
-										audio.PlayOneShot(audioClip_17, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!allHeal1Voice)
+										allHeal1Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allHeal1", typeof(AudioClip));
+									if (allHeal1Voice)
+										audio.PlayOneShot(allHeal1Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find allHeal1 voice");
 								}
 							else
 								{
-									if (!audioClip_18)
-										audioClip_18 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allHeal2", typeof(AudioClip));
-									if (audioClip_18)
-										audio.PlayOneShot(audioClip_18, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!allHeal2Voice)
+										allHeal2Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/allHeal2", typeof(AudioClip));
+									if (allHeal2Voice)
+										audio.PlayOneShot(allHeal2Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find allHeal2 voice");
 								}
 						}
@@ -270,12 +270,12 @@ public partial class Sheep : MonoBehaviour {
 							{
 								// The heal effect is shown on each ally on every client. The heal
 								// itself is sent only by the owner below.
-								if (!gameObject_7)
-									gameObject_7 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/heal", typeof(GameObject));
+								if (!healEffect)
+									healEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/heal", typeof(GameObject));
 								
-								if (gameObject_7)
+								if (healEffect)
 								{
-									tCtrl.createEffect(gameObject_7, ((Component)(tCtrl)).transform.position, Quaternion.identity);
+									tCtrl.createEffect(healEffect, ((Component)(tCtrl)).transform.position, Quaternion.identity);
 								}
 								else Debug.LogError("Cannot find heal Effect");
 									
@@ -322,18 +322,18 @@ public partial class Sheep : MonoBehaviour {
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!audioClip_19)
-										audioClip_19 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/pacify1", typeof(AudioClip));
-									if (audioClip_19)
-										audio.PlayOneShot(audioClip_19, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!pacify1Voice)
+										pacify1Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/pacify1", typeof(AudioClip));
+									if (pacify1Voice)
+										audio.PlayOneShot(pacify1Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find pacify1 voice");
 								}
 							else
 								{
-									if (!audioClip_20)
-										audioClip_20 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/pacify2", typeof(AudioClip));
-									if (audioClip_20)
-										audio.PlayOneShot(audioClip_20, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!pacify2Voice)
+										pacify2Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/pacify2", typeof(AudioClip));
+									if (pacify2Voice)
+										audio.PlayOneShot(pacify2Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find pacify2 voice");
 								}
 						}
@@ -358,12 +358,12 @@ public partial class Sheep : MonoBehaviour {
 				}
 			if (tCtrl)
 				{
-					if (!gameObject_11)
-						gameObject_11 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/pacify", typeof(GameObject));
+					if (!pacifyEffect)
+						pacifyEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/pacify", typeof(GameObject));
 					
-					if (gameObject_11)
+					if (pacifyEffect)
 					{
-						tCtrl.createEffect(gameObject_11, ((Component)(tCtrl)).transform.position, Quaternion.identity);
+						tCtrl.createEffect(pacifyEffect, ((Component)(tCtrl)).transform.position, Quaternion.identity);
 					}
 					else Debug.LogError("Cannot find pacify Effect");
 						
@@ -417,18 +417,18 @@ public partial class Sheep : MonoBehaviour {
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!audioClip_21)
-										audioClip_21 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sleep1", typeof(AudioClip));
-									if (audioClip_21)
-										audio.PlayOneShot(audioClip_21, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!sleep1Voice)
+										sleep1Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sleep1", typeof(AudioClip));
+									if (sleep1Voice)
+										audio.PlayOneShot(sleep1Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find sleep1 voice");
 								}
 							else
 								{
-									if (!audioClip_22)
-										audioClip_22 = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sleep2", typeof(AudioClip));
-									if (audioClip_22)
-										audio.PlayOneShot(audioClip_22, (!mChar.isMine) ? 0.75f : 1.0f);
+									if (!sleep2Voice)
+										sleep2Voice = (UnityEngine.AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sleep2", typeof(AudioClip));
+									if (sleep2Voice)
+										audio.PlayOneShot(sleep2Voice, (!mChar.isMine) ? 0.75f : 1.0f);
 									else Debug.LogError("Cannot find sleep2 voice");
 								}
 						}
@@ -453,14 +453,14 @@ public partial class Sheep : MonoBehaviour {
 				}
 			if (tCtrl)
 				{
-					if (!gameObject_12)
-						gameObject_12 = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sleep", typeof(GameObject));
+					if (!sleepEffect)
+						sleepEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sleep", typeof(GameObject));
 					
-					if (gameObject_12)
+					if (sleepEffect)
 					{
 						// The sleep effect is placed at the centre of the target's collider
 						// bounds, not at its transform position.
-						tCtrl.createEffect(gameObject_12, tObj.collider.bounds.center, Quaternion.identity);
+						tCtrl.createEffect(sleepEffect, tObj.collider.bounds.center, Quaternion.identity);
 					}
 					else Debug.LogError("Cannot find sleep Effect");
 							

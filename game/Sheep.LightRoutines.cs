@@ -27,15 +27,15 @@ public partial class Sheep : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_33) audioClip_33 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/revert1", typeof(AudioClip));
+                    if (!revert1Voice) revert1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/revert1", typeof(AudioClip));
                     // Other heroes' voices play at 0.75 volume, so your own stand out.
-                    if (audioClip_33) audio.PlayOneShot(audioClip_33, (mChar.isMine ? 1 : 0.75f));
+                    if (revert1Voice) audio.PlayOneShot(revert1Voice, (mChar.isMine ? 1 : 0.75f));
                     else Debug.LogError("Cannot find revert1 voice");
                 }
                 else
                 {
-                    if (!audioClip_34) audioClip_34 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/revert2", typeof(AudioClip));
-                    if (audioClip_34) audio.PlayOneShot(audioClip_34, (mChar.isMine ? 1 : 0.75f));
+                    if (!revert2Voice) revert2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/revert2", typeof(AudioClip));
+                    if (revert2Voice) audio.PlayOneShot(revert2Voice, (mChar.isMine ? 1 : 0.75f));
                     else Debug.LogError("Cannot find revert2 voice");
                 }
             }
@@ -53,8 +53,8 @@ public partial class Sheep : MonoBehaviour
                 if (targetObject) target = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
                 if (target)
                 {
-                    if (!gameObject_18) gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/revert", typeof(GameObject));
-                    if (gameObject_18) target.createEffect(gameObject_18, targetObject.transform.position, Quaternion.identity);
+                    if (!revertEffect) revertEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/revert", typeof(GameObject));
+                    if (revertEffect) target.createEffect(revertEffect, targetObject.transform.position, Quaternion.identity);
                     else Debug.LogError("Cannot find revert Effect");
 
                     // Only the owner sends the heal. It restores the target's maximum hp, mp and
@@ -108,14 +108,14 @@ public partial class Sheep : MonoBehaviour
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!audioClip_9) audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast1", typeof(AudioClip));
-                if (audioClip_9) audio.PlayOneShot(audioClip_9, (mChar.isMine ? 1 : 0.75f));
+                if (!cast1Voice) cast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast1", typeof(AudioClip));
+                if (cast1Voice) audio.PlayOneShot(cast1Voice, (mChar.isMine ? 1 : 0.75f));
                 else Debug.LogError("Cannot find cast1 voice");
             }
             else
             {
-                if (!audioClip_10) audioClip_10 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast2", typeof(AudioClip));
-                if (audioClip_10) audio.PlayOneShot(audioClip_10, (mChar.isMine ? 1 : 0.75f));
+                if (!cast2Voice) cast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/cast2", typeof(AudioClip));
+                if (cast2Voice) audio.PlayOneShot(cast2Voice, (mChar.isMine ? 1 : 0.75f));
                 else Debug.LogError("Cannot find cast2 voice");
             }
         }
@@ -156,26 +156,26 @@ public partial class Sheep : MonoBehaviour
         this.animation.wrapMode = WrapMode.Once;
         if (mChar.isMine) getFreeCast("holyLight", sLv);
         if (castFX) Destroy(castFX);
-        if (!audioClip_35) audioClip_35 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/holylight_start", typeof(AudioClip));
-        if (audioClip_35) audio.PlayOneShot(audioClip_35);
+        if (!holylightStartSound) holylightStartSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/holylight_start", typeof(AudioClip));
+        if (holylightStartSound) audio.PlayOneShot(holylightStartSound);
         else Debug.LogError("Cannot find holylight_startFx sound");
         GameObject FX = null;
-        if (!gameObject_20) gameObject_20 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/holylight_ring", typeof(GameObject));
-        if (gameObject_20) FX = mChar.createEffect(gameObject_20, this.transform.position, Quaternion.Euler(270, 90, 0));
+        if (!holylightRingEffect) holylightRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/holylight_ring", typeof(GameObject));
+        if (holylightRingEffect) FX = mChar.createEffect(holylightRingEffect, this.transform.position, Quaternion.Euler(270, 90, 0));
         else Debug.LogError("Cannot find holylight Effect");
 
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)))
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!audioClip_37) audioClip_37 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/holylight1", typeof(AudioClip));
-                if (audioClip_37) audio.PlayOneShot(audioClip_37, (mChar.isMine ? 1 : 0.75f));
+                if (!holylight1Voice) holylight1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/holylight1", typeof(AudioClip));
+                if (holylight1Voice) audio.PlayOneShot(holylight1Voice, (mChar.isMine ? 1 : 0.75f));
                 else Debug.LogError("Cannot find holylight1 voice");
             }
             else
             {
-                if (!audioClip_38) audioClip_38 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/holylight2", typeof(AudioClip));
-                if (audioClip_38) audio.PlayOneShot(audioClip_38, (mChar.isMine ? 1 : 0.75f));
+                if (!holylight2Voice) holylight2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/holylight2", typeof(AudioClip));
+                if (holylight2Voice) audio.PlayOneShot(holylight2Voice, (mChar.isMine ? 1 : 0.75f));
                 else Debug.LogError("Cannot find holylight2 voice");
             }
         }
@@ -234,8 +234,8 @@ public partial class Sheep : MonoBehaviour
                     var targets = Damage.FindAreaTarget(this.transform.position, 24, 6, lMask);
                     foreach (GameObject target in targets)
                     {
-                        if (!gameObject_19) gameObject_19 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/holylight", typeof(GameObject));
-                        if (gameObject_19)
+                        if (!holylightEffect) holylightEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/holylight", typeof(GameObject));
+                        if (holylightEffect)
                         {
                             var HFX = target.transform.Find("holylightFx");
                             // A target that already carries a holylightFx child is hit and its
@@ -252,7 +252,7 @@ public partial class Sheep : MonoBehaviour
                             }
                             else
                             {
-                                var NFX = (GameObject)Instantiate(gameObject_19, target.transform.position, Quaternion.identity);
+                                var NFX = (GameObject)Instantiate(holylightEffect, target.transform.position, Quaternion.identity);
                                 // The name must match the Find lookup above, or every tick would
                                 // spawn a new effect and never deal damage.
                                 NFX.name = "holylightFx";
@@ -299,14 +299,14 @@ public partial class Sheep : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_39) audioClip_39 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lightBind1", typeof(AudioClip));
-                    if (audioClip_39) audio.PlayOneShot(audioClip_39, (mChar.isMine ? 1 : 0.75f));
+                    if (!lightBind1Voice) lightBind1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lightBind1", typeof(AudioClip));
+                    if (lightBind1Voice) audio.PlayOneShot(lightBind1Voice, (mChar.isMine ? 1 : 0.75f));
                     else Debug.LogError("Cannot find lightBind1 voice");
                 }
                 else
                 {
-                    if (!audioClip_40) audioClip_40 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lightBind2", typeof(AudioClip));
-                    if (audioClip_40) audio.PlayOneShot(audioClip_40, (mChar.isMine ? 1 : 0.75f));
+                    if (!lightBind2Voice) lightBind2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lightBind2", typeof(AudioClip));
+                    if (lightBind2Voice) audio.PlayOneShot(lightBind2Voice, (mChar.isMine ? 1 : 0.75f));
                     else Debug.LogError("Cannot find lightBind2 voice");
                 }
             }
@@ -366,14 +366,14 @@ public partial class Sheep : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_41) audioClip_41 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/illuminate1", typeof(AudioClip));
-                    if (audioClip_41) audio.PlayOneShot(audioClip_41, (mChar.isMine ? 1 : 0.75f));
+                    if (!illuminate1Voice) illuminate1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/illuminate1", typeof(AudioClip));
+                    if (illuminate1Voice) audio.PlayOneShot(illuminate1Voice, (mChar.isMine ? 1 : 0.75f));
                     else Debug.LogError("Cannot find illuminate1 voice");
                 }
                 else
                 {
-                    if (!audioClip_42) audioClip_42 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/illuminate2", typeof(AudioClip));
-                    if (audioClip_42) audio.PlayOneShot(audioClip_42, (mChar.isMine ? 1 : 0.75f));
+                    if (!illuminate2Voice) illuminate2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/illuminate2", typeof(AudioClip));
+                    if (illuminate2Voice) audio.PlayOneShot(illuminate2Voice, (mChar.isMine ? 1 : 0.75f));
                     else Debug.LogError("Cannot find illuminate2 voice");
                 }
             }
@@ -388,10 +388,10 @@ public partial class Sheep : MonoBehaviour
                 if (targetObject) target = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
                 if (target)
                 {
-                    if (!gameObject_21) gameObject_21 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/illuminate", typeof(GameObject));
+                    if (!illuminateEffect) illuminateEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/illuminate", typeof(GameObject));
                     // The effect is placed at the collider centre, not the target's pivot, so it
                     // sits on the body.
-                    if (gameObject_21) target.createEffect(gameObject_21, targetObject.collider.bounds.center, Quaternion.identity);
+                    if (illuminateEffect) target.createEffect(illuminateEffect, targetObject.collider.bounds.center, Quaternion.identity);
                     else Debug.LogError("Cannot find illuminate Effect");
                 }
                 if (target)

@@ -17,20 +17,20 @@ public partial class Sheep : MonoBehaviour
                 switch (_state)
                 {
                     default:
-                        aboh.mChar.actionState = "attack";
-                        aboh.mChar.actionTime = Time.time;
-                        aboh.mChar.myCommand = "seal";
-                        aboh.mChar.addTimeOut("seal", aboh.mChar.agiAdjust(12f));
-                        aboh.transform_0.position = abod;
+                        self.mChar.actionState = "attack";
+                        self.mChar.actionTime = Time.time;
+                        self.mChar.myCommand = "seal";
+                        self.mChar.addTimeOut("seal", self.mChar.agiAdjust(12f));
+                        self.transform_0.position = position;
                         // Stand on the requested spot and face the flattened aim direction, so the
                         // cast pose ignores any vertical tilt in the aim.
-                        aboh.transform_0.LookAt(abod + Math.vFlat(aboe));
-                        aboh.PlayAnimation("cast3", 0f);
-                        aboh.animation.wrapMode = WrapMode.Once;
-                        aboh.mChar.vMovement = aboh.transform_0.forward;
-                        aboh.mChar.moveSpeed = 0f;
-                        if (aboh.mChar.isMine) aboh.getFreeCast("seal", abog);
-                        if (aboh.castEffect2) aboh.mChar.createEffect(aboh.castEffect2, aboh.transform_0.position + aboh.transform_0.TransformDirection(0f, 1f, 0.7f), aboh.transform_0.rotation);
+                        self.transform_0.LookAt(position + Math.vFlat(direction));
+                        self.PlayAnimation("cast3", 0f);
+                        self.animation.wrapMode = WrapMode.Once;
+                        self.mChar.vMovement = self.transform_0.forward;
+                        self.mChar.moveSpeed = 0f;
+                        if (self.mChar.isMine) self.getFreeCast("seal", skillLevel);
+                        if (self.castEffect2) self.mChar.createEffect(self.castEffect2, self.transform_0.position + self.transform_0.TransformDirection(0f, 1f, 0.7f), self.transform_0.rotation);
                         // The seal appears 0.2 s into the cast; the next step re-checks state
                         // because the cast may have been interrupted in the meantime.
                         return Yield(2, new WaitForSeconds(0.2f));
@@ -38,103 +38,103 @@ public partial class Sheep : MonoBehaviour
                         // Any other action or command started during the wait cancels the seal, so
                         // no seal is placed and the character is left in the state the new action
                         // set.
-                        if (aboh.mChar.actionState != "attack" || aboh.mChar.myCommand != "seal")
+                        if (self.mChar.actionState != "attack" || self.mChar.myCommand != "seal")
                         {
                             return false;
                         }
-                        abnx = null;
+                        newSeal = null;
                         // The seal goes one unit in front of the caster, at the recorded cast
                         // position rather than wherever the caster has moved since.
-                        abny = abod + aboh.transform_0.forward;
-                        abnz = aboh.transform_0.up;
-                        aboa = default(RaycastHit);
+                        sealPosition = position + self.transform_0.forward;
+                        sealNormal = self.transform_0.up;
+                        groundHit = default(RaycastHit);
                         // Cast straight down from 2 units above the spot over 4 units, so ground
                         // between 2 above and 2 below the target is found; only layer 0 is tested.
-                        if (Physics.Raycast(abny + 2f * Vector3.up, -Vector3.up, out aboa, 4f, 1 << 0))
+                        if (Physics.Raycast(sealPosition + 2f * Vector3.up, -Vector3.up, out groundHit, 4f, 1 << 0))
                         {
-                            abny = aboa.point;
+                            sealPosition = groundHit.point;
                             // Clamp the ground normal's x and z to at most 0.2 so the seal tilts
                             // only a little on slopes. If nothing is hit, the seal uses the
                             // caster's up vector.
-                            abnz = Vector3.Min(aboa.normal, new Vector3(0.2f, 1f, 0.2f));
+                            sealNormal = Vector3.Min(groundHit.normal, new Vector3(0.2f, 1f, 0.2f));
                         }
                         // A level of 1 places a red seal and any other value places a blue one.
                         // The prefab is loaded once and cached on the hero.
-                        if (abog == 1)
+                        if (skillLevel == 1)
                         {
-                            if (!aboh.gameObject_30) aboh.gameObject_30 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/redSeal", typeof(GameObject));
-                            if (aboh.gameObject_30) abnx = (GameObject)UnityEngine.Object.Instantiate(aboh.gameObject_30, abny, Quaternion.FromToRotation(Vector3.up, abnz));
+                            if (!self.redSealEffect) self.redSealEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/redSeal", typeof(GameObject));
+                            if (self.redSealEffect) newSeal = (GameObject)UnityEngine.Object.Instantiate(self.redSealEffect, sealPosition, Quaternion.FromToRotation(Vector3.up, sealNormal));
                             else Debug.LogError("Cannot find sealOfHeaven Effect");
                         }
                         else
                         {
-                            if (!aboh.gameObject_29) aboh.gameObject_29 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/blueSeal", typeof(GameObject));
-                            if (aboh.gameObject_29) abnx = (GameObject)UnityEngine.Object.Instantiate(aboh.gameObject_29, abny, Quaternion.FromToRotation(Vector3.up, abnz));
+                            if (!self.blueSealEffect) self.blueSealEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/blueSeal", typeof(GameObject));
+                            if (self.blueSealEffect) newSeal = (GameObject)UnityEngine.Object.Instantiate(self.blueSealEffect, sealPosition, Quaternion.FromToRotation(Vector3.up, sealNormal));
                             else Debug.LogError("Cannot find sealOfEarth Effect");
                         }
-                        if (abnx)
+                        if (newSeal)
                         {
                             // The object name is what the combination check below compares, so it
                             // must stay exactly "redSeal" or "blueSeal".
-                            if (abog == 1) abnx.name = "redSeal";
-                            else abnx.name = "blueSeal";
-                            abob = (EffectControl)abnx.GetComponent(typeof(EffectControl));
+                            if (skillLevel == 1) newSeal.name = "redSeal";
+                            else newSeal.name = "blueSeal";
+                            sealControl = (EffectControl)newSeal.GetComponent(typeof(EffectControl));
                             // Seal lifetime is 60 before the chaAdjust scaling.
-                            abob.life = aboh.mChar.chaAdjust(60);
+                            sealControl.life = self.mChar.chaAdjust(60);
                             // The hero keeps at most three seals in placement order, oldest first.
                             // When all three slots are live, the oldest is destroyed and the rest
                             // shift down, so the new seal always ends up last.
-                            if (aboh.gameObject_26 && aboh.gameObject_27 && aboh.gameObject_28)
+                            if (self.firstSeal && self.secondSeal && self.thirdSeal)
                             {
-                                UnityEngine.Object.Destroy(aboh.gameObject_26);
-                                aboh.gameObject_26 = aboh.gameObject_27;
-                                aboh.gameObject_27 = aboh.gameObject_28;
-                                aboh.gameObject_28 = abnx;
+                                UnityEngine.Object.Destroy(self.firstSeal);
+                                self.firstSeal = self.secondSeal;
+                                self.secondSeal = self.thirdSeal;
+                                self.thirdSeal = newSeal;
                             }
                             else
                             {
                                 // Close gaps left by expired seals so placement order is kept.
-                                if (!aboh.gameObject_26) { aboh.gameObject_26 = aboh.gameObject_27; aboh.gameObject_27 = aboh.gameObject_28; aboh.gameObject_28 = null; }
-                                if (!aboh.gameObject_26) { aboh.gameObject_26 = aboh.gameObject_27; aboh.gameObject_27 = aboh.gameObject_28; aboh.gameObject_28 = null; }
-                                if (!aboh.gameObject_27) { aboh.gameObject_27 = aboh.gameObject_28; aboh.gameObject_28 = null; }
-                                if (!aboh.gameObject_26) aboh.gameObject_26 = abnx;
-                                else if (!aboh.gameObject_27) aboh.gameObject_27 = abnx;
-                                else aboh.gameObject_28 = abnx;
+                                if (!self.firstSeal) { self.firstSeal = self.secondSeal; self.secondSeal = self.thirdSeal; self.thirdSeal = null; }
+                                if (!self.firstSeal) { self.firstSeal = self.secondSeal; self.secondSeal = self.thirdSeal; self.thirdSeal = null; }
+                                if (!self.secondSeal) { self.secondSeal = self.thirdSeal; self.thirdSeal = null; }
+                                if (!self.firstSeal) self.firstSeal = newSeal;
+                                else if (!self.secondSeal) self.secondSeal = newSeal;
+                                else self.thirdSeal = newSeal;
                             }
                         }
                         // Only the owning client resolves a combination, then replays it to others
                         // through ActionEvent. Destroyed seals test false, so an expired seal
                         // empties its slot and blocks a combo until it is refilled.
-                        if (aboh.mChar.isMine && aboh.gameObject_26 && aboh.gameObject_27 && aboh.gameObject_28)
+                        if (self.mChar.isMine && self.firstSeal && self.secondSeal && self.thirdSeal)
                         {
                             // The combined effect is centred on the average of the three seal
                             // positions.
-                            aboc = (aboh.gameObject_26.transform.position + aboh.gameObject_27.transform.position + aboh.gameObject_28.transform.position) / 3f;
+                            comboCenter = (self.firstSeal.transform.position + self.secondSeal.transform.position + self.thirdSeal.transform.position) / 3f;
                             // Three reds give effect 1 and three blues give effect 2. Two blues
                             // and one red, in any order, give 3. Two reds and one blue, in any
                             // order, give 4. The cases never overlap, so at most one fires.
-                            if (aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "redSeal")
+                            if (self.firstSeal.name == "redSeal" && self.secondSeal.name == "redSeal" && self.thirdSeal.name == "redSeal")
                             {
-                                aboh.RPC_seal_create(aboc, aboe, abof, 1);
+                                self.RPC_seal_create(comboCenter, direction, targetId, 1);
                                 // The local call runs first so the owner sees the effect at once.
                                 // The network event is sent only while the Photon client is
                                 // initialized, so offline play still works.
-                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create1", aboc, aboe, abof);
+                                if (PhotonClient.IsInitialized()) self.ActionEvent("RPC_seal_create1", comboCenter, direction, targetId);
                             }
-                            if (aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "blueSeal")
+                            if (self.firstSeal.name == "blueSeal" && self.secondSeal.name == "blueSeal" && self.thirdSeal.name == "blueSeal")
                             {
-                                aboh.RPC_seal_create(aboc, aboe, abof, 2);
-                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create2", aboc, aboe, abof);
+                                self.RPC_seal_create(comboCenter, direction, targetId, 2);
+                                if (PhotonClient.IsInitialized()) self.ActionEvent("RPC_seal_create2", comboCenter, direction, targetId);
                             }
-                            if (aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "redSeal" || (aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "blueSeal" || aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "blueSeal"))
+                            if (self.firstSeal.name == "blueSeal" && self.secondSeal.name == "blueSeal" && self.thirdSeal.name == "redSeal" || (self.firstSeal.name == "blueSeal" && self.secondSeal.name == "redSeal" && self.thirdSeal.name == "blueSeal" || self.firstSeal.name == "redSeal" && self.secondSeal.name == "blueSeal" && self.thirdSeal.name == "blueSeal"))
                             {
-                                aboh.RPC_seal_create(aboc, aboe, abof, 3);
-                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create3", aboc, aboe, abof);
+                                self.RPC_seal_create(comboCenter, direction, targetId, 3);
+                                if (PhotonClient.IsInitialized()) self.ActionEvent("RPC_seal_create3", comboCenter, direction, targetId);
                             }
-                            if (aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "blueSeal" || (aboh.gameObject_26.name == "redSeal" && aboh.gameObject_27.name == "blueSeal" && aboh.gameObject_28.name == "redSeal" || aboh.gameObject_26.name == "blueSeal" && aboh.gameObject_27.name == "redSeal" && aboh.gameObject_28.name == "redSeal"))
+                            if (self.firstSeal.name == "redSeal" && self.secondSeal.name == "redSeal" && self.thirdSeal.name == "blueSeal" || (self.firstSeal.name == "redSeal" && self.secondSeal.name == "blueSeal" && self.thirdSeal.name == "redSeal" || self.firstSeal.name == "blueSeal" && self.secondSeal.name == "redSeal" && self.thirdSeal.name == "redSeal"))
                             {
-                                aboh.RPC_seal_create(aboc, aboe, abof, 4);
-                                if (PhotonClient.IsInitialized()) aboh.ActionEvent("RPC_seal_create4", aboc, aboe, abof);
+                                self.RPC_seal_create(comboCenter, direction, targetId, 4);
+                                if (PhotonClient.IsInitialized()) self.ActionEvent("RPC_seal_create4", comboCenter, direction, targetId);
                             }
                         }
                         // The recovery wait of 0.3 s makes the whole seal action last about 0.5 s.
@@ -142,14 +142,14 @@ public partial class Sheep : MonoBehaviour
                     case 3:
                         // Return to standby only if no other action replaced the seal during the
                         // wait; otherwise leave the newer action's state untouched.
-                        if (aboh.mChar.actionState == "attack" && aboh.mChar.myCommand == "seal")
+                        if (self.mChar.actionState == "attack" && self.mChar.myCommand == "seal")
                         {
-                            aboh.mChar.actionState = "standby";
-                            aboh.mChar.actionTime = Time.time;
-                            aboh.mChar.myCommand = "none";
+                            self.mChar.actionState = "standby";
+                            self.mChar.actionTime = Time.time;
+                            self.mChar.myCommand = "none";
                             // Resync the network position to where the caster actually stands when
                             // the action ends.
-                            aboh.mChar.nPosition = aboh.transform_0.position;
+                            self.mChar.nPosition = self.transform_0.position;
                             YieldDefault(1);
                         }
                         return false;
@@ -221,14 +221,14 @@ public partial class Sheep : MonoBehaviour
                         // casters: 0.75 against 1.
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                                     {
-                                        if (!self.audioClip_59) self.audioClip_59 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/repel1", typeof(AudioClip));
-                                        if (self.audioClip_59) self.audio.PlayOneShot(self.audioClip_59, !self.mChar.isMine ? 0.75f : 1f);
+                                        if (!self.repel1Voice) self.repel1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/repel1", typeof(AudioClip));
+                                        if (self.repel1Voice) self.audio.PlayOneShot(self.repel1Voice, !self.mChar.isMine ? 0.75f : 1f);
                                         else Debug.LogError("Cannot find repel1 voice");
                                     }
                                     else
                                     {
-                                        if (!self.audioClip_60) self.audioClip_60 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/repel2", typeof(AudioClip));
-                                        if (self.audioClip_60) self.audio.PlayOneShot(self.audioClip_60, !self.mChar.isMine ? 0.75f : 1f);
+                                        if (!self.repel2Voice) self.repel2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/repel2", typeof(AudioClip));
+                                        if (self.repel2Voice) self.audio.PlayOneShot(self.repel2Voice, !self.mChar.isMine ? 0.75f : 1f);
                                         else Debug.LogError("Cannot find repel2 voice");
                                     }
                         // Only the owner calls getFreeCast, so it is not repeated on every client.
@@ -324,14 +324,14 @@ public partial class Sheep : MonoBehaviour
                         self.animation.wrapMode = WrapMode.Once;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                                     {
-                                        if (!self.audioClip_61) self.audioClip_61 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/reverse1", typeof(AudioClip));
-                                        if (self.audioClip_61) self.audio.PlayOneShot(self.audioClip_61, !self.mChar.isMine ? 0.75f : 1f);
+                                        if (!self.reverse1Voice) self.reverse1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/reverse1", typeof(AudioClip));
+                                        if (self.reverse1Voice) self.audio.PlayOneShot(self.reverse1Voice, !self.mChar.isMine ? 0.75f : 1f);
                                         else Debug.LogError("Cannot find reverse1 voice");
                                     }
                                     else
                                     {
-                                        if (!self.audioClip_62) self.audioClip_62 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/reverse2", typeof(AudioClip));
-                                        if (self.audioClip_62) self.audio.PlayOneShot(self.audioClip_62, !self.mChar.isMine ? 0.75f : 1f);
+                                        if (!self.reverse2Voice) self.reverse2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/reverse2", typeof(AudioClip));
+                                        if (self.reverse2Voice) self.audio.PlayOneShot(self.reverse2Voice, !self.mChar.isMine ? 0.75f : 1f);
                                         else Debug.LogError("Cannot find reverse2 voice");
                                     }
                         if (self.mChar.isMine) self.getFreeCast("reverse", skillLevel);
@@ -442,23 +442,23 @@ public partial class Sheep : MonoBehaviour
                     self.animation.wrapMode = WrapMode.Once;
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) if (UnityEngine.Random.Range(0, 2) == 0)
                                 {
-                                    if (!self.audioClip_63) self.audioClip_63 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/soulOfArms1", typeof(AudioClip));
-                                    if (self.audioClip_63) self.audio.PlayOneShot(self.audioClip_63, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.soulOfArms1Voice) self.soulOfArms1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/soulOfArms1", typeof(AudioClip));
+                                    if (self.soulOfArms1Voice) self.audio.PlayOneShot(self.soulOfArms1Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else Debug.LogError("Cannot find soulOfArms1 voice");
                                 }
                                 else
                                 {
-                                    if (!self.audioClip_64) self.audioClip_64 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/soulOfArms2", typeof(AudioClip));
-                                    if (self.audioClip_64) self.audio.PlayOneShot(self.audioClip_64, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.soulOfArms2Voice) self.soulOfArms2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/soulOfArms2", typeof(AudioClip));
+                                    if (self.soulOfArms2Voice) self.audio.PlayOneShot(self.soulOfArms2Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else Debug.LogError("Cannot find soulOfArms2 voice");
                                 }
-                    if (!self.gameObject_37) self.gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms_ring", typeof(GameObject));
-                    if (self.gameObject_37) self.mChar.createEffect(self.gameObject_37, self.transform_0.position, self.transform_0.rotation);
+                    if (!self.soulOfArmsRingEffect) self.soulOfArmsRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms_ring", typeof(GameObject));
+                    if (self.soulOfArmsRingEffect) self.mChar.createEffect(self.soulOfArmsRingEffect, self.transform_0.position, self.transform_0.rotation);
                     else Debug.LogError("Cannot find soulOfArms_ring Effect");
-                    if (!self.gameObject_38) self.gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms_trail", typeof(GameObject));
-                    if (self.gameObject_38)
+                    if (!self.soulOfArmsTrailEffect) self.soulOfArmsTrailEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms_trail", typeof(GameObject));
+                    if (self.soulOfArmsTrailEffect)
                     {
-                        trailEffect = self.mChar.createEffect(self.gameObject_38, self.transform_0.position, self.transform_0.rotation);
+                        trailEffect = self.mChar.createEffect(self.soulOfArmsTrailEffect, self.transform_0.position, self.transform_0.rotation);
                         // The trail is attached to the right-hand mount with zero local offset and
                         // rotation, so it follows the hand animation.
                         trailEffect.transform.parent = Math.findChildObject(self.gameObject.transform, "mount_Hand_R");
@@ -479,11 +479,11 @@ public partial class Sheep : MonoBehaviour
                         targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
                         if (targetControl)
                         {
-                            if (!self.gameObject_36) self.gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms", typeof(GameObject));
-                            // The target's effect is stored in gameObject_35, and the loop below
+                            if (!self.soulOfArmsEffect) self.soulOfArmsEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/soulOfArms", typeof(GameObject));
+                            // The target's effect is stored in soulOfArmsTargetEffect, and the loop below
                             // runs only while it exists. Its lifetime therefore decides how long
                             // the skill lasts.
-                            if (self.gameObject_36) self.gameObject_35 = targetControl.createEffect(self.gameObject_36, target.collider.bounds.center, Quaternion.LookRotation(direction));
+                            if (self.soulOfArmsEffect) self.soulOfArmsTargetEffect = targetControl.createEffect(self.soulOfArmsEffect, target.collider.bounds.center, Quaternion.LookRotation(direction));
                             else Debug.LogError("Cannot find soulOfArms Effect");
                         }
                     }
@@ -493,7 +493,7 @@ public partial class Sheep : MonoBehaviour
                 }
                 // Once the target effect is gone, restore standby if this skill still owns the
                 // state, then finish.
-                if (!self.gameObject_35)
+                if (!self.soulOfArmsTargetEffect)
                 {
                     if (self.mChar.actionState == "attack" && self.mChar.myCommand == "soulOfArms")
                     {
@@ -509,7 +509,7 @@ public partial class Sheep : MonoBehaviour
                 // then ends the loop without touching the new action's state.
                 if (self.mChar.actionState != "attack" || self.mChar.myCommand != "soulOfArms")
                 {
-                    self.gameObject_35 = null;
+                    self.soulOfArmsTargetEffect = null;
                     return YieldDefault(2);
                 }
                 // Each frame fires at most one hit once its time has come, at 4.6, 5.1, 5.3, 5.5,
@@ -604,20 +604,20 @@ public partial class Sheep : MonoBehaviour
     [Serializable]
     internal sealed partial class PurifyingTearGenerator : GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 abpo;
-        internal Vector3 abpp;
-        internal Sheep abpq;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal Sheep self;
 
         public PurifyingTearGenerator(Vector3 mPos, Vector3 tDir, Sheep self_)
         {
-            abpo = mPos;
-            abpp = tDir;
-            abpq = self_;
+            position = mPos;
+            direction = tDir;
+            self = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new PurifyingTearGenerator.PurifyingTearEnumerator(abpo, abpp, abpq);
+            return new PurifyingTearGenerator.PurifyingTearEnumerator(position, direction, self);
         }
 
         [Serializable]
@@ -627,16 +627,16 @@ public partial class Sheep : MonoBehaviour
             internal UnityScript.Lang.Array abps;
             internal GameObject abpt;
             internal CharacterControl abpu;
-            internal IEnumerator abpv;
-            internal Vector3 abpw;
-            internal Vector3 abpx;
-            internal Sheep abpy;
+            internal IEnumerator purifyingTearRoutine;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal Sheep self;
 
             public PurifyingTearEnumerator(Vector3 mPos, Vector3 tDir, Sheep self_)
             {
-                abpw = mPos;
-                abpx = tDir;
-                abpy = self_;
+                position = mPos;
+                direction = tDir;
+                self = self_;
             }
 
             /// <summary>
@@ -645,9 +645,9 @@ public partial class Sheep : MonoBehaviour
             /// </summary>
             public override bool MoveNext()
             {
-                if (abpv == null) abpv = abpy.purifyingTear(abpw, abpx);
-                if (!abpv.MoveNext()) return false;
-                return Yield(2, abpv.Current as WaitForSeconds);
+                if (purifyingTearRoutine == null) purifyingTearRoutine = self.purifyingTear(position, direction);
+                if (!purifyingTearRoutine.MoveNext()) return false;
+                return Yield(2, purifyingTearRoutine.Current as WaitForSeconds);
             }
         }
     }

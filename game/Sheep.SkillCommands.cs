@@ -430,30 +430,30 @@ public partial class Sheep : MonoBehaviour
 			{
 				num2 = 2;
 			}
-			if ((bool)gameObject_26)
+			if ((bool)firstSeal)
 			{
 				// 144 is the squared distance, so a new seal must be at least 12 units from each
 				// existing seal. Every placed seal is checked, and the first one that is too close
 				// refuses the cast and refunds the cost.
-				if (!((gameObject_26.transform.position - transform_0.position).sqrMagnitude >= 144f))
+				if (!((firstSeal.transform.position - transform_0.position).sqrMagnitude >= 144f))
 				{
 					((Camera.main)).SendMessage("newGameMessage", "Cannot place seal : too close to another seal");
 					returnMPSP(text);
 					return;
 				}
 			}
-			if ((bool)gameObject_27)
+			if ((bool)secondSeal)
 			{
-				if (!((gameObject_27.transform.position - transform_0.position).sqrMagnitude >= 144f))
+				if (!((secondSeal.transform.position - transform_0.position).sqrMagnitude >= 144f))
 				{
 					((Camera.main)).SendMessage("newGameMessage", "Cannot place seal : too close to another seal");
 					returnMPSP(text);
 					return;
 				}
 			}
-			if ((bool)gameObject_28)
+			if ((bool)thirdSeal)
 			{
-				if (!((gameObject_28.transform.position - transform_0.position).sqrMagnitude >= 144f))
+				if (!((thirdSeal.transform.position - transform_0.position).sqrMagnitude >= 144f))
 				{
 					((Camera.main)).SendMessage("newGameMessage", "Cannot place seal : too close to another seal");
 					returnMPSP(text);
@@ -561,9 +561,9 @@ public partial class Sheep : MonoBehaviour
 		}
 		if (text2 == "shp_edenSanctuary5")
 		{
-			// Eden Sanctuary is refused, with a refund, unless gameObject_25 is set. It always
+			// Eden Sanctuary is refused, with a refund, unless activeSeal is set. It always
 			// sends target 0 and ignores any picked target.
-			if (!gameObject_25)
+			if (!activeSeal)
 			{
 				((Camera.main)).SendMessage("newGameMessage", "Need a seal in place");
 				returnMPSP(text);
@@ -860,14 +860,14 @@ public partial class Sheep : MonoBehaviour
 	
 	public virtual void RPC_nAttack_fire(Vector3 firePos, Vector3 fireDir, int targetID)
 	{
-		if (!gameObject_0)
+		if (!nAttackEffect)
 		{
 			// The effect prefab is loaded from Resources once and then cached in the field.
-			gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/nAttack", typeof(GameObject));
+			nAttackEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/nAttack", typeof(GameObject));
 		}
-		if ((bool)gameObject_0)
+		if ((bool)nAttackEffect)
 		{
-			GameObject gameObject = (GameObject)Instantiate(gameObject_0, firePos, Quaternion.LookRotation(fireDir));
+			GameObject gameObject = (GameObject)Instantiate(nAttackEffect, firePos, Quaternion.LookRotation(fireDir));
 			ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
 			projectileControl.Init(mChar.ActorNr);
 			// The projectile's lifetime scales with the range modifier. For example, a rangeMod of
@@ -878,13 +878,13 @@ public partial class Sheep : MonoBehaviour
 		{
 			Debug.LogError("Cannot find nAttack Effect");
 		}
-		if (!audioClip_3)
+		if (!nAttackSound)
 		{
-			audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/nAttack", typeof(AudioClip));
+			nAttackSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/nAttack", typeof(AudioClip));
 		}
-		if ((bool)audioClip_3)
+		if ((bool)nAttackSound)
 		{
-			this.audio.PlayOneShot(audioClip_3, 0.7f);
+			this.audio.PlayOneShot(nAttackSound, 0.7f);
 		}
 		else
 		{
@@ -895,14 +895,14 @@ public partial class Sheep : MonoBehaviour
 	public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
 		// This plays the clip cached by RPC_nAttack_fire rather than loading its own.
-		this.audio.PlayOneShot(audioClip_3, 0.7f);
-		if (!gameObject_1)
+		this.audio.PlayOneShot(nAttackSound, 0.7f);
+		if (!nAttackHitEffect)
 		{
-			gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/nAttack_hit", typeof(GameObject));
+			nAttackHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/nAttack_hit", typeof(GameObject));
 		}
-		if ((bool)gameObject_1)
+		if ((bool)nAttackHitEffect)
 		{
-			Instantiate(gameObject_1, hitPos, Quaternion.LookRotation(hitDir));
+			Instantiate(nAttackHitEffect, hitPos, Quaternion.LookRotation(hitDir));
 		}
 		else
 		{

@@ -43,10 +43,10 @@ public partial class Sheep : MonoBehaviour
 
 		// Prefabs load lazily once and are cached in the field; a failed load retries on the next
 		// call and logs an error instead of throwing.
-		if(!gameObject_4)
-            gameObject_4 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack");
-        if (gameObject_4) {
-	        GameObject projectile = (GameObject)Instantiate(gameObject_4, firePos, Quaternion.LookRotation(fireDir));
+		if(!cAttackEffect)
+            cAttackEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack");
+        if (cAttackEffect) {
+	        GameObject projectile = (GameObject)Instantiate(cAttackEffect, firePos, Quaternion.LookRotation(fireDir));
 	        ProjectileControl pControl = (ProjectileControl)projectile.GetComponent(typeof(ProjectileControl));
 	        pControl.Init(mChar.ActorNr);
 	        // Lifetime scales with rangeMod, so range upgrades lengthen travel time rather than
@@ -66,9 +66,9 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-		if(!gameObject_5)
-            gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack_hit");
-        if (gameObject_5)Instantiate(gameObject_5, hitPos, Quaternion.LookRotation(hitDir));
+		if(!cAttackHitEffect)
+            cAttackHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/cAttack_hit");
+        if (cAttackHitEffect)Instantiate(cAttackHitEffect, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find cAttack_hit Effect");
     }
 
@@ -151,9 +151,9 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public void RPC_freeCast(Vector3 hitPos, Vector3 tDir, int tID)
 	{
-		if(!gameObject_6)
-            gameObject_6 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/freeCast");
-        if (gameObject_6)Instantiate(gameObject_6, transform_0.position, transform_0.rotation);
+		if(!freeCastEffect)
+            freeCastEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/freeCast");
+        if (freeCastEffect)Instantiate(freeCastEffect, transform_0.position, transform_0.rotation);
         else Debug.LogError("Cannot find freeCast Effect");
 	}
 
@@ -177,15 +177,15 @@ public partial class Sheep : MonoBehaviour
 			// the character's original layer to a team number.
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer-7)) ){
 				if(UnityEngine.Random.Range(0,2) == 0){
-					if(!audioClip_15)
-						audioClip_15 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/quickHeal1");
+					if(!quickHeal1Voice)
+						quickHeal1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/quickHeal1");
 					// Allies hear the voice at 75% volume, the owner at full.
-					if (audioClip_15)audio.PlayOneShot(audioClip_15,(mChar.isMine) ? 1f : 0.75f);
+					if (quickHeal1Voice)audio.PlayOneShot(quickHeal1Voice,(mChar.isMine) ? 1f : 0.75f);
 					else Debug.LogError("Cannot find quickHeal1 voice");
 				} else {
-					if(!audioClip_16)
-						audioClip_16 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/quickHeal2");
-					if (audioClip_16)audio.PlayOneShot(audioClip_16,(mChar.isMine) ? 1f : 0.75f);
+					if(!quickHeal2Voice)
+						quickHeal2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/quickHeal2");
+					if (quickHeal2Voice)audio.PlayOneShot(quickHeal2Voice,(mChar.isMine) ? 1f : 0.75f);
 					else Debug.LogError("Cannot find quickHeal2 voice");
 				}
 			}
@@ -197,14 +197,14 @@ public partial class Sheep : MonoBehaviour
 		// effect, target count and gauge below.
 		if(isKO=mChar.hasSkill(422))
 		{
-			if(!gameObject_10)
-				gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/koHeal");
-			if (gameObject_10) mChar.createEffect(gameObject_10, transform_0.position, transform_0.rotation);
+			if(!koHealEffect)
+				koHealEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/koHeal");
+			if (koHealEffect) mChar.createEffect(koHealEffect, transform_0.position, transform_0.rotation);
 			else Debug.LogError("Cannot find koHeal Effect");
 		} else {
-			if(!gameObject_9)
-				gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/quickHeal");
-			if (gameObject_9) mChar.createEffect(gameObject_9, transform_0.position, transform_0.rotation);
+			if(!quickHealEffect)
+				quickHealEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/quickHeal");
+			if (quickHealEffect) mChar.createEffect(quickHealEffect, transform_0.position, transform_0.rotation);
 			else Debug.LogError("Cannot find quickHeal Effect");
 		}
 		// Only the owning client rolls free cast and applies heals, so remote copies show effects
@@ -304,9 +304,9 @@ public partial class Sheep : MonoBehaviour
 			mChar.myCommand = "none";
 			mChar.nPosition = transform_0.position;
 
-			if(!audioClip_36)
-				audioClip_36 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/holylight_end");
-			if (audioClip_36)audio.PlayOneShot(audioClip_36,1f);
+			if(!holylightEndSound)
+				holylightEndSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/holylight_end");
+			if (holylightEndSound)audio.PlayOneShot(holylightEndSound,1f);
 			else Debug.LogError("Cannot find holylight_end sound");
 		}
 	}
@@ -353,9 +353,9 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public void RPC_divinitySpear_fire(Vector3 mPos, Vector3 tDir, int tID, int sLv)
 	{
-		if(!gameObject_24)
-			gameObject_24 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySpear");
-		if (gameObject_24) Instantiate(gameObject_24, mPos, Quaternion.LookRotation(tDir));
+		if(!divinitySpearEffect)
+			divinitySpearEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinitySpear");
+		if (divinitySpearEffect) Instantiate(divinitySpearEffect, mPos, Quaternion.LookRotation(tDir));
 		else Debug.LogError("Cannot find divinitySpear Effect");
 	}
 
@@ -368,98 +368,98 @@ public partial class Sheep : MonoBehaviour
 	{
 		// Only one seal exists per caster; any previous one is destroyed before a new one is
 		// placed.
-		if(gameObject_25)	Destroy(gameObject_25);
+		if(activeSeal)	Destroy(activeSeal);
 
 		int mType = sLv;
 		if(mType == 1){//seal of attack
-			if(!gameObject_31)
-				gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfAttack");
-			if (gameObject_31) gameObject_25 = (GameObject)Instantiate(gameObject_31, mPos, Quaternion.identity);
+			if(!sealOfAttackEffect)
+				sealOfAttackEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfAttack");
+			if (sealOfAttackEffect) activeSeal = (GameObject)Instantiate(sealOfAttackEffect, mPos, Quaternion.identity);
 			else Debug.LogError("Cannot find sealOfAttack Effect");
 			
 			if(PlayerPrefs.GetInt("pvoice",1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer-7))) )
 				if(UnityEngine.Random.Range(0,2) == 0){
-					if(!audioClip_51)
-						audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfAttack1");
-					if (audioClip_51)audio.PlayOneShot(audioClip_51,(mChar.isMine) ? 1f : 0.75f);
+					if(!sealOfAttack1Voice)
+						sealOfAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfAttack1");
+					if (sealOfAttack1Voice)audio.PlayOneShot(sealOfAttack1Voice,(mChar.isMine) ? 1f : 0.75f);
 					else Debug.LogError("Cannot find sealOfAttack1 voice");
 				} else {
-					if(!audioClip_52)
-						audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfAttack2");
-					if (audioClip_52)audio.PlayOneShot(audioClip_52,(mChar.isMine) ? 1f : 0.75f);
+					if(!sealOfAttack2Voice)
+						sealOfAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfAttack2");
+					if (sealOfAttack2Voice)audio.PlayOneShot(sealOfAttack2Voice,(mChar.isMine) ? 1f : 0.75f);
 					else Debug.LogError("Cannot find sealOfAttack2 voice");
 				}
 		}
 		else if(mType == 2){//seal of defense
-			if(!gameObject_32)
-				gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfDefense");
-			if (gameObject_32) gameObject_25 = (GameObject)Instantiate(gameObject_32, mPos, Quaternion.identity);
+			if(!sealOfDefenseEffect)
+				sealOfDefenseEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfDefense");
+			if (sealOfDefenseEffect) activeSeal = (GameObject)Instantiate(sealOfDefenseEffect, mPos, Quaternion.identity);
 			else Debug.LogError("Cannot find sealOfDefense Effect");
 			
 			if(PlayerPrefs.GetInt("pvoice",1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer-7))) )
 				if(UnityEngine.Random.Range(0,2) == 0){
-					if(!audioClip_53)
-						audioClip_53 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfDefense1");
-					if (audioClip_53)audio.PlayOneShot(audioClip_53,(mChar.isMine) ? 1f : 0.75f);
+					if(!sealOfDefense1Voice)
+						sealOfDefense1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfDefense1");
+					if (sealOfDefense1Voice)audio.PlayOneShot(sealOfDefense1Voice,(mChar.isMine) ? 1f : 0.75f);
 					else Debug.LogError("Cannot find sealOfDefense1 voice");
 				} else {
-					if(!audioClip_54)
-						audioClip_54 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfDefense2");
-					if (audioClip_54)audio.PlayOneShot(audioClip_54,(mChar.isMine) ? 1f : 0.75f);
+					if(!sealOfDefense2Voice)
+						sealOfDefense2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfDefense2");
+					if (sealOfDefense2Voice)audio.PlayOneShot(sealOfDefense2Voice,(mChar.isMine) ? 1f : 0.75f);
 					else Debug.LogError("Cannot find sealOfDefense2 voice");
 				}
 		}
 		else if(mType == 3){//seal of earth
 			// Earth and Heaven seals need skills 343 and 344; without them nothing is created and
-			// gameObject_25 stays null after the destroy above, so no Init runs.
+			// activeSeal stays null after the destroy above, so no Init runs.
 			if(mChar.hasSkill(343)){
-				if(!gameObject_33)
-					gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfEarth");
-				if (gameObject_33) gameObject_25 = (GameObject)Instantiate(gameObject_33, mPos, Quaternion.identity);
+				if(!sealOfEarthEffect)
+					sealOfEarthEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfEarth");
+				if (sealOfEarthEffect) activeSeal = (GameObject)Instantiate(sealOfEarthEffect, mPos, Quaternion.identity);
 				else Debug.LogError("Cannot find sealOfEarth Effect");
 				
 				if(PlayerPrefs.GetInt("pvoice",1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer-7))) )
 					if(UnityEngine.Random.Range(0,2) == 0){
-						if(!audioClip_55)
-							audioClip_55 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfEarth1");
-						if (audioClip_55)audio.PlayOneShot(audioClip_55,(mChar.isMine) ? 1f : 0.75f);
+						if(!sealOfEarth1Voice)
+							sealOfEarth1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfEarth1");
+						if (sealOfEarth1Voice)audio.PlayOneShot(sealOfEarth1Voice,(mChar.isMine) ? 1f : 0.75f);
 						else Debug.LogError("Cannot find sealOfEarth1 voice");
 					} else {
-						if(!audioClip_56)
-							audioClip_56 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfEarth2");
-						if (audioClip_56)audio.PlayOneShot(audioClip_56,(mChar.isMine) ? 1f : 0.75f);
+						if(!sealOfEarth2Voice)
+							sealOfEarth2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfEarth2");
+						if (sealOfEarth2Voice)audio.PlayOneShot(sealOfEarth2Voice,(mChar.isMine) ? 1f : 0.75f);
 						else Debug.LogError("Cannot find sealOfEarth2 voice");
 					}
 			}
 		}
 		else if(mType == 4){//seal of heaven
 			if(mChar.hasSkill(344)){
-				if(!gameObject_34)
-					gameObject_34 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfHeaven");
-				if (gameObject_34) gameObject_25 = (GameObject)Instantiate(gameObject_34, mPos, Quaternion.identity);
+				if(!sealOfHeavenEffect)
+					sealOfHeavenEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/sealOfHeaven");
+				if (sealOfHeavenEffect) activeSeal = (GameObject)Instantiate(sealOfHeavenEffect, mPos, Quaternion.identity);
 				else Debug.LogError("Cannot find sealOfHeaven Effect");
 				
 				if(PlayerPrefs.GetInt("pvoice",1) != 0)
 					if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer-7))) 
 						if(UnityEngine.Random.Range(0,2) == 0){
-							if(!audioClip_57)
-								audioClip_57 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfHeaven1");
-							if (audioClip_57)audio.PlayOneShot(audioClip_57,(mChar.isMine) ? 1f : 0.75f);
+							if(!sealOfHeaven1Voice)
+								sealOfHeaven1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfHeaven1");
+							if (sealOfHeaven1Voice)audio.PlayOneShot(sealOfHeaven1Voice,(mChar.isMine) ? 1f : 0.75f);
 							else Debug.LogError("Cannot find sealOfHeaven1 voice");
 						} else {
-							if(!audioClip_58)
-								audioClip_58 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfHeaven2");
-							if (audioClip_58)audio.PlayOneShot(audioClip_58,(mChar.isMine) ? 1f : 0.75f);
+							if(!sealOfHeaven2Voice)
+								sealOfHeaven2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/sealOfHeaven2");
+							if (sealOfHeaven2Voice)audio.PlayOneShot(sealOfHeaven2Voice,(mChar.isMine) ? 1f : 0.75f);
 							else Debug.LogError("Cannot find sealOfHeaven2 voice");
 						}
 			}
 		}
 		// Init runs only when the seal and all three linked objects exist; an unknown sLv creates
 		// no seal.
-		if(gameObject_25 && gameObject_26 && gameObject_27 && gameObject_28)
+		if(activeSeal && firstSeal && secondSeal && thirdSeal)
         {
-			Sheep_seal ssc = (Sheep_seal)gameObject_25.GetComponent(typeof(Sheep_seal));
-            ssc.Init(gameObject, gameObject_26, gameObject_27, gameObject_28);
+			Sheep_seal ssc = (Sheep_seal)activeSeal.GetComponent(typeof(Sheep_seal));
+            ssc.Init(gameObject, firstSeal, secondSeal, thirdSeal);
 		}
 	}
 
@@ -480,11 +480,11 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public void RPC_homingLight_fire(Vector3 firePos, Vector3 fireDir, int tID)
 	{
-		if(!gameObject_39)
-			gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/homingLight");
-			if (gameObject_39)
+		if(!homingLightEffect)
+			homingLightEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/homingLight");
+			if (homingLightEffect)
 			{
-				GameObject projectile = (GameObject)Instantiate(gameObject_39, firePos, Quaternion.LookRotation(fireDir));
+				GameObject projectile = (GameObject)Instantiate(homingLightEffect, firePos, Quaternion.LookRotation(fireDir));
 			    ProjectileControl pControl = (ProjectileControl)projectile.GetComponent(typeof(ProjectileControl));
 			    pControl.Init(mChar.ActorNr);
 			    pControl.life = 1.7f*mChar.rangeMod;
@@ -498,17 +498,17 @@ public partial class Sheep : MonoBehaviour
 			    }
 			}
 			else Debug.LogError("Cannot find homingLight Effect");
-		if(!audioClip_3)
-			audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/nAttack");
-		if (audioClip_3)audio.PlayOneShot(audioClip_3, 0.7f);
+		if(!nAttackSound)
+			nAttackSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/nAttack");
+		if (nAttackSound)audio.PlayOneShot(nAttackSound, 0.7f);
 		else Debug.LogError("Cannot find nAttack sound");
 	}
 
 	new virtual public void RPC_whiteBurst_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if(!gameObject_40)
-            gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/whiteBurst_hit");
-        if (gameObject_40)Instantiate(gameObject_40, hitPos, Quaternion.LookRotation(hitDir));
+		if(!whiteBurstHitEffect)
+            whiteBurstHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/whiteBurst_hit");
+        if (whiteBurstHitEffect)Instantiate(whiteBurstHitEffect, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find whiteBurst_hit Effect");
         
         // The screen color ramp plays only on the local player's camera, not for everyone who sees
@@ -526,9 +526,9 @@ public partial class Sheep : MonoBehaviour
 
 	new virtual public void RPC_returnCast(Vector3 hitPos, Vector3 tDir, int tID)
 	{
-		if(!gameObject_42)
-			gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/returnCast");
-		if (gameObject_42) Instantiate(gameObject_42, transform_0.position, transform_0.rotation);
+		if(!returnCastEffect)
+			returnCastEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/returnCast");
+		if (returnCastEffect) Instantiate(returnCastEffect, transform_0.position, transform_0.rotation);
 		else Debug.LogError("Cannot find returnCast Effect");
 	}
 

@@ -12,30 +12,30 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
     {
         // The prefab is loaded once and cached in the field. Later hits reuse it unless the asset
         // has been unloaded.
-        if (!(bool)((global::UnityEngine.Object)gameObject_45)) gameObject_45 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinityAxe_hit", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_45)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_45, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find divinityAxe_hit effect");
+        if (!(bool)((global::UnityEngine.Object)divinityAxeHitEffect)) divinityAxeHitEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinityAxe_hit", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)divinityAxeHitEffect)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)divinityAxeHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find divinityAxe_hit effect");
     }
     public virtual System.Collections.IEnumerator RPC_edenSanctuary(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.EdenSanctuaryRoutine(mPos, tDir, this).GetEnumerator();
     public virtual System.Collections.IEnumerator RPC_bookBash(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.BookBashGenerator(mPos, tDir, this).GetEnumerator();
     public virtual void RPC_bookBash_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int hitID)
     {
-        if (!(bool)((global::UnityEngine.Object)gameObject_51)) gameObject_51 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_hit", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_51)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_51, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find bookBash_hit effect");
+        if (!(bool)((global::UnityEngine.Object)bookBashHitEffect)) bookBashHitEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_hit", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)bookBashHitEffect)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)bookBashHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find bookBash_hit effect");
     }
     public virtual System.Collections.IEnumerator RPC_worldEncarta_cast(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.WorldEncartaCastGenerator(mPos, tDir, tID, this).GetEnumerator();
     public virtual System.Collections.IEnumerator OnWorldEncarta(int tID) => new Sheep.OnWorldEncartaGenerator(tID, this).GetEnumerator();
     public virtual void RPC_worldEncarta_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int hitID)
     {
-        if (!(bool)((global::UnityEngine.Object)gameObject_53)) gameObject_53 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/worldEncarta_hit", typeof(global::UnityEngine.GameObject)));
+        if (!(bool)((global::UnityEngine.Object)worldEncartaHitEffect)) worldEncartaHitEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/worldEncarta_hit", typeof(global::UnityEngine.GameObject)));
         // This effect uses the caster's rotation, not the hit direction.
-        if ((bool)((global::UnityEngine.Object)gameObject_53)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_53, hitPos, transform_0.rotation); else UnityEngine.Debug.LogError((object)"Cannot find worldEncarta_hit effect");
+        if ((bool)((global::UnityEngine.Object)worldEncartaHitEffect)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)worldEncartaHitEffect, hitPos, transform_0.rotation); else UnityEngine.Debug.LogError((object)"Cannot find worldEncarta_hit effect");
         // Hit sounds are throttled to one per 0.2 s, so many hits in the same frame do not stack
         // the clip. The effect itself is still spawned for every hit.
-        if (!(float_2 >= UnityEngine.Time.time))
+        if (!(worldEncartaHitSoundTime >= UnityEngine.Time.time))
         {
-            float_2 = UnityEngine.Time.time + 0.2f;
-            if (!(bool)((global::UnityEngine.Object)audioClip_78)) audioClip_78 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/worldEncarta_hit", typeof(global::UnityEngine.AudioClip)));
-            if ((bool)((global::UnityEngine.Object)audioClip_78)) this.audio.PlayOneShot(audioClip_78, 2f); else UnityEngine.Debug.LogError((object)"Cannot find worldEncarta_hitFx Sound");
+            worldEncartaHitSoundTime = UnityEngine.Time.time + 0.2f;
+            if (!(bool)((global::UnityEngine.Object)worldEncartaHitSound)) worldEncartaHitSound = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Sounds/worldEncarta_hit", typeof(global::UnityEngine.AudioClip)));
+            if ((bool)((global::UnityEngine.Object)worldEncartaHitSound)) this.audio.PlayOneShot(worldEncartaHitSound, 2f); else UnityEngine.Debug.LogError((object)"Cannot find worldEncarta_hitFx Sound");
         }
     }
     private void onSupport()
@@ -45,24 +45,24 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         // layer.
         if (global::UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0 && global::Game.mGameType > 4 && global::Game.mTeam == mChar.mOriginalLayer - 7)
         {
-            if (!(bool)((global::UnityEngine.Object)audioClip_79)) audioClip_79 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/support", typeof(global::UnityEngine.AudioClip)));
+            if (!(bool)((global::UnityEngine.Object)supportVoice)) supportVoice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/support", typeof(global::UnityEngine.AudioClip)));
             // Other players' voices are played quieter than the local player's.
-            if ((bool)((global::UnityEngine.Object)audioClip_79)) this.audio.PlayOneShot(audioClip_79, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find support voice");
+            if ((bool)((global::UnityEngine.Object)supportVoice)) this.audio.PlayOneShot(supportVoice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find support voice");
         }
     }
     public virtual System.Collections.IEnumerator RPC_obsidianFang(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID) => new Sheep.ObsidianFangGenerator(this).GetEnumerator();
     public virtual void RPC_obsidianFang_hit(global::UnityEngine.Vector3 hitPos, global::UnityEngine.Vector3 hitDir, int tID)
     {
-        if (!(bool)((global::UnityEngine.Object)gameObject_54)) gameObject_54 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_54)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)gameObject_54, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find obsidianFang_hit Effect");
+        if (!(bool)((global::UnityEngine.Object)obsidianFangHitEffect)) obsidianFangHitEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)obsidianFangHitEffect)) UnityEngine.Object.Instantiate((global::UnityEngine.Object)obsidianFangHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir)); else UnityEngine.Debug.LogError((object)"Cannot find obsidianFang_hit Effect");
     }
     public virtual void RPC_stunningGround(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         // Every support skill registers a 600-second timeout under its own name before anything
         // else runs.
         mChar.addTimeOut("stunningGround", 600f);
-        if (!(bool)((global::UnityEngine.Object)gameObject_55)) gameObject_55 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_55)) mChar.createEffect(gameObject_55, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find stunningGround_ring Effect");
+        if (!(bool)((global::UnityEngine.Object)stunningGroundRingEffect)) stunningGroundRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)stunningGroundRingEffect)) mChar.createEffect(stunningGroundRingEffect, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find stunningGround_ring Effect");
         // The camera shakes only when it is within 20 units of the caster, since 400 is 20
         // squared.
         if (!((((global::UnityEngine.Component)global::UnityEngine.Camera.main).transform.position - transform_0.position).sqrMagnitude >= 400f)) ((global::UnityEngine.Component)global::UnityEngine.Camera.main).SendMessage("AddCamereShake", (object)0.3f);
@@ -70,13 +70,13 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         // hear it, while enemies never do.
         if (global::UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || global::Game.mGameType > 4 && global::Game.mTeam == mChar.mOriginalLayer - 7) if (global::UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_82)) audioClip_82 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_82)) this.audio.PlayOneShot(audioClip_82, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find stunningGround1 voice");
+                        if (!(bool)((global::UnityEngine.Object)stunningGround1Voice)) stunningGround1Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)stunningGround1Voice)) this.audio.PlayOneShot(stunningGround1Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find stunningGround1 voice");
                     }
                     else
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_83)) audioClip_83 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_83)) this.audio.PlayOneShot(audioClip_83, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find stunningGround2 voice");
+                        if (!(bool)((global::UnityEngine.Object)stunningGround2Voice)) stunningGround2Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)stunningGround2Voice)) this.audio.PlayOneShot(stunningGround2Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find stunningGround2 voice");
                     }
         if (mChar.isMine)
         {
@@ -115,8 +115,8 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         Sheep sheep = this;
         mChar.addTimeOut("psalmOfEnergy", 600f);
         sheep.onSupport();
-        if (!(bool)((global::UnityEngine.Object)gameObject_56)) gameObject_56 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_56)) mChar.createEffect(gameObject_56, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find psalmOfEnergy_ring Effect");
+        if (!(bool)((global::UnityEngine.Object)psalmOfEnergyRingEffect)) psalmOfEnergyRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)psalmOfEnergyRingEffect)) mChar.createEffect(psalmOfEnergyRingEffect, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find psalmOfEnergy_ring Effect");
         if (mChar.isMine)
         {
             int @int = UnityEngine.Mathf.Clamp(global::CharacterData.getTypeLv("Panda"), 0, 60);
@@ -159,17 +159,17 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
     public virtual void RPC_seaAegis(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         mChar.addTimeOut("seaAegis", 600f);
-        if (!(bool)((global::UnityEngine.Object)gameObject_57)) gameObject_57 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_57)) mChar.createEffect(gameObject_57, transform_0.position, transform_0.rotation); else UnityEngine.Debug.LogError((object)"Cannot find assassinate_hit Effect");
+        if (!(bool)((global::UnityEngine.Object)seaAegisRingEffect)) seaAegisRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)seaAegisRingEffect)) mChar.createEffect(seaAegisRingEffect, transform_0.position, transform_0.rotation); else UnityEngine.Debug.LogError((object)"Cannot find assassinate_hit Effect");
         if (global::UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || global::Game.mGameType > 4 && global::Game.mTeam == mChar.mOriginalLayer - 7) if (global::UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_84)) audioClip_84 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_84)) this.audio.PlayOneShot(audioClip_84, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find seaAegis1 voice");
+                        if (!(bool)((global::UnityEngine.Object)seaAegis1Voice)) seaAegis1Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)seaAegis1Voice)) this.audio.PlayOneShot(seaAegis1Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find seaAegis1 voice");
                     }
                     else
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_85)) audioClip_85 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_85)) this.audio.PlayOneShot(audioClip_85, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find seaAegis2 voice");
+                        if (!(bool)((global::UnityEngine.Object)seaAegis2Voice)) seaAegis2Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)seaAegis2Voice)) this.audio.PlayOneShot(seaAegis2Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find seaAegis2 voice");
                     }
         if (mChar.isMine)
         {
@@ -184,8 +184,8 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         Sheep sheep = this;
         mChar.addTimeOut("zephyrLore", 600f);
         sheep.onSupport();
-        if (!(bool)((global::UnityEngine.Object)gameObject_60)) gameObject_60 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_60)) mChar.createEffect(gameObject_60, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find zephyrLore_ring Effect");
+        if (!(bool)((global::UnityEngine.Object)zephyrLoreRingEffect)) zephyrLoreRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)zephyrLoreRingEffect)) mChar.createEffect(zephyrLoreRingEffect, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find zephyrLore_ring Effect");
         if (mChar.isMine)
         {
             int @int = UnityEngine.Mathf.Clamp(global::CharacterData.getTypeLv("Chameleon"), 0, 60);
@@ -209,8 +209,8 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
             global::CharacterControl characterControl = (global::CharacterControl)(object)gameObject.GetComponent(typeof(global::CharacterControl));
             if ((bool)((global::UnityEngine.Object)characterControl))
             {
-                if (!(bool)((global::UnityEngine.Object)gameObject_62)) gameObject_62 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(global::UnityEngine.GameObject)));
-                if ((bool)((global::UnityEngine.Object)gameObject_62)) mChar.createEffect(gameObject_62, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find replenishment_ring Effect");
+                if (!(bool)((global::UnityEngine.Object)replenishmentRingEffect)) replenishmentRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(global::UnityEngine.GameObject)));
+                if ((bool)((global::UnityEngine.Object)replenishmentRingEffect)) mChar.createEffect(replenishmentRingEffect, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find replenishment_ring Effect");
                 if (mChar.isMine)
                 {
                     int @int = UnityEngine.Mathf.Clamp(global::CharacterData.getTypeLv("Rabbit"), 0, 60);
@@ -229,8 +229,8 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
         Sheep sheep = this;
         mChar.addTimeOut("elementalBound", 600f);
         sheep.onSupport();
-        if (!(bool)((global::UnityEngine.Object)gameObject_63)) gameObject_63 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_63)) mChar.createEffect(gameObject_63, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find elementalBound_ring Effect");
+        if (!(bool)((global::UnityEngine.Object)elementalBoundRingEffect)) elementalBoundRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)elementalBoundRingEffect)) mChar.createEffect(elementalBoundRingEffect, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find elementalBound_ring Effect");
         if (mChar.isMine)
         {
             int @int = UnityEngine.Mathf.Clamp(global::CharacterData.getTypeLv("Monkey"), 0, 60);
@@ -260,17 +260,17 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
     public virtual void RPC_astralShift(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         mChar.addTimeOut("astralShift", 600f);
-        if (!(bool)((global::UnityEngine.Object)gameObject_65)) gameObject_65 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_65)) mChar.createEffect(gameObject_65, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find astralShift_ring Effect");
+        if (!(bool)((global::UnityEngine.Object)astralShiftRingEffect)) astralShiftRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)astralShiftRingEffect)) mChar.createEffect(astralShiftRingEffect, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find astralShift_ring Effect");
         if (global::UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || global::Game.mGameType > 4 && global::Game.mTeam == mChar.mOriginalLayer - 7) if (global::UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_90)) audioClip_90 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_90)) this.audio.PlayOneShot(audioClip_90, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find astralShift1 voice");
+                        if (!(bool)((global::UnityEngine.Object)astralShift1Voice)) astralShift1Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)astralShift1Voice)) this.audio.PlayOneShot(astralShift1Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find astralShift1 voice");
                     }
                     else
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_91)) audioClip_91 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_91)) this.audio.PlayOneShot(audioClip_91, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find astralShift2 voice");
+                        if (!(bool)((global::UnityEngine.Object)astralShift2Voice)) astralShift2Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)astralShift2Voice)) this.audio.PlayOneShot(astralShift2Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find astralShift2 voice");
                     }
         if (mChar.isMine)
         {
@@ -291,17 +291,17 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
     public virtual void RPC_bloodCarnage(global::UnityEngine.Vector3 mPos, global::UnityEngine.Vector3 tDir, int tID)
     {
         mChar.addTimeOut("bloodCarnage", 600f);
-        if (!(bool)((global::UnityEngine.Object)gameObject_66)) gameObject_66 = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(global::UnityEngine.GameObject)));
-        if ((bool)((global::UnityEngine.Object)gameObject_66)) mChar.createEffect(gameObject_66, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find bloodCarnage_ring Effect");
+        if (!(bool)((global::UnityEngine.Object)bloodCarnageRingEffect)) bloodCarnageRingEffect = (global::UnityEngine.GameObject)((global::UnityEngine.GameObject)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(global::UnityEngine.GameObject)));
+        if ((bool)((global::UnityEngine.Object)bloodCarnageRingEffect)) mChar.createEffect(bloodCarnageRingEffect, transform_0.position, UnityEngine.Quaternion.identity); else UnityEngine.Debug.LogError((object)"Cannot find bloodCarnage_ring Effect");
         if (global::UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || global::Game.mGameType > 4 && global::Game.mTeam == mChar.mOriginalLayer - 7) if (global::UnityEngine.Random.Range(0, 2) == 0)
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_92)) audioClip_92 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_92)) this.audio.PlayOneShot(audioClip_92, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find bloodCarnage1 voice");
+                        if (!(bool)((global::UnityEngine.Object)bloodCarnage1Voice)) bloodCarnage1Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)bloodCarnage1Voice)) this.audio.PlayOneShot(bloodCarnage1Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find bloodCarnage1 voice");
                     }
                     else
                     {
-                        if (!(bool)((global::UnityEngine.Object)audioClip_93)) audioClip_93 = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(global::UnityEngine.AudioClip)));
-                        if ((bool)((global::UnityEngine.Object)audioClip_93)) this.audio.PlayOneShot(audioClip_93, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find bloodCarnage2 voice");
+                        if (!(bool)((global::UnityEngine.Object)bloodCarnage2Voice)) bloodCarnage2Voice = (global::UnityEngine.AudioClip)((global::UnityEngine.AudioClip)global::UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(global::UnityEngine.AudioClip)));
+                        if ((bool)((global::UnityEngine.Object)bloodCarnage2Voice)) this.audio.PlayOneShot(bloodCarnage2Voice, !mChar.isMine ? 0.75f : 1f); else UnityEngine.Debug.LogError((object)"Cannot find bloodCarnage2 voice");
                     }
         if (mChar.isMine)
         {
@@ -448,14 +448,14 @@ public partial class Sheep : global::UnityEngine.MonoBehaviour
                 int integer = global::Stringf.getInteger(text);
                 // The timer advances by the fixed step, so this is expected to be called from
                 // FixedUpdate.
-                float_3 += UnityEngine.Time.fixedDeltaTime;
+                weaponTimer += UnityEngine.Time.fixedDeltaTime;
                 // Weapon numbers 81 to 84 deal their effect damage every 4 seconds of accumulated
                 // time. The damage id is 1500 plus the weapon number, so weapon 82 gives 1582.
-                if (integer >= 81 && integer < 85 && !(float_3 <= 4f))
+                if (integer >= 81 && integer < 85 && !(weaponTimer <= 4f))
                 {
                     // Resetting to 0 rather than subtracting 4 drops the leftover time, so the gap
                     // is slightly over 4 s.
-                    float_3 = 0f;
+                    weaponTimer = 0f;
                     mChar.RPC_AddEffectDamage(1500 + integer, 39, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
                 }
             }

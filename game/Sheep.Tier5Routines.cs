@@ -13,11 +13,11 @@ public partial class Sheep : MonoBehaviour {
 		mChar.vMovement = transform.forward; mChar.moveSpeed = 0f;
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
 			if (Random.Range(0,2)==0) { 
-				if (!audioClip_65) audioClip_65 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/purifyingTear1", typeof(AudioClip));
-				if (audioClip_65) audio.PlayOneShot(audioClip_65, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find purifyingTear1 voice");
+				if (!purifyingTear1Voice) purifyingTear1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/purifyingTear1", typeof(AudioClip));
+				if (purifyingTear1Voice) audio.PlayOneShot(purifyingTear1Voice, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find purifyingTear1 voice");
 			} else { 
-				if (!audioClip_66) audioClip_66 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/purifyingTear2", typeof(AudioClip));
-				if (audioClip_66) audio.PlayOneShot(audioClip_66, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find purifyingTear2 voice");
+				if (!purifyingTear2Voice) purifyingTear2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/purifyingTear2", typeof(AudioClip));
+				if (purifyingTear2Voice) audio.PlayOneShot(purifyingTear2Voice, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find purifyingTear2 voice");
 			} 
 		}
 		yield return new WaitForSeconds(0.2f);
@@ -25,8 +25,8 @@ public partial class Sheep : MonoBehaviour {
 		// ability. If another command or an interrupt has replaced them, the coroutine stops
 		// without running later steps or resetting state it no longer owns.
 		if (mChar.actionState == "attack" && mChar.myCommand == "purifyingTear") {
-			if (!gameObject_41) gameObject_41 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/purifyingTear_ring", typeof(GameObject));
-			if (gameObject_41) mChar.createEffect(gameObject_41, transform.position, transform.rotation);
+			if (!purifyingTearRingEffect) purifyingTearRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/purifyingTear_ring", typeof(GameObject));
+			if (purifyingTearRingEffect) mChar.createEffect(purifyingTearRingEffect, transform.position, transform.rotation);
 			else Debug.LogError("Cannot find purifyingTear_ring Effect");
 			yield return new WaitForSeconds(0.2f);
 			
@@ -62,11 +62,11 @@ public partial class Sheep : MonoBehaviour {
 		mChar.vMovement = transform.forward; mChar.moveSpeed = 0f;
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
 			if (Random.Range(0,2)==0) { 
-				if (!audioClip_67) audioClip_67 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lullaby1", typeof(AudioClip));
-				if (audioClip_67) audio.PlayOneShot(audioClip_67, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find lullaby1 voice");
+				if (!lullaby1Voice) lullaby1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lullaby1", typeof(AudioClip));
+				if (lullaby1Voice) audio.PlayOneShot(lullaby1Voice, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find lullaby1 voice");
 			} else { 
-				if (!audioClip_68) audioClip_68 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lullaby2", typeof(AudioClip));
-				if (audioClip_68) audio.PlayOneShot(audioClip_68, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find lullaby2 voice");
+				if (!lullaby2Voice) lullaby2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/lullaby2", typeof(AudioClip));
+				if (lullaby2Voice) audio.PlayOneShot(lullaby2Voice, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find lullaby2 voice");
 			} 
 		}
 		GameObject go = (GameObject)Instantiate(castRing, transform.position, Quaternion.Euler(270, 90, 0));
@@ -94,9 +94,9 @@ public partial class Sheep : MonoBehaviour {
 			PlayAnimation("lullaby", 0f); animation.wrapMode = WrapMode.ClampForever;
 			if (mChar.isMine) if (mChar.hasSkill(431)) getFreeCast("lullaby", 5);
 			if (go) Destroy(go);
-			if (!gameObject_43) gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/lullaby_ring", typeof(GameObject));
-			if (gameObject_43) {
-				go = mChar.createEffect(gameObject_43, transform.position, Quaternion.identity);
+			if (!lullabyRingEffect) lullabyRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/lullaby_ring", typeof(GameObject));
+			if (lullabyRingEffect) {
+				go = mChar.createEffect(lullabyRingEffect, transform.position, Quaternion.identity);
 			} else Debug.LogError("Cannot find lullaby Effect");
 			
 			float lastGainTime = 0f;
@@ -144,8 +144,8 @@ public partial class Sheep : MonoBehaviour {
 	}
 
 	IEnumerator divinityAxe_fire(Vector3 mPos, int tID) {
-		if (!gameObject_44) gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinityAxe", typeof(GameObject));
-		if (gameObject_44) Instantiate(gameObject_44, mPos, Quaternion.identity);
+		if (!divinityAxeEffect) divinityAxeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divinityAxe", typeof(GameObject));
+		if (divinityAxeEffect) Instantiate(divinityAxeEffect, mPos, Quaternion.identity);
 		else Debug.LogError("Cannot find divinityAxe Effect");
 		yield return new WaitForSeconds(1f);
 		
@@ -183,12 +183,12 @@ public partial class Sheep : MonoBehaviour {
 		PlayAnimation("cast3", 0.2f); animation.wrapMode = WrapMode.Once;
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
 			if (Random.Range(0,2)==0) { 
-				if (!audioClip_69) audioClip_69 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinityAxe1", typeof(AudioClip));
-				if (audioClip_69) audio.PlayOneShot(audioClip_69, mChar.isMine? 1f: 0.75f);
+				if (!divinityAxe1Voice) divinityAxe1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinityAxe1", typeof(AudioClip));
+				if (divinityAxe1Voice) audio.PlayOneShot(divinityAxe1Voice, mChar.isMine? 1f: 0.75f);
 				else Debug.LogError("Cannot find divinityAxe1 voice");
 			} else { 
-				if (!audioClip_70) audioClip_70 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinityAxe2", typeof(AudioClip));
-				if (audioClip_70) audio.PlayOneShot(audioClip_70, mChar.isMine? 1f: 0.75f);
+				if (!divinityAxe2Voice) divinityAxe2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divinityAxe2", typeof(AudioClip));
+				if (divinityAxe2Voice) audio.PlayOneShot(divinityAxe2Voice, mChar.isMine? 1f: 0.75f);
 				else Debug.LogError("Cannot find divinityAxe2 voice");
 			} 
 		}
@@ -226,24 +226,24 @@ public partial class Sheep : MonoBehaviour {
 		mChar.vMovement = transform.forward; mChar.moveSpeed = 0f;
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
 			if (Random.Range(0,2)==0) { 
-				if (!audioClip_71) audioClip_71 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/edenSanctuary1", typeof(AudioClip));
-				if (audioClip_71) audio.PlayOneShot(audioClip_71, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find edenSanctuary1 voice");
+				if (!edenSanctuary1Voice) edenSanctuary1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/edenSanctuary1", typeof(AudioClip));
+				if (edenSanctuary1Voice) audio.PlayOneShot(edenSanctuary1Voice, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find edenSanctuary1 voice");
 			} else { 
-				if (!audioClip_72) audioClip_72 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/edenSanctuary2", typeof(AudioClip));
-				if (audioClip_72) audio.PlayOneShot(audioClip_72, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find edenSanctuary2 voice");
+				if (!edenSanctuary2Voice) edenSanctuary2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/edenSanctuary2", typeof(AudioClip));
+				if (edenSanctuary2Voice) audio.PlayOneShot(edenSanctuary2Voice, mChar.isMine? 1f: 0.75f); else Debug.LogError("Cannot find edenSanctuary2 voice");
 			} 
 		}
 		// Unlike the other abilities, this is not gated on skill 431.
 		if (mChar.isMine) getFreeCast("edenSanctuary", 5);
-		if (!gameObject_46) gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/edenSanctuary_ring", typeof(GameObject));
-		if (gameObject_46) mChar.createEffect(gameObject_46, transform.position, transform.rotation);
+		if (!edenSanctuaryRingEffect) edenSanctuaryRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/edenSanctuary_ring", typeof(GameObject));
+		if (edenSanctuaryRingEffect) mChar.createEffect(edenSanctuaryRingEffect, transform.position, transform.rotation);
 		else Debug.LogError("Cannot find edenSanctuary_ring effect");
-		// The sanctuary spawns at the transform of the object held in gameObject_25, not at the
+		// The sanctuary spawns at the transform of the object held in activeSeal, not at the
 		// caster. Without it, only the ring effect appears.
-		if (gameObject_25) {
-			if (!gameObject_47) gameObject_47 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/edenSanctuary", typeof(GameObject));
-			if (gameObject_47) {
-				GameObject go = (GameObject)Instantiate(gameObject_47, gameObject_25.transform.position, gameObject_25.transform.rotation);
+		if (activeSeal) {
+			if (!edenSanctuaryEffect) edenSanctuaryEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/edenSanctuary", typeof(GameObject));
+			if (edenSanctuaryEffect) {
+				GameObject go = (GameObject)Instantiate(edenSanctuaryEffect, activeSeal.transform.position, activeSeal.transform.rotation);
 				if (go) go.SendMessage("InitEdenSanctuary", mChar.ActorNr);
 			} else Debug.LogError("Cannot find edenSanctuary effect");
 		} else Debug.LogError("Cannot find edenSanctuary's seal");

@@ -29,31 +29,31 @@ public partial class Sheep : MonoBehaviour
     
     internal sealed partial class  BookBashEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
     {
-      internal int abrv;
+      internal int variant;
       
-      internal int abrw;
+      internal int layerMask;
       
-      internal Array abrx;
+      internal Array targets;
       
-      internal int abry;
+      internal int damage;
       
-      internal GameObject abrz;
+      internal GameObject target;
       
-      internal Vector3 absa;
+      internal Vector3 hitPoint;
       
-      internal System.Collections.IEnumerator absb;
+      internal System.Collections.IEnumerator targetEnumerator;
       
-      internal Vector3 absc;
+      internal Vector3 position;
       
-      internal Vector3 absd;
+      internal Vector3 direction;
       
-      internal Sheep abse;
+      internal Sheep owner;
       
       public BookBashEnumerator( Vector3  mPos,  Vector3  tDir,  Sheep  self_) : base()
       {
-        absc = mPos;
-        absd = tDir;
-        abse = self_;
+        position = mPos;
+        direction = tDir;
+        owner = self_;
         
       }
       
@@ -64,38 +64,38 @@ public partial class Sheep : MonoBehaviour
         {
           case 0:
           default:
-            abse.mChar.actionState = "attack";
-            abse.mChar.actionTime = Time.time;
-            abse.mChar.myCommand = "bookBash";
-            abse.transform_0.position = absc;
-            abse.transform_0.LookAt(absc + Math.vFlat(absd));
-            abse.animation.Rewind();
+            owner.mChar.actionState = "attack";
+            owner.mChar.actionTime = Time.time;
+            owner.mChar.myCommand = "bookBash";
+            owner.transform_0.position = position;
+            owner.transform_0.LookAt(position + Math.vFlat(direction));
+            owner.animation.Rewind();
             // Picks one of three equally likely variants: 0 and anything else go to bookBash3, 1
             // to bookBash1, 2 to bookBash2.
-            abrv = Rand.Range(0, 3);
-            if (abrv == 1)
+            variant = Rand.Range(0, 3);
+            if (variant == 1)
             {
-              abse.PlayAnimation("bookBash1", 0.0F);
-              if (!abse.gameObject_48)
+              owner.PlayAnimation("bookBash1", 0.0F);
+              if (!owner.bookBashRing1Effect)
               {
-                abse.gameObject_48 = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_ring1", typeof(GameObject)));
+                owner.bookBashRing1Effect = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_ring1", typeof(GameObject)));
               }
-              if (abse.gameObject_48)
+              if (owner.bookBashRing1Effect)
               {
-                abse.mChar.createEffect(abse.gameObject_48, abse.transform_0.position, abse.transform_0.rotation);
+                owner.mChar.createEffect(owner.bookBashRing1Effect, owner.transform_0.position, owner.transform_0.rotation);
               }
               else
               {
                 Debug.LogError("Cannot find bookBash_ring1 Effect");
               }
-              // Shared voice cooldown on float_1. Variant 2 re-arms it for 1 s, the others for 2
+              // Shared voice cooldown on bookBashVoiceTime. Variant 2 re-arms it for 1 s, the others for 2
               // s, so voices don't overlap during quick chains.
-              if (!(Time.time > abse.float_1))
+              if (!(Time.time > owner.bookBashVoiceTime))
               {
               }
               else
               {
-                abse.float_1 = Time.time + 2.0F;
+                owner.bookBashVoiceTime = Time.time + 2.0F;
                 if (PlayerPrefs.GetInt("pvoice", 1) == 0)
                 {
                 }
@@ -103,19 +103,19 @@ public partial class Sheep : MonoBehaviour
                 {
                   // The voice is heard only by the owner or, when mGameType is above 4, by
                   // teammates whose team matches the caster's original layer minus 7.
-                  if (!(abse.mChar.isMine || Game.mGameType > 4 && Game.mTeam == abse.mChar.mOriginalLayer - 7))
+                  if (!(owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                   {
                   }
                   else
                   {
-                    if (!abse.audioClip_73)
+                    if (!owner.bookBash1Voice)
                     {
-                      abse.audioClip_73 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bookBash1", typeof(AudioClip)));
+                      owner.bookBash1Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bookBash1", typeof(AudioClip)));
                     }
-                    if (abse.audioClip_73)
+                    if (owner.bookBash1Voice)
                     {
                       // Remote casters are played at 0.75 volume, the local player at full volume.
-                      abse.audio.PlayOneShot(abse.audioClip_73, !abse.mChar.isMine ? 0.75F : 1.0F);
+                      owner.audio.PlayOneShot(owner.bookBash1Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                     }
                     else
                     {
@@ -127,44 +127,44 @@ public partial class Sheep : MonoBehaviour
             }
             else
             {
-              if (abrv == 2)
+              if (variant == 2)
               {
-                abse.PlayAnimation("bookBash2", 0.0F);
-                if (!abse.gameObject_49)
+                owner.PlayAnimation("bookBash2", 0.0F);
+                if (!owner.bookBashRing2Effect)
                 {
-                  abse.gameObject_49 = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_ring2", typeof(GameObject)));
+                  owner.bookBashRing2Effect = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_ring2", typeof(GameObject)));
                 }
-                if (abse.gameObject_49)
+                if (owner.bookBashRing2Effect)
                 {
-                  abse.mChar.createEffect(abse.gameObject_49, abse.transform_0.position, abse.transform_0.rotation);
+                  owner.mChar.createEffect(owner.bookBashRing2Effect, owner.transform_0.position, owner.transform_0.rotation);
                 }
                 else
                 {
                   Debug.LogError("Cannot find bookBash_ring2 Effect");
                 }
-                if (!(Time.time > abse.float_1))
+                if (!(Time.time > owner.bookBashVoiceTime))
                 {
                 }
                 else
                 {
-                  abse.float_1 = Time.time + 1.0F;
+                  owner.bookBashVoiceTime = Time.time + 1.0F;
                   if (PlayerPrefs.GetInt("pvoice", 1) == 0)
                   {
                   }
                   else
                   {
-                    if (!(abse.mChar.isMine || Game.mGameType > 4 && Game.mTeam == abse.mChar.mOriginalLayer - 7))
+                    if (!(owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                     {
                     }
                     else
                     {
-                      if (!abse.audioClip_74)
+                      if (!owner.bookBash2Voice)
                       {
-                        abse.audioClip_74 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bookBash2", typeof(AudioClip)));
+                        owner.bookBash2Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bookBash2", typeof(AudioClip)));
                       }
-                      if (abse.audioClip_74)
+                      if (owner.bookBash2Voice)
                       {
-                        abse.audio.PlayOneShot(abse.audioClip_74, !abse.mChar.isMine ? 0.75F : 1.0F);
+                        owner.audio.PlayOneShot(owner.bookBash2Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                       }
                       else
                       {
@@ -176,42 +176,42 @@ public partial class Sheep : MonoBehaviour
               }
               else
               {
-                abse.PlayAnimation("bookBash3", 0.0F);
-                if (!abse.gameObject_50)
+                owner.PlayAnimation("bookBash3", 0.0F);
+                if (!owner.bookBashRing3Effect)
                 {
-                  abse.gameObject_50 = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_ring3", typeof(GameObject)));
+                  owner.bookBashRing3Effect = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/bookBash_ring3", typeof(GameObject)));
                 }
-                if (abse.gameObject_50)
+                if (owner.bookBashRing3Effect)
                 {
-                  abse.mChar.createEffect(abse.gameObject_50, abse.transform_0.position, abse.transform_0.rotation);
+                  owner.mChar.createEffect(owner.bookBashRing3Effect, owner.transform_0.position, owner.transform_0.rotation);
                 }
                 else
                 {
                   Debug.LogError("Cannot find bookBash_ring3 Effect");
                 }
-                if (!(Time.time > abse.float_1))
+                if (!(Time.time > owner.bookBashVoiceTime))
                 {
                 }
                 else
                 {
-                  abse.float_1 = Time.time + 2.0F;
+                  owner.bookBashVoiceTime = Time.time + 2.0F;
                   if (PlayerPrefs.GetInt("pvoice", 1) == 0)
                   {
                   }
                   else
                   {
-                    if (!(abse.mChar.isMine || Game.mGameType > 4 && Game.mTeam == abse.mChar.mOriginalLayer - 7))
+                    if (!(owner.mChar.isMine || Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
                     {
                     }
                     else
                     {
-                      if (!abse.audioClip_75)
+                      if (!owner.bookBash3Voice)
                       {
-                        abse.audioClip_75 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bookBash3", typeof(AudioClip)));
+                        owner.bookBash3Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/bookBash3", typeof(AudioClip)));
                       }
-                      if (abse.audioClip_75)
+                      if (owner.bookBash3Voice)
                       {
-                        abse.audio.PlayOneShot(abse.audioClip_75, !abse.mChar.isMine ? 0.75F : 1.0F);
+                        owner.audio.PlayOneShot(owner.bookBash3Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                       }
                       else
                       {
@@ -222,25 +222,25 @@ public partial class Sheep : MonoBehaviour
                 }
               }
             }
-            abse.animation.wrapMode = WrapMode.Once;
-            abse.mChar.vMovement = abse.transform_0.forward;
+            owner.animation.wrapMode = WrapMode.Once;
+            owner.mChar.vMovement = owner.transform_0.forward;
             // Movement is frozen facing forward for the length of the attack.
-            abse.mChar.moveSpeed = 0.0F;
+            owner.mChar.moveSpeed = 0.0F;
             return Yield(2, new WaitForSeconds(0.3F));
           case 1:
             return false;
           case 2:
             // After the 0.3 s windup, the hit lands only if nothing has replaced the attack. Any
             // change to actionState or myCommand cancels the damage.
-            if (abse.mChar.actionState != "attack")
+            if (owner.mChar.actionState != "attack")
             {
               return false;
             }
-            if (abse.mChar.myCommand != "bookBash")
+            if (owner.mChar.myCommand != "bookBash")
             {
               return false;
             }
-            if (!abse.mChar.isMine)
+            if (!owner.mChar.isMine)
             {
             }
             else
@@ -249,34 +249,34 @@ public partial class Sheep : MonoBehaviour
               // the caster's own side is never a candidate. The subtraction assumes that bit is
               // inside 130816; if the caster's layer bit is not set there, the result goes wrong
               // instead of just leaving the layer out.
-              abrw = 130816 - (1 << abse.gameObject.layer);
-              abrx = Damage.FindRecTarget(abse.transform_0.position, abse.transform_0.forward, 1.0F, 1.0F, 2.0F, 2.0F, abrw);
+              layerMask = 130816 - (1 << owner.gameObject.layer);
+              targets = Damage.FindRecTarget(owner.transform_0.position, owner.transform_0.forward, 1.0F, 1.0F, 2.0F, 2.0F, layerMask);
               // Base damage is half of atk plus talent adjustment 10, before getCritPlus. It is
               // worked out once, so every target in the box takes the same value.
-              abry = abse.getCritPlus((int) (0.5F * (float) abse.mChar.atk + (float) abse.mChar.talAdjust(10)));
-              absb = UnityRuntimeServices.GetEnumerator(abrx);
-              while (absb.MoveNext())
+              damage = owner.getCritPlus((int) (0.5F * (float) owner.mChar.atk + (float) owner.mChar.talAdjust(10)));
+              targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+              while (targetEnumerator.MoveNext())
               {
-                object current = absb.Current;
+                object current = targetEnumerator.Current;
                 if (!(current is GameObject))
                 {
                   current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
                 }
-                abrz = ((GameObject) current);
-                if (abse.mChar.hit(434, abrz, abry, 3, 0, 0.5F * abse.transform_0.forward) == 0)
+                target = ((GameObject) current);
+                if (owner.mChar.hit(434, target, damage, 3, 0, 0.5F * owner.transform_0.forward) == 0)
                 {
                 }
                 else
                 {
-                  absa = abrz.collider.ClosestPointOnBounds(abse.transform_0.position + 1.5F * Vector3.up);
-                  UnityRuntimeServices.Update(absb, abrz);
-                  abse.RPC_bookBash_hit(absa, abse.transform_0.forward, 0);
-                  abse.ActionEvent("RPC_bookBash_hit", absa, abse.transform_0.forward, 0);
-                  abse.StartCoroutine_Auto(abse.onNormalAttackHit(abrz));
-                  UnityRuntimeServices.Update(absb, abrz);
+                  hitPoint = target.collider.ClosestPointOnBounds(owner.transform_0.position + 1.5F * Vector3.up);
+                  UnityRuntimeServices.Update(targetEnumerator, target);
+                  owner.RPC_bookBash_hit(hitPoint, owner.transform_0.forward, 0);
+                  owner.ActionEvent("RPC_bookBash_hit", hitPoint, owner.transform_0.forward, 0);
+                  owner.StartCoroutine_Auto(owner.onNormalAttackHit(target));
+                  UnityRuntimeServices.Update(targetEnumerator, target);
                   // One sp is gained for each target actually hit, so a strike that hits three
                   // targets gives 3.
-                  abse.mChar.sp = abse.mChar.sp + 1;
+                  owner.mChar.sp = owner.mChar.sp + 1;
                 }
               }
             }
@@ -284,17 +284,17 @@ public partial class Sheep : MonoBehaviour
           case 3:
             // The character returns to standby only if it is still in this bookBash attack. A
             // newer command started during the recovery is left alone.
-            if (abse.mChar.actionState != "attack")
+            if (owner.mChar.actionState != "attack")
             {
             }
             else
             {
-              if (!(abse.mChar.myCommand != "bookBash"))
+              if (!(owner.mChar.myCommand != "bookBash"))
               {
-                abse.mChar.actionState = "standby";
-                abse.mChar.actionTime = Time.time;
-                abse.mChar.myCommand = "none";
-                abse.mChar.nPosition = abse.transform_0.position;
+                owner.mChar.actionState = "standby";
+                owner.mChar.actionTime = Time.time;
+                owner.mChar.myCommand = "none";
+                owner.mChar.nPosition = owner.transform_0.position;
                 YieldDefault(1);
               }
             }
@@ -388,13 +388,13 @@ public partial class Sheep : MonoBehaviour
               {
                 if (Rand.Range(0, 2) == 0)
                 {
-                  if (!owner.audioClip_76)
+                  if (!owner.worldEncarta1Voice)
                   {
-                    owner.audioClip_76 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/worldEncarta1", typeof(AudioClip)));
+                    owner.worldEncarta1Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/worldEncarta1", typeof(AudioClip)));
                   }
-                  if (owner.audioClip_76)
+                  if (owner.worldEncarta1Voice)
                   {
-                    owner.audio.PlayOneShot(owner.audioClip_76, !owner.mChar.isMine ? 0.75F : 1.0F);
+                    owner.audio.PlayOneShot(owner.worldEncarta1Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                   }
                   else
                   {
@@ -403,13 +403,13 @@ public partial class Sheep : MonoBehaviour
                 }
                 else
                 {
-                  if (!owner.audioClip_77)
+                  if (!owner.worldEncarta2Voice)
                   {
-                    owner.audioClip_77 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/worldEncarta2", typeof(AudioClip)));
+                    owner.worldEncarta2Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/worldEncarta2", typeof(AudioClip)));
                   }
-                  if (owner.audioClip_77)
+                  if (owner.worldEncarta2Voice)
                   {
-                    owner.audio.PlayOneShot(owner.audioClip_77, !owner.mChar.isMine ? 0.75F : 1.0F);
+                    owner.audio.PlayOneShot(owner.worldEncarta2Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                   }
                   else
                   {
@@ -441,13 +441,13 @@ public partial class Sheep : MonoBehaviour
             }
             if (targetControl)
             {
-              if (!owner.gameObject_52)
+              if (!owner.worldEncartaRingEffect)
               {
-                owner.gameObject_52 = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/worldEncarta_ring", typeof(GameObject)));
+                owner.worldEncartaRingEffect = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/worldEncarta_ring", typeof(GameObject)));
               }
-              if (owner.gameObject_52)
+              if (owner.worldEncartaRingEffect)
               {
-                targetControl.createEffect(owner.gameObject_52, target.transform.position, target.transform.rotation);
+                targetControl.createEffect(owner.worldEncartaRingEffect, target.transform.position, target.transform.rotation);
               }
               else
               {
@@ -682,13 +682,13 @@ public partial class Sheep : MonoBehaviour
               {
                 if (Rand.Range(0, 2) == 0)
                 {
-                  if (!owner.audioClip_80)
+                  if (!owner.obsidianFang1Voice)
                   {
-                    owner.audioClip_80 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)));
+                    owner.obsidianFang1Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)));
                   }
-                  if (owner.audioClip_80)
+                  if (owner.obsidianFang1Voice)
                   {
-                    owner.audio.PlayOneShot(owner.audioClip_80, !owner.mChar.isMine ? 0.75F : 1.0F);
+                    owner.audio.PlayOneShot(owner.obsidianFang1Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                   }
                   else
                   {
@@ -697,13 +697,13 @@ public partial class Sheep : MonoBehaviour
                 }
                 else
                 {
-                  if (!owner.audioClip_81)
+                  if (!owner.obsidianFang2Voice)
                   {
-                    owner.audioClip_81 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)));
+                    owner.obsidianFang2Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)));
                   }
-                  if (owner.audioClip_81)
+                  if (owner.obsidianFang2Voice)
                   {
-                    owner.audio.PlayOneShot(owner.audioClip_81, !owner.mChar.isMine ? 0.75F : 1.0F);
+                    owner.audio.PlayOneShot(owner.obsidianFang2Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                   }
                   else
                   {
@@ -870,13 +870,13 @@ public partial class Sheep : MonoBehaviour
               {
                 if (Rand.Range(0, 2) == 0)
                 {
-                  if (!owner.audioClip_86)
+                  if (!owner.assassinate1Voice)
                   {
-                    owner.audioClip_86 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)));
+                    owner.assassinate1Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)));
                   }
-                  if (owner.audioClip_86)
+                  if (owner.assassinate1Voice)
                   {
-                    owner.audio.PlayOneShot(owner.audioClip_86, !owner.mChar.isMine ? 0.75F : 1.0F);
+                    owner.audio.PlayOneShot(owner.assassinate1Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                   }
                   else
                   {
@@ -885,13 +885,13 @@ public partial class Sheep : MonoBehaviour
                 }
                 else
                 {
-                  if (!owner.audioClip_87)
+                  if (!owner.assassinate2Voice)
                   {
-                    owner.audioClip_87 = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)));
+                    owner.assassinate2Voice = ((AudioClip) Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)));
                   }
-                  if (owner.audioClip_87)
+                  if (owner.assassinate2Voice)
                   {
-                    owner.audio.PlayOneShot(owner.audioClip_87, !owner.mChar.isMine ? 0.75F : 1.0F);
+                    owner.audio.PlayOneShot(owner.assassinate2Voice, !owner.mChar.isMine ? 0.75F : 1.0F);
                   }
                   else
                   {
@@ -931,15 +931,15 @@ public partial class Sheep : MonoBehaviour
           case 2:
             if (target)
             {
-              if (!owner.gameObject_58)
+              if (!owner.assassinateHitEffect)
               {
-                owner.gameObject_58 = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)));
+                owner.assassinateHitEffect = ((GameObject) Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)));
               }
-              if (owner.gameObject_58)
+              if (owner.assassinateHitEffect)
               {
                 // Instantiated without going through createEffect, and at
                 // target.collider.bounds.center, which needs the target to have a collider.
-                Object.Instantiate(owner.gameObject_58, target.collider.bounds.center, Quaternion.identity);
+                Object.Instantiate(owner.assassinateHitEffect, target.collider.bounds.center, Quaternion.identity);
               }
               else
               {
@@ -984,17 +984,17 @@ public partial class Sheep : MonoBehaviour
   [System.Serializable]
   internal sealed partial class  MineWalkerGenerator : GenericGenerator<WaitForSeconds>
   {
-    internal Sheep abtu;
+    internal Sheep owner;
     
     public MineWalkerGenerator( Sheep  self_) : base()
     {
-      abtu = self_;
+      owner = self_;
       
     }
     
     public  override  System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
     {
-      return new MineWalkerEnumerator(abtu);
+      return new MineWalkerEnumerator(owner);
     }
     
     [System.Serializable]
@@ -1014,13 +1014,13 @@ public partial class Sheep : MonoBehaviour
       
       internal int abub;
       
-      internal System.Collections.IEnumerator abuc;
+      internal System.Collections.IEnumerator mineWalkerRoutine;
       
-      internal Sheep abud;
+      internal Sheep owner;
       
       public MineWalkerEnumerator( Sheep  self_) : base()
       {
-        abud = self_;
+        owner = self_;
         
       }
       
@@ -1030,9 +1030,9 @@ public partial class Sheep : MonoBehaviour
       /// </summary>
       public  override   bool  MoveNext()
       {
-        if (abuc == null) abuc = abud.shepHighFive();
-        if (!abuc.MoveNext()) return false;
-        return Yield(2, abuc.Current as WaitForSeconds);
+        if (mineWalkerRoutine == null) mineWalkerRoutine = owner.shepHighFive();
+        if (!mineWalkerRoutine.MoveNext()) return false;
+        return Yield(2, mineWalkerRoutine.Current as WaitForSeconds);
       }
     }
   }
