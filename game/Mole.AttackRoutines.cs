@@ -21,13 +21,13 @@ public partial class Mole : MonoBehaviour
 			// is taken as the original layer minus 7.
 			if ((mChar.isMine || (((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))))
 			{
-				if ((!audioClip_0))
+				if ((!nAttack1Voice))
 				{
-					audioClip_0 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack1", typeof(AudioClip));
+					nAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack1", typeof(AudioClip));
 				}
-				if (audioClip_0)
+				if (nAttack1Voice)
 				{
-					audio.PlayOneShot(audioClip_0, (mChar.isMine) ? 1 : 0.75f);
+					audio.PlayOneShot(nAttack1Voice, (mChar.isMine) ? 1 : 0.75f);
 				}
 				else
 				{
@@ -46,17 +46,17 @@ public partial class Mole : MonoBehaviour
 			}
 			if ((mChar.weapon == "w_mol25"))
 			{
-				if ((!audioClip_1))
+				if ((!trumpetDoSound))
 				{
-					audioClip_1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_do", typeof(AudioClip));
+					trumpetDoSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_do", typeof(AudioClip));
 				}
-				if ((!audioClip_2))
+				if ((!trumpetReSound))
 				{
-					audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_re", typeof(AudioClip));
+					trumpetReSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_re", typeof(AudioClip));
 				}
-				if ((!audioClip_3))
+				if ((!trumpetMeSound))
 				{
-					audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_me", typeof(AudioClip));
+					trumpetMeSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_me", typeof(AudioClip));
 				}
 				// Advance first, then read. Mathf.Repeat wraps the index into the table's range,
 				// so with a length of 3 an index of 2 steps to 0.
@@ -64,25 +64,25 @@ public partial class Mole : MonoBehaviour
 				var nCode = growTable[growStack];
 				if ((nCode == 1))
 				{
-					if (audioClip_1)
+					if (trumpetDoSound)
 					{
-						audio.PlayOneShot(audioClip_1);
+						audio.PlayOneShot(trumpetDoSound);
 					}
 				}
 				else
 				{
 					if ((nCode == 2))
 					{
-						if (audioClip_2)
+						if (trumpetReSound)
 						{
-							audio.PlayOneShot(audioClip_2);
+							audio.PlayOneShot(trumpetReSound);
 						}
 					}
 					else
 					{
-						if (((nCode == 3) && audioClip_3))
+						if (((nCode == 3) && trumpetMeSound))
 						{
-							audio.PlayOneShot(audioClip_3);
+							audio.PlayOneShot(trumpetMeSound);
 						}
 					}
 				}
@@ -174,13 +174,13 @@ public partial class Mole : MonoBehaviour
 			{
 				if ((mChar.isMine || (((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))))
 				{
-					if ((!audioClip_4))
+					if ((!nAttack2Voice))
 					{
-						audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack2", typeof(AudioClip));
+						nAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/nAttack2", typeof(AudioClip));
 					}
-					if (audioClip_4)
+					if (nAttack2Voice)
 					{
-						audio.PlayOneShot(audioClip_4, (mChar.isMine) ? 1 : 0.75f);
+						audio.PlayOneShot(nAttack2Voice, (mChar.isMine) ? 1 : 0.75f);
 					}
 					else
 					{
@@ -197,41 +197,41 @@ public partial class Mole : MonoBehaviour
 				}
 				if ((mChar.weapon == "w_mol25"))
 				{
-					if ((!audioClip_1))
+					if ((!trumpetDoSound))
 					{
-						audioClip_1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_do", typeof(AudioClip));
+						trumpetDoSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_do", typeof(AudioClip));
 					}
-					if ((!audioClip_2))
+					if ((!trumpetReSound))
 					{
-						audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_re", typeof(AudioClip));
+						trumpetReSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_re", typeof(AudioClip));
 					}
-					if ((!audioClip_3))
+					if ((!trumpetMeSound))
 					{
-						audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_me", typeof(AudioClip));
+						trumpetMeSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/trumpet_me", typeof(AudioClip));
 					}
 					growStack = ((int)(Mathf.Repeat((growStack + 1), growTable.Length)));
 					var nTCode = growTable[growStack];
 					if ((nTCode == 1))
 					{
-						if (audioClip_1)
+						if (trumpetDoSound)
 						{
-							audio.PlayOneShot(audioClip_1);
+							audio.PlayOneShot(trumpetDoSound);
 						}
 					}
 					else
 					{
 						if ((nTCode == 2))
 						{
-							if (audioClip_2)
+							if (trumpetReSound)
 							{
-								audio.PlayOneShot(audioClip_2);
+								audio.PlayOneShot(trumpetReSound);
 							}
 						}
 						else
 						{
-							if (((nTCode == 3) && audioClip_3))
+							if (((nTCode == 3) && trumpetMeSound))
 							{
-								audio.PlayOneShot(audioClip_3);
+								audio.PlayOneShot(trumpetMeSound);
 							}
 						}
 					}
@@ -313,18 +313,18 @@ public partial class Mole : MonoBehaviour
 			if ((mChar.isMine || (((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))))
 			{
 				// Dig voices are throttled to at most one every 2 seconds.
-				if ((Time.time > float_0))
+				if ((Time.time > nextDigVoiceTime))
 				{
-					float_0 = (Time.time + 2);
+					nextDigVoiceTime = (Time.time + 2);
 					if (mChar.hasSkill(411))
 					{
-						if ((!audioClip_6))
+						if ((!superDigVoice))
 						{
-							audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/superDig", typeof(AudioClip));
+							superDigVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/superDig", typeof(AudioClip));
 						}
-						if (audioClip_6)
+						if (superDigVoice)
 						{
-							audio.PlayOneShot(audioClip_6, (mChar.isMine) ? 1 : 0.75f);
+							audio.PlayOneShot(superDigVoice, (mChar.isMine) ? 1 : 0.75f);
 						}
 						else
 						{
@@ -333,13 +333,13 @@ public partial class Mole : MonoBehaviour
 					}
 					else
 					{
-						if ((!audioClip_5))
+						if ((!cAttackVoice))
 						{
-							audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cAttack", typeof(AudioClip));
+							cAttackVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cAttack", typeof(AudioClip));
 						}
-						if (audioClip_5)
+						if (cAttackVoice)
 						{
-							audio.PlayOneShot(audioClip_5, (mChar.isMine) ? 1 : 0.75f);
+							audio.PlayOneShot(cAttackVoice, (mChar.isMine) ? 1 : 0.75f);
 						}
 						else
 						{
@@ -349,13 +349,13 @@ public partial class Mole : MonoBehaviour
 				}
 			}
 		}
-		if ((!gameObject_0))
+		if ((!digHoleEffect))
 		{
-			gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_hole", typeof(GameObject));
+			digHoleEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_hole", typeof(GameObject));
 		}
-		if (gameObject_0)
+		if (digHoleEffect)
 		{
-			Instantiate(gameObject_0, (transform.position + (0.05f * Vector3.up)), transform.rotation);
+			Instantiate(digHoleEffect, (transform.position + (0.05f * Vector3.up)), transform.rotation);
 		}
 		else
 		{
@@ -379,13 +379,13 @@ public partial class Mole : MonoBehaviour
 					if (((Game.mGameType > 4) && (!(dTime >= Time.time))))
 					{
 						dTime = (Time.time + 0.2f);
-						if ((!gameObject_3))
+						if ((!superDigDustEffect))
 						{
-							gameObject_3 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/superDig_dust", typeof(GameObject));
+							superDigDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/superDig_dust", typeof(GameObject));
 						}
-						if (gameObject_3)
+						if (superDigDustEffect)
 						{
-							Instantiate(gameObject_3, transform.position, transform.rotation);
+							Instantiate(superDigDustEffect, transform.position, transform.rotation);
 						}
 						else
 						{
@@ -409,13 +409,13 @@ public partial class Mole : MonoBehaviour
 					if (((Game.mGameType > 4) && (!(dTime >= Time.time))))
 					{
 						dTime = (Time.time + 0.1f);
-						if ((!gameObject_1))
+						if ((!digDustEffect))
 						{
-							gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dust", typeof(GameObject));
+							digDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dust", typeof(GameObject));
 						}
-						if (gameObject_1)
+						if (digDustEffect)
 						{
-							Instantiate(gameObject_1, transform.position, transform.rotation);
+							Instantiate(digDustEffect, transform.position, transform.rotation);
 						}
 						else
 						{
@@ -520,13 +520,13 @@ public partial class Mole : MonoBehaviour
 				// Every 0.2s, lock statuses are cleared up to level cALv*2 - 1. For example, cALv
 				// 2 gives 3.
 				mChar.removeLockStatus(((cALv * 2) - 1));
-				if ((!gameObject_2))
+				if ((!digDirtEffect))
 				{
-					gameObject_2 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dirt", typeof(GameObject));
+					digDirtEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dirt", typeof(GameObject));
 				}
-				if (gameObject_2)
+				if (digDirtEffect)
 				{
-					Instantiate(gameObject_2, transform.position, Quaternion.Euler(0, ((float)(Random.Range(0, 360))), 0));
+					Instantiate(digDirtEffect, transform.position, Quaternion.Euler(0, ((float)(Random.Range(0, 360))), 0));
 				}
 				else
 				{

@@ -8,54 +8,54 @@ public partial class Mole : MonoBehaviour
 	//fireBarrage
 	public IEnumerator RPC_fireBarrage (Vector3 mPos, Vector3 tDir, int pLevel, int sLv)
 	{
-		// Voices play only when float_1 is old enough and voices are enabled. They play for the
+		// Voices play only when fireBarrageTime is old enough and voices are enabled. They play for the
 		// owner, or for a teammate when the game type is above 4.
-		if (Time.time > float_1 + 3f && PlayerPrefs.GetInt ("pvoice", 1) != 0)
+		if (Time.time > fireBarrageTime + 3f && PlayerPrefs.GetInt ("pvoice", 1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer-7))) {
 				if (Random.Range (0, 2) == 0) {
-					if (!audioClip_26)
-						audioClip_26 = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/fireBarrage1", typeof(AudioClip));		
-					if (audioClip_26)
-						audio.PlayOneShot (audioClip_26, mChar.isMine ? 1 : 0.75f);	
+					if (!fireBarrage1Voice)
+						fireBarrage1Voice = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/fireBarrage1", typeof(AudioClip));		
+					if (fireBarrage1Voice)
+						audio.PlayOneShot (fireBarrage1Voice, mChar.isMine ? 1 : 0.75f);	
 					else
 						Debug.LogError ("Cannot find fireBarrage1 voice");
 				} else {
-					if (!audioClip_27)
-						audioClip_27 = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/fireBarrage2", typeof(AudioClip));		
-					if (audioClip_27)
-						audio.PlayOneShot (audioClip_27, mChar.isMine ? 1 : 0.75f);	
+					if (!fireBarrage2Voice)
+						fireBarrage2Voice = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/fireBarrage2", typeof(AudioClip));		
+					if (fireBarrage2Voice)
+						audio.PlayOneShot (fireBarrage2Voice, mChar.isMine ? 1 : 0.75f);	
 					else
 						Debug.LogError ("Cannot find fireBarrage2 voice");
 				}
 			}
 		
 		mChar.addTimeOut ("fireBarrage", 0.5f);
-		// Stamping float_1 at now + 2 also mutes the voice on line 15 for about 5 seconds after
+		// Stamping fireBarrageTime at now + 2 also mutes the voice on line 15 for about 5 seconds after
 		// this call. Resetting it to 0 on firing lifts that mute.
-		float_1 = Time.time + 2f;
-		float sTime = float_1;			
+		fireBarrageTime = Time.time + 2f;
+		float sTime = fireBarrageTime;			
 		// The target marker is shown only to the local player whose layer matches this
 		// character's. Any earlier marker is destroyed so only one is ever visible.
 		if (Game.mPlayer && Game.mPlayer.layer == gameObject.layer) {
-			if (gameObject_26)
-				Destroy (gameObject_26);
-			if (!gameObject_23)
-				gameObject_23 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_signal", typeof(GameObject));
-			if (gameObject_23)
-				gameObject_26 = (GameObject)Instantiate (gameObject_23, mPos, transform.rotation) as GameObject;
+			if (fireBarrageSignal)
+				Destroy (fireBarrageSignal);
+			if (!fireBarrageSignalEffect)
+				fireBarrageSignalEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_signal", typeof(GameObject));
+			if (fireBarrageSignalEffect)
+				fireBarrageSignal = (GameObject)Instantiate (fireBarrageSignalEffect, mPos, transform.rotation) as GameObject;
 			else
 				Debug.LogError ("Cannot find fireBarrage_signal");
 		}
 		
 		yield return new WaitForSeconds (2f);
-		// Only the owner fires, and only if float_1 still holds this call's stamp. A newer
-		// fireBarrage call in the 2 second window restamps float_1, so the older coroutine quietly
+		// Only the owner fires, and only if fireBarrageTime still holds this call's stamp. A newer
+		// fireBarrage call in the 2 second window restamps fireBarrageTime, so the older coroutine quietly
 		// gives up.
-		if (mChar.isMine && float_1 == sTime) {
+		if (mChar.isMine && fireBarrageTime == sTime) {
 			// The short 0.5 second timeout set above is replaced by the full cooldown only once
 			// the barrage actually fires.
 			mChar.addTimeOut ("fireBarrage", mChar.agiAdjust (120f));
-			float_1 = 0f;
+			fireBarrageTime = 0f;
 			StartCoroutine (RPC_fireBarrage_fire (mPos, tDir, 0, sLv));			
 			if (PhotonClient.IsInitialized ())
 				ActionEvent ("RPC_fireBarrage_fire" + sLv, mPos, tDir, 0);
@@ -82,26 +82,26 @@ public partial class Mole : MonoBehaviour
 		if (PlayerPrefs.GetInt ("pvoice", 1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer-7))) {
 				if (Random.Range (0, 2) == 0) {
-					if (!audioClip_24)
-						audioClip_24 = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/flameTurret1", typeof(AudioClip));		
-					if (audioClip_24)
-						audio.PlayOneShot (audioClip_24, mChar.isMine ? 1 : 0.75f);	
+					if (!flameTurret1Voice)
+						flameTurret1Voice = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/flameTurret1", typeof(AudioClip));		
+					if (flameTurret1Voice)
+						audio.PlayOneShot (flameTurret1Voice, mChar.isMine ? 1 : 0.75f);	
 					else
 						Debug.LogError ("Cannot find flameTurret1 voice");
 				} else {
-					if (!audioClip_25)
-						audioClip_25 = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/flameTurret2", typeof(AudioClip));		
-					if (audioClip_25)
-						audio.PlayOneShot (audioClip_25, mChar.isMine ? 1 : 0.75f);	
+					if (!flameTurret2Voice)
+						flameTurret2Voice = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/flameTurret2", typeof(AudioClip));		
+					if (flameTurret2Voice)
+						audio.PlayOneShot (flameTurret2Voice, mChar.isMine ? 1 : 0.75f);	
 					else
 						Debug.LogError ("Cannot find flameTurret2 voice");
 				}
 			}
 		
-		if (!gameObject_20)
-			gameObject_20 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/flameTurret");
-		if (gameObject_20)
-			mChar.createEffect (gameObject_20, transform.position, transform.rotation);
+		if (!flameTurretEffect)
+			flameTurretEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/flameTurret");
+		if (flameTurretEffect)
+			mChar.createEffect (flameTurretEffect, transform.position, transform.rotation);
 		else
 			Debug.LogError ("Cannot find flameTurret effect");
 		
@@ -116,10 +116,10 @@ public partial class Mole : MonoBehaviour
 		yield return new WaitForSeconds (0.5f);
 		if (mChar.actionState != "attack" || mChar.myCommand != "flameTurret")
 			yield break;
-		if (!gameObject_21)
-			gameObject_21 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/flameTurret_fire");
-		if (gameObject_21)
-			mChar.createEffect (gameObject_21, transform.position, transform.rotation);
+		if (!flameTurretFireEffect)
+			flameTurretFireEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/flameTurret_fire");
+		if (flameTurretFireEffect)
+			mChar.createEffect (flameTurretFireEffect, transform.position, transform.rotation);
 		else
 			Debug.LogError ("Cannot find flameTurret_fire effect");
 		
@@ -192,33 +192,33 @@ public partial class Mole : MonoBehaviour
 	public IEnumerator RPC_fireBarrage_fire (Vector3 mPos, Vector3 tDir, int pLevel, int sLv)
 	{
 		int i = 0;
-		if (!gameObject_22) {
+		if (!fireBarrageEffect) {
 			// The skin value divided by 100 selects the effect colour. Any unlisted result falls
 			// back to red.
 			int ch = Math.div (mChar.Skin, 100f);			
 			if (ch == 1) //red
-				gameObject_22 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_r", typeof(GameObject));
+				fireBarrageEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_r", typeof(GameObject));
 			else if (ch == 2) //green
-				gameObject_22 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_g", typeof(GameObject));
+				fireBarrageEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_g", typeof(GameObject));
 			else if (ch == 3) //blue 
-				gameObject_22 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_b", typeof(GameObject));
+				fireBarrageEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_b", typeof(GameObject));
 			else if (ch == 4) //black
-				gameObject_22 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_k", typeof(GameObject));
+				fireBarrageEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_k", typeof(GameObject));
 			else if (ch == 5) //white
-				gameObject_22 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_w", typeof(GameObject));
+				fireBarrageEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_w", typeof(GameObject));
 			else 
-				gameObject_22 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_r", typeof(GameObject));						
+				fireBarrageEffect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_r", typeof(GameObject));						
 		} 
-		if (gameObject_22) {
-			Instantiate (gameObject_22, mPos, Quaternion.LookRotation (tDir));
+		if (fireBarrageEffect) {
+			Instantiate (fireBarrageEffect, mPos, Quaternion.LookRotation (tDir));
 			// From level 2 two extra effects are added. They are turned 30 degrees to each side
 			// and shifted 3 units sideways and back.
 			if (sLv > 1) {
 				Vector3 tDir2 = Math.rotateH (tDir, 30f);				
 				Vector3 tDir3 = Math.rotateH (tDir, -30f);						
-				Instantiate (gameObject_22, mPos - (Math.rotateNormal (new Vector3 (-3f, 0f, -3f), tDir2)), 
+				Instantiate (fireBarrageEffect, mPos - (Math.rotateNormal (new Vector3 (-3f, 0f, -3f), tDir2)), 
 						Quaternion.LookRotation (tDir2));				
-				Instantiate (gameObject_22, mPos - (Math.rotateNormal (new Vector3 (3f, 0f, -3f), tDir3)), 
+				Instantiate (fireBarrageEffect, mPos - (Math.rotateNormal (new Vector3 (3f, 0f, -3f), tDir3)), 
 						Quaternion.LookRotation (tDir3));								
 			}
 		} else
@@ -226,17 +226,17 @@ public partial class Mole : MonoBehaviour
 		
 		yield return new WaitForSeconds (1.3f);
 		if (sLv == 1) {
-			if (!gameObject_24)
-				gameObject_24 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_hit1", typeof(GameObject));
-			if (gameObject_24)
-				Instantiate (gameObject_24, mPos, transform.rotation);				
+			if (!fireBarrageHit1Effect)
+				fireBarrageHit1Effect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_hit1", typeof(GameObject));
+			if (fireBarrageHit1Effect)
+				Instantiate (fireBarrageHit1Effect, mPos, transform.rotation);				
 			else
 				Debug.LogError ("Cannot find fireBarrage_hit1");				
 		} else {
-			if (!gameObject_25)
-				gameObject_25 = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_hit2", typeof(GameObject));
-			if (gameObject_25)
-				Instantiate (gameObject_25, mPos, transform.rotation);				
+			if (!fireBarrageHit2Effect)
+				fireBarrageHit2Effect = (GameObject)Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/fireBarrage_hit2", typeof(GameObject));
+			if (fireBarrageHit2Effect)
+				Instantiate (fireBarrageHit2Effect, mPos, transform.rotation);				
 			else
 				Debug.LogError ("Cannot find fireBarrage_hit2");	
 		}
@@ -284,17 +284,17 @@ public partial class Mole : MonoBehaviour
 		if (PlayerPrefs.GetInt("pvoice",1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7)) {
 			if (Random.Range (0, 2) == 0) {
-				if (!audioClip_22)
-					audioClip_22 = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/stunGrenade1", typeof(AudioClip));		
-				if (audioClip_22)
-					audio.PlayOneShot (audioClip_22, mChar.isMine ? 1 : 0.75f);	
+				if (!stunGrenade1Voice)
+					stunGrenade1Voice = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/stunGrenade1", typeof(AudioClip));		
+				if (stunGrenade1Voice)
+					audio.PlayOneShot (stunGrenade1Voice, mChar.isMine ? 1 : 0.75f);	
 				else
 					Debug.LogError ("Cannot find stunGrenade1 voice");
 			} else {
-				if (!audioClip_23)
-					audioClip_23 = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/stunGrenade2", typeof(AudioClip));		
-				if (audioClip_23)
-					audio.PlayOneShot (audioClip_23, mChar.isMine ? 1 : 0.75f);	
+				if (!stunGrenade2Voice)
+					stunGrenade2Voice = (AudioClip)Resources.Load ("GameAssets/Characters/Heroes/Mole/Voices/stunGrenade2", typeof(AudioClip));		
+				if (stunGrenade2Voice)
+					audio.PlayOneShot (stunGrenade2Voice, mChar.isMine ? 1 : 0.75f);	
 				else
 					Debug.LogError ("Cannot find stunGrenade2 voice");
 			}

@@ -20,44 +20,44 @@ public partial class Mole : MonoBehaviour
                 switch (_state)
                 {
                     default:
-                        // The voice plays only when Time.time is past float_2 + 3. Because float_2
+                        // The voice plays only when Time.time is past bombardmentTime + 3. Because bombardmentTime
                         // is set 4s ahead below, this means at least 7s since the last mark,
-                        // unless float_2 was cleared to 0 by a completed fire.
-                        if (!(Time.time <= vnz.float_2 + 3f) && PlayerPrefs.GetInt("pvoice", 1) != 0)
-                            if (vnz.mChar.isMine || Game.mGameType > 4 && Game.mTeam == vnz.mChar.mOriginalLayer - 7)
+                        // unless bombardmentTime was cleared to 0 by a completed fire.
+                        if (!(Time.time <= self.bombardmentTime + 3f) && PlayerPrefs.GetInt("pvoice", 1) != 0)
+                            if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
                                 if (Random.Range(0, 2) == 0)
                                 {
-                                    if (!vnz.audioClip_28)
-                                        vnz.audioClip_28 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bombardment1", typeof(AudioClip));
-                                    if (vnz.audioClip_28)
-                                        vnz.GetComponent<Component>().audio.PlayOneShot(vnz.audioClip_28, !vnz.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.bombardment1Voice)
+                                        self.bombardment1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bombardment1", typeof(AudioClip));
+                                    if (self.bombardment1Voice)
+                                        self.GetComponent<Component>().audio.PlayOneShot(self.bombardment1Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find bombardment1 voice");
                                 }
                                 else
                                 {
-                                    if (!vnz.audioClip_29)
-                                        vnz.audioClip_29 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bombardment2", typeof(AudioClip));
-                                    if (vnz.audioClip_29)
-                                        vnz.GetComponent<Component>().audio.PlayOneShot(vnz.audioClip_29, !vnz.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.bombardment2Voice)
+                                        self.bombardment2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bombardment2", typeof(AudioClip));
+                                    if (self.bombardment2Voice)
+                                        self.GetComponent<Component>().audio.PlayOneShot(self.bombardment2Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find bombardment2 voice");
                                 }
-                        vnz.mChar.addTimeOut("bombardment", 0.5f);
-                        // float_2 stamps when this mark is due to fire. vnv keeps a copy, so the
+                        self.mChar.addTimeOut("bombardment", 0.5f);
+                        // bombardmentTime stamps when this mark is due to fire. markTime keeps a copy, so the
                         // delayed step can tell whether a newer mark has replaced it.
-                        vnz.float_2 = Time.time + 4f;
-                        vnv = vnz.float_2;
+                        self.bombardmentTime = Time.time + 4f;
+                        markTime = self.bombardmentTime;
                         // The target signal is shown only to players on the caster's layer. Any
                         // previous signal is destroyed first, so at most one is visible.
-                        if ((bool)Game.mPlayer && Game.mPlayer.layer == vnz.gameObject.layer)
+                        if ((bool)Game.mPlayer && Game.mPlayer.layer == self.gameObject.layer)
                         {
-                            if ((bool)vnz.gameObject_29)
-                                GameObject.Destroy(vnz.gameObject_29);
-                            if (!vnz.gameObject_28)
-                                vnz.gameObject_28 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_signal", typeof(GameObject));
-                            if (vnz.gameObject_28)
-                                vnz.gameObject_29 = (GameObject)Instantiate(vnz.gameObject_28, vnw, Quaternion.identity);
+                            if ((bool)self.bombardmentSignal)
+                                GameObject.Destroy(self.bombardmentSignal);
+                            if (!self.bombardmentSignalEffect)
+                                self.bombardmentSignalEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_signal", typeof(GameObject));
+                            if (self.bombardmentSignalEffect)
+                                self.bombardmentSignal = (GameObject)Instantiate(self.bombardmentSignalEffect, position, Quaternion.identity);
                             else
                                 Debug.LogError("Cannot find bombardment_signal");
                         }
@@ -65,20 +65,20 @@ public partial class Mole : MonoBehaviour
                     case 1:
                         return false;
                     case 2:
-                        // The strike fires only for the owner, and only if float_2 still equals
-                        // this mark's stamp. A re-mark within the 4s changes float_2, so the older
+                        // The strike fires only for the owner, and only if bombardmentTime still equals
+                        // this mark's stamp. A re-mark within the 4s changes bombardmentTime, so the older
                         // coroutine does nothing.
-                        if (vnz.mChar.isMine && vnz.float_2 == vnv)
+                        if (self.mChar.isMine && self.bombardmentTime == markTime)
                         {
                             // This replaces the short 0.5s timeout set on marking with the full
                             // cooldown, scaled by agiAdjust.
-                            vnz.mChar.addTimeOut("bombardment", vnz.mChar.agiAdjust(180f));
-                            // Clearing float_2 to 0 lets the next mark play its voice right away
+                            self.mChar.addTimeOut("bombardment", self.mChar.agiAdjust(180f));
+                            // Clearing bombardmentTime to 0 lets the next mark play its voice right away
                             // and invalidates any pending stamp.
-                            vnz.float_2 = 0f;
-                            vnz.StartCoroutine_Auto(vnz.RPC_bombardment_fire(vnw, vnx, 0, vny));
+                            self.bombardmentTime = 0f;
+                            self.StartCoroutine_Auto(self.RPC_bombardment_fire(position, direction, 0, skillLevel));
                             if (PhotonClient.IsInitialized())
-                                vnz.ActionEvent(RuntimeServices.op_Addition("RPC_bombardment_fire", vny), vnw, vnx, 0);
+                                self.ActionEvent(RuntimeServices.op_Addition("RPC_bombardment_fire", skillLevel), position, direction, 0);
                         }
                         YieldDefault(1);
                         break;
@@ -115,22 +115,22 @@ public partial class Mole : MonoBehaviour
 
         internal sealed partial class BombardmentEnumerator
         {
-            internal float vnv;
+            internal float markTime;
 
-            internal Vector3 vnw;
+            internal Vector3 position;
 
-            internal Vector3 vnx;
+            internal Vector3 direction;
 
-            internal int vny;
+            internal int skillLevel;
 
-            internal Mole vnz;
+            internal Mole self;
 
             public BombardmentEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
             {
-                vnw = mPos;
-                vnx = tDir;
-                vny = sLv;
-                vnz = self_;
+                position = mPos;
+                direction = tDir;
+                skillLevel = sLv;
+                self = self_;
             }
         }
     }
@@ -199,36 +199,36 @@ public partial class Mole : MonoBehaviour
                     default:
                         // The prefab is cached on the Mole. The skin colour is only read on the
                         // first load, so a later skin change keeps the first variant.
-                        if (!self.gameObject_27)
+                        if (!self.bombardmentEffect)
                         {
-                            self.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment");
+                            self.bombardmentEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment");
                             // Skin divided by 100 picks the colour variant. For example, skin 312
                             // gives 3, which is the "_b" effect. Any value outside 1 to 5 falls
                             // back to the "_r" effect.
                             skinColor = Math.div(self.mChar.Skin, 100f);
                             if (skinColor == 1)
-                                self.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_r", typeof(GameObject));
+                                self.bombardmentEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_r", typeof(GameObject));
                             else if (skinColor == 2)
-                                self.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_g", typeof(GameObject));
+                                self.bombardmentEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_g", typeof(GameObject));
                             else if (skinColor == 3)
-                                self.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_b", typeof(GameObject));
+                                self.bombardmentEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_b", typeof(GameObject));
                             else if (skinColor == 4)
-                                self.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_k", typeof(GameObject));
+                                self.bombardmentEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_k", typeof(GameObject));
                             else if (skinColor == 5)
-                                self.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_w", typeof(GameObject));
+                                self.bombardmentEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_w", typeof(GameObject));
                             else
-                                self.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_r", typeof(GameObject));
+                                self.bombardmentEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_r", typeof(GameObject));
                         }
-                        if (self.gameObject_27)
+                        if (self.bombardmentEffect)
                         {
-                            Instantiate(self.gameObject_27, position, Quaternion.LookRotation(direction));
+                            Instantiate(self.bombardmentEffect, position, Quaternion.LookRotation(direction));
                             // Above level 1 there are two extra blasts at (-3,0,-3) and (3,0,-3),
                             // rotated into the strike direction. They flank the main blast and sit
                             // behind it.
                             if (skillLevel > 1)
                             {
-                                Instantiate(self.gameObject_27, position + Math.rotateNormal(new Vector3(-3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
-                                Instantiate(self.gameObject_27, position + Math.rotateNormal(new Vector3(3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
+                                Instantiate(self.bombardmentEffect, position + Math.rotateNormal(new Vector3(-3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
+                                Instantiate(self.bombardmentEffect, position + Math.rotateNormal(new Vector3(3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
                             }
                         }
                         else
@@ -339,11 +339,11 @@ public partial class Mole : MonoBehaviour
                 switch (_state)
                 {
                     default:
-                        if (!self.gameObject_30)
-                            self.gameObject_30 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_fire", typeof(GameObject));
-                        if (self.gameObject_30)
+                        if (!self.bombardmentFireEffect)
+                            self.bombardmentFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_fire", typeof(GameObject));
+                        if (self.bombardmentFireEffect)
                         {
-                            Instantiate(self.gameObject_30, position, Quaternion.LookRotation(direction));
+                            Instantiate(self.bombardmentFireEffect, position, Quaternion.LookRotation(direction));
                             // With the fire effect present, the side fire effects appear 0.2s
                             // later and the impact comes 0.4s after that.
                             return Yield(2, new WaitForSeconds(0.2f));
@@ -357,20 +357,20 @@ public partial class Mole : MonoBehaviour
                     case 2:
                         if (skillLevel > 1)
                         {
-                            Instantiate(self.gameObject_30, position + Math.rotateNormal(new Vector3(-3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
-                            Instantiate(self.gameObject_30, position + Math.rotateNormal(new Vector3(3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
+                            Instantiate(self.bombardmentFireEffect, position + Math.rotateNormal(new Vector3(-3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
+                            Instantiate(self.bombardmentFireEffect, position + Math.rotateNormal(new Vector3(3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
                         }
                         return Yield(3, new WaitForSeconds(0.4f));
                     case 3:
-                        if (!self.gameObject_31)
-                            self.gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_hit", typeof(GameObject));
-                        if (self.gameObject_31)
+                        if (!self.bombardmentHitEffect)
+                            self.bombardmentHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bombardment_hit", typeof(GameObject));
+                        if (self.bombardmentHitEffect)
                         {
-                            Instantiate(self.gameObject_31, position, Quaternion.LookRotation(direction));
+                            Instantiate(self.bombardmentHitEffect, position, Quaternion.LookRotation(direction));
                             if (skillLevel > 1)
                             {
-                                Instantiate(self.gameObject_31, position + Math.rotateNormal(new Vector3(-3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
-                                Instantiate(self.gameObject_31, position + Math.rotateNormal(new Vector3(3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
+                                Instantiate(self.bombardmentHitEffect, position + Math.rotateNormal(new Vector3(-3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
+                                Instantiate(self.bombardmentHitEffect, position + Math.rotateNormal(new Vector3(3f, 0f, -3f), direction), Quaternion.LookRotation(direction));
                             }
                         }
                         else
@@ -491,19 +491,19 @@ public partial class Mole : MonoBehaviour
                             if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
                                 if (Random.Range(0, 2) == 0)
                                 {
-                                    if (!self.audioClip_30)
-                                        self.audioClip_30 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/timeNuke1", typeof(AudioClip));
-                                    if (self.audioClip_30)
-                                        self.GetComponent<Component>().audio.PlayOneShot(self.audioClip_30, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.timeNuke1Voice)
+                                        self.timeNuke1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/timeNuke1", typeof(AudioClip));
+                                    if (self.timeNuke1Voice)
+                                        self.GetComponent<Component>().audio.PlayOneShot(self.timeNuke1Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find timeNuke1 voice");
                                 }
                                 else
                                 {
-                                    if (!self.audioClip_31)
-                                        self.audioClip_31 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/timeNuke2", typeof(AudioClip));
-                                    if (self.audioClip_31)
-                                        self.GetComponent<Component>().audio.PlayOneShot(self.audioClip_31, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.timeNuke2Voice)
+                                        self.timeNuke2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/timeNuke2", typeof(AudioClip));
+                                    if (self.timeNuke2Voice)
+                                        self.GetComponent<Component>().audio.PlayOneShot(self.timeNuke2Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find timeNuke2 voice");
                                 }
@@ -624,26 +624,26 @@ public partial class Mole : MonoBehaviour
                             if (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
                                 if (Random.Range(0, 2) == 0)
                                 {
-                                    if (!self.audioClip_32)
-                                        self.audioClip_32 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/detonate1", typeof(AudioClip));
-                                    if (self.audioClip_32)
-                                        self.GetComponent<Component>().audio.PlayOneShot(self.audioClip_32, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.detonate1Voice)
+                                        self.detonate1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/detonate1", typeof(AudioClip));
+                                    if (self.detonate1Voice)
+                                        self.GetComponent<Component>().audio.PlayOneShot(self.detonate1Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find detonate1 voice");
                                 }
                                 else
                                 {
-                                    if (!self.audioClip_33)
-                                        self.audioClip_33 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/detonate2", typeof(AudioClip));
-                                    if (self.audioClip_33)
-                                        self.GetComponent<Component>().audio.PlayOneShot(self.audioClip_33, !self.mChar.isMine ? 0.75f : 1f);
+                                    if (!self.detonate2Voice)
+                                        self.detonate2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/detonate2", typeof(AudioClip));
+                                    if (self.detonate2Voice)
+                                        self.GetComponent<Component>().audio.PlayOneShot(self.detonate2Voice, !self.mChar.isMine ? 0.75f : 1f);
                                     else
                                         Debug.LogError("Cannot find detonate2 voice");
                                 }
-                        if (!self.gameObject_37)
-                            self.gameObject_37 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/detonate_ring", typeof(GameObject));
-                        if (self.gameObject_37)
-                            self.gameObject_37 = self.mChar.createEffect(self.gameObject_37, self.GetComponent<Component>().transform.position, self.GetComponent<Component>().transform.rotation);
+                        if (!self.detonateRingEffect)
+                            self.detonateRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/detonate_ring", typeof(GameObject));
+                        if (self.detonateRingEffect)
+                            self.detonateRingEffect = self.mChar.createEffect(self.detonateRingEffect, self.GetComponent<Component>().transform.position, self.GetComponent<Component>().transform.rotation);
                         else
                             Debug.LogError("Cannot find detonate_ring");
                         // Motion blur is applied only on the local player's own camera.
@@ -662,25 +662,25 @@ public partial class Mole : MonoBehaviour
                             return false;
                         // Each mine slot is checked on its own. An empty or destroyed slot is
                         // skipped.
-                        if (self.gameObject_35)
+                        if (self.firstTimeNuke)
                         {
                             // The mine handles its own explosion through the "detonate" message.
                             // This only adds the visual.
-                            self.gameObject_35.SendMessage("detonate");
+                            self.firstTimeNuke.SendMessage("detonate");
                             if (!self.fgJguuJkyo)
                                 self.fgJguuJkyo = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/detonate", typeof(GameObject));
                             if (self.fgJguuJkyo)
-                                self.fgJguuJkyo = (GameObject)Instantiate(self.fgJguuJkyo, self.gameObject_35.transform.position, Quaternion.identity);
+                                self.fgJguuJkyo = (GameObject)Instantiate(self.fgJguuJkyo, self.firstTimeNuke.transform.position, Quaternion.identity);
                             else
                                 Debug.LogError("Cannot find detonate effect");
                         }
-                        if ((bool)self.gameObject_36)
+                        if ((bool)self.laterTimeNuke)
                         {
-                            self.gameObject_36.SendMessage("detonate");
+                            self.laterTimeNuke.SendMessage("detonate");
                             if (!self.fgJguuJkyo)
                                 self.fgJguuJkyo = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/detonate", typeof(GameObject));
                             if (self.fgJguuJkyo)
-                                self.fgJguuJkyo = (GameObject)Instantiate(self.fgJguuJkyo, self.gameObject_36.transform.position, Quaternion.identity);
+                                self.fgJguuJkyo = (GameObject)Instantiate(self.fgJguuJkyo, self.laterTimeNuke.transform.position, Quaternion.identity);
                             else
                                 Debug.LogError("Cannot find detonate effect");
                         }
@@ -760,20 +760,20 @@ public partial class Mole : MonoBehaviour
 
             internal IEnumerator vqc;
 
-            internal Vector3 vqd;
+            internal Vector3 position;
 
-            internal Vector3 vqe;
+            internal Vector3 direction;
 
-            internal int vqf;
+            internal int skillLevel;
 
-            internal Mole vqg;
+            internal Mole self;
 
             public bdb(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
             {
-                vqd = mPos;
-                vqe = tDir;
-                vqf = sLv;
-                vqg = self_;
+                position = mPos;
+                direction = tDir;
+                skillLevel = sLv;
+                self = self_;
             }
         }
     }

@@ -34,13 +34,13 @@ public partial class Mole : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0,2) == 0)
                 {
-                    if (!audioClip_15)
+                    if (!bunker1Voice)
                     {
-                        audioClip_15 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bunker1", typeof(AudioClip));
+                        bunker1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bunker1", typeof(AudioClip));
                     }
-                    if (audioClip_15)
+                    if (bunker1Voice)
                     {
-                        audio.PlayOneShot(audioClip_15, ((mChar.isMine == true) ? 1f : 0.75f));
+                        audio.PlayOneShot(bunker1Voice, ((mChar.isMine == true) ? 1f : 0.75f));
                     }
                     else
                     {
@@ -49,13 +49,13 @@ public partial class Mole : MonoBehaviour
                 }
                 else
                 {
-                    if (!audioClip_16)
+                    if (!bunker2Voice)
                     {
-                        audioClip_16 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bunker2", typeof(AudioClip));
+                        bunker2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bunker2", typeof(AudioClip));
                     }
-                    if (audioClip_16)
+                    if (bunker2Voice)
                     {
-                        audio.PlayOneShot(audioClip_16, ((mChar.isMine == true) ? 1f : 0.75f));
+                        audio.PlayOneShot(bunker2Voice, ((mChar.isMine == true) ? 1f : 0.75f));
                     }
                     else
                     {
@@ -64,13 +64,13 @@ public partial class Mole : MonoBehaviour
                 }
             }
         }
-        if (!gameObject_12)
+        if (!bunkerHoleEffect)
         {
-            gameObject_12 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bunker_hole", typeof(GameObject));
+            bunkerHoleEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bunker_hole", typeof(GameObject));
         }
-        if (gameObject_12)
+        if (bunkerHoleEffect)
         {
-            mChar.createEffect(gameObject_12, transform.position, transform.rotation);
+            mChar.createEffect(bunkerHoleEffect, transform.position, transform.rotation);
         }
         else
         {
@@ -81,13 +81,13 @@ public partial class Mole : MonoBehaviour
         // its steps or resetting state that now belongs to another action.
         if (mChar.actionState == "attack" && mChar.myCommand == command)
         {
-            if (!gameObject_11)
+            if (!bunkerEffect)
             {
-                gameObject_11 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bunker");
+                bunkerEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bunker");
             }
-            if (gameObject_11)
+            if (bunkerEffect)
             {
-                mChar.createEffect(gameObject_11, transform.position, transform.rotation);
+                mChar.createEffect(bunkerEffect, transform.position, transform.rotation);
             }
             else
             {
@@ -150,13 +150,13 @@ public partial class Mole : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0,2) == 0)
                 {
-                    if (!audioClip_18)
+                    if (!tnt1Voice)
                     {
-                        audioClip_18 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/tnt1", typeof(AudioClip));
+                        tnt1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/tnt1", typeof(AudioClip));
                     }
-                    if (audioClip_18)
+                    if (tnt1Voice)
                     {
-                        audio.PlayOneShot(audioClip_18, ((mChar.isMine == true) ? 1f : 0.75f));
+                        audio.PlayOneShot(tnt1Voice, ((mChar.isMine == true) ? 1f : 0.75f));
                     }
                     else
                     {
@@ -165,13 +165,13 @@ public partial class Mole : MonoBehaviour
                 }
                 else
                 {
-                    if (!audioClip_19)
+                    if (!tnt2Voice)
                     {
-                        audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/tnt2", typeof(AudioClip));
+                        tnt2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/tnt2", typeof(AudioClip));
                     }
-                    if (audioClip_19)
+                    if (tnt2Voice)
                     {
-                        audio.PlayOneShot(audioClip_19, ((mChar.isMine == true) ? 1f : 0.75f));
+                        audio.PlayOneShot(tnt2Voice, ((mChar.isMine == true) ? 1f : 0.75f));
                     }
                     else
                     {
@@ -185,13 +185,13 @@ public partial class Mole : MonoBehaviour
         {
             yield break;
         }
-        if (!gameObject_13)
+        if (!tntEffect)
         {
-            gameObject_13 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/tnt", typeof(GameObject));
+            tntEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/tnt", typeof(GameObject));
         }
-        if (gameObject_13)
+        if (tntEffect)
         {
-            mChar.createEffect(gameObject_13, transform.position, transform.rotation);
+            mChar.createEffect(tntEffect, transform.position, transform.rotation);
         }
         else
         {
@@ -214,13 +214,13 @@ public partial class Mole : MonoBehaviour
         {
             if (hasSuper)
             {
-                if (!gameObject_14)
+                if (!superTNTHitEffect)
                 {
-                    gameObject_14 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/superTNT_hit", typeof(GameObject));
+                    superTNTHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/superTNT_hit", typeof(GameObject));
                 }
-                if (gameObject_14)
+                if (superTNTHitEffect)
                 {
-                    Instantiate(gameObject_14, spot, Quaternion.identity);
+                    Instantiate(superTNTHitEffect, spot, Quaternion.identity);
                 }
                 else
                 {
@@ -229,13 +229,13 @@ public partial class Mole : MonoBehaviour
             }
             else
             {
-                if (!ohhgvEfpDl)
+                if (!tntHitEffect)
                 {
-                    ohhgvEfpDl = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/tnt_hit", typeof(GameObject));
+                    tntHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/tnt_hit", typeof(GameObject));
                 }
-                if (ohhgvEfpDl)
+                if (tntHitEffect)
                 {
-                    Instantiate(ohhgvEfpDl, spot, Quaternion.identity);
+                    Instantiate(tntHitEffect, spot, Quaternion.identity);
                 }
                 else
                 {
@@ -247,13 +247,13 @@ public partial class Mole : MonoBehaviour
         // effects, so hits are not counted twice.
         if (mChar.isMine)
         {
-            if (!audioClip_17)
+            if (!tntSound)
             {
-                audioClip_17 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/tnt", typeof(AudioClip));
+                tntSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/tnt", typeof(AudioClip));
             }
-            if (audioClip_17)
+            if (tntSound)
             {
-                audio.PlayOneShot(audioClip_17);
+                audio.PlayOneShot(tntSound);
             }
             else
             {
@@ -348,13 +348,13 @@ public partial class Mole : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0,2) == 0)
                 {
-                    if (!audioClip_20)
+                    if (!stunMine1Voice)
                     {
-                        audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/stunMine1", typeof(AudioClip));
+                        stunMine1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/stunMine1", typeof(AudioClip));
                     }
-                    if (audioClip_20)
+                    if (stunMine1Voice)
                     {
-                        audio.PlayOneShot(audioClip_20, ((mChar.isMine == true) ? 1f : 0.75f));
+                        audio.PlayOneShot(stunMine1Voice, ((mChar.isMine == true) ? 1f : 0.75f));
                     }
                     else
                     {
@@ -363,13 +363,13 @@ public partial class Mole : MonoBehaviour
                 }
                 else
                 {
-                    if (!audioClip_21)
+                    if (!stunMine2Voice)
                     {
-                        audioClip_21 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/stunMine2", typeof(AudioClip));
+                        stunMine2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/stunMine2", typeof(AudioClip));
                     }
-                    if (audioClip_21)
+                    if (stunMine2Voice)
                     {
-                        audio.PlayOneShot(audioClip_21, ((mChar.isMine == true) ? 1f : 0.75f));
+                        audio.PlayOneShot(stunMine2Voice, ((mChar.isMine == true) ? 1f : 0.75f));
                     }
                     else
                     {
@@ -385,16 +385,16 @@ public partial class Mole : MonoBehaviour
         }
         if (mChar.isMine)
         {
-            // int_3 is incremented before use, so every mine this hero places gets a new id. The
+            // stunMineCount is incremented before use, so every mine this hero places gets a new id. The
             // same id goes to the local copy and the broadcast, so all players can refer to the
             // same mine.
-            int_3++;
-            StartCoroutine_Auto(RPC_stunMine_create(mPos + 0.5f * tDir, transform.forward, int_3, sLv));
+            stunMineCount++;
+            StartCoroutine_Auto(RPC_stunMine_create(mPos + 0.5f * tDir, transform.forward, stunMineCount, sLv));
             if (PhotonClient.IsInitialized())
             {
                 // The level is appended to the event name, so receivers get it through the name.
                 // It is not sent in the argument list.
-                this.ActionEvent("RPC_stunMine_create" + sLv, mPos + 0.5f * tDir, transform.forward, int_3);
+                this.ActionEvent("RPC_stunMine_create" + sLv, mPos + 0.5f * tDir, transform.forward, stunMineCount);
             }
         }
         if (!audioClip_10)
@@ -432,13 +432,13 @@ public partial class Mole : MonoBehaviour
         // at the null check.
         if (sLv == 1)
         {
-            if (!gameObject_15)
+            if (!stunMine1Effect)
             {
-                gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunMine1", typeof(GameObject));
+                stunMine1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunMine1", typeof(GameObject));
             }
-            if (gameObject_15)
+            if (stunMine1Effect)
             {
-                gObj = (GameObject)Instantiate(gameObject_15, mPos, Quaternion.Euler(270f, 90f, 0f));
+                gObj = (GameObject)Instantiate(stunMine1Effect, mPos, Quaternion.Euler(270f, 90f, 0f));
             }
             else
             {
@@ -449,13 +449,13 @@ public partial class Mole : MonoBehaviour
         {
             if (sLv == 2)
             {
-                if (!gameObject_16)
+                if (!stunMine2Effect)
                 {
-                    gameObject_16 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunMine2", typeof(GameObject));
+                    stunMine2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunMine2", typeof(GameObject));
                 }
-                if (gameObject_16)
+                if (stunMine2Effect)
                 {
-                    gObj = (GameObject)Instantiate(gameObject_16, mPos, Quaternion.Euler(270f, 90f, 0f));
+                    gObj = (GameObject)Instantiate(stunMine2Effect, mPos, Quaternion.Euler(270f, 90f, 0f));
                 }
                 else
                 {
@@ -469,9 +469,9 @@ public partial class Mole : MonoBehaviour
         }
         // The mine is recorded and initialized only after a 0.3 second delay.
         yield return new WaitForSeconds(0.3f);
-        if (array_1 == null)
-        array_1 = new UnityScript.Lang.Array();
-        array_1.Add(gObj);
+        if (placedStunMines == null)
+        placedStunMines = new UnityScript.Lang.Array();
+        placedStunMines.Add(gObj);
         Mole_stunMine c = (Mole_stunMine)gObj.GetComponent(typeof(Mole_stunMine));
         // Init receives the shared id and the owner's actor number. GetComponent is not checked,
         // so the prefab must carry Mole_stunMine.

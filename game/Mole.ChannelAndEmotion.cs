@@ -8,10 +8,10 @@ public partial class Mole : MonoBehaviour
     {
         // This registers a 600-second "divineChannel" timeout on the character.
         mChar.addTimeOut("divineChannel", 600f);
-        if (!(gameObject_95))
-            gameObject_95 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject));
-        if (gameObject_95)
-            mChar.createEffect(gameObject_95, transform_0.position, Quaternion.identity);
+        if (!(divineChannelRingEffect))
+            divineChannelRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject));
+        if (divineChannelRingEffect)
+            mChar.createEffect(divineChannelRingEffect, myTransform.position, Quaternion.identity);
         else
             Debug.LogError(("Cannot find divineChannel_ring Effect"));
         // Other players hear the voice only when the game type is above 4 and the character's
@@ -19,21 +19,21 @@ public partial class Mole : MonoBehaviour
         if ((((PlayerPrefs.GetInt("pvoice", 1) != 0) && (mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7)))))))
             if ((UnityEngine.Random.Range(0, 2) == 0))
             {
-                if (!(audioClip_71))
-                    audioClip_71 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip));
+                if (!(divineChannel1Voice))
+                    divineChannel1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip));
                 // Voices from other players' characters play at 0.75 volume, and the caster's own
                 // at full volume.
-                if (audioClip_71)
-                    GetComponent<AudioSource>().PlayOneShot(audioClip_71, (!(mChar.isMine) ? (float)0.75f : (float)1));
+                if (divineChannel1Voice)
+                    GetComponent<AudioSource>().PlayOneShot(divineChannel1Voice, (!(mChar.isMine) ? (float)0.75f : (float)1));
                 else
                     Debug.LogError(("Cannot find divineChannel1 voice"));
             }
             else
             {
-                if (!(audioClip_72))
-                    audioClip_72 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip));
-                if (audioClip_72)
-                    GetComponent<AudioSource>().PlayOneShot(audioClip_72, (!(mChar.isMine) ? (float)0.75f : (float)1));
+                if (!(divineChannel2Voice))
+                    divineChannel2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip));
+                if (divineChannel2Voice)
+                    GetComponent<AudioSource>().PlayOneShot(divineChannel2Voice, (!(mChar.isMine) ? (float)0.75f : (float)1));
                 else
                     Debug.LogError(("Cannot find divineChannel2 voice"));
             }
@@ -54,7 +54,7 @@ public partial class Mole : MonoBehaviour
                 // The mask holds only the caster's own layer, so only objects on that layer are
                 // found.
                 var layermask = (1 << gameObject.layer);
-                var array = Damage.FindAreaTarget(transform_0.position, 12f, 4f, layermask);
+                var array = Damage.FindAreaTarget(myTransform.position, 12f, 4f, layermask);
                 var healNum = 0;
                 foreach (GameObject target0 in array)
                 {

@@ -24,105 +24,105 @@ public partial class Mole : MonoBehaviour
 					case 2:
 						// This step checks only actionState. Later steps also require myCommand to
 						// still be "chopper".
-						if (vsc.mChar.actionState != "attack")
+						if (owner.mChar.actionState != "attack")
 						{
 							return false;
 						}
 						// The spinning cannon effect is parented to the cannon mount bone so it
-						// follows the animation. It is also kept in vrp so its audio can be
+						// follows the animation. It is also kept in cannonEffect so its audio can be
 						// started now and stopped at the end.
-						vrp = vsc.mChar.createEffect(vsc.Mole_chopper, Vector3.zero, Quaternion.identity);
-						vrp.transform.parent = vsc.transform.Find("Mole_tri/root/UpperBody1/UpperBody2/mount_Cannon");
-						vrp.transform.localPosition = Vector3.zero;
-						vrp.transform.localRotation = Quaternion.identity;
+						cannonEffect = owner.mChar.createEffect(owner.Mole_chopper, Vector3.zero, Quaternion.identity);
+						cannonEffect.transform.parent = owner.transform.Find("Mole_tri/root/UpperBody1/UpperBody2/mount_Cannon");
+						cannonEffect.transform.localPosition = Vector3.zero;
+						cannonEffect.transform.localRotation = Quaternion.identity;
 						return Yield(3, new WaitForSeconds(0.2f));
 					case 3:
-						if (vsc.mChar.actionState != "attack" || vsc.mChar.myCommand != "chopper")
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "chopper")
 						{
 							return false;
 						}
-						UnityEngine.Object.Instantiate(vsc.chopper_startDust, vsc.transform.position, Quaternion.identity);
+						UnityEngine.Object.Instantiate(owner.chopper_startDust, owner.transform.position, Quaternion.identity);
 						return Yield(4, new WaitForSeconds(0.2f));
 					case 4:
-						if (vsc.mChar.actionState != "attack" || vsc.mChar.myCommand != "chopper")
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "chopper")
 						{
 							return false;
 						}
-						// The hero creeps at speed 3 during spin-up. Speed rises to 5 plus vsb
+						// The hero creeps at speed 3 during spin-up. Speed rises to 5 plus skillLevel
 						// once the damage ticks begin.
-						vsc.mChar.moveSpeed = 3;
-						vrp.audio.Play();
+						owner.mChar.moveSpeed = 3;
+						cannonEffect.audio.Play();
 						return Yield(5, new WaitForSeconds(0.6f));
 					case 5:
-						if (vsc.mChar.actionState != "attack" || vsc.mChar.myCommand != "chopper")
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "chopper")
 						{
 							return false;
 						}
-						vsc.mChar.moveSpeed = 5 + vsb;
-						if (vsc.mChar.hasSkill(443))
+						owner.mChar.moveSpeed = 5 + skillLevel;
+						if (owner.mChar.hasSkill(443))
 						{
-							if (!vsc.gameObject_53)
-								vsc.gameObject_53 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/choppperCannon_ring", typeof(GameObject));
-							if (vsc.gameObject_53)
-								vsc.mChar.createEffect(vsc.gameObject_53, vsc.transform.position, vsc.transform.rotation);
+							if (!owner.chopperCannonRingEffect)
+								owner.chopperCannonRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/choppperCannon_ring", typeof(GameObject));
+							if (owner.chopperCannonRingEffect)
+								owner.mChar.createEffect(owner.chopperCannonRingEffect, owner.transform.position, owner.transform.rotation);
 							else
 								Debug.LogError("Cannot find choppperCannon_ring effect");
 						}
 						// The target mask is built from the caster's own layer, so the same mask
 						// serves every team.
-						vrq = 130816 - (1 << vsc.gameObject.layer);
-						vrr = null;
-						vrs = default(Vector3);
+						targetMask = 130816 - (1 << owner.gameObject.layer);
+						targets = null;
+						hitPoint = default(Vector3);
 						// Per-tick damage is fixed once, when the ticks begin. For example, with
-						// atk 100 it is 30 plus talAdjust(5 * vsb), truncated to int.
-						vrt = (int)(0.3f * vsc.mChar.atk + vsc.mChar.talAdjust(5 * vsb));
-						// vru counts damage ticks. It starts at 0 here and goes up by one on each
+						// atk 100 it is 30 plus talAdjust(5 * skillLevel), truncated to int.
+						damage = (int)(0.3f * owner.mChar.atk + owner.mChar.talAdjust(5 * skillLevel));
+						// tickCount counts damage ticks. It starts at 0 here and goes up by one on each
 						// 0.4 s resume, so the dash deals 10 ticks (0 to 9), about 4 s in all.
-						vru = 0;
+						tickCount = 0;
 						break;
 					case 6:
-						if (vsc.mChar.actionState != "attack" || vsc.mChar.myCommand != "chopper")
+						if (owner.mChar.actionState != "attack" || owner.mChar.myCommand != "chopper")
 						{
 							return false;
 						}
-						vru++;
+						tickCount++;
 						break;
 					default:
 						// Entry: the attack state and command are claimed first, so every later
 						// step can test them. The timeout is scaled by agility.
-						vsc.mChar.actionState = "attack";
-						vsc.mChar.actionTime = Time.time;
-						vsc.mChar.myCommand = "chopper";
-						vsc.mChar.addTimeOut("chopper", vsc.mChar.agiAdjust(45f));
+						owner.mChar.actionState = "attack";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "chopper";
+						owner.mChar.addTimeOut("chopper", owner.mChar.agiAdjust(45f));
 						// Snap to the given position and face the flattened direction, so every
 						// client starts the dash from the same pose.
-						vsc.transform.position = vrz;
-						vsc.transform.LookAt(vrz + Math.vFlat(vsa));
-						vsc.PlayAnimation("chopper", 0.2f);
-						vsc.animation.wrapMode = WrapMode.ClampForever;
-						vsc.mChar.vMovement = vsc.transform.forward;
-						vsc.mChar.moveSpeed = 0;
+						owner.transform.position = position;
+						owner.transform.LookAt(position + Math.vFlat(direction));
+						owner.PlayAnimation("chopper", 0.2f);
+						owner.animation.wrapMode = WrapMode.ClampForever;
+						owner.mChar.vMovement = owner.transform.forward;
+						owner.mChar.moveSpeed = 0;
 						if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 						{
 							// Voices play for the owner, and in game types above 4 also for
 							// teammates. Other players hear them at 0.75 volume.
-							if (vsc.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == vsc.mChar.mOriginalLayer - 7))
+							if (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7))
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!vsc.audioClip_43)
-										vsc.audioClip_43 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/chopper1", typeof(AudioClip));
-									if (vsc.audioClip_43)
-										vsc.audio.PlayOneShot(vsc.audioClip_43, !vsc.mChar.isMine ? 0.75f : 1f);
+									if (!owner.chopper1Voice)
+										owner.chopper1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/chopper1", typeof(AudioClip));
+									if (owner.chopper1Voice)
+										owner.audio.PlayOneShot(owner.chopper1Voice, !owner.mChar.isMine ? 0.75f : 1f);
 									else
 										Debug.LogError("Cannot find chopper1 voice");
 								}
 								else
 								{
-									if (!vsc.audioClip_44)
-										vsc.audioClip_44 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/chopper2", typeof(AudioClip));
-									if (vsc.audioClip_44)
-										vsc.audio.PlayOneShot(vsc.audioClip_44, !vsc.mChar.isMine ? 0.75f : 1f);
+									if (!owner.chopper2Voice)
+										owner.chopper2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/chopper2", typeof(AudioClip));
+									if (owner.chopper2Voice)
+										owner.audio.PlayOneShot(owner.chopper2Voice, !owner.mChar.isMine ? 0.75f : 1f);
 									else
 										Debug.LogError("Cannot find chopper2 voice");
 								}
@@ -132,71 +132,71 @@ public partial class Mole : MonoBehaviour
 				}
 				// After 10 ticks, stop the loop sound. Reset to standby only if this dash still
 				// owns the state, so a newer action is not cleared.
-				if (vru >= 10)
+				if (tickCount >= 10)
 				{
-					if (vrp != null)
-						vrp.audio.Stop();
-					if (vsc.mChar.actionState == "attack" && vsc.mChar.myCommand == "chopper")
+					if (cannonEffect != null)
+						cannonEffect.audio.Stop();
+					if (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "chopper")
 					{
-						vsc.mChar.moveSpeed = 0;
-						vsc.mChar.actionState = "standby";
-						vsc.mChar.actionTime = Time.time;
-						vsc.mChar.myCommand = "none";
+						owner.mChar.moveSpeed = 0;
+						owner.mChar.actionState = "standby";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "none";
 						// On remote copies, the interpolation targets are pinned to the final pose
 						// so the character does not slide back to an older network position.
-						if (!vsc.mChar.isMine)
+						if (!owner.mChar.isMine)
 						{
-							vsc.mChar.nPosition = vsc.transform.position;
-							vsc.mChar.oPosition = vsc.transform.position;
-							vsc.mChar.nDirection = vsc.transform.forward;
+							owner.mChar.nPosition = owner.transform.position;
+							owner.mChar.oPosition = owner.transform.position;
+							owner.mChar.nDirection = owner.transform.forward;
 						}
 					}
 					YieldDefault(1);
 					return false;
 				}
-				UnityEngine.Object.Instantiate(vsc.chopper_forwardDust, vsc.transform.position, vsc.transform.rotation);
+				UnityEngine.Object.Instantiate(owner.chopper_forwardDust, owner.transform.position, owner.transform.rotation);
 				// Only the owning client looks for targets and deals damage. Others just see the
 				// dust and receive the hit events.
-				if (vsc.mChar.isMine)
+				if (owner.mChar.isMine)
 				{
-					vrr = Damage.FindRecTarget(vsc.transform.position, vsc.transform.forward, 1f * vsc.mChar.rangeMod, 1f * vsc.mChar.rangeMod, 3f * vsc.mChar.rangeMod, 2f * vsc.mChar.rangeMod, vrq);
-					vrw = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(vrr);
-					while (vrw.MoveNext())
+					targets = Damage.FindRecTarget(owner.transform.position, owner.transform.forward, 1f * owner.mChar.rangeMod, 1f * owner.mChar.rangeMod, 3f * owner.mChar.rangeMod, 2f * owner.mChar.rangeMod, targetMask);
+					targetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+					while (targetEnumerator.MoveNext())
 					{
-						object current = vrw.Current;
+						object current = targetEnumerator.Current;
 						if (!(current is GameObject))
 							current = Boo.Lang.Runtime.RuntimeServices.Coerce(current, typeof(GameObject));
-						vrv = (GameObject)current;
+						target = (GameObject)current;
 						// hit returns nonzero when the hit lands. Only then does the hero play the
 						// local hit effect, broadcast it when Photon is up, and gain 1 sp.
-						if (vsc.mChar.hit(340 + vsb, vrv, vrt, 1, 0, Math.vFlat(vrv.transform.position - vsc.transform.position).normalized) != 0)
+						if (owner.mChar.hit(340 + skillLevel, target, damage, 1, 0, Math.vFlat(target.transform.position - owner.transform.position).normalized) != 0)
 						{
-							vrs = vrv.collider.ClosestPointOnBounds(vsc.transform.position + Vector3.up);
-							UnityScript.Lang.UnityRuntimeServices.Update(vrw, vrv);
-							vsc.RPC_chopper_hit(vrs, vsc.transform.forward, 0, 0);
+							hitPoint = target.collider.ClosestPointOnBounds(owner.transform.position + Vector3.up);
+							UnityScript.Lang.UnityRuntimeServices.Update(targetEnumerator, target);
+							owner.RPC_chopper_hit(hitPoint, owner.transform.forward, 0, 0);
 							if (PhotonClient.IsInitialized())
-								vsc.ActionEvent("RPC_chopper_hit", vrs, vsc.transform.forward, 0);
-							vsc.mChar.sp++;
+								owner.ActionEvent("RPC_chopper_hit", hitPoint, owner.transform.forward, 0);
+							owner.mChar.sp++;
 						}
 					}
 					// Skill 443 adds a 5-radius area hit around the hero on every tick, at a fixed
 					// talAdjust(20) damage.
-					if (vsc.mChar.hasSkill(443))
+					if (owner.mChar.hasSkill(443))
 					{
-						vrr = Damage.FindAreaTarget(vsc.transform.position, 5, 1f, vrq);
-						vry = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(vrr);
-						while (vry.MoveNext())
+						targets = Damage.FindAreaTarget(owner.transform.position, 5, 1f, targetMask);
+						areaTargetEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(targets);
+						while (areaTargetEnumerator.MoveNext())
 						{
-							object current2 = vry.Current;
+							object current2 = areaTargetEnumerator.Current;
 							if (!(current2 is GameObject))
 								current2 = Boo.Lang.Runtime.RuntimeServices.Coerce(current2, typeof(GameObject));
-							vrx = (GameObject)current2;
-							vsc.mChar.hit(443, vrx, vsc.mChar.talAdjust(20), 0, 0, Vector3.zero);
-							UnityScript.Lang.UnityRuntimeServices.Update(vry, vrx);
+							areaTarget = (GameObject)current2;
+							owner.mChar.hit(443, areaTarget, owner.mChar.talAdjust(20), 0, 0, Vector3.zero);
+							UnityScript.Lang.UnityRuntimeServices.Update(areaTargetEnumerator, areaTarget);
 						}
 					}
 					// The position is sent every tick so remote clients follow the moving dash.
-					vsc.mChar.PositionEvent();
+					owner.mChar.PositionEvent();
 				}
 				return Yield(6, new WaitForSeconds(0.4f));
 			}
@@ -225,27 +225,27 @@ public partial class Mole : MonoBehaviour
 
 		internal sealed partial class ChopperEnumerator
 		{
-			internal GameObject vrp;
-			internal int vrq;
-			internal UnityScript.Lang.Array vrr;
-			internal Vector3 vrs;
-			internal int vrt;
-			internal int vru;
-			internal GameObject vrv;
-			internal System.Collections.IEnumerator vrw;
-			internal GameObject vrx;
-			internal System.Collections.IEnumerator vry;
-			internal Vector3 vrz;
-			internal Vector3 vsa;
-			internal int vsb;
-			internal Mole vsc;
+			internal GameObject cannonEffect;
+			internal int targetMask;
+			internal UnityScript.Lang.Array targets;
+			internal Vector3 hitPoint;
+			internal int damage;
+			internal int tickCount;
+			internal GameObject target;
+			internal System.Collections.IEnumerator targetEnumerator;
+			internal GameObject areaTarget;
+			internal System.Collections.IEnumerator areaTargetEnumerator;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int skillLevel;
+			internal Mole owner;
 
 			public ChopperEnumerator(Vector3 mPos, Vector3 tDir, int sLv, Mole self_)
 			{
-				vrz = mPos;
-				vsa = tDir;
-				vsb = sLv;
-				vsc = self_;
+				position = mPos;
+				direction = tDir;
+				skillLevel = sLv;
+				owner = self_;
 			}
 		}
 	}
@@ -321,10 +321,10 @@ public partial class Mole : MonoBehaviour
 						}
 						startAngle = 0;
 						angleStep = 0;
-						if (!owner.audioClip_45)
-							owner.audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/missile_base", typeof(AudioClip));
-						if (owner.audioClip_45)
-							owner.audio.PlayOneShot(owner.audioClip_45);
+						if (!owner.missileBaseSound)
+							owner.missileBaseSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/missile_base", typeof(AudioClip));
+						if (owner.missileBaseSound)
+							owner.audio.PlayOneShot(owner.missileBaseSound);
 						else
 							Debug.LogError("Cannot find missileBaseFx sound");
 						// Fan layouts per count: 2 gives -60 and 60. 3 gives -60, 60 and 180. 4
@@ -364,10 +364,10 @@ public partial class Mole : MonoBehaviour
 						{
 							return false;
 						}
-						if (!owner.audioClip_46)
-							owner.audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/missile_fire", typeof(AudioClip));
-						if (owner.audioClip_46)
-							owner.audio.PlayOneShot(owner.audioClip_46);
+						if (!owner.missileFireSound)
+							owner.missileFireSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/missile_fire", typeof(AudioClip));
+						if (owner.missileFireSound)
+							owner.audio.PlayOneShot(owner.missileFireSound);
 						else
 							Debug.LogError("Cannot find missileFireFx sound");
 						if (owner.mChar.isMine)
@@ -441,19 +441,19 @@ public partial class Mole : MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!owner.audioClip_47)
-										owner.audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/missile1", typeof(AudioClip));
-									if (owner.audioClip_47)
-										owner.audio.PlayOneShot(owner.audioClip_47, !owner.mChar.isMine ? 0.75f : 1f);
+									if (!owner.missile1Voice)
+										owner.missile1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/missile1", typeof(AudioClip));
+									if (owner.missile1Voice)
+										owner.audio.PlayOneShot(owner.missile1Voice, !owner.mChar.isMine ? 0.75f : 1f);
 									else
 										Debug.LogError("Cannot find missile1 voice");
 								}
 								else
 								{
-									if (!owner.audioClip_48)
-										owner.audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/missile2", typeof(AudioClip));
-									if (owner.audioClip_48)
-										owner.audio.PlayOneShot(owner.audioClip_48, !owner.mChar.isMine ? 0.75f : 1f);
+									if (!owner.missile2Voice)
+										owner.missile2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/missile2", typeof(AudioClip));
+									if (owner.missile2Voice)
+										owner.audio.PlayOneShot(owner.missile2Voice, !owner.mChar.isMine ? 0.75f : 1f);
 									else
 										Debug.LogError("Cannot find missile2 voice");
 								}
@@ -583,10 +583,10 @@ public partial class Mole : MonoBehaviour
 							baseDistance = cameraControl.distance;
 							cameraControl.StartCoroutine_Auto(cameraControl.AutoZoom(baseDistance + 10f, 0.5f));
 						}
-						if (!owner.gameObject_0)
-							owner.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_hole", typeof(GameObject));
-						if (owner.gameObject_0)
-							UnityEngine.Object.Instantiate(owner.gameObject_0, owner.transform.position + 0.05f * Vector3.up, owner.transform.rotation);
+						if (!owner.digHoleEffect)
+							owner.digHoleEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_hole", typeof(GameObject));
+						if (owner.digHoleEffect)
+							UnityEngine.Object.Instantiate(owner.digHoleEffect, owner.transform.position + 0.05f * Vector3.up, owner.transform.rotation);
 						else
 							Debug.LogError("Cannot find dig_hole");
 						// Dig dust is throttled to one spawn every 0.1 s while digging.
@@ -606,10 +606,10 @@ public partial class Mole : MonoBehaviour
 				if (!(nextDustTime >= Time.time))
 				{
 					nextDustTime = Time.time + 0.1f;
-					if (!owner.gameObject_1)
-						owner.gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dust", typeof(GameObject));
-					if (owner.gameObject_1)
-						UnityEngine.Object.Instantiate(owner.gameObject_1, owner.transform.position, owner.transform.rotation);
+					if (!owner.digDustEffect)
+						owner.digDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dust", typeof(GameObject));
+					if (owner.digDustEffect)
+						UnityEngine.Object.Instantiate(owner.digDustEffect, owner.transform.position, owner.transform.rotation);
 					else
 						Debug.LogError("Cannot find dig_dust");
 				}
@@ -623,22 +623,22 @@ public partial class Mole : MonoBehaviour
 	[Serializable]
 	internal sealed partial class bdm : GenericGenerator<Type>
 	{
-		internal Vector3 vtg;
-		internal Vector3 vth;
-		internal int vti;
-		internal Mole vtj;
+		internal Vector3 position;
+		internal Vector3 direction;
+		internal int targetId;
+		internal Mole self;
 
 		public bdm(Vector3 tPos, Vector3 tDir, int tID, Mole self_)
 		{
-			vtg = tPos;
-			vth = tDir;
-			vti = tID;
-			vtj = self_;
+			position = tPos;
+			direction = tDir;
+			targetId = tID;
+			self = self_;
 		}
 
 		public override System.Collections.Generic.IEnumerator<Type> GetEnumerator()
 		{
-			return new bdn(vtg, vth, vti, vtj);
+			return new bdn(position, direction, targetId, self);
 		}
 
 		[Serializable]
@@ -652,17 +652,17 @@ public partial class Mole : MonoBehaviour
 			internal GameObject vtp;
 			internal KingKaiser vtq;
 			internal CameraEffect vtr;
-			internal Vector3 vts;
-			internal Vector3 vtt;
-			internal int vtu;
-			internal Mole vtv;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal Mole self;
 
 			public bdn(Vector3 tPos, Vector3 tDir, int tID, Mole self_)
 			{
-				vts = tPos;
-				vtt = tDir;
-				vtu = tID;
-				vtv = self_;
+				position = tPos;
+				direction = tDir;
+				targetId = tID;
+				self = self_;
 			}
 		}
 	}

@@ -50,7 +50,7 @@ public partial class Mole : MonoBehaviour
 		if (!grenadeClusterRing)
 		grenadeClusterRing = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
 		if (grenadeClusterRing)
-		mChar.createEffect(grenadeClusterRing, transform_0.position, transform_0.rotation);
+		mChar.createEffect(grenadeClusterRing, myTransform.position, myTransform.rotation);
 		else
 		{
 			Debug.LogError("Cannot find granadeCluster_ring");

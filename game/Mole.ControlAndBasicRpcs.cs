@@ -399,8 +399,8 @@ public partial class Mole : MonoBehaviour
         // with msp 30 gives +30.
         mChar.sp = Mathf.Clamp(mChar.sp + Mathf.CeilToInt(0.5f * sLv * mChar.msp), 0, 100);
         mChar.addTimeOut("reload", mChar.agiAdjust(240f));
-        if (!aswdjxOqiR) aswdjxOqiR = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/reload", typeof(GameObject));
-        if (aswdjxOqiR) mChar.createEffect(aswdjxOqiR, transform.position, transform.rotation);
+        if (!reloadEffect) reloadEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/reload", typeof(GameObject));
+        if (reloadEffect) mChar.createEffect(reloadEffect, transform.position, transform.rotation);
         else Debug.LogError("Cannot find reload effect");
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
         {
@@ -410,14 +410,14 @@ public partial class Mole : MonoBehaviour
             {
                 if (UnityEngine.Random.Range(0, 2) == 0)
                 {
-                    if (!audioClip_7) audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/reload1", typeof(AudioClip));
-                    if (audioClip_7) audio.PlayOneShot(audioClip_7, !mChar.isMine ? 0.75f : 1f);
+                    if (!reload1Voice) reload1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/reload1", typeof(AudioClip));
+                    if (reload1Voice) audio.PlayOneShot(reload1Voice, !mChar.isMine ? 0.75f : 1f);
                     else Debug.LogError("Cannot find reload1 voice");
                 }
                 else
                 {
-                    if (!audioClip_8) audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/reload2", typeof(AudioClip));
-                    if (audioClip_8) audio.PlayOneShot(audioClip_8, !mChar.isMine ? 0.75f : 1f);
+                    if (!reload2Voice) reload2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/reload2", typeof(AudioClip));
+                    if (reload2Voice) audio.PlayOneShot(reload2Voice, !mChar.isMine ? 0.75f : 1f);
                     else Debug.LogError("Cannot find reload2 voice");
                 }
             }
@@ -483,10 +483,10 @@ public partial class Mole : MonoBehaviour
     public virtual IEnumerator RPC_mine_create(Vector3 mPos, Vector3 tDir, int tID, int sLv)
     {
         GameObject tmp;
-        if (!gameObject_9) gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine", typeof(GameObject));
-        if (gameObject_9)
+        if (!mineEffect) mineEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine", typeof(GameObject));
+        if (mineEffect)
         {
-            tmp = (GameObject)Instantiate(gameObject_9, mPos, Quaternion.identity);
+            tmp = (GameObject)Instantiate(mineEffect, mPos, Quaternion.identity);
             var mineCtrl = (Mole_mine)tmp.GetComponent(typeof(Mole_mine));
             if (mineCtrl != null) mineCtrl.mLv = sLv;
         }
@@ -522,9 +522,9 @@ public partial class Mole : MonoBehaviour
         }
         // Every client removes the matching mine by ID, so the mine disappears everywhere once it
         // triggers.
-        if (array_0 != null)
+        if (placedMines != null)
         {
-            foreach (GameObject mine in array_0)
+            foreach (GameObject mine in placedMines)
             {
                 if (mine != null)
                 {
@@ -555,11 +555,11 @@ public partial class Mole : MonoBehaviour
 
     public virtual void RPC_mortarShot_fire(Vector3 firePos, Vector3 fireDir, int tID)
     {
-        if (!gameObject_10) gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mortarShot_fire", typeof(GameObject));
-        if (gameObject_10)
+        if (!mortarShotFireEffect) mortarShotFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mortarShot_fire", typeof(GameObject));
+        if (mortarShotFireEffect)
         {
             Quaternion rot = Quaternion.LookRotation(Math.getMortarVector(firePos, firePos + fireDir, 20f));
-            var cAttack = (GameObject)Instantiate(gameObject_10, firePos, rot);
+            var cAttack = (GameObject)Instantiate(mortarShotFireEffect, firePos, rot);
             var projCtrl = (ProjectileControl)cAttack.GetComponent(typeof(ProjectileControl));
             projCtrl.Init(mChar.ActorNr);
             projCtrl.life = 5f * mChar.rangeMod;
@@ -569,8 +569,8 @@ public partial class Mole : MonoBehaviour
 
     public virtual void RPC_mortarShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!IkegJdfRfu) IkegJdfRfu = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mortarShot_hit", typeof(GameObject));
-        if (IkegJdfRfu) Instantiate(IkegJdfRfu, hitPos, Quaternion.identity);
+        if (!mortarShotHitEffect) mortarShotHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mortarShot_hit", typeof(GameObject));
+        if (mortarShotHitEffect) Instantiate(mortarShotHitEffect, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot mortarShot_hit gameObject");
         if (mChar.isMine)
         {
@@ -735,9 +735,9 @@ public partial class Mole : MonoBehaviour
                 }
             }
         }
-        if (array_1 != null)
+        if (placedStunMines != null)
         {
-            foreach (GameObject mine in array_1)
+            foreach (GameObject mine in placedStunMines)
             {
                 if (mine != null)
                 {
@@ -772,11 +772,11 @@ public partial class Mole : MonoBehaviour
 
     public virtual void RPC_stunGrenade_fire(Vector3 firePos, Vector3 fireDir, int tID, int sLv)
     {
-        if (!gameObject_18) gameObject_18 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunGrenade", typeof(GameObject));
-        if (gameObject_18)
+        if (!stunGrenadeEffect) stunGrenadeEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/stunGrenade", typeof(GameObject));
+        if (stunGrenadeEffect)
         {
             Quaternion rot = Quaternion.LookRotation(Math.getTrajectoryVector(firePos, firePos + fireDir, 15f));
-            var cAttack = (GameObject)Instantiate(gameObject_18, firePos, rot);
+            var cAttack = (GameObject)Instantiate(stunGrenadeEffect, firePos, rot);
             var projCtrl = (ProjectileControl)cAttack.GetComponent(typeof(ProjectileControl));
             projCtrl.Init(mChar.ActorNr);
             projCtrl.life = 3f * mChar.rangeMod;

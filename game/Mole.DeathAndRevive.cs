@@ -37,11 +37,11 @@ public partial class Mole : MonoBehaviour {
         if(Random.Range(0,2)==0){
             // Clips are loaded on first use and cached in fields; a missing clip logs an error and
             // plays nothing.
-            if(!audioClip_83)audioClip_83=Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/dead1",typeof(AudioClip)) as AudioClip;
-            if(audioClip_83)audio.PlayOneShot(audioClip_83,mChar.isMine?1.0f:0.75f);else Debug.LogError("Cannot find dead1 voice");
+            if(!dead1Voice)dead1Voice=Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/dead1",typeof(AudioClip)) as AudioClip;
+            if(dead1Voice)audio.PlayOneShot(dead1Voice,mChar.isMine?1.0f:0.75f);else Debug.LogError("Cannot find dead1 voice");
         }else{
-            if(!audioClip_84)audioClip_84=Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/dead2",typeof(AudioClip)) as AudioClip;
-            if(audioClip_84)audio.PlayOneShot(audioClip_84,mChar.isMine?1.0f:0.75f);else Debug.LogError("Cannot find dead2 voice");
+            if(!dead2Voice)dead2Voice=Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/dead2",typeof(AudioClip)) as AudioClip;
+            if(dead2Voice)audio.PlayOneShot(dead2Voice,mChar.isMine?1.0f:0.75f);else Debug.LogError("Cannot find dead2 voice");
         }    
         Instantiate(deadEffect,transform.position,transform.rotation);
         yield return new WaitForSeconds(3);
@@ -74,8 +74,8 @@ public partial class Mole : MonoBehaviour {
         
         if(PlayerPrefs.GetInt("pvoice",1)!=0)
         if(mChar.isMine||(Game.mGameType>GameType.None&&Game.mTeam==mChar.mOriginalLayer-7)){
-            if(!audioClip_85)audioClip_85=Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/revive",typeof(AudioClip)) as AudioClip;
-            if(audioClip_85)audio.PlayOneShot(audioClip_85,mChar.isMine?1.0f:0.75f);else Debug.LogError("Cannot find revive voice");
+            if(!reviveVoice)reviveVoice=Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/revive",typeof(AudioClip)) as AudioClip;
+            if(reviveVoice)audio.PlayOneShot(reviveVoice,mChar.isMine?1.0f:0.75f);else Debug.LogError("Cannot find revive voice");
         }
 
         animation.Play("getUp");

@@ -35,48 +35,48 @@ public partial class Mole : MonoBehaviour
 				{
 					// Clips and prefabs are loaded on first use and cached in fields. A failed
 					// load logs an error and retries on the next cast.
-					if (this.audioClip_36 == null)
-						this.audioClip_36 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/skyDrill1", typeof(AudioClip));
-					if (this.audioClip_36 != null)
-						this.audio.PlayOneShot(this.audioClip_36, (this.mChar.isMine ? 1.0f : 0.75f));
+					if (this.skyDrill1Voice == null)
+						this.skyDrill1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/skyDrill1", typeof(AudioClip));
+					if (this.skyDrill1Voice != null)
+						this.audio.PlayOneShot(this.skyDrill1Voice, (this.mChar.isMine ? 1.0f : 0.75f));
 					else
 						Debug.LogError("Cannot find skyDrill1 voice");
 				}
 				else
 				{
-					if (this.audioClip_37 == null)
-						this.audioClip_37 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/skyDrill2", typeof(AudioClip));
-					if (this.audioClip_37 != null)
-						this.audio.PlayOneShot(this.audioClip_37, (this.mChar.isMine ? 1.0f : 0.75f));
+					if (this.skyDrill2Voice == null)
+						this.skyDrill2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/skyDrill2", typeof(AudioClip));
+					if (this.skyDrill2Voice != null)
+						this.audio.PlayOneShot(this.skyDrill2Voice, (this.mChar.isMine ? 1.0f : 0.75f));
 					else
 						Debug.LogError("Cannot find skyDrill2 voice");
 				}
 			}
 		}
 
-		if (this.gameObject_41 == null)
-			this.gameObject_41 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/skyDrill", typeof(GameObject));
-		if (this.gameObject_41 != null)
-			this.mChar.createEffect(this.gameObject_41, this.transform.position, this.transform.rotation * Quaternion.Euler(270, 90, 0));
+		if (this.skyDrillEffect == null)
+			this.skyDrillEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/skyDrill", typeof(GameObject));
+		if (this.skyDrillEffect != null)
+			this.mChar.createEffect(this.skyDrillEffect, this.transform.position, this.transform.rotation * Quaternion.Euler(270, 90, 0));
 		else
 			Debug.LogError("Cannot find skyDrill");
 
 		// Skill 413 swaps the ring effect and adds an instant area hit with camera shake.
 		if (this.mChar.hasSkill(413))
 		{
-			if (this.gameObject_43 == null)
-				this.gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/skyShaker_ring", typeof(GameObject));
-			if (this.gameObject_43 != null)
-				Instantiate(this.gameObject_43, this.transform.position, this.transform.rotation);
+			if (this.skyShakerRingEffect == null)
+				this.skyShakerRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/skyShaker_ring", typeof(GameObject));
+			if (this.skyShakerRingEffect != null)
+				Instantiate(this.skyShakerRingEffect, this.transform.position, this.transform.rotation);
 			else
 				Debug.LogError("Cannot find skyShaker_ring");
 		}
 		else
 		{
-			if (this.gameObject_42 == null)
-				this.gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/skyDrill_ring", typeof(GameObject));
-			if (this.gameObject_42 != null)
-				Instantiate(this.gameObject_42, this.transform.position, this.transform.rotation);
+			if (this.skyDrillRingEffect == null)
+				this.skyDrillRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/skyDrill_ring", typeof(GameObject));
+			if (this.skyDrillRingEffect != null)
+				Instantiate(this.skyDrillRingEffect, this.transform.position, this.transform.rotation);
 			else
 				Debug.LogError("Cannot find skyDrill_ring");
 		}
@@ -195,19 +195,19 @@ public partial class Mole : MonoBehaviour
 			{
 				if (UnityEngine.Random.Range(0, 2) == 0)
 				{
-					if (this.audioClip_39 == null)
-						this.audioClip_39 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaPunch1", typeof(AudioClip));
-					if (this.audioClip_39 != null)
-						this.audio.PlayOneShot(this.audioClip_39, (this.mChar.isMine ? 1.0f : 0.75f));
+					if (this.megaPunch1Voice == null)
+						this.megaPunch1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaPunch1", typeof(AudioClip));
+					if (this.megaPunch1Voice != null)
+						this.audio.PlayOneShot(this.megaPunch1Voice, (this.mChar.isMine ? 1.0f : 0.75f));
 					else
 						Debug.LogError("Cannot find megaPunch1 voice");
 				}
 				else
 				{
-					if (this.audioClip_40 == null)
-						this.audioClip_40 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaPunch2", typeof(AudioClip));
-					if (this.audioClip_40 != null)
-						this.audio.PlayOneShot(this.audioClip_40, (this.mChar.isMine ? 1.0f : 0.75f));
+					if (this.megaPunch2Voice == null)
+						this.megaPunch2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaPunch2", typeof(AudioClip));
+					if (this.megaPunch2Voice != null)
+						this.audio.PlayOneShot(this.megaPunch2Voice, (this.mChar.isMine ? 1.0f : 0.75f));
 					else
 						Debug.LogError("Cannot find megaPunch2 voice");
 				}
@@ -222,10 +222,10 @@ public partial class Mole : MonoBehaviour
 		// A negative speed moves the hero backward along vMovement for 0.1 s.
 		this.mChar.moveSpeed = -5.0f;
 
-		if (this.gameObject_50 == null)
-			this.gameObject_50 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaPunch", typeof(GameObject));
-		if (this.gameObject_50 != null)
-			this.mChar.createEffect(this.gameObject_50, this.transform.position, this.transform.rotation);
+		if (this.megaPunchEffect == null)
+			this.megaPunchEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaPunch", typeof(GameObject));
+		if (this.megaPunchEffect != null)
+			this.mChar.createEffect(this.megaPunchEffect, this.transform.position, this.transform.rotation);
 		else
 			Debug.LogError("Cannot find megaPunch");
 
@@ -310,29 +310,29 @@ public partial class Mole : MonoBehaviour
 			{
 				if (UnityEngine.Random.Range(0, 2) == 0)
 				{
-					if (this.audioClip_41 == null)
-						this.audioClip_41 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaHammer1", typeof(AudioClip));
-					if (this.audioClip_41 != null)
-						this.audio.PlayOneShot(this.audioClip_41, (this.mChar.isMine ? 1.0f : 0.75f));
+					if (this.megaHammer1Voice == null)
+						this.megaHammer1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaHammer1", typeof(AudioClip));
+					if (this.megaHammer1Voice != null)
+						this.audio.PlayOneShot(this.megaHammer1Voice, (this.mChar.isMine ? 1.0f : 0.75f));
 					else
 						Debug.LogError("Cannot find megaHammer1 voice");
 				}
 				else
 				{
-					if (this.audioClip_42 == null)
-						this.audioClip_42 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaHammer2", typeof(AudioClip));
-					if (this.audioClip_42 != null)
-						this.audio.PlayOneShot(this.audioClip_42, (this.mChar.isMine ? 1.0f : 0.75f));
+					if (this.megaHammer2Voice == null)
+						this.megaHammer2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/megaHammer2", typeof(AudioClip));
+					if (this.megaHammer2Voice != null)
+						this.audio.PlayOneShot(this.megaHammer2Voice, (this.mChar.isMine ? 1.0f : 0.75f));
 					else
 						Debug.LogError("Cannot find megaHammer2 voice");
 				}
 			}
 		}
 
-		if (this.gameObject_52 == null)
-			this.gameObject_52 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaHammer", typeof(GameObject));
-		if (this.gameObject_52 != null)
-			this.mChar.createEffect(this.gameObject_52, this.transform.position, this.transform.rotation);
+		if (this.megaHammerEffect == null)
+			this.megaHammerEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaHammer", typeof(GameObject));
+		if (this.megaHammerEffect != null)
+			this.mChar.createEffect(this.megaHammerEffect, this.transform.position, this.transform.rotation);
 		else
 			Debug.LogError("Cannot find megaHammer effect");
 
@@ -346,10 +346,10 @@ public partial class Mole : MonoBehaviour
 		{
 			Camera.main.SendMessage("AddCamereShake", 0.3f);
 		}
-		if (this.gameObject_5 == null)
-			this.gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_dust", typeof(GameObject));
-		if (this.gameObject_5 != null)
-			Instantiate(this.gameObject_5, this.transform.position + 1.4f * this.transform.forward, this.transform.rotation);
+		if (this.assembleDustEffect == null)
+			this.assembleDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_dust", typeof(GameObject));
+		if (this.assembleDustEffect != null)
+			Instantiate(this.assembleDustEffect, this.transform.position + 1.4f * this.transform.forward, this.transform.rotation);
 		else
 			Debug.LogError("Cannot find assemble_dust");
 

@@ -4,15 +4,15 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// cached in the field, so later calls skip the load.
     /// </summary>
     public virtual void RPC_napalm_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
-        if (!gameObject_57) {
-            gameObject_57 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/napalm", typeof(UnityEngine.GameObject));
+        if (!napalmEffect) {
+            napalmEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/napalm", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_57) {
+        if (napalmEffect) {
             // The projectile is aimed along a mortar arc from firePos toward one unit ahead along
             // fireDir, with 20 passed as the arc parameter, so it is lobbed rather than fired
             // flat.
             UnityEngine.Quaternion quaternion = UnityEngine.Quaternion.LookRotation(Math.getMortarVector(firePos, firePos + fireDir, 20f));
-            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gameObject_57, firePos, quaternion);
+            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(napalmEffect, firePos, quaternion);
             ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
             // Init receives the caster's ActorNr, so the projectile carries the firing character's
             // actor number.
@@ -39,13 +39,13 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_grenadeCluster_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
-        if (!gameObject_60) {
-            gameObject_60 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/grenadeCluster_fire", typeof(UnityEngine.GameObject));
+        if (!grenadeClusterFireEffect) {
+            grenadeClusterFireEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/grenadeCluster_fire", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_60) {
+        if (grenadeClusterFireEffect) {
             // The projectile starts half a unit ahead of firePos along fireDir rather than at
             // firePos itself.
-            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gameObject_60, firePos + 0.5f * fireDir, UnityEngine.Quaternion.LookRotation(fireDir));
+            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(grenadeClusterFireEffect, firePos + 0.5f * fireDir, UnityEngine.Quaternion.LookRotation(fireDir));
             ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
             projectileControl.Init(mChar.ActorNr);
             projectileControl.life = 5f * mChar.rangeMod;
@@ -60,11 +60,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// when mChar.isMine.
     /// </summary>
     public virtual void RPC_grenadeCluster_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        if (!gameObject_61) {
-            gameObject_61 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/grenadeCluster_hit", typeof(UnityEngine.GameObject));
+        if (!grenadeClusterHitEffect) {
+            grenadeClusterHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/grenadeCluster_hit", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_61) {
-            UnityEngine.Object.Instantiate(gameObject_61, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+        if (grenadeClusterHitEffect) {
+            UnityEngine.Object.Instantiate(grenadeClusterHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
         }
         else {
             UnityEngine.Debug.LogError("Cannot find grenadeCluster_hit");
@@ -84,11 +84,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_megaDrill_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        if (!gameObject_65) {
-            gameObject_65 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaDrill_hit", typeof(UnityEngine.GameObject));
+        if (!megaDrillHitEffect) {
+            megaDrillHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaDrill_hit", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_65) {
-            UnityEngine.Object.Instantiate(gameObject_65, hitPos, UnityEngine.Quaternion.identity);
+        if (megaDrillHitEffect) {
+            UnityEngine.Object.Instantiate(megaDrillHitEffect, hitPos, UnityEngine.Quaternion.identity);
         }
         else {
             UnityEngine.Debug.LogError("Cannot find megaDrill_hit effect");
@@ -122,11 +122,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_bazooka_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        if (!gameObject_72) {
-            gameObject_72 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bazooka_hit", typeof(UnityEngine.GameObject));
+        if (!bazookaHitEffect) {
+            bazookaHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bazooka_hit", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_72) {
-            UnityEngine.Object.Instantiate(gameObject_72, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+        if (bazookaHitEffect) {
+            UnityEngine.Object.Instantiate(bazookaHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
         }
         else {
             UnityEngine.Debug.LogError("Cannot find bazooka_hit");
@@ -142,11 +142,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_rollerMachine_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        if (!gameObject_75) {
-            gameObject_75 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/rollerMachine_hit", typeof(UnityEngine.GameObject));
+        if (!rollerMachineHitEffect) {
+            rollerMachineHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/rollerMachine_hit", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_75) {
-            UnityEngine.Object.Instantiate(gameObject_75, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+        if (rollerMachineHitEffect) {
+            UnityEngine.Object.Instantiate(rollerMachineHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
         }
         else {
             UnityEngine.Debug.LogError("Cannot find rollerMachine_hit");
@@ -167,11 +167,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_cartBomb_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        if (!gameObject_78) {
-            gameObject_78 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/cartBomb_hit", typeof(UnityEngine.GameObject));
+        if (!cartBombHitEffect) {
+            cartBombHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/cartBomb_hit", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_78) {
-            UnityEngine.Object.Instantiate(gameObject_78, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+        if (cartBombHitEffect) {
+            UnityEngine.Object.Instantiate(cartBombHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
         }
         else {
             UnityEngine.Debug.LogError("Cannot find cartBomb_hit");
@@ -211,18 +211,18 @@ public partial class Mole : UnityEngine.MonoBehaviour {
 
     /// <summary>
     /// Creates the summoned war capital turret. Any earlier instance is destroyed first so a hero
-    /// only ever holds the one in gameObject_80.
+    /// only ever holds the one in warCapitalTurret.
     /// </summary>
     public virtual void RPC_warCapital_create(UnityEngine.Vector3 tPos, UnityEngine.Vector3 tDir, int tID) {
-        if (gameObject_80) {
-            UnityEngine.Object.Destroy(gameObject_80);
+        if (warCapitalTurret) {
+            UnityEngine.Object.Destroy(warCapitalTurret);
         }
         int_6 = 0;
-        if (!gameObject_79) {
-            gameObject_79 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warCapital", typeof(UnityEngine.GameObject));
+        if (!warCapitalEffect) {
+            warCapitalEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warCapital", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_79) {
-            gameObject_80 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gameObject_79, tPos, UnityEngine.Quaternion.LookRotation(tDir));
+        if (warCapitalEffect) {
+            warCapitalTurret = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(warCapitalEffect, tPos, UnityEngine.Quaternion.LookRotation(tDir));
         }
         else {
             UnityEngine.Debug.LogError("Cannot find warCapital prefab");
@@ -231,28 +231,28 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         // or, in game types above 4, for teammates on the same team. Teammates hear them at 75%
         // volume.
         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))) {
-            if (!audioClip_61) {
-                audioClip_61 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/laugh", typeof(UnityEngine.AudioClip));
+            if (!laughVoice) {
+                laughVoice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/laugh", typeof(UnityEngine.AudioClip));
             }
-            if (audioClip_61) {
-                this.audio.PlayOneShot(audioClip_61, (!mChar.isMine) ? 0.75f : 1f);
+            if (laughVoice) {
+                this.audio.PlayOneShot(laughVoice, (!mChar.isMine) ? 0.75f : 1f);
             }
             else {
                 UnityEngine.Debug.LogError("Cannot find laugh voice");
             }
         }
-        if (gameObject_80) {
+        if (warCapitalTurret) {
             // int_6 stays 0 when the prefab failed to load and is set to tID only when a turret
             // exists.
             int_6 = tID;
-            CharacterControl warCapitalCharControl = (CharacterControl)gameObject_80.GetComponent(typeof(CharacterControl));
+            CharacterControl warCapitalCharControl = (CharacterControl)warCapitalTurret.GetComponent(typeof(CharacterControl));
             if (warCapitalCharControl != null) {
                 // Searches upward from tID + 1 for the first ActorNr slot that has no object,
                 // moving the turret's list entry from its current number to the slot it takes.
                 for (int actorNr = tID + 1; actorNr < 9999; actorNr++) {
                     if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PhotonClient.ActorNrList[actorNr], null)) {
                         PhotonClient.ActorNrList.Remove(warCapitalCharControl.ActorNr);
-                        PhotonClient.ActorNrList.Add(actorNr, gameObject_80);
+                        PhotonClient.ActorNrList.Add(actorNr, warCapitalTurret);
                         warCapitalCharControl.ActorNr = actorNr;
                         break;
                     } else {
@@ -289,7 +289,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
                 warCapitalCharControl.nSpeed = 0f;
             }
             // InitWarCapital is sent even when the turret has no CharacterControl.
-            gameObject_80.SendMessage("InitWarCapital", this.gameObject);
+            warCapitalTurret.SendMessage("InitWarCapital", this.gameObject);
             if (mChar.isMine) {
                 // Only the owning client runs the war capital's control coroutine.
                 base.StartCoroutine_Auto(OnWarCapital(tID));
@@ -306,13 +306,13 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_warMissile_fire(UnityEngine.Vector3 firePos, UnityEngine.Vector3 fireDir, int tID) {
-        if (!gameObject_82) {
-            gameObject_82 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warMissile", typeof(UnityEngine.GameObject));
+        if (!warMissileEffect) {
+            warMissileEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warMissile", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_82) {
+        if (warMissileEffect) {
             // The missile spawns 6 units back along fireDir and 6 units up, then is angled
             // downward so it dives at the target.
-            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(gameObject_82, firePos - 6f * fireDir + 6f * UnityEngine.Vector3.up, UnityEngine.Quaternion.LookRotation(fireDir - UnityEngine.Vector3.up));
+            UnityEngine.GameObject gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(warMissileEffect, firePos - 6f * fireDir + 6f * UnityEngine.Vector3.up, UnityEngine.Quaternion.LookRotation(fireDir - UnityEngine.Vector3.up));
             ProjectileControl projectileControl = (ProjectileControl)gameObject.GetComponent(typeof(ProjectileControl));
             projectileControl.Init(mChar.ActorNr);
             UnityEngine.GameObject gameObject2 = null;
@@ -336,11 +336,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_warMissile_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID) {
-        if (!gameObject_83) {
-            gameObject_83 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warMissile_hit", typeof(UnityEngine.GameObject));
+        if (!warMissileHitEffect) {
+            warMissileHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warMissile_hit", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_83) {
-            UnityEngine.Object.Instantiate(gameObject_83, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+        if (warMissileHitEffect) {
+            UnityEngine.Object.Instantiate(warMissileHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
         }
         else {
             UnityEngine.Debug.LogError("Cannot find warMissile_hit effect");
@@ -369,11 +369,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     /// </summary>
     private void onSupport() {
         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
-            if (!audioClip_62) {
-                audioClip_62 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/support", typeof(UnityEngine.AudioClip));
+            if (!supportVoice) {
+                supportVoice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/support", typeof(UnityEngine.AudioClip));
             }
-            if (audioClip_62) {
-                this.audio.PlayOneShot(audioClip_62, (!mChar.isMine) ? 0.75f : 1f);
+            if (supportVoice) {
+                this.audio.PlayOneShot(supportVoice, (!mChar.isMine) ? 0.75f : 1f);
             }
             else {
                 UnityEngine.Debug.LogError("Cannot find support voice");
@@ -386,11 +386,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     }
 
     public virtual void RPC_obsidianFang_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int tID) {
-        if (!gameObject_85) {
-            gameObject_85 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(UnityEngine.GameObject));
+        if (!obsidianFangHitEffect) {
+            obsidianFangHitEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_85) {
-            UnityEngine.Object.Instantiate(gameObject_85, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
+        if (obsidianFangHitEffect) {
+            UnityEngine.Object.Instantiate(obsidianFangHitEffect, hitPos, UnityEngine.Quaternion.LookRotation(hitDir));
         }
         else {
             UnityEngine.Debug.LogError("Cannot find obsidianFang_hit Effect");
@@ -400,40 +400,40 @@ public partial class Mole : UnityEngine.MonoBehaviour {
     public virtual void RPC_stunningGround(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         // Records a 600-second timeout entry under this skill's name.
         mChar.addTimeOut("stunningGround", 600f);
-        if (!gameObject_86) {
-            gameObject_86 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(UnityEngine.GameObject));
+        if (!stunningGroundRingEffect) {
+            stunningGroundRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_86) {
-            mChar.createEffect(gameObject_86, transform_0.position, UnityEngine.Quaternion.identity);
+        if (stunningGroundRingEffect) {
+            mChar.createEffect(stunningGroundRingEffect, myTransform.position, UnityEngine.Quaternion.identity);
         }
         else {
             UnityEngine.Debug.LogError("Cannot find stunningGround_ring Effect");
         }
         // Camera shake applies only when the main camera is within 20 units (400 is 20 squared) of
         // the hero.
-        if ((UnityEngine.Camera.main.transform.position - transform_0.position).sqrMagnitude < 400f) {
+        if ((UnityEngine.Camera.main.transform.position - myTransform.position).sqrMagnitude < 400f) {
             UnityEngine.Camera.main.SendMessage("AddCamereShake", 0.3f);
         }
         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))) {
             // Random.Range with int arguments excludes the upper bound, so each of the two voice
             // lines has a 50% chance.
             if (UnityEngine.Random.Range(0, 2) == 0) {
-                if (!audioClip_65) {
-                    audioClip_65 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(UnityEngine.AudioClip));
+                if (!stunningGround1Voice) {
+                    stunningGround1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(UnityEngine.AudioClip));
                 }
-                if (audioClip_65) {
-                    this.audio.PlayOneShot(audioClip_65, (!mChar.isMine) ? 0.75f : 1f);
+                if (stunningGround1Voice) {
+                    this.audio.PlayOneShot(stunningGround1Voice, (!mChar.isMine) ? 0.75f : 1f);
                 }
                 else {
                     UnityEngine.Debug.LogError("Cannot find stunningGround1 voice");
                 }
             }
             else {
-                if (!audioClip_66) {
-                    audioClip_66 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(UnityEngine.AudioClip));
+                if (!stunningGround2Voice) {
+                    stunningGround2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(UnityEngine.AudioClip));
                 }
-                if (audioClip_66) {
-                    this.audio.PlayOneShot(audioClip_66, (!mChar.isMine) ? 0.75f : 1f);
+                if (stunningGround2Voice) {
+                    this.audio.PlayOneShot(stunningGround2Voice, (!mChar.isMine) ? 0.75f : 1f);
                 }
                 else {
                     UnityEngine.Debug.LogError("Cannot find stunningGround2 voice");
@@ -451,7 +451,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
             // A power of 0 means the support hero has no level, which is logged and skipped.
             if (num > 0) {
                 int num2 = 130816 - (1 << this.gameObject.layer);
-                UnityScript.Lang.Array array = Damage.FindAreaTarget(transform_0.position, 6f, 4f, num2);
+                UnityScript.Lang.Array array = Damage.FindAreaTarget(myTransform.position, 6f, 4f, num2);
                 System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(array);
                 while (enumerator.MoveNext()) {
                     object current = enumerator.Current;
@@ -475,11 +475,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         Mole self = this;
         mChar.addTimeOut("psalmOfEnergy", 600f);
         self.onSupport();
-        if (!gameObject_87) {
-            gameObject_87 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(UnityEngine.GameObject));
+        if (!psalmOfEnergyRingEffect) {
+            psalmOfEnergyRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_87) {
-            mChar.createEffect(gameObject_87, transform_0.position, UnityEngine.Quaternion.identity);
+        if (psalmOfEnergyRingEffect) {
+            mChar.createEffect(psalmOfEnergyRingEffect, myTransform.position, UnityEngine.Quaternion.identity);
         }
         else {
             UnityEngine.Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
@@ -496,7 +496,7 @@ public partial class Mole : UnityEngine.MonoBehaviour {
                 // The mask holds only this object's own layer, so the search finds allies rather
                 // than enemies.
                 int num2 = 1 << this.gameObject.layer;
-                UnityScript.Lang.Array array = Damage.FindAreaTarget(transform_0.position, 12f, 4f, num2);
+                UnityScript.Lang.Array array = Damage.FindAreaTarget(myTransform.position, 12f, 4f, num2);
                 int num3 = 0;
                 System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(array);
                 while (enumerator.MoveNext()) {
@@ -525,11 +525,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
 
     public virtual void RPC_seaAegis(UnityEngine.Vector3 mPos, UnityEngine.Vector3 tDir, int tID) {
         mChar.addTimeOut("seaAegis", 600f);
-        if (!gameObject_88) {
-            gameObject_88 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(UnityEngine.GameObject));
+        if (!seaAegisRingEffect) {
+            seaAegisRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_88) {
-            mChar.createEffect(gameObject_88, transform_0.position, transform_0.rotation);
+        if (seaAegisRingEffect) {
+            mChar.createEffect(seaAegisRingEffect, myTransform.position, myTransform.rotation);
         }
         else {
             // The log message names a different effect than seaAegis_ring.
@@ -537,22 +537,22 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         }
         if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0 && (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))) {
             if (UnityEngine.Random.Range(0, 2) == 0) {
-                if (!audioClip_67) {
-                    audioClip_67 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(UnityEngine.AudioClip));
+                if (!seaAegis1Voice) {
+                    seaAegis1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(UnityEngine.AudioClip));
                 }
-                if (audioClip_67) {
-                    this.audio.PlayOneShot(audioClip_67, (!mChar.isMine) ? 0.75f : 1f);
+                if (seaAegis1Voice) {
+                    this.audio.PlayOneShot(seaAegis1Voice, (!mChar.isMine) ? 0.75f : 1f);
                 }
                 else {
                     UnityEngine.Debug.LogError("Cannot find seaAegis1 voice");
                 }
             }
             else {
-                if (!audioClip_68) {
-                    audioClip_68 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(UnityEngine.AudioClip));
+                if (!seaAegis2Voice) {
+                    seaAegis2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(UnityEngine.AudioClip));
                 }
-                if (audioClip_68) {
-                    this.audio.PlayOneShot(audioClip_68, (!mChar.isMine) ? 0.75f : 1f);
+                if (seaAegis2Voice) {
+                    this.audio.PlayOneShot(seaAegis2Voice, (!mChar.isMine) ? 0.75f : 1f);
                 }
                 else {
                     UnityEngine.Debug.LogError("Cannot find seaAegis2 voice");
@@ -582,11 +582,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         Mole self = this;
         mChar.addTimeOut("zephyrLore", 600f);
         self.onSupport();
-        if (!gameObject_91) {
-            gameObject_91 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(UnityEngine.GameObject));
+        if (!zephyrLoreRingEffect) {
+            zephyrLoreRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(UnityEngine.GameObject));
         }
-        if (gameObject_91) {
-            mChar.createEffect(gameObject_91, transform_0.position, UnityEngine.Quaternion.identity);
+        if (zephyrLoreRingEffect) {
+            mChar.createEffect(zephyrLoreRingEffect, myTransform.position, UnityEngine.Quaternion.identity);
         }
         else {
             UnityEngine.Debug.LogError("Cannot find zephyrLore_ring Effect");
@@ -623,11 +623,11 @@ public partial class Mole : UnityEngine.MonoBehaviour {
         if (gameObject && tID != 0) {
             CharacterControl charControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
             if (charControl) {
-                if (!gameObject_93) {
-                    gameObject_93 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(UnityEngine.GameObject));
+                if (!replenishmentRingEffect) {
+                    replenishmentRingEffect = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(UnityEngine.GameObject));
                 }
-                if (gameObject_93) {
-                    mChar.createEffect(gameObject_93, transform_0.position, UnityEngine.Quaternion.identity);
+                if (replenishmentRingEffect) {
+                    mChar.createEffect(replenishmentRingEffect, myTransform.position, UnityEngine.Quaternion.identity);
                 }
                 else {
                     UnityEngine.Debug.LogError("Cannot find replenishment_ring Effect");

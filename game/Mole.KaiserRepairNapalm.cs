@@ -4,12 +4,12 @@ using UnityEngine;
 public partial class Mole : MonoBehaviour {
     [RPC]
     public IEnumerator RPC_kingKaiser(Vector3 sPos, Vector3 sDir, int tarID) {
-        if (mChar.isMine && gameObject == Game.mPlayer) { CharacterData.current.removeInventory("m_kbt1", 1); if (gameGui_0) gameGui_0.ResetItemMenu(); }
-        if (!gameObject_54) { int kSkin = Math.div(mChar.Skin, 100f); if (kSkin == 1) gameObject_54 = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_r", typeof(GameObject)) as GameObject; else if (kSkin == 2) gameObject_54 = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_g", typeof(GameObject)) as GameObject; else if (kSkin == 3) gameObject_54 = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_b", typeof(GameObject)) as GameObject; else if (kSkin == 4) gameObject_54 = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_k", typeof(GameObject)) as GameObject; else if (kSkin == 5) gameObject_54 = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_w", typeof(GameObject)) as GameObject; else gameObject_54 = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_t", typeof(GameObject)) as GameObject; }
+        if (mChar.isMine && gameObject == Game.mPlayer) { CharacterData.current.removeInventory("m_kbt1", 1); if (gameGui) gameGui.ResetItemMenu(); }
+        if (!kingKaiserPrefab) { int kSkin = Math.div(mChar.Skin, 100f); if (kSkin == 1) kingKaiserPrefab = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_r", typeof(GameObject)) as GameObject; else if (kSkin == 2) kingKaiserPrefab = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_g", typeof(GameObject)) as GameObject; else if (kSkin == 3) kingKaiserPrefab = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_b", typeof(GameObject)) as GameObject; else if (kSkin == 4) kingKaiserPrefab = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_k", typeof(GameObject)) as GameObject; else if (kSkin == 5) kingKaiserPrefab = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_w", typeof(GameObject)) as GameObject; else kingKaiserPrefab = Resources.Load("GameAssets/Characters/Robots/KingKaiser/KingKaiser_t", typeof(GameObject)) as GameObject; }
         GameObject kInst = null;
-        if (gameObject_54) {
+        if (kingKaiserPrefab) {
             int hlv = mChar.chaAdjust(240);
-            kInst = Instantiate(gameObject_54, sPos, Quaternion.LookRotation(sDir)) as GameObject;
+            kInst = Instantiate(kingKaiserPrefab, sPos, Quaternion.LookRotation(sDir)) as GameObject;
             kInst.name = gameObject.name;
             kInst.tag = "Player";
             kInst.layer = gameObject.layer;
@@ -50,8 +50,8 @@ public partial class Mole : MonoBehaviour {
                 camEffect.AddMotionBlur(9, 3, 3, new Vector4(0.5f, 0.5f, 0, 0), "speedMask", new Vector4(2f, 0.3f, 0.3f, 0.1f));
             }
             kChar.StartCoroutine(kChar.addStatus("transform", 1, hlv, 0, mChar.ActorNr));
-            if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) if (Random.Range(0, 2) == 0) { if (!audioClip_51) audioClip_51 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/kingKaiser1", typeof(AudioClip)) as AudioClip; if (audioClip_51) audio.PlayOneShot(audioClip_51, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find kingKaiser1 voice"); }
-                    else { if (!audioClip_52) audioClip_52 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/kingKaiser2", typeof(AudioClip)) as AudioClip; if (audioClip_52) audio.PlayOneShot(audioClip_52, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find kingKaiser2 voice"); }
+            if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) if (Random.Range(0, 2) == 0) { if (!kingKaiser1Voice) kingKaiser1Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/kingKaiser1", typeof(AudioClip)) as AudioClip; if (kingKaiser1Voice) audio.PlayOneShot(kingKaiser1Voice, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find kingKaiser1 voice"); }
+                    else { if (!kingKaiser2Voice) kingKaiser2Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/kingKaiser2", typeof(AudioClip)) as AudioClip; if (kingKaiser2Voice) audio.PlayOneShot(kingKaiser2Voice, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find kingKaiser2 voice"); }
             mChar.actionState = "kingKaiser";
             mChar.mTransformChar = kChar;
             mChar.StartCoroutine(mChar.addStatus("hide", 1, hlv, 0, mChar.ActorNr));
@@ -79,10 +79,10 @@ public partial class Mole : MonoBehaviour {
         animation.wrapMode = WrapMode.Loop;
         mChar.vMovement = transform.forward;
         mChar.moveSpeed = 0;
-        if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) if (Random.Range(0, 2) == 0) { if (!audioClip_53) audioClip_53 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/advanceRepair1", typeof(AudioClip)) as AudioClip; if (audioClip_53) audio.PlayOneShot(audioClip_53, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find advanceRepair1 voice"); }
-                    else { if (!GqRaUksEx3) GqRaUksEx3 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/advanceRepair2", typeof(AudioClip)) as AudioClip; if (GqRaUksEx3) audio.PlayOneShot(GqRaUksEx3, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find advanceRepair2 voice"); }
-        if (!gameObject_55) gameObject_55 = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
-        if (gameObject_55) mChar.createEffect(gameObject_55, transform_0.position, transform_0.rotation);
+        if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7)) if (Random.Range(0, 2) == 0) { if (!advanceRepair1Voice) advanceRepair1Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/advanceRepair1", typeof(AudioClip)) as AudioClip; if (advanceRepair1Voice) audio.PlayOneShot(advanceRepair1Voice, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find advanceRepair1 voice"); }
+                    else { if (!advanceRepair2Voice) advanceRepair2Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/advanceRepair2", typeof(AudioClip)) as AudioClip; if (advanceRepair2Voice) audio.PlayOneShot(advanceRepair2Voice, !mChar.isMine ? 0.75f : 1); else Debug.LogError("Cannot find advanceRepair2 voice"); }
+        if (!bigCastRingEffect) bigCastRingEffect = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
+        if (bigCastRingEffect) mChar.createEffect(bigCastRingEffect, myTransform.position, myTransform.rotation);
         else Debug.LogError("Cannot find advanceRepair_ring effect");
         yield return new WaitForSeconds(1);
         if (mChar.actionState == "attack" && mChar.myCommand == "advanceRepair") { // be healed
@@ -94,15 +94,15 @@ public partial class Mole : MonoBehaviour {
             float nextTickTime = Time.time + 1;
             while (mChar.actionState == "attack" && mChar.myCommand == "advanceRepair") { // keep healing
                 if (mChar.isMine) {
-                    if (tChac) if ((tInst.transform.position - transform_0.position).magnitude - tChac.radius >= 2) {
+                    if (tChac) if ((tInst.transform.position - myTransform.position).magnitude - tChac.radius >= 2) {
                             Camera.main.SendMessage("newGameMessage", "Target too far");
-                            RPC_advanceRepair0(transform_0.position, transform_0.forward, 0);
-                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_advanceRepair0", transform_0.position, transform_0.forward, 0);
+                            RPC_advanceRepair0(myTransform.position, myTransform.forward, 0);
+                            if (PhotonClient.IsInitialized()) ActionEvent("RPC_advanceRepair0", myTransform.position, myTransform.forward, 0);
                             yield break;
                         }
                     if (!tChar || mChar.sp < 5 || (!Chat.ChatActive && (Input.GetAxisRaw("Vertical") != 0 || Input.GetAxisRaw("Horizontal") != 0))) {
-                        RPC_advanceRepair0(transform_0.position, transform_0.forward, 0);
-                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_advanceRepair0", transform_0.position, transform_0.forward, 0);
+                        RPC_advanceRepair0(myTransform.position, myTransform.forward, 0);
+                        if (PhotonClient.IsInitialized()) ActionEvent("RPC_advanceRepair0", myTransform.position, myTransform.forward, 0);
                         yield break;
                     }
                 }
@@ -145,8 +145,8 @@ public partial class Mole : MonoBehaviour {
         animation.wrapMode = WrapMode.Once;
         mChar.vMovement = transform.forward;
         mChar.moveSpeed = 0;
-        if (!audioClip_14) audioClip_14 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mortarShot2", typeof(AudioClip)) as AudioClip;
-        if (audioClip_14) audio.PlayOneShot(audioClip_14, !mChar.isMine ? 0.75f : 1);
+        if (!mortarShot2Voice) mortarShot2Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mortarShot2", typeof(AudioClip)) as AudioClip;
+        if (mortarShot2Voice) audio.PlayOneShot(mortarShot2Voice, !mChar.isMine ? 0.75f : 1);
         else Debug.LogError("Cannot find mortarShot2 voice");
         yield return new WaitForSeconds(0.3f);
         if (mChar.actionState == "attack" && mChar.myCommand == "napalm") { // fire animation
@@ -154,8 +154,8 @@ public partial class Mole : MonoBehaviour {
             Vector3 vFirePoint = transform.TransformDirection(new Vector3(0.2f, 1f, 0.6f));
             Transform tFirePoint = Math.findChildObject(mChar.mWep1.transform, "firePoint");
             if (tFirePoint) vFirePoint = tFirePoint.transform.position - mPos;
-            if (!gameObject_56) gameObject_56 = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/napalm_ring", typeof(GameObject)) as GameObject;
-            if (gameObject_56) mChar.createEffect(gameObject_56, mPos + vFirePoint, transform.rotation); else Debug.LogError("Cannot find napalm_ring");
+            if (!napalmRingEffect) napalmRingEffect = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/napalm_ring", typeof(GameObject)) as GameObject;
+            if (napalmRingEffect) mChar.createEffect(napalmRingEffect, mPos + vFirePoint, transform.rotation); else Debug.LogError("Cannot find napalm_ring");
             if (mChar.isMine) {
                 for (int s = 0; s < 5; s++) {
                     Vector3 ePos = mPos + vFirePoint;
@@ -184,8 +184,8 @@ public partial class Mole : MonoBehaviour {
 
     [RPC]
     public IEnumerator RPC_napalm_hit(Vector3 hitPos, Vector3 hitDir) {
-        if (!gameObject_58) gameObject_58 = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/napalm_hit", typeof(GameObject)) as GameObject;
-        if (gameObject_58) Instantiate(gameObject_58, hitPos, Quaternion.LookRotation(hitDir));
+        if (!napalmHitEffect) napalmHitEffect = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/napalm_hit", typeof(GameObject)) as GameObject;
+        if (napalmHitEffect) Instantiate(napalmHitEffect, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find napalm_hit");
         if (mChar.isMine) {
             for (int s = 0; s < 6; s++) {

@@ -13,12 +13,12 @@ public partial class Mole : MonoBehaviour {
 		mChar.actionState = "attack";
 		mChar.actionTime = Time.time;
 		mChar.myCommand = "cAttack0";
-		if(null == gameObject_1)gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dust",typeof(GameObject));
-		if(gameObject_1){			
+		if(null == digDustEffect)digDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/dig_dust",typeof(GameObject));
+		if(digDustEffect){			
 			// Three dust instances spawn at the old position, before the transform moves.
-			GameObject.Instantiate(gameObject_1, this.transform.position, this.transform.rotation);	
-			GameObject.Instantiate(gameObject_1, this.transform.position, this.transform.rotation);	
-			GameObject.Instantiate(gameObject_1, this.transform.position, this.transform.rotation);	
+			GameObject.Instantiate(digDustEffect, this.transform.position, this.transform.rotation);	
+			GameObject.Instantiate(digDustEffect, this.transform.position, this.transform.rotation);	
+			GameObject.Instantiate(digDustEffect, this.transform.position, this.transform.rotation);	
 		}else Debug.LogError("Cannot find dig_dust");
 		this.transform.position=position;
 		this.transform.LookAt(position+Math.vFlat(direction));
@@ -58,14 +58,14 @@ public partial class Mole : MonoBehaviour {
 		{
             if (Random.Range(0, 2) == 0)
             {
-                if (null == audioClip_13) audioClip_13 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mortarShot1", typeof(AudioClip));
-                if (audioClip_13) audio.PlayOneShot(audioClip_13, mChar.isMine ? 1.0f : 0.75f);
+                if (null == mortarShot1Voice) mortarShot1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mortarShot1", typeof(AudioClip));
+                if (mortarShot1Voice) audio.PlayOneShot(mortarShot1Voice, mChar.isMine ? 1.0f : 0.75f);
                 else Debug.LogError("Cannot find mortarShot1 voice");
             }
             else
             {
-                if (null == audioClip_14) audioClip_14 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mortarShot2", typeof(AudioClip));
-                if (audioClip_14) audio.PlayOneShot(audioClip_14, mChar.isMine ? 1.0f : 0.75f);
+                if (null == mortarShot2Voice) mortarShot2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mortarShot2", typeof(AudioClip));
+                if (mortarShot2Voice) audio.PlayOneShot(mortarShot2Voice, mChar.isMine ? 1.0f : 0.75f);
                 else Debug.LogError("Cannot find mortarShot2 voice");
             }
 		}					
@@ -156,8 +156,8 @@ public partial class Mole : MonoBehaviour {
 		if(mChar.isMine || (Game.mGameType>4 && Game.mTeam==(mChar.mOriginalLayer-7)))
 		if(Random.Range(0,2)==0)		
 		{
-			if(null==audioClip_11) audioClip_11=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mine1", typeof(AudioClip));
-			if(audioClip_11) audio.PlayOneShot(audioClip_11, mChar.isMine ? 1.0f : 0.75f);
+			if(null==mine1Voice) mine1Voice=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mine1", typeof(AudioClip));
+			if(mine1Voice) audio.PlayOneShot(mine1Voice, mChar.isMine ? 1.0f : 0.75f);
 			else Debug.LogError("Cannot find mine1 voice");
 		}else
 		{
@@ -171,10 +171,10 @@ public partial class Mole : MonoBehaviour {
 				if(mChar.isMine){			
 					// The counter gives each mine a distinct id, and the same id is sent to other
 					// players so every client can refer to the same mine.
-					int_2 += 1;	//Mines created
-					StartCoroutine_Auto(RPC_mine_create(position+(0.5f*direction),transform.forward,int_2,skillLv));					
+					mineCount += 1;	//Mines created
+					StartCoroutine_Auto(RPC_mine_create(position+(0.5f*direction),transform.forward,mineCount,skillLv));					
 					if(PhotonClient.IsInitialized())
-						ActionEvent("RPC_mine_create"+skillLv,position+(0.5f*direction),transform.forward,int_2);
+						ActionEvent("RPC_mine_create"+skillLv,position+(0.5f*direction),transform.forward,mineCount);
 				}				
 				if(null==audioClip_10) audioClip_10=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Sounds/mine", typeof(AudioClip));
 				if(audioClip_10) audio.PlayOneShot(audioClip_10);	//Playing fx sound
@@ -204,33 +204,33 @@ public partial class Mole : MonoBehaviour {
 		GameObject m_Prefab = null;
 		if(skillLv==1) //Level 1
 		{
-			if(null==gameObject_6) gameObject_6=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine1",typeof(GameObject));
-			if(gameObject_6) m_Prefab = (GameObject)Instantiate(gameObject_6,position, Quaternion.Euler(270.0f,90.0f,0));
+			if(null==mine1Effect) mine1Effect=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine1",typeof(GameObject));
+			if(mine1Effect) m_Prefab = (GameObject)Instantiate(mine1Effect,position, Quaternion.Euler(270.0f,90.0f,0));
 			else Debug.LogError("Cannot find mine1");
 		}else
 		if(skillLv==2) //Level 2
 		{
-			if(null==gameObject_7) gameObject_7=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine2",typeof(GameObject));
-			if(gameObject_7) m_Prefab = (GameObject)Instantiate(gameObject_7,position, Quaternion.Euler(270.0f,90.0f,0));
+			if(null==mine2Effect) mine2Effect=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine2",typeof(GameObject));
+			if(mine2Effect) m_Prefab = (GameObject)Instantiate(mine2Effect,position, Quaternion.Euler(270.0f,90.0f,0));
 			else Debug.LogError("Cannot find mine2");
 		}else
 		if(skillLv==3) //Level 3
 		{
-			if(null==gameObject_8) gameObject_8=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine3",typeof(GameObject));
-			if(gameObject_8) m_Prefab = (GameObject)Instantiate(gameObject_8,position, Quaternion.Euler(270.0f,90.0f,0));
+			if(null==mine3Effect) mine3Effect=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine3",typeof(GameObject));
+			if(mine3Effect) m_Prefab = (GameObject)Instantiate(mine3Effect,position, Quaternion.Euler(270.0f,90.0f,0));
 			else Debug.LogError("Cannot find mine3");
 		}else
 		if(skillLv==4) //Level 4
 		{
-			if(null==AvdgcaQwOq) AvdgcaQwOq=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine4",typeof(GameObject));
-			if(AvdgcaQwOq) m_Prefab = (GameObject)Instantiate(AvdgcaQwOq,position, Quaternion.Euler(270.0f,90.0f,0));
+			if(null==mine4Effect) mine4Effect=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mine4",typeof(GameObject));
+			if(mine4Effect) m_Prefab = (GameObject)Instantiate(mine4Effect,position, Quaternion.Euler(270.0f,90.0f,0));
 			else Debug.LogError("Cannot find mine4");
 		}
 		if(!m_Prefab) yield break;
 		// The mine is registered and initialised only after its 0.3 s appearing animation.
 		yield return new WaitForSeconds(0.3f);	//Mine appearing animation
-		if(null==array_0)array_0=new UnityScript.Lang.Array();
-		array_0.Add(m_Prefab);
+		if(null==placedMines)placedMines=new UnityScript.Lang.Array();
+		placedMines.Add(m_Prefab);
 		Mole_mine mole_mine = (Mole_mine)m_Prefab.GetComponent(typeof(Mole_mine));
 		// The mine is initialised with its id and the owner's actor number.
 		mole_mine.Init(mineID,mChar.ActorNr);
@@ -278,8 +278,8 @@ public partial class Mole : MonoBehaviour {
 		if(PlayerPrefs.GetInt("pvoice",1)!=0)
 		if(mChar.isMine || (Game.mGameType>4 && Game.mTeam==(mChar.mOriginalLayer-7)))
 		{			
-			if(null==audioClip_9) audioClip_9=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cast", typeof(AudioClip));
-			if(audioClip_9) audio.PlayOneShot(audioClip_9, mChar.isMine ? 1.0f : 0.75f);
+			if(null==castVoice) castVoice=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cast", typeof(AudioClip));
+			if(castVoice) audio.PlayOneShot(castVoice, mChar.isMine ? 1.0f : 0.75f);
 			else Debug.LogError("Cannot find cast voice");			
 		}
 		yield return new WaitForSeconds(0.6f);		
@@ -288,14 +288,14 @@ public partial class Mole : MonoBehaviour {
 			PlayAnimation("assemble2", 0.0f);
 			animation.wrapMode = WrapMode.Loop;
 			GameObject box=null;
-			if(null==gameObject_4) gameObject_4=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_box",typeof(GameObject));
-			if(gameObject_4) box = mChar.createEffect(gameObject_4, transform.position, transform.rotation);
+			if(null==assembleBoxEffect) assembleBoxEffect=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_box",typeof(GameObject));
+			if(assembleBoxEffect) box = mChar.createEffect(assembleBoxEffect, transform.position, transform.rotation);
 			else Debug.LogError("Cannot find assemble_box effect");
 			// timer is absolute game time; the build happens on the first frame at or after it.
 			float timer=Time.time+cTime;
 			// The cast bar is shown only for the local player's own hero.
 			if(gameObject==Game.mPlayer)
-				gameGui_0.DisplayCastBar(cTime);			
+				gameGui.DisplayCastBar(cTime);			
 			// The loop keeps running after the build until something changes actionState or
 			// myCommand, so the cast animation loops and the box stays up until then.
 			while(mChar.actionState=="attack" && mChar.myCommand=="assemble")

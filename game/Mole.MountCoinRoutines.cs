@@ -91,10 +91,10 @@ public partial class Mole : MonoBehaviour
 						// minus 7.
 						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
-							if (!self.audioClip_9)
-								self.audioClip_9 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cast", typeof(AudioClip)) as AudioClip;
-							if ((bool)self.audioClip_9)
-								self.audio.PlayOneShot(self.audioClip_9, self.mChar.isMine ? 1f : 0.75f);
+							if (!self.castVoice)
+								self.castVoice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/cast", typeof(AudioClip)) as AudioClip;
+							if ((bool)self.castVoice)
+								self.audio.PlayOneShot(self.castVoice, self.mChar.isMine ? 1f : 0.75f);
 							else
 								Debug.LogError("Cannot find cast voice");
 						}
@@ -103,7 +103,7 @@ public partial class Mole : MonoBehaviour
 					castTime = self.mChar.magAdjust(castTime);
 					endTime = Time.time + castTime;
 					if (self.gameObject == Game.mPlayer)
-						self.gameGui_0.DisplayCastBar(castTime);
+						self.gameGui.DisplayCastBar(castTime);
 					break;
 				}
 				// Each fixed update checks that the cast is still the current action; anything
@@ -123,19 +123,19 @@ public partial class Mole : MonoBehaviour
 							{
 								if (UnityEngine.Random.Range(0, 2) == 0)
 								{
-									if (!self.audioClip_77)
-										self.audioClip_77 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mount1", typeof(AudioClip)) as AudioClip;
-									if ((bool)self.audioClip_77)
-										self.audio.PlayOneShot(self.audioClip_77, self.mChar.isMine ? 1f : 0.75f);
+									if (!self.mount1Voice)
+										self.mount1Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mount1", typeof(AudioClip)) as AudioClip;
+									if ((bool)self.mount1Voice)
+										self.audio.PlayOneShot(self.mount1Voice, self.mChar.isMine ? 1f : 0.75f);
 									else
 										Debug.LogError("Cannot find mount1 voice");
 								}
 								else
 								{
-									if (!self.audioClip_78)
-										self.audioClip_78 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mount2", typeof(AudioClip)) as AudioClip;
-									if ((bool)self.audioClip_78)
-										self.audio.PlayOneShot(self.audioClip_78, self.mChar.isMine ? 1f : 0.75f);
+									if (!self.mount2Voice)
+										self.mount2Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/mount2", typeof(AudioClip)) as AudioClip;
+									if ((bool)self.mount2Voice)
+										self.audio.PlayOneShot(self.mount2Voice, self.mChar.isMine ? 1f : 0.75f);
 									else
 										Debug.LogError("Cannot find mount2 voice");
 								}
@@ -172,7 +172,7 @@ public partial class Mole : MonoBehaviour
 								self.mChar.MountEvent("mol3", self.transform.position, self.transform.forward);
 							}
 							else
-								self.mChar.MountEvent(mountCode, self.transform_0.position, self.transform_0.forward);
+								self.mChar.MountEvent(mountCode, self.myTransform.position, self.myTransform.forward);
 						}
 						else
 							Debug.LogError(RuntimeServices.op_Addition("Unknown mount id:", id));
@@ -241,11 +241,11 @@ public partial class Mole : MonoBehaviour
 					self.mChar.actionState = "attack";
 					self.mChar.actionTime = Time.time;
 					self.mChar.myCommand = "coin";
-					self.transform_0.position = position;
-					self.transform_0.LookAt(position + Math.vFlat(direction));
+					self.myTransform.position = position;
+					self.myTransform.LookAt(position + Math.vFlat(direction));
 					self.PlayAnimation("battle", 0.2f);
 					self.animation.wrapMode = WrapMode.Loop;
-					self.mChar.vMovement = self.transform_0.forward;
+					self.mChar.vMovement = self.myTransform.forward;
 					self.mChar.moveSpeed = 0f;
 					coinType = CoinData.getType(CoinData.getCommand(id));
 					// The owner flags its own coin use. Remote copies queue the coin type instead,
@@ -256,7 +256,7 @@ public partial class Mole : MonoBehaviour
 						Game.useCoinList.Add(coinType);
 					endTime = Time.time + 3f;
 					if (self.gameObject == Game.mPlayer)
-						self.gameGui_0.DisplayCastBar(3f);
+						self.gameGui.DisplayCastBar(3f);
 					break;
 				}
 				if (self.mChar.actionState == "attack" && self.mChar.myCommand == "coin")
@@ -354,7 +354,7 @@ public partial class Mole : MonoBehaviour
 				case 2:
 					// Area damage one second after the meteor lands, dealt only by the owning
 					// client and only in game types above 4, so each hit is sent once. Damage is
-					// 40 + 20 * int_7, e.g. 80 at int_7 = 2.
+					// 40 + 20 * petLevel, e.g. 80 at petLevel = 2.
 					if (self.mChar.isMine && Game.mGameType > 4)
 					{
 						// Targets every layer in the 8..16 range except this hero's own: 130816 is
@@ -373,7 +373,7 @@ public partial class Mole : MonoBehaviour
 							targetControl = (CharacterControl)target.GetComponent(typeof(CharacterControl));
 							UnityRuntimeServices.Update(targetEnumerator, target);
 							if ((bool)targetControl)
-								targetControl.RPC_AddDamage(644, 40 + 20 * self.int_7, 0, 0, Vector3.zero, self.mChar.ActorNr);
+								targetControl.RPC_AddDamage(644, 40 + 20 * self.petLevel, 0, 0, Vector3.zero, self.mChar.ActorNr);
 						}
 					}
 					break;
@@ -518,7 +518,7 @@ public partial class Mole : MonoBehaviour
 						{
 							targetControl = (CharacterControl)rayTarget.GetComponent(typeof(CharacterControl));
 							if ((bool)targetControl)
-								targetControl.RPC_AddDamage(647, 15 + 5 * self.int_7, 0, 0, Vector3.zero, self.mChar.ActorNr);
+								targetControl.RPC_AddDamage(647, 15 + 5 * self.petLevel, 0, 0, Vector3.zero, self.mChar.ActorNr);
 						}
 					}
 					return Yield(3, new WaitForFixedUpdate());
@@ -593,10 +593,10 @@ public partial class Mole : MonoBehaviour
 					{
 						if (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
-							if (!self.audioClip_79)
-								self.audioClip_79 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/activate1", typeof(AudioClip)) as AudioClip;
-							if ((bool)self.audioClip_79)
-								self.audio.PlayOneShot(self.audioClip_79, self.mChar.isMine ? 1f : 0.75f);
+							if (!self.activate1Voice)
+								self.activate1Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/activate1", typeof(AudioClip)) as AudioClip;
+							if ((bool)self.activate1Voice)
+								self.audio.PlayOneShot(self.activate1Voice, self.mChar.isMine ? 1f : 0.75f);
 							else
 								Debug.LogError("Cannot find activate1 voice");
 						}
@@ -615,7 +615,7 @@ public partial class Mole : MonoBehaviour
 					castTime = self.mChar.magAdjust(castTime);
 					endTime = Time.time + castTime;
 					if (self.gameObject == Game.mPlayer)
-						self.gameGui_0.DisplayCastBar(castTime);
+						self.gameGui.DisplayCastBar(castTime);
 					break;
 				}
 				if (self.mChar.actionState == "attack" && self.mChar.myCommand == "activateIcon")
@@ -721,19 +721,19 @@ public partial class Mole : MonoBehaviour
 						{
 							if (UnityEngine.Random.Range(0, 2) == 0)
 							{
-								if (!self.audioClip_81)
-									self.audioClip_81 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/ko1", typeof(AudioClip)) as AudioClip;
-								if ((bool)self.audioClip_81)
-									self.audio.PlayOneShot(self.audioClip_81, self.mChar.isMine ? 1f : 0.75f);
+								if (!self.ko1Voice)
+									self.ko1Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/ko1", typeof(AudioClip)) as AudioClip;
+								if ((bool)self.ko1Voice)
+									self.audio.PlayOneShot(self.ko1Voice, self.mChar.isMine ? 1f : 0.75f);
 								else
 									Debug.LogError("Cannot find ko1 voice");
 							}
 							else
 							{
-								if (!self.audioClip_82)
-									self.audioClip_82 = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/ko2", typeof(AudioClip)) as AudioClip;
-								if ((bool)self.audioClip_82)
-									self.audio.PlayOneShot(self.audioClip_82, self.mChar.isMine ? 1f : 0.75f);
+								if (!self.ko2Voice)
+									self.ko2Voice = Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/ko2", typeof(AudioClip)) as AudioClip;
+								if ((bool)self.ko2Voice)
+									self.audio.PlayOneShot(self.ko2Voice, self.mChar.isMine ? 1f : 0.75f);
 								else
 									Debug.LogError("Cannot find ko2 voice");
 							}

@@ -16,42 +16,42 @@ public partial class Mole : MonoBehaviour
             return;
         if (Game.mGameState != eGameState.Normal)
             return;
-        // A dead hero or "none" pet stops all timers. float_6 is frozen rather than reset, so a
+        // A dead hero or "none" pet stops all timers. petTimer is frozen rather than reset, so a
         // revived hero resumes the count.
         if (mChar.hp <= 0 || mChar.pet == "none")
             return;
         // Equipping a different pet restarts its timer and re-reads its level from the pet string,
         // so a new pet never fires on the first frame using the old pet's timer.
-        if (string_0 != mChar.pet)
+        if (currentPet != mChar.pet)
         {
-            string_0 = mChar.pet;
-            // int_7 acts as the pet level in every formula below. Higher values shorten intervals
+            currentPet = mChar.pet;
+            // petLevel acts as the pet level in every formula below. Higher values shorten intervals
             // and raise damage, chance and shield amounts.
-            int_7 = Stringf.getInteger(string_0);
-            float_6 = 0.0f;
+            petLevel = Stringf.getInteger(currentPet);
+            petTimer = 0.0f;
         }
         else
         {
             // This adds the fixed step rather than the frame delta, so the timer counts in
             // physics-step seconds. It assumes PetUpdate is called once per fixed step.
-            float_6 += Time.fixedDeltaTime;
+            petTimer += Time.fixedDeltaTime;
             int mask = 0;
             int hits = 0;
             UnityScript.Lang.Array targets = null;
             Vector3 hitPos = new Vector3();
             GameObject closest = (GameObject) null;
             CharacterControl target = (CharacterControl) null;
-            string petName = string_0;
+            string petName = currentPet;
             if (!(petName == "p_all1"))
             {
                 if (!(petName == "p_all2"))
                 {
-                    string petType = Stringf.getString(string_0, 0, 5);
+                    string petType = Stringf.getString(currentPet, 0, 5);
                     if (petType == "p_lcr")
                     {
-                        if (!((double) float_6 < 240.0))
+                        if (!((double) petTimer < 240.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             // Chat-only pets reset their timer on each line, which gives a fixed
                             // period such as one line every 240 s.
                             Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
@@ -59,41 +59,41 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_lmp")
                     {
-                        if (!((double) float_6 < 210.0))
+                        if (!((double) petTimer < 210.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_lpp")
                     {
-                        if (!((double) float_6 < 300.0))
+                        if (!((double) petTimer < 300.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_lct")
                     {
-                        if (!((double) float_6 < 360.0))
+                        if (!((double) petTimer < 360.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_lcc")
                     {
-                        if (!((double) float_6 < 300.0))
+                        if (!((double) petTimer < 300.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_lpk")
                     {
-                        if (!((double) float_6 < 360.0))
+                        if (!((double) petTimer < 360.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
                         }
                     }
@@ -101,27 +101,27 @@ public partial class Mole : MonoBehaviour
                     {
                         // The interval shrinks by 2 s per level. At level 3 the check runs every
                         // 32 - 6 = 26 s with a 4 + 6 = 10% chance of "float".
-                        if (!((double) float_6 < (double) (32 - 2 * int_7)))
+                        if (!((double) petTimer < (double) (32 - 2 * petLevel)))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             // Range(0, 100) on ints returns 0..99, so "< n" gives exactly an n%
                             // chance.
-                            if (UnityEngine.Random.Range(0, 100) < 4 + 2 * int_7)
+                            if (UnityEngine.Random.Range(0, 100) < 4 + 2 * petLevel)
                                 mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
                         }
                     }
                     else if (petType == "p_lmc")
                     {
                         // The timer resets only when it fires. If the pet object is missing,
-                        // float_6 keeps growing and the strike fires on the first frame the pet
+                        // petTimer keeps growing and the strike fires on the first frame the pet
                         // exists.
-                        if ((double) float_6 >= 6.0 && (bool) (UnityEngine.Object) mChar.mPet)
+                        if ((double) petTimer >= 6.0 && (bool) (UnityEngine.Object) mChar.mPet)
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816;
                             // The radius grows by 0.5 per level, for example level 2 gives 0.5 +
                             // 1.0 = 1.5.
-                            targets = Damage.FindAreaTarget(mChar.mPet.transform.position, (float) (0.5 + 0.5 * (double) int_7), 3f * mChar.rangeMod, 130816);
+                            targets = Damage.FindAreaTarget(mChar.mPet.transform.position, (float) (0.5 + 0.5 * (double) petLevel), 3f * mChar.rangeMod, 130816);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -142,15 +142,15 @@ public partial class Mole : MonoBehaviour
                                     {
                                         ++hits;
                                         // Level 2 deals 31 + 8 = 39 damage, applied as effect 311.
-                                        target.RPC_AddDamage(311, 31 + 4 * int_7, 0, 0, Vector3.zero, mChar.ActorNr);
+                                        target.RPC_AddDamage(311, 31 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                                         // The effect plays locally first. ActionEvent then repeats
                                         // it for other clients only when Photon is up, so offline
                                         // play still shows it.
-                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) transform_0).forward, 311));
+                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) myTransform).forward, 311));
                                         UnityRuntimeServices.Update(enumerator, (object) go);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", go.transform.position, transform_0.forward, 311);
+                                            ActionEvent("RPC_petEffect", go.transform.position, myTransform.forward, 311);
                                             UnityRuntimeServices.Update(enumerator, (object) go);
                                         }
                                     }
@@ -160,13 +160,13 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_lmn")
                     {
-                        if ((double) float_6 >= 3.0 && (bool) (UnityEngine.Object) mChar.mPet)
+                        if ((double) petTimer >= 3.0 && (bool) (UnityEngine.Object) mChar.mPet)
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816;
                             // Same targeting as the p_lmc branch but on a 3 s interval. Level 2
                             // deals 11 + 8 = 19 damage.
-                            targets = Damage.FindAreaTarget(mChar.mPet.transform.position, (float) (0.5 + 0.5 * (double) int_7), 3f * mChar.rangeMod, 130816);
+                            targets = Damage.FindAreaTarget(mChar.mPet.transform.position, (float) (0.5 + 0.5 * (double) petLevel), 3f * mChar.rangeMod, 130816);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -181,12 +181,12 @@ public partial class Mole : MonoBehaviour
                                     if ((bool) (UnityEngine.Object) target)
                                     {
                                         ++hits;
-                                        target.RPC_AddDamage(312, 11 + 4 * int_7, 0, 0, Vector3.zero, mChar.ActorNr);
-                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) transform_0).forward, 312));
+                                        target.RPC_AddDamage(312, 11 + 4 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) myTransform).forward, 312));
                                         UnityRuntimeServices.Update(enumerator, (object) go);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", go.transform.position, transform_0.forward, 312);
+                                            ActionEvent("RPC_petEffect", go.transform.position, myTransform.forward, 312);
                                             UnityRuntimeServices.Update(enumerator, (object) go);
                                         }
                                     }
@@ -196,14 +196,14 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_lmo")
                     {
-                        if ((double) float_6 >= 9.0 && (bool) (UnityEngine.Object) mChar.mPet)
+                        if ((double) petTimer >= 9.0 && (bool) (UnityEngine.Object) mChar.mPet)
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816;
                             // The radius here is a whole 3 + level, much wider than the two pets
                             // above. Damage goes through the effect-damage path: level 2 gives 6 +
                             // 6 = 12.
-                            targets = Damage.FindAreaTarget(mChar.mPet.transform.position, (float) (3 + int_7), 3f * mChar.rangeMod, 130816);
+                            targets = Damage.FindAreaTarget(mChar.mPet.transform.position, (float) (3 + petLevel), 3f * mChar.rangeMod, 130816);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -218,12 +218,12 @@ public partial class Mole : MonoBehaviour
                                     if ((bool) (UnityEngine.Object) target)
                                     {
                                         ++hits;
-                                        target.RPC_AddEffectDamage(313, 6 + 3 * int_7, 0, 0, Vector3.zero, mChar.ActorNr);
-                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) transform_0).forward, 313));
+                                        target.RPC_AddEffectDamage(313, 6 + 3 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
+                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) myTransform).forward, 313));
                                         UnityRuntimeServices.Update(enumerator, (object) go);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", go.transform.position, transform_0.forward, 313);
+                                            ActionEvent("RPC_petEffect", go.transform.position, myTransform.forward, 313);
                                             UnityRuntimeServices.Update(enumerator, (object) go);
                                         }
                                     }
@@ -233,18 +233,18 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_srp")
                     {
-                        if (!((double) float_6 < 240.0))
+                        if (!((double) petTimer < 240.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_skr" || petType == "p_skg" || petType == "p_sky" || petType == "p_skb" || petType == "p_skk")
                     {
                         // The kite pets share a single timer. Level 4 fires every 45 - 8 = 37 s.
-                        if (!((double) float_6 < (double) (45 - 2 * int_7)))
+                        if (!((double) petTimer < (double) (45 - 2 * petLevel)))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             if ((bool) (UnityEngine.Object) mChar.mPet)
                             {
                                 // The pulse is centred on the kite bone, but at the hero's height,
@@ -259,7 +259,7 @@ public partial class Mole : MonoBehaviour
                                     // that layer. The "& 31" keeps the shift count inside the
                                     // 0..31 range of an int bit.
                                     mask = 130816 - (1 << (gameObject.layer & 31));
-                                    targets = Damage.FindAreaTarget(new Vector3(transform.position.x, transform_0.position.y, transform.position.z), 15f, 3f * mChar.rangeMod, mask);
+                                    targets = Damage.FindAreaTarget(new Vector3(transform.position.x, myTransform.position.y, transform.position.z), 15f, 3f * mChar.rangeMod, mask);
                                     IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                                     while (enumerator.MoveNext())
                                     {
@@ -277,37 +277,37 @@ public partial class Mole : MonoBehaviour
                                     }
                                     // The effect plays once at the kite, not per target, and it
                                     // plays even when nothing was found.
-                                    StartCoroutine_Auto(RPC_petEffect(transform.position, ((Transform) transform_0).forward, 451));
+                                    StartCoroutine_Auto(RPC_petEffect(transform.position, ((Transform) myTransform).forward, 451));
                                     if (PhotonClient.IsInitialized())
-                                        ActionEvent("RPC_petEffect", transform.position, transform_0.forward, 451);
+                                        ActionEvent("RPC_petEffect", transform.position, myTransform.forward, 451);
                                 }
                             }
                         }
                     }
                     else if (petType == "p_skm")
                     {
-                        if (!((double) float_6 < 15.0))
+                        if (!((double) petTimer < 15.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             if (UnityEngine.Random.Range(0, 100) < 30)
                                 mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
                         }
                     }
                     else if (petType == "p_sfb")
                     {
-                        if (!((double) float_6 < 60.0))
+                        if (!((double) petTimer < 60.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             // The bless status lasts 11 + level, so level 2 gives 13.
-                            mChar.RPC_AddStatus("bless", 1, 11 + int_7, 0, mChar.ActorNr);
+                            mChar.RPC_AddStatus("bless", 1, 11 + petLevel, 0, mChar.ActorNr);
                             Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_sim")
                     {
-                        if (!((double) float_6 < 45.0) && (bool) (UnityEngine.Object) mChar.mPet)
+                        if (!((double) petTimer < 45.0) && (bool) (UnityEngine.Object) mChar.mPet)
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             // Uses the hero's own layer without the "& 31" mask. Layers are below
                             // 32 in Unity, so the shift is the same.
                             mask = 130816 - (1 << this.gameObject.layer);
@@ -324,24 +324,24 @@ public partial class Mole : MonoBehaviour
                                     target = (CharacterControl) go.GetComponent(typeof (CharacterControl));
                                     UnityRuntimeServices.Update(enumerator, (object) go);
                                     if ((bool) (UnityEngine.Object) target)
-                                        target.RPC_AddStatus("ice", 2, int_7 + 1, 0, mChar.ActorNr);
+                                        target.RPC_AddStatus("ice", 2, petLevel + 1, 0, mChar.ActorNr);
                                 }
                             }
-                            StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, ((Transform) transform_0).forward, 411));
+                            StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, ((Transform) myTransform).forward, 411));
                             if (PhotonClient.IsInitialized())
-                                ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 411);
+                                ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 411);
                         }
                     }
                     else if (petType == "p_sam")
                     {
-                        if (!((double) float_6 < 120.0))
+                        if (!((double) petTimer < 120.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             // The shield amount is 15 * (level + 1), so level 2 absorbs 45. The
                             // chat text recomputes the same expression, and both must change
                             // together.
-                            mChar.RPC_AddStatus("bubbleShield", 2, 11 + int_7, 15 * int_7 + 15, mChar.ActorNr);
-                            Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * int_7 + 15) + "hp)", eChatType.system, eChatMode.system);
+                            mChar.RPC_AddStatus("bubbleShield", 2, 11 + petLevel, 15 * petLevel + 15, mChar.ActorNr);
+                            Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * petLevel + 15) + "hp)", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_spg")
@@ -350,24 +350,24 @@ public partial class Mole : MonoBehaviour
                         // 60 s cooldown has passed. At level 4 that is 15%, and mhp 1000 gives 150
                         // hp. While hp stays above the line the timer keeps growing, so the shield
                         // is ready the moment hp drops.
-                        if (!((double) mChar.hp >= (double) ((0.01f * int_7 + 0.11f) * mChar.mhp)) && !((double) float_6 < 60.0))
+                        if (!((double) mChar.hp >= (double) ((0.01f * petLevel + 0.11f) * mChar.mhp)) && !((double) petTimer < 60.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             // Level 3 gives a 30 + 30 = 60 hp shield. The chat line must match
                             // this.
-                            mChar.RPC_AddStatus("iceShield", 2, 11 + int_7, 30 + 10 * int_7, mChar.ActorNr);
-                            Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * int_7) + "hp)", eChatType.system, eChatMode.system);
+                            mChar.RPC_AddStatus("iceShield", 2, 11 + petLevel, 30 + 10 * petLevel, mChar.ActorNr);
+                            Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * petLevel) + "hp)", eChatType.system, eChatMode.system);
                         }
                     }
                     else if (petType == "p_msb")
                     {
                         // The interval is 21 - level. Levels of 21 or more make it zero or
                         // negative, which fires every step.
-                        if (!((double) float_6 < (double) (21 - int_7)))
+                        if (!((double) petTimer < (double) (21 - petLevel)))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816 - (1 << this.gameObject.layer);
-                            targets = Damage.FindAreaTarget(transform_0.position, 12f, 3f * mChar.rangeMod, mask);
+                            targets = Damage.FindAreaTarget(myTransform.position, 12f, 3f * mChar.rangeMod, mask);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -384,13 +384,13 @@ public partial class Mole : MonoBehaviour
                                     UnityRuntimeServices.Update(enumerator, (object) go);
                                     if ((bool) (UnityEngine.Object) target)
                                     {
-                                        target.RPC_AddEffectDamage(641, 12 + 2 * int_7, 0, 0, Vector3.zero, mChar.ActorNr);
+                                        target.RPC_AddEffectDamage(641, 12 + 2 * petLevel, 0, 0, Vector3.zero, mChar.ActorNr);
                                         ++hits;
-                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) transform_0).forward, 641));
+                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) myTransform).forward, 641));
                                         UnityRuntimeServices.Update(enumerator, (object) go);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", go.transform.position, transform_0.forward, 641);
+                                            ActionEvent("RPC_petEffect", go.transform.position, myTransform.forward, 641);
                                             UnityRuntimeServices.Update(enumerator, (object) go);
                                         }
                                     }
@@ -400,11 +400,11 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_mcb")
                     {
-                        if (!((double) float_6 < (double) (21 - int_7)))
+                        if (!((double) petTimer < (double) (21 - petLevel)))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816 - (1 << this.gameObject.layer);
-                            targets = Damage.FindAreaTarget(transform_0.position, 8f, 3f * mChar.rangeMod, mask);
+                            targets = Damage.FindAreaTarget(myTransform.position, 8f, 3f * mChar.rangeMod, mask);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -420,13 +420,13 @@ public partial class Mole : MonoBehaviour
                                     UnityRuntimeServices.Update(enumerator, (object) go);
                                     if ((bool) (UnityEngine.Object) target)
                                     {
-                                        target.RPC_AddDamage(642, 20 + 4 * int_7, 2, 0, Vector3.zero, mChar.ActorNr);
+                                        target.RPC_AddDamage(642, 20 + 4 * petLevel, 2, 0, Vector3.zero, mChar.ActorNr);
                                         ++hits;
-                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) transform_0).forward, 642));
+                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) myTransform).forward, 642));
                                         UnityRuntimeServices.Update(enumerator, (object) go);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", go.transform.position, transform_0.forward, 642);
+                                            ActionEvent("RPC_petEffect", go.transform.position, myTransform.forward, 642);
                                             UnityRuntimeServices.Update(enumerator, (object) go);
                                         }
                                     }
@@ -436,11 +436,11 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_mab")
                     {
-                        if (!((double) float_6 < (double) (21 - int_7)))
+                        if (!((double) petTimer < (double) (21 - petLevel)))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816 - (1 << this.gameObject.layer);
-                            targets = Damage.FindAreaTarget(transform_0.position, 24f, 3f * mChar.rangeMod, mask);
+                            targets = Damage.FindAreaTarget(myTransform.position, 24f, 3f * mChar.rangeMod, mask);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -456,13 +456,13 @@ public partial class Mole : MonoBehaviour
                                     {
                                         // A single target with a small upward push vector. The
                                         // third argument is 5 here.
-                                        target.RPC_AddDamage(642, 24 + 4 * int_7, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
+                                        target.RPC_AddDamage(642, 24 + 4 * petLevel, 5, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                         ++hits;
-                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) transform_0).forward, 643));
+                                        StartCoroutine_Auto(RPC_petEffect(go.transform.position, ((Transform) myTransform).forward, 643));
                                         UnityRuntimeServices.Update(enumerator, (object) go);
                                         if (PhotonClient.IsInitialized())
                                         {
-                                            ActionEvent("RPC_petEffect", go.transform.position, transform_0.forward, 643);
+                                            ActionEvent("RPC_petEffect", go.transform.position, myTransform.forward, 643);
                                             UnityRuntimeServices.Update(enumerator, (object) go);
                                         }
                                     }
@@ -472,14 +472,14 @@ public partial class Mole : MonoBehaviour
                     }
                     else if (petType == "p_mrb")
                     {
-                        if (!((double) float_6 < 60.0))
+                        if (!((double) petTimer < 60.0))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816 - (1 << this.gameObject.layer);
                             // The vertical range is a flat 4 rather than one scaled by rangeMod.
                             // Only the effect is sent, without damage from this code. hits is
                             // counted before any component check, so any object ends the search.
-                            targets = Damage.FindAreaTarget(transform_0.position, 18f, 4f, mask);
+                            targets = Damage.FindAreaTarget(myTransform.position, 18f, 4f, mask);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -494,20 +494,20 @@ public partial class Mole : MonoBehaviour
                                     ++hits;
                                     hitPos = go.transform.position;
                                     UnityRuntimeServices.Update(enumerator, (object) go);
-                                    StartCoroutine_Auto(RPC_petEffect(hitPos, ((Transform) transform_0).forward, 644));
+                                    StartCoroutine_Auto(RPC_petEffect(hitPos, ((Transform) myTransform).forward, 644));
                                     if (PhotonClient.IsInitialized())
-                                        ActionEvent("RPC_petEffect", hitPos, transform_0.forward, 644);
+                                        ActionEvent("RPC_petEffect", hitPos, myTransform.forward, 644);
                                 }
                             }
                         }
                     }
                     else if (petType == "p_mmb")
                     {
-                        if (!((double) float_6 < (double) (21 - int_7)))
+                        if (!((double) petTimer < (double) (21 - petLevel)))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816 - (1 << this.gameObject.layer);
-                            targets = Damage.FindAreaTarget(transform_0.position, 6f, 3f * mChar.rangeMod, mask);
+                            targets = Damage.FindAreaTarget(myTransform.position, 6f, 3f * mChar.rangeMod, mask);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -520,28 +520,28 @@ public partial class Mole : MonoBehaviour
                                     target = (CharacterControl) go.GetComponent(typeof (CharacterControl));
                                     UnityRuntimeServices.Update(enumerator, (object) go);
                                     if ((bool) (UnityEngine.Object) target)
-                                        target.RPC_AddDamage(645, int_7 + 4, int_7 + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
+                                        target.RPC_AddDamage(645, petLevel + 4, petLevel + 4, 0, 0.3f * Vector3.up, mChar.ActorNr);
                                 }
                             }
                             if ((bool) (UnityEngine.Object) mChar.mPet)
                             {
-                                StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, ((Transform) transform_0).forward, 645));
+                                StartCoroutine_Auto(RPC_petEffect(mChar.mPet.transform.position, ((Transform) myTransform).forward, 645));
                                 if (PhotonClient.IsInitialized())
-                                    ActionEvent("RPC_petEffect", mChar.mPet.transform.position, transform_0.forward, 645);
+                                    ActionEvent("RPC_petEffect", mChar.mPet.transform.position, myTransform.forward, 645);
                             }
                         }
                     }
                     else if (petType == "p_mgb")
                     {
-                        if (!((double) float_6 < (double) (21 - int_7)))
+                        if (!((double) petTimer < (double) (21 - petLevel)))
                         {
-                            float_6 = 0.0f;
+                            petTimer = 0.0f;
                             mask = 130816 - (1 << this.gameObject.layer);
                             // Up to four targets in order. hits is raised before damage, so the
                             // bonus climbs per target. At level 1: 20, 24, 28, 32. Objects without
                             // CharacterControl still count toward the cap and still show the
                             // effect.
-                            targets = Damage.FindAreaTarget(transform_0.position, 18f, 4f, mask);
+                            targets = Damage.FindAreaTarget(myTransform.position, 18f, 4f, mask);
                             IEnumerator enumerator = UnityRuntimeServices.GetEnumerator((object) targets);
                             while (enumerator.MoveNext())
                             {
@@ -555,39 +555,39 @@ public partial class Mole : MonoBehaviour
                                     target = (CharacterControl) go.GetComponent(typeof (CharacterControl));
                                     UnityRuntimeServices.Update(enumerator, (object) go);
                                     if ((bool) (UnityEngine.Object) target)
-                                        target.RPC_AddDamage(646, 12 + 4 * int_7 + 4 * hits, 2, 0, Vector3.zero, mChar.ActorNr);
+                                        target.RPC_AddDamage(646, 12 + 4 * petLevel + 4 * hits, 2, 0, Vector3.zero, mChar.ActorNr);
                                     hitPos = go.transform.position;
                                     UnityRuntimeServices.Update(enumerator, (object) go);
-                                    StartCoroutine_Auto(RPC_petEffect(hitPos, ((Transform) transform_0).forward, 646));
+                                    StartCoroutine_Auto(RPC_petEffect(hitPos, ((Transform) myTransform).forward, 646));
                                     if (PhotonClient.IsInitialized())
-                                        ActionEvent("RPC_petEffect", hitPos, transform_0.forward, 646);
+                                        ActionEvent("RPC_petEffect", hitPos, myTransform.forward, 646);
                                 }
                             }
                         }
                     }
-                    else if (petType == "p_mnb" && !((double) float_6 < (double) (60 - int_7)))
+                    else if (petType == "p_mnb" && !((double) petTimer < (double) (60 - petLevel)))
                     {
-                        float_6 = 0.0f;
+                        petTimer = 0.0f;
                         mask = 130816 - (1 << this.gameObject.layer);
                         // Picks only the nearest target that is not dead. The effect is shown only
                         // if that target carries CharacterControl.
-                        closest = Damage.FindClosestNonDeadTarget(transform_0.position, 9f, mask);
+                        closest = Damage.FindClosestNonDeadTarget(myTransform.position, 9f, mask);
                         if ((bool) (UnityEngine.Object) closest)
                         {
                             target = (CharacterControl) closest.GetComponent(typeof (CharacterControl));
                             if ((bool) (UnityEngine.Object) target)
                             {
-                                StartCoroutine_Auto(RPC_petEffect(closest.transform.position, ((Transform) transform_0).forward, 647));
+                                StartCoroutine_Auto(RPC_petEffect(closest.transform.position, ((Transform) myTransform).forward, 647));
                                 if (PhotonClient.IsInitialized())
-                                    ActionEvent("RPC_petEffect", closest.transform.position, transform_0.forward, 647);
+                                    ActionEvent("RPC_petEffect", closest.transform.position, myTransform.forward, 647);
                             }
                         }
                     }
                 }
             }
-            else if (!((double) float_6 < 60.0))
+            else if (!((double) petTimer < 60.0))
             {
-                float_6 = 0.0f;
+                petTimer = 0.0f;
                 ++Game.mGameMana;
                 Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
             }

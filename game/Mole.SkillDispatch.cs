@@ -217,10 +217,10 @@ public partial class Mole : MonoBehaviour
                     {
                         level = 2;
                     }
-                    // Mana and SP are deducted here only while float_1 is zero. The refund below
+                    // Mana and SP are deducted here only while fireBarrageTime is zero. The refund below
                     // checks the same flag, so a cost is only returned when it was taken in this
                     // call.
-                    if (float_1 == 0f)
+                    if (fireBarrageTime == 0f)
                     {
                         mChar.mp -= SkillData.getSkillMP(skillName);
                         // An SP cost is stored as a negative number, so only negative values cost
@@ -266,7 +266,7 @@ public partial class Mole : MonoBehaviour
                     {
                         Camera.main.SendMessage("newGameMessage", "Cannot find target position for FireBarrage");
                         // If the cost was not taken in this call, nothing is refunded.
-                        if (float_1 != 0f)
+                        if (fireBarrageTime != 0f)
                         {
                             return;
                         }
@@ -285,8 +285,8 @@ public partial class Mole : MonoBehaviour
                     {
                         level = 2;
                     }
-                    // This follows the fire barrage rules, but is gated by float_2.
-                    if (float_2 == 0f)
+                    // This follows the fire barrage rules, but is gated by bombardmentTime.
+                    if (bombardmentTime == 0f)
                     {
                         mChar.mp -= SkillData.getSkillMP(skillName);
                         if (SkillData.getSkillSP(skillName) < 0)
@@ -319,12 +319,12 @@ public partial class Mole : MonoBehaviour
                         spawnPosition = Math.getSpawnPos(transform.position + transform.forward * 12f);
                         direction = transform.forward;
                     }
-                    // As above, a zero position stops the cast and returns MP/SP only when float_2
+                    // As above, a zero position stops the cast and returns MP/SP only when bombardmentTime
                     // was zero.
                     if (spawnPosition == Vector3.zero)
                     {
                         Camera.main.SendMessage("newGameMessage", "Cannot find target position for Bombardment");
-                        if (float_2 != 0f)
+                        if (bombardmentTime != 0f)
                         {
                             return;
                         }
@@ -351,9 +351,9 @@ public partial class Mole : MonoBehaviour
                 }
                 else if (skillName == "mol_detonate1")
                 {
-                    // Detonation proceeds if either gameObject_35 or gameObject_36 still exists.
+                    // Detonation proceeds if either firstTimeNuke or laterTimeNuke still exists.
                     // The cost is returned only when both are null.
-                    if (gameObject_35 == null && gameObject_36 == null)
+                    if (firstTimeNuke == null && laterTimeNuke == null)
                     {
                         Camera.main.SendMessage("newGameMessage", "Cannot find TimeNuke to detonate");
                         returnMPSP(skillName);
@@ -561,20 +561,20 @@ public partial class Mole : MonoBehaviour
                             // silently, with no refund.
                             if (targetController != null)
                             {
-                                // Reach is measured from transform_0 to the target's edge. For
+                                // Reach is measured from myTransform to the target's edge. For
                                 // example, 3.2 units apart with radius 1.5 gives 1.7, which is
                                 // under 2, so the repair is allowed.
-                                if ((target.transform.position - transform_0.position).magnitude - targetController.radius >= 2f)
+                                if ((target.transform.position - myTransform.position).magnitude - targetController.radius >= 2f)
                                 {
                                     Camera.main.SendMessage("newGameMessage", "Target too far");
                                     returnMPSP(skillName);
                                 }
                                 else
                                 {
-                                    StartCoroutine_Auto(RPC_advanceRepair(transform_0.position, direction, targetId));
+                                    StartCoroutine_Auto(RPC_advanceRepair(myTransform.position, direction, targetId));
                                     if (PhotonClient.IsInitialized())
                                     {
-                                        ActionEvent("RPC_advanceRepair", transform_0.position, direction, targetId);
+                                        ActionEvent("RPC_advanceRepair", myTransform.position, direction, targetId);
                                     }
                                 }
                             }
@@ -644,15 +644,15 @@ public partial class Mole : MonoBehaviour
                     {
                         direction = transform.forward;
                     }
-                    // int_5 cycles 1 to 5 across casts, so each cast builds the next machine in
-                    // order. It wraps from 5 back to 1, and if int_5 starts at 0, the first cast
+                    // warFactoryMachine cycles 1 to 5 across casts, so each cast builds the next machine in
+                    // order. It wraps from 5 back to 1, and if warFactoryMachine starts at 0, the first cast
                     // gives sawMachine.
-                    int_5++;
-                    if (int_5 > 5)
+                    warFactoryMachine++;
+                    if (warFactoryMachine > 5)
                     {
-                        int_5 = 1;
+                        warFactoryMachine = 1;
                     }
-                    switch (int_5)
+                    switch (warFactoryMachine)
                     {
                     case 1:
                         StartCoroutine_Auto(RPC_sawMachine(transform.position, direction, targetId));

@@ -241,10 +241,10 @@ public partial class Mole : MonoBehaviour
 
 	public virtual void RPC_smartShell_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!this.gameObject_32)
-			this.gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/smartShell_hit", typeof(GameObject));
-		if (this.gameObject_32)
-			Instantiate(this.gameObject_32, hitPos, Quaternion.identity);
+		if (!this.smartShellHitEffect)
+			this.smartShellHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/smartShell_hit", typeof(GameObject));
+		if (this.smartShellHitEffect)
+			Instantiate(this.smartShellHitEffect, hitPos, Quaternion.identity);
 		else Debug.LogError("Cannot find smartShell_hit effect");
 
 		if (mChar.isMine)
@@ -322,13 +322,13 @@ public partial class Mole : MonoBehaviour
 		switch (sLv)
 		{
 			case 1:
-				if (!this.gameObject_33) this.gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/timeNuke1", typeof(GameObject));
-				if (this.gameObject_33) timeNuke = (GameObject)Instantiate(this.gameObject_33, mPos, Quaternion.identity);
+				if (!this.timeNuke1Effect) this.timeNuke1Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/timeNuke1", typeof(GameObject));
+				if (this.timeNuke1Effect) timeNuke = (GameObject)Instantiate(this.timeNuke1Effect, mPos, Quaternion.identity);
 				else Debug.LogError("Cannot find timeNuke1");
 				break;
 			case 2:
-				if (!this.gameObject_34) this.gameObject_34 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/timeNuke2", typeof(GameObject));
-				if (this.gameObject_34) timeNuke = (GameObject)Instantiate(this.gameObject_34, mPos, Quaternion.identity);
+				if (!this.timeNuke2Effect) this.timeNuke2Effect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/timeNuke2", typeof(GameObject));
+				if (this.timeNuke2Effect) timeNuke = (GameObject)Instantiate(this.timeNuke2Effect, mPos, Quaternion.identity);
 				else Debug.LogError("Cannot find timeNuke2");
 				break;
 		}
@@ -337,10 +337,10 @@ public partial class Mole : MonoBehaviour
 		Mole_timeNuke script = (Mole_timeNuke)timeNuke.GetComponent(typeof(Mole_timeNuke));
 		if (script) script.Init(this.gameObject);
 		
-		// The first nuke is kept in gameObject_35 and any later one in gameObject_36; once 35 is
+		// The first nuke is kept in firstTimeNuke and any later one in laterTimeNuke; once 35 is
 		// filled, every later nuke overwrites 36.
-		if (!this.gameObject_35) this.gameObject_35 = timeNuke;
-		else this.gameObject_36 = timeNuke;
+		if (!this.firstTimeNuke) this.firstTimeNuke = timeNuke;
+		else this.laterTimeNuke = timeNuke;
 	}
 
 	//----------detonate
@@ -355,22 +355,22 @@ public partial class Mole : MonoBehaviour
 	//----------autoGyroGun
     public virtual void RPC_autoGyroGun_create(Vector3 tPos, Vector3 tDir, int tID, int sLv)
     {
-        if (!this.gameObject_5) this.gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_dust", typeof(GameObject));
-        if (this.gameObject_5) Instantiate(this.gameObject_5, this.transform.position + 0.7f * this.transform.forward, this.transform.rotation);
+        if (!this.assembleDustEffect) this.assembleDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_dust", typeof(GameObject));
+        if (this.assembleDustEffect) Instantiate(this.assembleDustEffect, this.transform.position + 0.7f * this.transform.forward, this.transform.rotation);
         else Debug.LogError("Cannot find assemble_dust");
 		
 		if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!this.audioClip_34) this.audioClip_34 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/autoGyroGun1", typeof(AudioClip));
-					if (this.audioClip_34) this.audio.PlayOneShot(this.audioClip_34, !mChar.isMine ? 0.75f : 1f);
+					if (!this.autoGyroGun1Voice) this.autoGyroGun1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/autoGyroGun1", typeof(AudioClip));
+					if (this.autoGyroGun1Voice) this.audio.PlayOneShot(this.autoGyroGun1Voice, !mChar.isMine ? 0.75f : 1f);
 					else Debug.LogError("Cannot find autoGyroGun1 voice");
 				}
 				else
 				{
-					if (!this.audioClip_35) this.audioClip_35 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/autoGyroGun2", typeof(AudioClip));
-					if (this.audioClip_35) this.audio.PlayOneShot(this.audioClip_35, !mChar.isMine ? 0.75f : 1f);
+					if (!this.autoGyroGun2Voice) this.autoGyroGun2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/autoGyroGun2", typeof(AudioClip));
+					if (this.autoGyroGun2Voice) this.audio.PlayOneShot(this.autoGyroGun2Voice, !mChar.isMine ? 0.75f : 1f);
 					else Debug.LogError("Cannot find autoGyroGun2 voice");
 				}
         
@@ -378,23 +378,23 @@ public partial class Mole : MonoBehaviour
         switch (sLv)
         {
             case 1:
-				if (!this.gameObject_38) this.gameObject_38 = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun1", typeof(GameObject));
-				if (this.gameObject_38) turret = (GameObject)Instantiate(this.gameObject_38, tPos, Quaternion.LookRotation(tDir));
+				if (!this.autoGyroGun1Prefab) this.autoGyroGun1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun1", typeof(GameObject));
+				if (this.autoGyroGun1Prefab) turret = (GameObject)Instantiate(this.autoGyroGun1Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find autoGyroGun1");
                 break;
             case 2:
-				if (!this.gameObject_39) this.gameObject_39 = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun2", typeof(GameObject));
-				if (this.gameObject_39) turret = (GameObject)Instantiate(this.gameObject_39, tPos, Quaternion.LookRotation(tDir));
+				if (!this.autoGyroGun2Prefab) this.autoGyroGun2Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun2", typeof(GameObject));
+				if (this.autoGyroGun2Prefab) turret = (GameObject)Instantiate(this.autoGyroGun2Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find autoGyroGun2");
                 break;
             case 3:
-				if (!this.gameObject_40) this.gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun3", typeof(GameObject));
-				if (this.gameObject_40) turret = (GameObject)Instantiate(this.gameObject_40, tPos, Quaternion.LookRotation(tDir));
+				if (!this.autoGyroGun3Prefab) this.autoGyroGun3Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun3", typeof(GameObject));
+				if (this.autoGyroGun3Prefab) turret = (GameObject)Instantiate(this.autoGyroGun3Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find autoGyroGun3");
                 break;
             case 4:
-				if (!this.XmtacillGK) this.XmtacillGK = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun4", typeof(GameObject));
-				if (this.XmtacillGK) turret = (GameObject)Instantiate(this.XmtacillGK, tPos, Quaternion.LookRotation(tDir));
+				if (!this.autoGyroGun4Prefab) this.autoGyroGun4Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/AutoGyroGun/AutoGyroGun4", typeof(GameObject));
+				if (this.autoGyroGun4Prefab) turret = (GameObject)Instantiate(this.autoGyroGun4Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find autoGyroGun4");
                 break;
         }
@@ -506,16 +506,16 @@ public partial class Mole : MonoBehaviour
 	//----------barrelBot
 	public virtual void RPC_barrelBot_create(Vector3 tPos, Vector3 tDir, int tID, int sLv)
 	{
-		if (!this.gameObject_5) this.gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_dust", typeof(GameObject));
-		if (this.gameObject_5) Instantiate(this.gameObject_5, this.transform.position + this.transform.forward, this.transform.rotation);
+		if (!this.assembleDustEffect) this.assembleDustEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/assemble_dust", typeof(GameObject));
+		if (this.assembleDustEffect) Instantiate(this.assembleDustEffect, this.transform.position + this.transform.forward, this.transform.rotation);
 		else Debug.LogError("Cannot find assemble_dust");
 		
 		if (UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 				if (Random.Range(0, 2) == 0)
 				{
-					if (!this.audioClip_38) this.audioClip_38 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/barrelBot1", typeof(AudioClip));
-					if (this.audioClip_38) this.audio.PlayOneShot(this.audioClip_38, !mChar.isMine ? 0.75f : 1f);
+					if (!this.barrelBot1Voice) this.barrelBot1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/barrelBot1", typeof(AudioClip));
+					if (this.barrelBot1Voice) this.audio.PlayOneShot(this.barrelBot1Voice, !mChar.isMine ? 0.75f : 1f);
 					else Debug.LogError("Cannot find barrelBot1 voice");
 				}
 				else
@@ -528,43 +528,43 @@ public partial class Mole : MonoBehaviour
 		// for advancedSummon
 		if (mChar.hasSkill(423))
 		{
-			if (this.gameObject_48)
+			if (this.currentBarrelBot)
 			{
 				// With advancedSummon two bots can exist: the current one moves to the older slot
 				// and whatever was there is destroyed. Without it only one bot is kept.
-				if (this.gameObject_49) GameObject.Destroy(this.gameObject_49);
-				this.gameObject_49 = this.gameObject_48;
+				if (this.olderBarrelBot) GameObject.Destroy(this.olderBarrelBot);
+				this.olderBarrelBot = this.currentBarrelBot;
 			}
 		}
 		else
-			if (this.gameObject_48) GameObject.Destroy(this.gameObject_48);
+			if (this.currentBarrelBot) GameObject.Destroy(this.currentBarrelBot);
 
-		// gameObject_48 is replaced only when a prefab for sLv 1 to 4 loads.
+		// currentBarrelBot is replaced only when a prefab for sLv 1 to 4 loads.
 		switch (sLv)
 		{
 			case 1:
-				if (!this.gameObject_44) this.gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot1", typeof(GameObject));
-				if (this.gameObject_44) this.gameObject_48 = (GameObject)Instantiate(this.gameObject_44, tPos, Quaternion.LookRotation(tDir));
+				if (!this.barrelBot1Prefab) this.barrelBot1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot1", typeof(GameObject));
+				if (this.barrelBot1Prefab) this.currentBarrelBot = (GameObject)Instantiate(this.barrelBot1Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find barrelBot1");
 				break;
 			case 2:
-				if (!this.gameObject_45) this.gameObject_45 = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot2", typeof(GameObject));
-				if (this.gameObject_45) this.gameObject_48 = (GameObject)Instantiate(this.gameObject_45, tPos, Quaternion.LookRotation(tDir));
+				if (!this.barrelBot2Prefab) this.barrelBot2Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot2", typeof(GameObject));
+				if (this.barrelBot2Prefab) this.currentBarrelBot = (GameObject)Instantiate(this.barrelBot2Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find barrelBot2");
 				break;
 			case 3:
-				if (!this.gameObject_46) this.gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot3", typeof(GameObject));
-				if (this.gameObject_46) this.gameObject_48 = (GameObject)Instantiate(this.gameObject_46, tPos, Quaternion.LookRotation(tDir));
+				if (!this.barrelBot3Prefab) this.barrelBot3Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot3", typeof(GameObject));
+				if (this.barrelBot3Prefab) this.currentBarrelBot = (GameObject)Instantiate(this.barrelBot3Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find barrelBot3");
 				break;
 			case 4:
-				if (!this.gameObject_47) this.gameObject_47 = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot4", typeof(GameObject));
-				if (this.gameObject_47) this.gameObject_48 = (GameObject)Instantiate(this.gameObject_47, tPos, Quaternion.LookRotation(tDir));
+				if (!this.barrelBot4Prefab) this.barrelBot4Prefab = (GameObject)Resources.Load("GameAssets/Characters/Robots/BarrelBot/BarrelBot4", typeof(GameObject));
+				if (this.barrelBot4Prefab) this.currentBarrelBot = (GameObject)Instantiate(this.barrelBot4Prefab, tPos, Quaternion.LookRotation(tDir));
 				else Debug.LogError("Cannot find barrelBot4");
 				break;
 		}
-		this.gameObject_48.layer = this.gameObject.layer;
-		CharacterControl barrelBotChar = (CharacterControl)this.gameObject_48.GetComponent(typeof(CharacterControl));
+		this.currentBarrelBot.layer = this.gameObject.layer;
+		CharacterControl barrelBotChar = (CharacterControl)this.currentBarrelBot.GetComponent(typeof(CharacterControl));
 		if (barrelBotChar != null)
 		{
 			for (int i = tID + 1; i < 9999; i++)
@@ -573,7 +573,7 @@ public partial class Mole : MonoBehaviour
 				if (PhotonClient.ActorNrList[i] == null)
 				{
 					PhotonClient.ActorNrList.Remove(barrelBotChar.ActorNr);
-					PhotonClient.ActorNrList.Add(i, this.gameObject_48);
+					PhotonClient.ActorNrList.Add(i, this.currentBarrelBot);
 					barrelBotChar.ActorNr = i;
 					break;
 				}
@@ -647,10 +647,10 @@ public partial class Mole : MonoBehaviour
             int klv = 0;
             if (mChar.hasSkill(443)) klv = 1;
             
-			if (Game.mPlayer && this.gameObject == Game.mPlayer && this.gameGui_0)
-				this.gameGui_0.SetSummonChar(barrelBotChar, (Texture)Resources.Load("GameGui/Icons/Summons/BarrelBot", typeof(Texture)));
+			if (Game.mPlayer && this.gameObject == Game.mPlayer && this.gameGui)
+				this.gameGui.SetSummonChar(barrelBotChar, (Texture)Resources.Load("GameGui/Icons/Summons/BarrelBot", typeof(Texture)));
 			
-			BarrelBot script = (BarrelBot)this.gameObject_48.GetComponent(typeof(BarrelBot));
+			BarrelBot script = (BarrelBot)this.currentBarrelBot.GetComponent(typeof(BarrelBot));
 			if (script)
 			{
 				// StartCoroutine_Auto runs create up to its first yield immediately, so anything
@@ -693,10 +693,10 @@ public partial class Mole : MonoBehaviour
 
 	public virtual void RPC_megaPunch_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
 	{
-		if (!this.gameObject_51)
-			this.gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaPunch_hit", typeof(GameObject));
-		if (this.gameObject_51)
-			Instantiate(this.gameObject_51, hitPos, Quaternion.identity);
+		if (!this.megaPunchHitEffect)
+			this.megaPunchHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/megaPunch_hit", typeof(GameObject));
+		if (this.megaPunchHitEffect)
+			Instantiate(this.megaPunchHitEffect, hitPos, Quaternion.identity);
 		else Debug.LogError("Cannot find megaPunch_hit effect");
 	}
 
@@ -881,14 +881,14 @@ public partial class Mole : MonoBehaviour
 				if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 					if (Random.Range(0, 2) == 0)
 					{
-						if (!this.audioClip_49) this.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/synchroMole1", typeof(AudioClip));
-						if (this.audioClip_49) this.audio.PlayOneShot(this.audioClip_49, !mChar.isMine ? 0.75f : 1f);
+						if (!this.synchroMole1Voice) this.synchroMole1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/synchroMole1", typeof(AudioClip));
+						if (this.synchroMole1Voice) this.audio.PlayOneShot(this.synchroMole1Voice, !mChar.isMine ? 0.75f : 1f);
 						else Debug.LogError("Cannot find synchroMole1 voice");
 					}
 					else
 					{
-						if (!this.audioClip_50) this.audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/synchroMole2", typeof(AudioClip));
-						if (this.audioClip_50) this.audio.PlayOneShot(this.audioClip_50, !mChar.isMine ? 0.75f : 1f);
+						if (!this.synchroMole2Voice) this.synchroMole2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/synchroMole2", typeof(AudioClip));
+						if (this.synchroMole2Voice) this.audio.PlayOneShot(this.synchroMole2Voice, !mChar.isMine ? 0.75f : 1f);
 						else Debug.LogError("Cannot find synchroMole2 voice");
 					}
 	}
@@ -1059,7 +1059,7 @@ public partial class Mole : MonoBehaviour
 		EMT script = (EMT)emt.GetComponent(typeof(EMT));
 		if (script)
 		{
-			script.hLTacillGK = gameGui_0;
+			script.hLTacillGK = gameGui;
             script.RepairLv = repairLv;
             script.Multiplier = multiplier;
 			
@@ -1116,7 +1116,7 @@ public partial class Mole : MonoBehaviour
 			mChar.actionState = "standby";
 			mChar.actionTime = Time.time;
 			mChar.myCommand = "none";
-			mChar.nPosition = transform_0.position;
+			mChar.nPosition = myTransform.position;
 		}
 	}
 

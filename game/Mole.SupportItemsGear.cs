@@ -9,13 +9,13 @@ public partial class Mole : MonoBehaviour
         // or not the effect asset loads.
         this.mChar.addTimeOut("elementalBound", 600f);
         this.onSupport();
-        if (!this.gameObject_94)
+        if (!this.elementalBoundRingEffect)
         {
-            this.gameObject_94 = (Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject)) as GameObject);
+            this.elementalBoundRingEffect = (Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject)) as GameObject);
         }
-        if (this.gameObject_94)
+        if (this.elementalBoundRingEffect)
         {
-            this.mChar.createEffect(this.gameObject_94, this.transform_0.position, Quaternion.identity);
+            this.mChar.createEffect(this.elementalBoundRingEffect, this.myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -42,7 +42,7 @@ public partial class Mole : MonoBehaviour
                 int nLayerMask = 130816 - (1 << this.gameObject.layer);
                 // The targets are whatever Damage.FindAreaTarget returns for a radius of 12 and a
                 // value of 4 around the caster's position.
-                Array array = Damage.FindAreaTarget(this.transform_0.position, 12f, 4f, nLayerMask);
+                Array array = Damage.FindAreaTarget(this.myTransform.position, 12f, 4f, nLayerMask);
                 for (System.Collections.IEnumerator enumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(array); enumerator.MoveNext();)
                 {
                     object current = enumerator.Current;
@@ -69,13 +69,13 @@ public partial class Mole : MonoBehaviour
     public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
     {
         this.mChar.addTimeOut("astralShift", 600f);
-        if (!this.gameObject_96)
+        if (!this.astralShiftRingEffect)
         {
-            this.gameObject_96 = (Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject)) as GameObject);
+            this.astralShiftRingEffect = (Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject)) as GameObject);
         }
-        if (this.gameObject_96)
+        if (this.astralShiftRingEffect)
         {
-            this.mChar.createEffect(this.gameObject_96, this.transform_0.position, Quaternion.identity);
+            this.mChar.createEffect(this.astralShiftRingEffect, this.myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -90,14 +90,14 @@ public partial class Mole : MonoBehaviour
             // different clients may hear different lines.
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!this.audioClip_73)
+                if (!this.astralShift1Voice)
                 {
-                    this.audioClip_73 = (Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip)) as AudioClip);
+                    this.astralShift1Voice = (Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip)) as AudioClip);
                 }
-                if (this.audioClip_73)
+                if (this.astralShift1Voice)
                 {
                     // Other players hear the line at three quarters of the volume the owner hears.
-                    this.audio.PlayOneShot(this.audioClip_73, (!this.mChar.isMine) ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.astralShift1Voice, (!this.mChar.isMine) ? 0.75f : 1f);
                 }
                 else
                 {
@@ -106,13 +106,13 @@ public partial class Mole : MonoBehaviour
             }
             else
             {
-                if (!this.audioClip_74)
+                if (!this.astralShift2Voice)
                 {
-                    this.audioClip_74 = (Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip)) as AudioClip);
+                    this.astralShift2Voice = (Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip)) as AudioClip);
                 }
-                if (this.audioClip_74)
+                if (this.astralShift2Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_74, (!this.mChar.isMine) ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.astralShift2Voice, (!this.mChar.isMine) ? 0.75f : 1f);
                 }
                 else
                 {
@@ -145,13 +145,13 @@ public partial class Mole : MonoBehaviour
     public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
     {
         this.mChar.addTimeOut("bloodCarnage", 600f);
-        if (!this.gameObject_97)
+        if (!this.bloodCarnageRingEffect)
         {
-            this.gameObject_97 = (Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject)) as GameObject);
+            this.bloodCarnageRingEffect = (Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject)) as GameObject);
         }
-        if (this.gameObject_97)
+        if (this.bloodCarnageRingEffect)
         {
-            this.mChar.createEffect(this.gameObject_97, this.transform_0.position, Quaternion.identity);
+            this.mChar.createEffect(this.bloodCarnageRingEffect, this.myTransform.position, Quaternion.identity);
         }
         else
         {
@@ -161,13 +161,13 @@ public partial class Mole : MonoBehaviour
         {
             if (UnityEngine.Random.Range(0, 2) == 0)
             {
-                if (!this.audioClip_75)
+                if (!this.bloodCarnage1Voice)
                 {
-                    this.audioClip_75 = (Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip)) as AudioClip);
+                    this.bloodCarnage1Voice = (Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip)) as AudioClip);
                 }
-                if (this.audioClip_75)
+                if (this.bloodCarnage1Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_75, (!this.mChar.isMine) ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.bloodCarnage1Voice, (!this.mChar.isMine) ? 0.75f : 1f);
                 }
                 else
                 {
@@ -176,13 +176,13 @@ public partial class Mole : MonoBehaviour
             }
             else
             {
-                if (!this.audioClip_76)
+                if (!this.bloodCarnage2Voice)
                 {
-                    this.audioClip_76 = (Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip)) as AudioClip);
+                    this.bloodCarnage2Voice = (Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip)) as AudioClip);
                 }
-                if (this.audioClip_76)
+                if (this.bloodCarnage2Voice)
                 {
-                    this.audio.PlayOneShot(this.audioClip_76, (!this.mChar.isMine) ? 0.75f : 1f);
+                    this.audio.PlayOneShot(this.bloodCarnage2Voice, (!this.mChar.isMine) ? 0.75f : 1f);
                 }
                 else
                 {
@@ -347,12 +347,12 @@ public partial class Mole : MonoBehaviour
         }
         if (this.mChar.isMine && num != 0)
         {
-            this.StartCoroutine_Auto(this.RPC_useItem(this.transform_0.position, this.transform_0.forward, num));
+            this.StartCoroutine_Auto(this.RPC_useItem(this.myTransform.position, this.myTransform.forward, num));
             // The item is played locally even when offline. It is sent to others only once
             // PhotonClient is initialized.
             if (PhotonClient.IsInitialized())
             {
-                this.ActionEvent("RPC_useItem", this.transform_0.position, this.transform_0.forward, num);
+                this.ActionEvent("RPC_useItem", this.myTransform.position, this.myTransform.forward, num);
             }
         }
     }
@@ -403,10 +403,10 @@ public partial class Mole : MonoBehaviour
                 int num = Stringf.getInteger(text);
                 // The timer adds the fixed time step, so this method is meant to be called from
                 // FixedUpdate. Otherwise the interval drifts.
-                this.float_3 += Time.fixedDeltaTime;
-                if (num >= 81 && num < 85 && this.float_3 > 4f)
+                this.weaponTimer += Time.fixedDeltaTime;
+                if (num >= 81 && num < 85 && this.weaponTimer > 4f)
                 {
-                    this.float_3 = 0f;
+                    this.weaponTimer = 0f;
                     // Every 4 seconds the weapon triggers an effect-damage ID of 1500 plus the
                     // weapon code. Example: weapon 82 triggers ID 1582.
                     this.mChar.RPC_AddEffectDamage(1500 + num, 39, 0, 0, Vector3.zero, this.mChar.ActorNr);
@@ -423,7 +423,7 @@ public partial class Mole : MonoBehaviour
             {
                 // The timer keeps running for any equipped trinket, including ones that have no
                 // effect here.
-                this.float_4 += Time.fixedDeltaTime;
+                this.trinketTimer += Time.fixedDeltaTime;
                 string key = this.mChar.trinket;
                 if (key != null)
                 {
@@ -431,16 +431,16 @@ public partial class Mole : MonoBehaviour
                     {
                         // Every 13 seconds, t_all68 heals into the second heal slot by 270 and
                         // t_all69 into the third slot by 70.
-                        if (this.float_4 > 13f)
+                        if (this.trinketTimer > 13f)
                         {
                             this.mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, this.mChar.ActorNr);
-                            this.float_4 = 0f;
+                            this.trinketTimer = 0f;
                         }
                     }
-                    else if (key == "t_all69" && this.float_4 > 13f)
+                    else if (key == "t_all69" && this.trinketTimer > 13f)
                     {
                         this.mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, this.mChar.ActorNr);
-                        this.float_4 = 0f;
+                        this.trinketTimer = 0f;
                     }
                 }
             }
@@ -453,14 +453,14 @@ public partial class Mole : MonoBehaviour
         {
             if (this.mChar.hp > 0 && !(this.mChar.boot == "none"))
             {
-                this.float_5 += Time.fixedDeltaTime;
+                this.bootTimer += Time.fixedDeltaTime;
                 string key = this.mChar.boot;
                 // Every 13 seconds, b_all66 adds 13 to the fourth heal slot. The timer keeps
                 // running for other boots too.
-                if (key != null && key == "b_all66" && this.float_5 > 13f)
+                if (key != null && key == "b_all66" && this.bootTimer > 13f)
                 {
                     this.mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, this.mChar.ActorNr);
-                    this.float_5 = 0f;
+                    this.bootTimer = 0f;
                 }
             }
         }

@@ -38,23 +38,23 @@ public partial class Mole : MonoBehaviour {
                 if (self.cartBombVoice) self.audio.PlayOneShot(self.cartBombVoice, !self.mChar.isMine ? 0.75f : 1f); else Debug.LogError("Cannot find cartBomb voice");
             }
             if (!self.warFactoryRingEffect) self.warFactoryRingEffect = ((GameObject) (Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warFactory_ring", typeof(GameObject))));
-            if (self.warFactoryRingEffect) self.mChar.createEffect(self.warFactoryRingEffect, self.transform_0.position, self.transform_0.rotation); else Debug.LogError("Cannot find warFactory_ring effect");
+            if (self.warFactoryRingEffect) self.mChar.createEffect(self.warFactoryRingEffect, self.myTransform.position, self.myTransform.rotation); else Debug.LogError("Cannot find warFactory_ring effect");
             yield return new WaitForSeconds(0.3f);
             
             // Another action may have replaced the cart bomb during the wait. In that case the
             // routine stops and does not spawn the bomb.
             if (!(self.mChar.actionState == "attack" && self.mChar.myCommand == "cartBomb")) yield break;
             if (!self.cartBombRingEffect) self.cartBombRingEffect = ((GameObject) (Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/cartBomb_ring", typeof(GameObject))));
-            if (self.cartBombRingEffect) self.mChar.createEffect(self.cartBombRingEffect, self.transform_0.position, self.transform_0.rotation); else Debug.LogError("Cannot find cartBomb_ring effect");
+            if (self.cartBombRingEffect) self.mChar.createEffect(self.cartBombRingEffect, self.myTransform.position, self.myTransform.rotation); else Debug.LogError("Cannot find cartBomb_ring effect");
             GameObject bomb = null;
             if (!self.cartBombFireEffect) self.cartBombFireEffect = ((GameObject) (Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/cartBomb_fire", typeof(GameObject))));
             if (self.cartBombFireEffect) {
-                self.cartBombPos = Math.getSpawnPos(self.transform_0.position + 0.5f * self.transform_0.forward);
-                self.cartBombDir = self.transform_0.forward;
+                self.cartBombPos = Math.getSpawnPos(self.myTransform.position + 0.5f * self.myTransform.forward);
+                self.cartBombDir = self.myTransform.forward;
                 // A zero spawn position counts as "no spawn point", and no bomb is created. The
                 // loop below then never runs.
                 if (self.cartBombPos != Vector3.zero) {
-                    bomb = ((GameObject) (Object.Instantiate(self.cartBombFireEffect, self.cartBombPos, self.transform_0.rotation)));
+                    bomb = ((GameObject) (Object.Instantiate(self.cartBombFireEffect, self.cartBombPos, self.myTransform.rotation)));
                     if (bomb) {
                         Mole_cartBomb bombScript = ((Mole_cartBomb) (bomb.GetComponent(typeof(Mole_cartBomb))));
                         if (bombScript) {
@@ -76,7 +76,7 @@ public partial class Mole : MonoBehaviour {
                     self.cartBombPos = bomb.transform.position;
                     // Vertical input takes priority over horizontal. With no input the bomb keeps
                     // its last direction.
-                    if (Input.GetAxisRaw("Vertical") != 0f) self.cartBombDir = Math.vFlat(Input.GetAxisRaw("Vertical") * self.transform_0.forward).normalized; else if (Input.GetAxisRaw("Horizontal") != 0f) self.cartBombDir = Math.vFlat(Input.GetAxisRaw("Horizontal") * self.transform_0.right).normalized;
+                    if (Input.GetAxisRaw("Vertical") != 0f) self.cartBombDir = Math.vFlat(Input.GetAxisRaw("Vertical") * self.myTransform.forward).normalized; else if (Input.GetAxisRaw("Horizontal") != 0f) self.cartBombDir = Math.vFlat(Input.GetAxisRaw("Horizontal") * self.myTransform.right).normalized;
                     bomb.transform.rotation = Quaternion.LookRotation(self.cartBombDir);
                     bomb.rigidbody.velocity = 6f * self.cartBombDir;
                     // The owner sends position and direction at most once every 0.2 s.
@@ -250,7 +250,7 @@ public partial class Mole : MonoBehaviour {
             {
                 CameraEffect cEffect = ((CameraEffect) (Camera.main.gameObject.GetComponent(typeof(CameraEffect))));
                 int layerMask = 130816 - (1 << self.gameObject.layer);
-                UnityScript.Lang.Array targets = Damage.FindAreaTarget(self.transform_0.position, 24f, 4f, layerMask);
+                UnityScript.Lang.Array targets = Damage.FindAreaTarget(self.myTransform.position, 24f, 4f, layerMask);
                 int hitCount = 0;
                 foreach (GameObject target in targets)
                 {
@@ -328,7 +328,7 @@ public partial class Mole : MonoBehaviour {
                 {
                     // A closer target takes more damage. At distance 5 the factor is 35. At
                     // distance 30 or more it is held at 10.
-                    float distFactor = Mathf.Clamp(40f - (target.transform.position - self.transform_0.position).magnitude, 10f, 40f);
+                    float distFactor = Mathf.Clamp(40f - (target.transform.position - self.myTransform.position).magnitude, 10f, 40f);
                     CharacterControl targetChar = ((CharacterControl) (target.GetComponent(typeof(CharacterControl))));
                     // With level 30 at distance 5 the damage is 0.5 × 30 × 35 = 525. It is always
                     // capped at half the target's maximum hp.
@@ -350,7 +350,7 @@ public partial class Mole : MonoBehaviour {
             self.mChar.addTimeOut("mineWalker", 600f);
             self.onSupport();
             if (!self.mineWalkerRingEffect) self.mineWalkerRingEffect = ((GameObject) (Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject))));
-            if (self.mineWalkerRingEffect) self.mChar.createEffect(self.mineWalkerRingEffect, self.transform_0.position, Quaternion.identity); else Debug.LogError("Cannot find mineWalker_ring Effect");
+            if (self.mineWalkerRingEffect) self.mChar.createEffect(self.mineWalkerRingEffect, self.myTransform.position, Quaternion.identity); else Debug.LogError("Cannot find mineWalker_ring Effect");
             if (!self.mChar.isMine) yield break;
             int level = Mathf.Clamp(CharacterData.getTypeLv("Mole"), 0, 60);
             if (level > self.mChar.Lv) level = Mathf.FloorToInt(0.5f * (level + self.mChar.Lv));
@@ -367,12 +367,12 @@ public partial class Mole : MonoBehaviour {
                     if (self.mChar.hp > 0)
                     {
                         int layerMask = 130816 - (1 << self.gameObject.layer);
-                        UnityScript.Lang.Array targets = Damage.FindAreaTarget(self.transform_0.position, 4f, 4f, layerMask);
+                        UnityScript.Lang.Array targets = Damage.FindAreaTarget(self.myTransform.position, 4f, 4f, layerMask);
                         foreach (GameObject target in targets)
                         {
                             // Damage uses squared distance. At level 30 a target 2 units away gets
                             // floor(30 × 0.04 × 36) = 43.
-                            int damage = Mathf.FloorToInt(level * 0.04f * (40f - (target.transform.position - self.transform_0.position).sqrMagnitude));
+                            int damage = Mathf.FloorToInt(level * 0.04f * (40f - (target.transform.position - self.myTransform.position).sqrMagnitude));
                             self.mChar.hit(0xB1, target, damage, 1, 0, Vector3.zero);
                         }
                     }

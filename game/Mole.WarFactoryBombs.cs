@@ -27,17 +27,17 @@ public partial class Mole : MonoBehaviour {
 			{
 				// Clips and prefabs are loaded lazily and cached in fields, so Resources.Load runs
 				// once per instance. A missing asset only logs an error and the attack continues.
-				if (!audioClip_56)
-					audioClip_56 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/sawMachine", typeof(AudioClip));
-				if (audioClip_56)
-					audio.PlayOneShot(audioClip_56, (!mChar.isMine) ? 0.75f : 1f);
+				if (!sawMachineVoice)
+					sawMachineVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/sawMachine", typeof(AudioClip));
+				if (sawMachineVoice)
+					audio.PlayOneShot(sawMachineVoice, (!mChar.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find sawMachine voice");
 			}
 		if (!gameObject_67)
 			gameObject_67 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warFactory_ring", typeof(GameObject));
 		if (gameObject_67)
-			mChar.createEffect(gameObject_67, transform_0.position, transform_0.rotation);
+			mChar.createEffect(gameObject_67, myTransform.position, myTransform.rotation);
 		else
 			Debug.LogError("Cannot find warFactory_ring effect");
 		yield return new WaitForSeconds(0.3f);
@@ -46,10 +46,10 @@ public partial class Mole : MonoBehaviour {
 		// coroutine would keep dealing damage or reset a newer action to standby.
 		if (mChar.actionState == "attack" && mChar.myCommand == "sawMachine")
 		{
-			if (!gameObject_68)
-				gameObject_68 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/sawMachine_ring", typeof(GameObject));
-			if (gameObject_68)
-				mChar.createEffect(gameObject_68, transform_0.position, transform_0.rotation);
+			if (!sawMachineRingEffect)
+				sawMachineRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/sawMachine_ring", typeof(GameObject));
+			if (sawMachineRingEffect)
+				mChar.createEffect(sawMachineRingEffect, myTransform.position, myTransform.rotation);
 			else
 				Debug.LogError("Cannot find sawMachine_ring effect");
 			yield return new WaitForSeconds(0.1f);
@@ -75,16 +75,16 @@ public partial class Mole : MonoBehaviour {
 						switch (i)
 						{
 						case 1:
-							targets = Damage.FindRecTarget(transform_0.position, -transform_0.forward, 4f, 4f, 3f, 2f, mask);
+							targets = Damage.FindRecTarget(myTransform.position, -myTransform.forward, 4f, 4f, 3f, 2f, mask);
 							break;
 						case 2:
-							targets = Damage.FindRecTarget(transform_0.position, transform_0.forward, 4f, 4f, 2f, 2f, mask);
+							targets = Damage.FindRecTarget(myTransform.position, myTransform.forward, 4f, 4f, 2f, 2f, mask);
 							break;
 						case 3:
-							targets = Damage.FindRecTarget(transform_0.position, transform_0.forward, 2f, 2f, 3f, 2f, mask);
+							targets = Damage.FindRecTarget(myTransform.position, myTransform.forward, 2f, 2f, 3f, 2f, mask);
 							break;
 						case 4:
-							targets = Damage.FindRecTarget(transform_0.position, transform_0.forward, 4f, 4f, 2f, 2f, mask);
+							targets = Damage.FindRecTarget(myTransform.position, myTransform.forward, 4f, 4f, 2f, 2f, mask);
 							break;
 						}
 						IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
@@ -95,12 +95,12 @@ public partial class Mole : MonoBehaviour {
 							// int. For example, atk 100 gives 150 + talAdjust(15).
 							if (mChar.hit(4341, target, (int)(1.5f * mChar.atk + mChar.talAdjust(15)), 0, 0, Vector3.zero) != 0)
 							{
-								Vector3 hitPoint = target.collider.ClosestPointOnBounds(transform_0.position + Vector3.up);
+								Vector3 hitPoint = target.collider.ClosestPointOnBounds(myTransform.position + Vector3.up);
 								UnityRuntimeServices.Update(enumerator, target);
 								// The hit effect is played locally and also broadcast, because
 								// ActionEvent is not relied on to echo back to the sender.
-								RPC_sawMachine_hit(hitPoint, transform_0.forward, 0);
-								ActionEvent("RPC_sawMachine_hit", hitPoint, transform_0.forward, 0);
+								RPC_sawMachine_hit(hitPoint, myTransform.forward, 0);
+								ActionEvent("RPC_sawMachine_hit", hitPoint, myTransform.forward, 0);
 							}
 						}
 					}
@@ -144,26 +144,26 @@ public partial class Mole : MonoBehaviour {
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 			{
-				if (!audioClip_57)
-					audioClip_57 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bazooka", typeof(AudioClip));
-				if (audioClip_57)
-					audio.PlayOneShot(audioClip_57, (!mChar.isMine) ? 0.75f : 1f);
+				if (!bazookaVoice)
+					bazookaVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/bazooka", typeof(AudioClip));
+				if (bazookaVoice)
+					audio.PlayOneShot(bazookaVoice, (!mChar.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find bazooka voice");
 			}
 		if (!gameObject_67)
 			gameObject_67 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warFactory_ring", typeof(GameObject));
 		if (gameObject_67)
-			mChar.createEffect(gameObject_67, transform_0.position, transform_0.rotation);
+			mChar.createEffect(gameObject_67, myTransform.position, myTransform.rotation);
 		else
 			Debug.LogError("Cannot find warFactory_ring effect");
 		yield return new WaitForSeconds(0.3f);
 		if (mChar.actionState == "attack" && mChar.myCommand == "bazooka")
 		{
-			if (!gameObject_70)
-				gameObject_70 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bazooka_ring", typeof(GameObject));
-			if (gameObject_70)
-				mChar.createEffect(gameObject_70, transform_0.position, transform_0.rotation);
+			if (!bazookaRingEffect)
+				bazookaRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bazooka_ring", typeof(GameObject));
+			if (bazookaRingEffect)
+				mChar.createEffect(bazookaRingEffect, myTransform.position, myTransform.rotation);
 			else
 				Debug.LogError("Cannot find bazooka_ring effect");
 			yield return new WaitForSeconds(0.6f);
@@ -176,13 +176,13 @@ public partial class Mole : MonoBehaviour {
 				{
 					if (mChar.actionState != "attack" || mChar.myCommand != "bazooka")
 						yield break;
-					if (!gameObject_71)
-						gameObject_71 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bazooka_fire", typeof(GameObject));
-					if (gameObject_71)
+					if (!bazookaFireEffect)
+						bazookaFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/bazooka_fire", typeof(GameObject));
+					if (bazookaFireEffect)
 					{
-						Vector3 pos = transform_0.position + transform_0.TransformDirection(-0.25f, 1f, 1f);
-						Quaternion rotation = Quaternion.LookRotation(transform_0.forward);
-						GameObject bulletObj = (GameObject)Object.Instantiate(gameObject_71, pos, rotation);
+						Vector3 pos = myTransform.position + myTransform.TransformDirection(-0.25f, 1f, 1f);
+						Quaternion rotation = Quaternion.LookRotation(myTransform.forward);
+						GameObject bulletObj = (GameObject)Object.Instantiate(bazookaFireEffect, pos, rotation);
 						ProjectileControl projScript = (ProjectileControl)bulletObj.GetComponent(typeof(ProjectileControl));
 						// Init with the owner's ActorNr so the projectile credits hits to this
 						// hero. That damage is handled by ProjectileControl, not here.
@@ -227,26 +227,26 @@ public partial class Mole : MonoBehaviour {
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 			{
-				if (!audioClip_58)
-					audioClip_58 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/teslaCoil", typeof(AudioClip));
-				if (audioClip_58)
-					audio.PlayOneShot(audioClip_58, (!mChar.isMine) ? 0.75f : 1f);
+				if (!teslaCoilVoice)
+					teslaCoilVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/teslaCoil", typeof(AudioClip));
+				if (teslaCoilVoice)
+					audio.PlayOneShot(teslaCoilVoice, (!mChar.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find teslaCoil voice");
 			}
 		if (!gameObject_67)
 			gameObject_67 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warFactory_ring", typeof(GameObject));
 		if (gameObject_67)
-			mChar.createEffect(gameObject_67, transform_0.position, transform_0.rotation);
+			mChar.createEffect(gameObject_67, myTransform.position, myTransform.rotation);
 		else
 			Debug.LogError("Cannot find warFactory_ring effect");
 		yield return new WaitForSeconds(0.3f);
 		if (mChar.actionState == "attack" && mChar.myCommand == "teslaCoil")
 		{
-			if (!gameObject_73)
-				gameObject_73 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/teslaCoil_ring", typeof(GameObject));
-			if (gameObject_73)
-				mChar.createEffect(gameObject_73, transform_0.position, transform_0.rotation);
+			if (!teslaCoilRingEffect)
+				teslaCoilRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/teslaCoil_ring", typeof(GameObject));
+			if (teslaCoilRingEffect)
+				mChar.createEffect(teslaCoilRingEffect, myTransform.position, myTransform.rotation);
 			else
 				Debug.LogError("Cannot find teslaCoil_ring effect");
 			yield return new WaitForSeconds(0.7f);
@@ -260,7 +260,7 @@ public partial class Mole : MonoBehaviour {
 						if (mChar.actionState != "attack" || mChar.myCommand != "teslaCoil")
 							yield break;
 						int mask = 130816 - (1 << gameObject.layer);
-						UnityScript.Lang.Array targets = Damage.FindAreaTarget(transform_0.position, 5f, 3f, mask);
+						UnityScript.Lang.Array targets = Damage.FindAreaTarget(myTransform.position, 5f, 3f, mask);
 						IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(targets);
 						while (enumerator.MoveNext())
 						{
@@ -312,26 +312,26 @@ public partial class Mole : MonoBehaviour {
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
 			if (mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7))
 			{
-				if (!audioClip_59)
-					audioClip_59 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/rollerMachine", typeof(AudioClip));
-				if (audioClip_59)
-					audio.PlayOneShot(audioClip_59, (!mChar.isMine) ? 0.75f : 1f);
+				if (!rollerMachineVoice)
+					rollerMachineVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Mole/Voices/rollerMachine", typeof(AudioClip));
+				if (rollerMachineVoice)
+					audio.PlayOneShot(rollerMachineVoice, (!mChar.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find rollerMachine voice");
 			}
 		if (!gameObject_67)
 			gameObject_67 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/warFactory_ring", typeof(GameObject));
 		if (gameObject_67)
-			mChar.createEffect(gameObject_67, transform_0.position, transform_0.rotation);
+			mChar.createEffect(gameObject_67, myTransform.position, myTransform.rotation);
 		else
 			Debug.LogError("Cannot find warFactory_ring effect");
 		yield return new WaitForSeconds(0.3f);
 		if (mChar.actionState == "attack" && mChar.myCommand == "rollerMachine")
 		{
-			if (!gameObject_74)
-				gameObject_74 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/rollerMachine_ring", typeof(GameObject));
-			if (gameObject_74)
-				mChar.createEffect(gameObject_74, transform_0.position, transform_0.rotation);
+			if (!rollerMachineRingEffect)
+				rollerMachineRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/rollerMachine_ring", typeof(GameObject));
+			if (rollerMachineRingEffect)
+				mChar.createEffect(rollerMachineRingEffect, myTransform.position, myTransform.rotation);
 			else
 				Debug.LogError("Cannot find rollerMachine_ring effect");
 			yield return new WaitForSeconds(0.3f);
@@ -340,7 +340,7 @@ public partial class Mole : MonoBehaviour {
 				int mask = 130816 - (1 << gameObject.layer);
 				// This initial impact box is computed on every client, but it is only used by the
 				// owner.
-				UnityScript.Lang.Array targets = Damage.FindRecTarget(transform_0.position, transform_0.forward, 1.5f, 1.5f, 2f, 2f, mask);
+				UnityScript.Lang.Array targets = Damage.FindRecTarget(myTransform.position, myTransform.forward, 1.5f, 1.5f, 2f, 2f, mask);
 				Vector3 hitPoint = default(Vector3);
 				if (mChar.isMine)
 				{
@@ -350,10 +350,10 @@ public partial class Mole : MonoBehaviour {
 						GameObject target = (GameObject)Boo.Lang.Runtime.RuntimeServices.Coerce(enumerator.Current, typeof(GameObject));
 						if (mChar.hit(4344, target, 3 * mChar.atk, 0, 0, Vector3.zero) != 0)
 						{
-							hitPoint = target.collider.ClosestPointOnBounds(transform_0.position + Vector3.up);
+							hitPoint = target.collider.ClosestPointOnBounds(myTransform.position + Vector3.up);
 							UnityRuntimeServices.Update(enumerator, target);
-							RPC_rollerMachine_hit(hitPoint, transform_0.forward, 0);
-							ActionEvent("RPC_rollerMachine_hit", hitPoint, transform_0.forward, 0);
+							RPC_rollerMachine_hit(hitPoint, myTransform.forward, 0);
+							ActionEvent("RPC_rollerMachine_hit", hitPoint, myTransform.forward, 0);
 						}
 					}
 					// The camera shakes only for the owner, once on the initial impact and not on
@@ -371,17 +371,17 @@ public partial class Mole : MonoBehaviour {
 					{
 						if (mChar.isMine)
 						{
-							targets = Damage.FindRecTarget(transform_0.position, transform_0.forward, 1.5f, 1.5f, 2f, 2f, mask);
+							targets = Damage.FindRecTarget(myTransform.position, myTransform.forward, 1.5f, 1.5f, 2f, 2f, mask);
 							IEnumerator rollEnumerator = UnityRuntimeServices.GetEnumerator(targets);
 							while (rollEnumerator.MoveNext())
 							{
 								GameObject rollTarget = (GameObject)Boo.Lang.Runtime.RuntimeServices.Coerce(rollEnumerator.Current, typeof(GameObject));
 								if (mChar.hit(4344, rollTarget, 3 * mChar.atk, 0, 0, Vector3.zero) != 0)
 								{
-									hitPoint = rollTarget.collider.ClosestPointOnBounds(transform_0.position + Vector3.up);
+									hitPoint = rollTarget.collider.ClosestPointOnBounds(myTransform.position + Vector3.up);
 									UnityRuntimeServices.Update(rollEnumerator, rollTarget);
-									RPC_rollerMachine_hit(hitPoint, transform_0.forward, 0);
-									ActionEvent("RPC_rollerMachine_hit", hitPoint, transform_0.forward, 0);
+									RPC_rollerMachine_hit(hitPoint, myTransform.forward, 0);
+									ActionEvent("RPC_rollerMachine_hit", hitPoint, myTransform.forward, 0);
 								}
 							}
 						}

@@ -7,8 +7,8 @@ using UnityEngine;
 public partial class Mole : MonoBehaviour
 {
     public CharacterControl mChar;
-    private Transform transform_0;
-    private GameGui gameGui_0;
+    private Transform myTransform;
+    private GameGui gameGui;
     public AudioClip nAttack_fireFx;
     private AudioClip Void_Start__fx = null;
     private int growStack;
@@ -237,18 +237,18 @@ public partial class Mole : MonoBehaviour
     private AudioClip dead_fx;
     private AudioClip getUp_fx;
     private AudioClip emote_fx;
-    private GameObject gameObject_0, gameObject_1, gameObject_2, gameObject_3, gameObject_4, gameObject_5, gameObject_6, gameObject_7, gameObject_8, gameObject_9, gameObject_10, gameObject_11, gameObject_12, gameObject_13, gameObject_14, gameObject_15, gameObject_16, gameObject_17, gameObject_18, gameObject_19, gameObject_20, gameObject_21, gameObject_22, gameObject_23, gameObject_24, gameObject_25, gameObject_26, gameObject_27, gameObject_28, gameObject_29, gameObject_30, gameObject_31, gameObject_32, gameObject_33, gameObject_34, gameObject_35, gameObject_36, gameObject_37, gameObject_38, gameObject_39, gameObject_40, gameObject_41, gameObject_42, gameObject_43, gameObject_44, gameObject_45, gameObject_46, gameObject_47, gameObject_48, gameObject_49, gameObject_50, gameObject_51, gameObject_52, gameObject_53, gameObject_54, gameObject_55, gameObject_56, gameObject_57, gameObject_58, gameObject_60, gameObject_61, gameObject_65, gameObject_67, gameObject_68, gameObject_69, gameObject_70, gameObject_71, gameObject_72, gameObject_73, gameObject_74, gameObject_75, gameObject_78, gameObject_79, gameObject_80, gameObject_82, gameObject_83, gameObject_85, gameObject_86, gameObject_87, gameObject_88, gameObject_91, gameObject_93, gameObject_94, gameObject_95, gameObject_96, gameObject_97;
-    private AudioClip audioClip_0, audioClip_1, audioClip_2, audioClip_3, audioClip_4, audioClip_5, audioClip_6, audioClip_7, audioClip_8, audioClip_9, audioClip_10, audioClip_11, audioClip_12, audioClip_13, audioClip_14, audioClip_15, audioClip_16, audioClip_17, audioClip_18, audioClip_19, audioClip_20, audioClip_21, audioClip_22, audioClip_23, audioClip_24, audioClip_25, audioClip_26, audioClip_27, audioClip_28, audioClip_29, audioClip_30, audioClip_31, audioClip_32, audioClip_33, audioClip_34, audioClip_35, audioClip_36, audioClip_37, audioClip_38, audioClip_39, audioClip_40, audioClip_41, audioClip_42, audioClip_43, audioClip_44, audioClip_45, audioClip_46, audioClip_47, audioClip_48, audioClip_49, audioClip_50, audioClip_51, audioClip_52, audioClip_53, audioClip_56, audioClip_57, audioClip_58, audioClip_59, audioClip_61, audioClip_62, audioClip_65, audioClip_66, audioClip_67, audioClip_68, audioClip_71, audioClip_72, audioClip_73, audioClip_74, audioClip_75, audioClip_76, audioClip_77, audioClip_78, audioClip_79, audioClip_80, audioClip_81, audioClip_82, audioClip_83, audioClip_84, audioClip_85;
-    private float float_0, float_1, float_2, float_3, float_4, float_5, float_6;
+    private GameObject digHoleEffect, digDustEffect, digDirtEffect, superDigDustEffect, assembleBoxEffect, assembleDustEffect, mine1Effect, mine2Effect, mine3Effect, mineEffect, mortarShotFireEffect, bunkerEffect, bunkerHoleEffect, tntEffect, superTNTHitEffect, stunMine1Effect, stunMine2Effect, gameObject_17, stunGrenadeEffect, gameObject_19, flameTurretEffect, flameTurretFireEffect, fireBarrageEffect, fireBarrageSignalEffect, fireBarrageHit1Effect, fireBarrageHit2Effect, fireBarrageSignal, bombardmentEffect, bombardmentSignalEffect, bombardmentSignal, bombardmentFireEffect, bombardmentHitEffect, smartShellHitEffect, timeNuke1Effect, timeNuke2Effect, firstTimeNuke, laterTimeNuke, detonateRingEffect, autoGyroGun1Prefab, autoGyroGun2Prefab, autoGyroGun3Prefab, skyDrillEffect, skyDrillRingEffect, skyShakerRingEffect, barrelBot1Prefab, barrelBot2Prefab, barrelBot3Prefab, barrelBot4Prefab, currentBarrelBot, olderBarrelBot, megaPunchEffect, megaPunchHitEffect, megaHammerEffect, chopperCannonRingEffect, kingKaiserPrefab, bigCastRingEffect, napalmRingEffect, napalmEffect, napalmHitEffect, grenadeClusterFireEffect, grenadeClusterHitEffect, megaDrillHitEffect, gameObject_67, sawMachineRingEffect, gameObject_69, bazookaRingEffect, bazookaFireEffect, bazookaHitEffect, teslaCoilRingEffect, rollerMachineRingEffect, rollerMachineHitEffect, cartBombHitEffect, warCapitalEffect, warCapitalTurret, warMissileEffect, warMissileHitEffect, obsidianFangHitEffect, stunningGroundRingEffect, psalmOfEnergyRingEffect, seaAegisRingEffect, zephyrLoreRingEffect, replenishmentRingEffect, elementalBoundRingEffect, divineChannelRingEffect, astralShiftRingEffect, bloodCarnageRingEffect;
+    private AudioClip nAttack1Voice, trumpetDoSound, trumpetReSound, trumpetMeSound, nAttack2Voice, cAttackVoice, superDigVoice, reload1Voice, reload2Voice, castVoice, audioClip_10, mine1Voice, audioClip_12, mortarShot1Voice, mortarShot2Voice, bunker1Voice, bunker2Voice, tntSound, tnt1Voice, tnt2Voice, stunMine1Voice, stunMine2Voice, stunGrenade1Voice, stunGrenade2Voice, flameTurret1Voice, flameTurret2Voice, fireBarrage1Voice, fireBarrage2Voice, bombardment1Voice, bombardment2Voice, timeNuke1Voice, timeNuke2Voice, detonate1Voice, detonate2Voice, autoGyroGun1Voice, autoGyroGun2Voice, skyDrill1Voice, skyDrill2Voice, barrelBot1Voice, megaPunch1Voice, megaPunch2Voice, megaHammer1Voice, megaHammer2Voice, chopper1Voice, chopper2Voice, missileBaseSound, missileFireSound, missile1Voice, missile2Voice, synchroMole1Voice, synchroMole2Voice, kingKaiser1Voice, kingKaiser2Voice, advanceRepair1Voice, sawMachineVoice, bazookaVoice, teslaCoilVoice, rollerMachineVoice, laughVoice, supportVoice, stunningGround1Voice, stunningGround2Voice, seaAegis1Voice, seaAegis2Voice, divineChannel1Voice, divineChannel2Voice, astralShift1Voice, astralShift2Voice, bloodCarnage1Voice, bloodCarnage2Voice, mount1Voice, mount2Voice, activate1Voice, audioClip_80, ko1Voice, ko2Voice, dead1Voice, dead2Voice, reviveVoice;
+    private float nextDigVoiceTime, fireBarrageTime, bombardmentTime, weaponTimer, trinketTimer, bootTimer, petTimer;
     private Vector3 vector3_0, vector3_1, vector3_2;
-    private UnityScript.Lang.Array array_0, array_1;
-    private int int_2, int_3, int_5, int_6, int_7, flameCarnivalCount, warCapitalID;
-    private string string_0;
+    private UnityScript.Lang.Array placedMines, placedStunMines;
+    private int mineCount, stunMineCount, warFactoryMachine, int_6, petLevel, flameCarnivalCount, warCapitalID;
+    private string currentPet;
     private Vector3 cartBombPos, cartBombDir;
     private UnityScript.Lang.Array flameCarnivals;
-    private GameObject AvdgcaQwOq, IkegJdfRfu, XmtacillGK, aswdjxOqiR, fgJguuJkyo, ohhgvEfpDl, barrelBotObject1, barrelBotObject2, warCapital;
+    private GameObject mine4Effect, mortarShotHitEffect, autoGyroGun4Prefab, reloadEffect, fgJguuJkyo, tntHitEffect, barrelBotObject1, barrelBotObject2, warCapital;
     private GameObject assassinateHitEffect, barrelCannonRing, cAttack_orb, cartBombFireEffect, cartBombRingEffect, flameCarnivalFire, flameCarnivalPrefab, grenadeClusterRing, megaDrillRing, mineWalkerRingEffect, mortarShot_gub, warCapitalFireEffect, warFactoryRingEffect;
-    private AudioClip GqRaUksEx3, qqmaqhLfJq, activate2Voice, assassinateVoice1, assassinateVoice2, barrelBot2Voice, cartBombVoice, grenadeCluster1Voice, grenadeCluster2Voice, mine2Voice, mineSound, obsidianFangVoice1, obsidianFangVoice2;
+    private AudioClip advanceRepair2Voice, qqmaqhLfJq, activate2Voice, assassinateVoice1, assassinateVoice2, barrelBot2Voice, cartBombVoice, grenadeCluster1Voice, grenadeCluster2Voice, mine2Voice, mineSound, obsidianFangVoice1, obsidianFangVoice2;
 
     public Mole()
     {
@@ -260,10 +260,10 @@ public partial class Mole : MonoBehaviour
         // The character starts in "standby", which is one of the two states in which Update lets
         // player input through.
         mChar.actionState = "standby";
-        transform_0 = transform;
-        // This needs a main camera that has a GameGui component. If there is none, gameGui_0 is left
+        myTransform = transform;
+        // This needs a main camera that has a GameGui component. If there is none, gameGui is left
         // null.
-        gameGui_0 = (GameGui)Camera.main.GetComponent(typeof(GameGui));
+        gameGui = (GameGui)Camera.main.GetComponent(typeof(GameGui));
         // The pet revive timer starts at a random value from 0 to 11, because the integer
         // Random.Range excludes its upper bound. Since the revive needs the timer to be at least
         // 12, it is never ready the moment the character spawns.
