@@ -85,13 +85,13 @@ public partial class Monkey : MonoBehaviour
 					{
 						return false;
 					}
-					if (owner.gameObject_54 == null)
+					if (owner.blazingFormFireEffect == null)
 					{
-						owner.gameObject_54 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm_fire", typeof(GameObject));
+						owner.blazingFormFireEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm_fire", typeof(GameObject));
 					}
-					if (owner.gameObject_54 != null)
+					if (owner.blazingFormFireEffect != null)
 					{
-						owner.gameObject_55 = owner.characterControl.createEffect(owner.gameObject_54, owner.myTransform.position, owner.myTransform.rotation);
+						owner.blazingFormFire = owner.characterControl.createEffect(owner.blazingFormFireEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -168,13 +168,13 @@ public partial class Monkey : MonoBehaviour
 					// The hero stands still during the 0.6 s ring wind-up; state 3 sets the real
 					// speed.
 					owner.characterControl.moveSpeed = 0f;
-					if (owner.gameObject_53 == null)
+					if (owner.blazingFormRingEffect == null)
 					{
-						owner.gameObject_53 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm_ring", typeof(GameObject));
+						owner.blazingFormRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_53 != null)
+					if (owner.blazingFormRingEffect != null)
 					{
-						owner.characterControl.createEffect(owner.gameObject_53, owner.myTransform.position, owner.myTransform.rotation);
+						owner.characterControl.createEffect(owner.blazingFormRingEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -215,9 +215,9 @@ public partial class Monkey : MonoBehaviour
 				{
 					armorRenderer.enabled = false;
 				}
-				if (owner.gameObject_55 != null)
+				if (owner.blazingFormFire != null)
 				{
-					owner.gameObject_55.animation.Play("root");
+					owner.blazingFormFire.animation.Play("root");
 				}
 				// Falls straight into the first burn tick, so damage starts on the same frame the
 				// fade ends.
@@ -371,13 +371,13 @@ public partial class Monkey : MonoBehaviour
 					// guard.
 					owner.characterControl.addTimeOut("blazingForm", 6f);
 					owner.myTransform.position = position;
-					if (owner.gameObject_56 == null)
+					if (owner.blazingForm0RingEffect == null)
 					{
-						owner.gameObject_56 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm0_ring", typeof(GameObject));
+						owner.blazingForm0RingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingForm0_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_56 != null)
+					if (owner.blazingForm0RingEffect != null)
 					{
-						owner.characterControl.createEffect(owner.gameObject_56, owner.myTransform.position, owner.myTransform.rotation);
+						owner.characterControl.createEffect(owner.blazingForm0RingEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -403,11 +403,11 @@ public partial class Monkey : MonoBehaviour
 							}
 						}
 					}
-					if (owner.gameObject_55 != null)
+					if (owner.blazingFormFire != null)
 					{
 						// The fire effect created on entry is told to play its destroy animation
 						// rather than being removed here.
-						owner.gameObject_55.animation.Play("destroy");
+						owner.blazingFormFire.animation.Play("destroy");
 					}
 					return FadeInArmor();
 				}
@@ -485,18 +485,18 @@ public partial class Monkey : MonoBehaviour
 					{
 						Camera.main.SendMessage("AddCamereShake", 0.3f);
 					}
-					if (owner.gameObject_58 == null)
+					if (owner.gadinaArmorPrefab == null)
 					{
-						owner.gameObject_58 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gadinaArmor", typeof(GameObject));
+						owner.gadinaArmorPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gadinaArmor", typeof(GameObject));
 					}
-					if (owner.gameObject_58 != null)
+					if (owner.gadinaArmorPrefab != null)
 					{
 						if (owner.mGadinaArmor != null)
 						{
 							// An older armor is destroyed first, so only one exists per hero.
 							UnityEngine.Object.Destroy(owner.mGadinaArmor);
 						}
-						owner.mGadinaArmor = (GameObject)UnityEngine.Object.Instantiate(owner.gameObject_58, owner.myTransform.position, owner.myTransform.rotation);
+						owner.mGadinaArmor = (GameObject)UnityEngine.Object.Instantiate(owner.gadinaArmorPrefab, owner.myTransform.position, owner.myTransform.rotation);
 						if (owner.mGadinaArmor != null)
 						{
 							// Parented and zeroed so the armor follows the hero's transform.
@@ -504,13 +504,13 @@ public partial class Monkey : MonoBehaviour
 							owner.mGadinaArmor.transform.localPosition = Vector3.zero;
 							owner.mGadinaArmor.transform.localRotation = Quaternion.identity;
 							owner.mGadinaArmor.animation.Play("summon");
-							if (owner.gameObject_59 == null)
+							if (owner.gadinaArmorCreateEffect == null)
 							{
-								owner.gameObject_59 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gadinaArmor_create", typeof(GameObject));
+								owner.gadinaArmorCreateEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gadinaArmor_create", typeof(GameObject));
 							}
-							if (owner.gameObject_59 != null)
+							if (owner.gadinaArmorCreateEffect != null)
 							{
-								owner.characterControl.createEffect(owner.gameObject_59, owner.myTransform.position, owner.myTransform.rotation);
+								owner.characterControl.createEffect(owner.gadinaArmorCreateEffect, owner.myTransform.position, owner.myTransform.rotation);
 							}
 							else
 							{
@@ -549,14 +549,14 @@ public partial class Monkey : MonoBehaviour
 					// the original layer minus 7.
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
-						if (owner.audioClip_32 == null)
+						if (owner.sAttack3Voice == null)
 						{
-							owner.audioClip_32 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack3", typeof(AudioClip));
+							owner.sAttack3Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack3", typeof(AudioClip));
 						}
-						if (owner.audioClip_32 != null)
+						if (owner.sAttack3Voice != null)
 						{
 							// Other players' voices play at 0.75 volume, the hero's own at full.
-							owner.audio.PlayOneShot(owner.audioClip_32, (!owner.characterControl.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.sAttack3Voice, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -736,13 +736,13 @@ public partial class Monkey : MonoBehaviour
 					owner.characterControl.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
-						if (owner.audioClip_5 == null)
+						if (owner.summonAttackVoice == null)
 						{
-							owner.audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonAttack", typeof(AudioClip));
+							owner.summonAttackVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonAttack", typeof(AudioClip));
 						}
-						if (owner.audioClip_5 != null)
+						if (owner.summonAttackVoice != null)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_5, (!owner.characterControl.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.summonAttackVoice, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -771,13 +771,13 @@ public partial class Monkey : MonoBehaviour
 						owner.mGadinaArmor.animation.Play("nAttack1");
 						owner.mGadinaArmor.animation.wrapMode = WrapMode.Once;
 					}
-					if (owner.gameObject_60 == null)
+					if (owner.gAttack1RingEffect == null)
 					{
-						owner.gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gAttack1_ring", typeof(GameObject));
+						owner.gAttack1RingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gAttack1_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_60 != null)
+					if (owner.gAttack1RingEffect != null)
 					{
-						owner.characterControl.createEffect(owner.gameObject_60, owner.myTransform.position, owner.myTransform.rotation);
+						owner.characterControl.createEffect(owner.gAttack1RingEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -799,23 +799,23 @@ public partial class Monkey : MonoBehaviour
 			/// Per-run state for the area strike. It is held in fields so the values survive
 			/// between yields.
 			/// </summary>
-			internal int xck;
+			internal int hitMask;
 
-			internal int xcj;
+			internal int pulse;
 
-			internal UnityScript.Lang.Array xcl;
+			internal UnityScript.Lang.Array targets;
 
-			internal GameObject xcm;
+			internal GameObject target;
 
-			internal Vector3 xcn;
+			internal Vector3 hitPoint;
 
-			internal IEnumerator xco;
+			internal IEnumerator targetEnumerator;
 
-			internal Monkey xcp;
+			internal Monkey owner;
 
 			public GadinaArmorNAttack2Enumerator(Monkey self_)
 			{
-				xcp = self_;
+				owner = self_;
 			}
 		}
 

@@ -175,27 +175,27 @@ public partial class Monkey : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs on every client per hit. The effect prefab is loaded once and cached in gameObject_1.
+    /// Runs on every client per hit. The effect prefab is loaded once and cached in nAttackHitEffect.
     /// </summary>
     public virtual void RPC_nAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!gameObject_1)
-            gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/nAttack_hit", typeof(GameObject));
+        if (!nAttackHitEffect)
+            nAttackHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/nAttack_hit", typeof(GameObject));
         
-        if ((bool)gameObject_1)
-            Instantiate(gameObject_1, hitPos, this.transform.rotation);
+        if ((bool)nAttackHitEffect)
+            Instantiate(nAttackHitEffect, hitPos, this.transform.rotation);
         else
             Debug.Log("Cannot find nAttack_hit effect");
 
         // Hit sounds are limited to one per 0.1 s, so many hits in one frame do not stack audio.
-        if (Time.time > float_0)
+        if (Time.time > nextNAttackHitSoundTime)
         {
-            float_0 = Time.time + 0.1f;
-            if (!audioClip_4)
-                audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Sounds/nAttack_hit", typeof(AudioClip));
+            nextNAttackHitSoundTime = Time.time + 0.1f;
+            if (!nAttackHitSound)
+                nAttackHitSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Sounds/nAttack_hit", typeof(AudioClip));
             
-            if ((bool)audioClip_4)
-                this.audio.PlayOneShot(audioClip_4, 1f);
+            if ((bool)nAttackHitSound)
+                this.audio.PlayOneShot(nAttackHitSound, 1f);
             else
                 Debug.Log("Cannot find nAttack_hit sound");
         }
@@ -273,11 +273,11 @@ public partial class Monkey : MonoBehaviour
         if (characterControl.isMine)
             characterControl.RPC_AddStatus("instantCast", sLv, characterControl.chaAdjust(12), 0, characterControl.ActorNr);
 
-        if (!gameObject_5)
-            gameObject_5 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/instantCast_ring", typeof(GameObject));
+        if (!instantCastRingEffect)
+            instantCastRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/instantCast_ring", typeof(GameObject));
         
-        if ((bool)gameObject_5)
-            characterControl.createEffect(gameObject_5, myTransform.position, myTransform.rotation);
+        if ((bool)instantCastRingEffect)
+            characterControl.createEffect(instantCastRingEffect, myTransform.position, myTransform.rotation);
         else
             Debug.LogError("Cannot find instantCast_ring Effect");
         
@@ -285,11 +285,11 @@ public partial class Monkey : MonoBehaviour
         // team matches this hero's layer minus 7. Remote heroes play at 0.75 volume.
         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)
         {
-            if (!audioClip_9)
-                audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/instantCast", typeof(AudioClip));
+            if (!instantCastVoice)
+                instantCastVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/instantCast", typeof(AudioClip));
             
-            if ((bool)audioClip_9)
-                this.audio.PlayOneShot(audioClip_9, !characterControl.isMine ? 0.75f : 1f);
+            if ((bool)instantCastVoice)
+                this.audio.PlayOneShot(instantCastVoice, !characterControl.isMine ? 0.75f : 1f);
             else
                 Debug.LogError("Cannot find instantCast voice");
         }
@@ -326,37 +326,37 @@ public partial class Monkey : MonoBehaviour
         int num = sLv;
         if (num == 1)
         {
-            if (!gameObject_8)
-                gameObject_8 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall1");
-            if ((bool)gameObject_8)
-                gameObject = gameObject_8;
+            if (!fireBall1Prefab)
+                fireBall1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall1");
+            if ((bool)fireBall1Prefab)
+                gameObject = fireBall1Prefab;
             else
                 Debug.LogError("Cannot find fireBall1 Effect");
         }
         else if (num == 2)
         {
-            if (!gameObject_9)
-                gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall2");
-            if ((bool)gameObject_9)
-                gameObject = gameObject_9;
+            if (!fireBall2Prefab)
+                fireBall2Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall2");
+            if ((bool)fireBall2Prefab)
+                gameObject = fireBall2Prefab;
             else
                 Debug.LogError("Cannot find fireBall2 Effect");
         }
         else if (num == 3)
         {
-            if (!gameObject_10)
-                gameObject_10 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall3");
-            if ((bool)gameObject_10)
-                gameObject = gameObject_10;
+            if (!fireBall3Prefab)
+                fireBall3Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall3");
+            if ((bool)fireBall3Prefab)
+                gameObject = fireBall3Prefab;
             else
                 Debug.LogError("Cannot find fireBall3 Effect");
         }
         else if (num == 4)
         {
-            if (!gameObject_11)
-                gameObject_11 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall4");
-            if ((bool)gameObject_11)
-                gameObject = gameObject_11;
+            if (!fireBall4Prefab)
+                fireBall4Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall4");
+            if ((bool)fireBall4Prefab)
+                gameObject = fireBall4Prefab;
             else
                 Debug.LogError("Cannot find fireBall4 Effect");
         }
@@ -374,9 +374,9 @@ public partial class Monkey : MonoBehaviour
 
     public virtual void RPC_fireBall_hit(Vector3 hitPos, Vector3 hitDir, int hitID)
     {
-        if (!vaUsAbkmjH) vaUsAbkmjH = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall_hit", typeof (GameObject));
-        if ((bool)vaUsAbkmjH)
-            Instantiate(vaUsAbkmjH, hitPos, myTransform.rotation);
+        if (!fireBallHitEffect) fireBallHitEffect = (GameObject) Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireBall_hit", typeof (GameObject));
+        if ((bool)fireBallHitEffect)
+            Instantiate(fireBallHitEffect, hitPos, myTransform.rotation);
         else
             Debug.LogError("Cannot find fireBall_hit Effect");
     }
@@ -394,10 +394,10 @@ public partial class Monkey : MonoBehaviour
     {
         if (characterControl.hasSkill(422))
         {
-            if (!gameObject_16)
-                gameObject_16 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireSoul_ring", typeof (GameObject));
-            if ((bool)gameObject_16)
-                UnityEngine.Object.Instantiate(gameObject_16, myTransform.position, myTransform.rotation);
+            if (!fireSoulRingEffect)
+                fireSoulRingEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireSoul_ring", typeof (GameObject));
+            if ((bool)fireSoulRingEffect)
+                UnityEngine.Object.Instantiate(fireSoulRingEffect, myTransform.position, myTransform.rotation);
             else
                 UnityEngine.Debug.LogError("Cannot find fireSoul_ring Effect");
         }
@@ -407,41 +407,41 @@ public partial class Monkey : MonoBehaviour
 
         if (sLv == 1)
         {
-            if (!gameObject_12)
-                gameObject_12 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix1",
+            if (!phoenix1Prefab)
+                phoenix1Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix1",
                     typeof (GameObject));
-            if ((bool)gameObject_12)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_12, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)phoenix1Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(phoenix1Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix1");
         }
         else if (sLv == 2)
         {
-            if (!gameObject_13)
-                gameObject_13 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix2",
+            if (!phoenix2Prefab)
+                phoenix2Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix2",
                     typeof (GameObject));
-            if ((bool)gameObject_13)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_13, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)phoenix2Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(phoenix2Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix2");
         }
         else if (sLv == 3)
         {
-            if (!gameObject_14)
-                gameObject_14 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix3",
+            if (!phoenix3Prefab)
+                phoenix3Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix3",
                     typeof (GameObject));
-            if ((bool)gameObject_14)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_14, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)phoenix3Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(phoenix3Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix3");
         }
         else if (sLv == 4)
         {
-            if (!gameObject_15)
-                gameObject_15 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix4",
+            if (!phoenix4Prefab)
+                phoenix4Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Phoenix/Phoenix4",
                     typeof (GameObject));
-            if ((bool)gameObject_15)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_15, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)phoenix4Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(phoenix4Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find phoenix4");
         }
@@ -564,41 +564,41 @@ public partial class Monkey : MonoBehaviour
 
         if (sLv == 1)
         {
-            if (!gameObject_19)
-                gameObject_19 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja1",
+            if (!ja1Prefab)
+                ja1Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja1",
                     typeof (GameObject));
-            if ((bool)gameObject_19)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_19, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)ja1Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(ja1Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja1");
         }
         else if (sLv == 2)
         {
-            if (!gameObject_20)
-                gameObject_20 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja2",
+            if (!ja2Prefab)
+                ja2Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja2",
                     typeof (GameObject));
-            if ((bool)gameObject_20)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_20, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)ja2Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(ja2Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja2");
         }
         else if (sLv == 3)
         {
-            if (!gameObject_21)
-                gameObject_21 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja3",
+            if (!ja3Prefab)
+                ja3Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja3",
                     typeof (GameObject));
-            if ((bool)gameObject_21)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_21, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)ja3Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(ja3Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja3");
         }
         else if (sLv == 4)
         {
-            if (!gameObject_22)
-                gameObject_22 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja4",
+            if (!ja4Prefab)
+                ja4Prefab = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Elementals/Ja/Ja4",
                     typeof (GameObject));
-            if ((bool)gameObject_22)
-                summonObject = (GameObject)UnityEngine.Object.Instantiate(gameObject_22, mPos, UnityEngine.Quaternion.LookRotation(tDir));
+            if ((bool)ja4Prefab)
+                summonObject = (GameObject)UnityEngine.Object.Instantiate(ja4Prefab, mPos, UnityEngine.Quaternion.LookRotation(tDir));
             else
                 UnityEngine.Debug.LogError("Cannot find ja4");
         }
@@ -659,17 +659,17 @@ public partial class Monkey : MonoBehaviour
     }
 
     /// <summary>
-    /// Owner only, with at most one proc per second through float_1.
+    /// Owner only, with at most one proc per second through nextFireRuneTime.
     /// </summary>
     public virtual void FireRune()
     {
-        if (characterControl.isMine && !(float_1 >= Time.time))
+        if (characterControl.isMine && !(nextFireRuneTime >= Time.time))
         {
             int fireRuneLv = getFireRuneLv();
             // The proc chance in percent is lckAdjust(12); Range(0, 100) returns 0 to 99.
             if (fireRuneLv > 0 && UnityEngine.Random.Range(0, 100) < characterControl.lckAdjust(12))
             {
-                float_1 = UnityEngine.Time.time + 1f;
+                nextFireRuneTime = UnityEngine.Time.time + 1f;
                 // The heal amounts scale at 4 per level; level 3 gives 12. The heal ID is 260 plus
                 // the level.
                 characterControl.RPC_AddHeal(260 + fireRuneLv, 0, 4 * fireRuneLv, 4 * fireRuneLv, 0, 0,
@@ -685,11 +685,11 @@ public partial class Monkey : MonoBehaviour
 
     public virtual void RPC_fireRune(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
     {
-        if (!gameObject_23)
-            gameObject_23 = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireRune_hit",
+        if (!fireRuneHitEffect)
+            fireRuneHitEffect = (GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/fireRune_hit",
                 typeof (GameObject));
-        if ((bool)gameObject_23)
-            characterControl.createEffect(gameObject_23, myTransform.position, UnityEngine.Quaternion.identity);
+        if ((bool)fireRuneHitEffect)
+            characterControl.createEffect(fireRuneHitEffect, myTransform.position, UnityEngine.Quaternion.identity);
         else
             UnityEngine.Debug.LogError("Cannot find fireRune_hit Effect");
     }
@@ -700,15 +700,15 @@ public partial class Monkey : MonoBehaviour
     /// </summary>
     public virtual void RunicFlame()
     {
-        if (!(float_2 > UnityEngine.Time.time))
+        if (!(nextRunicFlameTime > UnityEngine.Time.time))
         {
-            float_2 = UnityEngine.Time.time + 0.2f;
+            nextRunicFlameTime = UnityEngine.Time.time + 0.2f;
             if (characterControl.hp > 0 && characterControl.hasStatus("runicFlame"))
             {
-                var vector = myTransform.position - vector3_0;
+                var vector = myTransform.position - lastRunicFlamePosition;
                 if (!(vector.sqrMagnitude < 2.5f))
                 {
-                    vector3_0 = myTransform.position;
+                    lastRunicFlamePosition = myTransform.position;
                     vector = vector.normalized;
                     int num = characterControl.chaAdjust(5);
                     RPC_runicFlame_fire(myTransform.position, vector, num);

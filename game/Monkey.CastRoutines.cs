@@ -127,12 +127,12 @@ public partial class Monkey : MonoBehaviour
 					monkey.animation.wrapMode = WrapMode.Loop;
 					// Destroys any earlier cast ring first, so only one ring stays attached to
 					// this hero.
-					if (monkey.gameObject_6)
+					if (monkey.castRingInstance)
 					{
-						UnityEngine.Object.Destroy(monkey.gameObject_6);
+						UnityEngine.Object.Destroy(monkey.castRingInstance);
 					}
-					monkey.gameObject_6 = (GameObject)UnityEngine.Object.Instantiate(monkey.castRing, monkey.myTransform.position, monkey.myTransform.rotation);
-					ringEffect = (EffectControl)monkey.gameObject_6.GetComponent(typeof(EffectControl));
+					monkey.castRingInstance = (GameObject)UnityEngine.Object.Instantiate(monkey.castRing, monkey.myTransform.position, monkey.myTransform.rotation);
+					ringEffect = (EffectControl)monkey.castRingInstance.GetComponent(typeof(EffectControl));
 					ringEffect.InitEffectControl(monkey.gameObject);
 					target = null;
 					targetControl = null;
@@ -154,16 +154,16 @@ public partial class Monkey : MonoBehaviour
 							// Volcanic eruption locks onto where the target stands when the
 							// channel starts. Clearing target and tID stops the facing from
 							// tracking it and sends tID 0 with the final cast.
-							monkey.vector3_2 = target.transform.position;
+							monkey.eruptionPosition = target.transform.position;
 							target = null;
 							tID = 0;
 						}
 						else
 						{
 							// With no target, the eruption point is 20 units ahead of the caster.
-							monkey.vector3_2 = monkey.myTransform.position + monkey.myTransform.forward * 20f;
+							monkey.eruptionPosition = monkey.myTransform.position + monkey.myTransform.forward * 20f;
 						}
-						eruptionPos = monkey.vector3_2;
+						eruptionPos = monkey.eruptionPosition;
 					}
 					nextHitTime = Time.time + 0.2f;
 					castEndTime = Time.time + castTime;
@@ -176,13 +176,13 @@ public partial class Monkey : MonoBehaviour
 						// Setting the end time to 0 makes the first loop pass launch the skill at
 						// once, and the cast bar is skipped.
 						castEndTime = 0f;
-						if (!monkey.gameObject_4)
+						if (!monkey.instantCastEffect)
 						{
-							monkey.gameObject_4 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/instantCast", typeof(GameObject));
+							monkey.instantCastEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/instantCast", typeof(GameObject));
 						}
-						if (monkey.gameObject_4)
+						if (monkey.instantCastEffect)
 						{
-							monkey.characterControl.createEffect(monkey.gameObject_4, monkey.myTransform.position, monkey.myTransform.rotation);
+							monkey.characterControl.createEffect(monkey.instantCastEffect, monkey.myTransform.position, monkey.myTransform.rotation);
 						}
 						else
 						{
@@ -331,13 +331,13 @@ public partial class Monkey : MonoBehaviour
 					// Other players' voices play at 0.75 volume.
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
-						if (!monkey.audioClip_10)
+						if (!monkey.castVoice)
 						{
-							monkey.audioClip_10 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/cast", typeof(AudioClip));
+							monkey.castVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/cast", typeof(AudioClip));
 						}
-						if (monkey.audioClip_10)
+						if (monkey.castVoice)
 						{
-							monkey.audio.PlayOneShot(monkey.audioClip_10, (!monkey.characterControl.isMine) ? 0.75f : 1f);
+							monkey.audio.PlayOneShot(monkey.castVoice, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -535,12 +535,12 @@ public partial class Monkey : MonoBehaviour
 						{
 							// A zero eruption point ends the cast through RPC_cast0 rather than
 							// erupting.
-							if (monkey.vector3_2 != Vector3.zero)
+							if (monkey.eruptionPosition != Vector3.zero)
 							{
-								monkey.StartCoroutine_Auto(monkey.RPC_volcanicEruption_cast(monkey.vector3_2, monkey.myTransform.forward, tID));
+								monkey.StartCoroutine_Auto(monkey.RPC_volcanicEruption_cast(monkey.eruptionPosition, monkey.myTransform.forward, tID));
 								if (PhotonClient.IsInitialized())
 								{
-									monkey.ActionEvent("RPC_volcanicEruption_cast", monkey.vector3_2, monkey.myTransform.forward, tID);
+									monkey.ActionEvent("RPC_volcanicEruption_cast", monkey.eruptionPosition, monkey.myTransform.forward, tID);
 								}
 							}
 							else
@@ -693,13 +693,13 @@ public partial class Monkey : MonoBehaviour
 					monkey.animation.wrapMode = WrapMode.Once;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
-						if (!monkey.audioClip_11)
+						if (!monkey.fireBallVoice)
 						{
-							monkey.audioClip_11 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/fireBall", typeof(AudioClip));
+							monkey.fireBallVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/fireBall", typeof(AudioClip));
 						}
-						if (monkey.audioClip_11)
+						if (monkey.fireBallVoice)
 						{
-							monkey.audio.PlayOneShot(monkey.audioClip_11, (!monkey.characterControl.isMine) ? 0.75f : 1f);
+							monkey.audio.PlayOneShot(monkey.fireBallVoice, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -808,13 +808,13 @@ public partial class Monkey : MonoBehaviour
 					monkey.animation.wrapMode = WrapMode.Once;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
-						if (!monkey.audioClip_12)
+						if (!monkey.phoenixVoice)
 						{
-							monkey.audioClip_12 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/phoenix", typeof(AudioClip));
+							monkey.phoenixVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/phoenix", typeof(AudioClip));
 						}
-						if (monkey.audioClip_12)
+						if (monkey.phoenixVoice)
 						{
-							monkey.audio.PlayOneShot(monkey.audioClip_12, (!monkey.characterControl.isMine) ? 0.75f : 1f);
+							monkey.audio.PlayOneShot(monkey.phoenixVoice, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -851,21 +851,21 @@ public partial class Monkey : MonoBehaviour
 		[Serializable]
 		internal sealed partial class SkyCrimsonEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal CharacterControl wqq;
+			internal CharacterControl summonControl;
 
-			internal Phoenix wqr;
+			internal Phoenix phoenix;
 
-			internal Vector3 wqs;
+			internal Vector3 position;
 
-			internal Vector3 wqt;
+			internal Vector3 direction;
 
-			internal Monkey wqu;
+			internal Monkey monkey;
 
 			public SkyCrimsonEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 			{
-				wqs = mPos;
-				wqt = tDir;
-				wqu = self_;
+				position = mPos;
+				direction = tDir;
+				monkey = self_;
 			}
 		}
 	}

@@ -17,7 +17,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         // Every resumed step checks that the hero is still attacking with
                         // earthPulse. If another action or an interrupt has replaced it, the
                         // sequence stops without touching the newer state.
-                        if ((this.wva.characterControl.actionState != "attack") || (this.wva.characterControl.myCommand != "earthPulse"))
+                        if ((this.monkey.characterControl.actionState != "attack") || (this.monkey.characterControl.myCommand != "earthPulse"))
                         {
                             return false;
                         }
@@ -26,19 +26,19 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         // (original layer minus 7). The same gate is used by every ability here.
                         if ((UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) && (Game.mGameType > 4))
                         {
-                            if (Game.mTeam == (this.wva.characterControl.mOriginalLayer - 7))
+                            if (Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                             {
                                 // The clip is loaded lazily once and cached on the hero. A failed
                                 // load is logged, and the step carries on silently.
-                                if (!(this.wva.audioClip_22))
+                                if (!(this.monkey.earthPulseVoice))
                                 {
-                                    this.wva.audioClip_22 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/earthPulse", typeof(UnityEngine.AudioClip));
+                                    this.monkey.earthPulseVoice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/earthPulse", typeof(UnityEngine.AudioClip));
                                 }
-                                if (this.wva.audioClip_22)
+                                if (this.monkey.earthPulseVoice)
                                 {
                                     // The hero's own client hears the line at full volume; other
                                     // clients hear it at 0.75.
-                                    this.wva.audio.PlayOneShot(this.wva.audioClip_22, !this.wva.characterControl.isMine ? 0.75f : 1f);
+                                    this.monkey.audio.PlayOneShot(this.monkey.earthPulseVoice, !this.monkey.characterControl.isMine ? 0.75f : 1f);
                                 }
                                 else
                                 {
@@ -49,28 +49,28 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         return this.Yield(3, new UnityEngine.WaitForSeconds(1f));
 
                     case 3:
-                        if ((this.wva.characterControl.actionState != "attack") || (this.wva.characterControl.myCommand != "earthPulse"))
+                        if ((this.monkey.characterControl.actionState != "attack") || (this.monkey.characterControl.myCommand != "earthPulse"))
                         {
                             return false;
                         }
                         // Only the owning client decides where the pulse lands, 1 unit up and 5
                         // ahead of the hero. It runs the fire locally and, when connected, sends
                         // the same call to the other clients.
-                        if (this.wva.characterControl.isMine)
+                        if (this.monkey.characterControl.isMine)
                         {
-                            this.wuw = this.wva.myTransform.position + this.wva.myTransform.TransformDirection(0f, 1f, 5f);
-                            this.wva.RPC_earthPulse_fire(this.wuw, this.wva.myTransform.forward, 0);
+                            this.firePos = this.monkey.myTransform.position + this.monkey.myTransform.TransformDirection(0f, 1f, 5f);
+                            this.monkey.RPC_earthPulse_fire(this.firePos, this.monkey.myTransform.forward, 0);
                             if (PhotonClient.IsInitialized())
                             {
-                                this.wva.ActionEvent("RPC_earthPulse_fire", this.wuw, this.wva.myTransform.forward, 0);
+                                this.monkey.ActionEvent("RPC_earthPulse_fire", this.firePos, this.monkey.myTransform.forward, 0);
                             }
                         }
-                        this.wux = (CameraEffect) UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+                        this.cameraEffect = (CameraEffect) UnityEngine.Camera.main.gameObject.GetComponent(typeof(CameraEffect));
                         // Motion blur is applied only on the local player's own hero. The
                         // CameraEffect lookup still runs on every client.
-                        if (this.wva.gameObject == Game.mPlayer)
+                        if (this.monkey.gameObject == Game.mPlayer)
                         {
-                            this.wux.AddMotionBlur(6f, 4f, 4f, new UnityEngine.Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new UnityEngine.Vector4(0.1f, 0f, 0f, 0.1f));
+                            this.cameraEffect.AddMotionBlur(6f, 4f, 4f, new UnityEngine.Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new UnityEngine.Vector4(0.1f, 0f, 0f, 0.1f));
                         }
                         return this.Yield(4, new UnityEngine.WaitForSeconds(2.5f));
 
@@ -78,45 +78,45 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         // The hero is returned to standby only if it is still doing earthPulse. If
                         // another action has taken over, the reset is skipped so that action is
                         // not clobbered.
-                        if ((this.wva.characterControl.actionState == "attack") && (this.wva.characterControl.myCommand == "earthPulse"))
+                        if ((this.monkey.characterControl.actionState == "attack") && (this.monkey.characterControl.myCommand == "earthPulse"))
                         {
-                            this.wva.characterControl.actionState = "standby";
-                            this.wva.characterControl.actionTime = UnityEngine.Time.time;
-                            this.wva.characterControl.myCommand = "none";
-                            this.wva.characterControl.nPosition = this.wva.myTransform.position;
+                            this.monkey.characterControl.actionState = "standby";
+                            this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                            this.monkey.characterControl.myCommand = "none";
+                            this.monkey.characterControl.nPosition = this.monkey.myTransform.position;
                             this.YieldDefault(1);
                         }
                         return false;
                 }
                 // Entry step. The hero is committed to earthPulse before anything else, so the
                 // checks in later steps can tell whether it was interrupted.
-                this.wva.characterControl.actionState = "attack";
-                this.wva.characterControl.actionTime = UnityEngine.Time.time;
-                this.wva.characterControl.myCommand = "earthPulse";
+                this.monkey.characterControl.actionState = "attack";
+                this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                this.monkey.characterControl.myCommand = "earthPulse";
                 // Starts the ability timeout, with the base value of 240 passed through agiAdjust.
-                this.wva.characterControl.addTimeOut("titanicEarthPulse", this.wva.characterControl.agiAdjust(240f));
+                this.monkey.characterControl.addTimeOut("titanicEarthPulse", this.monkey.characterControl.agiAdjust(240f));
                 // The hero snaps to the given position and faces the flattened direction, so every
                 // client starts the pulse from the same pose.
-                this.wva.myTransform.position = this.wuy;
-                this.wva.myTransform.LookAt(this.wuy + Math.vFlat(this.wuz));
-                this.wva.animation.Rewind();
-                this.wva.PlayAnimation("earthPulse", 0.2f);
-                this.wva.animation.wrapMode = UnityEngine.WrapMode.Once;
-                this.wva.characterControl.vMovement = this.wva.myTransform.forward;
-                this.wva.characterControl.moveSpeed = 0f;
+                this.monkey.myTransform.position = this.position;
+                this.monkey.myTransform.LookAt(this.position + Math.vFlat(this.direction));
+                this.monkey.animation.Rewind();
+                this.monkey.PlayAnimation("earthPulse", 0.2f);
+                this.monkey.animation.wrapMode = UnityEngine.WrapMode.Once;
+                this.monkey.characterControl.vMovement = this.monkey.myTransform.forward;
+                this.monkey.characterControl.moveSpeed = 0f;
                 // Adds the noForce status to the hero for the cast, with the hero as the source.
-                this.wva.characterControl.RPC_AddStatus("noForce", 1, 7, 0, this.wva.characterControl.ActorNr);
+                this.monkey.characterControl.RPC_AddStatus("noForce", 1, 7, 0, this.monkey.characterControl.ActorNr);
                 if ((UnityEngine.PlayerPrefs.GetInt("pvoice", 1) != 0) && (Game.mGameType > 4))
                 {
-                    if (Game.mTeam == (this.wva.characterControl.mOriginalLayer - 7))
+                    if (Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                     {
-                        if (!(this.wva.audioClip_7))
+                        if (!(this.monkey.unsummonVoice))
                         {
-                            this.wva.audioClip_7 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/unsummon", typeof(UnityEngine.AudioClip));
+                            this.monkey.unsummonVoice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/unsummon", typeof(UnityEngine.AudioClip));
                         }
-                        if (this.wva.audioClip_7)
+                        if (this.monkey.unsummonVoice)
                         {
-                            this.wva.audio.PlayOneShot(this.wva.audioClip_7, !this.wva.characterControl.isMine ? 0.75f : 1f);
+                            this.monkey.audio.PlayOneShot(this.monkey.unsummonVoice, !this.monkey.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -125,33 +125,33 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                     }
                 }
                 // If a summoned helper exists, its damage is harvested before it is unsummoned.
-                // int_0 becomes 35% of the helper's hp, clamped to 1..1999. For example, hp 1000
+                // earthPulseDamage becomes 35% of the helper's hp, clamped to 1..1999. For example, hp 1000
                 // gives 350, hp 10000 gives 1999, and hp 0 gives 1. A helper with no
                 // CharacterControl gives 250.
-                if (this.wva.summonObject)
+                if (this.monkey.summonObject)
                 {
-                    this.wuv = (CharacterControl) this.wva.summonObject.GetComponent(typeof(CharacterControl));
-                    if (this.wuv)
+                    this.summonControl = (CharacterControl) this.monkey.summonObject.GetComponent(typeof(CharacterControl));
+                    if (this.summonControl)
                     {
-                        // int_0 is the per-wave damage later dealt by EarthPulseHitEnumerator.
-                        this.wva.int_0 = (int) UnityEngine.Mathf.Clamp((0.35f * this.wuv.hp), 1f, 1999f);
+                        // earthPulseDamage is the per-wave damage later dealt by EarthPulseHitEnumerator.
+                        this.monkey.earthPulseDamage = (int) UnityEngine.Mathf.Clamp((0.35f * this.summonControl.hp), 1f, 1999f);
                     }
                     else
                     {
-                        this.wva.int_0 = 250;
+                        this.monkey.earthPulseDamage = 250;
                     }
-                    this.wva.summonObject.SendMessage("unsummon");
+                    this.monkey.summonObject.SendMessage("unsummon");
                 }
                 // The reference is cleared even when no helper existed, so a second pulse never
                 // finds a stale helper.
-                this.wva.summonObject = null;
-                if (!(this.wva.gameObject_35))
+                this.monkey.summonObject = null;
+                if (!(this.monkey.earthPulseRingEffect))
                 {
-                    this.wva.gameObject_35 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/earthPulse_ring");
+                    this.monkey.earthPulseRingEffect = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/earthPulse_ring");
                 }
-                if (this.wva.gameObject_35)
+                if (this.monkey.earthPulseRingEffect)
                 {
-                    this.wva.characterControl.createEffect(this.wva.gameObject_35, this.wva.myTransform.position, this.wva.myTransform.rotation);
+                    this.monkey.characterControl.createEffect(this.monkey.earthPulseRingEffect, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
                 }
                 else
                 {
@@ -215,9 +215,9 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         while (this.targetEnumerator.MoveNext())
                         {
                             this.target = (UnityEngine.GameObject) this.targetEnumerator.Current;
-                            // Each target takes int_0 damage with a flattened knockback direction.
+                            // Each target takes earthPulseDamage damage with a flattened knockback direction.
                             // A target caught by several waves is hit once per wave.
-                            this.self_.characterControl.hit(334, this.target, this.self_.int_0, 10, 0, Math.vFlat((this.hitPos - this.target.transform.position)).normalized);
+                            this.self_.characterControl.hit(334, this.target, this.self_.earthPulseDamage, 10, 0, Math.vFlat((this.hitPos - this.target.transform.position)).normalized);
                             UnityScript.Lang.UnityRuntimeServices.Update(this.targetEnumerator, this.target);
                         }
                         this.wave++;
@@ -230,13 +230,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         {
                             UnityEngine.Camera.main.SendMessage("AddCamereShake", 3);
                         }
-                        if (!(this.self_.gameObject_36))
+                        if (!(this.self_.earthPulseHitEffect))
                         {
-                            this.self_.gameObject_36 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/earthPulse_hit", typeof(UnityEngine.GameObject));
+                            this.self_.earthPulseHitEffect = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/earthPulse_hit", typeof(UnityEngine.GameObject));
                         }
-                        if (this.self_.gameObject_36)
+                        if (this.self_.earthPulseHitEffect)
                         {
-                            UnityEngine.Object.Instantiate(this.self_.gameObject_36, this.hitPos, UnityEngine.Quaternion.Euler(270f, 90f, 0f));
+                            UnityEngine.Object.Instantiate(this.self_.earthPulseHitEffect, this.hitPos, UnityEngine.Quaternion.Euler(270f, 90f, 0f));
                         }
                         else
                         {
@@ -364,13 +364,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                 {
                     if (Game.mTeam == (this.self_.characterControl.mOriginalLayer - 7))
                     {
-                        if (!(this.self_.audioClip_23))
+                        if (!(this.self_.stoneHammerVoice))
                         {
-                            this.self_.audioClip_23 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/stoneHammer", typeof(UnityEngine.AudioClip));
+                            this.self_.stoneHammerVoice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/stoneHammer", typeof(UnityEngine.AudioClip));
                         }
-                        if (this.self_.audioClip_23)
+                        if (this.self_.stoneHammerVoice)
                         {
-                            this.self_.audio.PlayOneShot(this.self_.audioClip_23, !this.self_.characterControl.isMine ? 0.75f : 1f);
+                            this.self_.audio.PlayOneShot(this.self_.stoneHammerVoice, !this.self_.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -464,13 +464,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                         this.YieldDefault(1);
                         return false;
                 }
-                if (!(this.self_.gameObject_37))
+                if (!(this.self_.stoneHammerEffect))
                 {
-                    this.self_.gameObject_37 = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/stoneHammer");
+                    this.self_.stoneHammerEffect = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/stoneHammer");
                 }
-                if (this.self_.gameObject_37)
+                if (this.self_.stoneHammerEffect)
                 {
-                    this.effect = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.self_.gameObject_37, this.mPos, UnityEngine.Quaternion.identity);
+                    this.effect = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.self_.stoneHammerEffect, this.mPos, UnityEngine.Quaternion.identity);
                     // Effect scale is 0.75 + 0.25·sLv; sLv 1 gives 1.0 and sLv 3 gives 1.5.
                     this.effect.transform.localScale = UnityEngine.Vector3.one * (0.75f + (0.25f * this.sLv));
                 }
@@ -580,13 +580,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                 {
                     if (Game.mTeam == (this.self_.characterControl.mOriginalLayer - 7))
                     {
-                        if (!(this.self_.audioClip_24))
+                        if (!(this.self_.buitenVoice))
                         {
-                            this.self_.audioClip_24 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/buiten", typeof(UnityEngine.AudioClip));
+                            this.self_.buitenVoice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/buiten", typeof(UnityEngine.AudioClip));
                         }
-                        if (this.self_.audioClip_24)
+                        if (this.self_.buitenVoice)
                         {
-                            this.self_.audio.PlayOneShot(this.self_.audioClip_24, !this.self_.characterControl.isMine ? 0.75f : 1f);
+                            this.self_.audio.PlayOneShot(this.self_.buitenVoice, !this.self_.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -706,13 +706,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
                 {
                     if (Game.mTeam == (this.self_.characterControl.mOriginalLayer - 7))
                     {
-                        if (!(this.self_.audioClip_25))
+                        if (!(this.self_.runicSandVoice))
                         {
-                            this.self_.audioClip_25 = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/runicSand", typeof(UnityEngine.AudioClip));
+                            this.self_.runicSandVoice = (UnityEngine.AudioClip) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/runicSand", typeof(UnityEngine.AudioClip));
                         }
-                        if (this.self_.audioClip_25)
+                        if (this.self_.runicSandVoice)
                         {
-                            this.self_.audio.PlayOneShot(this.self_.audioClip_25, !this.self_.characterControl.isMine ? 0.75f : 1f);
+                            this.self_.audio.PlayOneShot(this.self_.runicSandVoice, !this.self_.characterControl.isMine ? 0.75f : 1f);
                         }
                         else
                         {
@@ -728,33 +728,33 @@ public partial class Monkey : UnityEngine.MonoBehaviour
     [Serializable]
     internal sealed partial class LavuCastGenerator : Boo.Lang.GenericGenerator<UnityEngine.WaitForSeconds>
     {
-        internal int wwq;
-        internal Monkey wwr;
+        internal int skillLevel;
+        internal Monkey self;
 
         public LavuCastGenerator(int sLv, Monkey self_)
         {
-            this.wwq = sLv;
-            this.wwr = self_;
+            this.skillLevel = sLv;
+            this.self = self_;
         }
 
         public override System.Collections.Generic.IEnumerator<UnityEngine.WaitForSeconds> GetEnumerator()
         {
-            return new LavuCastEnumerator(this.wwq, this.wwr);
+            return new LavuCastEnumerator(this.skillLevel, this.self);
         }
 
         [Serializable]
         internal sealed partial class LavuCastEnumerator : Boo.Lang.GenericGeneratorEnumerator<UnityEngine.WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal UnityEngine.Vector3 wws;
-            internal int wwt;
-            internal int wwu;
-            internal int wwv;
-            internal Monkey www;
+            internal UnityEngine.Vector3 spawnPos;
+            internal int duration;
+            internal int shakeCount;
+            internal int skillLevel;
+            internal Monkey self;
 
             public LavuCastEnumerator(int sLv, Monkey self_)
             {
-                this.wwv = sLv;
-                this.www = self_;
+                this.skillLevel = sLv;
+                this.self = self_;
             }
         }
     }

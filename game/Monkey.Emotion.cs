@@ -25,7 +25,7 @@ public partial class Monkey : MonoBehaviour
                     case 3:
                         // Stops polling once another action or another emote has replaced this
                         // one, so a stale loop never resets a newer state.
-                        if (xfu.characterControl.actionState != "emotion" || xfu.characterControl.myCommand != xfr)
+                        if (self.characterControl.actionState != "emotion" || self.characterControl.myCommand != emotionType)
                         {
                             return false;
                         }
@@ -37,8 +37,8 @@ public partial class Monkey : MonoBehaviour
                             // Applies the cancel locally, then sends the same call with the same
                             // arguments as an action event, so the other clients leave the emote
                             // too.
-                            xfu.RPC_emotion0(xfu.myTransform.position, xfu.myTransform.forward, 0);
-                            xfu.ActionEvent("RPC_emotion0", xfu.myTransform.position, xfu.myTransform.forward, 0);
+                            self.RPC_emotion0(self.myTransform.position, self.myTransform.forward, 0);
+                            self.ActionEvent("RPC_emotion0", self.myTransform.position, self.myTransform.forward, 0);
                             return false;
                         }
                         // Checks again each frame; state 3 only re-enters this same check.
@@ -46,14 +46,14 @@ public partial class Monkey : MonoBehaviour
                     case 4:
                         // Returns to standby only if this emote is still the active one; a newer
                         // action or emote stays as it is.
-                        if (xfu.characterControl.actionState == "emotion" && xfu.characterControl.myCommand == xfr)
+                        if (self.characterControl.actionState == "emotion" && self.characterControl.myCommand == emotionType)
                         {
-                            xfu.characterControl.actionState = "standby";
-                            xfu.characterControl.actionTime = Time.time;
-                            xfu.characterControl.myCommand = "none";
+                            self.characterControl.actionState = "standby";
+                            self.characterControl.actionTime = Time.time;
+                            self.characterControl.myCommand = "none";
                             // Records the current position as the network position, so standby
                             // starts from where the emote ended.
-                            xfu.characterControl.nPosition = xfu.myTransform.position;
+                            self.characterControl.nPosition = self.myTransform.position;
                             // Marks the routine as finished before leaving.
                             YieldDefault(1);
                         }
@@ -64,76 +64,76 @@ public partial class Monkey : MonoBehaviour
                 // least 2 seconds have passed since the last action, and the character is local,
                 // the game code is 31, or, in game types above 4, it is on the local team. The
                 // team number is the original layer minus 7, so layer 8 gives team 1.
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > xfu.characterControl.actionTime + 2f && (xfu.characterControl.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == xfu.characterControl.mOriginalLayer - 7)))
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > self.characterControl.actionTime + 2f && (self.characterControl.isMine || Game.mGameCode == 31 || (Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7)))
                 {
-                    xfo = xfr;
+                    xfo = emotionType;
                     if (xfo == "emo_hi" || xfo == "emo_wave")
                     {
                         // Loads the clip on first use and caches it on the character for later
                         // greetings.
-                        if (!xfu.audioClip_49)
-                            xfu.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/hi", typeof(AudioClip));
+                        if (!self.hiVoice)
+                            self.hiVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/hi", typeof(AudioClip));
                         // A remote character's greeting plays at 0.75 volume, the local one at 1.
-                        if ((bool)xfu.audioClip_49)
-                            xfu.audio.PlayOneShot(xfu.audioClip_49, (!xfu.characterControl.isMine) ? 0.75f : 1f);
+                        if ((bool)self.hiVoice)
+                            self.audio.PlayOneShot(self.hiVoice, (!self.characterControl.isMine) ? 0.75f : 1f);
                         else
                             Debug.LogError("Cannot find hi voice");
                     }
                 }
                 // This state must be set before the animation starts: the resumed states compare
                 // actionState and myCommand to tell whether this emote is still active.
-                xfu.characterControl.actionState = "emotion";
-                xfu.characterControl.actionTime = Time.time;
-                xfu.characterControl.myCommand = xfr;
-                xfu.characterControl.addTimeOut(xfr, 0.3f);
+                self.characterControl.actionState = "emotion";
+                self.characterControl.actionTime = Time.time;
+                self.characterControl.myCommand = emotionType;
+                self.characterControl.addTimeOut(emotionType, 0.3f);
                 // Snaps to the sent position and faces the sent direction, flattened by
                 // Math.vFlat, so all clients show the same pose.
-                xfu.myTransform.position = xfs;
-                xfu.myTransform.LookAt(xfs + Math.vFlat(xft));
-                xfu.characterControl.vMovement = xfu.myTransform.forward;
+                self.myTransform.position = position;
+                self.myTransform.LookAt(position + Math.vFlat(direction));
+                self.characterControl.vMovement = self.myTransform.forward;
                 // Zero speed with forward as vMovement keeps the character still while it still
                 // faces forward.
-                xfu.characterControl.moveSpeed = 0f;
-                xfp = xfr;
+                self.characterControl.moveSpeed = 0f;
+                xfp = emotionType;
                 // Wave, bow and laugh are one-shot emotes and skip the looping branch below.
                 if (xfp == "emo_hi" || xfp == "emo_wave")
                 {
-                    xfu.PlayAnimation("wave", 0.2f);
+                    self.PlayAnimation("wave", 0.2f);
                 }
                 else if (xfp == "emo_ty" || xfp == "emo_bow")
                 {
-                    xfu.PlayAnimation("bow", 0.2f);
+                    self.PlayAnimation("bow", 0.2f);
                 }
                 else if (xfp == "emo_laugh")
                 {
-                    xfu.PlayAnimation("laugh", 0.2f);
+                    self.PlayAnimation("laugh", 0.2f);
                 }
                 else
                 {
-                    xfq = xfr;
+                    xfq = emotionType;
                     if (xfq == "emo_sit")
                     {
-                        xfu.PlayAnimation("sit", 0.2f);
+                        self.PlayAnimation("sit", 0.2f);
                     }
                     else if (xfq == "emo_sleep")
                     {
-                        xfu.PlayAnimation("sleep", 0.2f);
+                        self.PlayAnimation("sleep", 0.2f);
                     }
                     else if (xfq == "emo_cheer")
                     {
-                        xfu.PlayAnimation("cheer", 0.2f);
+                        self.PlayAnimation("cheer", 0.2f);
                     }
                     else if (xfq == "emo_beg")
                     {
-                        xfu.PlayAnimation("beg", 0.2f);
+                        self.PlayAnimation("beg", 0.2f);
                     }
                     else if (xfq == "emo_cry")
                     {
-                        xfu.PlayAnimation("cry", 0.2f);
+                        self.PlayAnimation("cry", 0.2f);
                     }
                     else if (xfq == "emo_talk" || xfq == "emo_chat")
                     {
-                        xfu.PlayAnimation("talk", 0.2f);
+                        self.PlayAnimation("talk", 0.2f);
                     }
                     else if (xfq == "emo_pose")
                     {
@@ -141,67 +141,67 @@ public partial class Monkey : MonoBehaviour
                         // accessory together. Set 15 checks only armor and accessory. Sets 46, 56
                         // and 66 check only weapon and accessory. The order matters, because the
                         // first match wins.
-                        if (xfu.characterControl.weapon == "w_mnk5" && xfu.characterControl.armor == "a_mnk5" && xfu.characterControl.accessory == "c_mnk5")
+                        if (self.characterControl.weapon == "w_mnk5" && self.characterControl.armor == "a_mnk5" && self.characterControl.accessory == "c_mnk5")
                         {
-                            xfu.PlayAnimation("pose5", 0.2f);
+                            self.PlayAnimation("pose5", 0.2f);
                         }
-                        else if (xfu.characterControl.armor == "a_mnk15" && xfu.characterControl.accessory == "c_mnk15")
+                        else if (self.characterControl.armor == "a_mnk15" && self.characterControl.accessory == "c_mnk15")
                         {
-                            xfu.PlayAnimation("pose15", 0.2f);
+                            self.PlayAnimation("pose15", 0.2f);
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk25" && xfu.characterControl.armor == "a_mnk25" && xfu.characterControl.accessory == "c_mnk25")
+                        else if (self.characterControl.weapon == "w_mnk25" && self.characterControl.armor == "a_mnk25" && self.characterControl.accessory == "c_mnk25")
                         {
-                            xfu.PlayAnimation("pose25", 0.2f);
+                            self.PlayAnimation("pose25", 0.2f);
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk35" && xfu.characterControl.armor == "a_mnk35" && xfu.characterControl.accessory == "c_mnk35")
+                        else if (self.characterControl.weapon == "w_mnk35" && self.characterControl.armor == "a_mnk35" && self.characterControl.accessory == "c_mnk35")
                         {
-                            xfu.PlayAnimation("pose35", 0.2f);
+                            self.PlayAnimation("pose35", 0.2f);
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk45" && xfu.characterControl.armor == "a_mnk45" && xfu.characterControl.accessory == "c_mnk45")
+                        else if (self.characterControl.weapon == "w_mnk45" && self.characterControl.armor == "a_mnk45" && self.characterControl.accessory == "c_mnk45")
                         {
-                            xfu.PlayAnimation("pose45", 0.2f);
+                            self.PlayAnimation("pose45", 0.2f);
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk58" && xfu.characterControl.armor == "a_all58" && xfu.characterControl.accessory == "c_all58")
+                        else if (self.characterControl.weapon == "w_mnk58" && self.characterControl.armor == "a_all58" && self.characterControl.accessory == "c_all58")
                         {
-                            xfu.PlayAnimation("pose58", 0.2f);
+                            self.PlayAnimation("pose58", 0.2f);
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk65" && xfu.characterControl.armor == "a_mnk65" && xfu.characterControl.accessory == "c_mnk65")
+                        else if (self.characterControl.weapon == "w_mnk65" && self.characterControl.armor == "a_mnk65" && self.characterControl.accessory == "c_mnk65")
                         {
-                            xfu.PlayAnimation("pose65", 0.2f);
+                            self.PlayAnimation("pose65", 0.2f);
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk46" && xfu.characterControl.accessory == "c_all46")
+                        else if (self.characterControl.weapon == "w_mnk46" && self.characterControl.accessory == "c_all46")
                         {
-                            xfu.PlayAnimation("pose46", 0.2f);
+                            self.PlayAnimation("pose46", 0.2f);
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk56" && xfu.characterControl.accessory == "c_all56")
+                        else if (self.characterControl.weapon == "w_mnk56" && self.characterControl.accessory == "c_all56")
                         {
                             // For this set the pose emote stops all animation and plays no clip.
-                            xfu.animation.Stop();
+                            self.animation.Stop();
                         }
-                        else if (xfu.characterControl.weapon == "w_mnk66" && xfu.characterControl.accessory == "c_all66")
+                        else if (self.characterControl.weapon == "w_mnk66" && self.characterControl.accessory == "c_all66")
                         {
-                            xfu.PlayAnimation("pose66", 0.2f);
+                            self.PlayAnimation("pose66", 0.2f);
                         }
                         else
                         {
                             // Any other outfit uses the plain pose.
-                            xfu.PlayAnimation("pose", 0.2f);
+                            self.PlayAnimation("pose", 0.2f);
                         }
                     }
                     else if (xfq == "emo_battle")
                     {
-                        xfu.PlayAnimation("battle", 0.2f);
+                        self.PlayAnimation("battle", 0.2f);
                     }
                     else if (xfq == "emo_dance")
                     {
-                        xfu.PlayAnimation("dance", 0.2f);
+                        self.PlayAnimation("dance", 0.2f);
                     }
                     // Every emote in this branch loops, including an unknown emote name that plays
                     // no clip.
-                    xfu.animation.wrapMode = WrapMode.Loop;
+                    self.animation.wrapMode = WrapMode.Loop;
                     // A remote copy does not poll input; it ends only when the owner's cancel call
                     // arrives.
-                    if (!xfu.characterControl.isMine)
+                    if (!self.characterControl.isMine)
                     {
                         return false;
                     }
@@ -210,7 +210,7 @@ public partial class Monkey : MonoBehaviour
                     return Yield(2, new WaitForSeconds(0.5f));
                 }
                 // One-shot emotes play once and return to standby after 1.2 seconds.
-                xfu.animation.wrapMode = WrapMode.Once;
+                self.animation.wrapMode = WrapMode.Once;
                 return Yield(4, new WaitForSeconds(1.2f));
             }
         }
@@ -220,13 +220,13 @@ public partial class Monkey : MonoBehaviour
     [Serializable]
     internal sealed partial class UseSpecialItemRoutine : GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 xfv;
+        internal Vector3 position;
 
-        internal Vector3 xfw;
+        internal Vector3 direction;
 
-        internal int xfx;
+        internal int targetId;
 
-        internal Monkey xfy;
+        internal Monkey self;
 
         /// <summary>
         /// Holds the position, facing, ID and owning character for the networked emote routine;
@@ -234,17 +234,17 @@ public partial class Monkey : MonoBehaviour
         /// </summary>
         public UseSpecialItemRoutine(Vector3 mPos, Vector3 tDir, int tID, Monkey self_)
         {
-            xfv = mPos;
-            xfw = tDir;
-            xfx = tID;
-            xfy = self_;
+            position = mPos;
+            direction = tDir;
+            targetId = tID;
+            self = self_;
         }
 
         public override IEnumerator<WaitForSeconds> GetEnumerator()
         {
             // Each enumeration starts a new enumerator at its first state, so the routine can run
             // more than once.
-            return new UseSpecialItemEnumerator(xfv, xfw, xfx, xfy);
+            return new UseSpecialItemEnumerator(position, direction, targetId, self);
         }
 
         [Serializable]
@@ -415,20 +415,20 @@ public partial class Monkey : MonoBehaviour
             /// <summary>
             /// Copies of the constructor arguments, read by this enumerator's steps.
             /// </summary>
-            internal Vector3 xjc;
+            internal Vector3 position;
 
-            internal Vector3 xjd;
+            internal Vector3 direction;
 
-            internal int xje;
+            internal int targetId;
 
-            internal Monkey xjf;
+            internal Monkey self;
 
             public UseSpecialItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Monkey self_)
             {
-                xjc = mPos;
-                xjd = tDir;
-                xje = tID;
-                xjf = self_;
+                position = mPos;
+                direction = tDir;
+                targetId = tID;
+                self = self_;
             }
         }
     }

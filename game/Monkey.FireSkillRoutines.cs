@@ -25,29 +25,29 @@ public partial class Monkey : MonoBehaviour
                     case 2:
                         // Aborts if anything replaced the action during the 0.3 s wait, so a
                         // cancelled or interrupted cast never fires the companion skill.
-                        if (this.wqu.characterControl.actionState != "attack" || this.wqu.characterControl.myCommand != "skyCrimson")
+                        if (this.monkey.characterControl.actionState != "attack" || this.monkey.characterControl.myCommand != "skyCrimson")
                         {
                             return false;
                         }
                         // Only the owning client drives the companion, and only when one exists.
                         // Remote copies just play the animation and voice.
-                        if (this.wqu.characterControl.isMine && this.wqu.summonObject != null)
+                        if (this.monkey.characterControl.isMine && this.monkey.summonObject != null)
                         {
-                            this.wqq = this.wqu.summonObject.GetComponent(typeof(CharacterControl)) as CharacterControl;
+                            this.summonControl = this.monkey.summonObject.GetComponent(typeof(CharacterControl)) as CharacterControl;
                             // The companion must be of type "Phoenix4". Any other summoned type
                             // only gets an on-screen message.
-                            if (this.wqq.Type != "Phoenix4")
+                            if (this.summonControl.Type != "Phoenix4")
                             {
                                 UnityEngine.Camera.main.SendMessage("newGameMessage", "SkyCrimson can only be used with Phoenix4");
                             }
-                            else if (this.wqq.hp > 0 && (this.wqq.actionState == "standby" || this.wqq.actionState == "run" || this.wqq.actionState == "attack"))
+                            else if (this.summonControl.hp > 0 && (this.summonControl.actionState == "standby" || this.summonControl.actionState == "run" || this.summonControl.actionState == "attack"))
                             {
                                 // The companion skill is started locally and also sent as a
                                 // network action event with the same position and forward, so
                                 // every client runs it.
-                                this.wqr = this.wqu.summonObject.GetComponent(typeof(Phoenix)) as Phoenix;
-                                this.wqr.StartCoroutine_Auto(this.wqr.RPC_skyCrimson(this.wqu.summonObject.transform.position, this.wqu.summonObject.transform.forward, 0));
-                                this.wqr.ActionEvent("RPC_skyCrimson", this.wqu.summonObject.transform.position, this.wqu.summonObject.transform.forward, 0);
+                                this.phoenix = this.monkey.summonObject.GetComponent(typeof(Phoenix)) as Phoenix;
+                                this.phoenix.StartCoroutine_Auto(this.phoenix.RPC_skyCrimson(this.monkey.summonObject.transform.position, this.monkey.summonObject.transform.forward, 0));
+                                this.phoenix.ActionEvent("RPC_skyCrimson", this.monkey.summonObject.transform.position, this.monkey.summonObject.transform.forward, 0);
                             }
                             else
                             {
@@ -60,47 +60,47 @@ public partial class Monkey : MonoBehaviour
                     case 3:
                         // Resets to standby only if this sequence still owns the action state. A
                         // newer command that took over is left alone.
-                        if (this.wqu.characterControl.actionState == "attack" && this.wqu.characterControl.myCommand == "skyCrimson")
+                        if (this.monkey.characterControl.actionState == "attack" && this.monkey.characterControl.myCommand == "skyCrimson")
                         {
-                            this.wqu.characterControl.actionState = "standby";
-                            this.wqu.characterControl.actionTime = UnityEngine.Time.time;
-                            this.wqu.characterControl.myCommand = "none";
-                            this.wqu.characterControl.nPosition = this.wqu.myTransform.position;
+                            this.monkey.characterControl.actionState = "standby";
+                            this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                            this.monkey.characterControl.myCommand = "none";
+                            this.monkey.characterControl.nPosition = this.monkey.myTransform.position;
                             YieldDefault(1);
                         }
                         return false;
                 }
                 // Initial entry. The action is claimed first, so later states can detect
                 // interruption by comparing actionState and myCommand.
-                this.wqu.characterControl.actionState = "attack";
-                this.wqu.characterControl.actionTime = UnityEngine.Time.time;
-                this.wqu.characterControl.myCommand = "skyCrimson";
+                this.monkey.characterControl.actionState = "attack";
+                this.monkey.characterControl.actionTime = UnityEngine.Time.time;
+                this.monkey.characterControl.myCommand = "skyCrimson";
                 // Safety timeout scaled by agility, in case the sequence never reaches its own
                 // reset.
-                this.wqu.characterControl.addTimeOut("skyCrimson", this.wqu.characterControl.agiAdjust(120f));
+                this.monkey.characterControl.addTimeOut("skyCrimson", this.monkey.characterControl.agiAdjust(120f));
                 // Snaps to the position and direction the skill was sent with, so all clients
                 // start from the same pose. vFlat keeps the facing level.
-                this.wqu.myTransform.position = this.wqs;
-                this.wqu.myTransform.LookAt(this.wqs + Math.vFlat(this.wqt));
-                this.wqu.gameObject.animation.Rewind();
-                this.wqu.PlayAnimation("summonAttack", 0.2f);
-                this.wqu.gameObject.animation.wrapMode = WrapMode.Once;
-                this.wqu.characterControl.vMovement = this.wqu.myTransform.forward;
-                this.wqu.characterControl.moveSpeed = 0f;
+                this.monkey.myTransform.position = this.position;
+                this.monkey.myTransform.LookAt(this.position + Math.vFlat(this.direction));
+                this.monkey.gameObject.animation.Rewind();
+                this.monkey.PlayAnimation("summonAttack", 0.2f);
+                this.monkey.gameObject.animation.wrapMode = WrapMode.Once;
+                this.monkey.characterControl.vMovement = this.monkey.myTransform.forward;
+                this.monkey.characterControl.moveSpeed = 0f;
                 // The voice plays only if the player's voice setting is on (default 1), the game
                 // type is above 4, and the hero is on the local team. mOriginalLayer minus 7 gives
                 // the team index, so layer 8 is team 1.
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.wqu.characterControl.mOriginalLayer - 7))
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
-                    if (this.wqu.audioClip_13 == null)
+                    if (this.monkey.skyCrimsonVoice == null)
                     {
-                        this.wqu.audioClip_13 = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/skyCrimson", typeof(AudioClip)) as AudioClip;
+                        this.monkey.skyCrimsonVoice = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/skyCrimson", typeof(AudioClip)) as AudioClip;
                     }
-                    if (this.wqu.audioClip_13 != null)
+                    if (this.monkey.skyCrimsonVoice != null)
                     {
                         // The owner hears its own voice at full volume and other players' voices
                         // at 0.75.
-                        this.wqu.gameObject.audio.PlayOneShot(this.wqu.audioClip_13, (!this.wqu.characterControl.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.skyCrimsonVoice, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
@@ -167,13 +167,13 @@ public partial class Monkey : MonoBehaviour
                         {
                             return false;
                         }
-                        if (this.monkey.hfQszcDelp == null)
+                        if (this.monkey.blazingArrowEffect == null)
                         {
-                            this.monkey.hfQszcDelp = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingArrow", typeof(GameObject)) as GameObject;
+                            this.monkey.blazingArrowEffect = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/blazingArrow", typeof(GameObject)) as GameObject;
                         }
-                        if (this.monkey.hfQszcDelp != null)
+                        if (this.monkey.blazingArrowEffect != null)
                         {
-                            UnityEngine.Object.Instantiate(this.monkey.hfQszcDelp, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
+                            UnityEngine.Object.Instantiate(this.monkey.blazingArrowEffect, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
                         }
                         else
                         {
@@ -224,13 +224,13 @@ public partial class Monkey : MonoBehaviour
                 this.monkey.characterControl.moveSpeed = 0f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
-                    if (this.monkey.audioClip_14 == null)
+                    if (this.monkey.blazingArrowVoice == null)
                     {
-                        this.monkey.audioClip_14 = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/blazingArrow", typeof(AudioClip)) as AudioClip;
+                        this.monkey.blazingArrowVoice = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/blazingArrow", typeof(AudioClip)) as AudioClip;
                     }
-                    if (this.monkey.audioClip_14 != null)
+                    if (this.monkey.blazingArrowVoice != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_14, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.blazingArrowVoice, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
@@ -457,15 +457,15 @@ public partial class Monkey : MonoBehaviour
                         {
                             return false;
                         }
-                        if (this.monkey.gameObject_17 == null)
+                        if (this.monkey.flashFireEffect == null)
                         {
-                            this.monkey.gameObject_17 = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/flashFire") as GameObject;
+                            this.monkey.flashFireEffect = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/flashFire") as GameObject;
                         }
-                        if (this.monkey.gameObject_17 != null)
+                        if (this.monkey.flashFireEffect != null)
                         {
                             // The pulse effect plays on every client. Damage below runs only for
                             // the owner.
-                            this.monkey.characterControl.createEffect(this.monkey.gameObject_17, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
+                            this.monkey.characterControl.createEffect(this.monkey.flashFireEffect, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
                         }
                         else
                         {
@@ -531,26 +531,26 @@ public partial class Monkey : MonoBehaviour
                 this.monkey.characterControl.moveSpeed = 0f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
-                    if (this.monkey.audioClip_15 == null)
+                    if (this.monkey.flashFireVoice == null)
                     {
-                        this.monkey.audioClip_15 = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/flashFire", typeof(AudioClip)) as AudioClip;
+                        this.monkey.flashFireVoice = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/flashFire", typeof(AudioClip)) as AudioClip;
                     }
-                    if (this.monkey.audioClip_15 != null)
+                    if (this.monkey.flashFireVoice != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_15, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.flashFireVoice, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
                         Debug.LogError("Cannot find flashFire voice");
                     }
                 }
-                if (this.monkey.gameObject_18 == null)
+                if (this.monkey.flashFireRingEffect == null)
                 {
-                    this.monkey.gameObject_18 = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/flashFire_ring", typeof(GameObject)) as GameObject;
+                    this.monkey.flashFireRingEffect = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/flashFire_ring", typeof(GameObject)) as GameObject;
                 }
-                if (this.monkey.gameObject_18 != null)
+                if (this.monkey.flashFireRingEffect != null)
                 {
-                    this.monkey.characterControl.createEffect(this.monkey.gameObject_18, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
+                    this.monkey.characterControl.createEffect(this.monkey.flashFireRingEffect, this.monkey.myTransform.position, this.monkey.myTransform.rotation);
                 }
                 else
                 {
@@ -669,13 +669,13 @@ public partial class Monkey : MonoBehaviour
                 this.monkey.gameObject.animation.wrapMode = WrapMode.Once;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
-                    if (this.monkey.audioClip_16 == null)
+                    if (this.monkey.jaVoice == null)
                     {
-                        this.monkey.audioClip_16 = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/ja", typeof(AudioClip)) as AudioClip;
+                        this.monkey.jaVoice = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/ja", typeof(AudioClip)) as AudioClip;
                     }
-                    if (this.monkey.audioClip_16 != null)
+                    if (this.monkey.jaVoice != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_16, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.jaVoice, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {
@@ -743,8 +743,8 @@ public partial class Monkey : MonoBehaviour
                             // These Monkey fields are set only by the owner. Their use is outside
                             // this sequence.
                             this.monkey.bool_0 = true;
-                            this.monkey.vector3_0 = this.monkey.myTransform.position;
-                            this.monkey.float_2 = UnityEngine.Time.time + 0.2f;
+                            this.monkey.lastRunicFlamePosition = this.monkey.myTransform.position;
+                            this.monkey.nextRunicFlameTime = UnityEngine.Time.time + 0.2f;
                         }
                         // SP is cleared on every client, including remote copies that never added
                         // the buff.
@@ -787,13 +787,13 @@ public partial class Monkey : MonoBehaviour
                 this.monkey.characterControl.moveSpeed = 0f;
                 if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (this.monkey.characterControl.mOriginalLayer - 7))
                 {
-                    if (this.monkey.audioClip_17 == null)
+                    if (this.monkey.runicFlameVoice == null)
                     {
-                        this.monkey.audioClip_17 = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/runicFlame", typeof(AudioClip)) as AudioClip;
+                        this.monkey.runicFlameVoice = UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/runicFlame", typeof(AudioClip)) as AudioClip;
                     }
-                    if (this.monkey.audioClip_17 != null)
+                    if (this.monkey.runicFlameVoice != null)
                     {
-                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.audioClip_17, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
+                        this.monkey.gameObject.audio.PlayOneShot(this.monkey.runicFlameVoice, (!this.monkey.characterControl.isMine ? 0.75f : 1f));
                     }
                     else
                     {

@@ -25,34 +25,34 @@ public partial class Monkey : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					xcp.characterControl.actionState = "attack";
-					xcp.characterControl.myCommand = "gAttack2";
+					owner.characterControl.actionState = "attack";
+					owner.characterControl.myCommand = "gAttack2";
 					// The wait is measured from actionTime, not from now, so the swing lands 0.9 s
 					// after the last action stamp. If actionTime is already more than 0.9 s old,
 					// the wait is zero or negative and the step runs on the next frame.
-					return Yield(2, new WaitForSeconds(xcp.characterControl.actionTime - Time.time + 0.9f));
+					return Yield(2, new WaitForSeconds(owner.characterControl.actionTime - Time.time + 0.9f));
 				case 1:
 					return false;
 				case 2:
 					// Each resume rechecks actionState, because another command may have taken
 					// over during the wait. Any other state ends this routine without touching the
 					// character.
-					if (xcp.characterControl.actionState != "attack")
+					if (owner.characterControl.actionState != "attack")
 					{
 						return false;
 					}
 					// The voice plays only when voices are enabled, the game type is above 4, and
 					// the caster's original layer minus 7 equals the local team, so only teammates
 					// hear it. Remote casters play at 0.75 volume.
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == xcp.characterControl.mOriginalLayer - 7)
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
-						if (!xcp.audioClip_30)
+						if (!owner.sAttack1Voice)
 						{
-							xcp.audioClip_30 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack1", typeof(AudioClip));
+							owner.sAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack1", typeof(AudioClip));
 						}
-						if (xcp.audioClip_30)
+						if (owner.sAttack1Voice)
 						{
-							xcp.audio.PlayOneShot(xcp.audioClip_30, (!xcp.characterControl.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.sAttack1Voice, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -61,39 +61,39 @@ public partial class Monkey : MonoBehaviour
 					}
 					// The effect sound plays for the local owner in every mode, but for remote
 					// casters only when the game type is above 4.
-					if (xcp.characterControl.isMine || Game.mGameType > 4)
+					if (owner.characterControl.isMine || Game.mGameType > 4)
 					{
-						if (!xcp.audioClip_2)
+						if (!owner.audioClip_2)
 						{
-							xcp.audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Sounds/nAttack2", typeof(AudioClip));
+							owner.audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Sounds/nAttack2", typeof(AudioClip));
 						}
-						if (xcp.audioClip_2)
+						if (owner.audioClip_2)
 						{
-							xcp.audio.PlayOneShot(xcp.audioClip_2);
+							owner.audio.PlayOneShot(owner.audioClip_2);
 						}
 						else
 						{
 							Debug.Log("Cannot find nAttack2_fx");
 						}
 					}
-					xcp.animation.Rewind();
-					xcp.PlayAnimation("summonAttack", 0.2f);
-					xcp.animation.wrapMode = WrapMode.Once;
-					xcp.characterControl.vMovement = xcp.myTransform.forward;
-					xcp.characterControl.moveSpeed = 0f;
-					xcp.characterControl.addTimeOut("nAttack", 1f);
-					if (xcp.mGadinaArmor)
+					owner.animation.Rewind();
+					owner.PlayAnimation("summonAttack", 0.2f);
+					owner.animation.wrapMode = WrapMode.Once;
+					owner.characterControl.vMovement = owner.myTransform.forward;
+					owner.characterControl.moveSpeed = 0f;
+					owner.characterControl.addTimeOut("nAttack", 1f);
+					if (owner.mGadinaArmor)
 					{
-						xcp.mGadinaArmor.animation.Play("nAttack2");
-						xcp.mGadinaArmor.animation.wrapMode = WrapMode.Once;
+						owner.mGadinaArmor.animation.Play("nAttack2");
+						owner.mGadinaArmor.animation.wrapMode = WrapMode.Once;
 					}
-					if (!xcp.gameObject_61)
+					if (!owner.gAttack2RingEffect)
 					{
-						xcp.gameObject_61 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gAttack2_ring", typeof(GameObject));
+						owner.gAttack2RingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gAttack2_ring", typeof(GameObject));
 					}
-					if (xcp.gameObject_61)
+					if (owner.gAttack2RingEffect)
 					{
-						xcp.characterControl.createEffect(xcp.gameObject_61, xcp.myTransform.position, xcp.myTransform.rotation);
+						owner.characterControl.createEffect(owner.gAttack2RingEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -101,64 +101,64 @@ public partial class Monkey : MonoBehaviour
 					}
 					return Yield(3, new WaitForSeconds(0.2f));
 				case 3:
-					if (xcp.characterControl.actionState != "attack")
+					if (owner.characterControl.actionState != "attack")
 					{
 						return false;
 					}
-					// xcj counts hit pulses. With the 0.2 s waits, pulses land at roughly 0.4 s
+					// pulse counts hit pulses. With the 0.2 s waits, pulses land at roughly 0.4 s
 					// and 0.6 s after the ring effect, then state 5 follows 0.2 s later.
-					xcj = 0;
-					return Yield((xcj < 2) ? 4 : 5, new WaitForSeconds(0.2f));
+					pulse = 0;
+					return Yield((pulse < 2) ? 4 : 5, new WaitForSeconds(0.2f));
 				case 4:
-					if (xcp.characterControl.actionState != "attack")
+					if (owner.characterControl.actionState != "attack")
 					{
 						return false;
 					}
 					// Only the owning client finds targets and applies damage. Other clients see
 					// just the animation and effects, and receive hit effects through ActionEvent.
-					if (xcp.characterControl.isMine)
+					if (owner.characterControl.isMine)
 					{
 						// 130816 is bits 8 through 16 (0x1FF00), so the mask spans layers 8–16;
 						// subtracting the caster's own layer bit keeps this pulse from hitting the
 						// caster's side. This assumes the caster's layer is inside that range, or
 						// the subtraction clears the wrong bits.
-						xck = 130816 - (1 << xcp.gameObject.layer);
-						xcl = Damage.FindAreaTarget(xcp.myTransform.position, 4f, 3f, xck);
-						xco = UnityRuntimeServices.GetEnumerator(xcl);
-						while (xco.MoveNext())
+						hitMask = 130816 - (1 << owner.gameObject.layer);
+						targets = Damage.FindAreaTarget(owner.myTransform.position, 4f, 3f, hitMask);
+						targetEnumerator = UnityRuntimeServices.GetEnumerator(targets);
+						while (targetEnumerator.MoveNext())
 						{
-							object i = xco.Current;
+							object i = targetEnumerator.Current;
 							if (!(i is GameObject))
 							{
 								i = RuntimeServices.Coerce(i, typeof(GameObject));
 							}
-							xcm = (GameObject)i;
+							target = (GameObject)i;
 							// A hit is treated as landed only when hit returns nonzero. The
 							// knockback is a half-length push away from the caster, which is zero
 							// if the target stands exactly on the caster's position.
-							if (xcp.characterControl.hit(4332, xcm, xcp.characterControl.atk, 3, xcp.characterControl.atk, 0.5f * (xcm.transform.position - xcp.myTransform.position).normalized) != 0)
+							if (owner.characterControl.hit(4332, target, owner.characterControl.atk, 3, owner.characterControl.atk, 0.5f * (target.transform.position - owner.myTransform.position).normalized) != 0)
 							{
-								xcn = xcm.collider.ClosestPointOnBounds(xcp.myTransform.position + Vector3.up);
-								UnityRuntimeServices.Update(xco, xcm);
+								hitPoint = target.collider.ClosestPointOnBounds(owner.myTransform.position + Vector3.up);
+								UnityRuntimeServices.Update(targetEnumerator, target);
 								// The hit effect runs locally and is also broadcast, so the owner
 								// sees it without waiting on the network.
-								xcp.RPC_gadinaArmor_hit(xcn, xcp.myTransform.forward, 0);
-								xcp.ActionEvent("RPC_gadinaArmor_hit", xcn, xcp.myTransform.forward, 0);
+								owner.RPC_gadinaArmor_hit(hitPoint, owner.myTransform.forward, 0);
+								owner.ActionEvent("RPC_gadinaArmor_hit", hitPoint, owner.myTransform.forward, 0);
 							}
 						}
 					}
-					xcj++;
-					return Yield((xcj < 2) ? 4 : 5, new WaitForSeconds(0.2f));
+					pulse++;
+					return Yield((pulse < 2) ? 4 : 5, new WaitForSeconds(0.2f));
 				case 5:
 					// The character returns to standby only if this same command still owns the
 					// action. If a newer command replaced it, that command's state is left intact.
-					if (!(xcp.characterControl.actionState != "attack") && !(xcp.characterControl.myCommand != "gAttack2"))
+					if (!(owner.characterControl.actionState != "attack") && !(owner.characterControl.myCommand != "gAttack2"))
 					{
-						xcp.FireRune();
-						xcp.characterControl.actionState = "standby";
-						xcp.characterControl.actionTime = Time.time;
-						xcp.characterControl.myCommand = "none";
-						xcp.characterControl.nPosition = xcp.myTransform.position;
+						owner.FireRune();
+						owner.characterControl.actionState = "standby";
+						owner.characterControl.actionTime = Time.time;
+						owner.characterControl.myCommand = "none";
+						owner.characterControl.nPosition = owner.myTransform.position;
 						YieldDefault(1);
 					}
 					return false;
@@ -213,13 +213,13 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
-						if (!owner.audioClip_31)
+						if (!owner.sAttack2Voice)
 						{
-							owner.audioClip_31 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack2", typeof(AudioClip));
+							owner.sAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack2", typeof(AudioClip));
 						}
-						if (owner.audioClip_31)
+						if (owner.sAttack2Voice)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_31, (!owner.characterControl.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.sAttack2Voice, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -252,13 +252,13 @@ public partial class Monkey : MonoBehaviour
 						owner.mGadinaArmor.animation.Play("nAttack3");
 						owner.mGadinaArmor.animation.wrapMode = WrapMode.Once;
 					}
-					if (!owner.gameObject_62)
+					if (!owner.gAttack3RingEffect)
 					{
-						owner.gameObject_62 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gAttack3_ring", typeof(GameObject));
+						owner.gAttack3RingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/gAttack3_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_62)
+					if (owner.gAttack3RingEffect)
 					{
-						owner.characterControl.createEffect(owner.gameObject_62, owner.myTransform.position, owner.myTransform.rotation);
+						owner.characterControl.createEffect(owner.gAttack3RingEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -376,13 +376,13 @@ public partial class Monkey : MonoBehaviour
 					}
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
-						if (!owner.audioClip_6)
+						if (!owner.summonDefenseVoice)
 						{
-							owner.audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonDefense", typeof(AudioClip));
+							owner.summonDefenseVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonDefense", typeof(AudioClip));
 						}
-						if (owner.audioClip_6)
+						if (owner.summonDefenseVoice)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_6, (!owner.characterControl.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.summonDefenseVoice, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -404,13 +404,13 @@ public partial class Monkey : MonoBehaviour
 						owner.mGadinaArmor.animation.Play("cAttack2");
 						owner.mGadinaArmor.animation.wrapMode = WrapMode.Loop;
 					}
-					if (!owner.gameObject_64)
+					if (!owner.sentinalGuardRingEffect)
 					{
-						owner.gameObject_64 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/sentinalGuard_ring", typeof(GameObject));
+						owner.sentinalGuardRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/sentinalGuard_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_64)
+					if (owner.sentinalGuardRingEffect)
 					{
-						owner.characterControl.createEffect(owner.gameObject_64, owner.myTransform.position, owner.myTransform.rotation);
+						owner.characterControl.createEffect(owner.sentinalGuardRingEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
@@ -579,13 +579,13 @@ public partial class Monkey : MonoBehaviour
 					owner.characterControl.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == owner.characterControl.mOriginalLayer - 7)
 					{
-						if (!owner.audioClip_33)
+						if (!owner.volcanicEruptionVoice)
 						{
-							owner.audioClip_33 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/volcanicEruption", typeof(AudioClip));
+							owner.volcanicEruptionVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/volcanicEruption", typeof(AudioClip));
 						}
-						if (owner.audioClip_33)
+						if (owner.volcanicEruptionVoice)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_33, (!owner.characterControl.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.volcanicEruptionVoice, (!owner.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -600,26 +600,26 @@ public partial class Monkey : MonoBehaviour
 					{
 						return false;
 					}
-					if (!owner.gameObject_67)
+					if (!owner.volcanicEruptionRingEffect)
 					{
-						owner.gameObject_67 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/volcanicEruption_ring", typeof(GameObject));
+						owner.volcanicEruptionRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/volcanicEruption_ring", typeof(GameObject));
 					}
-					if (owner.gameObject_67)
+					if (owner.volcanicEruptionRingEffect)
 					{
-						owner.characterControl.createEffect(owner.gameObject_67, owner.myTransform.position, owner.myTransform.rotation);
+						owner.characterControl.createEffect(owner.volcanicEruptionRingEffect, owner.myTransform.position, owner.myTransform.rotation);
 					}
 					else
 					{
 						Debug.LogError("Cannot find volcanicEruption_ring Effect");
 					}
 					eruptionEffect = null;
-					if (!owner.gameObject_66)
+					if (!owner.volcanicEruptionEffect)
 					{
-						owner.gameObject_66 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/volcanicEruption", typeof(GameObject));
+						owner.volcanicEruptionEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/volcanicEruption", typeof(GameObject));
 					}
-					if (owner.gameObject_66)
+					if (owner.volcanicEruptionEffect)
 					{
-						eruptionEffect = owner.characterControl.createEffect(owner.gameObject_66, position, Quaternion.identity);
+						eruptionEffect = owner.characterControl.createEffect(owner.volcanicEruptionEffect, position, Quaternion.identity);
 					}
 					else
 					{
@@ -711,23 +711,23 @@ public partial class Monkey : MonoBehaviour
 	[Serializable]
 	internal sealed partial class SummonGaosCastGenerator : GenericGenerator<WaitForSeconds>
 	{
-		internal Monkey xdu;
+		internal Monkey self;
 		public SummonGaosCastGenerator(Monkey self_)
 		{
-			xdu = self_;
+			self = self_;
 		}
 		public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
 		{
-			return new SummonGaosCastEnumerator(xdu);
+			return new SummonGaosCastEnumerator(self);
 		}
 		[Serializable]
 		internal sealed partial class SummonGaosCastEnumerator : GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
-			internal Vector3 xdv;
-			internal Monkey xdw;
+			internal Vector3 spawnPos;
+			internal Monkey self;
 			public SummonGaosCastEnumerator(Monkey self_)
 			{
-				xdw = self_;
+				self = self_;
 			}
 		}
 	}

@@ -26,13 +26,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 
 		// This accumulates fixedDeltaTime, so it assumes it is called from FixedUpdate. Any other
 		// caller would run the timers at the wrong rate.
-		float_6 += Time.fixedDeltaTime;
+		weaponTimer += Time.fixedDeltaTime;
 
 		// Weapon ids 81-84 trigger an effect every 4s, with an id offset by 1500: weapon 82 uses
 		// 1582.
 		if(tID >= 81 && tID <85){
-			if(float_6 > 4.0f){
-				float_6 = 0f;
+			if(weaponTimer > 4.0f){
+				weaponTimer = 0f;
 				characterControl.RPC_AddEffectDamage(1500 + tID, 39, 0, 0, Vector3.zero, characterControl.ActorNr);
 			}
 		}
@@ -54,18 +54,18 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 			
 		// The timer keeps counting even for trinkets that have no timed effect here; only t_all68
 		// and t_all69 reset it.
-		float_7 += Time.fixedDeltaTime;
+		trinketTimer += Time.fixedDeltaTime;
 		
 		string tID = characterControl.trinket;
-		if(tID=="t_all68" && (float_7 > 13f))
+		if(tID=="t_all68" && (trinketTimer > 13f))
 		{
 			characterControl.RPC_AddHeal( 1, 270, 0, 0, 0, 0, characterControl.ActorNr);
-			float_7 = 0f;
+			trinketTimer = 0f;
 		}
-		else if(tID=="t_all69" && (float_7 > 13f))
+		else if(tID=="t_all69" && (trinketTimer > 13f))
 		{
 			characterControl.RPC_AddHeal(1, 0, 70, 0, 0, 0, characterControl.ActorNr);
-			float_7 = 0f;
+			trinketTimer = 0f;
 		}
 	}
 
@@ -83,13 +83,13 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		if(characterControl.boot=="none")
 			return;
 
-		float_8 += Time.fixedDeltaTime;
+		bootTimer += Time.fixedDeltaTime;
 		
 		string tID = characterControl.boot;
-		if(tID=="b_all66" && (float_8 > 13f))
+		if(tID=="b_all66" && (bootTimer > 13f))
 		{
 			characterControl.RPC_AddHeal(1, 0, 0, 13, 0, 0, characterControl.ActorNr);
-			float_8 = 0f;
+			bootTimer = 0f;
 		}
 	}
 
@@ -107,17 +107,17 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 		if(characterControl.pet=="none")
 			return;
 
-		// When the pet changes, the pet string, the level parsed from its id (int_2) and the timer
+		// When the pet changes, the pet string, the level parsed from its id (petLevel) and the timer
 		// are reset, and no ability fires on that tick. Timing starts again on the next tick.
-		if(string_0 != characterControl.pet)
+		if(currentPet != characterControl.pet)
 		{
-			string_0 = characterControl.pet;
-			int_2 = Stringf.getInteger(string_0);
-			float_9 = 0f;
+			currentPet = characterControl.pet;
+			petLevel = Stringf.getInteger(currentPet);
+			petTimer = 0f;
 		}
 		else
 		{
-			float_9 += Time.fixedDeltaTime;
+			petTimer += Time.fixedDeltaTime;
 
 			int mask = 0;
 			int count = 0;
@@ -125,12 +125,12 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 			Vector3 targetPos = new Vector3();
 			GameObject targetObj = null;
 			CharacterControl targetChr = null;
-			switch(string_0)
+			switch(currentPet)
 			{
 				case "p_all1":
-					if(float_9 >= 60f)
+					if(petTimer >= 60f)
 					{
-						float_9 = 0f;
+						petTimer = 0f;
 						Game.mGameMana++;
 						Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
 					}
@@ -140,74 +140,74 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 					break;
 
 				default:
-					if(Stringf.getString(string_0,0,5)=="p_lcr")
+					if(Stringf.getString(currentPet,0,5)=="p_lcr")
 					{
-						if(float_9>=240)
+						if(petTimer>=240)
 						{
-							float_9=0;
+							petTimer=0;
 							Chat.SubmitChat("none","Little Carron is happy",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lmp")
+					else if(Stringf.getString(currentPet,0,5)=="p_lmp")
 					{
-						if(float_9>=210)
+						if(petTimer>=210)
 						{
-							float_9=0;
+							petTimer=0;
 							Chat.SubmitChat("none","Little Mupo is getting sleepy",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lpp")
+					else if(Stringf.getString(currentPet,0,5)=="p_lpp")
 					{
-						if(float_9>=300)
+						if(petTimer>=300)
 						{
-							float_9=0;
+							petTimer=0;
 							Chat.SubmitChat("none","Little Peppon starts to complain",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lct")
+					else if(Stringf.getString(currentPet,0,5)=="p_lct")
 					{
-						if(float_9>=360)
+						if(petTimer>=360)
 						{
-							float_9=0;
+							petTimer=0;
 							Chat.SubmitChat("none","Little Cacton is rolling around",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lcc")
+					else if(Stringf.getString(currentPet,0,5)=="p_lcc")
 					{
-						if(float_9>=300)
+						if(petTimer>=300)
 						{
-							float_9=0;
+							petTimer=0;
 							Chat.SubmitChat("none","Little Cocon is smiling",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lpk")
+					else if(Stringf.getString(currentPet,0,5)=="p_lpk")
 					{
-						if(float_9>=360)
+						if(petTimer>=360)
 						{
-							float_9=0;
+							petTimer=0;
 							Chat.SubmitChat("none","Little Pumpkon is hungry",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lcs" || Stringf.getString(string_0,0,5)=="p_lms" || Stringf.getString(string_0,0,5)=="p_lps")
+					else if(Stringf.getString(currentPet,0,5)=="p_lcs" || Stringf.getString(currentPet,0,5)=="p_lms" || Stringf.getString(currentPet,0,5)=="p_lps")
 					{
-						// Higher pet levels shorten the interval and raise the chance. At int_2 =
+						// Higher pet levels shorten the interval and raise the chance. At petLevel =
 						// 3 it is a 26s interval with a 10% chance to apply "float".
-						if(float_9>=32-2*int_2)
+						if(petTimer>=32-2*petLevel)
 						{
-							float_9=0;
-							if(Random.Range(0, 100)<4+2*int_2)
+							petTimer=0;
+							if(Random.Range(0, 100)<4+2*petLevel)
 								characterControl.RPC_AddStatus("float",4,3,0,characterControl.ActorNr);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lmc")
+					else if(Stringf.getString(currentPet,0,5)=="p_lmc")
 					{
-						if(float_9>=6f && characterControl.mPet)
+						if(petTimer>=6f && characterControl.mPet)
 						{
-							float_9=0;
+							petTimer=0;
 							// 130816 sets bits 8 to 16. The self check in the loop below is used
 							// here in place of removing this object's layer from the mask.
 							mask	= 130816;
-							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,0.5f+0.5f*petLevel,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								// count<1 makes this hit at most one character per trigger: the
@@ -216,7 +216,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
 										count++;
-										targetChr.RPC_AddDamage(311, 31+4*int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+										targetChr.RPC_AddDamage(311, 31+4*petLevel, 0, 0, Vector3.zero, characterControl.ActorNr);
 										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,311));
 										if(PhotonClient.IsInitialized())
 											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,311 );
@@ -225,20 +225,20 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lmn")
+					else if(Stringf.getString(currentPet,0,5)=="p_lmn")
 					{
-						if(float_9>=3f && characterControl.mPet)
+						if(petTimer>=3f && characterControl.mPet)
 						{
-							float_9=0;
+							petTimer=0;
 							mask	= 130816;
-							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,0.5f+0.5f*int_2,3.00f*characterControl.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,0.5f+0.5f*petLevel,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && targetGO != this.gameObject && count<1) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
 										count++;
-										targetChr.RPC_AddDamage(312, 11+4*int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+										targetChr.RPC_AddDamage(312, 11+4*petLevel, 0, 0, Vector3.zero, characterControl.ActorNr);
 										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,312));
 										if(PhotonClient.IsInitialized())
 											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,312 );
@@ -247,20 +247,20 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_lmo")
+					else if(Stringf.getString(currentPet,0,5)=="p_lmo")
 					{
-						if(float_9>=9f && characterControl.mPet)
+						if(petTimer>=9f && characterControl.mPet)
 						{
-							float_9=0;
+							petTimer=0;
 							mask	= 130816;
-							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,3+int_2,3.00f*characterControl.rangeMod,mask);
+							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,3+petLevel,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
 							{
 								if(targetGO && targetGO != this.gameObject && count<1) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
 										count++;
-										targetChr.RPC_AddEffectDamage(313, 6+3*int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+										targetChr.RPC_AddEffectDamage(313, 6+3*petLevel, 0, 0, Vector3.zero, characterControl.ActorNr);
 										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,313));
 										if(PhotonClient.IsInitialized())
 											ActionEvent("RPC_petEffect", targetGO.transform.position,myTransform.forward,313 );
@@ -269,19 +269,19 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_srp")
+					else if(Stringf.getString(currentPet,0,5)=="p_srp")
 					{
-						if(float_9>=240)
+						if(petTimer>=240)
 						{
-							float_9=0;
+							petTimer=0;
 							Chat.SubmitChat("none","Small RedPanda wishes you luck",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_skr")
+					else if(Stringf.getString(currentPet,0,5)=="p_skr")
 					{
-						if(float_9>=45-2*int_2)
+						if(petTimer>=45-2*petLevel)
 						{
-							float_9=0;
+							petTimer=0;
 							if(characterControl.mPet) {
 								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
@@ -306,11 +306,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_skg")
+					else if(Stringf.getString(currentPet,0,5)=="p_skg")
 					{
-						if(float_9>=45-2*int_2)
+						if(petTimer>=45-2*petLevel)
 						{
-							float_9=0;
+							petTimer=0;
 							if(characterControl.mPet) {
 								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
@@ -330,11 +330,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_sky")
+					else if(Stringf.getString(currentPet,0,5)=="p_sky")
 					{
-						if(float_9>=45-2*int_2)
+						if(petTimer>=45-2*petLevel)
 						{
-							float_9=0;
+							petTimer=0;
 							if(characterControl.mPet) {
 								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
@@ -354,11 +354,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_skb")
+					else if(Stringf.getString(currentPet,0,5)=="p_skb")
 					{
-						if(float_9>=45-2*int_2)
+						if(petTimer>=45-2*petLevel)
 						{
-							float_9=0;
+							petTimer=0;
 							if(characterControl.mPet) {
 								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
@@ -378,11 +378,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_skk")
+					else if(Stringf.getString(currentPet,0,5)=="p_skk")
 					{
-						if(float_9>=45-2*int_2)
+						if(petTimer>=45-2*petLevel)
 						{
-							float_9=0;
+							petTimer=0;
 							if(characterControl.mPet) {
 								Transform kitePiece = characterControl.mPet.transform.Find("SmallNinjaKite_tri/kite");
 								if(kitePiece) {
@@ -402,30 +402,30 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_skm")
+					else if(Stringf.getString(currentPet,0,5)=="p_skm")
 					{
-						if(float_9>=15)
+						if(petTimer>=15)
 						{
-							float_9=0;
+							petTimer=0;
 							if(Random.Range(0, 100)<30)
 								characterControl.RPC_AddStatus("wash",4,3,0,characterControl.ActorNr);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_sfb")
+					else if(Stringf.getString(currentPet,0,5)=="p_sfb")
 					{
-						if(float_9>=60f)
+						if(petTimer>=60f)
 						{
-							float_9=0;
-							characterControl.RPC_AddStatus("bless", 1, 11 + int_2,0, characterControl.ActorNr);
+							petTimer=0;
+							characterControl.RPC_AddStatus("bless", 1, 11 + petLevel,0, characterControl.ActorNr);
 							Chat.SubmitChat("none","Small FlowerBug wish you happy Mother's Day",eChatType.system,eChatMode.system);
 						}
 
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_sim")
+					else if(Stringf.getString(currentPet,0,5)=="p_sim")
 					{
-						if(float_9>=45f && characterControl.mPet)
+						if(petTimer>=45f && characterControl.mPet)
 						{
-							float_9=0;
+							petTimer=0;
 							mask	= 130816-(1<<this.gameObject.layer);
 							targetArray	= Damage.FindAreaTarget(characterControl.mPet.transform.position,5f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
@@ -433,7 +433,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 								if(targetGO) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr)
-										targetChr.RPC_AddStatus("ice", 2, int_2 + 1, 0, characterControl.ActorNr);
+										targetChr.RPC_AddStatus("ice", 2, petLevel + 1, 0, characterControl.ActorNr);
 								}
 							}
 							StartCoroutine(RPC_petEffect(characterControl.mPet.transform.position,myTransform.forward,411));
@@ -441,36 +441,36 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 								ActionEvent("RPC_petEffect", characterControl.mPet.transform.position,myTransform.forward,411 );
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_sam")
+					else if(Stringf.getString(currentPet,0,5)=="p_sam")
 					{
-						if(float_9>=120f)
+						if(petTimer>=120f)
 						{
-							float_9=0;
-							characterControl.RPC_AddStatus("bubbleShield",2,11 + int_2, 15 * int_2 + 15, characterControl.ActorNr);
+							petTimer=0;
+							characterControl.RPC_AddStatus("bubbleShield",2,11 + petLevel, 15 * petLevel + 15, characterControl.ActorNr);
 							// The shield amount matches the value passed to RPC_AddStatus. At
-							// int_2 = 2 that is 45hp.
-							Chat.SubmitChat("none","Small Ammonite shields you with bubble (" + (15 * int_2 + 15) + "hp)",eChatType.system,eChatMode.system);
+							// petLevel = 2 that is 45hp.
+							Chat.SubmitChat("none","Small Ammonite shields you with bubble (" + (15 * petLevel + 15) + "hp)",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_spg")
+					else if(Stringf.getString(currentPet,0,5)=="p_spg")
 					{
 						// The shield fires only when hp is below (0.11 + 0.01*level) of max hp and
 						// at least 60s have passed. At level 4 the threshold is 15% of mhp.
-						float rate = 0.01f * int_2 + 0.11f;
-						if(characterControl.hp < rate * characterControl.mhp && float_9>=60f)
+						float rate = 0.01f * petLevel + 0.11f;
+						if(characterControl.hp < rate * characterControl.mhp && petTimer>=60f)
 						{
-							float_9=0;
-							characterControl.RPC_AddStatus("iceShield", 2, 11 + int_2,30 + 10 * int_2, characterControl.ActorNr);
-							Chat.SubmitChat("none","IcePenguin shields you with ice (" + (30 + 10 * int_2) + "hp)",eChatType.system,eChatMode.system);
+							petTimer=0;
+							characterControl.RPC_AddStatus("iceShield", 2, 11 + petLevel,30 + 10 * petLevel, characterControl.ActorNr);
+							Chat.SubmitChat("none","IcePenguin shields you with ice (" + (30 + 10 * petLevel) + "hp)",eChatType.system,eChatMode.system);
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_msb")
+					else if(Stringf.getString(currentPet,0,5)=="p_msb")
 					{
 						// The interval shrinks by one second per level: 21s at level 0, 16s at
 						// level 5.
-						if(float_9>=21 - int_2)
+						if(petTimer>=21 - petLevel)
 						{
-							float_9=0;
+							petTimer=0;
 	
 							mask	= 130816-(1<<this.gameObject.layer);
 							targetArray	= Damage.FindAreaTarget(myTransform.position,12f,3.00f*characterControl.rangeMod,mask);
@@ -479,7 +479,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 								if(targetGO && count<3) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
-										targetChr.RPC_AddEffectDamage(641, 12 + 2 * int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+										targetChr.RPC_AddEffectDamage(641, 12 + 2 * petLevel, 0, 0, Vector3.zero, characterControl.ActorNr);
 										count++;
 										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,641));
 										if(PhotonClient.IsInitialized())
@@ -489,11 +489,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_mcb")
+					else if(Stringf.getString(currentPet,0,5)=="p_mcb")
 					{
-						if(float_9>=21 - int_2)
+						if(petTimer>=21 - petLevel)
 						{					
-							float_9=0;
+							petTimer=0;
 							mask	= 130816-(1<<this.gameObject.layer);
 							targetArray	= Damage.FindAreaTarget(myTransform.position,8f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
@@ -501,7 +501,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 								if(targetGO && count<2) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
-										targetChr.RPC_AddDamage(642, 20+4*int_2, 2, 0, Vector3.zero, characterControl.ActorNr);								
+										targetChr.RPC_AddDamage(642, 20+4*petLevel, 2, 0, Vector3.zero, characterControl.ActorNr);								
 										count++;
 										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,642));
 										if(PhotonClient.IsInitialized())
@@ -511,11 +511,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_mab")
+					else if(Stringf.getString(currentPet,0,5)=="p_mab")
 					{
-						if(float_9>=21 - int_2)
+						if(petTimer>=21 - petLevel)
 						{					
-							float_9=0;
+							petTimer=0;
 							mask	= 130816-(1<<this.gameObject.layer);
 							targetArray	= Damage.FindAreaTarget(myTransform.position,24f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
@@ -523,7 +523,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 								if(targetGO && count<1) {
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr) {
-										targetChr.RPC_AddDamage(642, 24+4*int_2, 5, 0, 0.3f*Vector3.up, characterControl.ActorNr);																	
+										targetChr.RPC_AddDamage(642, 24+4*petLevel, 5, 0, 0.3f*Vector3.up, characterControl.ActorNr);																	
 										count++;
 										StartCoroutine(RPC_petEffect(targetGO.transform.position,myTransform.forward,643));
 										if(PhotonClient.IsInitialized())
@@ -533,11 +533,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_mrb")
+					else if(Stringf.getString(currentPet,0,5)=="p_mrb")
 					{
-						if(float_9>=60f)
+						if(petTimer>=60f)
 						{					
-							float_9=0;
+							petTimer=0;
 							mask	= 130816-(1<<this.gameObject.layer);
 							// Only the first target's position is used to place the effect; no
 							// damage or status is applied here.
@@ -554,11 +554,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_mmb")
+					else if(Stringf.getString(currentPet,0,5)=="p_mmb")
 					{
-						if(float_9>=21 - int_2)
+						if(petTimer>=21 - petLevel)
 						{
-							float_9=0;
+							petTimer=0;
 							mask	= 130816-(1<<this.gameObject.layer);
 							targetArray	= Damage.FindAreaTarget(myTransform.position,6f,3.00f*characterControl.rangeMod,mask);
 							foreach(GameObject targetGO in targetArray)
@@ -567,7 +567,7 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 								{
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									if(targetChr)
-										targetChr.RPC_AddDamage(645,int_2+4,int_2+4,0 ,0.3f*Vector3.up, characterControl.ActorNr);
+										targetChr.RPC_AddDamage(645,petLevel+4,petLevel+4,0 ,0.3f*Vector3.up, characterControl.ActorNr);
 								}
 							}
 							if(characterControl.mPet) {
@@ -577,11 +577,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_mgb")
+					else if(Stringf.getString(currentPet,0,5)=="p_mgb")
 					{
-						if(float_9>=21 - int_2)
+						if(petTimer>=21 - petLevel)
 						{					
-							float_9=0;
+							petTimer=0;
 							mask	= 130816-(1<<this.gameObject.layer);
 							targetArray	= Damage.FindAreaTarget(myTransform.position,18f,4f,mask);
 							foreach(GameObject targetGO in targetArray)
@@ -590,10 +590,10 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 									count++;
 									targetChr = targetGO.GetComponent(typeof(CharacterControl)) as CharacterControl;
 									// count is raised before damage is applied, so successive
-									// targets take more. At int_2 = 1 the first four targets take
+									// targets take more. At petLevel = 1 the first four targets take
 									// 20, 24, 28 and 32.
 									if(targetChr)
-										targetChr.RPC_AddDamage(646,12+4*int_2+4*count,2,0,Vector3.zero, characterControl.ActorNr);
+										targetChr.RPC_AddDamage(646,12+4*petLevel+4*count,2,0,Vector3.zero, characterControl.ActorNr);
 									targetPos = targetGO.transform.position;
 									StartCoroutine(RPC_petEffect(targetPos,myTransform.forward,646));
 									if(PhotonClient.IsInitialized())
@@ -602,11 +602,11 @@ public partial class Monkey : UnityEngine.MonoBehaviour
 							}
 						}
 					}
-					else if(Stringf.getString(string_0,0,5)=="p_mnb")
+					else if(Stringf.getString(currentPet,0,5)=="p_mnb")
 					{
-						if(float_9>=60-int_2)
+						if(petTimer>=60-petLevel)
 						{					
-							float_9=0;
+							petTimer=0;
 							mask	= 130816-(1<<this.gameObject.layer);
 							targetObj	= Damage.FindClosestNonDeadTarget(myTransform.position,9f,mask);
 							if(targetObj) {

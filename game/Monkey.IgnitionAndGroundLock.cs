@@ -124,14 +124,14 @@ public partial class Monkey : MonoBehaviour
 					{
 						// The clip is loaded once and cached on the hero, so later casts skip
 						// Resources.Load.
-						if (!monkey.audioClip_18)
+						if (!monkey.worldIgnitionVoice)
 						{
-							monkey.audioClip_18 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/worldIgnition", typeof(AudioClip));
+							monkey.worldIgnitionVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/worldIgnition", typeof(AudioClip));
 						}
-						if ((bool)monkey.audioClip_18)
+						if ((bool)monkey.worldIgnitionVoice)
 						{
 							// Clients that don't own the hero hear the voice at 0.75 volume.
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_18, (!monkey.characterControl.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.worldIgnitionVoice, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -231,13 +231,13 @@ public partial class Monkey : MonoBehaviour
 						YieldDefault(1);
 						return false;
 					}
-					if (!monkey.gameObject_25)
+					if (!monkey.worldIgnitionEffect)
 					{
-						monkey.gameObject_25 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/worldIgnition", typeof(GameObject));
+						monkey.worldIgnitionEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/worldIgnition", typeof(GameObject));
 					}
-					if ((bool)monkey.gameObject_25)
+					if ((bool)monkey.worldIgnitionEffect)
 					{
-						effect = targetControl.createEffect(monkey.gameObject_25, target.GetComponent<Collider>().bounds.center, Quaternion.identity);
+						effect = targetControl.createEffect(monkey.worldIgnitionEffect, target.GetComponent<Collider>().bounds.center, Quaternion.identity);
 						// Effect size grows with level, e.g. level 2 scales to 1.0 and level 4 to
 						// 1.5.
 						effect.transform.localScale = Vector3.one * (0.5f + 0.25f * skillLevel);
@@ -379,13 +379,13 @@ public partial class Monkey : MonoBehaviour
 					monkey.GetComponent<Animation>().wrapMode = WrapMode.Once;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
-						if (!monkey.audioClip_19)
+						if (!monkey.groundLockVoice)
 						{
-							monkey.audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/groundLock", typeof(AudioClip));
+							monkey.groundLockVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/groundLock", typeof(AudioClip));
 						}
-						if ((bool)monkey.audioClip_19)
+						if ((bool)monkey.groundLockVoice)
 						{
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_19, (!monkey.characterControl.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.groundLockVoice, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -477,13 +477,13 @@ public partial class Monkey : MonoBehaviour
 							}
 						}
 					}
-					if (!monkey.gameObject_27)
+					if (!monkey.secondStoneEffect)
 					{
-						monkey.gameObject_27 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/secondStone", typeof(GameObject));
+						monkey.secondStoneEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/secondStone", typeof(GameObject));
 					}
-					if ((bool)monkey.gameObject_27)
+					if ((bool)monkey.secondStoneEffect)
 					{
-						UnityEngine.Object.Instantiate(monkey.gameObject_27, hitPos, Quaternion.identity);
+						UnityEngine.Object.Instantiate(monkey.secondStoneEffect, hitPos, Quaternion.identity);
 					}
 					else
 					{
@@ -508,13 +508,13 @@ public partial class Monkey : MonoBehaviour
 					YieldDefault(1);
 					return false;
 				default:
-					if (!monkey.gameObject_26)
+					if (!monkey.groundLockHitEffect)
 					{
-						monkey.gameObject_26 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/groundLock_hit", typeof(GameObject));
+						monkey.groundLockHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/groundLock_hit", typeof(GameObject));
 					}
-					if ((bool)monkey.gameObject_26)
+					if ((bool)monkey.groundLockHitEffect)
 					{
-						UnityEngine.Object.Instantiate(monkey.gameObject_26, hitPos, Quaternion.identity);
+						UnityEngine.Object.Instantiate(monkey.groundLockHitEffect, hitPos, Quaternion.identity);
 					}
 					else
 					{
@@ -631,13 +631,13 @@ public partial class Monkey : MonoBehaviour
 					monkey.GetComponent<Animation>().wrapMode = WrapMode.Once;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
-						if (!monkey.audioClip_20)
+						if (!monkey.gadinaVoice)
 						{
-							monkey.audioClip_20 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/gadina", typeof(AudioClip));
+							monkey.gadinaVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/gadina", typeof(AudioClip));
 						}
-						if ((bool)monkey.audioClip_20)
+						if ((bool)monkey.gadinaVoice)
 						{
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_20, (!monkey.characterControl.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.gadinaVoice, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -759,26 +759,26 @@ public partial class Monkey : MonoBehaviour
 					monkey.characterControl.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == monkey.characterControl.mOriginalLayer - 7)
 					{
-						if (!monkey.audioClip_21)
+						if (!monkey.planetBreakerVoice)
 						{
-							monkey.audioClip_21 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/planetBreaker", typeof(AudioClip));
+							monkey.planetBreakerVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/planetBreaker", typeof(AudioClip));
 						}
-						if ((bool)monkey.audioClip_21)
+						if ((bool)monkey.planetBreakerVoice)
 						{
-							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.audioClip_21, (!monkey.characterControl.isMine) ? 0.75f : 1f);
+							monkey.GetComponent<AudioSource>().PlayOneShot(monkey.planetBreakerVoice, (!monkey.characterControl.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
 							Debug.LogError("Cannot find planetBreaker voice");
 						}
 					}
-					if (!monkey.gameObject_33)
+					if (!monkey.planetBreakerRingEffect)
 					{
-						monkey.gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/planetBreaker_ring", typeof(GameObject));
+						monkey.planetBreakerRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/planetBreaker_ring", typeof(GameObject));
 					}
-					if ((bool)monkey.gameObject_33)
+					if ((bool)monkey.planetBreakerRingEffect)
 					{
-						monkey.characterControl.createEffect(monkey.gameObject_33, monkey.myTransform.position, Quaternion.identity);
+						monkey.characterControl.createEffect(monkey.planetBreakerRingEffect, monkey.myTransform.position, Quaternion.identity);
 					}
 					else
 					{
@@ -815,23 +815,23 @@ public partial class Monkey : MonoBehaviour
 		internal sealed partial class EarthPulseEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>
 			, IEnumerator
 		{
-			internal CharacterControl wuv;
+			internal CharacterControl summonControl;
 
-			internal Vector3 wuw;
+			internal Vector3 firePos;
 
-			internal CameraEffect wux;
+			internal CameraEffect cameraEffect;
 
-			internal Vector3 wuy;
+			internal Vector3 position;
 
-			internal Vector3 wuz;
+			internal Vector3 direction;
 
-			internal Monkey wva;
+			internal Monkey monkey;
 
 			public EarthPulseEnumerator(Vector3 mPos, Vector3 tDir, Monkey self_)
 			{
-				wuy = mPos;
-				wuz = tDir;
-				wva = self_;
+				position = mPos;
+				direction = tDir;
+				monkey = self_;
 			}
 		}
 	}

@@ -158,9 +158,9 @@ public partial class Monkey : MonoBehaviour {
 					foreach(GameObject mTarget in mTargets) {
 						var cc_st = (CharacterControl)mTarget.GetComponent(typeof(CharacterControl));
 						if (cc_st) {
-							// Damage grows with int_2: for example int_2 = 2 gives 40 + 20 * 2 =
+							// Damage grows with petLevel: for example petLevel = 2 gives 40 + 20 * 2 =
 							// 80.
-							cc_st.RPC_AddDamage(644, 40 + 20 * int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+							cc_st.RPC_AddDamage(644, 40 + 20 * petLevel, 0, 0, Vector3.zero, characterControl.ActorNr);
 						}
 					}
 				}
@@ -196,14 +196,14 @@ public partial class Monkey : MonoBehaviour {
 					// destroyed the loop ends and the coroutine finishes.
 					while (characterControl.mPet && miniChaosLaser && laserTarget) {
 						miniChaosLaser.transform.position = characterControl.mPet.transform.position + Vector3.up;
-						// Damage ticks every 0.4 seconds; with int_2 = 2 each tick deals 15 + 5 *
+						// Damage ticks every 0.4 seconds; with petLevel = 2 each tick deals 15 + 5 *
 						// 2 = 25.
 						if (Time.time > ticTime) {
 							ticTime = Time.time + 0.4f;
 							if (characterControl.isMine) {
 								var cc_st = (CharacterControl)laserTarget.GetComponent(typeof(CharacterControl));
 								if ( cc_st ) {
-									cc_st.RPC_AddDamage(647, 15 + 5 * int_2, 0, 0, Vector3.zero, characterControl.ActorNr);
+									cc_st.RPC_AddDamage(647, 15 + 5 * petLevel, 0, 0, Vector3.zero, characterControl.ActorNr);
 								}
 							}
 						}
@@ -268,10 +268,10 @@ public partial class Monkey : MonoBehaviour {
 			// Voices play only when enabled in the prefs, in game types above 4, and for heroes on
 			// the local team; the team is the original layer minus 7.
 			if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (int)(characterControl.mOriginalLayer) - 7) {
-				if (!audioClip_50) audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/ko", typeof(AudioClip));
-				if (audioClip_50) {
+				if (!koVoice) koVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/ko", typeof(AudioClip));
+				if (koVoice) {
 					// The owner hears the voice at full volume and others at 0.75.
-					GetComponent<AudioSource>().PlayOneShot(audioClip_50, (characterControl.isMine) ? 1 : 0.75f);
+					GetComponent<AudioSource>().PlayOneShot(koVoice, (characterControl.isMine) ? 1 : 0.75f);
 				} else {
 					Debug.LogError("Cannot find ko voice");
 				}
@@ -313,16 +313,16 @@ public partial class Monkey : MonoBehaviour {
 			PlayAnimation("ko", 0);
 			animation.wrapMode = WrapMode.Once;
 			if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == (int)(characterControl.mOriginalLayer) - 7) {
-				if (!audioClip_51) audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/dead", typeof(AudioClip));
-				if (audioClip_51) {
-					GetComponent<AudioSource>().PlayOneShot(audioClip_51, (characterControl.isMine) ? 1 : 0.75f);
+				if (!deadVoice) deadVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/dead", typeof(AudioClip));
+				if (deadVoice) {
+					GetComponent<AudioSource>().PlayOneShot(deadVoice, (characterControl.isMine) ? 1 : 0.75f);
 				} else {
 					Debug.LogError("Cannot find dead voice");
 				}
 			}
-			if (!gameObject_84) gameObject_84 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/deadEffect", typeof(GameObject));
-			if (gameObject_84) {
-				Instantiate(gameObject_84, myTransform.position, myTransform.rotation);
+			if (!deadEffect) deadEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/deadEffect", typeof(GameObject));
+			if (deadEffect) {
+				Instantiate(deadEffect, myTransform.position, myTransform.rotation);
 			} else {
 				Debug.LogError("Cannot find deadEffect Effect");
 			}

@@ -24,20 +24,20 @@ public partial class Monkey : MonoBehaviour
 			int one = spatk;
 			if(one==1)
 			{
-				if(!audioClip_30) audioClip_30 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack1", typeof(AudioClip)) as AudioClip;
-				if(audioClip_30) audio.PlayOneShot(audioClip_30, characterControl.isMine?1.0f:0.75f);
+				if(!sAttack1Voice) sAttack1Voice = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack1", typeof(AudioClip)) as AudioClip;
+				if(sAttack1Voice) audio.PlayOneShot(sAttack1Voice, characterControl.isMine?1.0f:0.75f);
 				else Debug.LogError("Cannot find sAttack1 voice");
 			}
 			else if(one==2||one==3)
 			{
-				if(!audioClip_31) audioClip_31 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack2", typeof(AudioClip)) as AudioClip;
-				if(audioClip_31) audio.PlayOneShot(audioClip_31, characterControl.isMine?1.0f:0.75f);
+				if(!sAttack2Voice) sAttack2Voice = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack2", typeof(AudioClip)) as AudioClip;
+				if(sAttack2Voice) audio.PlayOneShot(sAttack2Voice, characterControl.isMine?1.0f:0.75f);
 				else Debug.LogError("Cannot find sAttack2 voice");
 			}
 			else if(one==4)
 			{
-				if(!audioClip_32) audioClip_32 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack3", typeof(AudioClip)) as AudioClip;
-				if(audioClip_32) audio.PlayOneShot(audioClip_32, characterControl.isMine?1.0f:0.75f);
+				if(!sAttack3Voice) sAttack3Voice = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack3", typeof(AudioClip)) as AudioClip;
+				if(sAttack3Voice) audio.PlayOneShot(sAttack3Voice, characterControl.isMine?1.0f:0.75f);
 				else Debug.LogError("Cannot find sAttack3 voice");
 			}
 		}
@@ -127,8 +127,8 @@ public partial class Monkey : MonoBehaviour
 		
 		if(PlayerPrefs.GetInt("pvoice",1)!=0 && Game.mGameType>4 && Game.mTeam == (characterControl.mOriginalLayer-7))
 		{
-			if(!audioClip_32) audioClip_32 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack3", typeof(AudioClip)) as AudioClip;
-			if(audioClip_32) audio.PlayOneShot(audioClip_32, characterControl.isMine?1.0f:0.75f);
+			if(!sAttack3Voice) sAttack3Voice = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/sAttack3", typeof(AudioClip)) as AudioClip;
+			if(sAttack3Voice) audio.PlayOneShot(sAttack3Voice, characterControl.isMine?1.0f:0.75f);
 			else Debug.LogError("Cannot find sAttack3 voice");
 		}
 		
@@ -153,12 +153,12 @@ public partial class Monkey : MonoBehaviour
 			if(characterControl.isMine)
 				characterControl.RPC_AddStatus("fireAvatar", 5, characterControl.chaAdjust(120), 0, characterControl.ActorNr);
 			
-			if(!gameObject_51) gameObject_51 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/phoenixArmor", typeof(GameObject)) as GameObject;
-			if(gameObject_51)
+			if(!phoenixArmorPrefab) phoenixArmorPrefab = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/phoenixArmor", typeof(GameObject)) as GameObject;
+			if(phoenixArmorPrefab)
 			{
 				// Any earlier armour is destroyed first, so only one is ever parented to the hero.
 				if(mPhoenixArmor)Destroy(mPhoenixArmor);
-				mPhoenixArmor = Instantiate(gameObject_51, myTransform.position, myTransform.rotation)as GameObject;
+				mPhoenixArmor = Instantiate(phoenixArmorPrefab, myTransform.position, myTransform.rotation)as GameObject;
 				if(mPhoenixArmor)
 				{
 					mPhoenixArmor.name = "phoenixArmor";
@@ -169,16 +169,16 @@ public partial class Monkey : MonoBehaviour
 					mPhoenixArmor.transform.localRotation = Quaternion.identity;
 					mPhoenixArmor.animation.Play("summon");
 					
-					if(!gameObject_52) gameObject_52 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/phoenixArmor_create", typeof(GameObject)) as GameObject;
-					if(gameObject_52) characterControl.createEffect(gameObject_52, myTransform.position, myTransform.rotation);
+					if(!phoenixArmorCreateEffect) phoenixArmorCreateEffect = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/phoenixArmor_create", typeof(GameObject)) as GameObject;
+					if(phoenixArmorCreateEffect) characterControl.createEffect(phoenixArmorCreateEffect, myTransform.position, myTransform.rotation);
 					else Debug.LogError("Cannot find phoenixArmor_create Effect");
 				}
 			}
 			else Debug.LogError("Cannot find phoenixArmor Effect");
 
 				
-			if(!gameObject_52) gameObject_52 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/phoenixArmor_create", typeof(GameObject)) as GameObject;
-			if(gameObject_52) characterControl.createEffect(gameObject_52, myTransform.position, myTransform.rotation);
+			if(!phoenixArmorCreateEffect) phoenixArmorCreateEffect = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/phoenixArmor_create", typeof(GameObject)) as GameObject;
+			if(phoenixArmorCreateEffect) characterControl.createEffect(phoenixArmorCreateEffect, myTransform.position, myTransform.rotation);
 			else Debug.LogError("Cannot find phoenixArmor_create Effect");
 			
 			// Camera blur is applied only on the local player's own screen.
@@ -351,8 +351,8 @@ public partial class Monkey : MonoBehaviour
 
 		if(PlayerPrefs.GetInt("pvoice",1)!=0 && Game.mGameType>4 && Game.mTeam == (characterControl.mOriginalLayer-7))
 		{
-			if(!audioClip_6) audioClip_6 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonDefense", typeof(AudioClip)) as AudioClip;
-			if(audioClip_6) audio.PlayOneShot(audioClip_6, characterControl.isMine?1.0f:0.75f);
+			if(!summonDefenseVoice) summonDefenseVoice = Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonDefense", typeof(AudioClip)) as AudioClip;
+			if(summonDefenseVoice) audio.PlayOneShot(summonDefenseVoice, characterControl.isMine?1.0f:0.75f);
 			else Debug.LogError("Cannot find summonDefense voice");
 		}
 		

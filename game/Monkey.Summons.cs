@@ -46,8 +46,8 @@ public partial class Monkey : MonoBehaviour {
 				{
 					// The clip is loaded on first use and cached in the field. If loading fails,
 					// each later use retries and logs the error again.
-					if (!audioClip_5) audioClip_5=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonAttack",typeof(AudioClip));
-					if (audioClip_5) this.audio.PlayOneShot(audioClip_5,(characterControl.isMine) ? 1.0f : 0.75f);
+					if (!summonAttackVoice) summonAttackVoice=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonAttack",typeof(AudioClip));
+					if (summonAttackVoice) this.audio.PlayOneShot(summonAttackVoice,(characterControl.isMine) ? 1.0f : 0.75f);
 					else Debug.LogError("Cannot find summonAttack voice");
 				}
 				// The order goes out 0.3 s after the animation starts, and only if no other
@@ -136,8 +136,8 @@ public partial class Monkey : MonoBehaviour {
 		characterControl.moveSpeed=0;
 		if (PlayerPrefs.GetInt("pvoice",1)!=0 && Game.mGameType>4 && Game.mTeam==characterControl.mOriginalLayer-7)
 				{
-					if (!audioClip_6) audioClip_6=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonDefense",typeof(AudioClip));
-					if (audioClip_6) this.audio.PlayOneShot(audioClip_6,(characterControl.isMine) ? 1.0f : 0.75f);
+					if (!summonDefenseVoice) summonDefenseVoice=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonDefense",typeof(AudioClip));
+					if (summonDefenseVoice) this.audio.PlayOneShot(summonDefenseVoice,(characterControl.isMine) ? 1.0f : 0.75f);
 					else Debug.LogError("Cannot find summonDefense voice");
 				}
 		yield return new WaitForSeconds(0.3f);
@@ -200,8 +200,8 @@ public partial class Monkey : MonoBehaviour {
 		characterControl.moveSpeed=0;
 		if (PlayerPrefs.GetInt("pvoice",1)!=0 && Game.mGameType>4 && Game.mTeam==characterControl.mOriginalLayer-7)
 				{
-					if (!audioClip_7) audioClip_7=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/unsummon",typeof(AudioClip));
-					if (audioClip_7) this.audio.PlayOneShot(audioClip_7,(characterControl.isMine) ? 1.0f : 0.75f);
+					if (!unsummonVoice) unsummonVoice=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/unsummon",typeof(AudioClip));
+					if (unsummonVoice) this.audio.PlayOneShot(unsummonVoice,(characterControl.isMine) ? 1.0f : 0.75f);
 					else Debug.LogError("Cannot find unsummon voice");
 				}
 		yield return new WaitForSeconds(0.3f);
@@ -213,10 +213,10 @@ public partial class Monkey : MonoBehaviour {
 			{
 				if (characterControl.isMine)
 				{
-					// A Lavu summon heals int_1*25+50 regardless of its hp. For example, int_1 = 2
+					// A Lavu summon heals lavuLevel*25+50 regardless of its hp. For example, lavuLevel = 2
 					// gives 100.
 					if (eMonSummonType==eMonkeySummonType.lavu)
-						characterControl.RPC_AddHeal(1,0,int_1*25+50,0,0,0,characterControl.ActorNr);
+						characterControl.RPC_AddHeal(1,0,lavuLevel*25+50,0,0,0,characterControl.ActorNr);
 					else 
 					{
 						hc=(CharacterControl)summonObject.GetComponent(typeof(CharacterControl));
@@ -281,8 +281,8 @@ public partial class Monkey : MonoBehaviour {
 		characterControl.moveSpeed=0;
 		if (PlayerPrefs.GetInt("pvoice",1)!=0 && Game.mGameType>4 && Game.mTeam==characterControl.mOriginalLayer-7)
 				{
-					if (!audioClip_7) audioClip_7=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/unsummon",typeof(AudioClip));
-					if (audioClip_7) this.audio.PlayOneShot(audioClip_7,(characterControl.isMine) ? 1.0f : 0.75f);
+					if (!unsummonVoice) unsummonVoice=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/unsummon",typeof(AudioClip));
+					if (unsummonVoice) this.audio.PlayOneShot(unsummonVoice,(characterControl.isMine) ? 1.0f : 0.75f);
 					else Debug.LogError("Cannot find unsummon voice");
 				}
 		yield return new WaitForSeconds(0.3f);
@@ -335,8 +335,8 @@ public partial class Monkey : MonoBehaviour {
 				characterControl.moveSpeed=0;
 				if (PlayerPrefs.GetInt("pvoice",1)!=0 && Game.mGameType>4 && Game.mTeam==characterControl.mOriginalLayer-7)
 				{
-					if (!audioClip_8) audioClip_8=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonSoul",typeof(AudioClip));
-					if (audioClip_8) this.audio.PlayOneShot(audioClip_8,(characterControl.isMine) ? 1.0f : 0.75f);
+					if (!summonSoulVoice) summonSoulVoice=(AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/summonSoul",typeof(AudioClip));
+					if (summonSoulVoice) this.audio.PlayOneShot(summonSoulVoice,(characterControl.isMine) ? 1.0f : 0.75f);
 					else Debug.LogError("Cannot find summonSoul voice");
 				}
 				// Waits 0.4 s before acting, longer than the other actions. Its final wait is 0.2
@@ -357,10 +357,10 @@ public partial class Monkey : MonoBehaviour {
 								// A timeout of 999 outlasts any realistic life of the summon, so
 								// the soul counts as used from then on.
 								hc.addTimeOut("summonSoul",999); // all time have been taken, all summonSoul can only be taken once
-								if (!gameObject_3) gameObject_3=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/summonSoul_ring",typeof(GameObject));
+								if (!summonSoulRingEffect) summonSoulRingEffect=(GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/summonSoul_ring",typeof(GameObject));
 								// The ring effect spawns at the hero's position and rotation, not
 								// the target's.
-								if (gameObject_3) characterControl.createEffect(gameObject_3,myTransform.position,myTransform.rotation);
+								if (summonSoulRingEffect) characterControl.createEffect(summonSoulRingEffect,myTransform.position,myTransform.rotation);
 								else Debug.LogError("Cannot find summonSoul_ring Effect");
 								if (characterControl.isMine)
 								{

@@ -17,10 +17,10 @@ public partial class Monkey : MonoBehaviour
 		}
 		if (characterControl.hasSkill(422))
 		{
-			if (!gameObject_68)
-				gameObject_68 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
-			if (gameObject_68)
-				Instantiate(gameObject_68, myTransform.position, myTransform.rotation);
+			if (!bigCastRingEffect)
+				bigCastRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject));
+			if (bigCastRingEffect)
+				Instantiate(bigCastRingEffect, myTransform.position, myTransform.rotation);
 			else
 				Debug.LogError("Cannot find volcanicSoul_ring Effect");
 		}
@@ -28,10 +28,10 @@ public partial class Monkey : MonoBehaviour
 		// new one is spawned.
 		if (summonObject)
 			summonObject.SendMessage("unsummon");
-		if (!gameObject_69)
-			gameObject_69 = (GameObject)Resources.Load("GameAssets/Characters/Elementals/Gaos/Gaos", typeof(GameObject));
-		if (gameObject_69)
-			summonObject = (GameObject)Instantiate(gameObject_69, mPos, Quaternion.LookRotation(tDir));
+		if (!gaosPrefab)
+			gaosPrefab = (GameObject)Resources.Load("GameAssets/Characters/Elementals/Gaos/Gaos", typeof(GameObject));
+		if (gaosPrefab)
+			summonObject = (GameObject)Instantiate(gaosPrefab, mPos, Quaternion.LookRotation(tDir));
 		else
 			Debug.LogError("Cannot find gaos gameObject");
 		if (summonObject)
@@ -102,10 +102,10 @@ public partial class Monkey : MonoBehaviour
 
 	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID)
 	{
-		if (!gameObject_71)
-			gameObject_71 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
-		if (gameObject_71)
-			Instantiate(gameObject_71, hitPos, Quaternion.LookRotation(hitDir));
+		if (!obsidianFangHitEffect)
+			obsidianFangHitEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject));
+		if (obsidianFangHitEffect)
+			Instantiate(obsidianFangHitEffect, hitPos, Quaternion.LookRotation(hitDir));
 		else
 			Debug.LogError("Cannot find obsidianFang_hit Effect");
 	}
@@ -115,10 +115,10 @@ public partial class Monkey : MonoBehaviour
 		// The timeout is registered on every client, not only on the owner's, so the cooldown is
 		// tracked everywhere.
 		characterControl.addTimeOut("stunningGround", 600f);
-		if (!gameObject_72)
-			gameObject_72 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
-		if (gameObject_72)
-			characterControl.createEffect(gameObject_72, myTransform.position, Quaternion.identity);
+		if (!stunningGroundRingEffect)
+			stunningGroundRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject));
+		if (stunningGroundRingEffect)
+			characterControl.createEffect(stunningGroundRingEffect, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find stunningGround_ring Effect");
 		// Shake the camera only when it is within 20 units of the caster (400 is 20 squared).
@@ -131,19 +131,19 @@ public partial class Monkey : MonoBehaviour
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_37)
-					audioClip_37 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
-				if (audioClip_37)
-					audio.PlayOneShot(audioClip_37, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!stunningGround1Voice)
+					stunningGround1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip));
+				if (stunningGround1Voice)
+					audio.PlayOneShot(stunningGround1Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find stunningGround1 voice");
 			}
 			else
 			{
-				if (!audioClip_38)
-					audioClip_38 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
-				if (audioClip_38)
-					audio.PlayOneShot(audioClip_38, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!stunningGround2Voice)
+					stunningGround2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip));
+				if (stunningGround2Voice)
+					audio.PlayOneShot(stunningGround2Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find stunningGround2 voice");
 			}
@@ -188,10 +188,10 @@ public partial class Monkey : MonoBehaviour
 		Monkey monkey = this;
 		characterControl.addTimeOut("psalmOfEnergy", 600f);
 		monkey.onSupport();
-		if (!gameObject_73)
-			gameObject_73 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
-		if (gameObject_73)
-			characterControl.createEffect(gameObject_73, myTransform.position, Quaternion.identity);
+		if (!psalmOfEnergyRingEffect)
+			psalmOfEnergyRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject));
+		if (psalmOfEnergyRingEffect)
+			characterControl.createEffect(psalmOfEnergyRingEffect, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
 		if (characterControl.isMine)
@@ -240,29 +240,29 @@ public partial class Monkey : MonoBehaviour
 	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		characterControl.addTimeOut("seaAegis", 600f);
-		if (!gameObject_74)
-			gameObject_74 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
-		if (gameObject_74)
-			characterControl.createEffect(gameObject_74, myTransform.position, myTransform.rotation);
+		if (!seaAegisRingEffect)
+			seaAegisRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject));
+		if (seaAegisRingEffect)
+			characterControl.createEffect(seaAegisRingEffect, myTransform.position, myTransform.rotation);
 		else
 			Debug.LogError("Cannot find assassinate_hit Effect");
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)))
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_39)
-					audioClip_39 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
-				if (audioClip_39)
-					audio.PlayOneShot(audioClip_39, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!seaAegis1Voice)
+					seaAegis1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip));
+				if (seaAegis1Voice)
+					audio.PlayOneShot(seaAegis1Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find seaAegis1 voice");
 			}
 			else
 			{
-				if (!audioClip_40)
-					audioClip_40 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
-				if (audioClip_40)
-					audio.PlayOneShot(audioClip_40, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!seaAegis2Voice)
+					seaAegis2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip));
+				if (seaAegis2Voice)
+					audio.PlayOneShot(seaAegis2Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find seaAegis2 voice");
 			}
@@ -290,10 +290,10 @@ public partial class Monkey : MonoBehaviour
 		Monkey monkey = this;
 		characterControl.addTimeOut("zephyrLore", 600f);
 		monkey.onSupport();
-		if (!gameObject_77)
-			gameObject_77 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
-		if (gameObject_77)
-			characterControl.createEffect(gameObject_77, myTransform.position, Quaternion.identity);
+		if (!zephyrLoreRingEffect)
+			zephyrLoreRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject));
+		if (zephyrLoreRingEffect)
+			characterControl.createEffect(zephyrLoreRingEffect, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find zephyrLore_ring Effect");
 		if (characterControl.isMine)
@@ -332,10 +332,10 @@ public partial class Monkey : MonoBehaviour
 			CharacterControl targetControl = target.GetComponent(typeof(CharacterControl)) as CharacterControl;
 			if ((bool)targetControl)
 			{
-				if (!gameObject_79)
-					gameObject_79 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
-				if (gameObject_79)
-					characterControl.createEffect(gameObject_79, myTransform.position, Quaternion.identity);
+				if (!replenishmentRingEffect)
+					replenishmentRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject));
+				if (replenishmentRingEffect)
+					characterControl.createEffect(replenishmentRingEffect, myTransform.position, Quaternion.identity);
 				else
 					Debug.LogError("Cannot find replenishment_ring Effect");
 				if (characterControl.isMine)
@@ -360,10 +360,10 @@ public partial class Monkey : MonoBehaviour
 		Monkey monkey = this;
 		characterControl.addTimeOut("elementalBound", 600f);
 		monkey.onSupport();
-		if (!gameObject_80)
-			gameObject_80 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
-		if (gameObject_80)
-			characterControl.createEffect(gameObject_80, myTransform.position, Quaternion.identity);
+		if (!elementalBoundRingEffect)
+			elementalBoundRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject));
+		if (elementalBoundRingEffect)
+			characterControl.createEffect(elementalBoundRingEffect, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find elementalBound_ring Effect");
 		if (characterControl.isMine)
@@ -404,29 +404,29 @@ public partial class Monkey : MonoBehaviour
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		characterControl.addTimeOut("astralShift", 600f);
-		if (!gameObject_82)
-			gameObject_82 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
-		if (gameObject_82)
-			characterControl.createEffect(gameObject_82, myTransform.position, Quaternion.identity);
+		if (!astralShiftRingEffect)
+			astralShiftRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject));
+		if (astralShiftRingEffect)
+			characterControl.createEffect(astralShiftRingEffect, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find astralShift_ring Effect");
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)))
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_45)
-					audioClip_45 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
-				if (audioClip_45)
-					audio.PlayOneShot(audioClip_45, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!astralShift1Voice)
+					astralShift1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip));
+				if (astralShift1Voice)
+					audio.PlayOneShot(astralShift1Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find astralShift1 voice");
 			}
 			else
 			{
-				if (!audioClip_46)
-					audioClip_46 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
-				if (audioClip_46)
-					audio.PlayOneShot(audioClip_46, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!astralShift2Voice)
+					astralShift2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip));
+				if (astralShift2Voice)
+					audio.PlayOneShot(astralShift2Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find astralShift2 voice");
 			}
@@ -454,29 +454,29 @@ public partial class Monkey : MonoBehaviour
 	public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		characterControl.addTimeOut("bloodCarnage", 600f);
-		if (!gameObject_83)
-			gameObject_83 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
-		if (gameObject_83)
-			characterControl.createEffect(gameObject_83, myTransform.position, Quaternion.identity);
+		if (!bloodCarnageRingEffect)
+			bloodCarnageRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject));
+		if (bloodCarnageRingEffect)
+			characterControl.createEffect(bloodCarnageRingEffect, myTransform.position, Quaternion.identity);
 		else
 			Debug.LogError("Cannot find bloodCarnage_ring Effect");
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == characterControl.mOriginalLayer - 7)))
 		{
 			if (UnityEngine.Random.Range(0, 2) == 0)
 			{
-				if (!audioClip_47)
-					audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
-				if (audioClip_47)
-					audio.PlayOneShot(audioClip_47, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!bloodCarnage1Voice)
+					bloodCarnage1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip));
+				if (bloodCarnage1Voice)
+					audio.PlayOneShot(bloodCarnage1Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find bloodCarnage1 voice");
 			}
 			else
 			{
-				if (!audioClip_48)
-					audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
-				if (audioClip_48)
-					audio.PlayOneShot(audioClip_48, (!characterControl.isMine) ? 0.75f : 1f);
+				if (!bloodCarnage2Voice)
+					bloodCarnage2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip));
+				if (bloodCarnage2Voice)
+					audio.PlayOneShot(bloodCarnage2Voice, (!characterControl.isMine) ? 0.75f : 1f);
 				else
 					Debug.LogError("Cannot find bloodCarnage2 voice");
 			}

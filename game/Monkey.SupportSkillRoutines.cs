@@ -23,28 +23,28 @@ public partial class Monkey : MonoBehaviour
                         // Every resumed step checks again that the hero is still attacking with
                         // "summonGaos". If another command or action has replaced it, the sequence
                         // stops quietly and nothing else is spawned.
-                        if (!(xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "summonGaos")) return false;
-                        UnityEngine.Object.Instantiate(xdw.castEffect_fire, xdw.myTransform.position + xdw.myTransform.TransformDirection(0, 1, 1), xdw.myTransform.rotation);
+                        if (!(self.characterControl.actionState == "attack" && self.characterControl.myCommand == "summonGaos")) return false;
+                        UnityEngine.Object.Instantiate(self.castEffect_fire, self.myTransform.position + self.myTransform.TransformDirection(0, 1, 1), self.myTransform.rotation);
                         return Yield(3, new WaitForSeconds(0.1f));
 
                     case 3:
-                        if (!(xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "summonGaos")) return false;
+                        if (!(self.characterControl.actionState == "attack" && self.characterControl.myCommand == "summonGaos")) return false;
                         // Only the owning client decides where the creature goes and creates it.
                         // Other clients receive the event instead, so the creature is not spawned
                         // twice.
-                        if (xdw.characterControl.isMine)
+                        if (self.characterControl.isMine)
                         {
                             // The spawn point is asked for 9 units in front of the hero. A zero
                             // result is treated as "no spot found", so the creature falls back to
                             // the hero's own position.
-                            xdv = Math.getSpawnPos(xdw.myTransform.position + 9 * xdw.transform.forward);
-                            if (xdv == Vector3.zero) xdv = xdw.myTransform.position;
+                            spawnPos = Math.getSpawnPos(self.myTransform.position + 9 * self.transform.forward);
+                            if (spawnPos == Vector3.zero) spawnPos = self.myTransform.position;
                             if (PhotonClient.IsInitialized())
                             {
                                 // The create call runs locally first, and then the same call is
                                 // sent as an action event for the other players.
-                                xdw.RPC_summonGaos_create(xdv, xdw.transform.forward, 1);
-                                xdw.ActionEvent("RPC_summonGaos_create", xdv, xdw.myTransform.forward, 0);
+                                self.RPC_summonGaos_create(spawnPos, self.transform.forward, 1);
+                                self.ActionEvent("RPC_summonGaos_create", spawnPos, self.myTransform.forward, 0);
                             }
                         }
                         return Yield(4, new WaitForSeconds(0.4f));
@@ -52,12 +52,12 @@ public partial class Monkey : MonoBehaviour
                     case 4:
                         // The hero is returned to standby only if it is still in this skill. If
                         // something else already took over, that state is left untouched.
-                        if (xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "summonGaos")
+                        if (self.characterControl.actionState == "attack" && self.characterControl.myCommand == "summonGaos")
                         {
-                            xdw.characterControl.actionState = "standby";
-                            xdw.characterControl.actionTime = Time.time;
-                            xdw.characterControl.myCommand = "none";
-                            xdw.characterControl.nPosition = xdw.myTransform.position;
+                            self.characterControl.actionState = "standby";
+                            self.characterControl.actionTime = Time.time;
+                            self.characterControl.myCommand = "none";
+                            self.characterControl.nPosition = self.myTransform.position;
                             YieldDefault(1);
                         }
                         return false;
@@ -66,12 +66,12 @@ public partial class Monkey : MonoBehaviour
                 // the command to "summonGaos" so the later steps can tell whether they were
                 // interrupted. Timing from here: 0.3 s to the cast effect, 0.1 s to the spawn,
                 // then 0.4 s until standby.
-                if (!(xdw.characterControl.actionState == "attack" && xdw.characterControl.myCommand == "cast")) return false;
-                xdw.characterControl.actionState = "attack";
-                xdw.characterControl.actionTime = Time.time;
-                xdw.characterControl.myCommand = "summonGaos";
-                xdw.PlayAnimation("cast3", 0.20f);
-                xdw.animation.wrapMode = WrapMode.Once;
+                if (!(self.characterControl.actionState == "attack" && self.characterControl.myCommand == "cast")) return false;
+                self.characterControl.actionState = "attack";
+                self.characterControl.actionTime = Time.time;
+                self.characterControl.myCommand = "summonGaos";
+                self.PlayAnimation("cast3", 0.20f);
+                self.animation.wrapMode = WrapMode.Once;
                 return Yield(2, new WaitForSeconds(0.3f));
             }
         }
@@ -124,19 +124,19 @@ public partial class Monkey : MonoBehaviour
                         if (self.characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7))
                             if (Random.Range(0, 2) == 0)
                             {
-                                if (!self.audioClip_35)
-                                    self.audioClip_35 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
-                                if (self.audioClip_35)
-                                    self.audio.PlayOneShot(self.audioClip_35, self.characterControl.isMine ? 1.00f : 0.75f);
+                                if (!self.obsidianFang1Voice)
+                                    self.obsidianFang1Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
+                                if (self.obsidianFang1Voice)
+                                    self.audio.PlayOneShot(self.obsidianFang1Voice, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find obsidianFang1 voice");
                             }
                             else
                             {
-                                if (!self.audioClip_36)
-                                    self.audioClip_36 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
-                                if (self.audioClip_36)
-                                    self.audio.PlayOneShot(self.audioClip_36, self.characterControl.isMine ? 1.00f : 0.75f);
+                                if (!self.obsidianFang2Voice)
+                                    self.obsidianFang2Voice = Resources.Load("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
+                                if (self.obsidianFang2Voice)
+                                    self.audio.PlayOneShot(self.obsidianFang2Voice, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find obsidianFang2 voice");
                             }
@@ -254,19 +254,19 @@ public partial class Monkey : MonoBehaviour
                         if (self.characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7))
                             if (Random.Range(0, 2) == 0)
                             {
-                                if (!self.audioClip_41)
-                                    self.audioClip_41 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
-                                if (self.audioClip_41)
-                                    self.audio.PlayOneShot(self.audioClip_41, self.characterControl.isMine ? 1.00f : 0.75f);
+                                if (!self.assassinate1Voice)
+                                    self.assassinate1Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
+                                if (self.assassinate1Voice)
+                                    self.audio.PlayOneShot(self.assassinate1Voice, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find assassinate1 voice");
                             }
                             else
                             {
-                                if (!self.audioClip_42)
-                                    self.audioClip_42 = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
-                                if (self.audioClip_42)
-                                    self.audio.PlayOneShot(self.audioClip_42, self.characterControl.isMine ? 1.00f : 0.75f);
+                                if (!self.assassinate2Voice)
+                                    self.assassinate2Voice = Resources.Load("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
+                                if (self.assassinate2Voice)
+                                    self.audio.PlayOneShot(self.assassinate2Voice, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find assassinate2 voice");
                             }
@@ -295,10 +295,10 @@ public partial class Monkey : MonoBehaviour
                 // exists.
                 if (target)
                 {
-                    if (!self.gameObject_75)
-                        self.gameObject_75 = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
-                    if (self.gameObject_75)
-                        UnityEngine.Object.Instantiate(self.gameObject_75, target.collider.bounds.center, Quaternion.identity);
+                    if (!self.assassinateHitEffect)
+                        self.assassinateHitEffect = Resources.Load("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
+                    if (self.assassinateHitEffect)
+                        UnityEngine.Object.Instantiate(self.assassinateHitEffect, target.collider.bounds.center, Quaternion.identity);
                     else
                         Debug.LogError("Cannot find assassinate_hit Effect");
                 }
@@ -397,10 +397,10 @@ public partial class Monkey : MonoBehaviour
                     // The ring effect and onSupport run on every client. Only the owner goes on to
                     // pulse damage.
                     self.onSupport();
-                    if (!self.gameObject_78)
-                        self.gameObject_78 = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject)) as GameObject;
-                    if (self.gameObject_78)
-                        self.characterControl.createEffect(self.gameObject_78, self.myTransform.position, Quaternion.identity);
+                    if (!self.mineWalkerRingEffect)
+                        self.mineWalkerRingEffect = Resources.Load("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject)) as GameObject;
+                    if (self.mineWalkerRingEffect)
+                        self.characterControl.createEffect(self.mineWalkerRingEffect, self.myTransform.position, Quaternion.identity);
                     else
                         Debug.LogError("Cannot find mineWalker_ring Effect");
                     if (!self.characterControl.isMine)
@@ -466,29 +466,29 @@ public partial class Monkey : MonoBehaviour
                 if (_state != 2)
                 {
                     self.characterControl.addTimeOut("divineChannel", 600.0f);
-                    if (!self.gameObject_81)
-                        self.gameObject_81 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject)) as GameObject;
-                    if (self.gameObject_81)
-                        self.characterControl.createEffect(self.gameObject_81, self.myTransform.position, Quaternion.identity);
+                    if (!self.divineChannelRingEffect)
+                        self.divineChannelRingEffect = Resources.Load("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject)) as GameObject;
+                    if (self.divineChannelRingEffect)
+                        self.characterControl.createEffect(self.divineChannelRingEffect, self.myTransform.position, Quaternion.identity);
                     else
                         Debug.LogError("Cannot find divineChannel_ring Effect");
                     if (PlayerPrefs.GetInt("pvoice", 1) != 0)
                         if (self.characterControl.isMine || (Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7))
                             if (Random.Range(0, 2) == 0)
                             {
-                                if (!self.audioClip_43)
-                                    self.audioClip_43 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip)) as AudioClip;
-                                if (self.audioClip_43)
-                                    self.audio.PlayOneShot(self.audioClip_43, self.characterControl.isMine ? 1.00f : 0.75f);
+                                if (!self.divineChannel1Voice)
+                                    self.divineChannel1Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip)) as AudioClip;
+                                if (self.divineChannel1Voice)
+                                    self.audio.PlayOneShot(self.divineChannel1Voice, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find divineChannel1 voice");
                             }
                             else
                             {
-                                if (!self.audioClip_44)
-                                    self.audioClip_44 = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip)) as AudioClip;
-                                if (self.audioClip_44)
-                                    self.audio.PlayOneShot(self.audioClip_44, self.characterControl.isMine ? 1.00f : 0.75f);
+                                if (!self.divineChannel2Voice)
+                                    self.divineChannel2Voice = Resources.Load("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip)) as AudioClip;
+                                if (self.divineChannel2Voice)
+                                    self.audio.PlayOneShot(self.divineChannel2Voice, self.characterControl.isMine ? 1.00f : 0.75f);
                                 else
                                     Debug.LogError("Cannot find divineChannel2 voice");
                             }
@@ -542,20 +542,20 @@ public partial class Monkey : MonoBehaviour
     [System.Serializable]
     internal sealed partial class EmotionGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal string xfk;
-        internal Vector3 xfl;
-        internal Vector3 xfm;
-        internal Monkey xfn;
+        internal string emotionType;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal Monkey self;
         public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Monkey self_)
         {
-            xfk = eType;
-            xfl = mPos;
-            xfm = tDir;
-            xfn = self_;
+            emotionType = eType;
+            position = mPos;
+            direction = tDir;
+            self = self_;
         }
         public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator()
         {
-            return new Monkey.EmotionGenerator.EmotionEnumerator(xfk, xfl, xfm, xfn);
+            return new Monkey.EmotionGenerator.EmotionEnumerator(emotionType, position, direction, self);
         }
         [System.Serializable]
         internal sealed partial class EmotionEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -563,16 +563,16 @@ public partial class Monkey : MonoBehaviour
             internal string xfo;
             internal string xfp;
             internal string xfq;
-            internal string xfr;
-            internal Vector3 xfs;
-            internal Vector3 xft;
-            internal Monkey xfu;
+            internal string emotionType;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal Monkey self;
             public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Monkey self_)
             {
-                xfr = eType;
-                xfs = mPos;
-                xft = tDir;
-                xfu = self_;
+                emotionType = eType;
+                position = mPos;
+                direction = tDir;
+                self = self_;
             }
         }
     }

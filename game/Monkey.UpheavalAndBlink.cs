@@ -18,63 +18,63 @@ public partial class Monkey : MonoBehaviour
                     case 2:
                         // Each step stops quietly if the cast was interrupted: the state must
                         // still be attack/"lavu".
-                        if (www.characterControl.actionState != "attack" || www.characterControl.myCommand != "lavu")
+                        if (self.characterControl.actionState != "attack" || self.characterControl.myCommand != "lavu")
                         {
                             return false;
                         }
-                        UnityEngine.Object.Instantiate(www.castEffect_fire, www.myTransform.position + www.myTransform.TransformDirection(0f, 1f, 1f), www.myTransform.rotation);
-                        if (www.summonObject)
+                        UnityEngine.Object.Instantiate(self.castEffect_fire, self.myTransform.position + self.myTransform.TransformDirection(0f, 1f, 1f), self.myTransform.rotation);
+                        if (self.summonObject)
                         {
                             // Any elemental summoned earlier is told to unsummon before the new
                             // one appears.
-                            www.summonObject.SendMessage("unsummon");
+                            self.summonObject.SendMessage("unsummon");
                         }
                         return Yield(3, new WaitForSeconds(0.1f));
                     case 3:
-                        if (www.characterControl.actionState != "attack" || www.characterControl.myCommand != "lavu")
+                        if (self.characterControl.actionState != "attack" || self.characterControl.myCommand != "lavu")
                         {
                             return false;
                         }
-                        wws = www.myTransform.position + www.myTransform.TransformDirection(0f, -2f, 3f);
-                        if (www.characterControl.isMine)
+                        spawnPos = self.myTransform.position + self.myTransform.TransformDirection(0f, -2f, 3f);
+                        if (self.characterControl.isMine)
                         {
                             // Only the owner runs the summon locally and broadcasts it. Other
                             // clients get it through the RPC event.
-                            www.RPC_lavu_summon(wws, www.myTransform.forward, wwv);
+                            self.RPC_lavu_summon(spawnPos, self.myTransform.forward, skillLevel);
                             if (PhotonClient.IsInitialized())
                             {
-                                www.ActionEvent("RPC_lavu_summon", wws, www.myTransform.forward, 0);
+                                self.ActionEvent("RPC_lavu_summon", spawnPos, self.myTransform.forward, 0);
                             }
                         }
-                        // The duration of the status comes from chaAdjust(60). float_5 and int_1
+                        // The duration of the status comes from chaAdjust(60). float_5 and lavuLevel
                         // record when it ends and its level for other skills, such as the upheaval
                         // burn.
-                        wwt = www.characterControl.chaAdjust(60);
-                        if (www.characterControl.isMine)
+                        duration = self.characterControl.chaAdjust(60);
+                        if (self.characterControl.isMine)
                         {
-                            www.characterControl.RPC_AddStatus("lavu", wwv, wwt, 0, www.characterControl.ActorNr);
+                            self.characterControl.RPC_AddStatus("lavu", skillLevel, duration, 0, self.characterControl.ActorNr);
                         }
-                        www.float_5 = Time.time + wwt;
-                        www.int_1 = wwv;
-                        if (!www.gameObject_44)
+                        self.float_5 = Time.time + duration;
+                        self.lavuLevel = skillLevel;
+                        if (!self.lavuRingEffect)
                         {
-                            www.gameObject_44 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/lavu_ring");
+                            self.lavuRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/lavu_ring");
                         }
-                        if (www.gameObject_44)
+                        if (self.lavuRingEffect)
                         {
-                            UnityEngine.Object.Instantiate(www.gameObject_44, www.myTransform.position + 3f * www.transform.forward, Quaternion.identity);
+                            UnityEngine.Object.Instantiate(self.lavuRingEffect, self.myTransform.position + 3f * self.transform.forward, Quaternion.identity);
                         }
                         else
                         {
                             Debug.LogError("Cannot find lavu_ring effect");
                         }
-                        if (!www.audioClip_26)
+                        if (!self.lavuSummonSound)
                         {
-                            www.audioClip_26 = (AudioClip)Resources.Load("GameAssets/Characters/Elementals/Lavu/Sounds/lavu_summon");
+                            self.lavuSummonSound = (AudioClip)Resources.Load("GameAssets/Characters/Elementals/Lavu/Sounds/lavu_summon");
                         }
-                        if (www.audioClip_26)
+                        if (self.lavuSummonSound)
                         {
-                            www.GetComponent<AudioSource>().PlayOneShot(www.audioClip_26);
+                            self.GetComponent<AudioSource>().PlayOneShot(self.lavuSummonSound);
                         }
                         else
                         {
@@ -82,35 +82,35 @@ public partial class Monkey : MonoBehaviour
                         }
                         // This starts 10 shakes, 0.2 s apart, which is about 2 s in total, before
                         // the character returns to standby.
-                        wwu = 0;
+                        shakeCount = 0;
                         return ShakeCamera();
                     case 4:
-                        wwu++;
+                        shakeCount++;
                         return ShakeCamera();
                     default:
                         // The default case is the entry point. It runs only if the character is
                         // already in attack with the generic "cast" command.
-                        if (www.characterControl.actionState != "attack" || www.characterControl.myCommand != "cast")
+                        if (self.characterControl.actionState != "attack" || self.characterControl.myCommand != "cast")
                         {
                             return false;
                         }
-                        www.characterControl.actionState = "attack";
-                        www.characterControl.actionTime = Time.time;
-                        www.characterControl.myCommand = "lavu";
-                        www.PlayAnimation("cast3", 0.2f);
-                        www.GetComponent<Animation>().wrapMode = WrapMode.Once;
+                        self.characterControl.actionState = "attack";
+                        self.characterControl.actionTime = Time.time;
+                        self.characterControl.myCommand = "lavu";
+                        self.PlayAnimation("cast3", 0.2f);
+                        self.GetComponent<Animation>().wrapMode = WrapMode.Once;
                         // Voices play only if enabled, in game types above 4, and for characters
                         // on the local team, where mOriginalLayer - 7 is the team index. Remote
                         // casters play at 0.75 volume.
-                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == www.characterControl.mOriginalLayer - 7)
+                        if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self.characterControl.mOriginalLayer - 7)
                         {
-                            if (!www.audioClip_27)
+                            if (!self.lavuVoice)
                             {
-                                www.audioClip_27 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/lavu", typeof(AudioClip));
+                                self.lavuVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/lavu", typeof(AudioClip));
                             }
-                            if (www.audioClip_27)
+                            if (self.lavuVoice)
                             {
-                                www.GetComponent<AudioSource>().PlayOneShot(www.audioClip_27, ((!www.characterControl.isMine) ? 0.75f : 1f));
+                                self.GetComponent<AudioSource>().PlayOneShot(self.lavuVoice, ((!self.characterControl.isMine) ? 0.75f : 1f));
                             }
                             else
                             {
@@ -123,22 +123,22 @@ public partial class Monkey : MonoBehaviour
 
             private bool ShakeCamera()
             {
-                // wwu counts shakes already done. Only the local player's camera shakes.
-                if (wwu < 10)
+                // shakeCount counts shakes already done. Only the local player's camera shakes.
+                if (shakeCount < 10)
                 {
-                    if (www.gameObject == Game.mPlayer)
+                    if (self.gameObject == Game.mPlayer)
                     {
                         Camera.main.SendMessage("AddCamereShake", 0.2f);
                     }
                     return Yield(4, new WaitForSeconds(0.2f));
                 }
                 // The character returns to standby only if the lavu command still owns the state.
-                if (www.characterControl.actionState == "attack" && www.characterControl.myCommand == "lavu")
+                if (self.characterControl.actionState == "attack" && self.characterControl.myCommand == "lavu")
                 {
-                    www.characterControl.actionState = "standby";
-                    www.characterControl.actionTime = Time.time;
-                    www.characterControl.myCommand = "none";
-                    www.characterControl.nPosition = www.myTransform.position;
+                    self.characterControl.actionState = "standby";
+                    self.characterControl.actionTime = Time.time;
+                    self.characterControl.myCommand = "none";
+                    self.characterControl.nPosition = self.myTransform.position;
                     YieldDefault(1);
                 }
                 return false;
@@ -232,26 +232,26 @@ public partial class Monkey : MonoBehaviour
                         self_.characterControl.moveSpeed = 0f;
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self_.characterControl.mOriginalLayer - 7)
                         {
-                            if (!self_.audioClip_28)
+                            if (!self_.upheavalVoice)
                             {
-                                self_.audioClip_28 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/upheaval", typeof(AudioClip));
+                                self_.upheavalVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/upheaval", typeof(AudioClip));
                             }
-                            if (self_.audioClip_28)
+                            if (self_.upheavalVoice)
                             {
-                                self_.GetComponent<AudioSource>().PlayOneShot(self_.audioClip_28, ((!self_.characterControl.isMine) ? 0.75f : 1f));
+                                self_.GetComponent<AudioSource>().PlayOneShot(self_.upheavalVoice, ((!self_.characterControl.isMine) ? 0.75f : 1f));
                             }
                             else
                             {
                                 Debug.LogError("Cannot find upheaval voice");
                             }
                         }
-                        if (!self_.gameObject_47)
+                        if (!self_.upheavalRingEffect)
                         {
-                            self_.gameObject_47 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/upheaval_ring", typeof(GameObject));
+                            self_.upheavalRingEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/upheaval_ring", typeof(GameObject));
                         }
-                        if (self_.gameObject_47)
+                        if (self_.upheavalRingEffect)
                         {
-                            self_.characterControl.createEffect(self_.gameObject_47, self_.myTransform.position, Quaternion.identity);
+                            self_.characterControl.createEffect(self_.upheavalRingEffect, self_.myTransform.position, Quaternion.identity);
                         }
                         else
                         {
@@ -313,13 +313,13 @@ public partial class Monkey : MonoBehaviour
                     if (!(lastEffectTime >= Time.time))
                     {
                         lastEffectTime = Time.time + 0.5f;
-                        if (!self_.gameObject_46)
+                        if (!self_.upheavalEffect)
                         {
-                            self_.gameObject_46 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/upheaval");
+                            self_.upheavalEffect = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/upheaval");
                         }
-                        if (self_.gameObject_46)
+                        if (self_.upheavalEffect)
                         {
-                            UnityEngine.Object.Instantiate(self_.gameObject_46, self_.myTransform.position, Quaternion.identity);
+                            UnityEngine.Object.Instantiate(self_.upheavalEffect, self_.myTransform.position, Quaternion.identity);
                         }
                         else
                         {
@@ -346,10 +346,10 @@ public partial class Monkey : MonoBehaviour
                                 UnityScript.Lang.UnityRuntimeServices.Update(targetIterator, target);
                                 if (cc)
                                 {
-                                    // Burn values scale with int_1, the level stored by the lava
-                                    // summon. With int_1 = 3 the first value is 70 and the second
-                                    // is 7; with int_1 = 0 they are 10 and 1.
-                                    cc.RPC_AddDamage(1, 20 * self_.int_1 + 10, 2 * self_.int_1 + 1, 0, Vector3.zero, self_.characterControl.ActorNr);
+                                    // Burn values scale with lavuLevel, the level stored by the lava
+                                    // summon. With lavuLevel = 3 the first value is 70 and the second
+                                    // is 7; with lavuLevel = 0 they are 10 and 1.
+                                    cc.RPC_AddDamage(1, 20 * self_.lavuLevel + 10, 2 * self_.lavuLevel + 1, 0, Vector3.zero, self_.characterControl.ActorNr);
                                 }
                             }
                         }
@@ -518,13 +518,13 @@ public partial class Monkey : MonoBehaviour
                                 Debug.Log("Cannot find nAttack1_fx");
                             }
                         }
-                        if (!self_.gameObject_48)
+                        if (!self_.mikeBlinkPrefab)
                         {
-                            self_.gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/mikeBlink", typeof(GameObject));
+                            self_.mikeBlinkPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/mikeBlink", typeof(GameObject));
                         }
-                        if (self_.gameObject_48)
+                        if (self_.mikeBlinkPrefab)
                         {
-                            self_.gameObject_49 = (GameObject)UnityEngine.Object.Instantiate(self_.gameObject_48, mPos + tDir, Quaternion.LookRotation(Math.vFlat(tDir).normalized) * Quaternion.Euler(270f, 90f, 0f));
+                            self_.gameObject_49 = (GameObject)UnityEngine.Object.Instantiate(self_.mikeBlinkPrefab, mPos + tDir, Quaternion.LookRotation(Math.vFlat(tDir).normalized) * Quaternion.Euler(270f, 90f, 0f));
                             if (self_.gameObject_49)
                             {
                                 mount = self_.gameObject_49.transform.Find("mount_Summon");
@@ -640,13 +640,13 @@ public partial class Monkey : MonoBehaviour
                         }
                         if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self_.characterControl.mOriginalLayer - 7)
                         {
-                            if (!self_.audioClip_29)
+                            if (!self_.mikeBlinkVoice)
                             {
-                                self_.audioClip_29 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/mikeBlink", typeof(AudioClip));
+                                self_.mikeBlinkVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Monkey/Voices/mikeBlink", typeof(AudioClip));
                             }
-                            if (self_.audioClip_29)
+                            if (self_.mikeBlinkVoice)
                             {
-                                self_.GetComponent<AudioSource>().PlayOneShot(self_.audioClip_29, ((!self_.characterControl.isMine) ? 0.75f : 1f));
+                                self_.GetComponent<AudioSource>().PlayOneShot(self_.mikeBlinkVoice, ((!self_.characterControl.isMine) ? 0.75f : 1f));
                             }
                             else
                             {
