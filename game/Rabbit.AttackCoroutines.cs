@@ -234,13 +234,13 @@ public partial class Rabbit
 				// hear them at 0.75 volume.
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 				{
-					if (!self.audioClip_1)
+					if (!self.nAttack1Voice)
 					{
-						self.audioClip_1 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack1", typeof(AudioClip));
+						self.nAttack1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack1", typeof(AudioClip));
 					}
-					if ((bool)self.audioClip_1)
+					if ((bool)self.nAttack1Voice)
 					{
-						self.audio.PlayOneShot(self.audioClip_1, self.mChar.isMine ? 1f : 0.75f);
+						self.audio.PlayOneShot(self.nAttack1Voice, self.mChar.isMine ? 1f : 0.75f);
 					}
 					else
 					{
@@ -285,13 +285,13 @@ public partial class Rabbit
 				}
 				if (self.mChar.hasSkill(401))
 				{
-					if (!self.audioClip_0)
+					if (!self.nAttackSound)
 					{
-						self.audioClip_0 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Sounds/nAttack", typeof(AudioClip));
+						self.nAttackSound = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Sounds/nAttack", typeof(AudioClip));
 					}
-					if ((bool)self.audioClip_0)
+					if ((bool)self.nAttackSound)
 					{
-						self.audio.PlayOneShot(self.audioClip_0);
+						self.audio.PlayOneShot(self.nAttackSound);
 					}
 					else
 					{
@@ -305,13 +305,13 @@ public partial class Rabbit
 					segmentLength = bounceRange;
 					return Bounce();
 				}
-				if (!self.gameObject_0)
+				if (!self.nAttackFirePrefab)
 				{
-					self.gameObject_0 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/nAttack_fire");
+					self.nAttackFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/nAttack_fire");
 				}
-				if ((bool)self.gameObject_0)
+				if ((bool)self.nAttackFirePrefab)
 				{
-					UnityEngine.Object.Instantiate(self.gameObject_0, shotPos, shotRot);
+					UnityEngine.Object.Instantiate(self.nAttackFirePrefab, shotPos, shotRot);
 				}
 				else
 				{
@@ -385,13 +385,13 @@ public partial class Rabbit
 				// the next pass.
 				if (bounceCount < 3 && bounceRange > 12)
 				{
-					if (!self.gameObject_1)
+					if (!self.bouncingBulletPrefab)
 					{
-						self.gameObject_1 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bouncingBullet", typeof(GameObject));
+						self.bouncingBulletPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bouncingBullet", typeof(GameObject));
 					}
-					if ((bool)self.gameObject_1)
+					if ((bool)self.bouncingBulletPrefab)
 					{
-						UnityEngine.Object.Instantiate(self.gameObject_1, shotPos, Quaternion.LookRotation(shotDir));
+						UnityEngine.Object.Instantiate(self.bouncingBulletPrefab, shotPos, Quaternion.LookRotation(shotDir));
 					}
 					else
 					{
@@ -399,13 +399,13 @@ public partial class Rabbit
 					}
 					if (Physics.Raycast(shotPos, shotDir, out bounceHit, bounceRange, bounceMask))
 					{
-						if (!self.gameObject_2)
+						if (!self.bouncingBulletHitPrefab)
 						{
-							self.gameObject_2 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bouncingBullet_hit", typeof(GameObject));
+							self.bouncingBulletHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bouncingBullet_hit", typeof(GameObject));
 						}
-						if ((bool)self.gameObject_2)
+						if ((bool)self.bouncingBulletHitPrefab)
 						{
-							UnityEngine.Object.Instantiate(self.gameObject_2, bounceHit.point, Quaternion.LookRotation(self.mTransform.forward));
+							UnityEngine.Object.Instantiate(self.bouncingBulletHitPrefab, bounceHit.point, Quaternion.LookRotation(self.mTransform.forward));
 						}
 						else
 						{
@@ -510,13 +510,13 @@ public partial class Rabbit
 				{
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 					{
-						if (!self.audioClip_3)
+						if (!self.bouncingBulletVoice)
 						{
-							self.audioClip_3 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/bouncingBullet", typeof(AudioClip));
+							self.bouncingBulletVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/bouncingBullet", typeof(AudioClip));
 						}
-						if ((bool)self.audioClip_3)
+						if ((bool)self.bouncingBulletVoice)
 						{
-							self.audio.PlayOneShot(self.audioClip_3, self.mChar.isMine ? 1f : 0.75f);
+							self.audio.PlayOneShot(self.bouncingBulletVoice, self.mChar.isMine ? 1f : 0.75f);
 						}
 						else
 						{
@@ -526,13 +526,13 @@ public partial class Rabbit
 				}
 				else if (hypershotHit && PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)))
 				{
-					if (!self.audioClip_2)
+					if (!self.nAttack2Voice)
 					{
-						self.audioClip_2 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack2", typeof(AudioClip));
+						self.nAttack2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/nAttack2", typeof(AudioClip));
 					}
-					if ((bool)self.audioClip_2)
+					if ((bool)self.nAttack2Voice)
 					{
-						self.audio.PlayOneShot(self.audioClip_2, self.mChar.isMine ? 1f : 0.75f);
+						self.audio.PlayOneShot(self.nAttack2Voice, self.mChar.isMine ? 1f : 0.75f);
 					}
 					else
 					{
@@ -645,13 +645,13 @@ public partial class Rabbit
 				self.mChar.moveSpeed = 0f;
 				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
 				{
-					if (!self.audioClip_4)
+					if (!self.cAttackVoice)
 					{
-						self.audioClip_4 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cAttack", typeof(AudioClip));
+						self.cAttackVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cAttack", typeof(AudioClip));
 					}
-					if ((bool)self.audioClip_4)
+					if ((bool)self.cAttackVoice)
 					{
-						self.audio.PlayOneShot(self.audioClip_4, self.mChar.isMine ? 1f : 0.75f);
+						self.audio.PlayOneShot(self.cAttackVoice, self.mChar.isMine ? 1f : 0.75f);
 					}
 					else
 					{
@@ -690,18 +690,18 @@ public partial class Rabbit
 					YieldDefault(1);
 					return false;
 				}
-				if (!self.gameObject_4)
+				if (!self.sniperCameraPrefab)
 				{
-					self.gameObject_4 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/sniperCamera", typeof(GameObject));
+					self.sniperCameraPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/sniperCamera", typeof(GameObject));
 				}
-				if ((bool)self.gameObject_4)
+				if ((bool)self.sniperCameraPrefab)
 				{
 					// Any leftover sniper camera is destroyed first, so only one exists at a time.
-					if ((bool)self.gameObject_3)
+					if ((bool)self.sniperCameraObject)
 					{
-						UnityEngine.Object.Destroy(self.gameObject_3);
+						UnityEngine.Object.Destroy(self.sniperCameraObject);
 					}
-					self.gameObject_3 = (GameObject)UnityEngine.Object.Instantiate(self.gameObject_4, self.mTransform.position + self.mTransform.TransformDirection(0f, 1.05f, 0.15f), self.mTransform.rotation);
+					self.sniperCameraObject = (GameObject)UnityEngine.Object.Instantiate(self.sniperCameraPrefab, self.mTransform.position + self.mTransform.TransformDirection(0f, 1.05f, 0.15f), self.mTransform.rotation);
 				}
 				else
 				{
@@ -710,17 +710,17 @@ public partial class Rabbit
 				camCon = (PlayerCameraControl)Camera.main.GetComponent(typeof(PlayerCameraControl));
 				if ((bool)camCon)
 				{
-					camCon.specialTarget = self.gameObject_3;
+					camCon.specialTarget = self.sniperCameraObject;
 				}
 				Camera.main.fieldOfView = 60f;
-				camPos = self.gameObject_3.transform.eulerAngles;
+				camPos = self.sniperCameraObject.transform.eulerAngles;
 				aimOffset = Vector3.zero;
 				return AimLoop();
 			}
 
 			private bool AimLoop()
 			{
-				if ((bool)self.gameObject_3 && self.mChar.actionState == "attack" && self.mChar.myCommand == "cAttack1")
+				if ((bool)self.sniperCameraObject && self.mChar.actionState == "attack" && self.mChar.myCommand == "cAttack1")
 				{
 					// Pitch is limited to under ±30 degrees and yaw to under ±60 degrees of total
 					// offset. A mouse step that would cross a limit is dropped entirely rather
@@ -743,24 +743,24 @@ public partial class Rabbit
 					{
 						mouseX = 0f;
 					}
-					self.gameObject_3.transform.Rotate(mouseY, mouseX, 0f);
+					self.sniperCameraObject.transform.Rotate(mouseY, mouseX, 0f);
 					// Roll is forced to 0 each frame, because combined pitch and yaw rotations
 					// would otherwise build up tilt.
 					zRot = 0;
-					camRot = self.gameObject_3.transform.eulerAngles;
+					camRot = self.sniperCameraObject.transform.eulerAngles;
 					camRot.z = zRot;
-					self.gameObject_3.transform.eulerAngles = camRot;
+					self.sniperCameraObject.transform.eulerAngles = camRot;
 					return YieldDefault(3);
 				}
 				// The camera target is cleared only if it still points at this sniper camera, so
 				// any other target that was set is left alone.
-				if ((bool)camCon && (bool)self.gameObject_3)
+				if ((bool)camCon && (bool)self.sniperCameraObject)
 				{
-					if (camCon.specialTarget == self.gameObject_3)
+					if (camCon.specialTarget == self.sniperCameraObject)
 					{
 						camCon.specialTarget = null;
 					}
-					UnityEngine.Object.Destroy(self.gameObject_3);
+					UnityEngine.Object.Destroy(self.sniperCameraObject);
 				}
 				YieldDefault(1);
 				return false;

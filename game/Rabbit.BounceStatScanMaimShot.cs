@@ -23,14 +23,14 @@ public partial class Rabbit : MonoBehaviour {
 		mChar.moveSpeed = 0.0f;
 		// The voice plays for the owner, or for a teammate when the game type is above 4 and the
 		// team matches the original layer minus 7. Teammates hear it at 0.75 volume.
-		if ( PlayerPrefs.GetInt("pvoice", 1) != 0 ) { if ( mChar.isMine || ( ( Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7 ) ) ) { if ( audioClip_11 == null ) { audioClip_11 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/bounce0", typeof(AudioClip) ); } if ( audioClip_11 ) { audio.PlayOneShot( audioClip_11, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find bounce0 voice" ); }  }  }
+		if ( PlayerPrefs.GetInt("pvoice", 1) != 0 ) { if ( mChar.isMine || ( ( Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7 ) ) ) { if ( bounce0Voice == null ) { bounce0Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/bounce0", typeof(AudioClip) ); } if ( bounce0Voice ) { audio.PlayOneShot( bounce0Voice, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find bounce0 voice" ); }  }  }
 		if ( mChar.hasSkill(421) ) {
-			if ( gameObject_11 == null ) { gameObject_11 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/fromTheAbove_ring" ); }
-			if ( gameObject_11 ) { Instantiate( gameObject_11, mTransform.position, mTransform.rotation ); }
+			if ( fromTheAboveRingPrefab == null ) { fromTheAboveRingPrefab = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/fromTheAbove_ring" ); }
+			if ( fromTheAboveRingPrefab ) { Instantiate( fromTheAboveRingPrefab, mTransform.position, mTransform.rotation ); }
 			else { Debug.LogError( "Cannot find fromTheAbove_ring Effect" ); } }
 		else {
-			if ( gameObject_10 == null ) { gameObject_10 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/bounce2" ); }
-			if ( gameObject_10 ) { Instantiate( gameObject_10, mTransform.position, mTransform.rotation ); }
+			if ( bounce2Prefab == null ) { bounce2Prefab = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/bounce2" ); }
+			if ( bounce2Prefab ) { Instantiate( bounce2Prefab, mTransform.position, mTransform.rotation ); }
 			else { Debug.LogError( "Cannot find bounce2 Effect" ); } }
 		yield return new WaitForSeconds(0.6F);
 		// Each wait can be cut short by another command; the action only goes on while state and
@@ -83,8 +83,8 @@ public partial class Rabbit : MonoBehaviour {
 		Vector3 shotDir = tDir - 12.0F * Vector3.up;
 		Quaternion shotRot = Quaternion.LookRotation( shotDir );
 		yield return new WaitForSeconds(0.1F);
-		if ( gameObject_0 == null ) { gameObject_0 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/nAttack_fire" ); }
-		if ( gameObject_0 ) { Instantiate( gameObject_0, mTarget, shotRot ); }
+		if ( nAttackFirePrefab == null ) { nAttackFirePrefab = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/nAttack_fire" ); }
+		if ( nAttackFirePrefab ) { Instantiate( nAttackFirePrefab, mTarget, shotRot ); }
 		else { Debug.LogError( "Cannot find nAttack_fire Effect" ); }
 		if ( mChar.isMine ) {
 			// The mask leaves out the original layer and layers 1 and 2 (the +2 and +4), so the
@@ -132,7 +132,7 @@ public partial class Rabbit : MonoBehaviour {
 		animation.wrapMode = WrapMode.Once;
 		mChar.vMovement = mTransform.forward;
 		mChar.moveSpeed = 0.0F;
-		if ( PlayerPrefs.GetInt("pvoice", 1) != 0 ) { if ( mChar.isMine || ( ( Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7 ) ) ) { if ( UnityEngine.Random.Range(0, 2) == 0 ) { if ( audioClip_12 == null ) { audioClip_12 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/statScan1", typeof(AudioClip) ); } if ( audioClip_12 ) { audio.PlayOneShot( audioClip_12, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find statScan1 voice" ); }  }  else { if ( audioClip_13 == null ) { audioClip_13 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/statScan2", typeof(AudioClip) ); } if ( audioClip_13 ) { audio.PlayOneShot( audioClip_13, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find statScan2 voice" ); }  } }  }
+		if ( PlayerPrefs.GetInt("pvoice", 1) != 0 ) { if ( mChar.isMine || ( ( Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7 ) ) ) { if ( UnityEngine.Random.Range(0, 2) == 0 ) { if ( statScan1Voice == null ) { statScan1Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/statScan1", typeof(AudioClip) ); } if ( statScan1Voice ) { audio.PlayOneShot( statScan1Voice, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find statScan1 voice" ); }  }  else { if ( statScan2Voice == null ) { statScan2Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/statScan2", typeof(AudioClip) ); } if ( statScan2Voice ) { audio.PlayOneShot( statScan2Voice, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find statScan2 voice" ); }  } }  }
 		yield return new WaitForSeconds(0.2F);
 		if ( mChar.actionState == "attack" && mChar.myCommand == "statScan" ) {
 			// tID is the target's actor number. When no object is found, the effect is skipped and
@@ -141,11 +141,11 @@ public partial class Rabbit : MonoBehaviour {
 			CharacterControl mtChar = null;
 			if ( mTarget ) {
 				mtChar = (CharacterControl)mTarget.GetComponent( typeof(CharacterControl) );
-				if ( gameObject_12 == null ) { gameObject_12 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/statScan" ); }
-				if ( gameObject_12 ) { mtChar.createEffect( gameObject_12, mTarget.collider.ClosestPointOnBounds(mTransform.position+1.5F * Vector3.up), Quaternion.identity ); }
+				if ( statScanPrefab == null ) { statScanPrefab = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/statScan" ); }
+				if ( statScanPrefab ) { mtChar.createEffect( statScanPrefab, mTarget.collider.ClosestPointOnBounds(mTransform.position+1.5F * Vector3.up), Quaternion.identity ); }
 				else { Debug.LogError( "Cannot find statScan Effect" ); } }
-			if ( gameObject_13 == null ) { gameObject_13 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/statScan_dust" ); }
-			if ( gameObject_13 ) { Instantiate( gameObject_13, mTransform.position, mTransform.rotation ); }
+			if ( statScanDustPrefab == null ) { statScanDustPrefab = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/statScan_dust" ); }
+			if ( statScanDustPrefab ) { Instantiate( statScanDustPrefab, mTransform.position, mTransform.rotation ); }
 			else { Debug.LogError( "Cannot find statScan_dust Effect" ); }
 			yield return new WaitForSeconds(0.5F);
 			if ( mChar.actionState == "attack" && mChar.myCommand == "statScan" ) {
@@ -195,7 +195,7 @@ public partial class Rabbit : MonoBehaviour {
 		animation.wrapMode = WrapMode.Once;
 		mChar.vMovement = mTransform.forward;
 		mChar.moveSpeed = 0.0F;
-		if ( PlayerPrefs.GetInt("pvoice", 1) != 0 ) { if ( mChar.isMine || ( ( Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7 ) ) ) { if ( UnityEngine.Random.Range(0, 2) == 0 ) { if ( audioClip_14 == null ) { audioClip_14 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/maimShot1", typeof(AudioClip) ); } if ( audioClip_14 ) { audio.PlayOneShot( audioClip_14, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find maimShot1 voice" ); }  }  else { if ( audioClip_15 == null ) { audioClip_15 = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/maimShot2", typeof(AudioClip) ); } if ( audioClip_15 ) { audio.PlayOneShot( audioClip_15, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find maimShot2 voice" ); }  } }  }
+		if ( PlayerPrefs.GetInt("pvoice", 1) != 0 ) { if ( mChar.isMine || ( ( Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7 ) ) ) { if ( UnityEngine.Random.Range(0, 2) == 0 ) { if ( maimShot1Voice == null ) { maimShot1Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/maimShot1", typeof(AudioClip) ); } if ( maimShot1Voice ) { audio.PlayOneShot( maimShot1Voice, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find maimShot1 voice" ); }  }  else { if ( maimShot2Voice == null ) { maimShot2Voice = (AudioClip)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Voices/maimShot2", typeof(AudioClip) ); } if ( maimShot2Voice ) { audio.PlayOneShot( maimShot2Voice, !mChar.isMine ? 0.75F : 1.0F ); } else { Debug.LogError( "Cannot find maimShot2 voice" ); }  } }  }
 		yield return new WaitForSeconds(0.5F);
 		if ( mChar.actionState == "attack" && mChar.myCommand == "maimShot" ) {
 			mChar.moveSpeed = -1.0F;
@@ -205,8 +205,8 @@ public partial class Rabbit : MonoBehaviour {
 			// bounds instead of along the given direction.
 			if ( mTarget ) { shotDir = mTarget.collider.bounds.center - mPos - Vector3.up; }
 			Quaternion shotRot = Quaternion.FromToRotation( Vector3.forward, shotDir );
-			if ( gameObject_14 == null ) { gameObject_14 = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/maimShot_fire" ); }
-			if ( gameObject_14 ) { Instantiate( gameObject_14, shotOrigin, shotRot ); }
+			if ( maimShotFirePrefab == null ) { maimShotFirePrefab = (GameObject)Resources.Load( "GameAssets/Characters/Heroes/Rabbit/Effects/maimShot_fire" ); }
+			if ( maimShotFirePrefab ) { Instantiate( maimShotFirePrefab, shotOrigin, shotRot ); }
 			else { Debug.LogError( "Cannot find maimShot_fire Effect" ); }
 			yield return new WaitForSeconds(0.1F);
 			if ( mChar.actionState == "attack" && mChar.myCommand == "maimShot" ) {

@@ -15,10 +15,10 @@ public partial class Rabbit : MonoBehaviour
         this.mTransform.position = mPos;
         this.animation.CrossFade("root", 0.2f);
         var pcControl = (PlayerCameraControl)Camera.main.GetComponent(typeof(PlayerCameraControl)) as PlayerCameraControl;
-        if (pcControl && pcControl.specialTarget == this.gameObject_3)
+        if (pcControl && pcControl.specialTarget == this.sniperCameraObject)
             pcControl.specialTarget = null;
-        if (this.gameObject_3)
-            Destroy(this.gameObject_3);
+        if (this.sniperCameraObject)
+            Destroy(this.sniperCameraObject);
         yield return new WaitForSeconds(0.2f);
         // Standby is restored only when no other command replaced cAttack0 during the 0.2 s wait.
         if (this.mChar.actionState == "attack" && this.mChar.myCommand == "cAttack0")
@@ -42,13 +42,13 @@ public partial class Rabbit : MonoBehaviour
         this.mChar.vMovement = this.mTransform.forward;
         this.mChar.moveSpeed = -2f;
         var spawnDir = this.mTransform.forward;
-        if (this.gameObject_3)
-            spawnDir = this.gameObject_3.transform.forward;
+        if (this.sniperCameraObject)
+            spawnDir = this.sniperCameraObject.transform.forward;
         var spawnRot = Quaternion.LookRotation(spawnDir);
-        if (!this.gameObject_6)
-            this.gameObject_6 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cAttack_fire");
-        if (this.gameObject_6)
-            Instantiate(this.gameObject_6, this.mTransform.position + Vector3.up, spawnRot);
+        if (!this.cAttackFirePrefab)
+            this.cAttackFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cAttack_fire");
+        if (this.cAttackFirePrefab)
+            Instantiate(this.cAttackFirePrefab, this.mTransform.position + Vector3.up, spawnRot);
         else
             Debug.LogError("Cannot find cAttack_fire");
         // hit detection
@@ -59,9 +59,9 @@ public partial class Rabbit : MonoBehaviour
             // not being 1 or 2.
             var hitLayerMask = ~((1 << this.gameObject.layer) + 2 + 4);
             var hitInfo = default(RaycastHit);
-            // The ray starts at gameObject_3's transform, so this path needs gameObject_3 to exist
+            // The ray starts at sniperCameraObject's transform, so this path needs sniperCameraObject to exist
             // while isMine. Range is 20 plus 5 per normal-attack level.
-            if (Physics.Raycast(this.gameObject_3.transform.position, this.gameObject_3.transform.forward, out hitInfo,
+            if (Physics.Raycast(this.sniperCameraObject.transform.position, this.sniperCameraObject.transform.forward, out hitInfo,
                                  20 + 5 * this.getNormalAttackLv(), hitLayerMask))
             {
                 // The hit effect runs locally first and is then sent to other clients with the
@@ -82,9 +82,9 @@ public partial class Rabbit : MonoBehaviour
                     {
                         hsBonus = (int)(0.3f * sLv * this.mChar.atk);
                         // skillcheck
-                        if (this.mChar.hasSkill(411) && this.gameObject_3 && this.gameObject_3)
+                        if (this.mChar.hasSkill(411) && this.sniperCameraObject && this.sniperCameraObject)
                         {
-                            var skCL = (Rabbit_sniperCamera)(this.gameObject_3.GetComponent(typeof(Rabbit_sniperCamera)));
+                            var skCL = (Rabbit_sniperCamera)(this.sniperCameraObject.GetComponent(typeof(Rabbit_sniperCamera)));
                             if (skCL && skCL.mDeadShotTimer > 0 && Time.time - skCL.mDeadShotTimer > 0)
                                 dsBonus = 1.0f + 0.5f * Mathf.Clamp(Time.time - skCL.mDeadShotTimer, 0.0f, 4.0f);
                         }
@@ -114,10 +114,10 @@ public partial class Rabbit : MonoBehaviour
                             // Others hear it at 0.75 volume.
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (this.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.mChar.mOriginalLayer - 7))
                             {
-                                if (!this.audioClip_5)
-                                    this.audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/headShot", typeof(AudioClip));
-                                if (this.audioClip_5)
-                                    this.audio.PlayOneShot(this.audioClip_5, !this.mChar.isMine ? 0.75f : 1.0f);
+                                if (!this.headShotVoice)
+                                    this.headShotVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/headShot", typeof(AudioClip));
+                                if (this.headShotVoice)
+                                    this.audio.PlayOneShot(this.headShotVoice, !this.mChar.isMine ? 0.75f : 1.0f);
                                 else
                                     Debug.LogError("Cannot find headShot voice");
                             }
@@ -127,10 +127,10 @@ public partial class Rabbit : MonoBehaviour
                             Camera.main.SendMessage("newGameMessage", "Head Shot!");
                             if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (this.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.mChar.mOriginalLayer - 7))
                             {
-                                if (!this.audioClip_5)
-                                    this.audioClip_5 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/headShot", typeof(AudioClip));
-                                if (this.audioClip_5)
-                                    this.audio.PlayOneShot(this.audioClip_5, !this.mChar.isMine ? 0.75f : 1.0f);
+                                if (!this.headShotVoice)
+                                    this.headShotVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/headShot", typeof(AudioClip));
+                                if (this.headShotVoice)
+                                    this.audio.PlayOneShot(this.headShotVoice, !this.mChar.isMine ? 0.75f : 1.0f);
                                 else
                                     Debug.LogError("Cannot find headShot voice");
                             }
@@ -142,10 +142,10 @@ public partial class Rabbit : MonoBehaviour
                             {
                                 if (this.mChar.isMine || Game.mGameType > 4 && Game.mTeam == this.mChar.mOriginalLayer - 7)
                                 {
-                                    if (!this.audioClip_6)
-                                        this.audioClip_6 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/hyperShot", typeof(AudioClip));
-                                    if (this.audioClip_6)
-                                        this.audio.PlayOneShot(this.audioClip_6, !this.mChar.isMine ? 0.75f : 1.0f);
+                                    if (!this.hyperShotVoice)
+                                        this.hyperShotVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/hyperShot", typeof(AudioClip));
+                                    if (this.hyperShotVoice)
+                                        this.audio.PlayOneShot(this.hyperShotVoice, !this.mChar.isMine ? 0.75f : 1.0f);
                                     else
                                         Debug.LogError("Cannot find hyperShot voice");
                                 }
@@ -164,14 +164,14 @@ public partial class Rabbit : MonoBehaviour
         if (this.mChar.actionState != "attack" || this.mChar.myCommand != "cAttack2")
             yield break;
         this.mChar.moveSpeed = 0.0f;
-        if (this.gameObject_3)
+        if (this.sniperCameraObject)
         {
             var pcControl = (PlayerCameraControl)Camera.main.GetComponent(typeof(PlayerCameraControl)) as PlayerCameraControl;
             if (pcControl)
                 pcControl.specialTarget = null;
-            // Destroying gameObject_3 ends the aim. The camera's specialTarget is cleared first so
+            // Destroying sniperCameraObject ends the aim. The camera's specialTarget is cleared first so
             // it does not keep following a destroyed object.
-            Destroy(this.gameObject_3);
+            Destroy(this.sniperCameraObject);
         }
         yield return new WaitForSeconds(0.5f);
         // Return to standby only if still in this attack, so an action started in the last 0.5 s
@@ -237,19 +237,19 @@ public partial class Rabbit : MonoBehaviour
             {
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!this.audioClip_7)
-                        this.audioClip_7 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast1", typeof(AudioClip));
-                    if (this.audioClip_7)
-                        this.audio.PlayOneShot(this.audioClip_7, !this.mChar.isMine ? 0.75f : 1.0f);
+                    if (!this.cast1Voice)
+                        this.cast1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast1", typeof(AudioClip));
+                    if (this.cast1Voice)
+                        this.audio.PlayOneShot(this.cast1Voice, !this.mChar.isMine ? 0.75f : 1.0f);
                     else
                         Debug.LogError("Cannot find cast1 voice");
                 }
                 else
                 {
-                    if (!this.audioClip_8)
-                        this.audioClip_8 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast2", typeof(AudioClip));
-                    if (this.audioClip_8)
-                        this.audio.PlayOneShot(this.audioClip_8, !this.mChar.isMine ? 0.75f : 1.0f);
+                    if (!this.cast2Voice)
+                        this.cast2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/cast2", typeof(AudioClip));
+                    if (this.cast2Voice)
+                        this.audio.PlayOneShot(this.cast2Voice, !this.mChar.isMine ? 0.75f : 1.0f);
                     else
                         Debug.LogError("Cannot find cast2 voice");
                 }
@@ -343,19 +343,19 @@ public partial class Rabbit : MonoBehaviour
             {
                 if (Random.Range(0, 2) == 0)
                 {
-                    if (!this.audioClip_9)
-                        this.audioClip_9 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/bounce1", typeof(AudioClip));
-                    if (this.audioClip_9)
-                        this.audio.PlayOneShot(this.audioClip_9, !this.mChar.isMine ? 0.75f : 1.0f);
+                    if (!this.bounce1Voice)
+                        this.bounce1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/bounce1", typeof(AudioClip));
+                    if (this.bounce1Voice)
+                        this.audio.PlayOneShot(this.bounce1Voice, !this.mChar.isMine ? 0.75f : 1.0f);
                     else
                         Debug.LogError("Cannot find bounce1 voice");
                 }
                 else
                 {
-                    if (!this.audioClip_10)
-                        this.audioClip_10 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/bounce2", typeof(AudioClip));
-                    if (this.audioClip_10)
-                        this.audio.PlayOneShot(this.audioClip_10, !this.mChar.isMine ? 0.75f : 1.0f);
+                    if (!this.bounce2Voice)
+                        this.bounce2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/bounce2", typeof(AudioClip));
+                    if (this.bounce2Voice)
+                        this.audio.PlayOneShot(this.bounce2Voice, !this.mChar.isMine ? 0.75f : 1.0f);
                     else
                         Debug.LogError("Cannot find bounce2 voice");
                 }
@@ -364,10 +364,10 @@ public partial class Rabbit : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
         if (this.mChar.actionState != "attack" || this.mChar.myCommand != "bounce")
             yield break;
-        if (!this.gameObject_9)
-            this.gameObject_9 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bounce1");
-        if (this.gameObject_9)
-            Instantiate(this.gameObject_9, this.mTransform.position, this.mTransform.rotation);
+        if (!this.bounce1Prefab)
+            this.bounce1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bounce1");
+        if (this.bounce1Prefab)
+            Instantiate(this.bounce1Prefab, this.mTransform.position, this.mTransform.rotation);
         else
             Debug.LogError("Cannot find bounce1 Effect");
         yield return new WaitForSeconds(0.4f);

@@ -28,20 +28,20 @@ public partial class Rabbit {
 		mChar.addTimeOut("contract", mChar.agiAdjust(180.0f));		
 		
 		//발현 효과
-		if(!gameObject_88) {
-			gameObject_88 = Resources.Load ("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
+		if(!bigCastRingPrefab) {
+			bigCastRingPrefab = Resources.Load ("GameAssets/Characters/Heroes/Bat/Effects/bigCast_ring", typeof(GameObject)) as GameObject;
 		}
-		if(gameObject_88) {
-			mChar.createEffect(gameObject_88, mTransform.position, mTransform.rotation);
+		if(bigCastRingPrefab) {
+			mChar.createEffect(bigCastRingPrefab, mTransform.position, mTransform.rotation);
 		} else {
 			Debug.LogError("Cannot find contract_ring");
 		}
 		
-		if(!gameObject_87) {
-			gameObject_87 = Resources.Load ("GameAssets/Characters/Heroes/Rabbit/Effects/contract_flag", typeof(GameObject)) as GameObject;
+		if(!contractFlagPrefab) {
+			contractFlagPrefab = Resources.Load ("GameAssets/Characters/Heroes/Rabbit/Effects/contract_flag", typeof(GameObject)) as GameObject;
 		}
-		if(gameObject_87) {
-			mFlag = (GameObject) Instantiate(gameObject_87, Vector3.zero, Quaternion.identity);
+		if(contractFlagPrefab) {
+			mFlag = (GameObject) Instantiate(contractFlagPrefab, Vector3.zero, Quaternion.identity);
 			mFlag.transform.parent = Math.findChildObject(gameObject.transform, "mountHand_L");
 			mFlag.transform.localPosition = Vector3.zero;
 			mFlag.transform.localRotation = Quaternion.identity;
@@ -92,20 +92,20 @@ public partial class Rabbit {
 			// mOriginalLayer - 7 maps the hero's layer to a team number compared with Game.mTeam.
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))) {
 				if(Random.Range(0, 2) == 0) {
-					if(!audioClip_59) {
-						audioClip_59 = Resources.Load ("GameAssets/Characters/Heroes/Rabbit/Voices/contract1", typeof(AudioClip)) as AudioClip;
+					if(!contract1Voice) {
+						contract1Voice = Resources.Load ("GameAssets/Characters/Heroes/Rabbit/Voices/contract1", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_59) {
-						audio.PlayOneShot(audioClip_59, mChar.isMine ? 1f : 0.75f);
+					if(contract1Voice) {
+						audio.PlayOneShot(contract1Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find contract1 voice");
 					}
 				} else {
-					if(!audioClip_60) {
-						audioClip_60 = Resources.Load ("GameAssets/Characters/Heroes/Rabbit/Voices/contract2", typeof(AudioClip)) as AudioClip;
+					if(!contract2Voice) {
+						contract2Voice = Resources.Load ("GameAssets/Characters/Heroes/Rabbit/Voices/contract2", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_60) {
-						audio.PlayOneShot(audioClip_60, mChar.isMine ? 1f : 0.75f);
+					if(contract2Voice) {
+						audio.PlayOneShot(contract2Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find contract2 voice");
 					}
@@ -143,20 +143,20 @@ public partial class Rabbit {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0) {
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))) {
 				if(Random.Range(0, 2) == 0) {
-					if(!audioClip_62) {
-						audioClip_62 = Resources.Load ("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
+					if(!obsidianFang1Voice) {
+						obsidianFang1Voice = Resources.Load ("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang1", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_62) {
-						audio.PlayOneShot(audioClip_62, mChar.isMine ? 1f : 0.75f);
+					if(obsidianFang1Voice) {
+						audio.PlayOneShot(obsidianFang1Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find obsidianFang1 voice");
 					}
 				} else {
-					if(!audioClip_63) {
-						audioClip_63 = Resources.Load ("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
+					if(!obsidianFang2Voice) {
+						obsidianFang2Voice = Resources.Load ("GameAssets/Characters/Heroes/Wolf/Voices/obsidianFang2", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_63) {
-						audio.PlayOneShot(audioClip_63, mChar.isMine ? 1f : 0.75f);
+					if(obsidianFang2Voice) {
+						audio.PlayOneShot(obsidianFang2Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find obsidianFang2 voice");
 					}
@@ -224,20 +224,20 @@ public partial class Rabbit {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0) {
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))) {
 				if(Random.Range(0, 2) == 0) {
-					if(!audioClip_68) {
-						audioClip_68 = Resources.Load ("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
+					if(!assassinate1Voice) {
+						assassinate1Voice = Resources.Load ("GameAssets/Characters/Heroes/Cat/Voices/assassinate1", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_68) {
-						audio.PlayOneShot(audioClip_68, mChar.isMine ? 1f : 0.75f);
+					if(assassinate1Voice) {
+						audio.PlayOneShot(assassinate1Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find assassinate1 voice");
 					}
 				} else {
-					if(!audioClip_69) {
-						audioClip_69 = Resources.Load ("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
+					if(!assassinate2Voice) {
+						assassinate2Voice = Resources.Load ("GameAssets/Characters/Heroes/Cat/Voices/assassinate2", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_69) {
-						audio.PlayOneShot(audioClip_69, mChar.isMine ? 1f : 0.75f);
+					if(assassinate2Voice) {
+						audio.PlayOneShot(assassinate2Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find assassinate2 voice");
 					}
@@ -259,11 +259,11 @@ public partial class Rabbit {
 		
 		//피해 이펙트
 		if(mTarget) {
-			if(!gameObject_95) {
-				gameObject_95 = Resources.Load ("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
+			if(!assassinateHitPrefab) {
+				assassinateHitPrefab = Resources.Load ("GameAssets/Characters/Heroes/Cat/Effects/assassinate_hit", typeof(GameObject)) as GameObject;
 			}
-			if(gameObject_95) {
-				Instantiate(gameObject_95, mTarget.collider.bounds.center, Quaternion.identity);
+			if(assassinateHitPrefab) {
+				Instantiate(assassinateHitPrefab, mTarget.collider.bounds.center, Quaternion.identity);
 			} else {
 				Debug.LogError("Cannot find assassinate_hit Effect");
 			}
@@ -296,11 +296,11 @@ public partial class Rabbit {
 		onSupport();
 		
 		//SPAWN EFFECT
-		if(!gameObject_98) {
-			gameObject_98 = Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject)) as GameObject;
+		if(!mineWalkerRingPrefab) {
+			mineWalkerRingPrefab = Resources.Load ("GameAssets/Characters/Heroes/Mole/Effects/mineWalker_ring", typeof(GameObject)) as GameObject;
 		}
-		if(gameObject_98) {
-			mChar.createEffect(gameObject_98, mTransform.position, Quaternion.identity);
+		if(mineWalkerRingPrefab) {
+			mChar.createEffect(mineWalkerRingPrefab, mTransform.position, Quaternion.identity);
 		} else {
 			Debug.LogError("Cannot find mineWalker_ring Effect");
 		}
@@ -345,11 +345,11 @@ public partial class Rabbit {
 		
 		
 		//SPAWN EFFECT
-		if(!gameObject_101) {
-			gameObject_101 = Resources.Load ("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject)) as GameObject;
+		if(!divineChannelRingPrefab) {
+			divineChannelRingPrefab = Resources.Load ("GameAssets/Characters/Heroes/Sheep/Effects/divineChannel_ring", typeof(GameObject)) as GameObject;
 		}
-		if(gameObject_101) {
-			mChar.createEffect(gameObject_101, mTransform.position, Quaternion.identity);
+		if(divineChannelRingPrefab) {
+			mChar.createEffect(divineChannelRingPrefab, mTransform.position, Quaternion.identity);
 		} else {
 			Debug.LogError("Cannot find divineChannel_ring Effect");
 		}
@@ -358,20 +358,20 @@ public partial class Rabbit {
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0) {
 			if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == (mChar.mOriginalLayer - 7))) {
 				if(Random.Range(0, 2) == 0) {
-					if(!audioClip_70) {
-						audioClip_70 = Resources.Load ("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip)) as AudioClip;
+					if(!divineChannel1Voice) {
+						divineChannel1Voice = Resources.Load ("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel1", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_70) {
-						audio.PlayOneShot(audioClip_70, mChar.isMine ? 1f : 0.75f);
+					if(divineChannel1Voice) {
+						audio.PlayOneShot(divineChannel1Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find divineChannel1 voice");
 					}
 				} else {
-					if(!audioClip_71) {
-						audioClip_71 = Resources.Load ("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip)) as AudioClip;
+					if(!divineChannel2Voice) {
+						divineChannel2Voice = Resources.Load ("GameAssets/Characters/Heroes/Sheep/Voices/divineChannel2", typeof(AudioClip)) as AudioClip;
 					}
-					if(audioClip_71) {
-						audio.PlayOneShot(audioClip_71, mChar.isMine ? 1f : 0.75f);
+					if(divineChannel2Voice) {
+						audio.PlayOneShot(divineChannel2Voice, mChar.isMine ? 1f : 0.75f);
 					} else {
 						Debug.LogError("Cannot find divineChannel2 voice");
 					}

@@ -5,13 +5,13 @@ public partial class Rabbit : MonoBehaviour {
 	public virtual void RPC_diamondShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
 		// Each prefab and clip is loaded once on first use and then cached in its field. A failed
 		// load is retried on the next call.
-		if (!gameObject_82) gameObject_82 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/diamondShot_hit") as GameObject;
-		if (gameObject_82) Instantiate(gameObject_82, hitPos, Quaternion.identity); else Debug.LogError("Cannot find diamondShot_hit Effect");
+		if (!diamondShotHitPrefab) diamondShotHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/diamondShot_hit") as GameObject;
+		if (diamondShotHitPrefab) Instantiate(diamondShotHitPrefab, hitPos, Quaternion.identity); else Debug.LogError("Cannot find diamondShot_hit Effect");
 	}
 	
 	public virtual void RPC_snipeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-		if (!gameObject_83) gameObject_83 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
-		if (gameObject_83) Instantiate(gameObject_83, hitPos, mTransform.rotation); else Debug.LogError("Cannot find snipeShot_hit Effect");
+		if (!snipeShotHitPrefab) snipeShotHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
+		if (snipeShotHitPrefab) Instantiate(snipeShotHitPrefab, hitPos, mTransform.rotation); else Debug.LogError("Cannot find snipeShot_hit Effect");
 	}
 	
 #if false // a form of Action_tenShot (Rabbit.DiamondTenShotExtravagance.cs) that takes no action and starts no cooldown; Action_tenShot is built
@@ -62,9 +62,9 @@ public partial class Rabbit : MonoBehaviour {
 					
 					//* Emit Debug Effect
 					if (Vector3.Distance(mPos, tPos0) > 12f) {
-						if (!gameObject_84) gameObject_84 = Resources.Load("GameAssets/Characters/Hero/Effects/archer_shoot_debug", typeof(GameObject)) as GameObject;
-						if (gameObject_84) {
-							GameObject _e0 = Instantiate(gameObject_84, mPos + tDir.normalized, Quaternion.LookRotation(Vector3.Slerp(_mForward, mLeft, 0.1f))) as GameObject;
+						if (!archerShootDebugPrefab) archerShootDebugPrefab = Resources.Load("GameAssets/Characters/Hero/Effects/archer_shoot_debug", typeof(GameObject)) as GameObject;
+						if (archerShootDebugPrefab) {
+							GameObject _e0 = Instantiate(archerShootDebugPrefab, mPos + tDir.normalized, Quaternion.LookRotation(Vector3.Slerp(_mForward, mLeft, 0.1f))) as GameObject;
 							if (_e0) _e0.SendMessage("Emit", tPos0);
 						} else Debug.LogError("Cannot find archer_shoot_debug Effect");
 						
@@ -121,9 +121,9 @@ public partial class Rabbit : MonoBehaviour {
 					
 					//* Emit Debug Effect
 					if (Vector3.Distance(mPos, tPos0) > 12f) {
-						if (!gameObject_84) gameObject_84 = Resources.Load("GameAssets/Characters/Hero/Effects/archer_shoot_debug", typeof(GameObject)) as GameObject;
-						if (gameObject_84) {
-							GameObject _e0 = Instantiate(gameObject_84, mPos + tDir.normalized, Quaternion.LookRotation(Vector3.Slerp(_mForward, mRight, 0.1f))) as GameObject;
+						if (!archerShootDebugPrefab) archerShootDebugPrefab = Resources.Load("GameAssets/Characters/Hero/Effects/archer_shoot_debug", typeof(GameObject)) as GameObject;
+						if (archerShootDebugPrefab) {
+							GameObject _e0 = Instantiate(archerShootDebugPrefab, mPos + tDir.normalized, Quaternion.LookRotation(Vector3.Slerp(_mForward, mRight, 0.1f))) as GameObject;
 							if (_e0) _e0.SendMessage("Emit", tPos0);
 						} else Debug.LogError("Cannot find archer_shoot_debug Effect");
 						
@@ -162,8 +162,8 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 	
 	public virtual void RPC_tenShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-		if (!wYfSaZtYdw) wYfSaZtYdw = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
-		if (wYfSaZtYdw) Instantiate(wYfSaZtYdw, hitPos, Quaternion.identity); else Debug.LogError("Cannot find tenShot_hit Effect");
+		if (!tenShotHitPrefab) tenShotHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit") as GameObject;
+		if (tenShotHitPrefab) Instantiate(tenShotHitPrefab, hitPos, Quaternion.identity); else Debug.LogError("Cannot find tenShot_hit Effect");
 	}
 	
 #if false // a form of Action_extravagance (Rabbit.DiamondTenShotExtravagance.cs) that takes no action and starts no cooldown; Action_extravagance is built
@@ -206,9 +206,9 @@ public partial class Rabbit : MonoBehaviour {
 				
 				//* Emit Debug Effect
 				if (n == 0 || n == 4) {
-					if (!gameObject_84) gameObject_84 = Resources.Load("GameAssets/Characters/Hero/Effects/archer_shoot_debug", typeof(GameObject)) as GameObject;
-					if (gameObject_84) {
-						GameObject _e = Instantiate(gameObject_84, mPos + tDir.normalized, Quaternion.LookRotation(Vector3.Slerp(_mForward5, (n < 4 ? mLeft : mRight), 0.1f))) as GameObject;
+					if (!archerShootDebugPrefab) archerShootDebugPrefab = Resources.Load("GameAssets/Characters/Hero/Effects/archer_shoot_debug", typeof(GameObject)) as GameObject;
+					if (archerShootDebugPrefab) {
+						GameObject _e = Instantiate(archerShootDebugPrefab, mPos + tDir.normalized, Quaternion.LookRotation(Vector3.Slerp(_mForward5, (n < 4 ? mLeft : mRight), 0.1f))) as GameObject;
 						if (_e) _e.SendMessage("Emit", tPos5);
 					} else Debug.LogError("Cannot find archer_shoot_debug Effect");
 				}
@@ -319,8 +319,8 @@ public partial class Rabbit : MonoBehaviour {
 					PlayerData.Gil = _mGil;
 				}
 				
-				if (!gameObject_89) gameObject_89 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/contract_create", typeof(GameObject)) as GameObject;
-				if (gameObject_89) mChar.createEffect(gameObject_89, mPos, Quaternion.LookRotation(tDir)); else Debug.LogError("Cannot find contract_create");
+				if (!contractCreatePrefab) contractCreatePrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/contract_create", typeof(GameObject)) as GameObject;
+				if (contractCreatePrefab) mChar.createEffect(contractCreatePrefab, mPos, Quaternion.LookRotation(tDir)); else Debug.LogError("Cannot find contract_create");
 				
 				// The summon takes the caster's layer so that layer-masked targeting treats it as
 				// being on the caster's side.
@@ -405,10 +405,10 @@ public partial class Rabbit : MonoBehaviour {
 		// Support voices play only when voices are enabled (default on), the game type is above 4
 		// and the caster is on the local team.
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) {
-			if (!audioClip_61) audioClip_61 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/support", typeof(AudioClip)) as AudioClip;
+			if (!supportVoice) supportVoice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/support", typeof(AudioClip)) as AudioClip;
 			// Voices from other players play at 0.75 volume, and the local player's at full
 			// volume.
-			if (audioClip_61) audio.PlayOneShot(audioClip_61, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find support voice");
+			if (supportVoice) audio.PlayOneShot(supportVoice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find support voice");
 		}
 	}
 	
@@ -419,16 +419,16 @@ public partial class Rabbit : MonoBehaviour {
 	}
 	
 	public virtual void RPC_obsidianFang_hit(Vector3 hitPos, Vector3 hitDir, int tID) {
-		if (!gameObject_91) gameObject_91 = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)) as GameObject;
-		if (gameObject_91) Instantiate(gameObject_91, hitPos, Quaternion.LookRotation(hitDir)); else Debug.LogError("Cannot find obsidianFang_hit Effect");
+		if (!obsidianFangHitPrefab) obsidianFangHitPrefab = Resources.Load("GameAssets/Characters/Heroes/Wolf/Effects/obsidianFang_hit", typeof(GameObject)) as GameObject;
+		if (obsidianFangHitPrefab) Instantiate(obsidianFangHitPrefab, hitPos, Quaternion.LookRotation(hitDir)); else Debug.LogError("Cannot find obsidianFang_hit Effect");
 	}
 	
 	public virtual void RPC_stunningGround(Vector3 mPos, Vector3 tDir, int tID) {
 		// Every support skill puts its own name on a 600 timeout before any effect is shown.
 		mChar.addTimeOut("stunningGround", 600);
 		
-		if (!gameObject_92) gameObject_92 = Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_92) mChar.createEffect(gameObject_92, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find stunningGround_ring Effect");
+		if (!stunningGroundRingPrefab) stunningGroundRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Bison/Effects/stunningGround_ring", typeof(GameObject)) as GameObject;
+		if (stunningGroundRingPrefab) mChar.createEffect(stunningGroundRingPrefab, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find stunningGround_ring Effect");
 		
 		// The squared distance is compared against 20*20, so the shake applies only when the
 		// camera is within 20 units of the caster.
@@ -437,11 +437,11 @@ public partial class Rabbit : MonoBehaviour {
 		// voice lines plays, and only when voices are enabled and the caster is local or a
 		// teammate in game types above 4.
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
-			if (!audioClip_64) audioClip_64 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip)) as AudioClip;
-			if (audioClip_64) audio.PlayOneShot(audioClip_64, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find stunningGround1 voice");
+			if (!stunningGround1Voice) stunningGround1Voice = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround1", typeof(AudioClip)) as AudioClip;
+			if (stunningGround1Voice) audio.PlayOneShot(stunningGround1Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find stunningGround1 voice");
 		} else {
-			if (!audioClip_65) audioClip_65 = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip)) as AudioClip;
-			if (audioClip_65) audio.PlayOneShot(audioClip_65, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find stunningGround2 voice");
+			if (!stunningGround2Voice) stunningGround2Voice = Resources.Load("GameAssets/Characters/Heroes/Bison/Voices/stunningGround2", typeof(AudioClip)) as AudioClip;
+			if (stunningGround2Voice) audio.PlayOneShot(stunningGround2Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find stunningGround2 voice");
 		}
 		
 		if (mChar.isMine) {
@@ -468,8 +468,8 @@ public partial class Rabbit : MonoBehaviour {
 		mChar.addTimeOut("psalmOfEnergy", 600);
 		onSupport();
 		
-		if (!gameObject_93) gameObject_93 = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_93) mChar.createEffect(gameObject_93, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
+		if (!psalmOfEnergyRingPrefab) psalmOfEnergyRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/psalmOfEnergy_ring", typeof(GameObject)) as GameObject;
+		if (psalmOfEnergyRingPrefab) mChar.createEffect(psalmOfEnergyRingPrefab, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find psalmOfEnergy_ring Effect");
 		
 		if (mChar.isMine) {
 			var mPoints = Mathf.Clamp(CharacterData.getTypeLv("Panda"), 0, 60);
@@ -501,15 +501,15 @@ public partial class Rabbit : MonoBehaviour {
 	public virtual void RPC_seaAegis(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("seaAegis", 600);
 		
-		if (!gameObject_94) gameObject_94 = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_94) mChar.createEffect(gameObject_94, mTransform.position, mTransform.rotation); else Debug.LogError("Cannot find assassinate_hit Effect");
+		if (!seaAegisRingPrefab) seaAegisRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Whale/Effects/seaAegis_ring", typeof(GameObject)) as GameObject;
+		if (seaAegisRingPrefab) mChar.createEffect(seaAegisRingPrefab, mTransform.position, mTransform.rotation); else Debug.LogError("Cannot find assassinate_hit Effect");
 		
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
-			if (!audioClip_66) audioClip_66 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip)) as AudioClip;
-			if (audioClip_66) audio.PlayOneShot(audioClip_66, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find seaAegis1 voice");
+			if (!seaAegis1Voice) seaAegis1Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis1", typeof(AudioClip)) as AudioClip;
+			if (seaAegis1Voice) audio.PlayOneShot(seaAegis1Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find seaAegis1 voice");
 		} else {
-			if (!audioClip_67) audioClip_67 = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip)) as AudioClip;
-			if (audioClip_67) audio.PlayOneShot(audioClip_67, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find seaAegis2 voice");
+			if (!seaAegis2Voice) seaAegis2Voice = Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/seaAegis2", typeof(AudioClip)) as AudioClip;
+			if (seaAegis2Voice) audio.PlayOneShot(seaAegis2Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find seaAegis2 voice");
 		}
 		
 		if (mChar.isMine) {
@@ -531,8 +531,8 @@ public partial class Rabbit : MonoBehaviour {
 		mChar.addTimeOut("zephyrLore", 600);
 		onSupport();
 		
-		if (!gameObject_97) gameObject_97 = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_97) mChar.createEffect(gameObject_97, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find zephyrLore_ring Effect");
+		if (!zephyrLoreRingPrefab) zephyrLoreRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Chameleon/Effects/zephyrLore_ring", typeof(GameObject)) as GameObject;
+		if (zephyrLoreRingPrefab) mChar.createEffect(zephyrLoreRingPrefab, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find zephyrLore_ring Effect");
 		
 		if (mChar.isMine) {
 			var mPoints = Mathf.Clamp(CharacterData.getTypeLv("Chameleon"), 0, 60);
@@ -559,8 +559,8 @@ public partial class Rabbit : MonoBehaviour {
 		if (mGameObject && tID != 0) {
 			var mCC = mGameObject.GetComponent(typeof(CharacterControl)) as CharacterControl;
 			if (mCC) {
-				if (!gameObject_99) gameObject_99 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject)) as GameObject;
-				if (gameObject_99) mChar.createEffect(gameObject_99, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find replenishment_ring Effect");
+				if (!replenishmentRingPrefab) replenishmentRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/replenishment_ring", typeof(GameObject)) as GameObject;
+				if (replenishmentRingPrefab) mChar.createEffect(replenishmentRingPrefab, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find replenishment_ring Effect");
 				
 				if (mChar.isMine) {
 					var mPoints = Mathf.Clamp(CharacterData.getTypeLv("Rabbit"), 0, 60);
@@ -579,8 +579,8 @@ public partial class Rabbit : MonoBehaviour {
 		mChar.addTimeOut("elementalBound", 600);
 		onSupport();
 		
-		if (!gameObject_100) gameObject_100 = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_100) mChar.createEffect(gameObject_100, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find elementalBound_ring Effect");
+		if (!elementalBoundRingPrefab) elementalBoundRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Monkey/Effects/elementalBound_ring", typeof(GameObject)) as GameObject;
+		if (elementalBoundRingPrefab) mChar.createEffect(elementalBoundRingPrefab, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find elementalBound_ring Effect");
 		
 		if (mChar.isMine) {
 			var mPoints = Mathf.Clamp(CharacterData.getTypeLv("Monkey"), 0, 60);
@@ -609,15 +609,15 @@ public partial class Rabbit : MonoBehaviour {
 	public virtual void RPC_astralShift(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("astralShift", 600);
 		
-		if (!gameObject_102) gameObject_102 = Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_102) mChar.createEffect(gameObject_102, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find astralShift_ring Effect");
+		if (!astralShiftRingPrefab) astralShiftRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Penguin/Effects/astralShift_ring", typeof(GameObject)) as GameObject;
+		if (astralShiftRingPrefab) mChar.createEffect(astralShiftRingPrefab, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find astralShift_ring Effect");
 		
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
-			if (!audioClip_72) audioClip_72 = Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip)) as AudioClip;
-			if (audioClip_72) audio.PlayOneShot(audioClip_72, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find astralShift1 voice");
+			if (!astralShift1Voice) astralShift1Voice = Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift1", typeof(AudioClip)) as AudioClip;
+			if (astralShift1Voice) audio.PlayOneShot(astralShift1Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find astralShift1 voice");
 		} else {
-			if (!audioClip_73) audioClip_73 = Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip)) as AudioClip;
-			if (audioClip_73) audio.PlayOneShot(audioClip_73, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find astralShift2 voice");
+			if (!astralShift2Voice) astralShift2Voice = Resources.Load("GameAssets/Characters/Heroes/Penguin/Voices/astralShift2", typeof(AudioClip)) as AudioClip;
+			if (astralShift2Voice) audio.PlayOneShot(astralShift2Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find astralShift2 voice");
 		}
 		
 		if (mChar.isMine) {
@@ -637,15 +637,15 @@ public partial class Rabbit : MonoBehaviour {
 	public virtual void RPC_bloodCarnage(Vector3 mPos, Vector3 tDir, int tID) {
 		mChar.addTimeOut("bloodCarnage", 600);
 		
-		if (!gameObject_103) gameObject_103 = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject)) as GameObject;
-		if (gameObject_103) mChar.createEffect(gameObject_103, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find bloodCarnage_ring Effect");
+		if (!bloodCarnageRingPrefab) bloodCarnageRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring", typeof(GameObject)) as GameObject;
+		if (bloodCarnageRingPrefab) mChar.createEffect(bloodCarnageRingPrefab, mTransform.position, Quaternion.identity); else Debug.LogError("Cannot find bloodCarnage_ring Effect");
 		
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0) if (mChar.isMine || Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer - 7) if (Random.Range(0, 2) == 0) {
-			if (!audioClip_74) audioClip_74 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip)) as AudioClip;
-			if (audioClip_74) audio.PlayOneShot(audioClip_74, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find bloodCarnage1 voice");
+			if (!bloodCarnage1Voice) bloodCarnage1Voice = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage1", typeof(AudioClip)) as AudioClip;
+			if (bloodCarnage1Voice) audio.PlayOneShot(bloodCarnage1Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find bloodCarnage1 voice");
 		} else {
-			if (!audioClip_75) audioClip_75 = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip)) as AudioClip;
-			if (audioClip_75) audio.PlayOneShot(audioClip_75, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find bloodCarnage2 voice");
+			if (!bloodCarnage2Voice) bloodCarnage2Voice = Resources.Load("GameAssets/Characters/Heroes/Bat/Voices/bloodCarnage2", typeof(AudioClip)) as AudioClip;
+			if (bloodCarnage2Voice) audio.PlayOneShot(bloodCarnage2Voice, (!mChar.isMine) ? 0.75f : 1.0f); else Debug.LogError("Cannot find bloodCarnage2 voice");
 		}
 		
 		if (mChar.isMine) {

@@ -206,14 +206,14 @@ public partial class Rabbit : MonoBehaviour
             {
                 var str = mChar.weapon;
                 var id = Stringf.getInteger(str);
-                this.float_0 += UnityEngine.Time.fixedDeltaTime;
+                this.weaponTimer += UnityEngine.Time.fixedDeltaTime;
                 // Fires once more than 4 s have built up. The timer only resets for ids 81 to 84,
                 // so other weapons keep adding to it without firing.
-                if(!(float_0 <= 4.0F))
+                if(!(weaponTimer <= 4.0F))
                 {
                     if(id >= 81 && id < 85)
                     {
-                        this.float_0 = 0.0F;
+                        this.weaponTimer = 0.0F;
                         // Effect id is 1500 + weapon id, so weapon 82 uses 1582. The target is the
                         // owner itself.
                         mChar.RPC_AddEffectDamage(1500 + id, 39, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
@@ -233,25 +233,25 @@ public partial class Rabbit : MonoBehaviour
             {
                 // The timer keeps running for trinkets not listed below, even though nothing fires
                 // for them.
-                this.float_1 += UnityEngine.Time.fixedDeltaTime;
+                this.trinketTimer += UnityEngine.Time.fixedDeltaTime;
                 var str = mChar.trinket;
                 switch(str)
                 {
                     case "t_all68":
                         // Strictly more than 13 s must pass. The timer then resets, so heals come
                         // about every 13 s at the fixed timestep.
-                        if(!(float_1 <= 13.0F))
+                        if(!(trinketTimer <= 13.0F))
                         {
                             mChar.RPC_AddHeal(1, 270, 0, 0, 0, 0, mChar.ActorNr);
-                            this.float_1 = 0.0F;
+                            this.trinketTimer = 0.0F;
                         }
 
                         break;
                     case "t_all69":
-                        if(!(float_1 <= 13.0F))
+                        if(!(trinketTimer <= 13.0F))
                         {
                             mChar.RPC_AddHeal(1, 0, 70, 0, 0, 0, mChar.ActorNr);
-                            this.float_1 = 0.0F;
+                            this.trinketTimer = 0.0F;
                         }
 
                         break;
@@ -268,15 +268,15 @@ public partial class Rabbit : MonoBehaviour
                 return;
             if(mChar.hp > 0 && mChar.boot != "none")
             {
-                this.float_2 += UnityEngine.Time.fixedDeltaTime;
+                this.bootTimer += UnityEngine.Time.fixedDeltaTime;
                 var str = mChar.boot;
                 switch(str)
                 {
                     case "b_all66":
-                        if(!(float_2 <= 13.0F))
+                        if(!(bootTimer <= 13.0F))
                         {
                             mChar.RPC_AddHeal(1, 0, 0, 13, 0, 0, mChar.ActorNr);
-                            this.float_2 = 0.0F;
+                            this.bootTimer = 0.0F;
                         }
 
                         break;
@@ -299,32 +299,32 @@ public partial class Rabbit : MonoBehaviour
             {
                 // A change of pet resets the timer and re-reads its level, then skips one tick.
                 // The pet's timer therefore always starts from zero.
-                if(this.string_0 != mChar.pet)
+                if(this.currentPet != mChar.pet)
                 {
-                    this.string_0 = mChar.pet;
-                    // int_1 is the numeric part of the pet id and scales intervals, radii and
+                    this.currentPet = mChar.pet;
+                    // petLevel is the numeric part of the pet id and scales intervals, radii and
                     // amounts below.
-                    this.int_1 = Stringf.getInteger(this.string_0);
-                    this.float_3 = 0.0F;
+                    this.petLevel = Stringf.getInteger(this.currentPet);
+                    this.petTimer = 0.0F;
                 }
                 else
                 {
-                    this.float_3 += UnityEngine.Time.fixedDeltaTime;
+                    this.petTimer += UnityEngine.Time.fixedDeltaTime;
                     System.Int32 areaMask = 0;
                     System.Int32 limit = 0;
                     UnityScript.Lang.Array hitFoundArray = null;
                     UnityEngine.Vector3 hitPos;
                     UnityEngine.GameObject closestTarget = null;
                     CharacterControl hitTargetChar = null;
-                    var str = this.string_0;
+                    var str = this.currentPet;
                     switch(str)
                     {
                         case "p_all1":
-                            // The check is float_3 < 60, so firing happens at exactly 60 s, unlike
+                            // The check is petTimer < 60, so firing happens at exactly 60 s, unlike
                             // the weapon and trinket checks, which need more than 4 or 13 s.
-                            if(!(this.float_3 < 60.0F))
+                            if(!(this.petTimer < 60.0F))
                             {
-                                this.float_3 = 0.0F;
+                                this.petTimer = 0.0F;
                                 // Each firing adds one to the global Game.mGameMana.
                                 Game.mGameMana += 1;
                                 Chat.SubmitChat("none", "Go Go AlphaTester!", eChatType.system, eChatMode.system);
@@ -337,53 +337,53 @@ public partial class Rabbit : MonoBehaviour
                         {
                             // Most pets are matched by their first five characters. Their numeric
                             // suffix only sets the level.
-                            var pstr = Stringf.getString(this.string_0, 0, 5);
+                            var pstr = Stringf.getString(this.currentPet, 0, 5);
                             switch(pstr)
                             {
                                 case "p_lcr":
-                                    if(!(this.float_3 < 240.0F))
+                                    if(!(this.petTimer < 240.0F))
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         Chat.SubmitChat("none", "Little Carron is happy", eChatType.system, eChatMode.system);
                                     }
 
                                     break;
                                 case "p_lmp":
-                                    if(!(this.float_3 < 210.0F))
+                                    if(!(this.petTimer < 210.0F))
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         Chat.SubmitChat("none", "Little Mupo is getting sleepy", eChatType.system, eChatMode.system);
                                     }
 
                                     break;
                                 case "p_lpp":
-                                    if(!(this.float_3 < 300.0F))
+                                    if(!(this.petTimer < 300.0F))
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         Chat.SubmitChat("none", "Little Peppon starts to complain", eChatType.system, eChatMode.system);
                                     }
 
                                     break;
                                 case "p_lct":
-                                    if(!(this.float_3 < 360.0F))
+                                    if(!(this.petTimer < 360.0F))
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         Chat.SubmitChat("none", "Little Cacton is rolling around", eChatType.system, eChatMode.system);
                                     }
 
                                     break;
                                 case "p_lcc":
-                                    if(!(this.float_3 < 300.0F))
+                                    if(!(this.petTimer < 300.0F))
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         Chat.SubmitChat("none", "Little Cocon is smiling", eChatType.system, eChatMode.system);
                                     }
 
                                     break;
                                 case "p_lpk":
-                                    if(!(this.float_3 < 360.0F))
+                                    if(!(this.petTimer < 360.0F))
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         Chat.SubmitChat("none", "Little Pumpkon is hungry", eChatType.system, eChatMode.system);
                                     }
 
@@ -391,28 +391,28 @@ public partial class Rabbit : MonoBehaviour
                                 case "p_lcs":
                                 case "p_lms":
                                 case "p_lps":
-                                    // Interval shrinks as the pet level grows: 32 - 2*int_1
+                                    // Interval shrinks as the pet level grows: 32 - 2*petLevel
                                     // seconds, so level 3 fires every 26 s. The roll below uses
                                     // the same level, so level 3 gives a 10% chance (4 + 2*3) per
                                     // firing.
-                                    if(!(this.float_3 < (32 - 2 * this.int_1)))
+                                    if(!(this.petTimer < (32 - 2 * this.petLevel)))
                                     {
-                                        this.float_3 = 0.0F;
-                                        if(UnityEngine.Random.Range(0, 100) < (4 + 2 * this.int_1))
+                                        this.petTimer = 0.0F;
+                                        if(UnityEngine.Random.Range(0, 100) < (4 + 2 * this.petLevel))
                                             mChar.RPC_AddStatus("float", 4, 3, 0, mChar.ActorNr);
                                     }
 
                                     break;
                                 case "p_lmc":
                                 {
-                                    if(!(this.float_3 < 6.0F) && mChar.mPet != null)
+                                    if(!(this.petTimer < 6.0F) && mChar.mPet != null)
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         areaMask = 130816;
-                                        // Radius is 0.5 + 0.5*int_1, so level 2 gives 1.5. limit <
+                                        // Radius is 0.5 + 0.5*petLevel, so level 2 gives 1.5. limit <
                                         // 1 stops after the first character hit, and the owner is
                                         // skipped.
-                                        hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5F + 0.5F * this.int_1, 3.0F * mChar.rangeMod, 130816);
+                                        hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5F + 0.5F * this.petLevel, 3.0F * mChar.rangeMod, 130816);
                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
                                         {
                                             if(hitTarget != null && hitTarget != this.gameObject && limit < 1)
@@ -421,7 +421,7 @@ public partial class Rabbit : MonoBehaviour
                                                 if(hitTargetChar != null)
                                                 {
                                                     limit++;
-                                                    hitTargetChar.RPC_AddDamage(311, 31 + 4 * this.int_1, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+                                                    hitTargetChar.RPC_AddDamage(311, 31 + 4 * this.petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
                                                     StartCoroutine_Auto(RPC_petEffect(hitTarget.transform.position, mTransform.forward, 311));
                                                     if(PhotonClient.IsInitialized())
                                                         ActionEvent("RPC_petEffect", hitTarget.transform.position, mTransform.forward, 311);
@@ -434,13 +434,13 @@ public partial class Rabbit : MonoBehaviour
                                 }
                                 case "p_lmn":
                                 {
-                                    if(!(this.float_3 < 3.0F) && mChar.mPet != null)
+                                    if(!(this.petTimer < 3.0F) && mChar.mPet != null)
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         areaMask = 130816;
                                         // Same single-target search as above, on a 3 s interval,
-                                        // dealing 11 + 4*int_1.
-                                        hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5F + 0.5F * this.int_1, 3.0F * mChar.rangeMod, 130816);
+                                        // dealing 11 + 4*petLevel.
+                                        hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 0.5F + 0.5F * this.petLevel, 3.0F * mChar.rangeMod, 130816);
                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
                                         {
                                             if(hitTarget != null && hitTarget != this.gameObject && limit < 1)
@@ -449,7 +449,7 @@ public partial class Rabbit : MonoBehaviour
                                                 if(hitTargetChar != null)
                                                 {
                                                     limit++;
-                                                    hitTargetChar.RPC_AddDamage(312, 11 + 4 * this.int_1, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+                                                    hitTargetChar.RPC_AddDamage(312, 11 + 4 * this.petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
                                                     StartCoroutine_Auto(RPC_petEffect(hitTarget.transform.position, mTransform.forward, 312));
                                                     if(PhotonClient.IsInitialized())
                                                         ActionEvent("RPC_petEffect", hitTarget.transform.position, mTransform.forward, 312);
@@ -462,13 +462,13 @@ public partial class Rabbit : MonoBehaviour
                                 }
                                 case "p_lmo":
                                 {
-                                    if(!(this.float_3 < 9.0F) && mChar.mPet != null)
+                                    if(!(this.petTimer < 9.0F) && mChar.mPet != null)
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         areaMask = 130816;
-                                        // Radius is 3 + int_1. One target takes 6 + 3*int_1 effect
+                                        // Radius is 3 + petLevel. One target takes 6 + 3*petLevel effect
                                         // damage.
-                                        hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + this.int_1, 3.0F * mChar.rangeMod, 130816);
+                                        hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 3 + this.petLevel, 3.0F * mChar.rangeMod, 130816);
                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
                                         {
                                             if(hitTarget != null && hitTarget != this.gameObject && limit < 1)
@@ -477,7 +477,7 @@ public partial class Rabbit : MonoBehaviour
                                                 if(hitTargetChar != null)
                                                 {
                                                     limit++;
-                                                    hitTargetChar.RPC_AddEffectDamage(313, 6 + 3 * this.int_1, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+                                                    hitTargetChar.RPC_AddEffectDamage(313, 6 + 3 * this.petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
                                                     StartCoroutine_Auto(RPC_petEffect(hitTarget.transform.position, mTransform.forward, 313));
                                                     if(PhotonClient.IsInitialized())
                                                         ActionEvent("RPC_petEffect", hitTarget.transform.position, mTransform.forward, 313);
@@ -489,9 +489,9 @@ public partial class Rabbit : MonoBehaviour
                                     break;
                                 }
                                 case "p_srp":
-                                    if(!(this.float_3 < 240.0F))
+                                    if(!(this.petTimer < 240.0F))
                                     {
-                                        this.float_3 = 0.0F;
+                                        this.petTimer = 0.0F;
                                         Chat.SubmitChat("none", "Small RedPanda wishes you luck", eChatType.system, eChatMode.system);
                                     }
 
@@ -505,13 +505,13 @@ public partial class Rabbit : MonoBehaviour
                                         case "p_sky":
                                         case "p_skb":
                                         case "p_skk":
-                                            // Interval is 45 - 2*int_1 seconds, so level 5 fires
+                                            // Interval is 45 - 2*petLevel seconds, so level 5 fires
                                             // every 35 s. The timer resets even when the pet or
                                             // kite is missing, so a missing kite skips a whole
                                             // cycle.
-                                            if(!(this.float_3 < (45 - 2 * this.int_1)))
+                                            if(!(this.petTimer < (45 - 2 * this.petLevel)))
                                             {
-                                                this.float_3 = 0.0F;
+                                                this.petTimer = 0.0F;
                                                 if(mChar.mPet != null)
                                                 {
                                                     var kite = mChar.mPet.transform.Find("SmallNinjaKite_tri/kite");
@@ -551,9 +551,9 @@ public partial class Rabbit : MonoBehaviour
                                             switch(pstr)
                                             {
                                                 case "p_skm":
-                                                    if(!(this.float_3 < 15.0F))
+                                                    if(!(this.petTimer < 15.0F))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         // Roughly a 30% chance per 15 s cycle.
                                                         if(UnityEngine.Random.Range(0, 100) < 30)
                                                             mChar.RPC_AddStatus("wash", 4, 3, 0, mChar.ActorNr);
@@ -561,19 +561,19 @@ public partial class Rabbit : MonoBehaviour
 
                                                     break;
                                                 case "p_sfb":
-                                                    if(!(this.float_3 < 60.0F))
+                                                    if(!(this.petTimer < 60.0F))
                                                     {
-                                                        this.float_3 = 0.0F;
-                                                        // The bless amount is 11 + int_1.
-                                                        mChar.RPC_AddStatus("bless", 1, 11 + this.int_1, 0, mChar.ActorNr);
+                                                        this.petTimer = 0.0F;
+                                                        // The bless amount is 11 + petLevel.
+                                                        mChar.RPC_AddStatus("bless", 1, 11 + this.petLevel, 0, mChar.ActorNr);
                                                         Chat.SubmitChat("none", "Small FlowerBug wish you happy Mother's Day", eChatType.system, eChatMode.system);
                                                     }
 
                                                     break;
                                                 case "p_sim":
-                                                    if(!(this.float_3 < 45.0F) && mChar.mPet != null)
+                                                    if(!(this.petTimer < 45.0F) && mChar.mPet != null)
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         // The search is centred on the pet's position.
                                                         hitFoundArray = Damage.FindAreaTarget(mChar.mPet.transform.position, 5.0F, 3.0F * mChar.rangeMod, areaMask);
@@ -583,7 +583,7 @@ public partial class Rabbit : MonoBehaviour
                                                             {
                                                                 hitTargetChar = (CharacterControl)hitTarget.GetComponent(typeof(CharacterControl));
                                                                 if(hitTargetChar != null)
-                                                                    hitTargetChar.RPC_AddStatus("ice", 2, this.int_1 + 1, 0, mChar.ActorNr);
+                                                                    hitTargetChar.RPC_AddStatus("ice", 2, this.petLevel + 1, 0, mChar.ActorNr);
                                                             }
                                                         }
 
@@ -594,42 +594,42 @@ public partial class Rabbit : MonoBehaviour
 
                                                     break;
                                                 case "p_sam":
-                                                    if(!(this.float_3 < 120.0F))
+                                                    if(!(this.petTimer < 120.0F))
                                                     {
-                                                        this.float_3 = 0.0F;
-                                                        // Shield value is 15*int_1 + 15, so level 2 gives 45
+                                                        this.petTimer = 0.0F;
+                                                        // Shield value is 15*petLevel + 15, so level 2 gives 45
                                                         // hp. The chat text repeats the same formula, so
                                                         // change both together.
-                                                        mChar.RPC_AddStatus("bubbleShield", 2, 11 + this.int_1, (15 * this.int_1 + 15), mChar.ActorNr);
-                                                        Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * this.int_1 + 15) + "hp)", eChatType.system, eChatMode.system);
+                                                        mChar.RPC_AddStatus("bubbleShield", 2, 11 + this.petLevel, (15 * this.petLevel + 15), mChar.ActorNr);
+                                                        Chat.SubmitChat("none", "Small Ammonite shields you with bubble (" + (15 * this.petLevel + 15) + "hp)", eChatType.system, eChatMode.system);
                                                     }
 
                                                     break;
                                                 case "p_spg":
-                                                    // Fires only when hp is below (0.11 + 0.01*int_1) of
+                                                    // Fires only when hp is below (0.11 + 0.01*petLevel) of
                                                     // max hp and at least 60 s have passed. With level 4
                                                     // and 1000 max hp, the threshold is 150 hp. The
                                                     // timer keeps running while hp is high, so the
                                                     // shield fires as soon as hp drops.
-                                                    if(!(mChar.hp >= (0.01F * this.int_1 + 0.11F) * mChar.mhp) && !(this.float_3 < 60.0F))
+                                                    if(!(mChar.hp >= (0.01F * this.petLevel + 0.11F) * mChar.mhp) && !(this.petTimer < 60.0F))
                                                     {
-                                                        this.float_3 = 0.0F;
-                                                        // Shield value is 30 + 10*int_1, so level 2 gives 50
+                                                        this.petTimer = 0.0F;
+                                                        // Shield value is 30 + 10*petLevel, so level 2 gives 50
                                                         // hp. The chat line uses the same expression and
                                                         // must stay in step with it.
-                                                        mChar.RPC_AddStatus("iceShield", 2, 11 + this.int_1, (30 + 10 * this.int_1), mChar.ActorNr);
-                                                        Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * this.int_1) + "hp)", eChatType.system, eChatMode.system);
+                                                        mChar.RPC_AddStatus("iceShield", 2, 11 + this.petLevel, (30 + 10 * this.petLevel), mChar.ActorNr);
+                                                        Chat.SubmitChat("none", "IcePenguin shields you with ice (" + (30 + 10 * this.petLevel) + "hp)", eChatType.system, eChatMode.system);
                                                     }
 
                                                     break;
                                                 case "p_msb":
                                                 {
-                                                    // Interval is 21 - int_1 seconds, so level 3 fires
+                                                    // Interval is 21 - petLevel seconds, so level 3 fires
                                                     // every 18 s. At most three characters take damage,
                                                     // in the order FindAreaTarget returns them.
-                                                    if(!(this.float_3 < (21 - this.int_1)))
+                                                    if(!(this.petTimer < (21 - this.petLevel)))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         hitFoundArray = Damage.FindAreaTarget(mTransform.position, 12.0F, 3.0F * mChar.rangeMod, areaMask);
                                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
@@ -639,7 +639,7 @@ public partial class Rabbit : MonoBehaviour
                                                                 hitTargetChar = (CharacterControl)hitTarget.GetComponent(typeof(CharacterControl));
                                                                 if(hitTargetChar != null)
                                                                 {
-                                                                    hitTargetChar.RPC_AddEffectDamage(641, 12 + 2 * this.int_1, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+                                                                    hitTargetChar.RPC_AddEffectDamage(641, 12 + 2 * this.petLevel, 0, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
                                                                     limit++;
                                                                     StartCoroutine_Auto(RPC_petEffect(hitTarget.transform.position, mTransform.forward, 641));
                                                                     if(PhotonClient.IsInitialized())
@@ -654,10 +654,10 @@ public partial class Rabbit : MonoBehaviour
                                                 case "p_mcb":
                                                 {
                                                     // Same interval rule as the other melee pets. The
-                                                    // cap is two targets, each taking 20 + 4*int_1.
-                                                    if(!(this.float_3 < (21 - this.int_1)))
+                                                    // cap is two targets, each taking 20 + 4*petLevel.
+                                                    if(!(this.petTimer < (21 - this.petLevel)))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         hitFoundArray = Damage.FindAreaTarget(mTransform.position, 8.0F, 3.0F * mChar.rangeMod, areaMask);
                                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
@@ -667,7 +667,7 @@ public partial class Rabbit : MonoBehaviour
                                                                 hitTargetChar = (CharacterControl)hitTarget.GetComponent(typeof(CharacterControl));
                                                                 if(hitTargetChar != null)
                                                                 {
-                                                                    hitTargetChar.RPC_AddDamage(642, 20 + 4 * this.int_1, 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+                                                                    hitTargetChar.RPC_AddDamage(642, 20 + 4 * this.petLevel, 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
                                                                     limit++;
                                                                     StartCoroutine_Auto(RPC_petEffect(hitTarget.transform.position, mTransform.forward, 642));
                                                                     if(PhotonClient.IsInitialized())
@@ -683,9 +683,9 @@ public partial class Rabbit : MonoBehaviour
                                                 {
                                                     // Same interval rule. Only one target within radius
                                                     // 24 is hit, with a small upward push.
-                                                    if(!(this.float_3 < (21 - this.int_1)))
+                                                    if(!(this.petTimer < (21 - this.petLevel)))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         hitFoundArray = Damage.FindAreaTarget(mTransform.position, 24.0F, 3.0F * mChar.rangeMod, areaMask);
                                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
@@ -698,7 +698,7 @@ public partial class Rabbit : MonoBehaviour
                                                                     // The effect id sent below (643) differs from the
                                                                     // damage id passed here (642). The visual and the
                                                                     // damage are keyed separately.
-                                                                    hitTargetChar.RPC_AddDamage(642, 24 + 4 * this.int_1, 5, 0, 0.3F * UnityEngine.Vector3.up, mChar.ActorNr);
+                                                                    hitTargetChar.RPC_AddDamage(642, 24 + 4 * this.petLevel, 5, 0, 0.3F * UnityEngine.Vector3.up, mChar.ActorNr);
                                                                     limit++;
                                                                     StartCoroutine_Auto(RPC_petEffect(hitTarget.transform.position, mTransform.forward, 643));
                                                                     if(PhotonClient.IsInitialized())
@@ -712,9 +712,9 @@ public partial class Rabbit : MonoBehaviour
                                                 }
                                                 case "p_mrb":
                                                 {
-                                                    if(!(this.float_3 < 60.0F))
+                                                    if(!(this.petTimer < 60.0F))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         hitFoundArray = Damage.FindAreaTarget(mTransform.position, 18.0F, 4.0F, areaMask);
                                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
@@ -736,12 +736,12 @@ public partial class Rabbit : MonoBehaviour
                                                 }
                                                 case "p_mmb":
                                                 {
-                                                    // Interval is 21 - int_1 seconds. Every
+                                                    // Interval is 21 - petLevel seconds. Every
                                                     // CharacterControl in range is hit, with no cap on
                                                     // the number of targets.
-                                                    if(!(this.float_3 < (21 - this.int_1)))
+                                                    if(!(this.petTimer < (21 - this.petLevel)))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         hitFoundArray = Damage.FindAreaTarget(mTransform.position, 6.0F, 3.0F * mChar.rangeMod, areaMask);
                                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
@@ -750,7 +750,7 @@ public partial class Rabbit : MonoBehaviour
                                                             {
                                                                 hitTargetChar = (CharacterControl)hitTarget.GetComponent(typeof(CharacterControl));
                                                                 if(hitTargetChar != null)
-                                                                    hitTargetChar.RPC_AddDamage(645, (this.int_1 + 4), (this.int_1 + 4), 0, 0.3F * UnityEngine.Vector3.up, mChar.ActorNr);
+                                                                    hitTargetChar.RPC_AddDamage(645, (this.petLevel + 4), (this.petLevel + 4), 0, 0.3F * UnityEngine.Vector3.up, mChar.ActorNr);
                                                             }
                                                         }
 
@@ -768,9 +768,9 @@ public partial class Rabbit : MonoBehaviour
                                                 }
                                                 case "p_mgb":
                                                 {
-                                                    if(!(this.float_3 < (21 - this.int_1)))
+                                                    if(!(this.petTimer < (21 - this.petLevel)))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         hitFoundArray = Damage.FindAreaTarget(mTransform.position, 18.0F, 4.0F, areaMask);
                                                         foreach(UnityEngine.GameObject hitTarget in hitFoundArray)
@@ -779,13 +779,13 @@ public partial class Rabbit : MonoBehaviour
                                                             {
                                                                 // limit is incremented before the damage is
                                                                 // computed, so the n-th hit target takes 12 +
-                                                                // 4*int_1 + 4*n. At level 1 the four hits deal 20,
+                                                                // 4*petLevel + 4*n. At level 1 the four hits deal 20,
                                                                 // 24, 28 and 32. A target with no CharacterControl
                                                                 // still uses up a slot and still gets an effect.
                                                                 limit++;
                                                                 hitTargetChar = (CharacterControl)hitTarget.GetComponent(typeof(CharacterControl));
                                                                 if(hitTargetChar != null)
-                                                                    hitTargetChar.RPC_AddDamage(646, (12 + 4 * this.int_1 + 4 * limit), 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
+                                                                    hitTargetChar.RPC_AddDamage(646, (12 + 4 * this.petLevel + 4 * limit), 2, 0, UnityEngine.Vector3.zero, mChar.ActorNr);
                                                                 hitPos = hitTarget.transform.position;
                                                                 StartCoroutine_Auto(RPC_petEffect(hitPos, mTransform.forward, 646));
                                                                 if(PhotonClient.IsInitialized())
@@ -797,12 +797,12 @@ public partial class Rabbit : MonoBehaviour
                                                     break;
                                                 }
                                                 case "p_mnb":
-                                                    // Interval is 60 - int_1 seconds. Only the closest
+                                                    // Interval is 60 - petLevel seconds. Only the closest
                                                     // target that is not dead within 9 units is used,
                                                     // and only an effect is played on it.
-                                                    if(!(this.float_3 < (60 - this.int_1)))
+                                                    if(!(this.petTimer < (60 - this.petLevel)))
                                                     {
-                                                        this.float_3 = 0.0F;
+                                                        this.petTimer = 0.0F;
                                                         areaMask = 130816 - (1 << this.gameObject.layer);
                                                         closestTarget = Damage.FindClosestNonDeadTarget(mTransform.position, 9.0F, areaMask);
                                                         if(closestTarget != null)

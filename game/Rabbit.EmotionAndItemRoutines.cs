@@ -6,33 +6,33 @@ public partial class Rabbit : MonoBehaviour
 {
     internal sealed partial class EmotionGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal string aatd;
-        internal Vector3 aate, aatf;
-        internal Rabbit aatg;
+        internal string emotionType;
+        internal Vector3 position, direction;
+        internal Rabbit self;
 
         public EmotionGenerator(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
         {
-            aatd = eType;
-            aate = mPos;
-            aatf = tDir;
-            aatg = self_;
+            emotionType = eType;
+            position = mPos;
+            direction = tDir;
+            self = self_;
         }
 
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new EmotionEnumerator(aatd, aate, aatf, aatg);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new EmotionEnumerator(emotionType, position, direction, self);
 
         internal sealed partial class EmotionEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
         {
-            internal AudioClip aath;
-            internal string aati, aatj, aatk, aatl;
-            internal Vector3 aatm, aatn;
-            internal Rabbit aato;
+            internal AudioClip voiceClip;
+            internal string voiceType, shortEmotion, longEmotion, emotionType;
+            internal Vector3 position, direction;
+            internal Rabbit self;
 
             public EmotionEnumerator(string eType, Vector3 mPos, Vector3 tDir, Rabbit self_)
             {
-                aatl = eType;
-                aatm = mPos;
-                aatn = tDir;
-                aato = self_;
+                emotionType = eType;
+                position = mPos;
+                direction = tDir;
+                self = self_;
             }
 
             public override bool MoveNext()
@@ -45,7 +45,7 @@ public partial class Rabbit : MonoBehaviour
                     case 3:
                         // Every wake re-checks that this emote is still the active command; if
                         // another action replaced it, the loop stops without sending an exit.
-                        if (aato.mChar.actionState != "emotion" || aato.mChar.myCommand != aatl)
+                        if (self.mChar.actionState != "emotion" || self.mChar.myCommand != emotionType)
                             return false;
                         // Leaving the emote needs a nonzero sum of the raw axes while chat is
                         // closed, so typing never cancels the pose. Opposite inputs cancel out:
@@ -55,8 +55,8 @@ public partial class Rabbit : MonoBehaviour
                             // The exit runs locally first, then ActionEvent sends the same call
                             // with the same position, facing and id so other players leave the
                             // pose too.
-                            aato.RPC_emotion0(aato.mTransform.position, aato.mTransform.forward, 0);
-                            aato.ActionEvent("RPC_emotion0", aato.mTransform.position, aato.mTransform.forward, 0);
+                            self.RPC_emotion0(self.mTransform.position, self.mTransform.forward, 0);
+                            self.ActionEvent("RPC_emotion0", self.mTransform.position, self.mTransform.forward, 0);
                             return false;
                         }
                         // State 3 comes back here with no delay, so after the first half second
@@ -66,14 +66,14 @@ public partial class Rabbit : MonoBehaviour
                         // A one-shot emote returns the character to standby only if nothing
                         // replaced it during the 1.2 second wait; otherwise the newer action is
                         // left alone.
-                        if (aato.mChar.actionState == "emotion" && aato.mChar.myCommand == aatl)
+                        if (self.mChar.actionState == "emotion" && self.mChar.myCommand == emotionType)
                         {
-                            aato.mChar.actionState = "standby";
-                            aato.mChar.actionTime = Time.time;
-                            aato.mChar.myCommand = "none";
+                            self.mChar.actionState = "standby";
+                            self.mChar.actionTime = Time.time;
+                            self.mChar.myCommand = "none";
                             // nPosition takes the current position so the character does not move
                             // back to an older target after the emote.
-                            aato.mChar.nPosition = aato.mTransform.position;
+                            self.mChar.nPosition = self.mTransform.position;
 
                             // This result is discarded and false is returned, so the enumerator
                             // ends here.
@@ -85,101 +85,101 @@ public partial class Rabbit : MonoBehaviour
                 // The voice plays only with the "pvoice" setting on, where a missing key counts as
                 // on, and only when more than 2 seconds have passed since the last action, so
                 // repeated emotes do not stack voice lines.
-                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > (aato.mChar.actionTime + 2f))
-                    if (aato.mChar.isMine || Game.mGameCode == 31 ||
-                       (Game.mGameType > 4 && Game.mTeam == aato.mChar.mOriginalLayer - 7))
+                if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Time.time > (self.mChar.actionTime + 2f))
+                    if (self.mChar.isMine || Game.mGameCode == 31 ||
+                       (Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
                     {
                         // The clip is heard for the owner, in game code 31, or in game types above
                         // 4 by teammates whose team equals the original layer minus 7. Layer 8,
                         // for example, matches team 1.
-                        aath = null;
-                        aati = aatl;
+                        voiceClip = null;
+                        voiceType = emotionType;
                         // Range(1, 4) with ints excludes 4, so chat picks chat1, chat2 or chat3.
                         // Other emotes drop the four-character "emo_" prefix, so "emo_laugh" loads
                         // "laugh".
-                        if (aati == "emo_chat")
-                            aath = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/chat" + UnityEngine.Random.Range(1, 4), typeof(AudioClip));
+                        if (voiceType == "emo_chat")
+                            voiceClip = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/chat" + UnityEngine.Random.Range(1, 4), typeof(AudioClip));
                         else
-                            aath = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/" + aatl.Substring(4), typeof(AudioClip));
+                            voiceClip = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/" + emotionType.Substring(4), typeof(AudioClip));
                         // A missing voice clip loads as null and is skipped without error.
-                        if (aath)
-                            aato.audio.PlayOneShot(aath);
+                        if (voiceClip)
+                            self.audio.PlayOneShot(voiceClip);
                     }
-                aato.mChar.actionState = "emotion";
-                aato.mChar.actionTime = Time.time;
-                aato.mChar.myCommand = aatl;
+                self.mChar.actionState = "emotion";
+                self.mChar.actionTime = Time.time;
+                self.mChar.myCommand = emotionType;
                 // State, time and command are set before any wait, so the checks in states 2 to 4
                 // can tell whether this emote is still current.
-                aato.mChar.addTimeOut(aatl, 0.3f);
+                self.mChar.addTimeOut(emotionType, 0.3f);
 
                 // The character snaps to the sent position and faces the flattened direction, so
                 // every client shows the same pose. Move speed is zeroed so the character does not
                 // slide.
-                aato.mTransform.position = aatm;
-                aato.mTransform.LookAt(aatm + Math.vFlat(aatn));
-                aato.mChar.vMovement = aato.mTransform.forward;
-                aato.mChar.moveSpeed = 0f;
+                self.mTransform.position = position;
+                self.mTransform.LookAt(position + Math.vFlat(direction));
+                self.mChar.vMovement = self.mTransform.forward;
+                self.mChar.moveSpeed = 0f;
 
-                aatj = aatl;
+                shortEmotion = emotionType;
                 // Wave, bow and laugh play once and skip the looping branch below.
-                if (aatj == "emo_hi" || aatj == "emo_wave")
-                    aato.PlayAnimation("wave", 0.2f);
-                else if (aatj == "emo_ty" || aatj == "emo_bow")
-                    aato.PlayAnimation("bow", 0.2f);
-                else if (aatj == "emo_laugh")
-                    aato.PlayAnimation("laugh", 0.2f);
+                if (shortEmotion == "emo_hi" || shortEmotion == "emo_wave")
+                    self.PlayAnimation("wave", 0.2f);
+                else if (shortEmotion == "emo_ty" || shortEmotion == "emo_bow")
+                    self.PlayAnimation("bow", 0.2f);
+                else if (shortEmotion == "emo_laugh")
+                    self.PlayAnimation("laugh", 0.2f);
                 else
                 {
-                    aatk = aatl;
-                    if (aatk == "emo_sit")
-                        aato.PlayAnimation("sit", 0.2f);
-                    else if (aatk == "emo_sleep")
-                        aato.PlayAnimation("sleep", 0.2f);
-                    else if (aatk == "emo_cheer")
-                        aato.PlayAnimation("cheer", 0.2f);
-                    else if (aatk == "emo_beg")
-                        aato.PlayAnimation("beg", 0.2f);
-                    else if (aatk == "emo_cry")
-                        aato.PlayAnimation("cry", 0.2f);
-                    else if (aatk == "emo_talk" || aatk == "emo_chat")
-                        aato.PlayAnimation("talk", 0.2f);
-                    else if (aatk == "emo_pose")
+                    longEmotion = emotionType;
+                    if (longEmotion == "emo_sit")
+                        self.PlayAnimation("sit", 0.2f);
+                    else if (longEmotion == "emo_sleep")
+                        self.PlayAnimation("sleep", 0.2f);
+                    else if (longEmotion == "emo_cheer")
+                        self.PlayAnimation("cheer", 0.2f);
+                    else if (longEmotion == "emo_beg")
+                        self.PlayAnimation("beg", 0.2f);
+                    else if (longEmotion == "emo_cry")
+                        self.PlayAnimation("cry", 0.2f);
+                    else if (longEmotion == "emo_talk" || longEmotion == "emo_chat")
+                        self.PlayAnimation("talk", 0.2f);
+                    else if (longEmotion == "emo_pose")
                     {
                         // Costume poses need the exact weapon, armor and accessory set, tested in
                         // this order, and the first match wins. Set 15 checks only armor and
                         // accessory. Sets 46, 56 and 66 check only weapon and accessory.
-                        if (aato.mChar.weapon == "w_rab5" && aato.mChar.armor == "a_rab5" && aato.mChar.accessory == "c_rab5")
-                            aato.PlayAnimation("pose5", 0.2f);
-                        else if (aato.mChar.armor == "a_rab15" && aato.mChar.accessory == "c_rab15")
-                            aato.PlayAnimation("pose15", 0.2f);
-                        else if (aato.mChar.weapon == "w_rab25" && aato.mChar.armor == "a_rab25" && aato.mChar.accessory == "c_rab25")
-                            aato.PlayAnimation("pose25", 0.2f);
-                        else if (aato.mChar.weapon == "w_rab35" && aato.mChar.armor == "a_rab35" && aato.mChar.accessory == "c_rab35")
-                            aato.PlayAnimation("pose35", 0.2f);
-                        else if (aato.mChar.weapon == "w_rab45" && aato.mChar.armor == "a_rab45" && aato.mChar.accessory == "c_rab45")
-                            aato.PlayAnimation("pose45", 0.2f);
-                        else if (aato.mChar.weapon == "w_rab58" && aato.mChar.armor == "a_all58" && aato.mChar.accessory == "c_all58")
-                            aato.PlayAnimation("pose58", 0.2f);
-                        else if (aato.mChar.weapon == "w_rab65" && aato.mChar.armor == "a_rab65" && aato.mChar.accessory == "c_rab65")
-                            aato.PlayAnimation("pose65", 0.2f);
-                        else if (aato.mChar.weapon == "w_rab46" && aato.mChar.accessory == "c_all46")
-                            aato.PlayAnimation("pose46", 0.2f);
-                        else if (aato.mChar.weapon == "w_rab56" && aato.mChar.accessory == "c_all56")
-                            aato.animation.Stop();
-                        else if (aato.mChar.weapon == "w_rab66" && aato.mChar.accessory == "c_all66")
-                            aato.PlayAnimation("pose66", 0.2f);
+                        if (self.mChar.weapon == "w_rab5" && self.mChar.armor == "a_rab5" && self.mChar.accessory == "c_rab5")
+                            self.PlayAnimation("pose5", 0.2f);
+                        else if (self.mChar.armor == "a_rab15" && self.mChar.accessory == "c_rab15")
+                            self.PlayAnimation("pose15", 0.2f);
+                        else if (self.mChar.weapon == "w_rab25" && self.mChar.armor == "a_rab25" && self.mChar.accessory == "c_rab25")
+                            self.PlayAnimation("pose25", 0.2f);
+                        else if (self.mChar.weapon == "w_rab35" && self.mChar.armor == "a_rab35" && self.mChar.accessory == "c_rab35")
+                            self.PlayAnimation("pose35", 0.2f);
+                        else if (self.mChar.weapon == "w_rab45" && self.mChar.armor == "a_rab45" && self.mChar.accessory == "c_rab45")
+                            self.PlayAnimation("pose45", 0.2f);
+                        else if (self.mChar.weapon == "w_rab58" && self.mChar.armor == "a_all58" && self.mChar.accessory == "c_all58")
+                            self.PlayAnimation("pose58", 0.2f);
+                        else if (self.mChar.weapon == "w_rab65" && self.mChar.armor == "a_rab65" && self.mChar.accessory == "c_rab65")
+                            self.PlayAnimation("pose65", 0.2f);
+                        else if (self.mChar.weapon == "w_rab46" && self.mChar.accessory == "c_all46")
+                            self.PlayAnimation("pose46", 0.2f);
+                        else if (self.mChar.weapon == "w_rab56" && self.mChar.accessory == "c_all56")
+                            self.animation.Stop();
+                        else if (self.mChar.weapon == "w_rab66" && self.mChar.accessory == "c_all66")
+                            self.PlayAnimation("pose66", 0.2f);
                         else
-                            aato.PlayAnimation("pose", 0.2f);
+                            self.PlayAnimation("pose", 0.2f);
                     }
-                    else if (aatk == "emo_battle")
-                        aato.PlayAnimation("battle", 0.2f);
-                    else if (aatk == "emo_dance")
-                        aato.PlayAnimation("dance", 0.2f);
+                    else if (longEmotion == "emo_battle")
+                        self.PlayAnimation("battle", 0.2f);
+                    else if (longEmotion == "emo_dance")
+                        self.PlayAnimation("dance", 0.2f);
 
                     // The looping emotes hold until the character moves. Only the owner polls
                     // input; other clients end here and wait for the exit call.
-                    aato.animation.wrapMode = WrapMode.Loop;
-                    if (!aato.mChar.isMine)
+                    self.animation.wrapMode = WrapMode.Loop;
+                    if (!self.mChar.isMine)
                         return false;
                     // The first input check comes after half a second, so the start of the emote
                     // is not cancelled at once.
@@ -187,7 +187,7 @@ public partial class Rabbit : MonoBehaviour
                 }
 
                 // One-shot emotes play once, then state 4 clears them after 1.2 seconds.
-                aato.animation.wrapMode = WrapMode.Once;
+                self.animation.wrapMode = WrapMode.Once;
                 return Yield(4, new WaitForSeconds(1.2f));
             }
         }
@@ -196,10 +196,10 @@ public partial class Rabbit : MonoBehaviour
     [System.Serializable]
     internal sealed partial class UseItemGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
     {
-        internal Vector3 aatp;
-        internal Vector3 aatq;
-        internal int aatr;
-        internal Rabbit aats;
+        internal Vector3 position;
+        internal Vector3 direction;
+        internal int targetId;
+        internal Rabbit self;
 
         /// <summary>
         /// This stores the emote's start position, facing direction and id, along with the owning
@@ -207,17 +207,17 @@ public partial class Rabbit : MonoBehaviour
         /// </summary>
         public UseItemGenerator(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
         {
-            aatp = mPos;
-            aatq = tDir;
-            aatr = tID;
-            aats = self_;
+            position = mPos;
+            direction = tDir;
+            targetId = tID;
+            self = self_;
         }
 
         /// <summary>
         /// Each enumeration gets a new enumerator built from the stored arguments, so the sequence
         /// can be run more than once.
         /// </summary>
-        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new UseItemEnumerator(aatp, aatq, aatr, aats);
+        public override System.Collections.Generic.IEnumerator<WaitForSeconds> GetEnumerator() => new UseItemEnumerator(position, direction, targetId, self);
 
         [System.Serializable]
         internal sealed partial class UseItemEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
@@ -293,7 +293,7 @@ public partial class Rabbit : MonoBehaviour
             internal GameObject aawj;
             internal GameObject aawk;
             internal GameObject aawl;
-            internal System.Collections.IEnumerator aawm;
+            internal System.Collections.IEnumerator body;
             internal GameObject aawn;
             internal GameObject aawo;
             internal System.Collections.IEnumerator aawp;
@@ -303,24 +303,24 @@ public partial class Rabbit : MonoBehaviour
             internal GameObject aawt;
             internal GameObject aawu;
             internal System.Collections.IEnumerator aawv;
-            internal Vector3 aaww;
-            internal Vector3 aawx;
-            internal int aawy;
-            internal Rabbit aawz;
+            internal Vector3 position;
+            internal Vector3 direction;
+            internal int targetId;
+            internal Rabbit self;
 
             // Runs the item effect body, EffectNumerator, step by step.
             public override bool MoveNext()
             {
-                if (aawm == null) aawm = aawz.EffectNumerator(aaww, aawx, aawy);
-                return aawm.MoveNext() && Yield(2, aawm.Current as WaitForSeconds);
+                if (body == null) body = self.EffectNumerator(position, direction, targetId);
+                return body.MoveNext() && Yield(2, body.Current as WaitForSeconds);
             }
 
             public UseItemEnumerator(Vector3 mPos, Vector3 tDir, int tID, Rabbit self_)
             {
-                aaww = mPos;
-                aawx = tDir;
-                aawy = tID;
-                aawz = self_;
+                position = mPos;
+                direction = tDir;
+                targetId = tID;
+                self = self_;
             }
         }
     }

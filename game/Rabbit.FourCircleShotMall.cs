@@ -28,14 +28,14 @@ public partial class Rabbit : MonoBehaviour
 		if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7))
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!audioClip_44) audioClip_44 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/fourShot1", typeof(AudioClip)) as AudioClip;
-			if(audioClip_44) GetComponent<AudioSource>().PlayOneShot(audioClip_44, mChar.isMine ? 1 : 0.75f);
+			if(!fourShot1Voice) fourShot1Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/fourShot1", typeof(AudioClip)) as AudioClip;
+			if(fourShot1Voice) GetComponent<AudioSource>().PlayOneShot(fourShot1Voice, mChar.isMine ? 1 : 0.75f);
 			else Debug.LogError("Cannot find fourShot1 voice");
 		}
 		else
 		{
-			if(!audioClip_45) audioClip_45 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/fourShot2", typeof(AudioClip)) as AudioClip;
-			if(audioClip_45) GetComponent<AudioSource>().PlayOneShot(audioClip_45, mChar.isMine ? 1 : 0.75f);
+			if(!fourShot2Voice) fourShot2Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/fourShot2", typeof(AudioClip)) as AudioClip;
+			if(fourShot2Voice) GetComponent<AudioSource>().PlayOneShot(fourShot2Voice, mChar.isMine ? 1 : 0.75f);
 			else Debug.LogError("Cannot find fourShot2 voice");
 		}
 		yield return new WaitForSeconds(0.4f);
@@ -57,8 +57,8 @@ public partial class Rabbit : MonoBehaviour
 				case 3: nPos = mTransform.position + mTransform.TransformDirection(0.85f, 0.75f, -0.2f); nDir = mTransform.right; break;
 				}
 				
-				if(!gameObject_56) gameObject_56 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/fourShot_fire") as GameObject;
-				if(gameObject_56) Instantiate(gameObject_56, nPos, Quaternion.identity);
+				if(!fourShotFirePrefab) fourShotFirePrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/fourShot_fire") as GameObject;
+				if(fourShotFirePrefab) Instantiate(fourShotFirePrefab, nPos, Quaternion.identity);
 				else Debug.LogError("Cannot find fourShot_fire Effect");
 				
 				// 130816 is bits 8 through 16 set (0x1FF00), so this targets layers 8-16 minus the
@@ -143,19 +143,19 @@ public partial class Rabbit : MonoBehaviour
 		if(mChar.isMine || (Game.mGameType > 4 && Game.mTeam == mChar.mOriginalLayer-7))
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!DcoPjctcpD) DcoPjctcpD = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/circleShot1", typeof(AudioClip)) as AudioClip;
-			if(DcoPjctcpD) GetComponent<AudioSource>().PlayOneShot(DcoPjctcpD, mChar.isMine ? 1 : 0.75f);
+			if(!circleShot1Voice) circleShot1Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/circleShot1", typeof(AudioClip)) as AudioClip;
+			if(circleShot1Voice) GetComponent<AudioSource>().PlayOneShot(circleShot1Voice, mChar.isMine ? 1 : 0.75f);
 			else Debug.LogError("Cannot find circleShot1 voice");
 		}
 		else
 		{
-			if(!audioClip_46) audioClip_46 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/circleShot2", typeof(AudioClip)) as AudioClip;
-			if(audioClip_46) GetComponent<AudioSource>().PlayOneShot(audioClip_46, mChar.isMine ? 1 : 0.75f);
+			if(!circleShot2Voice) circleShot2Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/circleShot2", typeof(AudioClip)) as AudioClip;
+			if(circleShot2Voice) GetComponent<AudioSource>().PlayOneShot(circleShot2Voice, mChar.isMine ? 1 : 0.75f);
 			else Debug.LogError("Cannot find circleShot2 voice");
 		}
 		
-		if(!gameObject_59) gameObject_59 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/circleShot_ring") as GameObject;
-		if(gameObject_59) mChar.createEffect(gameObject_59, mTransform.position, mTransform.rotation);
+		if(!circleShotRingPrefab) circleShotRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/circleShot_ring") as GameObject;
+		if(circleShotRingPrefab) mChar.createEffect(circleShotRingPrefab, mTransform.position, mTransform.rotation);
 		else Debug.LogError("Cannot find circleShot_ring Effect");
 		int oldZoom = 0;
 		PlayerCameraControl cc_main = null;
@@ -183,8 +183,8 @@ public partial class Rabbit : MonoBehaviour
 			{
 				for(int i = 0; i < 3; i++)
 				{
-					if(!gameObject_58) gameObject_58 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/circleShot") as GameObject;
-					if(gameObject_58) Instantiate(gameObject_58, mTransform.position + (1.7f + 0.5f * (i % 2))*Vector3.up, mTransform.rotation);
+					if(!circleShotPrefab) circleShotPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/circleShot") as GameObject;
+					if(circleShotPrefab) Instantiate(circleShotPrefab, mTransform.position + (1.7f + 0.5f * (i % 2))*Vector3.up, mTransform.rotation);
 					else Debug.LogError("Cannot find circleShot Effect");
 					yield return new WaitForSeconds(0.133f);
 					
@@ -265,17 +265,17 @@ public partial class Rabbit : MonoBehaviour
 
 		// The prefab choice depends on Skin divided by 100, but it is cached after the first load,
 		// so a later skin change keeps the first prefab.
-		if(!gameObject_61) gameObject_61 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/mall" + Math.div(mChar.Skin, 100f)) as GameObject;
-		if(gameObject_61)
+		if(!mallPrefab) mallPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/mall" + Math.div(mChar.Skin, 100f)) as GameObject;
+		if(mallPrefab)
 		{
 			// Only one stall object exists per hero; an older one is destroyed before a new one is
 			// placed.
-			if(gameObject_62) Destroy(gameObject_62);
-			gameObject_62 = Instantiate(gameObject_61, mTransform.position, Quaternion.LookRotation(mTransform.forward, normalDir)) as GameObject;
-			if(gameObject_62)
+			if(mallObject) Destroy(mallObject);
+			mallObject = Instantiate(mallPrefab, mTransform.position, Quaternion.LookRotation(mTransform.forward, normalDir)) as GameObject;
+			if(mallObject)
 			{
 				Rabbit_mall mScript;
-				mScript = (Rabbit_mall)gameObject_62.GetComponent(typeof(Rabbit_mall));
+				mScript = (Rabbit_mall)mallObject.GetComponent(typeof(Rabbit_mall));
 				if(mScript) mScript.Init(gameObject, mChar.ActorNr, mChar.ownerID);
 			}
 		}
@@ -363,15 +363,15 @@ public partial class Rabbit : MonoBehaviour
 		normalDir = mTransform.up;
 		if(Physics.Raycast(mTransform.position + 2*Vector3.up, -Vector3.up, out mHit, 4, 1 << LayerMask.NameToLayer("UI_Layer"))) normalDir = Vector3.Min(mHit.normal, new Vector3(0.2f, 1, 0.2f));
 
-		if(!gameObject_61) gameObject_61 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/mall" + Math.div(mChar.Skin, 100)) as GameObject;
-		if(gameObject_61)
+		if(!mallPrefab) mallPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/mall" + Math.div(mChar.Skin, 100)) as GameObject;
+		if(mallPrefab)
 		{
-			if(gameObject_62) Destroy(gameObject_62);
-			gameObject_62 = Instantiate(gameObject_61, mTransform.position, Quaternion.LookRotation(mTransform.forward, normalDir)) as GameObject;
-			if(gameObject_62)
+			if(mallObject) Destroy(mallObject);
+			mallObject = Instantiate(mallPrefab, mTransform.position, Quaternion.LookRotation(mTransform.forward, normalDir)) as GameObject;
+			if(mallObject)
 			{
 				Rabbit_mall mScript;
-				mScript = (Rabbit_mall)gameObject_62.GetComponent(typeof(Rabbit_mall));
+				mScript = (Rabbit_mall)mallObject.GetComponent(typeof(Rabbit_mall));
 				if(mScript) mScript.Init(gameObject, mChar.ActorNr, mChar.ownerID);
 			}
 		}

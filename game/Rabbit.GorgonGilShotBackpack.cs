@@ -25,16 +25,16 @@ public partial class Rabbit : MonoBehaviour {
                 if (Random.Range(0, 2) == 0) {
                     // Clips and prefabs are loaded on first use and cached in fields, so later
                     // casts skip Resources.Load.
-                    if (!audioClip_38) audioClip_38 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gorgonShot1", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_38) audio.PlayOneShot(audioClip_38, mChar.isMine?1f:0.75f);
+                    if (!gorgonShot1Voice) gorgonShot1Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gorgonShot1", typeof(AudioClip)) as AudioClip;
+                    if (gorgonShot1Voice) audio.PlayOneShot(gorgonShot1Voice, mChar.isMine?1f:0.75f);
                     else Debug.LogError("Cannot find gorgonShot1 voice");
                 } else {
-                    if (!audioClip_39) audioClip_39 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gorgonShot2", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_39) audio.PlayOneShot(audioClip_39, mChar.isMine?1f:0.75f);
+                    if (!gorgonShot2Voice) gorgonShot2Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gorgonShot2", typeof(AudioClip)) as AudioClip;
+                    if (gorgonShot2Voice) audio.PlayOneShot(gorgonShot2Voice, mChar.isMine?1f:0.75f);
                     else Debug.LogError("Cannot find gorgonShot2 voice");
                 }
-        if (!gameObject_47) gameObject_47 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gorgonShot_ring") as GameObject;
-        if (gameObject_47) mChar.createEffect(gameObject_47, mTransform.position, mTransform.rotation);
+        if (!gorgonShotRingPrefab) gorgonShotRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gorgonShot_ring") as GameObject;
+        if (gorgonShotRingPrefab) mChar.createEffect(gorgonShotRingPrefab, mTransform.position, mTransform.rotation);
         else Debug.LogError("Cannot find gorgonShot_ring Effect");
         CameraEffect effect = Camera.main.gameObject.GetComponent(typeof(CameraEffect)) as CameraEffect;
         // The motion blur is applied only on the local player's own camera.
@@ -55,8 +55,8 @@ public partial class Rabbit : MonoBehaviour {
         // A negative speed pushes the hero backwards as recoil during the fire phase, and it is
         // reset to 0 afterwards.
         mChar.moveSpeed = -3; 
-        if (!gameObject_46) gameObject_46 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gorgonShot_fire") as GameObject;
-        if (gameObject_46) Instantiate(gameObject_46, hDir, hRot);
+        if (!gorgonShotFirePrefab) gorgonShotFirePrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gorgonShot_fire") as GameObject;
+        if (gorgonShotFirePrefab) Instantiate(gorgonShotFirePrefab, hDir, hRot);
         else Debug.LogError("Cannot find gorgonShot_fire Effect");
         if (mChar.isMine) {
             // Excludes the caster's own layer plus layers 1 and 2, so the cast does not hit the
@@ -122,12 +122,12 @@ public partial class Rabbit : MonoBehaviour {
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             if (mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))
                 if (Random.Range(0, 2) == 0) {
-                    if (!audioClip_40) audioClip_40 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gilShot1", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_40) audio.PlayOneShot(audioClip_40, mChar.isMine?1f:0.75f);
+                    if (!gilShot1Voice) gilShot1Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gilShot1", typeof(AudioClip)) as AudioClip;
+                    if (gilShot1Voice) audio.PlayOneShot(gilShot1Voice, mChar.isMine?1f:0.75f);
                     else Debug.LogError("Cannot find gilShot1_vc voice");
                 } else {
-                    if (!audioClip_41) audioClip_41 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gilShot2", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_41) audio.PlayOneShot(audioClip_41, mChar.isMine?1f:0.75f);
+                    if (!gilShot2Voice) gilShot2Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/gilShot2", typeof(AudioClip)) as AudioClip;
+                    if (gilShot2Voice) audio.PlayOneShot(gilShot2Voice, mChar.isMine?1f:0.75f);
                     else Debug.LogError("Cannot find gilShot2 voice");
                 }
         // Currency is spent only on the client that owns the local player object, so remote copies
@@ -157,8 +157,8 @@ public partial class Rabbit : MonoBehaviour {
             }
             PlayerData.Gil= ngil;
         }
-        if (!gameObject_50) gameObject_50 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gilShot_ring") as GameObject;
-        if (gameObject_50) mChar.createEffect(gameObject_50, mTransform.position, mTransform.rotation);
+        if (!gilShotRingPrefab) gilShotRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gilShot_ring") as GameObject;
+        if (gilShotRingPrefab) mChar.createEffect(gilShotRingPrefab, mTransform.position, mTransform.rotation);
         else Debug.LogError("Cannot find gilShot_ring Effect");           
         yield return new WaitForSeconds(1f); 
         if (mChar.actionState != "attack" || mChar.myCommand != "gilShot") yield break;      
@@ -167,8 +167,8 @@ public partial class Rabbit : MonoBehaviour {
         Vector3 vDir = tDir - Vector3.up;
         if (eTarget) vDir = eTarget.collider.bounds.center - mPos - Vector3.up;
         Quaternion hRot = Quaternion.FromToRotation(Vector3.forward, vDir);
-        if (!gameObject_49) gameObject_49 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gilShot_fire") as GameObject;
-        if (gameObject_49) Instantiate(gameObject_49, hDir, hRot);
+        if (!gilShotFirePrefab) gilShotFirePrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gilShot_fire") as GameObject;
+        if (gilShotFirePrefab) Instantiate(gilShotFirePrefab, hDir, hRot);
         else Debug.LogError("Cannot find gilShot_fire Effect");
         if (mChar.isMine) {
             //find target for damage
@@ -221,12 +221,12 @@ public partial class Rabbit : MonoBehaviour {
         if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             if (mChar.isMine || ((Game.mGameType > 4) && (Game.mTeam == (mChar.mOriginalLayer - 7))))
                 if (Random.Range(0, 2) == 0) {
-                    if (!audioClip_42) audioClip_42 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/backpack1", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_42) audio.PlayOneShot(audioClip_42, mChar.isMine?1f:0.75f);
+                    if (!backpack1Voice) backpack1Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/backpack1", typeof(AudioClip)) as AudioClip;
+                    if (backpack1Voice) audio.PlayOneShot(backpack1Voice, mChar.isMine?1f:0.75f);
                     else Debug.LogError("Cannot find backpack1_vc voice");
                 } else {
-                    if (!audioClip_43) audioClip_43 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/backpack2", typeof(AudioClip)) as AudioClip;
-                    if (audioClip_43) audio.PlayOneShot(audioClip_43, mChar.isMine?1f:0.75f);
+                    if (!backpack2Voice) backpack2Voice = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/backpack2", typeof(AudioClip)) as AudioClip;
+                    if (backpack2Voice) audio.PlayOneShot(backpack2Voice, mChar.isMine?1f:0.75f);
                     else Debug.LogError("Cannot find backpack2 voice");
                 }
         yield return new WaitForSeconds(0.2f); 
@@ -236,14 +236,14 @@ public partial class Rabbit : MonoBehaviour {
         foreach(MeshRenderer mr in sComp) mr.enabled= false; //hide arrow
         bool isBig= mChar.hasSkill(423);
         if (isBig) {
-            if (!gameObject_54) gameObject_54= Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bigbag_ring") as GameObject;
-            if (gameObject_54) mChar.createEffect(gameObject_54, mTransform.position, mTransform.rotation);
+            if (!bigbagRingPrefab) bigbagRingPrefab= Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/bigbag_ring") as GameObject;
+            if (bigbagRingPrefab) mChar.createEffect(bigbagRingPrefab, mTransform.position, mTransform.rotation);
             else Debug.LogError("Cannot find backpack Effect");
         } else {
-            if (!gameObject_53) gameObject_53 = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/backpack_ring") as GameObject;
+            if (!backpackRingPrefab) backpackRingPrefab = Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/backpack_ring") as GameObject;
             // The small-bag ring needs an extra rotation to lie correctly; the big-bag ring uses
             // the hero's rotation as is.
-            if (gameObject_53) mChar.createEffect(gameObject_53, mTransform.position, mTransform.rotation * Quaternion.Euler(270, 90, 0));
+            if (backpackRingPrefab) mChar.createEffect(backpackRingPrefab, mTransform.position, mTransform.rotation * Quaternion.Euler(270, 90, 0));
             else Debug.LogError("Cannot find backpack Effect");
         }
         yield return new WaitForSeconds(0.1f);

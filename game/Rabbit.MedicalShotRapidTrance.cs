@@ -25,87 +25,87 @@ public partial class Rabbit : MonoBehaviour
 				switch (_state)
 				{
 				default:
-					// aagc indexes the actor list; the entry may be a boxed or duck-typed value,
+					// targetId indexes the actor list; the entry may be a boxed or duck-typed value,
 					// so it is coerced to GameObject through the Boo runtime before the cast.
-					object obj = PhotonClient.ActorNrList[aagc];
+					object obj = PhotonClient.ActorNrList[targetId];
 					if (!(obj is GameObject))
 					{
 						obj = RuntimeServices.Coerce(obj, typeof(GameObject));
 					}
-					aafi = (GameObject)obj;
-					aage.mChar.actionState = "attack";
-					aage.mChar.actionTime = Time.time;
-					aage.mChar.myCommand = "medicalShot";
-					aage.mTransform.position = aaga;
+					targetObject = (GameObject)obj;
+					self.mChar.actionState = "attack";
+					self.mChar.actionTime = Time.time;
+					self.mChar.myCommand = "medicalShot";
+					self.mTransform.position = position;
 					// vFlat keeps the hero facing along the ground plane, so a target above or
 					// below does not tilt the body.
-					aage.mTransform.LookAt(aaga + Math.vFlat(aagb));
-					aage.animation.Rewind();
-					aage.animation.wrapMode = WrapMode.Once;
-					aage.mChar.vMovement = aage.mTransform.forward;
-					aage.mChar.moveSpeed = 0f;
+					self.mTransform.LookAt(position + Math.vFlat(direction));
+					self.animation.Rewind();
+					self.animation.wrapMode = WrapMode.Once;
+					self.mChar.vMovement = self.mTransform.forward;
+					self.mChar.moveSpeed = 0f;
 					// Under rapidTrance the shot uses the quick "gilShot" animation, and no self
 					// timeout or voice is added here; the voice for the chosen buff still plays
 					// from FireShot.
-					if (aage.mChar.getStatus("rapidTrance") != null)
+					if (self.mChar.getStatus("rapidTrance") != null)
 					{
-						aage.PlayAnimation("gilShot", 0.2f);
+						self.PlayAnimation("gilShot", 0.2f);
 					}
 					else
 					{
-						// aagd selects the buff: 1 immune, 2 boost, 3 heat, 4 life. Any other
+						// skillLevel selects the buff: 1 immune, 2 boost, 3 heat, 4 life. Any other
 						// value adds no timeout but still plays the animation and fires.
-						aafj = aagd;
+						aafj = skillLevel;
 						if (aafj == 1)
 						{
-							aage.mChar.addTimeOut("immuneShot", aage.mChar.agiAdjust(30f));
+							self.mChar.addTimeOut("immuneShot", self.mChar.agiAdjust(30f));
 						}
 						else if (aafj == 2)
 						{
-							aage.mChar.addTimeOut("boostShot", aage.mChar.agiAdjust(30f));
+							self.mChar.addTimeOut("boostShot", self.mChar.agiAdjust(30f));
 						}
 						else if (aafj == 3)
 						{
-							aage.mChar.addTimeOut("heatShot", aage.mChar.agiAdjust(30f));
+							self.mChar.addTimeOut("heatShot", self.mChar.agiAdjust(30f));
 						}
 						else if (aafj == 4)
 						{
-							aage.mChar.addTimeOut("lifeShot", aage.mChar.agiAdjust(30f));
+							self.mChar.addTimeOut("lifeShot", self.mChar.agiAdjust(30f));
 						}
-						aage.PlayAnimation("medicalShot", 0.2f);
+						self.PlayAnimation("medicalShot", 0.2f);
 						// Voices play only when the "pvoice" preference is on (default 1) and the
 						// hero is local or on the local team in game types above 4.
 						// Random.Range(0, 2) returns 0 or 1, so each of the two clips plays about
 						// half the time. Remote heroes play at 0.75 volume.
-						if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (aage.mChar.isMine || Game.mGameType > 4 && Game.mTeam == aage.mChar.mOriginalLayer - 7) && UnityEngine.Random.Range(0, 2) == 0)
+						if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) && UnityEngine.Random.Range(0, 2) == 0)
 						{
 							// Each clip is loaded on first use and cached on the hero, so later
 							// casts skip Resources.Load. A missing asset is logged and the skill
 							// carries on.
-							if (aage.audioClip_26 == null)
+							if (self.medicalShot1Voice == null)
 							{
-								aage.audioClip_26 = (AudioClip)Resources.Load(
+								self.medicalShot1Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/medicalShot1", typeof(AudioClip));
 							}
-							if (aage.audioClip_26 != null)
+							if (self.medicalShot1Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_26, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.medicalShot1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
 								UnityEngine.Debug.LogError("Cannot find medicalShot1 voice");
 							}
 						}
-						else if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (aage.mChar.isMine || Game.mGameType > 4 && Game.mTeam == aage.mChar.mOriginalLayer - 7))
+						else if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 						{
-							if (aage.audioClip_27 == null)
+							if (self.medicalShot2Voice == null)
 							{
-								aage.audioClip_27 = (AudioClip)Resources.Load(
+								self.medicalShot2Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/medicalShot2", typeof(AudioClip));
 							}
-							if (aage.audioClip_27 != null)
+							if (self.medicalShot2Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_27, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.medicalShot2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -116,24 +116,24 @@ public partial class Rabbit : MonoBehaviour
 					// Wind-up delay: the ring effect and the aim stage begin 0.3 s after the cast.
 					return Yield(2, new WaitForSeconds(0.3f));
 				case 2:
-					if (aage.mChar.actionState != "attack" || aage.mChar.myCommand != "medicalShot")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "medicalShot")
 					{
 						return false;
 					}
-					if (aage.gameObject_38 == null)
+					if (self.medicalShotRingPrefab == null)
 					{
-						aage.gameObject_38 = (GameObject)Resources.Load(
+						self.medicalShotRingPrefab = (GameObject)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Effects/medicalShot_ring");
 					}
-					if (aage.gameObject_38 != null)
+					if (self.medicalShotRingPrefab != null)
 					{
-						aage.mChar.createEffect(aage.gameObject_38, aage.mTransform.position, aage.mTransform.rotation);
+						self.mChar.createEffect(self.medicalShotRingPrefab, self.mTransform.position, self.mTransform.rotation);
 					}
 					else
 					{
 						UnityEngine.Debug.LogError("Cannot find medicalShot ring effect");
 					}
-					if (aage.mChar.getStatus("rapidTrance") != null)
+					if (self.mChar.getStatus("rapidTrance") != null)
 					{
 						// With rapidTrance the shot skips aiming and fires after a fixed 0.7 s.
 						// Otherwise AimAtTarget tracks the target first.
@@ -145,26 +145,26 @@ public partial class Rabbit : MonoBehaviour
 				case 4:
 					return AimAtTarget();
 				case 5:
-					if (aage.mChar.actionState != "attack" || aage.mChar.myCommand != "medicalShot")
+					if (self.mChar.actionState != "attack" || self.mChar.myCommand != "medicalShot")
 					{
 						return false;
 					}
-					aage.mChar.moveSpeed = 0f;
+					self.mChar.moveSpeed = 0f;
 					return Yield(6, new WaitForSeconds(0.1f));
 				case 6:
-					if (aage.mChar.actionState == "attack" && aage.mChar.myCommand == "medicalShot")
+					if (self.mChar.actionState == "attack" && self.mChar.myCommand == "medicalShot")
 					{
-						aage.mChar.moveSpeed = 0f;
-						aage.mChar.actionState = "standby";
-						aage.mChar.actionTime = Time.time;
-						aage.mChar.myCommand = "none";
+						self.mChar.moveSpeed = 0f;
+						self.mChar.actionState = "standby";
+						self.mChar.actionTime = Time.time;
+						self.mChar.myCommand = "none";
 						// Remote copies snap their network-interpolation targets to the current
 						// pose so they do not slide back toward stale positions.
-						if (!aage.mChar.isMine)
+						if (!self.mChar.isMine)
 						{
-							aage.mChar.nPosition = aage.mTransform.position;
-							aage.mChar.oPosition = aage.mTransform.position;
-							aage.mChar.nDirection = aage.mTransform.forward;
+							self.mChar.nPosition = self.mTransform.position;
+							self.mChar.oPosition = self.mTransform.position;
+							self.mChar.nDirection = self.mTransform.forward;
 						}
 					}
 					YieldDefault(1);
@@ -176,18 +176,18 @@ public partial class Rabbit : MonoBehaviour
 
 			/// <summary>
 			/// Re-aims at the target every physics step until 1.4 s after actionTime, then fires.
-			/// If the target object is gone, the last direction in aagb is kept.
+			/// If the target object is gone, the last direction in direction is kept.
 			/// </summary>
 			private bool AimAtTarget()
 			{
 				// actionTime was set at cast time, so the whole aim window ends 1.4 s after the
 				// cast, not 1.4 s after aiming began.
-				if (aage.mChar.actionState == "attack" && Time.time < aage.mChar.actionTime + 1.4f)
+				if (self.mChar.actionState == "attack" && Time.time < self.mChar.actionTime + 1.4f)
 				{
-					if (aafi != null)
+					if (targetObject != null)
 					{
-						aagb = (aafi.transform.position - aage.mTransform.position).normalized;
-						aage.mTransform.LookAt(aage.mTransform.position + Math.vFlat(aagb));
+						direction = (targetObject.transform.position - self.mTransform.position).normalized;
+						self.mTransform.LookAt(self.mTransform.position + Math.vFlat(direction));
 					}
 					return Yield(4, new WaitForFixedUpdate());
 				}
@@ -200,52 +200,52 @@ public partial class Rabbit : MonoBehaviour
 			/// </summary>
 			private bool FireShot()
 			{
-				if (aage.mChar.actionState != "attack" || aage.mChar.myCommand != "medicalShot")
+				if (self.mChar.actionState != "attack" || self.mChar.myCommand != "medicalShot")
 				{
 					return false;
 				}
 				// moveSpeed -1 here, while 0 is set before and after the shot.
-				aage.mChar.moveSpeed = -1f;
+				self.mChar.moveSpeed = -1f;
 				// The shot starts 1 unit above the cast position. Its direction is aimed 1 unit
-				// lower to match, so with no target it runs parallel to aagb.
-				aafk = aaga + Vector3.up;
-				aafl = aagb - Vector3.up;
-				if (aafi != null)
+				// lower to match, so with no target it runs parallel to direction.
+				shotPos = position + Vector3.up;
+				shotDir = direction - Vector3.up;
+				if (targetObject != null)
 				{
 					// With a live target the ray is aimed from the raised muzzle at the centre of
 					// the target's collider bounds.
-					aafl = aafi.collider.bounds.center - aaga - Vector3.up;
+					shotDir = targetObject.collider.bounds.center - position - Vector3.up;
 				}
-				aafm = Quaternion.FromToRotation(Vector3.forward, aafl);
-				if (aage.gameObject_39 == null)
+				shotRot = Quaternion.FromToRotation(Vector3.forward, shotDir);
+				if (self.medicalShotFirePrefab == null)
 				{
-					aage.gameObject_39 = (GameObject)Resources.Load(
+					self.medicalShotFirePrefab = (GameObject)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Effects/medicalShot_fire");
 				}
-				if (aage.gameObject_39 != null)
+				if (self.medicalShotFirePrefab != null)
 				{
-					aage.mChar.createEffect(aage.gameObject_39, aafk, aafm);
+					self.mChar.createEffect(self.medicalShotFirePrefab, shotPos, shotRot);
 				}
 				else
 				{
 					UnityEngine.Debug.LogError("Cannot find medicalShot fire effect");
 				}
 				// The buff voice is gated only by team in game types above 4, not by isMine.
-				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == aage.mChar.mOriginalLayer - 7)
+				if (PlayerPrefs.GetInt("pvoice", 1) != 0 && Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7)
 				{
-					aafn = aagd;
+					aafn = skillLevel;
 					if (aafn == 1)
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (aage.audioClip_28 == null)
+							if (self.immuneShot1Voice == null)
 							{
-								aage.audioClip_28 = (AudioClip)Resources.Load(
+								self.immuneShot1Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/immuneShot1", typeof(AudioClip));
 							}
-							if (aage.audioClip_28 != null)
+							if (self.immuneShot1Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_28, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.immuneShot1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -254,14 +254,14 @@ public partial class Rabbit : MonoBehaviour
 						}
 						else
 						{
-							if (aage.audioClip_29 == null)
+							if (self.immuneShot2Voice == null)
 							{
-								aage.audioClip_29 = (AudioClip)Resources.Load(
+								self.immuneShot2Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/immuneShot2", typeof(AudioClip));
 							}
-							if (aage.audioClip_29 != null)
+							if (self.immuneShot2Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_29, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.immuneShot2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -273,14 +273,14 @@ public partial class Rabbit : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (aage.audioClip_30 == null)
+							if (self.boostShot1Voice == null)
 							{
-								aage.audioClip_30 = (AudioClip)Resources.Load(
+								self.boostShot1Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/boostShot1", typeof(AudioClip));
 							}
-							if (aage.audioClip_30 != null)
+							if (self.boostShot1Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_30, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.boostShot1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -289,14 +289,14 @@ public partial class Rabbit : MonoBehaviour
 						}
 						else
 						{
-							if (aage.audioClip_31 == null)
+							if (self.boostShot2Voice == null)
 							{
-								aage.audioClip_31 = (AudioClip)Resources.Load(
+								self.boostShot2Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/boostShot2", typeof(AudioClip));
 							}
-							if (aage.audioClip_31 != null)
+							if (self.boostShot2Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_31, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.boostShot2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -308,14 +308,14 @@ public partial class Rabbit : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (aage.audioClip_32 == null)
+							if (self.heatShot1Voice == null)
 							{
-								aage.audioClip_32 = (AudioClip)Resources.Load(
+								self.heatShot1Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/heatShot1", typeof(AudioClip));
 							}
-							if (aage.audioClip_32 != null)
+							if (self.heatShot1Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_32, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.heatShot1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -324,14 +324,14 @@ public partial class Rabbit : MonoBehaviour
 						}
 						else
 						{
-							if (aage.audioClip_33 == null)
+							if (self.heatShot2Voice == null)
 							{
-								aage.audioClip_33 = (AudioClip)Resources.Load(
+								self.heatShot2Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/heatShot2", typeof(AudioClip));
 							}
-							if (aage.audioClip_33 != null)
+							if (self.heatShot2Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_33, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.heatShot2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -343,14 +343,14 @@ public partial class Rabbit : MonoBehaviour
 					{
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (aage.audioClip_34 == null)
+							if (self.lifeShot1Voice == null)
 							{
-								aage.audioClip_34 = (AudioClip)Resources.Load(
+								self.lifeShot1Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/lifeShot1", typeof(AudioClip));
 							}
-							if (aage.audioClip_34 != null)
+							if (self.lifeShot1Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_34, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.lifeShot1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -359,14 +359,14 @@ public partial class Rabbit : MonoBehaviour
 						}
 						else
 						{
-							if (aage.audioClip_35 == null)
+							if (self.lifeShot2Voice == null)
 							{
-								aage.audioClip_35 = (AudioClip)Resources.Load(
+								self.lifeShot2Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/lifeShot2", typeof(AudioClip));
 							}
-							if (aage.audioClip_35 != null)
+							if (self.lifeShot2Voice != null)
 							{
-								aage.audio.PlayOneShot(aage.audioClip_35, (!aage.mChar.isMine) ? 0.75f : 1f);
+								self.audio.PlayOneShot(self.lifeShot2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -375,104 +375,104 @@ public partial class Rabbit : MonoBehaviour
 						}
 					}
 				}
-				if (aage.mChar.isMine)
+				if (self.mChar.isMine)
 				{
-					aafo = -7;
-					aafp = default(RaycastHit);
+					layerMask = -7;
+					hitInfo = default(RaycastHit);
 					// Range grows with normal attack level: level 0 gives 16 units and level 2
 					// gives 26. The mask -7 has every bit set except bit 1 and bit 2, so layers 1
 					// and 2 are ignored.
-					aafq = 16 + 5 * aage.getNormalAttackLv();
-					if (Physics.Raycast(aafk, aafl, out aafp, aafq, aafo))
+					range = 16 + 5 * self.getNormalAttackLv();
+					if (Physics.Raycast(shotPos, shotDir, out hitInfo, range, layerMask))
 					{
-						aafr = aafp.collider.gameObject;
-						aafs = (CharacterControl)aafr.GetComponent(typeof(CharacterControl));
+						hitObj = hitInfo.collider.gameObject;
+						hitChar = (CharacterControl)hitObj.GetComponent(typeof(CharacterControl));
 						// A hit on a character on the caster's own layer counts as an ally and is
 						// buffed. Anything else takes the normal attack hit.
-						if (aafs != null && aafr.layer == aage.gameObject.layer)
+						if (hitChar != null && hitObj.layer == self.gameObject.layer)
 						{
-							if (aafs != null)
+							if (hitChar != null)
 							{
-								// aaft caps the buff level at 1 plus the medical enhancement
+								// buffCap caps the buff level at 1 plus the medical enhancement
 								// level.
-								aaft = 1 + aage.getMedicalEnhancementLv();
-								aafu = aagd;
+								buffCap = 1 + self.getMedicalEnhancementLv();
+								aafu = skillLevel;
 								if (aafu == 1)
 								{
 									// The hit effect runs locally first, then is broadcast with
 									// ActionEvent only when Photon is initialised, so offline play
 									// still shows it.
-									aage.RPC_immuneShot_hit(aafp.point, aage.mTransform.forward, 0);
+									self.RPC_immuneShot_hit(hitInfo.point, self.mTransform.forward, 0);
 									if (PhotonClient.IsInitialized())
 									{
-										aage.ActionEvent("RPC_immuneShot_hit", aafp.point, aage.mTransform.forward, 0);
+										self.ActionEvent("RPC_immuneShot_hit", hitInfo.point, self.mTransform.forward, 0);
 									}
-									aafv = aafs.getStatusLv("immunity");
+									immunityLevel = hitChar.getStatusLv("immunity");
 									// Each repeat shot raises the target's current level by one up
 									// to the cap. For example, with a cap of 3, a target at level
 									// 3 stays at 3 and a target at 1 goes to 2.
-									aafv = ((aafv >= aaft) ? aaft : (aafv + 1));
-									aafs.RPC_AddStatus("remedy", 1, 1, 0, aage.mChar.ActorNr);
+									immunityLevel = ((immunityLevel >= buffCap) ? buffCap : (immunityLevel + 1));
+									hitChar.RPC_AddStatus("remedy", 1, 1, 0, self.mChar.ActorNr);
 									// Duration scales with the cap through chaAdjust. With cap 2,
 									// immunity gets a base of 15 + 10 = 25.
-									aafs.RPC_AddStatus("immunity", aafv, aage.mChar.chaAdjust(15 + aaft * 5), 0, aage.mChar.ActorNr);
+									hitChar.RPC_AddStatus("immunity", immunityLevel, self.mChar.chaAdjust(15 + buffCap * 5), 0, self.mChar.ActorNr);
 								}
 								else if (aafu == 2)
 								{
-									aage.RPC_boostShot_hit(aafp.point, aage.mTransform.forward, 0);
+									self.RPC_boostShot_hit(hitInfo.point, self.mTransform.forward, 0);
 									if (PhotonClient.IsInitialized())
 									{
-										aage.ActionEvent("RPC_boostShot_hit", aafp.point, aage.mTransform.forward, 0);
+										self.ActionEvent("RPC_boostShot_hit", hitInfo.point, self.mTransform.forward, 0);
 									}
-									aafw = aafs.getStatusLv("boost");
-									aafw = ((aafw >= aaft) ? aaft : (aafw + 1));
-									aafs.RPC_AddStatus("boost", aafw, aage.mChar.chaAdjust(30 + aaft * 5), 0, aage.mChar.ActorNr);
+									boostLevel = hitChar.getStatusLv("boost");
+									boostLevel = ((boostLevel >= buffCap) ? buffCap : (boostLevel + 1));
+									hitChar.RPC_AddStatus("boost", boostLevel, self.mChar.chaAdjust(30 + buffCap * 5), 0, self.mChar.ActorNr);
 									// Boost also applies an immediate effect of 100 per level, so
 									// level 2 gives 200.
-									aafs.RPC_AddHeal(251, 100 * aafw, 0, 0, 0, 0, aage.mChar.ActorNr);
+									hitChar.RPC_AddHeal(251, 100 * boostLevel, 0, 0, 0, 0, self.mChar.ActorNr);
 								}
 								else if (aafu == 3)
 								{
-									aage.RPC_heatShot_hit(aafp.point, aage.mTransform.forward, 0);
+									self.RPC_heatShot_hit(hitInfo.point, self.mTransform.forward, 0);
 									if (PhotonClient.IsInitialized())
 									{
-										aage.ActionEvent("RPC_heatShot_hit", aafp.point, aage.mTransform.forward, 0);
+										self.ActionEvent("RPC_heatShot_hit", hitInfo.point, self.mTransform.forward, 0);
 									}
-									aafx = aafs.getStatusLv("heat");
-									aafx = ((aafx >= aaft) ? aaft : (aafx + 1));
-									aafs.RPC_AddStatus("heat", aafx, aage.mChar.chaAdjust(30 + aaft * 5), 0, aage.mChar.ActorNr);
+									heatLevel = hitChar.getStatusLv("heat");
+									heatLevel = ((heatLevel >= buffCap) ? buffCap : (heatLevel + 1));
+									hitChar.RPC_AddStatus("heat", heatLevel, self.mChar.chaAdjust(30 + buffCap * 5), 0, self.mChar.ActorNr);
 									// Heat passes 10 per level in the fourth argument of
 									// RPC_AddHeal.
-									aafs.RPC_AddHeal(251, 0, 0, 10 * aafx, 0, 0, aage.mChar.ActorNr);
+									hitChar.RPC_AddHeal(251, 0, 0, 10 * heatLevel, 0, 0, self.mChar.ActorNr);
 								}
 								else if (aafu == 4)
 								{
-									aage.RPC_lifeShot_hit(aafp.point, aage.mTransform.forward, 0);
+									self.RPC_lifeShot_hit(hitInfo.point, self.mTransform.forward, 0);
 									if (PhotonClient.IsInitialized())
 									{
-										aage.ActionEvent("RPC_lifeShot_hit", aafp.point, aage.mTransform.forward, 0);
+										self.ActionEvent("RPC_lifeShot_hit", hitInfo.point, self.mTransform.forward, 0);
 									}
-									aafy = aafs.getStatusLv("autoLife");
-									aafy = ((aafy >= aaft) ? aaft : (aafy + 1));
-									aafs.RPC_AddStatus("autoLife", aafy, aage.mChar.chaAdjust(60 + aaft * 5), 0, aage.mChar.ActorNr);
+									autoLifeLevel = hitChar.getStatusLv("autoLife");
+									autoLifeLevel = ((autoLifeLevel >= buffCap) ? buffCap : (autoLifeLevel + 1));
+									hitChar.RPC_AddStatus("autoLife", autoLifeLevel, self.mChar.chaAdjust(60 + buffCap * 5), 0, self.mChar.ActorNr);
 								}
 								// The motion blur is shown only on the local player's own camera.
-								if (aage.gameObject == Game.mPlayer)
+								if (self.gameObject == Game.mPlayer)
 								{
-									aafz = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
-									aafz.AddMotionBlur(4f, 3f, 3f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.2f, 0f, 0.3f));
+									cameraEffect = (CameraEffect)Camera.main.gameObject.GetComponent(typeof(CameraEffect));
+									cameraEffect.AddMotionBlur(4f, 3f, 3f, new Vector4(0.5f, 0.5f, 0f, 0f), "speedMask", new Vector4(0f, 0.2f, 0f, 0.3f));
 								}
 							}
-							// SP is gained on any ally hit, even when aagd matches none of the
+							// SP is gained on any ally hit, even when skillLevel matches none of the
 							// four buffs.
-							aage.mChar.sp = aage.mChar.sp + 1;
+							self.mChar.sp = self.mChar.sp + 1;
 						}
 						else
 						{
-							aage.RPC_nAttack_hit(aafp.point, aage.mTransform.forward, 0);
+							self.RPC_nAttack_hit(hitInfo.point, self.mTransform.forward, 0);
 							if (PhotonClient.IsInitialized())
 							{
-								aage.ActionEvent("RPC_nAttack_hit", aafp.point, aage.mTransform.forward, 0);
+								self.ActionEvent("RPC_nAttack_hit", hitInfo.point, self.mTransform.forward, 0);
 							}
 						}
 					}
@@ -510,37 +510,37 @@ public partial class Rabbit : MonoBehaviour
 
 		internal sealed partial class MedicalShotEnumerator
 		{
-			internal GameObject aafi;
+			internal GameObject targetObject;
 			internal int aafj;
-			internal Vector3 aafk;
-			internal Vector3 aafl;
-			internal Quaternion aafm;
+			internal Vector3 shotPos;
+			internal Vector3 shotDir;
+			internal Quaternion shotRot;
 			internal int aafn;
-			internal int aafo;
-			internal RaycastHit aafp;
-			internal int aafq;
-			internal GameObject aafr;
-			internal CharacterControl aafs;
-			internal int aaft;
+			internal int layerMask;
+			internal RaycastHit hitInfo;
+			internal int range;
+			internal GameObject hitObj;
+			internal CharacterControl hitChar;
+			internal int buffCap;
 			internal int aafu;
-			internal int aafv;
-			internal int aafw;
-			internal int aafx;
-			internal int aafy;
-			internal CameraEffect aafz;
-			internal Vector3 aaga;
-			internal Vector3 aagb;
-			internal int aagc;
-			internal int aagd;
-			internal Rabbit aage;
+			internal int immunityLevel;
+			internal int boostLevel;
+			internal int heatLevel;
+			internal int autoLifeLevel;
+			internal CameraEffect cameraEffect;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal int skillLevel;
+			internal Rabbit self;
 
 			public MedicalShotEnumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 			{
-				aaga = mPos;
-				aagb = tDir;
-				aagc = tID;
-				aagd = sLv;
-				aage = self_;
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				self = self_;
 			}
 		}
 	}
@@ -612,14 +612,14 @@ public partial class Rabbit : MonoBehaviour
 					self.mChar.moveSpeed = 0f;
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7) && UnityEngine.Random.Range(0, 2) == 0)
 					{
-						if (self.audioClip_36 == null)
+						if (self.rapidTrance1Voice == null)
 						{
-							self.audioClip_36 = (AudioClip)Resources.Load(
+							self.rapidTrance1Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/rapidTrance1", typeof(AudioClip));
 						}
-						if (self.audioClip_36 != null)
+						if (self.rapidTrance1Voice != null)
 						{
-							self.audio.PlayOneShot(self.audioClip_36, (!self.mChar.isMine) ? 0.75f : 1f);
+							self.audio.PlayOneShot(self.rapidTrance1Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -628,14 +628,14 @@ public partial class Rabbit : MonoBehaviour
 					}
 					else if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (self.mChar.isMine || Game.mGameType > 4 && Game.mTeam == self.mChar.mOriginalLayer - 7))
 					{
-						if (self.audioClip_37 == null)
+						if (self.rapidTrance2Voice == null)
 						{
-							self.audioClip_37 = (AudioClip)Resources.Load(
+							self.rapidTrance2Voice = (AudioClip)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Voices/rapidTrance2", typeof(AudioClip));
 						}
-						if (self.audioClip_37 != null)
+						if (self.rapidTrance2Voice != null)
 						{
-							self.audio.PlayOneShot(self.audioClip_37, (!self.mChar.isMine) ? 0.75f : 1f);
+							self.audio.PlayOneShot(self.rapidTrance2Voice, (!self.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -648,14 +648,14 @@ public partial class Rabbit : MonoBehaviour
 					{
 						return false;
 					}
-					if (self.gameObject_45 == null)
+					if (self.rapidTrancePotionPrefab == null)
 					{
-						self.gameObject_45 = (GameObject)Resources.Load(
+						self.rapidTrancePotionPrefab = (GameObject)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Effects/rapidTrance_potion");
 					}
-					if (self.gameObject_45 != null)
+					if (self.rapidTrancePotionPrefab != null)
 					{
-						potion = (GameObject)UnityEngine.Object.Instantiate(self.gameObject_45, Vector3.zero, Quaternion.identity);
+						potion = (GameObject)UnityEngine.Object.Instantiate(self.rapidTrancePotionPrefab, Vector3.zero, Quaternion.identity);
 						hand = Math.findChildObject(self.gameObject.transform, "mountHand_L");
 						// The potion is parented to the "mountHand_L" bone and zeroed locally, so
 						// it follows the hand animation.
@@ -673,14 +673,14 @@ public partial class Rabbit : MonoBehaviour
 					{
 						return false;
 					}
-					if (self.gameObject_44 == null)
+					if (self.rapidTranceRingPrefab == null)
 					{
-						self.gameObject_44 = (GameObject)Resources.Load(
+						self.rapidTranceRingPrefab = (GameObject)Resources.Load(
 "GameAssets/Characters/Heroes/Rabbit/Effects/rapidTrance_ring");
 					}
-					if (self.gameObject_44 != null)
+					if (self.rapidTranceRingPrefab != null)
 					{
-						self.mChar.createEffect(self.gameObject_44, self.mTransform.position, Quaternion.identity);
+						self.mChar.createEffect(self.rapidTranceRingPrefab, self.mTransform.position, Quaternion.identity);
 					}
 					else
 					{

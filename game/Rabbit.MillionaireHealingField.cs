@@ -27,8 +27,8 @@ public partial class Rabbit : MonoBehaviour {
 		{
 			this.mChar.moveSpeed = -3f;
 			
-			if(!this.gameObject_71) this.gameObject_71 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shotgun_fire");
-			if(this.gameObject_71) Object.Instantiate(this.gameObject_71, this.mTransform.position + this.mTransform.TransformDirection(0f, 1f, 1f), this.mTransform.rotation);
+			if(!this.shotgunFirePrefab) this.shotgunFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shotgun_fire");
+			if(this.shotgunFirePrefab) Object.Instantiate(this.shotgunFirePrefab, this.mTransform.position + this.mTransform.TransformDirection(0f, 1f, 1f), this.mTransform.rotation);
 			else Debug.LogError("Cannot find shotgun_fire Effect");
 			if(this.mChar.isMine)
 			{
@@ -143,23 +143,23 @@ public partial class Rabbit : MonoBehaviour {
 			PlayerData.Gil = gilLoss2;
 		}
 
-		if(!this.gameObject_75) this.gameObject_75 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire_ring");
-		if(this.gameObject_75) this.mChar.createEffect(this.gameObject_75, this.mTransform.position, this.mTransform.rotation);
+		if(!this.millionaireRingPrefab) this.millionaireRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire_ring");
+		if(this.millionaireRingPrefab) this.mChar.createEffect(this.millionaireRingPrefab, this.mTransform.position, this.mTransform.rotation);
 		else Debug.LogError("Cannot find millionaire_ring Effect");
 		
 		if(PlayerPrefs.GetInt("pvoice", 1) != 0)
 		if((this.mChar.isMine)||(((Game.mGameType > 4)&&(Game.mTeam == this.mChar.mOriginalLayer - 7))))
 		if(Random.Range(0, 2) == 0)
 		{
-			if(!this.audioClip_53) this.audioClip_53 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/millionaire1", typeof(AudioClip));
+			if(!this.millionaire1Voice) this.millionaire1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/millionaire1", typeof(AudioClip));
 			// Other players' voices play at reduced volume.
-			if(this.audioClip_53) base.audio.PlayOneShot(this.audioClip_53, (!this.mChar.isMine)? 0.75f:1f);
+			if(this.millionaire1Voice) base.audio.PlayOneShot(this.millionaire1Voice, (!this.mChar.isMine)? 0.75f:1f);
 			else Debug.LogError("Cannot find millionaire1 voice");
 		}
 		else
 		{
-			if(!this.audioClip_54) this.audioClip_54 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/millionaire2", typeof(AudioClip));
-			if(this.audioClip_54) base.audio.PlayOneShot(this.audioClip_54, (!this.mChar.isMine)? 0.75f:1f);
+			if(!this.millionaire2Voice) this.millionaire2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/millionaire2", typeof(AudioClip));
+			if(this.millionaire2Voice) base.audio.PlayOneShot(this.millionaire2Voice, (!this.mChar.isMine)? 0.75f:1f);
 			else Debug.LogError("Cannot find millionaire2 voice");
 		}
 		
@@ -185,15 +185,15 @@ public partial class Rabbit : MonoBehaviour {
 			{
 				if(i % 2 == 0)
 				{
-					if(!this.gameObject_73) this.gameObject_73 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire1");
-					if(this.gameObject_73) Object.Instantiate(this.gameObject_73, this.mTransform.position, this.mTransform.rotation);
+					if(!this.millionaire1Prefab) this.millionaire1Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire1");
+					if(this.millionaire1Prefab) Object.Instantiate(this.millionaire1Prefab, this.mTransform.position, this.mTransform.rotation);
 					else Debug.LogError("Cannot find millionaire1 Effect");
 					yield return new WaitForSeconds(0.5f);
 				}
 				else
 				{
-					if(!this.gameObject_74) this.gameObject_74 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire2");
-					if(this.gameObject_74) this.mChar.createEffect(this.gameObject_74, this.mTransform.position, this.mTransform.rotation);
+					if(!this.millionaire2Prefab) this.millionaire2Prefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire2");
+					if(this.millionaire2Prefab) this.mChar.createEffect(this.millionaire2Prefab, this.mTransform.position, this.mTransform.rotation);
 					else Debug.LogError("Cannot find millionaire2 Effect");		
 					yield return new WaitForSeconds(0.7f - 0.1f * Math.div(i, 5f));
 				}
@@ -249,8 +249,8 @@ public partial class Rabbit : MonoBehaviour {
 	{
 		for (int i = 0; i < 18; i++) 
 		{
-			if(!this.gameObject_76) this.gameObject_76 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire_peppon");
-			if(this.gameObject_76) Object.Instantiate(this.gameObject_76, this.mTransform.position + Math.vFlat(Random.onUnitSphere * 2f), Quaternion.Euler(270, Random.Range(0, 360), 0));
+			if(!this.millionairePepponPrefab) this.millionairePepponPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/millionaire_peppon");
+			if(this.millionairePepponPrefab) Object.Instantiate(this.millionairePepponPrefab, this.mTransform.position + Math.vFlat(Random.onUnitSphere * 2f), Quaternion.Euler(270, Random.Range(0, 360), 0));
 			else Debug.LogError("Cannot find millionaire_peppon Effect");
 			yield return new WaitForSeconds(0.15f);
 		}
@@ -284,14 +284,14 @@ public partial class Rabbit : MonoBehaviour {
 			if((this.mChar.isMine)||(((Game.mGameType > 4)&&(Game.mTeam == this.mChar.mOriginalLayer - 7))))
 			if((Random.Range(0, 2) != 0)&&(this.mChar.getStatus("rapidTrance") == null))
 			{
-				if(!this.audioClip_19) this.audioClip_19 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shake2", typeof(AudioClip));
-				if(this.audioClip_19) base.audio.PlayOneShot(this.audioClip_19, (!this.mChar.isMine)? 0.75f:1f);
+				if(!this.shake2Voice) this.shake2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shake2", typeof(AudioClip));
+				if(this.shake2Voice) base.audio.PlayOneShot(this.shake2Voice, (!this.mChar.isMine)? 0.75f:1f);
 				else Debug.LogError("Cannot find shake2 voice");
 			}
 			else
 			{
-				if(!this.audioClip_17) this.audioClip_17 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/mix2", typeof(AudioClip));
-				if(this.audioClip_17) base.audio.PlayOneShot(this.audioClip_17, (!this.mChar.isMine)? 0.75f:1f);
+				if(!this.mix2Voice) this.mix2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/mix2", typeof(AudioClip));
+				if(this.mix2Voice) base.audio.PlayOneShot(this.mix2Voice, (!this.mChar.isMine)? 0.75f:1f);
 				else Debug.LogError("Cannot find mix2 voice");
 			}
 			

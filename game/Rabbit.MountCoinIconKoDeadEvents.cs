@@ -135,8 +135,8 @@ public partial class Rabbit : MonoBehaviour {
 					var nArray = Damage.FindAreaTarget ( mPos , 6 , 3*mChar.rangeMod , targetMask );
 					foreach ( GameObject areaTarget in nArray ) {
 						CharacterControl tChar = (CharacterControl)areaTarget.GetComponent(typeof(CharacterControl));
-						// Damage scales with int_1, for example 40+20*2 = 80 when int_1 is 2.
-						if ( tChar ) tChar.RPC_AddDamage ( 644 , 40+20*int_1 , 0 , 0 , Vector3.zero , mChar.ActorNr );
+						// Damage scales with petLevel, for example 40+20*2 = 80 when petLevel is 2.
+						if ( tChar ) tChar.RPC_AddDamage ( 644 , 40+20*petLevel , 0 , 0 , Vector3.zero , mChar.ActorNr );
 					}
 				}
 				break;
@@ -165,13 +165,13 @@ public partial class Rabbit : MonoBehaviour {
 					// the loop at once.
 					while ( mChar.mPet && tRay && target2 ) {
 						tRay.transform.position = mChar.mPet.transform.position + Vector3.up;
-						// A tick every 0.4 seconds; at 15+5*int_1 with int_1 of 1 that is 20
+						// A tick every 0.4 seconds; at 15+5*petLevel with petLevel of 1 that is 20
 						// damage per tick, about 50 per second.
 						if ( Time.time > nextHit ) {
 							nextHit = Time.time + 0.4f;
 							if ( mChar.isMine ) {
 								CharacterControl tChar = (CharacterControl)target2.GetComponent(typeof(CharacterControl));
-								if ( tChar ) tChar.RPC_AddDamage ( 647 , 15+5*int_1 , 0 , 0 , Vector3.zero , mChar.ActorNr );
+								if ( tChar ) tChar.RPC_AddDamage ( 647 , 15+5*petLevel , 0 , 0 , Vector3.zero , mChar.ActorNr );
 							}
 						}
 						yield return new WaitForFixedUpdate();

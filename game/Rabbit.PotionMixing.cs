@@ -23,10 +23,10 @@ public partial class Rabbit : MonoBehaviour{
 		if(mChar.actionState == "attack" && mChar.myCommand == "mix"){
 			// Prefabs and clips are loaded once and cached in fields. A missing asset only logs an
 			// error and skips that effect.
-			if(!gameObject_8)
-				gameObject_8 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cast_ring")));
-			if(gameObject_8)
-				mChar.createEffect(gameObject_8, mTransform.position, Quaternion.identity);
+			if(!castRingPrefab)
+				castRingPrefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cast_ring")));
+			if(castRingPrefab)
+				mChar.createEffect(castRingPrefab, mTransform.position, Quaternion.identity);
 			else
 				Debug.LogError("Cannot find cast_ring");
 			int castCount = 3;
@@ -63,17 +63,17 @@ public partial class Rabbit : MonoBehaviour{
 				// Random.Range(0, 2) returns 0 or 1, so each line has an even chance. The
 				// rapidTrance status always forces the first clip, mix1.
 				if(Random.Range(0, 2)!=0 && mChar.getStatus("rapidTrance")==null){
-					if(!audioClip_17)
-						audioClip_17 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/mix2", typeof(AudioClip))));
-					if(audioClip_17)
-						audio.PlayOneShot(audioClip_17, !mChar.isMine ? (0.75f) : (1.0f));
+					if(!mix2Voice)
+						mix2Voice = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/mix2", typeof(AudioClip))));
+					if(mix2Voice)
+						audio.PlayOneShot(mix2Voice, !mChar.isMine ? (0.75f) : (1.0f));
 					else
 						Debug.LogError("Cannot find mix2 voice");
 				}else{
-					if(!audioClip_16)
-						audioClip_16 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/mix1", typeof(AudioClip))));
-					if(audioClip_16)
-						audio.PlayOneShot(audioClip_16, !mChar.isMine ? (0.75f) : (1.0f));
+					if(!mix1Voice)
+						mix1Voice = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/mix1", typeof(AudioClip))));
+					if(mix1Voice)
+						audio.PlayOneShot(mix1Voice, !mChar.isMine ? (0.75f) : (1.0f));
 					else
 						Debug.LogError("Cannot find mix1 voice");
 				}
@@ -106,10 +106,10 @@ public partial class Rabbit : MonoBehaviour{
 		mChar.moveSpeed = 0.0f;
 		yield return new WaitForSeconds(0.3f);
 		if((mChar.actionState == "attack") && (mChar.myCommand == "shake")){
-			if(!gameObject_8)
-				gameObject_8 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cast_ring")));
-			if(gameObject_8)
-				mChar.createEffect(gameObject_8, mTransform.position, Quaternion.identity);
+			if(!castRingPrefab)
+				castRingPrefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cast_ring")));
+			if(castRingPrefab)
+				mChar.createEffect(castRingPrefab, mTransform.position, Quaternion.identity);
 			else
 				Debug.LogError("Cannot find cast_ring");
 			for(int i = 0; i < 3; ++i){
@@ -124,17 +124,17 @@ public partial class Rabbit : MonoBehaviour{
 			}
 			if(PlayerPrefs.GetInt("pvoice", 1)!=0 && (mChar.isMine || (Game.mGameType >4 && Game.mTeam == (mChar.mOriginalLayer-7 )))){
 				if(Random.Range(0, 2)!=0 && mChar.getStatus("rapidTrance")==null){
-					if(!audioClip_19)
-						audioClip_19 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shake2", typeof(AudioClip))));
-					if(audioClip_19)
-						audio.PlayOneShot(audioClip_19, !mChar.isMine ? (0.75f) : (1.0f));
+					if(!shake2Voice)
+						shake2Voice = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shake2", typeof(AudioClip))));
+					if(shake2Voice)
+						audio.PlayOneShot(shake2Voice, !mChar.isMine ? (0.75f) : (1.0f));
 					else
 						Debug.LogError("Cannot find shake2 voice");
 				}else{
-					if(!audioClip_18)
-						audioClip_18 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shake1", typeof(AudioClip))));
-					if(audioClip_18)
-						audio.PlayOneShot(audioClip_18, !mChar.isMine ? (0.75f) : (1.0f));
+					if(!shake1Voice)
+						shake1Voice = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shake1", typeof(AudioClip))));
+					if(shake1Voice)
+						audio.PlayOneShot(shake1Voice, !mChar.isMine ? (0.75f) : (1.0f));
 					else
 						Debug.LogError("Cannot find shake1 voice");
 				}
@@ -158,37 +158,37 @@ public partial class Rabbit : MonoBehaviour{
 		// Only sLv 1 to 4 loads a potion. Any other value creates the cast light but no potion.
 		var i = sLv;
 		if(i==1){
-			if(!gameObject_17)
-				gameObject_17 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot1")));
-			if(gameObject_17)
-				pot = ((GameObject)(Instantiate(gameObject_17, mPos, Quaternion.identity)));
+			if(!hpPot1Prefab)
+				hpPot1Prefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot1")));
+			if(hpPot1Prefab)
+				pot = ((GameObject)(Instantiate(hpPot1Prefab, mPos, Quaternion.identity)));
 			else
 				Debug.LogError("Cannot find hpPot1");
 		}else if(i==2){
-			if(!gameObject_18)
-				gameObject_18 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot2")));
-			if(gameObject_18)
-				pot = ((GameObject)(Instantiate(gameObject_18, mPos, Quaternion.identity)));
+			if(!hpPot2Prefab)
+				hpPot2Prefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot2")));
+			if(hpPot2Prefab)
+				pot = ((GameObject)(Instantiate(hpPot2Prefab, mPos, Quaternion.identity)));
 			else
 				Debug.LogError("Cannot find hpPot2");
 		}else if(i==3){
-			if(!gameObject_19)
-				gameObject_19 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot3")));
-			if(gameObject_19)
-				pot = ((GameObject)(Instantiate(gameObject_19, mPos, Quaternion.identity)));
+			if(!hpPot3Prefab)
+				hpPot3Prefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot3")));
+			if(hpPot3Prefab)
+				pot = ((GameObject)(Instantiate(hpPot3Prefab, mPos, Quaternion.identity)));
 			else
 				Debug.LogError("Cannot find hpPot3");
 		}else if(i==4){
-			if(!gameObject_20)
-				gameObject_20 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot4")));
-			if(gameObject_20)
-				pot = ((GameObject)(Instantiate(gameObject_20, mPos, Quaternion.identity)));
+			if(!hpPot4Prefab)
+				hpPot4Prefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot4")));
+			if(hpPot4Prefab)
+				pot = ((GameObject)(Instantiate(hpPot4Prefab, mPos, Quaternion.identity)));
 			else
 				Debug.LogError("Cannot find hpPot4");
 		}
 		if(pot){
-			// Potions are kept in array_0 so they can be tracked after this coroutine ends.
-			array_0.Add(pot);
+			// Potions are kept in potions so they can be tracked after this coroutine ends.
+			potions.Add(pot);
 			var rPotion = ((Rabbit_potion)(pot.GetComponent(typeof(Rabbit_potion))));
 			// Rabbit_potion.Init gets the amount chaAdjust(60), the target id and the caster's
 			// actor number. The prefab must carry a Rabbit_potion component.
@@ -203,17 +203,17 @@ public partial class Rabbit : MonoBehaviour{
 		// The mana potion has only levels 1 to 3. Level 4 or above creates no potion.
 		var i = sLv;
 		if(i==1){
-			if(!gameObject_21)
-				gameObject_21 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/spPot1")));
-			if(gameObject_21)
-				pot = ((GameObject)(Instantiate(gameObject_21, mPos, Quaternion.identity)));
+			if(!spPot1Prefab)
+				spPot1Prefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/spPot1")));
+			if(spPot1Prefab)
+				pot = ((GameObject)(Instantiate(spPot1Prefab, mPos, Quaternion.identity)));
 			else
 				Debug.LogError("Cannot find spPot1");
 		}else if(i==2){
-			if(!gameObject_22)
-				gameObject_22 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/spPot2")));
-			if(gameObject_22)
-				pot = ((GameObject)(Instantiate(gameObject_22, mPos, Quaternion.identity)));
+			if(!spPot2Prefab)
+				spPot2Prefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/spPot2")));
+			if(spPot2Prefab)
+				pot = ((GameObject)(Instantiate(spPot2Prefab, mPos, Quaternion.identity)));
 			else
 				Debug.LogError("Cannot find spPot2");
 		}else if(i==3){
@@ -225,7 +225,7 @@ public partial class Rabbit : MonoBehaviour{
 				Debug.LogError("Cannot find spPot3");
 		}
 		if(pot){
-			array_0.Add(pot);
+			potions.Add(pot);
 			var rPotion = ((Rabbit_potion)(pot.GetComponent(typeof(Rabbit_potion))));
 			rPotion.Init(mChar.chaAdjust(60), tID, mChar.ActorNr);
 		}
@@ -245,10 +245,10 @@ public partial class Rabbit : MonoBehaviour{
 		mChar.moveSpeed = 0.0f;
 		yield return new WaitForSeconds(0.3f);
 		if((mChar.actionState == "attack") && (mChar.myCommand == "miracleBlend")){
-			if(!gameObject_8)
-				gameObject_8 = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cast_ring")));
-			if(gameObject_8)
-				mChar.createEffect(gameObject_8, mTransform.position, Quaternion.identity);
+			if(!castRingPrefab)
+				castRingPrefab = ((GameObject)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cast_ring")));
+			if(castRingPrefab)
+				mChar.createEffect(castRingPrefab, mTransform.position, Quaternion.identity);
 			else
 				Debug.LogError("Cannot find cast_ring");
 			if(mChar.hasSkill(422)){
@@ -287,17 +287,17 @@ public partial class Rabbit : MonoBehaviour{
 			}
 			if(PlayerPrefs.GetInt("pvoice", 1)!=0 && (mChar.isMine || (Game.mGameType >4 && Game.mTeam == (mChar.mOriginalLayer-7 )))){
 				if(Random.Range(0, 2)!=0 && mChar.getStatus("rapidTrance")==null){
-					if(!audioClip_21)
-						audioClip_21 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/miracleBlend2", typeof(AudioClip))));
-					if(audioClip_21)
-						audio.PlayOneShot(audioClip_21, !mChar.isMine ? (0.75f) : (1.0f));
+					if(!miracleBlend2Voice)
+						miracleBlend2Voice = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/miracleBlend2", typeof(AudioClip))));
+					if(miracleBlend2Voice)
+						audio.PlayOneShot(miracleBlend2Voice, !mChar.isMine ? (0.75f) : (1.0f));
 					else
 						Debug.LogError("Cannot find miracleBlend2 voice");
 				}else{
-					if(!audioClip_20)
-						audioClip_20 = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/miracleBlend1", typeof(AudioClip))));
-					if(audioClip_20)
-						audio.PlayOneShot(audioClip_20, !mChar.isMine ? (0.75f) : (1.0f));
+					if(!miracleBlend1Voice)
+						miracleBlend1Voice = ((AudioClip)(Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/miracleBlend1", typeof(AudioClip))));
+					if(miracleBlend1Voice)
+						audio.PlayOneShot(miracleBlend1Voice, !mChar.isMine ? (0.75f) : (1.0f));
 					else
 						Debug.LogError("Cannot find miracleBlend1 voice");
 				}

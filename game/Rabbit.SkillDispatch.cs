@@ -679,22 +679,22 @@ public partial class Rabbit : UnityEngine.MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Plays the hit effect at hitPos. The prefab is loaded on first use, cached in MksEtviAsc, and
+	/// Plays the hit effect at hitPos. The prefab is loaded on first use, cached in nAttackHitPrefab, and
 	/// reused for later hits.
 	/// </summary>
 	public virtual void RPC_nAttack_hit(UnityEngine.Vector3 hitPos, UnityEngine.Vector3 hitDir, int hitID)
 	{
-		if (!MksEtviAsc)
-		{	MksEtviAsc = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/nAttack_hit");	}
-		if (!!MksEtviAsc)
-		{	UnityEngine.Object.Instantiate(MksEtviAsc, hitPos, mTransform.rotation);	}
+		if (!nAttackHitPrefab)
+		{	nAttackHitPrefab = (UnityEngine.GameObject) UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/nAttack_hit");	}
+		if (!!nAttackHitPrefab)
+		{	UnityEngine.Object.Instantiate(nAttackHitPrefab, hitPos, mTransform.rotation);	}
 		else
 		{	UnityEngine.Debug.LogError("Cannot find nAttack_hit Effect");	}
 	}
 	
 	/// <summary>
 	/// Starts the charged attack. It needs skill 111, the standby or run state, at least 0.1 since
-	/// the last action time, and gameObject_3 unset. The direction is flattened to the ground
+	/// the last action time, and sniperCameraObject unset. The direction is flattened to the ground
 	/// plane.
 	/// </summary>
 	public virtual void doBeginCharge(UnityScript.Lang.Array targetArray)
@@ -704,7 +704,7 @@ public partial class Rabbit : UnityEngine.MonoBehaviour
 		UnityEngine.Vector3 mDirection = Math.vFlat(point - mTransform.position).normalized;
 		UnityEngine.GameObject target = (UnityEngine.GameObject)targetArray[1];
 		if ((mChar.actionState == "standby" || mChar.actionState == "run") && mChar.hasSkill(111) &&
-		    mChar.actionTime+0.1f <= UnityEngine.Time.time && !gameObject_3)
+		    mChar.actionTime+0.1f <= UnityEngine.Time.time && !sniperCameraObject)
 		{
 			StartCoroutine(RPC_cAttack1(mTransform.position, mDirection, 0));
 			if (PhotonClient.IsInitialized())

@@ -14,15 +14,15 @@ public partial class Rabbit : MonoBehaviour {
             GameObject TargetGameObject = targetArray[1] as GameObject;
 
             if (mChar.actionState == "attack" && mChar.myCommand == "cAttack1") {
-                // Game types above 4 with gameObject_3 present fire cAttack2 along that object's
+                // Game types above 4 with sniperCameraObject present fire cAttack2 along that object's
                 // flattened forward; otherwise cAttack0 fires toward the flattened target
                 // direction.
-                if (Game.mGameType > 4 && gameObject_3) {
+                if (Game.mGameType > 4 && sniperCameraObject) {
                     // The local coroutine runs first, then ActionEvent mirrors the same arguments
                     // only when Photon is initialized, so offline play still shows the shot.
-                    StartCoroutine(RPC_cAttack2(mTransform.position, Math.vFlat(gameObject_3.transform.forward).normalized, 0));
+                    StartCoroutine(RPC_cAttack2(mTransform.position, Math.vFlat(sniperCameraObject.transform.forward).normalized, 0));
                     if (PhotonClient.IsInitialized())
-                        ActionEvent("RPC_cAttack2", mTransform.position, Math.vFlat(gameObject_3.transform.forward).normalized, 0);
+                        ActionEvent("RPC_cAttack2", mTransform.position, Math.vFlat(sniperCameraObject.transform.forward).normalized, 0);
                 }
                 else {
                     StartCoroutine(RPC_cAttack0(mTransform.position, TargetDirection, 0));
@@ -59,10 +59,10 @@ public partial class Rabbit : MonoBehaviour {
         Fire("WeaponMuzzle", tDir, (int)(mChar.power * mChar.BasicAttackMultiplier), tID, "cAttack1");
         {
             Vector3 firePos = mTransform.position;
-            // The effects spawn at gameObject_3 when it exists, falling back to the character's
+            // The effects spawn at sniperCameraObject when it exists, falling back to the character's
             // own position.
-            if (gameObject_3) {
-                firePos = gameObject_3.transform.position;
+            if (sniperCameraObject) {
+                firePos = sniperCameraObject.transform.position;
             }
 
             GameObject attackEffect;
@@ -126,8 +126,8 @@ public partial class Rabbit : MonoBehaviour {
 
     public virtual void RPC_cAttack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
         // Loads the hit prefab once and caches it; later hits reuse the cached copy.
-        if (!gameObject_7) gameObject_7 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cAttack_hit");
-        if (gameObject_7) Instantiate(gameObject_7, hitPos, Quaternion.LookRotation(hitDir));
+        if (!cAttackHitPrefab) cAttackHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/cAttack_hit");
+        if (cAttackHitPrefab) Instantiate(cAttackHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find cAttack_hit");
     }
 
@@ -370,14 +370,14 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_maimShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_15) gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/maimShot_hit");
-        if (gameObject_15) Instantiate(gameObject_15, hitPos, Quaternion.LookRotation(hitDir));
+        if (!maimShotHitPrefab) maimShotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/maimShot_hit");
+        if (maimShotHitPrefab) Instantiate(maimShotHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find maimShot_hit Effect");
     }
 
     public virtual void RPC_kneeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_16) gameObject_16 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
-        if (gameObject_16) Instantiate(gameObject_16, hitPos, Quaternion.LookRotation(hitDir));
+        if (!kneeShotHitPrefab) kneeShotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
+        if (kneeShotHitPrefab) Instantiate(kneeShotHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find kneeShot_hit Effect");
     }
 
@@ -447,7 +447,7 @@ public partial class Rabbit : MonoBehaviour {
         // Rebuilds the potion list: the matching potion is destroyed and dropped, others are kept.
         // Null entries and objects without Rabbit_potion are dropped too, not carried over.
         UnityScript.Lang.Array remainingPotions = new UnityScript.Lang.Array();
-        foreach (GameObject gObj in array_0) {
+        foreach (GameObject gObj in potions) {
             if (gObj) {
                 Rabbit_potion potion = (Rabbit_potion)gObj.GetComponent(typeof(Rabbit_potion));
                 if (potion) {
@@ -459,20 +459,20 @@ public partial class Rabbit : MonoBehaviour {
                             case eRabbitPotionType.hpPot2:  
                             case eRabbitPotionType.hpPot3:
                             case eRabbitPotionType.hpPot4:
-                                if (!gameObject_30) gameObject_30 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot_hit");
-                                if (gameObject_30) Instantiate(gameObject_30, mPos, Quaternion.identity);
+                                if (!hpPotHitPrefab) hpPotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/hpPot_hit");
+                                if (hpPotHitPrefab) Instantiate(hpPotHitPrefab, mPos, Quaternion.identity);
                                 else Debug.LogError("Cannot find hpPot_hit");
                                 break;
                             case eRabbitPotionType.spPot1:
                             case eRabbitPotionType.spPot2:
                             case eRabbitPotionType.spPot3:
-                                if (!gameObject_31) gameObject_31 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/spPot_hit");
-                                if (gameObject_31) Instantiate(gameObject_31, mPos, Quaternion.identity);
+                                if (!spPotHitPrefab) spPotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/spPot_hit");
+                                if (spPotHitPrefab) Instantiate(spPotHitPrefab, mPos, Quaternion.identity);
                                 else Debug.LogError("Cannot find spPot_hit");
                                 break;
                             case eRabbitPotionType.rdPot5:
-                                if (!gameObject_32) gameObject_32 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/mpPot_hit");
-                                if (gameObject_32) Instantiate(gameObject_32, mPos, Quaternion.identity);
+                                if (!mpPotHitPrefab) mpPotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/mpPot_hit");
+                                if (mpPotHitPrefab) Instantiate(mpPotHitPrefab, mPos, Quaternion.identity);
                                 else Debug.LogError("Cannot find mpPot_hit");
                                 break;
                         }
@@ -483,7 +483,7 @@ public partial class Rabbit : MonoBehaviour {
                 }
             }
         }
-        array_0 = remainingPotions;
+        potions = remainingPotions;
     }
 
 
@@ -506,15 +506,15 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_stickyGum_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-        if (!gameObject_33) gameObject_33 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/stickyGum");
-        if (gameObject_33) {
+        if (!stickyGumPrefab) stickyGumPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/stickyGum");
+        if (stickyGumPrefab) {
             // Only one gum exists at a time; a new cast replaces the old one.
-            if (gameObject_34) Destroy(gameObject_34);
-            gameObject_34 = (GameObject)Instantiate(gameObject_33, mPos, Quaternion.FromToRotation(Vector3.up, tDir));
+            if (stickyGumObject) Destroy(stickyGumObject);
+            stickyGumObject = (GameObject)Instantiate(stickyGumPrefab, mPos, Quaternion.FromToRotation(Vector3.up, tDir));
             // Width grows with level while height stays 1, e.g. sLv 2 gives 2.5 by 1 by 2.5.
-            gameObject_34.transform.localScale = new Vector3(sLv + 0.5f, 1, sLv + 0.5f);
+            stickyGumObject.transform.localScale = new Vector3(sLv + 0.5f, 1, sLv + 0.5f);
 
-            Rabbit_stickyGum vScript = (Rabbit_stickyGum)gameObject_34.GetComponent(typeof(Rabbit_stickyGum));
+            Rabbit_stickyGum vScript = (Rabbit_stickyGum)stickyGumObject.GetComponent(typeof(Rabbit_stickyGum));
             if (vScript) vScript.Init(sLv, tID, mChar.ActorNr);
         }
     }
@@ -538,19 +538,19 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_acidicField_create(Vector3 mPos, Vector3 tDir, int tID, int sLv) {
-        if (!gameObject_35) gameObject_35 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/acidicField");
-        if (gameObject_35) {
+        if (!acidicFieldPrefab) acidicFieldPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/acidicField");
+        if (acidicFieldPrefab) {
             // Only one acidic field exists at a time.
-            if (gameObject_37) Destroy(gameObject_37);
-            gameObject_37 = (GameObject)Instantiate(gameObject_35, mPos, Quaternion.LookRotation(tDir));
+            if (acidicFieldObject) Destroy(acidicFieldObject);
+            acidicFieldObject = (GameObject)Instantiate(acidicFieldPrefab, mPos, Quaternion.LookRotation(tDir));
 
-            Rabbit_acidicField vScript = (Rabbit_acidicField)gameObject_37.GetComponent(typeof(Rabbit_acidicField));
+            Rabbit_acidicField vScript = (Rabbit_acidicField)acidicFieldObject.GetComponent(typeof(Rabbit_acidicField));
             // Skill 442 raises the field's effective level by one.
             if (vScript) vScript.Init(sLv + (mChar.hasSkill(442) ? 1 : 0), tID, mChar.ActorNr);
         }
 
-        if (!gameObject_36) gameObject_36 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/acidicField_fire");
-        if (gameObject_36) Instantiate(gameObject_36, mPos, Quaternion.identity);
+        if (!acidicFieldFirePrefab) acidicFieldFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/acidicField_fire");
+        if (acidicFieldFirePrefab) Instantiate(acidicFieldFirePrefab, mPos, Quaternion.identity);
         else Debug.LogError("Cannot find Acidic Fire Effect");
     }
 
@@ -587,23 +587,23 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_immuneShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_40) gameObject_40 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/immuneShot");
-        if (gameObject_40) Instantiate(gameObject_40, hitPos, Quaternion.LookRotation(hitDir));
+        if (!immuneShotPrefab) immuneShotPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/immuneShot");
+        if (immuneShotPrefab) Instantiate(immuneShotPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find immuneShot Effect");
     }
     public virtual void RPC_boostShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_41) gameObject_41 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/boostShot");
-        if (gameObject_41) Instantiate(gameObject_41, hitPos, Quaternion.LookRotation(hitDir));
+        if (!boostShotPrefab) boostShotPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/boostShot");
+        if (boostShotPrefab) Instantiate(boostShotPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find boostShot Effect");
     }
     public virtual void RPC_heatShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_42) gameObject_42 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/heatShot");
-        if (gameObject_42) Instantiate(gameObject_42, hitPos, Quaternion.LookRotation(hitDir));
+        if (!heatShotPrefab) heatShotPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/heatShot");
+        if (heatShotPrefab) Instantiate(heatShotPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find heatShot Effect");
     }
     public virtual void RPC_lifeShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_43) gameObject_43 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/lifeShot");
-        if (gameObject_43) Instantiate(gameObject_43, hitPos, Quaternion.LookRotation(hitDir));
+        if (!lifeShotPrefab) lifeShotPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/lifeShot");
+        if (lifeShotPrefab) Instantiate(lifeShotPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find lifeShot Effect");
     }
 
@@ -674,8 +674,8 @@ public partial class Rabbit : MonoBehaviour {
 
     // gorgonShot FX
     public virtual void RPC_gorgonShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_48) gameObject_48 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gorgonShot_hit");
-        if (gameObject_48) Instantiate(gameObject_48, hitPos, Quaternion.LookRotation(hitDir));
+        if (!gorgonShotHitPrefab) gorgonShotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gorgonShot_hit");
+        if (gorgonShotHitPrefab) Instantiate(gorgonShotHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find gorgonShot_hit Effect");
     }
 
@@ -713,16 +713,16 @@ public partial class Rabbit : MonoBehaviour {
 
     // gilShot
     public virtual void RPC_gilShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_51) gameObject_51 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gilShot_hit");
-        if (gameObject_51) Instantiate(gameObject_51, hitPos, Quaternion.identity);
+        if (!gilShotHitPrefab) gilShotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/gilShot_hit");
+        if (gilShotHitPrefab) Instantiate(gilShotHitPrefab, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find gilShot_hit Effect");
     }
 
     // herbFinder
     public virtual void RPC_herbFinder(Vector3 firePos, Vector3 fireDir, int tID, int sLv) {
-        if (!gameObject_52) gameObject_52 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/herbFinder", typeof(GameObject));
+        if (!herbFinderPrefab) herbFinderPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/herbFinder", typeof(GameObject));
         // Spawns with no rotation at the fire position; fireDir is ignored.
-        if (gameObject_52) Instantiate(gameObject_52, firePos, Quaternion.identity);
+        if (herbFinderPrefab) Instantiate(herbFinderPrefab, firePos, Quaternion.identity);
         else Debug.LogError("Cannot find herbFinder Effect");
     }
 
@@ -786,8 +786,8 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_backpack_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_55) gameObject_55 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/backpack_hit");
-        if (gameObject_55) Instantiate(gameObject_55, hitPos, Quaternion.identity);
+        if (!backpackHitPrefab) backpackHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/backpack_hit");
+        if (backpackHitPrefab) Instantiate(backpackHitPrefab, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find backpack_hit Effect");
     }
 
@@ -821,8 +821,8 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_fourShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_57) gameObject_57 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
-        if (gameObject_57) Instantiate(gameObject_57, hitPos, Quaternion.identity);
+        if (!fourShotHitPrefab) fourShotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
+        if (fourShotHitPrefab) Instantiate(fourShotHitPrefab, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find fourShot_hit Effect");
     }
 
@@ -846,8 +846,8 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_circleShot_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_60) gameObject_60 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
-        if (gameObject_60) Instantiate(gameObject_60, hitPos, Quaternion.identity);
+        if (!circleShotHitPrefab) circleShotHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Panda/Effects/pummel_hit");
+        if (circleShotHitPrefab) Instantiate(circleShotHitPrefab, hitPos, Quaternion.identity);
         else Debug.LogError("Cannot find circleShot_hit Effect");
     }
 
@@ -981,15 +981,15 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_shootingArray_hit(Vector3 hitPos, Vector3 hitDir, int tID) {
-        if (!gameObject_69) gameObject_69 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_hit");
+        if (!shootingArrayHitPrefab) shootingArrayHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_hit");
         // A random yaw varies each hit effect; the hit direction is ignored.
-        if (gameObject_69) Instantiate(gameObject_69, hitPos, Quaternion.Euler(0, Random.Range(0, 360), 0));
+        if (shootingArrayHitPrefab) Instantiate(shootingArrayHitPrefab, hitPos, Quaternion.Euler(0, Random.Range(0, 360), 0));
         else Debug.LogError("Cannot find shootingArray Effect");
     }
 
     public virtual void RPC_shootingArray_finalhit(Vector3 hitPos, Vector3 hitDir, int tID) {
-        if (!gameObject_70) gameObject_70 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_finalhit");
-        if (gameObject_70) Instantiate(gameObject_70, hitPos, Quaternion.LookRotation(hitDir));
+        if (!shootingArrayFinalHitPrefab) shootingArrayFinalHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_finalhit");
+        if (shootingArrayFinalHitPrefab) Instantiate(shootingArrayFinalHitPrefab, hitPos, Quaternion.LookRotation(hitDir));
         else Debug.LogError("Cannot find shootingArray2 Effect");
     }
 
@@ -1029,8 +1029,8 @@ public partial class Rabbit : MonoBehaviour {
     }
 
     public virtual void RPC_shotgun_hit(Vector3 hitPos, Vector3 hitDir, int hitID) {
-        if (!gameObject_72) gameObject_72 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shotgun_hit");
-        if (gameObject_72) Instantiate(gameObject_72, hitPos, mTransform.rotation);
+        if (!shotgunHitPrefab) shotgunHitPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shotgun_hit");
+        if (shotgunHitPrefab) Instantiate(shotgunHitPrefab, hitPos, mTransform.rotation);
         else Debug.LogError("Cannot find shotgun_hit Effect");
     }
 
@@ -1113,19 +1113,19 @@ public partial class Rabbit : MonoBehaviour {
 #endif
 
     public virtual void RPC_healingField_create(Vector3 mPos, Vector3 tDir, int tID) {
-        if (!gameObject_77) gameObject_77 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/healingField", typeof(GameObject));
-        if (gameObject_77) {
+        if (!healingFieldPrefab) healingFieldPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/healingField", typeof(GameObject));
+        if (healingFieldPrefab) {
             // Only one healing field exists at a time.
-            if (gameObject_79) Destroy(gameObject_79);
-            gameObject_79 = (GameObject)Instantiate(gameObject_77, mPos, Quaternion.LookRotation(tDir));
-            if (gameObject_79) {
-                Rabbit_healingField vScript = (Rabbit_healingField)gameObject_79.GetComponent(typeof(Rabbit_healingField));
+            if (healingFieldObject) Destroy(healingFieldObject);
+            healingFieldObject = (GameObject)Instantiate(healingFieldPrefab, mPos, Quaternion.LookRotation(tDir));
+            if (healingFieldObject) {
+                Rabbit_healingField vScript = (Rabbit_healingField)healingFieldObject.GetComponent(typeof(Rabbit_healingField));
                 if (vScript) vScript.Init(tID, mChar.ActorNr);
             }
         }
 
-        if (!gameObject_78) gameObject_78 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/healingField_fire", typeof(GameObject));
-        if (gameObject_78) Instantiate(gameObject_78, mPos, Quaternion.identity);
+        if (!healingFieldFirePrefab) healingFieldFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/healingField_fire", typeof(GameObject));
+        if (healingFieldFirePrefab) Instantiate(healingFieldFirePrefab, mPos, Quaternion.identity);
         else Debug.LogError("Cannot find Acidic Fire Effect");
     }
 

@@ -20,45 +20,45 @@ public partial class Rabbit : MonoBehaviour
             case 1:
                 // Each prefab is loaded from Resources on first use and cached in its field for
                 // later casts.
-                if (!this.gameObject_24)
-                    this.gameObject_24 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot1");
-                if (this.gameObject_24)
-                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.gameObject_24, tPosition, UnityEngine.Quaternion.identity);
+                if (!this.randomPot1Prefab)
+                    this.randomPot1Prefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot1");
+                if (this.randomPot1Prefab)
+                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.randomPot1Prefab, tPosition, UnityEngine.Quaternion.identity);
                 break;
             case 2:
-                if (!this.gameObject_25)
-                    this.gameObject_25 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot2");
-                if (this.gameObject_25)
-                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.gameObject_25, tPosition, UnityEngine.Quaternion.identity);
+                if (!this.randomPot2Prefab)
+                    this.randomPot2Prefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot2");
+                if (this.randomPot2Prefab)
+                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.randomPot2Prefab, tPosition, UnityEngine.Quaternion.identity);
                 break;
             case 3:
-                if (!this.gameObject_26)
-                    this.gameObject_26 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot3");
-                if (this.gameObject_26)
-                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.gameObject_26, tPosition, UnityEngine.Quaternion.identity);
+                if (!this.randomPot3Prefab)
+                    this.randomPot3Prefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot3");
+                if (this.randomPot3Prefab)
+                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.randomPot3Prefab, tPosition, UnityEngine.Quaternion.identity);
                 break;
             case 4:
-                if (!this.gameObject_27)
-                    this.gameObject_27 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot4");
-                if (this.gameObject_27)
-                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.gameObject_27, tPosition, UnityEngine.Quaternion.identity);
+                if (!this.randomPot4Prefab)
+                    this.randomPot4Prefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot4");
+                if (this.randomPot4Prefab)
+                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.randomPot4Prefab, tPosition, UnityEngine.Quaternion.identity);
                 break;
             case 5:
-                if (!this.gameObject_28)
-                    this.gameObject_28 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot5");
-                if (this.gameObject_28)
-                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.gameObject_28, tPosition, UnityEngine.Quaternion.identity);
+                if (!this.randomPot5Prefab)
+                    this.randomPot5Prefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot5");
+                if (this.randomPot5Prefab)
+                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.randomPot5Prefab, tPosition, UnityEngine.Quaternion.identity);
                 break;
             case 6:
-                if (!this.gameObject_29)
-                    this.gameObject_29 = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot6");
-                if (this.gameObject_29)
-                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.gameObject_29, tPosition, UnityEngine.Quaternion.identity);
+                if (!this.randomPot6Prefab)
+                    this.randomPot6Prefab = (UnityEngine.GameObject)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/randomPot6");
+                if (this.randomPot6Prefab)
+                    ins = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.randomPot6Prefab, tPosition, UnityEngine.Quaternion.identity);
                 break;
         }
 
-        // Every spawned potion is recorded in array_0.
-        this.array_0.Add(ins);
+        // Every spawned potion is recorded in potions.
+        this.potions.Add(ins);
 
         Rabbit_potion script = (Rabbit_potion)ins.GetComponent(typeof(Rabbit_potion));
 
@@ -146,21 +146,21 @@ public partial class Rabbit : MonoBehaviour
                         // always used.
                         if (UnityEngine.Random.Range(0, 2) != 0 && this.mChar.getStatus("rapidTrance") == null)
                         {
-                            if (!this.audioClip_23)
-                                this.audioClip_23 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/stickyGum2", typeof(UnityEngine.AudioClip));
+                            if (!this.stickyGum2Voice)
+                                this.stickyGum2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/stickyGum2", typeof(UnityEngine.AudioClip));
 
-                            if (this.audioClip_23)
-                                ((UnityEngine.Component)this).audio.PlayOneShot(this.audioClip_23, this.mChar.isMine ? 1 : 0.75f);
+                            if (this.stickyGum2Voice)
+                                ((UnityEngine.Component)this).audio.PlayOneShot(this.stickyGum2Voice, this.mChar.isMine ? 1 : 0.75f);
                             else
                                 Debug.LogError("Cannot find stickyGum2 voice");
                         }
                         else
                         {
-                            if (!this.audioClip_22)
-                                this.audioClip_22 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/stickyGum1", typeof(UnityEngine.AudioClip));
+                            if (!this.stickyGum1Voice)
+                                this.stickyGum1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/stickyGum1", typeof(UnityEngine.AudioClip));
 
-                            if (this.audioClip_22)
-                                ((UnityEngine.Component)this).audio.PlayOneShot(this.audioClip_22, this.mChar.isMine ? 1 : 0.75f);
+                            if (this.stickyGum1Voice)
+                                ((UnityEngine.Component)this).audio.PlayOneShot(this.stickyGum1Voice, this.mChar.isMine ? 1 : 0.75f);
                             else
                                 Debug.LogError("Cannot find stickyGum1 voice");
                         }
@@ -240,21 +240,21 @@ public partial class Rabbit : MonoBehaviour
                     {
                         if (UnityEngine.Random.Range(0, 2) != 0 && this.mChar.getStatus("rapidTrance") == null)
                         {
-                            if (!this.audioClip_25)
-                                this.audioClip_25 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/acidicField2", typeof(UnityEngine.AudioClip));
+                            if (!this.acidicField2Voice)
+                                this.acidicField2Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/acidicField2", typeof(UnityEngine.AudioClip));
 
-                            if (this.audioClip_25)
-                                ((UnityEngine.Component)this).audio.PlayOneShot(this.audioClip_25, this.mChar.isMine ? 1 : 0.75f);
+                            if (this.acidicField2Voice)
+                                ((UnityEngine.Component)this).audio.PlayOneShot(this.acidicField2Voice, this.mChar.isMine ? 1 : 0.75f);
                             else
                                 Debug.LogError("Cannot find acidicField2 voice");
                         }
                         else
                         {
-                            if (!this.audioClip_24)
-                                this.audioClip_24 = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/acidicField1", typeof(UnityEngine.AudioClip));
+                            if (!this.acidicField1Voice)
+                                this.acidicField1Voice = (UnityEngine.AudioClip)UnityEngine.Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/acidicField1", typeof(UnityEngine.AudioClip));
 
-                            if (this.audioClip_24)
-                                ((UnityEngine.Component)this).audio.PlayOneShot(this.audioClip_24, this.mChar.isMine ? 1 : 0.75f);
+                            if (this.acidicField1Voice)
+                                ((UnityEngine.Component)this).audio.PlayOneShot(this.acidicField1Voice, this.mChar.isMine ? 1 : 0.75f);
                             else
                                 Debug.LogError("Cannot find acidicField1 voice");
                         }

@@ -31,71 +31,71 @@ public partial class Rabbit : MonoBehaviour
 					break;
 				default:
 				{
-					// aalz is an actor number; the entry may come back untyped, so it is coerced
+					// targetId is an actor number; the entry may come back untyped, so it is coerced
 					// to GameObject before the cast.
-					object obj = PhotonClient.ActorNrList[aalz];
+					object obj = PhotonClient.ActorNrList[targetId];
 					if (!(obj is GameObject))
 					{
 						obj = RuntimeServices.Coerce(obj, typeof(GameObject));
 					}
-					aals = (GameObject)obj;
-					aamb.mTransform.position = aalx;
-					aamb.mTransform.LookAt(aalx + aaly);
-					aamb.PlayAnimation("truceTrading", 0.2f);
-					aamb.animation.wrapMode = WrapMode.Loop;
-					aamb.mChar.actionState = "attack";
-					aamb.mChar.actionTime = Time.time;
-					aamb.mChar.myCommand = "truceTrading1";
-					aamb.mChar.vMovement = aamb.mTransform.forward;
-					aamb.mChar.moveSpeed = 0f;
+					targetObject = (GameObject)obj;
+					owner.mTransform.position = position;
+					owner.mTransform.LookAt(position + direction);
+					owner.PlayAnimation("truceTrading", 0.2f);
+					owner.animation.wrapMode = WrapMode.Loop;
+					owner.mChar.actionState = "attack";
+					owner.mChar.actionTime = Time.time;
+					owner.mChar.myCommand = "truceTrading1";
+					owner.mChar.vMovement = owner.mTransform.forward;
+					owner.mChar.moveSpeed = 0f;
 					// The timeout is scaled by agility, so faster heroes get a shorter window; 240
 					// is the base passed to agiAdjust.
-					aamb.mChar.addTimeOut("truceTrading", aamb.mChar.agiAdjust(240f));
+					owner.mChar.addTimeOut("truceTrading", owner.mChar.agiAdjust(240f));
 					// The prefab is cached on the hero after the first load, so later casts skip
 					// Resources.Load.
-					if (!aamb.gameObject_64)
+					if (!owner.truceTradingRingPrefab)
 					{
-						aamb.gameObject_64 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_ring", typeof(GameObject));
+						owner.truceTradingRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_ring", typeof(GameObject));
 					}
-					if (aamb.gameObject_64)
+					if (owner.truceTradingRingPrefab)
 					{
-						aamb.mChar.createEffect(aamb.gameObject_64, aamb.mTransform.position, aamb.mTransform.rotation);
+						owner.mChar.createEffect(owner.truceTradingRingPrefab, owner.mTransform.position, owner.mTransform.rotation);
 					}
 					else
 					{
 						Debug.LogError("Cannot find truceTrading_ring");
 					}
-					if (!aamb.gameObject_63)
+					if (!owner.truceTradingFlagPrefab)
 					{
-						aamb.gameObject_63 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_flag", typeof(GameObject));
+						owner.truceTradingFlagPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_flag", typeof(GameObject));
 					}
-					if (aamb.gameObject_63)
+					if (owner.truceTradingFlagPrefab)
 					{
 						// The flag is instantiated rather than spawned as an effect because it is
 						// parented to the left hand and has to be destroyed when the loop ends.
-						aalt = (GameObject)UnityEngine.Object.Instantiate(aamb.gameObject_63, Vector3.zero, Quaternion.identity);
-						aalt.transform.parent = Math.findChildObject(aamb.gameObject.transform, "mountHand_L");
-						aalt.transform.localPosition = Vector3.zero;
-						aalt.transform.localRotation = Quaternion.identity;
+						flagObject = (GameObject)UnityEngine.Object.Instantiate(owner.truceTradingFlagPrefab, Vector3.zero, Quaternion.identity);
+						flagObject.transform.parent = Math.findChildObject(owner.gameObject.transform, "mountHand_L");
+						flagObject.transform.localPosition = Vector3.zero;
+						flagObject.transform.localRotation = Quaternion.identity;
 					}
 					// Voices play only when enabled in prefs ("pvoice" defaults to on) and only
 					// for the caster's own hero or, in game types above 4, for a teammate;
 					// mOriginalLayer - 7 maps the hero's layer to a team number.
-					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (aamb.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == aamb.mChar.mOriginalLayer - 7)))
+					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)))
 					{
 						// Random.Range with int bounds excludes the upper bound, so this picks one
 						// of two voice lines with equal odds.
 						if (UnityEngine.Random.Range(0, 2) == 0)
 						{
-							if (!aamb.audioClip_47)
+							if (!owner.truceTrading1Voice)
 							{
-								aamb.audioClip_47 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/truceTrading1", typeof(AudioClip));
+								owner.truceTrading1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/truceTrading1", typeof(AudioClip));
 							}
-							if (aamb.audioClip_47)
+							if (owner.truceTrading1Voice)
 							{
 								// Other players' heroes are heard at 0.75 volume, the local hero
 								// at full volume.
-								aamb.audio.PlayOneShot(aamb.audioClip_47, (!aamb.mChar.isMine) ? 0.75f : 1f);
+								owner.audio.PlayOneShot(owner.truceTrading1Voice, (!owner.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -104,13 +104,13 @@ public partial class Rabbit : MonoBehaviour
 						}
 						else
 						{
-							if (!aamb.audioClip_48)
+							if (!owner.truceTrading2Voice)
 							{
-								aamb.audioClip_48 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/truceTrading2", typeof(AudioClip));
+								owner.truceTrading2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/truceTrading2", typeof(AudioClip));
 							}
-							if (aamb.audioClip_48)
+							if (owner.truceTrading2Voice)
 							{
-								aamb.audio.PlayOneShot(aamb.audioClip_48, (!aamb.mChar.isMine) ? 0.75f : 1f);
+								owner.audio.PlayOneShot(owner.truceTrading2Voice, (!owner.mChar.isMine) ? 0.75f : 1f);
 							}
 							else
 							{
@@ -118,71 +118,71 @@ public partial class Rabbit : MonoBehaviour
 							}
 						}
 					}
-					// Cast duration in seconds, scaled by magAdjust from a base of 12; aalv
+					// Cast duration in seconds, scaled by magAdjust from a base of 12; outcomeSent
 					// records whether the outcome has already been sent.
-					aalu = aamb.mChar.magAdjust(12f);
-					aalv = false;
+					castTime = owner.mChar.magAdjust(12f);
+					outcomeSent = false;
 					// Only the local player's hero shows the cast bar.
-					if (aamb.gameObject == Game.mPlayer)
+					if (owner.gameObject == Game.mPlayer)
 					{
-						aamb.gameGui_0.DisplayCastBar(aalu);
+						owner.gameGui.DisplayCastBar(castTime);
 					}
 					break;
 				}
 				}
 				// The loop continues only while no other action has replaced this command; any
 				// state change elsewhere ends the cast without sending an outcome.
-				while (aamb.mChar.actionState == "attack" && aamb.mChar.myCommand == "truceTrading1")
+				while (owner.mChar.actionState == "attack" && owner.mChar.myCommand == "truceTrading1")
 				{
 					// If the target object was destroyed mid-cast, the hero drops back to standby;
 					// remote copies also pin their interpolation targets to the current pose so
 					// they do not slide.
-					if (!aals)
+					if (!targetObject)
 					{
-						aamb.mChar.moveSpeed = 0f;
-						aamb.mChar.actionState = "standby";
-						aamb.mChar.actionTime = Time.time;
-						aamb.mChar.myCommand = "none";
-						if (!aamb.mChar.isMine)
+						owner.mChar.moveSpeed = 0f;
+						owner.mChar.actionState = "standby";
+						owner.mChar.actionTime = Time.time;
+						owner.mChar.myCommand = "none";
+						if (!owner.mChar.isMine)
 						{
-							aamb.mChar.nPosition = aamb.mTransform.position;
-							aamb.mChar.oPosition = aamb.mTransform.position;
-							aamb.mChar.nDirection = aamb.mTransform.forward;
+							owner.mChar.nPosition = owner.mTransform.position;
+							owner.mChar.oPosition = owner.mTransform.position;
+							owner.mChar.nDirection = owner.mTransform.forward;
 						}
 						break;
 					}
 					// The height is flattened to the hero's own y so turning to face the target
 					// never tilts the model.
-					aamb.mTransform.LookAt(Math.vFlat(aals.transform.position) + Vector3.up * aamb.transform.position.y);
-					// Fires once, only on the owning client, after actionTime + aalu has passed.
-					if (!aalv && aamb.mChar.isMine && !(Time.time - aamb.mChar.actionTime <= aalu))
+					owner.mTransform.LookAt(Math.vFlat(targetObject.transform.position) + Vector3.up * owner.transform.position.y);
+					// Fires once, only on the owning client, after actionTime + castTime has passed.
+					if (!outcomeSent && owner.mChar.isMine && !(Time.time - owner.mChar.actionTime <= castTime))
 					{
-						aalw = (CharacterControl)aals.GetComponent(typeof(CharacterControl));
-						// Success chance grows with luck times aama and shrinks with the target's
-						// hp: for example luck 10, aama 2 against hp 100 succeeds when a roll in
+						targetChar = (CharacterControl)targetObject.GetComponent(typeof(CharacterControl));
+						// Success chance grows with luck times skillLevel and shrinks with the target's
+						// hp: for example luck 10, skillLevel 2 against hp 100 succeeds when a roll in
 						// 0..99 is below 20, about 20%. Targets already traded always fail.
-						if (aalw != null && !aalw.isTraded && aamb.mChar.lck * aama > UnityEngine.Random.Range(0, aalw.hp))
+						if (targetChar != null && !targetChar.isTraded && owner.mChar.lck * skillLevel > UnityEngine.Random.Range(0, targetChar.hp))
 						{
 							if (PhotonClient.IsInitialized())
 							{
-								// The RPC name carries aama as a suffix; a nonzero actor number
+								// The RPC name carries skillLevel as a suffix; a nonzero actor number
 								// means success and 0 means failure.
-								aamb.ActionEvent("RPC_truceTrading_fire" + aama, aamb.mTransform.position, aamb.mTransform.forward, aalz);
+								owner.ActionEvent("RPC_truceTrading_fire" + skillLevel, owner.mTransform.position, owner.mTransform.forward, targetId);
 							}
 						}
 						else if (PhotonClient.IsInitialized())
 						{
-							aamb.ActionEvent("RPC_truceTrading_fire" + aama, aamb.mTransform.position, aamb.mTransform.forward, 0);
+							owner.ActionEvent("RPC_truceTrading_fire" + skillLevel, owner.mTransform.position, owner.mTransform.forward, 0);
 						}
-						aalv = true;
+						outcomeSent = true;
 					}
 					// Resume at state 2 on the next physics step.
 					return Yield(2, new WaitForFixedUpdate());
 				}
 				// Whether the cast completed or was interrupted, the hand flag is removed here.
-				if (aalt)
+				if (flagObject)
 				{
-					UnityEngine.Object.Destroy(aalt);
+					UnityEngine.Object.Destroy(flagObject);
 				}
 				YieldDefault(1);
 				return false;
@@ -216,24 +216,24 @@ public partial class Rabbit : MonoBehaviour
 
 		internal sealed partial class TruceTrading1Enumerator
 		{
-			internal GameObject aals;
-			internal GameObject aalt;
-			internal float aalu;
-			internal bool aalv;
-			internal CharacterControl aalw;
-			internal Vector3 aalx;
-			internal Vector3 aaly;
-			internal int aalz;
-			internal int aama;
-			internal Rabbit aamb;
+			internal GameObject targetObject;
+			internal GameObject flagObject;
+			internal float castTime;
+			internal bool outcomeSent;
+			internal CharacterControl targetChar;
+			internal Vector3 position;
+			internal Vector3 direction;
+			internal int targetId;
+			internal int skillLevel;
+			internal Rabbit owner;
 
 			public TruceTrading1Enumerator(Vector3 mPos, Vector3 tDir, int tID, int sLv, Rabbit self_)
 			{
-				aalx = mPos;
-				aaly = tDir;
-				aalz = tID;
-				aama = sLv;
-				aamb = self_;
+				position = mPos;
+				direction = tDir;
+				targetId = tID;
+				skillLevel = sLv;
+				owner = self_;
 			}
 		}
 	}
@@ -306,13 +306,13 @@ public partial class Rabbit : MonoBehaviour
 				{
 					owner.PlayAnimation("cheer", 0.2f);
 					owner.animation.wrapMode = WrapMode.Loop;
-					if (!owner.gameObject_65)
+					if (!owner.truceTradingSuccessPrefab)
 					{
-						owner.gameObject_65 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_success", typeof(GameObject));
+						owner.truceTradingSuccessPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_success", typeof(GameObject));
 					}
-					if (owner.gameObject_65)
+					if (owner.truceTradingSuccessPrefab)
 					{
-						owner.mChar.createEffect(owner.gameObject_65, owner.mTransform.position, owner.mTransform.rotation);
+						owner.mChar.createEffect(owner.truceTradingSuccessPrefab, owner.mTransform.position, owner.mTransform.rotation);
 					}
 					else
 					{
@@ -320,13 +320,13 @@ public partial class Rabbit : MonoBehaviour
 					}
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)))
 					{
-						if (!owner.audioClip_49)
+						if (!owner.tradeSuccessVoice)
 						{
-							owner.audioClip_49 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/tradeSuccess", typeof(AudioClip));
+							owner.tradeSuccessVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/tradeSuccess", typeof(AudioClip));
 						}
-						if (owner.audioClip_49)
+						if (owner.tradeSuccessVoice)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_49, (!owner.mChar.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.tradeSuccessVoice, (!owner.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -338,13 +338,13 @@ public partial class Rabbit : MonoBehaviour
 				{
 					owner.PlayAnimation("cry", 0.2f);
 					owner.animation.wrapMode = WrapMode.Loop;
-					if (!owner.gameObject_66)
+					if (!owner.truceTradingFailPrefab)
 					{
-						owner.gameObject_66 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_fail", typeof(GameObject));
+						owner.truceTradingFailPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/truceTrading_fail", typeof(GameObject));
 					}
-					if (owner.gameObject_66)
+					if (owner.truceTradingFailPrefab)
 					{
-						owner.mChar.createEffect(owner.gameObject_66, owner.mTransform.position, owner.mTransform.rotation);
+						owner.mChar.createEffect(owner.truceTradingFailPrefab, owner.mTransform.position, owner.mTransform.rotation);
 					}
 					else
 					{
@@ -352,13 +352,13 @@ public partial class Rabbit : MonoBehaviour
 					}
 					if (PlayerPrefs.GetInt("pvoice", 1) != 0 && (owner.mChar.isMine || (Game.mGameType > 4 && Game.mTeam == owner.mChar.mOriginalLayer - 7)))
 					{
-						if (!owner.audioClip_50)
+						if (!owner.tradeFailVoice)
 						{
-							owner.audioClip_50 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/tradeFail", typeof(AudioClip));
+							owner.tradeFailVoice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/tradeFail", typeof(AudioClip));
 						}
-						if (owner.audioClip_50)
+						if (owner.tradeFailVoice)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_50, (!owner.mChar.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.tradeFailVoice, (!owner.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -473,13 +473,13 @@ public partial class Rabbit : MonoBehaviour
 					{
 						return false;
 					}
-					if (!owner.gameObject_67)
+					if (!owner.shootingArrayFirePrefab)
 					{
-						owner.gameObject_67 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_fire");
+						owner.shootingArrayFirePrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_fire");
 					}
-					if (owner.gameObject_67)
+					if (owner.shootingArrayFirePrefab)
 					{
-						UnityEngine.Object.Instantiate(owner.gameObject_67, owner.mTransform.position + owner.mTransform.TransformDirection(0f, 0.8f, 1f), Quaternion.LookRotation(owner.mTransform.forward));
+						UnityEngine.Object.Instantiate(owner.shootingArrayFirePrefab, owner.mTransform.position + owner.mTransform.TransformDirection(0f, 0.8f, 1f), Quaternion.LookRotation(owner.mTransform.forward));
 					}
 					else
 					{
@@ -506,9 +506,9 @@ public partial class Rabbit : MonoBehaviour
 					{
 						return false;
 					}
-					if ((bool)owner.gameObject_67)
+					if ((bool)owner.shootingArrayFirePrefab)
 					{
-						UnityEngine.Object.Instantiate(owner.gameObject_67, owner.mTransform.position + owner.mTransform.TransformDirection(0f, 0.8f, 1f), Quaternion.LookRotation(owner.mTransform.forward));
+						UnityEngine.Object.Instantiate(owner.shootingArrayFirePrefab, owner.mTransform.position + owner.mTransform.TransformDirection(0f, 0.8f, 1f), Quaternion.LookRotation(owner.mTransform.forward));
 					}
 					if (owner.mChar.isMine)
 					{
@@ -541,9 +541,9 @@ public partial class Rabbit : MonoBehaviour
 					{
 						return false;
 					}
-					if ((bool)owner.gameObject_67)
+					if ((bool)owner.shootingArrayFirePrefab)
 					{
-						UnityEngine.Object.Instantiate(owner.gameObject_67, owner.mTransform.position + owner.mTransform.TransformDirection(0f, 0.8f, 1f), Quaternion.LookRotation(owner.mTransform.forward));
+						UnityEngine.Object.Instantiate(owner.shootingArrayFirePrefab, owner.mTransform.position + owner.mTransform.TransformDirection(0f, 0.8f, 1f), Quaternion.LookRotation(owner.mTransform.forward));
 					}
 					if (owner.mChar.isMine)
 					{
@@ -601,9 +601,9 @@ public partial class Rabbit : MonoBehaviour
 					{
 						return false;
 					}
-					if ((bool)owner.gameObject_67)
+					if ((bool)owner.shootingArrayFirePrefab)
 					{
-						UnityEngine.Object.Instantiate(owner.gameObject_67, owner.mTransform.position + owner.mTransform.TransformDirection(-0.15f, 0.7f, 0.25f), Quaternion.LookRotation(owner.mTransform.forward));
+						UnityEngine.Object.Instantiate(owner.shootingArrayFirePrefab, owner.mTransform.position + owner.mTransform.TransformDirection(-0.15f, 0.7f, 0.25f), Quaternion.LookRotation(owner.mTransform.forward));
 					}
 					return Yield(8, new WaitForSeconds(0.1f));
 				case 8:
@@ -675,13 +675,13 @@ public partial class Rabbit : MonoBehaviour
 				owner.animation.wrapMode = WrapMode.Once;
 				owner.mChar.vMovement = owner.mTransform.forward;
 				owner.mChar.moveSpeed = 0f;
-				if (!owner.gameObject_68)
+				if (!owner.shootingArrayRingPrefab)
 				{
-					owner.gameObject_68 = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_ring");
+					owner.shootingArrayRingPrefab = (GameObject)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Effects/shootingArray_ring");
 				}
-				if (owner.gameObject_68)
+				if (owner.shootingArrayRingPrefab)
 				{
-					owner.mChar.createEffect(owner.gameObject_68, owner.mTransform.position, owner.mTransform.rotation);
+					owner.mChar.createEffect(owner.shootingArrayRingPrefab, owner.mTransform.position, owner.mTransform.rotation);
 				}
 				else
 				{
@@ -691,13 +691,13 @@ public partial class Rabbit : MonoBehaviour
 				{
 					if (UnityEngine.Random.Range(0, 2) == 0)
 					{
-						if (!owner.audioClip_51)
+						if (!owner.shootingArray1Voice)
 						{
-							owner.audioClip_51 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shootingArray1", typeof(AudioClip));
+							owner.shootingArray1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shootingArray1", typeof(AudioClip));
 						}
-						if (owner.audioClip_51)
+						if (owner.shootingArray1Voice)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_51, (!owner.mChar.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.shootingArray1Voice, (!owner.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
@@ -706,13 +706,13 @@ public partial class Rabbit : MonoBehaviour
 					}
 					else
 					{
-						if (!owner.audioClip_52)
+						if (!owner.shootingArray2Voice)
 						{
-							owner.audioClip_52 = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shootingArray2", typeof(AudioClip));
+							owner.shootingArray2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Rabbit/Voices/shootingArray2", typeof(AudioClip));
 						}
-						if (owner.audioClip_52)
+						if (owner.shootingArray2Voice)
 						{
-							owner.audio.PlayOneShot(owner.audioClip_52, (!owner.mChar.isMine) ? 0.75f : 1f);
+							owner.audio.PlayOneShot(owner.shootingArray2Voice, (!owner.mChar.isMine) ? 0.75f : 1f);
 						}
 						else
 						{
