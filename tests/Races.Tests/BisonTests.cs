@@ -56,33 +56,17 @@ public class BisonTests
 		Assert.Equal(880, foe.hp);
 	}
 
-	// The player's Bison with the S. Ice Mixer pet (p_sim) worn, whose pet object no one spawns: when the pet's 45 s come round,
+	// A Bison wearing the S. Ice Mixer pet (p_sim), whose pet object no one spawns: when the pet's 45 s come round,
 	// nothing throws, so the hero's update of that frame runs on.
 	[Fact]
 	public void IceMixerPetWithoutItsObjectThrowsNothing()
 	{
-		Scene.Reset();
-		CharacterData.resetData(1);
-		CharacterData.useCharacter(1);
-		CharacterData.current.Type = "Bison";
-		CharacterData.current.lv = 10;
-		CharacterData.current.hp = CharacterData.current.mp = CharacterData.current.sp = CharacterData.current.ko = -1;
-		CharacterData.current.equipment[5].name = "p_sim1";
-		try
-		{
-			Scene.MainCamera(typeof(LoadingGui), typeof(PlayerCameraControl), typeof(GameGui), typeof(CameraEffect));
-			Scene.Connect();
-			Game.mGameState = eGameState.Normal;
-			Game.mGameType = 5;
-			new GameObject("Ground").AddComponent<BoxCollider>().size = new Vector3(100, 0, 100);
-			Program.Prefab("Heroes", "Bison", typeof(Bison));
-			Game.createPlayer(new System.Collections.Hashtable());
-			Engine.Run(2300);
-			Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
-		}
-		finally
-		{
-			CharacterData.resetData(1);
-		}
+		BatTests.Arena();
+		Game.mGameType = 5;
+		CharacterControl me = BatTests.Fighter<Bison>(1, true, Vector3.zero, 8);
+		me.pet = "p_sim1";
+		Engine.Run(2300);
+		Assert.Null(me.mPet);
+		Assert.DoesNotContain(Engine.Log, l => l.StartsWith("Exception"));
 	}
 }
