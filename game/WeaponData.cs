@@ -4543,8 +4543,8 @@ public class WeaponData : MonoBehaviour
                 mData.att[att_atk] = 40;
                 mData.att[att_def] = 6;
                 mData.att[att_hp] = 6;
-                mData.att[att_int] = 12;
-                mData.att[att_hp] = 6;
+                mData.att[att_lv] = 12;
+                mData.att[att_mp] = 6;
                 mData.att[att_str] = 6;
                 mData.att[att_int] = 12;
                 mData.weight = 6;

@@ -19,6 +19,7 @@ public class ItemTableTests
         Assert.Equal(("Falchion", 12, 300, 2, 12, "equipWeapon"), (th.name, th.lv, th.price, th.weight, th.att[0], th.cType));
         Assert.Equal("ดาบโค้งพื้นฐานของหมาป่า", th.des);
         Assert.Equal("Wolf's basic curved swords.", Item("w_wlf10", 1).des);
+        Assert.Equal(new[] { 40, 6, 12, 6, 6, 6, 12, 0 }, Item("w_shp80", 1).att);
     }
 
     [Fact]
