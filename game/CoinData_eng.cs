@@ -94,37 +94,37 @@ public class CoinData_eng : MonoBehaviour {
 			nDes = "Coin for summoning Dwukphu to aid in the battle.";
 			break;
 			case "n_npc21":
-			nDes = "Coin for summoning Raccoon to aid in the battle.";
+			nDes = "Coin for summoning Tirgus, the lemur to aid in the battle.";
 			break;
 			case "n_npc22":
-			nDes = "Coin for summoning Skunk to aid in the battle.";
+			nDes = "Coin for summoning Raccoon to aid in the battle.";
 			break;
 			case "n_npc23":
-			nDes = "Coin for summoning a panther soldier to aid in the battle.";
+			nDes = "Coin for summoning Skunk to aid in the battle.";
 			break;
 			case "n_npc24":
-			nDes = "Coin for summoning a leopard soldier to aid in the battle.";
+			nDes = "Coin for summoning a panther soldier to aid in the battle.";
 			break;
 			case "n_npc25":
-			nDes = "Coin for summoning General Boldas to aid in the battle.";
+			nDes = "Coin for summoning a leopard soldier to aid in the battle.";
 			break;
 			case "n_npc26":
-			nDes = "Coin for summoning Chief Italus to aid in the battle.";
+			nDes = "Coin for summoning General Boldas to aid in the battle.";
 			break;
 			case "n_npc27":
-			nDes = "Coin for summoning Supreme Commander Reggu to aid in the battle.";
+			nDes = "Coin for summoning Chief Italus to aid in the battle.";
 			break;
 			case "n_npc28":
-			nDes = "Coin for summoning Guibo, the Turtle Master to aid in the battle.";
+			nDes = "Coin for summoning Supreme Commander Reggu to aid in the battle.";
 			break;
 			case "n_npc29":
-			nDes = "Coin for summoning Guili, the Turtle Master to aid in the battle.";
+			nDes = "Coin for summoning Guibo, the Turtle Master to aid in the battle.";
 			break;
 			case "n_npc30":
-			nDes = "Coin for summoning Liza, the archaeologist to aid in the battle..";
+			nDes = "Coin for summoning Guili, the Turtle Master to aid in the battle.";
 			break;
 			case "n_npc31":
-			nDes = "Coin for summoning Tirgus, the lemur to aid in the battle.";
+			nDes = "Coin for summoning Liza, the archaeologist to aid in the battle..";
 			break;
 			
 		 }

@@ -31,6 +31,14 @@ public class ItemTableTests
     }
 
     [Fact]
+    public void CoinCodeGivesTheTextOfTheCharacterItSummons()
+    {
+        var en = Item("n_npc21", 1);
+        Assert.Equal(("Lemur Coin", "Coin for summoning Tirgus, the lemur to aid in the battle."), (en.name, en.des));
+        Assert.Equal("Coin for summoning Liza, the archaeologist to aid in the battle..", Item("n_npc31", 1).des);
+    }
+
+    [Fact]
     public void UnknownCodesGiveWhatTheTablesGiveForThem()
     {
         var boot = Item("b_zzz9", 1);
