@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Dialogue table for the salad quest. Codes are mostly 57xx, and 5791 sits outside both regions.
+/// Dialogue table for the salad quest. Codes are 57xx, and 5791 sits outside both regions.
 /// </summary>
 [Serializable]
 public class Q57_NewTasteSalad_eng : MonoBehaviour
@@ -67,7 +67,7 @@ public class Q57_NewTasteSalad_eng : MonoBehaviour
 			break;
 			  case 5733 : msg = "Do not stare at the Lady when they eat. It's not polite don't you know. Get your reward at Memii.";
 			break;
-			  case 441 : msg = "Spicy Thai Salad is a Modern Innovation!";
+			  case 5741 : msg = "Spicy Thai Salad is a Modern Innovation!";
 			break;
 
 			#endregion

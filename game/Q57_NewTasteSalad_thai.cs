@@ -45,9 +45,8 @@ public class Q57_NewTasteSalad_thai : MonoBehaviour
 	
 	
 		
-		// This code falls outside the 57xx range, but its text is almost the same as 5791. Only
-		// the trailing space differs.
-		case (441): message = "สลัดรสเผ็ดเนี่ยล่ะนวัตกรรมใหม่แห่งยุค! ";break;		
+		// Its text is almost the same as 5791. Only the trailing space differs.
+		case (5741): message = "สลัดรสเผ็ดเนี่ยล่ะนวัตกรรมใหม่แห่งยุค! ";break;		
 		
 		
 		

@@ -86,6 +86,14 @@ public class QuestTests
 	}
 
 	[Fact]
+	public void JamonAfterTheSaladIsServedSaysItsClosingLine()
+	{
+		StartTown(1, 4);
+		Q57_NewTasteSalad.TalkToJamon(camera);
+		Assert.Equal(new[] { "Spicy Thai Salad is a Modern Innovation!" }, Lines(10).Cast<string>());
+	}
+
+	[Fact]
 	public void ASignPostReadAgainAfterTheSurveyIsReportedEndsItsTalk()
 	{
 		StartTown(1, 112); // both posts recorded and reported to Guroo
