@@ -1643,8 +1643,8 @@ public partial class M801_LifeAsAGallonBot_gui : MonoBehaviour
 					targetStyle.normal.textColor = new Color(1f, 1f, 1f, 1f);
 					GUI.Label(new Rect((float)(num2 - 105 - targetMHPMod), 50f, 200f, 36f), "dead", targetStyle);
 				}
-				GUI.EndGroup();
 			}
+			GUI.EndGroup();
 		}
 	}
 

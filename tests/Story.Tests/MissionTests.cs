@@ -179,8 +179,7 @@ public class MissionTests
 [Collection("engine")]
 public class GallonBotGuiTests
 {
-	[Fact]
-	public void GallonBotGuiShowsItsBarsAndTheMessagesSentToIt()
+	static void Start()
 	{
 		Scene.Reset();
 		Scene.Connect();
@@ -202,6 +201,12 @@ public class GallonBotGuiTests
 		// The player as the level's controller (in no file) would make it, from the server's answer.
 		Game.createPlayer(new Hashtable { { (byte)75, (short)1 }, { (byte)122, 0 }, { (byte)123, 55 }, { (byte)124, 0 }, { (byte)126, 0 }, { (byte)127, 0 }, { (byte)128, 200 } });
 		Engine.Run(60);
+	}
+
+	[Fact]
+	public void GallonBotGuiShowsItsBarsAndTheMessagesSentToIt()
+	{
+		Start();
 		Camera.main.SendMessage("newGameMessage", "Gallon charged");
 		Camera.main.SendMessage("newNoticeBar", "Reach the gate");
 		Engine.Run(1);
@@ -210,5 +215,24 @@ public class GallonBotGuiTests
 		Assert.Contains("Reach the gate", texts);
 		Assert.Contains("golden7", texts); // the mana on the score bar
 		Assert.Contains("150/150", texts); // the player's hp on the character bar
+	}
+
+	[Fact]
+	public void ATargetThatIsNoCharacterLeavesTheBarsDrawnAfterItInPlace()
+	{
+		Start();
+		GameObject crate = new GameObject("Crate");
+		crate.tag = "Enemy";
+		crate.AddComponent<BoxCollider>();
+		crate.transform.position = Game.mPlayer.transform.position + 3f * Game.mPlayer.transform.forward + Vector3.up;
+		Vector3 onScreen = Camera.main.WorldToScreenPoint(crate.transform.position);
+		InputStandIn.Point(onScreen.x, Screen.height - onScreen.y);
+		Engine.Run(1);
+		// The window slides away (its close) while the crate is right-clicked.
+		Camera.main.SendMessage("close");
+		InputStandIn.Key(KeyCode.Mouse1);
+		Camera.main.SendMessage("newGameMessage", "Gallon charged");
+		Engine.Run(2);
+		Assert.Equal(260f * Screen.height / 1024f, GuiRecorder.LastFrame.Single(d => d.Text == "Gallon charged").Rect.y, 1);
 	}
 }
