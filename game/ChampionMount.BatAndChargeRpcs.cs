@@ -48,7 +48,8 @@ public partial class ChampionMount : MonoBehaviour
 		mChar.moveSpeed = 9f;
 		yield return new WaitForSeconds(0.4f);
 		// Each wait can be cut short by a knockout or another action; if the state has left
-		// "attack", the dash stops and leaves speed and collision flags as they are.
+		// "attack", the dash stops and leaves speed as it is (collision switched off for the dash
+		// is switched back on before the check that follows it).
 		if (mChar.actionState != "attack") yield break;
 		mChar.moveSpeed = 16f;
 		if (PlayerPrefs.GetInt("pvoice", 1) != 0)
@@ -83,8 +84,6 @@ public partial class ChampionMount : MonoBehaviour
 			Debug.LogError("Cannot find rAttack_wolf effect");
 		}
 		yield return new WaitForSeconds(0.2f);
-		if (mChar.actionState != "attack") yield break;
-		mChar.moveSpeed = 9f;
 		// Reuses the array found before the dash. An entry destroyed meanwhile is skipped by the
 		// null check, so collision is only restored for targets that still exist.
 		foreach (GameObject rAttackTarget in rAttackTargets)
@@ -94,6 +93,8 @@ public partial class ChampionMount : MonoBehaviour
 				Physics.IgnoreCollision(gameObject.collider, rAttackTarget.collider, false);
 			}
 		}
+		if (mChar.actionState != "attack") yield break;
+		mChar.moveSpeed = 9f;
 		if (mChar.isMine)
 		{
 			// Same layer set as the move-through mask minus this mount's own layer bit, so allies

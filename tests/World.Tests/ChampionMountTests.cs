@@ -58,6 +58,24 @@ public class ChampionMountTests : System.IDisposable
 		Assert.Equal(code, Codes()[0]);
 	}
 
+	// Put to sleep in the charge's 0.2 s burst, which lets the wolf mount through what stands ahead: woken, it no
+	// longer passes through the foe.
+	[Fact]
+	public void AWolfMountStoppedInItsChargeNoLongerPassesThroughTheFoe()
+	{
+		CharacterControl mount = Ride("Wolf");
+		mount.moveSpeed = mount.runSpeed = 10;
+		mount.SendMessage("doNormalAttack", new Arr(target.transform.position, target.gameObject));
+		Engine.Run(22);
+		mount.StartCoroutine(mount.addStatus("sleep", 1, 1, 0, 1));
+		Engine.Run(20);
+		mount.removeStatus("sleep");
+		InputStandIn.Hold(KeyCode.W);
+		Engine.Run(100);
+		InputStandIn.Release(KeyCode.W);
+		Assert.True(mount.transform.position.z < target.transform.position.z);
+	}
+
 	[Fact]
 	public void TheCopyOfAChargeFromTheHeldButtonEndsInStandbyToo()
 	{
