@@ -406,8 +406,7 @@ public partial class PvpMount: MonoBehaviour
 								// For the 0.2s burst, collisions between the mount and every
 								// object found ahead are disabled so the mount can charge through
 								// them. State 3 walks the same passTargets array to enable them
-								// again. If the routine ends early because actionState changed,
-								// that restore step never runs.
+								// again, before it ends the routine if actionState changed.
 								Physics.IgnoreCollision(mount.gameObject.collider, passTarget.collider, true);
 								UnityScript.Lang.UnityRuntimeServices.Update(passEnumerator, (object) passTarget);
 							}
@@ -425,10 +424,6 @@ public partial class PvpMount: MonoBehaviour
 						return true;
 
 					case 3:;
-						if (mount.mChar.actionState != "attack")
-							return false;
-						mount.mChar.moveSpeed = 8;
-
 						restoreEnumerator = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(passTargets);
 						while (restoreEnumerator.MoveNext())
 						{
@@ -441,6 +436,10 @@ public partial class PvpMount: MonoBehaviour
 								UnityScript.Lang.UnityRuntimeServices.Update(restoreEnumerator, (object) restoreTarget);
 							}
 						}
+
+						if (mount.mChar.actionState != "attack")
+							return false;
+						mount.mChar.moveSpeed = 8;
 
 						if(mount.mChar.isMine)
 						{
