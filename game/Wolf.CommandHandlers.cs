@@ -502,12 +502,12 @@ public partial class Wolf
 			{
 				int lunarLv = mChar.getStatusLv("lunarEclipse");
 				// A charge under lunarEclipse spends stamina to fire feralStrike at level
-				// lunarLv*2. It needs at least lunarLv*2 SP even when skill 404 is missing,
-				// although then only lunarLv is taken. For example, lv 3 needs 6 SP and costs 6
-				// with 404, or 3 without it.
+				// lunarLv*2. It needs at least lunarLv*2 SP even with skill 404, although then
+				// only lunarLv is taken. For example, lv 3 needs 6 SP and costs 3 with 404, or 6
+				// without it.
 				if(mChar.hasSkill(373) && lunarLv > 0 && mChar.sp >= (lunarLv*2))
 				{
-					if(mChar.hasSkill(404)) 
+					if(!mChar.hasSkill(404)) 
 						mChar.sp = mChar.sp - (lunarLv*2);
 					else
 						mChar.sp = mChar.sp - lunarLv;

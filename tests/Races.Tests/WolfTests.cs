@@ -92,6 +92,19 @@ public class WolfTests
 		Assert.Equal(new[] { 254 }, other.Codes());
 	}
 
+	// A charge under lunar eclipse (rank 2) fires the feral strike for 4 SP, 2 with the SP discount (404).
+	[Fact]
+	public void FeralStrikeUnderLunarEclipseCostsHalfWithTheDiscount()
+	{
+		Start(new Vector3(0, 0, 20));
+		me.mSkillList.Add(373); me.mSkillList.Add(404);
+		wolf.doSkill(new Arr("wlf_lunarEclipse2", foe.transform.position, null));
+		Engine.Run(100);
+		me.sp = 10;
+		wolf.doBeginCharge(new Arr(foe.transform.position, null));
+		Assert.Equal(8, me.sp);
+	}
+
 	[Fact]
 	public void ArtBreakerNeedsATargetWithinThirtyUnits()
 	{
