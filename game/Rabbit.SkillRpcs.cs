@@ -857,7 +857,7 @@ public partial class Rabbit : MonoBehaviour {
         mChar.nPosition = transform.position + mChar.CCenter;
         mChar.nRotation = transform.rotation;
         mChar.SetHP();
-        mChar.actionState = "skill";
+        mChar.actionState = "attack";
         mChar.actionTime = Time.time;
         mChar.myCommand = "mall";
 
