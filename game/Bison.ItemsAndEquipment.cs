@@ -115,12 +115,16 @@ public partial class Bison
 
     public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
     {
+        // The race's body of this action is asf (Bison.EmoteAndItemRoutines.cs); the lines kept below only stop the animation and show a ring.
+        return new asf(eType, mPos, tDir, this).GetEnumerator();
+#if BISON_UNJOINED_BODY
         animation.Stop();
         if (!m_mFireRingParticle) m_mFireRingParticle = Resources.Load("GameAssets/Characters/Heroes/Bat/Effects/bloodCarnage_ring") as GameObject;
 
         if (m_mFireRingParticle)
             m_mFireRingParticleInst = (GameObject)Instantiate(m_mFireRingParticle, transform.position, Quaternion.identity);
         yield return null;
+#endif
     }
 
     public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)

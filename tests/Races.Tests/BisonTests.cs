@@ -40,6 +40,19 @@ public class BisonTests
 		Assert.Equal("standby", me.actionState);
 	}
 
+	// An emote as the command bar sends it (doEmotion): the Bison sits and stays in the emote.
+	[Fact]
+	public void SitEmotePlaysAndHoldsTheEmotionState()
+	{
+		BatTests.Arena();
+		CharacterControl me = BatTests.Fighter<Bison>(1, true, Vector3.zero, 8);
+		me.SendMessage("doEmotion", new Arr("emo_sit", Vector3.zero, null));
+		Engine.Run(40);
+		Assert.Equal("emotion", me.actionState);
+		Assert.Equal("emo_sit", me.myCommand);
+		Assert.True(me.animation.IsPlaying("sit"));
+	}
+
 	// An item used as the command bar sends it runs through the Bison's ItemControl: a bomb blasts after its fuse.
 	[Fact]
 	public void BombItemBlastsTheFoeAfterItsFuse()
