@@ -626,6 +626,9 @@ public partial class Panda : MonoBehaviour
     }
     public virtual IEnumerator RPC_emotion(string eType, Vector3 mPos, Vector3 tDir, int tID)
     {
+        // The race's body of this action is emotion_X (Panda.Support.cs); the lines kept below play none of the emotes doEmotion sends.
+        return emotion_X(mPos, tDir, eType);
+#if PANDA_UNJOINED_BODY
         // This also accepts "dash", which doEmotion does not, so remote copies may play an emote
         // the owner started just before a dash.
         if (mChar.actionState == "standby" || mChar.actionState == "run" || mChar.actionState == "dash" || mChar.actionState == "emotion")
@@ -714,6 +717,7 @@ public partial class Panda : MonoBehaviour
                 yield return new WaitForSeconds(startTime + 6f - now);
             mChar.offsetTurbo = Vector3.zero;
         }
+#endif
     }
     public virtual void RPC_emotion0(Vector3 mPos, Vector3 tDir, int tID)
     {

@@ -17,4 +17,20 @@ public class PandaTests
 		Assert.Empty(other.Codes());
 		Assert.Equal("standby", me.GetComponent<CharacterControl>().actionState);
 	}
+
+	// An emote as the command bar sends it (doEmotion): the Panda sits and stays in the emote.
+	[Fact]
+	public void SitEmotePlaysAndHoldsTheEmotionState()
+	{
+		Scene.Reset();
+		Scene.Connect();
+		Panda me = ListenerCopyClient.Hero<Panda>(1, true, Vector3.zero, 8);
+		Engine.Run(1);
+		me.SendMessage("doEmotion", new UnityScript.Lang.Array("emo_sit", Vector3.zero, null));
+		Engine.Run(40);
+		CharacterControl cc = me.GetComponent<CharacterControl>();
+		Assert.Equal("emotion", cc.actionState);
+		Assert.Equal("emo_sit", cc.myCommand);
+		Assert.True(me.animation.IsPlaying("sit"));
+	}
 }
