@@ -138,7 +138,7 @@ public partial class Monkey : MonoBehaviour
 					}
 					return FadeArmor();
 				case 4:
-					if (owner.characterControl.actionState != "attack" && owner.characterControl.myCommand != "blazingForm")
+					if (owner.characterControl.actionState != "attack" || owner.characterControl.myCommand != "blazingForm")
 					{
 						if (armorRenderer != null)
 						{
