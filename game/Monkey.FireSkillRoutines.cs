@@ -370,6 +370,7 @@ public partial class Monkey : MonoBehaviour
                     this.spawnPos = Math.getSpawnPos(this.mPos - (2f * this.tDir));
                     if (PhotonClient.IsInitialized())
                     {
+                        this.monkey.RPC_phoenix_create(this.spawnPos, this.tDir, 1, 4);
                         this.monkey.ActionEvent("RPC_phoenix_create4", this.spawnPos, this.tDir, 0);
                     }
                 }

@@ -92,6 +92,32 @@ public class MonkeyTests : ForestSkills
 		Assert.Equal(hp - Damage.getDamage(me.GetComponent<CharacterControl>().talAdjust(20), hit.def), hit.hp);
 	}
 
+	// A Monkey's blazing arrow (its phoenix 4 turned into the arrow) that calls the phoenix back, the other players told so
+	// (-214; luck makes it 65 in 100, tried until it comes): the Monkey has its phoenix back too.
+	[Fact]
+	public void BlazingArrowThatCallsThePhoenixBackGivesItToTheMonkeyToo()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
+		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
+		me.GetComponent<CharacterControl>().lck = 512;
+		Engine.Run(1);
+		bool called = false;
+		for (int i = 0; i < 5 && !called; i++)
+		{
+			me.doSkill(new UnityScript.Lang.Array("mnk_phoenix4", Vector3.forward, null));
+			Engine.Run(200);
+			me.doSkill(new UnityScript.Lang.Array("mnk_blazingArrow1", Vector3.forward, null));
+			Engine.Run(300);
+			called = other.Codes().Contains(-214);
+		}
+		Assert.True(called);
+		Assert.NotNull(Object.FindObjectOfType<Phoenix>());
+	}
+
 	[Fact]
 	public void GroundLockWithoutATargetIsNotCast()
 	{
