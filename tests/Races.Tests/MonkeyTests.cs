@@ -40,6 +40,31 @@ public class MonkeyTests : ForestSkills
 		finally { ForestBar.Leave(); }
 	}
 
+	// A Monkey made in the lobby in its fire avatar (from its phoenix; the armour given the mesh its art holds) in its
+	// blazing form (held 0.3 s) is paralysed while the armour fades out (0.8 to 1 s into the form): the armour is shown again.
+	[Fact]
+	public void BlazingFormCutShortWhileTheArmourFadesShowsTheArmourAgain()
+	{
+		try
+		{
+			CharacterControl me = ForestBar.Enter("Monkey", 8, new[] { 214, 432, 442 }, 200);
+			ForestBar.AssertRunsAndComesBack(me, 1, "mnk_phoenix4");
+			ForestBar.AssertRunsAndComesBack(me, 2, "mnk_fireAvatar5");
+			GameObject mesh = new GameObject("root");
+			mesh.transform.parent = new GameObject("phoenixArmor_tri").transform;
+			mesh.transform.parent.parent = me.GetComponent<Monkey>().mPhoenixArmor.transform;
+			SkinnedMeshRenderer armour = mesh.AddComponent<SkinnedMeshRenderer>();
+			Engine.RunScript(new[] { "point 512 300", "hold Mouse0", "key Mouse0", "frames 20" });
+			Assert.Equal("blazingForm", me.myCommand);
+			ForestBar.Run(38);
+			me.RPC_AddStatus("paralysis", 1, 2, 0, 2);
+			ForestBar.Run(30);
+			Assert.True(armour.enabled);
+			Assert.Equal(0.7f, armour.materials[0].color.a);
+		}
+		finally { ForestBar.Leave(); }
+	}
+
 	[Fact]
 	public void AttackAndGroundLockAreSentAndTheHitLosesTheComputedDamage()
 	{
@@ -65,6 +90,32 @@ public class MonkeyTests : ForestSkills
 		// After the 2.5 s cast the lock is cast (305) and hits (-301) for talAdjust(8 * 1 + 12).
 		Assert.Equal(new[] { 305, -301 }, other.Codes());
 		Assert.Equal(hp - Damage.getDamage(me.GetComponent<CharacterControl>().talAdjust(20), hit.def), hit.hp);
+	}
+
+	// A Monkey's blazing arrow (its phoenix 4 turned into the arrow) that calls the phoenix back, the other players told so
+	// (-214; luck makes it 65 in 100, tried until it comes): the Monkey has its phoenix back too.
+	[Fact]
+	public void BlazingArrowThatCallsThePhoenixBackGivesItToTheMonkeyToo()
+	{
+		Scene.Reset();
+		Scene.MainCamera(typeof(GameGui));
+		Scene.Connect();
+		ListenerCopyClient other = new ListenerCopyClient();
+		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
+		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
+		me.GetComponent<CharacterControl>().lck = 512;
+		Engine.Run(1);
+		bool called = false;
+		for (int i = 0; i < 5 && !called; i++)
+		{
+			me.doSkill(new UnityScript.Lang.Array("mnk_phoenix4", Vector3.forward, null));
+			Engine.Run(200);
+			me.doSkill(new UnityScript.Lang.Array("mnk_blazingArrow1", Vector3.forward, null));
+			Engine.Run(300);
+			called = other.Codes().Contains(-214);
+		}
+		Assert.True(called);
+		Assert.NotNull(Object.FindObjectOfType<Phoenix>());
 	}
 
 	[Fact]
