@@ -47,9 +47,6 @@ public partial class CharacterControl : MonoBehaviour
 						nKo = 0;
 					}
 				}
-				nDamage = Mathf.FloorToInt(Mathf.Clamp(this.hitMod, 0f, 3f) * (float)nDamage);
-				nHate = Mathf.CeilToInt((float)(nDamage + nHate + nKo * 10));
-				this.AddEffectDamage(nDamage, nKo, nHate, nForce, attackerID);
 				GameObject gameObject = null;
 				CharacterControl characterControl = null;
 				if (attackerID != 0)
@@ -60,6 +57,9 @@ public partial class CharacterControl : MonoBehaviour
 				{
 					characterControl = (CharacterControl)gameObject.GetComponent(typeof(CharacterControl));
 				}
+				// An attacker inside a cosmic rift or cosmic friday deals nothing. The values are
+				// cleared before they are applied here, so this client applies the same zero it
+				// sends to the others.
 				if (characterControl && (characterControl.hasStatus("cosmicRift") || characterControl.hasStatus("cosmicFriday")))
 				{
 					nDamage = 0;
@@ -67,6 +67,9 @@ public partial class CharacterControl : MonoBehaviour
 					nHate = 0;
 					nForce = Vector3.@zero;
 				}
+				nDamage = Mathf.FloorToInt(Mathf.Clamp(this.hitMod, 0f, 3f) * (float)nDamage);
+				nHate = Mathf.CeilToInt((float)(nDamage + nHate + nKo * 10));
+				this.AddEffectDamage(nDamage, nKo, nHate, nForce, attackerID);
 				int num = 0;
 				if (gameObject && gameObject.layer == Game.mTeam + 7 && this.mOriginalLayer != gameObject.layer)
 				{
