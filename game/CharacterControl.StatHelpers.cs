@@ -641,11 +641,7 @@ public partial class CharacterControl : MonoBehaviour
 	}
 	public virtual void onUpdate(Hashtable data){
 		
-		// The ratios are captured before the incoming values change the stats. Keys 100..114 hold
-		// deltas, not absolute values.
-		float hpChange=(mhp>0)?1.0F*hp/mhp:1;
-		float mpChange=(mmp>0)?1.0F*mp/mmp:1;
-		float koChange=(mko>0)?1.0F*ko/mko:1;
+		// Keys 100..114 hold deltas, not absolute values.
 		for(byte i=100;i<115;i++){
 			if(data[i]!=null){
 			int val=Convert.ToInt32(data[i]);
@@ -668,8 +664,11 @@ public partial class CharacterControl : MonoBehaviour
 			}
 		}
 			
-		// The maxima are rebuilt from the updated stats, then the current values are rescaled by
-		// the earlier ratios, so direct hp/mp/ko deltas from this message are overwritten.
+		// The ratios are captured after this message's hp/mp/ko deltas, against the maxima before
+		// it; the maxima are then rebuilt from the updated stats and the current values rescaled.
+		float hpChange=(mhp>0)?1.0F*hp/mhp:1;
+		float mpChange=(mmp>0)?1.0F*mp/mmp:1;
+		float koChange=(mko>0)?1.0F*ko/mko:1;
 		mhp=10*vit+bonusHp;
 		mmp=3*mag+bonusMp;
 		msp=Mathf.FloorToInt(tal/5)+10;
