@@ -144,15 +144,15 @@ public partial class CharacterControl : MonoBehaviour {
 					Destroy(gameObject);
 					//-- 사망처리 (쿠쿠, 자살했네) --
 					Hashtable kill_param = new Hashtable();
-					// The dismount event carries whole-unit rounded values. For example, a
-					// position x of 12.6 is sent as 13, and forward components come out as -1, 0
-					// or 1. The mimic branch below scales its values instead.
-					kill_param.Add(122 , Mathf.RoundToInt(mount_pos.x));
-					kill_param.Add(123 , Mathf.RoundToInt(mount_pos.y));
-					kill_param.Add(124 , Mathf.RoundToInt(mount_pos.z));
-					kill_param.Add(126 , Mathf.RoundToInt(mount_forward.x));
-					kill_param.Add(127 , Mathf.RoundToInt(mount_forward.y));
-					kill_param.Add(128 , Mathf.RoundToInt(mount_forward.z));
+					// The dismount event is packed as DismountEvent packs it and createPlayer reads
+					// it: position ×50 and direction ×200 in 16-bit values, as the mimic branch
+					// below does. A position x of 12.34 is sent as 617.
+					kill_param.Add(122 , PhotonClient.cInt16(Mathf.RoundToInt(mount_pos.x * 50.0f)));
+					kill_param.Add(123 , PhotonClient.cInt16(Mathf.RoundToInt(mount_pos.y * 50.0f)));
+					kill_param.Add(124 , PhotonClient.cInt16(Mathf.RoundToInt(mount_pos.z * 50.0f)));
+					kill_param.Add(126 , PhotonClient.cInt16(Mathf.RoundToInt(mount_forward.x * 200.0f)));
+					kill_param.Add(127 , PhotonClient.cInt16(Mathf.RoundToInt(mount_forward.y * 200.0f)));
+					kill_param.Add(128 , PhotonClient.cInt16(Mathf.RoundToInt(mount_forward.z * 200.0f)));
 					kill_param.Add(129, ActorNr);
 					// The actor number is removed from the local list before the dismount event
 					// goes out.

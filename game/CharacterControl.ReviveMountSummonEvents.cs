@@ -319,8 +319,8 @@ public partial class CharacterControl : MonoBehaviour
     {
         if (isMine)
         {
-            // A direct cast to int; a value boxed as any other type fails here.
-            int num = (int)evData[129];
+            // DismountEvent packs the mount's actor number as a short, so any boxed number is read.
+            int num = System.Convert.ToInt32(evData[129]);
             object obj = PhotonClient.ActorNrList[num];
             if (!(obj is GameObject))
                 obj = RuntimeServices.Coerce(obj, typeof(GameObject));
@@ -348,14 +348,15 @@ public partial class CharacterControl : MonoBehaviour
             Hashtable hashtable = new Hashtable();
             hashtable.Add(71, CharacterData.current.CID);
             hashtable.Add(75, PhotonClient.cInt16(1));
-            // The ×50 and ×200 factors are applied again to values that DismountEvent already
-            // packed with those factors.
-            hashtable.Add(122, PhotonClient.cInt16(Mathf.RoundToInt((int)evData[122] * 50f)));
-            hashtable.Add(123, PhotonClient.cInt16(Mathf.RoundToInt((int)evData[123] * 50f)));
-            hashtable.Add(124, PhotonClient.cInt16(Mathf.RoundToInt((int)evData[124] * 50f)));
-            hashtable.Add(126, PhotonClient.cInt16(Mathf.RoundToInt((int)evData[126] * 200f)));
-            hashtable.Add(127, PhotonClient.cInt16(Mathf.RoundToInt((int)evData[127] * 200f)));
-            hashtable.Add(128, PhotonClient.cInt16(Mathf.RoundToInt((int)evData[128] * 200f)));
+            // The event's place and facing are already packed as createPlayer reads them (position
+            // ×50, direction ×200, as DismountEvent and the mount's removal pack them), so they
+            // are passed on unscaled, whatever number type they were boxed as.
+            hashtable.Add(122, PhotonClient.cInt16(System.Convert.ToInt32(evData[122])));
+            hashtable.Add(123, PhotonClient.cInt16(System.Convert.ToInt32(evData[123])));
+            hashtable.Add(124, PhotonClient.cInt16(System.Convert.ToInt32(evData[124])));
+            hashtable.Add(126, PhotonClient.cInt16(System.Convert.ToInt32(evData[126])));
+            hashtable.Add(127, PhotonClient.cInt16(System.Convert.ToInt32(evData[127])));
+            hashtable.Add(128, PhotonClient.cInt16(System.Convert.ToInt32(evData[128])));
             // The camera and GUI are re-pointed at the new player so they stop following the
             // destroyed object.
             Game.mPlayer = Game.createPlayer(hashtable);
