@@ -222,7 +222,7 @@ public static class Program
     // BarrelBot1): its tag, controller (standing on the prefab's place, its centre 1 above: the art's pivot is at the
     // feet), CharacterControl with its type, its script with the effects it names (from its Effects folder, see Effect),
     // its AI (see AI), animation and sound; a hero's model holds its two weapon parts (CharacterControl's mWep1 and
-    // mWep2), the Whale's its mesh Whale_tri, the Panda's three steps' effect its trails; a hero's mounts (see Mounts),
+    // mWep2), the Whale's its mesh Whale_tri, the Monkey's phoenix armour its mesh, the Panda's three steps' effect its trails; a hero's mounts (see Mounts),
     // the Mole's bots and the Rabbit's contract summons (the common Creature) are built beside it.
     public static GameObject Prefab(string folder, string type, Type script, string asset = null)
     {
@@ -264,8 +264,9 @@ public static class Program
                 foreach (string colour in new[] { "r", "g", "b", "k", "w", "t" }) // the King Kaiser of each skin colour
                     Prefab("Robots", "KingKaiser", typeof(KingKaiser), "KingKaiser_" + colour).GetComponent<CharacterControl>().Type = "KingKaiser"; // its type as Game.getPrefab names it
             }
-            if (type == "Monkey") // its summons of each form
+            if (type == "Monkey") // its summons of each form; its phoenix armour's mesh
             {
+                Part(Part(Effect(path + "Effects/phoenixArmor"), "phoenixArmor_tri"), "root").AddComponent<SkinnedMeshRenderer>();
                 for (int lv = 1; lv <= 4; lv++)
                 {
                     Prefab("Elementals", "Phoenix", typeof(Phoenix), "Phoenix" + lv);

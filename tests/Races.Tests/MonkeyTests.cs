@@ -40,8 +40,7 @@ public class MonkeyTests : ForestSkills
 		finally { ForestBar.Leave(); }
 	}
 
-	// A Monkey made in the lobby in its fire avatar (from its phoenix; the armour given the mesh its art holds) in its
-	// blazing form (held 0.3 s) is paralysed while the armour fades out (0.8 to 1 s into the form): the armour is shown again.
+	// A Monkey made in the lobby in its fire avatar (from its phoenix) in its blazing form (held 0.3 s) is paralysed while the armour fades out (0.8 to 1 s into the form): the armour is shown again.
 	[Fact]
 	public void BlazingFormCutShortWhileTheArmourFadesShowsTheArmourAgain()
 	{
@@ -50,10 +49,7 @@ public class MonkeyTests : ForestSkills
 			CharacterControl me = ForestBar.Enter("Monkey", 8, new[] { 214, 432, 442 }, 200);
 			ForestBar.AssertRunsAndComesBack(me, 1, "mnk_phoenix4");
 			ForestBar.AssertRunsAndComesBack(me, 2, "mnk_fireAvatar5");
-			GameObject mesh = new GameObject("root");
-			mesh.transform.parent = new GameObject("phoenixArmor_tri").transform;
-			mesh.transform.parent.parent = me.GetComponent<Monkey>().mPhoenixArmor.transform;
-			SkinnedMeshRenderer armour = mesh.AddComponent<SkinnedMeshRenderer>();
+			SkinnedMeshRenderer armour = me.GetComponent<Monkey>().mPhoenixArmor.transform.Find("phoenixArmor_tri/root").GetComponent<SkinnedMeshRenderer>();
 			Engine.RunScript(new[] { "point 512 300", "hold Mouse0", "key Mouse0", "frames 20" });
 			Assert.Equal("blazingForm", me.myCommand);
 			ForestBar.Run(38);
