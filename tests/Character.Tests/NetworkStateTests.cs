@@ -5,18 +5,6 @@ using ExitGames.Client.Photon;
 using UnityEngine;
 using Xunit;
 
-// A client in the same process that only records the events the server relays to it.
-class EventWatcher : IPhotonPeerListener
-{
-	public readonly LitePeer Peer;
-	public readonly List<KeyValuePair<byte, Hashtable>> Events = new List<KeyValuePair<byte, Hashtable>>();
-	public EventWatcher() { Peer = new LitePeer(this, true); Peer.Connect("ignored", "TTO"); Peer.Service(); }
-	public void DebugReturn(DebugLevel level, string message) { }
-	public void OperationResult(byte opCode, int returnCode, Hashtable returnValues, short invocID) { }
-	public void PeerStatusCallback(StatusCode statusCode) { }
-	public void EventAction(byte eventCode, Hashtable photonEvent) { Events.Add(new KeyValuePair<byte, Hashtable>(eventCode, photonEvent)); }
-}
-
 // What a character takes from the network and what it sends: effect damage from an attacker in a cosmic rift,
 // the update message's deltas, the dismount that rebuilds the player.
 public class NetworkStateTests : System.IDisposable
@@ -63,7 +51,7 @@ public class NetworkStateTests : System.IDisposable
 		CharacterControl attacker = Scene.Character<Bison>(2, false, new Vector3(0, 0, 3), 9).GetComponent<CharacterControl>();
 		attacker.gameObject.AddComponent<Animation>();
 		attacker.mStatusList.Add(new statusClass { sType = "cosmicRift", sLv = 1, sTime = Time.time + 30, sID = 2 });
-		EventWatcher other = new EventWatcher();
+		WorldClient other = new WorldClient();
 		cc.RPC_AddEffectDamage(1, 80, 20, 0, Vector3.forward, 2);
 		Engine.Run(3);
 		other.Peer.Service();

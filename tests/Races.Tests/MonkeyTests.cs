@@ -61,15 +61,21 @@ public class MonkeyTests : ForestSkills
 		finally { ForestBar.Leave(); }
 	}
 
-	[Fact]
-	public void AttackAndGroundLockAreSentAndTheHitLosesTheComputedDamage()
+	// A mission's field with the game running, another client watching: the Monkey of actor 1.
+	static Monkey Field(out ListenerCopyClient other)
 	{
 		Scene.Reset();
 		Scene.MainCamera(typeof(GameGui));
 		Scene.Connect();
-		ListenerCopyClient other = new ListenerCopyClient();
+		other = new ListenerCopyClient();
 		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
-		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
+		return ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
+	}
+
+	[Fact]
+	public void AttackAndGroundLockAreSentAndTheHitLosesTheComputedDamage()
+	{
+		Monkey me = Field(out ListenerCopyClient other);
 		CharacterControl hit = ListenerCopyClient.Hero<Monkey>(3, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
 		Engine.Run(1);
 		me.doNormalAttack(new UnityScript.Lang.Array(hit.transform.position, hit.gameObject));
@@ -93,12 +99,7 @@ public class MonkeyTests : ForestSkills
 	[Fact]
 	public void BlazingArrowThatCallsThePhoenixBackGivesItToTheMonkeyToo()
 	{
-		Scene.Reset();
-		Scene.MainCamera(typeof(GameGui));
-		Scene.Connect();
-		ListenerCopyClient other = new ListenerCopyClient();
-		Game.mGameState = eGameState.Normal; Game.mGameType = 5;
-		Monkey me = ListenerCopyClient.Hero<Monkey>(1, true, Vector3.zero, 8);
+		Monkey me = Field(out ListenerCopyClient other);
 		me.GetComponent<CharacterControl>().lck = 512;
 		Engine.Run(1);
 		bool called = false;

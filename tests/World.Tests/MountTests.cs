@@ -5,18 +5,6 @@ using ExitGames.Client.Photon;
 using UnityEngine;
 using Xunit;
 
-// A second client in the same process: it keeps the events the server relays to it.
-class WorldClient : IPhotonPeerListener
-{
-	public readonly LitePeer Peer;
-	public readonly List<KeyValuePair<byte, Hashtable>> Events = new List<KeyValuePair<byte, Hashtable>>();
-	public WorldClient() { Peer = new LitePeer(this, true); Peer.Connect("ignored", "TTO"); Peer.Service(); }
-	public void DebugReturn(DebugLevel level, string message) { }
-	public void OperationResult(byte opCode, int returnCode, Hashtable returnValues, short invocID) { }
-	public void PeerStatusCallback(StatusCode statusCode) { }
-	public void EventAction(byte eventCode, Hashtable photonEvent) { Events.Add(new KeyValuePair<byte, Hashtable>(eventCode, photonEvent)); }
-}
-
 public class MountTests : System.IDisposable
 {
 	// The rider's record is slot 0's; the other tests' characters read slot 1's.
