@@ -399,14 +399,12 @@ public partial class Penguin : MonoBehaviour
         if (gameObject_16)
             gameObject_16.SendMessage("uncreate");
 
-        // This shares the gameObject_15 cache with the mpTransfer hit effect. Whichever path loads
-        // first fills the field, and because both check for an existing value, the other path then
-        // reuses that prefab.
-        if (!gameObject_15)
-            gameObject_15 = (GameObject)Resources.Load("GameAssets/Characters/Elementals/ManaVortex/ManaVortex", typeof(GameObject));
-        if (gameObject_15)
+        // The vortex prefab has its own cache; the mpTransfer hit effect keeps its in gameObject_15.
+        if (!manaVortexPrefab)
+            manaVortexPrefab = (GameObject)Resources.Load("GameAssets/Characters/Elementals/ManaVortex/ManaVortex", typeof(GameObject));
+        if (manaVortexPrefab)
         {
-            gameObject_16 = (GameObject)Instantiate(gameObject_15, mPos, Quaternion.identity);
+            gameObject_16 = (GameObject)Instantiate(manaVortexPrefab, mPos, Quaternion.identity);
             CharacterControl preCon = (CharacterControl)gameObject_16.GetComponent(typeof(CharacterControl));
             if (preCon)
             {

@@ -549,6 +549,7 @@ public partial class Penguin : MonoBehaviour
     private GameObject fallingStarEffect;
     private GameObject gameObject_15;
     private GameObject gameObject_16;
+    private GameObject manaVortexPrefab;
     private GameObject manaPoolHitEffect;
     private GameObject meteoraEffectRef;
     private GameObject meteoraRingEffect;
