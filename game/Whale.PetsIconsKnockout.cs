@@ -664,10 +664,10 @@ public partial class Whale : MonoBehaviour
             Effect.Instance(mChar.getEffectName("ef_koA2", 1), mPos, "once", 4.0f);
         if (mChar.isMine && PlayerPrefs.GetInt("pvoice", 1) != 0)
         {
-            if (!exwoRcIfBD)
-                exwoRcIfBD = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/comment1", typeof(AudioClip));
-            if (exwoRcIfBD)
-                this.audio.PlayOneShot(exwoRcIfBD);
+            if (!comment1Voice)
+                comment1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/comment1", typeof(AudioClip));
+            if (comment1Voice)
+                this.audio.PlayOneShot(comment1Voice);
             else
                 Debug.LogError("Cannot find comment1 voice");
         }
@@ -678,26 +678,26 @@ public partial class Whale : MonoBehaviour
             switch (Game.mRand3)
             {
                 case 0:
-                    if (!exwoRcIfBD)
-                        exwoRcIfBD = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/awesome1", typeof(AudioClip));
-                    if (exwoRcIfBD)
-                        this.audio.PlayOneShot(exwoRcIfBD);
+                    if (!awesome1Voice)
+                        awesome1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/awesome1", typeof(AudioClip));
+                    if (awesome1Voice)
+                        this.audio.PlayOneShot(awesome1Voice);
                     else
                         Debug.LogError("Cannot find comment2 voice");
                     break;
                 case 1:
-                    if (!exwoRcIfBD)
-                        exwoRcIfBD = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/greats1", typeof(AudioClip));
-                    if (exwoRcIfBD)
-                        this.audio.PlayOneShot(exwoRcIfBD);
+                    if (!greats1Voice)
+                        greats1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/greats1", typeof(AudioClip));
+                    if (greats1Voice)
+                        this.audio.PlayOneShot(greats1Voice);
                     else
                         Debug.LogError("Cannot find comment3 voice");
                     break;
                 default:
-                    if (!exwoRcIfBD)
-                        exwoRcIfBD = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/sharpshooter1", typeof(AudioClip));
-                    if (exwoRcIfBD)
-                        this.audio.PlayOneShot(exwoRcIfBD);
+                    if (!sharpshooter1Voice)
+                        sharpshooter1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/sharpshooter1", typeof(AudioClip));
+                    if (sharpshooter1Voice)
+                        this.audio.PlayOneShot(sharpshooter1Voice);
                     else
                         Debug.LogError("Cannot find sharpshooter1 voice");
                     break;
@@ -738,10 +738,10 @@ public partial class Whale : MonoBehaviour
                 tAudio.PlayOneShot((AudioClip)Resources.Load("GameAssets/SystemSounds/deathN1", typeof(AudioClip)));
             if (PlayerPrefs.GetInt("pvoice", 1) != 0)
             {
-                if (!exwoRcIfBD)
-                    exwoRcIfBD = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/death1", typeof(AudioClip));
-                if (exwoRcIfBD)
-                    this.audio.PlayOneShot(exwoRcIfBD);
+                if (!death1Voice)
+                    death1Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/death1", typeof(AudioClip));
+                if (death1Voice)
+                    this.audio.PlayOneShot(death1Voice);
                 else
                     Debug.LogError("Cannot find death voice");
             }
@@ -852,10 +852,10 @@ public partial class Whale : MonoBehaviour
 
     if (mChar.isMine && PlayerPrefs.GetInt("pvoice", 1) != 0)
 {
-    if (!exwoRcIfBD)
-        exwoRcIfBD = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/comment2", typeof(AudioClip));
-    if (exwoRcIfBD)
-        this.audio.PlayOneShot(exwoRcIfBD);
+    if (!comment2Voice)
+        comment2Voice = (AudioClip)Resources.Load("GameAssets/Characters/Heroes/Whale/Voices/comment2", typeof(AudioClip));
+    if (comment2Voice)
+        this.audio.PlayOneShot(comment2Voice);
     else
         Debug.LogError("Cannot find comment2 voice");
 }

@@ -195,6 +195,14 @@ public partial class Whale : MonoBehaviour
     private float petTimer;
     private AudioClip activateClip;
     private AudioClip exwoRcIfBD;
+#if WHALE_UNJOINED_BODIES // the voices of the bodies kept in #if in Whale.PetsIconsKnockout.cs, each in its own cache
+    private AudioClip comment1Voice;
+    private AudioClip awesome1Voice;
+    private AudioClip greats1Voice;
+    private AudioClip sharpshooter1Voice;
+    private AudioClip death1Voice;
+    private AudioClip comment2Voice;
+#endif
     private AudioClip koClip1;
     private AudioClip koClip2;
     private GameObject deadEffect;
