@@ -2638,9 +2638,8 @@ public partial class CharacterControl : MonoBehaviour
                     case "flameOfReggu":
                     {
                         character.createEffect((GameObject)Resources.Load("GameAssets/Characters/Tails/Walrus/Effects/flameOfReggu", typeof(GameObject)), character.mTransform.position, Quaternion.identity);
-                        // The bonus stats are the level 50 stats of CharacterData.current's type,
-                        // not this character's type.
-                        var levelStat = CharacterData.getTypeLevelStat(CharacterData.current.Type, 50);
+                        // The bonus stats are the level 50 stats of this character's type.
+                        var levelStat = CharacterData.getTypeLevelStat(character.Type, 50);
                         character.deltaAtk(levelStat[0]);
                         character.deltaDef(levelStat[1]);
                         character.deltaAgi(levelStat[2]);

@@ -1030,9 +1030,9 @@ public partial class CharacterControl : MonoBehaviour {
 				if(sType == "bloodCarnage") {}
 				//-- 르갈구슬 --
 				if(sType == "flameOfReggu") {
-					// Reverses the level-35 stat row for the current character type. This assumes
-					// the row has at least eight entries, in the order attack through luck.
-					int[] a_Values = CharacterData.getTypeLevelStat(CharacterData.current.Type, 35);
+					// Reverses the level-50 stat row of this character's type that the status added.
+					// This assumes the row has at least eight entries, in the order attack through luck.
+					int[] a_Values = CharacterData.getTypeLevelStat(Type, 50);
 					deltaAtk(-a_Values[0]);//--- 공격력 --
 					deltaDef(-a_Values[1]);//--- 방어력 --
 					deltaAgi(-a_Values[2]);//--- 민첩 --

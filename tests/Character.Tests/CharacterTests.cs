@@ -176,4 +176,18 @@ public class CharacterTests
 		Assert.Equal(mmp, cc.mmp);
 		Assert.Equal(mmp, cc.mp);
 	}
+
+	// Reggu's flame adds the level 50 stat row of the character's own type while it lasts, and takes that row back.
+	[Fact]
+	public void FlameOfRegguTakesBackTheStatsItGave()
+	{
+		CharacterControl cc = Player().GetComponent<CharacterControl>();
+		int atk = cc.atk;
+		cc.RPC_AddStatus("flameOfReggu", 1, 2, 0, 2);
+		Engine.Run(2);
+		Assert.Equal(atk + CharacterData.getTypeLevelStat("Bison", 50)[0], cc.atk);
+		Engine.Run(150);
+		Assert.False(cc.hasStatus("flameOfReggu"));
+		Assert.Equal(atk, cc.atk);
+	}
 }
