@@ -3378,7 +3378,7 @@ public partial class Game : MonoBehaviour
 					{
 						InventoryClass inventoryClass = new InventoryClass();
 						inventoryClass.readData(array4[j]);
-						if (inventoryClass.name == text2 && inventoryClass.num + num2 <= 12)
+						if (inventoryClass.name == array3[0] && inventoryClass.num + num2 <= 12)
 						{
 							inventoryClass.num += num2;
 							flag = true;
@@ -3401,14 +3401,14 @@ public partial class Game : MonoBehaviour
 					}
 					else
 					{
-						Zr_mGameLoot = text3 + "," + text2 + "%n" + num2 + "%s-1";
+						Zr_mGameLoot = text3 + "," + array3[0] + "%n" + num2 + "%s-1";
 						text3 = string.Empty;
 						Debug.Log("getMissionItems : " + Zr_mGameLoot);
 					}
 				}
 				else
 				{
-					Zr_mGameLoot = text2 + "%n" + num2 + "%s-1";
+					Zr_mGameLoot = array3[0] + "%n" + num2 + "%s-1";
 					Debug.Log("getMissionItems : " + Zr_mGameLoot);
 				}
 			}

@@ -174,6 +174,16 @@ public class MissionTests
 		Assert.Equal(eGameState.Complete, Game.mGameState);
 		Assert.True((bool)field("isWin"));
 	}
+
+	// Loot rolled from a mission's item list (name%most%chance) is kept by item name, a second roll of one item added to its entry.
+	[Fact]
+	public void MissionLootOfAnItemRolledAgainIsAddedToItsEntry()
+	{
+		Game.Zr_mGameLoot = string.Empty;
+		Game.getMissionItems("f_hpp1%1%100", false);
+		Game.getMissionItems("f_hpp1%1%100,f_mpp1%1%100", false);
+		Assert.Equal("f_hpp1%n2,f_mpp1%n1%s-1", Game.Zr_mGameLoot);
+	}
 }
 
 [Collection("engine")]
