@@ -389,20 +389,20 @@ public partial class Rabbit : MonoBehaviour
 			mMallGui.mMallName = mChar.Name + "'s mall";
 			mMallGui.mLv = sLv;
 			mMallGui.enabled = true;
+			
+			// As in mall1, the stall is closed on every client once the screen this setup opened closes.
+			while(mMallGui.enabled)
+				yield return new WaitForFixedUpdate();
+			
+			RPC_mall_close(mTransform.position, mTransform.forward, 0);
+			if(PhotonClient.IsInitialized())
+				ActionEvent("RPC_mall_close", mTransform.position, mTransform.forward, 0);
+			yield break;
 		}
 		else if(mChar.isMine)
 		{
 			Camera.main.SendMessage("newGameMessage", "Cannot open mall in this area");
 		}
-		
-		// This wait runs even when the screen was never enabled, and mMallGui is read here without
-		// a null check.
-		while(mMallGui.enabled)
-			yield return new WaitForFixedUpdate();
-		
-		RPC_mall_close(mTransform.position, mTransform.forward, 0);
-		if(PhotonClient.IsInitialized())
-			ActionEvent("RPC_mall_close", mTransform.position, mTransform.forward, 0);
 		
 		while(mChar.actionState == "attack" && mChar.myCommand == "mallSetup") //Like wait
 		{
