@@ -433,9 +433,19 @@ public partial class CharacterControl : MonoBehaviour
 		cameraControl.target = mptr;
 
 		if(!mptr) yield break;
-		transform.position = mptr.transform.position;
+		// As in mupoMount, the hidden original follows the mount and is given back once the mount is destroyed.
+		while(mptr){
+			transform.position = mptr.transform.position;
 
-		yield return new WaitForFixedUpdate();
+			yield return new WaitForFixedUpdate();
+		}
+		removeStatus("hide");
+		mTransformChar = null;
+		actionState = "standby";
+		actionTime = Time.time;
+		myCommand = "none";
+		nPosition = mTransform.position;
+		cameraControl.target = gameObject;
 	}
 
 	//--------- mount and make it the local player
@@ -449,8 +459,18 @@ public partial class CharacterControl : MonoBehaviour
 		Game.mPlayer = mptr;
 
 		if(!mptr) yield break;
-		transform.position = mptr.transform.position;
+		// As in mupoMount, the hidden original follows the mount and is given back once the mount is destroyed.
+		while(mptr){
+			transform.position = mptr.transform.position;
 
-		yield return new WaitForFixedUpdate();
+			yield return new WaitForFixedUpdate();
+		}
+		removeStatus("hide");
+		mTransformChar = null;
+		actionState = "standby";
+		actionTime = Time.time;
+		myCommand = "none";
+		nPosition = mTransform.position;
+		Game.mPlayer = gameObject;
 	}
 }
