@@ -8,7 +8,6 @@ using UnityEngine;
 using UnityScript.Lang;
 public partial class Wolf : MonoBehaviour
 {
-#if WOLF_REPEAT // repeat of RPC_nAttack4; built from Wolf.CommandHandlers.cs
 	internal sealed partial class NAttack4Generator : GenericGenerator<WaitForSeconds>
 	{
 		internal sealed partial class NAttack4Enumerator : GenericGeneratorEnumerator<WaitForSeconds>, IEnumerator
@@ -345,7 +344,43 @@ public partial class Wolf : MonoBehaviour
 			}
 		}
 	}
-#endif
+
+	// The other half of NAttack4Generator, which no piece holds: the swing's direction as RPC_nAttack4 starts it, and the steps' fields.
+	internal sealed partial class NAttack4Generator
+	{
+		internal Vector3 dir;
+		internal Wolf wolf;
+
+		public NAttack4Generator(Vector3 tDir, Wolf self_)
+		{
+			dir = tDir;
+			wolf = self_;
+		}
+
+		public override IEnumerator<WaitForSeconds> GetEnumerator()
+		{
+			return new NAttack4Enumerator(dir, wolf);
+		}
+
+		internal sealed partial class NAttack4Enumerator
+		{
+			internal Vector3 adgu;
+			internal Wolf adgv;
+			internal int adgh, adgi, adgj, adgk, adgn;
+			internal UnityScript.Lang.Array adgl;
+			internal CharacterControl adgm;
+			internal Vector3 adgo;
+			internal bool adgp;
+			internal GameObject adgq, adgs;
+			internal IEnumerator adgr, adgt;
+
+			public NAttack4Enumerator(Vector3 tDir, Wolf self_)
+			{
+				adgu = tDir;
+				adgv = self_;
+			}
+		}
+	}
 
 	[Serializable]
 	internal sealed class NAttack5Generator : GenericGenerator<WaitForSeconds>

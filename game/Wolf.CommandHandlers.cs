@@ -476,10 +476,8 @@ public partial class Wolf
 						{
 							if(Time.time > mChar.actionTime + 2.0f)
 							{
-								// The fifth hit needs 2.0 s after the fourth started, but
-								// RPC_nAttack4 returns to standby after 1.34 s. Unless something
-								// else changes actionTime or the state, this branch's time test
-								// can never pass.
+								// The fifth hit needs 2.0 s after the first started; the fourth
+								// keeps that actionTime and holds nAttack4 until 3.27 s.
 								StartCoroutine(RPC_nAttack5(mTransform.position, targetDir, 0));
 								if(PhotonClient.IsInitialized()) ActionEvent("RPC_nAttack5", mTransform.position, targetDir);
 							}
@@ -607,7 +605,7 @@ public partial class Wolf
 	}
 #endif
 
-	
+#if WOLF_REPEAT // a form of NAttack4Generator (Wolf.AttackGenerators.cs) that only plays the motion and the hit effect; the generator is built
 	public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID)
 	{
 		mTransform.forward = tDir;
@@ -618,6 +616,7 @@ public partial class Wolf
 		yield return new WaitForSeconds(0.1f);
 		RPC_nAttack_hit(mTransform.position, tDir, 0);	
 	}
+#endif
 	
 	public virtual IEnumerator RPC_nAttack5(Vector3 mPos, Vector3 tDir, int tID)
 	{

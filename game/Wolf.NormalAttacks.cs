@@ -10,6 +10,7 @@ public partial class Wolf : MonoBehaviour
     public virtual IEnumerator RPC_nAttack1(Vector3 mPos, Vector3 tDir, int tID) { return nAttack1(mPos, tDir); }
     public virtual IEnumerator RPC_nAttack2(Vector3 mPos, Vector3 tDir, int tID) { return nAttack2(tDir); }
     public virtual IEnumerator RPC_nAttack3(Vector3 mPos, Vector3 tDir, int tID) { return nAttack3(tDir); }
+    public virtual IEnumerator RPC_nAttack4(Vector3 mPos, Vector3 tDir, int tID) { return new NAttack4Generator(tDir, this).GetEnumerator(); }
 
     public IEnumerator nAttack1(Vector3 tPos, Vector3 tDir)
     {

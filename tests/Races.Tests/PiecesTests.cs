@@ -107,6 +107,24 @@ public class PiecesTests : System.IDisposable
 	}
 
 	[Fact]
+	public void WolfComboGoesOnToItsFifthSwing()
+	{
+		Wolf wolf = Player<Wolf>(typeof(GameGui));
+		Game.mGameType = 5;
+		CharacterControl foe = WolfFamilyCopy.Hero<Wolf>(2, false, new Vector3(0, 0, 2), 9).GetComponent<CharacterControl>();
+		CharacterControl me = wolf.GetComponent<CharacterControl>();
+		foreach (int skill in new[] { 101, 102, 103, 401 })
+			me.addSkill(skill);
+		// Each swing pressed inside its window, all measured from the first: 0.3-0.8 s, 1.0-1.44 s, 1.6-1.97 s, after 2.0 s.
+		foreach (int frames in new[] { 25, 30, 30, 20, 5 })
+		{
+			wolf.doNormalAttack(new Arr(foe.transform.position, foe.gameObject));
+			Engine.Run(frames);
+		}
+		Assert.Equal("nAttack5", me.myCommand);
+	}
+
+	[Fact]
 	public void MoleBarrelBotIsBuiltUnderItsOwnNumber()
 	{
 		Mole mole = Player<Mole>(typeof(GameGui));
