@@ -421,6 +421,22 @@ public partial class CharacterControl : MonoBehaviour
 		return newChar;
 	}
 
+	// As in mupoMount, the hidden original follows the mount and is given back once the mount is destroyed.
+	private IEnumerator followMount(GameObject mptr)
+	{
+		while(mptr){
+			transform.position = mptr.transform.position;
+
+			yield return new WaitForFixedUpdate();
+		}
+		removeStatus("hide");
+		mTransformChar = null;
+		actionState = "standby";
+		actionTime = Time.time;
+		myCommand = "none";
+		nPosition = mTransform.position;
+	}
+
 	//--------- mount and let the camera follow it
 	private IEnumerator mountFollowCamera(Hashtable data)
 	{
@@ -433,18 +449,7 @@ public partial class CharacterControl : MonoBehaviour
 		cameraControl.target = mptr;
 
 		if(!mptr) yield break;
-		// As in mupoMount, the hidden original follows the mount and is given back once the mount is destroyed.
-		while(mptr){
-			transform.position = mptr.transform.position;
-
-			yield return new WaitForFixedUpdate();
-		}
-		removeStatus("hide");
-		mTransformChar = null;
-		actionState = "standby";
-		actionTime = Time.time;
-		myCommand = "none";
-		nPosition = mTransform.position;
+		yield return StartCoroutine_Auto(followMount(mptr));
 		cameraControl.target = gameObject;
 	}
 
@@ -459,18 +464,7 @@ public partial class CharacterControl : MonoBehaviour
 		Game.mPlayer = mptr;
 
 		if(!mptr) yield break;
-		// As in mupoMount, the hidden original follows the mount and is given back once the mount is destroyed.
-		while(mptr){
-			transform.position = mptr.transform.position;
-
-			yield return new WaitForFixedUpdate();
-		}
-		removeStatus("hide");
-		mTransformChar = null;
-		actionState = "standby";
-		actionTime = Time.time;
-		myCommand = "none";
-		nPosition = mTransform.position;
+		yield return StartCoroutine_Auto(followMount(mptr));
 		Game.mPlayer = gameObject;
 	}
 }
